@@ -1,0 +1,20 @@
+using Brarovo.UI.Common;
+using Brarovo.Data;
+using Brarovo.Data.Accounting;
+using Brarovo.Data.Store;
+using Brarovo.UI.Properties;
+using Brarovo.Common.Extensions;
+
+namespace Brarovo.UI.CashBookViewModes
+{
+    /// <summary>
+    /// Действие над множеством записей.
+    /// </summary>
+    public class CashBookGlobalAction
+    {
+        /// <summary>
+        /// Событие клика на действии.
+        /// </summary>
+        private delegate void onClick();
+    }
+}

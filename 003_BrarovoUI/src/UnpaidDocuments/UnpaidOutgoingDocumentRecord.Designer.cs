@@ -1,0 +1,37 @@
+using Brarovo.Data;
+using Brarovo.UI.Common;
+using Brarovo.UI.Common.Account;
+
+namespace Brarovo.UI.UnpaidDocuments
+{
+    internal class UnpaidOutgoingDocumentRecord : BaseUnpaidDocumentRecord<AbstractInvoiceDocument>
+    {
+        public UnpaidOutgoingDocumentRecord(AbstractInvoiceDocument document, DocumentPaymentInfo info)
+            : base(document, new DocumentPaymentInfo(-info.SumToPay, info.LastTransactionDate)) { }
+
+        public string DocumentTypeName
+        {
+            get
+            {
+                return "" + document.DocumentType;
+            }
+        }
+
+        public string InvoiceRevenueAccount
+        {
+            get
+            {
+                if (document is AbstractOutgoingDocument)
+                {
+                    return ((AbstractOutgoingDocument) document).RevenueAccount.NameLocal;
+                }
+                if (document is BaseService)
+                {
+                    var account = ((BaseService) document).RevenueAccount;
+                    return account == null ? "" : account.NameLocal;
+                }
+                return "";
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Brarovo.Configuration
+{
+  public partial class GroupPropertyPage : RmsPropertyPage, IValidatableUI
+  {
+  }
+}

@@ -1,0 +1,7 @@
+namespace Brarovo.UI.NomenclatureManagement
+{
+    /// <summary>
+    /// Parameterless change notification.
+    /// </summary>
+    public delegate void ChangedDelegate();
+}

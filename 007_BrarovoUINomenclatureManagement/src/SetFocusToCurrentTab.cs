@@ -1,0 +1,9 @@
+using Brarovo.UI.NomenclatureManagement.Controls;
+
+namespace Brarovo.UI.NomenclatureManagement
+{
+    /// <summary>
+    /// Asks for focus on the given product editor tab.
+    /// </summary>
+    public delegate void SetFocusToCurrentTab(ProductEditorTab page);
+}

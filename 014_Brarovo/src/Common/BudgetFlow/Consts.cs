@@ -1,0 +1,79 @@
+namespace Brarovo.Common.BudgetFlow
+{
+    /// <summary>
+    /// Типы отображения колонок в бюджете
+    /// </summary>
+    public enum EBudgetColumnType
+    {
+        /// <summary>
+        /// Ничего
+        /// </summary>
+        None,
+        /// <summary>
+        /// План
+        /// </summary>
+        Plan,
+        /// <summary>
+        /// План %
+        /// </summary>
+        PercentPlan,
+        /// <summary>
+        /// Факт
+        /// </summary>
+        Fact,
+        /// <summary>
+        /// Факт %
+        /// </summary>
+        PercentFact,
+        /// <summary>
+        /// Факт прошлого года
+        /// </summary>
+        FactLastYear,
+    }
+    /// <summary>
+    /// Тип выделенных ячеек
+    /// </summary>
+    /// <remarks>
+    /// Вместо флагов используется последовательность, так как флаги не являются равными, а например
+    /// выделенные значения строки и выделенные значения колонки равны значению ячейке.
+    /// </remarks>
+    public enum BudgetTotalType
+    {
+        /// <summary>
+        /// Выделения нет
+        /// </summary>
+        None,
+        /// <summary>
+        /// Ячейка выделена
+        /// </summary>
+        Cell,
+        /// <summary>
+        /// Строка выделена
+        /// </summary>
+        RowTotal,
+        /// <summary>
+        /// Колонка выделена
+        /// </summary>
+        ColumnTotal,
+        /// <summary>
+        /// Колонка выделена, строка в фокусе
+        /// </summary>
+        ColumnCells,
+        /// <summary>
+        /// Колонка видна через строки, строка выделена
+        /// </summary>
+        ColumnRowTotalCells,
+        /// <summary>
+        /// Строка выделена, колонка в фокусе
+        /// </summary>
+        RowCells,
+        /// <summary>
+        /// Строка видна через колонки, колонка выделена
+        /// </summary>
+        RowColumnTotalCells,
+        /// <summary>
+        /// Отображается итого по плану
+        /// </summary>
+        GrandTotal
+    }
+}

@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System.Linq;
+using Brarovo.BackApi.Core;
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+
+namespace Brarovo.UI.Common
+{
+    /// <summary>
+    /// Элемент главного меню BackOffice, в запрете кликов по которому заинтересован braratro Lite.
+    /// Может задизейблить пункт только в режиме, определенном в конструкторе.
+    /// </summary>
+    public class MenuBraratroLiteExcludedPermItem : MenuPermItem
+    {
+        /// <summary>
+        /// The Lite-excluded visibility condition is appended to the caller's conditions, so it
+        /// applies alongside them.
+        /// </summary>
+        public MenuBraratroLiteExcludedPermItem(BaseTabPage tabPage, IEnumerable<Permission> permissionList,
+            ItemShowMode showMode, IEnumerable<IMenuItemVisibleCondition> conditionList, string qualifyingId)
+            : base(tabPage, permissionList, conditionList.Concat(new BackOfficeLiteExcludedItemVisible().AsSequence()),
+                showMode, qualifyingId)
+        {
+        }
+
+        public MenuBraratroLiteExcludedPermItem(BaseTabPage tabPage, IEnumerable<Permission> permissionList = null,
+            ItemShowMode showMode = ItemShowMode.SHOW_IF_ONE, string qualifyingId = null)
+            : base(tabPage, permissionList, new BackOfficeLiteExcludedItemVisible().AsSequence(), showMode, qualifyingId)
+        {
+        }
+
+        /// <summary>
+        /// Passing conditions forces SHOW_IF_ALL, so every permission must be held.
+        /// </summary>
+        public MenuBraratroLiteExcludedPermItem(string itemName, LinkClickDelegate action,
+            IEnumerable<Permission> permissionList,
+            IEnumerable<IMenuItemVisibleCondition> conditionList, string qualifyingId = null)
+            : base(itemName, action, permissionList,
+                conditionList.Concat(new BackOfficeLiteExcludedItemVisible().AsSequence()), ItemShowMode.SHOW_IF_ALL,
+                qualifyingId)
+        {
+        }
+
+        public MenuBraratroLiteExcludedPermItem(string itemName, LinkClickDelegate action,
+            ItemShowMode showMode = ItemShowMode.SHOW_IF_ONE, string qualifyingId = null)
+            : base(itemName, action, null, new BackOfficeLiteExcludedItemVisible().AsSequence(), showMode, qualifyingId)
+        {
+        }
+
+        /// <summary>
+        /// This overload and the next one do not add the Lite-excluded condition, so these items
+        /// stay available in Lite.
+        /// </summary>
+        public MenuBraratroLiteExcludedPermItem(string itemName, LinkClickDelegate action,
+            IEnumerable<IMenuItemVisibleCondition> conditionList)
+            : base(itemName, action, null, conditionList)
+        {
+        }
+
+        public MenuBraratroLiteExcludedPermItem(BaseTabPage tabPage, IEnumerable<Permission> permissionList,
+            IEnumerable<IMenuItemVisibleCondition> conditionList) : base(tabPage, permissionList, conditionList)
+        {
+        }
+    }
+}

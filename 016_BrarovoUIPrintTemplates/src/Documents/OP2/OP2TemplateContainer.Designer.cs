@@ -1,0 +1,89 @@
+namespace Brarovo.UI.PrintTemplates.Documents.OP2 {
+	partial class OP2TemplateContainer {
+		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing) {
+			if (disposing && (this.components != null)) {
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+
+		/// <summary> 
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent() {
+			this.components = new System.ComponentModel.Container();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OP2TemplateContainer));
+			this.bindingSourceProperties = new System.Windows.Forms.BindingSource(this.components);
+			this.stiReportDataSource1 = new Stimulsoft.Report.Design.StiReportDataSource("bindingSourceProperties", this.bindingSourceProperties);
+			this.bindingSourceItems = new System.Windows.Forms.BindingSource(this.components);
+			this.stiReportDataSource2 = new Stimulsoft.Report.Design.StiReportDataSource("bindingSourceItems", this.bindingSourceItems);
+			((System.ComponentModel.ISupportInitialize)(this.bindingSourceProperties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.bindingSourceItems)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// stiReport
+			// 
+			this.stiReport.ReferencedAssemblies = new string[] {
+        "System.Dll",
+        "System.Drawing.Dll",
+        "System.Windows.Forms.Dll",
+        "System.Data.Dll",
+        "System.Xml.Dll",
+        "Stimulsoft.Controls.Dll",
+        "Stimulsoft.Base.Dll",
+        "Stimulsoft.Report.Dll"};
+			this.stiReport.ReportAlias = "ОП-2. План-меню";
+			this.stiReport.ReportDataSources.Add(this.stiReportDataSource1);
+			this.stiReport.ReportDataSources.Add(this.stiReportDataSource2);
+			this.stiReport.ReportGuid = "208d1ecfa8964a6fb70346dfb3997e1c";
+			this.stiReport.ReportName = "ОП-2. План-меню";
+			this.stiReport.ReportSource = resources.GetString("stiReport.ReportSource");
+			// 
+			// bindingSourceProperties
+			// 
+			this.bindingSourceProperties.DataSource = typeof(Brarovo.UI.PrintTemplates.Documents.OP2.OP2TemplateProperties);
+			// 
+			// stiReportDataSource1
+			// 
+			this.stiReportDataSource1.Item = this.bindingSourceProperties;
+			this.stiReportDataSource1.Name = "bindingSourceProperties";
+			// 
+			// bindingSourceItems
+			// 
+			this.bindingSourceItems.DataSource = typeof(Brarovo.UI.PrintTemplates.Documents.OP2.OP2TemplateItem);
+			// 
+			// stiReportDataSource2
+			// 
+			this.stiReportDataSource2.Item = this.bindingSourceItems;
+			this.stiReportDataSource2.Name = "bindingSourceItems";
+			// 
+			// OP2TemplateContainer
+			// 
+			resources.ApplyResources(this, "$this");
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Name = "OP2TemplateContainer";
+			((System.ComponentModel.ISupportInitialize)(this.bindingSourceProperties)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.bindingSourceItems)).EndInit();
+			this.ResumeLayout(false);
+
+		}
+
+		private System.Windows.Forms.BindingSource bindingSourceProperties;
+		private System.Windows.Forms.BindingSource bindingSourceItems;
+		private Stimulsoft.Report.Design.StiReportDataSource stiReportDataSource1;
+		private Stimulsoft.Report.Design.StiReportDataSource stiReportDataSource2;
+		#endregion
+	}
+}

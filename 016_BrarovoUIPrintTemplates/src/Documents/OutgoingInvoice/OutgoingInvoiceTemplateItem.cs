@@ -1,0 +1,95 @@
+namespace Brarovo.UI.PrintTemplates.Documents.OutgoingInvoice
+{
+    /// <summary>
+    /// One invoice line. Prices and sums are stored as passed, and SaleSum is not checked against
+    /// Amount times SalePrice, so the caller must keep them consistent.
+    /// </summary>
+    public class OutgoingInvoiceTemplateItem
+    {
+        private readonly int number;
+        private readonly string productNum;
+        private readonly string productName;
+        private readonly string measureUnitName;
+        private readonly decimal amount;
+        private readonly decimal salePrice;
+        private readonly decimal saleSum;
+        private readonly decimal costPrice;
+        private readonly decimal costSum;
+        private readonly string comment;
+
+        /// <summary>
+        /// The argument order differs from the field order: the nomenclature code comes between
+        /// productName and measureUnitName.
+        /// </summary>
+        public OutgoingInvoiceTemplateItem(int number, string productNum, string productName, string productOuterEconomicActivityNomenclatureCode, string measureUnitName, decimal amount, decimal salePrice,
+            decimal saleSum, decimal costPrice, decimal costSum, string comment)
+        {
+            this.number = number;
+            this.productNum = productNum;
+            this.productName = productName;
+            ProductOuterEconomicActivityNomenclatureCode = productOuterEconomicActivityNomenclatureCode;
+            this.measureUnitName = measureUnitName;
+            this.amount = amount;
+            this.salePrice = salePrice;
+            this.saleSum = saleSum;
+            this.costPrice = costPrice;
+            this.costSum = costSum;
+            this.comment = comment;
+        }
+
+        public int Number
+        {
+            get { return number; }
+        }
+
+        public string ProductNum
+        {
+            get { return productNum; }
+        }
+
+        public string ProductName
+        {
+            get { return productName; }
+        }
+
+        /// <summary>
+        /// Код номенклатуры для внешн. систем (ЕГАИС)
+        /// </summary>
+        public string ProductOuterEconomicActivityNomenclatureCode { get; }
+
+        public string MeasureUnitName
+        {
+            get { return measureUnitName; }
+        }
+
+        public decimal Amount
+        {
+            get { return amount; }
+        }
+
+        public decimal SalePrice
+        {
+            get { return salePrice; }
+        }
+
+        public decimal SaleSum
+        {
+            get { return saleSum; }
+        }
+
+        public decimal CostPrice
+        {
+            get { return costPrice; }
+        }
+
+        public decimal CostSum
+        {
+            get { return costSum; }
+        }
+
+        public string Comment
+        {
+            get { return comment; }
+        }
+    }
+}

@@ -1,0 +1,93 @@
+namespace Brarovo.UI.PrintTemplates.Reports.IngredientReport
+{
+    partial class IngredientReportTemplateContainer
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(global::Brarovo.UI.PrintTemplates.Reports.IngredientReport.IngredientReportTemplateContainer));
+            this.bindingSourceProperties = new System.Windows.Forms.BindingSource(this.components);
+            this.stiReportDataSource1 = new Stimulsoft.Report.Design.StiReportDataSource("bindingSourceProperties", this.bindingSourceProperties);
+            this.bindingSourceItems = new System.Windows.Forms.BindingSource(this.components);
+            this.stiReportDataSource2 = new Stimulsoft.Report.Design.StiReportDataSource("bindingSourceItems", this.bindingSourceItems);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSourceProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSourceItems)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // stiReport
+            // 
+            this.stiReport.ReferencedAssemblies = new string[] {
+        "System.Dll",
+        "System.Drawing.Dll",
+        "System.Windows.Forms.Dll",
+        "System.Data.Dll",
+        "System.Xml.Dll",
+        "Stimulsoft.Controls.Dll",
+        "Stimulsoft.Base.Dll",
+        "Stimulsoft.Report.Dll"};
+            this.stiReport.ReportAlias = "Сводный отчет о вхождении товара в блюда";
+            this.stiReport.ReportDataSources.Add(this.stiReportDataSource1);
+            this.stiReport.ReportDataSources.Add(this.stiReportDataSource2);
+            this.stiReport.ReportGuid = "046e64e6cc424fc986101ec5234ac56d";
+            this.stiReport.ReportName = "Сводный отчет о вхождении товара в блюда";
+            this.stiReport.ReportSource = resources.GetString("stiReport.ReportSource");
+            // 
+            // bindingSourceProperties
+            // 
+            this.bindingSourceProperties.DataSource = typeof(global::Brarovo.UI.PrintTemplates.Reports.IngredientReport.IngredientReportTemplateProperties);
+            // 
+            // stiReportDataSource1
+            // 
+            this.stiReportDataSource1.Item = this.bindingSourceProperties;
+            this.stiReportDataSource1.Name = "bindingSourceProperties";
+            // 
+            // bindingSourceItems
+            // 
+            this.bindingSourceItems.DataSource = typeof(global::Brarovo.UI.PrintTemplates.Reports.IngredientReport.IngredientReportTemplateItem);
+            // 
+            // stiReportDataSource2
+            // 
+            this.stiReportDataSource2.Item = this.bindingSourceItems;
+            this.stiReportDataSource2.Name = "bindingSourceItems";
+            // 
+            // IngredientReportTemplateContainer
+            // 
+            resources.ApplyResources(this, "$this");
+            this.Name = "IngredientReportTemplateContainer";
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSourceProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSourceItems)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.BindingSource bindingSourceProperties;
+        private Stimulsoft.Report.Design.StiReportDataSource stiReportDataSource1;
+        private System.Windows.Forms.BindingSource bindingSourceItems;
+        private Stimulsoft.Report.Design.StiReportDataSource stiReportDataSource2;
+
+        #endregion Component Designer generated code
+    }
+}
