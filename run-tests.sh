@@ -1,0 +1,26 @@
+#!/usr/bin/env bash
+# Builds everything and runs all tests: bash run-tests.sh
+# Prints the closing line "N passed, N failed" and exits non-zero when a test fails.
+set -eo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build Brarovo.sln -v q -nologo -clp:NoSummary
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+rm -rf TestResults && mkdir -p TestResults
+for proj in tests/*/*.csproj; do
+  name=$(basename "$proj" .csproj)
+  dll=$(ls "$(dirname "$proj")"/bin/Debug/net48/"$name".dll 2>/dev/null || true)
+  [ -n "$dll" ] || continue
+  echo "== $name"
+  xvfb-run -a mono "$runner" "$dll" -noshadow -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] || echo "$name" >> TestResults/crashed
+done
+python3 - <<'PY'
+import glob, sys, xml.etree.ElementTree as ET
+p = f = 0
+for x in glob.glob('TestResults/*.xml'):
+    for a in ET.parse(x).getroot().iter('assembly'):
+        p += int(a.get('passed', 0)); f += int(a.get('failed', 0)) + int(a.get('errors', 0))
+f += len(open('TestResults/crashed').read().split()) if glob.glob('TestResults/crashed') else 0
+print('%d passed, %d failed' % (p, f))
+sys.exit(1 if f else 0)
+PY
