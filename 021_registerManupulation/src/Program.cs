@@ -10,8 +10,9 @@ namespace registerManupulation
         {
             List<string> regValues = new List<string>();
                   
-            string readPath = @"c:\Users\user\Desktop\registerAll.txt";
-            string writePath = @"c:\Users\user\Desktop\MyTest.txt";
+            string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            string readPath = args.Length > 0 ? args[0] : Path.Combine(desktop, "registerAll.txt");
+            string writePath = args.Length > 1 ? args[1] : Path.Combine(desktop, "MyTest.txt");
             StreamReader sr = new StreamReader(readPath);
             StreamWriter sw = File.CreateText(writePath);
 
@@ -61,7 +62,7 @@ namespace registerManupulation
                 // ID. For example, lines "0", "PORTB", "1", "PORTL" give case 0 and case 1.
                 sw.WriteLine("case " + count + ":\nif(get){"); //writing the code for get state
                 if (changePort == 0 ){
-                    sw.WriteLine("\t#ifdef __AVR_ATmega328P__ || __AVR_ATmega2560__");
+                    sw.WriteLine("\t#if defined(__AVR_ATmega328P__) || defined(__AVR_ATmega2560__)");
                 }
                 if (changePort == 1)
                 {
@@ -84,7 +85,7 @@ namespace registerManupulation
                 //Setting bits
                 if (changePort == 0)
                 {
-                    sw.WriteLine("\t#ifdef __AVR_ATmega328P__ || __AVR_ATmega2560__");
+                    sw.WriteLine("\t#if defined(__AVR_ATmega328P__) || defined(__AVR_ATmega2560__)");
                 }
                 if (changePort == 1)
                 {
@@ -103,7 +104,7 @@ namespace registerManupulation
                 sw.WriteLine("\tSerial.print(tValue);");
                 sw.WriteLine("\tSerial.print(transaction);");
                 sw.WriteLine("\tSerial.print(endResp);");
-                sw.WriteLine("\t#endif\n}");
+                sw.WriteLine("\t#endif\n}\nbreak;");
                 sw.WriteLine();
                 
             }

@@ -11,8 +11,9 @@ namespace registerManupulation
         static void Main(string[] args)
         {
             List<string> lines = new List<string>();
-            string inputFile = "c:\\Users\\user\\Desktop\\registerAll.txt";
-            string outputFile = "c:\\Users\\user\\Desktop\\MyTest.txt";
+            string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            string inputFile = args.Length > 0 ? args[0] : Path.Combine(desktop, "registerAll.txt");
+            string outputFile = args.Length > 1 ? args[1] : Path.Combine(desktop, "MyTest.txt");
 
             StreamReader sr = new StreamReader(inputFile);
             StreamWriter outFile = File.CreateText(outputFile);
@@ -55,7 +56,7 @@ namespace registerManupulation
                     if (index != 0)
                         outFile.WriteLine("#endif");
                     if (val == 0)
-                        outFile.WriteLine("#ifdef __AVR_ATmega328P__ || __AVR_ATmega2560__");
+                        outFile.WriteLine("#if defined(__AVR_ATmega328P__) || defined(__AVR_ATmega2560__)");
                     if (val == 1)
                         outFile.WriteLine("#ifdef __AVR_ATmega2560__");
                     if (val == 2)
