@@ -11,7 +11,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Threading;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using MvvmLight4PhoneTest.ViewModel;
 
 namespace App.Views {

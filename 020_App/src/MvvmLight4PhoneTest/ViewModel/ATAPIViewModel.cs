@@ -164,6 +164,10 @@ namespace MvvmLight4PhoneTest.ViewModel
             }
         }
         /// <summary>
+        /// Closes the lines this model opened; used when the ATAPI plug-in is dropped.
+        /// </summary>
+        public void Shutdown() => UnregisterRegisteredLines();
+        /// <summary>
         /// The first exception ends the loop, so the remaining registered lines stay open. Each
         /// line that is closed sets PluginReady to false and detaches the call handlers.
         /// </summary>

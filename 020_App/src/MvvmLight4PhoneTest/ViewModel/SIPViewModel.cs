@@ -40,7 +40,7 @@ namespace MvvmLight4PhoneTest.ViewModel
                 _ = SIPConfigInstance.TransportTypeChoice;
                 // TransportTypeChoice is read once before Udp is assigned as the starting
                 // transport.
-                SIPConfigInstance.TransportTypeChoice = TransportType.Udp;
+                SIPConfigInstance.TransportTypeChoice = TransportType.UDP;
 
                 _ = SIPConfigInstance.AudioCodecs;
                 _ = SIPConfigInstance.SpeakersList;

@@ -55,6 +55,7 @@ namespace MvvmLight4PhoneTest.Model.sip
         public event InfoHandler NewInfoEvent;
     
 
+    public const string BASETEXT = "Phone line test log";
     public SoftphoneEngine _mySoftphoneEngineInstance;
 
         private object locker;
@@ -433,7 +434,7 @@ namespace MvvmLight4PhoneTest.Model.sip
             SIPConfigClass conne = config as SIPConfigClass;
 
             SIPAccount account = null;
-            TransportType selectedTransportType = TransportType.Udp;
+            TransportType selectedTransportType = TransportType.UDP;
             NatConfiguration nat = null;
             SRTPMode srtpmode = SRTPMode.None;
 
