@@ -1,0 +1,40 @@
+using AI_Phone;
+using Xunit;
+
+namespace AIPhone.Tests
+{
+    public class UserTests
+    {
+        public UserTests()
+        {
+            TestData.Init();
+        }
+
+        private static User WithConfig(string json)
+        {
+            return new User { config = SimpleJSON.JSONNode.Parse(json) };
+        }
+
+        [Fact]
+        public void SettingsWithSipAccountAndModelKeyAreValid()
+        {
+            User user = WithConfig("{\"SIP-Benutzername\":\"100\",\"SIP-Registername\":\"100\",\"SIP-Passwort\":\"pw\",\"SIP-Server\":\"pbx.test\",\"OpenAI-ApiKey\":\"key\"}");
+            Assert.True(user.ValidSettings());
+        }
+
+        [Fact]
+        public void SettingsWithoutServerAreNotValid()
+        {
+            User user = WithConfig("{\"SIP-Benutzername\":\"100\",\"SIP-Passwort\":\"pw\",\"SIP-Server\":\" \",\"OpenAI-ApiKey\":\"key\"}");
+            Assert.False(user.ValidSettings());
+        }
+
+        [Fact]
+        public void MailingDataComesFromTheMailingSection()
+        {
+            User user = WithConfig("{\"mailing\":{\"host\":\"127.0.0.1\",\"port\":\"2525\",\"from\":\"ai@localhost\"}}");
+            Assert.Equal("2525", user.GetMailingData("port"));
+            Assert.Equal("", user.GetData("SIP-Number"));
+        }
+    }
+}
