@@ -206,6 +206,55 @@ namespace Ozeki.Media
         }
     }
 
+    /// <summary>Plays a 16-bit PCM WAV file in 20 ms frames.</summary>
+    public class WaveStreamPlayback : AudioSource, IDisposable
+    {
+        private readonly WaveFormat format;
+        private readonly byte[] pcm;
+        private int position;
+        private Timer timer;
+
+        public WaveStreamPlayback(string fileName)
+        {
+            byte[] bytes = File.ReadAllBytes(fileName);
+            format = new WaveFormat(BitConverter.ToInt32(bytes, 24), BitConverter.ToInt16(bytes, 34), BitConverter.ToInt16(bytes, 22));
+            pcm = new byte[bytes.Length - 44];
+            Array.Copy(bytes, 44, pcm, 0, pcm.Length);
+        }
+
+        public bool IsStreaming { get; private set; }
+
+        public void Start()
+        {
+            IsStreaming = true;
+            timer = new Timer(_ => Tick(), null, 0, 20);
+        }
+
+        private void Tick()
+        {
+            lock (pcm)
+            {
+                if (!IsStreaming) return;
+                int frame = format.SampleRate * format.BitsPerSample / 8 * format.Channels / 50;
+                if (position >= pcm.Length) { Stop(); return; }
+                int n = Math.Min(frame, pcm.Length - position);
+                var chunk = new byte[n];
+                Array.Copy(pcm, position, chunk, 0, n);
+                position += n;
+                Send(new AudioData(format, chunk));
+            }
+        }
+
+        public void Stop()
+        {
+            IsStreaming = false;
+            timer?.Dispose();
+            timer = null;
+        }
+
+        public void Dispose() { Stop(); }
+    }
+
     /// <summary>Plays an MP3 file: no decoder here, so it streams silence (8 kHz, 16 bit, mono) for the file's length at its first frame's bit rate.</summary>
     public class MP3StreamPlayback : AudioSource, IDisposable
     {

@@ -419,7 +419,7 @@ namespace Ozeki.VoIP
         public void AttendedTransfer(IPhoneCall target)
         {
             var t = target as PhoneCall;
-            if (CallState != CallState.InCall || remote == null || t == null || t.CallState != CallState.InCall || t.remote == null)
+            if (CallState != CallState.InCall || remote == null || t == null || (t.CallState != CallState.InCall && t.CallState != CallState.Answered) || t.remote == null)
                 throw new InvalidOperationException("No calls to join");
             TransferStateChanged?.Invoke(this, new VoIPEventArgs<TransferState>(TransferState.Started));
             PhoneCall a = remote, b = t.remote;
