@@ -3,7 +3,6 @@ using SolneDor.Base;
 using SolneDor.BusinessLogic;
 using System.Windows;
 using System.Windows.Controls;
-using VMS_Client.Properties;
 
 namespace SolneDor.ClientUI
 {

@@ -1,0 +1,10 @@
+namespace SolneDor.Base.Configuration
+{
+    public enum KeyboardShortcutAction
+    {
+        ExpandCollapseBottomBar,
+        ExpandCollapseSideBar,
+        MaximizeAllSideAndBottomBar,
+        MinimizeAllSideAndBottomBar
+    }
+}

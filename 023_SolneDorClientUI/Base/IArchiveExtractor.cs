@@ -1,0 +1,7 @@
+namespace SolneDor.Base
+{
+    public interface IArchiveExtractor
+    {
+        void ExtractArchive(string archiveFile, string folder);
+    }
+}

@@ -1,0 +1,10 @@
+namespace SolneDor.Base
+{
+    /// <summary>
+    /// Creates one object of the given type.
+    /// </summary>
+    public interface IFactory<out T>
+    {
+        T Create();
+    }
+}

@@ -1,0 +1,7 @@
+namespace SolneDor.Base
+{
+    public enum Product
+    {
+        VMS
+    }
+}

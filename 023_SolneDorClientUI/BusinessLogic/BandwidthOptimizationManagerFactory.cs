@@ -1,0 +1,7 @@
+namespace SolneDor.BusinessLogic
+{
+    public static class BandwidthOptimizationManagerFactory
+    {
+        public static IBandwidthOptimizationManager Manager { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace SolneDor.BusinessLogic
+{
+    /// <summary>
+    /// Bandwidth optimization switched off: streams keep their quality.
+    /// </summary>
+    public class BandwidthOptimizationManagerImpl : IBandwidthOptimizationManager
+    {
+        public bool IsEnabled
+        {
+            get { return false; }
+        }
+    }
+}

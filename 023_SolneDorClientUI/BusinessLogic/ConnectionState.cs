@@ -1,0 +1,8 @@
+namespace SolneDor.BusinessLogic
+{
+    public enum ConnectionState
+    {
+        Connected,
+        Disconnected
+    }
+}

@@ -1,0 +1,10 @@
+namespace SolneDor.BusinessLogic
+{
+    /// <summary>
+    /// Lowers stream quality when the network is short of bandwidth.
+    /// </summary>
+    public interface IBandwidthOptimizationManager
+    {
+        bool IsEnabled { get; }
+    }
+}

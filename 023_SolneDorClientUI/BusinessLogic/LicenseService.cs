@@ -1,0 +1,30 @@
+namespace SolneDor.BusinessLogic
+{
+    using System;
+    using SolneDor.Base;
+
+    /// <summary>
+    /// Uploads a licence key file to the server of an installation.
+    /// </summary>
+    public class LicenseService : IDisposable
+    {
+        /// <summary>
+        /// OK when the server takes the key; otherwise the server's licence error (the stand-in server
+        /// refuses every key).
+        /// </summary>
+        public Error UploadLicense(Guid installationID, byte[] key)
+        {
+            InstallationFacade installation = InstallationManager.GetInstance().GetInstallation(installationID);
+            if (installation == null)
+            {
+                return new Error(ErrorCode.Not_Authenticated);
+            }
+            VmsServer.LicenseAnswer answer = installation.Server.UploadLicense(installationID, key);
+            return answer.Accepted ? Error.OK : new Error((ErrorCode)answer.ErrorNumber, answer.Message);
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SolneDor.BusinessLogic.MediaStream
+{
+    /// <summary>
+    /// Shares UDP media ports among streams.
+    /// </summary>
+    public class UDPDemuxManager
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace SolneDor.Controls
+{
+    /// <summary>
+    /// A joystick that drives the archive player.
+    /// </summary>
+    public interface IJoystickManager
+    {
+        bool IsConnected { get; }
+    }
+}

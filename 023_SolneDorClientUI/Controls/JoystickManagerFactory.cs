@@ -1,0 +1,23 @@
+namespace SolneDor.Controls
+{
+    /// <summary>
+    /// The joystick of this machine. No joystick driver is present here, so the manager reports none.
+    /// </summary>
+    public static class JoystickManagerFactory
+    {
+        private static readonly IJoystickManager Instance = new NoJoystick();
+
+        public static IJoystickManager GetInstance()
+        {
+            return Instance;
+        }
+
+        private sealed class NoJoystick : IJoystickManager
+        {
+            public bool IsConnected
+            {
+                get { return false; }
+            }
+        }
+    }
+}

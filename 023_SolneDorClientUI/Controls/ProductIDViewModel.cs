@@ -1,0 +1,26 @@
+namespace SolneDor.Controls
+{
+    using System;
+    using SolneDor.Controls.ViewModels;
+
+    /// <summary>
+    /// The product id of an installation, shown for an offline licence activation.
+    /// </summary>
+    public class ProductIDViewModel : BaseViewModel
+    {
+        private string _productID;
+
+        public ProductIDViewModel(Guid installationID)
+        {
+            InstallationID = installationID;
+        }
+
+        public Guid InstallationID { get; private set; }
+
+        public string ProductID
+        {
+            get { return _productID; }
+            set { SetProperty(ref _productID, value, "ProductID"); }
+        }
+    }
+}

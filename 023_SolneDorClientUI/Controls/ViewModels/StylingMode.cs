@@ -1,0 +1,8 @@
+namespace SolneDor.Controls.ViewModels
+{
+    public enum StylingMode
+    {
+        Day,
+        Night
+    }
+}

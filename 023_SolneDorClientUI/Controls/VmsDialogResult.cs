@@ -1,0 +1,10 @@
+namespace SolneDor.Controls
+{
+    public enum VmsDialogResult
+    {
+        None,
+        Yes,
+        No,
+        Cancel
+    }
+}

@@ -1,0 +1,10 @@
+namespace SolneDor.Media
+{
+    public enum FrameType
+    {
+        VideoIFrame,
+        VideoPFrame,
+        Audio,
+        EndOfGop
+    }
+}

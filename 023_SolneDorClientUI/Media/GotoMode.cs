@@ -1,0 +1,8 @@
+namespace SolneDor.Media
+{
+    public enum GotoMode
+    {
+        Backward,
+        Forward
+    }
+}
