@@ -5,9 +5,5 @@ namespace SolneDor.BusinessLogic
     /// </summary>
     public class BandwidthOptimizationManagerImpl : IBandwidthOptimizationManager
     {
-        public bool IsEnabled
-        {
-            get { return false; }
-        }
     }
 }

@@ -41,8 +41,6 @@ namespace SolneDor.BusinessLogic
             get { return _server.Version; }
         }
 
-        public bool IsDisposed { get; private set; }
-
         public LightweightEntity GetRootEntity()
         {
             return Wrap(_server.Root);
@@ -82,9 +80,11 @@ namespace SolneDor.BusinessLogic
             return _user.ReadableEntities.Count == 0 || _user.ReadableEntities.Contains(entity.ID);
         }
 
+        /// <summary>
+        /// Nothing is held open: each call reads the server.
+        /// </summary>
         public void Dispose()
         {
-            IsDisposed = true;
         }
 
         /// <summary>

@@ -5,6 +5,5 @@ namespace SolneDor.BusinessLogic
     /// </summary>
     public interface IBandwidthOptimizationManager
     {
-        bool IsEnabled { get; }
     }
 }

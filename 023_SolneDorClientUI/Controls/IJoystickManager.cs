@@ -5,6 +5,5 @@ namespace SolneDor.Controls
     /// </summary>
     public interface IJoystickManager
     {
-        bool IsConnected { get; }
     }
 }

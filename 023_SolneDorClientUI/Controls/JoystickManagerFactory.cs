@@ -1,7 +1,8 @@
 namespace SolneDor.Controls
 {
     /// <summary>
-    /// The joystick of this machine. No joystick driver is present here, so the manager reports none.
+    /// The joystick of this machine. No joystick driver is present here, so the manager drives
+    /// nothing.
     /// </summary>
     public static class JoystickManagerFactory
     {
@@ -14,10 +15,6 @@ namespace SolneDor.Controls
 
         private sealed class NoJoystick : IJoystickManager
         {
-            public bool IsConnected
-            {
-                get { return false; }
-            }
         }
     }
 }

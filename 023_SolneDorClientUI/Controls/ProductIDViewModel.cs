@@ -8,14 +8,13 @@ namespace SolneDor.Controls
     /// </summary>
     public class ProductIDViewModel : BaseViewModel
     {
+        private readonly Guid _installationID;
         private string _productID;
 
         public ProductIDViewModel(Guid installationID)
         {
-            InstallationID = installationID;
+            _installationID = installationID;
         }
-
-        public Guid InstallationID { get; private set; }
 
         public string ProductID
         {

@@ -9,7 +9,5 @@ namespace SolneDor.DataAccess
     {
         public Guid InstallationID { get; set; }
         public long MultimediaDatabaseID { get; set; }
-        public long ID { get; set; }
-        public string Message { get; set; }
     }
 }

@@ -1,13 +1,9 @@
 namespace SolneDor.Controls.Archive
 {
-    using System.Collections.Generic;
-    using SolneDor.Controls.ViewModels;
-
     /// <summary>
-    /// The grid objects an archive player plays together.
+    /// The grid objects an archive player plays together; the player adds none here.
     /// </summary>
     public class GridObjectManagerImpl
     {
-        private readonly List<GridObjectViewModel> _gridObjects = new List<GridObjectViewModel>();
     }
 }

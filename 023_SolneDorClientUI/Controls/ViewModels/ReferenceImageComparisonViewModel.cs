@@ -13,27 +13,24 @@ namespace SolneDor.Controls.ViewModels
     public abstract class ReferenceImageComparisonViewModel : BaseViewModel
     {
         private const int PixelTolerance = 16;
+        private readonly Guid _installationID;
+        private VideoSourceEntity _camera;
+        private long _referenceImageTime;
         private bool _isComparisonEnabled;
         private FilterImage _referenceImage;
 
         protected ReferenceImageComparisonViewModel(Guid installationID)
         {
-            InstallationID = installationID;
+            _installationID = installationID;
             ReferenceImageCreator = new ReferenceImageCreator();
             ThresholdSliderMilliPercent = 5000;
         }
-
-        public Guid InstallationID { get; private set; }
-
-        public VideoSourceEntity Camera { get; private set; }
 
         public FilterImage ReferenceImage
         {
             get { return _referenceImage; }
             private set { SetProperty(ref _referenceImage, value, "ReferenceImage"); }
         }
-
-        public long ReferenceImageTime { get; private set; }
 
         public FilterImage LiveImage { get; private set; }
 
@@ -48,7 +45,8 @@ namespace SolneDor.Controls.ViewModels
         }
 
         /// <summary>
-        /// True while a live picture is being compared.
+        /// True while a live picture is being compared. Live pictures come from the camera's
+        /// media agent; the stand-in server sends none, so LiveImage stays empty.
         /// </summary>
         protected bool CallbackBusy { get; private set; }
 
@@ -59,38 +57,16 @@ namespace SolneDor.Controls.ViewModels
         /// </summary>
         protected void InitializeCamera(VideoSourceEntity camera, FilterImage referenceImage)
         {
-            Camera = camera;
+            _camera = camera;
             ReferenceImage = referenceImage;
             LiveImage = null;
             UpdateIsComparisonEnabled();
         }
 
-        /// <summary>
-        /// A new live picture of the camera: it is compared with the reference when the view model is
-        /// ready for it.
-        /// </summary>
-        public void OnLiveImage(FilterImage image)
-        {
-            if (!IsReadyForNextFrame())
-            {
-                return;
-            }
-            CallbackBusy = true;
-            try
-            {
-                LiveImage = image;
-                Compare();
-            }
-            finally
-            {
-                CallbackBusy = false;
-            }
-        }
-
         protected void SetReferenceImage(FilterImage image, long mediaTime)
         {
             ReferenceImage = image;
-            ReferenceImageTime = mediaTime;
+            _referenceImageTime = mediaTime;
             Compare();
         }
 
@@ -104,7 +80,7 @@ namespace SolneDor.Controls.ViewModels
 
         protected void UpdateIsComparisonEnabled()
         {
-            IsComparisonEnabled = Camera != null && ReferenceImage != null;
+            IsComparisonEnabled = _camera != null && ReferenceImage != null;
         }
 
         protected bool DeleteRefImageConfirmed()

@@ -19,8 +19,8 @@ namespace SolneDor.Controls.ViewModels
             CloseAllConfigLayersCommand = new RelayCommand(o => ConfigLayers.GridLayerViewModels.Clear());
         }
 
-        public GridLayersViewModel GridLayers { get; private set; }
-        public GridLayersViewModel ConfigLayers { get; private set; }
+        protected GridLayersViewModel GridLayers { get; private set; }
+        protected GridLayersViewModel ConfigLayers { get; private set; }
         public ICommand CloseAllLayersCommand { get; private set; }
         public ICommand CloseAllConfigLayersCommand { get; private set; }
 
