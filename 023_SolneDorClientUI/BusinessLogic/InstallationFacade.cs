@@ -1,6 +1,8 @@
 namespace SolneDor.BusinessLogic
 {
     using System;
+    using SolneDor.Base.UserTracking;
+    using SolneDor.BusinessLogic.Analysis.Events;
 
     /// <summary>
     /// A connected installation with all its agents.

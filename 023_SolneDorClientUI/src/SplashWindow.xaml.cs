@@ -3,6 +3,7 @@ using SolneDor.Base;
 using SolneDor.BusinessLogic;
 using System.Windows;
 using System.Windows.Controls;
+using SolneDor.ClientUI.Properties;
 
 namespace SolneDor.ClientUI
 {

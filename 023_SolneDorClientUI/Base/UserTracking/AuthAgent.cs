@@ -1,4 +1,4 @@
-namespace SolneDor.BusinessLogic
+namespace SolneDor.Base.UserTracking
 {
     using System;
 

@@ -1,4 +1,4 @@
-namespace SolneDor.BusinessLogic
+namespace SolneDor.BusinessLogic.Analysis.Events
 {
     using SolneDor.Base;
     using SolneDor.BusinessLogic.HeavyweightEvents;
