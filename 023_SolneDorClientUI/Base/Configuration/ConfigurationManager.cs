@@ -5,8 +5,7 @@ namespace SolneDor.Base.Configuration
     using System.Xml.Serialization;
 
     /// <summary>
-    /// Loads and saves the client configuration in the user's folder. The environment variable
-    /// SOLNEDOR_CLIENT_FOLDER, when set, names another folder.
+    /// Loads and saves the client configuration in the user's folder.
     /// </summary>
     public static class ConfigurationManager
     {
@@ -19,11 +18,7 @@ namespace SolneDor.Base.Configuration
 
         public static string GetDefaultFolderName()
         {
-            string folder = Environment.GetEnvironmentVariable("SOLNEDOR_CLIENT_FOLDER");
-            if (string.IsNullOrEmpty(folder))
-            {
-                folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SolneDor", "VMS_Client");
-            }
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SolneDor", "VMS_Client");
             Directory.CreateDirectory(folder);
             return folder;
         }
