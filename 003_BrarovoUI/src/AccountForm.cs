@@ -16,7 +16,7 @@ namespace Brarovo.UI {
 
     using CollectionHelper = Brarovo.Framework.Common.CollectionHelper;
 
-    using Brarovo.Common.CompanySetup;
+    using static Brarovo.Common.CompanySetup;
     using Brarovo.UI.Properties;
     using Brarovo.Common.Extensions;
     using Brarovo.Framework.Data.User;

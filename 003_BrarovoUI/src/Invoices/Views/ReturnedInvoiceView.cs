@@ -5,7 +5,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraTreeList.Nodes;
 using Brarovo.Common;
-using Brarovo.Common.CompanySetup;
+using static Brarovo.Common.CompanySetup;
 using Brarovo.Common.Licensing;
 using Brarovo.Common.Models;
 using Brarovo.Data;

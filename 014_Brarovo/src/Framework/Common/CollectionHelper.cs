@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+
+namespace Brarovo.Framework.Common
+{
+    /// <summary>
+    /// Fills collections that an entity owns (they have no setter) from other sequences.
+    /// </summary>
+    public static class CollectionHelper
+    {
+        /// <summary>
+        /// Replaces the content of the collection by the given items.
+        /// </summary>
+        public static void Set<T>(ICollection<T> collection, IEnumerable<T> items)
+        {
+            collection.Clear();
+            AddRange(collection, items);
+        }
+
+        public static void AddRange<T>(ICollection<T> collection, IEnumerable<T> items)
+        {
+            foreach (var item in items)
+            {
+                collection.Add(item);
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brarovo.Framework.Common
+{
+    /// <summary>
+    /// Typed form of <see cref="ToStringHandler"/>.
+    /// </summary>
+    public delegate string ToStringHandler<in T>(T data);
+}
