@@ -1,3 +1,6 @@
+using System;
+using System.Text.RegularExpressions;
+
 namespace Brarovo.Framework.Common
 {
     /// <summary>
@@ -13,6 +16,23 @@ namespace Brarovo.Framework.Common
         public static bool IsNullOrWhiteSpace(this string value)
         {
             return string.IsNullOrWhiteSpace(value);
+        }
+
+        /// <summary>
+        /// The text with every line break (\r\n, \n or \r, as resource strings may hold any)
+        /// turned into the platform's line break.
+        /// </summary>
+        public static string NormalizeNewLines(this string value)
+        {
+            return value == null ? null : Regex.Replace(value, @"\r\n|\n|\r", Environment.NewLine);
+        }
+
+        /// <summary>
+        /// Trim that leaves null as null.
+        /// </summary>
+        public static string TrimSafe(this string value)
+        {
+            return value == null ? null : value.Trim();
         }
     }
 }

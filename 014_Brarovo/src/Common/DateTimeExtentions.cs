@@ -1,0 +1,66 @@
+using System;
+using System.Globalization;
+
+namespace Brarovo.Common
+{
+    /// <summary>
+    /// Calendar helpers for dates.
+    /// </summary>
+    public static class DateTimeExtentions
+    {
+        private static readonly DateTime UnixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+
+        public static DateTime StartOfDay(this DateTime date)
+        {
+            return date.Date;
+        }
+
+        /// <summary>
+        /// The last second of the day (23:59:59).
+        /// </summary>
+        public static DateTime EndOfDay(this DateTime date)
+        {
+            return date.Date.AddDays(1).AddSeconds(-1);
+        }
+
+        public static DateTime MonthBegin(this DateTime date)
+        {
+            return new DateTime(date.Year, date.Month, 1, 0, 0, 0, date.Kind);
+        }
+
+        /// <summary>
+        /// The last second of the month.
+        /// </summary>
+        public static DateTime MonthEnd(this DateTime date)
+        {
+            return date.MonthBegin().AddMonths(1).AddSeconds(-1);
+        }
+
+        /// <summary>
+        /// The first day of the week that holds the date, by the current culture's first day of
+        /// the week.
+        /// </summary>
+        public static DateTime FirstDayOfWeek(this DateTime date)
+        {
+            var first = CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
+            var shift = (7 + (date.DayOfWeek - first)) % 7;
+            return date.Date.AddDays(-shift);
+        }
+
+        /// <summary>
+        /// Local time of a Unix time in seconds.
+        /// </summary>
+        public static DateTime FromUnixTime(long seconds)
+        {
+            return UnixEpoch.AddSeconds(seconds).ToLocalTime();
+        }
+
+        /// <summary>
+        /// A time interval kept in a DateTime (as time after DateTime.MinValue).
+        /// </summary>
+        public static DateTime FromMinutes(int minutes)
+        {
+            return DateTime.MinValue.AddMinutes(minutes);
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brarovo.Framework.Common
+{
+    /// <summary>
+    /// Sequence helpers used all over the client.
+    /// </summary>
+    public static class EnumerableExtensions
+    {
+        /// <summary>
+        /// A sequence of just this item (a null item gives a sequence holding null).
+        /// </summary>
+        public static IEnumerable<T> AsSequence<T>(this T item)
+        {
+            yield return item;
+        }
+
+        /// <summary>
+        /// The items' texts separated by ", ".
+        /// </summary>
+        public static string JoinWithComma<T>(this IEnumerable<T> items)
+        {
+            return string.Join(", ", items);
+        }
+
+        /// <summary>
+        /// The items' texts for a message, each on its own line after a dash. At most
+        /// <paramref name="maxCount"/> items are listed; "..." stands for the rest.
+        /// </summary>
+        public static string JoinWithDash<T>(this IEnumerable<T> items, int maxCount = int.MaxValue)
+        {
+            var list = items.ToList();
+            var lines = list.Take(maxCount).Select(item => "- " + item);
+            if (list.Count > maxCount)
+            {
+                lines = lines.Concat("...".AsSequence());
+            }
+
+            return string.Join(Environment.NewLine, lines);
+        }
+
+        /// <summary>
+        /// The sequence with the item inserted before position <paramref name="index"/> (at the
+        /// end when the sequence is shorter).
+        /// </summary>
+        public static IEnumerable<T> SequenceInsert<T>(this IEnumerable<T> items, int index, T item)
+        {
+            var list = items.ToList();
+            list.Insert(Math.Min(index, list.Count), item);
+            return list;
+        }
+
+        /// <summary>
+        /// A new array of the items of both.
+        /// </summary>
+        public static T[] Concat<T>(this T[] first, IEnumerable<T> second)
+        {
+            return Enumerable.Concat(first, second).ToArray();
+        }
+
+        /// <summary>
+        /// The position of the item in the array, -1 when it is not there.
+        /// </summary>
+        public static int IndexOf<T>(this T[] array, T item)
+        {
+            return Array.IndexOf(array, item);
+        }
+    }
+}
