@@ -30,7 +30,7 @@ namespace Brarovo.UI
             InitializeComponent();
 
             // Every edition other than RmsOnly is shown under the HQ name.
-            labelControlEdition.Text = string.Format("{0} {1}", Edition.CurrentEdition == BackVisualizationMode.RmsOnly ? "Talrodex Office" : "Talrodex HQ",
+            labelControlEdition.Text = string.Format("{0} {1}", Edition.CurrentEdition == BackVisualizationMode.BACK_OFFICE ? "Talrodex Office" : "Talrodex HQ",
                 Data.VersionInfo.CurrentVersion);
             labelControlPartOf.Text = $"{VisualConfiguration.PART_OF_BRAND}, {"Enterprise Resource Planning System."}";
             labelControlCopyright.Text = VisualConfiguration.COPYRIGHT;

@@ -26,7 +26,7 @@ namespace Brarovo.UI
             InitializeComponent();
             SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.DoubleBuffer, true);
 
-            var brarovoName = Edition.CurrentEdition == BackVisualizationMode.OfficeMode ? "Talrodex Office" : "Talrodex HQ";
+            var brarovoName = Edition.CurrentEdition == BackVisualizationMode.BACK_OFFICE ? "Talrodex Office" : "Talrodex HQ";
             labelControlBrarovoVersion.Text = brarovoName + " " + VersionInfo.CurrentVersion;
 
             labelControlCopyright.Text = VisualConfiguration.COPYRIGHT;

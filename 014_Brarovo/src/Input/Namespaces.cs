@@ -1,0 +1,18 @@
+// Namespaces that the client's files import but in which they use no type: declared
+// here so that those using directives resolve.
+namespace Brarovo.Input.Processors
+{
+}
+
+namespace Brarovo.Input.Processors.Services.Keyboard
+{
+}
+
+namespace Brarovo.Input.Processors.Services.Pos
+{
+}
+
+namespace Brarovo.Input.Processors.Services.SystemEventProcessor
+{
+}
+

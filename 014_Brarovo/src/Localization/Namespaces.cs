@@ -1,0 +1,6 @@
+// Namespaces that the client's files import but in which they use no type: declared
+// here so that those using directives resolve.
+namespace Brarovo.Localization
+{
+}
+
