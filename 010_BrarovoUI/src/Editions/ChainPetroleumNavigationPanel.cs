@@ -487,11 +487,11 @@ namespace Brarovo.UI.Editions
       get
       {
         // The number 1102 is passed to the tab as given; its meaning comes from DbMaintenanceTab.
-        return new MenuPermItem(
+        return new MenuMDItem(
           new DbMaintenanceTab(CommonBackOfficeResources.NavigationPanelMenuItemAdministrationDbMaintenance,
             1102),
           new[] { Permission.CAN_ACCESS_ADMINISTRATION, Permission.DB_ADMINISTRATOR },
-          new LimitUserSettingsAccessVisibileCondition().AsSequence(), MenuPermItem.ItemShowMode.OnlyFirstDepartment);
+          new LimitUserSettingsAccessVisibileCondition().AsSequence(), MenuMDItem.MultiDepartmentShowMode.OnlyFirstDepartment);
       }
     }
 

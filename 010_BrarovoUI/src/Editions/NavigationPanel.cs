@@ -184,7 +184,7 @@ namespace Brarovo.UI.Editions {
                         // copies the source's permissions, conditions and show mode, so it is
                         // shown or hidden under the same rules. GetMenuItem(NavBarItemLink)
                         // follows the Tag chain back to the source item.
-                        var cur = new MenuPermItem( menuItem.Name, menuItem, source != null ? source.PermissionList : null, source != null ? source.ConditionsList : null, source != null ? source.ShowMode : MenuPermItem.ItemShowMode.Default ) { Id = menuItem.Id };
+                        var cur = new MenuPermItem( menuItem.Name, menuItem, source != null ? source.PermissionList : null, source != null ? source.ConditionsList : null, source != null ? source.ShowMode : MenuPermItem.ItemShowMode.MustSeeAny ) { Id = menuItem.Id };
                         menuItems.Add( cur );
                     }
                 }

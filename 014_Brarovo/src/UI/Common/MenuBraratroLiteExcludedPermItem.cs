@@ -26,25 +26,25 @@ namespace Brarovo.UI.Common
         }
 
         public MenuBraratroLiteExcludedPermItem(BaseTabPage tabPage, IEnumerable<Permission> permissionList = null,
-            ItemShowMode showMode = ItemShowMode.SHOW_IF_ONE, string qualifyingId = null)
+            ItemShowMode showMode = ItemShowMode.MustSeeAny, string qualifyingId = null)
             : base(tabPage, permissionList, new BackOfficeLiteExcludedItemVisible().AsSequence(), showMode, qualifyingId)
         {
         }
 
         /// <summary>
-        /// Passing conditions forces SHOW_IF_ALL, so every permission must be held.
+        /// Passing conditions forces MustSeeAll, so every permission must be held.
         /// </summary>
         public MenuBraratroLiteExcludedPermItem(string itemName, LinkClickDelegate action,
             IEnumerable<Permission> permissionList,
             IEnumerable<IMenuItemVisibleCondition> conditionList, string qualifyingId = null)
             : base(itemName, action, permissionList,
-                conditionList.Concat(new BackOfficeLiteExcludedItemVisible().AsSequence()), ItemShowMode.SHOW_IF_ALL,
+                conditionList.Concat(new BackOfficeLiteExcludedItemVisible().AsSequence()), ItemShowMode.MustSeeAll,
                 qualifyingId)
         {
         }
 
         public MenuBraratroLiteExcludedPermItem(string itemName, LinkClickDelegate action,
-            ItemShowMode showMode = ItemShowMode.SHOW_IF_ONE, string qualifyingId = null)
+            ItemShowMode showMode = ItemShowMode.MustSeeAny, string qualifyingId = null)
             : base(itemName, action, null, new BackOfficeLiteExcludedItemVisible().AsSequence(), showMode, qualifyingId)
         {
         }
