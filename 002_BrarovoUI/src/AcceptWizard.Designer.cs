@@ -55,7 +55,7 @@ namespace Brarovo.UI
             buttonRefresh.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleRight;
             buttonRefresh.Name = "buttonRefresh";
             buttonRefresh.SubscribedControls = null;
-            buttonRefresh.Type = Framework.UI.Common.ActiveButtonType.Always;
+            buttonRefresh.Type = Framework.UI.Common.ActiveButtonType.RefreshButton;
             buttonRefresh.Click += new System.EventHandler(this.OnClickRefresh);
             // 
             // buttonCancel

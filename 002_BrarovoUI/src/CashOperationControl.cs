@@ -2596,7 +2596,7 @@ namespace Brarovo.UI
         subscribedControlWrap1.SubscribedControl = this.periodControl;
         this.buttonRefresh.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[] {
         subscribedControlWrap1};
-        this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.NoChanges;
+        this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
         this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
         // 
         // popupContainerEdit

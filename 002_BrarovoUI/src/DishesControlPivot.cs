@@ -1007,7 +1007,7 @@ namespace Brarovo.UI
             resources.ApplyResources(this.buttonReload, "buttonReload");
             this.buttonReload.Name = "buttonReload";
             this.buttonReload.SubscribedControls = null;
-            this.buttonReload.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Reload;
+            this.buttonReload.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.buttonReload.Click += new System.EventHandler(this.buttonReload_Click);
             // 
             // serverLayoutSaveHelper

@@ -616,7 +616,7 @@ namespace Brarovo.UI
             Framework.UI.Common.ActiveButton.SubscribedControlWrap activeButtonControlWrap1 = new Framework.UI.Common.ActiveButton.SubscribedControlWrap();
             activeButtonControlWrap1.SubscribedControl = this.periodControl;
             this.sbRefresh.SubscribedControls = new Framework.UI.Common.ActiveButton.SubscribedControlWrap[] { activeButtonControlWrap1 };
-            this.sbRefresh.Type = Framework.UI.Common.ActiveButtonType.Refresh;
+            this.sbRefresh.Type = Framework.UI.Common.ActiveButtonType.RefreshButton;
             // 
             // excelExportControl
             // 

@@ -76,7 +76,7 @@ namespace Brarovo.UI
 			this.sbRefresh.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[] {
 			subscribedControlWrap1,
 			subscribedControlWrap2};
-			this.sbRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Refresh;
+			this.sbRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
 			this.sbRefresh.Click += new System.EventHandler(this.sbRefresh_Click);
 			// 
 			// excelExportControl

@@ -277,7 +277,7 @@ namespace Brarovo.UI
             subscribedControlWrap1.SubscribedControl = this.periodControl;
             this.sbRefresh.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[] {
             subscribedControlWrap1};
-            this.sbRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Refresh;
+            this.sbRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.sbRefresh.Click += new System.EventHandler(this.sbRefresh_Click);
             // 
             // cashBookActionsControl

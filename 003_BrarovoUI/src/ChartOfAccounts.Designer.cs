@@ -246,7 +246,7 @@ namespace Brarovo.UI
             resources.ApplyResources(this.sbRefreshBalance, "sbRefreshBalance");
             this.sbRefreshBalance.Name = "sbRefreshBalance";
             this.sbRefreshBalance.SubscribedControls = null;
-            this.sbRefreshBalance.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Refresh;
+            this.sbRefreshBalance.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.sbRefreshBalance.Click += new System.EventHandler(this.sbRefreshBalance_Click);
             // 
             // chartOfAccountsSearchControl

@@ -357,7 +357,7 @@ namespace Brarovo.UI
 			this.buttonRefresh.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[] {
             activeButtonSubscribedControlWrap7,
             activeButtonSubscribedControlWrap8};
-			this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Primary;
+			this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
 			this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
 			// 
 			// periodControlReportPeriod

@@ -567,7 +567,7 @@ namespace Brarovo.UI
         subscribedControlWrap1,
         subscribedControlWrap2,
         subscribedControlWrap3};
-            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.None;
+            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
             // 
             // popupMenu

@@ -144,7 +144,7 @@ namespace Brarovo.UI
         subscribedControlWrap2,
         subscribedControlWrap3,
         subscribedControlWrap4};
-            this.activeButtonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Control;
+            this.activeButtonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.activeButtonRefresh.Click += new System.EventHandler(this.activeButtonRefresh_Click);
             // 
             // reportControl

@@ -120,7 +120,7 @@ namespace Brarovo.UI
             this.sbRefresh.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[] {
         subscribedControlWrap1,
         subscribedControlWrap2};
-            this.sbRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.GreenRound;
+            this.sbRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.sbRefresh.Click += new System.EventHandler(this.sbRefresh_Click);
             // 
             // checkRevenuePercent

@@ -262,7 +262,7 @@ namespace Brarovo.UI
             resources.ApplyResources(this.sbRefresh, "sbRefresh");
             this.sbRefresh.Name = "sbRefresh";
             this.sbRefresh.SubscribedControls = null;
-            this.sbRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.OnlyBrarovoAdministrator;
+            this.sbRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.sbRefresh.Click += new System.EventHandler(this.sbRefresh_Click);
             // 
             // PaymentTypeManager

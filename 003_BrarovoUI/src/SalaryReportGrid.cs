@@ -701,7 +701,7 @@ namespace Brarovo.UI {
             this.sbResfresh.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[] {
         subscribedControlWrap1,
         subscribedControlWrap2};
-            this.sbResfresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Update;
+            this.sbResfresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.sbResfresh.Click += new System.EventHandler(this.sbResfresh_Click);
             // 
             // buttonActions

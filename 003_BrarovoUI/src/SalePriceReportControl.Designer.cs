@@ -194,7 +194,7 @@ namespace Brarovo.UI {
         subscribedControlWrap3,
         subscribedControlWrap4,
         subscribedControlWrap5};
-            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Control;
+            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
             // 
             // labelDepartment

@@ -786,7 +786,7 @@ namespace Brarovo.UI
             subscribedControlWrap.SubscribedControl = this.periodControl;
             this.sbRefresh.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[] {
         subscribedControlWrap};
-            this.sbRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.ON_CHANGE;
+            this.sbRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.sbRefresh.Click += new System.EventHandler(this.sbRefresh_Click);
             // 
             // userActionsControl

@@ -771,7 +771,7 @@ namespace TelteBex
             resources.ApplyResources(buttonUpdate, "buttonUpdate");
             buttonUpdate.Name = "buttonUpdate";
             buttonUpdate.SubscribedControls = null;
-            buttonUpdate.Type = Framework.UI.Common.ActiveButtonType.Positive;
+            buttonUpdate.Type = Framework.UI.Common.ActiveButtonType.RefreshButton;
             buttonUpdate.Click += buttonUpdate_Click;
             // 
             // buttonExport

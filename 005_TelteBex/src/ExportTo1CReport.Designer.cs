@@ -77,7 +77,7 @@ namespace TelteBex
             subscribedControlWrap1.SubscribedControl = this.periodControl;
             this.activeButtonRefresh.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[] {
         subscribedControlWrap1};
-            this.activeButtonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Refresh;
+            this.activeButtonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.activeButtonRefresh.Click += new System.EventHandler(this.activeButtonRefresh_Click);
             // 
             // buttonExport

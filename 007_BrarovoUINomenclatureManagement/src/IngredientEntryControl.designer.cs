@@ -580,7 +580,7 @@ namespace Brarovo.UI.NomenclatureManagement
             subscribedControlWrap1.SubscribedControl = this.rcProduct;
             this.btRefresh.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[] {
             subscribedControlWrap1};
-            this.btRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Refresh;
+            this.btRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.btRefresh.Click += new System.EventHandler(this.btRefresh_Click);
             // 
             // btEdit

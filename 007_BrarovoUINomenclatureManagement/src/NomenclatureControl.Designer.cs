@@ -336,7 +336,7 @@ namespace Brarovo.UI.NomenclatureManagement
             componentResourceManager.ApplyResources(this.btRefresh, "btRefresh");
             this.btRefresh.Name = "btRefresh";
             this.btRefresh.SubscribedControls = new ActiveButton.SubscribedControlWrap[0];
-            this.btRefresh.Type = ActiveButtonType.Disabled;
+            this.btRefresh.Type = ActiveButtonType.RefreshButton;
             this.btRefresh.Click += new EventHandler(this.btRefresh_Click);
             // 
             // stripSearchControl

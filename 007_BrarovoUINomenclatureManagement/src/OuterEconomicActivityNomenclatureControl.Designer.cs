@@ -193,7 +193,7 @@ namespace Brarovo.UI.NomenclatureManagement {
             resources.ApplyResources(this.buttonUpdate, "buttonUpdate");
             this.buttonUpdate.Name = "buttonUpdate";
             this.buttonUpdate.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[0];
-            this.buttonUpdate.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Default;
+            this.buttonUpdate.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.buttonUpdate.Click += new System.EventHandler(this.buttonUpdate_Click);
             // 
             // OuterEconomicActivityNomenclatureControl

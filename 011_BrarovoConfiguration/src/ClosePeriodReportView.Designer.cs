@@ -249,7 +249,7 @@ namespace Brarovo.Configuration
       resources.ApplyResources(this.buttonRefresh, "buttonRefresh");
       this.buttonRefresh.Name = "buttonRefresh";
       this.buttonRefresh.SubscribedControls = new ActiveButton.SubscribedControlWrap[0];
-      this.buttonRefresh.Type = ActiveButtonType.Normal;
+      this.buttonRefresh.Type = ActiveButtonType.RefreshButton;
       this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
       // 
       // ClosePeriodReportView

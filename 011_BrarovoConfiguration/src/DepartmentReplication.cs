@@ -657,7 +657,7 @@ namespace Brarovo.Configuration
             this.buttonClose.DialogResult = DialogResult.Cancel;
             this.buttonClose.Name = "buttonClose";
             this.buttonClose.SubscribedControls = null;
-            this.buttonClose.Type = ActiveButtonType.Normal;
+            this.buttonClose.Type = ActiveButtonType.SensitiveButton;
             this.buttonClose.Click += new EventHandler(this.buttonClose_Click);
             // 
             // buttonChoose
@@ -665,7 +665,7 @@ namespace Brarovo.Configuration
             resources.ApplyResources(this.buttonChoose, "buttonChoose");
             this.buttonChoose.Name = "buttonChoose";
             this.buttonChoose.SubscribedControls = null;
-            this.buttonChoose.Type = ActiveButtonType.Normal;
+            this.buttonChoose.Type = ActiveButtonType.SensitiveButton;
             this.buttonChoose.Click += new EventHandler(this.buttonChoose_Click);
             // 
             // buttonClear
@@ -674,7 +674,7 @@ namespace Brarovo.Configuration
             this.buttonClear.DialogResult = DialogResult.Ignore;
             this.buttonClear.Name = "buttonClear";
             this.buttonClear.SubscribedControls = null;
-            this.buttonClear.Type = ActiveButtonType.Normal;
+            this.buttonClear.Type = ActiveButtonType.SensitiveButton;
             this.buttonClear.Click += new EventHandler(this.buttonClear_Click);
             // 
             // DepartmentReplication

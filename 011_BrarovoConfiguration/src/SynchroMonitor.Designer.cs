@@ -306,7 +306,7 @@ namespace Brarovo.Configuration
             resources.ApplyResources(this.btnRefresh, "btnRefresh");
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[0];
-            this.btnRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.None;
+            this.btnRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.btnRefresh.Click += btnRefresh_Click;
             // 
             // excelExportControl
@@ -319,7 +319,7 @@ namespace Brarovo.Configuration
             resources.ApplyResources(this.activeButton1, "activeButton1");
             this.activeButton1.Name = "activeButton1";
             this.activeButton1.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[0];
-            this.activeButton1.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Deny;
+            this.activeButton1.Type = Brarovo.Framework.UI.Common.ActiveButtonType.SensitiveButton;
             this.activeButton1.Click += forceDisableReplButton_Click;
             // 
             // forceReplButton
@@ -327,7 +327,7 @@ namespace Brarovo.Configuration
             resources.ApplyResources(this.forceReplButton, "forceReplButton");
             this.forceReplButton.Name = "forceReplButton";
             this.forceReplButton.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[0];
-            this.forceReplButton.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Deny;
+            this.forceReplButton.Type = Brarovo.Framework.UI.Common.ActiveButtonType.SensitiveButton;
             this.forceReplButton.Click += forceEnableReplButton_Click;
             // 
             // btnScheduleState

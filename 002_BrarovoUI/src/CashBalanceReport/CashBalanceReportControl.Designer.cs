@@ -267,7 +267,7 @@ namespace Brarovo.UI.CashBalanceReport
             subscribedControlWrap1.SubscribedControl = this.periodControl;
             this.activeButton.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[] {
         subscribedControlWrap1};
-            this.activeButton.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Confirm;
+            this.activeButton.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.activeButton.Click += new System.EventHandler(this.activeButton_Click);
             // 
             // popupMenuMode

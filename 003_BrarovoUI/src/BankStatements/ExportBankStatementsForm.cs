@@ -1953,7 +1953,7 @@ namespace Brarovo.UI.BankStatements
             resources.ApplyResources(buttonRefresh, "buttonRefresh");
             buttonRefresh.Name = "buttonRefresh";
             buttonRefresh.SubscribedControls = new ActiveButton.SubscribedControlWrap[0];
-            buttonRefresh.Type = ActiveButtonType.Refresh;
+            buttonRefresh.Type = ActiveButtonType.RefreshButton;
             buttonRefresh.Click += buttonRefresh_Click;
             // 
             // buttonOpenFolder

@@ -101,7 +101,7 @@ namespace Brarovo.UI.CashFlow {
 			resources.ApplyResources(this.buttonRefresh, "buttonRefresh");
 			this.buttonRefresh.Name = "buttonRefresh";
 			this.buttonRefresh.SubscribedControls = null;
-			this.buttonRefresh.Type = Framework.UI.Common.ActiveButtonType.Refresh;
+			this.buttonRefresh.Type = Framework.UI.Common.ActiveButtonType.RefreshButton;
 			this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
 			// 
 			// barManager

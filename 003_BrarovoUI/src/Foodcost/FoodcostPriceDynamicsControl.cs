@@ -1009,7 +1009,7 @@ namespace Brarovo.UI.Foodcost
             resources.ApplyResources(this.buttonRefresh, "buttonRefresh");
             this.buttonRefresh.Name = "buttonRefresh";
             this.buttonRefresh.SubscribedControls = null;
-            this.buttonRefresh.Type = ActiveButtonType.Refresh;
+            this.buttonRefresh.Type = ActiveButtonType.RefreshButton;
             this.buttonRefresh.Click += new EventHandler(this.buttonRefresh_Click);
             // 
             // excelExportControl

@@ -594,7 +594,7 @@ namespace Brarovo.UI.Foodcost
             resources.ApplyResources(this.buttonRefresh, "buttonRefresh");
             this.buttonRefresh.Name = "buttonRefresh";
             this.buttonRefresh.SubscribedControls = ((Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[])(null));
-            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Show;
+            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
             // 
             // excelExportControl

@@ -126,7 +126,7 @@ namespace Brarovo.UI.MidaRex
 			resources.ApplyResources(this.btnRefresh, "btnRefresh");
 			this.btnRefresh.Name = "btnRefresh";
 			this.btnRefresh.SubscribedControls = null;
-			this.btnRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.None;
+			this.btnRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
 			this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
 			// 
 			// callCenterPosState

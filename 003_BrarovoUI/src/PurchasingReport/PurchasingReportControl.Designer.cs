@@ -590,7 +590,7 @@ namespace Brarovo.UI.PurchasingReport
             resources.ApplyResources(this.buttonUpdate, "buttonUpdate");
             this.buttonUpdate.Name = "buttonUpdate";
             this.buttonUpdate.SubscribedControls = null;
-            this.buttonUpdate.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Update;
+            this.buttonUpdate.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.buttonUpdate.Click += new System.EventHandler(this.buttonUpdate_Click);
             // 
             // tableLayoutCheckBoxes

@@ -246,7 +246,7 @@ namespace Brarovo.UI.SalesAnalysis
             resources.ApplyResources(buttonRefresh, "buttonRefresh");
             buttonRefresh.Name = "buttonRefresh";
             buttonRefresh.SubscribedControls = null;
-            buttonRefresh.Type = ActiveButtonType.Refresh;
+            buttonRefresh.Type = ActiveButtonType.RefreshButton;
             buttonRefresh.Click += buttonRefresh_Click;
             // 
             // labelFactors

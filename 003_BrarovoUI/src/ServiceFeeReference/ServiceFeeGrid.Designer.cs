@@ -71,7 +71,7 @@ namespace Brarovo.UI.ServiceFeeReference
             resources.ApplyResources(this.buttonRefresh, "buttonRefresh");
             this.buttonRefresh.Name = "buttonRefresh";
             this.buttonRefresh.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[0];
-            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Refresh;
+            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
             // 
             // excelExportControl

@@ -159,7 +159,7 @@ namespace Brarovo.Configuration
             resources.ApplyResources(this.buttonRefresh, "buttonRefresh");
             this.buttonRefresh.Name = "buttonRefresh";
             this.buttonRefresh.SubscribedControls = null;
-            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.None;
+            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
             // 
             // buttonAddGroup

@@ -168,7 +168,7 @@ namespace Brarovo.UI.NomenclatureManagement.AutoAdditionSettings
             resources.ApplyResources(this.buttonRefresh, "buttonRefresh");
             this.buttonRefresh.Name = "buttonRefresh";
             this.buttonRefresh.SubscribedControls = null;
-            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.FullRead;
+            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
             resources.ApplyResources(this.buttonEdit, "buttonEdit");
             this.buttonEdit.Name = "buttonEdit";

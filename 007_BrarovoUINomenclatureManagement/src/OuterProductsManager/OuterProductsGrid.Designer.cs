@@ -115,7 +115,7 @@ namespace Brarovo.UI.NomenclatureManagement.OuterProductsManager
 			resources.ApplyResources(this.buttonRefresh, "buttonRefresh");
 			this.buttonRefresh.Name = "buttonRefresh";
 			this.buttonRefresh.SubscribedControls = null;
-			this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Refresh;
+			this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
 			this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
 			// 
 			// buttonCreate

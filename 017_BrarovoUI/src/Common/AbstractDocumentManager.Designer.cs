@@ -1323,7 +1323,7 @@ namespace Brarovo.UI.Common
             resources.ApplyResources(this.buttonRefresh, "buttonRefresh");
             this.buttonRefresh.Name = "buttonRefresh";
             this.buttonRefresh.SubscribedControls = new ActiveButton.SubscribedControlWrap[0];
-            this.buttonRefresh.Type = ActiveButtonType.OnSelect;
+            this.buttonRefresh.Type = ActiveButtonType.RefreshButton;
             this.buttonRefresh.Click += refreshButton_Click;
             // 
             // buttonDelete

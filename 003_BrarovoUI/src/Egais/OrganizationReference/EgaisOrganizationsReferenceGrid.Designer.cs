@@ -382,7 +382,7 @@ namespace Brarovo.UI.Egais.OrganizationReference
             resources.ApplyResources(this.buttonRefresh, "buttonRefresh");
             this.buttonRefresh.Name = "buttonRefresh";
             this.buttonRefresh.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[0];
-            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Refresh;
+            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
             // 
             // buttonRequestOrganization
@@ -391,7 +391,7 @@ namespace Brarovo.UI.Egais.OrganizationReference
             resources.ApplyResources(this.buttonRequestOrganization, "buttonRequestOrganization");
             this.buttonRequestOrganization.Name = "buttonRequestOrganization";
             this.buttonRequestOrganization.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[0];
-            this.buttonRequestOrganization.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Create;
+            this.buttonRequestOrganization.Type = Brarovo.Framework.UI.Common.ActiveButtonType.SensitiveButton;
             this.buttonRequestOrganization.Click += new System.EventHandler(this.buttonRequestOrganization_Click);
             // 
             // barManager

@@ -211,7 +211,7 @@ namespace Brarovo.UI.EGAIS.Queries {
             resources.ApplyResources(this.buttonSendToEgais, "buttonSendToEgais");
             this.buttonSendToEgais.Name = "buttonSendToEgais";
             this.buttonSendToEgais.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[0];
-            this.buttonSendToEgais.Type = Brarovo.Framework.UI.Common.ActiveButtonType.None;
+            this.buttonSendToEgais.Type = Brarovo.Framework.UI.Common.ActiveButtonType.SensitiveButton;
             this.buttonSendToEgais.Click += new System.EventHandler(this.buttonSendToEgais_Click);
             // 
             // buttonsPanelControl

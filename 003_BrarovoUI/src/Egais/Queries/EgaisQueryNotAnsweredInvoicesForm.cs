@@ -638,7 +638,7 @@ namespace Brarovo.UI.Egais.Queries
             resources.ApplyResources(this.buttonSendToEgais, "buttonSendToEgais");
             this.buttonSendToEgais.Name = "buttonSendToEgais";
             this.buttonSendToEgais.SubscribedControls = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap[0];
-            this.buttonSendToEgais.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Apply;
+            this.buttonSendToEgais.Type = Brarovo.Framework.UI.Common.ActiveButtonType.SensitiveButton;
             this.buttonSendToEgais.Click += new EventHandler(this.buttonSendToEgais_Click);
             // 
             // buttonsPanelControl

@@ -291,7 +291,7 @@ namespace Brarovo.UI.Egais.Queries
 			resources.ApplyResources(buttonSendToEgais, "buttonSendToEgais");
 			buttonSendToEgais.Name = "buttonSendToEgais";
 			buttonSendToEgais.SubscribedControls = new ActiveButton.SubscribedControlWrap[0];
-			buttonSendToEgais.Type = ActiveButtonType.Default;
+			buttonSendToEgais.Type = ActiveButtonType.SensitiveButton;
 			buttonSendToEgais.Click += buttonSendToEgais_Click;
 			// 
 			// buttonsPanelControl

@@ -354,7 +354,7 @@ namespace Brarovo.Configuration.Evotor
             resources.ApplyResources(this.sbRefresh, "sbRefresh");
             this.sbRefresh.Name = "sbRefresh";
             this.sbRefresh.SubscribedControls = null;
-            this.sbRefresh.Type = ActiveButtonType.Refresh;
+            this.sbRefresh.Type = ActiveButtonType.RefreshButton;
             this.sbRefresh.Click += new System.EventHandler(this.sbRefresh_Click);
             // 
             // tableLayoutPanel

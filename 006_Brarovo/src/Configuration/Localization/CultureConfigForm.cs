@@ -112,7 +112,7 @@ namespace Brarovo.Configuration.Localization {
 			buttonApply.Name = "buttonApply";
 			subscribedControlWrap.SubscribedControl = comboAppLanguage;
 			buttonApply.SubscribedControls = new[] { subscribedControlWrap };
-			buttonApply.Type = ActiveButtonType.Apply;
+			buttonApply.Type = ActiveButtonType.ApplyButton;
 			buttonApply.Click += buttonApply_Click;
 
 			buttonCancel.DialogResult = DialogResult.Cancel;

@@ -150,7 +150,7 @@ namespace Brarovo.UI.VideoSpyControl.LiveView
             resources.ApplyResources(this.buttonRefresh, "buttonRefresh");
             this.buttonRefresh.Name = "buttonRefresh";
             this.buttonRefresh.SubscribedControls = null;
-            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.Refresh;
+            this.buttonRefresh.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             this.buttonRefresh.Click += new System.EventHandler(this.buttonRefresh_Click);
             // 
             // buttonShowEvents

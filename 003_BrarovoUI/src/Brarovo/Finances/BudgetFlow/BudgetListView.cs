@@ -655,7 +655,7 @@ namespace Brarovo.Finances.BudgetFlow
             resources.ApplyResources(buttonRefresh, "buttonRefresh");
             buttonRefresh.Name = "buttonRefresh";
             buttonRefresh.SubscribedControls = new ActiveButton.SubscribedControlWrap[0];
-            buttonRefresh.Type = ActiveButtonType.Refresh;
+            buttonRefresh.Type = ActiveButtonType.RefreshButton;
             buttonRefresh.Click += new EventHandler(buttonRefresh_Click);
             // 
             // yearPeriodControl
