@@ -222,7 +222,7 @@ namespace Brarovo.UI {
             // 
             this.teBalance.AllowNegativNumber = true;
             this.teBalance.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.teBalance.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.teBalance.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             resources.ApplyResources(this.teBalance, "teBalance");
             this.teBalance.MaxDecimalValue = new decimal(new int[] {
             100000000,
@@ -241,7 +241,7 @@ namespace Brarovo.UI {
             this.teBalance.Properties.Appearance.Options.UseTextOptions = true;
             this.teBalance.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.teBalance.Properties.ClearValueOnProprtiesChange = false;
-            this.teBalance.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.teBalance.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.teBalance.Properties.ErrorCaption = resources.GetString("teBalance.Properties.ErrorCaption");
             this.teBalance.Properties.ErrorMessage = resources.GetString("teBalance.Properties.ErrorMessage");
             this.teBalance.Properties.Mask.EditMask = resources.GetString("teBalance.Properties.Mask.EditMask");
@@ -298,7 +298,7 @@ namespace Brarovo.UI {
             // 
             this.teCode.AllowNegativNumber = true;
             this.teCode.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.teCode.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.teCode.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             resources.ApplyResources(this.teCode, "teCode");
             this.teCode.MaxDecimalValue = new decimal(new int[] {
             100000000,
@@ -315,7 +315,7 @@ namespace Brarovo.UI {
             this.teCode.Properties.Appearance.BackColor = System.Drawing.Color.White;
             this.teCode.Properties.Appearance.Options.UseBackColor = true;
             this.teCode.Properties.ClearValueOnProprtiesChange = false;
-            this.teCode.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.teCode.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.teCode.Properties.ErrorCaption = resources.GetString("teCode.Properties.ErrorCaption");
             this.teCode.Properties.ErrorMessage = resources.GetString("teCode.Properties.ErrorMessage");
             this.teCode.Properties.MaxDecimalValue = new decimal(new int[] {
@@ -336,7 +336,7 @@ namespace Brarovo.UI {
             // 
             this.teDescription.AllowNegativNumber = true;
             this.teDescription.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.teDescription.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.teDescription.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             resources.ApplyResources(this.teDescription, "teDescription");
             this.teDescription.MaxDecimalValue = new decimal(new int[] {
             100000000,
@@ -353,7 +353,7 @@ namespace Brarovo.UI {
             this.teDescription.Properties.Appearance.BackColor = System.Drawing.Color.White;
             this.teDescription.Properties.Appearance.Options.UseBackColor = true;
             this.teDescription.Properties.ClearValueOnProprtiesChange = false;
-            this.teDescription.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.teDescription.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.teDescription.Properties.ErrorCaption = resources.GetString("teDescription.Properties.ErrorCaption");
             this.teDescription.Properties.ErrorMessage = resources.GetString("teDescription.Properties.ErrorMessage");
             this.teDescription.Properties.MaxDecimalValue = new decimal(new int[] {
@@ -374,7 +374,7 @@ namespace Brarovo.UI {
             // 
             this.teName.AllowNegativNumber = true;
             this.teName.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.teName.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.teName.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             resources.ApplyResources(this.teName, "teName");
             this.teName.MaxDecimalValue = new decimal(new int[] {
             100000000,
@@ -391,7 +391,7 @@ namespace Brarovo.UI {
             this.teName.Properties.Appearance.BackColor = System.Drawing.Color.White;
             this.teName.Properties.Appearance.Options.UseBackColor = true;
             this.teName.Properties.ClearValueOnProprtiesChange = false;
-            this.teName.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.teName.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.teName.Properties.ErrorCaption = resources.GetString("teName.Properties.ErrorCaption");
             this.teName.Properties.ErrorMessage = resources.GetString("teName.Properties.ErrorMessage");
             this.teName.Properties.MaxDecimalValue = new decimal(new int[] {

@@ -161,7 +161,7 @@ namespace Brarovo.UI
             // 
             this.textBraratroNetServerAddr.AllowNegativNumber = true;
             this.textBraratroNetServerAddr.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-            this.textBraratroNetServerAddr.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textBraratroNetServerAddr.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textBraratroNetServerAddr.EditValue = global::Brarovo.UI.Properties.Resources.BraratroNetSettingsPOSServerAddrLabel;
             resources.ApplyResources(this.textBraratroNetServerAddr, "textBraratroNetServerAddr");
             this.textBraratroNetServerAddr.MaxDecimalValue = new decimal(new int[] {
@@ -180,7 +180,7 @@ namespace Brarovo.UI
             this.textBraratroNetServerAddr.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("textBraratroNetServerAddr.Properties.Appearance.BackColor")));
             this.textBraratroNetServerAddr.Properties.Appearance.Options.UseBackColor = true;
             this.textBraratroNetServerAddr.Properties.ClearValueOnProprtiesChange = false;
-            this.textBraratroNetServerAddr.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textBraratroNetServerAddr.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textBraratroNetServerAddr.Properties.ErrorCaption = resources.GetString("textBraratroNetServerAddr.Properties.ErrorCaption");
             this.textBraratroNetServerAddr.Properties.ErrorMessage = resources.GetString("textBraratroNetServerAddr.Properties.ErrorMessage");
             this.textBraratroNetServerAddr.Properties.MaxDecimalValue = new decimal(new int[] {
@@ -212,7 +212,7 @@ namespace Brarovo.UI
             // 
             this.textBraratroNetId.AllowNegativNumber = true;
             this.textBraratroNetId.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-            this.textBraratroNetId.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textBraratroNetId.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             resources.ApplyResources(this.textBraratroNetId, "textBraratroNetId");
             this.textBraratroNetId.MaxDecimalValue = new decimal(new int[] {
             100000000,
@@ -230,7 +230,7 @@ namespace Brarovo.UI
             this.textBraratroNetId.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("textBraratroNetId.Properties.Appearance.BackColor")));
             this.textBraratroNetId.Properties.Appearance.Options.UseBackColor = true;
             this.textBraratroNetId.Properties.ClearValueOnProprtiesChange = false;
-            this.textBraratroNetId.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textBraratroNetId.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textBraratroNetId.Properties.ErrorCaption = resources.GetString("textBraratroNetId.Properties.ErrorCaption");
             this.textBraratroNetId.Properties.ErrorMessage = resources.GetString("textBraratroNetId.Properties.ErrorMessage");
             this.textBraratroNetId.Properties.MaxDecimalValue = new decimal(new int[] {
@@ -263,7 +263,7 @@ namespace Brarovo.UI
             // 
             this.textPassword.AllowNegativNumber = true;
             this.textPassword.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-            this.textPassword.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textPassword.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textPassword.EditValue = global::Brarovo.UI.Properties.Resources.BraratroNetSettingsPOSServerAddrLabel;
             resources.ApplyResources(this.textPassword, "textPassword");
             this.textPassword.MaxDecimalValue = new decimal(new int[] {
@@ -282,7 +282,7 @@ namespace Brarovo.UI
             this.textPassword.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("textPassword.Properties.Appearance.BackColor")));
             this.textPassword.Properties.Appearance.Options.UseBackColor = true;
             this.textPassword.Properties.ClearValueOnProprtiesChange = false;
-            this.textPassword.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textPassword.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textPassword.Properties.ErrorCaption = resources.GetString("textPassword.Properties.ErrorCaption");
             this.textPassword.Properties.ErrorMessage = resources.GetString("textPassword.Properties.ErrorMessage");
             this.textPassword.Properties.MaxDecimalValue = new decimal(new int[] {
@@ -335,7 +335,7 @@ namespace Brarovo.UI
             // 
             this.textPOSServerAddress.AllowNegativNumber = true;
             this.textPOSServerAddress.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            this.textPOSServerAddress.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textPOSServerAddress.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textPOSServerAddress.EditValue = global::Brarovo.UI.Properties.Resources.BraratroNetSettingsPOSServerAddrLabel;
             resources.ApplyResources(this.textPOSServerAddress, "textPOSServerAddress");
             this.textPOSServerAddress.MaxDecimalValue = new decimal(new int[] {
@@ -354,7 +354,7 @@ namespace Brarovo.UI
             this.textPOSServerAddress.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("textPOSServerAddress.Properties.Appearance.BackColor")));
             this.textPOSServerAddress.Properties.Appearance.Options.UseBackColor = true;
             this.textPOSServerAddress.Properties.ClearValueOnProprtiesChange = false;
-            this.textPOSServerAddress.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textPOSServerAddress.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textPOSServerAddress.Properties.ErrorCaption = resources.GetString("textPOSServerAddress.Properties.ErrorCaption");
             this.textPOSServerAddress.Properties.ErrorMessage = resources.GetString("textPOSServerAddress.Properties.ErrorMessage");
             this.textPOSServerAddress.Properties.MaxDecimalValue = new decimal(new int[] {

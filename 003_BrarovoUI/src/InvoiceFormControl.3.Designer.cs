@@ -258,7 +258,7 @@ namespace Brarovo.UI
             repositoryItemBrarovoTextEditPackageAmount.AllowNegativNumber = false;
             repositoryItemBrarovoTextEditPackageAmount.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditPackageAmount, "repositoryItemBrarovoTextEditPackageAmount");
-            repositoryItemBrarovoTextEditPackageAmount.DataType = Brarovo.Framework.UI.Common.DataType.Double;
+            repositoryItemBrarovoTextEditPackageAmount.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
             repositoryItemBrarovoTextEditPackageAmount.DisplayFormat.FormatString = "n3";
             repositoryItemBrarovoTextEditPackageAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             repositoryItemBrarovoTextEditPackageAmount.EditFormat.FormatString = "n3";
@@ -308,7 +308,7 @@ namespace Brarovo.UI
             repositoryItemBrarovoTextEditInCount.AllowNegativNumber = false;
             repositoryItemBrarovoTextEditInCount.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditInCount, "repositoryItemBrarovoTextEditInCount");
-            repositoryItemBrarovoTextEditInCount.DataType = Brarovo.Framework.UI.Common.DataType.Double;
+            repositoryItemBrarovoTextEditInCount.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
             repositoryItemBrarovoTextEditInCount.DisplayFormat.FormatString = "n3";
             repositoryItemBrarovoTextEditInCount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             repositoryItemBrarovoTextEditInCount.EditFormat.FormatString = "n3";
@@ -347,7 +347,7 @@ namespace Brarovo.UI
             repositoryItemBrarovoTextEditActualAmount.AllowNegativNumber = false;
             repositoryItemBrarovoTextEditActualAmount.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditActualAmount, "repositoryItemBrarovoTextEditActualAmount");
-            repositoryItemBrarovoTextEditActualAmount.DataType = Brarovo.Framework.UI.Common.DataType.Double;
+            repositoryItemBrarovoTextEditActualAmount.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
             repositoryItemBrarovoTextEditActualAmount.DisplayFormat.FormatString = "n3";
             repositoryItemBrarovoTextEditActualAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             repositoryItemBrarovoTextEditActualAmount.EditFormat.FormatString = "n3";
@@ -437,7 +437,7 @@ namespace Brarovo.UI
             repositoryItemBrarovoTextEditPrice.AllowNegativNumber = false;
             repositoryItemBrarovoTextEditPrice.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditPrice, "repositoryItemBrarovoTextEditPrice");
-            repositoryItemBrarovoTextEditPrice.DataType = Brarovo.Framework.UI.Common.DataType.Currency;
+            repositoryItemBrarovoTextEditPrice.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             repositoryItemBrarovoTextEditPrice.DisplayFormat.FormatString = "n2";
             repositoryItemBrarovoTextEditPrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             repositoryItemBrarovoTextEditPrice.EditFormat.FormatString = "n2";
@@ -474,7 +474,7 @@ namespace Brarovo.UI
             repositoryItemBrarovoTextEditInPrice.AllowNegativNumber = false;
             repositoryItemBrarovoTextEditInPrice.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditInPrice, "repositoryItemBrarovoTextEditInPrice");
-            repositoryItemBrarovoTextEditInPrice.DataType = Brarovo.Framework.UI.Common.DataType.Currency;
+            repositoryItemBrarovoTextEditInPrice.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             repositoryItemBrarovoTextEditInPrice.Mask.EditMask = resources.GetString("repositoryItemBrarovoTextEditInPrice.Mask.EditMask");
             repositoryItemBrarovoTextEditInPrice.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType) (resources.GetObject("repositoryItemBrarovoTextEditInPrice.Mask.MaskType")));
             repositoryItemBrarovoTextEditInPrice.Mask.UseMaskAsDisplayFormat = ((bool) (resources.GetObject("repositoryItemBrarovoTextEditInPrice.Mask.UseMaskAsDisplayFormat")));
@@ -516,7 +516,7 @@ namespace Brarovo.UI
             repositoryItemTextEditDiscount.AllowNegativNumber = false;
             repositoryItemTextEditDiscount.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemTextEditDiscount, "repositoryItemTextEditDiscount");
-            repositoryItemTextEditDiscount.DataType = Brarovo.Framework.UI.Common.DataType.Currency;
+            repositoryItemTextEditDiscount.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             repositoryItemTextEditDiscount.Mask.EditMask = resources.GetString("repositoryItemTextEditDiscount.Mask.EditMask");
             repositoryItemTextEditDiscount.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType) (resources.GetObject("repositoryItemTextEditDiscount.Mask.MaskType")));
             repositoryItemTextEditDiscount.Mask.UseMaskAsDisplayFormat = ((bool) (resources.GetObject("repositoryItemTextEditDiscount.Mask.UseMaskAsDisplayFormat")));
@@ -591,7 +591,7 @@ namespace Brarovo.UI
             repositoryItemBrarovoTextEditNDSSum.AllowNegativNumber = false;
             repositoryItemBrarovoTextEditNDSSum.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditNDSSum, "repositoryItemBrarovoTextEditNDSSum");
-            repositoryItemBrarovoTextEditNDSSum.DataType = Brarovo.Framework.UI.Common.DataType.Currency;
+            repositoryItemBrarovoTextEditNDSSum.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             repositoryItemBrarovoTextEditNDSSum.Name = "repositoryItemBrarovoTextEditNDSSum";
             // 
             // gridBandSumWithoutNDS
@@ -659,7 +659,7 @@ namespace Brarovo.UI
             // 
             repositoryItemBrarovoTextEditLocalTaxSum.AllowNegativNumber = false;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditLocalTaxSum, "repositoryItemBrarovoTextEditLocalTaxSum");
-            repositoryItemBrarovoTextEditLocalTaxSum.DataType = Brarovo.Framework.UI.Common.DataType.Currency;
+            repositoryItemBrarovoTextEditLocalTaxSum.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             repositoryItemBrarovoTextEditLocalTaxSum.Name = "repositoryItemBrarovoTextEditLocalTaxSum";
             // 
             // gridBandLocalTax1VatPercent

@@ -697,7 +697,7 @@ namespace Brarovo.UI
             this.teNominal.Properties.AllowNullInput = DefaultBoolean.False;
             this.teNominal.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("teNominal.Properties.Appearance.BackColor")));
             this.teNominal.Properties.Appearance.Options.UseBackColor = true;
-            this.teNominal.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.teNominal.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.teNominal.Properties.Mask.EditMask = resources.GetString("teNominal.Properties.Mask.EditMask");
             this.teNominal.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("teNominal.Properties.Mask.MaskType")));
             this.teNominal.Properties.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("teNominal.Properties.Mask.UseMaskAsDisplayFormat")));

@@ -168,7 +168,7 @@ namespace Brarovo.UI
 			this.repositoryItemBrarovoTextEdit1.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			resources.ApplyResources(this.repositoryItemBrarovoTextEdit1, "repositoryItemBrarovoTextEdit1");
 			this.repositoryItemBrarovoTextEdit1.ClearValueOnProprtiesChange = false;
-			this.repositoryItemBrarovoTextEdit1.DataType = Brarovo.Framework.UI.Common.DataType.Numeric;
+			this.repositoryItemBrarovoTextEdit1.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
 			this.repositoryItemBrarovoTextEdit1.DisplayFormat.FormatString = "n2";
 			this.repositoryItemBrarovoTextEdit1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.repositoryItemBrarovoTextEdit1.EditFormat.FormatString = "n2";

@@ -303,7 +303,7 @@ namespace Brarovo.UI
 			this.textEditSum.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
 			this.textEditSum.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("textEditSum.Properties.Appearance.BackColor")));
 			this.textEditSum.Properties.Appearance.Options.UseBackColor = true;
-			this.textEditSum.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+			this.textEditSum.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
 			this.textEditSum.Properties.DisplayFormat.FormatString = "f2";
 			this.textEditSum.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.textEditSum.Properties.EditFormat.FormatString = "f2";
@@ -478,7 +478,7 @@ namespace Brarovo.UI
 			this.repositoryItemBrarovoTextEditSum.AllowNegativNumber = false;
 			this.repositoryItemBrarovoTextEditSum.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
 			resources.ApplyResources(this.repositoryItemBrarovoTextEditSum, "repositoryItemBrarovoTextEditSum");
-			this.repositoryItemBrarovoTextEditSum.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+			this.repositoryItemBrarovoTextEditSum.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
 			this.repositoryItemBrarovoTextEditSum.DisplayFormat.FormatString = "n2";
 			this.repositoryItemBrarovoTextEditSum.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.repositoryItemBrarovoTextEditSum.EditFormat.FormatString = "n2";

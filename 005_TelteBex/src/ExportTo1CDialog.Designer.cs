@@ -66,7 +66,7 @@ namespace TelteBex
             this.textEditFolderPath.AllowNegativNumber = true;
             this.textEditFolderPath.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             resources.ApplyResources(this.textEditFolderPath, "textEditFolderPath");
-            this.textEditFolderPath.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textEditFolderPath.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textEditFolderPath.MaxDecimalValue = new decimal(new int[] {
             100000000,
             0,
@@ -82,7 +82,7 @@ namespace TelteBex
             this.textEditFolderPath.Properties.Appearance.BackColor = System.Drawing.Color.White;
             this.textEditFolderPath.Properties.Appearance.Options.UseBackColor = true;
             this.textEditFolderPath.Properties.ClearValueOnProprtiesChange = false;
-            this.textEditFolderPath.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textEditFolderPath.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textEditFolderPath.Properties.ErrorCaption = resources.GetString("textEditFolderPath.Properties.ErrorCaption");
             this.textEditFolderPath.Properties.ErrorMessage = resources.GetString("textEditFolderPath.Properties.ErrorMessage");
             this.textEditFolderPath.Properties.MaxDecimalValue = new decimal(new int[] {

@@ -785,7 +785,7 @@ namespace TelteBex {
 			this.textEditFolderPath.AllowNegativNumber = true;
 			this.textEditFolderPath.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			resources.ApplyResources(this.textEditFolderPath, "textEditFolderPath");
-			this.textEditFolderPath.DataType = Brarovo.Framework.UI.Common.DataType.MyString;
+			this.textEditFolderPath.DataType = Brarovo.Framework.UI.Common.DataType.Text;
 			this.textEditFolderPath.MaxDecimalValue = new decimal(new int[] {
             100000000,
             0,
@@ -801,7 +801,7 @@ namespace TelteBex {
 			this.textEditFolderPath.Properties.Appearance.BackColor = System.Drawing.Color.White;
 			this.textEditFolderPath.Properties.Appearance.Options.UseBackColor = true;
 			this.textEditFolderPath.Properties.ClearValueOnProprtiesChange = false;
-			this.textEditFolderPath.Properties.DataType = Brarovo.Framework.UI.Common.DataType.MyString;
+			this.textEditFolderPath.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
 			this.textEditFolderPath.Properties.ErrorCaption = resources.GetString("textEditFolderPath.Properties.ErrorCaption");
 			this.textEditFolderPath.Properties.ErrorMessage = resources.GetString("textEditFolderPath.Properties.ErrorMessage");
 			this.textEditFolderPath.Properties.MaxDecimalValue = new decimal(new int[] {
@@ -923,7 +923,7 @@ namespace TelteBex {
 			// 
 			this.txtEditDepartmentRms.AllowNegativNumber = true;
 			this.txtEditDepartmentRms.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-			this.txtEditDepartmentRms.DataType = Brarovo.Framework.UI.Common.DataType.MyString;
+			this.txtEditDepartmentRms.DataType = Brarovo.Framework.UI.Common.DataType.Text;
 			resources.ApplyResources(this.txtEditDepartmentRms, "txtEditDepartmentRms");
 			this.txtEditDepartmentRms.MaxDecimalValue = new decimal(new int[] {
             1000,
@@ -948,7 +948,7 @@ namespace TelteBex {
 			this.txtEditDepartmentRms.Properties.AppearanceReadOnly.Options.UseTextOptions = true;
 			this.txtEditDepartmentRms.Properties.AppearanceReadOnly.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 			this.txtEditDepartmentRms.Properties.ClearValueOnProprtiesChange = false;
-			this.txtEditDepartmentRms.Properties.DataType = Brarovo.Framework.UI.Common.DataType.MyString;
+			this.txtEditDepartmentRms.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
 			this.txtEditDepartmentRms.Properties.ErrorCaption = resources.GetString("txtEditDepartmentRms.Properties.ErrorCaption");
 			this.txtEditDepartmentRms.Properties.ErrorMessage = resources.GetString("txtEditDepartmentRms.Properties.ErrorMessage");
 			this.txtEditDepartmentRms.Properties.Mask.ShowPlaceHolders = ((bool)(resources.GetObject("txtEditDepartmentRms.Properties.Mask.ShowPlaceHolders")));

@@ -51,7 +51,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.btnPrint.Name = "btnPrint";
             this.textEditValue.AllowNegativNumber = false;
             this.textEditValue.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-            this.textEditValue.DataType = Brarovo.Framework.UI.Common.DataType.Weight;
+            this.textEditValue.DataType = Brarovo.Framework.UI.Common.DataType.Amount;
             resources.ApplyResources(this.textEditValue, "textEditValue");
             this.textEditValue.MaxDecimalValue = new decimal(new int[] { 100000000, 0, 0, 0 });
             this.textEditValue.MinDecimalValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -60,7 +60,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.textEditValue.Properties.Appearance.BackColor = Color.White;
             this.textEditValue.Properties.Appearance.Options.UseBackColor = true;
             this.textEditValue.Properties.ClearValueOnProprtiesChange = false;
-            this.textEditValue.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Weight;
+            this.textEditValue.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Amount;
             this.textEditValue.Properties.DisplayFormat.FormatString = "n3";
             this.textEditValue.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textEditValue.Properties.EditFormat.FormatString = "n3";

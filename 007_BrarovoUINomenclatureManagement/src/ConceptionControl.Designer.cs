@@ -66,7 +66,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.textCode.AllowNegativNumber = true;
             this.textCode.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             resources.ApplyResources(this.textCode, "textCode");
-            this.textCode.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textCode.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textCode.MaxDecimalValue = new decimal(new int[] {
             100000000,
             0,
@@ -82,7 +82,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.textCode.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
             this.textCode.Properties.Appearance.Options.UseBackColor = true;
             this.textCode.Properties.ClearValueOnProprtiesChange = false;
-            this.textCode.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textCode.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textCode.Properties.ErrorCaption = resources.GetString("textCode.Properties.ErrorCaption");
             this.textCode.Properties.ErrorMessage = resources.GetString("textCode.Properties.ErrorMessage");
             this.textCode.Properties.MaxDecimalValue = new decimal(new int[] {
@@ -106,7 +106,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.textName.AllowNegativNumber = true;
             this.textName.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             resources.ApplyResources(this.textName, "textName");
-            this.textName.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textName.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textName.MaxDecimalValue = new decimal(new int[] {
             100000000,
             0,
@@ -122,7 +122,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.textName.Properties.Appearance.BackColor = System.Drawing.SystemColors.Window;
             this.textName.Properties.Appearance.Options.UseBackColor = true;
             this.textName.Properties.ClearValueOnProprtiesChange = false;
-            this.textName.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textName.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textName.Properties.ErrorCaption = resources.GetString("textName.Properties.ErrorCaption");
             this.textName.Properties.ErrorMessage = resources.GetString("textName.Properties.ErrorMessage");
             this.textName.Properties.MaxDecimalValue = new decimal(new int[] {

@@ -884,7 +884,7 @@ namespace Brarovo.UI.NomenclatureManagement
             // 
             this.repositoryItemTextEditLoss.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemTextEditLoss, "repositoryItemTextEditLoss");
-            this.repositoryItemTextEditLoss.DataType = Brarovo.Framework.UI.Common.DataType.Double;
+            this.repositoryItemTextEditLoss.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
             this.repositoryItemTextEditLoss.DisplayFormat.FormatString = "f2";
             this.repositoryItemTextEditLoss.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.repositoryItemTextEditLoss.Mask.EditMask = resources.GetString("repositoryItemTextEditLoss.Mask.EditMask");

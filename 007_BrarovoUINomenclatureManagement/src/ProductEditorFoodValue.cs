@@ -1165,7 +1165,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.textEditEnergy.Properties.Appearance.Options.UseBackColor = true;
             this.textEditEnergy.Properties.Appearance.Options.UseTextOptions = true;
             this.textEditEnergy.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.textEditEnergy.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Decimal3;
+            this.textEditEnergy.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
             this.textEditEnergy.Properties.DisplayFormat.FormatString = "n3";
             this.textEditEnergy.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textEditEnergy.Properties.EditFormat.FormatString = "n3";
@@ -1207,7 +1207,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.textEditCarbohydrate.Properties.Appearance.Options.UseBackColor = true;
             this.textEditCarbohydrate.Properties.Appearance.Options.UseTextOptions = true;
             this.textEditCarbohydrate.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.textEditCarbohydrate.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Decimal3;
+            this.textEditCarbohydrate.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
             this.textEditCarbohydrate.Properties.DisplayFormat.FormatString = "n3";
             this.textEditCarbohydrate.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textEditCarbohydrate.Properties.EditFormat.FormatString = "n3";
@@ -1239,7 +1239,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.textEditFiber.Properties.Appearance.Options.UseBackColor = true;
             this.textEditFiber.Properties.Appearance.Options.UseTextOptions = true;
             this.textEditFiber.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.textEditFiber.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Decimal3;
+            this.textEditFiber.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
             this.textEditFiber.Properties.DisplayFormat.FormatString = "n3";
             this.textEditFiber.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textEditFiber.Properties.EditFormat.FormatString = "n3";
@@ -1271,7 +1271,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.textEditFat.Properties.Appearance.Options.UseBackColor = true;
             this.textEditFat.Properties.Appearance.Options.UseTextOptions = true;
             this.textEditFat.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.textEditFat.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Decimal3;
+            this.textEditFat.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
             this.textEditFat.Properties.DisplayFormat.FormatString = "n3";
             this.textEditFat.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textEditFat.Properties.EditFormat.FormatString = "n3";

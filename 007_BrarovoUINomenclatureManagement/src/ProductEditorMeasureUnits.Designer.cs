@@ -425,7 +425,7 @@ namespace Brarovo.UI.NomenclatureManagement
 			this.brarovoTextEditWeight.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
 			resources.ApplyResources(this.brarovoTextEditWeight, "brarovoTextEditWeight");
 			this.brarovoTextEditWeight.ClearValueOnProprtiesChange = true;
-			this.brarovoTextEditWeight.DataType = Brarovo.Framework.UI.Common.DataType.Weight;
+			this.brarovoTextEditWeight.DataType = Brarovo.Framework.UI.Common.DataType.Amount;
 			this.brarovoTextEditWeight.DisplayFormat.FormatString = "n4";
 			this.brarovoTextEditWeight.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.brarovoTextEditWeight.EditFormat.FormatString = "n4";
@@ -542,7 +542,7 @@ namespace Brarovo.UI.NomenclatureManagement
 			this.brarovoTextEditOneKGWeght.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
 			this.brarovoTextEditOneKGWeght.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("brarovoTextEditOneKGWeght.Properties.Appearance.BackColor")));
 			this.brarovoTextEditOneKGWeght.Properties.Appearance.Options.UseBackColor = true;
-			this.brarovoTextEditOneKGWeght.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Weight;
+			this.brarovoTextEditOneKGWeght.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Amount;
 			this.brarovoTextEditOneKGWeght.Properties.DisplayFormat.FormatString = "f4";
 			this.brarovoTextEditOneKGWeght.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.brarovoTextEditOneKGWeght.Properties.EditFormat.FormatString = "f4";

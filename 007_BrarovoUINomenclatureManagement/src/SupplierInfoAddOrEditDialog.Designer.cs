@@ -101,7 +101,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.textEditPrice.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             this.textEditPrice.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("textEditPrice.Properties.Appearance.BackColor")));
             this.textEditPrice.Properties.Appearance.Options.UseBackColor = true;
-            this.textEditPrice.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.textEditPrice.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.textEditPrice.Properties.DisplayFormat.FormatString = "n2";
             this.textEditPrice.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textEditPrice.Properties.EditFormat.FormatString = "n2";

@@ -2060,7 +2060,7 @@ namespace Brarovo.UI
 			// 
 			textEditCostForOne.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
 			resources.ApplyResources( textEditCostForOne, "textEditCostForOne" );
-			textEditCostForOne.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+			textEditCostForOne.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
 			textEditCostForOne.Name = "textEditCostForOne";
 			// 
 			// columnCostWhole
@@ -2090,7 +2090,7 @@ namespace Brarovo.UI
 			// 
 			textEditCostWhole.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
 			resources.ApplyResources( textEditCostWhole, "textEditCostWhole" );
-			textEditCostWhole.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+			textEditCostWhole.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
 			textEditCostWhole.Name = "textEditCostWhole";
 			// 
 			// restInStoreFromBefore

@@ -357,7 +357,7 @@ namespace Brarovo.UI
             // 
             this.repositoryTextEditCostForOne.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryTextEditCostForOne, "repositoryTextEditCostForOne");
-            this.repositoryTextEditCostForOne.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.repositoryTextEditCostForOne.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.repositoryTextEditCostForOne.Name = "repositoryTextEditCostForOne";
             // 
             // columnCostWhole
@@ -386,7 +386,7 @@ namespace Brarovo.UI
             // 
             this.repositoryTextEditCostWhole.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryTextEditCostWhole, "repositoryTextEditCostWhole");
-            this.repositoryTextEditCostWhole.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.repositoryTextEditCostWhole.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.repositoryTextEditCostWhole.Name = "repositoryTextEditCostWhole";
             // 
             // columnProducer

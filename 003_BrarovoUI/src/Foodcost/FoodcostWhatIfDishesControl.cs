@@ -1007,7 +1007,7 @@ namespace Brarovo.UI.Foodcost
 			// 
 			this.manualPriceEdit.AllowNegativNumber = false;
 			resources.ApplyResources( this.manualPriceEdit, "manualPriceEdit" );
-			this.manualPriceEdit.DataType = DataType.Money;
+			this.manualPriceEdit.DataType = DataType.Sum;
 			this.manualPriceEdit.DisplayFormat.FormatType = FormatType.Numeric;
 			this.manualPriceEdit.EditFormat.FormatType = FormatType.Numeric;
 			this.manualPriceEdit.Mask.EditMask = resources.GetString( "manualPriceEdit.Mask.EditMask" );

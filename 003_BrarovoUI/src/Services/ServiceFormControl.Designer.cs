@@ -940,7 +940,7 @@ namespace Brarovo.UI.Services
             this.repositoryItemBrarovoTextEditInCount.AllowNegativNumber = false;
             this.repositoryItemBrarovoTextEditInCount.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditInCount, "repositoryItemBrarovoTextEditInCount");
-            this.repositoryItemBrarovoTextEditInCount.DataType = Brarovo.Framework.UI.Common.DataType.Quantity;
+            this.repositoryItemBrarovoTextEditInCount.DataType = Brarovo.Framework.UI.Common.DataType.Amount;
             this.repositoryItemBrarovoTextEditInCount.DisplayFormat.FormatString = "n3";
             this.repositoryItemBrarovoTextEditInCount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.repositoryItemBrarovoTextEditInCount.EditFormat.FormatString = "n3";
@@ -1009,7 +1009,7 @@ namespace Brarovo.UI.Services
             this.repositoryItemBrarovoTextEditPrice.AllowNegativNumber = false;
             this.repositoryItemBrarovoTextEditPrice.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditPrice, "repositoryItemBrarovoTextEditPrice");
-            this.repositoryItemBrarovoTextEditPrice.DataType = Brarovo.Framework.UI.Common.DataType.Price;
+            this.repositoryItemBrarovoTextEditPrice.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.repositoryItemBrarovoTextEditPrice.DisplayFormat.FormatString = "n2";
             this.repositoryItemBrarovoTextEditPrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.repositoryItemBrarovoTextEditPrice.EditFormat.FormatString = "n2";
@@ -1036,7 +1036,7 @@ namespace Brarovo.UI.Services
             this.repositoryItemBrarovoTextEditInPrice.AllowNegativNumber = false;
             this.repositoryItemBrarovoTextEditInPrice.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditInPrice, "repositoryItemBrarovoTextEditInPrice");
-            this.repositoryItemBrarovoTextEditInPrice.DataType = Brarovo.Framework.UI.Common.DataType.Price;
+            this.repositoryItemBrarovoTextEditInPrice.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.repositoryItemBrarovoTextEditInPrice.Mask.EditMask = resources.GetString("repositoryItemBrarovoTextEditInPrice.Mask.EditMask");
             this.repositoryItemBrarovoTextEditInPrice.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("repositoryItemBrarovoTextEditInPrice.Mask.MaskType")));
             this.repositoryItemBrarovoTextEditInPrice.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("repositoryItemBrarovoTextEditInPrice.Mask.UseMaskAsDisplayFormat")));
@@ -1085,7 +1085,7 @@ namespace Brarovo.UI.Services
             this.repositoryItemTextEditDiscount.AllowNegativNumber = false;
             this.repositoryItemTextEditDiscount.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemTextEditDiscount, "repositoryItemTextEditDiscount");
-            this.repositoryItemTextEditDiscount.DataType = Brarovo.Framework.UI.Common.DataType.Price;
+            this.repositoryItemTextEditDiscount.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.repositoryItemTextEditDiscount.Mask.EditMask = resources.GetString("repositoryItemTextEditDiscount.Mask.EditMask");
             this.repositoryItemTextEditDiscount.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("repositoryItemTextEditDiscount.Mask.MaskType")));
             this.repositoryItemTextEditDiscount.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("repositoryItemTextEditDiscount.Mask.UseMaskAsDisplayFormat")));
@@ -1113,7 +1113,7 @@ namespace Brarovo.UI.Services
             this.repositoryItemBrarovoTextEditNds.AllowNegativNumber = false;
             this.repositoryItemBrarovoTextEditNds.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditNds, "repositoryItemBrarovoTextEditNds");
-            this.repositoryItemBrarovoTextEditNds.DataType = Brarovo.Framework.UI.Common.DataType.Price;
+            this.repositoryItemBrarovoTextEditNds.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.repositoryItemBrarovoTextEditNds.Mask.EditMask = resources.GetString("repositoryItemBrarovoTextEditNds.Mask.EditMask");
             this.repositoryItemBrarovoTextEditNds.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("repositoryItemBrarovoTextEditNds.Mask.MaskType")));
             this.repositoryItemBrarovoTextEditNds.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("repositoryItemBrarovoTextEditNds.Mask.UseMaskAsDisplayFormat")));
@@ -1150,7 +1150,7 @@ namespace Brarovo.UI.Services
             this.repositoryItemBrarovoTextEditNDSSum.AllowNegativNumber = false;
             this.repositoryItemBrarovoTextEditNDSSum.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditNDSSum, "repositoryItemBrarovoTextEditNDSSum");
-            this.repositoryItemBrarovoTextEditNDSSum.DataType = Brarovo.Framework.UI.Common.DataType.Price;
+            this.repositoryItemBrarovoTextEditNDSSum.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.repositoryItemBrarovoTextEditNDSSum.Mask.EditMask = resources.GetString("repositoryItemBrarovoTextEditNDSSum.Mask.EditMask");
             this.repositoryItemBrarovoTextEditNDSSum.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("repositoryItemBrarovoTextEditNDSSum.Mask.MaskType")));
             this.repositoryItemBrarovoTextEditNDSSum.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("repositoryItemBrarovoTextEditNDSSum.Mask.UseMaskAsDisplayFormat")));

@@ -25,7 +25,7 @@ namespace Brarovo.Configuration {
             this.textMaxProductOpenPrice.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("textMaxProductOpenPrice.Properties.Appearance.BackColor")));
             this.textMaxProductOpenPrice.Properties.Appearance.Options.UseBackColor = true;
             this.textMaxProductOpenPrice.Properties.Appearance.Options.UseFont = true;
-            this.textMaxProductOpenPrice.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Numeric;
+            this.textMaxProductOpenPrice.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
             this.textMaxProductOpenPrice.Properties.DisplayFormat.FormatString = "n2";
             this.textMaxProductOpenPrice.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textMaxProductOpenPrice.Properties.EditFormat.FormatString = "n2";
@@ -51,7 +51,7 @@ namespace Brarovo.Configuration {
             this.textMinProductOpenPrice.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("textMinProductOpenPrice.Properties.Appearance.BackColor")));
             this.textMinProductOpenPrice.Properties.Appearance.Options.UseBackColor = true;
             this.textMinProductOpenPrice.Properties.Appearance.Options.UseFont = true;
-            this.textMinProductOpenPrice.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Numeric;
+            this.textMinProductOpenPrice.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
             this.textMinProductOpenPrice.Properties.DisplayFormat.FormatString = "n2";
             this.textMinProductOpenPrice.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textMinProductOpenPrice.Properties.EditFormat.FormatString = "n2";

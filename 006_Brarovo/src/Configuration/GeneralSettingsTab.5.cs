@@ -238,7 +238,7 @@ namespace Brarovo.Configuration
             this.textMinChequeSum.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("textMinChequeSum.Properties.Appearance.BackColor")));
             this.textMinChequeSum.Properties.Appearance.Options.UseBackColor = true;
             this.textMinChequeSum.Properties.Appearance.Options.UseFont = true;
-            this.textMinChequeSum.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.textMinChequeSum.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.textMinChequeSum.Properties.DisplayFormat.FormatString = "n2";
             this.textMinChequeSum.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textMinChequeSum.Properties.EditFormat.FormatString = "n2";
@@ -266,7 +266,7 @@ namespace Brarovo.Configuration
             this.textEncashmentWarningSum.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("textEncashmentWarningSum.Properties.Appearance.BackColor")));
             this.textEncashmentWarningSum.Properties.Appearance.Options.UseBackColor = true;
             this.textEncashmentWarningSum.Properties.Appearance.Options.UseFont = true;
-            this.textEncashmentWarningSum.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.textEncashmentWarningSum.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.textEncashmentWarningSum.Properties.DisplayFormat.FormatString = "n2";
             this.textEncashmentWarningSum.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textEncashmentWarningSum.Properties.EditFormat.FormatString = "n2";
@@ -328,7 +328,7 @@ namespace Brarovo.Configuration
             this.textMaxChequeSum.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("textMaxChequeSum.Properties.Appearance.BackColor")));
             this.textMaxChequeSum.Properties.Appearance.Options.UseBackColor = true;
             this.textMaxChequeSum.Properties.Appearance.Options.UseFont = true;
-            this.textMaxChequeSum.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.textMaxChequeSum.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.textMaxChequeSum.Properties.DisplayFormat.FormatString = "n2";
             this.textMaxChequeSum.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textMaxChequeSum.Properties.EditFormat.FormatString = "n2";

@@ -72,7 +72,7 @@ namespace Brarovo.Configuration
 			this.textEditURI.AllowNegativNumber = true;
 			this.textEditURI.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			resources.ApplyResources(this.textEditURI, "textEditURI");
-			this.textEditURI.DataType = Brarovo.Framework.UI.Common.DataType.String;
+			this.textEditURI.DataType = Brarovo.Framework.UI.Common.DataType.Text;
 			this.textEditURI.MaxDecimalValue = new decimal(new int[] {
 			100000000,
 			0,
@@ -88,7 +88,7 @@ namespace Brarovo.Configuration
 			this.textEditURI.Properties.Appearance.BackColor = System.Drawing.Color.White;
 			this.textEditURI.Properties.Appearance.Options.UseBackColor = true;
 			this.textEditURI.Properties.ClearValueOnProprtiesChange = false;
-			this.textEditURI.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+			this.textEditURI.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
 			this.textEditURI.Properties.ErrorCaption = resources.GetString("textEditURI.Properties.ErrorCaption");
 			this.textEditURI.Properties.ErrorMessage = resources.GetString("textEditURI.Properties.ErrorMessage");
 			this.textEditURI.Properties.MaxDecimalValue = new decimal(new int[] {

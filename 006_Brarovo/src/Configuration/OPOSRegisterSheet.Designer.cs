@@ -132,7 +132,7 @@ namespace Brarovo.Configuration
             this.editCodePage.AllowNegativNumber = true;
             this.editCodePage.AllowNullInput = DevExpress.Utils.DefaultBoolean.Default;
             resources.ApplyResources(this.editCodePage, "editCodePage");
-            this.editCodePage.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.editCodePage.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.editCodePage.MaxDecimalValue = new decimal(new int[] {
             100000000,
             0,
@@ -148,7 +148,7 @@ namespace Brarovo.Configuration
             this.editCodePage.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("editCodePage.Properties.Appearance.BackColor")));
             this.editCodePage.Properties.Appearance.Options.UseBackColor = true;
             this.editCodePage.Properties.ClearValueOnProprtiesChange = false;
-            this.editCodePage.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.editCodePage.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.editCodePage.Properties.ErrorCaption = resources.GetString("editCodePage.Properties.ErrorCaption");
             this.editCodePage.Properties.ErrorMessage = resources.GetString("editCodePage.Properties.ErrorMessage");
             this.editCodePage.Properties.MaxDecimalValue = new decimal(new int[] {

@@ -358,7 +358,7 @@ namespace Brarovo.Configuration
       // 
       this.editName.AllowNegativNumber = true;
       this.editName.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-      this.editName.DataType = Framework.UI.Common.DataType.String;
+      this.editName.DataType = Framework.UI.Common.DataType.Text;
       resources.ApplyResources(this.editName, "editName");
       this.editName.ErrorCaption = Brarovo.Configuration.Properties.Resources.PageDeviceSettingsInputError;
       this.editName.ErrorMessage = Brarovo.Configuration.Properties.Resources.PageDeviceSettingsIncorrectDataEntered;
@@ -378,7 +378,7 @@ namespace Brarovo.Configuration
       this.editName.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("editName.Properties.Appearance.BackColor")));
       this.editName.Properties.Appearance.Options.UseBackColor = true;
       this.editName.Properties.ClearValueOnProprtiesChange = false;
-      this.editName.Properties.DataType = Framework.UI.Common.DataType.String;
+      this.editName.Properties.DataType = Framework.UI.Common.DataType.Text;
       this.editName.Properties.ErrorCaption = Brarovo.Configuration.Properties.Resources.PageDeviceSettingsInputError;
       this.editName.Properties.ErrorMessage = Brarovo.Configuration.Properties.Resources.PageDeviceSettingsIncorrectDataEntered;
       this.editName.Properties.MaxDecimalValue = new decimal(new int[] {

@@ -348,7 +348,7 @@ namespace Brarovo.Configuration {
             this.textEditTerminalID.AllowNegativNumber = true;
             this.textEditTerminalID.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             resources.ApplyResources(this.textEditTerminalID, "textEditTerminalID");
-            this.textEditTerminalID.DataType = Brarovo.Framework.UI.Common.DataType.INTEGER;
+            this.textEditTerminalID.DataType = Brarovo.Framework.UI.Common.DataType.Integer;
             this.textEditTerminalID.MaxDecimalValue = new decimal(new int[] {
             100000000,
             0,
@@ -365,7 +365,7 @@ namespace Brarovo.Configuration {
             this.textEditTerminalID.Properties.Appearance.BackColor = System.Drawing.Color.White;
             this.textEditTerminalID.Properties.Appearance.Options.UseBackColor = true;
             this.textEditTerminalID.Properties.ClearValueOnProprtiesChange = false;
-            this.textEditTerminalID.Properties.DataType = Brarovo.Framework.UI.Common.DataType.INTEGER;
+            this.textEditTerminalID.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Integer;
             this.textEditTerminalID.Properties.ErrorCaption = resources.GetString("textEditTerminalID.Properties.ErrorCaption");
             this.textEditTerminalID.Properties.ErrorMessage = resources.GetString("textEditTerminalID.Properties.ErrorMessage");
             this.textEditTerminalID.Properties.MaxDecimalValue = new decimal(new int[] {

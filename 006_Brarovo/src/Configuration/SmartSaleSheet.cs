@@ -509,7 +509,7 @@ namespace Brarovo.Configuration
 			this.textEditTerminalID.AllowNegativNumber = true;
 			this.textEditTerminalID.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			resources.ApplyResources(this.textEditTerminalID, "textEditTerminalID");
-			this.textEditTerminalID.DataType = Brarovo.Framework.UI.Common.DataType.String;
+			this.textEditTerminalID.DataType = Brarovo.Framework.UI.Common.DataType.Text;
 			this.textEditTerminalID.MaxDecimalValue = new decimal(new int[] {
             100000000,
             0,
@@ -525,7 +525,7 @@ namespace Brarovo.Configuration
 			this.textEditTerminalID.Properties.Appearance.BackColor = System.Drawing.Color.White;
 			this.textEditTerminalID.Properties.Appearance.Options.UseBackColor = true;
 			this.textEditTerminalID.Properties.ClearValueOnProprtiesChange = false;
-			this.textEditTerminalID.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+			this.textEditTerminalID.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
 			this.textEditTerminalID.Properties.ErrorCaption = resources.GetString("textEditTerminalID.Properties.ErrorCaption");
 			this.textEditTerminalID.Properties.ErrorMessage = resources.GetString("textEditTerminalID.Properties.ErrorMessage");
 			this.textEditTerminalID.Properties.MaxDecimalValue = new decimal(new int[] {

@@ -107,7 +107,7 @@ namespace Brarovo.UI
 			txtEditName.AllowNullInput = DefaultBoolean.True;
 			resources.ApplyResources(txtEditName, "txtEditName");
 			txtEditName.DataBindings.Add(new Binding("EditValue", bindingSource, "Name", true, DataSourceUpdateMode.OnPropertyChanged));
-			txtEditName.DataType = DataType.String;
+			txtEditName.DataType = DataType.Text;
 			txtEditName.MaxDecimalValue = 100000000m;
 			txtEditName.MinDecimalValue = -100000000m;
 			txtEditName.Name = "txtEditName";
@@ -116,7 +116,7 @@ namespace Brarovo.UI
 			txtEditName.Properties.Appearance.BackColor = (Color)resources.GetObject("txtEditName.Properties.Appearance.BackColor");
 			txtEditName.Properties.Appearance.Options.UseBackColor = true;
 			txtEditName.Properties.ClearValueOnProprtiesChange = false;
-			txtEditName.Properties.DataType = DataType.String;
+			txtEditName.Properties.DataType = DataType.Text;
 			txtEditName.Properties.ErrorCaption = resources.GetString("txtEditName.Properties.ErrorCaption");
 			txtEditName.Properties.ErrorMessage = resources.GetString("txtEditName.Properties.ErrorMessage");
 			txtEditName.Properties.MaxDecimalValue = 100000000m;

@@ -85,7 +85,7 @@ namespace Brarovo.UI
 			this.textEditName.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
 			resources.ApplyResources(this.textEditName, "textEditName");
 			this.tableLayoutPanel1.SetColumnSpan(this.textEditName, 3);
-			this.textEditName.DataType = Brarovo.Framework.UI.Common.DataType.String;
+			this.textEditName.DataType = Brarovo.Framework.UI.Common.DataType.Text;
 			this.textEditName.MaxDecimalValue = new decimal(new int[] { 100000000, 0, 0, 0 });
 			this.textEditName.MinDecimalValue = new decimal(new int[] { 100000000, 0, 0, -2147483648 });
 			this.textEditName.Name = "textEditName";
@@ -94,7 +94,7 @@ namespace Brarovo.UI
 			this.textEditName.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("textEditName.Properties.Appearance.BackColor")));
 			this.textEditName.Properties.Appearance.Options.UseBackColor = true;
 			this.textEditName.Properties.ClearValueOnProprtiesChange = false;
-			this.textEditName.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+			this.textEditName.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
 			this.textEditName.Properties.ErrorCaption = resources.GetString("textEditName.Properties.ErrorCaption");
 			this.textEditName.Properties.ErrorMessage = resources.GetString("textEditName.Properties.ErrorMessage");
 			this.textEditName.Properties.MaxDecimalValue = new decimal(new int[] { 100000000, 0, 0, 0 });

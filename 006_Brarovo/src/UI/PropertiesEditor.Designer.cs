@@ -62,7 +62,7 @@ namespace Brarovo.UI
 			// 
 			this.textEdit.AllowNegativNumber = true;
 			this.textEdit.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-			this.textEdit.DataType = Brarovo.Framework.UI.Common.DataType.String;
+			this.textEdit.DataType = Brarovo.Framework.UI.Common.DataType.Text;
 			resources.ApplyResources(this.textEdit, "textEdit");
 			this.textEdit.MaxDecimalValue = new decimal(new int[] {
 			100000000,
@@ -79,7 +79,7 @@ namespace Brarovo.UI
 			this.textEdit.Properties.Appearance.BackColor = System.Drawing.Color.White;
 			this.textEdit.Properties.Appearance.Options.UseBackColor = true;
 			this.textEdit.Properties.ClearValueOnProprtiesChange = false;
-			this.textEdit.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+			this.textEdit.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
 			this.textEdit.Properties.ErrorCaption = resources.GetString("textEdit.Properties.ErrorCaption");
 			this.textEdit.Properties.ErrorMessage = resources.GetString("textEdit.Properties.ErrorMessage");
 			this.textEdit.Properties.MaxDecimalValue = new decimal(new int[] {

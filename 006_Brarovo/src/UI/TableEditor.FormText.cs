@@ -133,7 +133,7 @@ namespace Brarovo.UI
             // textEditText
             textEditText.AllowNegativNumber = true;
             textEditText.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
-            textEditText.DataType = DataType.String;
+            textEditText.DataType = DataType.Text;
             resources.ApplyResources(textEditText, "textEditText");
             textEditText.MaxDecimalValue = 100000000m;
             textEditText.MinDecimalValue = -100000000m;
@@ -142,7 +142,7 @@ namespace Brarovo.UI
             textEditText.Properties.Appearance.BackColor = SystemColors.Window;
             textEditText.Properties.Appearance.Options.UseBackColor = true;
             textEditText.Properties.ClearValueOnProprtiesChange = false;
-            textEditText.Properties.DataType = DataType.String;
+            textEditText.Properties.DataType = DataType.Text;
             textEditText.Properties.ErrorCaption = resources.GetString("textEditText.Properties.ErrorCaption");
             textEditText.Properties.ErrorMessage = resources.GetString("textEditText.Properties.ErrorMessage");
             textEditText.Properties.MaxDecimalValue = 100000000m;

@@ -339,7 +339,7 @@ namespace Brarovo.UI.BarcodeProductListEditor
 			this.repositoryItemBarcode.AllowNullInput = DefaultBoolean.False;
 			resources.ApplyResources(this.repositoryItemBarcode, "repositoryItemBarcode");
 			this.repositoryItemBarcode.ClearValueOnProprtiesChange = false;
-			this.repositoryItemBarcode.DataType = DataType.String;
+			this.repositoryItemBarcode.DataType = DataType.Text;
 			this.repositoryItemBarcode.Mask.EditMask = resources.GetString("repositoryItemBarcode.Mask.EditMask");
 			this.repositoryItemBarcode.Mask.MaskType = ((MaskType)(resources.GetObject("repositoryItemBarcode.Mask.MaskType")));
 			this.repositoryItemBarcode.MaxDecimalValue = new decimal(new int[] {

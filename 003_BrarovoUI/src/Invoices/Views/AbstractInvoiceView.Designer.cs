@@ -1153,7 +1153,7 @@ namespace Brarovo.UI.Invoices.Views
             this.repositoryItemBrarovoTextEditPackageAmount.AllowNegativNumber = false;
             this.repositoryItemBrarovoTextEditPackageAmount.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditPackageAmount, "repositoryItemBrarovoTextEditPackageAmount");
-            this.repositoryItemBrarovoTextEditPackageAmount.DataType = Brarovo.Framework.UI.Common.DataType.Float;
+            this.repositoryItemBrarovoTextEditPackageAmount.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
             this.repositoryItemBrarovoTextEditPackageAmount.DisplayFormat.FormatString = "n3";
             this.repositoryItemBrarovoTextEditPackageAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.repositoryItemBrarovoTextEditPackageAmount.EditFormat.FormatString = "n3";
@@ -1201,7 +1201,7 @@ namespace Brarovo.UI.Invoices.Views
             this.repositoryItemBrarovoTextEditInCount.AllowNegativNumber = false;
             this.repositoryItemBrarovoTextEditInCount.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditInCount, "repositoryItemBrarovoTextEditInCount");
-            this.repositoryItemBrarovoTextEditInCount.DataType = Brarovo.Framework.UI.Common.DataType.Float;
+            this.repositoryItemBrarovoTextEditInCount.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
             this.repositoryItemBrarovoTextEditInCount.DisplayFormat.FormatString = "n3";
             this.repositoryItemBrarovoTextEditInCount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.repositoryItemBrarovoTextEditInCount.EditFormat.FormatString = "n3";
@@ -1308,7 +1308,7 @@ namespace Brarovo.UI.Invoices.Views
             this.repositoryItemBrarovoTextEditPrice.AllowNegativNumber = false;
             this.repositoryItemBrarovoTextEditPrice.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditPrice, "repositoryItemBrarovoTextEditPrice");
-            this.repositoryItemBrarovoTextEditPrice.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.repositoryItemBrarovoTextEditPrice.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.repositoryItemBrarovoTextEditPrice.DisplayFormat.FormatString = "n2";
             this.repositoryItemBrarovoTextEditPrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.repositoryItemBrarovoTextEditPrice.EditFormat.FormatString = "n2";
@@ -1382,7 +1382,7 @@ namespace Brarovo.UI.Invoices.Views
             this.textEditRecordSum.AllowNegativNumber = false;
             this.textEditRecordSum.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.textEditRecordSum, "textEditRecordSum");
-            this.textEditRecordSum.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.textEditRecordSum.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.textEditRecordSum.Mask.EditMask = resources.GetString("textEditRecordSum.Mask.EditMask");
             this.textEditRecordSum.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("textEditRecordSum.Mask.MaskType")));
             this.textEditRecordSum.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("textEditRecordSum.Mask.UseMaskAsDisplayFormat")));
@@ -1419,7 +1419,7 @@ namespace Brarovo.UI.Invoices.Views
             this.repositoryItemTextEditDiscount.AllowNegativNumber = false;
             this.repositoryItemTextEditDiscount.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemTextEditDiscount, "repositoryItemTextEditDiscount");
-            this.repositoryItemTextEditDiscount.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.repositoryItemTextEditDiscount.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.repositoryItemTextEditDiscount.Mask.EditMask = resources.GetString("repositoryItemTextEditDiscount.Mask.EditMask");
             this.repositoryItemTextEditDiscount.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("repositoryItemTextEditDiscount.Mask.MaskType")));
             this.repositoryItemTextEditDiscount.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("repositoryItemTextEditDiscount.Mask.UseMaskAsDisplayFormat")));
@@ -1509,7 +1509,7 @@ namespace Brarovo.UI.Invoices.Views
             this.repositoryItemBrarovoTextEditNDSSum.AllowNegativNumber = false;
             this.repositoryItemBrarovoTextEditNDSSum.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditNDSSum, "repositoryItemBrarovoTextEditNDSSum");
-            this.repositoryItemBrarovoTextEditNDSSum.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.repositoryItemBrarovoTextEditNDSSum.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.repositoryItemBrarovoTextEditNDSSum.Name = "repositoryItemBrarovoTextEditNDSSum";
             // 
             // gridBandSumWithoutNDS
@@ -1596,7 +1596,7 @@ namespace Brarovo.UI.Invoices.Views
             // repositoryItemBrarovoTextEditLocalTaxSum
             // 
             resources.ApplyResources(this.repositoryItemBrarovoTextEditLocalTaxSum, "repositoryItemBrarovoTextEditLocalTaxSum");
-            this.repositoryItemBrarovoTextEditLocalTaxSum.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.repositoryItemBrarovoTextEditLocalTaxSum.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.repositoryItemBrarovoTextEditLocalTaxSum.Name = "repositoryItemBrarovoTextEditLocalTaxSum";
             // 
             // gridBandLocalTax1VatPercent
@@ -2067,7 +2067,7 @@ namespace Brarovo.UI.Invoices.Views
             this.repositoryItemBrarovoTextEditIncomePricePerUnit.AllowNegativNumber = false;
             this.repositoryItemBrarovoTextEditIncomePricePerUnit.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditIncomePricePerUnit, "repositoryItemBrarovoTextEditIncomePricePerUnit");
-            this.repositoryItemBrarovoTextEditIncomePricePerUnit.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.repositoryItemBrarovoTextEditIncomePricePerUnit.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.repositoryItemBrarovoTextEditIncomePricePerUnit.DisplayFormat.FormatString = "n2";
             this.repositoryItemBrarovoTextEditIncomePricePerUnit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.repositoryItemBrarovoTextEditIncomePricePerUnit.EditFormat.FormatString = "n2";
@@ -2103,7 +2103,7 @@ namespace Brarovo.UI.Invoices.Views
             this.repositoryItemBrarovoTextEditIncomePriceSum.AllowNegativNumber = false;
             this.repositoryItemBrarovoTextEditIncomePriceSum.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             resources.ApplyResources(this.repositoryItemBrarovoTextEditIncomePriceSum, "repositoryItemBrarovoTextEditIncomePriceSum");
-            this.repositoryItemBrarovoTextEditIncomePriceSum.DataType = Brarovo.Framework.UI.Common.DataType.Money;
+            this.repositoryItemBrarovoTextEditIncomePriceSum.DataType = Brarovo.Framework.UI.Common.DataType.Sum;
             this.repositoryItemBrarovoTextEditIncomePriceSum.DisplayFormat.FormatString = "n2";
             this.repositoryItemBrarovoTextEditIncomePriceSum.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.repositoryItemBrarovoTextEditIncomePriceSum.EditFormat.FormatString = "n2";

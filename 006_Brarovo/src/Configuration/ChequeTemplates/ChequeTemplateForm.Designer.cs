@@ -75,7 +75,7 @@ namespace Brarovo.Configuration.ChequeTemplates
             this.textEditName.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
             resources.ApplyResources(this.textEditName, "textEditName");
             this.textEditName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSourceChequeTemplate, "TemplateName", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.textEditName.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textEditName.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textEditName.MaxDecimalValue = new decimal(new int[] {
             100000000,
             0,
@@ -92,7 +92,7 @@ namespace Brarovo.Configuration.ChequeTemplates
             this.textEditName.Properties.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("textEditName.Properties.Appearance.BackColor")));
             this.textEditName.Properties.Appearance.Options.UseBackColor = true;
             this.textEditName.Properties.ClearValueOnProprtiesChange = false;
-            this.textEditName.Properties.DataType = Brarovo.Framework.UI.Common.DataType.String;
+            this.textEditName.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textEditName.Properties.ErrorCaption = resources.GetString("textEditName.Properties.ErrorCaption");
             this.textEditName.Properties.ErrorMessage = resources.GetString("textEditName.Properties.ErrorMessage");
             this.textEditName.Properties.MaxDecimalValue = new decimal(new int[] {

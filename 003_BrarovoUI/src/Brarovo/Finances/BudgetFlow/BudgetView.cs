@@ -1283,7 +1283,7 @@ namespace Brarovo.Finances.BudgetFlow
             resources.ApplyResources(this.repositoryItemBrarovoTextEdit2, "repositoryItemBrarovoTextEdit2");
             this.repositoryItemBrarovoTextEdit2.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.repositoryItemBrarovoTextEdit2.ClearValueOnProprtiesChange = false;
-            this.repositoryItemBrarovoTextEdit2.DataType = Brarovo.Framework.UI.Common.DataType.BudgetPlanItemPercentage;
+            this.repositoryItemBrarovoTextEdit2.DataType = Brarovo.Framework.UI.Common.DataType.Percent;
             this.repositoryItemBrarovoTextEdit2.DisplayFormat.FormatString = "{0:n2}%";
             this.repositoryItemBrarovoTextEdit2.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.repositoryItemBrarovoTextEdit2.EditFormat.FormatString = "n2";
@@ -1420,7 +1420,7 @@ namespace Brarovo.Finances.BudgetFlow
             resources.ApplyResources(this.repositoryItemBrarovoTextEdit1, "repositoryItemBrarovoTextEdit1");
             this.repositoryItemBrarovoTextEdit1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.repositoryItemBrarovoTextEdit1.ClearValueOnProprtiesChange = false;
-            this.repositoryItemBrarovoTextEdit1.DataType = Brarovo.Framework.UI.Common.DataType.Double;
+            this.repositoryItemBrarovoTextEdit1.DataType = Brarovo.Framework.UI.Common.DataType.Decimal;
             this.repositoryItemBrarovoTextEdit1.DisplayFormat.FormatString = "n2";
             this.repositoryItemBrarovoTextEdit1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.repositoryItemBrarovoTextEdit1.EditFormat.FormatString = "n2";

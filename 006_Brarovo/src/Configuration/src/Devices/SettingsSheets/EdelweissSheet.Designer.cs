@@ -73,7 +73,7 @@ namespace Brarovo.Configuration.src.Devices.SettingsSheets {
             // 
             this.textEditServer.AllowNegativNumber = true;
             this.textEditServer.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-            this.textEditServer.DataType = Brarovo.Framework.UI.Common.DataType.AnyString;
+            this.textEditServer.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             resources.ApplyResources(this.textEditServer, "textEditServer");
             this.textEditServer.MaxDecimalValue = new decimal(new int[] {
             100000000,
@@ -92,7 +92,7 @@ namespace Brarovo.Configuration.src.Devices.SettingsSheets {
             this.textEditServer.Properties.Appearance.Options.UseBackColor = true;
             this.textEditServer.Properties.Appearance.Options.UseFont = true;
             this.textEditServer.Properties.ClearValueOnProprtiesChange = false;
-            this.textEditServer.Properties.DataType = Brarovo.Framework.UI.Common.DataType.AnyString;
+            this.textEditServer.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textEditServer.Properties.ErrorCaption = resources.GetString("textEditServer.Properties.ErrorCaption");
             this.textEditServer.Properties.ErrorMessage = resources.GetString("textEditServer.Properties.ErrorMessage");
             this.textEditServer.Properties.MaxDecimalValue = new decimal(new int[] {
@@ -114,7 +114,7 @@ namespace Brarovo.Configuration.src.Devices.SettingsSheets {
             // 
             this.textEditDBName.AllowNegativNumber = true;
             this.textEditDBName.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-            this.textEditDBName.DataType = Brarovo.Framework.UI.Common.DataType.AnyString;
+            this.textEditDBName.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             resources.ApplyResources(this.textEditDBName, "textEditDBName");
             this.textEditDBName.MaxDecimalValue = new decimal(new int[] {
             100000000,
@@ -133,7 +133,7 @@ namespace Brarovo.Configuration.src.Devices.SettingsSheets {
             this.textEditDBName.Properties.Appearance.Options.UseBackColor = true;
             this.textEditDBName.Properties.Appearance.Options.UseFont = true;
             this.textEditDBName.Properties.ClearValueOnProprtiesChange = false;
-            this.textEditDBName.Properties.DataType = Brarovo.Framework.UI.Common.DataType.AnyString;
+            this.textEditDBName.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textEditDBName.Properties.ErrorCaption = resources.GetString("textEditDBName.Properties.ErrorCaption");
             this.textEditDBName.Properties.ErrorMessage = resources.GetString("textEditDBName.Properties.ErrorMessage");
             this.textEditDBName.Properties.MaxDecimalValue = new decimal(new int[] {
@@ -155,7 +155,7 @@ namespace Brarovo.Configuration.src.Devices.SettingsSheets {
             // 
             this.textEditLogin.AllowNegativNumber = true;
             this.textEditLogin.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-            this.textEditLogin.DataType = Brarovo.Framework.UI.Common.DataType.AnyString;
+            this.textEditLogin.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             resources.ApplyResources(this.textEditLogin, "textEditLogin");
             this.textEditLogin.MaxDecimalValue = new decimal(new int[] {
             100000000,
@@ -174,7 +174,7 @@ namespace Brarovo.Configuration.src.Devices.SettingsSheets {
             this.textEditLogin.Properties.Appearance.Options.UseBackColor = true;
             this.textEditLogin.Properties.Appearance.Options.UseFont = true;
             this.textEditLogin.Properties.ClearValueOnProprtiesChange = false;
-            this.textEditLogin.Properties.DataType = Brarovo.Framework.UI.Common.DataType.AnyString;
+            this.textEditLogin.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textEditLogin.Properties.ErrorCaption = resources.GetString("textEditLogin.Properties.ErrorCaption");
             this.textEditLogin.Properties.ErrorMessage = resources.GetString("textEditLogin.Properties.ErrorMessage");
             this.textEditLogin.Properties.MaxDecimalValue = new decimal(new int[] {
@@ -196,7 +196,7 @@ namespace Brarovo.Configuration.src.Devices.SettingsSheets {
             // 
             this.textEditPassword.AllowNegativNumber = true;
             this.textEditPassword.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
-            this.textEditPassword.DataType = Brarovo.Framework.UI.Common.DataType.AnyString;
+            this.textEditPassword.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             resources.ApplyResources(this.textEditPassword, "textEditPassword");
             this.textEditPassword.MaxDecimalValue = new decimal(new int[] {
             100000000,
@@ -215,7 +215,7 @@ namespace Brarovo.Configuration.src.Devices.SettingsSheets {
             this.textEditPassword.Properties.Appearance.Options.UseBackColor = true;
             this.textEditPassword.Properties.Appearance.Options.UseFont = true;
             this.textEditPassword.Properties.ClearValueOnProprtiesChange = false;
-            this.textEditPassword.Properties.DataType = Brarovo.Framework.UI.Common.DataType.AnyString;
+            this.textEditPassword.Properties.DataType = Brarovo.Framework.UI.Common.DataType.Text;
             this.textEditPassword.Properties.ErrorCaption = resources.GetString("textEditPassword.Properties.ErrorCaption");
             this.textEditPassword.Properties.ErrorMessage = resources.GetString("textEditPassword.Properties.ErrorMessage");
             this.textEditPassword.Properties.MaxDecimalValue = new decimal(new int[] {
