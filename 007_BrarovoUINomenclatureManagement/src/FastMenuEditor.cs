@@ -308,7 +308,7 @@ namespace Brarovo.UI.NomenclatureManagement
         private void DoRenameTab()
         {
             var name = fastMenuButtonsControl.CurrentTabCaption;
-            var newName = InputBoxDialog.Show(Resources.FastMenuTabRenameText, Brarovo.GuiCommon.Properties.Resources.Rename, null, DataType.String, name)
+            var newName = InputBoxDialog.Show(Resources.FastMenuTabRenameText, Brarovo.GuiCommon.Properties.Resources.Rename, null, DataType.Text, name)
                 as string;
             if (!newName.IsNullOrEmpty())
             {
