@@ -1,0 +1,17 @@
+using System;
+
+namespace Brarovo.Framework.Common.CardProcessor
+{
+    /// <summary>
+    /// A card was swiped.
+    /// </summary>
+    public class CardRolledEventArgs : EventArgs
+    {
+        public CardRolledEventArgs(ICardInfo cardInfo)
+        {
+            CardInfo = cardInfo;
+        }
+
+        public ICardInfo CardInfo { get; private set; }
+    }
+}

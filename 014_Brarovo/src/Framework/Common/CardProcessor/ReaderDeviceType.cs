@@ -1,0 +1,12 @@
+namespace Brarovo.Framework.Common.CardProcessor
+{
+    /// <summary>
+    /// What a reader device reads.
+    /// </summary>
+    public enum ReaderDeviceType
+    {
+        Barcode,
+        Keyboard,
+        MagnetCard
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brarovo.Framework.Common.CardProcessor
+{
+    /// <summary>
+    /// The waiter's lock (key reader) of the terminal.
+    /// </summary>
+    public class WaiterLockDevice : ReaderDevice
+    {
+    }
+}
