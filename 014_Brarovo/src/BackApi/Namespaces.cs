@@ -16,10 +16,6 @@ namespace Brarovo.BackApi.Core.Helpers
 {
 }
 
-namespace Brarovo.BackApi.Core.Plugin
-{
-}
-
 namespace Brarovo.BackApi.Core.RestApi
 {
 }

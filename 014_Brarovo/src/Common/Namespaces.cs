@@ -88,10 +88,6 @@ namespace Brarovo.Common.DataExchange
 {
 }
 
-namespace Brarovo.Common.DataTerminalDrivers
-{
-}
-
 namespace Brarovo.Common.DataTransfer.CentralDataTransfer
 {
 }
@@ -124,10 +120,6 @@ namespace Brarovo.Common.Egais.Regisration
 {
 }
 
-namespace Brarovo.Common.Exceptions
-{
-}
-
 namespace Brarovo.Common.Filter
 {
 }
@@ -140,14 +132,6 @@ namespace Brarovo.Common.Helpers
 {
 }
 
-namespace Brarovo.Common.Interfaces
-{
-}
-
-namespace Brarovo.Common.Licensing
-{
-}
-
 namespace Brarovo.Common.Localization
 {
 }
@@ -157,14 +141,6 @@ namespace Brarovo.Common.Logging
 }
 
 namespace Brarovo.Common.MessageFilters
-{
-}
-
-namespace Brarovo.Common.Models
-{
-}
-
-namespace Brarovo.Common.Models.Helpers
 {
 }
 
@@ -236,19 +212,11 @@ namespace Brarovo.Common.UI.Validation
 {
 }
 
-namespace Brarovo.Common.Ui
-{
-}
-
 namespace Brarovo.Common.Ui.Controls
 {
 }
 
 namespace Brarovo.Common.Ui.Grid
-{
-}
-
-namespace Brarovo.Common.Ui.Helpers
 {
 }
 

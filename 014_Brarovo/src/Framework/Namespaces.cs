@@ -56,10 +56,6 @@ namespace Brarovo.Framework.Common.Barcodes
 {
 }
 
-namespace Brarovo.Framework.Common.CardProcessor
-{
-}
-
 namespace Brarovo.Framework.Common.CardReaders
 {
 }
@@ -97,10 +93,6 @@ namespace Brarovo.Framework.Common.DI
 }
 
 namespace Brarovo.Framework.Common.Data
-{
-}
-
-namespace Brarovo.Framework.Common.DataTerminal
 {
 }
 
@@ -225,10 +217,6 @@ namespace Brarovo.Framework.Common.Ui
 }
 
 namespace Brarovo.Framework.Common.Utils.Extension
-{
-}
-
-namespace Brarovo.Framework.Common.XmlSerialization
 {
 }
 
