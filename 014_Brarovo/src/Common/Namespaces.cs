@@ -168,18 +168,6 @@ namespace Brarovo.Common.Scripts
 {
 }
 
-namespace Brarovo.Common.Services
-{
-}
-
-namespace Brarovo.Common.Services.ConnectionCode
-{
-}
-
-namespace Brarovo.Common.Services.DeliveryServices.DeliveryDelayPrediction
-{
-}
-
 namespace Brarovo.Common.Services.DeliveryServices.Restrictions
 {
 }

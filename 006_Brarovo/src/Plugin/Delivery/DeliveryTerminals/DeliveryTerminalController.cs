@@ -174,9 +174,9 @@ namespace Brarovo.Plugin.Delivery.DeliveryTerminals {
 
     private static string GetErrorMessage(ConnectionCodeServiceFailReason error) {
       switch (error) {
-        case ConnectionCodeServiceFailReason.InternalError:
+        case ConnectionCodeServiceFailReason.InternalServiceError:
           return string.Format(Resources.InternalConnectionCodeServiceErrorFormat, "id.braratro.example", "braratroFront");
-        case ConnectionCodeServiceFailReason.ConnectionError:
+        case ConnectionCodeServiceFailReason.ServiceIsNotAvailable:
           return string.Format(Resources.ConnectionCodeServiceUnavailableErrorFormat, "id.braratro.example", "braratroFront");
         default:
           return string.Format(Resources.ConnectionCodeServiceUnexpectedError, "braratroFront");
