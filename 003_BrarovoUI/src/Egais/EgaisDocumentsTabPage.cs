@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Brarovo.Common.Data;
+// using Brarovo.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data / System.Environment in its parent)
 using Brarovo.Controls;
 using Brarovo.Data;
 using Brarovo.Framework.Data.Lists;
