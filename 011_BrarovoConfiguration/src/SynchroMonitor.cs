@@ -20,7 +20,7 @@ using Brarovo.Common.Extensions;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
-// using Brarovo.Framework.Environment; -- names no namespace of the client (declaring one would hide Brarovo.Data / System.Environment in its parent)
+// using Brarovo.Framework.Environment; -- names no namespace of the client (declaring one would hide System.Environment in Brarovo.Framework)
 using Brarovo.Framework.Fiscal;
 using Brarovo.GuiCommon.Properties;
 using Brarovo.UI.Common;

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-// using Brarovo.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data / System.Environment in its parent)
+// using Brarovo.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data from "Data." names in Brarovo.Common)
 using Brarovo.Controls;
 using Brarovo.Data;
 using Brarovo.Framework.Data.Lists;

@@ -1,7 +1,7 @@
 using Brarovo.Data;
 using System.Runtime.ExceptionServices;
 using DevExpress.XtraEditors;
-// using Brarovo.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data / System.Environment in its parent)
+// using Brarovo.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data from "Data." names in Brarovo.Common)
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;

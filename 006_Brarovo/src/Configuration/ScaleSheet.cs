@@ -14,7 +14,7 @@ using Brarovo.Framework;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.UI;
 using Brarovo.Framework.UI.Common;
-// using Brarovo.Framework.UI.Common.Controls; -- names no namespace of the client (declaring one would hide Brarovo.Data / System.Environment in its parent)
+// using Brarovo.Framework.UI.Common.Controls; -- names no namespace of the client (declaring one would hide the "Controls." names used in Brarovo.Framework.UI.Common)
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.Configuration.Properties;

@@ -8,7 +8,7 @@ using Brarovo.Common;
 using Brarovo.Common.Card;
 using Brarovo.Common.Commands;
 using Brarovo.Common.Commands.OFDCommandsArguments;
-// using Brarovo.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data / System.Environment in its parent)
+// using Brarovo.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data from "Data." names in Brarovo.Common)
 using Brarovo.Common.Extensions;
 using Brarovo.Common.Localization;
 using Brarovo.Common.Querying;
