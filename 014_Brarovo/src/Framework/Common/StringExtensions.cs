@@ -28,6 +28,25 @@ namespace Brarovo.Framework.Common
         }
 
         /// <summary>
+        /// The bytes of a text of hexadecimal digits ("0AFF" gives 0x0A, 0xFF).
+        /// </summary>
+        public static byte[] ToByteArray(this string hex)
+        {
+            if (hex.Length % 2 != 0)
+            {
+                throw new FormatException("Odd number of hexadecimal digits: " + hex);
+            }
+
+            var bytes = new byte[hex.Length / 2];
+            for (var i = 0; i < bytes.Length; i++)
+            {
+                bytes[i] = Convert.ToByte(hex.Substring(i * 2, 2), 16);
+            }
+
+            return bytes;
+        }
+
+        /// <summary>
         /// Trim that leaves null as null.
         /// </summary>
         public static string TrimSafe(this string value)
