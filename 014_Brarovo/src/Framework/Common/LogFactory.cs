@@ -6,7 +6,7 @@ namespace Brarovo.Framework.Common
     /// <summary>
     /// Hands out the log4net loggers of the client's classes.
     /// </summary>
-    public class LogFactory
+    public class LogFactory : ILoggingFactory
     {
         private static readonly LogFactory instance = new LogFactory();
 
