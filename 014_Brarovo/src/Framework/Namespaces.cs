@@ -104,6 +104,14 @@ namespace Brarovo.Framework.Common.DispatcherTask.Extensions
 {
 }
 
+namespace Brarovo.Framework.Common.Driver
+{
+}
+
+namespace Brarovo.Framework.Common.Driver.FiscalRegister
+{
+}
+
 namespace Brarovo.Framework.Common.Email
 {
 }
@@ -117,6 +125,10 @@ namespace Brarovo.Framework.Common.Extensions
 }
 
 namespace Brarovo.Framework.Common.GUI
+{
+}
+
+namespace Brarovo.Framework.Common.Guard
 {
 }
 
@@ -213,6 +225,10 @@ namespace Brarovo.Framework.Common.Threading
 }
 
 namespace Brarovo.Framework.Common.Ui
+{
+}
+
+namespace Brarovo.Framework.Common.Util
 {
 }
 
