@@ -1,5 +1,6 @@
 using System.Linq;
 using Brarovo.Data;
+using Brarovo.Framework.Common.Office;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Common
@@ -10,7 +11,8 @@ namespace Brarovo.Common
     /// legal person and signatories that printed documents show.
     /// </summary>
     /// <remarks>
-    /// The kind of server is set once after login from the server's answer. <see cref="Department"/>
+    /// The kind of back office follows the edition; the replication and Lite flags are set once
+    /// after login from the server's answer. <see cref="Department"/>
     /// and <see cref="Store"/> are shared: a print form sets them before it reads the names.
     /// </remarks>
     public class CompanySetup
@@ -25,14 +27,20 @@ namespace Brarovo.Common
         }
 
         /// <summary>
-        /// Connected to a restaurant's own server (RMS).
+        /// Working as a restaurant's back office (RMS): the edition chosen at start-up.
         /// </summary>
-        public static bool IsRMS { get; set; }
+        public static bool IsRMS
+        {
+            get { return Edition.CurrentEdition == BackVisualizationMode.BACK_OFFICE; }
+        }
 
         /// <summary>
-        /// Connected to the chain's office server.
+        /// Working as the chain's head office: the edition chosen at start-up.
         /// </summary>
-        public static bool IsChain { get; set; }
+        public static bool IsChain
+        {
+            get { return Edition.CurrentEdition == BackVisualizationMode.SuperNettop; }
+        }
 
         /// <summary>
         /// The restaurant's server is a member of a chain: its settings come from the chain.
