@@ -35,7 +35,7 @@ namespace Brarovo.StoreHouseInterface {
             using (DbiEnvironment dbiEnvironment = new DbiEnvironment(BDEHelper.GetBDEPath())) {
                 dbiEnvironment.Init();
                 dbiEnvironment.AddPassword("TABLE_PASSWORD");
-                using (DbiDatabase refDbiDatabase = new DbiDatabase(Dbi.OpenMode.READONLY, Dbi.ShareMode.DENY_NONE)) {
+                using (DbiDatabase refDbiDatabase = new DbiDatabase(Dbi.OpenMode.dbiREADONLY, Dbi.ShareMode.dbiOPENSHARED)) {
                     refDbiDatabase.Directory = path;
 
                     loadedProductCategories = LoadProductCategories(refDbiDatabase);
@@ -230,7 +230,7 @@ namespace Brarovo.StoreHouseInterface {
         private static IDictionary<string, DiscountType> LoadDiscountTypesFromCharges(DbiDatabase database, IDictionary<string, DiscountPeriod> discountPeriods, IDictionary<string, ProductCategory> categories) {
             var converted = new Dictionary<string, DiscountType>();
             string TABLE_NAME = Resource.TableChargesName;
-            using (var cursor = database.OpenTable(TABLE_NAME, Dbi.OpenMode.READONLY)) {
+            using (var cursor = database.OpenTable(TABLE_NAME, Dbi.OpenMode.dbiREADONLY)) {
                 cursor.SetToBegin();
                 var record = (DbiRecordWrapper)cursor.CreateRecord();
                 while (cursor.GetNextRecordNoLock(record)) {
@@ -451,7 +451,7 @@ namespace Brarovo.StoreHouseInterface {
         private static IDictionary<string, PaymentType> LoadPaymentTypesFromCharges(DbiDatabase database, IDictionary<string, PaymentType> currentPaymentTypes) {
             var converted = new Dictionary<string, PaymentType>();
             string TABLE_NAME = Resource.TableChargesName;
-            using (var cursor = database.OpenTable(TABLE_NAME, Dbi.OpenMode.READONLY)) {
+            using (var cursor = database.OpenTable(TABLE_NAME, Dbi.OpenMode.dbiREADONLY)) {
                 cursor.SetToBegin();
                 var record = (DbiRecordWrapper)cursor.CreateRecord();
                 while (cursor.GetNextRecordNoLock(record)) {

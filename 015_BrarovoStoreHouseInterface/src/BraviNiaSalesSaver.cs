@@ -121,7 +121,7 @@ namespace Brarovo.StoreHouseInterface
         /// </summary>
         private static void ExportChecks(DbiDatabase database, IEnumerable<ExternalCafeSession> extSessions, IEnumerable<IGrouping<int, ExternalCafeSession>> sessionsByCashRegister)
         {
-            using (var tableCheck = database.OpenTable("CHECK", Dbi.OpenMode.ReadWrite, Dbi.ShareMode.ExclusiveLocking, Dbi.XLTMode.XLTFieldNames))
+            using (var tableCheck = database.OpenTable("CHECK", Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.ExclusiveLocking, Dbi.XLTMode.XLTFieldNames))
             {
                 short index = 1;
                 foreach (var sessionsForOneCashRegister in sessionsByCashRegister)
@@ -241,7 +241,7 @@ namespace Brarovo.StoreHouseInterface
         /// </summary>
         private static void ExportOrderSumCorrections(DbiDatabase database, short index, IEnumerable<ExternalOrderSumCorrection> corrections)
         {
-            using (var tableDCheck = database.OpenTable(Resource.TableDCheckName, Dbi.OpenMode.ReadWrite, Dbi.ShareMode.ExclusiveLocking, Dbi.XLTMode.XLTFieldNames))
+            using (var tableDCheck = database.OpenTable(Resource.TableDCheckName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.ExclusiveLocking, Dbi.XLTMode.XLTFieldNames))
             {
                 foreach (var correction in corrections)
                 {
@@ -276,7 +276,7 @@ namespace Brarovo.StoreHouseInterface
         /// </summary>
         private static void ExportPayments(DbiDatabase database, short index, IEnumerable<ExternalOrderPayment> payments)
         {
-            using (var tablePCheck = database.OpenTable("PCheck", Dbi.OpenMode.ReadWrite, Dbi.ShareMode.ExclusiveLocking, Dbi.XLTMode.XLTFieldNames))
+            using (var tablePCheck = database.OpenTable("PCheck", Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.ExclusiveLocking, Dbi.XLTMode.XLTFieldNames))
             {
                 foreach (var payment in payments)
                 {
@@ -307,7 +307,7 @@ namespace Brarovo.StoreHouseInterface
         /// </summary>
         private static IEnumerable<ExternalOrderItem> ExportItems(DbiDatabase database, short index, IEnumerable<ExternalOrderItem> items)
         {
-            using (var tableRCheck = database.OpenTable("RCHECK", Dbi.OpenMode.ReadWrite, Dbi.ShareMode.ExclusiveLocking, Dbi.XLTMode.XLTFieldNames))
+            using (var tableRCheck = database.OpenTable("RCHECK", Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.ExclusiveLocking, Dbi.XLTMode.XLTFieldNames))
             {
                 foreach (var item in items.OrderBy(_ => _.ItemNumber))
                 {
@@ -346,7 +346,7 @@ namespace Brarovo.StoreHouseInterface
         /// </summary>
         private static void ExportDeletedItems(DbiDatabase database, ExternalOrder order, DateTime operDay, int cashRegisterNumber, String departmentId, IEnumerable<ExternalOrderItem> items)
         {
-            using (var tableVCheck = database.OpenTable("VCHECK", Dbi.OpenMode.ReadWrite, Dbi.ShareMode.ExclusiveLocking, Dbi.XLTMode.XLTFieldNames))
+            using (var tableVCheck = database.OpenTable("VCHECK", Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.ExclusiveLocking, Dbi.XLTMode.XLTFieldNames))
             {
                 foreach (var item in items)
                 {
@@ -379,7 +379,7 @@ namespace Brarovo.StoreHouseInterface
         /// </summary>
         private void ExecuteUsingDbiDatabaseAndFinalize(DateTime exportTime, int cashRegisterNumber, IEnumerable<ExternalCafeSession> extSessions, IEnumerable<IGrouping<int, ExternalCafeSession>> sessions, Action<DbiDatabase, IEnumerable<ExternalCafeSession>, IEnumerable<IGrouping<int, ExternalCafeSession>>> action)
         {
-            using (var database = new DbiDatabase(Dbi.OpenMode.ReadWrite, Dbi.ShareMode.ExclusiveLocking))
+            using (var database = new DbiDatabase(Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.ExclusiveLocking))
             {
                 var sessionPath = GetDbDirectory(exportTime, cashRegisterNumber);
                 Log.InfoFormat("exportTime={0}, cashRegisterNumber={1}, dbPath={2}", exportTime, cashRegisterNumber, sessionPath); // DEBUG

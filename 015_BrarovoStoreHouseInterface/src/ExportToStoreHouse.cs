@@ -69,7 +69,7 @@ namespace Brarovo.StoreHouseInterface
             {
                 dbiEnvironment.Init();
                 dbiEnvironment.AddPassword("<bde-table-password>");
-                using (DbiDatabase db = new DbiDatabase(Dbi.OpenMode.READ_WRITE, Dbi.ShareMode.SHARED))
+                using (DbiDatabase db = new DbiDatabase(Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED))
                 {
                     Log.Info("Выгрузка меню стартовала");
                     db.Directory = exportDirectory;
@@ -110,7 +110,7 @@ namespace Brarovo.StoreHouseInterface
             {
                 dbiEnvironment.Init();
                 dbiEnvironment.AddPassword("<bde-table-password>");
-                using (DbiDatabase db = new DbiDatabase(Dbi.OpenMode.READ_WRITE, Dbi.ShareMode.SHARED))
+                using (DbiDatabase db = new DbiDatabase(Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED))
                 {
                     db.Directory = exportDirectory;
                     var dictionaryWriter = CreateDictionaryWriter(this);
@@ -140,7 +140,7 @@ namespace Brarovo.StoreHouseInterface
             {
                 dbiEnvironment.Init();
                 dbiEnvironment.AddPassword("<bde-table-password>");
-                using (DbiDatabase db = new DbiDatabase(Dbi.OpenMode.READ_WRITE, Dbi.ShareMode.SHARED))
+                using (DbiDatabase db = new DbiDatabase(Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED))
                 {
                     Log.Info("Выгрузка продаж стартовала");
                     db.Directory = storeHouseExportPath;
@@ -465,7 +465,7 @@ namespace Brarovo.StoreHouseInterface
             {
                 dbiEnvironment.Init();
                 dbiEnvironment.AddPassword("<bde-table-password>");
-                using (DbiDatabase db = new DbiDatabase(Dbi.OpenMode.READ_WRITE, Dbi.ShareMode.SHARED))
+                using (DbiDatabase db = new DbiDatabase(Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED))
                 {
                     db.Directory = storeHouseExportPath;
 
@@ -554,7 +554,7 @@ namespace Brarovo.StoreHouseInterface
             {
                 dbiEnvironment.Init();
                 dbiEnvironment.AddPassword("<bde-table-password>");
-                using (var db = new DbiDatabase(Dbi.OpenMode.READ_WRITE, Dbi.ShareMode.SHARED))
+                using (var db = new DbiDatabase(Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED))
                 {
                     db.Directory = exportPath;
                     // Each table is written only if its type was requested and its files were
@@ -587,7 +587,7 @@ namespace Brarovo.StoreHouseInterface
                 {
                     dbiEnvironment.Init();
                     dbiEnvironment.AddPassword("<bde-table-password>");
-                    using (var db = new DbiDatabase(Dbi.OpenMode.READ_WRITE, Dbi.ShareMode.SHARED))
+                    using (var db = new DbiDatabase(Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED))
                     {
                         db.Directory = storeHouseExportPath;
 
@@ -657,8 +657,8 @@ namespace Brarovo.StoreHouseInterface
 
         private void WriteDeleteReasons(DbiDatabase db, ExternalMenu menu)
         {
-            using (var removalTypeTable = db.OpenTable(RecordCreatorsProvider.ReasonRecordCreator.TableName, Dbi.OpenMode.READ_WRITE,
-                                               Dbi.ShareMode.SHARED, Dbi.XLTMode.WITH_XLT))
+            using (var removalTypeTable = db.OpenTable(RecordCreatorsProvider.ReasonRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE,
+                                               Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
             {
                 var record = (DefaultReasonRecord) removalTypeTable.CreateRecord();
 
@@ -681,8 +681,8 @@ namespace Brarovo.StoreHouseInterface
 
         private void WriteCategories(DbiDatabase db, ExternalMenu menu)
         {
-            using (var categoryTable = db.OpenTable(RecordCreatorsProvider.CategoryRecordCreator.TableName, Dbi.OpenMode.READ_WRITE,
-                                           Dbi.ShareMode.SHARED, Dbi.XLTMode.WITH_XLT))
+            using (var categoryTable = db.OpenTable(RecordCreatorsProvider.CategoryRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE,
+                                           Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
             {
                 var record = (DefaultCategoryRecord) categoryTable.CreateRecord();
 
@@ -706,10 +706,10 @@ namespace Brarovo.StoreHouseInterface
 
         private void WriteModifiers(DbiDatabase db, ExternalMenu menu)
         {
-            using (var modifierTable = db.OpenTable(RecordCreatorsProvider.ModifierRecordCreator.TableName, Dbi.OpenMode.READ_WRITE,
-                                           Dbi.ShareMode.SHARED, Dbi.XLTMode.WITH_XLT))
-            using (var deleteModifierTable = db.OpenTable(RecordCreatorsProvider.DeletedModifierRecordCreator.TableName, Dbi.OpenMode.READ_WRITE,
-                                           Dbi.ShareMode.SHARED, Dbi.XLTMode.WITH_XLT))
+            using (var modifierTable = db.OpenTable(RecordCreatorsProvider.ModifierRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE,
+                                           Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
+            using (var deleteModifierTable = db.OpenTable(RecordCreatorsProvider.DeletedModifierRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE,
+                                           Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
             {
                 var record = (DefaultModifierRecord)modifierTable.CreateRecord();
                 var deletedRecord = (DefaultDeletedModifierRecord)deleteModifierTable.CreateRecord();
@@ -793,10 +793,10 @@ namespace Brarovo.StoreHouseInterface
 
         private void WriteNomenclature(DbiDatabase db, ExternalMenu menu, bool treatModifierAsDish)
         {
-            using (var modifierTable = db.OpenTable(RecordCreatorsProvider.MenuItemRecordCreator.TableName, Dbi.OpenMode.READ_WRITE,
-                                           Dbi.ShareMode.SHARED, Dbi.XLTMode.WITH_XLT))
-            using (var deleteModifierTable = db.OpenTable(RecordCreatorsProvider.DeletedMenuItemRecordCreator.TableName, Dbi.OpenMode.READ_WRITE,
-                                           Dbi.ShareMode.SHARED, Dbi.XLTMode.WITH_XLT))
+            using (var modifierTable = db.OpenTable(RecordCreatorsProvider.MenuItemRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE,
+                                           Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
+            using (var deleteModifierTable = db.OpenTable(RecordCreatorsProvider.DeletedMenuItemRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE,
+                                           Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
             {
                 var record = (DefaultMenuItemRecord)modifierTable.CreateRecord();
                 var deletedRecord = (DefaultDeletedMenuItemRecord)deleteModifierTable.CreateRecord();
@@ -930,8 +930,8 @@ namespace Brarovo.StoreHouseInterface
 
         private void WriteDepartment(DbiDatabase db, ExternalMenu menu)
         {
-            using (var removalTypeTable = db.OpenTable(RecordCreatorsProvider.DepartmentRecordCreator.TableName, Dbi.OpenMode.READ_WRITE,
-                                               Dbi.ShareMode.SHARED, Dbi.XLTMode.WITH_XLT))
+            using (var removalTypeTable = db.OpenTable(RecordCreatorsProvider.DepartmentRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE,
+                                               Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
             {
                 var record = (DefaultDepartmentRecord) removalTypeTable.CreateRecord();
 
@@ -946,8 +946,8 @@ namespace Brarovo.StoreHouseInterface
 
         private void WriteCookingPlaceTypes(DbiDatabase db, ExternalMenu menu)
         {
-            using (var cookingPlaceTypeTable = db.OpenTable("Streams", Dbi.OpenMode.READ_WRITE, 
-                                                                                                         Dbi.ShareMode.SHARED, Dbi.XLTMode.WITH_XLT))
+            using (var cookingPlaceTypeTable = db.OpenTable("Streams", Dbi.OpenMode.dbiREADWRITE, 
+                                                                                                         Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
             {
                 var record = (RecordStream)cookingPlaceTypeTable.CreateRecord();
                 foreach (var place in menu.CookingPlaces)
@@ -976,8 +976,8 @@ namespace Brarovo.StoreHouseInterface
                 { 4, 3000}
             };
 
-            var paymentTypeTable = db.OpenTable(new DefaultMoneyRecordCreator().TableName, Dbi.OpenMode.READ_WRITE,
-                                            Dbi.ShareMode.SHARED, Dbi.XLTMode.WITH_XLT);
+            var paymentTypeTable = db.OpenTable(new DefaultMoneyRecordCreator().TableName, Dbi.OpenMode.dbiREADWRITE,
+                                            Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames);
             using (paymentTypeTable)
             {
                 var record = (DefaultMoneyRecord)paymentTypeTable.CreateRecord();

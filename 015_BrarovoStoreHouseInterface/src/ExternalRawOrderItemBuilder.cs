@@ -26,7 +26,7 @@ namespace Brarovo.StoreHouseInterface
             var tableName = endDaySales ? RecordRawSale.TableName : new DefaultSaleRecordCreator().TableName;
             sql.AppendFormat("SELECT * FROM {0} WHERE {1} = {2}", tableName, checkNumberColumnName, systemNumber);
 
-            using (var cursor = db.QExecDirect(Dbi.QueryLanguage.Sql, sql.ToString()))
+            using (var cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, sql.ToString()))
             {
                 cursor.SetToBegin();
 

@@ -42,7 +42,7 @@ namespace Brarovo.StoreHouseInterface
                     $"SELECT {maneyName}, sum({sumColumn}) FROM {new DefaultPaymentRecordCreator().TableName} WHERE Sys_Num = {systemNumber} group by {maneyName}";
             }
 
-            using (var cursor = db.QExecDirect(Dbi.QueryLanguage.Sql, sql))
+            using (var cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, sql))
             {
                 cursor.SetToBegin();
 
@@ -50,7 +50,7 @@ namespace Brarovo.StoreHouseInterface
                 if (!maneyLength.HasValue)
                 {
                     var curProps = default(Dbi.CURProps);
-                    var result = Dbi.GetCursorProps(cursor.RawCursor, ref curProps);
+                    var result = Dbi.GetCursorProps(cursor.RawCursor, out curProps);
                     Dbi.CheckError(result);
 
                     var fields = new Dbi.FLDDesc[curProps.iFields];
@@ -122,7 +122,7 @@ namespace Brarovo.StoreHouseInterface
 
             string sql = string.Format("SELECT sum({0}) FROM {1}", blackSales ? RecordRawPaymentReserve.BaseSumEqwColumnName : RecordRawPayment.BaseSumEqwColumnName, endDaySales ? RecordRawPayment.TableName : new DefaultPaymentRecordCreator().TableName);
 
-            using (var cursor = db.QExecDirect(Dbi.QueryLanguage.Sql, sql))
+            using (var cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, sql))
             {
                 cursor.SetToBegin();
 

@@ -115,7 +115,7 @@ namespace Brarovo.StoreHouseInterface
             {
                 bde.Init();
                 bde.AddPassword("<bde-password>");
-                using (var db = new DbiDatabase(Dbi.OpenMode.READ_ONLY))
+                using (var db = new DbiDatabase(Dbi.OpenMode.dbiREADONLY))
                 {
                     db.Directory = braviNiaImportPath;
                     if (workerState != null && workerState.CancellationPending) return;
@@ -167,7 +167,7 @@ namespace Brarovo.StoreHouseInterface
             {
                 bde.Init();
                 bde.AddPassword("<bde-password>");
-                using (var db = new DbiDatabase(Dbi.OpenMode.READ_ONLY))
+                using (var db = new DbiDatabase(Dbi.OpenMode.dbiREADONLY))
                 {
                     db.Directory = braviNiaImportPath;
                     if (workerState != null && workerState.CancellationPending) return;
@@ -307,11 +307,11 @@ namespace Brarovo.StoreHouseInterface
         /// <param name="workerState">Состояние фоновой задачи.</param>
         private static void ImportMenuCategory(DbiDatabase db, bool importDeletedItems, IWorkerState workerState)
         {
-            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.BDE, "SELECT Sifr, Name FROM Categ"))
+            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, "SELECT Sifr, Name FROM Categ"))
             {
                 cursor.SetToBegin();
                 DbiRecord record = cursor.CreateRecord();
-                while (cursor.GetNextRecord(record, Dbi.LockType.NOLOCK))
+                while (cursor.GetNextRecord(record, Dbi.LockType.dbiNOLOCK))
                 {
                     if (workerState != null && workerState.CancellationPending) return;
                     var id = record.GetInt16(1).Value;
@@ -338,11 +338,11 @@ namespace Brarovo.StoreHouseInterface
         private static void ImportDletedCategory(DbiDatabase db, bool importDeletedItems, IWorkerState workerState)
         {
             #region Deleted элементы
-            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.BDE, "SELECT Sifr, Name FROM Categ_"))
+            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, "SELECT Sifr, Name FROM Categ_"))
             {
                 cursor.SetToBegin();
                 DbiRecord record = cursor.CreateRecord();
-                while (cursor.GetNextRecord(record, Dbi.LockType.NOLOCK))
+                while (cursor.GetNextRecord(record, Dbi.LockType.dbiNOLOCK))
                 {
                     if (workerState != null && workerState.CancellationPending) return;
                     var id = record.GetInt16(1).Value;
@@ -372,11 +372,11 @@ namespace Brarovo.StoreHouseInterface
 
         private static void ImportModyfiersElements(DbiDatabase db, bool importDeletedItems, IWorkerState workerState)
         {
-            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.BDE, "SELECT Sifr, Name, Parent, Price, RealPrice FROM Modyfy"))
+            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, "SELECT Sifr, Name, Parent, Price, RealPrice FROM Modyfy"))
             {
                 cursor.SetToBegin();
                 DbiRecord record = cursor.CreateRecord();
-                while (cursor.GetNextRecord(record, Dbi.LockType.NOLOCK))
+                while (cursor.GetNextRecord(record, Dbi.LockType.dbiNOLOCK))
                 {
                     if (workerState != null && workerState.CancellationPending) return;
                     var id = record.GetInt16(1).Value;
@@ -441,11 +441,11 @@ namespace Brarovo.StoreHouseInterface
                 }
             }
 
-            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.BDE, "SELECT Sifr, Name, Parent FROM Modyfy_"))
+            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, "SELECT Sifr, Name, Parent FROM Modyfy_"))
             {
                 cursor.SetToBegin();
                 DbiRecord record = cursor.CreateRecord();
-                while (cursor.GetNextRecord(record, Dbi.LockType.NOLOCK))
+                while (cursor.GetNextRecord(record, Dbi.LockType.dbiNOLOCK))
                 {
                     if (workerState != null && workerState.CancellationPending) return;
                     var id = record.GetInt16(1).Value;
@@ -519,11 +519,11 @@ namespace Brarovo.StoreHouseInterface
             // deleted records.
             var details = deleted ? "_" : String.Empty;
             var query = String.Format("SELECT Sifr, Parent FROM Modyfy{0}", details);
-            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.BDE, query))
+            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, query))
             {
                 cursor.SetToBegin();
                 DbiRecord record = cursor.CreateRecord();
-                while (cursor.GetNextRecord(record, Dbi.LockType.NOLOCK))
+                while (cursor.GetNextRecord(record, Dbi.LockType.dbiNOLOCK))
                 {
                     if (workerState != null && workerState.CancellationPending) return;
                     var id = record.GetInt16(1).Value;
@@ -573,11 +573,11 @@ namespace Brarovo.StoreHouseInterface
         private static void ImportPaymentTypes(DbiDatabase db, bool importDeletedItems, IWorkerState workerState)
         {
             #region Active
-            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.BDE, "SELECT Sifr, Name, Code, Parent, Tree FROM \"Money\""))
+            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, "SELECT Sifr, Name, Code, Parent, Tree FROM \"Money\""))
             {
                 cursor.SetToBegin();
                 DbiRecord record = cursor.CreateRecord();
-                while (cursor.GetNextRecord(record, Dbi.LockType.NOLOCK))
+                while (cursor.GetNextRecord(record, Dbi.LockType.dbiNOLOCK))
                 {
                     if (workerState != null && workerState.CancellationPending) return;
                     var id = record.GetInt16(1).Value;
@@ -606,11 +606,11 @@ namespace Brarovo.StoreHouseInterface
             #region Deleted
             if (importDeletedItems)
             {
-                using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.BDE, "SELECT Sifr, Name, Code, Parent FROM \"Money_\""))
+                using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, "SELECT Sifr, Name, Code, Parent FROM \"Money_\""))
                 {
                     cursor.SetToBegin();
                     DbiRecord record = cursor.CreateRecord();
-                    while (cursor.GetNextRecord(record, Dbi.LockType.NOLOCK))
+                    while (cursor.GetNextRecord(record, Dbi.LockType.dbiNOLOCK))
                     {
                         if (workerState != null && workerState.CancellationPending) return;
                         var id = record.GetInt16(1).Value;
@@ -641,11 +641,11 @@ namespace Brarovo.StoreHouseInterface
                 query += ", Stream";
             }
             query += " FROM Menu";
-            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.BDE, query))
+            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, query))
             {
                 cursor.SetToBegin();
                 DbiRecord record = cursor.CreateRecord();
-                while (cursor.GetNextRecord(record, Dbi.LockType.NOLOCK))
+                while (cursor.GetNextRecord(record, Dbi.LockType.dbiNOLOCK))
                 {
                     if (workerState != null && workerState.CancellationPending) return;
                     var id = record.GetInt16(1).Value;
@@ -787,11 +787,11 @@ namespace Brarovo.StoreHouseInterface
             #region Импорт Menu_
             query = "SELECT Sifr, Name, Code, Categ FROM Menu_";
 
-            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.BDE, query))
+            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, query))
             {
                 cursor.SetToBegin();
                 DbiRecord record = cursor.CreateRecord();
-                while (cursor.GetNextRecord(record, Dbi.LockType.NOLOCK))
+                while (cursor.GetNextRecord(record, Dbi.LockType.dbiNOLOCK))
                 {
                     if (workerState != null && workerState.CancellationPending) return;
                     var id = record.GetInt16(1).Value;
@@ -1033,11 +1033,11 @@ namespace Brarovo.StoreHouseInterface
 
         private static void MakeMenuHierarchy(DbiDatabase db, IWorkerState workerState)
         {
-            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.BDE, "SELECT Sifr, TreeType, Parent FROM Menu"))
+            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, "SELECT Sifr, TreeType, Parent FROM Menu"))
             {
                 cursor.SetToBegin();
                 DbiRecord record = cursor.CreateRecord();
-                while (cursor.GetNextRecord(record, Dbi.LockType.NOLOCK))
+                while (cursor.GetNextRecord(record, Dbi.LockType.dbiNOLOCK))
                 {
                     if (workerState != null && workerState.CancellationPending) return;
                     var id = record.GetInt16(1).Value;
@@ -1089,11 +1089,11 @@ namespace Brarovo.StoreHouseInterface
 
         private static void MakeMenuDeletedHierarchy(DbiDatabase db, IWorkerState workerState)
         {
-            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.BDE, "SELECT Sifr, Code, Categ FROM Menu_"))
+            using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, "SELECT Sifr, Code, Categ FROM Menu_"))
             {
                 cursor.SetToBegin();
                 DbiRecord record = cursor.CreateRecord();
-                while (cursor.GetNextRecord(record, Dbi.LockType.NOLOCK))
+                while (cursor.GetNextRecord(record, Dbi.LockType.dbiNOLOCK))
                 {
                     if (workerState != null && workerState.CancellationPending) return;
                     int id, code, category;
@@ -1151,7 +1151,7 @@ namespace Brarovo.StoreHouseInterface
                 // One payment is produced per currency for the cheque, and the currency code
                 // becomes the payment type id.
                 string sql = String.Format("SELECT * FROM {0} WHERE Sys_Num = {1}", new DefaultPaymentRecordCreator().TableName, systemNumber);
-                using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.BDE, sql))
+                using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, sql))
                 {
                     cursor.SetToBegin();
                     DefaultPaymentRecord record = (DefaultPaymentRecord)cursor.CreateRecord();
@@ -1206,7 +1206,7 @@ namespace Brarovo.StoreHouseInterface
             {
                 StringBuilder sql = new StringBuilder();
                 sql.AppendFormat("SELECT * FROM {0} WHERE Sys_Num = {1}", new DefaultSaleRecordCreator().TableName, systemNumber);
-                using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.BDE, sql.ToString()))
+                using (DbiCursor cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, sql.ToString()))
                 {
                     cursor.SetToBegin();
                     // Item numbers start at 1, so 0 in mainDishIndex can mean "no main dish yet"

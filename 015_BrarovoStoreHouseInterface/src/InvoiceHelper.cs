@@ -94,20 +94,20 @@ namespace Brarovo.StoreHouseInterface
           {
             // A folder that fails to open or read is logged and skipped, so the other folders
             // still load.
-            var db = new DbiDatabase(Dbi.OpenMode.READONLY, Dbi.ShareMode.OPENSHARED);
+            var db = new DbiDatabase(Dbi.OpenMode.dbiREADONLY, Dbi.ShareMode.dbiOPENSHARED);
             using (db)
             {
               var directory = new FileInfo(file).DirectoryName;
               db.Directory = directory;
 
-              var cursor = db.OpenTable(InvoiceHeaderRecord.TABLE_NAME, Dbi.OpenMode.READONLY, Dbi.ShareMode.OPENSHARED, Dbi.XLTMode.UNTRANSLATED);
+              var cursor = db.OpenTable(InvoiceHeaderRecord.TABLE_NAME, Dbi.OpenMode.dbiREADONLY, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.UNTRANSLATED);
               using (cursor)
               {
                 cursor.SetToBegin();
                 // One record buffer is reused for every row, so values must be copied into a new
                 // InvoiceHeader before the next read.
                 var header = (InvoiceHeaderRecord)cursor.CreateRecord();
-                while (cursor.GetNextRecord(header.Record, Dbi.LockType.NOLOCK))
+                while (cursor.GetNextRecord(header.Record, Dbi.LockType.dbiNOLOCK))
                 {
                   result.Add(new InvoiceHeader(header.Id, header.AbbrText, header.AbbrNumber, header.DocumentDate, header.FromCode, header.ToCode, directory, header.Comment));
                 }
@@ -130,13 +130,13 @@ namespace Brarovo.StoreHouseInterface
       {
         env.Init();
         env.AddPassword("<paradox-password>");
-        var db = new DbiDatabase(Dbi.OpenMode.READONLY, Dbi.ShareMode.OPENSHARED);
+        var db = new DbiDatabase(Dbi.OpenMode.dbiREADONLY, Dbi.ShareMode.dbiOPENSHARED);
         using (db)
         {
           db.Directory = invoiceHeader.Directory;
           // The header Id is put straight into the SQL text, so it must be a plain integer.
           var query = String.Format(InvoiceItemRecord.SELECT_BY_ID, invoiceHeader.Id);
-          using (var cursor = db.QExecDirect(Dbi.QueryLanguage.SQL, query))
+          using (var cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, query))
           {
             cursor.SetToBegin();
             var item = (InvoiceItemRecord)cursor.CreateRecord();
@@ -168,16 +168,16 @@ namespace Brarovo.StoreHouseInterface
     private static void LoadHeaders(String path, int? docId, IDictionary<string, string> supplierMapping, IDictionary<string, string> storeMapping,
       IDictionary<int, ExternalInvoice> result, Func<IInvoiceHeader, string> getDocNumber)
     {
-      var db = new DbiDatabase(Dbi.OpenMode.READONLY, Dbi.ShareMode.OPENSHARED);
+      var db = new DbiDatabase(Dbi.OpenMode.dbiREADONLY, Dbi.ShareMode.dbiOPENSHARED);
       using (db)
       {
         db.Directory = path;
-        var cursor = db.OpenTable(InvoiceHeaderRecord.TABLE_NAME, Dbi.OpenMode.READONLY, Dbi.ShareMode.OPENSHARED, Dbi.XLTMode.UNTRANSLATED);
+        var cursor = db.OpenTable(InvoiceHeaderRecord.TABLE_NAME, Dbi.OpenMode.dbiREADONLY, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.UNTRANSLATED);
         using (cursor)
         {
           cursor.SetToBegin();
           var headerRecord = (InvoiceHeaderRecord)cursor.CreateRecord();
-          while (cursor.GetNextRecord(headerRecord.Record, Dbi.LockType.NOLOCK))
+          while (cursor.GetNextRecord(headerRecord.Record, Dbi.LockType.dbiNOLOCK))
           {
             if (docId != null)
             {
@@ -217,16 +217,16 @@ namespace Brarovo.StoreHouseInterface
 
     private static void LoadInvoicesData(String path, IDictionary<int, ExternalInvoice> result)
     {
-      var db = new DbiDatabase(Dbi.OpenMode.READONLY, Dbi.ShareMode.OPENSHARED);
+      var db = new DbiDatabase(Dbi.OpenMode.dbiREADONLY, Dbi.ShareMode.dbiOPENSHARED);
       using (db)
       {
         db.Directory = path;
-        var cursor = db.OpenTable(InvoiceItemRecord.TABLE_NAME, Dbi.OpenMode.READONLY, Dbi.ShareMode.OPENSHARED, Dbi.XLTMode.UNTRANSLATED);
+        var cursor = db.OpenTable(InvoiceItemRecord.TABLE_NAME, Dbi.OpenMode.dbiREADONLY, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.UNTRANSLATED);
         using (cursor)
         {
           cursor.SetToBegin();
           var item = (InvoiceItemRecord)cursor.CreateRecord();
-          while (cursor.GetNextRecord(item.Record, Dbi.LockType.NOLOCK))
+          while (cursor.GetNextRecord(item.Record, Dbi.LockType.dbiNOLOCK))
           {
             // Items whose MD_REF matches no loaded header are ignored.
             if (result.ContainsKey(item.Id))

@@ -68,10 +68,10 @@ namespace Brarovo.StoreHouseInterface
         {
             PaymentWriter.Log.Info("Receipts - start (check.db, pcheck.db)");
             int orderIndex = 0;
-            using (DbiCursor cursor = db.OpenTable(RecordCreatorsProvider.ChequeRecordCreator.TableName, Dbi.OpenMode.dbiWRITE, Dbi.ShareMode.dbiOPEN_SHARED, Dbi.XLTMode.dbiWRITEREADABLE))
+            using (DbiCursor cursor = db.OpenTable(RecordCreatorsProvider.ChequeRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
             {
                 RecordCreatorsProvider.ChequeRecordCreator.InitRecord(cursor);
-                using (DbiCursor paymentCursor = db.OpenTable(RecordCreatorsProvider.PaymentRecordCreator.TableName, Dbi.OpenMode.dbiWRITE, Dbi.ShareMode.dbiOPEN_SHARED, Dbi.XLTMode.dbiWRITEREADABLE))
+                using (DbiCursor paymentCursor = db.OpenTable(RecordCreatorsProvider.PaymentRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
                 {
                     int transactionNum = 0;
                     RecordCreatorsProvider.PaymentRecordCreator.InitRecord(paymentCursor);
@@ -152,10 +152,10 @@ namespace Brarovo.StoreHouseInterface
         {
             PaymentWriter.Log.Info("Dishes - start (vcheck.db, rcheck.db)");
             int saleIndex = 0;
-            using (DbiCursor cursor = db.OpenTable(RecordCreatorsProvider.SaleRecordCreator.TableName, Dbi.OpenMode.dbiWRITE, Dbi.ShareMode.dbiOPEN_SHARED, Dbi.XLTMode.dbiWRITEREADABLE))
+            using (DbiCursor cursor = db.OpenTable(RecordCreatorsProvider.SaleRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
             {
                 RecordCreatorsProvider.SaleRecordCreator.InitRecord(cursor);
-                using (DbiCursor deletedCursor = db.OpenTable(RecordCreatorsProvider.DeletedSaleRecordCreator.TableName, Dbi.OpenMode.dbiWRITE, Dbi.ShareMode.dbiOPEN_SHARED, Dbi.XLTMode.dbiWRITEREADABLE))
+                using (DbiCursor deletedCursor = db.OpenTable(RecordCreatorsProvider.DeletedSaleRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
                 {
                     RecordCreatorsProvider.DeletedSaleRecordCreator.InitRecord(deletedCursor);
                     Dictionary<int, System.Collections.Generic.List<ItemSaleEvent>> allMainSales = new Dictionary<int, System.Collections.Generic.List<ItemSaleEvent>>();

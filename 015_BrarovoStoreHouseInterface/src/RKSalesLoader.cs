@@ -209,7 +209,7 @@ namespace Brarovo.StoreHouseInterface
             {
                 environment.Init();
                 environment.AddPassword("jIGGAe");
-                using (var db = new DbiDatabase(Dbi.OpenMode.FALSE, Dbi.ShareMode.COMPAT))
+                using (var db = new DbiDatabase(Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED))
                 {
                     db.Directory = braviNiaImportPath;
                     DbiCursor cursor;
@@ -218,13 +218,13 @@ namespace Brarovo.StoreHouseInterface
                     {
                         // With no dates the whole CHECK table is opened, even when endDaySales is
                         // false.
-                        cursor = db.OpenTable("CHECK", Dbi.OpenMode.FALSE, Dbi.ShareMode.DENYWRITE, Dbi.XLTMode.READONLY);
+                        cursor = db.OpenTable("CHECK", Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.DENYWRITE, Dbi.XLTMode.XLTFieldNames);
                     }
                     // Выгрузка за указанный период
                     else
                     {
                         string sql = CreateSql(dateFrom, dateTo, endDaySales ? "CHECK" : new DefaultChequeRecordCreator().TableName, "LogicDate");
-                        cursor = db.QExecDirect(Dbi.QueryLanguage.SQL, sql);
+                        cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, sql);
                     }
                     using (cursor)
                     {
@@ -232,7 +232,7 @@ namespace Brarovo.StoreHouseInterface
                         // A single record buffer is reused for every row, so processRecord must
                         // copy what it keeps before the next read.
                         RecordRawCheque recordCheque = (RecordRawCheque)cursor.CreateRecord();
-                        while (cursor.GetNextRecord(recordCheque.Record, Dbi.LockType.NOLOCK))
+                        while (cursor.GetNextRecord(recordCheque.Record, Dbi.LockType.dbiNOLOCK))
                         {
                             if (workerState != null && workerState.CancellationPending)
                             {
@@ -346,14 +346,14 @@ namespace Brarovo.StoreHouseInterface
                 // Выгрузка за все время
                 if (dateFrom == null && dateTo == null)
                 {
-                    cursor = db.OpenTable(endDaySales ? "VCHECK" : "AVCHECK", Dbi.OpenMode.FALSE, Dbi.ShareMode.DENYWRITE, Dbi.XLTMode.READONLY);
+                    cursor = db.OpenTable(endDaySales ? "VCHECK" : "AVCHECK", Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.DENYWRITE, Dbi.XLTMode.XLTFieldNames);
                 }
                 // Выгрузка за указанный период
                 else
                 {
                     // The end-of-day and alternative tables name their date column differently.
                     string sql = CreateSql(dateFrom, dateTo, endDaySales ? "VCHECK" : "AVCHECK", endDaySales ? "LData" : "LogicDate");
-                    cursor = db.QExecDirect(Dbi.QueryLanguage.SQL, sql);
+                    cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, sql);
                 }
             }
             catch (DbiException de)
@@ -373,7 +373,7 @@ namespace Brarovo.StoreHouseInterface
                 int itemNumber = 0;
                 cursor.SetToBegin();
                 RecordRawDeletedItems recordDeleted = endDaySales ? (RecordRawDeletedItems)cursor.CreateRecord() : (RecordDbfDeletedItems)cursor.CreateRecord();
-                while (cursor.GetNextRecord(recordDeleted.Record, Dbi.LockType.NOLOCK))
+                while (cursor.GetNextRecord(recordDeleted.Record, Dbi.LockType.dbiNOLOCK))
                 {
                     if (workerState != null && workerState.CancellationPending)
                     {

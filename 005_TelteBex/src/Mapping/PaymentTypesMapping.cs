@@ -149,7 +149,7 @@ namespace TelteBex.Mapping
             {
                 env.Init();
                 env.AddPassword("<BDE_PASSWORD>");
-                using (var db = new DbiDatabase(Dbi.OpenMode.Read, Dbi.ShareMode.Compat))
+                using (var db = new DbiDatabase(Dbi.OpenMode.dbiREADONLY, Dbi.ShareMode.dbiOPENSHARED))
                 {
                     db.Directory = braviNiaImportPath;
                     var externalGroups = new Dictionary<int, string>();
@@ -209,11 +209,11 @@ namespace TelteBex.Mapping
         /// </summary>
         public static void LoadBraviNiaTable(DbiDatabase db, string sql, string braviNiaImportPath, Action<DbiRecord, int, string> action)
         {
-            using (var cursor = db.QExecDirect(Dbi.QueryLanguage.SQL, sql))
+            using (var cursor = db.QExecDirect(Dbi.QueryLanguage.dbiSQL, sql))
             {
                 cursor.SetToBegin();
                 var record = cursor.CreateRecord();
-                while (cursor.GetNextRecord(record, Dbi.LockType.NoLock))
+                while (cursor.GetNextRecord(record, Dbi.LockType.dbiNOLOCK))
                 {
                     short? id = record.GetInt16(1);
                     if (id == null)

@@ -15,7 +15,7 @@ namespace Brarovo.StoreHouseInterface.Menu
 		{
 			var result = new List<MenuItemDeleted>();
 			using( var cursor = db.OpenTable( "Menu_", Dbi.OpenMode.dbiREADONLY, Dbi.ShareMode.dbiOPENSHARED,
-				Dbi.XLTMode.dbiNOXLTFIELDS ) )
+				Dbi.XLTMode.UNTRANSLATED ) )
 			{
 				cursor.SetToBegin();
 				var record = ( DbiRecordWrapper )cursor.CreateRecord();

@@ -53,10 +53,10 @@ namespace Brarovo.Integration.StoreHouse
 				}
 			}
 			
-			using (var moneyCursor = db.OpenTable(RecordCreatorsProvider.MoneyRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
+			using (var moneyCursor = db.OpenTable(RecordCreatorsProvider.MoneyRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
 			{
 				RecordCreatorsProvider.MoneyRecordCreator.InitRecord(moneyCursor);
-				using (var delMoneyCursor = db.OpenTable(RecordCreatorsProvider.DeletedMoneyRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
+				using (var delMoneyCursor = db.OpenTable(RecordCreatorsProvider.DeletedMoneyRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
 				{
 					RecordCreatorsProvider.DeletedMoneyRecordCreator.InitRecord(delMoneyCursor);
 					// все типы должны быть уникальны по идентификатору!
@@ -107,7 +107,7 @@ namespace Brarovo.Integration.StoreHouse
 		public void WriteDepartment(DbiDatabase db, string storeHouseExportDepartment, Dictionary<int,string> cashRegistrarToDepartMap)
 		{
 			log.Info("Departments - start (departs.db)");
-			using (var cursor = db.OpenTable(RecordCreatorsProvider.DepartmentRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
+			using (var cursor = db.OpenTable(RecordCreatorsProvider.DepartmentRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
 			{
 				RecordCreatorsProvider.DepartmentRecordCreator.InitRecord(cursor);
 				if (cashRegistrarToDepartMap != null)
@@ -135,10 +135,10 @@ namespace Brarovo.Integration.StoreHouse
 		public void WriteDeleteReasons(DbiDatabase db)
 		{
 			log.Info("Delete reasons - start (reasons.db, reasons_.db)");
-			using (var cursor = db.OpenTable(RecordCreatorsProvider.ReasonRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
+			using (var cursor = db.OpenTable(RecordCreatorsProvider.ReasonRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
 			{
 				RecordCreatorsProvider.ReasonRecordCreator.InitRecord(cursor);
-				using (var delCursor = db.OpenTable(RecordCreatorsProvider.DeletedReasonRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
+				using (var delCursor = db.OpenTable(RecordCreatorsProvider.DeletedReasonRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
 				{
 					RecordCreatorsProvider.DeletedReasonRecordCreator.InitRecord(delCursor);
 					foreach (var rmType in MappingSH.GetExportibleRemovalTypes())
@@ -167,8 +167,8 @@ namespace Brarovo.Integration.StoreHouse
 		{
 			log.Info("Menus - start (menu.db, menu_.db)");
 			var nullCategoryFound = false;
-			using (var cursor = db.OpenTable(RecordCreatorsProvider.MenuItemRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
-			using (var delCursor = db.OpenTable(RecordCreatorsProvider.DeletedMenuItemRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
+			using (var cursor = db.OpenTable(RecordCreatorsProvider.MenuItemRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
+			using (var delCursor = db.OpenTable(RecordCreatorsProvider.DeletedMenuItemRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
 			{
 				RecordCreatorsProvider.MenuItemRecordCreator.InitRecord(cursor);
 				RecordCreatorsProvider.DeletedMenuItemRecordCreator.InitRecord(delCursor);
@@ -306,8 +306,8 @@ namespace Brarovo.Integration.StoreHouse
 		public void WriteModifiers(DbiDatabase db, bool treatModifierAsDish, Func<bool> isCancellationNeeded)
 		{
 			log.Info("Modifiers - start (modify.db, modify_.db)");
-			using (var cursor = db.OpenTable(RecordCreatorsProvider.ModifierRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
-			using (var delCursor = db.OpenTable(RecordCreatorsProvider.DeletedModifierRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
+			using (var cursor = db.OpenTable(RecordCreatorsProvider.ModifierRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
+			using (var delCursor = db.OpenTable(RecordCreatorsProvider.DeletedModifierRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
 			{
 				RecordCreatorsProvider.ModifierRecordCreator.InitRecord(cursor);
 				RecordCreatorsProvider.DeletedModifierRecordCreator.InitRecord(delCursor);
@@ -394,8 +394,8 @@ namespace Brarovo.Integration.StoreHouse
 		public void WriteCategories(DbiDatabase db, bool haveEmptyCategory)
 		{
 			log.Info("Categories - start (categ.db, categ_.db)");
-			using (var cursor = db.OpenTable(RecordCreatorsProvider.CategoryRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
-			using (var delCursor = db.OpenTable(RecordCreatorsProvider.DeletedCategoryRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
+			using (var cursor = db.OpenTable(RecordCreatorsProvider.CategoryRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
+			using (var delCursor = db.OpenTable(RecordCreatorsProvider.DeletedCategoryRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
 			{
 				RecordCreatorsProvider.CategoryRecordCreator.InitRecord(cursor);
 				RecordCreatorsProvider.DeletedCategoryRecordCreator.InitRecord(delCursor);
@@ -472,7 +472,7 @@ namespace Brarovo.Integration.StoreHouse
 			if (RecordCreatorsProvider.ChargesRecordCreator != null)
 			{
 				log.Info("Charges - start (charges.db)");
-				using (var cursor = db.OpenTable(RecordCreatorsProvider.ChargesRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
+				using (var cursor = db.OpenTable(RecordCreatorsProvider.ChargesRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
 				{
 					RecordCreatorsProvider.ChargesRecordCreator.InitRecord(cursor);
 					foreach (var discount in exporter.GetExportibleDiscounts())
@@ -508,8 +508,8 @@ namespace Brarovo.Integration.StoreHouse
 				var existingRecords = this.ReadAllDataFromTable<IPersonalRecord>(db, RecordCreatorsProvider.PersonalRecordCreator).ToList();
 				var existingDeletedRecords = this.ReadAllDataFromTable<IDeletedPersonalRecord>(db, RecordCreatorsProvider.PersonalRecordCreator).ToList();
 
-				using (var cursor = db.OpenTable(RecordCreatorsProvider.PersonalRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
-				using (var delCursor = db.OpenTable(RecordCreatorsProvider.DeletedPersonalRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiWRITELOCK))
+				using (var cursor = db.OpenTable(RecordCreatorsProvider.PersonalRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
+				using (var delCursor = db.OpenTable(RecordCreatorsProvider.DeletedPersonalRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames))
 				{
 					// With both bounds given, only employees that have attendance entries in the
 					// range are exported, each once after Distinct; if either bound is null, all

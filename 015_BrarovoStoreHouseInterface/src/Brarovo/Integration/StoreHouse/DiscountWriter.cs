@@ -36,7 +36,7 @@ namespace Brarovo.Integration.StoreHouse {
 
       Log.Info("Discounts- start (dheck.db)");
 
-      using (var c = db.OpenTable(RecordCreatorsProvider.DiscountRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiNOPRECHECK)) {
+      using (var c = db.OpenTable(RecordCreatorsProvider.DiscountRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames)) {
         RecordCreatorsProvider.DiscountRecordCreator.InitRecord(c);
 
         var discounts = exporter.GetExportibleDiscounts().ToList();
@@ -69,7 +69,7 @@ namespace Brarovo.Integration.StoreHouse {
       
       Log.Info("Bonuses - start (extbonus.db)");
 
-      using (var c = db.OpenTable(RecordCreatorsProvider.BonusRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.dbiNOPRECHECK)) {
+      using (var c = db.OpenTable(RecordCreatorsProvider.BonusRecordCreator.TableName, Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode.dbiOPENSHARED, Dbi.XLTMode.XLTFieldNames)) {
         RecordCreatorsProvider.BonusRecordCreator.InitRecord(c);
         
         foreach (var bi in bonuses) {
