@@ -14,6 +14,14 @@ namespace Quarimex.BackOffice.Contracts.Data
 		[EnumMember]
 		None,
 		[EnumMember]
-		V1OptimizedMarketingCampaigns
+		V1OptimizedMarketingCampaigns,
+		[EnumMember]
+		Version9,
+		[EnumMember]
+		INTEGRATION_ACTIONS,
+		/// <summary>
+		/// The newest version this client speaks; it is sent as INTEGRATION_ACTIONS.
+		/// </summary>
+		Latest = INTEGRATION_ACTIONS
 	}
 }

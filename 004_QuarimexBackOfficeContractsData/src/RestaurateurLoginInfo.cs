@@ -1,0 +1,14 @@
+namespace Quarimex.BackOffice.Contracts.Data
+{
+	using System.Runtime.Serialization;
+
+	[DataContract]
+	public class RestaurateurLoginInfo
+	{
+		[DataMember]
+		public string Login { get; set; }
+
+		[DataMember]
+		public string Password { get; set; }
+	}
+}
