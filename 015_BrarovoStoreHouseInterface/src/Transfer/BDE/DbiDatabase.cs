@@ -27,7 +27,7 @@ namespace Brarovo.Transfer.BDE
 
         public string Directory { get; set; }
 
-        public DbiCursor OpenTable(string tableName, Dbi.OpenMode mode, Dbi.ShareMode share = Dbi.ShareMode.dbiOPENSHARED,
+        public DbiCursor OpenTable(string tableName, Dbi.OpenMode mode = Dbi.OpenMode.dbiREADWRITE, Dbi.ShareMode share = Dbi.ShareMode.dbiOPENSHARED,
             Dbi.XLTMode xltMode = Dbi.XLTMode.XLTFieldNames)
         {
             var readOnly = mode == Dbi.OpenMode.dbiREADONLY || openMode == Dbi.OpenMode.dbiREADONLY;

@@ -1,4 +1,4 @@
-namespace Quarimex.BackOffice.Contracts.Data.Response
+namespace Quarimex.BackOffice.Contracts.Data
 {
 	using System.Collections.Generic;
 	using System.Runtime.Serialization;
