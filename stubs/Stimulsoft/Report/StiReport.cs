@@ -1,8 +1,9 @@
 // Stand-in for the Stimulsoft report library (not served by NuGet): a report. It keeps the template
 // it is given (ReportSource, bytes, a file or a packed string) and the data registered with RegData
 // and RegBusinessObject. Render lays the data out as plain tables (one page per report or
-// sub-report); Show opens them in a simple viewer window, Print sends them as text to a printer,
-// and ExportDocument writes them as HTML or as an xlsx workbook. It lays out no template bands.
+// sub-report); Show opens them in a simple viewer window, Print sends them as text to a printer
+// when the machine has one, and ExportDocument writes them as HTML or as an xlsx workbook. It lays
+// out no template bands.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -190,6 +191,12 @@ namespace Stimulsoft.Report
                     }
                 }
 
+                if (!IsPrinterAvailable(document.PrinterSettings))
+                {
+                    // No printer on this machine: the stand-in has nowhere to send the pages.
+                    return;
+                }
+
                 var lines = new Queue<string>(StiTextWriter.GetLines(this));
                 document.PrintPage += (sender, e) =>
                 {
@@ -203,6 +210,18 @@ namespace Stimulsoft.Report
                     e.HasMorePages = lines.Count > 0;
                 };
                 document.Print();
+            }
+        }
+
+        private static bool IsPrinterAvailable(PrinterSettings settings)
+        {
+            try
+            {
+                return PrinterSettings.InstalledPrinters.Count > 0 && settings.IsValid;
+            }
+            catch (InvalidPrinterException)
+            {
+                return false;
             }
         }
 
