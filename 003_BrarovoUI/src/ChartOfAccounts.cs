@@ -403,7 +403,7 @@ namespace Brarovo.UI
                     foundRec.Update();
                 }
             }
-            else if (eventType == EntityEventType.REMOVE)
+            else if (eventType == EntityEventType.DELETE)
             {
                 if (found)
                     recordList.Remove(foundRec);

@@ -271,7 +271,7 @@ namespace Brarovo.UI
         /// </summary>
         private void OnProductUpdated(Product entity, EntityEventType eventType)
         {
-            if (eventType == EntityEventType.INSERT_OR_UPDATE
+            if ((eventType == EntityEventType.INSERT || eventType == EntityEventType.UPDATE)
                 && gridViewAdvBanded != null
                 && FocusedRow != null
                 && Equals(FocusedRow.Product, entity))

@@ -63,11 +63,11 @@ namespace Brarovo.UI.NomenclatureManagement
         {
             switch (e)
             {
-                case EntityEventType.New:
+                case EntityEventType.INSERT:
                     Items.Add(allergenGroup);
                     RaiseChanged(AllergenGroupsControlModelChangeType.Items);
                     break;
-                case EntityEventType.Change:
+                case EntityEventType.UPDATE:
 
                     // Matching is by Id, because the incoming instance may differ from the one
                     // held in the list.

@@ -237,7 +237,7 @@ namespace Brarovo.UI.NomenclatureManagement
 
             switch ( eventType )
             {
-                case EntityEventType.CREATED:
+                case EntityEventType.INSERT:
                     if ( okForEveryDepartment )
                     {
                         item = new NomenclatureListItem( productTreeEntity, ownedStores );
@@ -245,7 +245,7 @@ namespace Brarovo.UI.NomenclatureManagement
                         needReload = true;
                     }
                     break;
-                case EntityEventType.UPDATED:
+                case EntityEventType.UPDATE:
                 case EntityEventType.GROUP_PRODUCT_MOVED:
                     item = GetVisibleItemById( productTreeEntity.Id );
                     if ( item != null )

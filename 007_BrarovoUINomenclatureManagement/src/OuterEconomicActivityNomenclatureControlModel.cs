@@ -62,7 +62,7 @@ namespace Brarovo.UI.NomenclatureManagement
         {
             switch (e)
             {
-                case EntityEventType.CREATE:
+                case EntityEventType.INSERT:
                     {
                         // A created entry is added even when it is deleted and deleted entries are
                         // hidden; only UPDATE applies the visibility filter.

@@ -164,7 +164,7 @@ namespace Brarovo.UI.NomenclatureManagement
 
             // A removed or deleted supplier keeps no row, because the rebuild is skipped after its
             // old row is removed.
-            if (eventType != EntityEventType.REMOVE && !entity.Deleted)
+            if (eventType != EntityEventType.DELETE && !entity.Deleted)
             {
                 var sPrice = (supTreeRecord != null) && (supTreeRecord.SupplierPrice != null)
                     ? this.Data.SupplierPrices.FirstOrDefault(p => p.Id == supTreeRecord.SupplierPrice.Id)

@@ -179,7 +179,7 @@ namespace Brarovo.UI.PurchasingReport
         {
             // Removals and deletions are only queued here and applied in OnEntitiesUpdate, so
             // several events end in a single change to the list.
-            if (eventType == EntityEventType.REMOVE || user.Deleted)
+            if (eventType == EntityEventType.DELETE || user.Deleted)
                 removedUsers.Add(user);
             else
                 anyUserChanged = true;

@@ -366,11 +366,11 @@ namespace Brarovo.Configuration
             updateNeeded = true;
             switch (eventType)
             {
-                case EntityEventType.Created:
-                case EntityEventType.Updated:
+                case EntityEventType.INSERT:
+                case EntityEventType.UPDATE:
                     SharedProperties.INSTANCE.UsedCashRegisterNumbersMap[entity] = entity.Number;
                     break;
-                case EntityEventType.Removed:
+                case EntityEventType.DELETE:
                     SharedProperties.INSTANCE.UsedCashRegisterNumbersMap.Remove(entity);
                     break;
             }

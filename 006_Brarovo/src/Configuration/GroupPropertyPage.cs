@@ -280,7 +280,7 @@ namespace Brarovo.Configuration
 
 			// The page reloads only when this same group was saved and the page is visible. Saves
 			// of other groups, and saves while the page is hidden, are ignored.
-			if (eventType == EntityEventType.SAVE && object.Equals(Group, group) && Visible)
+			if (eventType == EntityEventType.UPDATE && object.Equals(Group, group) && Visible)
 			{
 				UpdateUiByModel();
 			}
@@ -306,7 +306,7 @@ namespace Brarovo.Configuration
 				case EntityEventType.INSERT:
 					RefreshCookingPlaceMap();
 					break;
-				case EntityEventType.SAVE:
+				case EntityEventType.UPDATE:
 					RefreshCookingPlaceMap();
 
 					if (Equals(Group, section.Group) && Visible)

@@ -245,13 +245,13 @@ namespace Brarovo.Configuration
       {
         // Removing or adding a section changes the set of sections the cooking place map can
         // offer, so its combo is rebuilt on both events.
-        case EntityEventType.Removing:
+        case EntityEventType.DELETE:
           RefreshCookingPlaceMap();
           break;
 
         // An insert event may be the saved copy of the section shown here; the page then takes its
         // schema and redraws, but only while visible, so hidden pages are not refilled.
-        case EntityEventType.Inserting:
+        case EntityEventType.INSERT:
           RefreshCookingPlaceMap();
 
           var newSchema = section.SectionSchema;

@@ -79,7 +79,7 @@ namespace Brarovo.Configuration.Evotor
         {
             // Delete events are ignored here, and an inserted register that is not already in the
             // list is not added. It only appears after the next LoadData.
-            if (!(eventType == EntityEventType.Update || eventType == EntityEventType.Insert))
+            if (!(eventType == EntityEventType.UPDATE || eventType == EntityEventType.INSERT))
                 return;
 
             var record = records.SingleOrDefault(item => item.CashRegister.Id == entity.Id);

@@ -340,7 +340,7 @@ namespace Brarovo.Configuration.DocumentNumeration
                 return;
             switch (eventType)
             {
-                case EntityEventType.Insert:
+                case EntityEventType.INSERT:
                     // This check stops a record that is already shown, such as one this controller
                     // just saved, from being added a second time.
                     if (dataSource.All(rec => !rec.Id.Equals(entity.Id)))
@@ -349,7 +349,7 @@ namespace Brarovo.Configuration.DocumentNumeration
                     }
                     break;
 
-                case EntityEventType.Update:
+                case EntityEventType.UPDATE:
                     var record = dataSource.FirstOrDefault(rec => entity.Equals(rec.SourceEnity));
 
                     if (record != null) 

@@ -155,14 +155,14 @@ namespace Brarovo.UI.Common.Repository {
 
             manager.AddListener<T>((entity, eventType) => {
                 switch (eventType) {
-                    case EntityEventType.New:
+                    case EntityEventType.INSERT:
                         Data.Add(entity.Id, entity);
                         break;
-                    case EntityEventType.Removed:
+                    case EntityEventType.DELETE:
                         Data.Remove(entity.Id);
                         break;
                     // Remove then Add replaces the cached instance with the modified one.
-                    case EntityEventType.Modified:
+                    case EntityEventType.UPDATE:
                         Data.Remove(entity.Id);
                         Data.Add(entity.Id, entity);
                         break;

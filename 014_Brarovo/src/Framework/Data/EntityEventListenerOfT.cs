@@ -1,0 +1,4 @@
+namespace Brarovo.Framework.Data
+{
+    public delegate void EntityEventListener<in T>(T entity, EntityEventType eventType);
+}

@@ -1,0 +1,4 @@
+namespace Brarovo.Framework.Data
+{
+    public delegate void EntityEventListener(IEntity entity, EntityEventType eventType);
+}
