@@ -1,0 +1,15 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.Utils
+{
+    public enum ToolTipIconType
+    {
+        Question,
+        Stop,
+        Application,
+        Warning,
+        Error,
+        None,
+        Hand,
+        WindowsLogo,
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraBars
+{
+    public class BarButtonItem : DevExpress.XtraBars.BarItem
+    {
+        public global::System.Guid CategoryGuid { get; set; }
+        public void PerformClick() { }
+        public string Hint { get; set; }
+        public global::System.Drawing.Image LargeGlyph { get; set; }
+        public global::System.Drawing.Image Glyph { get; set; }
+        public BarButtonItem() { }
+        public BarButtonItem(global::DevExpress.XtraBars.BarManager barManagerActions, string returnedInvoiceViewActionButtonShowTransactions) { }
+        public object Links { get; set; }
+        public bool CloseSubMenuOnClick { get; set; }
+        public object Appearance { get; set; }
+        public object ItemAppearance { get; set; }
+        public object ImageOptions { get; set; }
+        public global::DevExpress.XtraBars.BarManager Manager { get; set; }
+        public string Caption { get; set; }
+        public string Tag { get; set; }
+        public event global::DevExpress.XtraBars.ItemClickEventHandler ItemClick;
+        public string Name { get; set; }
+        public int Id { get; set; }
+        public bool Enabled { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean ShowItemShortcut { get; set; }
+    }
+}

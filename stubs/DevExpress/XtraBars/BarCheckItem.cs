@@ -1,0 +1,18 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraBars
+{
+    public class BarCheckItem : DevExpress.XtraBars.BarBaseButtonItem
+    {
+        public void PerformClick() { }
+        public object Tag { get; set; }
+        public bool BindableChecked { get; set; }
+        public event global::DevExpress.XtraBars.ItemClickEventHandler ItemClick;
+        public bool Enabled { get; set; }
+        public event global::DevExpress.XtraBars.ItemClickEventHandler CheckedChanged;
+        public string Name { get; set; }
+        public int Id { get; set; }
+        public int GroupIndex { get; set; }
+        public bool Checked { get; set; }
+        public string Caption { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraBars
+{
+    public class BarLargeButtonItem : DevExpress.XtraBars.BarButtonItem
+    {
+        public object ItemAppearance { get; set; }
+        public event global::DevExpress.XtraBars.ItemClickEventHandler ItemClick;
+        public string Name { get; set; }
+        public int Id { get; set; }
+        public bool Enabled { get; set; }
+    }
+}

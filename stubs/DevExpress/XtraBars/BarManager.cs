@@ -1,0 +1,33 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraBars
+{
+    public class BarManager : System.ComponentModel.Component, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public object Categories { get; set; }
+        public void SetPopupContextMenu(global::DevExpress.XtraEditors.DropDownButton dropDownActions, global::DevExpress.XtraBars.PopupMenu popupMenuActions) { }
+        public void SetPopupContextMenu(global::DevExpress.XtraEditors.SimpleButton buttonExport, global::DevExpress.XtraBars.PopupMenu menuExport) { }
+        public bool ShowCloseButton { get; set; }
+        public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+        public bool ShowScreenTipsInMenus { get; set; }
+        public void SetPopupContextMenu(global::DevExpress.XtraEditors.TileControl tileControl, global::DevExpress.XtraBars.PopupMenu popupMenu) { }
+        public global::System.Windows.Forms.ImageList Images { get; set; }
+        public global::DevExpress.XtraBars.Docking.DockManager DockManager { get; set; }
+        public bool TransparentEditors { get; set; }
+        public global::DevExpress.XtraBars.Bar StatusBar { get; set; }
+        public global::DevExpress.XtraBars.Bar MainMenu { get; set; }
+        public object Bars { get; set; }
+        public bool AllowShowToolbarsPopup { get; set; }
+        public bool AllowQuickCustomization { get; set; }
+        public bool AllowMoveBarOnToolbar { get; set; }
+        public bool AllowCustomization { get; set; }
+        public bool DockingEnabled { get; set; }
+        public object RepositoryItems { get; set; }
+        public int MaxItemId { get; set; }
+        public object Items { get; set; }
+        public object Form { get; set; }
+        public object DockControls { get; set; }
+        public BarManager(global::System.ComponentModel.IContainer components) { }
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraBars.Docking2010
+{
+    public delegate void ButtonEventHandler(object sender, ButtonEventArgs e);
+}

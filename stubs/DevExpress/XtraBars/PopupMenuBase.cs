@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraBars
+{
+    public class PopupMenuBase : System.ComponentModel.Component
+    {
+        public event global::System.EventHandler Popup;
+        public string Name { get; set; }
+        public global::DevExpress.XtraBars.BarManager Manager { get; set; }
+        public object LinksPersistInfo { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraCharts
+{
+    public class Series : System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public string LegendTextPattern { get; set; }
+        public string CrosshairLabelPattern { get; set; }
+        public string ToolTipSeriesPattern { get; set; }
+        public bool ShowInLegend { get; set; }
+        public global::DevExpress.XtraCharts.SideBySideBarSeriesLabel Label { get; set; }
+        public object View { get; set; }
+        public object Points { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean ToolTipEnabled { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean LabelsVisibility { get; set; }
+    }
+}

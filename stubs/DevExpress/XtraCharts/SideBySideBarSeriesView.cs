@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraCharts
+{
+    public class SideBySideBarSeriesView : System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public object Shadow { get; set; }
+        public bool ColorEach { get; set; }
+        public global::System.Drawing.Color Color { get; set; }
+    }
+}

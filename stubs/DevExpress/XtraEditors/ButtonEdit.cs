@@ -1,0 +1,13 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class ButtonEdit : DevExpress.XtraEditors.TextEdit
+    {
+        public event global::System.EventHandler EditValueChanged;
+        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
+        public string ToolTip { get; set; }
+        public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
+        public object Properties { get; set; }
+        public bool ReadOnly { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class ColorEdit : DevExpress.XtraEditors.PopupBaseEdit
+    {
+        public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+        public event global::System.EventHandler ColorChanged;
+        public event global::System.EventHandler EditValueChanged;
+        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
+        public object EditValue { get; set; }
+        public object Properties { get; set; }
+        public global::System.Drawing.Color Color { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum ButtonPredefines
+    {
+        Up,
+        Delete,
+        Close,
+        Combo,
+        Plus,
+        OK,
+        Ellipsis,
+    }
+}

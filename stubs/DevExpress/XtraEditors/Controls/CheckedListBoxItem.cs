@@ -1,0 +1,14 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Controls
+{
+    public class CheckedListBoxItem
+    {
+        public CheckedListBoxItem(object item) { }
+        public bool Enabled { get; set; }
+        public CheckedListBoxItem(string @string) { }
+        public object Value { get; set; }
+        public global::System.Windows.Forms.CheckState CheckState { get; set; }
+        public CheckedListBoxItem() { }
+        public CheckedListBoxItem(object cashItem, global::System.Windows.Forms.CheckState checkState) { }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Controls
+{
+    public class CloseUpEventArgs : System.EventArgs
+    {
+        public object Value { get; set; }
+        public object CloseMode { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Controls
+{
+    public class EditorButton
+    {
+        public EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines buttonPredefines, string @string, int @int, bool @bool, bool @bool2, bool @bool3, global::DevExpress.XtraEditors.ImageLocation imageLocation, global::System.Drawing.Image image, global::DevExpress.Utils.KeyShortcut keyShortcut, global::DevExpress.Utils.AppearanceObject appearanceObject, string @string2, object @object, global::DevExpress.Utils.SuperToolTip superToolTip, bool @bool4) { }
+        public EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines buttonPredefines, string @string, int @int, bool @bool, bool @bool2, bool @bool3, global::DevExpress.XtraEditors.ImageLocation imageLocation, global::System.Drawing.Image image, global::DevExpress.Utils.KeyShortcut keyShortcut, global::DevExpress.Utils.SerializableAppearanceObject styleFormatAppearance1, string @string2, object @object, global::DevExpress.Utils.SuperToolTip superToolTip, bool @bool4) { }
+        public EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines buttonPredefines, string @string, int @int, bool @bool, bool @bool2, bool @bool3, global::DevExpress.XtraEditors.ImageLocation imageLocation, global::System.Drawing.Image image, string @string2, global::DevExpress.Utils.KeyShortcut keyShortcut, global::DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1, global::DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject2, global::DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject3, global::DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject4, string @string3, object @object, global::DevExpress.Utils.SuperToolTip superToolTip, bool @bool4) { }
+        public global::DevExpress.XtraEditors.Controls.ButtonPredefines Kind { get; set; }
+        public bool Visible { get; set; }
+        public bool Enabled { get; set; }
+        public EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines buttonPredefines, string @string) { }
+        public EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines buttonPredefines) { }
+        public EditorButton() { }
+    }
+}

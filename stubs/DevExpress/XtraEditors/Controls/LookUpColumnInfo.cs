@@ -1,0 +1,20 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Controls
+{
+    public class LookUpColumnInfo
+    {
+        public LookUpColumnInfo(string @string, string recieveIssueMoneyDialogPayrollsListColumnCaptionDepartment) { }
+        public LookUpColumnInfo(string @string, int @int, string @string2) { }
+        public LookUpColumnInfo(string @string, string recieveIssueMoneyDialogPayrollsListColumnCaptionDepartment, int @int) { }
+        public int Width { get; set; }
+        public global::DevExpress.Utils.HorzAlignment Alignment { get; set; }
+        public LookUpColumnInfo(string name) { }
+        public bool Visible { get; set; }
+        public string Caption { get; set; }
+        public LookUpColumnInfo(string nAME_FIELD, int firstColumnWidth) { }
+        public LookUpColumnInfo(string @string, string @string2, int @int, global::DevExpress.Utils.FormatType formatType, string @string3, bool @bool, global::DevExpress.Utils.HorzAlignment horzAlignment, global::DevExpress.Data.ColumnSortOrder columnSortOrder) { }
+        public LookUpColumnInfo(string @string, string @string2, int @int, global::DevExpress.Utils.FormatType formatType, string @string3, bool @bool, global::DevExpress.Utils.HorzAlignment horzAlignment) { }
+        public LookUpColumnInfo() { }
+        public LookUpColumnInfo(string @string, string recieveIssueMoneyDialogPayrollsListColumnCaptionPeriod, int @int, global::DevExpress.Utils.FormatType dateTime, string @string2) { }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Controls
+{
+    public class QueryCheckStateByValueEventArgs : System.EventArgs
+    {
+        public bool Handled { get; set; }
+        public global::System.Windows.Forms.CheckState CheckState { get; set; }
+        public bool Value { get; set; }
+    }
+}

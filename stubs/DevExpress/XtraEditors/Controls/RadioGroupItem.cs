@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Controls
+{
+    public class RadioGroupItem
+    {
+        public RadioGroupItem(object @object, string payInOutTypeFormSurgeryRevenueWithdrawal) { }
+        public RadioGroupItem(int @int, string payInOutTypeFormSurgeryWithdrawal) { }
+        public bool Enabled { get; set; }
+        public RadioGroupItem(string @string, string @string2) { }
+        public object Value { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class ImageComboBoxEdit : DevExpress.XtraEditors.ComboBoxEdit
+    {
+        public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
+        public object Properties { get; set; }
+        public object EditValue { get; set; }
+    }
+}

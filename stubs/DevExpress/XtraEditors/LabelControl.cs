@@ -1,0 +1,15 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class LabelControl : System.Windows.Forms.Label
+    {
+        public bool LineVisible { get; set; }
+        public event global::DevExpress.Utils.HyperlinkClickEventHandler HyperlinkClick;
+        public bool AllowHtmlString { get; set; }
+        public void PrintSuccessOrFailed(bool programsSetUp) { }
+        public bool AutoSizeInLayoutControl { get; set; }
+        public bool ShowToolTips { get; set; }
+        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
+        public object Appearance { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class ListBoxControl : System.Windows.Forms.ListBox, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+        public object Appearance { get; set; }
+        public object GetItemValue(int selectedIndex) { return default; }
+    }
+}

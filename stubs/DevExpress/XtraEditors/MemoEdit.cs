@@ -1,0 +1,18 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class MemoEdit : DevExpress.XtraEditors.TextEdit
+    {
+        public bool ShowToolTips { get; set; }
+        public void Copy() { }
+        public void SelectAll() { }
+        public int SelectionLength { get; set; }
+        public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+        public event System.EventHandler EditValueChanged;
+        public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
+        public object Lines { get; set; }
+        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
+        public object EditValue { get; set; }
+        public object Properties { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class PanelControl : System.Windows.Forms.Panel, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public global::System.Drawing.Image ContentImage { get; set; }
+        public global::System.Drawing.ContentAlignment ContentImageAlignement { get; set; }
+        public object Appearance { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class PopupBaseEdit : DevExpress.XtraEditors.TextEdit
+    {
+        public void ShowPopup() { }
+        public bool IsPopupOpen { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class RadioGroup : DevExpress.XtraEditors.BaseEdit
+    {
+        public event global::System.EventHandler EditValueChanged;
+        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
+        public object EditValue { get; set; }
+        public event global::System.EventHandler SelectedIndexChanged;
+        public object Properties { get; set; }
+        public int SelectedIndex { get; set; }
+    }
+}

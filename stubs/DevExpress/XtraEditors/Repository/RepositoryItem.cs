@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItem : System.ComponentModel.Component
+    {
+        public void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem defaultEditor) { }
+        public string NullText { get; set; }
+    }
+}

@@ -1,0 +1,33 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemCheckEdit : DevExpress.XtraEditors.Repository.RepositoryItem, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public event global::DevExpress.XtraEditors.Controls.QueryCheckStateByValueEventHandler QueryCheckStateByValue;
+        public event global::System.EventHandler Click;
+        public bool ReadOnly { get; set; }
+        public bool Enabled { get; set; }
+        public bool AutoWidth { get; set; }
+        public object DisplayFormat { get; set; }
+        public event global::DevExpress.XtraEditors.Controls.QueryValueByCheckStateEventHandler QueryValueByCheckState;
+        public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+        public int RadioGroupIndex { get; set; }
+        public object CreatePainter() { return default; }
+        public object CreateViewInfo() { return default; }
+        public global::DevExpress.XtraEditors.Controls.CheckStyles CheckStyle { get; set; }
+        public event System.EventHandler EditValueChanged;
+        public bool AutoHeight { get; set; }
+        public bool AllowFocused { get; set; }
+        public event global::System.EventHandler CheckedChanged;
+        public global::System.Windows.Forms.CheckState ValueUnchecked { get; set; }
+        public global::System.Windows.Forms.CheckState ValueGrayed { get; set; }
+        public global::System.Windows.Forms.CheckState ValueChecked { get; set; }
+        public event System.EventHandler CheckStateChanged;
+        public string Name { get; set; }
+        public object Appearance { get; set; }
+        public bool AllowGrayed { get; set; }
+        public global::DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemImageComboBox : DevExpress.XtraEditors.Repository.RepositoryItemComboBox, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public void EndInit() { }
+        public void BeginInit() { }
+        public bool ReadOnly { get; set; }
+        public object Appearance { get; set; }
+        public event global::System.EventHandler EditValueChanged;
+        public global::DevExpress.Utils.ImageCollection SmallImages { get; set; }
+        public string Name { get; set; }
+        public object Buttons { get; set; }
+        public object Items { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemLookUpEdit : DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public event global::DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
+        public bool ShowLines { get; set; }
+        public string Name { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.EditorButton> Buttons { get; set; }
+        public bool HotTrackItems { get; set; }
+        public int DropDownRows { get; set; }
+        public object DataSource { get; set; }
+        public event System.EventHandler EditValueChanged;
+        public object Columns { get; set; }
+        public string NullText { get; set; }
+        public bool ShowFooter { get; set; }
+        public bool ShowHeader { get; set; }
+        public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
+        public virtual string EditorTypeName { get; set; }
+    }
+}

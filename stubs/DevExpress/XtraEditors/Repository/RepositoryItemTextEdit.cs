@@ -1,0 +1,31 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemTextEdit : DevExpress.XtraEditors.Repository.RepositoryItem, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public bool ReadOnly { get; set; }
+        public event global::DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
+        public event global::DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler ParseEditValue;
+        public event global::System.EventHandler Click;
+        public event global::System.EventHandler EditValueChanged;
+        public object GetBrick(global::DevExpress.XtraEditors.PrintCellHelperInfo info) { return default; }
+        public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+        public global::DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
+        public object EditFormat { get; set; }
+        public object DisplayFormat { get; set; }
+        public event System.ComponentModel.CancelEventHandler Validating;
+        public void RaiseEditValueChanging(global::DevExpress.XtraEditors.Controls.ChangingEventArgs args) { }
+        public bool ValidateOnEnterKey { get; set; }
+        public bool AutoHeight { get; set; }
+        public string Name { get; set; }
+        public object Mask { get; set; }
+        protected virtual void OnPropertiesChanged() { }
+        protected virtual void FireChanged() { }
+        public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
+        public virtual int MaxLength { get; set; }
+        public virtual string EditorTypeName { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean AllowHtmlDraw { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class SearchControl
+    {
+        public event System.EventHandler VisibleChanged;
+        public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
+        public void ResetText() { }
+        public string Name { get; set; }
+        public object Properties { get; set; }
+        public string Text { get; set; }
+        public object Client { get; set; }
+        public void Focus() { }
+        public bool Visible { get; set; }
+    }
+}

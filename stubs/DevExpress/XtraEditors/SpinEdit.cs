@@ -1,0 +1,19 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class SpinEdit : DevExpress.XtraEditors.ButtonEdit
+    {
+        public void DoValidate() { }
+        public event global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonPressed;
+        public event global::System.EventHandler PropertiesChanged;
+        public event System.EventHandler Modified;
+        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
+        public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+        public event global::System.EventHandler ValueChanged;
+        public int EditValue { get; set; }
+        public bool EnterMoveNextControl { get; set; }
+        public event global::System.EventHandler EditValueChanged;
+        public object Properties { get; set; }
+        public decimal Value { get; set; }
+    }
+}

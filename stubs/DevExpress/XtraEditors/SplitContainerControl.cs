@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class SplitContainerControl : System.Windows.Forms.SplitContainer
+    {
+        public void UpdateSettings(string name) { }
+        public object Appearance { get; set; }
+        public object PanelVisibility { get; set; }
+        public int SplitterPosition { get; set; }
+        public bool Horizontal { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class TextEdit : DevExpress.XtraEditors.BaseEdit
+    {
+        public event DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler ParseEditValue;
+        public event DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
+        public bool In(global::DevExpress.XtraEditors.TextEdit textEditLoadPoint, global::DevExpress.XtraEditors.TextEdit textEditUnloadPoint, global::DevExpress.XtraEditors.TextEdit textEditRedirect) { return default; }
+        public bool In(global::DevExpress.XtraEditors.TextEdit textEditCompany, global::DevExpress.XtraEditors.TextEdit textEditCar, global::DevExpress.XtraEditors.TextEdit textEditTrailer, global::DevExpress.XtraEditors.TextEdit textEditCustomer, global::DevExpress.XtraEditors.TextEdit textEditDriver, global::DevExpress.XtraEditors.TextEdit textEditForwarder) { return default; }
+        public bool In(global::DevExpress.XtraEditors.TextEdit textEditType, global::DevExpress.XtraEditors.TextEdit textEditTransportRegNumber) { return default; }
+        public bool In(global::DevExpress.XtraEditors.ComboBoxEdit comboBoxChangeOwnership, global::DevExpress.XtraEditors.ComboBoxEdit comboBoxEditTransportType) { return default; }
+        public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
+        public void ClosePopup() { }
+        public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+        public bool IsEditorActive { get; set; }
+        public void DoValidate() { }
+        public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+        public bool ShowToolTips { get; set; }
+        public string ToolTip { get; set; }
+        public void SelectAll() { }
+        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
+        public event global::System.EventHandler EditValueChanged;
+        public object Properties { get; set; }
+        public virtual object EditValue { get; set; }
+        public virtual string EditorTypeName { get; set; }
+        public bool ReadOnly { get; set; }
+    }
+}

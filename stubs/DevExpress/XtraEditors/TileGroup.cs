@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class TileGroup
+    {
+        public string Name { get; set; }
+        public bool Visible { get; set; }
+        public object Items { get; set; }
+        public string Text { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class TimeEdit : DevExpress.XtraEditors.ButtonEdit
+    {
+        public global::System.DateTime EditValue { get; set; }
+        public event global::DevExpress.XtraEditors.Controls.SpinEventHandler Spin;
+        public string ErrorText { get; set; }
+        public string ToolTip { get; set; }
+        public event global::System.EventHandler Modified;
+        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
+        public object Properties { get; set; }
+        public global::System.DateTime Time { get; set; }
+        public global::System.EventHandler EditValueChanged { get; set; }
+    }
+}

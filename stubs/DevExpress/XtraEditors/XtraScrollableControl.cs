@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class XtraScrollableControl : System.Windows.Forms.ScrollableControl
+    {
+        public bool FireScrollEventOnMouseWheel { get; set; }
+        public object Appearance { get; set; }
+    }
+}

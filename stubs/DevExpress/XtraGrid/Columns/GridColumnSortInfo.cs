@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Columns
+{
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(global::DevExpress.XtraGrid.Columns.GridColumn column, global::DevExpress.Data.ColumnSortOrder sortOrder) { }
+        public global::DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+    }
+}

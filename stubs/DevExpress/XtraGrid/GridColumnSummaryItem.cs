@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid
+{
+    public class GridColumnSummaryItem : DevExpress.XtraGrid.GridSummaryItem
+    {
+        public object FieldName { get; set; }
+        public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, string @string2, string @string3) { }
+        public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType) { }
+        public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, string @string2) { }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid
+{
+    public class GridGroupSummaryItem : DevExpress.XtraGrid.GridSummaryItem
+    {
+        public string DisplayFormat { get; set; }
+        public GridGroupSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, object colAmount, string @string2) { }
+        public GridGroupSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, global::DevExpress.XtraGrid.Columns.GridColumn colFinalBalance, string @string2) { }
+        public global::DevExpress.Data.SummaryItemType SummaryType { get; set; }
+        public object FieldName { get; set; }
+        public GridGroupSummaryItem() { }
+    }
+}

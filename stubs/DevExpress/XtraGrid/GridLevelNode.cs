@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid
+{
+    public class GridLevelNode
+    {
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridView LevelTemplate { get; set; }
+        public string RelationName { get; set; }
+    }
+}

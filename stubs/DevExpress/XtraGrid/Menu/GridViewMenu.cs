@@ -1,0 +1,13 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Menu
+{
+    public class GridViewMenu
+    {
+        public GridViewMenu(global::DevExpress.XtraGrid.Views.Grid.GridView gridViewCustom) { }
+        public object Items { get; set; }
+        public object MenuType { get; set; }
+        public void AddMenuItem(string printTemplateCreate, object record, System.Delegate createMenuItem_Click, bool @bool) { }
+        public void AddMenuItem(string reportTemplateRestoreDefault, object record, System.Delegate restoreDefaultMenuItem_Click, bool @bool, bool @bool2) { }
+        public void AddMenuItem(string reportTemplateSaveToFile, object record, System.Delegate saveToFileMenuItem_Click) { }
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public class GridBand
+    {
+        public object Tag { get; set; }
+        public bool HasChildren { get; set; }
+        public bool NotIn(global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandPriceWithVat, global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandPriceWithoutVat) { return default; }
+        public int Index { get; set; }
+        public bool Visible { get; set; }
+        public string Caption { get; set; }
+        public void ChangeBandsVisibility(global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandPriceWithoutVat) { }
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand ParentBand { get; set; }
+        public global::System.Drawing.StringAlignment ImageAlignment { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.BandedGrid.GridBand> Children { get; set; }
+        public string ToolTip { get; set; }
+        public int VisibleIndex { get; set; }
+        public object OptionsBand { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> Columns { get; set; }
+        public object AppearanceHeader { get; set; }
+        public global::DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class BaseView : System.ComponentModel.Component
+    {
+        public void SaveLayoutToStream(global::System.IO.MemoryStream ms) { }
+        public void RestoreLayoutFromStream(global::System.IO.MemoryStream ms) { }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class CustomColumnDisplayTextEventArgs : System.EventArgs
+    {
+        public object Value { get; set; }
+        public int ListSourceRowIndex { get; set; }
+        public string DisplayText { get; set; }
+        public object Column { get; set; }
+    }
+}

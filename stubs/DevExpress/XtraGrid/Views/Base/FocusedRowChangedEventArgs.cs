@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class FocusedRowChangedEventArgs : System.EventArgs
+    {
+        public object PrevFocusedRowHandle { get; set; }
+        public int FocusedRowHandle { get; set; }
+    }
+}

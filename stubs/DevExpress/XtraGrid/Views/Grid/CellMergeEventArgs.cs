@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class CellMergeEventArgs : System.EventArgs
+    {
+        public object Column { get; set; }
+        public int RowHandle2 { get; set; }
+        public int RowHandle1 { get; set; }
+        public bool Merge { get; set; }
+        public bool Handled { get; set; }
+    }
+}

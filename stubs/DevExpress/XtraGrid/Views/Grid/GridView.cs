@@ -1,0 +1,132 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridView : DevExpress.XtraGrid.Views.Base.ColumnView, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public object GetChildHandlesInGroup(int rowHandle) { return default; }
+        public bool IsGroupRow(int rowHandle) { return default; }
+        public void Focus() { }
+        public int GetDataSourceRowIndex(int i) { return default; }
+        public object DataSource { get; set; }
+        public string GetRowCellDisplayText(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
+        public object GetNextVisibleRow(int curRowHandle) { return default; }
+        public int DataRowCount { get; set; }
+        public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point point) { return default; }
+        public System.Collections.Generic.List<object> GetChildRowsInGroup<T0>(int visibleRowHandle) { return default; }
+        public bool GetRowExpanded(int visibleRowHandle) { return default; }
+        public object GetRow(int visibleRowHandle) { return default; }
+        public bool IsValidRowHandle(int visibleRowHandle) { return default; }
+        public int GetVisibleRowHandle(int i) { return default; }
+        public event System.EventHandler HiddenEditor;
+        public int GetRowHandle(int i) { return default; }
+        public string GroupPanelText { get; set; }
+        public void GetParentRowHandle(int prevRowHandle) { }
+        public object GroupedColumns { get; set; }
+        public event global::DevExpress.XtraGrid.Views.Grid.RowClickEventHandler RowClick;
+        public object GetRow<T0>(int rowHandle) { return default; }
+        public global::System.Collections.Generic.IEnumerable<global::DevExpress.XtraGrid.Views.Grid.GridView> AsSequence() { return default; }
+        public int RowHeight { get; set; }
+        public void SelectCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
+        public object GetSelectedCells() { return default; }
+        public void EndSort() { }
+        public void BeginSort() { }
+        public event global::DevExpress.XtraGrid.Views.Base.RowObjectEventHandler RowUpdated;
+        public event global::System.EventHandler ShownEditor;
+        public event global::DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler InitNewRow;
+        public void CloseEditor() { }
+        public void PostEditor() { }
+        public void UpdateCurrentRow() { }
+        public object OptionsPrint { get; set; }
+        public event System.EventHandler StartSorting;
+        public event System.EventHandler EndSorting;
+        public event System.Windows.Forms.MouseEventHandler MouseUp;
+        public event DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(int x, int y) { return default; }
+        public bool IsEditorFocused { get; set; }
+        public bool IsDataRow(int rowHandle) { return default; }
+        public global::DevExpress.Utils.ImageCollection Images { get; set; }
+        public void AddElementVisibleFilter() { }
+        public global::System.Windows.Forms.BorderStyle BorderStyle { get; set; }
+        public event global::System.Windows.Forms.MouseEventHandler MouseDown;
+        public global::DevExpress.XtraEditors.CheckEdit ActiveEditor { get; set; }
+        public object DataController { get; set; }
+        public void EndSelection() { }
+        public void BeginSelection() { }
+        public object GetSelectedRecords<T0>() { return default; }
+        public event global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler RowStyle;
+        public void MakeColumnVisible(global::DevExpress.XtraGrid.Columns.GridColumn lastVisibleColumn) { }
+        public object VisibleColumns { get; set; }
+        public void EndUpdate() { }
+        public void BeginUpdate() { }
+        public event global::System.Windows.Forms.MouseEventHandler MouseMove;
+        public event global::DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler FocusedRowChanged;
+        public event global::DevExpress.XtraGrid.Views.Base.CustomDrawEventHandler CustomDrawEmptyForeground;
+        public event global::DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler ValidateRow;
+        public event global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler InvalidRowException;
+        public event global::DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler FocusedColumnChanged;
+        public event global::DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+        public object GetSelectedRows() { return default; }
+        public global::System.Data.DataRow GetFocusedDataRow() { return default; }
+        public void SelectRow(int rowHandle) { }
+        public void MakeRowVisible(int rowHandle) { }
+        public void ClearSelection() { }
+        public void CancelUpdateCurrentRow() { }
+        public object GetDataRow(int rowHandle) { return default; }
+        public event global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler PopupMenuShowing;
+        public object OptionsFind { get; set; }
+        public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
+        public void BestFitColumns() { }
+        public event System.EventHandler DoubleClick;
+        public event System.Windows.Forms.KeyEventHandler KeyDown;
+        public event DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler CustomDrawCell;
+        public event global::DevExpress.XtraGrid.Views.Base.DragObjectOverEventHandler DragObjectOver;
+        public object OptionsSelection { get; set; }
+        public object OptionsNavigation { get; set; }
+        public object OptionsFilter { get; set; }
+        public object OptionsDetail { get; set; }
+        public bool ActiveFilterEnabled { get; set; }
+        public int SelectedRowsCount { get; set; }
+        public object GetFocusedRow<T0>() { return default; }
+        public int RowCount { get; set; }
+        public event global::DevExpress.XtraGrid.Views.Base.RowFilterEventHandler CustomRowFilter;
+        public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanging;
+        public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanged;
+        public event global::DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler CustomRowCellEdit;
+        public event global::DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler RowCellStyle;
+        public object OptionsCustomization { get; set; }
+        public event DevExpress.XtraGrid.Views.Grid.CellMergeEventHandler CellMerge;
+        public object GetFocusedRow() { return default; }
+        public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler CustomUnboundColumnData;
+        public event global::DevExpress.Data.CustomSummaryEventHandler CustomSummaryCalculate;
+        public object SortInfo { get; set; }
+        public object OptionsView { get; set; }
+        public object OptionsMenu { get; set; }
+        public object OptionsBehavior { get; set; }
+        public string Name { get; set; }
+        public object GroupSummary { get; set; }
+        public int GroupCount { get; set; }
+        public object GridControl { get; set; }
+        public object Appearance { get; set; }
+        public void ApplyFocusedCellCustomColor() { }
+        public void ExpandAllGroups() { }
+        public void EndDataUpdate() { }
+        public void BeginDataUpdate() { }
+        public void ShowEditor() { }
+        public void RefreshData() { }
+        public void HideEditor() { }
+        public System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> Columns { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
+        public int FocusedRowHandle { get; set; }
+        public void InvalidateRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
+        public object GetRowCellValue(object @object, global::DevExpress.XtraGrid.Columns.GridColumn notNullColumn) { return default; }
+        public void SetRowCellValue(object rowHandle, object column, object @value) { }
+        public bool IsRowSelected(object rowHandle) { return default; }
+        public void SetRowCellValue(object rowHandle, object columnAutoCommand, bool @bool) { }
+        public void DeleteRow(int focusedRowHandle) { }
+        public void RefreshRow(int focusedRowHandle) { }
+        public int GetVisibleIndex(int focusedRowHandle) { return default; }
+    }
+}

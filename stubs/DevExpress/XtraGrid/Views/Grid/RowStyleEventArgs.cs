@@ -1,0 +1,10 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class RowStyleEventArgs : System.EventArgs
+    {
+        public bool HighPriority { get; set; }
+        public object Appearance { get; set; }
+        public int RowHandle { get; set; }
+    }
+}

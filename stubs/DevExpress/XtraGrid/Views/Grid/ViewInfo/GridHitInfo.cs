@@ -1,0 +1,18 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public class GridHitInfo
+    {
+        public object HitPoint { get; set; }
+        public bool InColumnPanel { get; set; }
+        public object RowInfo { get; set; }
+        public bool InRow { get; set; }
+        public int RowHandle { get; set; }
+        public bool InRowCell { get; set; }
+        public object HitTest { get; set; }
+        public bool InColumn { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
+        public bool IsValid { get; set; }
+        public bool InDataRow { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraLayout
+{
+    public class LayoutControlItem : System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public object AppearanceItemCaption { get; set; }
+        public bool Enabled { get; set; }
+        public void RestoreFromCustomization() { }
+        public object DataBindings { get; set; }
+        public bool Visible { get; set; }
+        public bool ShowInCustomizationForm { get; set; }
+        public string CustomizationFormText { get; set; }
+        public global::System.Drawing.ContentAlignment ControlAlignment { get; set; }
+        public object OptionsTableLayoutItem { get; set; }
+        public string Tag { get; set; }
+        public string Text { get; set; }
+        public bool FillControlToClientArea { get; set; }
+        public global::System.Drawing.Size MaxSize { get; set; }
+        public global::System.Drawing.Size MinSize { get; set; }
+        public bool TextVisible { get; set; }
+        public int TextToControlDistance { get; set; }
+        public global::System.Drawing.Size TextSize { get; set; }
+        public global::System.Drawing.Size Size { get; set; }
+        public string Name { get; set; }
+        public global::System.Drawing.Point Location { get; set; }
+        public object Control { get; set; }
+    }
+}

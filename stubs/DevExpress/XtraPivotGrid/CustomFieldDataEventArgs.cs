@@ -1,0 +1,10 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraPivotGrid
+{
+    public class CustomFieldDataEventArgs : System.EventArgs
+    {
+        public int ListSourceRowIndex { get; set; }
+        public object Value { get; set; }
+        public object Field { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraPivotGrid
+{
+    public class PivotCustomAppearanceEventArgs : System.EventArgs
+    {
+        public global::DevExpress.XtraPivotGrid.PivotGridField DataField { get; set; }
+        public object Value { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; }
+    }
+}

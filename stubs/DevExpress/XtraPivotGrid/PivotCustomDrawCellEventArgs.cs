@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraPivotGrid
+{
+    public class PivotCustomDrawCellEventArgs : System.EventArgs
+    {
+        public global::DevExpress.XtraPivotGrid.PivotGridField RowField { get; set; }
+        public object RowValueType { get; set; }
+        public object Appearance { get; set; }
+        public object ColumnValueType { get; set; }
+        public object DataField { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraPivotGrid
+{
+    public class PivotFieldEventArgs : System.EventArgs
+    {
+        public PivotFieldEventArgs(object @object) { }
+        public object Field { get; set; }
+    }
+}

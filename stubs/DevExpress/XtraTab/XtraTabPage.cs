@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraTab
+{
+    public class XtraTabPage : System.Windows.Forms.TabPage
+    {
+        public object Appearance { get; set; }
+        public bool PageEnabled { get; set; }
+        public global::System.Drawing.Bitmap Image { get; set; }
+        public string Tooltip { get; set; }
+        public bool PageVisible { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraTreeList
+{
+    public class CellValueChangedEventArgs : System.EventArgs
+    {
+        public object Value { get; set; }
+        public object Column { get; set; }
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode Node { get; set; }
+        public CellValueChangedEventArgs() { }
+        public CellValueChangedEventArgs(global::DevExpress.XtraTreeList.Columns.TreeListColumn focusedColumn, object focusedNode, object @object) { }
+    }
+}

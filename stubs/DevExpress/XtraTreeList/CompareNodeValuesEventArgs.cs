@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraTreeList
+{
+    public class CompareNodeValuesEventArgs : System.EventArgs
+    {
+        public object Column { get; set; }
+        public global::System.Windows.Forms.SortOrder SortOrder { get; set; }
+        public int Result { get; set; }
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode Node2 { get; set; }
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode Node1 { get; set; }
+    }
+}

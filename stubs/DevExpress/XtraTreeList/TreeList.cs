@@ -1,0 +1,100 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraTreeList
+{
+    public class TreeList : System.Windows.Forms.UserControl, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public object GetDataRecordByNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode nodeToCheck) { return default; }
+        public event DevExpress.XtraTreeList.CellValueChangedEventHandler CellValueChanging;
+        public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> GetNodeList() { return default; }
+        public event global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
+        public event global::DevExpress.XtraTreeList.BeforeExpandEventHandler BeforeExpand;
+        public object ViewInfo { get; set; }
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode FindNodeByKeyID(global::System.Guid rowId) { return default; }
+        public void BestFitColumns() { }
+        public object OptionsDragAndDrop { get; set; }
+        public int FixedLineWidth { get; set; }
+        public object ActiveEditor { get; set; }
+        public int TopVisibleNodeIndex { get; set; }
+        public object GetToolTipController() { return default; }
+        public void ClearSorting() { }
+        public void MakeNodeVisible(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) { }
+        public void SetFocusedNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) { }
+        public void EndSort() { }
+        public void BeginSort() { }
+        public event global::DevExpress.XtraTreeList.BeforeDragNodeEventHandler BeforeDragNode;
+        public event global::DevExpress.XtraTreeList.CompareNodeValuesEventHandler CompareNodeValues;
+        public void LayoutChanged() { }
+        public object NodesIterator { get; set; }
+        public global::DevExpress.XtraTreeList.NodeEventHandler AfterFocusNode { get; set; }
+        public global::DevExpress.XtraTreeList.BeforeFocusNodeEventHandler BeforeFocusNode { get; set; }
+        public object CalcHitInfo(global::System.Drawing.Point pointClient) { return default; }
+        public event DevExpress.XtraTreeList.GetStateImageEventHandler GetStateImage;
+        public global::DevExpress.Utils.ImageCollection StateImageList { get; set; }
+        public event global::DevExpress.XtraTreeList.CustomColumnDataEventHandler CustomUnboundColumnData;
+        public object OptionsPrint { get; set; }
+        public void ExpandToLevel(int @int) { }
+        public void SetTabSwitchable() { }
+        public global::System.Windows.Forms.ImageList SelectImageList { get; set; }
+        public object FormatConditions { get; set; }
+        public event DevExpress.XtraTreeList.NodeEventHandler AfterCheckNode;
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode GetNodeByVisibleIndex(int @int) { return default; }
+        public object GetAllCheckedNodes() { return default; }
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode AppendNode(object[] @object, global::DevExpress.XtraTreeList.Nodes.TreeListNode parentNode, global::System.Windows.Forms.CheckState @checked) { return default; }
+        public void EndUnboundLoad() { }
+        public void BeginUnboundLoad() { }
+        public void DeleteNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) { }
+        public event global::DevExpress.XtraTreeList.CellValueChangedEventHandler CellValueChanged;
+        public object LookAndFeel { get; set; }
+        public event global::System.EventHandler SelectionChanged;
+        public event global::DevExpress.XtraTreeList.GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
+        public void SelectNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode rootNode) { }
+        public void FilterNodes() { }
+        public string ImageIndexFieldName { get; set; }
+        public event global::DevExpress.XtraTreeList.FilterNodeEventHandler FilterNode;
+        public event global::DevExpress.XtraTreeList.NodeEventHandler AfterCollapse;
+        public event global::DevExpress.XtraTreeList.NodeEventHandler AfterExpand;
+        public object OptionsFind { get; set; }
+        public object OptionsFilter { get; set; }
+        public object Appearance { get; set; }
+        public object FindFilterText { get; set; }
+        public void CollapseAll() { }
+        public event DevExpress.XtraTreeList.PopupMenuShowingEventHandler PopupMenuShowing;
+        public event DevExpress.XtraTreeList.CustomDrawColumnHeaderEventHandler CustomDrawColumnHeader;
+        public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event DevExpress.XtraTreeList.FocusedNodeChangedEventHandler FocusedNodeChanged;
+        public event DevExpress.XtraTreeList.BeforeCollapseEventHandler BeforeCollapse;
+        public event DevExpress.XtraTreeList.GetCustomNodeCellStyleEventHandler NodeCellStyle;
+        public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+        public object OptionsSelection { get; set; }
+        public object OptionsMenu { get; set; }
+        public object OptionsCustomization { get; set; }
+        public object OptionsBehavior { get; set; }
+        public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
+        public void ClearNodes() { }
+        public void PostEditor() { }
+        public global::DevExpress.XtraTreeList.Columns.TreeListColumn FocusedColumn { get; set; }
+        public object GetSelectedRecords<T0>() { return default; }
+        public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> Selection { get; set; }
+        public void UpdateSettings(string @string) { }
+        public void EndInit() { }
+        public event System.EventHandler NodesReloaded;
+        public object OptionsView { get; set; }
+        public void BeginInit() { }
+        public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
+        public event global::DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler CustomDrawNodeCell;
+        public object RepositoryItems { get; set; }
+        public string ParentFieldName { get; set; }
+        public string KeyFieldName { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Columns.TreeListColumn> Columns { get; set; }
+        public void EndUpdate() { }
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode FocusedNode { get; set; }
+        public void BeginUpdate() { }
+        public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes { get; set; }
+        public void ExpandAll() { }
+        public void RefreshDataSource() { }
+        public object DataSource { get; set; }
+        public bool IsCellSelected(object node, global::DevExpress.XtraTreeList.Columns.TreeListColumn columnStatus) { return default; }
+    }
+}
