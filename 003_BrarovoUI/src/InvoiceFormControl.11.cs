@@ -57,7 +57,7 @@ namespace Brarovo.UI
         private void Clipboard_AfterCopyToClipBoard(BrarovoGridClipboard.BrarovoClipboardOperationDataInfo e)
         {
             // Only a move changes row order, so only then are line numbers rebuilt.
-            if (e.OperationType == BrarovoGridClipboard.BrarovoClipboardOperationType.Move)
+            if (e.OperationType == BrarovoGridClipboard.BrarovoClipboardOperationType.Cut)
             {
                 UpdateItemsNumeration();
                 gridViewAdvBanded.RefreshData();
@@ -399,7 +399,7 @@ namespace Brarovo.UI
                     // Row validators apply only to the columns they declare.
                     if (gridRowValidator.ValidatedColumns == null || !gridRowValidator.ValidatedColumns.Contains(hitInfo.Column)) continue;
                     var validationResult = gridRowValidator.Validate(record);
-                    if (validationResult.ValidationResultType != ValidationResultType.Normal)
+                    if (validationResult.ValidationResultType != ValidationResultType.Success)
                         resultSb += validationResult.ToolTipText + Environment.NewLine;
                 }
 
@@ -411,7 +411,7 @@ namespace Brarovo.UI
                     resultSb = validators[hitInfo.Column].GetAllValidators()
                         .Select(validator => new {validator, value = gridViewAdvBanded.GetRowCellValue(hitInfo.RowHandle, hitInfo.Column)})
                         .Select(validatorValuePair => validatorValuePair.validator.Validate(validatorValuePair.value, hitInfo.RowHandle, hitInfo.Column))
-                        .Where(result => result.ValidationResultType != ValidationResultType.Normal)
+                        .Where(result => result.ValidationResultType != ValidationResultType.Success)
                         .Aggregate(resultSb, (current, result) => current + (result.ToolTipText + Environment.NewLine));
 
                 }
@@ -503,13 +503,13 @@ namespace Brarovo.UI
 
                     // Row validation marks the cell first; cell validators run only when no row
                     // validator flagged it, so the colour is set once.
-                    var validationResultType = ValidationResultType.Normal;
+                    var validationResultType = ValidationResultType.Success;
                     #region çŕâčńčěîńňü îň ńîńĺäíčő ńňîëáöîâ
                     foreach (var gridRowValidator in rowValidators.GetAllValidators())
                     {
                         if (gridRowValidator.ValidatedColumns == null || !gridRowValidator.ValidatedColumns.Contains(e.Column)) continue;
                         validationResultType = gridRowValidator.Validate(record).ValidationResultType;
-                        if (validationResultType != ValidationResultType.Normal)
+                        if (validationResultType != ValidationResultType.Success)
                         {
                             e.Appearance.BackColor = Color.Pink;
                             break;
@@ -517,9 +517,9 @@ namespace Brarovo.UI
                     }
                     #endregion
                     #region ĐŔÇĚÎĐÎĘÀ
-                    if (validators.ContainsKey(e.Column) && validationResultType == ValidationResultType.Normal)
+                    if (validators.ContainsKey(e.Column) && validationResultType == ValidationResultType.Success)
                     {
-                        if (validators[e.Column].GetAllValidators().Select(validator => validator.Validate(e.CellValue, e.RowHandle, e.Column)).Any(validationResult => validationResult.ValidationResultType != ValidationResultType.Normal))
+                        if (validators[e.Column].GetAllValidators().Select(validator => validator.Validate(e.CellValue, e.RowHandle, e.Column)).Any(validationResult => validationResult.ValidationResultType != ValidationResultType.Success))
                         {
                             e.Appearance.BackColor = Color.Pink;
                         }

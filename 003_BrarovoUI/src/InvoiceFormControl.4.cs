@@ -203,16 +203,16 @@ namespace Brarovo.UI
 			}
 
 			var validationMessages = new StringBuilder();
-			var validationResultType = ValidationResultType.Ok;
+			var validationResultType = ValidationResultType.Success;
 			foreach (var record in records)
 			{
 				var validationResult = validator.Validate(record);
-				if (validationResult.ValidationResultType != ValidationResultType.Ok)
+				if (validationResult.ValidationResultType != ValidationResultType.Success)
 				{
 					validationMessages.AppendLine(string.Format("- ({0}) {1}", record.Product, validationResult.ToolTipText));
 					// An Error result is never downgraded: once set, later Warn results keep it,
 					// so one error across the rows blocks the whole document.
-					if (validationResultType.In(ValidationResultType.Ok, ValidationResultType.Warn))
+					if (validationResultType.In(ValidationResultType.Success, ValidationResultType.Warning))
 					{
 						validationResultType = validationResult.ValidationResultType;
 					}
@@ -220,12 +220,12 @@ namespace Brarovo.UI
 			}
 			switch (validationResultType)
 			{
-				case ValidationResultType.Ok:
+				case ValidationResultType.Success:
 					return true;
 				case ValidationResultType.Error:
 					GuiUtil.ShowErrorMessage(this, validationMessages.ToString(), Properties.Resources.ErrorMessageCaption);
 					return false;
-				case ValidationResultType.Warn:
+				case ValidationResultType.Warning:
 					validationMessages.AppendLine(Properties.Resources.InvoiceFormControlConfirmAccuracyOfData);
 					// Warnings over all rows are shown in one message; saving goes on only if the
 					// user answers Yes.
@@ -308,9 +308,9 @@ namespace Brarovo.UI
 		{
 			switch (validationResult.ValidationResultType)
 			{
-				case ValidationResultType.Ok:
+				case ValidationResultType.Success:
 					return true;
-				case ValidationResultType.Warn:
+				case ValidationResultType.Warning:
 					gridViewAdvBanded.ClearSelection();
 					gridViewAdvBanded.SelectRow(gridIndex);
 					var message = validationResult.ToolTipText + Environment.NewLine + Properties.Resources.InvoiceFormControlConfirmAccuracyOfData;

@@ -550,7 +550,7 @@ namespace TelteBex
             // Error code 1 means the export path is empty; it is used below to move focus to the
             // path field.
             var result = editExportPath.Text.IsNullOrWhiteSpace()
-                ? new ValidationResult(ValidationResultType.Fail, Properties.Resources.ExportTo1CManagerEmptyExportPath, 1)
+                ? new ValidationResult(ValidationResultType.Error, Properties.Resources.ExportTo1CManagerEmptyExportPath, 1)
                 : ValidationResult.SuccessfulValidation;
 
             if (result.Success)

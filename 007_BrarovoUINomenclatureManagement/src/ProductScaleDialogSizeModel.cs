@@ -173,7 +173,7 @@ namespace Brarovo.UI.NomenclatureManagement
 
             var result = validator(this);
 
-            if (result.ValidationResultType == ValidationResultType.Ok)
+            if (result.ValidationResultType == ValidationResultType.Success)
             {
                 return;
             }

@@ -343,7 +343,7 @@ namespace Brarovo.UI.Egais
             }
             // This handler is shared by all transport text fields. A field is colored as an error
             // as soon as its text passes its length limit.
-            var validationResult = ValidateTextLength(sender) ? ValidationResultType.OK : ValidationResultType.Error;
+            var validationResult = ValidateTextLength(sender) ? ValidationResultType.Success : ValidationResultType.Error;
             configUiExecutor.SetControlBackColor(sender as Control, validationResult);
         }
 

@@ -152,7 +152,7 @@ namespace Brarovo.UI.Services
 			// Ok passes quietly. A warning asks the user, and an error always fails after its
 			// message. Every failing path ends by focusing the offending cell.
 			switch (validationResult.ValidationResultType) {
-				case ValidationResultType.Ok:
+				case ValidationResultType.Success:
 					return true;
 				case ValidationResultType.Warning: {
 					string message = validationResult.ToolTipText + Environment.NewLine + Resources.InvoiceFormControlConfirmAccuracyOfData;

@@ -580,7 +580,7 @@ namespace Brarovo.UI.Services
         {
             // Only delete operations through the clipboard change the row set, so renumbering runs
             // only for them.
-            if (e.OperationType != BrarovoGridClipboard.BrarovoClipboardOperationType.DeleteData)
+            if (e.OperationType != BrarovoGridClipboard.BrarovoClipboardOperationType.Cut)
                 return;
 
             UpdateItemsNumeration();

@@ -9,7 +9,7 @@ using JetBrains.Annotations;
 using Brarovo.Configuration.Properties;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
-using Brarovo.Windows.Forms.Controls.BrarovoGrid;
+using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.Windows.Forms.Helper;
 
 namespace Brarovo.Configuration

@@ -46,7 +46,7 @@ namespace Brarovo.UI.Egais.Balances
             {
                 comboBoxEditBalanceType.Properties.Items.AddRange(EgaisBalanceDocumentType.VALUES.ToList());
                 gridControl.DataSource = records;
-                configUiExecutor.SetControlBackColor(textEditEgaisDocNumber, ValidationResultType.Warn);
+                configUiExecutor.SetControlBackColor(textEditEgaisDocNumber, ValidationResultType.Warning);
                 configUiExecutor.SetControlBackColor(comboBoxEditBalanceType, ValidationResultType.Error);
                 configUiExecutor.SetControlBackColor(egaisFsRarIdComboBox, ValidationResultType.Error);
                 excelExportControl.DataSource = gridControl;
@@ -274,12 +274,12 @@ namespace Brarovo.UI.Egais.Balances
                 return;
             }
 
-            ValidationResultType testResult = ValidationResultType.Pass;
+            ValidationResultType testResult = ValidationResultType.Success;
             // An empty document number is only a warning. A missing balance type or organisation
             // is an error, matching the colours set in the constructor.
             if (control == textEditEgaisDocNumber && DocumentNumber.IsNullOrEmpty())
             {
-                testResult = ValidationResultType.Warn;
+                testResult = ValidationResultType.Warning;
             }
             else if (control == comboBoxEditBalanceType && BalanceType == null)
             {

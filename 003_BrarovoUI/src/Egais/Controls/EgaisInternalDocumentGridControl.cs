@@ -1158,17 +1158,17 @@ namespace Brarovo.UI.Egais.Controls
             }
             // The column check runs only if the record check passed, so a record-level error or
             // warning hides it.
-            if (result.ValidationResultType == Validation.ValidationResultType.SUCCESS && CheckCustomColumnValue != null)
+            if (result.ValidationResultType == Validation.ValidationResultType.Success && CheckCustomColumnValue != null)
             {
                 result = CheckCustomColumnValue(currentColumn, record);
             }
             // Errors take priority over warnings. The selected-row colours keep the highlight
             // visible on selected rows.
-            if (result.ValidationResultType == ValidationResultType.ERROR || IsErrorOnCell(currentColumn, record))
+            if (result.ValidationResultType == ValidationResultType.Error || IsErrorOnCell(currentColumn, record))
             {
                 e.Appearance.BackColor = gridView.IsRowSelected(e.RowHandle) ? EgaisApperanceConstants.ColorSelectedErrorBackColor : EgaisApperanceConstants.ColorErrorBackColor;
             }
-            else if (result.ValidationResultType == ValidationResultType.WARNING || IsWarningOnCell(currentColumn, record))
+            else if (result.ValidationResultType == ValidationResultType.Warning || IsWarningOnCell(currentColumn, record))
             {
                 e.Appearance.BackColor = gridView.IsRowSelected(e.RowHandle) ? EgaisApperanceConstants.ColorSelectedWarningBackColor : EgaisApperanceConstants.ColorWarningBackColor;
             }
@@ -1198,7 +1198,7 @@ namespace Brarovo.UI.Egais.Controls
                 }
                 // Validator results come first. The built-in checks below apply only when neither
                 // validator reports an error or warning.
-                if (result.ValidationResultType == Validation.ValidationResultType.SUCCESS)
+                if (result.ValidationResultType == Validation.ValidationResultType.Success)
                 {
                     if (CheckCustomColumnValue != null)
                     {
@@ -1207,10 +1207,10 @@ namespace Brarovo.UI.Egais.Controls
                 }
                 switch (result.ValidationResultType)
                 {
-                    case Validation.ValidationResultType.ERROR:
+                    case Validation.ValidationResultType.Error:
                         e.Info = GetTooltipInfoData(cellInfo, result.ToolTipText, DevExpress.Utils.ToolTipIconType.Error);
                         return;
-                    case Validation.ValidationResultType.WARNING:
+                    case Validation.ValidationResultType.Warning:
                         e.Info = GetTooltipInfoData(cellInfo, result.ToolTipText, DevExpress.Utils.ToolTipIconType.Warning);
                         return;
                 }

@@ -265,7 +265,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
             if (control == null)
                 return;
 
-            var errorType = ValidationResultType.None;
+            var errorType = ValidationResultType.Success;
 
             if (control == textEditEgaisDocNumber)
             {
@@ -279,7 +279,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
 
         private void dateEditDate_EditValueChanged(object sender, EventArgs e)
         {
-            var errorType = ValidationResultType.None;
+            var errorType = ValidationResultType.Success;
 
             // An empty date is only a warning colour here; saving is still blocked by
             // ValidateDocument.
@@ -304,7 +304,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
 
         private void egaisFsRarIdComboBox_EditValueChanged(object sender, EventArgs e)
         {
-            var errorType = ValidationResultType.None;
+            var errorType = ValidationResultType.Success;
 
             if (FsRarId.IsNullOrEmpty())
                 errorType = ValidationResultType.Warning;

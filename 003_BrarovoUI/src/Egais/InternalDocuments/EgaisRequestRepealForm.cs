@@ -321,7 +321,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
                 return;
             }
 
-            var validationResult = ValidationResultType.Passed;
+            var validationResult = ValidationResultType.Success;
             // Only the document number is marked as an error; an empty repealed id or type is a
             // warning here and is blocked later by ValidateDocument on save.
             if (ReferenceEquals(ctrl, textEditEgaisDocNumber) && DocumentNumber.IsNullOrWhiteSpace())
@@ -345,7 +345,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
         {
             // The colour is set before the loading check so it also reflects values set by
             // SetData.
-            var validationResult = ValidationResultType.Passed;
+            var validationResult = ValidationResultType.Success;
             if (DocumentDate == null)
             {
                 validationResult = ValidationResultType.Warning;
@@ -374,7 +374,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
 
         private void egaisFsRarIdComboBox_EditValueChanged(object sender, EventArgs e)
         {
-            var validationResult = ValidationResultType.Passed;
+            var validationResult = ValidationResultType.Success;
             if (FsRarId.IsNullOrWhiteSpace())
             {
                 validationResult = ValidationResultType.Warning;

@@ -352,7 +352,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
             if (control == null || control == memoComment)
                 return;
 
-            var type = ValidationResultType.Ok;
+            var type = ValidationResultType.Success;
 
             // A missing number is an error, while other missing header fields only get a warning
             // colour.

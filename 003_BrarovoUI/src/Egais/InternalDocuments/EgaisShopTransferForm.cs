@@ -298,7 +298,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
             if (control == null)
                 return;
 
-            var validationResultType = ValidationResultType.Normal;
+            var validationResultType = ValidationResultType.Success;
 
             if ((control == textEditEgaisDocNumber) && DocumentNumber.IsNullOrEmpty())
                 validationResultType = ValidationResultType.Warning;

@@ -100,7 +100,7 @@ namespace Brarovo.UI.Egais.Invoices
             // The supplier editor is coloured on every change, even during a programmatic update.
             // Repricing and date refresh run only for user changes, not while data is being
             // loaded.
-            ValidationResultType validationResult = ( Counteragent == null ? ValidationResultType.NonValid : ValidationResultType.Valid );
+            ValidationResultType validationResult = ( Counteragent == null ? ValidationResultType.Error : ValidationResultType.Success );
             configUiExecutor.SetControlBackColor( completionSupplier, validationResult );
             if ( isDataUpdating )
                 return;
@@ -113,14 +113,14 @@ namespace Brarovo.UI.Egais.Invoices
 
         private void textEditIncomingDocNum_EditValueChanged( object sender, EventArgs e )
         {
-            var validationResult = ( IncomingDocumentNumber.IsNullOrEmpty() ? ValidationResultType.NonValid : ValidationResultType.Valid );
+            var validationResult = ( IncomingDocumentNumber.IsNullOrEmpty() ? ValidationResultType.Error : ValidationResultType.Success );
             configUiExecutor.SetControlBackColor( textEditIncomingDocNum, validationResult );
             UpdateChangedState( true );
         }
 
         private void dateEditDateIncoming_EditValueChanged( object sender, EventArgs e )
         {
-            var validationResult = ( IncomingDateTime.HasValue ? ValidationResultType.Valid : ValidationResultType.NonValid );
+            var validationResult = ( IncomingDateTime.HasValue ? ValidationResultType.Success : ValidationResultType.Error );
             configUiExecutor.SetControlBackColor( dateEditDateIncoming, validationResult );
             UpdateChangedState( true );
         }

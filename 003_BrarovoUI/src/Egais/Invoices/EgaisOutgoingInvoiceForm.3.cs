@@ -445,7 +445,7 @@ namespace Brarovo.UI.Egais.Invoices {
 				? ValidationResultType.Error
 				: (Sender != null) && (Recipient.Inn != Sender.Inn)
 					? ValidationResultType.Warning
-					: ValidationResultType.Ok;
+					: ValidationResultType.Success;
 			configUiExecutor.SetControlBackColor(completionRecipient, resultType);
 		}
 

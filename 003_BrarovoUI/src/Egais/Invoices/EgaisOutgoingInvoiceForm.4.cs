@@ -515,14 +515,14 @@ namespace Brarovo.UI.Egais.Invoices
 
 		private void textEditDocumentNumber_EditValueChanged(object sender, EventArgs e)
 		{
-			var result = DocumentNumber.IsNullOrWhiteSpace() ? ValidationResultType.Invalid : ValidationResultType.Ok;
+			var result = DocumentNumber.IsNullOrWhiteSpace() ? ValidationResultType.Error : ValidationResultType.Success;
 			configUiExecutor.SetControlBackColor(textEditDocumentNumber, result);
 			UpdateChangedState(true);
 		}
 
 		private void dateEditWbDate_EditValueChanged(object sender, EventArgs e)
 		{
-			var result = !WbDate.HasValue ? ValidationResultType.Invalid : ValidationResultType.Ok;
+			var result = !WbDate.HasValue ? ValidationResultType.Error : ValidationResultType.Success;
 			configUiExecutor.SetControlBackColor(dateEditWbDate, result);
 
 			// The background color updates even during data loading, but price lists and rows are
@@ -538,7 +538,7 @@ namespace Brarovo.UI.Egais.Invoices
 
 		private void dateEditShippingDateTime_EditValueChanged(object sender, EventArgs e)
 		{
-			var result = !ShippingDate.HasValue ? ValidationResultType.Invalid : ValidationResultType.Ok;
+			var result = !ShippingDate.HasValue ? ValidationResultType.Error : ValidationResultType.Success;
 			configUiExecutor.SetControlBackColor(dateEditShippingDateTime, result);
 			// The shipping date marks the form changed before the loading check, unlike the
 			// waybill date handler.
@@ -552,7 +552,7 @@ namespace Brarovo.UI.Egais.Invoices
 
 		private void completionCounteragent_EditValueChanged(object sender, EventArgs e)
 		{
-			var result = Counteragent == null ? ValidationResultType.Invalid : ValidationResultType.Ok;
+			var result = Counteragent == null ? ValidationResultType.Error : ValidationResultType.Success;
 			configUiExecutor.SetControlBackColor(completionCounteragent, result);
 
 			if (isDataUpdating)

@@ -145,14 +145,14 @@ namespace Brarovo.UI.Egais.Queries
         {
             // An empty FsRarId is an error, while an empty document number below is only a
             // warning.
-            var validationResultType = FsRarId.IsNullOrWhiteSpace() ? ValidationResultType.Error : ValidationResultType.Valid;
+            var validationResultType = FsRarId.IsNullOrWhiteSpace() ? ValidationResultType.Error : ValidationResultType.Success;
             configUiExecutor.SetControlBackColor(EgaisFsRarIdComboBox, validationResultType);
             UpdateChangedState(true);
         }
 
         protected void DocumentNumberChanged()
         {
-            var validationResultType = DocumentNumber.IsNullOrWhiteSpace() ? ValidationResultType.Warning : ValidationResultType.Valid;
+            var validationResultType = DocumentNumber.IsNullOrWhiteSpace() ? ValidationResultType.Warning : ValidationResultType.Success;
             configUiExecutor.SetControlBackColor(TextEditDocumentNumber, validationResultType);
             UpdateChangedState(true);
         }

@@ -80,9 +80,9 @@ namespace Brarovo.UI.Egais.Queries
             // can be restored later. The required fields start in the error colour because a new
             // form has them empty.
             configUiExecutor.SaveDefaultBackColor(textEditEgaisDocNumber, textEditARegId, egaisFsRarIdComboBox);
-            configUiExecutor.SetControlBackColor(textEditEgaisDocNumber, ValidationResultType.ERROR);
-            configUiExecutor.SetControlBackColor(textEditARegId, ValidationResultType.ERROR);
-            configUiExecutor.SetControlBackColor(egaisFsRarIdComboBox, ValidationResultType.ERROR);
+            configUiExecutor.SetControlBackColor(textEditEgaisDocNumber, ValidationResultType.Error);
+            configUiExecutor.SetControlBackColor(textEditARegId, ValidationResultType.Error);
+            configUiExecutor.SetControlBackColor(egaisFsRarIdComboBox, ValidationResultType.Error);
             // The read-only reply dates stop using their appearance back colour, so they follow
             // the editor's default look.
             brarovoDateEditGtdDate.Properties.Appearance.Options.UseBackColor =
@@ -217,8 +217,8 @@ namespace Brarovo.UI.Egais.Queries
             // The result turns the id field red whenever either the organisation or the id is
             // blank, although only the id field is recoloured here.
             ValidationResultType validationResult = ValidateDocument()
-                ? ValidationResultType.NORMAL
-                : ValidationResultType.ERROR;
+                ? ValidationResultType.Success
+                : ValidationResultType.Error;
             configUiExecutor.SetControlBackColor(textEditARegId, validationResult);
         }
 

@@ -156,7 +156,7 @@ namespace Brarovo.UI.EGAIS.Queries {
         private void ColorQueryParameterControls() {
             // The field turns Ok as soon as it holds non-blank text and reverts to Information
             // when cleared.
-            var brregIdValidationResultType = !this.BRegId.IsNullOrWhiteSpace() ? ValidationResultType.Ok : ValidationResultType.Information;
+            var brregIdValidationResultType = !this.BRegId.IsNullOrWhiteSpace() ? ValidationResultType.Success : ValidationResultType.Information;
             this.configUiExecutor.SetControlBackColor(this.textEditBRegId, brregIdValidationResultType);
         }
 

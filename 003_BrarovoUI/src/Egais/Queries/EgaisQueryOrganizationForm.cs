@@ -70,10 +70,10 @@ namespace Brarovo.UI.Egais.Queries
 
 			// All fields start marked as erroneous, since a new query has no organization and no
 			// search parameters yet.
-			configUiExecutor.SetControlBackColor(textEditEgaisDocNumber, ValidationResultType.ErrorInData);
-			configUiExecutor.SetControlBackColor(textEditEgaisInn, ValidationResultType.ErrorInData);
-			configUiExecutor.SetControlBackColor(textEditEgaisRar, ValidationResultType.ErrorInData);
-			configUiExecutor.SetControlBackColor(egaisFsRarIdComboBox, ValidationResultType.ErrorInData);
+			configUiExecutor.SetControlBackColor(textEditEgaisDocNumber, ValidationResultType.Error);
+			configUiExecutor.SetControlBackColor(textEditEgaisInn, ValidationResultType.Error);
+			configUiExecutor.SetControlBackColor(textEditEgaisRar, ValidationResultType.Error);
+			configUiExecutor.SetControlBackColor(egaisFsRarIdComboBox, ValidationResultType.Error);
 
 			// The grid binds to this list instance itself, so SetData changes its contents and
 			// never replaces the list.
@@ -200,10 +200,10 @@ namespace Brarovo.UI.Egais.Queries
 		{
 			ValidationResultType validationResult;
 			if (!EgaisInn.IsNullOrWhiteSpace() || !EgaisRar.IsNullOrWhiteSpace())
-				validationResult = ValidationResultType.CorrectData;
+				validationResult = ValidationResultType.Success;
 			else
 			{
-				validationResult = ValidationResultType.ErrorInData;
+				validationResult = ValidationResultType.Error;
 				textEditEgaisRar.DoValidate();
 			}
 			configUiExecutor.SetControlBackColor(textEditEgaisInn, validationResult);

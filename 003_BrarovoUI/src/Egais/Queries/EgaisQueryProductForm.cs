@@ -310,7 +310,7 @@ namespace Brarovo.UI.Egais.Queries
         private void OnQueryParametersChanged(object sender, EventArgs e)
         {
             var queryParametersValid = IsQueryParametersExists();
-            var validResultType = queryParametersValid ? ValidationResultType.Valid : ValidationResultType.Warning;
+            var validResultType = queryParametersValid ? ValidationResultType.Success : ValidationResultType.Warning;
 
             configUiExecutor.SetControlBackColor(completionProducer, validResultType);
             configUiExecutor.SetControlBackColor(textEditEgaisClientRegId, validResultType);

@@ -156,7 +156,7 @@ namespace Brarovo.UI.Egais.Queries
         {
             configUiExecutor.SetControlBackColor(textEditWbRegId,
                                                  !WbRegId.IsNullOrWhiteSpace()
-                                                     ? ValidationResultType.Normal
+                                                     ? ValidationResultType.Success
                                                      : ValidationResultType.Error);
         }
 

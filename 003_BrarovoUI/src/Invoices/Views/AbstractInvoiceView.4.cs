@@ -168,7 +168,7 @@ namespace Brarovo.UI.Invoices.Views
 					if (validator.ValidatedColumns != null && validator.ValidatedColumns.Contains(hitInfo.Column))
 					{
 						var result = validator.Validate(record);
-						if (result.ValidationResultType != ValidationResultType.Ok)
+						if (result.ValidationResultType != ValidationResultType.Success)
 						{
 							mes += result.ToolTipText + Environment.NewLine;
 						}
@@ -185,7 +185,7 @@ namespace Brarovo.UI.Invoices.Views
 						// hover time.
 						var cellValue = gridViewInvoice.GetRowCellValue(hitInfo.RowHandle, hitInfo.Column);
 						var result = validator.Validate(cellValue, hitInfo.RowHandle, hitInfo.Column);
-						if (result.ValidationResultType != ValidationResultType.Ok)
+						if (result.ValidationResultType != ValidationResultType.Success)
 						{
 							mes += result.ToolTipText + Environment.NewLine;
 						}
@@ -208,7 +208,7 @@ namespace Brarovo.UI.Invoices.Views
 			var record = gridViewInvoice.GetRow(e.RowHandle) as AbstractInvoiceRecord;
 			if (record != null && !record.IsEmptyRecord)
 			{
-				var result = ValidationResultType.Ok;
+				var result = ValidationResultType.Success;
 
 				var allRowValidators = rowValidators.GetAllValidators();
 				foreach (var rowValidator in allRowValidators)
@@ -219,7 +219,7 @@ namespace Brarovo.UI.Invoices.Views
 					if (validator.ValidatedColumns != null && validator.ValidatedColumns.Contains(e.Column))
 					{
 						result = validator.Validate(record).ValidationResultType;
-						if (result != ValidationResultType.Ok)
+						if (result != ValidationResultType.Success)
 						{
 							// The first failing validator decides the colour, and returning skips
 							// strike-out, so an invalid cell is pink and never struck out.
@@ -235,7 +235,7 @@ namespace Brarovo.UI.Invoices.Views
 					foreach (var validator in allGridValidators)
 					{
 						result = validator.Validate(e.CellValue, e.RowHandle, e.Column).ValidationResultType;
-						if (result != ValidationResultType.Ok)
+						if (result != ValidationResultType.Success)
 						{
 							e.Appearance.BackColor = System.Drawing.Color.Pink;
 							return;

@@ -28,12 +28,12 @@ namespace Brarovo.UI.src.Invoices.Validation.GridCellValidation
 		{
             if (validatedView == null)
             {
-                return new ValidationResult(ValidationResultType.ERROR, string.Empty);
+                return new ValidationResult(ValidationResultType.Error, string.Empty);
             }
 		    var record = validatedView.GetRow(rowHandler) as InvoiceRecord;
 		    if (record == null)
 		    {
-		        return new ValidationResult(ValidationResultType.ERROR, string.Empty);
+		        return new ValidationResult(ValidationResultType.Error, string.Empty);
             }
 		    if (record.Supplier == null)
 		    {
@@ -93,14 +93,14 @@ namespace Brarovo.UI.src.Invoices.Validation.GridCellValidation
 		        // NOTIFY, or the deviation permission, lowers the failure to a warning.
 		        if ((action == AllowableDeviationAction.NOTIFY) || permissionGranted)
 		        {
-		            return new ValidationResult(ValidationResultType.WARNING, failResultText);
+		            return new ValidationResult(ValidationResultType.Warning, failResultText);
 		        }
 		        // Only DISABLE and DISABLE_GREATER block without the permission. Any other action
 		        // falls through to success.
 		        if ((action == AllowableDeviationAction.DISABLE ||
 		             action == AllowableDeviationAction.DISABLE_GREATER) && !permissionGranted)
 		        {
-		            return new ValidationResult(ValidationResultType.ERROR, failResultText);
+		            return new ValidationResult(ValidationResultType.Error, failResultText);
 		        }
 		    }
 

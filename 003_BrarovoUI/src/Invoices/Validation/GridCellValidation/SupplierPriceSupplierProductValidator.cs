@@ -25,12 +25,12 @@ namespace Brarovo.UI.src.Invoices.Validation.GridCellValidation
             // message.
             if (validatedView == null)
             {
-                return new ValidationResult(ValidationResultType.ERROR, string.Empty);
+                return new ValidationResult(ValidationResultType.Error, string.Empty);
             }
 		    var record = validatedView.GetRow(rowHandler) as InvoiceRecord;
 		    if (record == null)
 		    {
-		        return new ValidationResult(ValidationResultType.ERROR, string.Empty);
+		        return new ValidationResult(ValidationResultType.Error, string.Empty);
             }
 		    // With no supplier or product yet there is nothing to compare, so the row passes.
 		    if (record.Supplier == null)
@@ -44,8 +44,8 @@ namespace Brarovo.UI.src.Invoices.Validation.GridCellValidation
 			// Users allowed to transact at a deviated price only get a warning. Everyone else gets
 			// a blocking error for the same mismatch.
 			var resultType = Permission.CAN_TRANSACT_INVOICE_WITH_DEVIATED_PRICE.IsAllowedForCurrentUser
-				? ValidationResultType.WARNING
-				: ValidationResultType.ERROR;
+				? ValidationResultType.Warning
+				: ValidationResultType.Error;
 
 		    // Fails only when all three hold: a supplier price is set, no price item matches both
 		    // the native and the supplier product, and the supplier does not allow income outside

@@ -48,7 +48,7 @@ namespace Brarovo.Configuration.Restaurant.CountrySettings
 			// Only a bad format gives an error; an empty code counts as valid.
 			return
 				ValidateFranceNafApeCode(nafCode) == CountrySettingsValidationResult.InvalidBadFormat
-					? new UI.Validation.ValidationResult(UI.Validation.ValidationResultType.Invalid, badFormatText)
+					? new UI.Validation.ValidationResult(UI.Validation.ValidationResultType.Error, badFormatText)
 					: UI.Validation.ValidationResult.SuccessfulValidation;
 		}
 
@@ -59,7 +59,7 @@ namespace Brarovo.Configuration.Restaurant.CountrySettings
 		{
 			return
 				ValidateFranceSiretCode(siretCode) == CountrySettingsValidationResult.InvalidBadFormat
-					? new UI.Validation.ValidationResult(UI.Validation.ValidationResultType.Invalid, badFormatText)
+					? new UI.Validation.ValidationResult(UI.Validation.ValidationResultType.Error, badFormatText)
 					: UI.Validation.ValidationResult.SuccessfulValidation;
 		}
 

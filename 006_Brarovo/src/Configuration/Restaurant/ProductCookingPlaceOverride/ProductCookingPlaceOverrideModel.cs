@@ -43,7 +43,7 @@ namespace Brarovo.Configuration.Restaurant.ProductCookingPlaceOverride
 			// single cell.
 			return record != null
 				? new ValidationResult(
-					ValidationResultType.Invalid,
+					ValidationResultType.Error,
 					string.Format(Resources.RestorauntGroupPropsStorageNotSpecified, record.Section?.NameLocal),
 					0, 0)
 				: ValidationResult.SuccessfulValidation;

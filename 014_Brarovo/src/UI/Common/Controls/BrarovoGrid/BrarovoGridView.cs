@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
 
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
 using Brarovo.UI.Common.Controls.EditorRow;
@@ -19,4 +24,95 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
   /// rowIndex is the clicked row.
   /// </summary>
   public delegate void RowDoubleClicked (object sender, int rowIndex);
+
+  /// <summary>
+  /// The grid's own view: clipboard switches, a caption for the Excel export, and the focused
+  /// row reported as its data record.
+  /// </summary>
+  public class BrarovoGridView : GridView {
+    private bool allowCopy = true;
+    private bool allowPaste = true;
+    private bool allowCut = true;
+
+    public BrarovoGridView () {
+      FocusedRowChanged += OnFocusedRowChanged;
+      base.RowCellStyle += OnBaseRowCellStyle;
+    }
+
+    [DefaultValue(true)]
+    [Category("Brarovo properties")]
+    public bool AllowCopy {
+      get { return allowCopy; }
+      set { allowCopy = value; }
+    }
+
+    [DefaultValue(true)]
+    [Category("Brarovo properties")]
+    public bool AllowPaste {
+      get { return allowPaste; }
+      set { allowPaste = value; }
+    }
+
+    [DefaultValue(true)]
+    [Category("Brarovo properties")]
+    public bool AllowCut {
+      get { return allowCut; }
+      set { allowCut = value; }
+    }
+
+    /// <summary>
+    /// The caption written above the rows when the grid is exported to Excel.
+    /// </summary>
+    [Category("Brarovo properties")]
+    public string ExcelExportGridHeader { get; set; }
+
+    /// <summary>
+    /// Raised with the data records behind the newly and previously focused rows.
+    /// </summary>
+    public event EventHandler<FocusedDataRecordChangedEventArgs> FocusedDataRecordChanged;
+
+    /// <summary>
+    /// Raised after the cell styling of the <see cref="BrarovoGrid"/> that shows this view, so a
+    /// handler has the last word.
+    /// </summary>
+    public new event RowCellStyleEventHandler RowCellStyle;
+
+    protected override string ViewName {
+      get { return "BrarovoGridView"; }
+    }
+
+    protected override GridColumnCollection CreateColumnCollection () {
+      return new BrarovoGridColumnCollection(this);
+    }
+
+    /// <summary>
+    /// The data record behind a row, or null for a group row or a record of another type.
+    /// </summary>
+    public T GetRow<T> (int rowHandle) where T : class {
+      return GetRow(rowHandle) as T;
+    }
+
+    /// <summary>
+    /// The data records of the selected rows; group rows have none and are skipped.
+    /// </summary>
+    public IEnumerable<T> GetSelectedRecords<T> () where T : class {
+      return GetSelectedRows().Select(GetRow).OfType<T>();
+    }
+
+    internal void RaiseAfterRowCellStyle (RowCellStyleEventArgs e) {
+      var handler = RowCellStyle;
+      if (handler != null) handler(this, e);
+    }
+
+    private void OnBaseRowCellStyle (object sender, RowCellStyleEventArgs e) {
+      // A BrarovoGrid styles the cell first and then calls RaiseAfterRowCellStyle.
+      if (!(GridControl is BrarovoGrid)) RaiseAfterRowCellStyle(e);
+    }
+
+    private void OnFocusedRowChanged (object sender, FocusedRowChangedEventArgs e) {
+      var handler = FocusedDataRecordChanged;
+      if (handler != null)
+        handler(this, new FocusedDataRecordChangedEventArgs(GetRow(e.FocusedRowHandle), GetRow(e.PrevFocusedRowHandle), e.FocusedRowHandle, e.PrevFocusedRowHandle));
+    }
+  }
 }

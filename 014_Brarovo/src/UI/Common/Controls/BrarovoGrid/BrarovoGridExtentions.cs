@@ -1,0 +1,78 @@
+using System;
+using System.Drawing;
+
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+using Brarovo.Framework.Data;
+
+namespace Brarovo.UI.Common.Controls.BrarovoGrid {
+  /// <summary>
+  /// Helpers shared by the grids: typed row access, the colours of deleted and out-of-period rows,
+  /// and the field chooser.
+  /// </summary>
+  public static class BrarovoGridExtentions {
+    public static readonly Color ColorRegular = Color.Black;
+    public static readonly Color ColorDeleted = Color.Gray;
+    public static readonly Color ColorNotInPeriod = Color.Gray;
+
+    /// <summary>
+    /// The data record behind a row, or null for a group row or a record of another type.
+    /// </summary>
+    public static T GetRow<T> (this ColumnView view, int rowHandle) where T : class {
+      return view.GetRow(rowHandle) as T;
+    }
+
+    /// <summary>
+    /// Marks the focused cell with the selection colours, which the views otherwise leave to
+    /// the whole row.
+    /// </summary>
+    public static void ApplyFocusedCellCustomColor (this GridView view) {
+      view.Appearance.FocusedCell.BackColor = Color.LightSteelBlue;
+      view.Appearance.FocusedCell.ForeColor = Color.Black;
+      view.Appearance.FocusedCell.Options.UseBackColor = true;
+      view.Appearance.FocusedCell.Options.UseForeColor = true;
+    }
+
+    /// <summary>
+    /// Builds the field chooser of a grid whose layout is kept under the given name.
+    /// </summary>
+    public static FieldChooser CreateFieldChooser (GridView view, BrarovoGrid grid, string uniqueLayoutName, EventHandler columnCountChanged) {
+      var chooser = new FieldChooser(grid, true, uniqueLayoutName);
+      chooser.ColumnCountChanged += columnCountChanged;
+      return chooser;
+    }
+
+    /// <summary>
+    /// Hides both price bands and says whether the first one was the visible one.
+    /// </summary>
+    public static bool ChangeBandsVisibility (GridBand first, GridBand second) {
+      var firstVisible = first.Visible;
+      first.Visible = false;
+      second.Visible = false;
+      return firstVisible;
+    }
+
+    /// <summary>
+    /// True for the cell of the given column when the entity shown in it is deleted.
+    /// </summary>
+    public static bool NeedStrikeOut (RowCellStyleEventArgs e, PersistedEntity entity, GridColumn column) {
+      return e.Column == column && entity != null && entity.Deleted;
+    }
+
+    public static void StrikeOutIf (this RowCellStyleEventArgs e, bool strikeOut) {
+      if (strikeOut)
+        e.Appearance.Font = new Font(e.Appearance.Font, e.Appearance.Font.Style | FontStyle.Strikeout);
+    }
+
+    /// <summary>
+    /// The look of a supplier the current user may not see.
+    /// </summary>
+    public static void SetInvisibleSupplier (AppearanceObject appearance) {
+      appearance.ForeColor = ColorNotInPeriod;
+    }
+  }
+}
