@@ -1,0 +1,38 @@
+using System.ComponentModel;
+using DevExpress.XtraEditors.DXErrorProvider;
+
+namespace Brarovo.UI.Common.EditRecords
+{
+    /// <summary>
+    /// Base of the edit models bound to editors and grids: reports its property changes and lets
+    /// each property describe its error.
+    /// </summary>
+    public abstract class EditRecord : INotifyPropertyChanged, IDXDataErrorInfo
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Tells the bound editors that the property has a new value.
+        /// </summary>
+        protected void Changed(string propertyName)
+        {
+            var handler = PropertyChanged;
+            if (handler != null)
+                handler(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// Sets the error of a property into info; no error by default.
+        /// </summary>
+        public virtual void GetPropertyError(string propertyName, ErrorInfo info)
+        {
+        }
+
+        /// <summary>
+        /// Sets the error of the record as a whole into info; no error by default.
+        /// </summary>
+        public virtual void GetError(ErrorInfo info)
+        {
+        }
+    }
+}
