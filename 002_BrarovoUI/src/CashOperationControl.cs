@@ -360,7 +360,7 @@ namespace Brarovo.UI
     // обработчик события контрола
     private void gridSessions_ContextAction(object sender, ContextMenuActionArgs arg)
     {
-      if (arg.Action == ActionType.Open)
+      if (arg.Action == ActionType.EDIT)
       {
         ShowDetails(arg.RowHandle, false, false, true);
       }

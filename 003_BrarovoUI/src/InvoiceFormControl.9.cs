@@ -141,7 +141,7 @@ namespace Brarovo.UI {
             // Full document validation runs once per completed pass. The check type depends on
             // whether the document is also being processed.
             if (!isValidationCompleted) {
-                if (!ValidateDocument(checkEditProcessed.Checked ? ValidateOn.SAVE_AND_PROCESS : ValidateOn.SAVE)) {
+                if (!ValidateDocument(checkEditProcessed.Checked ? ValidateOn.Process : ValidateOn.Save)) {
                     return false;
                 }
             }

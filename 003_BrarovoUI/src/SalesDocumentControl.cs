@@ -158,8 +158,8 @@ namespace Brarovo.UI
 
             // With rows selected only those rows are validated; with none the whole document is
             // validated, matching the scope SetGoodsSales uses.
-            var isValid = selected.Length > 0 ? ValidateDocumentRows(selected, Validation.ValidateOn.SaveCall)
-                                              : ValidateDocument(Validation.ValidateOn.SaveCall);
+            var isValid = selected.Length > 0 ? ValidateDocumentRows(selected, Validation.ValidateOn.Save)
+                                              : ValidateDocument(Validation.ValidateOn.Save);
             if (!isValid)
             {
                 return;
@@ -194,8 +194,8 @@ namespace Brarovo.UI
 
             // Validation scope follows the selection: selected rows only, or the whole document
             // when nothing is selected.
-            var isValid = selected.Length > 0 ? ValidateDocumentRows(selected, Validation.ValidateOn.SaveCall)
-                                              : ValidateDocument(Validation.ValidateOn.SaveCall);
+            var isValid = selected.Length > 0 ? ValidateDocumentRows(selected, Validation.ValidateOn.Save)
+                                              : ValidateDocument(Validation.ValidateOn.Save);
             if (!isValid)
             {
                 return;

@@ -491,7 +491,7 @@ namespace Brarovo.UI.NomenclatureManagement
 
         private void brarovoGridBarcode_ContextAction( object sender, ContextMenuActionArgs arg )
         {
-            if( arg.Action == ActionType.Delete )
+            if( arg.Action == ActionType.REMOVE )
             {
                 DeleteRow();
             }

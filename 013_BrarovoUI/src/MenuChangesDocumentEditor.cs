@@ -439,7 +439,7 @@ namespace Brarovo.UI
 		{
 			// The delete action is handled only when a real, non-blank row is focused; other
 			// actions and rows are ignored.
-			if (arg.RowHandle >= 0 && viewItems.GetDataSourceRowIndex(arg.RowHandle) >= 0 && !((MenuChangeRecord)viewItems.GetFocusedRow()).ProductSizeKey.IsEmpty() && arg.Action == ActionType.Delete)
+			if (arg.RowHandle >= 0 && viewItems.GetDataSourceRowIndex(arg.RowHandle) >= 0 && !((MenuChangeRecord)viewItems.GetFocusedRow()).ProductSizeKey.IsEmpty() && arg.Action == ActionType.REMOVE)
 			{
 				// The rows are deleted inside one data update, so the grid redraws once after the
 				// view is rebuilt.

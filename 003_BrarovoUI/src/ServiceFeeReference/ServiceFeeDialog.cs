@@ -373,7 +373,7 @@ namespace Brarovo.UI.ServiceFeeReference
 
 		private void gridControl_ContextAction(object sender, ContextMenuActionArgs arg)
 		{
-			if (arg.Action == ActionType.Delete)
+			if (arg.Action == ActionType.REMOVE)
 				DeleteSelectedRecords();
 		}
 

@@ -170,13 +170,13 @@ namespace Brarovo.UI.NomenclatureManagement.AutoAdditionSettings
         {
             switch (arg.Action)
             {
-                case ActionType.Add:
+                case ActionType.ADD:
                     AddRecord();
                     break;
-                case ActionType.Edit:
+                case ActionType.EDIT:
                     EditFocusedRecord();
                     break;
-                case ActionType.Delete:
+                case ActionType.REMOVE:
                     DeleteOrRestoreFocusedRecord();
                     break;
             }

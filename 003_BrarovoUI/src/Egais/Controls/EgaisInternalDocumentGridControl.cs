@@ -1026,7 +1026,7 @@ namespace Brarovo.UI.Egais.Controls
 
         private void gridControl_ContextAction(object sender, ContextMenuActionArgs e)
         {
-            if (e.Action == ActionType.DELETE)
+            if (e.Action == ActionType.REMOVE)
             {
                 DeleteSelectedRecord();
             }

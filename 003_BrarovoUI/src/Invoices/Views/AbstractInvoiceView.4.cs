@@ -289,7 +289,7 @@ namespace Brarovo.UI.Invoices.Views
 
 		private void gridInvoice_ContextAction(object sender, ContextMenuActionArgs arg)
 		{
-			if (arg.Action == ActionType.Delete)
+			if (arg.Action == ActionType.REMOVE)
 			{
 				// Selected handles are view positions, which differ from list indexes under
 				// sorting and filtering, so they are mapped to data source indexes before

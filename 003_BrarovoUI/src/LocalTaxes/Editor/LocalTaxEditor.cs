@@ -603,7 +603,7 @@ namespace Brarovo.UI.LocalTaxes.Editor
         private void gridControlTaxes_ContextAction(object sender, ContextMenuActionArgs arg)
         {
             // The new-item row has no record, so deleting it is ignored.
-            if (arg.Action == ActionType.Delete && arg.RowHandle != GridControl.NewItemRowHandle)
+            if (arg.Action == ActionType.REMOVE && arg.RowHandle != GridControl.NewItemRowHandle)
             {
                 object row = gridViewTaxes.GetRow(arg.RowHandle);
                 if (row != null)

@@ -194,15 +194,15 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
 
     private void gridZoneBindings_ContextAction(object sender, ContextMenuActionArgs arg)
     {
-      if (arg.Action == ActionType.Add)
+      if (arg.Action == ActionType.ADD)
       {
         model.ZoneBindings.Add(new DeliveryZoneAddressBindingModel(viewDeliveryZones.GetFocusedRow<DeliveryZoneModel>()));
       }
-      if (arg.Action == ActionType.Delete)
+      if (arg.Action == ActionType.REMOVE)
       {
         DeleteSelectedZoneBinding();
       }
-      if (arg.Action == ActionType.Edit)
+      if (arg.Action == ActionType.EDIT)
       {
         EditHousesRange();
       }
@@ -349,11 +349,11 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
 
     private void brarovoGrid1_ContextAction(object sender, ContextMenuActionArgs arg)
     {
-      if (arg.Action == ActionType.Add)
+      if (arg.Action == ActionType.ADD)
       {
         model.Zones.Add(new DeliveryZoneModel(string.Empty, false));
       }
-      if (arg.Action == ActionType.Delete)
+      if (arg.Action == ActionType.REMOVE)
       {
         DeleteCurrentZone();
       }

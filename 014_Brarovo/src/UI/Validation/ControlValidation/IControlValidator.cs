@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+
+namespace Brarovo.UI.Validation.ControlValidation
+{
+    /// <summary>
+    /// Checks the value of an editor and marks the editor when it is wrong.
+    /// </summary>
+    public interface IControlValidator
+    {
+        Control Control { get; }
+
+        /// <summary>
+        /// Checks the editor and marks or clears it.
+        /// </summary>
+        ValidationResult ValidateControl();
+
+        /// <summary>
+        /// Checks the editor now, for its mark only.
+        /// </summary>
+        void RaiseValidation();
+    }
+}
