@@ -3,6 +3,6 @@ namespace DevExpress.LookAndFeel
 {
     public class DefaultLookAndFeel : System.ComponentModel.Component
     {
-        public object LookAndFeel { get; set; }
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
     }
 }

@@ -5,5 +5,10 @@ namespace DevExpress.LookAndFeel
     {
         Default,
         ActiveLookAndFeel,
+        SkinName,
+        SkinMaskColor2,
+        SkinMaskColor,
+        UseDefaultLookAndFeel,
+        Style,
     }
 }

@@ -3,6 +3,6 @@ namespace DevExpress.Utils
 {
     public class SerializableAppearanceObject
     {
-        public object Options { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Options { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

@@ -4,8 +4,8 @@ namespace DevExpress.XtraBars
     public class Bar
     {
         public bool Visible { get; set; }
-        public object OptionsBar { get; set; }
-        public object LinksPersistInfo { get; set; }
+        public global::DevExpress.XtraBars.BarOptionsBar OptionsBar { get; set; } = new global::DevExpress.XtraBars.BarOptionsBar();
+        public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get; set; } = new global::DevExpress.XtraBars.LinksInfo();
         public int DockRow { get; set; }
         public int DockCol { get; set; }
         public string BarName { get; set; }

@@ -12,9 +12,9 @@ namespace DevExpress.XtraBars
         public BarButtonItem(global::DevExpress.XtraBars.BarManager barManagerActions, string returnedInvoiceViewActionButtonShowTransactions) { }
         public object Links { get; set; }
         public bool CloseSubMenuOnClick { get; set; }
-        public object Appearance { get; set; }
-        public object ItemAppearance { get; set; }
-        public object ImageOptions { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.XtraBars.BarButtonItemItemAppearance ItemAppearance { get; set; } = new global::DevExpress.XtraBars.BarButtonItemItemAppearance();
+        public global::DevExpress.XtraBars.BarButtonItemImageOptions ImageOptions { get; set; } = new global::DevExpress.XtraBars.BarButtonItemImageOptions();
         public global::DevExpress.XtraBars.BarManager Manager { get; set; }
         public string Caption { get; set; }
         public string Tag { get; set; }
@@ -23,5 +23,7 @@ namespace DevExpress.XtraBars
         public int Id { get; set; }
         public bool Enabled { get; set; }
         public global::DevExpress.Utils.DefaultBoolean ShowItemShortcut { get; set; }
+        public global::DevExpress.XtraBars.BarItemVisibility Visibility { get; set; }
+        public global::DevExpress.XtraBars.BarShortcut ItemShortcut { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace DevExpress.XtraBars
 {
     public class BarLargeButtonItem : DevExpress.XtraBars.BarButtonItem
     {
-        public object ItemAppearance { get; set; }
+        public global::DevExpress.XtraBars.BarLargeButtonItemItemAppearance ItemAppearance { get; set; } = new global::DevExpress.XtraBars.BarLargeButtonItemItemAppearance();
         public event global::DevExpress.XtraBars.ItemClickEventHandler ItemClick;
         public string Name { get; set; }
         public int Id { get; set; }

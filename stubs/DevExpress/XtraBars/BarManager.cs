@@ -5,7 +5,7 @@ namespace DevExpress.XtraBars
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public object Categories { get; set; }
+        public global::DevExpress.XtraBars.BarManagerCategories Categories { get; set; } = new global::DevExpress.XtraBars.BarManagerCategories();
         public void SetPopupContextMenu(global::DevExpress.XtraEditors.DropDownButton dropDownActions, global::DevExpress.XtraBars.PopupMenu popupMenuActions) { }
         public void SetPopupContextMenu(global::DevExpress.XtraEditors.SimpleButton buttonExport, global::DevExpress.XtraBars.PopupMenu menuExport) { }
         public bool ShowCloseButton { get; set; }
@@ -17,17 +17,17 @@ namespace DevExpress.XtraBars
         public bool TransparentEditors { get; set; }
         public global::DevExpress.XtraBars.Bar StatusBar { get; set; }
         public global::DevExpress.XtraBars.Bar MainMenu { get; set; }
-        public object Bars { get; set; }
+        public global::DevExpress.XtraBars.BarManagerBars Bars { get; set; } = new global::DevExpress.XtraBars.BarManagerBars();
         public bool AllowShowToolbarsPopup { get; set; }
         public bool AllowQuickCustomization { get; set; }
         public bool AllowMoveBarOnToolbar { get; set; }
         public bool AllowCustomization { get; set; }
         public bool DockingEnabled { get; set; }
-        public object RepositoryItems { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public int MaxItemId { get; set; }
-        public object Items { get; set; }
+        public global::DevExpress.XtraBars.BarManagerItems Items { get; set; } = new global::DevExpress.XtraBars.BarManagerItems();
         public object Form { get; set; }
-        public object DockControls { get; set; }
+        public global::DevExpress.XtraBars.BarManagerDockControls DockControls { get; set; } = new global::DevExpress.XtraBars.BarManagerDockControls();
         public BarManager(global::System.ComponentModel.IContainer components) { }
     }
 }

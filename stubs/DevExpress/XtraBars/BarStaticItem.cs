@@ -4,7 +4,7 @@ namespace DevExpress.XtraBars
     public class BarStaticItem : DevExpress.XtraBars.BarItem
     {
         public event global::DevExpress.XtraBars.ItemClickEventHandler ItemClick;
-        public object ImageOptions { get; set; }
+        public global::DevExpress.XtraBars.BarStaticItemImageOptions ImageOptions { get; set; } = new global::DevExpress.XtraBars.BarStaticItemImageOptions();
         public int Width { get; set; }
         public global::System.Drawing.StringAlignment TextAlignment { get; set; }
         public string Name { get; set; }
@@ -13,5 +13,6 @@ namespace DevExpress.XtraBars
         public string Caption { get; set; }
         public int ImageIndex { get; set; }
         public string Hint { get; set; }
+        public global::DevExpress.XtraBars.BarItemVisibility Visibility { get; set; }
     }
 }

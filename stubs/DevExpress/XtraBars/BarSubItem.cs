@@ -4,11 +4,12 @@ namespace DevExpress.XtraBars
     public class BarSubItem : DevExpress.XtraBars.BarItem
     {
         public void AddItem(global::DevExpress.XtraBars.BarButtonItem buttonItem) { }
-        public object LinksPersistInfo { get; set; }
+        public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get; set; } = new global::DevExpress.XtraBars.LinksInfo();
         public object Manager { get; set; }
-        public object ItemLinks { get; set; }
+        public global::DevExpress.XtraBars.BarItemLinkCollection ItemLinks { get; set; } = new global::DevExpress.XtraBars.BarItemLinkCollection();
         public string Name { get; set; }
         public int Id { get; set; }
         public void ClearLinks() { }
+        public global::DevExpress.XtraBars.BarItemVisibility Visibility { get; set; }
     }
 }

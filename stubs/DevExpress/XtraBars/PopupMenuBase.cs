@@ -6,6 +6,6 @@ namespace DevExpress.XtraBars
         public event global::System.EventHandler Popup;
         public string Name { get; set; }
         public global::DevExpress.XtraBars.BarManager Manager { get; set; }
-        public object LinksPersistInfo { get; set; }
+        public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get; set; } = new global::DevExpress.XtraBars.LinksInfo();
     }
 }

@@ -6,25 +6,25 @@ namespace DevExpress.XtraCharts
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public void RefreshData() { }
-        public object Titles { get; set; }
+        public global::DevExpress.XtraCharts.ChartControlTitles Titles { get; set; } = new global::DevExpress.XtraCharts.ChartControlTitles();
         public bool RefreshDataOnRepaint { get; set; }
-        public object OptionsPrint { get; set; }
-        public object BorderOptions { get; set; }
+        public global::DevExpress.XtraCharts.ChartControlOptionsPrint OptionsPrint { get; set; } = new global::DevExpress.XtraCharts.ChartControlOptionsPrint();
+        public global::DevExpress.XtraCharts.ChartControlBorderOptions BorderOptions { get; set; } = new global::DevExpress.XtraCharts.ChartControlBorderOptions();
         public void EndInit() { }
         public void BeginInit() { }
         public object CalcHitInfo(global::System.Drawing.Point point) { return default; }
         public event global::DevExpress.XtraCharts.CustomDrawCrosshairEventHandler CustomDrawCrosshair;
-        public object PaletteRepository { get; set; }
+        public global::DevExpress.XtraCharts.ChartControlPaletteRepository PaletteRepository { get; set; } = new global::DevExpress.XtraCharts.ChartControlPaletteRepository();
         public string PaletteName { get; set; }
-        public object Series { get; set; }
-        public object SmallChartText { get; set; }
-        public object SeriesTemplate { get; set; }
+        public global::DevExpress.XtraCharts.ChartControlSeries Series { get; set; } = new global::DevExpress.XtraCharts.ChartControlSeries();
+        public global::DevExpress.XtraCharts.ChartControlSmallChartText SmallChartText { get; set; } = new global::DevExpress.XtraCharts.ChartControlSmallChartText();
+        public global::DevExpress.XtraCharts.ChartControlSeriesTemplate SeriesTemplate { get; set; } = new global::DevExpress.XtraCharts.ChartControlSeriesTemplate();
         public global::DevExpress.XtraCharts.Series[] SeriesSerializable { get; set; }
         public string SeriesDataMember { get; set; }
-        public object Legend { get; set; }
-        public object EmptyChartText { get; set; }
+        public global::DevExpress.XtraCharts.ChartControlLegend Legend { get; set; } = new global::DevExpress.XtraCharts.ChartControlLegend();
+        public global::DevExpress.XtraCharts.ChartControlEmptyChartText EmptyChartText { get; set; } = new global::DevExpress.XtraCharts.ChartControlEmptyChartText();
         public global::DevExpress.XtraCharts.XYDiagram Diagram { get; set; }
         public object DataSource { get; set; }
-        public object CrosshairOptions { get; set; }
+        public global::DevExpress.XtraCharts.ChartControlCrosshairOptions CrosshairOptions { get; set; } = new global::DevExpress.XtraCharts.ChartControlCrosshairOptions();
     }
 }

@@ -11,8 +11,10 @@ namespace DevExpress.XtraCharts
         public bool ShowInLegend { get; set; }
         public global::DevExpress.XtraCharts.SideBySideBarSeriesLabel Label { get; set; }
         public object View { get; set; }
-        public object Points { get; set; }
+        public global::DevExpress.XtraCharts.SeriesPoints Points { get; set; } = new global::DevExpress.XtraCharts.SeriesPoints();
         public global::DevExpress.Utils.DefaultBoolean ToolTipEnabled { get; set; }
         public global::DevExpress.Utils.DefaultBoolean LabelsVisibility { get; set; }
+        public Series() { }
+        public Series(string name, global::DevExpress.XtraCharts.ViewType line) { }
     }
 }

@@ -5,8 +5,9 @@ namespace DevExpress.XtraCharts
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public object Shadow { get; set; }
+        public global::DevExpress.XtraCharts.SideBySideBarSeriesViewShadow Shadow { get; set; } = new global::DevExpress.XtraCharts.SideBySideBarSeriesViewShadow();
         public bool ColorEach { get; set; }
         public global::System.Drawing.Color Color { get; set; }
+        public double BarWidth { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace DevExpress.XtraEditors
         public event System.EventHandler EditValueChanged;
         public object EditValue { get; set; }
         public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+        public bool IsModified { get; set; }
     }
 }

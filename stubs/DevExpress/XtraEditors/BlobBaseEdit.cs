@@ -3,5 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public class BlobBaseEdit
     {
+        protected virtual void ClosePopup(global::DevExpress.XtraEditors.PopupCloseMode closeMode) { }
+        protected virtual global::DevExpress.XtraEditors.Popup.PopupBaseForm CreatePopupForm() { return default; }
     }
 }

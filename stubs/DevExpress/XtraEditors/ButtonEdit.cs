@@ -7,7 +7,7 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public string ToolTip { get; set; }
         public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
         public bool ReadOnly { get; set; }
     }
 }

@@ -14,7 +14,7 @@ namespace DevExpress.XtraEditors
         public bool AutoSizeInLayoutControl { get; set; }
         public string ToolTip { get; set; }
         public event global::System.EventHandler CheckedChanged;
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
         public global::System.Windows.Forms.CheckState CheckState { get; set; }
         public bool Checked { get; set; }
     }

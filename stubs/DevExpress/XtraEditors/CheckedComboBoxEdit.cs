@@ -12,6 +12,6 @@ namespace DevExpress.XtraEditors
         public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         public bool IsPopupOpen { get; set; }
         public void ShowPopup() { }
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit();
     }
 }

@@ -8,7 +8,7 @@ namespace DevExpress.XtraEditors
         public event global::System.EventHandler EditValueChanged;
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public object EditValue { get; set; }
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemColorEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemColorEdit();
         public global::System.Drawing.Color Color { get; set; }
     }
 }

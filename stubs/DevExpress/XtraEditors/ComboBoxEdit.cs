@@ -9,7 +9,7 @@ namespace DevExpress.XtraEditors
         public void SendKey(global::System.Windows.Forms.KeyEventArgs keyEventArgs) { }
         public bool ReadOnly { get; set; }
         public event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawItem;
-        public object LookAndFeel { get; set; }
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
         public event DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         public event System.EventHandler Popup;
         public event global::System.EventHandler PropertiesChanged;
@@ -26,6 +26,6 @@ namespace DevExpress.XtraEditors
         public object EditValue { get; set; }
         public int SelectedIndex { get; set; }
         public object SelectedItem { get; set; }
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
     }
 }

@@ -9,6 +9,6 @@ namespace DevExpress.XtraEditors
         public event System.EventHandler EditValueChanged;
         public global::System.DateTime? DateTime { get; set; }
         public object EditValue { get; set; }
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
     }
 }

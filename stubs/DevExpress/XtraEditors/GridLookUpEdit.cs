@@ -3,6 +3,6 @@ namespace DevExpress.XtraEditors
 {
     public class GridLookUpEdit : DevExpress.XtraEditors.LookUpEditBase
     {
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
     }
 }

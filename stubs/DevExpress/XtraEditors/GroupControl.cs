@@ -9,8 +9,8 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
         public void BeginInit() { }
         public bool ShowCaption { get; set; }
-        public object AppearanceCaption { get; set; }
-        public object LookAndFeel { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject AppearanceCaption { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

@@ -4,7 +4,7 @@ namespace DevExpress.XtraEditors
     public class ImageComboBoxEdit : DevExpress.XtraEditors.ComboBoxEdit
     {
         public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
         public object EditValue { get; set; }
     }
 }

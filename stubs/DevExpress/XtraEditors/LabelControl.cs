@@ -10,6 +10,6 @@ namespace DevExpress.XtraEditors
         public bool AutoSizeInLayoutControl { get; set; }
         public bool ShowToolTips { get; set; }
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

@@ -6,7 +6,7 @@ namespace DevExpress.XtraEditors
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public object GetItemValue(int selectedIndex) { return default; }
     }
 }

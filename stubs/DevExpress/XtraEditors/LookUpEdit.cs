@@ -5,12 +5,15 @@ namespace DevExpress.XtraEditors
     {
         public int FindItem(string text, bool @bool, int startIndex) { return default; }
         public event global::System.EventHandler EditValueChanged;
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         protected virtual void OnEditValueChanged() { }
         protected virtual void ScrollEditValue(int delta) { }
         public virtual object EditValue { get; set; }
         public virtual string EditorTypeName { get; set; }
         protected virtual void OnPopupShown() { }
         public virtual void ShowPopup() { }
+        protected virtual void OnClickButton(global::DevExpress.XtraEditors.Drawing.EditorButtonObjectInfoArgs e) { }
+        protected virtual void OnPopupClosed(global::DevExpress.XtraEditors.PopupCloseMode closeMode) { }
+        protected virtual bool NeedUpdateDisplayText(global::DevExpress.XtraEditors.PopupCloseMode closeMode) { return default; }
     }
 }

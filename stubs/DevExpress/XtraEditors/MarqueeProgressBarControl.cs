@@ -3,6 +3,6 @@ namespace DevExpress.XtraEditors
 {
     public class MarqueeProgressBarControl : DevExpress.XtraEditors.ProgressBarControl
     {
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemMarqueeProgressBar Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemMarqueeProgressBar();
     }
 }

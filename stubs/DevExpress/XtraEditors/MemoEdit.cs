@@ -10,9 +10,9 @@ namespace DevExpress.XtraEditors
         public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
         public event System.EventHandler EditValueChanged;
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
-        public object Lines { get; set; }
+        public global::DevExpress.XtraEditors.MemoEditLines Lines { get; set; } = new global::DevExpress.XtraEditors.MemoEditLines();
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public object EditValue { get; set; }
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
     }
 }

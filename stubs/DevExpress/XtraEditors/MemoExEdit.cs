@@ -4,7 +4,7 @@ namespace DevExpress.XtraEditors
     public class MemoExEdit : DevExpress.XtraEditors.PopupBaseEdit
     {
         public event global::System.EventHandler EditValueChanged;
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit();
         public string EditValue { get; set; }
     }
 }

@@ -7,6 +7,6 @@ namespace DevExpress.XtraEditors
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public global::System.Drawing.Image ContentImage { get; set; }
         public global::System.Drawing.ContentAlignment ContentImageAlignement { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

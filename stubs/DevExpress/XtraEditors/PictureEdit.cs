@@ -8,6 +8,6 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get; set; }
         public event global::System.EventHandler EditValueChanged;
         public global::System.Drawing.Image Image { get; set; }
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
     }
 }

@@ -17,7 +17,7 @@ namespace DevExpress.XtraEditors
         public event global::System.ComponentModel.CancelEventHandler QueryPopUp;
         public event global::System.ComponentModel.CancelEventHandler QueryCloseUp;
         public event global::DevExpress.XtraEditors.Controls.QueryResultValueEventHandler QueryResultValue;
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
         public virtual void ShowPopup() { }
         public virtual object EditValue { get; set; }
     }

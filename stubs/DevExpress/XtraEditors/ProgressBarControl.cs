@@ -4,6 +4,6 @@ namespace DevExpress.XtraEditors
     public class ProgressBarControl : DevExpress.XtraEditors.BaseEdit
     {
         public int Position { get; set; }
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemProgressBar Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
     }
 }

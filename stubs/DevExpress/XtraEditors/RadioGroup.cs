@@ -7,7 +7,7 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public object EditValue { get; set; }
         public event global::System.EventHandler SelectedIndexChanged;
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup();
         public int SelectedIndex { get; set; }
     }
 }

@@ -7,9 +7,9 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public void ResetText() { }
         public string Name { get; set; }
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemSearchControl Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemSearchControl();
         public string Text { get; set; }
-        public object Client { get; set; }
+        public global::DevExpress.XtraEditors.SearchControlClient Client { get; set; } = new global::DevExpress.XtraEditors.SearchControlClient();
         public void Focus() { }
         public bool Visible { get; set; }
     }

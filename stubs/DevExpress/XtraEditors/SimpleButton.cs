@@ -5,12 +5,13 @@ namespace DevExpress.XtraEditors
     {
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public bool ShowToolTips { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public string ToolTip { get; set; }
-        public object LookAndFeel { get; set; }
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
         public global::System.Drawing.Point GetMenuLocation() { return default; }
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public global::DevExpress.XtraEditors.ImageLocation ImageLocation { get; set; }
         public global::DevExpress.Utils.ToolTipIconType ToolTipIconType { get; set; }
+        protected virtual global::DevExpress.XtraEditors.ViewInfo.BaseStyleControlViewInfo CreateViewInfo() { return default; }
     }
 }

@@ -13,7 +13,7 @@ namespace DevExpress.XtraEditors
         public int EditValue { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public event global::System.EventHandler EditValueChanged;
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit();
         public decimal Value { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace DevExpress.XtraEditors
     public class SplitContainerControl : System.Windows.Forms.SplitContainer
     {
         public void UpdateSettings(string name) { }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public object PanelVisibility { get; set; }
         public int SplitterPosition { get; set; }
         public bool Horizontal { get; set; }

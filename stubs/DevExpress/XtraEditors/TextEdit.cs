@@ -20,7 +20,7 @@ namespace DevExpress.XtraEditors
         public void SelectAll() { }
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public event global::System.EventHandler EditValueChanged;
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
         public virtual object EditValue { get; set; }
         public virtual string EditorTypeName { get; set; }
         public bool ReadOnly { get; set; }

@@ -14,8 +14,8 @@ namespace DevExpress.XtraEditors
         public global::System.Windows.Forms.Padding ItemPadding { get; set; }
         public int IndentBetweenGroups { get; set; }
         public global::System.Drawing.Size DragSize { get; set; }
-        public object AppearanceItem { get; set; }
-        public object AppearanceGroupText { get; set; }
+        public global::DevExpress.Utils.AppearanceObject AppearanceItem { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.Utils.AppearanceObject AppearanceGroupText { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public bool AllowDrop { get; set; }
         public bool AllowDrag { get; set; }
         public object CalcHitInfo(global::System.Drawing.Point location) { return default; }

@@ -5,7 +5,7 @@ namespace DevExpress.XtraEditors
     {
         public string Name { get; set; }
         public bool Visible { get; set; }
-        public object Items { get; set; }
+        public global::DevExpress.XtraEditors.TileGroupItems Items { get; set; } = new global::DevExpress.XtraEditors.TileGroupItems();
         public string Text { get; set; }
     }
 }

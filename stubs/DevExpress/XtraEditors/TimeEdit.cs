@@ -9,7 +9,7 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get; set; }
         public event global::System.EventHandler Modified;
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
         public global::System.DateTime Time { get; set; }
         public global::System.EventHandler EditValueChanged { get; set; }
     }

@@ -4,7 +4,7 @@ namespace DevExpress.XtraEditors
     public class TrackBarControl : DevExpress.XtraEditors.BaseEdit
     {
         public event System.EventHandler EditValueChanged;
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBar Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBar();
         public int Value { get; set; }
     }
 }

@@ -4,6 +4,6 @@ namespace DevExpress.XtraEditors
     public class XtraScrollableControl : System.Windows.Forms.ScrollableControl
     {
         public bool FireScrollEventOnMouseWheel { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

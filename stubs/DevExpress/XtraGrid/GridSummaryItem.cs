@@ -5,5 +5,7 @@ namespace DevExpress.XtraGrid
     {
         public object SummaryValue { get; set; }
         public object GetDisplayText(object summaryValue, bool @bool) { return default; }
+        public string DisplayFormat { get; set; }
+        public global::DevExpress.Data.SummaryItemType SummaryType { get; set; }
     }
 }

@@ -8,12 +8,12 @@ namespace DevExpress.XtraLayout
         public void EndUpdate() { }
         public void HideItem(global::DevExpress.XtraLayout.LayoutControlItem layoutControlItemGridAsList) { }
         public void BeginUpdate() { }
-        public object OptionsView { get; set; }
+        public global::DevExpress.XtraLayout.LayoutControlOptionsView OptionsView { get; set; } = new global::DevExpress.XtraLayout.LayoutControlOptionsView();
         public bool AllowCustomization { get; set; }
-        public object Appearance { get; set; }
-        public object OptionsFocus { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.XtraLayout.LayoutControlOptionsFocus OptionsFocus { get; set; } = new global::DevExpress.XtraLayout.LayoutControlOptionsFocus();
         public bool AllowCustomizationMenu { get; set; }
         public global::DevExpress.XtraLayout.LayoutControlGroup Root { get; set; }
-        public object OptionsCustomizationForm { get; set; }
+        public global::DevExpress.XtraLayout.LayoutControlOptionsCustomizationForm OptionsCustomizationForm { get; set; } = new global::DevExpress.XtraLayout.LayoutControlOptionsCustomizationForm();
     }
 }

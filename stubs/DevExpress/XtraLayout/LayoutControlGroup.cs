@@ -7,20 +7,20 @@ namespace DevExpress.XtraLayout
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public void EndUpdate() { }
         public void AddItem(global::DevExpress.XtraLayout.LayoutControlItem layoutControlItemEditor) { }
-        public object OptionsTableLayoutGroup { get; set; }
+        public global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroup OptionsTableLayoutGroup { get; set; } = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroup();
         public void BeginUpdate() { }
         public bool ExpandOnDoubleClick { get; set; }
         public bool ExpandButtonVisible { get; set; }
-        public object OptionsItemText { get; set; }
+        public global::DevExpress.XtraLayout.LayoutControlGroupOptionsItemText OptionsItemText { get; set; } = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsItemText();
         public bool Expanded { get; set; }
-        public object AppearanceItemCaption { get; set; }
+        public global::DevExpress.Utils.AppearanceObject AppearanceItemCaption { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public bool ShowInCustomizationForm { get; set; }
-        public object AppearanceGroup { get; set; }
+        public global::DevExpress.Utils.AppearanceObject AppearanceGroup { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public bool TextVisible { get; set; }
         public global::System.Drawing.Size Size { get; set; }
         public string Name { get; set; }
         public global::System.Drawing.Point Location { get; set; }
-        public object Items { get; set; }
+        public global::DevExpress.XtraLayout.LayoutControlGroupItems Items { get; set; } = new global::DevExpress.XtraLayout.LayoutControlGroupItems();
         public bool GroupBordersVisible { get; set; }
         public object Width { get; set; }
         public global::System.Drawing.Size MinSize { get; set; }

@@ -5,15 +5,15 @@ namespace DevExpress.XtraLayout
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public object AppearanceItemCaption { get; set; }
+        public global::DevExpress.Utils.AppearanceObject AppearanceItemCaption { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public bool Enabled { get; set; }
         public void RestoreFromCustomization() { }
-        public object DataBindings { get; set; }
+        public global::DevExpress.XtraLayout.LayoutControlItemDataBindings DataBindings { get; set; } = new global::DevExpress.XtraLayout.LayoutControlItemDataBindings();
         public bool Visible { get; set; }
         public bool ShowInCustomizationForm { get; set; }
         public string CustomizationFormText { get; set; }
         public global::System.Drawing.ContentAlignment ControlAlignment { get; set; }
-        public object OptionsTableLayoutItem { get; set; }
+        public global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem OptionsTableLayoutItem { get; set; } = new global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem();
         public string Tag { get; set; }
         public string Text { get; set; }
         public bool FillControlToClientArea { get; set; }

@@ -5,7 +5,7 @@ namespace DevExpress.XtraLayout
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public object AppearanceItemCaption { get; set; }
+        public global::DevExpress.Utils.AppearanceObject AppearanceItemCaption { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::System.Drawing.Size TextSize { get; set; }
         public global::System.Drawing.Size Size { get; set; }
         public string Name { get; set; }

@@ -5,6 +5,6 @@ namespace DevExpress.XtraPivotGrid
     {
         public int ListSourceRowIndex { get; set; }
         public object Value { get; set; }
-        public object Field { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridField();
     }
 }

@@ -4,8 +4,8 @@ namespace DevExpress.XtraPivotGrid
     public class EditValueChangedEventArgs : System.EventArgs
     {
         public global::DevExpress.XtraPivotGrid.PivotGridField RowField { get; set; }
-        public object CreateDrillDownDataSource() { return default; }
-        public object Editor { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource CreateDrillDownDataSource() { return default; }
+        public global::DevExpress.XtraPivotGrid.EditValueChangedEventArgsEditor Editor { get; set; } = new global::DevExpress.XtraPivotGrid.EditValueChangedEventArgsEditor();
         public object RowValueType { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridField DataField { get; set; }
     }

@@ -5,7 +5,7 @@ namespace DevExpress.XtraPivotGrid
     {
         public bool Allow { get; set; }
         public object NewAreaIndex { get; set; }
-        public object NewArea { get; set; }
-        public object Field { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotArea NewArea { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridField();
     }
 }

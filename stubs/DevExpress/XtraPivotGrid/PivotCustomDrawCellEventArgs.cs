@@ -5,8 +5,9 @@ namespace DevExpress.XtraPivotGrid
     {
         public global::DevExpress.XtraPivotGrid.PivotGridField RowField { get; set; }
         public object RowValueType { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public object ColumnValueType { get; set; }
-        public object DataField { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotCustomDrawCellEventArgsDataField DataField { get; set; } = new global::DevExpress.XtraPivotGrid.PivotCustomDrawCellEventArgsDataField();
+        public global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource CreateDrillDownDataSource() { return default; }
     }
 }

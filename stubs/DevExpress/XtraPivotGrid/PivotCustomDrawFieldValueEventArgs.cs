@@ -4,15 +4,15 @@ namespace DevExpress.XtraPivotGrid
     public class PivotCustomDrawFieldValueEventArgs : System.EventArgs
     {
         public object GraphicsCache { get; set; }
-        public object Graphics { get; set; }
+        public global::System.Drawing.Graphics Graphics { get; set; }
         public int FieldIndex { get; set; }
         public global::System.Drawing.Rectangle Bounds { get; set; }
-        public object ValueType { get; set; }
-        public object Area { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsValueType ValueType { get; set; } = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsValueType();
+        public global::DevExpress.XtraPivotGrid.PivotArea Area { get; set; }
         public bool Handled { get; set; }
-        public object Painter { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsPainter Painter { get; set; } = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsPainter();
         public string DisplayText { get; set; }
-        public object Info { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsInfo Info { get; set; } = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsInfo();
         public object MinIndex { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; }
         public object Value { get; set; }

@@ -4,6 +4,6 @@ namespace DevExpress.XtraPivotGrid
     public class PivotFieldEventArgs : System.EventArgs
     {
         public PivotFieldEventArgs(object @object) { }
-        public object Field { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridField();
     }
 }

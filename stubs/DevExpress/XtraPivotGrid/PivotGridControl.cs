@@ -3,8 +3,8 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotGridControl : System.Windows.Forms.UserControl
     {
-        public object OptionsView { get; set; }
-        public object OptionsCustomization { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView OptionsView { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView();
+        public global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization OptionsCustomization { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization();
         public void RefreshData() { }
         public void SaveLayoutToStream(global::System.IO.MemoryStream stream) { }
         public void RestoreLayoutFromStream(global::System.IO.MemoryStream stream) { }
@@ -13,5 +13,6 @@ namespace DevExpress.XtraPivotGrid
         public object DataSource { get; set; }
         protected virtual void OnEndInit() { }
         protected virtual void RaiseFieldAreaChanged(global::DevExpress.XtraPivotGrid.PivotGridField field) { }
+        protected virtual global::DevExpress.XtraPivotGrid.Data.PivotGridViewInfoData CreateData() { return default; }
     }
 }

@@ -3,10 +3,10 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotGridCustomFieldSortEventArgs : System.EventArgs
     {
-        public object SortOrder { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotSortOrder SortOrder { get; set; }
         public int Result { get; set; }
         public bool Handled { get; set; }
-        public object Field { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridField();
         public object Value2 { get; set; }
         public object Value1 { get; set; }
     }

@@ -5,7 +5,7 @@ namespace DevExpress.XtraPivotGrid
     {
         public object SummaryValue { get; set; }
         public string FieldName { get; set; }
-        public object ColumnField { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventArgsColumnField ColumnField { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventArgsColumnField();
         public global::DevExpress.XtraPivotGrid.PivotGridField RowField { get; set; }
         public double CustomValue { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridField DataField { get; set; }

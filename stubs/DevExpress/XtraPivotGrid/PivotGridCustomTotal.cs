@@ -3,6 +3,7 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotGridCustomTotal
     {
-        public object Format { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridCustomTotalFormat Format { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridCustomTotalFormat();
+        public global::DevExpress.Data.PivotGrid.PivotSummaryType SummaryType { get; set; }
     }
 }

@@ -3,9 +3,10 @@ namespace DevExpress.XtraPrinting
 {
     public class BrickGraphics
     {
-        public object ClientPageSize { get; set; }
+        public global::DevExpress.XtraPrinting.BrickGraphicsClientPageSize ClientPageSize { get; set; } = new global::DevExpress.XtraPrinting.BrickGraphicsClientPageSize();
         public global::System.Drawing.Font Font { get; set; }
         public global::DevExpress.XtraPrinting.BrickStringFormat StringFormat { get; set; }
         public global::System.Drawing.Color BackColor { get; set; }
+        public void DrawString(string headerText, global::System.Drawing.Color black, global::System.Drawing.RectangleF rectBounds, global::DevExpress.XtraPrinting.BorderSide none) { }
     }
 }

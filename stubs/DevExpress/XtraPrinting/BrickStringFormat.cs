@@ -4,5 +4,8 @@ namespace DevExpress.XtraPrinting
     public class BrickStringFormat
     {
         public BrickStringFormat(global::System.Drawing.StringAlignment near) { }
+        public BrickStringFormat() { }
+        public BrickStringFormat(global::System.Drawing.StringAlignment stringFormat, global::System.Drawing.StringFormatFlags noWrap) { }
+        public static global::DevExpress.XtraPrinting.BrickStringFormat Create(object @value, bool @bool) { return default; }
     }
 }

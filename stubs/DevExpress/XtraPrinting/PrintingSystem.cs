@@ -9,5 +9,6 @@ namespace DevExpress.XtraPrinting
         public void End() { }
         public void Begin() { }
         public object Graph { get; set; }
+        public event DevExpress.XtraPrinting.XlSheetCreatedEventHandler XlSheetCreated;
     }
 }

@@ -4,5 +4,6 @@ namespace DevExpress.XtraRichEdit
     public class HyperlinkClickEventArgs : System.EventArgs
     {
         public bool Handled { get; set; }
+        public global::DevExpress.XtraRichEdit.API.Native.Hyperlink Hyperlink { get; set; }
     }
 }

@@ -3,6 +3,6 @@ namespace DevExpress.XtraRichEdit
 {
     public class PopupMenuShowingEventArgs : System.EventArgs
     {
-        public object Menu { get; set; }
+        public global::DevExpress.Utils.Menu.DXPopupMenu Menu { get; set; } = new global::DevExpress.Utils.Menu.DXPopupMenu();
     }
 }

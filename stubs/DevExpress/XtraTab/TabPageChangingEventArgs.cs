@@ -3,6 +3,6 @@ namespace DevExpress.XtraTab
 {
     public class TabPageChangingEventArgs : System.EventArgs
     {
-        public object Page { get; set; }
+        public global::DevExpress.XtraTab.TabPageChangingEventArgsPage Page { get; set; } = new global::DevExpress.XtraTab.TabPageChangingEventArgsPage();
     }
 }

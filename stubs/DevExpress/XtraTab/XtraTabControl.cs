@@ -6,11 +6,11 @@ namespace DevExpress.XtraTab
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public object Images { get; set; }
-        public object LookAndFeel { get; set; }
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
         public event global::DevExpress.XtraTab.TabPageChangingEventHandler SelectedPageChanging;
         public void EndInit() { }
         public void BeginInit() { }
-        public object AppearancePage { get; set; }
+        public global::DevExpress.Utils.AppearanceObject AppearancePage { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public void EndUpdate() { }
         public void BeginUpdate() { }
         public event DevExpress.XtraTab.TabPageChangedEventHandler SelectedPageChanged;
@@ -18,5 +18,8 @@ namespace DevExpress.XtraTab
         public global::DevExpress.XtraTab.XtraTabPage SelectedTabPage { get; set; }
         public global::DevExpress.Utils.DefaultBoolean ShowTabHeader { get; set; }
         public int FirstVisiblePageIndex { get; set; }
+        public global::DevExpress.XtraTab.ViewInfo.XtraTabHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
+        public event DevExpress.XtraTab.ViewInfo.CustomHeaderButtonEventHandler CustomHeaderButtonClick;
+        protected virtual global::DevExpress.Accessibility.BaseAccessible CreateAccessibleInstance() { return default; }
     }
 }

@@ -3,7 +3,7 @@ namespace DevExpress.XtraTab
 {
     public class XtraTabPage : System.Windows.Forms.TabPage
     {
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public bool PageEnabled { get; set; }
         public global::System.Drawing.Bitmap Image { get; set; }
         public string Tooltip { get; set; }

@@ -4,7 +4,7 @@ namespace DevExpress.XtraTreeList
     public class CellValueChangedEventArgs : System.EventArgs
     {
         public object Value { get; set; }
-        public object Column { get; set; }
+        public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; } = new global::DevExpress.XtraTreeList.Columns.TreeListColumn();
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode Node { get; set; }
         public CellValueChangedEventArgs() { }
         public CellValueChangedEventArgs(global::DevExpress.XtraTreeList.Columns.TreeListColumn focusedColumn, object focusedNode, object @object) { }

@@ -4,13 +4,13 @@ namespace DevExpress.XtraTreeList
     public class CustomDrawNodeCellEventArgs : System.EventArgs
     {
         public string CellText { get; set; }
-        public object Bounds { get; set; }
-        public object Graphics { get; set; }
+        public global::System.Drawing.RectangleF Bounds { get; set; }
+        public global::System.Drawing.Graphics Graphics { get; set; }
         public bool Handled { get; set; }
         public object CellValue { get; set; }
-        public object Column { get; set; }
+        public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; } = new global::DevExpress.XtraTreeList.Columns.TreeListColumn();
         public object EditViewInfo { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode Node { get; set; }
     }
 }

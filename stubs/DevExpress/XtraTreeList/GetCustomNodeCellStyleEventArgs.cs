@@ -3,7 +3,7 @@ namespace DevExpress.XtraTreeList
 {
     public class GetCustomNodeCellStyleEventArgs : System.EventArgs
     {
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; }
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode Node { get; set; }
     }

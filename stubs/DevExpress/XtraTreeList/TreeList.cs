@@ -10,10 +10,10 @@ namespace DevExpress.XtraTreeList
         public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> GetNodeList() { return default; }
         public event global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
         public event global::DevExpress.XtraTreeList.BeforeExpandEventHandler BeforeExpand;
-        public object ViewInfo { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListViewInfo ViewInfo { get; set; } = new global::DevExpress.XtraTreeList.TreeListViewInfo();
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode FindNodeByKeyID(global::System.Guid rowId) { return default; }
         public void BestFitColumns() { }
-        public object OptionsDragAndDrop { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsDragAndDrop OptionsDragAndDrop { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsDragAndDrop();
         public int FixedLineWidth { get; set; }
         public object ActiveEditor { get; set; }
         public int TopVisibleNodeIndex { get; set; }
@@ -26,18 +26,18 @@ namespace DevExpress.XtraTreeList
         public event global::DevExpress.XtraTreeList.BeforeDragNodeEventHandler BeforeDragNode;
         public event global::DevExpress.XtraTreeList.CompareNodeValuesEventHandler CompareNodeValues;
         public void LayoutChanged() { }
-        public object NodesIterator { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListNodesIterator NodesIterator { get; set; } = new global::DevExpress.XtraTreeList.TreeListNodesIterator();
         public global::DevExpress.XtraTreeList.NodeEventHandler AfterFocusNode { get; set; }
         public global::DevExpress.XtraTreeList.BeforeFocusNodeEventHandler BeforeFocusNode { get; set; }
-        public object CalcHitInfo(global::System.Drawing.Point pointClient) { return default; }
+        public global::DevExpress.XtraTreeList.TreeListHitInfo CalcHitInfo(global::System.Drawing.Point pointClient) { return default; }
         public event DevExpress.XtraTreeList.GetStateImageEventHandler GetStateImage;
         public global::DevExpress.Utils.ImageCollection StateImageList { get; set; }
         public event global::DevExpress.XtraTreeList.CustomColumnDataEventHandler CustomUnboundColumnData;
-        public object OptionsPrint { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsPrint OptionsPrint { get; set; }
         public void ExpandToLevel(int @int) { }
         public void SetTabSwitchable() { }
         public global::System.Windows.Forms.ImageList SelectImageList { get; set; }
-        public object FormatConditions { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListFormatConditions FormatConditions { get; set; } = new global::DevExpress.XtraTreeList.TreeListFormatConditions();
         public event DevExpress.XtraTreeList.NodeEventHandler AfterCheckNode;
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode GetNodeByVisibleIndex(int @int) { return default; }
         public object GetAllCheckedNodes() { return default; }
@@ -46,7 +46,7 @@ namespace DevExpress.XtraTreeList
         public void BeginUnboundLoad() { }
         public void DeleteNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) { }
         public event global::DevExpress.XtraTreeList.CellValueChangedEventHandler CellValueChanged;
-        public object LookAndFeel { get; set; }
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
         public event global::System.EventHandler SelectionChanged;
         public event global::DevExpress.XtraTreeList.GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
         public void SelectNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode rootNode) { }
@@ -55,10 +55,10 @@ namespace DevExpress.XtraTreeList
         public event global::DevExpress.XtraTreeList.FilterNodeEventHandler FilterNode;
         public event global::DevExpress.XtraTreeList.NodeEventHandler AfterCollapse;
         public event global::DevExpress.XtraTreeList.NodeEventHandler AfterExpand;
-        public object OptionsFind { get; set; }
-        public object OptionsFilter { get; set; }
-        public object Appearance { get; set; }
-        public object FindFilterText { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsFind OptionsFind { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsFind();
+        public global::DevExpress.XtraTreeList.TreeListOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsFilter();
+        public global::DevExpress.XtraTreeList.TreeListAppearanceCollection Appearance { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListFindFilterText FindFilterText { get; set; } = new global::DevExpress.XtraTreeList.TreeListFindFilterText();
         public void CollapseAll() { }
         public event DevExpress.XtraTreeList.PopupMenuShowingEventHandler PopupMenuShowing;
         public event DevExpress.XtraTreeList.CustomDrawColumnHeaderEventHandler CustomDrawColumnHeader;
@@ -67,10 +67,10 @@ namespace DevExpress.XtraTreeList
         public event DevExpress.XtraTreeList.BeforeCollapseEventHandler BeforeCollapse;
         public event DevExpress.XtraTreeList.GetCustomNodeCellStyleEventHandler NodeCellStyle;
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
-        public object OptionsSelection { get; set; }
-        public object OptionsMenu { get; set; }
-        public object OptionsCustomization { get; set; }
-        public object OptionsBehavior { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsSelection OptionsSelection { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsMenu OptionsMenu { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsCustomization OptionsCustomization { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsCustomization();
+        public global::DevExpress.XtraTreeList.TreeListOptionsBehavior OptionsBehavior { get; set; }
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public void ClearNodes() { }
         public void PostEditor() { }
@@ -80,11 +80,11 @@ namespace DevExpress.XtraTreeList
         public void UpdateSettings(string @string) { }
         public void EndInit() { }
         public event System.EventHandler NodesReloaded;
-        public object OptionsView { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsView OptionsView { get; set; }
         public void BeginInit() { }
         public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
         public event global::DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler CustomDrawNodeCell;
-        public object RepositoryItems { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public string ParentFieldName { get; set; }
         public string KeyFieldName { get; set; }
         public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Columns.TreeListColumn> Columns { get; set; }
@@ -96,5 +96,8 @@ namespace DevExpress.XtraTreeList
         public void RefreshDataSource() { }
         public object DataSource { get; set; }
         public bool IsCellSelected(object node, global::DevExpress.XtraTreeList.Columns.TreeListColumn columnStatus) { return default; }
+        public event global::DevExpress.XtraTreeList.NodeChangedEventHandler NodeChanged;
+        public global::DevExpress.XtraTreeList.TreeListPrintAppearanceCollection AppearancePrint { get; set; }
+        public event DevExpress.XtraTreeList.GetNodeDisplayValueEventHandler GetNodeDisplayValue;
     }
 }

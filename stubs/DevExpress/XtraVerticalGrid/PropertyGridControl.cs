@@ -5,5 +5,6 @@ namespace DevExpress.XtraVerticalGrid
     {
         public object FocusedRow { get; set; }
         public void PostEditor() { }
+        public global::DevExpress.XtraVerticalGrid.VGridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
     }
 }

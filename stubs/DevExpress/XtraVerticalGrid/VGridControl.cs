@@ -7,17 +7,18 @@ namespace DevExpress.XtraVerticalGrid
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public event global::DevExpress.XtraVerticalGrid.Events.CellValueChangedEventHandler CellValueChanged;
         public event global::DevExpress.XtraVerticalGrid.Events.CustomDataEventHandler CustomUnboundData;
-        public object RepositoryItems { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public void EndDataUpdate() { }
         public int FocusedRecord { get; set; }
-        public object FocusedRow { get; set; }
+        public global::DevExpress.XtraVerticalGrid.VGridControlFocusedRow FocusedRow { get; set; } = new global::DevExpress.XtraVerticalGrid.VGridControlFocusedRow();
         public void BeginDataUpdate() { }
         public void RefreshDataSource() { }
         public void EndUpdate() { }
         public void BestFit() { }
         public object DataSource { get; set; }
         public void BeginUpdate() { }
-        public object Rows { get; set; }
+        public global::DevExpress.XtraVerticalGrid.VGridControlRows Rows { get; set; } = new global::DevExpress.XtraVerticalGrid.VGridControlRows();
+        public global::DevExpress.XtraVerticalGrid.VGridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
     }
 }

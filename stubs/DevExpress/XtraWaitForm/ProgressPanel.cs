@@ -5,8 +5,8 @@ namespace DevExpress.XtraWaitForm
     {
         public string Name { get; set; }
         public int ImageHorzOffset { get; set; }
-        public object AppearanceDescription { get; set; }
-        public object AppearanceCaption { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject AppearanceDescription { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.Utils.AppearanceObject AppearanceCaption { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

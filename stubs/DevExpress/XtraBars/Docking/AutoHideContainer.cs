@@ -5,7 +5,7 @@ namespace DevExpress.XtraBars.Docking
     {
         public void ResumeLayout(bool @bool) { }
         public string Name { get; set; }
-        public object Controls { get; set; }
+        public global::DevExpress.XtraBars.Docking.AutoHideContainerControls Controls { get; set; } = new global::DevExpress.XtraBars.Docking.AutoHideContainerControls();
         public global::System.Drawing.Color BackColor { get; set; }
         public void SuspendLayout() { }
     }

@@ -8,13 +8,13 @@ namespace DevExpress.XtraBars.Docking
         public event global::DevExpress.XtraBars.Docking.DockPanelCancelEventHandler StartDocking;
         public event global::DevExpress.XtraBars.Docking.ActivePanelChangedEventHandler ActivePanelChanged;
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
-        public object DockingOptions { get; set; }
-        public object AutoHideContainers { get; set; }
+        public global::DevExpress.XtraBars.Docking.DockManagerDockingOptions DockingOptions { get; set; } = new global::DevExpress.XtraBars.Docking.DockManagerDockingOptions();
+        public global::DevExpress.XtraBars.Docking.DockManagerAutoHideContainers AutoHideContainers { get; set; } = new global::DevExpress.XtraBars.Docking.DockManagerAutoHideContainers();
         public object ActivePanel { get; set; }
         public void ForceInitialize() { }
         public event System.EventHandler Load;
-        public object TopZIndexControls { get; set; }
-        public object RootPanels { get; set; }
+        public global::DevExpress.XtraBars.Docking.DockManagerTopZIndexControls TopZIndexControls { get; set; } = new global::DevExpress.XtraBars.Docking.DockManagerTopZIndexControls();
+        public global::DevExpress.XtraBars.Docking.DockManagerRootPanels RootPanels { get; set; } = new global::DevExpress.XtraBars.Docking.DockManagerRootPanels();
         public object Form { get; set; }
         public DockManager(global::System.ComponentModel.IContainer components) { }
     }

@@ -5,14 +5,15 @@ namespace DevExpress.XtraBars.Docking
     {
         public int SavedIndex { get; set; }
         public void HideSliding() { }
-        public object ControlContainer { get; set; }
+        public global::DevExpress.XtraBars.Docking.DockPanelControlContainer ControlContainer { get; set; } = new global::DevExpress.XtraBars.Docking.DockPanelControlContainer();
         public event DevExpress.XtraBars.Docking2010.ButtonEventHandler CustomButtonUnchecked;
         public event DevExpress.XtraBars.Docking2010.ButtonEventHandler CustomButtonChecked;
-        public object CustomHeaderButtons { get; set; }
+        public global::DevExpress.XtraBars.Docking.DockPanelCustomHeaderButtons CustomHeaderButtons { get; set; } = new global::DevExpress.XtraBars.Docking.DockPanelCustomHeaderButtons();
         public event DevExpress.XtraBars.Docking.DockPanelCancelEventHandler Expanding;
         public global::System.Drawing.Size OriginalSize { get; set; }
-        public object Options { get; set; }
+        public global::DevExpress.XtraBars.Docking.DockPanelOptions Options { get; set; } = new global::DevExpress.XtraBars.Docking.DockPanelOptions();
         public global::System.Guid ID { get; set; }
-        public object Visibility { get; set; }
+        public global::DevExpress.XtraBars.Docking.DockVisibility Visibility { get; set; }
+        public event DevExpress.XtraBars.Docking.VisibilityChangedEventHandler VisibilityChanged;
     }
 }

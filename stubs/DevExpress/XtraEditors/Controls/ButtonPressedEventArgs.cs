@@ -3,6 +3,6 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class ButtonPressedEventArgs : System.EventArgs
     {
-        public object Button { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButton Button { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButton();
     }
 }

@@ -4,6 +4,6 @@ namespace DevExpress.XtraEditors.Controls
     public class CloseUpEventArgs : System.EventArgs
     {
         public object Value { get; set; }
-        public object CloseMode { get; set; }
+        public global::DevExpress.XtraEditors.PopupCloseMode CloseMode { get; set; }
     }
 }

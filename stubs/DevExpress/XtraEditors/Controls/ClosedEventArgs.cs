@@ -3,6 +3,6 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class ClosedEventArgs : System.EventArgs
     {
-        public object CloseMode { get; set; }
+        public global::DevExpress.XtraEditors.PopupCloseMode CloseMode { get; set; }
     }
 }

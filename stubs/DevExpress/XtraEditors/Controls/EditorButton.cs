@@ -12,5 +12,8 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines buttonPredefines, string @string) { }
         public EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines buttonPredefines) { }
         public EditorButton() { }
+        public int Index { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButtonToolTip ToolTip { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonToolTip();
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

@@ -6,5 +6,6 @@ namespace DevExpress.XtraEditors.Controls
         public ImageComboBoxItem(string name, string name2, int imageIndex) { }
         public ImageComboBoxItem(string bankStatementErrorStatus, object error, int @int) { }
         public ImageComboBoxItem(object x) { }
+        public string Value { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get; set; }
         public RadioGroupItem(string @string, string @string2) { }
         public object Value { get; set; }
+        public string Description { get; set; }
     }
 }

@@ -6,5 +6,13 @@ namespace DevExpress.XtraEditors.Mask
         public bool UseMaskAsDisplayFormat { get; set; }
         public string EditMask { get; set; }
         public global::DevExpress.XtraEditors.Mask.MaskType MaskType { get; set; }
+        public event System.EventHandler AfterChange;
+        public char PlaceHolder { get; set; }
+        public bool IgnoreMaskBlank { get; set; }
+        public bool BeepOnError { get; set; }
+        public global::DevExpress.XtraEditors.Mask.AutoCompleteType AutoComplete { get; set; }
+        public bool SaveLiteral { get; set; }
+        public bool ShowPlaceHolders { get; set; }
+        public void Assign(global::DevExpress.XtraEditors.Mask.MaskProperties mask) { }
     }
 }

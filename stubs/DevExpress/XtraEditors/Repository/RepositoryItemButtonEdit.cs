@@ -8,7 +8,9 @@ namespace DevExpress.XtraEditors.Repository
         public event global::System.EventHandler Click;
         public bool ReadOnly { get; set; }
         public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
-        public object Buttons { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
         public string Name { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.Utils.AppearanceObject AppearanceReadOnly { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

@@ -14,9 +14,15 @@ namespace DevExpress.XtraEditors.Repository
         public global::System.Drawing.Size PopupFormSize { get; set; }
         public string Name { get; set; }
         public string DisplayMember { get; set; }
-        public object Buttons { get; set; }
-        public object Items { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
+        public global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection();
         public object DataSource { get; set; }
         public char SeparatorChar { get; set; }
+        public int DropDownRows { get; set; }
+        public bool IncrementalSearch { get; set; }
+        public bool ShowPopupCloseButton { get; set; }
+        public bool ShowButtons { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.CheckedListBoxItem> GetItems() { return default; }
+        public string SelectAllItemCaption { get; set; }
     }
 }

@@ -4,6 +4,9 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemColorEdit : DevExpress.XtraEditors.Repository.RepositoryItemPopupBase
     {
         public string Name { get; set; }
-        public object Buttons { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
+        public bool AllowFocused { get; set; }
+        public global::DevExpress.Utils.KeyShortcut CloseUpKey { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

@@ -4,6 +4,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemColorPickEdit
     {
         public string Name { get; set; }
-        public object Buttons { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
     }
 }

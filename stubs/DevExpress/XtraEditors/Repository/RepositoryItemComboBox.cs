@@ -20,7 +20,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool PopupSizeable { get; set; }
         public bool Enabled { get; set; }
         public string NullText { get; set; }
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemComboBoxProperties Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBoxProperties();
         public int DropDownRows { get; set; }
         public bool AutoComplete { get; set; }
         public bool ValidateOnEnterKey { get; set; }
@@ -28,7 +28,13 @@ namespace DevExpress.XtraEditors.Repository
         public event global::System.EventHandler EditValueChanged;
         public event global::System.EventHandler Popup;
         public string Name { get; set; }
-        public object Buttons { get; set; }
-        public object Items { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
+        public global::DevExpress.XtraEditors.Controls.ComboBoxItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.ComboBoxItemCollection();
+        public object TextEditStyle { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean ShowToolTipForTrimmedText { get; set; }
+        public bool UseReadOnlyAppearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public bool HotTrackItems { get; set; }
+        public bool ShowPopupShadow { get; set; }
     }
 }

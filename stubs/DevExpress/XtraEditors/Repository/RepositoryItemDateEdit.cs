@@ -8,14 +8,18 @@ namespace DevExpress.XtraEditors.Repository
         public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
         public event global::System.EventHandler EditValueChanged;
         public bool ShowToday { get; set; }
-        public object DisplayFormat { get; set; }
-        public object EditFormat { get; set; }
+        public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
+        public global::DevExpress.Utils.FormatInfo EditFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
         public string EditMask { get; set; }
-        public object Mask { get; set; }
-        public object Buttons { get; set; }
-        public object CalendarTimeProperties { get; set; }
+        public global::DevExpress.XtraEditors.Mask.MaskProperties Mask { get; set; } = new global::DevExpress.XtraEditors.Mask.MaskProperties();
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditCalendarTimeProperties CalendarTimeProperties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditCalendarTimeProperties();
         public string Name { get; set; }
         protected virtual void OnMinMaxChanged() { }
         public virtual string EditorTypeName { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditVistaTimeProperties VistaTimeProperties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditVistaTimeProperties();
+        public global::System.DateTime MinValue { get; set; }
     }
 }

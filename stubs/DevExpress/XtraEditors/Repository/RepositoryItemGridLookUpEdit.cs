@@ -10,6 +10,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ImmediatePopup { get; set; }
         public string DisplayMember { get; set; }
         public global::System.Windows.Forms.BindingSource DataSource { get; set; }
-        public object Buttons { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
     }
 }

@@ -8,11 +8,11 @@ namespace DevExpress.XtraEditors.Repository
         public void EndInit() { }
         public void BeginInit() { }
         public bool ReadOnly { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public event global::System.EventHandler EditValueChanged;
         public global::DevExpress.Utils.ImageCollection SmallImages { get; set; }
         public string Name { get; set; }
-        public object Buttons { get; set; }
-        public object Items { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
+        public global::DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection();
     }
 }

@@ -5,6 +5,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public global::DevExpress.Utils.ImageCollection Images { get; set; }
         public string Name { get; set; }
-        public object Buttons { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
     }
 }

@@ -13,11 +13,16 @@ namespace DevExpress.XtraEditors.Repository
         public int DropDownRows { get; set; }
         public object DataSource { get; set; }
         public event System.EventHandler EditValueChanged;
-        public object Columns { get; set; }
+        public global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection Columns { get; set; } = new global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection();
         public string NullText { get; set; }
         public bool ShowFooter { get; set; }
         public bool ShowHeader { get; set; }
         public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
         public virtual string EditorTypeName { get; set; }
+        protected virtual void RaiseCustomDrawCell(global::DevExpress.XtraEditors.Controls.LookUpCustomDrawCellArgs e) { }
+        public bool PopupSizeable { get; set; }
+        public string ValueMember { get; set; }
+        public string DisplayMember { get; set; }
+        public int PopupWidth { get; set; }
     }
 }

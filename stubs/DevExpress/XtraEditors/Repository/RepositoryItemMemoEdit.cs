@@ -6,5 +6,8 @@ namespace DevExpress.XtraEditors.Repository
         public global::System.Windows.Forms.ScrollBars ScrollBars { get; set; }
         public bool ReadOnly { get; set; }
         public string Name { get; set; }
+        public bool HideSelection { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public bool WordWrap { get; set; }
     }
 }

@@ -13,6 +13,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowIcon { get; set; }
         public global::System.Windows.Forms.ScrollBars ScrollBars { get; set; }
         public string Name { get; set; }
-        public object Buttons { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
     }
 }

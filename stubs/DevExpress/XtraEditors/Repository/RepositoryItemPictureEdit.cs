@@ -1,8 +1,14 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItemPictureEdit : DevExpress.XtraEditors.Repository.RepositoryItem
+    public class RepositoryItemPictureEdit : DevExpress.XtraEditors.Repository.RepositoryItem, System.ComponentModel.ISupportInitialize
     {
         public string Name { get; set; }
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public bool ShowMenu { get; set; }
+        public double ZoomAccelerationFactor { get; set; }
+        public bool ReadOnly { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

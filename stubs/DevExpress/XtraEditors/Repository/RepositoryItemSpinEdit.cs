@@ -7,8 +7,8 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public event global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
         public decimal MinValue { get; set; }
-        public object EditFormat { get; set; }
-        public object DisplayFormat { get; set; }
+        public global::DevExpress.Utils.FormatInfo EditFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
+        public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
         public string EditMask { get; set; }
         public decimal Increment { get; set; }
         public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
@@ -18,8 +18,12 @@ namespace DevExpress.XtraEditors.Repository
         public event global::System.EventHandler EditValueChanged;
         public string Name { get; set; }
         public decimal MaxValue { get; set; }
-        public object Mask { get; set; }
+        public global::DevExpress.XtraEditors.Mask.MaskProperties Mask { get; set; } = new global::DevExpress.XtraEditors.Mask.MaskProperties();
         public bool IsFloatValue { get; set; }
-        public object Buttons { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
+        public void EndInit() { }
+        public void BeginInit() { }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
     }
 }

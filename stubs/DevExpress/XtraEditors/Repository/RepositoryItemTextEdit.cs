@@ -13,19 +13,27 @@ namespace DevExpress.XtraEditors.Repository
         public object GetBrick(global::DevExpress.XtraEditors.PrintCellHelperInfo info) { return default; }
         public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
         public global::DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
-        public object EditFormat { get; set; }
-        public object DisplayFormat { get; set; }
+        public global::DevExpress.Utils.FormatInfo EditFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
+        public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
         public event System.ComponentModel.CancelEventHandler Validating;
         public void RaiseEditValueChanging(global::DevExpress.XtraEditors.Controls.ChangingEventArgs args) { }
         public bool ValidateOnEnterKey { get; set; }
         public bool AutoHeight { get; set; }
         public string Name { get; set; }
-        public object Mask { get; set; }
+        public global::DevExpress.XtraEditors.Mask.MaskProperties Mask { get; set; } = new global::DevExpress.XtraEditors.Mask.MaskProperties();
         protected virtual void OnPropertiesChanged() { }
         protected virtual void FireChanged() { }
         public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
         public virtual int MaxLength { get; set; }
         public virtual string EditorTypeName { get; set; }
         public global::DevExpress.Utils.DefaultBoolean AllowHtmlDraw { get; set; }
+        public void Validate() { }
+        public bool NullValuePromptShowForEmptyValue { get; set; }
+        public string NullValuePrompt { get; set; }
+        public object AccessibleName { get; set; }
+        public object AccessibleDescription { get; set; }
+        public global::DevExpress.Utils.AppearanceObject AppearanceReadOnly { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public bool HideSelection { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

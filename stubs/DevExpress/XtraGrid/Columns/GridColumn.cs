@@ -10,32 +10,33 @@ namespace DevExpress.XtraGrid.Columns
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridView View { get; set; }
         public int GroupIndex { get; set; }
         public global::DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
-        public object UnboundType { get; set; }
+        public global::DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public int Width { get; set; }
-        public object SummaryItem { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumnSummaryItem SummaryItem { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnSummaryItem();
         public string Tag { get; set; }
         public int AbsoluteIndex { get; set; }
         public void ClearFilter() { }
-        public object FilterInfo { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumnFilterInfo FilterInfo { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnFilterInfo();
         public int SortIndex { get; set; }
         public int MaxWidth { get; set; }
-        public object GroupFormat { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumnGroupFormat GroupFormat { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnGroupFormat();
         public string ToolTip { get; set; }
-        public object Summary { get; set; }
+        public global::DevExpress.XtraGrid.GridColumnSummaryItemCollection Summary { get; set; } = new global::DevExpress.XtraGrid.GridColumnSummaryItemCollection();
         public int VisibleIndex { get; set; }
-        public object AppearanceHeader { get; set; }
-        public object AppearanceCell { get; set; }
+        public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.Utils.AppearanceObject AppearanceCell { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public int MinWidth { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit ColumnEdit { get; set; }
         public bool Visible { get; set; }
-        public object DisplayFormat { get; set; }
-        public object OptionsFilter { get; set; }
+        public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter();
         public string Name { get; set; }
         public string FieldName { get; set; }
-        public object OptionsColumn { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumnOptionsColumn OptionsColumn { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnOptionsColumn();
         public string Caption { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit RealColumnEdit { get; set; }
         public bool In(object columnSumSale) { return default; }
         public bool In(object columnProduct, object columnProductCode, object columnProductSize, object columnPackageType, object columnPackageAmount) { return default; }
+        public global::DevExpress.XtraGrid.ColumnFilterMode FilterMode { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         public GridColumnSortInfo(global::DevExpress.XtraGrid.Columns.GridColumn column, global::DevExpress.Data.ColumnSortOrder sortOrder) { }
         public global::DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumn();
     }
 }

@@ -4,7 +4,7 @@ namespace DevExpress.XtraGrid.Menu
     public class GridViewMenu
     {
         public GridViewMenu(global::DevExpress.XtraGrid.Views.Grid.GridView gridViewCustom) { }
-        public object Items { get; set; }
+        public global::DevExpress.Utils.Menu.DXMenuItemCollection Items { get; set; }
         public object MenuType { get; set; }
         public void AddMenuItem(string printTemplateCreate, object record, System.Delegate createMenuItem_Click, bool @bool) { }
         public void AddMenuItem(string reportTemplateRestoreDefault, object record, System.Delegate restoreDefaultMenuItem_Click, bool @bool, bool @bool2) { }

@@ -3,6 +3,6 @@ namespace DevExpress.XtraTreeList.Columns
 {
     public class TreeListBand
     {
-        public object AppearanceHeader { get; set; }
+        public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

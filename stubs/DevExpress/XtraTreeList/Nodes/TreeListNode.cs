@@ -23,5 +23,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode NextNode { get; set; }
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode FirstNode { get; set; }
         public void ExpandAll() { }
+        public void SetValue(object absoluteIndex, object @object) { }
     }
 }

@@ -5,6 +5,6 @@ namespace DevExpress.XtraTreeList.StyleFormatConditions
     {
         public string Value1 { get; set; }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

@@ -12,20 +12,20 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanged;
         public event global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler CustomDrawCell;
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler CustomColumnSort;
-        public object SortInfo { get; set; }
-        public object OptionsSelection { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection SortInfo { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection();
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsSelection OptionsSelection { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsSelection();
         public void EndDataUpdate() { }
         public void BeginDataUpdate() { }
-        public object OptionsView { get; set; }
-        public object OptionsMenu { get; set; }
-        public object OptionsFilter { get; set; }
-        public object OptionsCustomization { get; set; }
-        public object OptionsBehavior { get; set; }
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsView OptionsView { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsView();
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsMenu OptionsMenu { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsMenu();
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsFilter();
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsCustomization OptionsCustomization { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsCustomization();
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsBehavior OptionsBehavior { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsBehavior();
         public string Name { get; set; }
-        public object GridControl { get; set; }
-        public object Columns { get; set; }
-        public object Bands { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.XtraGrid.GridControl GridControl { get; set; } = new global::DevExpress.XtraGrid.GridControl();
+        public global::DevExpress.XtraGrid.Columns.GridColumnCollection Columns { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnCollection();
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection Bands { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection();
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public void RefreshData() { }
     }
 }

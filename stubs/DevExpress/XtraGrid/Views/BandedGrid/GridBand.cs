@@ -15,9 +15,9 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.BandedGrid.GridBand> Children { get; set; }
         public string ToolTip { get; set; }
         public int VisibleIndex { get; set; }
-        public object OptionsBand { get; set; }
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand OptionsBand { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand();
         public System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> Columns { get; set; }
-        public object AppearanceHeader { get; set; }
+        public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
     }
 }

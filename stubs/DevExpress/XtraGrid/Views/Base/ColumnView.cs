@@ -22,7 +22,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public int GroupCount { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumnCollection Columns { get; set; }
-        public object SortInfo { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection SortInfo { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection();
         public void LayoutChanged() { }
         public object GetFocusedRow() { return default; }
         public void EndUpdate() { }

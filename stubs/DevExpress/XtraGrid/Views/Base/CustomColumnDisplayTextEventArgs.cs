@@ -6,6 +6,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value { get; set; }
         public int ListSourceRowIndex { get; set; }
         public string DisplayText { get; set; }
-        public object Column { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumn();
     }
 }

@@ -3,8 +3,8 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class CustomDrawEventArgs : System.EventArgs
     {
-        public object Bounds { get; set; }
-        public object Appearance { get; set; }
-        public object Graphics { get; set; }
+        public global::System.Drawing.Rectangle Bounds { get; set; } = new global::System.Drawing.Rectangle();
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::System.Drawing.Graphics Graphics { get; set; }
     }
 }

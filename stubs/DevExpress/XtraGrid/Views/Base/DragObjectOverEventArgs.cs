@@ -4,6 +4,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public class DragObjectOverEventArgs : System.EventArgs
     {
         public object DragObject { get; set; }
-        public object DropInfo { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.DragObjectOverEventArgsDropInfo DropInfo { get; set; } = new global::DevExpress.XtraGrid.Views.Base.DragObjectOverEventArgsDropInfo();
     }
 }

@@ -3,7 +3,7 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class FocusedColumnChangedEventArgs : System.EventArgs
     {
-        public object FocusedColumn { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumn();
         public global::DevExpress.XtraGrid.Columns.GridColumn PrevFocusedColumn { get; set; }
     }
 }

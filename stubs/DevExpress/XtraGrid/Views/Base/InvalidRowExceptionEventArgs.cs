@@ -3,6 +3,6 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class InvalidRowExceptionEventArgs : System.EventArgs
     {
-        public object ErrorText { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgsErrorText ErrorText { get; set; } = new global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgsErrorText();
     }
 }

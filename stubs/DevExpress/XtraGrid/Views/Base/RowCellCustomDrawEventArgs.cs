@@ -8,10 +8,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Cell { get; set; }
         public string DisplayText { get; set; }
         public object CellValue { get; set; }
-        public object Graphics { get; set; }
-        public object Cache { get; set; }
-        public object Appearance { get; set; }
-        public object Bounds { get; set; }
+        public global::System.Drawing.Graphics Graphics { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache Cache { get; set; } = new global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache();
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::System.Drawing.Rectangle Bounds { get; set; } = new global::System.Drawing.Rectangle();
         public int RowHandle { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
         public bool Handled { get; set; }

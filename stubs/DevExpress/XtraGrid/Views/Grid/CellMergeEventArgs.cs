@@ -3,7 +3,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class CellMergeEventArgs : System.EventArgs
     {
-        public object Column { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumn();
         public int RowHandle2 { get; set; }
         public int RowHandle1 { get; set; }
         public bool Merge { get; set; }

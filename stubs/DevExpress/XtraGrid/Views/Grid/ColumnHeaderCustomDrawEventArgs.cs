@@ -3,11 +3,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class ColumnHeaderCustomDrawEventArgs : System.EventArgs
     {
-        public object Cache { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsCache Cache { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsCache();
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public bool Handled { get; set; }
-        public object Painter { get; set; }
-        public object Column { get; set; }
-        public object Info { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsPainter Painter { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsPainter();
+        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumn();
+        public global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsInfo Info { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsInfo();
     }
 }

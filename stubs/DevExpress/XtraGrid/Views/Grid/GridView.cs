@@ -39,7 +39,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void CloseEditor() { }
         public void PostEditor() { }
         public void UpdateCurrentRow() { }
-        public object OptionsPrint { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsPrint OptionsPrint { get; set; }
         public event System.EventHandler StartSorting;
         public event System.EventHandler EndSorting;
         public event System.Windows.Forms.MouseEventHandler MouseUp;
@@ -52,13 +52,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::System.Windows.Forms.BorderStyle BorderStyle { get; set; }
         public event global::System.Windows.Forms.MouseEventHandler MouseDown;
         public global::DevExpress.XtraEditors.CheckEdit ActiveEditor { get; set; }
-        public object DataController { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController();
         public void EndSelection() { }
         public void BeginSelection() { }
         public object GetSelectedRecords<T0>() { return default; }
         public event global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler RowStyle;
         public void MakeColumnVisible(global::DevExpress.XtraGrid.Columns.GridColumn lastVisibleColumn) { }
-        public object VisibleColumns { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns VisibleColumns { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns();
         public void EndUpdate() { }
         public void BeginUpdate() { }
         public event global::System.Windows.Forms.MouseEventHandler MouseMove;
@@ -76,17 +76,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void CancelUpdateCurrentRow() { }
         public object GetDataRow(int rowHandle) { return default; }
         public event global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler PopupMenuShowing;
-        public object OptionsFind { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind OptionsFind { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind();
         public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
         public void BestFitColumns() { }
         public event System.EventHandler DoubleClick;
         public event System.Windows.Forms.KeyEventHandler KeyDown;
         public event DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler CustomDrawCell;
         public event global::DevExpress.XtraGrid.Views.Base.DragObjectOverEventHandler DragObjectOver;
-        public object OptionsSelection { get; set; }
-        public object OptionsNavigation { get; set; }
-        public object OptionsFilter { get; set; }
-        public object OptionsDetail { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsSelection OptionsSelection { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsNavigation OptionsNavigation { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsNavigation();
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter();
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail OptionsDetail { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail();
         public bool ActiveFilterEnabled { get; set; }
         public int SelectedRowsCount { get; set; }
         public object GetFocusedRow<T0>() { return default; }
@@ -96,20 +96,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanged;
         public event global::DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler CustomRowCellEdit;
         public event global::DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler RowCellStyle;
-        public object OptionsCustomization { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization OptionsCustomization { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization();
         public event DevExpress.XtraGrid.Views.Grid.CellMergeEventHandler CellMerge;
         public object GetFocusedRow() { return default; }
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler CustomUnboundColumnData;
         public event global::DevExpress.Data.CustomSummaryEventHandler CustomSummaryCalculate;
-        public object SortInfo { get; set; }
-        public object OptionsView { get; set; }
-        public object OptionsMenu { get; set; }
-        public object OptionsBehavior { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection SortInfo { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection();
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsView OptionsView { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsMenu OptionsMenu { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsBehavior OptionsBehavior { get; set; }
         public string Name { get; set; }
-        public object GroupSummary { get; set; }
+        public global::DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; set; } = new global::DevExpress.XtraGrid.GridGroupSummaryItemCollection();
         public int GroupCount { get; set; }
-        public object GridControl { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.IPrintable GridControl { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; set; }
         public void ApplyFocusedCellCustomColor() { }
         public void ExpandAllGroups() { }
         public void EndDataUpdate() { }
@@ -128,5 +128,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void DeleteRow(int focusedRowHandle) { }
         public void RefreshRow(int focusedRowHandle) { }
         public int GetVisibleIndex(int focusedRowHandle) { return default; }
+        public event DevExpress.XtraGrid.Views.Base.LayoutAllowEventHandler BeforeLoadLayout;
+        public event DevExpress.XtraGrid.Views.Base.ColumnEventHandler ColumnWidthChanged;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get; set; }
     }
 }

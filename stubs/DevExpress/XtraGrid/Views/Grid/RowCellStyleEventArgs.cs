@@ -8,7 +8,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void StrikeOutIf(bool @bool) { }
         public void AddStyle(global::System.Drawing.FontStyle bold) { }
         public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public int RowHandle { get; set; }
     }
 }

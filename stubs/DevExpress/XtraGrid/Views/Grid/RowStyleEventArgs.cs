@@ -4,7 +4,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class RowStyleEventArgs : System.EventArgs
     {
         public bool HighPriority { get; set; }
-        public object Appearance { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public int RowHandle { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace DevExpress.XtraRichEdit.API.Native
     public enum ParagraphAlignment
     {
         Center,
+        Justify,
+        Left,
     }
 }

@@ -3,5 +3,6 @@ namespace DevExpress.XtraRichEdit.API.Native
 {
     public enum ParagraphLineSpacing
     {
+        Multiple,
     }
 }

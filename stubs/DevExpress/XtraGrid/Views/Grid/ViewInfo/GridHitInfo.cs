@@ -3,7 +3,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     public class GridHitInfo
     {
-        public object HitPoint { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfoHitPoint HitPoint { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfoHitPoint();
         public bool InColumnPanel { get; set; }
         public object RowInfo { get; set; }
         public bool InRow { get; set; }

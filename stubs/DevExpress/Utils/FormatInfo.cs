@@ -1,0 +1,10 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.Utils
+{
+    public class FormatInfo
+    {
+        public global::DevExpress.Utils.FormatInfoFormatString FormatString { get; set; } = new global::DevExpress.Utils.FormatInfoFormatString();
+        public global::DevExpress.Utils.FormatType FormatType { get; set; }
+        public object Format { get; set; }
+    }
+}

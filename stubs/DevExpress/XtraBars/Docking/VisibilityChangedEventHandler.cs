@@ -1,0 +1,5 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraBars.Docking
+{
+    public delegate void VisibilityChangedEventHandler(object sender, global::DevExpress.XtraBars.Docking.VisibilityChangedEventArgs e);
+}

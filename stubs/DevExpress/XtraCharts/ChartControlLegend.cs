@@ -1,0 +1,18 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraCharts
+{
+    public class ChartControlLegend
+    {
+        public bool UseCheckBoxes { get; set; }
+        public global::DevExpress.XtraCharts.ChartControlLegendTitle Title { get; set; } = new global::DevExpress.XtraCharts.ChartControlLegendTitle();
+        public global::System.Drawing.Color TextColor { get; set; }
+        public global::DevExpress.XtraCharts.ChartControlLegendBorder Border { get; set; } = new global::DevExpress.XtraCharts.ChartControlLegendBorder();
+        public global::DevExpress.Utils.DefaultBoolean Visibility { get; set; }
+        public string Name { get; set; }
+        public bool Visible { get; set; }
+        public double MaxHorizontalPercentage { get; set; }
+        public double MaxVerticalPercentage { get; set; }
+        public global::DevExpress.XtraCharts.LegendAlignmentVertical AlignmentVertical { get; set; }
+        public global::DevExpress.XtraCharts.LegendAlignmentHorizontal AlignmentHorizontal { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraCharts
+{
+    public class ChartControlLegendTitle
+    {
+        public bool WordWrap { get; set; }
+        public string Text { get; set; }
+    }
+}

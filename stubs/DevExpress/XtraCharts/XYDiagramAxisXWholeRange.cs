@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraCharts
+{
+    public class XYDiagramAxisXWholeRange
+    {
+        public bool Auto { get; set; }
+        public bool AutoSideMargins { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Controls
+{
+    public class CheckedListBoxItemCollection : System.Collections.Generic.List<DevExpress.XtraEditors.Controls.CheckedListBoxItem>
+    {
+        public object GetCheckedValues() { return default; }
+    }
+}

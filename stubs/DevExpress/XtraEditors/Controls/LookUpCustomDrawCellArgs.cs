@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Controls
+{
+    public class LookUpCustomDrawCellArgs
+    {
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+    }
+}

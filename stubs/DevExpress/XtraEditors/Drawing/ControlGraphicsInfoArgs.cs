@@ -1,0 +1,10 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Drawing
+{
+    public class ControlGraphicsInfoArgs
+    {
+        public global::DevExpress.XtraEditors.Drawing.ControlGraphicsInfoArgsCache Cache { get; set; } = new global::DevExpress.XtraEditors.Drawing.ControlGraphicsInfoArgsCache();
+        public ControlGraphicsInfoArgs() { }
+        public ControlGraphicsInfoArgs(global::DevExpress.XtraEditors.ViewInfo.CheckEditViewInfo viewInfo, global::DevExpress.Utils.Drawing.GraphicsCache graphicsCache, global::System.Drawing.Rectangle bounds) { }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemSearchControl : System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public int FindDelay { get; set; }
+        public bool NullValuePromptShowForEmptyValue { get; set; }
+        public string NullValuePrompt { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
+    }
+}

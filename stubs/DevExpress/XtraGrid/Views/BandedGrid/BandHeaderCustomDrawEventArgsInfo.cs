@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public class BandHeaderCustomDrawEventArgsInfo
+    {
+        public object Bounds { get; set; }
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfoInnerElements InnerElements { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfoInnerElements();
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public class BandHeaderCustomDrawEventArgsPainter
+    {
+        public void DrawObject(global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfo info) { }
+    }
+}

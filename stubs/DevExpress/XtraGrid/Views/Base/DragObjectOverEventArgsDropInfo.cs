@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class DragObjectOverEventArgsDropInfo
+    {
+        public int Index { get; set; }
+        public bool Valid { get; set; }
+    }
+}

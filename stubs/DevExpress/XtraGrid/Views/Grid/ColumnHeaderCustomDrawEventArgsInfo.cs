@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class ColumnHeaderCustomDrawEventArgsInfo
+    {
+        public System.Collections.Generic.List<global::DevExpress.Utils.Drawing.DrawElementInfo> InnerElements { get; set; }
+        public object Type { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsView
+    {
+        public bool ShowViewCaption { get; set; }
+        public object GroupFooterShowMode { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean ShowVerticalLines { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean ShowHorizontalLines { get; set; }
+        public bool ShowGroupExpandCollapseButtons { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool ShowColumnHeaders { get; set; }
+        public bool RowAutoHeight { get; set; }
+        public bool ShowDetailButtons { get; set; }
+        public bool ColumnAutoWidth { get; set; }
+        public bool ShowIndicator { get; set; }
+        public bool AllowCellMerge { get; set; }
+        public bool ShowFooter { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowGroupPanel { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool ShowHorzLines { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public class GridCellInfo
+    {
+        public object State { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit Editor { get; set; }
+        public object ViewInfo { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
+    }
+}

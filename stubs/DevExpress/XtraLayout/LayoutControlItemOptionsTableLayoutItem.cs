@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraLayout
+{
+    public class LayoutControlItemOptionsTableLayoutItem
+    {
+        public int ColumnIndex { get; set; }
+        public int RowIndex { get; set; }
+    }
+}

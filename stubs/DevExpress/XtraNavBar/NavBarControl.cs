@@ -1,0 +1,24 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraNavBar
+{
+    public class NavBarControl : System.Windows.Forms.UserControl
+    {
+        public event DevExpress.XtraNavBar.NavBarLinkEventHandler LinkClicked;
+        public event DevExpress.XtraNavBar.NavBarGroupEventHandler GroupCollapsed;
+        public event DevExpress.XtraNavBar.NavBarGroupEventHandler GroupExpanded;
+        public global::DevExpress.XtraNavBar.ViewInfo.XPExplorerBarViewInfoRegistrator View { get; set; }
+        public global::DevExpress.XtraNavBar.NavBarControlOptionsNavPane OptionsNavPane { get; set; } = new global::DevExpress.XtraNavBar.NavBarControlOptionsNavPane();
+        public int NavigationPaneMaxVisibleGroups { get; set; }
+        public int LinkInterval { get; set; }
+        public global::System.Windows.Forms.Cursor HotTrackedGroupCursor { get; set; }
+        public object ContentButtonHint { get; set; }
+        public object ActiveGroup { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.Utils.AppearanceObject PaintAppearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.XtraNavBar.NavBarHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
+        public void EndUpdate() { }
+        public void BeginUpdate() { }
+        public System.Collections.Generic.List<global::DevExpress.XtraNavBar.NavBarItem> Items { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraNavBar.NavBarGroup> Groups { get; set; }
+    }
+}

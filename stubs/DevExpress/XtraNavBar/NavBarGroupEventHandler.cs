@@ -1,0 +1,5 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraNavBar
+{
+    public delegate void NavBarGroupEventHandler(object sender, global::DevExpress.XtraNavBar.NavBarGroupEventArgs e);
+}

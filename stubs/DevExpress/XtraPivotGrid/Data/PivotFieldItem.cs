@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraPivotGrid.Data
+{
+    public class PivotFieldItem
+    {
+        public global::DevExpress.XtraPivotGrid.PivotGridAllowedAreas AllowedAreas { get; set; }
+    }
+}

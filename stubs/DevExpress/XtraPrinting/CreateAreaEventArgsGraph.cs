@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraPrinting
+{
+    public class CreateAreaEventArgsGraph
+    {
+        public void DrawBrick(global::DevExpress.XtraPrinting.TextBrick brick) { }
+        public void DrawString(string tblTitle, global::System.Drawing.Color black, global::System.Drawing.RectangleF r, global::DevExpress.XtraPrinting.BorderSide none) { }
+        public global::DevExpress.XtraPrinting.CreateAreaEventArgsGraphClientPageSize ClientPageSize { get; set; } = new global::DevExpress.XtraPrinting.CreateAreaEventArgsGraphClientPageSize();
+        public global::System.Drawing.Font Font { get; set; }
+        public global::DevExpress.XtraPrinting.BrickStringFormat StringFormat { get; set; }
+    }
+}

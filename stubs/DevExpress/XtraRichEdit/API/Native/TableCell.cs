@@ -1,0 +1,14 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraRichEdit.API.Native
+{
+    public class TableCell
+    {
+        public float PreferredWidth { get; set; }
+        public int TopPadding { get; set; }
+        public global::DevExpress.XtraRichEdit.API.Native.TableCellContentRange ContentRange { get; set; } = new global::DevExpress.XtraRichEdit.API.Native.TableCellContentRange();
+        public global::System.Drawing.Color BackgroundColor { get; set; }
+        public int BottomPadding { get; set; }
+        public int RightPadding { get; set; }
+        public int LeftPadding { get; set; }
+    }
+}

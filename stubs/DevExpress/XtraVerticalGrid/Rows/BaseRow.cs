@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraVerticalGrid.Rows
+{
+    public class BaseRow
+    {
+        public global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties Properties { get; set; } = new global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties();
+        public bool In(global::DevExpress.XtraVerticalGrid.Rows.EditorRow incomingReplicationConfig, global::DevExpress.XtraVerticalGrid.Rows.EditorRow outcomingReplicationConfig) { return default; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraVerticalGrid.Rows
+{
+    public class CategoryRow
+    {
+        public object ChildRows { get; set; }
+        public object Properties { get; set; }
+        public bool Expanded { get; set; }
+        public string Name { get; set; }
+    }
+}

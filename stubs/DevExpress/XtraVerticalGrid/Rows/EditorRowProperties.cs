@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraVerticalGrid.Rows
+{
+    public class EditorRowProperties
+    {
+        public global::DevExpress.Data.UnboundColumnType UnboundType { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItem RowEdit { get; set; }
+        public string FieldName { get; set; }
+        public string Caption { get; set; }
+        public bool ReadOnly { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraVerticalGrid
+{
+    public class VGridHitInfo
+    {
+        public object Row { get; set; }
+        public object HitInfoType { get; set; }
+    }
+}
