@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Brarovo.Framework.Common;
@@ -6,64 +7,77 @@ using Brarovo.UI.Common.Helpers;
 
 namespace Brarovo.UI.Common.Managers
 {
-	/// <summary>
-	/// Restarts the application after a change that needs a fresh start (edition, language).
-	/// </summary>
-	public class AppManager
-	{
-		private static readonly AppManager instance = new AppManager();
+    /// <summary>
+    /// Restarts the client (after a change of language or edition that only takes effect on a
+    /// new start). The parts that must agree subscribe to the restart's events.
+    /// </summary>
+    public class AppManager
+    {
+        private static readonly AppManager instance = new AppManager();
 
-		public static AppManager Instance
-		{
-			get { return instance; }
-		}
+        private AppManager()
+        {
+        }
 
-		/// <summary>
-		/// Asked before the restart; any handler returning false stops it (for example when a
-		/// tab refuses to close).
-		/// </summary>
-		public event Func<bool> BeforeAppRestarted;
+        public static AppManager Instance
+        {
+            get { return instance; }
+        }
 
-		/// <summary>
-		/// Run once the application is ready to restart, to store what the next start reads;
-		/// any handler returning false stops the restart.
-		/// </summary>
-		public event Func<bool> AfterAppRestarted;
+        /// <summary>
+        /// Asked before the restart (for example to close all tabs); a handler that returns false
+        /// cancels it.
+        /// </summary>
+        public event Func<bool> BeforeAppRestarted;
 
-		/// <summary>
-		/// True keeps the entity cache from being saved when the application exits.
-		/// </summary>
-		public bool SuppressEntitiesSaveOnExit { get; set; }
+        /// <summary>
+        /// Raised when the restart can no longer be cancelled by the windows, just before the client
+        /// starts anew (for example to save the new setting); a handler that returns false cancels it.
+        /// </summary>
+        public event Func<bool> AfterAppRestarted;
 
-		/// <summary>
-		/// Tells the user why the application restarts (asking first when askUser is set), then
-		/// restarts it unless the user or a handler declines.
-		/// </summary>
-		public void Restart(string message, string caption, bool askUser = true)
-		{
-			var owner = MainFormInstance.MainForm;
-			if (askUser)
-			{
-				var answer = caption == null ? GuiUtil.ShowYesNoMessageBox(owner, message) : GuiUtil.ShowYesNoMessageBox(owner, message, caption);
-				if (answer != DialogResult.Yes)
-					return;
-			}
-			else if (caption == null)
-			{
-				GuiUtil.ShowInfoMessage(owner, message);
-			}
-			else
-			{
-				GuiUtil.ShowInfoMessage(owner, message, caption);
-			}
-			if (!AllAgree(BeforeAppRestarted) || !AllAgree(AfterAppRestarted))
-				return;
-			Application.Restart();
-		}
+        /// <summary>
+        /// When set, the main form does not write the entity cache while it closes.
+        /// </summary>
+        public bool SuppressEntitiesSaveOnExit { get; set; }
 
-		private static bool AllAgree(Func<bool> handlers)
-		{
-			return handlers == null || handlers.GetInvocationList().Cast<Func<bool>>().All(handler => handler());
-		}
-	}
+        /// <summary>
+        /// Restarts the client. With <paramref name="askUser"/> the user is asked with the message
+        /// first and may decline; otherwise the message only tells the user why the client restarts.
+        /// </summary>
+        /// <param name="message">Why the client restarts.</param>
+        /// <param name="arguments">Command line of the new start; null: the same as this start's.</param>
+        /// <param name="askUser">Ask before restarting.</param>
+        /// <returns>Whether the restart goes ahead.</returns>
+        public bool Restart(string message, string arguments, bool askUser = true)
+        {
+            var owner = MainFormInstance.MainForm;
+            if (askUser)
+            {
+                if (GuiUtil.ShowYesNoMessageBox(owner, message) != DialogResult.Yes)
+                {
+                    return false;
+                }
+            }
+            else
+            {
+                GuiUtil.ShowInfoMessage(owner, message);
+            }
+
+            if (!Raise(BeforeAppRestarted) || !Raise(AfterAppRestarted))
+            {
+                return false;
+            }
+
+            var commandLine = arguments ?? string.Join(" ", Environment.GetCommandLineArgs().Skip(1).Select(a => "\"" + a + "\""));
+            Process.Start(Application.ExecutablePath, commandLine);
+            Application.Exit();
+            return true;
+        }
+
+        private static bool Raise(Func<bool> handlers)
+        {
+            return handlers == null || handlers.GetInvocationList().Cast<Func<bool>>().All(handler => handler());
+        }
+    }
 }
