@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+
+namespace Brarovo.UI.Common.Controls
+{
+    /// <summary>
+    /// A checked combo box whose items are entities: the checked ones are read and set as
+    /// entities.
+    /// </summary>
+    public class BrarovoCheckedComboBoxEdit : CheckedComboBoxEdit
+    {
+        private IEnumerable<CheckedListBoxItem> Items
+        {
+            get { return Properties.Items.Cast<CheckedListBoxItem>(); }
+        }
+
+        public bool AreAllItemsChecked
+        {
+            get { return Items.All(item => item.CheckState == CheckState.Checked); }
+        }
+
+        /// <summary>
+        /// The checked entities of type T; with allWhenNoneChecked, every entity when none is
+        /// checked.
+        /// </summary>
+        public List<T> GetCheckedEntities<T>(bool allWhenNoneChecked)
+        {
+            var checkedEntities = Items.Where(item => item.CheckState == CheckState.Checked).Select(item => item.Value).OfType<T>().ToList();
+            return checkedEntities.Count == 0 && allWhenNoneChecked ? Items.Select(item => item.Value).OfType<T>().ToList() : checkedEntities;
+        }
+
+        /// <summary>
+        /// Checks exactly the items holding the given entities.
+        /// </summary>
+        public void SetCheckedEntities<T>(IEnumerable<T> entities)
+        {
+            var toCheck = new HashSet<T>(entities ?? Enumerable.Empty<T>());
+            foreach (var item in Items)
+                item.CheckState = item.Value is T && toCheck.Contains((T)item.Value) ? CheckState.Checked : CheckState.Unchecked;
+            RefreshEditValue();
+        }
+    }
+}
