@@ -31,6 +31,7 @@ using Brarovo.UI.Common.ControlExtentions;
 using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Printing;
 using Brarovo.UI.Common.Utils;

@@ -26,6 +26,7 @@ using Brarovo.UI.Common;
 using Brarovo.UI.Common.Commands.Invoices;
 using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 using Brarovo.UI.Common.src.Controls.ProductTypeFilterControl;
 using Brarovo.UI.Common.Windows;
 using Brarovo.UI.Extensions;

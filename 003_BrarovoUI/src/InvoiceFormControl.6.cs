@@ -277,13 +277,13 @@ namespace Brarovo.UI
 		{
             if (DocumentStatus.PROCESSED == invoice.Status)
             {
-                documentStatusPanel.DocStatus = DocumentStatusPanel.DocumentStatus.DOCUMENT_PROCESSED;
+                documentStatusPanel.DocStatus = DocumentStatusPanel.DocumentStatus.Processed;
                 documentStatusPanel.Visible = true;
                 this.checkEditProcessed.Text = Resources.InvoiceFormControlWithReprocessing;
             }
             else
             {
-                documentStatusPanel.DocStatus = DocumentStatusPanel.DocumentStatus.DOCUMENT_NOT_PROCESSED;
+                documentStatusPanel.DocStatus = DocumentStatusPanel.DocumentStatus.NotProcessed;
                 documentStatusPanel.Visible = true;
                 this.checkEditProcessed.Text = Resources.InvoiceFormControlWithProcessing;
             }

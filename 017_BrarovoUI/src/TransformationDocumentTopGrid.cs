@@ -17,6 +17,7 @@ using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 
 namespace Brarovo.UI
 {

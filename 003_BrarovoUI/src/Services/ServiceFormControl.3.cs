@@ -14,6 +14,7 @@ using Brarovo.UI.Common.CardProcessing;
 using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.src.Controls.ProductTypeFilterControl;
 using Brarovo.UI.Common.src.Controls.BrarovoCompletion;
@@ -70,7 +71,7 @@ namespace Brarovo.UI.Services
 			{
 				// A processed document is shown with the duplicate-processed status, and the check
 				// box offers reprocessing.
-				documentStatusPanel.DocStatus = UI.Common.DocumentStatusPanel.DocumentStatus.DuplicateProcessed;
+				documentStatusPanel.DocStatus = UI.Common.DocumentStatusPanel.DocumentStatus.Processed;
 				documentStatusPanel.Visible = true;
 				checkEditProcessed.Text = Properties.Resources.InvoiceFormControlWithReprocessing;
 			}

@@ -23,6 +23,7 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 using Brarovo.UI.Common.Controls.EGAIS;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Egais.Controls;

@@ -17,6 +17,7 @@ using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.Buttons;
 using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.BrarovoTimer;
 using Brarovo.UI.Egais.Controls;

@@ -9,6 +9,7 @@ using Brarovo.Framework.Common.Currency;
 using Brarovo.Framework.Common.Text;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 using Brarovo.UI.Common.Controls.BrarovoGrid.ColumnHeaderEditors;
 using Brarovo.UI.Common.Controls.BrarovoGrid.RepositoryItems;
 using Brarovo.UI.Common.Dialogs;

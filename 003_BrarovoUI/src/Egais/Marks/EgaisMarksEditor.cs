@@ -26,6 +26,7 @@ using Brarovo.Front.UI;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.CardProcessing;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.EGAIS.Bottles;
 using Brarovo.UI.EGAIS.Marks;

@@ -18,7 +18,7 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Converters;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
-using Brarovo.UI.Common.DocumentStatusPanel;
+using static Brarovo.UI.Common.DocumentStatusPanel;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Wrappers;
 using Brarovo.UI.DocumentManager;
@@ -474,7 +474,7 @@ namespace Brarovo.UI.Invoices.Views
         {
             if (controller.InvoiceStatus == Brarovo.Data.DocumentStatus.Processed)
             {
-                documentStatusPanel.DocStatus = Brarovo.UI.Common.DocumentStatusPanel.DocumentStatus.Proccessed;
+                documentStatusPanel.DocStatus = Brarovo.UI.Common.DocumentStatusPanel.DocumentStatus.Processed;
                 checkEditProcessed.Text = Resources.InvoiceFormControlWithReprocessing;
                 return;
             }

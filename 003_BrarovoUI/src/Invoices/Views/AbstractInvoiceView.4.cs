@@ -17,6 +17,7 @@ using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.ControlExtentions;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 using Brarovo.UI.Common.src.Controls.ProductTypeFilterControl;
 using Brarovo.UI.Properties;
 using Brarovo.UI.Validation;

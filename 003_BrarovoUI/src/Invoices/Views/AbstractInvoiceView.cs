@@ -29,6 +29,7 @@ using Brarovo.UI.Common;
 using Brarovo.UI.Common.Commands;
 using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 using Brarovo.UI.Common.Controls.BrarovoTreeList;
 using Brarovo.UI.Common.Dialogs;
 using Brarovo.UI.Common.Helpers;

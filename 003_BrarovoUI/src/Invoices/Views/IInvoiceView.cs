@@ -5,6 +5,7 @@ using Brarovo.Common.Controls.HookUps.HookProductContainers;
 using Brarovo.Common.Models;
 using Brarovo.Data;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 
 namespace Brarovo.UI.Invoices.Views
 {

@@ -162,14 +162,14 @@ namespace Brarovo.UI.Common {
     EntityCompletionDataModel<AlcoholClass> CreateAlcoholClassesByName();
     EntityCompletionDataModel<AlcoholClass> CreateAlcoholClassesByCode();
     DeliveryContragentsCompletionModel CreateDeliveryContragents();
-    Controls.Completion.EgaisCompletionModel<EgaisProductInfo> CreateEgaisProductModelByCode(IEnumerable<EgaisProductInfo> egaisProducts);
-    Controls.Completion.EgaisCompletionModel<EgaisProductInfo> CreateEgaisProductModel(IEnumerable<EgaisProductInfo> egaisProducts);
+    EgaisCompletionModel<EgaisProductInfo> CreateEgaisProductModelByCode(IEnumerable<EgaisProductInfo> egaisProducts);
+    EgaisCompletionModel<EgaisProductInfo> CreateEgaisProductModel(IEnumerable<EgaisProductInfo> egaisProducts);
     /// <summary>
     /// showARegId defaults to true.
     /// </summary>
-    Controls.Completion.EgaisCompletionModel<EgaisTransactionPart> CreateEgaisBRegIdModel(
+    EgaisCompletionModel<EgaisTransactionPart> CreateEgaisBRegIdModel(
       IEnumerable<EgaisTransactionPart> egaisTransactions, bool showARegId = true);
-    Controls.Completion.EgaisCompletionModel<EgaisConnectionSettings> CreateSettingsCompletionModel(IEnumerable<EgaisConnectionSettings> settingsCollection);
+    EgaisCompletionModel<EgaisConnectionSettings> CreateSettingsCompletionModel(IEnumerable<EgaisConnectionSettings> settingsCollection);
     Controls.Completion.OuterEconomicActivityNomenclatureCodeCompletionModel CreateOuterEconomicActivityNomenclatureCode();
     ProductScaleCompletionModel CreateProductScales();
     /// <summary>
@@ -185,13 +185,13 @@ namespace Brarovo.UI.Common {
     
     ModifierSchemaCompletionModel CreateModifierSchemas();
     ModifierSchemaCompletionModel CreateModifierSchemas(Product product);
-    Controls.Completion.EgaisCompletionModel<EgaisOrganizationEntity> CreateEgaisOrganizationsModel(
+    EgaisCompletionModel<EgaisOrganizationEntity> CreateEgaisOrganizationsModel(
       IEnumerable<EgaisOrganizationEntity> egaisOrganizations);
     /// <summary>
     /// Deleted entries are included by default; pass false to hide them.
     /// </summary>
-    Controls.Completion.EntityCompletionDataModel<TaxCategory> CreateTaxCategory(bool includeDeleted = true);
-    Controls.Completion.EntityCompletionDataModel<LocalTax> CreateLocalTax(bool includeDeleted = true);
+    EntityCompletionDataModel<TaxCategory> CreateTaxCategory(bool includeDeleted = true);
+    EntityCompletionDataModel<LocalTax> CreateLocalTax(bool includeDeleted = true);
 
     IncomingReturnedInvoiceProcessingModeCompletionModel CreateIncomingReturnedInvoiceProcessingMode();
   }

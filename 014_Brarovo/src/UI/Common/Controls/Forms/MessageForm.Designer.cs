@@ -49,7 +49,7 @@ namespace Brarovo.UI.Common.Controls.Forms
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.pictureBox = new System.Windows.Forms.PictureBox();
             this.buttonsPanelControl = new Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl();
-            this.brarovoMemoEdit = new Brarovo.UI.Common.Controls.Forms.BrarovoMemoEdit();
+            this.brarovoMemoEdit = new Brarovo.UI.Common.Controls.BrarovoMemoEdit();
             this.tableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.brarovoMemoEdit.Properties)).BeginInit();
