@@ -12,10 +12,24 @@ namespace Brarovo.UI.Common.EditRecords
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// Tells the bound editors that the property has a new value.
+        /// True once a property changed since the record was loaded or last saved.
+        /// </summary>
+        public bool IsChanged { get; private set; }
+
+        /// <summary>
+        /// Makes the current values the unchanged state.
+        /// </summary>
+        public void CancelChanging()
+        {
+            IsChanged = false;
+        }
+
+        /// <summary>
+        /// Marks the record changed and tells the bound editors that the property has a new value.
         /// </summary>
         protected void Changed(string propertyName)
         {
+            IsChanged = true;
             var handler = PropertyChanged;
             if (handler != null)
                 handler(this, new PropertyChangedEventArgs(propertyName));
