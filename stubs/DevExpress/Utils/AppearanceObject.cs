@@ -54,5 +54,8 @@ namespace DevExpress.Utils
         public bool UseTextOptions { get; set; }
         public bool UseFont { get; set; }
         public bool UseBackColor { get; set; }
+        public global::DevExpress.Utils.HKeyPrefix HotkeyPrefix { get; set; }
+        public global::DevExpress.Utils.Trimming Trimming { get; set; }
+        public global::DevExpress.Utils.WordWrap WordWrap { get; set; }
     }
 }

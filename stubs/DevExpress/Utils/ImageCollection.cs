@@ -8,5 +8,6 @@ namespace DevExpress.Utils
         public ImageCollection(global::System.ComponentModel.IContainer components) { }
         public global::DevExpress.Utils.ImageCollectionStreamer ImageStream { get; set; }
         public object Images { get; set; }
+        public void InsertGalleryImage(string @string, string @string2, object @object, int @int) { }
     }
 }

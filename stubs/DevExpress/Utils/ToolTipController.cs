@@ -18,5 +18,7 @@ namespace DevExpress.Utils
         public ToolTipController(global::System.ComponentModel.IContainer components) { }
         public void HideHint() { }
         public void SetSuperTip(object @object, object @object2) { }
+        public void ShowHint(object errorText, global::DevExpress.XtraEditors.CheckEdit checkInfoCostHelper, global::DevExpress.Utils.ToolTipLocation rightTop) { }
+        public void ShowHint(string message, global::System.Windows.Forms.Control owner, global::DevExpress.Utils.ToolTipLocation topLeft) { }
     }
 }

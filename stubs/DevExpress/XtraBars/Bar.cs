@@ -9,5 +9,7 @@ namespace DevExpress.XtraBars
         public int DockRow { get; set; }
         public int DockCol { get; set; }
         public string BarName { get; set; }
+        public global::DevExpress.XtraBars.BarDockStyle DockStyle { get; set; }
+        public global::DevExpress.XtraBars.BarCanDockStyle CanDockStyle { get; set; }
     }
 }

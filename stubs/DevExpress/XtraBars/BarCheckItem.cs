@@ -14,5 +14,7 @@ namespace DevExpress.XtraBars
         public int GroupIndex { get; set; }
         public bool Checked { get; set; }
         public string Caption { get; set; }
+        public global::DevExpress.XtraBars.BarCheckStyles CheckStyle { get; set; }
+        public global::DevExpress.XtraBars.BarItemLinkAlignment Alignment { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace DevExpress.XtraBars
         public string Name { get; set; }
         public int Id { get; set; }
         public bool Enabled { get; set; }
+        public global::DevExpress.XtraBars.BarItemLinkAlignment Alignment { get; set; }
     }
 }

@@ -14,5 +14,8 @@ namespace DevExpress.XtraBars
         public int ImageIndex { get; set; }
         public string Hint { get; set; }
         public global::DevExpress.XtraBars.BarItemVisibility Visibility { get; set; }
+        public global::DevExpress.XtraBars.BarItemPaintStyle PaintStyle { get; set; }
+        public global::DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
+        public global::DevExpress.XtraBars.BarStaticItemSize AutoSize { get; set; }
     }
 }

@@ -26,5 +26,7 @@ namespace DevExpress.XtraCharts
         public global::DevExpress.XtraCharts.XYDiagram Diagram { get; set; }
         public object DataSource { get; set; }
         public global::DevExpress.XtraCharts.ChartControlCrosshairOptions CrosshairOptions { get; set; } = new global::DevExpress.XtraCharts.ChartControlCrosshairOptions();
+        public global::DevExpress.XtraCharts.SortingMode SeriesSorting { get; set; }
+        public global::DevExpress.XtraCharts.ElementSelectionMode SelectionMode { get; set; }
     }
 }

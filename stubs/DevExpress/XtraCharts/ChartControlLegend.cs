@@ -14,5 +14,6 @@ namespace DevExpress.XtraCharts
         public double MaxVerticalPercentage { get; set; }
         public global::DevExpress.XtraCharts.LegendAlignmentVertical AlignmentVertical { get; set; }
         public global::DevExpress.XtraCharts.LegendAlignmentHorizontal AlignmentHorizontal { get; set; }
+        public global::DevExpress.XtraCharts.LegendDirection Direction { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace DevExpress.XtraCharts
 {
     public class ChartControlOptionsPrint
     {
+        public global::DevExpress.XtraCharts.Printing SizeMode { get; set; }
     }
 }

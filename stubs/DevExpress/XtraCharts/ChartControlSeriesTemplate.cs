@@ -10,5 +10,7 @@ namespace DevExpress.XtraCharts
         public global::DevExpress.XtraCharts.PointSeriesLabel Label { get; set; }
         public string CrosshairLabelPattern { get; set; }
         public string ArgumentDataMember { get; set; }
+        public global::DevExpress.XtraCharts.SortingMode SeriesPointsSorting { get; set; }
+        public global::DevExpress.XtraCharts.ScaleType ArgumentScaleType { get; set; }
     }
 }

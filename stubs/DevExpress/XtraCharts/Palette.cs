@@ -3,5 +3,7 @@ namespace DevExpress.XtraCharts
 {
     public class Palette
     {
+        public Palette() { }
+        public Palette(string @string, global::DevExpress.XtraCharts.PaletteScaleMode repeat, global::DevExpress.XtraCharts.PaletteEntry[] paletteEntry) { }
     }
 }

@@ -8,5 +8,6 @@ namespace DevExpress.XtraCharts
         public bool LineVisible { get; set; }
         public string TextPattern { get; set; }
         public global::DevExpress.Utils.DefaultBoolean LineVisibility { get; set; }
+        public global::DevExpress.XtraCharts.ResolveOverlappingMode ResolveOverlappingMode { get; set; }
     }
 }

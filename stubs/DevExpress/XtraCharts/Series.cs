@@ -16,5 +16,6 @@ namespace DevExpress.XtraCharts
         public global::DevExpress.Utils.DefaultBoolean LabelsVisibility { get; set; }
         public Series() { }
         public Series(string name, global::DevExpress.XtraCharts.ViewType line) { }
+        public global::DevExpress.XtraCharts.ScaleType ArgumentScaleType { get; set; }
     }
 }

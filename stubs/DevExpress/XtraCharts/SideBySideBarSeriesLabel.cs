@@ -7,5 +7,6 @@ namespace DevExpress.XtraCharts
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public string TextPattern { get; set; }
         public global::DevExpress.Utils.DefaultBoolean LineVisibility { get; set; }
+        public global::DevExpress.XtraCharts.BarSeriesLabelPosition Position { get; set; }
     }
 }

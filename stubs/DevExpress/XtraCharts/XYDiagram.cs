@@ -16,5 +16,6 @@ namespace DevExpress.XtraCharts
         public global::DevExpress.XtraCharts.XYDiagramDefaultPane DefaultPane { get; set; } = new global::DevExpress.XtraCharts.XYDiagramDefaultPane();
         public global::DevExpress.XtraCharts.XYDiagramAxisY AxisY { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisY();
         public global::DevExpress.XtraCharts.XYDiagramAxisX AxisX { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisX();
+        public global::DevExpress.XtraCharts.PaneLayoutDirection PaneLayoutDirection { get; set; }
     }
 }

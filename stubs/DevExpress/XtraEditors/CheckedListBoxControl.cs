@@ -13,5 +13,6 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.XtraEditors.Controls.CheckedListBoxItem GetItem(int indexItemBelowMouse) { return default; }
         public bool HotTrackItems { get; set; }
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
+        public global::DevExpress.XtraEditors.HotTrackSelectMode HotTrackSelectMode { get; set; }
     }
 }

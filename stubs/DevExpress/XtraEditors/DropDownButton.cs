@@ -7,5 +7,6 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public global::DevExpress.XtraBars.PopupMenu DropDownControl { get; set; }
         public void ShowDropDown() { }
+        public global::DevExpress.XtraEditors.DropDownArrowStyle DropDownArrowStyle { get; set; }
     }
 }

@@ -12,5 +12,6 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.Utils.AppearanceObject AppearanceCaption { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.Utils.Locations CaptionLocation { get; set; }
     }
 }

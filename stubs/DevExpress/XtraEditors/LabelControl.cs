@@ -11,5 +11,8 @@ namespace DevExpress.XtraEditors
         public bool ShowToolTips { get; set; }
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.XtraEditors.ImageAlignToText ImageAlignToText { get; set; }
+        public global::DevExpress.XtraEditors.LineLocation LineLocation { get; set; }
+        public global::DevExpress.XtraEditors.LabelAutoSizeMode AutoSizeMode { get; set; }
     }
 }

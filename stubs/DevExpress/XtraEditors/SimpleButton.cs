@@ -13,5 +13,6 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.XtraEditors.ImageLocation ImageLocation { get; set; }
         public global::DevExpress.Utils.ToolTipIconType ToolTipIconType { get; set; }
         protected virtual global::DevExpress.XtraEditors.ViewInfo.BaseStyleControlViewInfo CreateViewInfo() { return default; }
+        public global::DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
     }
 }

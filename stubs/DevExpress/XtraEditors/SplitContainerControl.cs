@@ -5,8 +5,9 @@ namespace DevExpress.XtraEditors
     {
         public void UpdateSettings(string name) { }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public object PanelVisibility { get; set; }
+        public global::DevExpress.XtraEditors.SplitPanelVisibility PanelVisibility { get; set; }
         public int SplitterPosition { get; set; }
         public bool Horizontal { get; set; }
+        public global::DevExpress.XtraEditors.SplitCollapsePanel CollapsePanel { get; set; }
     }
 }

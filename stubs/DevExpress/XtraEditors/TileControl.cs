@@ -22,5 +22,6 @@ namespace DevExpress.XtraEditors
         public global::System.Drawing.Point PointToClient(global::System.Drawing.Point point) { return default; }
         public void Focus() { }
         public System.Collections.Generic.List<global::DevExpress.XtraEditors.TileGroup> Groups { get; set; }
+        public global::DevExpress.XtraEditors.TileItemContentAlignment ItemImageAlignment { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace DevExpress.XtraEditors
     public class TileItemElement
     {
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.XtraEditors.TileItemContentAlignment TextAlignment { get; set; }
     }
 }

@@ -13,5 +13,7 @@ namespace DevExpress.XtraLayout
         public string Name { get; set; }
         public global::System.Drawing.Point Location { get; set; }
         public bool AllowHotTrack { get; set; }
+        public global::DevExpress.XtraLayout.SizeConstraintsType SizeConstraintsType { get; set; }
+        public global::DevExpress.XtraLayout.TextAlignModeItem TextAlignMode { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace DevExpress.XtraLayout
     {
         public bool AlignControlsWithHiddenText { get; set; }
         public int TextToControlDistance { get; set; }
+        public global::DevExpress.XtraLayout.TextAlignModeGroup TextAlignMode { get; set; }
     }
 }

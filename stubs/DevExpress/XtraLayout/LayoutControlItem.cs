@@ -26,5 +26,8 @@ namespace DevExpress.XtraLayout
         public string Name { get; set; }
         public global::System.Drawing.Point Location { get; set; }
         public object Control { get; set; }
+        public global::DevExpress.Utils.Locations TextLocation { get; set; }
+        public global::DevExpress.XtraLayout.SizeConstraintsType SizeConstraintsType { get; set; }
+        public global::DevExpress.XtraLayout.TextAlignModeItem TextAlignMode { get; set; }
     }
 }

@@ -13,5 +13,6 @@ namespace DevExpress.XtraLayout
         public global::System.Drawing.Size MaxSize { get; set; }
         public global::System.Drawing.Point Location { get; set; }
         public bool AllowHotTrack { get; set; }
+        public global::DevExpress.XtraLayout.SizeConstraintsType SizeConstraintsType { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotCustomDrawFieldHeaderEventArgsInfoState
     {
+        public bool HasFlag(global::DevExpress.Utils.Drawing.ObjectState hot) { return default; }
     }
 }

@@ -10,6 +10,6 @@ namespace DevExpress.XtraPivotGrid
         public bool ShowDataHeaders { get; set; }
         public bool ShowCustomTotalsForSingleValues { get; set; }
         public bool ShowColumnGrandTotals { get; set; }
-        public object ColumnTotalsLocation { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotTotalsLocation ColumnTotalsLocation { get; set; }
     }
 }

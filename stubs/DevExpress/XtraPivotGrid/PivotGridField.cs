@@ -19,7 +19,7 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.XtraPivotGrid.PivotGridAllowedAreas AllowedAreas { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotArea Area { get; set; }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public object GroupInterval { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGroupInterval GroupInterval { get; set; }
         public global::DevExpress.Utils.FormatInfo ValueFormat { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridFieldFilterValues FilterValues { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals CustomTotals { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals();
@@ -37,5 +37,8 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.Data.PivotGrid.PivotSummaryType SummaryType { get; set; }
         public PivotGridField() { }
         public PivotGridField(string unboundName, global::DevExpress.XtraPivotGrid.PivotArea rowArea) { }
+        public global::DevExpress.Data.PivotGrid.PivotSummaryDisplayType SummaryDisplayType { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotTotalsVisibility TotalsVisibility { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotSortMode SortMode { get; set; }
     }
 }

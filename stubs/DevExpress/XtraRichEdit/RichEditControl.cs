@@ -18,5 +18,7 @@ namespace DevExpress.XtraRichEdit
         public global::DevExpress.XtraRichEdit.RichEditControlActiveView ActiveView { get; set; } = new global::DevExpress.XtraRichEdit.RichEditControlActiveView();
         public global::DevExpress.XtraRichEdit.API.Native.Document Document { get; set; }
         public object GetBoundsFromPosition(object @object) { return default; }
+        public global::DevExpress.XtraRichEdit.AutoSizeMode AutoSizeMode { get; set; }
+        public global::DevExpress.XtraRichEdit.RichEditViewType ActiveViewType { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace DevExpress.XtraRichEdit
     public class RichEditControlOptionsComments
     {
         public bool ShowAllAuthors { get; set; }
+        public global::DevExpress.XtraRichEdit.RichEditCommentVisibility Visibility { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace DevExpress.XtraRichEdit
 {
     public class RichEditControlOptionsHorizontalRuler
     {
+        public global::DevExpress.XtraRichEdit.RichEditRulerVisibility Visibility { get; set; }
     }
 }

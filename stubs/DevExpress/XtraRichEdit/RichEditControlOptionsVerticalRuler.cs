@@ -3,5 +3,6 @@ namespace DevExpress.XtraRichEdit
 {
     public class RichEditControlOptionsVerticalRuler
     {
+        public global::DevExpress.XtraRichEdit.RichEditRulerVisibility Visibility { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace DevExpress.XtraRichEdit
 {
     public class RichEditControlOptionsVerticalScrollbar
     {
+        public global::DevExpress.XtraRichEdit.RichEditScrollbarVisibility Visibility { get; set; }
     }
 }

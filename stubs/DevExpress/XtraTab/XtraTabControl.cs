@@ -21,5 +21,6 @@ namespace DevExpress.XtraTab
         public global::DevExpress.XtraTab.ViewInfo.XtraTabHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
         public event DevExpress.XtraTab.ViewInfo.CustomHeaderButtonEventHandler CustomHeaderButtonClick;
         protected virtual global::DevExpress.Accessibility.BaseAccessible CreateAccessibleInstance() { return default; }
+        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace DevExpress.XtraTreeList
 {
     public class TreeListOptionsFilter
     {
+        public global::DevExpress.XtraTreeList.FilterMode FilterMode { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace DevExpress.XtraTreeList
         public int FindDelay { get; set; }
         public bool AlwaysVisible { get; set; }
         public bool AllowFindPanel { get; set; }
+        public global::DevExpress.XtraTreeList.FindMode FindMode { get; set; }
     }
 }

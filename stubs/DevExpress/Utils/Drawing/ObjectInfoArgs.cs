@@ -5,5 +5,6 @@ namespace DevExpress.Utils.Drawing
     {
         public object Bounds { get; set; }
         public global::DevExpress.Utils.Drawing.ObjectInfoArgsCache Cache { get; set; } = new global::DevExpress.Utils.Drawing.ObjectInfoArgsCache();
+        public global::DevExpress.Utils.Drawing.ObjectState State { get; set; }
     }
 }

@@ -6,5 +6,6 @@ namespace DevExpress.Utils.Drawing
         public global::System.Drawing.Rectangle Bounds { get; set; }
         public StyleObjectInfoArgs() { }
         public StyleObjectInfoArgs(object cache) { }
+        public global::DevExpress.Utils.Drawing.ObjectState State { get; set; }
     }
 }

@@ -15,5 +15,6 @@ namespace DevExpress.XtraBars.Docking
         public global::System.Guid ID { get; set; }
         public global::DevExpress.XtraBars.Docking.DockVisibility Visibility { get; set; }
         public event DevExpress.XtraBars.Docking.VisibilityChangedEventHandler VisibilityChanged;
+        public global::DevExpress.XtraBars.Docking.DockingStyle SavedDock { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class InvalidValueExceptionEventArgs : System.EventArgs
     {
+        public global::DevExpress.XtraEditors.Controls.ExceptionMode ExceptionMode { get; set; }
     }
 }

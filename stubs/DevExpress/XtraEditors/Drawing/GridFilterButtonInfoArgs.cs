@@ -7,5 +7,6 @@ namespace DevExpress.XtraEditors.Drawing
         public global::System.Drawing.Graphics Graphics { get; set; }
         public bool Filtered { get; set; }
         public global::System.Drawing.Rectangle Bounds { get; set; }
+        public global::DevExpress.Utils.Drawing.ObjectState State { get; set; }
     }
 }

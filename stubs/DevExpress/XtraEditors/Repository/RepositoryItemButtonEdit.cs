@@ -12,5 +12,6 @@ namespace DevExpress.XtraEditors.Repository
         public string Name { get; set; }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.Utils.AppearanceObject AppearanceReadOnly { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
     }
 }

@@ -33,5 +33,7 @@ namespace DevExpress.XtraEditors.Repository
         public void BeginInit() { }
         public global::DevExpress.Utils.AppearanceObject AppearanceDisabled { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public string Caption { get; set; }
+        public global::DevExpress.XtraEditors.Controls.StyleIndeterminate NullStyle { get; set; }
+        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

@@ -24,5 +24,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowButtons { get; set; }
         public System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.CheckedListBoxItem> GetItems() { return default; }
         public string SelectAllItemCaption { get; set; }
+        public global::DevExpress.XtraEditors.Repository.EditValueTypeCollection EditValueType { get; set; }
     }
 }

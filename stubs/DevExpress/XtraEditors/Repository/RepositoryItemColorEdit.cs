@@ -8,5 +8,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowFocused { get; set; }
         public global::DevExpress.Utils.KeyShortcut CloseUpKey { get; set; }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.XtraEditors.Controls.ShowDropDown ShowDropDown { get; set; }
     }
 }

@@ -30,7 +30,7 @@ namespace DevExpress.XtraEditors.Repository
         public string Name { get; set; }
         public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
         public global::DevExpress.XtraEditors.Controls.ComboBoxItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.ComboBoxItemCollection();
-        public object TextEditStyle { get; set; }
+        public global::DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
         public global::DevExpress.Utils.DefaultBoolean ShowToolTipForTrimmedText { get; set; }
         public bool UseReadOnlyAppearance { get; set; }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();

@@ -21,5 +21,7 @@ namespace DevExpress.XtraEditors.Repository
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditVistaTimeProperties VistaTimeProperties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditVistaTimeProperties();
         public global::System.DateTime MinValue { get; set; }
+        public global::DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
+        public global::DevExpress.XtraEditors.Controls.ShowDropDown ShowDropDown { get; set; }
     }
 }

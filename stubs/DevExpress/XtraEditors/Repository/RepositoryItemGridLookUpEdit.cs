@@ -11,5 +11,7 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; }
         public global::System.Windows.Forms.BindingSource DataSource { get; set; }
         public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
+        public global::DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
+        public global::DevExpress.XtraEditors.PopupFilterMode PopupFilterMode { get; set; }
     }
 }

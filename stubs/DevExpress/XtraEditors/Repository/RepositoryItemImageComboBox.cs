@@ -14,5 +14,7 @@ namespace DevExpress.XtraEditors.Repository
         public string Name { get; set; }
         public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
         public global::DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection();
+        public global::DevExpress.XtraEditors.Controls.ShowDropDown ShowDropDown { get; set; }
+        public global::DevExpress.XtraEditors.Repository.ExportMode ExportMode { get; set; }
     }
 }

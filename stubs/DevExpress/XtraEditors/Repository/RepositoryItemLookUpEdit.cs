@@ -24,5 +24,6 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get; set; }
         public string DisplayMember { get; set; }
         public int PopupWidth { get; set; }
+        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool HideSelection { get; set; }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public bool WordWrap { get; set; }
+        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

@@ -13,5 +13,7 @@ namespace DevExpress.XtraEditors.Repository
         public global::System.Drawing.Size PopupFormMinSize { get; set; }
         public global::DevExpress.XtraEditors.PopupContainerControl PopupControl { get; set; }
         public bool ShowPopupCloseButton { get; set; }
+        public global::DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
+        public global::DevExpress.XtraEditors.Controls.PopupBorderStyles PopupBorderStyle { get; set; }
     }
 }

@@ -14,5 +14,8 @@ namespace DevExpress.XtraEditors.Repository
         public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
         public bool AllowFocused { get; set; }
         public int Step { get; set; }
+        public global::DevExpress.XtraEditors.Controls.ProgressViewStyle ProgressViewStyle { get; set; }
+        public global::DevExpress.XtraEditors.Repository.ExportMode ExportMode { get; set; }
+        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

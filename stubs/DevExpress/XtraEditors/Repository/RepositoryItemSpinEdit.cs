@@ -25,5 +25,7 @@ namespace DevExpress.XtraEditors.Repository
         public void BeginInit() { }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public global::DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
     }
 }

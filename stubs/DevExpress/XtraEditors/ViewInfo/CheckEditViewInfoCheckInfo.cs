@@ -3,5 +3,6 @@ namespace DevExpress.XtraEditors.ViewInfo
 {
     public class CheckEditViewInfoCheckInfo
     {
+        public global::DevExpress.Utils.Drawing.ObjectState State { get; set; }
     }
 }

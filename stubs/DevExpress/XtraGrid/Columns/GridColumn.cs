@@ -38,5 +38,8 @@ namespace DevExpress.XtraGrid.Columns
         public bool In(object columnSumSale) { return default; }
         public bool In(object columnProduct, object columnProductCode, object columnProductSize, object columnPackageType, object columnPackageAmount) { return default; }
         public global::DevExpress.XtraGrid.ColumnFilterMode FilterMode { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
+        public global::DevExpress.XtraGrid.ColumnGroupInterval GroupInterval { get; set; }
+        public global::DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
     }
 }

@@ -6,5 +6,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool ImmediateUpdateAutoFilter { get; set; }
         public bool AllowFilter { get; set; }
         public bool AllowAutoFilter { get; set; }
+        public global::DevExpress.XtraGrid.Columns.FilterPopupMode FilterPopupMode { get; set; }
+        public global::DevExpress.XtraGrid.Columns.AutoFilterCondition AutoFilterCondition { get; set; }
     }
 }

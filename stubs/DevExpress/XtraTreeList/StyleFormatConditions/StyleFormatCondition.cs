@@ -6,5 +6,6 @@ namespace DevExpress.XtraTreeList.StyleFormatConditions
         public string Value1 { get; set; }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.XtraGrid.FormatConditionEnum Condition { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class AdvBandedGridViewOptionsBehavior
     {
         public bool SmartVertScrollBar { get; set; }
+        public global::DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }
     }
 }

@@ -8,5 +8,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool ShowFooter { get; set; }
         public bool ShowDetailButtons { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
     }
 }

@@ -18,5 +18,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public int GroupIndex { get; set; }
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn OptionsColumn { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn();
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOwnerBand OwnerBand { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOwnerBand();
+        public global::DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
     }
 }

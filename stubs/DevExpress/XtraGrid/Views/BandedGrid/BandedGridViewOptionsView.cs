@@ -6,5 +6,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool ShowColumnHeaders { get; set; }
         public bool ShowGroupPanel { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace DevExpress.XtraGrid.Views.Card
         public string Name { get; set; }
         public object GridControl { get; set; }
         public int FocusedCardTopFieldIndex { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }
     }
 }

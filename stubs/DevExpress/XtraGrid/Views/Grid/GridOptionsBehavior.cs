@@ -12,5 +12,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Editable { get; set; }
         public bool AutoPopulateColumns { get; set; }
         public bool AllowIncrementalSearch { get; set; }
+        public global::DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int CheckBoxSelectorColumnWidth { get; set; }
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
     }
 }

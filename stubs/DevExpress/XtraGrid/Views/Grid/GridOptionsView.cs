@@ -4,7 +4,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsView
     {
         public bool ShowViewCaption { get; set; }
-        public object GroupFooterShowMode { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
         public global::DevExpress.Utils.DefaultBoolean ShowVerticalLines { get; set; }
         public global::DevExpress.Utils.DefaultBoolean ShowHorizontalLines { get; set; }
         public bool ShowGroupExpandCollapseButtons { get; set; }
@@ -20,5 +20,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupPanel { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool ShowHorzLines { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.NewItemRowPosition NewItemRowPosition { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
 }

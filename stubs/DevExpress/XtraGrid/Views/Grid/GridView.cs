@@ -131,5 +131,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event DevExpress.XtraGrid.Views.Base.LayoutAllowEventHandler BeforeLoadLayout;
         public event DevExpress.XtraGrid.Views.Base.ColumnEventHandler ColumnWidthChanged;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get; set; }
     }
 }

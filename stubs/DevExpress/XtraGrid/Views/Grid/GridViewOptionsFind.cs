@@ -8,5 +8,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FindDelay { get; set; }
         public bool ShowFindButton { get; set; }
         public bool AlwaysVisible { get; set; }
+        public global::DevExpress.XtraEditors.FindMode FindMode { get; set; }
     }
 }

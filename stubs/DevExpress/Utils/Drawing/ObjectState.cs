@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.Utils.Drawing
+{
+    public enum ObjectState
+    {
+        Hot,
+        Pressed,
+        Normal,
+        Disabled,
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum BorderStyles
+    {
+        UltraFlat,
+        Flat,
+        Simple,
+        NoBorder,
+        Default,
+    }
+}
