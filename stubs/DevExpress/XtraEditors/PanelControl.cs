@@ -8,5 +8,6 @@ namespace DevExpress.XtraEditors
         public global::System.Drawing.Image ContentImage { get; set; }
         public global::System.Drawing.ContentAlignment ContentImageAlignement { get; set; }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

@@ -6,8 +6,10 @@ namespace DevExpress.XtraEditors
         public void UpdateSettings(string name) { }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.XtraEditors.SplitPanelVisibility PanelVisibility { get; set; }
-        public int SplitterPosition { get; set; }
-        public bool Horizontal { get; set; }
+        public int SplitterPosition { get => SplitterDistance; set { if (value > 0) SplitterDistance = value; } }
+        public bool Horizontal { get => Orientation == System.Windows.Forms.Orientation.Vertical; set => Orientation = value ? System.Windows.Forms.Orientation.Vertical : System.Windows.Forms.Orientation.Horizontal; }
         public global::DevExpress.XtraEditors.SplitCollapsePanel CollapsePanel { get; set; }
+        public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public new global::DevExpress.XtraEditors.SplitFixedPanel FixedPanel { get => base.FixedPanel == System.Windows.Forms.FixedPanel.Panel2 ? global::DevExpress.XtraEditors.SplitFixedPanel.Panel2 : global::DevExpress.XtraEditors.SplitFixedPanel.None; set => base.FixedPanel = value == global::DevExpress.XtraEditors.SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None; }
     }
 }

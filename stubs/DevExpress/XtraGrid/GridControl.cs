@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : System.Windows.Forms.UserControl, System.ComponentModel.ISupportInitialize
+    public class GridControl : System.Windows.Forms.UserControl, System.ComponentModel.ISupportInitialize, global::DevExpress.XtraPrinting.IPrintable
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
@@ -20,5 +20,6 @@ namespace DevExpress.XtraGrid
         public virtual void RefreshDataSource() { }
         protected virtual void CreateMainView() { }
         public virtual object DataSource { get; set; }
+        public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

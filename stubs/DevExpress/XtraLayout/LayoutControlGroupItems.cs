@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraLayout
 {
-    public class LayoutControlGroupItems
+    public class LayoutControlGroupItems : System.Collections.Generic.List<DevExpress.XtraLayout.BaseLayoutItem>
     {
         public void AddRange(global::DevExpress.XtraLayout.BaseLayoutItem[] baseLayoutItem) { }
     }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraPivotGrid
 {
-    public class PivotGridControl : System.Windows.Forms.UserControl
+    public class PivotGridControl : System.Windows.Forms.UserControl, global::DevExpress.XtraPrinting.IPrintable
     {
         public global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView OptionsView { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView();
         public global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization OptionsCustomization { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization();

@@ -20,5 +20,6 @@ namespace DevExpress.XtraRichEdit
         public object GetBoundsFromPosition(object @object) { return default; }
         public global::DevExpress.XtraRichEdit.AutoSizeMode AutoSizeMode { get; set; }
         public global::DevExpress.XtraRichEdit.RichEditViewType ActiveViewType { get; set; }
+        public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraTreeList
 {
-    public class TreeList : System.Windows.Forms.UserControl, System.ComponentModel.ISupportInitialize
+    public class TreeList : System.Windows.Forms.UserControl, System.ComponentModel.ISupportInitialize, global::DevExpress.XtraPrinting.IPrintable
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
@@ -99,5 +99,6 @@ namespace DevExpress.XtraTreeList
         public event global::DevExpress.XtraTreeList.NodeChangedEventHandler NodeChanged;
         public global::DevExpress.XtraTreeList.TreeListPrintAppearanceCollection AppearancePrint { get; set; }
         public event DevExpress.XtraTreeList.GetNodeDisplayValueEventHandler GetNodeDisplayValue;
+        public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

@@ -16,5 +16,6 @@ namespace DevExpress.XtraBars.Docking
         public global::DevExpress.XtraBars.Docking.DockVisibility Visibility { get; set; }
         public event DevExpress.XtraBars.Docking.VisibilityChangedEventHandler VisibilityChanged;
         public global::DevExpress.XtraBars.Docking.DockingStyle SavedDock { get; set; }
+        public new global::DevExpress.XtraBars.Docking.DockingStyle Dock { get; set; }
     }
 }

@@ -108,7 +108,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public string Name { get; set; }
         public global::DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; set; } = new global::DevExpress.XtraGrid.GridGroupSummaryItemCollection();
         public int GroupCount { get; set; }
-        public global::DevExpress.XtraGrid.Views.Grid.IPrintable GridControl { get; set; }
+        public global::DevExpress.XtraPrinting.IPrintable GridControl { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; set; }
         public void ApplyFocusedCellCustomColor() { }
         public void ExpandAllGroups() { }
