@@ -108,7 +108,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public string Name { get; set; }
         public global::DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; set; } = new global::DevExpress.XtraGrid.GridGroupSummaryItemCollection();
         public int GroupCount { get; set; }
-        public global::DevExpress.XtraGrid.Views.Grid.IPrintable GridControl { get; set; }
+        public global::DevExpress.XtraPrinting.IPrintable GridControl { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; set; }
         public void ApplyFocusedCellCustomColor() { }
         public void ExpandAllGroups() { }
@@ -131,5 +131,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event DevExpress.XtraGrid.Views.Base.LayoutAllowEventHandler BeforeLoadLayout;
         public event DevExpress.XtraGrid.Views.Base.ColumnEventHandler ColumnWidthChanged;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get; set; }
     }
 }
