@@ -61,7 +61,7 @@ namespace Brarovo.UI
 
         public BrarovoDataViewElementVisible ElementVisible
         {
-            get { return BrarovoDataViewElementVisible.All; }
+            get { return BrarovoDataViewElementVisible.Everywhere; }
         }
 
         public int ImageIndex

@@ -169,7 +169,7 @@ namespace Brarovo.UI.NomenclatureManagement
 			return viewSate == BrarovoDataViewState.TreeList
 				? dataSource.OfType<IngredientEntryReportRecord>().ToList()
 				: dataSource.OfType<IngredientEntryRecord>()
-					.Where(record => record.ElementVisible != BrarovoDataViewElementVisible.HideOnBoth)
+					.Where(record => record.ElementVisible != BrarovoDataViewElementVisible.Nowhere)
 					.Cast<IngredientEntryReportRecord>().ToList();
 		}
 

@@ -113,9 +113,9 @@ namespace Brarovo.UI.NomenclatureManagement
 					BrarovoDataViewElementVisible elementVisible;
 
 					if (object.Equals(node, productEntryReport.Tree.Root))
-						elementVisible = BrarovoDataViewElementVisible.Root;
+						elementVisible = BrarovoDataViewElementVisible.TreeOnly;
 					else
-						elementVisible = BrarovoDataViewElementVisible.Visible;
+						elementVisible = BrarovoDataViewElementVisible.Everywhere;
 
 					var newRecord = new IngredientEntryRecord(id,
 						parentId,

@@ -95,7 +95,7 @@ namespace Brarovo.Configuration
         /// <returns>Видимость кнопок управления репликацией</returns>
         public BrarovoDataViewElementVisible ElementVisible
         {
-            get { return BrarovoDataViewElementVisible.All; }
+            get { return BrarovoDataViewElementVisible.Everywhere; }
         }
 
         public int ImageIndex

@@ -619,7 +619,7 @@ namespace Brarovo.UI.Common
                                 (BrarovoToolStripMenuItem)item;
                             // Only custom menu items marked for all controls or for the tree alone
                             // are shown. A plain ToolStripMenuItem never appears in the tree menu.
-                            if (brarovoTSMI.ItemVisible == BrarovoDataViewElementVisible.AllContols
+                            if (brarovoTSMI.ItemVisible == BrarovoDataViewElementVisible.Everywhere
                                 || brarovoTSMI.ItemVisible == BrarovoDataViewElementVisible.TreeOnly)
                             {
                                 menu.Items.Add(item);
@@ -655,7 +655,7 @@ namespace Brarovo.UI.Common
                 var o = (IDataViewData) treeList.GetDataRecordByNode(node);
                 // Visibility is set only on the direct children when a node is expanded, because
                 // deeper levels get theirs when they in turn are expanded.
-                node.Visible = o.ElementVisible == BrarovoDataViewElementVisible.AllContols || o.ElementVisible == BrarovoDataViewElementVisible.TreeOnly;
+                node.Visible = o.ElementVisible == BrarovoDataViewElementVisible.Everywhere || o.ElementVisible == BrarovoDataViewElementVisible.TreeOnly;
             }
         }
 

@@ -48,7 +48,7 @@ namespace Brarovo.UI.Common.src.Controls.BrarovoDataView
                 // Every bound record must implement IDataViewData, or the cast throws.
                 var item = (IDataViewData)_treeList.GetDataRecordByNode(node);
                 // Both and TreeOnly show the node. Any other value hides it.
-                if (item.ElementVisible == BrarovoDataViewElementVisible.Both ||
+                if (item.ElementVisible == BrarovoDataViewElementVisible.Everywhere ||
                     item.ElementVisible == BrarovoDataViewElementVisible.TreeOnly)
                 {
                     node.Visible = true;
