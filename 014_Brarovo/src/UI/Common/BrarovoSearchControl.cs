@@ -1,0 +1,92 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace Brarovo.UI.Common
+{
+    /// <summary>
+    /// The search strip over a list: a search box with "previous", "next" and "clear" buttons.
+    /// Subclasses find the rows; Enter goes to the next match and Escape clears the search.
+    /// </summary>
+    public class BrarovoSearchControl : XtraUserControl
+    {
+        protected TextEdit textEditSearch;
+        protected SimpleButton buttonPrev;
+        protected SimpleButton buttonNext;
+        protected SimpleButton buttonClearSearch;
+        protected readonly Timer timer = new Timer();
+
+        public BrarovoSearchControl()
+        {
+            textEditSearch = new TextEdit { Dock = DockStyle.Fill };
+            buttonPrev = new SimpleButton { Dock = DockStyle.Right, Width = 24, Text = "<" };
+            buttonNext = new SimpleButton { Dock = DockStyle.Right, Width = 24, Text = ">" };
+            buttonClearSearch = new SimpleButton { Dock = DockStyle.Right, Width = 24, Text = "x" };
+            Controls.Add(textEditSearch);
+            Controls.Add(buttonPrev);
+            Controls.Add(buttonNext);
+            Controls.Add(buttonClearSearch);
+            Height = textEditSearch.Height;
+
+            textEditSearch.EditValueChanged += (sender, e) => RefreshNavigation();
+            textEditSearch.KeyDown += TextEditSearch_KeyDown;
+            buttonPrev.Click += (sender, e) => Previous();
+            buttonNext.Click += (sender, e) => Next();
+            buttonClearSearch.Click += (sender, e) => Stop();
+            SetNavigationButtonsEnable(false);
+        }
+
+        /// <summary>
+        /// The text searched for; empty when there is none.
+        /// </summary>
+        public string SearchString
+        {
+            get { return textEditSearch.Text ?? string.Empty; }
+        }
+
+        /// <summary>
+        /// Called when the search text changes: the buttons are usable only while there is text.
+        /// </summary>
+        protected virtual void RefreshNavigation()
+        {
+            SetNavigationButtonsEnable(SearchString.Length > 0);
+        }
+
+        protected virtual void Previous()
+        {
+        }
+
+        protected virtual void Next()
+        {
+        }
+
+        /// <summary>
+        /// Clears the search.
+        /// </summary>
+        protected virtual void Stop()
+        {
+            textEditSearch.Text = string.Empty;
+        }
+
+        protected void SetNavigationButtonsEnable(bool enable)
+        {
+            buttonPrev.Enabled = enable;
+            buttonNext.Enabled = enable;
+            buttonClearSearch.Enabled = enable;
+        }
+
+        private void TextEditSearch_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                Next();
+                e.Handled = true;
+            }
+            else if (e.KeyCode == Keys.Escape)
+            {
+                Stop();
+                e.Handled = true;
+            }
+        }
+    }
+}
