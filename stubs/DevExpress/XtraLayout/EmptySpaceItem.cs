@@ -15,5 +15,6 @@ namespace DevExpress.XtraLayout
         public bool AllowHotTrack { get; set; }
         public global::DevExpress.XtraLayout.SizeConstraintsType SizeConstraintsType { get; set; }
         public global::DevExpress.XtraLayout.TextAlignModeItem TextAlignMode { get; set; }
+        public global::DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
     }
 }

@@ -25,5 +25,9 @@ namespace DevExpress.XtraLayout
         public object Width { get; set; }
         public global::System.Drawing.Size MinSize { get; set; }
         public global::DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+        public global::DevExpress.XtraLayout.Utils.LayoutMode LayoutMode { get; set; }
+        public void Remove(global::DevExpress.XtraLayout.BaseLayoutItem item) { }
+        public global::DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }
+        public global::DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
     }
 }

@@ -29,5 +29,7 @@ namespace DevExpress.XtraLayout
         public global::DevExpress.Utils.Locations TextLocation { get; set; }
         public global::DevExpress.XtraLayout.SizeConstraintsType SizeConstraintsType { get; set; }
         public global::DevExpress.XtraLayout.TextAlignModeItem TextAlignMode { get; set; }
+        public global::DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
+        public global::DevExpress.XtraLayout.Utils.LayoutVisibility Visibility { get; set; }
     }
 }

@@ -14,5 +14,6 @@ namespace DevExpress.XtraLayout
         public global::System.Drawing.Point Location { get; set; }
         public bool AllowHotTrack { get; set; }
         public global::DevExpress.XtraLayout.SizeConstraintsType SizeConstraintsType { get; set; }
+        public global::DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
     }
 }

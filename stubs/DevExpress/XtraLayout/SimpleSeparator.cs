@@ -9,5 +9,6 @@ namespace DevExpress.XtraLayout
         public string Name { get; set; }
         public global::System.Drawing.Point Location { get; set; }
         public bool AllowHotTrack { get; set; }
+        public global::DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
     }
 }

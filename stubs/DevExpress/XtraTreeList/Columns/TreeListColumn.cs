@@ -26,5 +26,6 @@ namespace DevExpress.XtraTreeList.Columns
         public string SummaryFooterStrFormat { get; set; }
         public bool NotIn(global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnShouldMerge, global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnSelected, global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnPaymentDate, global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnOrderOfPayment) { return default; }
         public global::DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
+        public global::DevExpress.XtraTreeList.Data.UnboundColumnType UnboundType { get; set; }
     }
 }

@@ -1,0 +1,7 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): this namespace is named by the client's using directives only.
+namespace DevExpress.XtraGrid.Views.Base.ViewInfo
+{
+    internal static class NamespaceAnchor
+    {
+    }
+}
