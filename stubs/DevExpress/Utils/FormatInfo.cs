@@ -3,7 +3,7 @@ namespace DevExpress.Utils
 {
     public class FormatInfo
     {
-        public global::DevExpress.Utils.FormatInfoFormatString FormatString { get; set; } = new global::DevExpress.Utils.FormatInfoFormatString();
+        public string FormatString { get; set; }
         public global::DevExpress.Utils.FormatType FormatType { get; set; }
         public object Format { get; set; }
     }

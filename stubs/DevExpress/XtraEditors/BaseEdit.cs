@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors
 {
-    public class BaseEdit : System.Windows.Forms.Control
+    public class BaseEdit : global::DevExpress.XtraEditors.BaseControl
     {
         public event DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
         public object CalcBestSize() { return default; }

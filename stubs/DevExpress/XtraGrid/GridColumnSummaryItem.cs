@@ -3,10 +3,11 @@ namespace DevExpress.XtraGrid
 {
     public class GridColumnSummaryItem : DevExpress.XtraGrid.GridSummaryItem
     {
-        public object FieldName { get; set; }
+        public string FieldName { get; set; }
         public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, string @string2, string @string3) { }
         public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType) { }
         public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, string @string2) { }
         public global::DevExpress.Data.SummaryItemType SummaryType { get; set; }
+        public GridColumnSummaryItem() { }
     }
 }

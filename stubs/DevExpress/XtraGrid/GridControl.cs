@@ -11,7 +11,7 @@ namespace DevExpress.XtraGrid
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public void UpdateSettings(string name) { }
-        public System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.Grid.GridView> ViewCollection { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.Base.BaseView> ViewCollection { get; } = new System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.Base.BaseView>();
         public global::DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public global::DevExpress.XtraGrid.Views.Grid.GridView MainView { get; set; }
         public static int NewItemRowHandle { get; set; }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.Utils.Menu
 {
-    public class DXMenuCheckItem
+    public class DXMenuCheckItem : global::DevExpress.Utils.Menu.DXMenuItem
     {
         public DXMenuCheckItem(string caption, bool @bool, object @object, System.Delegate onChangeDeliveryTimePopupItemClick) { }
         public string Tag { get; set; }

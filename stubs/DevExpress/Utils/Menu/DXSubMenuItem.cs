@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.Utils.Menu
 {
-    public class DXSubMenuItem
+    public class DXSubMenuItem : global::DevExpress.Utils.Menu.DXMenuItem
     {
         public bool Enabled { get; set; }
         public bool BeginGroup { get; set; }

@@ -12,7 +12,7 @@ namespace DevExpress.XtraGrid.Columns
         public global::DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public global::DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public int Width { get; set; }
-        public global::DevExpress.XtraGrid.Columns.GridColumnSummaryItem SummaryItem { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnSummaryItem();
+        public global::DevExpress.XtraGrid.GridColumnSummaryItem SummaryItem { get; set; } = new global::DevExpress.XtraGrid.GridColumnSummaryItem();
         public string Tag { get; set; }
         public int AbsoluteIndex { get; set; }
         public void ClearFilter() { }
@@ -26,7 +26,7 @@ namespace DevExpress.XtraGrid.Columns
         public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.Utils.AppearanceObject AppearanceCell { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public int MinWidth { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit ColumnEdit { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public bool Visible { get; set; }
         public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter();
@@ -34,7 +34,7 @@ namespace DevExpress.XtraGrid.Columns
         public string FieldName { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumnOptionsColumn OptionsColumn { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnOptionsColumn();
         public string Caption { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit RealColumnEdit { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItem RealColumnEdit { get; set; }
         public bool In(object columnSumSale) { return default; }
         public bool In(object columnProduct, object columnProductCode, object columnProductSize, object columnPackageType, object columnPackageAmount) { return default; }
         public global::DevExpress.XtraGrid.ColumnFilterMode FilterMode { get; set; }

@@ -10,12 +10,12 @@ namespace DevExpress.XtraTreeList.Columns
         public string Caption { get; set; }
         public int Width { get; set; }
         public bool Visible { get; set; }
-        public global::DevExpress.XtraTreeList.SummaryItemType SummaryFooter { get; set; }
+        public global::DevExpress.Data.SummaryItemType SummaryFooter { get; set; }
         public global::System.Windows.Forms.SortOrder SortOrder { get; set; }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumnFormat Format { get; set; } = new global::DevExpress.XtraTreeList.Columns.TreeListColumnFormat();
         public global::DevExpress.Utils.AppearanceObject AppearanceCell { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit ColumnEdit { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsColumn OptionsColumn { get; set; } = new global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsColumn();
         public string Name { get; set; }
         public string FieldName { get; set; }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraVerticalGrid.Rows
 {
-    public class CategoryRow
+    public class CategoryRow : global::DevExpress.XtraVerticalGrid.Rows.BaseRow
     {
         public object ChildRows { get; set; }
         public object Properties { get; set; }

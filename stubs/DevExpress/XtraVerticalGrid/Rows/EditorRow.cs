@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraVerticalGrid.Rows
 {
-    public class EditorRow
+    public class EditorRow : global::DevExpress.XtraVerticalGrid.Rows.BaseRow
     {
         public string Tag { get; set; }
         public string Name { get; set; }

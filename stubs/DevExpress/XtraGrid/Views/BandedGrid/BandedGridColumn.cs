@@ -8,7 +8,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public object Caption { get; set; }
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter();
         public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit ColumnEdit { get; set; }
         public global::DevExpress.Utils.AppearanceObject AppearanceCell { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnSummary Summary { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnSummary();
         public string Name { get; set; }

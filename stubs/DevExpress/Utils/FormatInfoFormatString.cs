@@ -1,8 +1,0 @@
-// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
-namespace DevExpress.Utils
-{
-    public class FormatInfoFormatString
-    {
-        public bool NotIn(string @string, string @string2) { return default; }
-    }
-}
