@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AbstractDocument")]
+    public class AbstractDocument
+    {
+        private DocumentStatus status;
+
+        private bool processed;
+
+        private string number;
+
+        private bool isDuplicate;
+
+        private Guid id;
+
+        private DocumentType documentType;
+
+        private string documentNumber;
+
+        private string documentFullCaption;
+
+        private Store docStoreTo;
+
+        private Store docStore;
+
+        private object docItems;
+
+        private DepartmentEntity docDepartmentTo;
+
+        private Account docAccount;
+
+        private DateTime dateModified;
+
+        private DateTime dateIncoming;
+
+        private DateTime dateCreated;
+
+        private DateTime date;
+
+        private Conception conception;
+
+        private string comment;
+
+        public AbstractDocument()
+        {
+        }
+
+        public string Comment
+        {
+            get { return comment; }
+            set { comment = value; }
+        }
+
+        public Conception Conception
+        {
+            get { return conception; }
+            set { conception = value; }
+        }
+
+        public DateTime Date
+        {
+            get { return date; }
+            set { date = value; }
+        }
+
+        public DateTime DateCreated
+        {
+            get { return dateCreated; }
+            set { dateCreated = value; }
+        }
+
+        public DateTime DateIncoming
+        {
+            get { return dateIncoming; }
+            set { dateIncoming = value; }
+        }
+
+        public DateTime DateModified
+        {
+            get { return dateModified; }
+            set { dateModified = value; }
+        }
+
+        public object DeepClone(object arg0)
+        {
+            return default(object);
+        }
+
+        public Account DocAccount
+        {
+            get { return docAccount; }
+            set { docAccount = value; }
+        }
+
+        public DepartmentEntity DocDepartmentTo
+        {
+            get { return docDepartmentTo; }
+            set { docDepartmentTo = value; }
+        }
+
+        public object DocItems
+        {
+            get { return docItems; }
+            set { docItems = value; }
+        }
+
+        public Store DocStore
+        {
+            get { return docStore; }
+            set { docStore = value; }
+        }
+
+        public Store DocStoreTo
+        {
+            get { return docStoreTo; }
+            set { docStoreTo = value; }
+        }
+
+        public string DocumentFullCaption
+        {
+            get { return documentFullCaption; }
+            set { documentFullCaption = value; }
+        }
+
+        public string DocumentNumber
+        {
+            get { return documentNumber; }
+            set { documentNumber = value; }
+        }
+
+        public DocumentType DocumentType
+        {
+            get { return documentType; }
+            set { documentType = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public bool IsDuplicate
+        {
+            get { return isDuplicate; }
+            set { isDuplicate = value; }
+        }
+
+        public string Number
+        {
+            get { return number; }
+            set { number = value; }
+        }
+
+        public bool Processed
+        {
+            get { return processed; }
+            set { processed = value; }
+        }
+
+        public DocumentStatus Status
+        {
+            get { return status; }
+            set { status = value; }
+        }
+    }
+}

@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AbstractDocumentListRecord")]
+    public class AbstractDocumentListRecord
+    {
+        private DocumentType type;
+
+        private decimal sumToShow;
+
+        private object storesList;
+
+        private bool processed;
+
+        private string number;
+
+        private DocumentType editableDocumentType;
+
+        private object documentShortCaption;
+
+        private object documentID;
+
+        private object documentFullCaption;
+
+        private bool deleted;
+
+        private DateTime dateModified;
+
+        private DateTime dateCreated;
+
+        private DateTime date;
+
+        public AbstractDocumentListRecord()
+        {
+        }
+
+        public object AsSequence()
+        {
+            return default(object);
+        }
+
+        public DateTime Date
+        {
+            get { return date; }
+            set { date = value; }
+        }
+
+        public DateTime DateCreated
+        {
+            get { return dateCreated; }
+            set { dateCreated = value; }
+        }
+
+        public DateTime DateModified
+        {
+            get { return dateModified; }
+            set { dateModified = value; }
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
+        public object DocumentFullCaption
+        {
+            get { return documentFullCaption; }
+            set { documentFullCaption = value; }
+        }
+
+        public object DocumentID
+        {
+            get { return documentID; }
+            set { documentID = value; }
+        }
+
+        public object DocumentShortCaption
+        {
+            get { return documentShortCaption; }
+            set { documentShortCaption = value; }
+        }
+
+        public DocumentType EditableDocumentType
+        {
+            get { return editableDocumentType; }
+            set { editableDocumentType = value; }
+        }
+
+        public string Number
+        {
+            get { return number; }
+            set { number = value; }
+        }
+
+        public bool Processed
+        {
+            get { return processed; }
+            set { processed = value; }
+        }
+
+        public object StoresList
+        {
+            get { return storesList; }
+            set { storesList = value; }
+        }
+
+        public decimal SumToShow
+        {
+            get { return sumToShow; }
+            set { sumToShow = value; }
+        }
+
+        public DocumentType Type
+        {
+            get { return type; }
+            set { type = value; }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AbstractDocumentProcessor")]
+    public class AbstractDocumentProcessor
+    {
+        private Conception conception;
+
+        public AbstractDocumentProcessor()
+        {
+        }
+
+        public Conception Conception
+        {
+            get { return conception; }
+            set { conception = value; }
+        }
+    }
+}

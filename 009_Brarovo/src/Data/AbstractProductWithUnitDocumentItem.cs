@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AbstractProductWithUnitDocumentItem")]
+    public class AbstractProductWithUnitDocumentItem
+    {
+        private Product product;
+
+        private Guid containerId;
+
+        public AbstractProductWithUnitDocumentItem()
+        {
+        }
+
+        public Guid ContainerId
+        {
+            get { return containerId; }
+            set { containerId = value; }
+        }
+
+        public Product Product
+        {
+            get { return product; }
+            set { product = value; }
+        }
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AbstractScheduledPayment")]
+    public class AbstractScheduledPayment
+    {
+        private Account writeoffAccount;
+
+        private decimal sum;
+
+        private ScheduledPaymentType paymentType;
+
+        private bool paid;
+
+        private string number;
+
+        private string name;
+
+        private Guid id;
+
+        private Account expenseAccount;
+
+        private DateTime dueDate;
+
+        private DepartmentEntity department;
+
+        private User counteragent;
+
+        private Conception conception;
+
+        private CashFlowCategory cashFlowCategory;
+
+        public AbstractScheduledPayment()
+        {
+        }
+
+        public CashFlowCategory CashFlowCategory
+        {
+            get { return cashFlowCategory; }
+            set { cashFlowCategory = value; }
+        }
+
+        public Conception Conception
+        {
+            get { return conception; }
+            set { conception = value; }
+        }
+
+        public object Copy()
+        {
+            return default(object);
+        }
+
+        public User Counteragent
+        {
+            get { return counteragent; }
+            set { counteragent = value; }
+        }
+
+        public DepartmentEntity Department
+        {
+            get { return department; }
+            set { department = value; }
+        }
+
+        public DateTime DueDate
+        {
+            get { return dueDate; }
+            set { dueDate = value; }
+        }
+
+        public Account ExpenseAccount
+        {
+            get { return expenseAccount; }
+            set { expenseAccount = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public bool IsInvalid()
+        {
+            return default(bool);
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string Number
+        {
+            get { return number; }
+            set { number = value; }
+        }
+
+        public bool Paid
+        {
+            get { return paid; }
+            set { paid = value; }
+        }
+
+        public ScheduledPaymentType PaymentType
+        {
+            get { return paymentType; }
+            set { paymentType = value; }
+        }
+
+        public decimal Sum
+        {
+            get { return sum; }
+            set { sum = value; }
+        }
+
+        public Account WriteoffAccount
+        {
+            get { return writeoffAccount; }
+            set { writeoffAccount = value; }
+        }
+    }
+}

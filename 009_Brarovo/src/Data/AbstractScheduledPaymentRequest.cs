@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AbstractScheduledPaymentRequest")]
+    public class AbstractScheduledPaymentRequest
+    {
+        private Account writeoffAccount;
+
+        private decimal sum;
+
+        private DateTime start;
+
+        private object period;
+
+        private ScheduledPaymentType paymentType;
+
+        private string name;
+
+        private Guid id;
+
+        private Account expenseAccount;
+
+        private DateTime end;
+
+        private string documentNumber;
+
+        private HashSet<DepartmentEntity> departments;
+
+        private bool deleted;
+
+        private User counteragent;
+
+        private Conception conception;
+
+        private CashFlowCategory cashFlowCategory;
+
+        public AbstractScheduledPaymentRequest()
+        {
+        }
+
+        public CashFlowCategory CashFlowCategory
+        {
+            get { return cashFlowCategory; }
+            set { cashFlowCategory = value; }
+        }
+
+        public Conception Conception
+        {
+            get { return conception; }
+            set { conception = value; }
+        }
+
+        public AbstractScheduledPaymentRequest Copy()
+        {
+            return default(AbstractScheduledPaymentRequest);
+        }
+
+        public User Counteragent
+        {
+            get { return counteragent; }
+            set { counteragent = value; }
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
+        public HashSet<DepartmentEntity> Departments
+        {
+            get { return departments; }
+            set { departments = value; }
+        }
+
+        public string DocumentNumber
+        {
+            get { return documentNumber; }
+            set { documentNumber = value; }
+        }
+
+        public DateTime End
+        {
+            get { return end; }
+            set { end = value; }
+        }
+
+        public Account ExpenseAccount
+        {
+            get { return expenseAccount; }
+            set { expenseAccount = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public ScheduledPaymentType PaymentType
+        {
+            get { return paymentType; }
+            set { paymentType = value; }
+        }
+
+        public object Period
+        {
+            get { return period; }
+            set { period = value; }
+        }
+
+        public DateTime Start
+        {
+            get { return start; }
+            set { start = value; }
+        }
+
+        public decimal Sum
+        {
+            get { return sum; }
+            set { sum = value; }
+        }
+
+        public Account WriteoffAccount
+        {
+            get { return writeoffAccount; }
+            set { writeoffAccount = value; }
+        }
+    }
+}

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("Account")]
+    public class Account : PersistedEntity
+    {
+        private AccountType type;
+
+        private bool systemAccount;
+
+        private decimal startBalanceSum;
+
+        private DateTime startBalanceDate;
+
+        private IEnumerable<User> responsibleUsers;
+
+        private Account parent;
+
+        private string nameLocal;
+
+        private string name;
+
+        private bool isEditableCashBook;
+
+        private string idString;
+
+        private string description;
+
+        private bool customTransactionsAllowed;
+
+        private CounteragentType counteragentType;
+
+        private string code;
+
+        // Защищенный конструктор только для ORM.
+        protected Account()
+        {
+        }
+
+        public Account(Guid id)
+            : base(id)
+        {
+        }
+
+        public Account(object arg0, object arg1, object arg2)
+        {
+        }
+
+        public Account(object arg0, object arg1, object arg2, object arg3)
+        {
+        }
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
+        }
+
+        public CounteragentType CounteragentType
+        {
+            get { return counteragentType; }
+            set { counteragentType = value; }
+        }
+
+        public bool CustomTransactionsAllowed
+        {
+            get { return customTransactionsAllowed; }
+            set { customTransactionsAllowed = value; }
+        }
+
+        public object DeepClone(object arg0)
+        {
+            return default(object);
+        }
+
+        public string Description
+        {
+            get { return description; }
+            set { description = value; }
+        }
+
+        public string IdString
+        {
+            get { return idString; }
+            set { idString = value; }
+        }
+
+        public bool IsCashFlowAccount()
+        {
+            return default(bool);
+        }
+
+        public bool IsEditableCashBook
+        {
+            get { return isEditableCashBook; }
+            set { isEditableCashBook = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public Account Parent
+        {
+            get { return parent; }
+            set { parent = value; }
+        }
+
+        public IEnumerable<User> ResponsibleUsers
+        {
+            get { return responsibleUsers; }
+            set { responsibleUsers = value; }
+        }
+
+        public DateTime StartBalanceDate
+        {
+            get { return startBalanceDate; }
+            set { startBalanceDate = value; }
+        }
+
+        public decimal StartBalanceSum
+        {
+            get { return startBalanceSum; }
+            set { startBalanceSum = value; }
+        }
+
+        public bool SystemAccount
+        {
+            get { return systemAccount; }
+            set { systemAccount = value; }
+        }
+
+        public AccountType Type
+        {
+            get { return type; }
+            set { type = value; }
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AccountType")]
+    public class AccountType
+    {
+        private bool systemType;
+
+        private int length;
+
+        private Group group;
+
+        private CounteragentType counteragentType;
+
+        public static readonly AccountType CASH = new AccountType("CASH");
+        public static readonly AccountType COST_OF_GOODS_SOLD = new AccountType("COST_OF_GOODS_SOLD");
+        public static readonly AccountType EXPENSES = new AccountType("EXPENSES");
+        public static readonly AccountType INCOME = new AccountType("INCOME");
+        public static readonly AccountType INVENTORY_ASSETS = new AccountType("INVENTORY_ASSETS");
+        public static readonly AccountType OTHER_EXPENSES = new AccountType("OTHER_EXPENSES");
+        public static readonly AccountType OTHER_INCOME = new AccountType("OTHER_INCOME");
+        public static readonly AccountType VALUES = new AccountType("VALUES");
+        public static readonly AccountType EMPLOYEES_LIABILITY = new AccountType("EMPLOYEES_LIABILITY");
+        public static readonly AccountType OTHER_CURRENT_LIABILITY = new AccountType("OTHER_CURRENT_LIABILITY");
+
+        private readonly string name;
+
+        private AccountType(string name)
+        {
+            this.name = name;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+
+        public CounteragentType CounteragentType
+        {
+            get { return counteragentType; }
+            set { counteragentType = value; }
+        }
+
+        public Group Group
+        {
+            get { return group; }
+            set { group = value; }
+        }
+
+        public int Length
+        {
+            get { return length; }
+            set { length = value; }
+        }
+
+        public bool SystemType
+        {
+            get { return systemType; }
+            set { systemType = value; }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AccountingDocumentListRecord")]
+    public class AccountingDocumentListRecord
+    {
+        private string number;
+
+        private string documentShortCaption;
+
+        private object documentID;
+
+        private decimal amount;
+
+        public AccountingDocumentListRecord()
+        {
+        }
+
+        public decimal Amount
+        {
+            get { return amount; }
+            set { amount = value; }
+        }
+
+        public object DocumentID
+        {
+            get { return documentID; }
+            set { documentID = value; }
+        }
+
+        public string DocumentShortCaption
+        {
+            get { return documentShortCaption; }
+            set { documentShortCaption = value; }
+        }
+
+        public string Number
+        {
+            get { return number; }
+            set { number = value; }
+        }
+    }
+}

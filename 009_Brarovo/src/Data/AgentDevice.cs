@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AgentDevice")]
+    public class AgentDevice
+    {
+        private bool useCustomerDisplay;
+
+        private DeviceSettings settings;
+
+        private bool printOrderNumber;
+
+        private bool printChange;
+
+        private string ofdProtocolVersion;
+
+        private string nameLocal;
+
+        private int localId;
+
+        private bool isSavedEntity;
+
+        private Guid id;
+
+        private bool fullCheque;
+
+        private PrinterDriver driver;
+
+        private bool deleted;
+
+        private int charCount;
+
+        private Guid agentId;
+
+        public AgentDevice()
+        {
+        }
+
+        public Guid AgentId
+        {
+            get { return agentId; }
+            set { agentId = value; }
+        }
+
+        public int CharCount
+        {
+            get { return charCount; }
+            set { charCount = value; }
+        }
+
+        public object CreateCopy()
+        {
+            return default(object);
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
+        public PrinterDriver Driver
+        {
+            get { return driver; }
+            set { driver = value; }
+        }
+
+        public bool FullCheque
+        {
+            get { return fullCheque; }
+            set { fullCheque = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public bool IsNullDriver()
+        {
+            return default(bool);
+        }
+
+        public bool IsSavedEntity
+        {
+            get { return isSavedEntity; }
+            set { isSavedEntity = value; }
+        }
+
+        public int LocalId
+        {
+            get { return localId; }
+            set { localId = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public string OfdProtocolVersion
+        {
+            get { return ofdProtocolVersion; }
+            set { ofdProtocolVersion = value; }
+        }
+
+        public bool PrintChange
+        {
+            get { return printChange; }
+            set { printChange = value; }
+        }
+
+        public bool PrintOrderNumber
+        {
+            get { return printOrderNumber; }
+            set { printOrderNumber = value; }
+        }
+
+        public DeviceSettings Settings
+        {
+            get { return settings; }
+            set { settings = value; }
+        }
+
+        public bool UseCustomerDisplay
+        {
+            get { return useCustomerDisplay; }
+            set { useCustomerDisplay = value; }
+        }
+    }
+}

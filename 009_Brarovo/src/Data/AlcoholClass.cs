@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("AlcoholClass")]
+    public class AlcoholClass : PersistedEntity
+    {
+        private string nameLocal;
+
+        private string code;
+
+        // Защищенный конструктор только для ORM.
+        protected AlcoholClass()
+        {
+        }
+
+        public AlcoholClass(Guid id)
+            : base(id)
+        {
+        }
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+    }
+}

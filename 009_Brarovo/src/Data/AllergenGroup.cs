@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("AllergenGroup")]
+    public class AllergenGroup : PersistedEntity
+    {
+        private string nameLocal;
+
+        private string code;
+
+        // Защищенный конструктор только для ORM.
+        protected AllergenGroup()
+        {
+        }
+
+        public AllergenGroup(Guid id)
+            : base(id)
+        {
+        }
+
+        public AllergenGroup(object arg0, object arg1)
+        {
+        }
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+    }
+}

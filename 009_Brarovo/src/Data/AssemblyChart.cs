@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AssemblyChart")]
+    public class AssemblyChart
+    {
+        private ProductWriteoffStrategy writeoffStrategy;
+
+        private AssemblyChartVersionCompatibility versionCompatibility;
+
+        private string technologyDescription;
+
+        private object productSizeAssemblyStrategy;
+
+        private Product product;
+
+        private SavedImageInfo picture;
+
+        private string outputComment;
+
+        private object organolepticNotNull;
+
+        private string organoleptic;
+
+        private object modifiedInfo;
+
+        private List<AssemblyChartItem> items;
+
+        private Guid id;
+
+        private StoreSpecification directWriteoffStoreSpecification;
+
+        private DateTime dateTo;
+
+        private DateTime dateFrom;
+
+        private object createdInfo;
+
+        private decimal assembledAmount;
+
+        private object appearanceNotNull;
+
+        private string appearance;
+
+        public AssemblyChart()
+        {
+        }
+
+        public AssemblyChart(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7)
+        {
+        }
+
+        public string Appearance
+        {
+            get { return appearance; }
+            set { appearance = value; }
+        }
+
+        public object AppearanceNotNull
+        {
+            get { return appearanceNotNull; }
+            set { appearanceNotNull = value; }
+        }
+
+        public decimal AssembledAmount
+        {
+            get { return assembledAmount; }
+            set { assembledAmount = value; }
+        }
+
+        public DateTime CloneChartWithNewDate(object arg0, object arg1)
+        {
+            return default(DateTime);
+        }
+
+        public object CreatedInfo
+        {
+            get { return createdInfo; }
+            set { createdInfo = value; }
+        }
+
+        public DateTime DateFrom
+        {
+            get { return dateFrom; }
+            set { dateFrom = value; }
+        }
+
+        public DateTime DateTo
+        {
+            get { return dateTo; }
+            set { dateTo = value; }
+        }
+
+        public StoreSpecification DirectWriteoffStoreSpecification
+        {
+            get { return directWriteoffStoreSpecification; }
+            set { directWriteoffStoreSpecification = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public List<AssemblyChartItem> Items
+        {
+            get { return items; }
+            set { items = value; }
+        }
+
+        public object ModifiedInfo
+        {
+            get { return modifiedInfo; }
+            set { modifiedInfo = value; }
+        }
+
+        public string Organoleptic
+        {
+            get { return organoleptic; }
+            set { organoleptic = value; }
+        }
+
+        public object OrganolepticNotNull
+        {
+            get { return organolepticNotNull; }
+            set { organolepticNotNull = value; }
+        }
+
+        public string OutputComment
+        {
+            get { return outputComment; }
+            set { outputComment = value; }
+        }
+
+        public SavedImageInfo Picture
+        {
+            get { return picture; }
+            set { picture = value; }
+        }
+
+        public Product Product
+        {
+            get { return product; }
+            set { product = value; }
+        }
+
+        public object ProductSizeAssemblyStrategy
+        {
+            get { return productSizeAssemblyStrategy; }
+            set { productSizeAssemblyStrategy = value; }
+        }
+
+        public string TechnologyDescription
+        {
+            get { return technologyDescription; }
+            set { technologyDescription = value; }
+        }
+
+        public AssemblyChartVersionCompatibility VersionCompatibility
+        {
+            get { return versionCompatibility; }
+            set { versionCompatibility = value; }
+        }
+
+        public ProductWriteoffStrategy WriteoffStrategy
+        {
+            get { return writeoffStrategy; }
+            set { writeoffStrategy = value; }
+        }
+    }
+}

@@ -1,0 +1,304 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AssemblyChartItem")]
+    public class AssemblyChartItem : AbstractProductChartItem
+    {
+        private StoreSpecification storeSpecification;
+
+        private int sortWeight;
+
+        private ProductSize productSizeSpecification;
+
+        private object productNullable;
+
+        private Product product;
+
+        private AssemblyChartItem parentItem;
+
+        private Guid packageTypeId;
+
+        private Container packageTypeAC;
+
+        private decimal? packageCountAC;
+
+        private Product nullableProduct;
+
+        private int level;
+
+        private Guid id;
+
+        private int hotLossPercent;
+
+        private bool hasNegativeAmountValues;
+
+        private decimal fullLosesPercent;
+
+        private decimal fullLoses;
+
+        private bool fake;
+
+        private int coldLossPercent;
+
+        private decimal calculatedHotLoss;
+
+        private decimal calculatedColdLoss;
+
+        private decimal baseAmount;
+
+        private AssemblyChart assemblyChart;
+
+        private decimal amountOutMU;
+
+        private decimal amountOut3;
+
+        private object amountOut2;
+
+        private object amountOut1;
+
+        private decimal amountOut;
+
+        private decimal amountMiddleMU;
+
+        private int amountMiddle;
+
+        private decimal amountInMU;
+
+        private decimal amountInAC;
+
+        private object amountIn3;
+
+        private decimal amountIn2;
+
+        private decimal amountIn1;
+
+        private decimal amountIn;
+
+        public AssemblyChartItem()
+        {
+        }
+
+        public decimal AmountIn
+        {
+            get { return amountIn; }
+            set { amountIn = value; }
+        }
+
+        public decimal AmountIn1
+        {
+            get { return amountIn1; }
+            set { amountIn1 = value; }
+        }
+
+        public decimal AmountIn2
+        {
+            get { return amountIn2; }
+            set { amountIn2 = value; }
+        }
+
+        public object AmountIn3
+        {
+            get { return amountIn3; }
+            set { amountIn3 = value; }
+        }
+
+        public decimal AmountInAC
+        {
+            get { return amountInAC; }
+            set { amountInAC = value; }
+        }
+
+        public decimal AmountInMU
+        {
+            get { return amountInMU; }
+            set { amountInMU = value; }
+        }
+
+        public int AmountMiddle
+        {
+            get { return amountMiddle; }
+            set { amountMiddle = value; }
+        }
+
+        public decimal AmountMiddleMU
+        {
+            get { return amountMiddleMU; }
+            set { amountMiddleMU = value; }
+        }
+
+        public decimal AmountOut
+        {
+            get { return amountOut; }
+            set { amountOut = value; }
+        }
+
+        public object AmountOut1
+        {
+            get { return amountOut1; }
+            set { amountOut1 = value; }
+        }
+
+        public object AmountOut2
+        {
+            get { return amountOut2; }
+            set { amountOut2 = value; }
+        }
+
+        public decimal AmountOut3
+        {
+            get { return amountOut3; }
+            set { amountOut3 = value; }
+        }
+
+        public decimal AmountOutMU
+        {
+            get { return amountOutMU; }
+            set { amountOutMU = value; }
+        }
+
+        public AssemblyChart AssemblyChart
+        {
+            get { return assemblyChart; }
+            set { assemblyChart = value; }
+        }
+
+        public decimal BaseAmount
+        {
+            get { return baseAmount; }
+            set { baseAmount = value; }
+        }
+
+        public decimal CalculatedColdLoss
+        {
+            get { return calculatedColdLoss; }
+            set { calculatedColdLoss = value; }
+        }
+
+        public decimal CalculatedHotLoss
+        {
+            get { return calculatedHotLoss; }
+            set { calculatedHotLoss = value; }
+        }
+
+        public int ColdLossPercent
+        {
+            get { return coldLossPercent; }
+            set { coldLossPercent = value; }
+        }
+
+        public object Copy()
+        {
+            return default(object);
+        }
+
+        public object DeepClone(object arg0)
+        {
+            return default(object);
+        }
+
+        public bool Fake
+        {
+            get { return fake; }
+            set { fake = value; }
+        }
+
+        public decimal FullLoses
+        {
+            get { return fullLoses; }
+            set { fullLoses = value; }
+        }
+
+        public decimal FullLosesPercent
+        {
+            get { return fullLosesPercent; }
+            set { fullLosesPercent = value; }
+        }
+
+        public bool HasNegativeAmountValues
+        {
+            get { return hasNegativeAmountValues; }
+            set { hasNegativeAmountValues = value; }
+        }
+
+        public int HotLossPercent
+        {
+            get { return hotLossPercent; }
+            set { hotLossPercent = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public int Level
+        {
+            get { return level; }
+            set { level = value; }
+        }
+
+        public Product NullableProduct
+        {
+            get { return nullableProduct; }
+            set { nullableProduct = value; }
+        }
+
+        public decimal? PackageCountAC
+        {
+            get { return packageCountAC; }
+            set { packageCountAC = value; }
+        }
+
+        public Container PackageTypeAC
+        {
+            get { return packageTypeAC; }
+            set { packageTypeAC = value; }
+        }
+
+        public Guid PackageTypeId
+        {
+            get { return packageTypeId; }
+            set { packageTypeId = value; }
+        }
+
+        public AssemblyChartItem ParentItem
+        {
+            get { return parentItem; }
+            set { parentItem = value; }
+        }
+
+        public Product Product
+        {
+            get { return product; }
+            set { product = value; }
+        }
+
+        public object ProductNullable
+        {
+            get { return productNullable; }
+            set { productNullable = value; }
+        }
+
+        public ProductSize ProductSizeSpecification
+        {
+            get { return productSizeSpecification; }
+            set { productSizeSpecification = value; }
+        }
+
+        public int SortWeight
+        {
+            get { return sortWeight; }
+            set { sortWeight = value; }
+        }
+
+        public StoreSpecification StoreSpecification
+        {
+            get { return storeSpecification; }
+            set { storeSpecification = value; }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AssemblyChartItemNode")]
+    public class AssemblyChartItemNode
+    {
+        private object nodes;
+
+        private List<AssemblyChartItem> nodeItems;
+
+        private Guid id;
+
+        public AssemblyChartItemNode()
+        {
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public List<AssemblyChartItem> NodeItems
+        {
+            get { return nodeItems; }
+            set { nodeItems = value; }
+        }
+
+        public object Nodes
+        {
+            get { return nodes; }
+            set { nodes = value; }
+        }
+    }
+}

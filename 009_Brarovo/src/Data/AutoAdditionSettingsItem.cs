@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AutoAdditionSettingsItem")]
+    public class AutoAdditionSettingsItem
+    {
+        private decimal quantity;
+
+        private Product product;
+
+        private object initiatorProducts;
+
+        private bool deleted;
+
+        private bool autoAdditionType;
+
+        public AutoAdditionSettingsItem()
+        {
+        }
+
+        public bool AutoAdditionType
+        {
+            get { return autoAdditionType; }
+            set { autoAdditionType = value; }
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
+        public object InitiatorProducts
+        {
+            get { return initiatorProducts; }
+            set { initiatorProducts = value; }
+        }
+
+        public Product Product
+        {
+            get { return product; }
+            set { product = value; }
+        }
+
+        public decimal Quantity
+        {
+            get { return quantity; }
+            set { quantity = value; }
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("BudgetPlanAccountHierarchyNode")]
+    public class BudgetPlanAccountHierarchyNode
+    {
+        private BudgetPlanNodeType type;
+
+        private bool negate;
+
+        private string name;
+
+        private Guid groupId;
+
+        private Account budgetAccount;
+
+        private Guid accountId;
+
+        public BudgetPlanAccountHierarchyNode()
+        {
+        }
+
+        public Guid AccountId
+        {
+            get { return accountId; }
+            set { accountId = value; }
+        }
+
+        public Account BudgetAccount
+        {
+            get { return budgetAccount; }
+            set { budgetAccount = value; }
+        }
+
+        public Guid GroupId
+        {
+            get { return groupId; }
+            set { groupId = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public bool Negate
+        {
+            get { return negate; }
+            set { negate = value; }
+        }
+
+        public BudgetPlanNodeType Type
+        {
+            get { return type; }
+            set { type = value; }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("BudgetPlanNodeType")]
+    public enum BudgetPlanNodeType
+    {
+        ACCOUNT,
+        AVERAGE_BILL,
+        Account,
+        AverageCheque,
+        COLLECTION,
+        ChequesNum,
+        GROUP,
+        Income,
+        ORDERS_COUNT,
+        REVENUE,
+        SyntheticGroup
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("CafeSessionInfo")]
+    public class CafeSessionInfo
+    {
+        private Guid sessionId;
+
+        private object operationDay;
+
+        private int cashNumber;
+
+        public CafeSessionInfo()
+        {
+        }
+
+        public int CashNumber
+        {
+            get { return cashNumber; }
+            set { cashNumber = value; }
+        }
+
+        public object OperationDay
+        {
+            get { return operationDay; }
+            set { operationDay = value; }
+        }
+
+        public Guid SessionId
+        {
+            get { return sessionId; }
+            set { sessionId = value; }
+        }
+    }
+}

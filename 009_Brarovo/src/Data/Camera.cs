@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("Camera")]
+    public class Camera : PersistedEntity
+    {
+        private object spyDevices;
+
+        private string nameLocal;
+
+        private Guid agentId;
+
+        // Защищенный конструктор только для ORM.
+        protected Camera()
+        {
+        }
+
+        public Camera(Guid id)
+            : base(id)
+        {
+        }
+
+        public Guid AgentId
+        {
+            get { return agentId; }
+            set { agentId = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public object SpyDevices
+        {
+            get { return spyDevices; }
+            set { spyDevices = value; }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("CardProcessingDeviceType")]
+    public class CardProcessingDeviceType : DeviceTypeBase
+    {
+        public CardProcessingDeviceType()
+        {
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("CashDrawerHolder")]
+    public class CashDrawerHolder
+    {
+        private CashDrawerDevice cashDrawerDevice;
+
+        public CashDrawerHolder()
+        {
+        }
+
+        public CashDrawerDevice CashDrawerDevice
+        {
+            get { return cashDrawerDevice; }
+            set { cashDrawerDevice = value; }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("CheckwayProduct")]
+    public class CheckwayProduct
+    {
+        public static readonly CheckwayProduct VALUES = new CheckwayProduct("VALUES");
+
+        private readonly string name;
+
+        private CheckwayProduct(string name)
+        {
+            this.name = name;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ChequePrintSettings")]
+    public class ChequePrintSettings
+    {
+        private string reportHeader;
+
+        private object mainTemplates;
+
+        private string billHeader;
+
+        private string billFooter;
+
+        public ChequePrintSettings()
+        {
+        }
+
+        public string BillFooter
+        {
+            get { return billFooter; }
+            set { billFooter = value; }
+        }
+
+        public string BillHeader
+        {
+            get { return billHeader; }
+            set { billHeader = value; }
+        }
+
+        public object MainTemplates
+        {
+            get { return mainTemplates; }
+            set { mainTemplates = value; }
+        }
+
+        public string ReportHeader
+        {
+            get { return reportHeader; }
+            set { reportHeader = value; }
+        }
+    }
+}

@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("CloseSessionEvent")]
+    public class CloseSessionEvent
+    {
+        private User user;
+
+        private object sumWriteoffOrders;
+
+        private ClosedSessionStatus sessionStatus;
+
+        private object sessionStartCash;
+
+        private string sessionNumber;
+
+        private CafeSessionProperties session;
+
+        private User responsibleUser;
+
+        private PointOfSale pointOfSale;
+
+        private object payOut;
+
+        private object payOrders;
+
+        private object payIncome;
+
+        private object payIn;
+
+        private DateTime openDate;
+
+        private object manager;
+
+        private Guid id;
+
+        private string fiscalNumber;
+
+        private Department department;
+
+        private DateTime date;
+
+        private Conception conception;
+
+        private DateTime closeDate;
+
+        private object cashRemain;
+
+        private int cashRegNumber;
+
+        private object cashDiff;
+
+        private DateTime acceptDate;
+
+        public CloseSessionEvent()
+        {
+        }
+
+        public DateTime AcceptDate
+        {
+            get { return acceptDate; }
+            set { acceptDate = value; }
+        }
+
+        public object CashDiff
+        {
+            get { return cashDiff; }
+            set { cashDiff = value; }
+        }
+
+        public int CashRegNumber
+        {
+            get { return cashRegNumber; }
+            set { cashRegNumber = value; }
+        }
+
+        public object CashRemain
+        {
+            get { return cashRemain; }
+            set { cashRemain = value; }
+        }
+
+        public DateTime CloseDate
+        {
+            get { return closeDate; }
+            set { closeDate = value; }
+        }
+
+        public Conception Conception
+        {
+            get { return conception; }
+            set { conception = value; }
+        }
+
+        public DateTime Date
+        {
+            get { return date; }
+            set { date = value; }
+        }
+
+        public Department Department
+        {
+            get { return department; }
+            set { department = value; }
+        }
+
+        public string FiscalNumber
+        {
+            get { return fiscalNumber; }
+            set { fiscalNumber = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public object Manager
+        {
+            get { return manager; }
+            set { manager = value; }
+        }
+
+        public DateTime OpenDate
+        {
+            get { return openDate; }
+            set { openDate = value; }
+        }
+
+        public object PayIn
+        {
+            get { return payIn; }
+            set { payIn = value; }
+        }
+
+        public object PayIncome
+        {
+            get { return payIncome; }
+            set { payIncome = value; }
+        }
+
+        public object PayOrders
+        {
+            get { return payOrders; }
+            set { payOrders = value; }
+        }
+
+        public object PayOut
+        {
+            get { return payOut; }
+            set { payOut = value; }
+        }
+
+        public PointOfSale PointOfSale
+        {
+            get { return pointOfSale; }
+            set { pointOfSale = value; }
+        }
+
+        public User ResponsibleUser
+        {
+            get { return responsibleUser; }
+            set { responsibleUser = value; }
+        }
+
+        public CafeSessionProperties Session
+        {
+            get { return session; }
+            set { session = value; }
+        }
+
+        public string SessionNumber
+        {
+            get { return sessionNumber; }
+            set { sessionNumber = value; }
+        }
+
+        public object SessionStartCash
+        {
+            get { return sessionStartCash; }
+            set { sessionStartCash = value; }
+        }
+
+        public ClosedSessionStatus SessionStatus
+        {
+            get { return sessionStatus; }
+            set { sessionStatus = value; }
+        }
+
+        public object SumWriteoffOrders
+        {
+            get { return sumWriteoffOrders; }
+            set { sumWriteoffOrders = value; }
+        }
+
+        public User User
+        {
+            get { return user; }
+            set { user = value; }
+        }
+    }
+}

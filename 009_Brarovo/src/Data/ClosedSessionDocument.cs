@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ClosedSessionDocument")]
+    public class ClosedSessionDocument
+    {
+        private object session;
+
+        private List<object> items;
+
+        private User counteragentSurplus;
+
+        private User counteragentShortage;
+
+        private Conception conception;
+
+        private Account accountSurplus;
+
+        private Account accountShortage;
+
+        public ClosedSessionDocument()
+        {
+        }
+
+        public Account AccountShortage
+        {
+            get { return accountShortage; }
+            set { accountShortage = value; }
+        }
+
+        public Account AccountSurplus
+        {
+            get { return accountSurplus; }
+            set { accountSurplus = value; }
+        }
+
+        public Conception Conception
+        {
+            get { return conception; }
+            set { conception = value; }
+        }
+
+        public User CounteragentShortage
+        {
+            get { return counteragentShortage; }
+            set { counteragentShortage = value; }
+        }
+
+        public User CounteragentSurplus
+        {
+            get { return counteragentSurplus; }
+            set { counteragentSurplus = value; }
+        }
+
+        public List<object> Items
+        {
+            get { return items; }
+            set { items = value; }
+        }
+
+        public object Session
+        {
+            get { return session; }
+            set { session = value; }
+        }
+    }
+}

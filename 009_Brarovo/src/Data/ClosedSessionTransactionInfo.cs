@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ClosedSessionTransactionInfo")]
+    public class ClosedSessionTransactionInfo
+    {
+        private TransactionType type;
+
+        private decimal sum;
+
+        private PaymentType paymentType;
+
+        private Guid id;
+
+        private Group group;
+
+        private DateTime date;
+
+        private DateTime creationDate;
+
+        private User counteragent;
+
+        private string comment;
+
+        private object cashier;
+
+        private CashFlowCategory cashFlowCategory;
+
+        private object auth;
+
+        private Account account;
+
+        public ClosedSessionTransactionInfo()
+        {
+        }
+
+        public Account Account
+        {
+            get { return account; }
+            set { account = value; }
+        }
+
+        public object Auth
+        {
+            get { return auth; }
+            set { auth = value; }
+        }
+
+        public CashFlowCategory CashFlowCategory
+        {
+            get { return cashFlowCategory; }
+            set { cashFlowCategory = value; }
+        }
+
+        public object Cashier
+        {
+            get { return cashier; }
+            set { cashier = value; }
+        }
+
+        public string Comment
+        {
+            get { return comment; }
+            set { comment = value; }
+        }
+
+        public User Counteragent
+        {
+            get { return counteragent; }
+            set { counteragent = value; }
+        }
+
+        public DateTime CreationDate
+        {
+            get { return creationDate; }
+            set { creationDate = value; }
+        }
+
+        public DateTime Date
+        {
+            get { return date; }
+            set { date = value; }
+        }
+
+        public Group Group
+        {
+            get { return group; }
+            set { group = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public PaymentType PaymentType
+        {
+            get { return paymentType; }
+            set { paymentType = value; }
+        }
+
+        public decimal Sum
+        {
+            get { return sum; }
+            set { sum = value; }
+        }
+
+        public TransactionType Type
+        {
+            get { return type; }
+            set { type = value; }
+        }
+    }
+}

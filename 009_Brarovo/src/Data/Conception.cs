@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("Conception")]
+    public class Conception : PersistedEntity
+    {
+        private List<ProductGroup> productGroups;
+
+        private string nameLocal;
+
+        private string name;
+
+        private bool isNoConception;
+
+        private string code;
+
+        public static readonly Conception NoConception = new Conception();
+
+        // Защищенный конструктор только для ORM.
+        protected Conception()
+        {
+        }
+
+        public Conception(Guid id)
+            : base(id)
+        {
+        }
+
+        public Conception(object arg0, object arg1, object arg2)
+        {
+        }
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
+        }
+
+        public bool IsNoConception
+        {
+            get { return isNoConception; }
+            set { isNoConception = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public List<ProductGroup> ProductGroups
+        {
+            get { return productGroups; }
+            set { productGroups = value; }
+        }
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("Container")]
+    public class Container
+    {
+        private bool useInFront;
+
+        private string num;
+
+        private string name;
+
+        private decimal minContainerWeight;
+
+        private decimal maxContainerWeight;
+
+        private bool isEmptyContainer;
+
+        private Guid id;
+
+        private decimal fullContainerWeight;
+
+        private bool deleted;
+
+        private decimal count;
+
+        private decimal containerWeight;
+
+        public static Container GetEmptyContainer()
+        {
+            throw new NotSupportedException();
+        }
+
+        public static Container GetMeasureUnitContainer(object arg0)
+        {
+            throw new NotSupportedException();
+        }
+
+        public static string GetName(object arg0, object arg1)
+        {
+            throw new NotSupportedException();
+        }
+
+
+        public Container()
+        {
+        }
+
+        public Container(object arg0)
+        {
+        }
+
+        public Container(object arg0, object arg1, object arg2, object arg3, object arg4)
+        {
+        }
+
+        public decimal ContainerWeight
+        {
+            get { return containerWeight; }
+            set { containerWeight = value; }
+        }
+
+        public decimal Count
+        {
+            get { return count; }
+            set { count = value; }
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
+        public decimal FullContainerWeight
+        {
+            get { return fullContainerWeight; }
+            set { fullContainerWeight = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public bool IsEmptyContainer
+        {
+            get { return isEmptyContainer; }
+            set { isEmptyContainer = value; }
+        }
+
+        public decimal MaxContainerWeight
+        {
+            get { return maxContainerWeight; }
+            set { maxContainerWeight = value; }
+        }
+
+        public decimal MinContainerWeight
+        {
+            get { return minContainerWeight; }
+            set { minContainerWeight = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string Num
+        {
+            get { return num; }
+            set { num = value; }
+        }
+
+        public bool UseInFront
+        {
+            get { return useInFront; }
+            set { useInFront = value; }
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("CookingPlaceType")]
+    public class CookingPlaceType : PersistedEntity
+    {
+        private string nameLocal;
+
+        private double defaultCookingTimePeakMillis;
+
+        private double defaultCookingTimeMillis;
+
+        private User committent;
+
+        public static object GetEmptyPlaceType()
+        {
+            throw new NotSupportedException();
+        }
+
+
+        // Защищенный конструктор только для ORM.
+        protected CookingPlaceType()
+        {
+        }
+
+        public CookingPlaceType(Guid id)
+            : base(id)
+        {
+        }
+
+        public CookingPlaceType(object arg0, object arg1, object arg2)
+        {
+        }
+
+        public User Committent
+        {
+            get { return committent; }
+            set { committent = value; }
+        }
+
+        public double DefaultCookingTimeMillis
+        {
+            get { return defaultCookingTimeMillis; }
+            set { defaultCookingTimeMillis = value; }
+        }
+
+        public double DefaultCookingTimePeakMillis
+        {
+            get { return defaultCookingTimePeakMillis; }
+            set { defaultCookingTimePeakMillis = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+    }
+}

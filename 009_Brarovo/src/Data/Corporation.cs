@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("Corporation")]
+    public class Corporation : PersistedEntity
+    {
+        private VatAccounting vatAccounting;
+
+        private object storeAccountingSettings;
+
+        private bool roundPricePerUnitForGuests;
+
+        private bool roundCostForGuests;
+
+        private object personalDataProcessingSettings;
+
+        private object newCustomersReceiveNotificationsByDefault;
+
+        private int moneyPrecision;
+
+        private object localTaxSettings;
+
+        private bool isPersonalDataProcessingConsentRequired;
+
+        private object iconImage;
+
+        private DocumentSettings documentSettings;
+
+        private bool deleteZeroProductionOrderItems;
+
+        private DistributionAlgorithmType defaultDistributionAlgorithm;
+
+        private object dateFormatSettings;
+
+        private object currency;
+
+        private object courseCustomNames;
+
+        private object backgroundImage;
+
+        private object addressShowTypeSettings;
+
+        // Защищенный конструктор только для ORM.
+        protected Corporation()
+        {
+        }
+
+        public Corporation(Guid id)
+            : base(id)
+        {
+        }
+
+        public object AddressShowTypeSettings
+        {
+            get { return addressShowTypeSettings; }
+            set { addressShowTypeSettings = value; }
+        }
+
+        public object BackgroundImage
+        {
+            get { return backgroundImage; }
+            set { backgroundImage = value; }
+        }
+
+        public object CourseCustomNames
+        {
+            get { return courseCustomNames; }
+            set { courseCustomNames = value; }
+        }
+
+        public object Currency
+        {
+            get { return currency; }
+            set { currency = value; }
+        }
+
+        public object DateFormatSettings
+        {
+            get { return dateFormatSettings; }
+            set { dateFormatSettings = value; }
+        }
+
+        public DistributionAlgorithmType DefaultDistributionAlgorithm
+        {
+            get { return defaultDistributionAlgorithm; }
+            set { defaultDistributionAlgorithm = value; }
+        }
+
+        public bool DeleteZeroProductionOrderItems
+        {
+            get { return deleteZeroProductionOrderItems; }
+            set { deleteZeroProductionOrderItems = value; }
+        }
+
+        public DocumentSettings DocumentSettings
+        {
+            get { return documentSettings; }
+            set { documentSettings = value; }
+        }
+
+        public object IconImage
+        {
+            get { return iconImage; }
+            set { iconImage = value; }
+        }
+
+        public bool IsPersonalDataProcessingConsentRequired
+        {
+            get { return isPersonalDataProcessingConsentRequired; }
+            set { isPersonalDataProcessingConsentRequired = value; }
+        }
+
+        public object LocalTaxSettings
+        {
+            get { return localTaxSettings; }
+            set { localTaxSettings = value; }
+        }
+
+        public int MoneyPrecision
+        {
+            get { return moneyPrecision; }
+            set { moneyPrecision = value; }
+        }
+
+        public object NewCustomersReceiveNotificationsByDefault
+        {
+            get { return newCustomersReceiveNotificationsByDefault; }
+            set { newCustomersReceiveNotificationsByDefault = value; }
+        }
+
+        public object PersonalDataProcessingSettings
+        {
+            get { return personalDataProcessingSettings; }
+            set { personalDataProcessingSettings = value; }
+        }
+
+        public bool RoundCostForGuests
+        {
+            get { return roundCostForGuests; }
+            set { roundCostForGuests = value; }
+        }
+
+        public bool RoundPricePerUnitForGuests
+        {
+            get { return roundPricePerUnitForGuests; }
+            set { roundPricePerUnitForGuests = value; }
+        }
+
+        public object StoreAccountingSettings
+        {
+            get { return storeAccountingSettings; }
+            set { storeAccountingSettings = value; }
+        }
+
+        public VatAccounting VatAccounting
+        {
+            get { return vatAccounting; }
+            set { vatAccounting = value; }
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("CounteragentType")]
+    public class CounteragentType
+    {
+        private bool isSupplier;
+
+        private bool isEmployee;
+
+        private bool isClient;
+
+        private Account account;
+
+        public static readonly CounteragentType CLIENT = new CounteragentType("CLIENT");
+        public static readonly CounteragentType COUNTERAGENT = new CounteragentType("COUNTERAGENT");
+        public static readonly CounteragentType EMPLOYEE = new CounteragentType("EMPLOYEE");
+        public static readonly CounteragentType NONE = new CounteragentType("NONE");
+        public static readonly CounteragentType SUPPLIER = new CounteragentType("SUPPLIER");
+
+        private readonly string name;
+
+        private CounteragentType(string name)
+        {
+            this.name = name;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+
+        public Account Account
+        {
+            get { return account; }
+            set { account = value; }
+        }
+
+        public string GetLocalName()
+        {
+            return default(string);
+        }
+
+        public bool IsClient
+        {
+            get { return isClient; }
+            set { isClient = value; }
+        }
+
+        public bool IsEmployee
+        {
+            get { return isEmployee; }
+            set { isEmployee = value; }
+        }
+
+        public bool IsSupplier
+        {
+            get { return isSupplier; }
+            set { isSupplier = value; }
+        }
+    }
+}

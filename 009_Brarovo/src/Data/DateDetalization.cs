@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("DateDetalization")]
+    public class DateDetalization
+    {
+        public static readonly DateDetalization DAY = new DateDetalization("DAY");
+        public static readonly DateDetalization HALF_MONTH = new DateDetalization("HALF_MONTH");
+        public static readonly DateDetalization MONTH = new DateDetalization("MONTH");
+        public static readonly DateDetalization VALUES = new DateDetalization("VALUES");
+        public static readonly DateDetalization WEEK = new DateDetalization("WEEK");
+        public static readonly DateDetalization YEAR = new DateDetalization("YEAR");
+        public static readonly DateDetalization TOTAL_ONLY = new DateDetalization("TOTAL_ONLY");
+        public static readonly DateDetalization QUARTER = new DateDetalization("QUARTER");
+
+        private readonly string name;
+
+        private DateDetalization(string name)
+        {
+            this.name = name;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+
+        public static decimal AllExceptTotal()
+        {
+            throw new NotSupportedException();
+        }
+    }
+}

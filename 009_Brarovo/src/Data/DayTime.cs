@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("DayTime")]
+    public class DayTime
+    {
+        private double minutes;
+
+        public DayTime()
+        {
+        }
+
+        public DayTime(object arg0)
+        {
+        }
+
+        public double Minutes
+        {
+            get { return minutes; }
+            set { minutes = value; }
+        }
+
+        public object ToTimeSpan()
+        {
+            return default(object);
+        }
+    }
+}

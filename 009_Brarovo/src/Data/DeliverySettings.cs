@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("DeliverySettings")]
+    public class DeliverySettings : PersistedEntity
+    {
+        private int timeLifeOfCourierRoutes;
+
+        private object sourceKeysAllowedToCreateUnknownStreets;
+
+        private bool showTimeToCookNotification;
+
+        private bool showAlertTimerInMobile;
+
+        private object serviceType;
+
+        private int rangeAroundAddressForCompleteDelivery;
+
+        private bool processExternalPrepayOnAddition;
+
+        private int mobileDeliveryUpdateFrequency;
+
+        private bool marketingSourceRequired;
+
+        private bool isValidateCourierLocationOnCompleteDelivery;
+
+        private object deliveryStickerPrintTimeOption;
+
+        private object deliveryServicePrintTimeOption;
+
+        private object deliveryPaymentTimeOption;
+
+        private object deliveryNumberGenerationOption;
+
+        private object deliveryInvoiceFormat;
+
+        private object deliveryCities;
+
+        private object deliveryBillPrintTimeOption;
+
+        private int deliveryBillCount;
+
+        private long defaultSelfServiceDeliveryDurationInMinutes;
+
+        private Guid defaultPaymentTypeId;
+
+        private object defaultCity;
+
+        private bool createSelfServiceDeliveryWithoutCustomer;
+
+        private bool createDeliveryWithKitchenWorkload;
+
+        private bool beepOnDeliveriesUpdate;
+
+        // Защищенный конструктор только для ORM.
+        protected DeliverySettings()
+        {
+        }
+
+        public DeliverySettings(Guid id)
+            : base(id)
+        {
+        }
+
+        public bool BeepOnDeliveriesUpdate
+        {
+            get { return beepOnDeliveriesUpdate; }
+            set { beepOnDeliveriesUpdate = value; }
+        }
+
+        public bool CreateDeliveryWithKitchenWorkload
+        {
+            get { return createDeliveryWithKitchenWorkload; }
+            set { createDeliveryWithKitchenWorkload = value; }
+        }
+
+        public bool CreateSelfServiceDeliveryWithoutCustomer
+        {
+            get { return createSelfServiceDeliveryWithoutCustomer; }
+            set { createSelfServiceDeliveryWithoutCustomer = value; }
+        }
+
+        public object DefaultCity
+        {
+            get { return defaultCity; }
+            set { defaultCity = value; }
+        }
+
+        public Guid DefaultPaymentTypeId
+        {
+            get { return defaultPaymentTypeId; }
+            set { defaultPaymentTypeId = value; }
+        }
+
+        public long DefaultSelfServiceDeliveryDurationInMinutes
+        {
+            get { return defaultSelfServiceDeliveryDurationInMinutes; }
+            set { defaultSelfServiceDeliveryDurationInMinutes = value; }
+        }
+
+        public int DeliveryBillCount
+        {
+            get { return deliveryBillCount; }
+            set { deliveryBillCount = value; }
+        }
+
+        public object DeliveryBillPrintTimeOption
+        {
+            get { return deliveryBillPrintTimeOption; }
+            set { deliveryBillPrintTimeOption = value; }
+        }
+
+        public object DeliveryCities
+        {
+            get { return deliveryCities; }
+            set { deliveryCities = value; }
+        }
+
+        public object DeliveryInvoiceFormat
+        {
+            get { return deliveryInvoiceFormat; }
+            set { deliveryInvoiceFormat = value; }
+        }
+
+        public object DeliveryNumberGenerationOption
+        {
+            get { return deliveryNumberGenerationOption; }
+            set { deliveryNumberGenerationOption = value; }
+        }
+
+        public object DeliveryPaymentTimeOption
+        {
+            get { return deliveryPaymentTimeOption; }
+            set { deliveryPaymentTimeOption = value; }
+        }
+
+        public object DeliveryServicePrintTimeOption
+        {
+            get { return deliveryServicePrintTimeOption; }
+            set { deliveryServicePrintTimeOption = value; }
+        }
+
+        public object DeliveryStickerPrintTimeOption
+        {
+            get { return deliveryStickerPrintTimeOption; }
+            set { deliveryStickerPrintTimeOption = value; }
+        }
+
+        public bool IsValidateCourierLocationOnCompleteDelivery
+        {
+            get { return isValidateCourierLocationOnCompleteDelivery; }
+            set { isValidateCourierLocationOnCompleteDelivery = value; }
+        }
+
+        public bool MarketingSourceRequired
+        {
+            get { return marketingSourceRequired; }
+            set { marketingSourceRequired = value; }
+        }
+
+        public int MobileDeliveryUpdateFrequency
+        {
+            get { return mobileDeliveryUpdateFrequency; }
+            set { mobileDeliveryUpdateFrequency = value; }
+        }
+
+        public bool ProcessExternalPrepayOnAddition
+        {
+            get { return processExternalPrepayOnAddition; }
+            set { processExternalPrepayOnAddition = value; }
+        }
+
+        public int RangeAroundAddressForCompleteDelivery
+        {
+            get { return rangeAroundAddressForCompleteDelivery; }
+            set { rangeAroundAddressForCompleteDelivery = value; }
+        }
+
+        public object ServiceType
+        {
+            get { return serviceType; }
+            set { serviceType = value; }
+        }
+
+        public bool ShowAlertTimerInMobile
+        {
+            get { return showAlertTimerInMobile; }
+            set { showAlertTimerInMobile = value; }
+        }
+
+        public bool ShowTimeToCookNotification
+        {
+            get { return showTimeToCookNotification; }
+            set { showTimeToCookNotification = value; }
+        }
+
+        public object SourceKeysAllowedToCreateUnknownStreets
+        {
+            get { return sourceKeysAllowedToCreateUnknownStreets; }
+            set { sourceKeysAllowedToCreateUnknownStreets = value; }
+        }
+
+        public int TimeLifeOfCourierRoutes
+        {
+            get { return timeLifeOfCourierRoutes; }
+            set { timeLifeOfCourierRoutes = value; }
+        }
+    }
+}

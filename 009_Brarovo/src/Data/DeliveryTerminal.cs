@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("DeliveryTerminal")]
+    public class DeliveryTerminal : CachedEntity
+    {
+        private object timeZoneInfo;
+
+        private object terminalSettings;
+
+        private Terminal terminal;
+
+        private string technicalInformation;
+
+        private object revision;
+
+        private bool registered;
+
+        private object protocolVersion;
+
+        private string name;
+
+        private Guid id;
+
+        private object fullRMSVersion;
+
+        private string displayName;
+
+        private Guid departmentEntityId;
+
+        private bool deleted;
+
+        private string customName;
+
+        private Conception conception;
+
+        private ClientPriceCategory clientPriceCategory;
+
+        private string address;
+
+        // Защищенный конструктор только для ORM.
+        protected DeliveryTerminal()
+        {
+        }
+
+        public DeliveryTerminal(Guid id)
+            : base(id)
+        {
+        }
+
+        public string Address
+        {
+            get { return address; }
+            set { address = value; }
+        }
+
+        public ClientPriceCategory ClientPriceCategory
+        {
+            get { return clientPriceCategory; }
+            set { clientPriceCategory = value; }
+        }
+
+        public Conception Conception
+        {
+            get { return conception; }
+            set { conception = value; }
+        }
+
+        public string CustomName
+        {
+            get { return customName; }
+            set { customName = value; }
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
+        public Guid DepartmentEntityId
+        {
+            get { return departmentEntityId; }
+            set { departmentEntityId = value; }
+        }
+
+        public string DisplayName
+        {
+            get { return displayName; }
+            set { displayName = value; }
+        }
+
+        public object FullRMSVersion
+        {
+            get { return fullRMSVersion; }
+            set { fullRMSVersion = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public bool IsProtocolSupported(object arg0)
+        {
+            return default(bool);
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public object ProtocolVersion
+        {
+            get { return protocolVersion; }
+            set { protocolVersion = value; }
+        }
+
+        public bool Registered
+        {
+            get { return registered; }
+            set { registered = value; }
+        }
+
+        public object Revision
+        {
+            get { return revision; }
+            set { revision = value; }
+        }
+
+        public string TechnicalInformation
+        {
+            get { return technicalInformation; }
+            set { technicalInformation = value; }
+        }
+
+        public Terminal Terminal
+        {
+            get { return terminal; }
+            set { terminal = value; }
+        }
+
+        public object TerminalSettings
+        {
+            get { return terminalSettings; }
+            set { terminalSettings = value; }
+        }
+
+        public object TimeZoneInfo
+        {
+            get { return timeZoneInfo; }
+            set { timeZoneInfo = value; }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("DeliveryTerminalWorkload")]
+    public class DeliveryTerminalWorkload
+    {
+        private object kitchenWorkload;
+
+        private int couriersCount;
+
+        public DeliveryTerminalWorkload()
+        {
+        }
+
+        public int CouriersCount
+        {
+            get { return couriersCount; }
+            set { couriersCount = value; }
+        }
+
+        public object KitchenWorkload
+        {
+            get { return kitchenWorkload; }
+            set { kitchenWorkload = value; }
+        }
+    }
+}

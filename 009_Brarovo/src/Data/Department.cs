@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("Department")]
+    public class Department : DepartmentEntity
+    {
+        private object vatAccumulator;
+
+        private Dictionary<Role, DateInterval> timeCorrectionMap;
+
+        private object section;
+
+        private string registrationNumber;
+
+        private bool registered;
+
+        private CorporatedEntity parent;
+
+        private bool isCallCenter;
+
+        private EgaisConnectionsSettings egaisConnectionsSettings;
+
+        private string departmentId;
+
+        private string accountingReasonCode;
+
+        private object accountingMethod;
+
+        public static readonly SavedImageInfo Background = default(SavedImageInfo);
+        public static readonly string NameLocal = default(string);
+        public static readonly object Version = default(object);
+
+        // Защищенный конструктор только для ORM.
+        protected Department()
+        {
+        }
+
+        public Department(Guid id)
+            : base(id)
+        {
+        }
+
+        public Department(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11, object arg12, object arg13, object arg14, object arg15, object arg16, object arg17, object arg18, object arg19, object arg20)
+        {
+        }
+
+        public object AccountingMethod
+        {
+            get { return accountingMethod; }
+            set { accountingMethod = value; }
+        }
+
+        public string AccountingReasonCode
+        {
+            get { return accountingReasonCode; }
+            set { accountingReasonCode = value; }
+        }
+
+        public object AsSequence()
+        {
+            return default(object);
+        }
+
+        public string DepartmentId
+        {
+            get { return departmentId; }
+            set { departmentId = value; }
+        }
+
+        public EgaisConnectionsSettings EgaisConnectionsSettings
+        {
+            get { return egaisConnectionsSettings; }
+            set { egaisConnectionsSettings = value; }
+        }
+
+        public JurPerson GetJurPerson()
+        {
+            return default(JurPerson);
+        }
+
+        public bool IsCallCenter
+        {
+            get { return isCallCenter; }
+            set { isCallCenter = value; }
+        }
+
+        public CorporatedEntity Parent
+        {
+            get { return parent; }
+            set { parent = value; }
+        }
+
+        public bool Registered
+        {
+            get { return registered; }
+            set { registered = value; }
+        }
+
+        public string RegistrationNumber
+        {
+            get { return registrationNumber; }
+            set { registrationNumber = value; }
+        }
+
+        public object Section
+        {
+            get { return section; }
+            set { section = value; }
+        }
+
+        public Dictionary<Role, DateInterval> TimeCorrectionMap
+        {
+            get { return timeCorrectionMap; }
+            set { timeCorrectionMap = value; }
+        }
+
+        public object VatAccumulator
+        {
+            get { return vatAccumulator; }
+            set { vatAccumulator = value; }
+        }
+    }
+}

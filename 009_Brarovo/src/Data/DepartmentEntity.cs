@@ -1,0 +1,255 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("DepartmentEntity")]
+    public class DepartmentEntity : PersistedEntity
+    {
+        private Account vatAccumulator;
+
+        private bool usePeriodClosingDate;
+
+        private object scheduleInternal;
+
+        private DateTime? periodClosingDate;
+
+        private DateTime? periodCloseDate;
+
+        private object parent;
+
+        private OperationalDaySettings operationalDaySettings;
+
+        private string nameLocal;
+
+        private string name;
+
+        private EgaisConnectionsSettings isАvailableEgaisConnectionsSettings;
+
+        private bool isAssignedToCurrentUser;
+
+        private EgaisConnectionsSettings egaisConnectionsSettings;
+
+        private string departmentId;
+
+        private DistributionAlgorithmType defaultDistributionAlgorithm;
+
+        private string crmId;
+
+        private List<Conception> conceptions;
+
+        private string category5;
+
+        private string category4;
+
+        private string category3;
+
+        private string category2;
+
+        private string category1;
+
+        private bool canHaveStoreSpecification;
+
+        private BusinessDateSettings businessDateSettings;
+
+        private string address;
+
+        private string accountingReasonCode;
+
+        private object accountingMethod;
+
+        public static readonly DepartmentEntity ALL_DEPARTMENT_ENTITIES = new DepartmentEntity();
+
+        // Защищенный конструктор только для ORM.
+        protected DepartmentEntity()
+        {
+        }
+
+        public DepartmentEntity(Guid id)
+            : base(id)
+        {
+        }
+
+        public object AccountingMethod
+        {
+            get { return accountingMethod; }
+            set { accountingMethod = value; }
+        }
+
+        public string AccountingReasonCode
+        {
+            get { return accountingReasonCode; }
+            set { accountingReasonCode = value; }
+        }
+
+        public string Address
+        {
+            get { return address; }
+            set { address = value; }
+        }
+
+        public IEnumerable<DepartmentEntity> AsSequence()
+        {
+            return default(IEnumerable<DepartmentEntity>);
+        }
+
+        public BusinessDateSettings BusinessDateSettings
+        {
+            get { return businessDateSettings; }
+            set { businessDateSettings = value; }
+        }
+
+        public bool CanHaveStoreSpecification
+        {
+            get { return canHaveStoreSpecification; }
+            set { canHaveStoreSpecification = value; }
+        }
+
+        public string Category1
+        {
+            get { return category1; }
+            set { category1 = value; }
+        }
+
+        public string Category2
+        {
+            get { return category2; }
+            set { category2 = value; }
+        }
+
+        public string Category3
+        {
+            get { return category3; }
+            set { category3 = value; }
+        }
+
+        public string Category4
+        {
+            get { return category4; }
+            set { category4 = value; }
+        }
+
+        public string Category5
+        {
+            get { return category5; }
+            set { category5 = value; }
+        }
+
+        public List<Conception> Conceptions
+        {
+            get { return conceptions; }
+            set { conceptions = value; }
+        }
+
+        public object CorporatedType()
+        {
+            return default(object);
+        }
+
+        public string CrmId
+        {
+            get { return crmId; }
+            set { crmId = value; }
+        }
+
+        public DistributionAlgorithmType DefaultDistributionAlgorithm
+        {
+            get { return defaultDistributionAlgorithm; }
+            set { defaultDistributionAlgorithm = value; }
+        }
+
+        public string DepartmentId
+        {
+            get { return departmentId; }
+            set { departmentId = value; }
+        }
+
+        public EgaisConnectionsSettings EgaisConnectionsSettings
+        {
+            get { return egaisConnectionsSettings; }
+            set { egaisConnectionsSettings = value; }
+        }
+
+        public List<Store> GetDepartmentStoresByHierarchy()
+        {
+            return default(List<Store>);
+        }
+
+        public JurPerson GetJurPerson()
+        {
+            return default(JurPerson);
+        }
+
+        public bool IsAssignedToCurrentUser
+        {
+            get { return isAssignedToCurrentUser; }
+            set { isAssignedToCurrentUser = value; }
+        }
+
+        public bool IsWorkedForCurrentUser(object arg0)
+        {
+            return default(bool);
+        }
+
+        public EgaisConnectionsSettings IsАvailableEgaisConnectionsSettings
+        {
+            get { return isАvailableEgaisConnectionsSettings; }
+            set { isАvailableEgaisConnectionsSettings = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public OperationalDaySettings OperationalDaySettings
+        {
+            get { return operationalDaySettings; }
+            set { operationalDaySettings = value; }
+        }
+
+        public object Parent
+        {
+            get { return parent; }
+            set { parent = value; }
+        }
+
+        public DateTime? PeriodCloseDate
+        {
+            get { return periodCloseDate; }
+            set { periodCloseDate = value; }
+        }
+
+        public DateTime? PeriodClosingDate
+        {
+            get { return periodClosingDate; }
+            set { periodClosingDate = value; }
+        }
+
+        public object ScheduleInternal
+        {
+            get { return scheduleInternal; }
+            set { scheduleInternal = value; }
+        }
+
+        public bool UsePeriodClosingDate
+        {
+            get { return usePeriodClosingDate; }
+            set { usePeriodClosingDate = value; }
+        }
+
+        public Account VatAccumulator
+        {
+            get { return vatAccumulator; }
+            set { vatAccumulator = value; }
+        }
+    }
+}

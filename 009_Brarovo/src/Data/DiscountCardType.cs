@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("DiscountCardType")]
+    public class DiscountCardType : DiscountType
+    {
+        private string shortName;
+
+        private decimal percent;
+
+        private string nameLocal;
+
+        private string name;
+
+        private bool isMidaRex1Discount;
+
+        private bool isDefaultMidaRex1;
+
+        private bool isCategorisedDiscount;
+
+        private DiscountPeriod discountPeriod;
+
+        private decimal categoryToPercent;
+
+        private bool applyOnlyInPeriod;
+
+        private bool applyBeforeExcludedVat;
+
+        // Защищенный конструктор только для ORM.
+        protected DiscountCardType()
+        {
+        }
+
+        public DiscountCardType(Guid id)
+            : base(id)
+        {
+        }
+
+        public bool ApplyBeforeExcludedVat
+        {
+            get { return applyBeforeExcludedVat; }
+            set { applyBeforeExcludedVat = value; }
+        }
+
+        public bool ApplyOnlyInPeriod
+        {
+            get { return applyOnlyInPeriod; }
+            set { applyOnlyInPeriod = value; }
+        }
+
+        public decimal CategoryToPercent
+        {
+            get { return categoryToPercent; }
+            set { categoryToPercent = value; }
+        }
+
+        public DiscountPeriod DiscountPeriod
+        {
+            get { return discountPeriod; }
+            set { discountPeriod = value; }
+        }
+
+        public bool IsCategorisedDiscount
+        {
+            get { return isCategorisedDiscount; }
+            set { isCategorisedDiscount = value; }
+        }
+
+        public bool IsDefaultMidaRex1
+        {
+            get { return isDefaultMidaRex1; }
+            set { isDefaultMidaRex1 = value; }
+        }
+
+        public bool IsMidaRex1Discount
+        {
+            get { return isMidaRex1Discount; }
+            set { isMidaRex1Discount = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public decimal Percent
+        {
+            get { return percent; }
+            set { percent = value; }
+        }
+
+        public string ShortName
+        {
+            get { return shortName; }
+            set { shortName = value; }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("DiscountType")]
+    public class DiscountType : PersistedEntity
+    {
+        private string nameLocal;
+
+        private List<Department> departments;
+
+        // Защищенный конструктор только для ORM.
+        protected DiscountType()
+        {
+        }
+
+        public DiscountType(Guid id)
+            : base(id)
+        {
+        }
+
+        public List<Department> Departments
+        {
+            get { return departments; }
+            set { departments = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("DocumentNumberingAutoincrementValues")]
+    public class DocumentNumberingAutoincrementValues
+    {
+        private CorporatedEntity corporatedEntity;
+
+        private Dictionary<DocumentType, int> autoincrementValuesByType;
+
+        public DocumentNumberingAutoincrementValues()
+        {
+        }
+
+        public DocumentNumberingAutoincrementValues(object arg0)
+        {
+        }
+
+        public Dictionary<DocumentType, int> AutoincrementValuesByType
+        {
+            get { return autoincrementValuesByType; }
+            set { autoincrementValuesByType = value; }
+        }
+
+        public CorporatedEntity CorporatedEntity
+        {
+            get { return corporatedEntity; }
+            set { corporatedEntity = value; }
+        }
+    }
+}

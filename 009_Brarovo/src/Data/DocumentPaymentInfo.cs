@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("DocumentPaymentInfo")]
+    public class DocumentPaymentInfo
+    {
+        private decimal sumToPay;
+
+        private DateTime? lastTransactionDate;
+
+        public DocumentPaymentInfo()
+        {
+        }
+
+        public DocumentPaymentInfo(object arg0, object arg1)
+        {
+        }
+
+        public DateTime? LastTransactionDate
+        {
+            get { return lastTransactionDate; }
+            set { lastTransactionDate = value; }
+        }
+
+        public decimal SumToPay
+        {
+            get { return sumToPay; }
+            set { sumToPay = value; }
+        }
+    }
+}

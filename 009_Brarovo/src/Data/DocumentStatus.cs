@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("DocumentStatus")]
+    public class DocumentStatus
+    {
+        public static readonly DocumentStatus CLOSED = new DocumentStatus("CLOSED");
+        public static readonly DocumentStatus CONFIRMED = new DocumentStatus("CONFIRMED");
+        public static readonly DocumentStatus DELETED = new DocumentStatus("DELETED");
+        public static readonly DocumentStatus EDITING = new DocumentStatus("EDITING");
+        public static readonly DocumentStatus LOCKED = new DocumentStatus("LOCKED");
+        public static readonly DocumentStatus NEW = new DocumentStatus("NEW");
+        public static readonly DocumentStatus NOT_PROCESSED = new DocumentStatus("NOT_PROCESSED");
+        public static readonly DocumentStatus OPENED = new DocumentStatus("OPENED");
+        public static readonly DocumentStatus PROCESSED = new DocumentStatus("PROCESSED");
+        public static readonly DocumentStatus REMOVED = new DocumentStatus("REMOVED");
+
+        private readonly string name;
+
+        private DocumentStatus(string name)
+        {
+            this.name = name;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+
+        public static readonly bool Deleted = default(bool);
+        public static readonly DocumentStatus New = new DocumentStatus();
+        public static readonly object NotDeleted = default(object);
+        public static readonly object Opened = default(object);
+        public static readonly DocumentStatus Processed = new DocumentStatus();
+        public static readonly object Unprocessed = default(object);
+        public static readonly object __ACTIVE = default(object);
+    }
+}

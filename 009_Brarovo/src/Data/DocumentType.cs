@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("DocumentType")]
+    public class DocumentType
+    {
+        private decimal _Value;
+
+        private bool obsolete;
+
+        private bool isAllowedByLicense;
+
+        public static readonly DocumentType DISASSEMBLE_DOCUMENT = new DocumentType("DISASSEMBLE_DOCUMENT");
+        public static readonly DocumentType EGAIS_BALANCE_QUERY = new DocumentType("EGAIS_BALANCE_QUERY");
+        public static readonly DocumentType EGAIS_MARK_FIX = new DocumentType("EGAIS_MARK_FIX");
+        public static readonly DocumentType EGAIS_MARK_UNFIX = new DocumentType("EGAIS_MARK_UNFIX");
+        public static readonly DocumentType EGAIS_OUTGOING_INVOICE = new DocumentType("EGAIS_OUTGOING_INVOICE");
+        public static readonly DocumentType EGAIS_QUERY_FORM_A = new DocumentType("EGAIS_QUERY_FORM_A");
+        public static readonly DocumentType EGAIS_QUERY_ORGANIZATION = new DocumentType("EGAIS_QUERY_ORGANIZATION");
+        public static readonly DocumentType EGAIS_QUERY_PRODUCT = new DocumentType("EGAIS_QUERY_PRODUCT");
+        public static readonly DocumentType EGAIS_REQUEST_REPEAL = new DocumentType("EGAIS_REQUEST_REPEAL");
+        public static readonly DocumentType EGAIS_SHOP_INCOMING = new DocumentType("EGAIS_SHOP_INCOMING");
+        public static readonly DocumentType EGAIS_SHOP_TRANSFER = new DocumentType("EGAIS_SHOP_TRANSFER");
+        public static readonly DocumentType EGAIS_SHOP_WRITEOFF = new DocumentType("EGAIS_SHOP_WRITEOFF");
+        public static readonly DocumentType INCOMING_CASH_ORDER = new DocumentType("INCOMING_CASH_ORDER");
+        public static readonly DocumentType INCOMING_INVENTORY = new DocumentType("INCOMING_INVENTORY");
+        public static readonly DocumentType INCOMING_INVOICE = new DocumentType("INCOMING_INVOICE");
+        public static readonly DocumentType INCOMING_RETURNED_INVOICE = new DocumentType("INCOMING_RETURNED_INVOICE");
+        public static readonly DocumentType INCOMING_SERVICE = new DocumentType("INCOMING_SERVICE");
+        public static readonly DocumentType INTERNAL_TRANSFER = new DocumentType("INTERNAL_TRANSFER");
+        public static readonly DocumentType MENU_CHANGE = new DocumentType("MENU_CHANGE");
+        public static readonly DocumentType OUTGOING_CASH_ORDER = new DocumentType("OUTGOING_CASH_ORDER");
+        public static readonly DocumentType OUTGOING_INVOICE = new DocumentType("OUTGOING_INVOICE");
+        public static readonly DocumentType OUTGOING_SERVICE = new DocumentType("OUTGOING_SERVICE");
+        public static readonly DocumentType PAYROLL = new DocumentType("PAYROLL");
+        public static readonly DocumentType PRODUCTION_DOCUMENT = new DocumentType("PRODUCTION_DOCUMENT");
+        public static readonly DocumentType PRODUCTION_ORDER = new DocumentType("PRODUCTION_ORDER");
+        public static readonly DocumentType RETURNED_INVOICE = new DocumentType("RETURNED_INVOICE");
+        public static readonly DocumentType SALES_DOCUMENT = new DocumentType("SALES_DOCUMENT");
+        public static readonly DocumentType TRANSFORMATION_DOCUMENT = new DocumentType("TRANSFORMATION_DOCUMENT");
+        public static readonly DocumentType VAT_INVOICE = new DocumentType("VAT_INVOICE");
+        public static readonly DocumentType WRITEOFF_DOCUMENT = new DocumentType("WRITEOFF_DOCUMENT");
+
+        private readonly string name;
+
+        private DocumentType(string name)
+        {
+            this.name = name;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+
+        public static void HasPermissionsForAny(object arg0, object arg1, object arg2, object arg3)
+        {
+            throw new NotSupportedException();
+        }
+
+        public static DocumentType MapDocumentType()
+        {
+            throw new NotSupportedException();
+        }
+
+        public static DocumentType Parse(object arg0)
+        {
+            throw new NotSupportedException();
+        }
+
+
+        public string GetLocalName()
+        {
+            return default(string);
+        }
+
+        public bool HasEditPermission()
+        {
+            return default(bool);
+        }
+
+        public bool HasProcessPermission()
+        {
+            return default(bool);
+        }
+
+        public bool HasViewPermission()
+        {
+            return default(bool);
+        }
+
+        public bool In(object arg0, object arg1, object arg2)
+        {
+            return default(bool);
+        }
+
+        public bool IsAllowedByLicense
+        {
+            get { return isAllowedByLicense; }
+            set { isAllowedByLicense = value; }
+        }
+
+        public bool IsEditableByLicense()
+        {
+            return default(bool);
+        }
+
+        public bool IsUsedInCurrentEdition()
+        {
+            return default(bool);
+        }
+
+        public bool NotIn(object arg0, object arg1)
+        {
+            return default(bool);
+        }
+
+        public bool Obsolete
+        {
+            get { return obsolete; }
+            set { obsolete = value; }
+        }
+
+        public decimal _Value
+        {
+            get { return _Value; }
+            set { _Value = value; }
+        }
+    }
+}

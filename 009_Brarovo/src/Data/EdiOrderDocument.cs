@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("EdiOrderDocument")]
+    public class EdiOrderDocument
+    {
+        private string number;
+
+        private DateTime dateIncoming;
+
+        public EdiOrderDocument()
+        {
+        }
+
+        public DateTime DateIncoming
+        {
+            get { return dateIncoming; }
+            set { dateIncoming = value; }
+        }
+
+        public string Number
+        {
+            get { return number; }
+            set { number = value; }
+        }
+    }
+}

@@ -1,0 +1,338 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("EgaisOutgoingInvoice")]
+    public class EgaisOutgoingInvoice : EgaisAbstractDocument
+    {
+        private bool isCreatedFromDocument;
+
+        private string wbRegId;
+
+        private string wbNumber;
+
+        private DateTime? wbDate;
+
+        private EgaisApiVersion versionInvoice;
+
+        private object transportInfo;
+
+        private object ticketSentReceiveData;
+
+        private object ticketSentProcessData;
+
+        private object ticketChangedReceiveData;
+
+        private object ticketChangedProcessData;
+
+        private EgaisOrganizationInfo supplierInfo;
+
+        private User supplier;
+
+        private object status;
+
+        private DateTime? shippingDate;
+
+        private EgaisOrganizationInfo shipperInfo;
+
+        private string sentErrorMessage;
+
+        private string senderRarId;
+
+        private EgaisOrganizationInfo recipientInfo;
+
+        private object recipientConfirmData;
+
+        private bool readyToSend;
+
+        private bool readyToConfirmOrReject;
+
+        private object packed;
+
+        private object outgoingInvoiceType;
+
+        private IEnumerable<AbstractExternalDocumentItem> items;
+
+        private bool isReturnedInvoice;
+
+        private bool isInvoiceFromMe;
+
+        private bool isEditable;
+
+        private Guid id;
+
+        private object egaisConfirmData;
+
+        private decimal documentSum;
+
+        private string documentFullCaption;
+
+        private Guid destinationRarId;
+
+        private Guid departmentId;
+
+        private DepartmentEntity department;
+
+        private string confirmedComment;
+
+        private object confirmStatus;
+
+        private string comment;
+
+        public EgaisOutgoingInvoice()
+        {
+        }
+
+        public EgaisOutgoingInvoice(object arg0, object arg1)
+        {
+        }
+
+        public EgaisOutgoingInvoice(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8)
+        {
+        }
+
+        public string Comment
+        {
+            get { return comment; }
+            set { comment = value; }
+        }
+
+        public object ConfirmStatus
+        {
+            get { return confirmStatus; }
+            set { confirmStatus = value; }
+        }
+
+        public string ConfirmedComment
+        {
+            get { return confirmedComment; }
+            set { confirmedComment = value; }
+        }
+
+        public DepartmentEntity Department
+        {
+            get { return department; }
+            set { department = value; }
+        }
+
+        public Guid DepartmentId
+        {
+            get { return departmentId; }
+            set { departmentId = value; }
+        }
+
+        public Guid DestinationRarId
+        {
+            get { return destinationRarId; }
+            set { destinationRarId = value; }
+        }
+
+        public string DocumentFullCaption
+        {
+            get { return documentFullCaption; }
+            set { documentFullCaption = value; }
+        }
+
+        public decimal DocumentSum
+        {
+            get { return documentSum; }
+            set { documentSum = value; }
+        }
+
+        public object EgaisConfirmData
+        {
+            get { return egaisConfirmData; }
+            set { egaisConfirmData = value; }
+        }
+
+        public decimal GetActualAmountForItemByStatus(object arg0)
+        {
+            return default(decimal);
+        }
+
+        public decimal GetSumForItemByStatus(object arg0)
+        {
+            return default(decimal);
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public bool IsEditable
+        {
+            get { return isEditable; }
+            set { isEditable = value; }
+        }
+
+        public bool IsInvoiceFromMe
+        {
+            get { return isInvoiceFromMe; }
+            set { isInvoiceFromMe = value; }
+        }
+
+        public bool IsReadyToConfirmOrReject(object arg0)
+        {
+            return default(bool);
+        }
+
+        public bool IsReadyToSend(object arg0)
+        {
+            return default(bool);
+        }
+
+        public bool IsReturnedInvoice
+        {
+            get { return isReturnedInvoice; }
+            set { isReturnedInvoice = value; }
+        }
+
+        public IEnumerable<AbstractExternalDocumentItem> Items
+        {
+            get { return items; }
+            set { items = value; }
+        }
+
+        public object OutgoingInvoiceType
+        {
+            get { return outgoingInvoiceType; }
+            set { outgoingInvoiceType = value; }
+        }
+
+        public object Packed
+        {
+            get { return packed; }
+            set { packed = value; }
+        }
+
+        public bool ReadyToConfirmOrReject
+        {
+            get { return readyToConfirmOrReject; }
+            set { readyToConfirmOrReject = value; }
+        }
+
+        public bool ReadyToSend
+        {
+            get { return readyToSend; }
+            set { readyToSend = value; }
+        }
+
+        public object RecipientConfirmData
+        {
+            get { return recipientConfirmData; }
+            set { recipientConfirmData = value; }
+        }
+
+        public EgaisOrganizationInfo RecipientInfo
+        {
+            get { return recipientInfo; }
+            set { recipientInfo = value; }
+        }
+
+        public string SenderRarId
+        {
+            get { return senderRarId; }
+            set { senderRarId = value; }
+        }
+
+        public string SentErrorMessage
+        {
+            get { return sentErrorMessage; }
+            set { sentErrorMessage = value; }
+        }
+
+        public EgaisOrganizationInfo ShipperInfo
+        {
+            get { return shipperInfo; }
+            set { shipperInfo = value; }
+        }
+
+        public DateTime? ShippingDate
+        {
+            get { return shippingDate; }
+            set { shippingDate = value; }
+        }
+
+        public object Status
+        {
+            get { return status; }
+            set { status = value; }
+        }
+
+        public User Supplier
+        {
+            get { return supplier; }
+            set { supplier = value; }
+        }
+
+        public EgaisOrganizationInfo SupplierInfo
+        {
+            get { return supplierInfo; }
+            set { supplierInfo = value; }
+        }
+
+        public object TicketChangedProcessData
+        {
+            get { return ticketChangedProcessData; }
+            set { ticketChangedProcessData = value; }
+        }
+
+        public object TicketChangedReceiveData
+        {
+            get { return ticketChangedReceiveData; }
+            set { ticketChangedReceiveData = value; }
+        }
+
+        public object TicketSentProcessData
+        {
+            get { return ticketSentProcessData; }
+            set { ticketSentProcessData = value; }
+        }
+
+        public object TicketSentReceiveData
+        {
+            get { return ticketSentReceiveData; }
+            set { ticketSentReceiveData = value; }
+        }
+
+        public object TransportInfo
+        {
+            get { return transportInfo; }
+            set { transportInfo = value; }
+        }
+
+        public EgaisApiVersion VersionInvoice
+        {
+            get { return versionInvoice; }
+            set { versionInvoice = value; }
+        }
+
+        public DateTime? WbDate
+        {
+            get { return wbDate; }
+            set { wbDate = value; }
+        }
+
+        public string WbNumber
+        {
+            get { return wbNumber; }
+            set { wbNumber = value; }
+        }
+
+        public string WbRegId
+        {
+            get { return wbRegId; }
+            set { wbRegId = value; }
+        }
+
+        public bool isCreatedFromDocument
+        {
+            get { return isCreatedFromDocument; }
+            set { isCreatedFromDocument = value; }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("EgaisQueryResendInvoice")]
+    public class EgaisQueryResendInvoice
+    {
+        private string wbRegId;
+
+        private bool readyToSend;
+
+        private Guid? id;
+
+        public EgaisQueryResendInvoice()
+        {
+        }
+
+        public Guid? Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public bool ReadyToSend
+        {
+            get { return readyToSend; }
+            set { readyToSend = value; }
+        }
+
+        public string WbRegId
+        {
+            get { return wbRegId; }
+            set { wbRegId = value; }
+        }
+    }
+}

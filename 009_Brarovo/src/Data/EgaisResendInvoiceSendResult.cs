@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("EgaisResendInvoiceSendResult")]
+    public class EgaisResendInvoiceSendResult
+    {
+        private int requestsCount;
+
+        private List<object> invoicesToConfirm;
+
+        public EgaisResendInvoiceSendResult()
+        {
+        }
+
+        public List<object> InvoicesToConfirm
+        {
+            get { return invoicesToConfirm; }
+            set { invoicesToConfirm = value; }
+        }
+
+        public int RequestsCount
+        {
+            get { return requestsCount; }
+            set { requestsCount = value; }
+        }
+    }
+}

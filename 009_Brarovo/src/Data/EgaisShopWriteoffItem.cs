@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("EgaisShopWriteoffItem")]
+    public class EgaisShopWriteoffItem : EgaisAbstractDocumentItem
+    {
+        private int volume;
+
+        private bool sumSaleWasManualyChanged;
+
+        private object sumSale;
+
+        private EgaisProductInfo productInfo;
+
+        private Guid prevBRegId;
+
+        private int num;
+
+        private decimal minimumRetailPrice;
+
+        private List<EgaisMark> marks;
+
+        private bool isShopWriteofFromStore;
+
+        private string egaisAlcCode;
+
+        private Guid bRegId;
+
+        private decimal amount;
+
+        public static readonly object InternalWriteoffLiters = default(object);
+
+        public EgaisShopWriteoffItem()
+        {
+        }
+
+        public EgaisShopWriteoffItem(object arg0, object arg1, object arg2)
+        {
+        }
+
+        public EgaisShopWriteoffItem(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        {
+        }
+
+        public decimal Amount
+        {
+            get { return amount; }
+            set { amount = value; }
+        }
+
+        public Guid BRegId
+        {
+            get { return bRegId; }
+            set { bRegId = value; }
+        }
+
+        public object CalculateSumSale()
+        {
+            return default(object);
+        }
+
+        public string EgaisAlcCode
+        {
+            get { return egaisAlcCode; }
+            set { egaisAlcCode = value; }
+        }
+
+        public bool IsShopWriteofFromStore
+        {
+            get { return isShopWriteofFromStore; }
+            set { isShopWriteofFromStore = value; }
+        }
+
+        public List<EgaisMark> Marks
+        {
+            get { return marks; }
+            set { marks = value; }
+        }
+
+        public decimal MinimumRetailPrice
+        {
+            get { return minimumRetailPrice; }
+            set { minimumRetailPrice = value; }
+        }
+
+        public int Num
+        {
+            get { return num; }
+            set { num = value; }
+        }
+
+        public Guid PrevBRegId
+        {
+            get { return prevBRegId; }
+            set { prevBRegId = value; }
+        }
+
+        public EgaisProductInfo ProductInfo
+        {
+            get { return productInfo; }
+            set { productInfo = value; }
+        }
+
+        public object SumSale
+        {
+            get { return sumSale; }
+            set { sumSale = value; }
+        }
+
+        public bool SumSaleWasManualyChanged
+        {
+            get { return sumSaleWasManualyChanged; }
+            set { sumSaleWasManualyChanged = value; }
+        }
+
+        public int Volume
+        {
+            get { return volume; }
+            set { volume = value; }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("EntityModificationType")]
+    public enum EntityModificationType
+    {
+        Create,
+        Delete,
+        Edit,
+        Update
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ExternalInvoice")]
+    public class ExternalInvoice
+    {
+        private List<ExternalDocumentItem> items;
+
+        private string defaultStoreCode;
+
+        private string comment;
+
+        public ExternalInvoice()
+        {
+        }
+
+        public string Comment
+        {
+            get { return comment; }
+            set { comment = value; }
+        }
+
+        public string DefaultStoreCode
+        {
+            get { return defaultStoreCode; }
+            set { defaultStoreCode = value; }
+        }
+
+        public List<ExternalDocumentItem> Items
+        {
+            get { return items; }
+            set { items = value; }
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ExternalMenuItem")]
+    public class ExternalMenuItem
+    {
+        private int valueAddedTax;
+
+        private int type;
+
+        private decimal price;
+
+        private string name;
+
+        private object modifiers;
+
+        private bool includedInMenu;
+
+        private int id;
+
+        private int groupId;
+
+        private string fastCode;
+
+        private bool deleted;
+
+        private int cookingPlaceTypeId;
+
+        private int categoryId;
+
+        private string article;
+
+        public ExternalMenuItem()
+        {
+        }
+
+        public string Article
+        {
+            get { return article; }
+            set { article = value; }
+        }
+
+        public int CategoryId
+        {
+            get { return categoryId; }
+            set { categoryId = value; }
+        }
+
+        public int CookingPlaceTypeId
+        {
+            get { return cookingPlaceTypeId; }
+            set { cookingPlaceTypeId = value; }
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
+        public string FastCode
+        {
+            get { return fastCode; }
+            set { fastCode = value; }
+        }
+
+        public int GroupId
+        {
+            get { return groupId; }
+            set { groupId = value; }
+        }
+
+        public int Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public bool IncludedInMenu
+        {
+            get { return includedInMenu; }
+            set { includedInMenu = value; }
+        }
+
+        public object Modifiers
+        {
+            get { return modifiers; }
+            set { modifiers = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public decimal Price
+        {
+            get { return price; }
+            set { price = value; }
+        }
+
+        public int Type
+        {
+            get { return type; }
+            set { type = value; }
+        }
+
+        public int ValueAddedTax
+        {
+            get { return valueAddedTax; }
+            set { valueAddedTax = value; }
+        }
+    }
+}

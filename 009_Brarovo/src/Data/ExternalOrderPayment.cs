@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ExternalOrderPayment")]
+    public class ExternalOrderPayment
+    {
+        private decimal sum;
+
+        private string reason;
+
+        private object paymentTypeId;
+
+        private int paymentGroupId;
+
+        public ExternalOrderPayment()
+        {
+        }
+
+        public int PaymentGroupId
+        {
+            get { return paymentGroupId; }
+            set { paymentGroupId = value; }
+        }
+
+        public object PaymentTypeId
+        {
+            get { return paymentTypeId; }
+            set { paymentTypeId = value; }
+        }
+
+        public string Reason
+        {
+            get { return reason; }
+            set { reason = value; }
+        }
+
+        public decimal Sum
+        {
+            get { return sum; }
+            set { sum = value; }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ExternalOrderSumCorrection")]
+    public class ExternalOrderSumCorrection
+    {
+        private User responsibleUser;
+
+        private bool isAutomatic;
+
+        private decimal discountSum;
+
+        private object discountId;
+
+        public ExternalOrderSumCorrection()
+        {
+        }
+
+        public object DiscountId
+        {
+            get { return discountId; }
+            set { discountId = value; }
+        }
+
+        public decimal DiscountSum
+        {
+            get { return discountSum; }
+            set { discountSum = value; }
+        }
+
+        public bool IsAutomatic
+        {
+            get { return isAutomatic; }
+            set { isAutomatic = value; }
+        }
+
+        public User ResponsibleUser
+        {
+            get { return responsibleUser; }
+            set { responsibleUser = value; }
+        }
+    }
+}

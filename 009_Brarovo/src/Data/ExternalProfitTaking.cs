@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ExternalProfitTaking")]
+    public class ExternalProfitTaking
+    {
+        private int sessionNumber;
+
+        private string conceptionCode;
+
+        private int cashRegisterNumber;
+
+        public ExternalProfitTaking()
+        {
+        }
+
+        public int CashRegisterNumber
+        {
+            get { return cashRegisterNumber; }
+            set { cashRegisterNumber = value; }
+        }
+
+        public string ConceptionCode
+        {
+            get { return conceptionCode; }
+            set { conceptionCode = value; }
+        }
+
+        public Guid GetDepartmentId()
+        {
+            return default(Guid);
+        }
+
+        public int SessionNumber
+        {
+            get { return sessionNumber; }
+            set { sessionNumber = value; }
+        }
+    }
+}

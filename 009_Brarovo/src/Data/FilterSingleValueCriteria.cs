@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("FilterSingleValueCriteria")]
+    public class FilterSingleValueCriteria
+    {
+        private object value;
+
+        public FilterSingleValueCriteria()
+        {
+        }
+
+        public object Value
+        {
+            get { return value; }
+            set { value = value; }
+        }
+    }
+}

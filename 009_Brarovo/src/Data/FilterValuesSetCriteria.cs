@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("FilterValuesSetCriteria")]
+    public class FilterValuesSetCriteria
+    {
+        private object values;
+
+        public FilterValuesSetCriteria()
+        {
+        }
+
+        public object Values
+        {
+            get { return values; }
+            set { values = value; }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("FiscalRegisterPaymentTypeInfo")]
+    public class FiscalRegisterPaymentTypeInfo
+    {
+        private string registerId;
+
+        public FiscalRegisterPaymentTypeInfo()
+        {
+        }
+
+        public string RegisterId
+        {
+            get { return registerId; }
+            set { registerId = value; }
+        }
+    }
+}

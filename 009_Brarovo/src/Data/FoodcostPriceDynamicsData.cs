@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("FoodcostPriceDynamicsData")]
+    public class FoodcostPriceDynamicsData
+    {
+        private IReadOnlyCollection<FoodcostPriceDynamicsRecord> records;
+
+        private object minPrices;
+
+        public FoodcostPriceDynamicsData()
+        {
+        }
+
+        public object MinPrices
+        {
+            get { return minPrices; }
+            set { minPrices = value; }
+        }
+
+        public IReadOnlyCollection<FoodcostPriceDynamicsRecord> Records
+        {
+            get { return records; }
+            set { records = value; }
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("FoodcostPriceDynamicsRecord")]
+    public class FoodcostPriceDynamicsRecord
+    {
+        private object recommendations;
+
+        private Product product;
+
+        private decimal lastPriceValue;
+
+        private object lastPriceSupplier;
+
+        private object dishes;
+
+        private decimal costPercentResearchPeriod;
+
+        private object averagePriceResearchPeriod;
+
+        private decimal averagePriceDeltaValue;
+
+        private object averagePriceBasePeriod;
+
+        public FoodcostPriceDynamicsRecord()
+        {
+        }
+
+        public object AveragePriceBasePeriod
+        {
+            get { return averagePriceBasePeriod; }
+            set { averagePriceBasePeriod = value; }
+        }
+
+        public decimal AveragePriceDeltaValue
+        {
+            get { return averagePriceDeltaValue; }
+            set { averagePriceDeltaValue = value; }
+        }
+
+        public object AveragePriceResearchPeriod
+        {
+            get { return averagePriceResearchPeriod; }
+            set { averagePriceResearchPeriod = value; }
+        }
+
+        public decimal CostPercentResearchPeriod
+        {
+            get { return costPercentResearchPeriod; }
+            set { costPercentResearchPeriod = value; }
+        }
+
+        public object Dishes
+        {
+            get { return dishes; }
+            set { dishes = value; }
+        }
+
+        public object LastPriceSupplier
+        {
+            get { return lastPriceSupplier; }
+            set { lastPriceSupplier = value; }
+        }
+
+        public decimal LastPriceValue
+        {
+            get { return lastPriceValue; }
+            set { lastPriceValue = value; }
+        }
+
+        public Product Product
+        {
+            get { return product; }
+            set { product = value; }
+        }
+
+        public object Recommendations
+        {
+            get { return recommendations; }
+            set { recommendations = value; }
+        }
+    }
+}

@@ -1,0 +1,285 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("Group")]
+    public class Group : PersistedEntity
+    {
+        private bool useTerminalMenu;
+
+        private object taxationSystemsSettings;
+
+        private object tableServiceSettings;
+
+        private List<object> standbyTerminals;
+
+        private object servicePrintOnOrderExit;
+
+        private GroupServiceMode serviceMode;
+
+        private object searchMode;
+
+        private bool printArticleOnCheque;
+
+        private object preliminaryCookedProductsSettings;
+
+        private Group preliminaryCookedProductsMasterGroup;
+
+        private object pointsOfSale;
+
+        private List<object> notDeletedPointsOfSales;
+
+        private string nameLocal;
+
+        private string name;
+
+        private Terminal mainTerminal;
+
+        private Guid locationId;
+
+        private bool isTabMode;
+
+        private object hidePrintedDeletedProducts;
+
+        private object fiscalSectionMap;
+
+        private OrderType fiscalGroupOverrideByOrderType;
+
+        private object fiscalGroupOverride;
+
+        private ICollection<PaymentType> excludedPaymentTypes;
+
+        private ICollection<OrderType> excludedOrderTypes;
+
+        private Department department;
+
+        private object defaultTable;
+
+        private IPrinterDevice defaultPrinter;
+
+        private PaymentType defaultPaymentType;
+
+        private object defaultCookingPlaceMap;
+
+        private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride;
+
+        private object cashRegister;
+
+        private object askCashierForMultiCashRegisterPayment;
+
+        private bool allowOverrideFiscalGroup;
+
+        // Защищенный конструктор только для ORM.
+        protected Group()
+        {
+        }
+
+        public Group(Guid id)
+            : base(id)
+        {
+        }
+
+        public Group(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        {
+        }
+
+        public bool AllowOverrideFiscalGroup
+        {
+            get { return allowOverrideFiscalGroup; }
+            set { allowOverrideFiscalGroup = value; }
+        }
+
+        public object AskCashierForMultiCashRegisterPayment
+        {
+            get { return askCashierForMultiCashRegisterPayment; }
+            set { askCashierForMultiCashRegisterPayment = value; }
+        }
+
+        public object CashRegister
+        {
+            get { return cashRegister; }
+            set { cashRegister = value; }
+        }
+
+        public Dictionary<Product, CookingPlaceTypeSettings> CookingPlaceOverride
+        {
+            get { return cookingPlaceOverride; }
+            set { cookingPlaceOverride = value; }
+        }
+
+        public object DefaultCookingPlaceMap
+        {
+            get { return defaultCookingPlaceMap; }
+            set { defaultCookingPlaceMap = value; }
+        }
+
+        public PaymentType DefaultPaymentType
+        {
+            get { return defaultPaymentType; }
+            set { defaultPaymentType = value; }
+        }
+
+        public IPrinterDevice DefaultPrinter
+        {
+            get { return defaultPrinter; }
+            set { defaultPrinter = value; }
+        }
+
+        public object DefaultTable
+        {
+            get { return defaultTable; }
+            set { defaultTable = value; }
+        }
+
+        public Department Department
+        {
+            get { return department; }
+            set { department = value; }
+        }
+
+        public ICollection<OrderType> ExcludedOrderTypes
+        {
+            get { return excludedOrderTypes; }
+            set { excludedOrderTypes = value; }
+        }
+
+        public ICollection<PaymentType> ExcludedPaymentTypes
+        {
+            get { return excludedPaymentTypes; }
+            set { excludedPaymentTypes = value; }
+        }
+
+        public object FiscalGroupOverride
+        {
+            get { return fiscalGroupOverride; }
+            set { fiscalGroupOverride = value; }
+        }
+
+        public OrderType FiscalGroupOverrideByOrderType
+        {
+            get { return fiscalGroupOverrideByOrderType; }
+            set { fiscalGroupOverrideByOrderType = value; }
+        }
+
+        public object FiscalSectionMap
+        {
+            get { return fiscalSectionMap; }
+            set { fiscalSectionMap = value; }
+        }
+
+        public object GetGroupConceptions()
+        {
+            return default(object);
+        }
+
+        public object HidePrintedDeletedProducts
+        {
+            get { return hidePrintedDeletedProducts; }
+            set { hidePrintedDeletedProducts = value; }
+        }
+
+        public bool IsTabMode
+        {
+            get { return isTabMode; }
+            set { isTabMode = value; }
+        }
+
+        public Guid LocationId
+        {
+            get { return locationId; }
+            set { locationId = value; }
+        }
+
+        public Terminal MainTerminal
+        {
+            get { return mainTerminal; }
+            set { mainTerminal = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public List<object> NotDeletedPointsOfSales
+        {
+            get { return notDeletedPointsOfSales; }
+            set { notDeletedPointsOfSales = value; }
+        }
+
+        public object PointsOfSale
+        {
+            get { return pointsOfSale; }
+            set { pointsOfSale = value; }
+        }
+
+        public Group PreliminaryCookedProductsMasterGroup
+        {
+            get { return preliminaryCookedProductsMasterGroup; }
+            set { preliminaryCookedProductsMasterGroup = value; }
+        }
+
+        public object PreliminaryCookedProductsSettings
+        {
+            get { return preliminaryCookedProductsSettings; }
+            set { preliminaryCookedProductsSettings = value; }
+        }
+
+        public bool PrintArticleOnCheque
+        {
+            get { return printArticleOnCheque; }
+            set { printArticleOnCheque = value; }
+        }
+
+        public object SearchMode
+        {
+            get { return searchMode; }
+            set { searchMode = value; }
+        }
+
+        public GroupServiceMode ServiceMode
+        {
+            get { return serviceMode; }
+            set { serviceMode = value; }
+        }
+
+        public object ServicePrintOnOrderExit
+        {
+            get { return servicePrintOnOrderExit; }
+            set { servicePrintOnOrderExit = value; }
+        }
+
+        public List<object> StandbyTerminals
+        {
+            get { return standbyTerminals; }
+            set { standbyTerminals = value; }
+        }
+
+        public object TableServiceSettings
+        {
+            get { return tableServiceSettings; }
+            set { tableServiceSettings = value; }
+        }
+
+        public object TaxationSystemsSettings
+        {
+            get { return taxationSystemsSettings; }
+            set { taxationSystemsSettings = value; }
+        }
+
+        public bool UseTerminalMenu
+        {
+            get { return useTerminalMenu; }
+            set { useTerminalMenu = value; }
+        }
+    }
+}

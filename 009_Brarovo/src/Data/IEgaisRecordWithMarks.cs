@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    public interface IEgaisRecordWithMarks
+    {
+        int MarkCount { get; set; }
+        IList<EgaisMark> Marks { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    public interface IEgaisRecordWithTransactionBRegId
+    {
+        Guid BRegId { get; set; }
+        EgaisTransactionPart TransactionBRegId { get; set; }
+    }
+}

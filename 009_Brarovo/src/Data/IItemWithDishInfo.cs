@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    public interface IItemWithDishInfo
+    {
+        decimal DishAmount { get; set; }
+        object DishInfo { get; set; }
+        decimal DishPrice { get; set; }
+        decimal DishSum { get; set; }
+        Guid Id { get; set; }
+        Store Store { get; set; }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("IncomingInvoiceItem")]
+    public class IncomingInvoiceItem
+    {
+        private Product supplierProduct;
+
+        private bool isAdditionalExpense;
+
+        private decimal additionalExpensesNds;
+
+        private object additionalExpenses;
+
+        public IncomingInvoiceItem()
+        {
+        }
+
+        public object AdditionalExpenses
+        {
+            get { return additionalExpenses; }
+            set { additionalExpenses = value; }
+        }
+
+        public decimal AdditionalExpensesNds
+        {
+            get { return additionalExpensesNds; }
+            set { additionalExpensesNds = value; }
+        }
+
+        public bool IsAdditionalExpense
+        {
+            get { return isAdditionalExpense; }
+            set { isAdditionalExpense = value; }
+        }
+
+        public Product SupplierProduct
+        {
+            get { return supplierProduct; }
+            set { supplierProduct = value; }
+        }
+    }
+}

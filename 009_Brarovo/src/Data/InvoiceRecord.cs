@@ -1,0 +1,425 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("InvoiceRecord")]
+    public class InvoiceRecord
+    {
+        private Product supplierProduct;
+
+        private object supplierPriceItems;
+
+        private SupplierPriceList supplierPrice;
+
+        private User supplier;
+
+        private decimal summWithoutNDS;
+
+        private Store store;
+
+        private ProductSize productSize;
+
+        private string productKey;
+
+        private Product product;
+
+        private decimal priceWithoutVat;
+
+        private decimal price;
+
+        private int packageAmount;
+
+        private int? orderNum;
+
+        private int num;
+
+        private bool notEmptyDefaultInvoiceRecord;
+
+        private decimal nds;
+
+        private decimal nDSSumm;
+
+        private Guid itemId;
+
+        private bool isEmptyRecord;
+
+        private bool isDifferentPrice;
+
+        private bool isDifferentMeasureUnit;
+
+        private bool isDifferentAmount;
+
+        private bool isAdditionalExpense;
+
+        private object independentPriceItems;
+
+        private IndependentPriceList independentPrice;
+
+        private decimal inPrice;
+
+        private MeasureUnit inCountM;
+
+        private int inCount;
+
+        private bool hasSupplierPriceItem;
+
+        private bool hasIndependentPriceListItem;
+
+        private decimal discount;
+
+        private EvaluableDecimalValue costPriceSummary;
+
+        private EvaluableDecimalValue costPrice;
+
+        private Container container;
+
+        private decimal changeBefore;
+
+        private int changeAfter;
+
+        private object amountFactor;
+
+        private decimal additionalExpensesNds;
+
+        private decimal additionalExpenses;
+
+        private int actualUnitWeight;
+
+        private int actualAmount;
+
+        private Account account;
+
+        public InvoiceRecord()
+        {
+        }
+
+        public InvoiceRecord(object arg0)
+        {
+        }
+
+        public InvoiceRecord(object arg0, object arg1, object arg2)
+        {
+        }
+
+        public InvoiceRecord(object arg0, object arg1, object arg2, object arg3, object arg4)
+        {
+        }
+
+        public InvoiceRecord(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5)
+        {
+        }
+
+        public Account Account
+        {
+            get { return account; }
+            set { account = value; }
+        }
+
+        public int ActualAmount
+        {
+            get { return actualAmount; }
+            set { actualAmount = value; }
+        }
+
+        public int ActualUnitWeight
+        {
+            get { return actualUnitWeight; }
+            set { actualUnitWeight = value; }
+        }
+
+        public decimal AdditionalExpenses
+        {
+            get { return additionalExpenses; }
+            set { additionalExpenses = value; }
+        }
+
+        public decimal AdditionalExpensesNds
+        {
+            get { return additionalExpensesNds; }
+            set { additionalExpensesNds = value; }
+        }
+
+        public object AmountFactor
+        {
+            get { return amountFactor; }
+            set { amountFactor = value; }
+        }
+
+        public void ApplyPrice(object arg0)
+        {
+        }
+
+        public int ChangeAfter
+        {
+            get { return changeAfter; }
+            set { changeAfter = value; }
+        }
+
+        public decimal ChangeBefore
+        {
+            get { return changeBefore; }
+            set { changeBefore = value; }
+        }
+
+        public Container Container
+        {
+            get { return container; }
+            set { container = value; }
+        }
+
+        public EvaluableDecimalValue CostPrice
+        {
+            get { return costPrice; }
+            set { costPrice = value; }
+        }
+
+        public EvaluableDecimalValue CostPriceSummary
+        {
+            get { return costPriceSummary; }
+            set { costPriceSummary = value; }
+        }
+
+        public void DisableRecalc()
+        {
+        }
+
+        public decimal Discount
+        {
+            get { return discount; }
+            set { discount = value; }
+        }
+
+        public void EnableRecalc()
+        {
+        }
+
+        public void ForwardBackwardCalculate(object arg0)
+        {
+        }
+
+        public object GetContainers()
+        {
+            return default(object);
+        }
+
+        public Product GetProduct()
+        {
+            return default(Product);
+        }
+
+        public Store GetStore()
+        {
+            return default(Store);
+        }
+
+        public bool HasIndependentPriceListItem
+        {
+            get { return hasIndependentPriceListItem; }
+            set { hasIndependentPriceListItem = value; }
+        }
+
+        public bool HasSupplierPriceItem
+        {
+            get { return hasSupplierPriceItem; }
+            set { hasSupplierPriceItem = value; }
+        }
+
+        public int InCount
+        {
+            get { return inCount; }
+            set { inCount = value; }
+        }
+
+        public MeasureUnit InCountM
+        {
+            get { return inCountM; }
+            set { inCountM = value; }
+        }
+
+        public decimal InPrice
+        {
+            get { return inPrice; }
+            set { inPrice = value; }
+        }
+
+        public IndependentPriceList IndependentPrice
+        {
+            get { return independentPrice; }
+            set { independentPrice = value; }
+        }
+
+        public object IndependentPriceItems
+        {
+            get { return independentPriceItems; }
+            set { independentPriceItems = value; }
+        }
+
+        public bool IsAdditionalExpense
+        {
+            get { return isAdditionalExpense; }
+            set { isAdditionalExpense = value; }
+        }
+
+        public bool IsDifferentAmount
+        {
+            get { return isDifferentAmount; }
+            set { isDifferentAmount = value; }
+        }
+
+        public bool IsDifferentMeasureUnit
+        {
+            get { return isDifferentMeasureUnit; }
+            set { isDifferentMeasureUnit = value; }
+        }
+
+        public bool IsDifferentPrice
+        {
+            get { return isDifferentPrice; }
+            set { isDifferentPrice = value; }
+        }
+
+        public bool IsEmptyRecord
+        {
+            get { return isEmptyRecord; }
+            set { isEmptyRecord = value; }
+        }
+
+        public Guid ItemId
+        {
+            get { return itemId; }
+            set { itemId = value; }
+        }
+
+        public decimal NDSSumm
+        {
+            get { return nDSSumm; }
+            set { nDSSumm = value; }
+        }
+
+        public decimal Nds
+        {
+            get { return nds; }
+            set { nds = value; }
+        }
+
+        public bool NotEmptyDefaultInvoiceRecord
+        {
+            get { return notEmptyDefaultInvoiceRecord; }
+            set { notEmptyDefaultInvoiceRecord = value; }
+        }
+
+        public int Num
+        {
+            get { return num; }
+            set { num = value; }
+        }
+
+        public int? OrderNum
+        {
+            get { return orderNum; }
+            set { orderNum = value; }
+        }
+
+        public int PackageAmount
+        {
+            get { return packageAmount; }
+            set { packageAmount = value; }
+        }
+
+        public decimal Price
+        {
+            get { return price; }
+            set { price = value; }
+        }
+
+        public decimal PriceWithoutVat
+        {
+            get { return priceWithoutVat; }
+            set { priceWithoutVat = value; }
+        }
+
+        public void ProcessSupplierProduct(object arg0, object arg1)
+        {
+        }
+
+        public Product Product
+        {
+            get { return product; }
+            set { product = value; }
+        }
+
+        public string ProductKey
+        {
+            get { return productKey; }
+            set { productKey = value; }
+        }
+
+        public ProductSize ProductSize
+        {
+            get { return productSize; }
+            set { productSize = value; }
+        }
+
+        public void ResetFixedPrice()
+        {
+        }
+
+        public void SetDefaultProductSize()
+        {
+        }
+
+        public Store Store
+        {
+            get { return store; }
+            set { store = value; }
+        }
+
+        public decimal SummWithoutNDS
+        {
+            get { return summWithoutNDS; }
+            set { summWithoutNDS = value; }
+        }
+
+        public User Supplier
+        {
+            get { return supplier; }
+            set { supplier = value; }
+        }
+
+        public SupplierPriceList SupplierPrice
+        {
+            get { return supplierPrice; }
+            set { supplierPrice = value; }
+        }
+
+        public object SupplierPriceItems
+        {
+            get { return supplierPriceItems; }
+            set { supplierPriceItems = value; }
+        }
+
+        public Product SupplierProduct
+        {
+            get { return supplierProduct; }
+            set { supplierProduct = value; }
+        }
+
+        public void UpdateAmountFactor()
+        {
+        }
+
+        public void UpdatePriceByPriceList(object arg0)
+        {
+        }
+
+        public void UpdateSupplierProduct(object arg0, object arg1)
+        {
+        }
+
+        public void UpdateSupplierProductAndPrice(object arg0, object arg1, object arg2, object arg3)
+        {
+        }
+    }
+}

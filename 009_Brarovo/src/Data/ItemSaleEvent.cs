@@ -1,0 +1,230 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ItemSaleEvent")]
+    public class ItemSaleEvent
+    {
+        private WriteoffPaymentType writeoffPaymentType;
+
+        private User waiter;
+
+        private string tableNum;
+
+        private object soldWithItem;
+
+        private object soldWithDish;
+
+        private object session;
+
+        private RestaurantSection restaurantSection;
+
+        private RemovalType removalType;
+
+        private bool printTime;
+
+        private int prechequeGuestNum;
+
+        private int orderNum;
+
+        private Guid orderId;
+
+        private DateTime openTime;
+
+        private decimal ndsSum;
+
+        private object increase;
+
+        private Guid id;
+
+        private decimal dishSum;
+
+        private decimal dishPrice;
+
+        private object dishInfo;
+
+        private decimal dishDiscountSum;
+
+        private int dishAmount;
+
+        private decimal discount;
+
+        private DateTime deliverTime;
+
+        private object deletedWithWriteoff;
+
+        private object cookingPlace;
+
+        private string comment;
+
+        private bool boughtFromCashdesk;
+
+        public ItemSaleEvent()
+        {
+        }
+
+        public bool BoughtFromCashdesk
+        {
+            get { return boughtFromCashdesk; }
+            set { boughtFromCashdesk = value; }
+        }
+
+        public string Comment
+        {
+            get { return comment; }
+            set { comment = value; }
+        }
+
+        public object CookingPlace
+        {
+            get { return cookingPlace; }
+            set { cookingPlace = value; }
+        }
+
+        public object DeletedWithWriteoff
+        {
+            get { return deletedWithWriteoff; }
+            set { deletedWithWriteoff = value; }
+        }
+
+        public DateTime DeliverTime
+        {
+            get { return deliverTime; }
+            set { deliverTime = value; }
+        }
+
+        public decimal Discount
+        {
+            get { return discount; }
+            set { discount = value; }
+        }
+
+        public int DishAmount
+        {
+            get { return dishAmount; }
+            set { dishAmount = value; }
+        }
+
+        public decimal DishDiscountSum
+        {
+            get { return dishDiscountSum; }
+            set { dishDiscountSum = value; }
+        }
+
+        public object DishInfo
+        {
+            get { return dishInfo; }
+            set { dishInfo = value; }
+        }
+
+        public decimal DishPrice
+        {
+            get { return dishPrice; }
+            set { dishPrice = value; }
+        }
+
+        public decimal DishSum
+        {
+            get { return dishSum; }
+            set { dishSum = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public object Increase
+        {
+            get { return increase; }
+            set { increase = value; }
+        }
+
+        public decimal NdsSum
+        {
+            get { return ndsSum; }
+            set { ndsSum = value; }
+        }
+
+        public DateTime OpenTime
+        {
+            get { return openTime; }
+            set { openTime = value; }
+        }
+
+        public Guid OrderId
+        {
+            get { return orderId; }
+            set { orderId = value; }
+        }
+
+        public int OrderNum
+        {
+            get { return orderNum; }
+            set { orderNum = value; }
+        }
+
+        public int PrechequeGuestNum
+        {
+            get { return prechequeGuestNum; }
+            set { prechequeGuestNum = value; }
+        }
+
+        public bool PrintTime
+        {
+            get { return printTime; }
+            set { printTime = value; }
+        }
+
+        public RemovalType RemovalType
+        {
+            get { return removalType; }
+            set { removalType = value; }
+        }
+
+        public RestaurantSection RestaurantSection
+        {
+            get { return restaurantSection; }
+            set { restaurantSection = value; }
+        }
+
+        public object Session
+        {
+            get { return session; }
+            set { session = value; }
+        }
+
+        public object SoldWithDish
+        {
+            get { return soldWithDish; }
+            set { soldWithDish = value; }
+        }
+
+        public object SoldWithItem
+        {
+            get { return soldWithItem; }
+            set { soldWithItem = value; }
+        }
+
+        public string TableNum
+        {
+            get { return tableNum; }
+            set { tableNum = value; }
+        }
+
+        public User Waiter
+        {
+            get { return waiter; }
+            set { waiter = value; }
+        }
+
+        public WriteoffPaymentType WriteoffPaymentType
+        {
+            get { return writeoffPaymentType; }
+            set { writeoffPaymentType = value; }
+        }
+    }
+}

@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("JurPerson")]
+    public class JurPerson : PersistedEntity
+    {
+        private string worksManagerName;
+
+        private string technologistName;
+
+        private object swiftBic;
+
+        private string settlementAccount;
+
+        private string registrationNumber;
+
+        private DateTime? registrationDate;
+
+        private string phone;
+
+        private string nameLocal;
+
+        private string leaderName;
+
+        private string inn;
+
+        private object iban;
+
+        private string economicActivityClassificationCode;
+
+        private string detailedAddress;
+
+        private string correspondentAccount;
+
+        private List<Conception> conceptions;
+
+        private string company;
+
+        private string businessClassificationCode;
+
+        private string bik;
+
+        private Account bankStatementAccountOut;
+
+        private Account bankStatementAccountIn;
+
+        private object bankCity;
+
+        private string bank;
+
+        private string address;
+
+        private string accountingReasonCode;
+
+        private string accountantName;
+
+        public static readonly List<object> OfficialEmployees = default(List<object>);
+
+        // Защищенный конструктор только для ORM.
+        protected JurPerson()
+        {
+        }
+
+        public JurPerson(Guid id)
+            : base(id)
+        {
+        }
+
+        public JurPerson(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9)
+        {
+        }
+
+        public string AccountantName
+        {
+            get { return accountantName; }
+            set { accountantName = value; }
+        }
+
+        public string AccountingReasonCode
+        {
+            get { return accountingReasonCode; }
+            set { accountingReasonCode = value; }
+        }
+
+        public string Address
+        {
+            get { return address; }
+            set { address = value; }
+        }
+
+        public string Bank
+        {
+            get { return bank; }
+            set { bank = value; }
+        }
+
+        public object BankCity
+        {
+            get { return bankCity; }
+            set { bankCity = value; }
+        }
+
+        public Account BankStatementAccountIn
+        {
+            get { return bankStatementAccountIn; }
+            set { bankStatementAccountIn = value; }
+        }
+
+        public Account BankStatementAccountOut
+        {
+            get { return bankStatementAccountOut; }
+            set { bankStatementAccountOut = value; }
+        }
+
+        public string Bik
+        {
+            get { return bik; }
+            set { bik = value; }
+        }
+
+        public string BusinessClassificationCode
+        {
+            get { return businessClassificationCode; }
+            set { businessClassificationCode = value; }
+        }
+
+        public string Company
+        {
+            get { return company; }
+            set { company = value; }
+        }
+
+        public List<Conception> Conceptions
+        {
+            get { return conceptions; }
+            set { conceptions = value; }
+        }
+
+        public string CorrespondentAccount
+        {
+            get { return correspondentAccount; }
+            set { correspondentAccount = value; }
+        }
+
+        public string DetailedAddress
+        {
+            get { return detailedAddress; }
+            set { detailedAddress = value; }
+        }
+
+        public string EconomicActivityClassificationCode
+        {
+            get { return economicActivityClassificationCode; }
+            set { economicActivityClassificationCode = value; }
+        }
+
+        public object GetOfficialEmployee(object arg0)
+        {
+            return default(object);
+        }
+
+        public object Iban
+        {
+            get { return iban; }
+            set { iban = value; }
+        }
+
+        public string Inn
+        {
+            get { return inn; }
+            set { inn = value; }
+        }
+
+        public string LeaderName
+        {
+            get { return leaderName; }
+            set { leaderName = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public string Phone
+        {
+            get { return phone; }
+            set { phone = value; }
+        }
+
+        public DateTime? RegistrationDate
+        {
+            get { return registrationDate; }
+            set { registrationDate = value; }
+        }
+
+        public string RegistrationNumber
+        {
+            get { return registrationNumber; }
+            set { registrationNumber = value; }
+        }
+
+        public string SettlementAccount
+        {
+            get { return settlementAccount; }
+            set { settlementAccount = value; }
+        }
+
+        public object SwiftBic
+        {
+            get { return swiftBic; }
+            set { swiftBic = value; }
+        }
+
+        public string TechnologistName
+        {
+            get { return technologistName; }
+            set { technologistName = value; }
+        }
+
+        public string WorksManagerName
+        {
+            get { return worksManagerName; }
+            set { worksManagerName = value; }
+        }
+    }
+}

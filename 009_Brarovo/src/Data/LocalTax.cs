@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("LocalTax")]
+    public class LocalTax : PersistedEntity
+    {
+        private TaxCategory taxCategory;
+
+        private Department percentByCategoryByDepartment;
+
+        private IEnumerable<OrderType> orderTypes;
+
+        private string nameLocal;
+
+        private DateTime modified;
+
+        private bool isActiveByDepartment;
+
+        private List<KeyValuePair<LocalTax, bool>> includedLocalTaxes;
+
+        private bool includedInPrice;
+
+        private bool includeDishVatInCalculationBase;
+
+        private DateTime created;
+
+        private Account account;
+
+        // Защищенный конструктор только для ORM.
+        protected LocalTax()
+        {
+        }
+
+        public LocalTax(Guid id)
+            : base(id)
+        {
+        }
+
+        public LocalTax(object arg0, object arg1, object arg2)
+        {
+        }
+
+        public Account Account
+        {
+            get { return account; }
+            set { account = value; }
+        }
+
+        public DateTime Created
+        {
+            get { return created; }
+            set { created = value; }
+        }
+
+        public decimal GetEffectivePercent(object arg0, object arg1)
+        {
+            return default(decimal);
+        }
+
+        public bool IncludeDishVatInCalculationBase
+        {
+            get { return includeDishVatInCalculationBase; }
+            set { includeDishVatInCalculationBase = value; }
+        }
+
+        public bool IncludedInPrice
+        {
+            get { return includedInPrice; }
+            set { includedInPrice = value; }
+        }
+
+        public List<KeyValuePair<LocalTax, bool>> IncludedLocalTaxes
+        {
+            get { return includedLocalTaxes; }
+            set { includedLocalTaxes = value; }
+        }
+
+        public bool IsActiveByDepartment
+        {
+            get { return isActiveByDepartment; }
+            set { isActiveByDepartment = value; }
+        }
+
+        public DateTime Modified
+        {
+            get { return modified; }
+            set { modified = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public IEnumerable<OrderType> OrderTypes
+        {
+            get { return orderTypes; }
+            set { orderTypes = value; }
+        }
+
+        public Department PercentByCategoryByDepartment
+        {
+            get { return percentByCategoryByDepartment; }
+            set { percentByCategoryByDepartment = value; }
+        }
+
+        public TaxCategory TaxCategory
+        {
+            get { return taxCategory; }
+            set { taxCategory = value; }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("Maria301DriverSettings")]
+    public class Maria301DriverSettings : DeviceSettings
+    {
+        private int portNumber;
+
+        private int baudRate;
+
+        private string accessKey;
+
+        public Maria301DriverSettings()
+        {
+        }
+
+        public string AccessKey
+        {
+            get { return accessKey; }
+            set { accessKey = value; }
+        }
+
+        public int BaudRate
+        {
+            get { return baudRate; }
+            set { baudRate = value; }
+        }
+
+        public int PortNumber
+        {
+            get { return portNumber; }
+            set { portNumber = value; }
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("MercuryDriverSettings")]
+    public class MercuryDriverSettings : DeviceSettings
+    {
+        private int portNumber;
+
+        private int drawerOptions;
+
+        private int cashNumber;
+
+        private int baudRate;
+
+        private string accessKey;
+
+        public MercuryDriverSettings()
+        {
+        }
+
+        public string AccessKey
+        {
+            get { return accessKey; }
+            set { accessKey = value; }
+        }
+
+        public int BaudRate
+        {
+            get { return baudRate; }
+            set { baudRate = value; }
+        }
+
+        public int CashNumber
+        {
+            get { return cashNumber; }
+            set { cashNumber = value; }
+        }
+
+        public int DrawerOptions
+        {
+            get { return drawerOptions; }
+            set { drawerOptions = value; }
+        }
+
+        public int PortNumber
+        {
+            get { return portNumber; }
+            set { portNumber = value; }
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("MidaRex1DepartmentSettings")]
+    public class MidaRex1DepartmentSettings
+    {
+        private MidaRex1PosServerLocation posServerLocation;
+
+        private string posServerAddress;
+
+        private string password;
+
+        public MidaRex1DepartmentSettings()
+        {
+        }
+
+        public MidaRex1DepartmentSettings(object arg0, object arg1, object arg2)
+        {
+        }
+
+        public string Password
+        {
+            get { return password; }
+            set { password = value; }
+        }
+
+        public string PosServerAddress
+        {
+            get { return posServerAddress; }
+            set { posServerAddress = value; }
+        }
+
+        public MidaRex1PosServerLocation PosServerLocation
+        {
+            get { return posServerLocation; }
+            set { posServerLocation = value; }
+        }
+    }
+}

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("NonCashPaymentType")]
+    public class NonCashPaymentType : PersistedEntity
+    {
+        private bool showSignatureConfirmation;
+
+        private object revenueAccount;
+
+        private DiscountCardType replaceDiscount;
+
+        private bool proccessAsDiscount;
+
+        private bool printNonFiscalCheque;
+
+        private bool printErrorMessages;
+
+        private object paymentSystem;
+
+        private PaymentMethod paymentMethod;
+
+        private object nominal;
+
+        private string hoistCanEditRoomNumber;
+
+        private object fiscalizeZeroBill;
+
+        private bool fiscalizeAsDiscount;
+
+        private object epitomePrepaidOnly;
+
+        private int epitomeOutletNumber;
+
+        private int epitomeDefualtNumber;
+
+        private Dictionary<Guid, decimal> epitomeCategoryMapping;
+
+        private int edelweissDepartmentCode;
+
+        private int checksNumber;
+
+        private string cardTypeName;
+
+        private bool canDisplayChange;
+
+        // Защищенный конструктор только для ORM.
+        protected NonCashPaymentType()
+        {
+        }
+
+        public NonCashPaymentType(Guid id)
+            : base(id)
+        {
+        }
+
+        public NonCashPaymentType(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7)
+        {
+        }
+
+        public bool CanDisplayChange
+        {
+            get { return canDisplayChange; }
+            set { canDisplayChange = value; }
+        }
+
+        public string CardTypeName
+        {
+            get { return cardTypeName; }
+            set { cardTypeName = value; }
+        }
+
+        public int ChecksNumber
+        {
+            get { return checksNumber; }
+            set { checksNumber = value; }
+        }
+
+        public int EdelweissDepartmentCode
+        {
+            get { return edelweissDepartmentCode; }
+            set { edelweissDepartmentCode = value; }
+        }
+
+        public Dictionary<Guid, decimal> EpitomeCategoryMapping
+        {
+            get { return epitomeCategoryMapping; }
+            set { epitomeCategoryMapping = value; }
+        }
+
+        public int EpitomeDefualtNumber
+        {
+            get { return epitomeDefualtNumber; }
+            set { epitomeDefualtNumber = value; }
+        }
+
+        public int EpitomeOutletNumber
+        {
+            get { return epitomeOutletNumber; }
+            set { epitomeOutletNumber = value; }
+        }
+
+        public object EpitomePrepaidOnly
+        {
+            get { return epitomePrepaidOnly; }
+            set { epitomePrepaidOnly = value; }
+        }
+
+        public bool FiscalizeAsDiscount
+        {
+            get { return fiscalizeAsDiscount; }
+            set { fiscalizeAsDiscount = value; }
+        }
+
+        public object FiscalizeZeroBill
+        {
+            get { return fiscalizeZeroBill; }
+            set { fiscalizeZeroBill = value; }
+        }
+
+        public string GetCardTypeName()
+        {
+            return default(string);
+        }
+
+        public string HoistCanEditRoomNumber
+        {
+            get { return hoistCanEditRoomNumber; }
+            set { hoistCanEditRoomNumber = value; }
+        }
+
+        public object Nominal
+        {
+            get { return nominal; }
+            set { nominal = value; }
+        }
+
+        public PaymentMethod PaymentMethod
+        {
+            get { return paymentMethod; }
+            set { paymentMethod = value; }
+        }
+
+        public object PaymentSystem
+        {
+            get { return paymentSystem; }
+            set { paymentSystem = value; }
+        }
+
+        public bool PrintErrorMessages
+        {
+            get { return printErrorMessages; }
+            set { printErrorMessages = value; }
+        }
+
+        public bool PrintNonFiscalCheque
+        {
+            get { return printNonFiscalCheque; }
+            set { printNonFiscalCheque = value; }
+        }
+
+        public bool ProccessAsDiscount
+        {
+            get { return proccessAsDiscount; }
+            set { proccessAsDiscount = value; }
+        }
+
+        public DiscountCardType ReplaceDiscount
+        {
+            get { return replaceDiscount; }
+            set { replaceDiscount = value; }
+        }
+
+        public object RevenueAccount
+        {
+            get { return revenueAccount; }
+            set { revenueAccount = value; }
+        }
+
+        public bool ShowSignatureConfirmation
+        {
+            get { return showSignatureConfirmation; }
+            set { showSignatureConfirmation = value; }
+        }
+    }
+}

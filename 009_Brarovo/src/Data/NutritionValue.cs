@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("NutritionValue")]
+    public class NutritionValue
+    {
+        private ProductSize productSize;
+
+        private decimal? fiberAmount;
+
+        private decimal? fatAmount;
+
+        private decimal? energyAmount;
+
+        private HashSet<DepartmentEntity> departments;
+
+        private decimal? carbohydrateAmount;
+
+        public static object GetNutritionComponentValueOrZero(object arg0, object arg1)
+        {
+            throw new NotSupportedException();
+        }
+
+
+        public NutritionValue()
+        {
+        }
+
+        public NutritionValue(object arg0)
+        {
+        }
+
+        public decimal? CarbohydrateAmount
+        {
+            get { return carbohydrateAmount; }
+            set { carbohydrateAmount = value; }
+        }
+
+        public void CopyValuesFrom(object arg0)
+        {
+        }
+
+        public HashSet<DepartmentEntity> Departments
+        {
+            get { return departments; }
+            set { departments = value; }
+        }
+
+        public decimal? EnergyAmount
+        {
+            get { return energyAmount; }
+            set { energyAmount = value; }
+        }
+
+        public decimal? FatAmount
+        {
+            get { return fatAmount; }
+            set { fatAmount = value; }
+        }
+
+        public decimal? FiberAmount
+        {
+            get { return fiberAmount; }
+            set { fiberAmount = value; }
+        }
+
+        public ProductSize ProductSize
+        {
+            get { return productSize; }
+            set { productSize = value; }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("OperationalDaySettings")]
+    public class OperationalDaySettings
+    {
+        private DayTime dayCloseTime;
+
+        public static object CreateDefault()
+        {
+            throw new NotSupportedException();
+        }
+
+
+        public OperationalDaySettings()
+        {
+        }
+
+        public DayTime DayCloseTime
+        {
+            get { return dayCloseTime; }
+            set { dayCloseTime = value; }
+        }
+    }
+}

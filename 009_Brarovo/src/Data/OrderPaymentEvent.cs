@@ -1,0 +1,294 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("OrderPaymentEvent")]
+    public class OrderPaymentEvent
+    {
+        private User writeoffUser;
+
+        private object writeoffReason;
+
+        private PersistedEntity writeoffPaymentType;
+
+        private User waiter;
+
+        private string tableNum;
+
+        private object sumPrepay;
+
+        private int sumCredit;
+
+        private int sumCash;
+
+        private int sumCard;
+
+        private bool storned;
+
+        private object session;
+
+        private object problemType;
+
+        private int problemPriority;
+
+        private string problemOpName;
+
+        private object priceCategory;
+
+        private DateTime prechequeTime;
+
+        private decimal orderSumAfterDiscount;
+
+        private decimal orderSum;
+
+        private int orderNum;
+
+        private Guid orderId;
+
+        private DateTime openTime;
+
+        private int numGuests;
+
+        private NonCashPaymentType nonCashPaymentType;
+
+        private bool isBanquet;
+
+        private object increase;
+
+        private Guid id;
+
+        private object fiscalChequeNumbers;
+
+        private decimal discount;
+
+        private DepartmentEntity department;
+
+        private DateTime date;
+
+        private DateTime closeTime;
+
+        private int changeSum;
+
+        private User cashier;
+
+        private object cashRegister;
+
+        private object auth;
+
+        public OrderPaymentEvent()
+        {
+        }
+
+        public object Auth
+        {
+            get { return auth; }
+            set { auth = value; }
+        }
+
+        public object CashRegister
+        {
+            get { return cashRegister; }
+            set { cashRegister = value; }
+        }
+
+        public User Cashier
+        {
+            get { return cashier; }
+            set { cashier = value; }
+        }
+
+        public int ChangeSum
+        {
+            get { return changeSum; }
+            set { changeSum = value; }
+        }
+
+        public DateTime CloseTime
+        {
+            get { return closeTime; }
+            set { closeTime = value; }
+        }
+
+        public DateTime Date
+        {
+            get { return date; }
+            set { date = value; }
+        }
+
+        public DepartmentEntity Department
+        {
+            get { return department; }
+            set { department = value; }
+        }
+
+        public decimal Discount
+        {
+            get { return discount; }
+            set { discount = value; }
+        }
+
+        public object FiscalChequeNumbers
+        {
+            get { return fiscalChequeNumbers; }
+            set { fiscalChequeNumbers = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public object Increase
+        {
+            get { return increase; }
+            set { increase = value; }
+        }
+
+        public bool IsBanquet
+        {
+            get { return isBanquet; }
+            set { isBanquet = value; }
+        }
+
+        public NonCashPaymentType NonCashPaymentType
+        {
+            get { return nonCashPaymentType; }
+            set { nonCashPaymentType = value; }
+        }
+
+        public int NumGuests
+        {
+            get { return numGuests; }
+            set { numGuests = value; }
+        }
+
+        public DateTime OpenTime
+        {
+            get { return openTime; }
+            set { openTime = value; }
+        }
+
+        public Guid OrderId
+        {
+            get { return orderId; }
+            set { orderId = value; }
+        }
+
+        public int OrderNum
+        {
+            get { return orderNum; }
+            set { orderNum = value; }
+        }
+
+        public decimal OrderSum
+        {
+            get { return orderSum; }
+            set { orderSum = value; }
+        }
+
+        public decimal OrderSumAfterDiscount
+        {
+            get { return orderSumAfterDiscount; }
+            set { orderSumAfterDiscount = value; }
+        }
+
+        public DateTime PrechequeTime
+        {
+            get { return prechequeTime; }
+            set { prechequeTime = value; }
+        }
+
+        public object PriceCategory
+        {
+            get { return priceCategory; }
+            set { priceCategory = value; }
+        }
+
+        public string ProblemOpName
+        {
+            get { return problemOpName; }
+            set { problemOpName = value; }
+        }
+
+        public int ProblemPriority
+        {
+            get { return problemPriority; }
+            set { problemPriority = value; }
+        }
+
+        public object ProblemType
+        {
+            get { return problemType; }
+            set { problemType = value; }
+        }
+
+        public object Session
+        {
+            get { return session; }
+            set { session = value; }
+        }
+
+        public bool Storned
+        {
+            get { return storned; }
+            set { storned = value; }
+        }
+
+        public int SumCard
+        {
+            get { return sumCard; }
+            set { sumCard = value; }
+        }
+
+        public int SumCash
+        {
+            get { return sumCash; }
+            set { sumCash = value; }
+        }
+
+        public int SumCredit
+        {
+            get { return sumCredit; }
+            set { sumCredit = value; }
+        }
+
+        public object SumPrepay
+        {
+            get { return sumPrepay; }
+            set { sumPrepay = value; }
+        }
+
+        public string TableNum
+        {
+            get { return tableNum; }
+            set { tableNum = value; }
+        }
+
+        public User Waiter
+        {
+            get { return waiter; }
+            set { waiter = value; }
+        }
+
+        public PersistedEntity WriteoffPaymentType
+        {
+            get { return writeoffPaymentType; }
+            set { writeoffPaymentType = value; }
+        }
+
+        public object WriteoffReason
+        {
+            get { return writeoffReason; }
+            set { writeoffReason = value; }
+        }
+
+        public User WriteoffUser
+        {
+            get { return writeoffUser; }
+            set { writeoffUser = value; }
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("OrderPaymentTransaction")]
+    public class OrderPaymentTransaction
+    {
+        private TransactionType type;
+
+        private decimal sum;
+
+        private PaymentType paymentType;
+
+        private Guid orderId;
+
+        private string comment;
+
+        public OrderPaymentTransaction()
+        {
+        }
+
+        public string Comment
+        {
+            get { return comment; }
+            set { comment = value; }
+        }
+
+        public object DeepClone()
+        {
+            return default(object);
+        }
+
+        public Guid OrderId
+        {
+            get { return orderId; }
+            set { orderId = value; }
+        }
+
+        public PaymentType PaymentType
+        {
+            get { return paymentType; }
+            set { paymentType = value; }
+        }
+
+        public decimal Sum
+        {
+            get { return sum; }
+            set { sum = value; }
+        }
+
+        public TransactionType Type
+        {
+            get { return type; }
+            set { type = value; }
+        }
+    }
+}

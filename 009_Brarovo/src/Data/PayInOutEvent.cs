@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("PayInOutEvent")]
+    public class PayInOutEvent
+    {
+        private decimal sum;
+
+        private object session;
+
+        private DateTime date;
+
+        private object cashier;
+
+        private object cashRegister;
+
+        private object auth;
+
+        private DateTime actualDate;
+
+        public PayInOutEvent()
+        {
+        }
+
+        public DateTime ActualDate
+        {
+            get { return actualDate; }
+            set { actualDate = value; }
+        }
+
+        public object Auth
+        {
+            get { return auth; }
+            set { auth = value; }
+        }
+
+        public object CashRegister
+        {
+            get { return cashRegister; }
+            set { cashRegister = value; }
+        }
+
+        public object Cashier
+        {
+            get { return cashier; }
+            set { cashier = value; }
+        }
+
+        public DateTime Date
+        {
+            get { return date; }
+            set { date = value; }
+        }
+
+        public object Session
+        {
+            get { return session; }
+            set { session = value; }
+        }
+
+        public decimal Sum
+        {
+            get { return sum; }
+            set { sum = value; }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("PaymentGroup")]
+    public class PaymentGroup
+    {
+        public static readonly PaymentGroup CARD = new PaymentGroup("CARD");
+        public static readonly PaymentGroup CASH = new PaymentGroup("CASH");
+        public static readonly PaymentGroup NON_CASH = new PaymentGroup("NON_CASH");
+        public static readonly PaymentGroup WRITEOFF = new PaymentGroup("WRITEOFF");
+
+        private readonly string name;
+
+        private PaymentGroup(string name)
+        {
+            this.name = name;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+
+        public string GetLocalName()
+        {
+            return default(string);
+        }
+    }
+}

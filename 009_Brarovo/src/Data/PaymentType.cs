@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("PaymentType")]
+    public class PaymentType : PersistedEntity
+    {
+        private bool setExactPrice;
+
+        private bool printNonFiscalCheque;
+
+        private bool printCheque;
+
+        private object paymentProcessingType;
+
+        private PaymentMethod paymentMethod;
+
+        private PaymentGroup paymentGroup;
+
+        private string nameLocal;
+
+        private string name;
+
+        private bool isApplicablePaymentType;
+
+        private bool hideInFront;
+
+        private DiscountCardType discount;
+
+        private HashSet<DepartmentEntity> departments;
+
+        private string departmentList;
+
+        private string comment;
+
+        private bool combinable;
+
+        private string chequeCaption;
+
+        // Защищенный конструктор только для ORM.
+        protected PaymentType()
+        {
+        }
+
+        public PaymentType(Guid id)
+            : base(id)
+        {
+        }
+
+        public string ChequeCaption
+        {
+            get { return chequeCaption; }
+            set { chequeCaption = value; }
+        }
+
+        public bool Combinable
+        {
+            get { return combinable; }
+            set { combinable = value; }
+        }
+
+        public string Comment
+        {
+            get { return comment; }
+            set { comment = value; }
+        }
+
+        public string DepartmentList
+        {
+            get { return departmentList; }
+            set { departmentList = value; }
+        }
+
+        public HashSet<DepartmentEntity> Departments
+        {
+            get { return departments; }
+            set { departments = value; }
+        }
+
+        public DiscountCardType Discount
+        {
+            get { return discount; }
+            set { discount = value; }
+        }
+
+        public bool HideInFront
+        {
+            get { return hideInFront; }
+            set { hideInFront = value; }
+        }
+
+        public bool IsApplicablePaymentType
+        {
+            get { return isApplicablePaymentType; }
+            set { isApplicablePaymentType = value; }
+        }
+
+        public bool IsFiscalType()
+        {
+            return default(bool);
+        }
+
+        public bool IsUsedForDiscount()
+        {
+            return default(bool);
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public PaymentGroup PaymentGroup
+        {
+            get { return paymentGroup; }
+            set { paymentGroup = value; }
+        }
+
+        public PaymentMethod PaymentMethod
+        {
+            get { return paymentMethod; }
+            set { paymentMethod = value; }
+        }
+
+        public object PaymentProcessingType
+        {
+            get { return paymentProcessingType; }
+            set { paymentProcessingType = value; }
+        }
+
+        public bool PrintCheque
+        {
+            get { return printCheque; }
+            set { printCheque = value; }
+        }
+
+        public bool PrintNonFiscalCheque
+        {
+            get { return printNonFiscalCheque; }
+            set { printNonFiscalCheque = value; }
+        }
+
+        public bool SetExactPrice
+        {
+            get { return setExactPrice; }
+            set { setExactPrice = value; }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("PenaltyOrBonusType")]
+    public class PenaltyOrBonusType : PersistedEntity
+    {
+        private decimal sum;
+
+        private bool penaltyOrBonus;
+
+        // Защищенный конструктор только для ORM.
+        protected PenaltyOrBonusType()
+        {
+        }
+
+        public PenaltyOrBonusType(Guid id)
+            : base(id)
+        {
+        }
+
+        public bool PenaltyOrBonus
+        {
+            get { return penaltyOrBonus; }
+            set { penaltyOrBonus = value; }
+        }
+
+        public decimal Sum
+        {
+            get { return sum; }
+            set { sum = value; }
+        }
+    }
+}

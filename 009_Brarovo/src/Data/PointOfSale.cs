@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("PointOfSale")]
+    public class PointOfSale : PersistedEntity
+    {
+        private IPrinterDevice receiptPrinter;
+
+        private string nameLocal;
+
+        private bool isDefault;
+
+        private Conception conception;
+
+        private object cashRegister;
+
+        // Защищенный конструктор только для ORM.
+        protected PointOfSale()
+        {
+        }
+
+        public PointOfSale(Guid id)
+            : base(id)
+        {
+        }
+
+        public PointOfSale(object arg0, object arg1, object arg2)
+        {
+        }
+
+        public object CashRegister
+        {
+            get { return cashRegister; }
+            set { cashRegister = value; }
+        }
+
+        public Conception Conception
+        {
+            get { return conception; }
+            set { conception = value; }
+        }
+
+        public bool IsDefault
+        {
+            get { return isDefault; }
+            set { isDefault = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public IPrinterDevice ReceiptPrinter
+        {
+            get { return receiptPrinter; }
+            set { receiptPrinter = value; }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("PowerDeviceDriverSettings")]
+    public class PowerDeviceDriverSettings : DeviceSettings
+    {
+        private int portNumber;
+
+        private int parity;
+
+        private int baudRate;
+
+        public PowerDeviceDriverSettings()
+        {
+        }
+
+        public int BaudRate
+        {
+            get { return baudRate; }
+            set { baudRate = value; }
+        }
+
+        public int Parity
+        {
+            get { return parity; }
+            set { parity = value; }
+        }
+
+        public int PortNumber
+        {
+            get { return portNumber; }
+            set { portNumber = value; }
+        }
+    }
+}

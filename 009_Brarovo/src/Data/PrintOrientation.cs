@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("PrintOrientation")]
+    public class PrintOrientation
+    {
+        public static readonly PrintOrientation VALUES = new PrintOrientation("VALUES");
+
+        private readonly string name;
+
+        private PrintOrientation(string name)
+        {
+            this.name = name;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+    }
+}

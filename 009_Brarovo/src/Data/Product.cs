@@ -1,0 +1,978 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("Product")]
+    public class Product : PersistedEntity
+    {
+        private decimal vatPercent;
+
+        private string uzFiscalCode;
+
+        private User userModified;
+
+        private User userCreated;
+
+        private bool useRangeForInvoices;
+
+        private bool useDefaultCookingTime;
+
+        private bool useBalanceForSell;
+
+        private bool useBalanceForInventory;
+
+        private decimal unitWeightMultiplier;
+
+        private decimal unitWeight;
+
+        private decimal unitCapacity;
+
+        private ProductType type;
+
+        private ProductTransferType transferType;
+
+        private int timePayProductDurationStepMinutes;
+
+        private TaxCategory taxCategory;
+
+        private SourceNature sourceNature;
+
+        private ProductScale scaleOfProductOrModifierSchema;
+
+        private decimal salePrice;
+
+        private bool relativeRateSchedule;
+
+        private RateSchedule rateSchedule;
+
+        private ProductTypeForCooking productTypeForCooking;
+
+        private HashSet<ProductTag> productTags;
+
+        private object productSizeFactors;
+
+        private ProductScale productScale;
+
+        private HashSet<User> producers;
+
+        private User producer;
+
+        private bool printOnAdd;
+
+        private decimal? priceMarkupPercent;
+
+        private PriceListItem priceListItem;
+
+        private bool prechequePrintable;
+
+        private int position;
+
+        private CookingPlaceType placeTypeNonEmpty;
+
+        private CookingPlaceType placeType;
+
+        private decimal percentageOfAlcohol;
+
+        private ProductGroup parent;
+
+        private OuterEconomicActivityNomenclatureCode outerEconomicActivityNomenclatureCode;
+
+        private List<NutritionValue> nutritionValues;
+
+        private string num;
+
+        private List<ChoiceBinding> notNullableModifiers;
+
+        private IEnumerable<Container> nonDeletedContainers;
+
+        private string nameLocal;
+
+        private string nameKitchen;
+
+        private string name;
+
+        private List<ChoiceBindingRedefinition> modifierSchemaRedefinitions;
+
+        private ModifierSchema modifierSchema;
+
+        private DateTime modified;
+
+        private int minimumTimePayProductDurationMinutes;
+
+        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
+
+        private object mayHaveDefaultCourse;
+
+        private bool mayHaveAssemblyCharts;
+
+        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
+
+        private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
+
+        private MeasureUnit mainUnit;
+
+        private ProductItemCategory itemCategory;
+
+        private bool isTimePayProduct;
+
+        private bool isPercentageOfAlcoholApplicable;
+
+        private bool isOuter;
+
+        private bool isNutritionValueAutoCalculated;
+
+        private bool isNotInStoreMovement;
+
+        private bool isFlyerProgram;
+
+        private bool isFixedPrice;
+
+        private bool isDishOfDay;
+
+        private bool isCalculateUnitWeight;
+
+        private User invoiceSupplier;
+
+        private bool includedInMenu;
+
+        private List<ProductImage> images;
+
+        private decimal hotLossPercent;
+
+        private string groupsHierarchyWithRootGroupPath;
+
+        private object groupsHierarchy;
+
+        private string fullNameEnglish;
+
+        private string fullName;
+
+        private SavedImageInfo frontImage;
+
+        private RGBColor fontColor;
+
+        private long expirationDate;
+
+        private HashSet<RestaurantSection> excludedSections;
+
+        private decimal estimatedPurchasePrice;
+
+        private string egaisAlcCode;
+
+        private string displayName;
+
+        private HashSet<Guid> disabledProductSizes;
+
+        private object disabledFields;
+
+        private string descriptionEnglish;
+
+        private string description;
+
+        private ProductSize defaultSize;
+
+        private decimal defaultSalePrice;
+
+        private bool defaultIncludedInMenu;
+
+        private int? defaultCourse;
+
+        private Guid defaultContainerId;
+
+        private DateTime created;
+
+        private CookingType cookingType;
+
+        private int cookingTimePeak;
+
+        private int cookingTimeNormal;
+
+        private bool cookWithMainDish;
+
+        private bool containsRequiredModifier;
+
+        private List<Container> containers;
+
+        private RGBColor color;
+
+        private decimal coldLossPercent;
+
+        private string code;
+
+        private bool chequePrintable;
+
+        private ProductCategory category;
+
+        private bool canSetOpenPrice;
+
+        private bool canHaveSize;
+
+        private bool canChangeAmountCookedDish;
+
+        private bool canBuyFromCashdesk;
+
+        private Dictionary<string, BarcodeContainer> barcodes;
+
+        private bool amountIndependentOfParentAmount;
+
+        private HashSet<AllergenGroup> allergenGroups;
+
+        private AlcoholClass alcoholClass;
+
+        private object additionalUnits;
+
+        private object actualModifiers;
+
+        private AccountingCategory accountingCategory;
+
+        public static ReadOnlyCollection<Product> GetAllNativeProducts()
+        {
+            throw new NotSupportedException();
+        }
+
+        public static object GetAllNotDeletedAndVisibleNativeProductsFor(object arg0)
+        {
+            throw new NotSupportedException();
+        }
+
+        public static ICollection<Product> GetAllNotDeletedNativeProducts(object arg0, object arg1)
+        {
+            throw new NotSupportedException();
+        }
+
+        public static object GetAllNotDeletedNativeProductsWithSizes()
+        {
+            throw new NotSupportedException();
+        }
+
+        public static string GetProductContainerByBarcode(object arg0)
+        {
+            throw new NotSupportedException();
+        }
+
+
+        // Защищенный конструктор только для ORM.
+        protected Product()
+        {
+        }
+
+        public Product(Guid id)
+            : base(id)
+        {
+        }
+
+        public Product(object arg0, object arg1, object arg2, object arg3)
+        {
+        }
+
+        public Product(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11, object arg12, object arg13)
+        {
+        }
+
+        public Product(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11, object arg12, object arg13, object arg14, object arg15, object arg16, object arg17, object arg18)
+        {
+        }
+
+        public AccountingCategory AccountingCategory
+        {
+            get { return accountingCategory; }
+            set { accountingCategory = value; }
+        }
+
+        public object ActualModifiers
+        {
+            get { return actualModifiers; }
+            set { actualModifiers = value; }
+        }
+
+        public object AdditionalUnits
+        {
+            get { return additionalUnits; }
+            set { additionalUnits = value; }
+        }
+
+        public AlcoholClass AlcoholClass
+        {
+            get { return alcoholClass; }
+            set { alcoholClass = value; }
+        }
+
+        public HashSet<AllergenGroup> AllergenGroups
+        {
+            get { return allergenGroups; }
+            set { allergenGroups = value; }
+        }
+
+        public bool AmountIndependentOfParentAmount
+        {
+            get { return amountIndependentOfParentAmount; }
+            set { amountIndependentOfParentAmount = value; }
+        }
+
+        public Dictionary<string, BarcodeContainer> Barcodes
+        {
+            get { return barcodes; }
+            set { barcodes = value; }
+        }
+
+        public bool CanBuyFromCashdesk
+        {
+            get { return canBuyFromCashdesk; }
+            set { canBuyFromCashdesk = value; }
+        }
+
+        public bool CanChangeAmountCookedDish
+        {
+            get { return canChangeAmountCookedDish; }
+            set { canChangeAmountCookedDish = value; }
+        }
+
+        public bool CanHaveSize
+        {
+            get { return canHaveSize; }
+            set { canHaveSize = value; }
+        }
+
+        public bool CanSetOpenPrice
+        {
+            get { return canSetOpenPrice; }
+            set { canSetOpenPrice = value; }
+        }
+
+        public ProductCategory Category
+        {
+            get { return category; }
+            set { category = value; }
+        }
+
+        public bool ChequePrintable
+        {
+            get { return chequePrintable; }
+            set { chequePrintable = value; }
+        }
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
+        }
+
+        public decimal ColdLossPercent
+        {
+            get { return coldLossPercent; }
+            set { coldLossPercent = value; }
+        }
+
+        public RGBColor Color
+        {
+            get { return color; }
+            set { color = value; }
+        }
+
+        public List<Container> Containers
+        {
+            get { return containers; }
+            set { containers = value; }
+        }
+
+        public bool ContainsRequiredModifier
+        {
+            get { return containsRequiredModifier; }
+            set { containsRequiredModifier = value; }
+        }
+
+        public bool CookWithMainDish
+        {
+            get { return cookWithMainDish; }
+            set { cookWithMainDish = value; }
+        }
+
+        public int CookingTimeNormal
+        {
+            get { return cookingTimeNormal; }
+            set { cookingTimeNormal = value; }
+        }
+
+        public int CookingTimePeak
+        {
+            get { return cookingTimePeak; }
+            set { cookingTimePeak = value; }
+        }
+
+        public CookingType CookingType
+        {
+            get { return cookingType; }
+            set { cookingType = value; }
+        }
+
+        public Product Copy(object arg0)
+        {
+            return default(Product);
+        }
+
+        public Product CopyWithEmptyLocalId(object arg0)
+        {
+            return default(Product);
+        }
+
+        public DateTime Created
+        {
+            get { return created; }
+            set { created = value; }
+        }
+
+        public Guid DefaultContainerId
+        {
+            get { return defaultContainerId; }
+            set { defaultContainerId = value; }
+        }
+
+        public int? DefaultCourse
+        {
+            get { return defaultCourse; }
+            set { defaultCourse = value; }
+        }
+
+        public bool DefaultIncludedInMenu
+        {
+            get { return defaultIncludedInMenu; }
+            set { defaultIncludedInMenu = value; }
+        }
+
+        public decimal DefaultSalePrice
+        {
+            get { return defaultSalePrice; }
+            set { defaultSalePrice = value; }
+        }
+
+        public ProductSize DefaultSize
+        {
+            get { return defaultSize; }
+            set { defaultSize = value; }
+        }
+
+        public string Description
+        {
+            get { return description; }
+            set { description = value; }
+        }
+
+        public string DescriptionEnglish
+        {
+            get { return descriptionEnglish; }
+            set { descriptionEnglish = value; }
+        }
+
+        public object DisabledFields
+        {
+            get { return disabledFields; }
+            set { disabledFields = value; }
+        }
+
+        public HashSet<Guid> DisabledProductSizes
+        {
+            get { return disabledProductSizes; }
+            set { disabledProductSizes = value; }
+        }
+
+        public string DisplayName
+        {
+            get { return displayName; }
+            set { displayName = value; }
+        }
+
+        public string EgaisAlcCode
+        {
+            get { return egaisAlcCode; }
+            set { egaisAlcCode = value; }
+        }
+
+        public decimal EstimatedPurchasePrice
+        {
+            get { return estimatedPurchasePrice; }
+            set { estimatedPurchasePrice = value; }
+        }
+
+        public HashSet<RestaurantSection> ExcludedSections
+        {
+            get { return excludedSections; }
+            set { excludedSections = value; }
+        }
+
+        public long ExpirationDate
+        {
+            get { return expirationDate; }
+            set { expirationDate = value; }
+        }
+
+        public RGBColor FontColor
+        {
+            get { return fontColor; }
+            set { fontColor = value; }
+        }
+
+        public SavedImageInfo FrontImage
+        {
+            get { return frontImage; }
+            set { frontImage = value; }
+        }
+
+        public string FullName
+        {
+            get { return fullName; }
+            set { fullName = value; }
+        }
+
+        public string FullNameEnglish
+        {
+            get { return fullNameEnglish; }
+            set { fullNameEnglish = value; }
+        }
+
+        public Container GetContainerById(object arg0)
+        {
+            return default(Container);
+        }
+
+        public NutritionValue GetNutritionValue(object arg0, object arg1)
+        {
+            return default(NutritionValue);
+        }
+
+        public object GroupsHierarchy
+        {
+            get { return groupsHierarchy; }
+            set { groupsHierarchy = value; }
+        }
+
+        public string GroupsHierarchyWithRootGroupPath
+        {
+            get { return groupsHierarchyWithRootGroupPath; }
+            set { groupsHierarchyWithRootGroupPath = value; }
+        }
+
+        public decimal HotLossPercent
+        {
+            get { return hotLossPercent; }
+            set { hotLossPercent = value; }
+        }
+
+        public List<ProductImage> Images
+        {
+            get { return images; }
+            set { images = value; }
+        }
+
+        public bool IncludedInMenu
+        {
+            get { return includedInMenu; }
+            set { includedInMenu = value; }
+        }
+
+        public User InvoiceSupplier
+        {
+            get { return invoiceSupplier; }
+            set { invoiceSupplier = value; }
+        }
+
+        public bool IsCalculateUnitWeight
+        {
+            get { return isCalculateUnitWeight; }
+            set { isCalculateUnitWeight = value; }
+        }
+
+        public bool IsChildOf(object arg0)
+        {
+            return default(bool);
+        }
+
+        public bool IsDishOfDay
+        {
+            get { return isDishOfDay; }
+            set { isDishOfDay = value; }
+        }
+
+        public bool IsFixedPrice
+        {
+            get { return isFixedPrice; }
+            set { isFixedPrice = value; }
+        }
+
+        public bool IsFlyerProgram
+        {
+            get { return isFlyerProgram; }
+            set { isFlyerProgram = value; }
+        }
+
+        public bool IsNotInStoreMovement
+        {
+            get { return isNotInStoreMovement; }
+            set { isNotInStoreMovement = value; }
+        }
+
+        public bool IsNutritionValueAutoCalculated
+        {
+            get { return isNutritionValueAutoCalculated; }
+            set { isNutritionValueAutoCalculated = value; }
+        }
+
+        public bool IsOuter
+        {
+            get { return isOuter; }
+            set { isOuter = value; }
+        }
+
+        public bool IsPercentageOfAlcoholApplicable
+        {
+            get { return isPercentageOfAlcoholApplicable; }
+            set { isPercentageOfAlcoholApplicable = value; }
+        }
+
+        public bool IsTimePayProduct
+        {
+            get { return isTimePayProduct; }
+            set { isTimePayProduct = value; }
+        }
+
+        public bool IsVisibleFor(object arg0)
+        {
+            return default(bool);
+        }
+
+        public bool IsVisibleForAnyDepartment(object arg0)
+        {
+            return default(bool);
+        }
+
+        public ProductItemCategory ItemCategory
+        {
+            get { return itemCategory; }
+            set { itemCategory = value; }
+        }
+
+        public MeasureUnit MainUnit
+        {
+            get { return mainUnit; }
+            set { mainUnit = value; }
+        }
+
+        public Dictionary<DepartmentEntity, ProductMarkupSettings> MarkupSettings
+        {
+            get { return markupSettings; }
+            set { markupSettings = value; }
+        }
+
+        public Dictionary<Store, StoreLevelValue> MaximumStoreBalanceLevels
+        {
+            get { return maximumStoreBalanceLevels; }
+            set { maximumStoreBalanceLevels = value; }
+        }
+
+        public bool MayHaveAssemblyCharts
+        {
+            get { return mayHaveAssemblyCharts; }
+            set { mayHaveAssemblyCharts = value; }
+        }
+
+        public object MayHaveDefaultCourse
+        {
+            get { return mayHaveDefaultCourse; }
+            set { mayHaveDefaultCourse = value; }
+        }
+
+        public Dictionary<Store, StoreLevelValue> MinimalStoreBalanceLevels
+        {
+            get { return minimalStoreBalanceLevels; }
+            set { minimalStoreBalanceLevels = value; }
+        }
+
+        public int MinimumTimePayProductDurationMinutes
+        {
+            get { return minimumTimePayProductDurationMinutes; }
+            set { minimumTimePayProductDurationMinutes = value; }
+        }
+
+        public DateTime Modified
+        {
+            get { return modified; }
+            set { modified = value; }
+        }
+
+        public ModifierSchema ModifierSchema
+        {
+            get { return modifierSchema; }
+            set { modifierSchema = value; }
+        }
+
+        public List<ChoiceBindingRedefinition> ModifierSchemaRedefinitions
+        {
+            get { return modifierSchemaRedefinitions; }
+            set { modifierSchemaRedefinitions = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameKitchen
+        {
+            get { return nameKitchen; }
+            set { nameKitchen = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public IEnumerable<Container> NonDeletedContainers
+        {
+            get { return nonDeletedContainers; }
+            set { nonDeletedContainers = value; }
+        }
+
+        public List<ChoiceBinding> NotNullableModifiers
+        {
+            get { return notNullableModifiers; }
+            set { notNullableModifiers = value; }
+        }
+
+        public string Num
+        {
+            get { return num; }
+            set { num = value; }
+        }
+
+        public List<NutritionValue> NutritionValues
+        {
+            get { return nutritionValues; }
+            set { nutritionValues = value; }
+        }
+
+        public OuterEconomicActivityNomenclatureCode OuterEconomicActivityNomenclatureCode
+        {
+            get { return outerEconomicActivityNomenclatureCode; }
+            set { outerEconomicActivityNomenclatureCode = value; }
+        }
+
+        public ProductGroup Parent
+        {
+            get { return parent; }
+            set { parent = value; }
+        }
+
+        public decimal PercentageOfAlcohol
+        {
+            get { return percentageOfAlcohol; }
+            set { percentageOfAlcohol = value; }
+        }
+
+        public CookingPlaceType PlaceType
+        {
+            get { return placeType; }
+            set { placeType = value; }
+        }
+
+        public CookingPlaceType PlaceTypeNonEmpty
+        {
+            get { return placeTypeNonEmpty; }
+            set { placeTypeNonEmpty = value; }
+        }
+
+        public int Position
+        {
+            get { return position; }
+            set { position = value; }
+        }
+
+        public bool PrechequePrintable
+        {
+            get { return prechequePrintable; }
+            set { prechequePrintable = value; }
+        }
+
+        public PriceListItem PriceListItem
+        {
+            get { return priceListItem; }
+            set { priceListItem = value; }
+        }
+
+        public decimal? PriceMarkupPercent
+        {
+            get { return priceMarkupPercent; }
+            set { priceMarkupPercent = value; }
+        }
+
+        public bool PrintOnAdd
+        {
+            get { return printOnAdd; }
+            set { printOnAdd = value; }
+        }
+
+        public User Producer
+        {
+            get { return producer; }
+            set { producer = value; }
+        }
+
+        public HashSet<User> Producers
+        {
+            get { return producers; }
+            set { producers = value; }
+        }
+
+        public ProductScale ProductScale
+        {
+            get { return productScale; }
+            set { productScale = value; }
+        }
+
+        public object ProductSizeFactors
+        {
+            get { return productSizeFactors; }
+            set { productSizeFactors = value; }
+        }
+
+        public HashSet<ProductTag> ProductTags
+        {
+            get { return productTags; }
+            set { productTags = value; }
+        }
+
+        public ProductTypeForCooking ProductTypeForCooking
+        {
+            get { return productTypeForCooking; }
+            set { productTypeForCooking = value; }
+        }
+
+        public RateSchedule RateSchedule
+        {
+            get { return rateSchedule; }
+            set { rateSchedule = value; }
+        }
+
+        public bool RelativeRateSchedule
+        {
+            get { return relativeRateSchedule; }
+            set { relativeRateSchedule = value; }
+        }
+
+        public decimal SalePrice
+        {
+            get { return salePrice; }
+            set { salePrice = value; }
+        }
+
+        public ProductScale ScaleOfProductOrModifierSchema
+        {
+            get { return scaleOfProductOrModifierSchema; }
+            set { scaleOfProductOrModifierSchema = value; }
+        }
+
+        public SourceNature SourceNature
+        {
+            get { return sourceNature; }
+            set { sourceNature = value; }
+        }
+
+        public TaxCategory TaxCategory
+        {
+            get { return taxCategory; }
+            set { taxCategory = value; }
+        }
+
+        public int TimePayProductDurationStepMinutes
+        {
+            get { return timePayProductDurationStepMinutes; }
+            set { timePayProductDurationStepMinutes = value; }
+        }
+
+        public ProductTransferType TransferType
+        {
+            get { return transferType; }
+            set { transferType = value; }
+        }
+
+        public ProductType Type
+        {
+            get { return type; }
+            set { type = value; }
+        }
+
+        public decimal UnitCapacity
+        {
+            get { return unitCapacity; }
+            set { unitCapacity = value; }
+        }
+
+        public decimal UnitWeight
+        {
+            get { return unitWeight; }
+            set { unitWeight = value; }
+        }
+
+        public decimal UnitWeightMultiplier
+        {
+            get { return unitWeightMultiplier; }
+            set { unitWeightMultiplier = value; }
+        }
+
+        public bool UseBalanceForInventory
+        {
+            get { return useBalanceForInventory; }
+            set { useBalanceForInventory = value; }
+        }
+
+        public bool UseBalanceForSell
+        {
+            get { return useBalanceForSell; }
+            set { useBalanceForSell = value; }
+        }
+
+        public bool UseDefaultCookingTime
+        {
+            get { return useDefaultCookingTime; }
+            set { useDefaultCookingTime = value; }
+        }
+
+        public bool UseRangeForInvoices
+        {
+            get { return useRangeForInvoices; }
+            set { useRangeForInvoices = value; }
+        }
+
+        public User UserCreated
+        {
+            get { return userCreated; }
+            set { userCreated = value; }
+        }
+
+        public User UserModified
+        {
+            get { return userModified; }
+            set { userModified = value; }
+        }
+
+        public string UzFiscalCode
+        {
+            get { return uzFiscalCode; }
+            set { uzFiscalCode = value; }
+        }
+
+        public decimal VatPercent
+        {
+            get { return vatPercent; }
+            set { vatPercent = value; }
+        }
+
+        public object WithSizes()
+        {
+            return default(object);
+        }
+    }
+}

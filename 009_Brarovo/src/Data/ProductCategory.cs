@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("ProductCategory")]
+    public class ProductCategory : PersistedEntity
+    {
+        private string name;
+
+        public static readonly string NameLocal = default(string);
+
+        // Защищенный конструктор только для ORM.
+        protected ProductCategory()
+        {
+        }
+
+        public ProductCategory(Guid id)
+            : base(id)
+        {
+        }
+
+        public ProductCategory(object arg0, object arg1)
+        {
+        }
+
+        public ProductCategory(object arg0, object arg1, object arg2)
+        {
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("ProductCookingExpenses")]
+    public class ProductCookingExpenses : PersistedEntity
+    {
+        private ProductType productType;
+
+        private object nutritionComponents;
+
+        private CookingType cookingType;
+
+        // Защищенный конструктор только для ORM.
+        protected ProductCookingExpenses()
+        {
+        }
+
+        public ProductCookingExpenses(Guid id)
+            : base(id)
+        {
+        }
+
+        public CookingType CookingType
+        {
+            get { return cookingType; }
+            set { cookingType = value; }
+        }
+
+        public object NutritionComponents
+        {
+            get { return nutritionComponents; }
+            set { nutritionComponents = value; }
+        }
+
+        public ProductType ProductType
+        {
+            get { return productType; }
+            set { productType = value; }
+        }
+    }
+}

@@ -1,0 +1,297 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("ProductGroup")]
+    public class ProductGroup : ProductTreeEntity
+    {
+        private object visibilityFilter;
+
+        private decimal vatPercent;
+
+        private User userModified;
+
+        private User userCreated;
+
+        private ProductGroupType type;
+
+        private TaxCategory taxCategory;
+
+        private decimal? priceMarkupPercent;
+
+        private int position;
+
+        private ProductGroup parent;
+
+        private string num;
+
+        private string nameLocal;
+
+        private string name;
+
+        private DateTime modified;
+
+        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
+
+        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
+
+        private IDictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
+
+        private bool isFixedPrice;
+
+        private bool isChainRoot;
+
+        private bool includeInReport;
+
+        private SavedImageInfo frontImage;
+
+        private object fontColor;
+
+        private int? defaultCourse;
+
+        private DateTime created;
+
+        private object color;
+
+        private string code;
+
+        private ProductCategory category;
+
+        private object alcoholClass;
+
+        private AccountingCategory accountingCategory;
+
+        public static object GetAllNonEmptyGroups(object arg0, object arg1)
+        {
+            throw new NotSupportedException();
+        }
+
+        public static object GetAllNotDeletedAndVisibleForDepartments(object arg0)
+        {
+            throw new NotSupportedException();
+        }
+
+        public static readonly string rootGroupName = default(string);
+
+        // Защищенный конструктор только для ORM.
+        protected ProductGroup()
+        {
+        }
+
+        public ProductGroup(Guid id)
+            : base(id)
+        {
+        }
+
+        public ProductGroup(object arg0, object arg1, object arg2, object arg3)
+        {
+        }
+
+        public ProductGroup(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        {
+        }
+
+        public ProductGroup(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7)
+        {
+        }
+
+        public AccountingCategory AccountingCategory
+        {
+            get { return accountingCategory; }
+            set { accountingCategory = value; }
+        }
+
+        public object AlcoholClass
+        {
+            get { return alcoholClass; }
+            set { alcoholClass = value; }
+        }
+
+        public void ApplyParentProperties()
+        {
+        }
+
+        public ProductCategory Category
+        {
+            get { return category; }
+            set { category = value; }
+        }
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
+        }
+
+        public object Color
+        {
+            get { return color; }
+            set { color = value; }
+        }
+
+        public DateTime Created
+        {
+            get { return created; }
+            set { created = value; }
+        }
+
+        public object DeepClone(object arg0)
+        {
+            return default(object);
+        }
+
+        public int? DefaultCourse
+        {
+            get { return defaultCourse; }
+            set { defaultCourse = value; }
+        }
+
+        public object FontColor
+        {
+            get { return fontColor; }
+            set { fontColor = value; }
+        }
+
+        public SavedImageInfo FrontImage
+        {
+            get { return frontImage; }
+            set { frontImage = value; }
+        }
+
+        public object GetNotDeletedChilds()
+        {
+            return default(object);
+        }
+
+        public bool IncludeInReport
+        {
+            get { return includeInReport; }
+            set { includeInReport = value; }
+        }
+
+        public bool IsChainRoot
+        {
+            get { return isChainRoot; }
+            set { isChainRoot = value; }
+        }
+
+        public bool IsChildOf(object arg0)
+        {
+            return default(bool);
+        }
+
+        public bool IsFixedPrice
+        {
+            get { return isFixedPrice; }
+            set { isFixedPrice = value; }
+        }
+
+        public bool IsVisibleFor(object arg0)
+        {
+            return default(bool);
+        }
+
+        public bool IsVisibleForDepartments(object arg0)
+        {
+            return default(bool);
+        }
+
+        public IDictionary<DepartmentEntity, ProductMarkupSettings> MarkupSettings
+        {
+            get { return markupSettings; }
+            set { markupSettings = value; }
+        }
+
+        public Dictionary<Store, StoreLevelValue> MaximumStoreBalanceLevels
+        {
+            get { return maximumStoreBalanceLevels; }
+            set { maximumStoreBalanceLevels = value; }
+        }
+
+        public Dictionary<Store, StoreLevelValue> MinimalStoreBalanceLevels
+        {
+            get { return minimalStoreBalanceLevels; }
+            set { minimalStoreBalanceLevels = value; }
+        }
+
+        public DateTime Modified
+        {
+            get { return modified; }
+            set { modified = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public string Num
+        {
+            get { return num; }
+            set { num = value; }
+        }
+
+        public ProductGroup Parent
+        {
+            get { return parent; }
+            set { parent = value; }
+        }
+
+        public int Position
+        {
+            get { return position; }
+            set { position = value; }
+        }
+
+        public decimal? PriceMarkupPercent
+        {
+            get { return priceMarkupPercent; }
+            set { priceMarkupPercent = value; }
+        }
+
+        public TaxCategory TaxCategory
+        {
+            get { return taxCategory; }
+            set { taxCategory = value; }
+        }
+
+        public ProductGroupType Type
+        {
+            get { return type; }
+            set { type = value; }
+        }
+
+        public User UserCreated
+        {
+            get { return userCreated; }
+            set { userCreated = value; }
+        }
+
+        public User UserModified
+        {
+            get { return userModified; }
+            set { userModified = value; }
+        }
+
+        public decimal VatPercent
+        {
+            get { return vatPercent; }
+            set { vatPercent = value; }
+        }
+
+        public object VisibilityFilter
+        {
+            get { return visibilityFilter; }
+            set { visibilityFilter = value; }
+        }
+    }
+}

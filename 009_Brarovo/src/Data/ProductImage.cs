@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ProductImage")]
+    public class ProductImage
+    {
+        private object type;
+
+        private DateTime dateStart;
+
+        private DateTime dateEnd;
+
+        public static readonly SavedImageInfo Image = default(SavedImageInfo);
+
+        public ProductImage()
+        {
+        }
+
+        public ProductImage(object arg0, object arg1, object arg2, object arg3)
+        {
+        }
+
+        public DateTime DateEnd
+        {
+            get { return dateEnd; }
+            set { dateEnd = value; }
+        }
+
+        public DateTime DateStart
+        {
+            get { return dateStart; }
+            set { dateStart = value; }
+        }
+
+        public object Type
+        {
+            get { return type; }
+            set { type = value; }
+        }
+    }
+}

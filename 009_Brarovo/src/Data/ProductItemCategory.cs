@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("ProductItemCategory")]
+    public class ProductItemCategory : PersistedEntity
+    {
+        private bool system;
+
+        private string shortName;
+
+        private string name;
+
+        private string code;
+
+        public static object GetAllNotDeleted()
+        {
+            throw new NotSupportedException();
+        }
+
+        public static ProductItemCategory GetByProductType(object arg0)
+        {
+            throw new NotSupportedException();
+        }
+
+
+        // Защищенный конструктор только для ORM.
+        protected ProductItemCategory()
+        {
+        }
+
+        public ProductItemCategory(Guid id)
+            : base(id)
+        {
+        }
+
+        public ProductItemCategory(object arg0, object arg1, object arg2, object arg3, object arg4)
+        {
+        }
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string ShortName
+        {
+            get { return shortName; }
+            set { shortName = value; }
+        }
+
+        public bool System
+        {
+            get { return system; }
+            set { system = value; }
+        }
+    }
+}

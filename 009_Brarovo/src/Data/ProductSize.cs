@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("ProductSize")]
+    public class ProductSize : PersistedEntity, IProductScaleTreeItem
+    {
+        private string shortName;
+
+        private ProductScale productScale;
+
+        private int priority;
+
+        private string nameLocal;
+
+        // Защищенный конструктор только для ORM.
+        protected ProductSize()
+        {
+        }
+
+        public ProductSize(Guid id)
+            : base(id)
+        {
+        }
+
+        public ProductSize(object arg0, object arg1, object arg2, object arg3, object arg4)
+        {
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public int Priority
+        {
+            get { return priority; }
+            set { priority = value; }
+        }
+
+        public ProductScale ProductScale
+        {
+            get { return productScale; }
+            set { productScale = value; }
+        }
+
+        public string ShortName
+        {
+            get { return shortName; }
+            set { shortName = value; }
+        }
+    }
+}

@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ProductTreeEntity")]
+    public class ProductTreeEntity : Product
+    {
+        private int position;
+
+        private Guid parentId;
+
+        private ProductTreeEntity parent;
+
+        private string num;
+
+        private object notNullableModifiers;
+
+        private string nameLocal;
+
+        private List<ChoiceBinding> modifiers;
+
+        private object modifierSchemaRedefinitions;
+
+        private ModifierSchema modifierSchema;
+
+        private RGBColor fontColor;
+
+        private decimal? defaultMinimumStoreBalanceLevel;
+
+        private decimal? defaultMaximumStoreBalanceLevel;
+
+        private RGBColor color;
+
+        private string code;
+
+        public static readonly Group RootGroup = default(Group);
+
+        // Защищенный конструктор только для ORM.
+        protected ProductTreeEntity()
+        {
+        }
+
+        public ProductTreeEntity(Guid id)
+            : base(id)
+        {
+        }
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
+        }
+
+        public RGBColor Color
+        {
+            get { return color; }
+            set { color = value; }
+        }
+
+        public decimal? DefaultMaximumStoreBalanceLevel
+        {
+            get { return defaultMaximumStoreBalanceLevel; }
+            set { defaultMaximumStoreBalanceLevel = value; }
+        }
+
+        public decimal? DefaultMinimumStoreBalanceLevel
+        {
+            get { return defaultMinimumStoreBalanceLevel; }
+            set { defaultMinimumStoreBalanceLevel = value; }
+        }
+
+        public RGBColor FontColor
+        {
+            get { return fontColor; }
+            set { fontColor = value; }
+        }
+
+        public bool IsVisibleForAnyDepartment(object arg0)
+        {
+            return default(bool);
+        }
+
+        public Store MaximumValueForStore(object arg0)
+        {
+            return default(Store);
+        }
+
+        public Store MinimumValueForStore(object arg0)
+        {
+            return default(Store);
+        }
+
+        public ModifierSchema ModifierSchema
+        {
+            get { return modifierSchema; }
+            set { modifierSchema = value; }
+        }
+
+        public object ModifierSchemaRedefinitions
+        {
+            get { return modifierSchemaRedefinitions; }
+            set { modifierSchemaRedefinitions = value; }
+        }
+
+        public List<ChoiceBinding> Modifiers
+        {
+            get { return modifiers; }
+            set { modifiers = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public object NotNullableModifiers
+        {
+            get { return notNullableModifiers; }
+            set { notNullableModifiers = value; }
+        }
+
+        public string Num
+        {
+            get { return num; }
+            set { num = value; }
+        }
+
+        public ProductTreeEntity Parent
+        {
+            get { return parent; }
+            set { parent = value; }
+        }
+
+        public Guid ParentId
+        {
+            get { return parentId; }
+            set { parentId = value; }
+        }
+
+        public int Position
+        {
+            get { return position; }
+            set { position = value; }
+        }
+
+        public int SetMaximalStoreBalanceLevel(object arg0, object arg1)
+        {
+            return default(int);
+        }
+
+        public int SetMinimalStoreBalanceLevel(object arg0, object arg1)
+        {
+            return default(int);
+        }
+    }
+}

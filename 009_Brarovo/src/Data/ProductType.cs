@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ProductType")]
+    public class ProductType
+    {
+        private decimal _Value;
+
+        private bool mayHaveModifiers;
+
+        private bool mayHaveAssemblyCharts;
+
+        private bool mayHaveAssemblyChart;
+
+        private bool canHaveSize;
+
+        public static readonly ProductType DISH = new ProductType("DISH");
+        public static readonly ProductType GOODS = new ProductType("GOODS");
+        public static readonly ProductType MODIFIER = new ProductType("MODIFIER");
+        public static readonly ProductType OUTER = new ProductType("OUTER");
+        public static readonly ProductType PREPARED = new ProductType("PREPARED");
+        public static readonly ProductType RATE = new ProductType("RATE");
+        public static readonly ProductType SERVICE = new ProductType("SERVICE");
+        public static readonly ProductType VALUES = new ProductType("VALUES");
+        public static readonly ProductType VALUES_NATIV = new ProductType("VALUES_NATIV");
+
+        private readonly string name;
+
+        private ProductType(string name)
+        {
+            this.name = name;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+
+        public static readonly AssemblyChart TypesWithAssemblyChart = default(AssemblyChart);
+
+        public bool CanHaveSize
+        {
+            get { return canHaveSize; }
+            set { canHaveSize = value; }
+        }
+
+        public string GetLocalName()
+        {
+            return default(string);
+        }
+
+        public bool In(object arg0, object arg1, object arg2, object arg3)
+        {
+            return default(bool);
+        }
+
+        public bool MayHaveAssemblyChart
+        {
+            get { return mayHaveAssemblyChart; }
+            set { mayHaveAssemblyChart = value; }
+        }
+
+        public bool MayHaveAssemblyCharts
+        {
+            get { return mayHaveAssemblyCharts; }
+            set { mayHaveAssemblyCharts = value; }
+        }
+
+        public bool MayHaveModifiers
+        {
+            get { return mayHaveModifiers; }
+            set { mayHaveModifiers = value; }
+        }
+
+        public object NotIn(object arg0, object arg1)
+        {
+            return default(object);
+        }
+
+        public decimal _Value
+        {
+            get { return _Value; }
+            set { _Value = value; }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("ReplicationConfig")]
+    public class ReplicationConfig : PersistedEntity
+    {
+        private object replicationSchedule;
+
+        private object replicationMode;
+
+        private string nameLocal;
+
+        private string name;
+
+        private object departmentSpecific;
+
+        // Защищенный конструктор только для ORM.
+        protected ReplicationConfig()
+        {
+        }
+
+        public ReplicationConfig(Guid id)
+            : base(id)
+        {
+        }
+
+        public ReplicationConfig(object arg0, object arg1, object arg2)
+        {
+        }
+
+        public object DepartmentSpecific
+        {
+            get { return departmentSpecific; }
+            set { departmentSpecific = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public object ReplicationMode
+        {
+            get { return replicationMode; }
+            set { replicationMode = value; }
+        }
+
+        public object ReplicationSchedule
+        {
+            get { return replicationSchedule; }
+            set { replicationSchedule = value; }
+        }
+    }
+}

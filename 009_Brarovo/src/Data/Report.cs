@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("Report")]
+    public class Report
+    {
+        private object summary;
+
+        private List<object> data;
+
+        public Report()
+        {
+        }
+
+        public List<object> Data
+        {
+            get { return data; }
+            set { data = value; }
+        }
+
+        public object Summary
+        {
+            get { return summary; }
+            set { summary = value; }
+        }
+    }
+}

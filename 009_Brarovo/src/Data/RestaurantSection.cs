@@ -1,0 +1,412 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("RestaurantSection")]
+    public class RestaurantSection : PersistedEntity
+    {
+        private bool waiterCanOpenOthersOrders;
+
+        private List<Terminal> terminals;
+
+        private object tables;
+
+        private bool summaryServiceCheque;
+
+        private bool showOrdersForAllTerminals;
+
+        private bool showGuestsInOrder;
+
+        private bool showCourses;
+
+        private object separateDishesWhenPrinting;
+
+        private RestaurantSectionSchema sectionSchema;
+
+        private IPrinterDevice secondDishPrinter;
+
+        private bool roundTablesInSectionSchema;
+
+        private IPrinterDevice reservePrinter;
+
+        private IPrinterDevice reportPrinter;
+
+        private bool printKitchenBarcodeType;
+
+        private bool printBillWithFiscalChequeBeforeClosing;
+
+        private bool payWithoutPrechequeAllowed;
+
+        private object orderItemsGrouping;
+
+        private object orderItemCommentInCheque;
+
+        private bool orderItemCommentEnabled;
+
+        private object orderAlertSettings;
+
+        private object notDeletedTables;
+
+        private string nameLocal;
+
+        private string name;
+
+        private bool mixEnabled;
+
+        private object kitchenProductCookingScenario;
+
+        private object kitchenColor;
+
+        private int keepAdditionalOrder;
+
+        private bool isKitchen;
+
+        private bool includeInSummaryServiceCheque;
+
+        private Group group;
+
+        private object fiscalChequeBeforeClosing;
+
+        private bool enterGuestCountInNewOrder;
+
+        private IPrinterDevice dishPrinter;
+
+        private Store defaultStore;
+
+        private ClientPriceCategory defaultPriceCategory;
+
+        private OrderType defaultOrderType;
+
+        private object cookingPlaceSource;
+
+        private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride;
+
+        private object cookingPlaceMap;
+
+        private object cookingAutoComplete;
+
+        private object confirmPrechequePrint;
+
+        private object commodityMarkDelayedScan;
+
+        private object chequeReceiveType;
+
+        private string chequeReceiveDefaultEmail;
+
+        private IPrinterDevice billPrinter;
+
+        private IPrinterDevice barcodePrinter;
+
+        private bool autoServicePrintOnPay;
+
+        private object adjacentSections;
+
+        public static readonly object chosenCafeSessionsOnRestaurantAmountChanged = default(object);
+        public static readonly object mainRestaurantDeleted = default(object);
+        public static readonly object mainRestaurantSectionIdAdded = default(object);
+
+        // Защищенный конструктор только для ORM.
+        protected RestaurantSection()
+        {
+        }
+
+        public RestaurantSection(Guid id)
+            : base(id)
+        {
+        }
+
+        public RestaurantSection(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        {
+        }
+
+        public object AdjacentSections
+        {
+            get { return adjacentSections; }
+            set { adjacentSections = value; }
+        }
+
+        public bool AutoServicePrintOnPay
+        {
+            get { return autoServicePrintOnPay; }
+            set { autoServicePrintOnPay = value; }
+        }
+
+        public IPrinterDevice BarcodePrinter
+        {
+            get { return barcodePrinter; }
+            set { barcodePrinter = value; }
+        }
+
+        public IPrinterDevice BillPrinter
+        {
+            get { return billPrinter; }
+            set { billPrinter = value; }
+        }
+
+        public string ChequeReceiveDefaultEmail
+        {
+            get { return chequeReceiveDefaultEmail; }
+            set { chequeReceiveDefaultEmail = value; }
+        }
+
+        public object ChequeReceiveType
+        {
+            get { return chequeReceiveType; }
+            set { chequeReceiveType = value; }
+        }
+
+        public object CommodityMarkDelayedScan
+        {
+            get { return commodityMarkDelayedScan; }
+            set { commodityMarkDelayedScan = value; }
+        }
+
+        public object ConfirmPrechequePrint
+        {
+            get { return confirmPrechequePrint; }
+            set { confirmPrechequePrint = value; }
+        }
+
+        public object CookingAutoComplete
+        {
+            get { return cookingAutoComplete; }
+            set { cookingAutoComplete = value; }
+        }
+
+        public object CookingPlaceMap
+        {
+            get { return cookingPlaceMap; }
+            set { cookingPlaceMap = value; }
+        }
+
+        public Dictionary<Product, CookingPlaceTypeSettings> CookingPlaceOverride
+        {
+            get { return cookingPlaceOverride; }
+            set { cookingPlaceOverride = value; }
+        }
+
+        public object CookingPlaceSource
+        {
+            get { return cookingPlaceSource; }
+            set { cookingPlaceSource = value; }
+        }
+
+        public OrderType DefaultOrderType
+        {
+            get { return defaultOrderType; }
+            set { defaultOrderType = value; }
+        }
+
+        public ClientPriceCategory DefaultPriceCategory
+        {
+            get { return defaultPriceCategory; }
+            set { defaultPriceCategory = value; }
+        }
+
+        public Store DefaultStore
+        {
+            get { return defaultStore; }
+            set { defaultStore = value; }
+        }
+
+        public IPrinterDevice DishPrinter
+        {
+            get { return dishPrinter; }
+            set { dishPrinter = value; }
+        }
+
+        public bool EnterGuestCountInNewOrder
+        {
+            get { return enterGuestCountInNewOrder; }
+            set { enterGuestCountInNewOrder = value; }
+        }
+
+        public object FiscalChequeBeforeClosing
+        {
+            get { return fiscalChequeBeforeClosing; }
+            set { fiscalChequeBeforeClosing = value; }
+        }
+
+        public Group Group
+        {
+            get { return group; }
+            set { group = value; }
+        }
+
+        public bool IncludeInSummaryServiceCheque
+        {
+            get { return includeInSummaryServiceCheque; }
+            set { includeInSummaryServiceCheque = value; }
+        }
+
+        public bool IsKitchen
+        {
+            get { return isKitchen; }
+            set { isKitchen = value; }
+        }
+
+        public int KeepAdditionalOrder
+        {
+            get { return keepAdditionalOrder; }
+            set { keepAdditionalOrder = value; }
+        }
+
+        public object KitchenColor
+        {
+            get { return kitchenColor; }
+            set { kitchenColor = value; }
+        }
+
+        public object KitchenProductCookingScenario
+        {
+            get { return kitchenProductCookingScenario; }
+            set { kitchenProductCookingScenario = value; }
+        }
+
+        public bool MixEnabled
+        {
+            get { return mixEnabled; }
+            set { mixEnabled = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public object NotDeletedTables
+        {
+            get { return notDeletedTables; }
+            set { notDeletedTables = value; }
+        }
+
+        public object OrderAlertSettings
+        {
+            get { return orderAlertSettings; }
+            set { orderAlertSettings = value; }
+        }
+
+        public bool OrderItemCommentEnabled
+        {
+            get { return orderItemCommentEnabled; }
+            set { orderItemCommentEnabled = value; }
+        }
+
+        public object OrderItemCommentInCheque
+        {
+            get { return orderItemCommentInCheque; }
+            set { orderItemCommentInCheque = value; }
+        }
+
+        public object OrderItemsGrouping
+        {
+            get { return orderItemsGrouping; }
+            set { orderItemsGrouping = value; }
+        }
+
+        public bool PayWithoutPrechequeAllowed
+        {
+            get { return payWithoutPrechequeAllowed; }
+            set { payWithoutPrechequeAllowed = value; }
+        }
+
+        public bool PrintBillWithFiscalChequeBeforeClosing
+        {
+            get { return printBillWithFiscalChequeBeforeClosing; }
+            set { printBillWithFiscalChequeBeforeClosing = value; }
+        }
+
+        public bool PrintKitchenBarcodeType
+        {
+            get { return printKitchenBarcodeType; }
+            set { printKitchenBarcodeType = value; }
+        }
+
+        public IPrinterDevice ReportPrinter
+        {
+            get { return reportPrinter; }
+            set { reportPrinter = value; }
+        }
+
+        public IPrinterDevice ReservePrinter
+        {
+            get { return reservePrinter; }
+            set { reservePrinter = value; }
+        }
+
+        public bool RoundTablesInSectionSchema
+        {
+            get { return roundTablesInSectionSchema; }
+            set { roundTablesInSectionSchema = value; }
+        }
+
+        public IPrinterDevice SecondDishPrinter
+        {
+            get { return secondDishPrinter; }
+            set { secondDishPrinter = value; }
+        }
+
+        public RestaurantSectionSchema SectionSchema
+        {
+            get { return sectionSchema; }
+            set { sectionSchema = value; }
+        }
+
+        public object SeparateDishesWhenPrinting
+        {
+            get { return separateDishesWhenPrinting; }
+            set { separateDishesWhenPrinting = value; }
+        }
+
+        public bool ShowCourses
+        {
+            get { return showCourses; }
+            set { showCourses = value; }
+        }
+
+        public bool ShowGuestsInOrder
+        {
+            get { return showGuestsInOrder; }
+            set { showGuestsInOrder = value; }
+        }
+
+        public bool ShowOrdersForAllTerminals
+        {
+            get { return showOrdersForAllTerminals; }
+            set { showOrdersForAllTerminals = value; }
+        }
+
+        public bool SummaryServiceCheque
+        {
+            get { return summaryServiceCheque; }
+            set { summaryServiceCheque = value; }
+        }
+
+        public object Tables
+        {
+            get { return tables; }
+            set { tables = value; }
+        }
+
+        public List<Terminal> Terminals
+        {
+            get { return terminals; }
+            set { terminals = value; }
+        }
+
+        public bool WaiterCanOpenOthersOrders
+        {
+            get { return waiterCanOpenOthersOrders; }
+            set { waiterCanOpenOthersOrders = value; }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("Role")]
+    public class Role : PersistedEntity
+    {
+        private string nameLocal;
+
+        private object administrator;
+
+        // Защищенный конструктор только для ORM.
+        protected Role()
+        {
+        }
+
+        public Role(Guid id)
+            : base(id)
+        {
+        }
+
+        public object Administrator
+        {
+            get { return administrator; }
+            set { administrator = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+    }
+}

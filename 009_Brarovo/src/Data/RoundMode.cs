@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("RoundMode")]
+    public class RoundMode
+    {
+        public static readonly RoundMode MATH = new RoundMode("MATH");
+        public static readonly RoundMode UP = new RoundMode("UP");
+        public static readonly RoundMode VALUES = new RoundMode("VALUES");
+
+        private readonly string name;
+
+        private RoundMode(string name)
+        {
+            this.name = name;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("SalesAnalysisReport")]
+    public class SalesAnalysisReport
+    {
+        private ICollection<DateInterval> xyzIntervals;
+
+        private List<object> records;
+
+        public SalesAnalysisReport()
+        {
+        }
+
+        public List<object> Records
+        {
+            get { return records; }
+            set { records = value; }
+        }
+
+        public ICollection<DateInterval> XyzIntervals
+        {
+            get { return xyzIntervals; }
+            set { xyzIntervals = value; }
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("SalesDocument")]
+    public class SalesDocument : AbstractDocument
+    {
+        private object supplier;
+
+        private Guid sessionId;
+
+        private Account revenueDebitAccount;
+
+        private Account revenueAccount;
+
+        private List<object> items;
+
+        private bool isAutomatic;
+
+        private DocumentType documentType;
+
+        private string documentNumber;
+
+        private Store docStore;
+
+        private Store defaultStore;
+
+        private DateTime dateIncoming;
+
+        private Conception conception;
+
+        private Account accountTo;
+
+        public SalesDocument()
+        {
+        }
+
+        public Account AccountTo
+        {
+            get { return accountTo; }
+            set { accountTo = value; }
+        }
+
+        public Conception Conception
+        {
+            get { return conception; }
+            set { conception = value; }
+        }
+
+        public DateTime DateIncoming
+        {
+            get { return dateIncoming; }
+            set { dateIncoming = value; }
+        }
+
+        public Store DefaultStore
+        {
+            get { return defaultStore; }
+            set { defaultStore = value; }
+        }
+
+        public Store DocStore
+        {
+            get { return docStore; }
+            set { docStore = value; }
+        }
+
+        public string DocumentNumber
+        {
+            get { return documentNumber; }
+            set { documentNumber = value; }
+        }
+
+        public DocumentType DocumentType
+        {
+            get { return documentType; }
+            set { documentType = value; }
+        }
+
+        public bool IsAutomatic
+        {
+            get { return isAutomatic; }
+            set { isAutomatic = value; }
+        }
+
+        public List<object> Items
+        {
+            get { return items; }
+            set { items = value; }
+        }
+
+        public Account RevenueAccount
+        {
+            get { return revenueAccount; }
+            set { revenueAccount = value; }
+        }
+
+        public Account RevenueDebitAccount
+        {
+            get { return revenueDebitAccount; }
+            set { revenueDebitAccount = value; }
+        }
+
+        public Guid SessionId
+        {
+            get { return sessionId; }
+            set { sessionId = value; }
+        }
+
+        public object Supplier
+        {
+            get { return supplier; }
+            set { supplier = value; }
+        }
+    }
+}

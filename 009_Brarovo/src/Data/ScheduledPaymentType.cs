@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ScheduledPaymentType")]
+    public class ScheduledPaymentType
+    {
+        public static readonly ScheduledPaymentType SCHEDULED_INCOMING_PAYMENT = new ScheduledPaymentType("SCHEDULED_INCOMING_PAYMENT");
+        public static readonly ScheduledPaymentType SCHEDULED_OUTGOING_PAYMENT = new ScheduledPaymentType("SCHEDULED_OUTGOING_PAYMENT");
+        public static readonly ScheduledPaymentType VALUES = new ScheduledPaymentType("VALUES");
+
+        private readonly string name;
+
+        private ScheduledPaymentType(string name)
+        {
+            this.name = name;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+    }
+}

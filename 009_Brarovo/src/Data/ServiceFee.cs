@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("ServiceFee")]
+    public class ServiceFee
+    {
+        private bool system;
+
+        private ServiceFeeStrategy strategy;
+
+        private List<object> serviceByDiscountType;
+
+        private string nameLocal;
+
+        private string name;
+
+        private DateTime modified;
+
+        private bool deleted;
+
+        private DateTime created;
+
+        private Account account;
+
+        public ServiceFee()
+        {
+        }
+
+        public ServiceFee(object arg0, object arg1)
+        {
+        }
+
+        public Account Account
+        {
+            get { return account; }
+            set { account = value; }
+        }
+
+        public object CreateCopy()
+        {
+            return default(object);
+        }
+
+        public DateTime Created
+        {
+            get { return created; }
+            set { created = value; }
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
+        public bool HasEntryWithVisibilityMismatch()
+        {
+            return default(bool);
+        }
+
+        public DateTime Modified
+        {
+            get { return modified; }
+            set { modified = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public List<object> ServiceByDiscountType
+        {
+            get { return serviceByDiscountType; }
+            set { serviceByDiscountType = value; }
+        }
+
+        public ServiceFeeStrategy Strategy
+        {
+            get { return strategy; }
+            set { strategy = value; }
+        }
+
+        public bool System
+        {
+            get { return system; }
+            set { system = value; }
+        }
+    }
+}

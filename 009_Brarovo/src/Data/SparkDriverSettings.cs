@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("SparkDriverSettings")]
+    public class SparkDriverSettings : DeviceSettings
+    {
+        private object restaurantPrintOption;
+
+        private string prepayRegisterId;
+
+        private int portNumber;
+
+        private int font0Width;
+
+        private int cashNumber;
+
+        private int baudRate;
+
+        private string accessKey;
+
+        public SparkDriverSettings()
+        {
+        }
+
+        public string AccessKey
+        {
+            get { return accessKey; }
+            set { accessKey = value; }
+        }
+
+        public int BaudRate
+        {
+            get { return baudRate; }
+            set { baudRate = value; }
+        }
+
+        public int CashNumber
+        {
+            get { return cashNumber; }
+            set { cashNumber = value; }
+        }
+
+        public int Font0Width
+        {
+            get { return font0Width; }
+            set { font0Width = value; }
+        }
+
+        public int PortNumber
+        {
+            get { return portNumber; }
+            set { portNumber = value; }
+        }
+
+        public string PrepayRegisterId
+        {
+            get { return prepayRegisterId; }
+            set { prepayRegisterId = value; }
+        }
+
+        public object RestaurantPrintOption
+        {
+            get { return restaurantPrintOption; }
+            set { restaurantPrintOption = value; }
+        }
+    }
+}

@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("Store")]
+    public class Store : PersistedEntity
+    {
+        private object storeForAutoTransfer;
+
+        private bool shouldBeUsedForInternalTransfers;
+
+        private object responsibleUsers;
+
+        private object responsibleRoles;
+
+        private object npeParent;
+
+        private string nameLocal;
+
+        private bool isUsedForInternalTransfers;
+
+        private DepartmentEntity departmentEntity;
+
+        private string code;
+
+        // Защищенный конструктор только для ORM.
+        protected Store()
+        {
+        }
+
+        public Store(Guid id)
+            : base(id)
+        {
+        }
+
+        public Store(object arg0, object arg1, object arg2, object arg3, object arg4)
+        {
+        }
+
+        public IEnumerable<Store> AsSequence()
+        {
+            return default(IEnumerable<Store>);
+        }
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
+        }
+
+        public object CorporatedParent(object arg0)
+        {
+            return default(object);
+        }
+
+        public DepartmentEntity DepartmentEntity
+        {
+            get { return departmentEntity; }
+            set { departmentEntity = value; }
+        }
+
+        public PersistedEntity GetDepartment()
+        {
+            return default(PersistedEntity);
+        }
+
+        public DepartmentEntity GetDepartmentEntity()
+        {
+            return default(DepartmentEntity);
+        }
+
+        public JurPerson GetJurPerson()
+        {
+            return default(JurPerson);
+        }
+
+        public bool IsLocalStore()
+        {
+            return default(bool);
+        }
+
+        public bool IsUsedForInternalTransfers
+        {
+            get { return isUsedForInternalTransfers; }
+            set { isUsedForInternalTransfers = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public object NpeParent
+        {
+            get { return npeParent; }
+            set { npeParent = value; }
+        }
+
+        public object ResponsibleRoles
+        {
+            get { return responsibleRoles; }
+            set { responsibleRoles = value; }
+        }
+
+        public object ResponsibleUsers
+        {
+            get { return responsibleUsers; }
+            set { responsibleUsers = value; }
+        }
+
+        public bool ShouldBeUsedForInternalTransfers
+        {
+            get { return shouldBeUsedForInternalTransfers; }
+            set { shouldBeUsedForInternalTransfers = value; }
+        }
+
+        public object StoreForAutoTransfer
+        {
+            get { return storeForAutoTransfer; }
+            set { storeForAutoTransfer = value; }
+        }
+
+        public Store ToModelStore()
+        {
+            return default(Store);
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("StoreSpecification")]
+    public class StoreSpecification
+    {
+        private bool inverse;
+
+        private List<Department> departments;
+
+        public static bool IsAssemblyChartItemVisible(object arg0, object arg1, object arg2, object arg3)
+        {
+            throw new NotSupportedException();
+        }
+
+
+        public StoreSpecification()
+        {
+        }
+
+        public StoreSpecification(object arg0)
+        {
+        }
+
+        public List<Department> Departments
+        {
+            get { return departments; }
+            set { departments = value; }
+        }
+
+        public bool Inverse
+        {
+            get { return inverse; }
+            set { inverse = value; }
+        }
+
+        public void SetInverse(object arg0)
+        {
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("TaxCategory")]
+    public class TaxCategory : PersistedEntity
+    {
+        private decimal vatPercent;
+
+        private string nameLocal;
+
+        private string name;
+
+        private bool isCalculated;
+
+        // Защищенный конструктор только для ORM.
+        protected TaxCategory()
+        {
+        }
+
+        public TaxCategory(Guid id)
+            : base(id)
+        {
+        }
+
+        public TaxCategory(object arg0, object arg1)
+        {
+        }
+
+        public object AsSequence()
+        {
+            return default(object);
+        }
+
+        public bool IsCalculated
+        {
+            get { return isCalculated; }
+            set { isCalculated = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public decimal VatPercent
+        {
+            get { return vatPercent; }
+            set { vatPercent = value; }
+        }
+    }
+}

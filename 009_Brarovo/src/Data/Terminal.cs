@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("Terminal")]
+    public class Terminal : AgentDevice
+    {
+        private object tapiLines;
+
+        private bool pbxEnabled;
+
+        private object notNullPbxAuthorizationSettings;
+
+        private string nameLocal;
+
+        private string launcherId;
+
+        private object kdsUser;
+
+        private bool isRegistered;
+
+        private bool isKdsTerminal;
+
+        private string description;
+
+        private string computerName;
+
+        private bool anonymous;
+
+        private bool allowAccess;
+
+        private Guid agentId;
+
+        // Защищенный конструктор только для ORM.
+        protected Terminal()
+        {
+        }
+
+        public Terminal(Guid id)
+            : base(id)
+        {
+        }
+
+        public Terminal(object arg0, object arg1)
+        {
+        }
+
+        public Guid AgentId
+        {
+            get { return agentId; }
+            set { agentId = value; }
+        }
+
+        public bool AllowAccess
+        {
+            get { return allowAccess; }
+            set { allowAccess = value; }
+        }
+
+        public bool Anonymous
+        {
+            get { return anonymous; }
+            set { anonymous = value; }
+        }
+
+        public string ComputerName
+        {
+            get { return computerName; }
+            set { computerName = value; }
+        }
+
+        public string Description
+        {
+            get { return description; }
+            set { description = value; }
+        }
+
+        public bool IsKdsTerminal
+        {
+            get { return isKdsTerminal; }
+            set { isKdsTerminal = value; }
+        }
+
+        public bool IsRegistered
+        {
+            get { return isRegistered; }
+            set { isRegistered = value; }
+        }
+
+        public object KdsUser
+        {
+            get { return kdsUser; }
+            set { kdsUser = value; }
+        }
+
+        public string LauncherId
+        {
+            get { return launcherId; }
+            set { launcherId = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public object NotNullPbxAuthorizationSettings
+        {
+            get { return notNullPbxAuthorizationSettings; }
+            set { notNullPbxAuthorizationSettings = value; }
+        }
+
+        public bool PbxEnabled
+        {
+            get { return pbxEnabled; }
+            set { pbxEnabled = value; }
+        }
+
+        public object TapiLines
+        {
+            get { return tapiLines; }
+            set { tapiLines = value; }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("TrposDriver")]
+    public class TrposDriver
+    {
+        private object cardSystemMapping;
+
+        public TrposDriver()
+        {
+        }
+
+        public object CardSystemMapping
+        {
+            get { return cardSystemMapping; }
+            set { cardSystemMapping = value; }
+        }
+    }
+}

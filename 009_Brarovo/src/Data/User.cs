@@ -1,0 +1,420 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("User")]
+    public class User : PersistedEntity
+    {
+        private UserType userType;
+
+        private bool usePriceList;
+
+        private object type;
+
+        private bool system;
+
+        private bool supplier;
+
+        private string settlementAccount;
+
+        private ISet<Role> roles;
+
+        private string role;
+
+        private bool representsStore;
+
+        private bool representsFranchiseConnectionGroup;
+
+        private FranchiseOuterEntityType representedFranchiseOuterEntityType;
+
+        private ClientPriceCategory priceCategory;
+
+        private string phone;
+
+        private object paymentDelay;
+
+        private object passportData;
+
+        private object notNullableDeviationAction;
+
+        private string nameLocal;
+
+        private string name;
+
+        private Role mainRole;
+
+        private string legalAddress;
+
+        private bool isSavedEntity;
+
+        private bool isEditableByCurrentUser;
+
+        private bool isAdministrator;
+
+        private int eulaLastAcceptedVersion;
+
+        private DateTime eulaLastAcceptedDate;
+
+        private bool employee;
+
+        private string economicActivityClassificationCode;
+
+        private bool dontAllowOperationsWithoutCard;
+
+        private string correspondentAccount;
+
+        private CookingPlaceType cookWorkPlace;
+
+        private string companyOrName;
+
+        private string company;
+
+        private bool client;
+
+        private string businessClassificationCode;
+
+        private string bik;
+
+        private Account bankStatementCorrespondentAccount;
+
+        private object bankCity;
+
+        private string bank;
+
+        private object assignedToDepartments;
+
+        private object advance;
+
+        private string address;
+
+        private string actualAddress;
+
+        public static readonly string AccountingReasonCode = default(string);
+        public static UserType GetAccountByUserType(object arg0)
+        {
+            throw new NotSupportedException();
+        }
+
+        public static readonly object SupplierType = default(object);
+        public static readonly string TaxpayerIdNumber = default(string);
+
+        // Защищенный конструктор только для ORM.
+        protected User()
+        {
+        }
+
+        public User(Guid id)
+            : base(id)
+        {
+        }
+
+        public string ActualAddress
+        {
+            get { return actualAddress; }
+            set { actualAddress = value; }
+        }
+
+        public string Address
+        {
+            get { return address; }
+            set { address = value; }
+        }
+
+        public object Advance
+        {
+            get { return advance; }
+            set { advance = value; }
+        }
+
+        public bool AllowToUseInRMS()
+        {
+            return default(bool);
+        }
+
+        public object AsSequence()
+        {
+            return default(object);
+        }
+
+        public object AssignedToDepartments
+        {
+            get { return assignedToDepartments; }
+            set { assignedToDepartments = value; }
+        }
+
+        public string Bank
+        {
+            get { return bank; }
+            set { bank = value; }
+        }
+
+        public object BankCity
+        {
+            get { return bankCity; }
+            set { bankCity = value; }
+        }
+
+        public Account BankStatementCorrespondentAccount
+        {
+            get { return bankStatementCorrespondentAccount; }
+            set { bankStatementCorrespondentAccount = value; }
+        }
+
+        public string Bik
+        {
+            get { return bik; }
+            set { bik = value; }
+        }
+
+        public string BusinessClassificationCode
+        {
+            get { return businessClassificationCode; }
+            set { businessClassificationCode = value; }
+        }
+
+        public bool Client
+        {
+            get { return client; }
+            set { client = value; }
+        }
+
+        public string Company
+        {
+            get { return company; }
+            set { company = value; }
+        }
+
+        public string CompanyOrName
+        {
+            get { return companyOrName; }
+            set { companyOrName = value; }
+        }
+
+        public CookingPlaceType CookWorkPlace
+        {
+            get { return cookWorkPlace; }
+            set { cookWorkPlace = value; }
+        }
+
+        public string CorrespondentAccount
+        {
+            get { return correspondentAccount; }
+            set { correspondentAccount = value; }
+        }
+
+        public bool DontAllowOperationsWithoutCard
+        {
+            get { return dontAllowOperationsWithoutCard; }
+            set { dontAllowOperationsWithoutCard = value; }
+        }
+
+        public string EconomicActivityClassificationCode
+        {
+            get { return economicActivityClassificationCode; }
+            set { economicActivityClassificationCode = value; }
+        }
+
+        public bool Employee
+        {
+            get { return employee; }
+            set { employee = value; }
+        }
+
+        public DateTime EulaLastAcceptedDate
+        {
+            get { return eulaLastAcceptedDate; }
+            set { eulaLastAcceptedDate = value; }
+        }
+
+        public int EulaLastAcceptedVersion
+        {
+            get { return eulaLastAcceptedVersion; }
+            set { eulaLastAcceptedVersion = value; }
+        }
+
+        public object GetFullNameOrDefault()
+        {
+            return default(object);
+        }
+
+        public DateTime GetPaymentDate(object arg0)
+        {
+            return default(DateTime);
+        }
+
+        public object GetPreferredDepartmentAmongMany(object arg0)
+        {
+            return default(object);
+        }
+
+        public bool HasPermission(object arg0)
+        {
+            return default(bool);
+        }
+
+        public bool HasPermissionWhereResponsible(object arg0)
+        {
+            return default(bool);
+        }
+
+        public bool IsAdministrator
+        {
+            get { return isAdministrator; }
+            set { isAdministrator = value; }
+        }
+
+        public bool IsEditableByCurrentUser
+        {
+            get { return isEditableByCurrentUser; }
+            set { isEditableByCurrentUser = value; }
+        }
+
+        public bool IsSavedEntity
+        {
+            get { return isSavedEntity; }
+            set { isSavedEntity = value; }
+        }
+
+        public bool IsVisible()
+        {
+            return default(bool);
+        }
+
+        public bool IsVisibleForStore(object arg0)
+        {
+            return default(bool);
+        }
+
+        public string LegalAddress
+        {
+            get { return legalAddress; }
+            set { legalAddress = value; }
+        }
+
+        public Role MainRole
+        {
+            get { return mainRole; }
+            set { mainRole = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public object NotNullableDeviationAction
+        {
+            get { return notNullableDeviationAction; }
+            set { notNullableDeviationAction = value; }
+        }
+
+        public object PassportData
+        {
+            get { return passportData; }
+            set { passportData = value; }
+        }
+
+        public object PaymentDelay
+        {
+            get { return paymentDelay; }
+            set { paymentDelay = value; }
+        }
+
+        public string Phone
+        {
+            get { return phone; }
+            set { phone = value; }
+        }
+
+        public ClientPriceCategory PriceCategory
+        {
+            get { return priceCategory; }
+            set { priceCategory = value; }
+        }
+
+        public FranchiseOuterEntityType RepresentedFranchiseOuterEntityType
+        {
+            get { return representedFranchiseOuterEntityType; }
+            set { representedFranchiseOuterEntityType = value; }
+        }
+
+        public bool RepresentsFranchiseConnectionGroup
+        {
+            get { return representsFranchiseConnectionGroup; }
+            set { representsFranchiseConnectionGroup = value; }
+        }
+
+        public bool RepresentsStore
+        {
+            get { return representsStore; }
+            set { representsStore = value; }
+        }
+
+        public string Role
+        {
+            get { return role; }
+            set { role = value; }
+        }
+
+        public ISet<Role> Roles
+        {
+            get { return roles; }
+            set { roles = value; }
+        }
+
+        public string SettlementAccount
+        {
+            get { return settlementAccount; }
+            set { settlementAccount = value; }
+        }
+
+        public bool Supplier
+        {
+            get { return supplier; }
+            set { supplier = value; }
+        }
+
+        public bool System
+        {
+            get { return system; }
+            set { system = value; }
+        }
+
+        public User ToModelUser()
+        {
+            return default(User);
+        }
+
+        public bool TryGetRepresentedStore(object arg0)
+        {
+            return default(bool);
+        }
+
+        public object Type
+        {
+            get { return type; }
+            set { type = value; }
+        }
+
+        public bool UsePriceList
+        {
+            get { return usePriceList; }
+            set { usePriceList = value; }
+        }
+
+        public UserType UserType
+        {
+            get { return userType; }
+            set { userType = value; }
+        }
+    }
+}

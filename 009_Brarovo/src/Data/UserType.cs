@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("UserType")]
+    public enum UserType
+    {
+        CUSTOMER,
+        EMPLOYEE,
+        Employee,
+        GUEST,
+        NET,
+        NONE,
+        PARTNER,
+        ROBOT,
+        SUPPLIER,
+        WAITER
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("VirtualPlastekDriver")]
+    public class VirtualPlastekDriver
+    {
+        private VirtualPlastekSettings settings;
+
+        public VirtualPlastekDriver()
+        {
+        }
+
+        public VirtualPlastekSettings Settings
+        {
+            get { return settings; }
+            set { settings = value; }
+        }
+    }
+}
