@@ -4,8 +4,8 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [DataClass("AbstractDocument")]
-    public class AbstractDocument
+    [RootEntity, DataClass("AbstractDocument")]
+    public class AbstractDocument : PersistedEntity
     {
         private DocumentStatus status;
 
@@ -14,8 +14,6 @@ namespace Brarovo.Data
         private string number;
 
         private bool isDuplicate;
-
-        private Guid id;
 
         private DocumentType documentType;
 
@@ -45,7 +43,13 @@ namespace Brarovo.Data
 
         private string comment;
 
-        public AbstractDocument()
+        // Защищенный конструктор только для ORM.
+        protected AbstractDocument()
+        {
+        }
+
+        public AbstractDocument(Guid id)
+            : base(id)
         {
         }
 
@@ -136,12 +140,6 @@ namespace Brarovo.Data
         {
             get { return documentType; }
             set { documentType = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IsDuplicate

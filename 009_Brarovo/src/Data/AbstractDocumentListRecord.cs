@@ -25,8 +25,6 @@ namespace Brarovo.Data
 
         private object documentFullCaption;
 
-        private bool deleted;
-
         private DateTime dateModified;
 
         private DateTime dateCreated;
@@ -58,12 +56,6 @@ namespace Brarovo.Data
         {
             get { return dateModified; }
             set { dateModified = value; }
-        }
-
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
         }
 
         public object DocumentFullCaption

@@ -7,8 +7,6 @@ namespace Brarovo.Data
     [DataClass("AbstractExternalDocument")]
     public class AbstractExternalDocument
     {
-        private Guid? id;
-
         private DateTime dateModified;
 
         private DateTime dateCreated;
@@ -27,12 +25,6 @@ namespace Brarovo.Data
         {
             get { return dateModified; }
             set { dateModified = value; }
-        }
-
-        public Guid? Id
-        {
-            get { return id; }
-            set { id = value; }
         }
     }
 }

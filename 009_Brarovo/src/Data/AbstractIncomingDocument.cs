@@ -21,8 +21,6 @@ namespace Brarovo.Data
 
         private DateTime incomingDate;
 
-        private Guid id;
-
         private DateTime docDepartmentTo;
 
         private object dateIncoming;
@@ -49,12 +47,6 @@ namespace Brarovo.Data
         {
             get { return docDepartmentTo; }
             set { docDepartmentTo = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public DateTime IncomingDate

@@ -23,8 +23,6 @@ namespace Brarovo.Data
 
         private string invoice;
 
-        private Guid id;
-
         private DateTime dueDate;
 
         private DocumentType documentType;
@@ -47,7 +45,13 @@ namespace Brarovo.Data
 
         private string comment;
 
-        public AbstractInvoiceDocument()
+        // Защищенный конструктор только для ORM.
+        protected AbstractInvoiceDocument()
+        {
+        }
+
+        public AbstractInvoiceDocument(Guid id)
+            : base(id)
         {
         }
 
@@ -120,12 +124,6 @@ namespace Brarovo.Data
         {
             get { return dueDate; }
             set { dueDate = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public string Invoice

@@ -11,8 +11,16 @@ namespace Brarovo.Data
 
         private Guid containerId;
 
+        private decimal amount;
+
         public AbstractProductWithUnitDocumentItem()
         {
+        }
+
+        public decimal Amount
+        {
+            get { return amount; }
+            set { amount = value; }
         }
 
         public Guid ContainerId

@@ -19,8 +19,6 @@ namespace Brarovo.Data
 
         private string name;
 
-        private Guid id;
-
         private Account expenseAccount;
 
         private DateTime dueDate;
@@ -76,12 +74,6 @@ namespace Brarovo.Data
         {
             get { return expenseAccount; }
             set { expenseAccount = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IsInvalid()

@@ -19,8 +19,6 @@ namespace Brarovo.Data
 
         private string name;
 
-        private Guid id;
-
         private Account expenseAccount;
 
         private DateTime end;
@@ -28,8 +26,6 @@ namespace Brarovo.Data
         private string documentNumber;
 
         private HashSet<DepartmentEntity> departments;
-
-        private bool deleted;
 
         private User counteragent;
 
@@ -64,12 +60,6 @@ namespace Brarovo.Data
             set { counteragent = value; }
         }
 
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
-        }
-
         public HashSet<DepartmentEntity> Departments
         {
             get { return departments; }
@@ -92,12 +82,6 @@ namespace Brarovo.Data
         {
             get { return expenseAccount; }
             set { expenseAccount = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public string Name

@@ -7,9 +7,13 @@ namespace Brarovo.Data
     [RootEntity, DataClass("Account")]
     public class Account : PersistedEntity
     {
+        private bool useInBudget;
+
         private AccountType type;
 
         private bool systemAccount;
+
+        private Guid syntheticId;
 
         private decimal startBalanceSum;
 
@@ -35,6 +39,8 @@ namespace Brarovo.Data
 
         private string code;
 
+        private Account account;
+
         // Защищенный конструктор только для ORM.
         protected Account()
         {
@@ -51,6 +57,12 @@ namespace Brarovo.Data
 
         public Account(object arg0, object arg1, object arg2, object arg3)
         {
+        }
+
+        public Account Account
+        {
+            get { return account; }
+            set { account = value; }
         }
 
         public string Code
@@ -135,6 +147,12 @@ namespace Brarovo.Data
             set { startBalanceSum = value; }
         }
 
+        public Guid SyntheticId
+        {
+            get { return syntheticId; }
+            set { syntheticId = value; }
+        }
+
         public bool SystemAccount
         {
             get { return systemAccount; }
@@ -145,6 +163,12 @@ namespace Brarovo.Data
         {
             get { return type; }
             set { type = value; }
+        }
+
+        public bool UseInBudget
+        {
+            get { return useInBudget; }
+            set { useInBudget = value; }
         }
     }
 }

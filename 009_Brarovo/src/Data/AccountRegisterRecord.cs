@@ -31,8 +31,6 @@ namespace Brarovo.Data
 
         private bool isCreatedOrModified;
 
-        private Guid id;
-
         private decimal filteredBalance;
 
         private bool editable;
@@ -196,12 +194,6 @@ namespace Brarovo.Data
         {
             get { return filteredBalance; }
             set { filteredBalance = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IsCreatedOrModified

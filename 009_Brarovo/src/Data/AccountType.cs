@@ -44,10 +44,20 @@ namespace Brarovo.Data
             set { counteragentType = value; }
         }
 
+        public string GetLocalName()
+        {
+            return default(string);
+        }
+
         public Group Group
         {
             get { return group; }
             set { group = value; }
+        }
+
+        public bool In(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5)
+        {
+            return default(bool);
         }
 
         public int Length

@@ -7,6 +7,12 @@ namespace Brarovo.Data
     [DataClass("AccountingDocumentListRecord")]
     public class AccountingDocumentListRecord
     {
+        private object type;
+
+        private DateTime storeTo;
+
+        private DateTime storeFrom;
+
         private string number;
 
         private string documentShortCaption;
@@ -41,6 +47,24 @@ namespace Brarovo.Data
         {
             get { return number; }
             set { number = value; }
+        }
+
+        public DateTime StoreFrom
+        {
+            get { return storeFrom; }
+            set { storeFrom = value; }
+        }
+
+        public DateTime StoreTo
+        {
+            get { return storeTo; }
+            set { storeTo = value; }
+        }
+
+        public object Type
+        {
+            get { return type; }
+            set { type = value; }
         }
     }
 }

@@ -15,8 +15,6 @@ namespace Brarovo.Data
 
         private string num;
 
-        private Guid id;
-
         private DateTime from;
 
         private Guid documentId;
@@ -67,12 +65,6 @@ namespace Brarovo.Data
         {
             get { return from; }
             set { from = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public string Num

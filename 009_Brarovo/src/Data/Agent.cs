@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private string nameLocal;
 
+        private DateTime created;
+
         private object addresses;
 
         // Защищенный конструктор только для ORM.
@@ -25,6 +27,12 @@ namespace Brarovo.Data
         {
             get { return addresses; }
             set { addresses = value; }
+        }
+
+        public DateTime Created
+        {
+            get { return created; }
+            set { created = value; }
         }
 
         public string NameLocal

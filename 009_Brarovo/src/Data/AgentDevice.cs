@@ -19,23 +19,21 @@ namespace Brarovo.Data
 
         private string nameLocal;
 
-        private int localId;
-
         private bool isSavedEntity;
-
-        private Guid id;
 
         private bool fullCheque;
 
         private PrinterDriver driver;
-
-        private bool deleted;
 
         private int charCount;
 
         private Guid agentId;
 
         public AgentDevice()
+        {
+        }
+
+        public AgentDevice(object arg0)
         {
         }
 
@@ -51,17 +49,6 @@ namespace Brarovo.Data
             set { charCount = value; }
         }
 
-        public object CreateCopy()
-        {
-            return default(object);
-        }
-
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
-        }
-
         public PrinterDriver Driver
         {
             get { return driver; }
@@ -74,12 +61,6 @@ namespace Brarovo.Data
             set { fullCheque = value; }
         }
 
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
-        }
-
         public bool IsNullDriver()
         {
             return default(bool);
@@ -89,12 +70,6 @@ namespace Brarovo.Data
         {
             get { return isSavedEntity; }
             set { isSavedEntity = value; }
-        }
-
-        public int LocalId
-        {
-            get { return localId; }
-            set { localId = value; }
         }
 
         public string NameLocal

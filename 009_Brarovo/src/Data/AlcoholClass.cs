@@ -11,6 +11,8 @@ namespace Brarovo.Data
 
         private string code;
 
+        private Group alcoholClassGroup;
+
         // Защищенный конструктор только для ORM.
         protected AlcoholClass()
         {
@@ -19,6 +21,12 @@ namespace Brarovo.Data
         public AlcoholClass(Guid id)
             : base(id)
         {
+        }
+
+        public Group AlcoholClassGroup
+        {
+            get { return alcoholClassGroup; }
+            set { alcoholClassGroup = value; }
         }
 
         public string Code

@@ -29,8 +29,6 @@ namespace Brarovo.Data
 
         private List<AssemblyChartItem> items;
 
-        private Guid id;
-
         private StoreSpecification directWriteoffStoreSpecification;
 
         private DateTime dateTo;
@@ -98,12 +96,6 @@ namespace Brarovo.Data
         {
             get { return directWriteoffStoreSpecification; }
             set { directWriteoffStoreSpecification = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public List<AssemblyChartItem> Items

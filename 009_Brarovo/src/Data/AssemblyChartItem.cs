@@ -29,8 +29,6 @@ namespace Brarovo.Data
 
         private int level;
 
-        private Guid id;
-
         private int hotLossPercent;
 
         private bool hasNegativeAmountValues;
@@ -227,12 +225,6 @@ namespace Brarovo.Data
         {
             get { return hotLossPercent; }
             set { hotLossPercent = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public int Level

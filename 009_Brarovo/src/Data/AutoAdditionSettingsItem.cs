@@ -13,8 +13,6 @@ namespace Brarovo.Data
 
         private object initiatorProducts;
 
-        private bool deleted;
-
         private bool autoAdditionType;
 
         public AutoAdditionSettingsItem()
@@ -25,12 +23,6 @@ namespace Brarovo.Data
         {
             get { return autoAdditionType; }
             set { autoAdditionType = value; }
-        }
-
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
         }
 
         public object InitiatorProducts

@@ -45,6 +45,11 @@ namespace Brarovo.Data
             set { combineWithOtherBonuses = value; }
         }
 
+        public BraratroNetSettings DeepClone()
+        {
+            return default(BraratroNetSettings);
+        }
+
         public object DepartmentSpecific
         {
             get { return departmentSpecific; }

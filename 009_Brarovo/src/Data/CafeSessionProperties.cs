@@ -9,16 +9,16 @@ namespace Brarovo.Data
     {
         private string number;
 
-        private Guid id;
+        private Group group;
 
         public CafeSessionProperties()
         {
         }
 
-        public Guid Id
+        public Group Group
         {
-            get { return id; }
-            set { id = value; }
+            get { return group; }
+            set { group = value; }
         }
 
         public string Number

@@ -13,10 +13,11 @@ namespace Brarovo.Data
 
         private string nameLocal;
 
-        private string code;
+        private Guid idCashFlowCategoryInvoices;
 
-        public static readonly Guid IdCashFlowCategoryGain = default(Guid);
-        public static readonly Guid IdCashFlowCategoryInvoices = default(Guid);
+        private Guid idCashFlowCategoryGain;
+
+        private string code;
 
         // Защищенный конструктор только для ORM.
         protected CashFlowCategory()
@@ -32,6 +33,18 @@ namespace Brarovo.Data
         {
             get { return code; }
             set { code = value; }
+        }
+
+        public Guid IdCashFlowCategoryGain
+        {
+            get { return idCashFlowCategoryGain; }
+            set { idCashFlowCategoryGain = value; }
+        }
+
+        public Guid IdCashFlowCategoryInvoices
+        {
+            get { return idCashFlowCategoryInvoices; }
+            set { idCashFlowCategoryInvoices = value; }
         }
 
         public string NameLocal

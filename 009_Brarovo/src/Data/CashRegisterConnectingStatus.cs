@@ -7,13 +7,40 @@ namespace Brarovo.Data
     [DataClass("CashRegisterConnectingStatus")]
     public class CashRegisterConnectingStatus
     {
-        public static readonly CashRegisterConnectingStatus AwaitingConnection = new CashRegisterConnectingStatus();
-        public static readonly CashRegisterConnectingStatus AwaitingDisconnection = new CashRegisterConnectingStatus();
-        public static readonly CashRegisterConnectingStatus Connected = new CashRegisterConnectingStatus();
-        public static readonly CashRegisterConnectingStatus NotConnected = new CashRegisterConnectingStatus();
+        private object notConnected;
+
+        private object connected;
+
+        private object awaitingDisconnection;
+
+        private object awaitingConnection;
 
         public CashRegisterConnectingStatus()
         {
+        }
+
+        public object AwaitingConnection
+        {
+            get { return awaitingConnection; }
+            set { awaitingConnection = value; }
+        }
+
+        public object AwaitingDisconnection
+        {
+            get { return awaitingDisconnection; }
+            set { awaitingDisconnection = value; }
+        }
+
+        public object Connected
+        {
+            get { return connected; }
+            set { connected = value; }
+        }
+
+        public object NotConnected
+        {
+            get { return notConnected; }
+            set { notConnected = value; }
         }
     }
 }

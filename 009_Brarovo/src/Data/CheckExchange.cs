@@ -7,11 +7,24 @@ namespace Brarovo.Data
     [DataClass("CheckExchange")]
     public class CheckExchange
     {
-        public static readonly object Smartphone = default(object);
-        public static readonly CheckExchange Unknown = new CheckExchange();
+        private object unknown;
+
+        private object smartphone;
 
         public CheckExchange()
         {
+        }
+
+        public object Smartphone
+        {
+            get { return smartphone; }
+            set { smartphone = value; }
+        }
+
+        public object Unknown
+        {
+            get { return unknown; }
+            set { unknown = value; }
         }
     }
 }

@@ -35,8 +35,6 @@ namespace Brarovo.Data
 
         private object manager;
 
-        private Guid id;
-
         private string fiscalNumber;
 
         private Department department;
@@ -111,12 +109,6 @@ namespace Brarovo.Data
         {
             get { return fiscalNumber; }
             set { fiscalNumber = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public object Manager

@@ -13,8 +13,6 @@ namespace Brarovo.Data
 
         private PaymentType paymentType;
 
-        private Guid id;
-
         private Group group;
 
         private DateTime date;
@@ -89,12 +87,6 @@ namespace Brarovo.Data
         {
             get { return group; }
             set { group = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public PaymentType PaymentType

@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private List<ProductGroup> productGroups;
 
+        private object noConception;
+
         private string nameLocal;
 
         private string name;
@@ -16,8 +18,6 @@ namespace Brarovo.Data
         private bool isNoConception;
 
         private string code;
-
-        public static readonly Conception NoConception = new Conception();
 
         // Защищенный конструктор только для ORM.
         protected Conception()
@@ -55,6 +55,12 @@ namespace Brarovo.Data
         {
             get { return nameLocal; }
             set { nameLocal = value; }
+        }
+
+        public object NoConception
+        {
+            get { return noConception; }
+            set { noConception = value; }
         }
 
         public List<ProductGroup> ProductGroups

@@ -19,11 +19,7 @@ namespace Brarovo.Data
 
         private bool isEmptyContainer;
 
-        private Guid id;
-
         private decimal fullContainerWeight;
-
-        private bool deleted;
 
         private decimal count;
 
@@ -57,6 +53,11 @@ namespace Brarovo.Data
         {
         }
 
+        public object AsSequence()
+        {
+            return default(object);
+        }
+
         public decimal ContainerWeight
         {
             get { return containerWeight; }
@@ -69,22 +70,15 @@ namespace Brarovo.Data
             set { count = value; }
         }
 
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
-        }
-
         public decimal FullContainerWeight
         {
             get { return fullContainerWeight; }
             set { fullContainerWeight = value; }
         }
 
-        public Guid Id
+        public int GetContainerCountByWeigth(object arg0)
         {
-            get { return id; }
-            set { id = value; }
+            return default(int);
         }
 
         public bool IsEmptyContainer
@@ -111,10 +105,20 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
+        public bool NeedStrikeOut(object arg0, object arg1)
+        {
+            return default(bool);
+        }
+
         public string Num
         {
             get { return num; }
             set { num = value; }
+        }
+
+        public Container ToModelContainer()
+        {
+            return default(Container);
         }
 
         public bool UseInFront

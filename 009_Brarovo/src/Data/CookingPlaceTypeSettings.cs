@@ -30,5 +30,10 @@ namespace Brarovo.Data
             get { return cookingPlace; }
             set { cookingPlace = value; }
         }
+
+        public object GetAllCookingPlaces()
+        {
+            return default(object);
+        }
     }
 }

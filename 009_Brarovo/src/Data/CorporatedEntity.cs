@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("CorporatedEntity")]
-    public class CorporatedEntity : PersistedEntity
+    public class CorporatedEntity : LocalizableNamePersistedEntity
     {
         private CorporatedEntity parent;
 

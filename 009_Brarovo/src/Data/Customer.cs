@@ -9,16 +9,24 @@ namespace Brarovo.Data
     {
         private string surnameAndName;
 
-        private Guid id;
+        private string name;
+
+        private object counteragentInfo;
 
         public Customer()
         {
         }
 
-        public Guid Id
+        public object CounteragentInfo
         {
-            get { return id; }
-            set { id = value; }
+            get { return counteragentInfo; }
+            set { counteragentInfo = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
         }
 
         public string SurnameAndName

@@ -11,16 +11,8 @@ namespace Brarovo.Data
 
         private string name;
 
-        private Guid id;
-
         public DataSetColumn()
         {
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public string Name

@@ -9,9 +9,25 @@ namespace Brarovo.Data
     {
         private object lastYear;
 
+        private object lastWeek;
+
+        private object lastMonth;
+
+        private object lastDay;
+
         private DateInterval interval;
 
+        private object custom;
+
+        private object currentYear;
+
+        private object currentWeek;
+
         private object currentPeriod;
+
+        private object currentMonth;
+
+        private object currentDay;
 
         public static readonly DatePeriod CURRENT_MONTH = new DatePeriod("CURRENT_MONTH");
         public static readonly DatePeriod CURRENT_WEEK = new DatePeriod("CURRENT_WEEK");
@@ -37,14 +53,17 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static readonly DatePeriod CurrentDay = new DatePeriod();
-        public static readonly DatePeriod CurrentMonth = new DatePeriod();
-        public static readonly DatePeriod CurrentWeek = new DatePeriod();
-        public static readonly DatePeriod CurrentYear = new DatePeriod();
-        public static readonly DatePeriod Custom = new DatePeriod();
-        public static readonly object LastDay = default(object);
-        public static readonly DatePeriod LastMonth = new DatePeriod();
-        public static readonly object LastWeek = default(object);
+        public object CurrentDay
+        {
+            get { return currentDay; }
+            set { currentDay = value; }
+        }
+
+        public object CurrentMonth
+        {
+            get { return currentMonth; }
+            set { currentMonth = value; }
+        }
 
         public object CurrentPeriod
         {
@@ -52,10 +71,46 @@ namespace Brarovo.Data
             set { currentPeriod = value; }
         }
 
+        public object CurrentWeek
+        {
+            get { return currentWeek; }
+            set { currentWeek = value; }
+        }
+
+        public object CurrentYear
+        {
+            get { return currentYear; }
+            set { currentYear = value; }
+        }
+
+        public object Custom
+        {
+            get { return custom; }
+            set { custom = value; }
+        }
+
         public DateInterval Interval
         {
             get { return interval; }
             set { interval = value; }
+        }
+
+        public object LastDay
+        {
+            get { return lastDay; }
+            set { lastDay = value; }
+        }
+
+        public object LastMonth
+        {
+            get { return lastMonth; }
+            set { lastMonth = value; }
+        }
+
+        public object LastWeek
+        {
+            get { return lastWeek; }
+            set { lastWeek = value; }
         }
 
         public object LastYear

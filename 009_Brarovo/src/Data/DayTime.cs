@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("DayTime")]
     public class DayTime
     {
-        private double minutes;
+        private int minutes;
 
         public DayTime()
         {
@@ -17,7 +17,7 @@ namespace Brarovo.Data
         {
         }
 
-        public double Minutes
+        public int Minutes
         {
             get { return minutes; }
             set { minutes = value; }

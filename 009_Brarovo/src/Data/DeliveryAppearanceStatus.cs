@@ -7,6 +7,28 @@ namespace Brarovo.Data
     [DataClass("DeliveryAppearanceStatus")]
     public class DeliveryAppearanceStatus
     {
+        private object readyForShipment;
+
+        private object preparingForShipment;
+
+        private object overdue;
+
+        private object notManaged;
+
+        private object gotIt;
+
+        private object enRoute;
+
+        private object discussingPossibility;
+
+        private object creningToCooking;
+
+        private object closed;
+
+        private object cancelled;
+
+        private object cancellationStarted;
+
         public static readonly DeliveryAppearanceStatus CANCELLED = new DeliveryAppearanceStatus("CANCELLED");
         public static readonly DeliveryAppearanceStatus CLOSED = new DeliveryAppearanceStatus("CLOSED");
         public static readonly DeliveryAppearanceStatus COOKING_COMPLETED = new DeliveryAppearanceStatus("COOKING_COMPLETED");
@@ -31,16 +53,70 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static readonly object CancellationStarted = default(object);
-        public static readonly object Cancelled = default(object);
-        public static readonly object Closed = default(object);
-        public static readonly object CreningToCooking = default(object);
-        public static readonly object DiscussingPossibility = default(object);
-        public static readonly object EnRoute = default(object);
-        public static readonly object GotIt = default(object);
-        public static readonly object NotManaged = default(object);
-        public static readonly object Overdue = default(object);
-        public static readonly object PreparingForShipment = default(object);
-        public static readonly object ReadyForShipment = default(object);
+        public object CancellationStarted
+        {
+            get { return cancellationStarted; }
+            set { cancellationStarted = value; }
+        }
+
+        public object Cancelled
+        {
+            get { return cancelled; }
+            set { cancelled = value; }
+        }
+
+        public object Closed
+        {
+            get { return closed; }
+            set { closed = value; }
+        }
+
+        public object CreningToCooking
+        {
+            get { return creningToCooking; }
+            set { creningToCooking = value; }
+        }
+
+        public object DiscussingPossibility
+        {
+            get { return discussingPossibility; }
+            set { discussingPossibility = value; }
+        }
+
+        public object EnRoute
+        {
+            get { return enRoute; }
+            set { enRoute = value; }
+        }
+
+        public object GotIt
+        {
+            get { return gotIt; }
+            set { gotIt = value; }
+        }
+
+        public object NotManaged
+        {
+            get { return notManaged; }
+            set { notManaged = value; }
+        }
+
+        public object Overdue
+        {
+            get { return overdue; }
+            set { overdue = value; }
+        }
+
+        public object PreparingForShipment
+        {
+            get { return preparingForShipment; }
+            set { preparingForShipment = value; }
+        }
+
+        public object ReadyForShipment
+        {
+            get { return readyForShipment; }
+            set { readyForShipment = value; }
+        }
     }
 }

@@ -7,12 +7,13 @@ namespace Brarovo.Data
     [RootEntity, DataClass("DeliveryConfirmationSettings")]
     public class DeliveryConfirmationSettings : CachedEntity
     {
+        private object instance;
+
         public static bool CheckInitialized()
         {
             throw new NotSupportedException();
         }
 
-        public static readonly object Instance = default(object);
 
         // Защищенный конструктор только для ORM.
         protected DeliveryConfirmationSettings()
@@ -22,6 +23,12 @@ namespace Brarovo.Data
         public DeliveryConfirmationSettings(Guid id)
             : base(id)
         {
+        }
+
+        public object Instance
+        {
+            get { return instance; }
+            set { instance = value; }
         }
     }
 }

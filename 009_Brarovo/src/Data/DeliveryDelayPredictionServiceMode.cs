@@ -9,10 +9,16 @@ namespace Brarovo.Data
     {
         private DeliveryDelayPredictionServiceMode value;
 
-        public static readonly DeliveryDelayPredictionServiceMode Disabled = new DeliveryDelayPredictionServiceMode();
+        private object disabled;
 
         public DeliveryDelayPredictionServiceMode()
         {
+        }
+
+        public object Disabled
+        {
+            get { return disabled; }
+            set { disabled = value; }
         }
 
         public DeliveryDelayPredictionServiceMode Value

@@ -7,12 +7,13 @@ namespace Brarovo.Data
     [RootEntity, DataClass("DeliveryRestrictions")]
     public class DeliveryRestrictions : PersistedEntity
     {
+        private object instance;
+
         public static object GetMapType(object arg0)
         {
             throw new NotSupportedException();
         }
 
-        public static readonly object Instance = default(object);
 
         // Защищенный конструктор только для ORM.
         protected DeliveryRestrictions()
@@ -22,6 +23,12 @@ namespace Brarovo.Data
         public DeliveryRestrictions(Guid id)
             : base(id)
         {
+        }
+
+        public object Instance
+        {
+            get { return instance; }
+            set { instance = value; }
         }
     }
 }

@@ -7,6 +7,44 @@ namespace Brarovo.Data
     [DataClass("DeliverySmsSendingEventType")]
     public class DeliverySmsSendingEventType
     {
+        private object requestedReceived;
+
+        private object ready;
+
+        private object problem;
+
+        private object orderSumWasChanged;
+
+        private object deliveryWaiting;
+
+        private object deliveryUnconfirmed;
+
+        private object deliveryServiceChargeChanged;
+
+        private object deliveryOnWay;
+
+        private object deliveryNew;
+
+        private object deliveryDelivered;
+
+        private object deliveryCookingStarted;
+
+        private object deliveryCookingCompleted;
+
+        private object deliveryClosed;
+
+        private object deliveryCancelled;
+
+        private object delivering;
+
+        private object delayed;
+
+        private object cooking;
+
+        private object completed;
+
+        private object canceled;
+
         public static readonly DeliverySmsSendingEventType CANCELLED = new DeliverySmsSendingEventType("CANCELLED");
         public static readonly DeliverySmsSendingEventType CLOSED = new DeliverySmsSendingEventType("CLOSED");
         public static readonly DeliverySmsSendingEventType COOKING_COMPLETED = new DeliverySmsSendingEventType("COOKING_COMPLETED");
@@ -30,29 +68,123 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static readonly object Canceled = default(object);
-        public static readonly object Completed = default(object);
-        public static readonly object Cooking = default(object);
-        public static readonly object Delayed = default(object);
-        public static readonly object Delivering = default(object);
-        public static readonly object DeliveryCancelled = default(object);
-        public static readonly object DeliveryClosed = default(object);
-        public static readonly object DeliveryCookingCompleted = default(object);
-        public static readonly object DeliveryCookingStarted = default(object);
-        public static readonly object DeliveryDelivered = default(object);
-        public static readonly object DeliveryNew = default(object);
-        public static readonly object DeliveryOnWay = default(object);
-        public static readonly object DeliveryServiceChargeChanged = default(object);
-        public static readonly object DeliveryUnconfirmed = default(object);
-        public static readonly object DeliveryWaiting = default(object);
-        public static readonly object OrderSumWasChanged = default(object);
-        public static readonly object Problem = default(object);
-        public static readonly object Ready = default(object);
-        public static readonly object RequestedReceived = default(object);
+        public object Canceled
+        {
+            get { return canceled; }
+            set { canceled = value; }
+        }
+
+        public object Completed
+        {
+            get { return completed; }
+            set { completed = value; }
+        }
+
+        public object Cooking
+        {
+            get { return cooking; }
+            set { cooking = value; }
+        }
+
+        public object Delayed
+        {
+            get { return delayed; }
+            set { delayed = value; }
+        }
+
+        public object Delivering
+        {
+            get { return delivering; }
+            set { delivering = value; }
+        }
+
+        public object DeliveryCancelled
+        {
+            get { return deliveryCancelled; }
+            set { deliveryCancelled = value; }
+        }
+
+        public object DeliveryClosed
+        {
+            get { return deliveryClosed; }
+            set { deliveryClosed = value; }
+        }
+
+        public object DeliveryCookingCompleted
+        {
+            get { return deliveryCookingCompleted; }
+            set { deliveryCookingCompleted = value; }
+        }
+
+        public object DeliveryCookingStarted
+        {
+            get { return deliveryCookingStarted; }
+            set { deliveryCookingStarted = value; }
+        }
+
+        public object DeliveryDelivered
+        {
+            get { return deliveryDelivered; }
+            set { deliveryDelivered = value; }
+        }
+
+        public object DeliveryNew
+        {
+            get { return deliveryNew; }
+            set { deliveryNew = value; }
+        }
+
+        public object DeliveryOnWay
+        {
+            get { return deliveryOnWay; }
+            set { deliveryOnWay = value; }
+        }
+
+        public object DeliveryServiceChargeChanged
+        {
+            get { return deliveryServiceChargeChanged; }
+            set { deliveryServiceChargeChanged = value; }
+        }
+
+        public object DeliveryUnconfirmed
+        {
+            get { return deliveryUnconfirmed; }
+            set { deliveryUnconfirmed = value; }
+        }
+
+        public object DeliveryWaiting
+        {
+            get { return deliveryWaiting; }
+            set { deliveryWaiting = value; }
+        }
 
         public bool In(object arg0, object arg1, object arg2)
         {
             return default(bool);
+        }
+
+        public object OrderSumWasChanged
+        {
+            get { return orderSumWasChanged; }
+            set { orderSumWasChanged = value; }
+        }
+
+        public object Problem
+        {
+            get { return problem; }
+            set { problem = value; }
+        }
+
+        public object Ready
+        {
+            get { return ready; }
+            set { ready = value; }
+        }
+
+        public object RequestedReceived
+        {
+            get { return requestedReceived; }
+            set { requestedReceived = value; }
         }
     }
 }

@@ -15,15 +15,11 @@ namespace Brarovo.Data
 
         private string technicalInformation;
 
-        private object revision;
-
         private bool registered;
 
         private object protocolVersion;
 
         private string name;
-
-        private Guid id;
 
         private object fullRMSVersion;
 
@@ -31,11 +27,11 @@ namespace Brarovo.Data
 
         private Guid departmentEntityId;
 
-        private bool deleted;
-
         private string customName;
 
         private Conception conception;
+
+        private string computerName;
 
         private ClientPriceCategory clientPriceCategory;
 
@@ -63,6 +59,12 @@ namespace Brarovo.Data
             set { clientPriceCategory = value; }
         }
 
+        public string ComputerName
+        {
+            get { return computerName; }
+            set { computerName = value; }
+        }
+
         public Conception Conception
         {
             get { return conception; }
@@ -73,12 +75,6 @@ namespace Brarovo.Data
         {
             get { return customName; }
             set { customName = value; }
-        }
-
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
         }
 
         public Guid DepartmentEntityId
@@ -97,12 +93,6 @@ namespace Brarovo.Data
         {
             get { return fullRMSVersion; }
             set { fullRMSVersion = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IsProtocolSupported(object arg0)
@@ -126,12 +116,6 @@ namespace Brarovo.Data
         {
             get { return registered; }
             set { registered = value; }
-        }
-
-        public object Revision
-        {
-            get { return revision; }
-            set { revision = value; }
         }
 
         public string TechnicalInformation

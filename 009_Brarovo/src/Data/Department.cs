@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [RootEntity, DataClass("Department")]
     public class Department : DepartmentEntity
     {
+        private object version;
+
         private object vatAccumulator;
 
         private Dictionary<Role, DateInterval> timeCorrectionMap;
@@ -25,13 +27,11 @@ namespace Brarovo.Data
 
         private string departmentId;
 
+        private SavedImageInfo background;
+
         private string accountingReasonCode;
 
         private object accountingMethod;
-
-        public static readonly SavedImageInfo Background = default(SavedImageInfo);
-        public static readonly string NameLocal = default(string);
-        public static readonly object Version = default(object);
 
         // Защищенный конструктор только для ORM.
         protected Department()
@@ -62,6 +62,17 @@ namespace Brarovo.Data
         public object AsSequence()
         {
             return default(object);
+        }
+
+        public SavedImageInfo Background
+        {
+            get { return background; }
+            set { background = value; }
+        }
+
+        public bool ContainsKey(object arg0)
+        {
+            return default(bool);
         }
 
         public string DepartmentId
@@ -105,6 +116,10 @@ namespace Brarovo.Data
             set { registrationNumber = value; }
         }
 
+        public void Remove(object arg0)
+        {
+        }
+
         public object Section
         {
             get { return section; }
@@ -121,6 +136,12 @@ namespace Brarovo.Data
         {
             get { return vatAccumulator; }
             set { vatAccumulator = value; }
+        }
+
+        public object Version
+        {
+            get { return version; }
+            set { version = value; }
         }
     }
 }

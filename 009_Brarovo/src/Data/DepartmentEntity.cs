@@ -5,13 +5,15 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("DepartmentEntity")]
-    public class DepartmentEntity : PersistedEntity
+    public class DepartmentEntity : CorporatedEntity
     {
         private Account vatAccumulator;
 
         private bool usePeriodClosingDate;
 
         private object scheduleInternal;
+
+        private string registrationNumber;
 
         private DateTime? periodClosingDate;
 
@@ -20,10 +22,6 @@ namespace Brarovo.Data
         private object parent;
 
         private OperationalDaySettings operationalDaySettings;
-
-        private string nameLocal;
-
-        private string name;
 
         private EgaisConnectionsSettings isАvailableEgaisConnectionsSettings;
 
@@ -198,18 +196,6 @@ namespace Brarovo.Data
             set { isАvailableEgaisConnectionsSettings = value; }
         }
 
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
-        }
-
         public OperationalDaySettings OperationalDaySettings
         {
             get { return operationalDaySettings; }
@@ -232,6 +218,12 @@ namespace Brarovo.Data
         {
             get { return periodClosingDate; }
             set { periodClosingDate = value; }
+        }
+
+        public string RegistrationNumber
+        {
+            get { return registrationNumber; }
+            set { registrationNumber = value; }
         }
 
         public object ScheduleInternal

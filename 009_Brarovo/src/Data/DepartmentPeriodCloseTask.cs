@@ -15,8 +15,6 @@ namespace Brarovo.Data
 
         private ClosePeriodSchedulerPeriods nullablePeriod;
 
-        private Guid id;
-
         private DepartmentEntity department;
 
         public DepartmentPeriodCloseTask()
@@ -27,12 +25,6 @@ namespace Brarovo.Data
         {
             get { return department; }
             set { department = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public ClosePeriodSchedulerPeriods NullablePeriod

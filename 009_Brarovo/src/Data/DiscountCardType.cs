@@ -17,9 +17,13 @@ namespace Brarovo.Data
 
         private bool isMidaRex1Discount;
 
+        private bool isIncrease;
+
         private bool isDefaultMidaRex1;
 
         private bool isCategorisedDiscount;
+
+        private bool isAutomatic;
 
         private DiscountPeriod discountPeriod;
 
@@ -63,6 +67,12 @@ namespace Brarovo.Data
             set { discountPeriod = value; }
         }
 
+        public bool IsAutomatic
+        {
+            get { return isAutomatic; }
+            set { isAutomatic = value; }
+        }
+
         public bool IsCategorisedDiscount
         {
             get { return isCategorisedDiscount; }
@@ -73,6 +83,12 @@ namespace Brarovo.Data
         {
             get { return isDefaultMidaRex1; }
             set { isDefaultMidaRex1 = value; }
+        }
+
+        public bool IsIncrease
+        {
+            get { return isIncrease; }
+            set { isIncrease = value; }
         }
 
         public bool IsMidaRex1Discount

@@ -13,6 +13,8 @@ namespace Brarovo.Data
 
         private object parent;
 
+        private Guid orderId;
+
         private object modifiers;
 
         private bool isItemSaleEvent;
@@ -20,8 +22,6 @@ namespace Brarovo.Data
         private bool isDeliverySaleItem;
 
         private bool isBanquetSaleItem;
-
-        private Guid id;
 
         private Product dishInfo;
 
@@ -75,12 +75,6 @@ namespace Brarovo.Data
             set { dishInfo = value; }
         }
 
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
-        }
-
         public bool IsBanquetSaleItem
         {
             get { return isBanquetSaleItem; }
@@ -103,6 +97,12 @@ namespace Brarovo.Data
         {
             get { return modifiers; }
             set { modifiers = value; }
+        }
+
+        public Guid OrderId
+        {
+            get { return orderId; }
+            set { orderId = value; }
         }
 
         public object Parent

@@ -7,6 +7,18 @@ namespace Brarovo.Data
     [DataClass("DocumentStatus")]
     public class DocumentStatus
     {
+        private object __ACTIVE;
+
+        private object unprocessed;
+
+        private object processed;
+
+        private object opened;
+
+        private object notDeleted;
+
+        private object @new;
+
         public static readonly DocumentStatus CLOSED = new DocumentStatus("CLOSED");
         public static readonly DocumentStatus CONFIRMED = new DocumentStatus("CONFIRMED");
         public static readonly DocumentStatus DELETED = new DocumentStatus("DELETED");
@@ -31,11 +43,41 @@ namespace Brarovo.Data
         }
 
         public static readonly bool Deleted = default(bool);
-        public static readonly DocumentStatus New = new DocumentStatus();
-        public static readonly object NotDeleted = default(object);
-        public static readonly object Opened = default(object);
-        public static readonly DocumentStatus Processed = new DocumentStatus();
-        public static readonly object Unprocessed = default(object);
-        public static readonly object __ACTIVE = default(object);
+
+        public object New
+        {
+            get { return @new; }
+            set { @new = value; }
+        }
+
+        public object NotDeleted
+        {
+            get { return notDeleted; }
+            set { notDeleted = value; }
+        }
+
+        public object Opened
+        {
+            get { return opened; }
+            set { opened = value; }
+        }
+
+        public object Processed
+        {
+            get { return processed; }
+            set { processed = value; }
+        }
+
+        public object Unprocessed
+        {
+            get { return unprocessed; }
+            set { unprocessed = value; }
+        }
+
+        public object __ACTIVE
+        {
+            get { return __ACTIVE; }
+            set { __ACTIVE = value; }
+        }
     }
 }

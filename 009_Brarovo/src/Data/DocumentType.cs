@@ -11,7 +11,13 @@ namespace Brarovo.Data
 
         private bool obsolete;
 
+        private object manualPaymentTransactionsType;
+
+        private bool isOpenedAutoDocument;
+
         private bool isAllowedByLicense;
+
+        private bool autoPaymentTransactionsType;
 
         public static readonly DocumentType DISASSEMBLE_DOCUMENT = new DocumentType("DISASSEMBLE_DOCUMENT");
         public static readonly DocumentType EGAIS_BALANCE_QUERY = new DocumentType("EGAIS_BALANCE_QUERY");
@@ -72,6 +78,12 @@ namespace Brarovo.Data
         }
 
 
+        public bool AutoPaymentTransactionsType
+        {
+            get { return autoPaymentTransactionsType; }
+            set { autoPaymentTransactionsType = value; }
+        }
+
         public string GetLocalName()
         {
             return default(string);
@@ -108,9 +120,21 @@ namespace Brarovo.Data
             return default(bool);
         }
 
+        public bool IsOpenedAutoDocument
+        {
+            get { return isOpenedAutoDocument; }
+            set { isOpenedAutoDocument = value; }
+        }
+
         public bool IsUsedInCurrentEdition()
         {
             return default(bool);
+        }
+
+        public object ManualPaymentTransactionsType
+        {
+            get { return manualPaymentTransactionsType; }
+            set { manualPaymentTransactionsType = value; }
         }
 
         public bool NotIn(object arg0, object arg1)

@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [DataClass("EdiOrderDocument")]
     public class EdiOrderDocument
     {
+        private User seller;
+
         private string number;
 
         private DateTime dateIncoming;
@@ -25,6 +27,12 @@ namespace Brarovo.Data
         {
             get { return number; }
             set { number = value; }
+        }
+
+        public User Seller
+        {
+            get { return seller; }
+            set { seller = value; }
         }
     }
 }

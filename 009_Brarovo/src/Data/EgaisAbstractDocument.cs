@@ -29,8 +29,6 @@ namespace Brarovo.Data
 
         private bool isAutomatic;
 
-        private Guid id;
-
         private decimal documentSum;
 
         private string documentStatusStr;
@@ -44,8 +42,6 @@ namespace Brarovo.Data
         private Guid departmentId;
 
         private Department department;
-
-        private bool deleted;
 
         private DateTime? dateProcessedByEgais;
 
@@ -73,12 +69,6 @@ namespace Brarovo.Data
         {
             get { return dateProcessedByEgais; }
             set { dateProcessedByEgais = value; }
-        }
-
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
         }
 
         public Department Department
@@ -121,12 +111,6 @@ namespace Brarovo.Data
         {
             get { return documentSum; }
             set { documentSum = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IsAutomatic

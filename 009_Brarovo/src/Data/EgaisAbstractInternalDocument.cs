@@ -21,8 +21,6 @@ namespace Brarovo.Data
 
         private bool isEditable;
 
-        private Guid id;
-
         private string documentStatusStr;
 
         private Guid documentRegId;
@@ -81,12 +79,6 @@ namespace Brarovo.Data
         {
             get { return documentStatusStr; }
             set { documentStatusStr = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IsEditable

@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [DataClass("EgaisApiVersion")]
     public class EgaisApiVersion
     {
+        private object latestVersion;
+
         private string egaisCode;
 
         public static readonly EgaisApiVersion V1 = new EgaisApiVersion("V1");
@@ -27,7 +29,6 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static readonly EgaisApiVersion LatestVersion = new EgaisApiVersion();
         public static EgaisApiVersion ParseNullable(object arg0)
         {
             throw new NotSupportedException();
@@ -48,6 +49,12 @@ namespace Brarovo.Data
         public bool In(object arg0, object arg1)
         {
             return default(bool);
+        }
+
+        public object LatestVersion
+        {
+            get { return latestVersion; }
+            set { latestVersion = value; }
         }
 
         public bool NotIn(object arg0, object arg1)

@@ -17,8 +17,6 @@ namespace Brarovo.Data
 
         private List<object> items;
 
-        private Guid id;
-
         private string documentStatusStr;
 
         private string documentNumber;
@@ -101,12 +99,6 @@ namespace Brarovo.Data
         {
             get { return documentStatusStr; }
             set { documentStatusStr = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public List<object> Items

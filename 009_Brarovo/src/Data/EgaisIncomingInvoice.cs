@@ -53,8 +53,6 @@ namespace Brarovo.Data
 
         private bool isEditable;
 
-        private Guid id;
-
         private object egaisConfirmData;
 
         private string documentNumber;
@@ -153,12 +151,6 @@ namespace Brarovo.Data
         {
             get { return egaisConfirmData; }
             set { egaisConfirmData = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IsEditable

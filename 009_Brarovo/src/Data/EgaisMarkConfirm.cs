@@ -19,24 +19,24 @@ namespace Brarovo.Data
 
         private string documentNumber;
 
-        private bool deleted;
-
         private DateTime? dateIncoming;
+
+        private DateTime dateCreated;
 
         public EgaisMarkConfirm()
         {
+        }
+
+        public DateTime DateCreated
+        {
+            get { return dateCreated; }
+            set { dateCreated = value; }
         }
 
         public DateTime? DateIncoming
         {
             get { return dateIncoming; }
             set { dateIncoming = value; }
-        }
-
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
         }
 
         public string DocumentNumber

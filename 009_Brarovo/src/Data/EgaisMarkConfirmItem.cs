@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [DataClass("EgaisMarkConfirmItem")]
     public class EgaisMarkConfirmItem
     {
+        private object productInfo;
+
         private int num;
 
         private List<EgaisMark> marks;
@@ -81,6 +83,12 @@ namespace Brarovo.Data
         {
             get { return num; }
             set { num = value; }
+        }
+
+        public object ProductInfo
+        {
+            get { return productInfo; }
+            set { productInfo = value; }
         }
     }
 }

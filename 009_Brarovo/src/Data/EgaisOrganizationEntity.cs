@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private string versionWb;
 
+        private string shortName;
+
         private object orgInfoV2;
 
         private object orgInfoV1;
@@ -19,11 +21,7 @@ namespace Brarovo.Data
 
         private string inn;
 
-        private Guid id;
-
         private string fullName;
-
-        private bool deleted;
 
         private string clientRegId;
 
@@ -45,22 +43,10 @@ namespace Brarovo.Data
             set { clientRegId = value; }
         }
 
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
-        }
-
         public string FullName
         {
             get { return fullName; }
             set { fullName = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public string Inn
@@ -91,6 +77,12 @@ namespace Brarovo.Data
         {
             get { return orgInfoV2; }
             set { orgInfoV2 = value; }
+        }
+
+        public string ShortName
+        {
+            get { return shortName; }
+            set { shortName = value; }
         }
 
         public string VersionWb

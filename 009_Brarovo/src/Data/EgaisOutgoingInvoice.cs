@@ -61,8 +61,6 @@ namespace Brarovo.Data
 
         private bool isEditable;
 
-        private Guid id;
-
         private object egaisConfirmData;
 
         private decimal documentSum;
@@ -155,12 +153,6 @@ namespace Brarovo.Data
         public decimal GetSumForItemByStatus(object arg0)
         {
             return default(decimal);
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IsEditable

@@ -11,16 +11,8 @@ namespace Brarovo.Data
 
         private bool readyToSend;
 
-        private Guid? id;
-
         public EgaisQueryResendInvoice()
         {
-        }
-
-        public Guid? Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool ReadyToSend

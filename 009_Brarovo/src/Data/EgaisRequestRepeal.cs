@@ -29,8 +29,6 @@ namespace Brarovo.Data
 
         private bool isConfirmable;
 
-        private Guid id;
-
         private Guid documentRegId;
 
         private string documentNumber;
@@ -69,12 +67,6 @@ namespace Brarovo.Data
         {
             get { return documentRegId; }
             set { documentRegId = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IsConfirmable

@@ -13,8 +13,6 @@ namespace Brarovo.Data
 
         private object processingError;
 
-        private Guid id;
-
         private string egaisAlcCode;
 
         public EgaisSaleEventItem()
@@ -25,12 +23,6 @@ namespace Brarovo.Data
         {
             get { return egaisAlcCode; }
             set { egaisAlcCode = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public object ProcessingError

@@ -25,13 +25,13 @@ namespace Brarovo.Data
 
         private bool isShopWriteofFromStore;
 
+        private object internalWriteoffLiters;
+
         private string egaisAlcCode;
 
         private Guid bRegId;
 
         private decimal amount;
-
-        public static readonly object InternalWriteoffLiters = default(object);
 
         public EgaisShopWriteoffItem()
         {
@@ -66,6 +66,12 @@ namespace Brarovo.Data
         {
             get { return egaisAlcCode; }
             set { egaisAlcCode = value; }
+        }
+
+        public object InternalWriteoffLiters
+        {
+            get { return internalWriteoffLiters; }
+            set { internalWriteoffLiters = value; }
         }
 
         public bool IsShopWriteofFromStore

@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [DataClass("EgaisShopWriteoffType")]
     public class EgaisShopWriteoffType
     {
+        private Guid egaisId;
+
         public static readonly EgaisShopWriteoffType MIXED = new EgaisShopWriteoffType("MIXED");
         public static readonly EgaisShopWriteoffType VALUES = new EgaisShopWriteoffType("VALUES");
 
@@ -20,6 +22,12 @@ namespace Brarovo.Data
         public override string ToString()
         {
             return name;
+        }
+
+        public Guid EgaisId
+        {
+            get { return egaisId; }
+            set { egaisId = value; }
         }
     }
 }

@@ -21,8 +21,6 @@ namespace Brarovo.Data
 
         private string processingError;
 
-        private Guid id;
-
         private Group group;
 
         private string egaisMarkCode;
@@ -32,8 +30,6 @@ namespace Brarovo.Data
         private string documentNumber;
 
         private Guid? documentId;
-
-        private bool deleted;
 
         private DateTime? dateFirstTry;
 
@@ -71,12 +67,6 @@ namespace Brarovo.Data
             set { dateFirstTry = value; }
         }
 
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
-        }
-
         public Guid? DocumentId
         {
             get { return documentId; }
@@ -105,12 +95,6 @@ namespace Brarovo.Data
         {
             get { return group; }
             set { group = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public string ProcessingError

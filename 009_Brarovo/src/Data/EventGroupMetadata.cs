@@ -11,8 +11,6 @@ namespace Brarovo.Data
 
         private string name;
 
-        private string id;
-
         private List<EventTypeMetadata> eventTypes;
 
         private List<object> commonAttributes;
@@ -31,12 +29,6 @@ namespace Brarovo.Data
         {
             get { return eventTypes; }
             set { eventTypes = value; }
-        }
-
-        public string Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public string Name

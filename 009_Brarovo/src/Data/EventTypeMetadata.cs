@@ -11,16 +11,8 @@ namespace Brarovo.Data
 
         private string name;
 
-        private string id;
-
         public EventTypeMetadata()
         {
-        }
-
-        public string Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public string Name

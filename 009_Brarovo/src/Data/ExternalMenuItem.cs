@@ -19,13 +19,9 @@ namespace Brarovo.Data
 
         private bool includedInMenu;
 
-        private int id;
-
         private int groupId;
 
         private string fastCode;
-
-        private bool deleted;
 
         private int cookingPlaceTypeId;
 
@@ -55,12 +51,6 @@ namespace Brarovo.Data
             set { cookingPlaceTypeId = value; }
         }
 
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
-        }
-
         public string FastCode
         {
             get { return fastCode; }
@@ -71,12 +61,6 @@ namespace Brarovo.Data
         {
             get { return groupId; }
             set { groupId = value; }
-        }
-
-        public int Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IncludedInMenu

@@ -7,24 +7,8 @@ namespace Brarovo.Data
     [DataClass("ExternalProductCategory")]
     public class ExternalProductCategory
     {
-        private Guid id;
-
-        private bool deleted;
-
         public ExternalProductCategory()
         {
-        }
-
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
     }
 }

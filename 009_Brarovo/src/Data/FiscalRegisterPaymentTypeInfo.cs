@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [DataClass("FiscalRegisterPaymentTypeInfo")]
     public class FiscalRegisterPaymentTypeInfo
     {
+        private string registerName;
+
         private string registerId;
 
         public FiscalRegisterPaymentTypeInfo()
@@ -17,6 +19,12 @@ namespace Brarovo.Data
         {
             get { return registerId; }
             set { registerId = value; }
+        }
+
+        public string RegisterName
+        {
+            get { return registerName; }
+            set { registerName = value; }
         }
     }
 }

@@ -11,6 +11,8 @@ namespace Brarovo.Data
 
         private Product product;
 
+        private object pricePerUnit;
+
         private decimal price;
 
         public FoodcostMinPriceInfo()
@@ -21,6 +23,12 @@ namespace Brarovo.Data
         {
             get { return price; }
             set { price = value; }
+        }
+
+        public object PricePerUnit
+        {
+            get { return pricePerUnit; }
+            set { pricePerUnit = value; }
         }
 
         public Product Product

@@ -7,6 +7,10 @@ namespace Brarovo.Data
     [DataClass("GetTransactionResult")]
     public class GetTransactionResult
     {
+        private object result;
+
+        private object item;
+
         private bool hasResults;
 
         public GetTransactionResult()
@@ -17,6 +21,18 @@ namespace Brarovo.Data
         {
             get { return hasResults; }
             set { hasResults = value; }
+        }
+
+        public object Item
+        {
+            get { return item; }
+            set { item = value; }
+        }
+
+        public object Result
+        {
+            get { return result; }
+            set { result = value; }
         }
     }
 }

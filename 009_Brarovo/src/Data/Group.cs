@@ -5,9 +5,11 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("Group")]
-    public class Group : PersistedEntity
+    public class Group : LocalizableNamePersistedEntity
     {
         private bool useTerminalMenu;
+
+        private object type;
 
         private object taxationSystemsSettings;
 
@@ -30,10 +32,6 @@ namespace Brarovo.Data
         private object pointsOfSale;
 
         private List<object> notDeletedPointsOfSales;
-
-        private string nameLocal;
-
-        private string name;
 
         private Terminal mainTerminal;
 
@@ -198,18 +196,6 @@ namespace Brarovo.Data
             set { mainTerminal = value; }
         }
 
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
-        }
-
         public List<object> NotDeletedPointsOfSales
         {
             get { return notDeletedPointsOfSales; }
@@ -274,6 +260,12 @@ namespace Brarovo.Data
         {
             get { return taxationSystemsSettings; }
             set { taxationSystemsSettings = value; }
+        }
+
+        public object Type
+        {
+            get { return type; }
+            set { type = value; }
         }
 
         public bool UseTerminalMenu

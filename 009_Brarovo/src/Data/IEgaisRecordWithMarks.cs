@@ -8,5 +8,6 @@ namespace Brarovo.Data
     {
         int MarkCount { get; set; }
         IList<EgaisMark> Marks { get; set; }
+        int Num { get; set; }
     }
 }

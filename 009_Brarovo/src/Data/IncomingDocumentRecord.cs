@@ -86,6 +86,11 @@ namespace Brarovo.Data
             set { costWhole = value; }
         }
 
+        public object CreateDocumentItem()
+        {
+            return default(object);
+        }
+
         public bool IsEmptyRecord
         {
             get { return isEmptyRecord; }

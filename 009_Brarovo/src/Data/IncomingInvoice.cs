@@ -27,8 +27,6 @@ namespace Brarovo.Data
 
         private DateTime? incomingDate;
 
-        private Guid id;
-
         private bool hasAdditionalExpenses;
 
         private User employeePassToAccount;
@@ -55,7 +53,13 @@ namespace Brarovo.Data
 
         private string comment;
 
-        public IncomingInvoice()
+        // Защищенный конструктор только для ORM.
+        protected IncomingInvoice()
+        {
+        }
+
+        public IncomingInvoice(Guid id)
+            : base(id)
         {
         }
 
@@ -135,12 +139,6 @@ namespace Brarovo.Data
         {
             get { return hasAdditionalExpenses; }
             set { hasAdditionalExpenses = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public DateTime? IncomingDate

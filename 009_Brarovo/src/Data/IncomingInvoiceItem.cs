@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private Product supplierProduct;
 
+        private Product product;
+
         private bool isAdditionalExpense;
 
         private decimal additionalExpensesNds;
@@ -31,10 +33,21 @@ namespace Brarovo.Data
             set { additionalExpensesNds = value; }
         }
 
+        public object DeepClone(object arg0)
+        {
+            return default(object);
+        }
+
         public bool IsAdditionalExpense
         {
             get { return isAdditionalExpense; }
             set { isAdditionalExpense = value; }
+        }
+
+        public Product Product
+        {
+            get { return product; }
+            set { product = value; }
         }
 
         public Product SupplierProduct

@@ -15,8 +15,6 @@ namespace Brarovo.Data
 
         private bool isDuplicate;
 
-        private Guid id;
-
         private string documentNumber;
 
         private Store docStoreTo;
@@ -35,7 +33,13 @@ namespace Brarovo.Data
 
         private string comment;
 
-        public InternalTransfer()
+        // Защищенный конструктор только для ORM.
+        protected InternalTransfer()
+        {
+        }
+
+        public InternalTransfer(Guid id)
+            : base(id)
         {
         }
 
@@ -99,12 +103,6 @@ namespace Brarovo.Data
         {
             get { return documentNumber; }
             set { documentNumber = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IsDuplicate

@@ -27,6 +27,10 @@ namespace Brarovo.Data
 
         private decimal priceWithoutVat;
 
+        private decimal priceWithoutNds;
+
+        private decimal priceWithNds;
+
         private decimal price;
 
         private int packageAmount;
@@ -40,6 +44,8 @@ namespace Brarovo.Data
         private decimal nds;
 
         private decimal nDSSumm;
+
+        private MeasureUnit measureUnit;
 
         private Guid itemId;
 
@@ -69,11 +75,19 @@ namespace Brarovo.Data
 
         private decimal discount;
 
+        private decimal differentSum;
+
+        private decimal differentAmount;
+
+        private string customsDeclarationNumber;
+
         private EvaluableDecimalValue costPriceSummary;
 
         private EvaluableDecimalValue costPrice;
 
         private Container container;
+
+        private string comment;
 
         private decimal changeBefore;
 
@@ -163,6 +177,12 @@ namespace Brarovo.Data
             set { changeBefore = value; }
         }
 
+        public string Comment
+        {
+            get { return comment; }
+            set { comment = value; }
+        }
+
         public Container Container
         {
             get { return container; }
@@ -179,6 +199,24 @@ namespace Brarovo.Data
         {
             get { return costPriceSummary; }
             set { costPriceSummary = value; }
+        }
+
+        public string CustomsDeclarationNumber
+        {
+            get { return customsDeclarationNumber; }
+            set { customsDeclarationNumber = value; }
+        }
+
+        public decimal DifferentAmount
+        {
+            get { return differentAmount; }
+            set { differentAmount = value; }
+        }
+
+        public decimal DifferentSum
+        {
+            get { return differentSum; }
+            set { differentSum = value; }
         }
 
         public void DisableRecalc()
@@ -292,6 +330,12 @@ namespace Brarovo.Data
             set { itemId = value; }
         }
 
+        public MeasureUnit MeasureUnit
+        {
+            get { return measureUnit; }
+            set { measureUnit = value; }
+        }
+
         public decimal NDSSumm
         {
             get { return nDSSumm; }
@@ -332,6 +376,18 @@ namespace Brarovo.Data
         {
             get { return price; }
             set { price = value; }
+        }
+
+        public decimal PriceWithNds
+        {
+            get { return priceWithNds; }
+            set { priceWithNds = value; }
+        }
+
+        public decimal PriceWithoutNds
+        {
+            get { return priceWithoutNds; }
+            set { priceWithoutNds = value; }
         }
 
         public decimal PriceWithoutVat

@@ -37,8 +37,6 @@ namespace Brarovo.Data
 
         private object increase;
 
-        private Guid id;
-
         private decimal dishSum;
 
         private decimal dishPrice;
@@ -129,12 +127,6 @@ namespace Brarovo.Data
         {
             get { return dishSum; }
             set { dishSum = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public object Increase

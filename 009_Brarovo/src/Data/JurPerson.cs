@@ -21,13 +21,19 @@ namespace Brarovo.Data
 
         private string phone;
 
+        private List<object> officialEmployees;
+
         private string nameLocal;
+
+        private string name;
 
         private string leaderName;
 
         private string inn;
 
         private object iban;
+
+        private object gln;
 
         private string economicActivityClassificationCode;
 
@@ -56,8 +62,6 @@ namespace Brarovo.Data
         private string accountingReasonCode;
 
         private string accountantName;
-
-        public static readonly List<object> OfficialEmployees = default(List<object>);
 
         // Защищенный конструктор только для ORM.
         protected JurPerson()
@@ -162,6 +166,12 @@ namespace Brarovo.Data
             return default(object);
         }
 
+        public object Gln
+        {
+            get { return gln; }
+            set { gln = value; }
+        }
+
         public object Iban
         {
             get { return iban; }
@@ -180,10 +190,22 @@ namespace Brarovo.Data
             set { leaderName = value; }
         }
 
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
         public string NameLocal
         {
             get { return nameLocal; }
             set { nameLocal = value; }
+        }
+
+        public List<object> OfficialEmployees
+        {
+            get { return officialEmployees; }
+            set { officialEmployees = value; }
         }
 
         public string Phone

@@ -11,8 +11,6 @@ namespace Brarovo.Data
 
         private Guid nativeElementId;
 
-        private Guid id;
-
         private string externalElementId;
 
         private string elementType;
@@ -43,12 +41,6 @@ namespace Brarovo.Data
         {
             get { return externalElementId; }
             set { externalElementId = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public Guid NativeElementId

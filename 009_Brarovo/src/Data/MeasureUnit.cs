@@ -17,12 +17,16 @@ namespace Brarovo.Data
 
         private string fullName;
 
+        private object defaultPortionUnit;
+
+        private object defaultPieceUnit;
+
+        private object defaultLitreUnit;
+
+        private object defaultKgUnit;
+
         private string code;
 
-        public static readonly MeasureUnit DefaultKgUnit = new MeasureUnit();
-        public static readonly MeasureUnit DefaultLitreUnit = new MeasureUnit();
-        public static readonly object DefaultPieceUnit = default(object);
-        public static readonly object DefaultPortionUnit = default(object);
         public static MeasureUnit GetMainMeasureUnit()
         {
             throw new NotSupportedException();
@@ -47,6 +51,35 @@ namespace Brarovo.Data
         {
             get { return code; }
             set { code = value; }
+        }
+
+        public decimal CountInProductMainUnit(object arg0, object arg1)
+        {
+            return default(decimal);
+        }
+
+        public object DefaultKgUnit
+        {
+            get { return defaultKgUnit; }
+            set { defaultKgUnit = value; }
+        }
+
+        public object DefaultLitreUnit
+        {
+            get { return defaultLitreUnit; }
+            set { defaultLitreUnit = value; }
+        }
+
+        public object DefaultPieceUnit
+        {
+            get { return defaultPieceUnit; }
+            set { defaultPieceUnit = value; }
+        }
+
+        public object DefaultPortionUnit
+        {
+            get { return defaultPortionUnit; }
+            set { defaultPortionUnit = value; }
         }
 
         public string FullName

@@ -7,9 +7,11 @@ namespace Brarovo.Data
     [DataClass("MidaRex1MarketingCampaign")]
     public class MidaRex1MarketingCampaign
     {
-        private bool isApplicable;
+        private string name;
 
-        private Guid id;
+        private bool isCertificate;
+
+        private bool isApplicable;
 
         private string displayName;
 
@@ -27,16 +29,22 @@ namespace Brarovo.Data
             set { displayName = value; }
         }
 
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
-        }
-
         public bool IsApplicable
         {
             get { return isApplicable; }
             set { isApplicable = value; }
+        }
+
+        public bool IsCertificate
+        {
+            get { return isCertificate; }
+            set { isCertificate = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
         }
     }
 }

@@ -25,6 +25,8 @@ namespace Brarovo.Data
 
         private object nominal;
 
+        private string nameLocal;
+
         private string hoistCanEditRoomNumber;
 
         private object fiscalizeZeroBill;
@@ -130,6 +132,12 @@ namespace Brarovo.Data
         {
             get { return hoistCanEditRoomNumber; }
             set { hoistCanEditRoomNumber = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
         }
 
         public object Nominal

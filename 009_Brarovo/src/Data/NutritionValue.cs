@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private ProductSize productSize;
 
+        private decimal? nutritionCalculationWeight;
+
         private decimal? fiberAmount;
 
         private decimal? fatAmount;
@@ -65,6 +67,12 @@ namespace Brarovo.Data
         {
             get { return fiberAmount; }
             set { fiberAmount = value; }
+        }
+
+        public decimal? NutritionCalculationWeight
+        {
+            get { return nutritionCalculationWeight; }
+            set { nutritionCalculationWeight = value; }
         }
 
         public ProductSize ProductSize

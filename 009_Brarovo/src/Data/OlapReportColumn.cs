@@ -13,8 +13,6 @@ namespace Brarovo.Data
 
         private string name;
 
-        private Guid id;
-
         private bool groupingAllowed;
 
         private bool filteringAllowed;
@@ -41,12 +39,6 @@ namespace Brarovo.Data
         {
             get { return groupingAllowed; }
             set { groupingAllowed = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public string Name

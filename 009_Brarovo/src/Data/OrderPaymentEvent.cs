@@ -57,8 +57,6 @@ namespace Brarovo.Data
 
         private object increase;
 
-        private Guid id;
-
         private object fiscalChequeNumbers;
 
         private decimal discount;
@@ -133,12 +131,6 @@ namespace Brarovo.Data
         {
             get { return fiscalChequeNumbers; }
             set { fiscalChequeNumbers = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public object Increase

@@ -41,7 +41,13 @@ namespace Brarovo.Data
 
         private Account accountTo;
 
-        public OutgoingInvoice()
+        // Защищенный конструктор только для ORM.
+        protected OutgoingInvoice()
+        {
+        }
+
+        public OutgoingInvoice(Guid id)
+            : base(id)
         {
         }
 

@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private OrderType orderType;
 
+        private TaxCategory newTaxCategory;
+
         private TaxCategory baseTaxCategory;
 
         public OverrideTaxCategory()
@@ -19,6 +21,12 @@ namespace Brarovo.Data
         {
             get { return baseTaxCategory; }
             set { baseTaxCategory = value; }
+        }
+
+        public TaxCategory NewTaxCategory
+        {
+            get { return newTaxCategory; }
+            set { newTaxCategory = value; }
         }
 
         public OrderType OrderType

@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [DataClass("PaymentGroup")]
     public class PaymentGroup
     {
+        private string localName;
+
         public static readonly PaymentGroup CARD = new PaymentGroup("CARD");
         public static readonly PaymentGroup CASH = new PaymentGroup("CASH");
         public static readonly PaymentGroup NON_CASH = new PaymentGroup("NON_CASH");
@@ -27,6 +29,17 @@ namespace Brarovo.Data
         public string GetLocalName()
         {
             return default(string);
+        }
+
+        public bool In(object arg0, object arg1)
+        {
+            return default(bool);
+        }
+
+        public string LocalName
+        {
+            get { return localName; }
+            set { localName = value; }
         }
     }
 }

@@ -11,6 +11,8 @@ namespace Brarovo.Data
 
         private bool penaltyOrBonus;
 
+        private object nameLocal;
+
         // Защищенный конструктор только для ORM.
         protected PenaltyOrBonusType()
         {
@@ -19,6 +21,12 @@ namespace Brarovo.Data
         public PenaltyOrBonusType(Guid id)
             : base(id)
         {
+        }
+
+        public object NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
         }
 
         public bool PenaltyOrBonus

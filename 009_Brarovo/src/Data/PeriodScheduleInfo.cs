@@ -11,8 +11,6 @@ namespace Brarovo.Data
 
         private string name;
 
-        private Guid id;
-
         public PeriodScheduleInfo()
         {
         }
@@ -23,12 +21,6 @@ namespace Brarovo.Data
 
         public PeriodScheduleInfo(object arg0, object arg1, object arg2)
         {
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public string Name

@@ -1,18 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// A right a user can be granted. Each permission is one of the static instances, known by its
+    /// code (the instance's name).
+    /// </summary>
     [DataClass("Permission")]
     public class Permission
     {
-        private string localName;
-
-        private bool isAllowedForCurrentUser;
-
-        private string code;
-
         public static readonly Permission CAN_ACCEPT_CASH_SESSIONS = new Permission("CAN_ACCEPT_CASH_SESSIONS");
         public static readonly Permission CAN_ACCEPT_PETROL = new Permission("CAN_ACCEPT_PETROL");
         public static readonly Permission CAN_ACCESS_ADMINISTRATION = new Permission("CAN_ACCESS_ADMINISTRATION");
@@ -145,39 +144,56 @@ namespace Brarovo.Data
         public static readonly Permission DELIVERY_EDIT_STREET = new Permission("DELIVERY_EDIT_STREET");
         public static readonly Permission VALUES = new Permission("VALUES");
 
-        private readonly string name;
+        private readonly string code;
 
-        private Permission(string name)
+        private Permission(string code)
         {
-            this.name = name;
+            this.code = code;
         }
 
-        public override string ToString()
+        /// <summary>Every permission, in the order of the static fields.</summary>
+        public static Permission[] VALUES
         {
-            return name;
+            get
+            {
+                return typeof(Permission).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                    .Where(f => f.FieldType == typeof(Permission)).Select(f => (Permission)f.GetValue(null)).ToArray();
+            }
         }
 
-        public object AsSequence()
-        {
-            return default(object);
-        }
+        /// <summary>
+        /// Gives the user whose permissions IsAllowedForCurrentUser checks; the session sets it after
+        /// login. Unset, or giving null, nothing is allowed.
+        /// </summary>
+        public static Func<User> CurrentUser { get; set; }
 
         public string Code
         {
             get { return code; }
-            set { code = value; }
-        }
-
-        public bool IsAllowedForCurrentUser
-        {
-            get { return isAllowedForCurrentUser; }
-            set { isAllowedForCurrentUser = value; }
         }
 
         public string LocalName
         {
-            get { return localName; }
-            set { localName = value; }
+            get { return code; }
+        }
+
+        public bool IsAllowedForCurrentUser
+        {
+            get
+            {
+                var user = CurrentUser != null ? CurrentUser() : null;
+                return user != null && user.HasPermission(this);
+            }
+        }
+
+        public IEnumerable<Permission> AsSequence()
+        {
+            return new[] { this };
+        }
+
+        public override string ToString()
+        {
+            return code;
         }
     }
 }

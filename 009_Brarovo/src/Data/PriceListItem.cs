@@ -11,6 +11,8 @@ namespace Brarovo.Data
 
         private int price;
 
+        private bool isFlyerProgram;
+
         private bool included;
 
         private Department department;
@@ -42,6 +44,12 @@ namespace Brarovo.Data
         {
             get { return included; }
             set { included = value; }
+        }
+
+        public bool IsFlyerProgram
+        {
+            get { return isFlyerProgram; }
+            set { isFlyerProgram = value; }
         }
 
         public bool IsIncludedForCategory(object arg0)

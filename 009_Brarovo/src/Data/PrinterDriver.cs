@@ -7,7 +7,17 @@ namespace Brarovo.Data
     [DataClass("PrinterDriver")]
     public class PrinterDriver
     {
+        private bool uploadExternalDataInMainCash;
+
+        private string name;
+
         private object markupEncodingType;
+
+        private object driverType;
+
+        private string description;
+
+        private int charCount;
 
         private bool canPrintImage;
 
@@ -21,6 +31,24 @@ namespace Brarovo.Data
             set { canPrintImage = value; }
         }
 
+        public int CharCount
+        {
+            get { return charCount; }
+            set { charCount = value; }
+        }
+
+        public string Description
+        {
+            get { return description; }
+            set { description = value; }
+        }
+
+        public object DriverType
+        {
+            get { return driverType; }
+            set { driverType = value; }
+        }
+
         public string GetDefaultCharsetCommand(object arg0)
         {
             return default(string);
@@ -31,10 +59,32 @@ namespace Brarovo.Data
             return default(object);
         }
 
+        public bool IsStartable()
+        {
+            return default(bool);
+        }
+
+        public bool IsVirtual()
+        {
+            return default(bool);
+        }
+
         public object MarkupEncodingType
         {
             get { return markupEncodingType; }
             set { markupEncodingType = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public bool UploadExternalDataInMainCash
+        {
+            get { return uploadExternalDataInMainCash; }
+            set { uploadExternalDataInMainCash = value; }
         }
     }
 }

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("Product")]
-    public class Product : PersistedEntity
+    public class Product : ProductTreeEntity
     {
         private decimal vatPercent;
 
@@ -85,13 +85,11 @@ namespace Brarovo.Data
 
         private List<ChoiceBinding> notNullableModifiers;
 
+        private object notNullOrderedProducers;
+
         private IEnumerable<Container> nonDeletedContainers;
 
-        private string nameLocal;
-
         private string nameKitchen;
-
-        private string name;
 
         private List<ChoiceBindingRedefinition> modifierSchemaRedefinitions;
 
@@ -203,6 +201,8 @@ namespace Brarovo.Data
 
         private bool chequePrintable;
 
+        private object chart;
+
         private ProductCategory category;
 
         private bool canSetOpenPrice;
@@ -311,6 +311,11 @@ namespace Brarovo.Data
             set { amountIndependentOfParentAmount = value; }
         }
 
+        public IEnumerable<Product> AsSequence()
+        {
+            return default(IEnumerable<Product>);
+        }
+
         public Dictionary<string, BarcodeContainer> Barcodes
         {
             get { return barcodes; }
@@ -347,6 +352,12 @@ namespace Brarovo.Data
             set { category = value; }
         }
 
+        public object Chart
+        {
+            get { return chart; }
+            set { chart = value; }
+        }
+
         public bool ChequePrintable
         {
             get { return chequePrintable; }
@@ -375,6 +386,11 @@ namespace Brarovo.Data
         {
             get { return containers; }
             set { containers = value; }
+        }
+
+        public bool ContainsKey(object arg0)
+        {
+            return default(bool);
         }
 
         public bool ContainsRequiredModifier
@@ -534,6 +550,11 @@ namespace Brarovo.Data
         public Container GetContainerById(object arg0)
         {
             return default(Container);
+        }
+
+        public decimal? GetMarkupForDepartment(object arg0)
+        {
+            return default(decimal?);
         }
 
         public NutritionValue GetNutritionValue(object arg0, object arg1)
@@ -712,28 +733,27 @@ namespace Brarovo.Data
             set { modifierSchemaRedefinitions = value; }
         }
 
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
         public string NameKitchen
         {
             get { return nameKitchen; }
             set { nameKitchen = value; }
         }
 
-        public string NameLocal
+        public bool NeedStrikeOut(object arg0)
         {
-            get { return nameLocal; }
-            set { nameLocal = value; }
+            return default(bool);
         }
 
         public IEnumerable<Container> NonDeletedContainers
         {
             get { return nonDeletedContainers; }
             set { nonDeletedContainers = value; }
+        }
+
+        public object NotNullOrderedProducers
+        {
+            get { return notNullOrderedProducers; }
+            set { notNullOrderedProducers = value; }
         }
 
         public List<ChoiceBinding> NotNullableModifiers
@@ -890,6 +910,11 @@ namespace Brarovo.Data
         {
             get { return timePayProductDurationStepMinutes; }
             set { timePayProductDurationStepMinutes = value; }
+        }
+
+        public Product ToModelProduct(object arg0, object arg1)
+        {
+            return default(Product);
         }
 
         public ProductTransferType TransferType

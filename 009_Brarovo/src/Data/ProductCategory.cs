@@ -7,9 +7,9 @@ namespace Brarovo.Data
     [RootEntity, DataClass("ProductCategory")]
     public class ProductCategory : PersistedEntity
     {
-        private string name;
+        private string nameLocal;
 
-        public static readonly string NameLocal = default(string);
+        private string name;
 
         // Защищенный конструктор только для ORM.
         protected ProductCategory()
@@ -33,6 +33,12 @@ namespace Brarovo.Data
         {
             get { return name; }
             set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
         }
     }
 }

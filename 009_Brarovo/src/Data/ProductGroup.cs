@@ -27,10 +27,6 @@ namespace Brarovo.Data
 
         private string num;
 
-        private string nameLocal;
-
-        private string name;
-
         private DateTime modified;
 
         private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
@@ -220,18 +216,6 @@ namespace Brarovo.Data
         {
             get { return modified; }
             set { modified = value; }
-        }
-
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
         }
 
         public string Num

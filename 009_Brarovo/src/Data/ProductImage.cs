@@ -9,11 +9,11 @@ namespace Brarovo.Data
     {
         private object type;
 
+        private SavedImageInfo image;
+
         private DateTime dateStart;
 
         private DateTime dateEnd;
-
-        public static readonly SavedImageInfo Image = default(SavedImageInfo);
 
         public ProductImage()
         {
@@ -33,6 +33,12 @@ namespace Brarovo.Data
         {
             get { return dateStart; }
             set { dateStart = value; }
+        }
+
+        public SavedImageInfo Image
+        {
+            get { return image; }
+            set { image = value; }
         }
 
         public object Type

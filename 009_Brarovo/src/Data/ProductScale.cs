@@ -31,6 +31,11 @@ namespace Brarovo.Data
             set { defaultProductSize = value; }
         }
 
+        public object GetSizes(object arg0)
+        {
+            return default(object);
+        }
+
         public string NameLocal
         {
             get { return nameLocal; }

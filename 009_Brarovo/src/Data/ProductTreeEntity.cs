@@ -4,9 +4,11 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [DataClass("ProductTreeEntity")]
-    public class ProductTreeEntity : Product
+    [RootEntity, DataClass("ProductTreeEntity")]
+    public class ProductTreeEntity : LocalizableNamePersistedEntity
     {
+        private Group rootGroup;
+
         private int position;
 
         private Guid parentId;
@@ -17,13 +19,15 @@ namespace Brarovo.Data
 
         private object notNullableModifiers;
 
-        private string nameLocal;
-
         private List<ChoiceBinding> modifiers;
 
         private object modifierSchemaRedefinitions;
 
         private ModifierSchema modifierSchema;
+
+        private bool isChainRoot;
+
+        private object frontImage;
 
         private RGBColor fontColor;
 
@@ -34,8 +38,6 @@ namespace Brarovo.Data
         private RGBColor color;
 
         private string code;
-
-        public static readonly Group RootGroup = default(Group);
 
         // Защищенный конструктор только для ORM.
         protected ProductTreeEntity()
@@ -77,6 +79,18 @@ namespace Brarovo.Data
             set { fontColor = value; }
         }
 
+        public object FrontImage
+        {
+            get { return frontImage; }
+            set { frontImage = value; }
+        }
+
+        public bool IsChainRoot
+        {
+            get { return isChainRoot; }
+            set { isChainRoot = value; }
+        }
+
         public bool IsVisibleForAnyDepartment(object arg0)
         {
             return default(bool);
@@ -110,12 +124,6 @@ namespace Brarovo.Data
             set { modifiers = value; }
         }
 
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
-        }
-
         public object NotNullableModifiers
         {
             get { return notNullableModifiers; }
@@ -144,6 +152,12 @@ namespace Brarovo.Data
         {
             get { return position; }
             set { position = value; }
+        }
+
+        public Group RootGroup
+        {
+            get { return rootGroup; }
+            set { rootGroup = value; }
         }
 
         public int SetMaximalStoreBalanceLevel(object arg0, object arg1)

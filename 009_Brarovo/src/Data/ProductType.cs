@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private decimal _Value;
 
+        private AssemblyChart typesWithAssemblyChart;
+
         private bool mayHaveModifiers;
 
         private bool mayHaveAssemblyCharts;
@@ -16,6 +18,8 @@ namespace Brarovo.Data
         private bool mayHaveAssemblyChart;
 
         private bool canHaveSize;
+
+        private bool accountable;
 
         public static readonly ProductType DISH = new ProductType("DISH");
         public static readonly ProductType GOODS = new ProductType("GOODS");
@@ -39,12 +43,26 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static readonly AssemblyChart TypesWithAssemblyChart = default(AssemblyChart);
+        public bool Accountable
+        {
+            get { return accountable; }
+            set { accountable = value; }
+        }
+
+        public IEnumerable<ProductType> AsSequence()
+        {
+            return default(IEnumerable<ProductType>);
+        }
 
         public bool CanHaveSize
         {
             get { return canHaveSize; }
             set { canHaveSize = value; }
+        }
+
+        public string GetAlterName()
+        {
+            return default(string);
         }
 
         public string GetLocalName()
@@ -78,6 +96,12 @@ namespace Brarovo.Data
         public object NotIn(object arg0, object arg1)
         {
             return default(object);
+        }
+
+        public AssemblyChart TypesWithAssemblyChart
+        {
+            get { return typesWithAssemblyChart; }
+            set { typesWithAssemblyChart = value; }
         }
 
         public decimal _Value

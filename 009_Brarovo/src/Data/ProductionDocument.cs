@@ -23,7 +23,13 @@ namespace Brarovo.Data
 
         private DateTime dateIncoming;
 
-        public ProductionDocument()
+        // Защищенный конструктор только для ORM.
+        protected ProductionDocument()
+        {
+        }
+
+        public ProductionDocument(Guid id)
+            : base(id)
         {
         }
 

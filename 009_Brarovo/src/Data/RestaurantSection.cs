@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("RestaurantSection")]
-    public class RestaurantSection : PersistedEntity
+    public class RestaurantSection : LocalizableNamePersistedEntity
     {
         private bool waiterCanOpenOthersOrders;
 
@@ -48,10 +48,6 @@ namespace Brarovo.Data
         private object orderAlertSettings;
 
         private object notDeletedTables;
-
-        private string nameLocal;
-
-        private string name;
 
         private bool mixEnabled;
 
@@ -269,18 +265,6 @@ namespace Brarovo.Data
         {
             get { return mixEnabled; }
             set { mixEnabled = value; }
-        }
-
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
         }
 
         public object NotDeletedTables

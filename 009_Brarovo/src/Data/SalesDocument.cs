@@ -33,7 +33,13 @@ namespace Brarovo.Data
 
         private Account accountTo;
 
-        public SalesDocument()
+        // Защищенный конструктор только для ORM.
+        protected SalesDocument()
+        {
+        }
+
+        public SalesDocument(Guid id)
+            : base(id)
         {
         }
 

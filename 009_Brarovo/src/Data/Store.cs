@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("Store")]
-    public class Store : PersistedEntity
+    public class Store : DepartmentEntity
     {
         private object storeForAutoTransfer;
 
@@ -16,8 +16,6 @@ namespace Brarovo.Data
         private object responsibleRoles;
 
         private object npeParent;
-
-        private string nameLocal;
 
         private bool isUsedForInternalTransfers;
 
@@ -85,12 +83,6 @@ namespace Brarovo.Data
         {
             get { return isUsedForInternalTransfers; }
             set { isUsedForInternalTransfers = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
         }
 
         public object NpeParent

@@ -9,13 +9,15 @@ namespace Brarovo.Data
     {
         private object supplier;
 
-        private Guid id;
-
         public SupplierPriceList()
         {
         }
 
         public SupplierPriceList(object arg0, object arg1, object arg2, object arg3)
+        {
+        }
+
+        public void AddPriceItem(object arg0)
         {
         }
 
@@ -27,12 +29,6 @@ namespace Brarovo.Data
         public bool ContainsDate(object arg0)
         {
             return default(bool);
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public object Supplier

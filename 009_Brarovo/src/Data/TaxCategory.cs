@@ -9,11 +9,15 @@ namespace Brarovo.Data
     {
         private decimal vatPercent;
 
+        private TaxCategory value;
+
         private string nameLocal;
 
         private string name;
 
         private bool isCalculated;
+
+        private bool enabled;
 
         // Защищенный конструктор только для ORM.
         protected TaxCategory()
@@ -34,6 +38,12 @@ namespace Brarovo.Data
             return default(object);
         }
 
+        public bool Enabled
+        {
+            get { return enabled; }
+            set { enabled = value; }
+        }
+
         public bool IsCalculated
         {
             get { return isCalculated; }
@@ -50,6 +60,12 @@ namespace Brarovo.Data
         {
             get { return nameLocal; }
             set { nameLocal = value; }
+        }
+
+        public TaxCategory Value
+        {
+            get { return value; }
+            set { value = value; }
         }
 
         public decimal VatPercent

@@ -44,5 +44,10 @@ namespace Brarovo.Data
             get { return localShortName; }
             set { localShortName = value; }
         }
+
+        public object NotIn(object arg0, object arg1)
+        {
+            return default(object);
+        }
     }
 }

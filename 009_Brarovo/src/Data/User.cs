@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("User")]
-    public class User : PersistedEntity
+    public class User : LocalizableNamePersistedEntity
     {
         private UserType userType;
 
@@ -13,7 +13,11 @@ namespace Brarovo.Data
 
         private object type;
 
+        private string taxpayerIdNumber;
+
         private bool system;
+
+        private object supplierType;
 
         private bool supplier;
 
@@ -39,10 +43,6 @@ namespace Brarovo.Data
 
         private object notNullableDeviationAction;
 
-        private string nameLocal;
-
-        private string name;
-
         private Role mainRole;
 
         private string legalAddress;
@@ -62,6 +62,8 @@ namespace Brarovo.Data
         private string economicActivityClassificationCode;
 
         private bool dontAllowOperationsWithoutCard;
+
+        private DateTime created;
 
         private string correspondentAccount;
 
@@ -85,20 +87,21 @@ namespace Brarovo.Data
 
         private object assignedToDepartments;
 
+        private bool allowInvoiceIncomeNotInPriceList;
+
         private object advance;
 
         private string address;
 
         private string actualAddress;
 
-        public static readonly string AccountingReasonCode = default(string);
+        private string accountingReasonCode;
+
         public static UserType GetAccountByUserType(object arg0)
         {
             throw new NotSupportedException();
         }
 
-        public static readonly object SupplierType = default(object);
-        public static readonly string TaxpayerIdNumber = default(string);
 
         // Защищенный конструктор только для ORM.
         protected User()
@@ -108,6 +111,12 @@ namespace Brarovo.Data
         public User(Guid id)
             : base(id)
         {
+        }
+
+        public string AccountingReasonCode
+        {
+            get { return accountingReasonCode; }
+            set { accountingReasonCode = value; }
         }
 
         public string ActualAddress
@@ -126,6 +135,12 @@ namespace Brarovo.Data
         {
             get { return advance; }
             set { advance = value; }
+        }
+
+        public bool AllowInvoiceIncomeNotInPriceList
+        {
+            get { return allowInvoiceIncomeNotInPriceList; }
+            set { allowInvoiceIncomeNotInPriceList = value; }
         }
 
         public bool AllowToUseInRMS()
@@ -204,6 +219,12 @@ namespace Brarovo.Data
             set { correspondentAccount = value; }
         }
 
+        public DateTime Created
+        {
+            get { return created; }
+            set { created = value; }
+        }
+
         public bool DontAllowOperationsWithoutCard
         {
             get { return dontAllowOperationsWithoutCard; }
@@ -249,9 +270,21 @@ namespace Brarovo.Data
             return default(object);
         }
 
-        public bool HasPermission(object arg0)
+        /// <summary>
+        /// True for an administrator, or when the user's permission codes hold the permission's code.
+        /// </summary>
+        public bool HasPermission(Permission permission)
         {
-            return default(bool);
+            return IsAdministrator || (permissionCodes != null && permission != null && permissionCodes.Contains(permission.Code));
+        }
+
+        private HashSet<string> permissionCodes;
+
+        /// <summary>The codes of the permissions the server granted this user.</summary>
+        public HashSet<string> PermissionCodes
+        {
+            get { return permissionCodes; }
+            set { permissionCodes = value; }
         }
 
         public bool HasPermissionWhereResponsible(object arg0)
@@ -297,18 +330,6 @@ namespace Brarovo.Data
         {
             get { return mainRole; }
             set { mainRole = value; }
-        }
-
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
         }
 
         public object NotNullableDeviationAction
@@ -383,10 +404,22 @@ namespace Brarovo.Data
             set { supplier = value; }
         }
 
+        public object SupplierType
+        {
+            get { return supplierType; }
+            set { supplierType = value; }
+        }
+
         public bool System
         {
             get { return system; }
             set { system = value; }
+        }
+
+        public string TaxpayerIdNumber
+        {
+            get { return taxpayerIdNumber; }
+            set { taxpayerIdNumber = value; }
         }
 
         public User ToModelUser()

@@ -17,8 +17,6 @@ namespace Brarovo.Data
 
         private string ipCameraLogin;
 
-        private Guid id;
-
         private string externalCameraUrl;
 
         private string devicePath;
@@ -37,12 +35,6 @@ namespace Brarovo.Data
         {
             get { return externalCameraUrl; }
             set { externalCameraUrl = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public string IpCameraLogin

@@ -15,6 +15,8 @@ namespace Brarovo.Data
 
         private PaymentGroup paymentGroup;
 
+        private string nameLocal;
+
         private int limit;
 
         private bool isReasonRequired;
@@ -93,6 +95,12 @@ namespace Brarovo.Data
         {
             get { return limit; }
             set { limit = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
         }
 
         public PaymentGroup PaymentGroup
