@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("Customer")]
+    public class Customer
+    {
+        private string surnameAndName;
+
+        private string name;
+
+        private object counteragentInfo;
+
+        public Customer()
+        {
+        }
+
+        public object CounteragentInfo
+        {
+            get { return counteragentInfo; }
+            set { counteragentInfo = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string SurnameAndName
+        {
+            get { return surnameAndName; }
+            set { surnameAndName = value; }
+        }
+    }
+}

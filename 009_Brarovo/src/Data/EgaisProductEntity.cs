@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("EgaisProductEntity")]
+    public class EgaisProductEntity
+    {
+        private EgaisProductInfo productInfoV2;
+
+        private object productInfoV1;
+
+        private DateTime modified;
+
+        private decimal? minimumRetailPrice;
+
+        private string fullName;
+
+        private string alcCode;
+
+        public EgaisProductEntity()
+        {
+        }
+
+        public string AlcCode
+        {
+            get { return alcCode; }
+            set { alcCode = value; }
+        }
+
+        public string FullName
+        {
+            get { return fullName; }
+            set { fullName = value; }
+        }
+
+        public decimal? MinimumRetailPrice
+        {
+            get { return minimumRetailPrice; }
+            set { minimumRetailPrice = value; }
+        }
+
+        public DateTime Modified
+        {
+            get { return modified; }
+            set { modified = value; }
+        }
+
+        public object ProductInfoV1
+        {
+            get { return productInfoV1; }
+            set { productInfoV1 = value; }
+        }
+
+        public EgaisProductInfo ProductInfoV2
+        {
+            get { return productInfoV2; }
+            set { productInfoV2 = value; }
+        }
+    }
+}

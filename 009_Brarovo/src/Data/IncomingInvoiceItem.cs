@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("IncomingInvoiceItem")]
+    public class IncomingInvoiceItem
+    {
+        private Product supplierProduct;
+
+        private Product product;
+
+        private bool isAdditionalExpense;
+
+        private decimal additionalExpensesNds;
+
+        private object additionalExpenses;
+
+        public IncomingInvoiceItem()
+        {
+        }
+
+        public object AdditionalExpenses
+        {
+            get { return additionalExpenses; }
+            set { additionalExpenses = value; }
+        }
+
+        public decimal AdditionalExpensesNds
+        {
+            get { return additionalExpensesNds; }
+            set { additionalExpensesNds = value; }
+        }
+
+        public object DeepClone(object arg0)
+        {
+            return default(object);
+        }
+
+        public bool IsAdditionalExpense
+        {
+            get { return isAdditionalExpense; }
+            set { isAdditionalExpense = value; }
+        }
+
+        public Product Product
+        {
+            get { return product; }
+            set { product = value; }
+        }
+
+        public Product SupplierProduct
+        {
+            get { return supplierProduct; }
+            set { supplierProduct = value; }
+        }
+    }
+}
