@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("AddressShowType")]
     public class AddressShowType
     {
-        private decimal _Value;
+        private decimal __Value;
 
         public static readonly AddressShowType CITY = new AddressShowType("CITY");
         public static readonly AddressShowType INTERNATIONAL = new AddressShowType("INTERNATIONAL");
@@ -28,8 +28,8 @@ namespace Brarovo.Data
 
         public decimal _Value
         {
-            get { return _Value; }
-            set { _Value = value; }
+            get { return __Value; }
+            set { __Value = value; }
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("CashFlowType")]
     public class CashFlowType
     {
-        private decimal _Value;
+        private decimal __Value;
 
         public static readonly CashFlowType NONE = new CashFlowType("NONE");
         public static readonly CashFlowType VALUES = new CashFlowType("VALUES");
@@ -31,8 +31,8 @@ namespace Brarovo.Data
 
         public decimal _Value
         {
-            get { return _Value; }
-            set { _Value = value; }
+            get { return __Value; }
+            set { __Value = value; }
         }
     }
 }

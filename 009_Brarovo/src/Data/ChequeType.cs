@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("ChequeType")]
     public class ChequeType
     {
-        private decimal _Value;
+        private decimal __Value;
 
         public static readonly ChequeType BILL = new ChequeType("BILL");
         public static readonly ChequeType CASH = new ChequeType("CASH");
@@ -61,8 +61,8 @@ namespace Brarovo.Data
 
         public decimal _Value
         {
-            get { return _Value; }
-            set { _Value = value; }
+            get { return __Value; }
+            set { __Value = value; }
         }
     }
 }

@@ -21,7 +21,7 @@ namespace Brarovo.Data
 
         private NotificationConfiguration notificationConfiguration;
 
-        private Dictionary<Guid, Dictionary<OfficialEmployeeRole, ImageChangeRequest>> jurPersonsImageChanges;
+        private object jurPersonsImageChanges;
 
         private bool incomingInvoiceIsInvoiceRequired;
 
@@ -127,7 +127,7 @@ namespace Brarovo.Data
             set { incomingInvoiceIsInvoiceRequired = value; }
         }
 
-        public Dictionary<Guid, Dictionary<OfficialEmployeeRole, ImageChangeRequest>> JurPersonsImageChanges
+        public object JurPersonsImageChanges
         {
             get { return jurPersonsImageChanges; }
             set { jurPersonsImageChanges = value; }

@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("CustomEnumReportParameter")]
     public class CustomEnumReportParameter : ReportParameter
     {
-        private IEnumerable<CustomEnumReportParameterValue> values;
+        private object values;
 
         public CustomEnumReportParameter()
         {
         }
 
-        public IEnumerable<CustomEnumReportParameterValue> Values
+        public object Values
         {
             get { return values; }
             set { values = value; }

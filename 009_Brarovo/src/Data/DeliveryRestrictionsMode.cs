@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("DeliveryRestrictionsMode")]
     public class DeliveryRestrictionsMode
     {
-        private decimal _Value;
+        private decimal __Value;
 
         public static readonly DeliveryRestrictionsMode DO_NOT_USE = new DeliveryRestrictionsMode("DO_NOT_USE");
         public static readonly DeliveryRestrictionsMode MANUALLY_DEFINED = new DeliveryRestrictionsMode("MANUALLY_DEFINED");
@@ -27,8 +27,8 @@ namespace Brarovo.Data
 
         public decimal _Value
         {
-            get { return _Value; }
-            set { _Value = value; }
+            get { return __Value; }
+            set { __Value = value; }
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("DocumentStatus")]
     public class DocumentStatus
     {
-        private object __ACTIVE;
+        private object ___ACTIVE;
 
         private object unprocessed;
 
@@ -76,8 +76,8 @@ namespace Brarovo.Data
 
         public object __ACTIVE
         {
-            get { return __ACTIVE; }
-            set { __ACTIVE = value; }
+            get { return ___ACTIVE; }
+            set { ___ACTIVE = value; }
         }
     }
 }

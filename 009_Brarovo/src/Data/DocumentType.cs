@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("DocumentType")]
     public class DocumentType
     {
-        private decimal _Value;
+        private decimal __Value;
 
         private bool obsolete;
 
@@ -150,8 +150,8 @@ namespace Brarovo.Data
 
         public decimal _Value
         {
-            get { return _Value; }
-            set { _Value = value; }
+            get { return __Value; }
+            set { __Value = value; }
         }
     }
 }

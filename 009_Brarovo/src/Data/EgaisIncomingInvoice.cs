@@ -47,7 +47,7 @@ namespace Brarovo.Data
 
         private bool? packed;
 
-        private IEnumerable<AbstractExternalDocumentItem> items;
+        private object items;
 
         private bool isRepealable;
 
@@ -175,7 +175,7 @@ namespace Brarovo.Data
             set { isRepealable = value; }
         }
 
-        public IEnumerable<AbstractExternalDocumentItem> Items
+        public object Items
         {
             get { return items; }
             set { items = value; }

@@ -15,9 +15,9 @@ namespace Brarovo.Data
 
         private IEnumerable<KeyValuePair<Store, Dictionary<Product, decimal>>> internalStartBalanceInLiters;
 
-        private Dictionary<string, Dictionary<EgaisTransactionPartKey, decimal>> egaisLastBalanceStore;
+        private object egaisLastBalanceStore;
 
-        private Dictionary<string, Dictionary<EgaisTransactionPartKey, decimal>> egaisLastBalanceShop;
+        private object egaisLastBalanceShop;
 
         private IDictionary<string, List<EgaisTransactionPart>> egaisIncomesStoreRemain;
 
@@ -55,13 +55,13 @@ namespace Brarovo.Data
             set { egaisIncomesStoreRemain = value; }
         }
 
-        public Dictionary<string, Dictionary<EgaisTransactionPartKey, decimal>> EgaisLastBalanceShop
+        public object EgaisLastBalanceShop
         {
             get { return egaisLastBalanceShop; }
             set { egaisLastBalanceShop = value; }
         }
 
-        public Dictionary<string, Dictionary<EgaisTransactionPartKey, decimal>> EgaisLastBalanceStore
+        public object EgaisLastBalanceStore
         {
             get { return egaisLastBalanceStore; }
             set { egaisLastBalanceStore = value; }

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("EgaisOutgoingInvoice")]
     public class EgaisOutgoingInvoice : EgaisAbstractDocument
     {
-        private bool isCreatedFromDocument;
+        private bool _isCreatedFromDocument;
 
         private string wbRegId;
 
@@ -53,7 +53,7 @@ namespace Brarovo.Data
 
         private object outgoingInvoiceType;
 
-        private IEnumerable<AbstractExternalDocumentItem> items;
+        private object items;
 
         private bool isReturnedInvoice;
 
@@ -183,7 +183,7 @@ namespace Brarovo.Data
             set { isReturnedInvoice = value; }
         }
 
-        public IEnumerable<AbstractExternalDocumentItem> Items
+        public object Items
         {
             get { return items; }
             set { items = value; }
@@ -323,8 +323,8 @@ namespace Brarovo.Data
 
         public bool isCreatedFromDocument
         {
-            get { return isCreatedFromDocument; }
-            set { isCreatedFromDocument = value; }
+            get { return _isCreatedFromDocument; }
+            set { _isCreatedFromDocument = value; }
         }
     }
 }

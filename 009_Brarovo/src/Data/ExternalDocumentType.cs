@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("ExternalDocumentType")]
     public class ExternalDocumentType
     {
-        private string _Value;
+        private string __Value;
 
         public static readonly ExternalDocumentType CASH_FLOW = new ExternalDocumentType("CASH_FLOW");
         public static readonly ExternalDocumentType DISASSEMBLE_DOCUMENT = new ExternalDocumentType("DISASSEMBLE_DOCUMENT");
@@ -54,8 +54,8 @@ namespace Brarovo.Data
 
         public string _Value
         {
-            get { return _Value; }
-            set { _Value = value; }
+            get { return __Value; }
+            set { __Value = value; }
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("ExternalInvoice")]
     public class ExternalInvoice
     {
-        private List<ExternalDocumentItem> items;
+        private object items;
 
         private string defaultStoreCode;
 
@@ -29,7 +29,7 @@ namespace Brarovo.Data
             set { defaultStoreCode = value; }
         }
 
-        public List<ExternalDocumentItem> Items
+        public object Items
         {
             get { return items; }
             set { items = value; }

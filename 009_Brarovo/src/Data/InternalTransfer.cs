@@ -21,7 +21,7 @@ namespace Brarovo.Data
 
         private Store docStore;
 
-        private BindingList<IncomingDocumentItem> docItems;
+        private System.ComponentModel.BindingList<IncomingDocumentItem> docItems;
 
         private Account docAccount;
 
@@ -81,7 +81,7 @@ namespace Brarovo.Data
             set { docAccount = value; }
         }
 
-        public BindingList<IncomingDocumentItem> DocItems
+        public System.ComponentModel.BindingList<IncomingDocumentItem> DocItems
         {
             get { return docItems; }
             set { docItems = value; }

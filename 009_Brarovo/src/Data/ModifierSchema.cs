@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         private string nameLocal;
 
-        private List<ChoiceBinding> modifiers;
+        private object modifiers;
 
         // Защищенный конструктор только для ORM.
         protected ModifierSchema()
@@ -38,7 +38,7 @@ namespace Brarovo.Data
             return default(object);
         }
 
-        public List<ChoiceBinding> Modifiers
+        public object Modifiers
         {
             get { return modifiers; }
             set { modifiers = value; }

@@ -142,7 +142,6 @@ namespace Brarovo.Data
         public static readonly Permission CAN_WORK_WITH_SERVICE_FEE = new Permission("CAN_WORK_WITH_SERVICE_FEE");
         public static readonly Permission DB_ADMINISTRATOR = new Permission("DB_ADMINISTRATOR");
         public static readonly Permission DELIVERY_EDIT_STREET = new Permission("DELIVERY_EDIT_STREET");
-        public static readonly Permission VALUES = new Permission("VALUES");
 
         private readonly string code;
 

@@ -83,7 +83,7 @@ namespace Brarovo.Data
 
         private string num;
 
-        private List<ChoiceBinding> notNullableModifiers;
+        private object notNullableModifiers;
 
         private object notNullOrderedProducers;
 
@@ -99,13 +99,13 @@ namespace Brarovo.Data
 
         private int minimumTimePayProductDurationMinutes;
 
-        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
+        private object minimalStoreBalanceLevels;
 
         private object mayHaveDefaultCourse;
 
         private bool mayHaveAssemblyCharts;
 
-        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
+        private object maximumStoreBalanceLevels;
 
         private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
 
@@ -213,7 +213,7 @@ namespace Brarovo.Data
 
         private bool canBuyFromCashdesk;
 
-        private Dictionary<string, BarcodeContainer> barcodes;
+        private object barcodes;
 
         private bool amountIndependentOfParentAmount;
 
@@ -227,7 +227,7 @@ namespace Brarovo.Data
 
         private AccountingCategory accountingCategory;
 
-        public static ReadOnlyCollection<Product> GetAllNativeProducts()
+        public static System.Collections.ObjectModel.ReadOnlyCollection<Product> GetAllNativeProducts()
         {
             throw new NotSupportedException();
         }
@@ -316,7 +316,7 @@ namespace Brarovo.Data
             return default(IEnumerable<Product>);
         }
 
-        public Dictionary<string, BarcodeContainer> Barcodes
+        public object Barcodes
         {
             get { return barcodes; }
             set { barcodes = value; }
@@ -685,7 +685,7 @@ namespace Brarovo.Data
             set { markupSettings = value; }
         }
 
-        public Dictionary<Store, StoreLevelValue> MaximumStoreBalanceLevels
+        public object MaximumStoreBalanceLevels
         {
             get { return maximumStoreBalanceLevels; }
             set { maximumStoreBalanceLevels = value; }
@@ -703,7 +703,7 @@ namespace Brarovo.Data
             set { mayHaveDefaultCourse = value; }
         }
 
-        public Dictionary<Store, StoreLevelValue> MinimalStoreBalanceLevels
+        public object MinimalStoreBalanceLevels
         {
             get { return minimalStoreBalanceLevels; }
             set { minimalStoreBalanceLevels = value; }
@@ -756,7 +756,7 @@ namespace Brarovo.Data
             set { notNullOrderedProducers = value; }
         }
 
-        public List<ChoiceBinding> NotNullableModifiers
+        public object NotNullableModifiers
         {
             get { return notNullableModifiers; }
             set { notNullableModifiers = value; }

@@ -29,9 +29,9 @@ namespace Brarovo.Data
 
         private DateTime modified;
 
-        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
+        private object minimalStoreBalanceLevels;
 
-        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
+        private object maximumStoreBalanceLevels;
 
         private IDictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
 
@@ -200,13 +200,13 @@ namespace Brarovo.Data
             set { markupSettings = value; }
         }
 
-        public Dictionary<Store, StoreLevelValue> MaximumStoreBalanceLevels
+        public object MaximumStoreBalanceLevels
         {
             get { return maximumStoreBalanceLevels; }
             set { maximumStoreBalanceLevels = value; }
         }
 
-        public Dictionary<Store, StoreLevelValue> MinimalStoreBalanceLevels
+        public object MinimalStoreBalanceLevels
         {
             get { return minimalStoreBalanceLevels; }
             set { minimalStoreBalanceLevels = value; }

@@ -19,7 +19,7 @@ namespace Brarovo.Data
 
         private object notNullableModifiers;
 
-        private List<ChoiceBinding> modifiers;
+        private object modifiers;
 
         private object modifierSchemaRedefinitions;
 
@@ -118,7 +118,7 @@ namespace Brarovo.Data
             set { modifierSchemaRedefinitions = value; }
         }
 
-        public List<ChoiceBinding> Modifiers
+        public object Modifiers
         {
             get { return modifiers; }
             set { modifiers = value; }

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("ProductType")]
     public class ProductType
     {
-        private decimal _Value;
+        private decimal __Value;
 
         private AssemblyChart typesWithAssemblyChart;
 
@@ -106,8 +106,8 @@ namespace Brarovo.Data
 
         public decimal _Value
         {
-            get { return _Value; }
-            set { _Value = value; }
+            get { return __Value; }
+            set { __Value = value; }
         }
     }
 }
