@@ -58,7 +58,7 @@ using Brarovo.UI.Accounting.Invoice.ValidationRules;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.ControlExtentions;
 using Brarovo.UI.Common.Controls.BrarovoControls.LocalizableNamePersistedEntityCompletion;
-using Brarovo.UI.Common.Data.Accounting;
+// using Brarovo.UI.Common.Data.Accounting; -- names no namespace of the client (declaring one would hide Brarovo.Data from "Data." names in Brarovo.UI.Common)
 using Brarovo.UI.Common.DataExchange;
 using Brarovo.UI.Common.DataExchange.Imports.Importers;
 using Brarovo.UI.Common.FR;

@@ -461,7 +461,7 @@ namespace Brarovo.UI
 				// Without the department breakdown the chain's working departments are used
 				// instead of the chooser's selection.
 				var chosenItems = checkRestaurant.CheckState != CheckState.Checked ?
-					MultiDepartments.Instance.WorkingDepartmentsNullable : brarovoCorporativeObjectsChooser.GetCheckedItems<DepartmentEntity>();
+					MultiDepartments.Instance.WorkingDepartmentsNullableList : brarovoCorporativeObjectsChooser.GetCheckedItems<DepartmentEntity>();
 				departments = chosenItems;
 			}
 			else if (CompanySetup.IsRMS)

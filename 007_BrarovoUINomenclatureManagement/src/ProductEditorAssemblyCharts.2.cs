@@ -23,7 +23,7 @@ using Brarovo.Framework.Extensions;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Common.Controls.Completion;
-using Brarovo.UI.Common.Dictionary;
+// using Brarovo.UI.Common.Dictionary; -- names no namespace of the client (declaring one would hide System.Collections.Generic.Dictionary from Brarovo.UI.Common)
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Services;
 using Brarovo.UI.Common.Validators;

@@ -10,7 +10,7 @@ using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
-using Brarovo.UI.Common.Data;
+// using Brarovo.UI.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data from "Data." names in Brarovo.UI.Common)
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.EGAIS;
 using Brarovo.UI.EGAIS.RequestMarkBalances;

@@ -22,7 +22,7 @@ using Brarovo.Framework.UI.Common;
 using DevExpress.XtraTreeList.Nodes;
 using System.Windows.Forms;
 using Brarovo.Framework.Data;
-using Brarovo.UI.Common.Account;
+// using Brarovo.UI.Common.Account; -- names no namespace of the client (declaring one would hide the Account entity from Brarovo.UI.Common)
 using System.Collections;
 using DevExpress.Data;
 

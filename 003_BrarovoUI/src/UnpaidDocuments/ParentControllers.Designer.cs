@@ -6,7 +6,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Brarovo.UI.Common;
-using Brarovo.UI.Common.Account;
+// using Brarovo.UI.Common.Account; -- names no namespace of the client (declaring one would hide the Account entity from Brarovo.UI.Common)
 using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using DevExpress.XtraGrid.Repository;

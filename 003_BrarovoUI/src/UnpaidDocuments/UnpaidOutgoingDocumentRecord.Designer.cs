@@ -1,6 +1,6 @@
 using Brarovo.Data;
 using Brarovo.UI.Common;
-using Brarovo.UI.Common.Account;
+// using Brarovo.UI.Common.Account; -- names no namespace of the client (declaring one would hide the Account entity from Brarovo.UI.Common)
 
 namespace Brarovo.UI.UnpaidDocuments
 {

@@ -14,7 +14,7 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
 using Brarovo.UI.Common;
-using Brarovo.UI.Common.Enumerable;
+// using Brarovo.UI.Common.Enumerable; -- names no namespace of the client (declaring one would hide System.Linq.Enumerable from Brarovo.UI.Common)
 using Brarovo.UI.CorporateNews;
 using Brarovo.UI.Properties;
 using ParagraphAlignment = DevExpress.XtraRichEdit.API.Native.ParagraphAlignment;

@@ -500,6 +500,10 @@ namespace Brarovo.UI.Common.KeyboardIntuitiveInput
 {
 }
 
+namespace Brarovo.UI.Common.Linq
+{
+}
+
 namespace Brarovo.UI.Common.ListViews
 {
 }
@@ -509,6 +513,10 @@ namespace Brarovo.UI.Common.LiteWindow
 }
 
 namespace Brarovo.UI.Common.Localization
+{
+}
+
+namespace Brarovo.UI.Common.Menu
 {
 }
 
@@ -576,6 +584,10 @@ namespace Brarovo.UI.Common.Popup
 {
 }
 
+namespace Brarovo.UI.Common.Pricing
+{
+}
+
 namespace Brarovo.UI.Common.Printing
 {
 }
@@ -585,6 +597,30 @@ namespace Brarovo.UI.Common.Processors
 }
 
 namespace Brarovo.UI.Common.Processors.DataModels
+{
+}
+
+namespace Brarovo.UI.Common.Processors.EdiSend
+{
+}
+
+namespace Brarovo.UI.Common.Processors.Model.BalanceProperty
+{
+}
+
+namespace Brarovo.UI.Common.Processors.Notifications
+{
+}
+
+namespace Brarovo.UI.Common.Processors.Signaling
+{
+}
+
+namespace Brarovo.UI.Common.Processors.Task
+{
+}
+
+namespace Brarovo.UI.Common.Progress
 {
 }
 
@@ -709,6 +745,10 @@ namespace Brarovo.UI.Common.Views.Toolbar
 }
 
 namespace Brarovo.UI.Common.Visitors
+{
+}
+
+namespace Brarovo.UI.Common.Wait
 {
 }
 
@@ -1076,11 +1116,35 @@ namespace Brarovo.UI.Invoices.Columns
 {
 }
 
+namespace Brarovo.UI.Invoices.Common
+{
+}
+
+namespace Brarovo.UI.Invoices.Common.Extensions
+{
+}
+
+namespace Brarovo.UI.Invoices.Common.I8n
+{
+}
+
 namespace Brarovo.UI.Invoices.Controls
 {
 }
 
 namespace Brarovo.UI.Invoices.Controls.CompletionAccounts
+{
+}
+
+namespace Brarovo.UI.Invoices.Csv
+{
+}
+
+namespace Brarovo.UI.Invoices.Csv.Input
+{
+}
+
+namespace Brarovo.UI.Invoices.Csv.Writer
 {
 }
 
@@ -1577,6 +1641,18 @@ namespace Brarovo.UI.Users
 }
 
 namespace Brarovo.UI.Utilities
+{
+}
+
+namespace Brarovo.UI.Utils
+{
+}
+
+namespace Brarovo.UI.Utils.Commands
+{
+}
+
+namespace Brarovo.UI.Utils.JetExtentions
 {
 }
 

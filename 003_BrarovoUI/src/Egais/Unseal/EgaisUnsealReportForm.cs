@@ -9,7 +9,7 @@ using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.EGAIS;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
-using Brarovo.UI.Common.DocumentManager;
+// using Brarovo.UI.Common.DocumentManager; -- names no namespace of the client (declaring one would hide Brarovo.UI.DocumentManager from "DocumentManager." names in Brarovo.UI.Common)
 using System.Windows.Forms;
 using Brarovo.UI.Egais.Writeoff.Act;
 using CancelEventArgs = System.ComponentModel.CancelEventArgs;

@@ -72,9 +72,9 @@ using Brarovo.Common.Applications;
 using System.Reactive.Subjects;
 using Brarovo.Common.Ui;
 using Brarovo.Ui.Core.Events;
-using Brarovo.UI.Common.Controls.BrarovoGrid.Clipboard.Actions;
-using Brarovo.UI.Common.Controls.BrarovoGrid.Clipboard.WrapperClasses;
-using Brarovo.UI.Common.Controls.BrarovoGrid.Clipboard.Extensions;
+// using Brarovo.UI.Common.Controls.BrarovoGrid.Clipboard.Actions; -- names no namespace of the client (declaring one would hide System.Windows.Forms.Clipboard from the grid)
+// using Brarovo.UI.Common.Controls.BrarovoGrid.Clipboard.WrapperClasses; -- names no namespace of the client (declaring one would hide System.Windows.Forms.Clipboard from the grid)
+// using Brarovo.UI.Common.Controls.BrarovoGrid.Clipboard.Extensions; -- names no namespace of the client (declaring one would hide System.Windows.Forms.Clipboard from the grid)
 using Brarovo.UI.Common.Utils;
 using Brarovo.UI.Common.src.Controls.ResourcePicker.Services;
 using Brarovo.UI.Common.src.Controls.ProductTypeFilterControl;

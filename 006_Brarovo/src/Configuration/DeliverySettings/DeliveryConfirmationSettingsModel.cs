@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Brarovo.Data;
 using Brarovo.Framework.Attributes.DataContract;
 using Brarovo.UI.Common;
-using Brarovo.UI.Common.Data;
+// using Brarovo.UI.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data from "Data." names in Brarovo.UI.Common)
 using EditRecord = Brarovo.UI.Common.EditRecords.EditRecord;
 
 namespace Brarovo.Configuration.DeliverySettings

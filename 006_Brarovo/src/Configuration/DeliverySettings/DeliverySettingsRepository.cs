@@ -1,7 +1,7 @@
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
-using Brarovo.UI.Common.Data;
+// using Brarovo.UI.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data from "Data." names in Brarovo.UI.Common)
 using Brarovo.UI.Common.Repository;
 using Brarovo.BackApi.Core.BackgroundTask;
 

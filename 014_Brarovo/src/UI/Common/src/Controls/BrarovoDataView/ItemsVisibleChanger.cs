@@ -8,8 +8,8 @@ using Brarovo.Framework.Common.Chameleon;
 using Brarovo.Framework.Data;
 using Brarovo.Localization;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
-using Brarovo.UI.Common.Data;
-using Brarovo.UI.Common.UI;
+// using Brarovo.UI.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data from "Data." names in Brarovo.UI.Common)
+// using Brarovo.UI.Common.UI; -- names no namespace of the client (declaring one would hide Brarovo.UI from "UI." names in Brarovo.UI.Common)
 
 namespace Brarovo.UI.Common.src.Controls.BrarovoDataView
 {

@@ -4,7 +4,7 @@ using Brarovo.Common;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 
-namespace Brarovo.UI
+namespace Brarovo.UI.Common
 {
     /// <summary>
     /// The departments the back office works with: the restaurant's own one in a restaurant's back
@@ -149,11 +149,42 @@ namespace Brarovo.UI
         }
 
         /// <summary>
+        /// Narrows a store filter of a report to the visible stores; null stays null.
+        /// </summary>
+        public IEnumerable<Store> ValidateStoreFilter(IEnumerable<Store> stores)
+        {
+            return stores == null ? null : stores.Where(IsStoreVisible).ToList();
+        }
+
+        public bool IsDepartmentVisible(DepartmentEntity department)
+        {
+            return !HasDepartmentFilter || departmentFilter.Contains(department);
+        }
+
+        /// <summary>
         /// A store is visible when its department is one the back office works with.
         /// </summary>
         public bool IsStoreVisible(Store store)
         {
             return !HasDepartmentFilter || store.DepartmentEntity == null || departmentFilter.Contains(store.DepartmentEntity);
+        }
+
+        /// <summary>
+        /// Stores and departments outside the department filter are hidden; any other entity of
+        /// the company is shown.
+        /// </summary>
+        public bool IsCorporatedEntityVisible(CorporatedEntity entity)
+        {
+            return IsEntityVisible(entity);
+        }
+
+        public bool IsEntityVisible(object entity)
+        {
+            var store = entity as Store;
+            if (store != null)
+                return IsStoreVisible(store);
+            var department = entity as DepartmentEntity;
+            return department == null || IsDepartmentVisible(department);
         }
 
         private static IEnumerable<DepartmentEntity> RmsDepartment()
