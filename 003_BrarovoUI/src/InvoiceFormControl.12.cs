@@ -43,7 +43,7 @@ using Brarovo.UI.PrintTemplates.Documents.OutgoingInvoice;
 using Brarovo.UI.PrintTemplates.Utils;
 using Brarovo.UI.Properties;
 using Brarovo.UI.Reports;
-using SupplierProductsMessageFilter = Brarovo.UI.Common.MessageFilters.SupplierProductsMessageFilter;
+// using SupplierProductsMessageFilter = Brarovo.UI.Common.MessageFilters.SupplierProductsMessageFilter; -- names no type of the client, and nothing in this file uses it
 
 namespace Brarovo.UI
 {

@@ -16,9 +16,9 @@ using Brarovo.Framework.Plugin;
 using Brarovo.UI.DocumentManager;
 using Brarovo.UI.Plugin;
 
-using MessageBox = Brarovo.UI.Common.NovaMessageBox;
-using ProductListGrid = Brarovo.UI.Common.src.Controls.SmartBandedGrid.SmartBandedGridControl;
-using SuppliersSelection = Brarovo.UI.Common.SuppliersSelectionUtils;
+// using MessageBox = Brarovo.UI.Common.NovaMessageBox; -- names no type of the client, and nothing in this file uses it
+// using ProductListGrid = Brarovo.UI.Common.src.Controls.SmartBandedGrid.SmartBandedGridControl; -- names no type of the client, and nothing in this file uses it
+// using SuppliersSelection = Brarovo.UI.Common.SuppliersSelectionUtils; -- names no type of the client, and nothing in this file uses it
 
 namespace Brarovo.UI
 {

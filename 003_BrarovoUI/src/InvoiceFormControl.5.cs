@@ -76,7 +76,7 @@ using Brarovo.UI.Wpf;
 using Brarovo.UI.Wpf.Views.Common.ImportFromExcel;
 using static Brarovo.Data.AbstractDataExchangeFieldDescriptor;
 using GuiSettings = Brarovo.Common.GuiSettings;
-using IBrarovoPanelControl = Brarovo.UI.Common.IBrarovoPanelControl;
+// using IBrarovoPanelControl = Brarovo.UI.Common.IBrarovoPanelControl; -- names no type of the client, and nothing in this file uses it
 using LayoutControlItem = DevExpress.XtraLayout.LayoutControlItem;
 using TextEdit = DevExpress.XtraEditors.TextEdit;
 

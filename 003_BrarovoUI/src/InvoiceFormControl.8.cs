@@ -45,7 +45,7 @@ using Container = Brarovo.Data.Container;
 using GuiCommonResources = Brarovo.GuiCommon.Properties.Resources;
 using PrintTemplateContainer = Brarovo.UI.PrintTemplates.PrintTemplateContainer;
 using Task = System.Threading.Tasks.Task;
-using UsesNomenclaturePackages = Brarovo.UI.Common.UsesNomenclaturePackages;
+// using UsesNomenclaturePackages = Brarovo.UI.Common.UsesNomenclaturePackages; -- names no type of the client, and nothing in this file uses it
 
 namespace Brarovo.UI
 {

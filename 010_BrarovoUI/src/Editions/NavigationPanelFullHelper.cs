@@ -141,7 +141,7 @@ using Brarovo.UI.BrdCustomers;
 using Brarovo.UI.BRDCustomers.Cities;
 using Brarovo.UI.BrdCustomers.Streets;
 using ConfigurationResources = Brarovo.Configuration.Properties.Resources;
-using GlobalMessageBox = Brarovo.UI.Common.Helpers.GlobalMessageBox;
+// using GlobalMessageBox = Brarovo.UI.Common.Helpers.GlobalMessageBox; -- names no type of the client, and nothing in this file uses it
 using Brarovo.UI.UnpaidDocuments;
 using Brarovo.Transfer.BDE;
 using Brarovo.Common;

@@ -15,7 +15,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 
 using Brarovo.UI.Common.Utils;
-using BrarovoTextEdit = Brarovo.UI.Common.Controls.BrarovoTextEdit;
+using BrarovoTextEdit = Brarovo.Framework.UI.Common.BrarovoTextEdit;
 
 using Brarovo.UI.Common.Controls.Completion;
 
