@@ -14,5 +14,6 @@ namespace DevExpress.XtraEditors
         public bool HotTrackItems { get; set; }
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public global::DevExpress.XtraEditors.HotTrackSelectMode HotTrackSelectMode { get; set; }
+        public new event global::DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
     }
 }

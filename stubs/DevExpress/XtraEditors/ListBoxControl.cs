@@ -8,5 +8,6 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public object GetItemValue(int selectedIndex) { return default; }
+        public new event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawItem;
     }
 }

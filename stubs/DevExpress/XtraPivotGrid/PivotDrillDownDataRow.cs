@@ -4,5 +4,7 @@ namespace DevExpress.XtraPivotGrid
     public class PivotDrillDownDataRow
     {
         public int ListSourceRowIndex { get; set; }
+        public object this[string fieldName] => null;
+        public object this[global::DevExpress.XtraPivotGrid.PivotGridField field] => null;
     }
 }

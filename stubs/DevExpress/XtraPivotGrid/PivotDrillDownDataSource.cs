@@ -4,5 +4,6 @@ namespace DevExpress.XtraPivotGrid
     public class PivotDrillDownDataSource
     {
         public int RowCount { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotDrillDownDataRow this[int index] => null;
     }
 }

@@ -5,5 +5,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem defaultEditor) { }
         public string NullText { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public global::DevExpress.Utils.FormatInfo EditFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
+        public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
     }
 }

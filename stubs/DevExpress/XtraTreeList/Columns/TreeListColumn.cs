@@ -3,7 +3,7 @@ namespace DevExpress.XtraTreeList.Columns
 {
     public class TreeListColumn
     {
-        public global::DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
+        public global::DevExpress.XtraTreeList.Columns.FixedStyle Fixed { get; set; }
         public int VisibleWidth { get; set; }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsFilter();
         public int VisibleIndex { get; set; }

@@ -24,5 +24,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode FirstNode { get; set; }
         public void ExpandAll() { }
         public void SetValue(object absoluteIndex, object @object) { }
+        private readonly System.Collections.Generic.Dictionary<object, object> values = new System.Collections.Generic.Dictionary<object, object>();
+        public object this[object column] { get => values.TryGetValue(column is global::DevExpress.XtraTreeList.Columns.TreeListColumn c ? c.FieldName : column, out var v) ? v : null; set => values[column is global::DevExpress.XtraTreeList.Columns.TreeListColumn c ? c.FieldName : column] = value; }
     }
 }
