@@ -4,10 +4,6 @@ namespace DevExpress.XtraBars
     public class BarLargeButtonItem : DevExpress.XtraBars.BarButtonItem
     {
         public global::DevExpress.XtraBars.BarLargeButtonItemItemAppearance ItemAppearance { get; set; } = new global::DevExpress.XtraBars.BarLargeButtonItemItemAppearance();
-        public event global::DevExpress.XtraBars.ItemClickEventHandler ItemClick;
-        public string Name { get; set; }
-        public int Id { get; set; }
-        public bool Enabled { get; set; }
         public global::DevExpress.XtraBars.BarItemLinkAlignment Alignment { get; set; }
     }
 }

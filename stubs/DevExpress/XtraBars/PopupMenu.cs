@@ -17,9 +17,6 @@ namespace DevExpress.XtraBars
         public void BeginUpdate() { }
         public event global::System.ComponentModel.CancelEventHandler BeforePopup;
         public global::DevExpress.XtraBars.BarItemLinkCollection ItemLinks { get; set; }
-        public string Name { get; set; }
-        public global::DevExpress.XtraBars.BarManager Manager { get; set; }
-        public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get; set; } = new global::DevExpress.XtraBars.LinksInfo();
         public PopupMenu(global::System.ComponentModel.IContainer components) { }
     }
 }

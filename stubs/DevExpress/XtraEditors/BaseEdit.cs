@@ -6,9 +6,64 @@ namespace DevExpress.XtraEditors
         public event DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
         public object CalcBestSize() { return default; }
         public void SelectAll() { }
+        private object editValue;
+        private bool updatingInner;
+
         public event System.EventHandler EditValueChanged;
-        public object EditValue { get; set; }
         public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+
+        public BaseEdit()
+        {
+            Inner = CreateInner();
+            if (Inner != null)
+            {
+                Inner.Dock = System.Windows.Forms.DockStyle.Fill;
+                Controls.Add(Inner);
+            }
+        }
+
+        /// <summary>The Windows Forms control that shows the value.</summary>
+        protected System.Windows.Forms.Control Inner { get; }
+
+        protected virtual System.Windows.Forms.Control CreateInner() => null;
+
+        public virtual object EditValue
+        {
+            get => editValue;
+            set
+            {
+                if (Equals(editValue, value)) return;
+                var e = new DevExpress.XtraEditors.Controls.ChangingEventArgs(editValue, value);
+                EditValueChanging?.Invoke(this, e);
+                if (e.Cancel) return;
+                editValue = e.NewValue;
+                IsModified = true;
+                updatingInner = true;
+                try { ShowValue(editValue); }
+                finally { updatingInner = false; }
+                OnEditValueChanged();
+            }
+        }
+
+        protected virtual void OnEditValueChanged() => EditValueChanged?.Invoke(this, System.EventArgs.Empty);
+
+        /// <summary>Shows the value in the inner control.</summary>
+        protected virtual void ShowValue(object value)
+        {
+            if (Inner != null) Inner.Text = value == null ? string.Empty : System.Convert.ToString(value);
+        }
+
+        /// <summary>Called by the inner control when the user changes the value.</summary>
+        protected void TakeValue(object value)
+        {
+            if (!updatingInner) EditValue = value;
+        }
+
+        public override string Text
+        {
+            get => editValue == null ? string.Empty : System.Convert.ToString(editValue);
+            set => EditValue = value;
+        }
         public bool IsModified { get; set; }
     }
 }

@@ -3,11 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public class ButtonEdit : DevExpress.XtraEditors.TextEdit
     {
-        public event global::System.EventHandler EditValueChanged;
-        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
-        public string ToolTip { get; set; }
         public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
-        public bool ReadOnly { get; set; }
     }
 }

@@ -6,16 +6,49 @@ namespace DevExpress.XtraEditors
         public event global::System.EventHandler CheckStateChanged;
         public object ErrorText { get; set; }
         public void Toggle() { }
-        public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
-        public bool EditValue { get; set; }
-        public event global::System.EventHandler EditValueChanged;
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public bool AutoSizeInLayoutControl { get; set; }
         public string ToolTip { get; set; }
         public event global::System.EventHandler CheckedChanged;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
-        public global::System.Windows.Forms.CheckState CheckState { get; set; }
-        public bool Checked { get; set; }
+        public global::System.Windows.Forms.CheckState CheckState
+        {
+            get => EditValue is bool b ? (b ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked) : System.Windows.Forms.CheckState.Indeterminate;
+            set => EditValue = value == System.Windows.Forms.CheckState.Indeterminate ? null : (object)(value == System.Windows.Forms.CheckState.Checked);
+        }
+
+        public bool Checked
+        {
+            get => EditValue is bool b && b;
+            set => EditValue = value;
+        }
+
+        public CheckEdit()
+        {
+            EditValue = false;
+            IsModified = false;
+        }
+
+        protected override System.Windows.Forms.Control CreateInner()
+        {
+            var box = new System.Windows.Forms.CheckBox();
+            box.CheckedChanged += (s, e) => TakeValue(box.Checked);
+            return box;
+        }
+
+        protected override void ShowValue(object value)
+        {
+            var box = (System.Windows.Forms.CheckBox)Inner;
+            box.CheckState = CheckState;
+            box.Text = Properties.Caption;
+        }
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            CheckedChanged?.Invoke(this, System.EventArgs.Empty);
+            CheckStateChanged?.Invoke(this, System.EventArgs.Empty);
+        }
     }
 }

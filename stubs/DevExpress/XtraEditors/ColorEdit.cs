@@ -3,11 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public class ColorEdit : DevExpress.XtraEditors.PopupBaseEdit
     {
-        public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
         public event global::System.EventHandler ColorChanged;
-        public event global::System.EventHandler EditValueChanged;
-        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
-        public object EditValue { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItemColorEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemColorEdit();
         public global::System.Drawing.Color Color { get; set; }
     }

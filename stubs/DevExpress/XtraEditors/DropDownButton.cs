@@ -3,7 +3,6 @@ namespace DevExpress.XtraEditors
 {
     public class DropDownButton : DevExpress.XtraEditors.SimpleButton
     {
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public global::DevExpress.XtraBars.PopupMenu DropDownControl { get; set; }
         public void ShowDropDown() { }

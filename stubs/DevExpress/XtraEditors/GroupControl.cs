@@ -11,7 +11,6 @@ namespace DevExpress.XtraEditors
         public bool ShowCaption { get; set; }
         public global::DevExpress.Utils.AppearanceObject AppearanceCaption { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.Utils.Locations CaptionLocation { get; set; }
     }
 }

@@ -3,6 +3,5 @@ namespace DevExpress.XtraEditors
 {
     public class HyperlinkLabelControl : DevExpress.XtraEditors.LabelControl
     {
-        public event global::DevExpress.Utils.HyperlinkClickEventHandler HyperlinkClick;
     }
 }

@@ -3,8 +3,6 @@ namespace DevExpress.XtraEditors
 {
     public class ImageComboBoxEdit : DevExpress.XtraEditors.ComboBoxEdit
     {
-        public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-        public object EditValue { get; set; }
     }
 }

@@ -4,12 +4,9 @@ namespace DevExpress.XtraEditors
     public class LookUpEdit : DevExpress.XtraEditors.LookUpEditBase
     {
         public int FindItem(string text, bool @bool, int startIndex) { return default; }
-        public event global::System.EventHandler EditValueChanged;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         protected virtual void OnEditValueChanged() { }
         protected virtual void ScrollEditValue(int delta) { }
-        public virtual object EditValue { get; set; }
-        public virtual string EditorTypeName { get; set; }
         protected virtual void OnPopupShown() { }
         public virtual void ShowPopup() { }
         protected virtual void OnClickButton(global::DevExpress.XtraEditors.Drawing.EditorButtonObjectInfoArgs e) { }

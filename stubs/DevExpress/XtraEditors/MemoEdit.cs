@@ -3,16 +3,10 @@ namespace DevExpress.XtraEditors
 {
     public class MemoEdit : DevExpress.XtraEditors.TextEdit
     {
-        public bool ShowToolTips { get; set; }
         public void Copy() { }
         public void SelectAll() { }
         public int SelectionLength { get; set; }
-        public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
-        public event System.EventHandler EditValueChanged;
-        public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public global::DevExpress.XtraEditors.MemoEditLines Lines { get; set; } = new global::DevExpress.XtraEditors.MemoEditLines();
-        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
-        public object EditValue { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
     }
 }

@@ -3,8 +3,6 @@ namespace DevExpress.XtraEditors
 {
     public class MemoExEdit : DevExpress.XtraEditors.PopupBaseEdit
     {
-        public event global::System.EventHandler EditValueChanged;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit();
-        public string EditValue { get; set; }
     }
 }

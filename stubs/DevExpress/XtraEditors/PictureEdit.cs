@@ -6,7 +6,6 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public string ToolTip { get; set; }
-        public event global::System.EventHandler EditValueChanged;
         public global::System.Drawing.Image Image { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
     }

@@ -3,9 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public class RadioGroup : DevExpress.XtraEditors.BaseEdit
     {
-        public event global::System.EventHandler EditValueChanged;
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
-        public object EditValue { get; set; }
         public event global::System.EventHandler SelectedIndexChanged;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup();
         public int SelectedIndex { get; set; }

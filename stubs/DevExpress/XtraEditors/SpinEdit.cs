@@ -7,12 +7,8 @@ namespace DevExpress.XtraEditors
         public event global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonPressed;
         public event global::System.EventHandler PropertiesChanged;
         public event System.EventHandler Modified;
-        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
-        public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
         public event global::System.EventHandler ValueChanged;
-        public int EditValue { get; set; }
         public bool EnterMoveNextControl { get; set; }
-        public event global::System.EventHandler EditValueChanged;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit();
         public decimal Value { get; set; }
     }

@@ -3,12 +3,9 @@ namespace DevExpress.XtraEditors
 {
     public class TimeEdit : DevExpress.XtraEditors.ButtonEdit
     {
-        public global::System.DateTime EditValue { get; set; }
         public event global::DevExpress.XtraEditors.Controls.SpinEventHandler Spin;
         public string ErrorText { get; set; }
-        public string ToolTip { get; set; }
         public event global::System.EventHandler Modified;
-        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
         public global::System.DateTime Time { get; set; }
         public global::System.EventHandler EditValueChanged { get; set; }

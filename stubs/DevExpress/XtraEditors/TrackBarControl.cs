@@ -3,7 +3,6 @@ namespace DevExpress.XtraEditors
 {
     public class TrackBarControl : DevExpress.XtraEditors.BaseEdit
     {
-        public event System.EventHandler EditValueChanged;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBar Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBar();
         public int Value { get; set; }
     }

@@ -7,7 +7,6 @@ namespace DevExpress.XtraGrid
         public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, string @string2, string @string3) { }
         public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType) { }
         public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, string @string2) { }
-        public global::DevExpress.Data.SummaryItemType SummaryType { get; set; }
         public GridColumnSummaryItem() { }
     }
 }

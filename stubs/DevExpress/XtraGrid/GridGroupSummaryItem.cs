@@ -3,10 +3,8 @@ namespace DevExpress.XtraGrid
 {
     public class GridGroupSummaryItem : DevExpress.XtraGrid.GridSummaryItem
     {
-        public string DisplayFormat { get; set; }
         public GridGroupSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, object colAmount, string @string2) { }
         public GridGroupSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, global::DevExpress.XtraGrid.Columns.GridColumn colFinalBalance, string @string2) { }
-        public global::DevExpress.Data.SummaryItemType SummaryType { get; set; }
         public object FieldName { get; set; }
         public GridGroupSummaryItem() { }
     }

@@ -3,8 +3,6 @@ namespace DevExpress.Utils.Menu
 {
     public class DXSubMenuItem : global::DevExpress.Utils.Menu.DXMenuItem
     {
-        public bool Enabled { get; set; }
-        public bool BeginGroup { get; set; }
         public DXSubMenuItem() { }
         public DXSubMenuItem(string caption) { }
         public global::DevExpress.Utils.Menu.DXMenuItemCollection Items { get; set; } = new global::DevExpress.Utils.Menu.DXMenuItemCollection();

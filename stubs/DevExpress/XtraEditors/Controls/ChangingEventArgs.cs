@@ -3,8 +3,12 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class ChangingEventArgs : System.EventArgs
     {
-        public ChangingEventArgs(bool specificProductSizeStrategy, bool @bool) { }
-        public ChangingEventArgs(object @object, object @object2) { }
+        public ChangingEventArgs(bool oldValue, bool newValue) : this((object)oldValue, (object)newValue) { }
+        public ChangingEventArgs(object oldValue, object newValue)
+        {
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
         public object OldValue { get; set; }
         public bool Cancel { get; set; }
         public object NewValue { get; set; }

@@ -10,7 +10,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ReadOnly { get; set; }
         public bool Enabled { get; set; }
         public bool AutoWidth { get; set; }
-        public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
         public event global::DevExpress.XtraEditors.Controls.QueryValueByCheckStateEventHandler QueryValueByCheckState;
         public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
         public int RadioGroupIndex { get; set; }
@@ -26,7 +25,6 @@ namespace DevExpress.XtraEditors.Repository
         public global::System.Windows.Forms.CheckState ValueChecked { get; set; }
         public event System.EventHandler CheckStateChanged;
         public string Name { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public bool AllowGrayed { get; set; }
         public global::DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
         public void EndInit() { }

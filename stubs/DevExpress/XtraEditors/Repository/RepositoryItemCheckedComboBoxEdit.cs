@@ -5,22 +5,15 @@ namespace DevExpress.XtraEditors.Repository
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
         public event global::System.ComponentModel.CancelEventHandler QueryPopUp;
-        public event global::DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
-        public event global::System.EventHandler EditValueChanged;
         public string ValueMember { get; set; }
         public bool SelectAllItemVisible { get; set; }
-        public global::System.Drawing.Size PopupFormSize { get; set; }
-        public string Name { get; set; }
         public string DisplayMember { get; set; }
-        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
         public global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection();
         public object DataSource { get; set; }
         public char SeparatorChar { get; set; }
         public int DropDownRows { get; set; }
         public bool IncrementalSearch { get; set; }
-        public bool ShowPopupCloseButton { get; set; }
         public bool ShowButtons { get; set; }
         public System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.CheckedListBoxItem> GetItems() { return default; }
         public string SelectAllItemCaption { get; set; }

@@ -6,12 +6,9 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public global::DevExpress.XtraGrid.Views.Grid.GridView View { get; set; }
-        public string Name { get; set; }
         public bool ImmediatePopup { get; set; }
         public string DisplayMember { get; set; }
         public global::System.Windows.Forms.BindingSource DataSource { get; set; }
-        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
-        public global::DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
         public global::DevExpress.XtraEditors.PopupFilterMode PopupFilterMode { get; set; }
     }
 }

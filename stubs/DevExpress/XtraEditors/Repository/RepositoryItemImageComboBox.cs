@@ -7,12 +7,7 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public void EndInit() { }
         public void BeginInit() { }
-        public bool ReadOnly { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public event global::System.EventHandler EditValueChanged;
         public global::DevExpress.Utils.ImageCollection SmallImages { get; set; }
-        public string Name { get; set; }
-        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
         public global::DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection();
         public global::DevExpress.XtraEditors.Controls.ShowDropDown ShowDropDown { get; set; }
         public global::DevExpress.XtraEditors.Repository.ExportMode ExportMode { get; set; }

@@ -4,7 +4,5 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemImageEdit : DevExpress.XtraEditors.Repository.RepositoryItemPopupBase
     {
         public global::DevExpress.Utils.ImageCollection Images { get; set; }
-        public string Name { get; set; }
-        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
     }
 }

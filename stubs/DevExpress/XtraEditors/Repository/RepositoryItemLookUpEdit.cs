@@ -5,20 +5,13 @@ namespace DevExpress.XtraEditors.Repository
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public event global::DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
         public bool ShowLines { get; set; }
-        public string Name { get; set; }
         public System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.EditorButton> Buttons { get; set; }
         public bool HotTrackItems { get; set; }
         public int DropDownRows { get; set; }
-        public object DataSource { get; set; }
-        public event System.EventHandler EditValueChanged;
         public global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection Columns { get; set; } = new global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection();
-        public string NullText { get; set; }
-        public bool ShowFooter { get; set; }
         public bool ShowHeader { get; set; }
         public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
-        public virtual string EditorTypeName { get; set; }
         protected virtual void RaiseCustomDrawCell(global::DevExpress.XtraEditors.Controls.LookUpCustomDrawCellArgs e) { }
         public bool PopupSizeable { get; set; }
         public string ValueMember { get; set; }

@@ -5,14 +5,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public bool ShowPopupShadow { get; set; }
-        public int MaxLength { get; set; }
-        public bool ReadOnly { get; set; }
         public bool Enabled { get; set; }
-        public event global::System.EventHandler EditValueChanged;
         public bool ShowIcon { get; set; }
         public global::System.Windows.Forms.ScrollBars ScrollBars { get; set; }
-        public string Name { get; set; }
-        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
     }
 }

@@ -9,7 +9,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowMenu { get; set; }
         public double ZoomAccelerationFactor { get; set; }
         public bool ReadOnly { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.XtraEditors.Controls.PictureSizeMode SizeMode { get; set; }
         public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }

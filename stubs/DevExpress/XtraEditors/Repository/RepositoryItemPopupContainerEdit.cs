@@ -3,17 +3,13 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemPopupContainerEdit : DevExpress.XtraEditors.Repository.RepositoryItemPopupBase
     {
-        public string Name { get; set; }
-        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
         public bool PopupSizeable { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
         public global::System.Drawing.Size PopupFormSize { get; set; }
         public bool CloseOnLostFocus { get; set; }
         public bool UsePopupControlMinSize { get; set; }
         public global::System.Drawing.Size PopupFormMinSize { get; set; }
         public global::DevExpress.XtraEditors.PopupContainerControl PopupControl { get; set; }
         public bool ShowPopupCloseButton { get; set; }
-        public global::DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
         public global::DevExpress.XtraEditors.Controls.PopupBorderStyles PopupBorderStyle { get; set; }
     }
 }

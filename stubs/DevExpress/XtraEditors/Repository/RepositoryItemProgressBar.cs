@@ -10,8 +10,6 @@ namespace DevExpress.XtraEditors.Repository
         public string Name { get; set; }
         public int Maximum { get; set; }
         public global::System.Drawing.Color EndColor { get; set; }
-        public global::DevExpress.Utils.FormatInfo EditFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
-        public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
         public bool AllowFocused { get; set; }
         public int Step { get; set; }
         public global::DevExpress.XtraEditors.Controls.ProgressViewStyle ProgressViewStyle { get; set; }

@@ -11,7 +11,6 @@ namespace DevExpress.XtraEditors.Repository
         public event System.EventHandler SelectedIndexChanged;
         public int Columns { get; set; }
         public global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection();
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

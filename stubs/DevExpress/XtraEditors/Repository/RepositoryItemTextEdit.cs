@@ -13,8 +13,6 @@ namespace DevExpress.XtraEditors.Repository
         public object GetBrick(global::DevExpress.XtraEditors.PrintCellHelperInfo info) { return default; }
         public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
         public global::DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
-        public global::DevExpress.Utils.FormatInfo EditFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
-        public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
         public event System.ComponentModel.CancelEventHandler Validating;
         public void RaiseEditValueChanging(global::DevExpress.XtraEditors.Controls.ChangingEventArgs args) { }
         public bool ValidateOnEnterKey { get; set; }
@@ -34,6 +32,5 @@ namespace DevExpress.XtraEditors.Repository
         public object AccessibleDescription { get; set; }
         public global::DevExpress.Utils.AppearanceObject AppearanceReadOnly { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public bool HideSelection { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

@@ -8,6 +8,5 @@ namespace DevExpress.XtraEditors.Repository
         public global::DevExpress.Utils.AppearanceObject AppearanceReadOnly { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.Utils.AppearanceObject AppearanceFocused { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.Utils.AppearanceObject AppearanceDisabled { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

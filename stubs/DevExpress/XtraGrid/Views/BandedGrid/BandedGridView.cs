@@ -7,12 +7,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public void BestFitColumns() { }
         public System.Collections.Generic.List<global::DevExpress.XtraGrid.GridGroupSummaryItem> GroupSummary { get; set; }
         public void Focus() { }
-        public int FocusedRowHandle { get; set; }
-        public event global::System.Windows.Forms.KeyEventHandler KeyDown;
-        public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanged;
-        public event global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler CustomDrawCell;
-        public event global::DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler CustomColumnSort;
-        public global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection SortInfo { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection();
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsSelection OptionsSelection { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsSelection();
         public void EndDataUpdate() { }
         public void BeginDataUpdate() { }
@@ -21,9 +15,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsFilter();
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsCustomization OptionsCustomization { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsCustomization();
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsBehavior OptionsBehavior { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsBehavior();
-        public string Name { get; set; }
         public global::DevExpress.XtraGrid.GridControl GridControl { get; set; } = new global::DevExpress.XtraGrid.GridControl();
-        public global::DevExpress.XtraGrid.Columns.GridColumnCollection Columns { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnCollection();
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection Bands { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection();
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public void RefreshData() { }

@@ -50,7 +50,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.Utils.ImageCollection Images { get; set; }
         public void AddElementVisibleFilter() { }
         public global::System.Windows.Forms.BorderStyle BorderStyle { get; set; }
-        public event global::System.Windows.Forms.MouseEventHandler MouseDown;
         public global::DevExpress.XtraEditors.CheckEdit ActiveEditor { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController();
         public void EndSelection() { }
@@ -62,12 +61,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void EndUpdate() { }
         public void BeginUpdate() { }
         public event global::System.Windows.Forms.MouseEventHandler MouseMove;
-        public event global::DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler FocusedRowChanged;
         public event global::DevExpress.XtraGrid.Views.Base.CustomDrawEventHandler CustomDrawEmptyForeground;
         public event global::DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler ValidateRow;
         public event global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler InvalidRowException;
         public event global::DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler FocusedColumnChanged;
-        public event global::DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public object GetSelectedRows() { return default; }
         public global::System.Data.DataRow GetFocusedDataRow() { return default; }
         public void SelectRow(int rowHandle) { }
@@ -79,8 +76,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind OptionsFind { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind();
         public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
         public void BestFitColumns() { }
-        public event System.EventHandler DoubleClick;
-        public event System.Windows.Forms.KeyEventHandler KeyDown;
         public event DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler CustomDrawCell;
         public event global::DevExpress.XtraGrid.Views.Base.DragObjectOverEventHandler DragObjectOver;
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsSelection OptionsSelection { get; set; }
@@ -88,9 +83,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter();
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail OptionsDetail { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail();
         public bool ActiveFilterEnabled { get; set; }
-        public int SelectedRowsCount { get; set; }
         public object GetFocusedRow<T0>() { return default; }
-        public int RowCount { get; set; }
         public event global::DevExpress.XtraGrid.Views.Base.RowFilterEventHandler CustomRowFilter;
         public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanging;
         public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanged;
@@ -101,13 +94,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object GetFocusedRow() { return default; }
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler CustomUnboundColumnData;
         public event global::DevExpress.Data.CustomSummaryEventHandler CustomSummaryCalculate;
-        public global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection SortInfo { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection();
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsView OptionsView { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsMenu OptionsMenu { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsBehavior OptionsBehavior { get; set; }
         public string Name { get; set; }
         public global::DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; set; } = new global::DevExpress.XtraGrid.GridGroupSummaryItemCollection();
-        public int GroupCount { get; set; }
         public global::DevExpress.XtraPrinting.IPrintable GridControl { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; set; }
         public void ApplyFocusedCellCustomColor() { }
@@ -119,7 +110,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void HideEditor() { }
         public System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> Columns { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
-        public int FocusedRowHandle { get; set; }
         public void InvalidateRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
         public object GetRowCellValue(object @object, global::DevExpress.XtraGrid.Columns.GridColumn notNullColumn) { return default; }
         public void SetRowCellValue(object rowHandle, object column, object @value) { }
