@@ -3,6 +3,7 @@ namespace DevExpress.Data
 {
     public enum UnboundColumnType
     {
+        Bound,
         Boolean,
         DateTime,
         String,

@@ -13,13 +13,94 @@ namespace DevExpress.XtraGrid
         public void UpdateSettings(string name) { }
         public System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.Base.BaseView> ViewCollection { get; } = new System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.Base.BaseView>();
         public global::DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCollection();
-        public global::DevExpress.XtraGrid.Views.Grid.GridView MainView { get; set; }
-        public static int NewItemRowHandle { get; set; }
-        public static int InvalidRowHandle { get; set; }
+        public const int NewItemRowHandle = int.MinValue + 1;
+        public const int InvalidRowHandle = int.MinValue;
+
+        private readonly System.Windows.Forms.DataGridView table;
+        private global::DevExpress.XtraGrid.Views.Base.BaseView mainView;
+        private object dataSource;
+        private bool showing;
+
+        public GridControl()
+        {
+            table = new System.Windows.Forms.DataGridView
+            {
+                Dock = System.Windows.Forms.DockStyle.Fill,
+                ReadOnly = true,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                RowHeadersVisible = false,
+                SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect,
+                MultiSelect = false,
+            };
+            table.CurrentCellChanged += (s, e) =>
+            {
+                if (!showing && table.CurrentCell != null && mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view)
+                    view.FocusedRowHandle = table.CurrentCell.RowIndex;
+            };
+            Controls.Add(table);
+        }
+
+        public global::DevExpress.XtraGrid.Views.Base.BaseView MainView
+        {
+            get => mainView;
+            set
+            {
+                mainView = value;
+                if (value is global::DevExpress.XtraGrid.Views.Base.ColumnView view) view.GridControl = this;
+                if (value != null && !ViewCollection.Contains(value)) ViewCollection.Add(value);
+                ShowRows();
+            }
+        }
+
+        public virtual object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                dataSource = value;
+                if (mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view)
+                    view.FocusedRowHandle = view.RowCount > 0 ? 0 : InvalidRowHandle;
+                ShowRows();
+            }
+        }
+
+        /// <summary>Shows the main view's visible columns and its rows.</summary>
+        public void ShowRows()
+        {
+            if (!(mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view)) return;
+            showing = true;
+            try
+            {
+                var columns = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(view.Columns, c => c.Visible), c => c.VisibleIndex));
+                table.Rows.Clear();
+                table.Columns.Clear();
+                foreach (var column in columns)
+                    table.Columns.Add(column.FieldName ?? column.Name ?? string.Empty, string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption);
+                for (int row = 0; row < view.RowCount; row++)
+                {
+                    var values = new object[columns.Count];
+                    for (int i = 0; i < columns.Count; i++) values[i] = view.GetRowCellValue(row, columns[i]);
+                    table.Rows.Add(values);
+                }
+                ShowFocusedRow();
+            }
+            finally { showing = false; }
+        }
+
+        internal void ShowFocusedRow()
+        {
+            if (!(mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view)) return;
+            var handle = view.FocusedRowHandle;
+            if (handle < 0 || handle >= table.Rows.Count || table.Columns.Count == 0) return;
+            var wasShowing = showing;
+            showing = true;
+            try { table.CurrentCell = table.Rows[handle].Cells[0]; }
+            finally { showing = wasShowing; }
+        }
         public virtual void EndInit() { }
-        public virtual void RefreshDataSource() { }
+        public virtual void RefreshDataSource() => ShowRows();
         protected virtual void CreateMainView() { }
-        public virtual object DataSource { get; set; }
         public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool In(object columnProducer, object columnImporter) { return default; }
         public global::DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
         public object ColumnHandle { get; set; }
-        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridView View { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.ColumnView View { get; set; }
         public int GroupIndex { get; set; }
         public global::DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public global::DevExpress.Data.UnboundColumnType UnboundType { get; set; }

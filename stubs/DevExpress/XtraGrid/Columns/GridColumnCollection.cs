@@ -5,6 +5,17 @@ namespace DevExpress.XtraGrid.Columns
     {
         public GridColumnCollection() { }
         public GridColumnCollection(global::DevExpress.XtraGrid.Views.Base.ColumnView view) { }
+
+        public global::DevExpress.XtraGrid.Columns.GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
+
+        public global::DevExpress.XtraGrid.Columns.GridColumn ColumnByFieldName(string fieldName) => System.Linq.Enumerable.FirstOrDefault(this, c => c.FieldName == fieldName);
+
+        public global::DevExpress.XtraGrid.Columns.GridColumn AddField(string fieldName)
+        {
+            var column = new global::DevExpress.XtraGrid.Columns.GridColumn { FieldName = fieldName };
+            Add(column);
+            return column;
+        }
         protected virtual global::DevExpress.XtraGrid.Columns.GridColumn CreateColumn() { return default; }
     }
 }

@@ -16,24 +16,17 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsDetail OptionsDetail { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsDetail();
         public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsBehavior OptionsBehavior { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsBehavior();
         public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewGroupSummary GroupSummary { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewGroupSummary();
-        public object GridControl { get; set; }
         public global::System.Drawing.Rectangle CustomizationFormBounds { get; set; }
         public int ColumnPanelRowHeight { get; set; }
-        public void EndUpdate() { }
         public void ClearGrouping() { }
-        public void BeginUpdate() { }
         public void ExpandGroupRow(int parent_handle) { }
         public int GetParentRowHandle(int focused) { return default; }
-        public object GetSelectedRows() { return default; }
         public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsCustomization OptionsCustomization { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsCustomization();
         public void ExpandAllGroups() { }
         public void HideEditor() { }
-        public object GetRow(int rowHandle) { return default; }
-        public void RefreshData() { }
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
         public void PostEditor() { }
         public global::DevExpress.XtraEditors.BaseEdit ActiveEditor { get; set; } = new global::DevExpress.XtraEditors.BaseEdit();
         public void BestFitColumns() { }
-        public System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn> Columns { get; set; }
     }
 }

@@ -3,7 +3,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     public class BandedGridView : DevExpress.XtraGrid.Views.Grid.GridView
     {
-        public object GetFocusedRow<T0>() { return default; }
         public void BestFitColumns() { }
         public System.Collections.Generic.List<global::DevExpress.XtraGrid.GridGroupSummaryItem> GroupSummary { get; set; }
         public void Focus() { }
@@ -15,9 +14,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsFilter();
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsCustomization OptionsCustomization { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsCustomization();
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsBehavior OptionsBehavior { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsBehavior();
-        public global::DevExpress.XtraGrid.GridControl GridControl { get; set; } = new global::DevExpress.XtraGrid.GridControl();
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection Bands { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection();
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public void RefreshData() { }
     }
 }

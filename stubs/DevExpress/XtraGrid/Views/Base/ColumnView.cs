@@ -1,39 +1,179 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+using System.Linq;
+
 namespace DevExpress.XtraGrid.Views.Base
 {
     public class ColumnView : DevExpress.XtraGrid.Views.Base.BaseView
     {
         public int GetNextVisibleRow(int nextHandle) { return default; }
         public int GetPrevVisibleRow(int prevHandle) { return default; }
-        public object GetRow(int handle) { return default; }
-        public int GetRowHandle(int @value) { return default; }
-        public int RowCount { get; set; }
         public event System.Windows.Forms.KeyEventHandler KeyUp;
         public event System.Windows.Forms.KeyEventHandler KeyDown;
         public object GetViewInfo() { return default; }
         public event System.Windows.Forms.MouseEventHandler MouseDown;
         public event System.EventHandler Click;
         public void Focus() { }
-        public int SelectedRowsCount { get; set; }
         public bool IsDataRow(int rowHandle) { return default; }
-        public bool IsValidRowHandle(int rowHandle) { return default; }
         public event System.Windows.Forms.KeyPressEventHandler KeyPress;
         public event System.EventHandler DoubleClick;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public int GroupCount { get; set; }
-        public global::DevExpress.XtraGrid.Columns.GridColumnCollection Columns { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection SortInfo { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection();
         public void LayoutChanged() { }
-        public object GetFocusedRow() { return default; }
-        public void EndUpdate() { }
-        public void RefreshData() { }
-        public void BeginUpdate() { }
-        public event DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler FocusedRowChanged;
         public void CloseEditor() { }
-        public int[] GetSelectedRows() { return default; }
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
-        public int FocusedRowHandle { get; set; }
         public event DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler CustomColumnSort;
-        public bool IsRowSelected(object handle) { return default; }
+        private int focusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+        private readonly System.Collections.Generic.HashSet<int> selectedRows = new System.Collections.Generic.HashSet<int>();
+        private int updateCount;
+
+        public event DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler FocusedRowChanged;
+        public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanged;
+        public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler CustomUnboundColumnData;
+
+        public global::DevExpress.XtraGrid.Columns.GridColumnCollection Columns { get; } = new global::DevExpress.XtraGrid.Columns.GridColumnCollection();
+
+        /// <summary>The grid that shows this view (set when the view becomes its main view).</summary>
+        public global::DevExpress.XtraGrid.GridControl GridControl { get; set; }
+
+        /// <summary>The rows of the grid's data source.</summary>
+        protected System.Collections.IList Rows
+        {
+            get
+            {
+                var source = GridControl?.DataSource;
+                if (source is System.ComponentModel.IListSource listSource) return listSource.GetList();
+                if (source is System.Collections.IList list) return list;
+                if (source is System.Collections.IEnumerable items) return new System.Collections.ArrayList(items.Cast<object>().ToList());
+                return new object[0];
+            }
+        }
+
+        public int RowCount => Rows.Count;
+
+        public int DataRowCount => Rows.Count;
+
+        public int FocusedRowHandle
+        {
+            get => focusedRowHandle;
+            set
+            {
+                if (focusedRowHandle == value) return;
+                var previous = focusedRowHandle;
+                focusedRowHandle = value;
+                FocusedRowChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(previous, value));
+                GridControl?.ShowFocusedRow();
+            }
+        }
+
+        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
+
+        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Rows[rowHandle] : null;
+
+        public object GetFocusedRow() => GetRow(FocusedRowHandle);
+
+        public System.Data.DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as System.Data.DataRowView)?.Row ?? GetRow(rowHandle) as System.Data.DataRow;
+
+        public System.Data.DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
+
+        public int GetDataSourceRowIndex(int rowHandle) => rowHandle;
+
+        public int GetRowHandle(int dataSourceIndex) => dataSourceIndex;
+
+        public object GetRowCellValue(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null || column == null) return null;
+            if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound)
+            {
+                var e = new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs(column, rowHandle, row, null, true);
+                CustomUnboundColumnData?.Invoke(this, e);
+                return e.Value;
+            }
+            return ReadField(row, column.FieldName);
+        }
+
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            var column = Columns.ColumnByFieldName(fieldName);
+            return column != null ? GetRowCellValue(rowHandle, column) : ReadField(GetRow(rowHandle), fieldName);
+        }
+
+        public object GetFocusedRowCellValue(global::DevExpress.XtraGrid.Columns.GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
+
+        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
+
+        public string GetRowCellDisplayText(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => System.Convert.ToString(GetRowCellValue(rowHandle, column));
+
+        public void SetRowCellValue(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column, object value)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null || column == null) return;
+            if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound)
+                CustomUnboundColumnData?.Invoke(this, new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs(column, rowHandle, row, value, false));
+            else
+                WriteField(row, column.FieldName, value);
+            CellValueChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(rowHandle, column, value));
+            GridControl?.ShowRows();
+        }
+
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            var column = Columns.ColumnByFieldName(fieldName);
+            if (column != null) SetRowCellValue(rowHandle, column, value);
+            else WriteField(GetRow(rowHandle), fieldName, value);
+        }
+
+        public void DeleteRow(int rowHandle)
+        {
+            var rows = Rows;
+            if (!IsValidRowHandle(rowHandle) || rows.IsReadOnly || rows.IsFixedSize) return;
+            rows.RemoveAt(rowHandle);
+            if (focusedRowHandle >= RowCount) FocusedRowHandle = RowCount - 1;
+            GridControl?.ShowRows();
+        }
+
+        public void SelectRow(int rowHandle)
+        {
+            if (IsValidRowHandle(rowHandle)) selectedRows.Add(rowHandle);
+        }
+
+        public void UnselectRow(int rowHandle) => selectedRows.Remove(rowHandle);
+
+        public bool IsRowSelected(int rowHandle) => selectedRows.Contains(rowHandle) || (selectedRows.Count == 0 && rowHandle == FocusedRowHandle);
+
+        public void ClearSelection() => selectedRows.Clear();
+
+        public int SelectedRowsCount => GetSelectedRows().Length;
+
+        public int[] GetSelectedRows()
+        {
+            if (selectedRows.Count > 0) return selectedRows.Where(IsValidRowHandle).OrderBy(x => x).ToArray();
+            return IsValidRowHandle(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0];
+        }
+
+        public void BeginUpdate() => updateCount++;
+
+        public void EndUpdate()
+        {
+            if (updateCount > 0) updateCount--;
+            if (updateCount == 0) GridControl?.ShowRows();
+        }
+
+        public void RefreshData() => GridControl?.ShowRows();
+
+        private static object ReadField(object row, string fieldName)
+        {
+            if (row == null || string.IsNullOrEmpty(fieldName)) return null;
+            var property = System.ComponentModel.TypeDescriptor.GetProperties(row).Find(fieldName, false);
+            return property?.GetValue(row);
+        }
+
+        private static void WriteField(object row, string fieldName, object value)
+        {
+            if (row == null || string.IsNullOrEmpty(fieldName)) return;
+            var property = System.ComponentModel.TypeDescriptor.GetProperties(row).Find(fieldName, false);
+            if (property != null && !property.IsReadOnly) property.SetValue(row, value);
+        }
     }
 }

@@ -5,7 +5,17 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public bool IsSetData { get; set; }
         public object Row { get; set; }
-        public decimal Value { get; set; }
+        public CustomColumnDataEventArgs(global::DevExpress.XtraGrid.Columns.GridColumn column, int listSourceRowIndex, object row, object value, bool isGetData)
+        {
+            Column = column;
+            ListSourceRowIndex = listSourceRowIndex;
+            Row = row;
+            Value = value;
+            IsGetData = isGetData;
+            IsSetData = !isGetData;
+        }
+
+        public object Value { get; set; }
         public int ListSourceRowIndex { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
         public bool IsGetData { get; set; }

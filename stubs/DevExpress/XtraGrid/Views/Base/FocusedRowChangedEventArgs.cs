@@ -3,7 +3,13 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class FocusedRowChangedEventArgs : System.EventArgs
     {
-        public object PrevFocusedRowHandle { get; set; }
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        {
+            PrevFocusedRowHandle = prevFocusedRowHandle;
+            FocusedRowHandle = focusedRowHandle;
+        }
+
+        public int PrevFocusedRowHandle { get; set; }
         public int FocusedRowHandle { get; set; }
     }
 }

@@ -8,25 +8,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object GetChildHandlesInGroup(int rowHandle) { return default; }
         public bool IsGroupRow(int rowHandle) { return default; }
         public void Focus() { }
-        public int GetDataSourceRowIndex(int i) { return default; }
         public object DataSource { get; set; }
-        public string GetRowCellDisplayText(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
         public object GetNextVisibleRow(int curRowHandle) { return default; }
-        public int DataRowCount { get; set; }
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point point) { return default; }
         public System.Collections.Generic.List<object> GetChildRowsInGroup<T0>(int visibleRowHandle) { return default; }
         public bool GetRowExpanded(int visibleRowHandle) { return default; }
-        public object GetRow(int visibleRowHandle) { return default; }
-        public bool IsValidRowHandle(int visibleRowHandle) { return default; }
         public int GetVisibleRowHandle(int i) { return default; }
         public event System.EventHandler HiddenEditor;
-        public int GetRowHandle(int i) { return default; }
         public string GroupPanelText { get; set; }
         public void GetParentRowHandle(int prevRowHandle) { }
         public object GroupedColumns { get; set; }
         public event global::DevExpress.XtraGrid.Views.Grid.RowClickEventHandler RowClick;
-        public object GetRow<T0>(int rowHandle) { return default; }
         public global::System.Collections.Generic.IEnumerable<global::DevExpress.XtraGrid.Views.Grid.GridView> AsSequence() { return default; }
         public int RowHeight { get; set; }
         public void SelectCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
@@ -58,20 +51,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler RowStyle;
         public void MakeColumnVisible(global::DevExpress.XtraGrid.Columns.GridColumn lastVisibleColumn) { }
         public global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns VisibleColumns { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns();
-        public void EndUpdate() { }
-        public void BeginUpdate() { }
         public event global::System.Windows.Forms.MouseEventHandler MouseMove;
         public event global::DevExpress.XtraGrid.Views.Base.CustomDrawEventHandler CustomDrawEmptyForeground;
         public event global::DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler ValidateRow;
         public event global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler InvalidRowException;
         public event global::DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler FocusedColumnChanged;
-        public object GetSelectedRows() { return default; }
-        public global::System.Data.DataRow GetFocusedDataRow() { return default; }
-        public void SelectRow(int rowHandle) { }
         public void MakeRowVisible(int rowHandle) { }
-        public void ClearSelection() { }
         public void CancelUpdateCurrentRow() { }
-        public object GetDataRow(int rowHandle) { return default; }
         public event global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler PopupMenuShowing;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind OptionsFind { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind();
         public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
@@ -83,39 +69,27 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter();
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail OptionsDetail { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail();
         public bool ActiveFilterEnabled { get; set; }
-        public object GetFocusedRow<T0>() { return default; }
         public event global::DevExpress.XtraGrid.Views.Base.RowFilterEventHandler CustomRowFilter;
         public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanging;
-        public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanged;
         public event global::DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler CustomRowCellEdit;
         public event global::DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler RowCellStyle;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization OptionsCustomization { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization();
         public event DevExpress.XtraGrid.Views.Grid.CellMergeEventHandler CellMerge;
-        public object GetFocusedRow() { return default; }
-        public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler CustomUnboundColumnData;
         public event global::DevExpress.Data.CustomSummaryEventHandler CustomSummaryCalculate;
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsView OptionsView { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsMenu OptionsMenu { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsBehavior OptionsBehavior { get; set; }
         public string Name { get; set; }
         public global::DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; set; } = new global::DevExpress.XtraGrid.GridGroupSummaryItemCollection();
-        public global::DevExpress.XtraPrinting.IPrintable GridControl { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; set; }
         public void ApplyFocusedCellCustomColor() { }
         public void ExpandAllGroups() { }
         public void EndDataUpdate() { }
         public void BeginDataUpdate() { }
         public void ShowEditor() { }
-        public void RefreshData() { }
         public void HideEditor() { }
-        public System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> Columns { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
         public void InvalidateRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
-        public object GetRowCellValue(object @object, global::DevExpress.XtraGrid.Columns.GridColumn notNullColumn) { return default; }
-        public void SetRowCellValue(object rowHandle, object column, object @value) { }
-        public bool IsRowSelected(object rowHandle) { return default; }
-        public void SetRowCellValue(object rowHandle, object columnAutoCommand, bool @bool) { }
-        public void DeleteRow(int focusedRowHandle) { }
         public void RefreshRow(int focusedRowHandle) { }
         public int GetVisibleIndex(int focusedRowHandle) { return default; }
         public event DevExpress.XtraGrid.Views.Base.LayoutAllowEventHandler BeforeLoadLayout;
