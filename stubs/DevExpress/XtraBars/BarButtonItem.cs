@@ -5,7 +5,6 @@ namespace DevExpress.XtraBars
     {
         public global::System.Guid CategoryGuid { get; set; }
         public void PerformClick() { }
-        public string Hint { get; set; }
         public global::System.Drawing.Image LargeGlyph { get; set; }
         public global::System.Drawing.Image Glyph { get; set; }
         public BarButtonItem() { }
@@ -16,14 +15,9 @@ namespace DevExpress.XtraBars
         public global::DevExpress.XtraBars.BarButtonItemItemAppearance ItemAppearance { get; set; } = new global::DevExpress.XtraBars.BarButtonItemItemAppearance();
         public global::DevExpress.XtraBars.BarButtonItemImageOptions ImageOptions { get; set; } = new global::DevExpress.XtraBars.BarButtonItemImageOptions();
         public global::DevExpress.XtraBars.BarManager Manager { get; set; }
-        public string Caption { get; set; }
         public string Tag { get; set; }
-        public event global::DevExpress.XtraBars.ItemClickEventHandler ItemClick;
-        public string Name { get; set; }
-        public int Id { get; set; }
         public bool Enabled { get; set; }
         public global::DevExpress.Utils.DefaultBoolean ShowItemShortcut { get; set; }
-        public global::DevExpress.XtraBars.BarItemVisibility Visibility { get; set; }
         public global::DevExpress.XtraBars.BarShortcut ItemShortcut { get; set; }
     }
 }

@@ -6,14 +6,10 @@ namespace DevExpress.XtraBars
         public void PerformClick() { }
         public object Tag { get; set; }
         public bool BindableChecked { get; set; }
-        public event global::DevExpress.XtraBars.ItemClickEventHandler ItemClick;
         public bool Enabled { get; set; }
         public event global::DevExpress.XtraBars.ItemClickEventHandler CheckedChanged;
-        public string Name { get; set; }
-        public int Id { get; set; }
         public int GroupIndex { get; set; }
         public bool Checked { get; set; }
-        public string Caption { get; set; }
         public global::DevExpress.XtraBars.BarCheckStyles CheckStyle { get; set; }
         public global::DevExpress.XtraBars.BarItemLinkAlignment Alignment { get; set; }
     }

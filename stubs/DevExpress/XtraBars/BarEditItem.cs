@@ -4,8 +4,6 @@ namespace DevExpress.XtraBars
     public class BarEditItem : DevExpress.XtraBars.BarItem
     {
         public event global::System.EventHandler EditValueChanged;
-        public string Name { get; set; }
-        public int Id { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit Edit { get; set; }
         public global::System.Drawing.Color? EditValue { get; set; }
     }

@@ -7,9 +7,6 @@ namespace DevExpress.XtraBars
         public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get; set; } = new global::DevExpress.XtraBars.LinksInfo();
         public object Manager { get; set; }
         public global::DevExpress.XtraBars.BarItemLinkCollection ItemLinks { get; set; } = new global::DevExpress.XtraBars.BarItemLinkCollection();
-        public string Name { get; set; }
-        public int Id { get; set; }
         public void ClearLinks() { }
-        public global::DevExpress.XtraBars.BarItemVisibility Visibility { get; set; }
     }
 }

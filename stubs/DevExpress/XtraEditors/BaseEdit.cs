@@ -65,5 +65,9 @@ namespace DevExpress.XtraEditors
             set => EditValue = value;
         }
         public bool IsModified { get; set; }
+        public DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
+        public DevExpress.XtraBars.BarManager MenuManager { get; set; }
+        public string ToolTip { get; set; }
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
     }
 }

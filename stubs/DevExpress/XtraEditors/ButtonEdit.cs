@@ -5,5 +5,9 @@ namespace DevExpress.XtraEditors
     {
         public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+        public event System.EventHandler Modified;
+        public event System.EventHandler PropertiesChanged;
+        public bool EnterMoveNextControl { get; set; }
+        public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonPressed;
     }
 }

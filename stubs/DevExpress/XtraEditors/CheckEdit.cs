@@ -6,10 +6,7 @@ namespace DevExpress.XtraEditors
         public event global::System.EventHandler CheckStateChanged;
         public object ErrorText { get; set; }
         public void Toggle() { }
-        public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
-        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public bool AutoSizeInLayoutControl { get; set; }
-        public string ToolTip { get; set; }
         public event global::System.EventHandler CheckedChanged;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
         public global::System.Windows.Forms.CheckState CheckState

@@ -8,9 +8,6 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
         public event DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         public event System.EventHandler Popup;
-        public event global::System.EventHandler PropertiesChanged;
-        public bool EnterMoveNextControl { get; set; }
-        public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonPressed;
         public event global::System.EventHandler SelectedValueChanged;
         public event global::System.EventHandler SelectedIndexChanged;
         public void ShowPopup() { }

@@ -3,9 +3,6 @@ namespace DevExpress.XtraEditors
 {
     public class PictureEdit : DevExpress.XtraEditors.BaseEdit
     {
-        public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
-        public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
-        public string ToolTip { get; set; }
         public global::System.Drawing.Image Image { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
     }

@@ -3,7 +3,6 @@ namespace DevExpress.XtraEditors
 {
     public class RadioGroup : DevExpress.XtraEditors.BaseEdit
     {
-        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public event global::System.EventHandler SelectedIndexChanged;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup();
         public int SelectedIndex { get; set; }

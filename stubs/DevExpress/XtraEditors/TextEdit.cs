@@ -8,15 +8,11 @@ namespace DevExpress.XtraEditors
         public bool In(global::DevExpress.XtraEditors.TextEdit textEditCompany, global::DevExpress.XtraEditors.TextEdit textEditCar, global::DevExpress.XtraEditors.TextEdit textEditTrailer, global::DevExpress.XtraEditors.TextEdit textEditCustomer, global::DevExpress.XtraEditors.TextEdit textEditDriver, global::DevExpress.XtraEditors.TextEdit textEditForwarder) { return default; }
         public bool In(global::DevExpress.XtraEditors.TextEdit textEditType, global::DevExpress.XtraEditors.TextEdit textEditTransportRegNumber) { return default; }
         public bool In(global::DevExpress.XtraEditors.ComboBoxEdit comboBoxChangeOwnership, global::DevExpress.XtraEditors.ComboBoxEdit comboBoxEditTransportType) { return default; }
-        public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public void ClosePopup() { }
         public bool IsEditorActive { get; set; }
         public void DoValidate() { }
-        public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public bool ShowToolTips { get; set; }
-        public string ToolTip { get; set; }
         public void SelectAll() { }
-        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
         public virtual string EditorTypeName { get; set; }
         public bool ReadOnly { get => ((System.Windows.Forms.TextBox)Inner).ReadOnly; set => ((System.Windows.Forms.TextBox)Inner).ReadOnly = value; }

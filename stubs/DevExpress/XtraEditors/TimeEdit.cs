@@ -5,7 +5,6 @@ namespace DevExpress.XtraEditors
     {
         public event global::DevExpress.XtraEditors.Controls.SpinEventHandler Spin;
         public string ErrorText { get; set; }
-        public event global::System.EventHandler Modified;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
         public global::System.DateTime Time { get; set; }
         public global::System.EventHandler EditValueChanged { get; set; }

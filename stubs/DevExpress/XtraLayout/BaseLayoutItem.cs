@@ -3,5 +3,18 @@ namespace DevExpress.XtraLayout
 {
     public class BaseLayoutItem
     {
+        public DevExpress.Utils.AppearanceObject AppearanceItemCaption { get; set; } = new DevExpress.Utils.AppearanceObject();
+        public bool ShowInCustomizationForm { get; set; }
+        public bool TextVisible { get; set; }
+        public System.Drawing.Size Size { get; set; }
+        public string Name { get; set; }
+        public System.Drawing.Point Location { get; set; }
+        public System.Drawing.Size MinSize { get; set; }
+        public DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
+        public System.Drawing.Size MaxSize { get; set; }
+        public System.Drawing.Size TextSize { get; set; }
+        public DevExpress.XtraLayout.SizeConstraintsType SizeConstraintsType { get; set; }
+        public DevExpress.XtraLayout.TextAlignModeItem TextAlignMode { get; set; }
+        public bool AllowHotTrack { get; set; }
     }
 }

@@ -13,21 +13,13 @@ namespace DevExpress.XtraLayout
         public bool ExpandButtonVisible { get; set; }
         public global::DevExpress.XtraLayout.LayoutControlGroupOptionsItemText OptionsItemText { get; set; } = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsItemText();
         public bool Expanded { get; set; }
-        public global::DevExpress.Utils.AppearanceObject AppearanceItemCaption { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public bool ShowInCustomizationForm { get; set; }
         public global::DevExpress.Utils.AppearanceObject AppearanceGroup { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public bool TextVisible { get; set; }
-        public global::System.Drawing.Size Size { get; set; }
-        public string Name { get; set; }
-        public global::System.Drawing.Point Location { get; set; }
         public global::DevExpress.XtraLayout.LayoutControlGroupItems Items { get; set; } = new global::DevExpress.XtraLayout.LayoutControlGroupItems();
         public bool GroupBordersVisible { get; set; }
         public object Width { get; set; }
-        public global::System.Drawing.Size MinSize { get; set; }
         public global::DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public global::DevExpress.XtraLayout.Utils.LayoutMode LayoutMode { get; set; }
         public void Remove(global::DevExpress.XtraLayout.BaseLayoutItem item) { }
         public global::DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }
-        public global::DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
     }
 }

@@ -8,5 +8,16 @@ namespace DevExpress.XtraEditors.Repository
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.Utils.FormatInfo EditFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
         public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
+        public event System.EventHandler Click;
+        public bool ReadOnly { get; set; }
+        public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+        public event System.EventHandler EditValueChanged;
+        public bool AutoHeight { get; set; }
+        public bool AllowFocused { get; set; }
+        public string Name { get; set; }
+        public DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
+        public DevExpress.Utils.AppearanceObject AppearanceDisabled { get; set; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public DevExpress.Utils.AppearanceObject AppearanceReadOnly { get; set; } = new DevExpress.Utils.AppearanceObject();
     }
 }

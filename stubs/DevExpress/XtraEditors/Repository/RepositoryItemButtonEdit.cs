@@ -8,5 +8,8 @@ namespace DevExpress.XtraEditors.Repository
         public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
         public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
         public global::DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
+        public bool ShowPopupShadow { get; set; }
+        public string EditMask { get; set; }
+        public DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
     }
 }

@@ -6,32 +6,22 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public event global::DevExpress.XtraEditors.Controls.QueryCheckStateByValueEventHandler QueryCheckStateByValue;
-        public event global::System.EventHandler Click;
-        public bool ReadOnly { get; set; }
         public bool Enabled { get; set; }
         public bool AutoWidth { get; set; }
         public event global::DevExpress.XtraEditors.Controls.QueryValueByCheckStateEventHandler QueryValueByCheckState;
-        public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
         public int RadioGroupIndex { get; set; }
         public object CreatePainter() { return default; }
         public object CreateViewInfo() { return default; }
         public global::DevExpress.XtraEditors.Controls.CheckStyles CheckStyle { get; set; }
-        public event System.EventHandler EditValueChanged;
-        public bool AutoHeight { get; set; }
-        public bool AllowFocused { get; set; }
         public event global::System.EventHandler CheckedChanged;
         public global::System.Windows.Forms.CheckState ValueUnchecked { get; set; }
         public global::System.Windows.Forms.CheckState ValueGrayed { get; set; }
         public global::System.Windows.Forms.CheckState ValueChecked { get; set; }
         public event System.EventHandler CheckStateChanged;
-        public string Name { get; set; }
         public bool AllowGrayed { get; set; }
-        public global::DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
         public void EndInit() { }
         public void BeginInit() { }
-        public global::DevExpress.Utils.AppearanceObject AppearanceDisabled { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public string Caption { get; set; }
         public global::DevExpress.XtraEditors.Controls.StyleIndeterminate NullStyle { get; set; }
-        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

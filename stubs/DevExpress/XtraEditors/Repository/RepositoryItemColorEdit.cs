@@ -3,8 +3,6 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemColorEdit : DevExpress.XtraEditors.Repository.RepositoryItemPopupBase
     {
-        public bool AllowFocused { get; set; }
         public global::DevExpress.Utils.KeyShortcut CloseUpKey { get; set; }
-        public global::DevExpress.XtraEditors.Controls.ShowDropDown ShowDropDown { get; set; }
     }
 }

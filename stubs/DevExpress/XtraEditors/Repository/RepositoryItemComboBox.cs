@@ -25,6 +25,5 @@ namespace DevExpress.XtraEditors.Repository
         public global::DevExpress.Utils.DefaultBoolean ShowToolTipForTrimmedText { get; set; }
         public bool UseReadOnlyAppearance { get; set; }
         public bool HotTrackItems { get; set; }
-        public bool ShowPopupShadow { get; set; }
     }
 }

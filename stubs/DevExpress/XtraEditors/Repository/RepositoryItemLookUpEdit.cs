@@ -15,8 +15,6 @@ namespace DevExpress.XtraEditors.Repository
         protected virtual void RaiseCustomDrawCell(global::DevExpress.XtraEditors.Controls.LookUpCustomDrawCellArgs e) { }
         public bool PopupSizeable { get; set; }
         public string ValueMember { get; set; }
-        public string DisplayMember { get; set; }
         public int PopupWidth { get; set; }
-        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

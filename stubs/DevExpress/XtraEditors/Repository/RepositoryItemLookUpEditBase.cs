@@ -5,5 +5,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public object DataSource { get; set; }
         public bool ShowFooter { get; set; }
+        public string DisplayMember { get; set; }
     }
 }

@@ -5,6 +5,5 @@ namespace DevExpress.XtraEditors.Repository
     {
         public global::System.Windows.Forms.ScrollBars ScrollBars { get; set; }
         public bool WordWrap { get; set; }
-        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

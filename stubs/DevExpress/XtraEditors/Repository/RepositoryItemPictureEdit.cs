@@ -3,13 +3,10 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemPictureEdit : DevExpress.XtraEditors.Repository.RepositoryItem, System.ComponentModel.ISupportInitialize
     {
-        public string Name { get; set; }
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public bool ShowMenu { get; set; }
         public double ZoomAccelerationFactor { get; set; }
-        public bool ReadOnly { get; set; }
         public global::DevExpress.XtraEditors.Controls.PictureSizeMode SizeMode { get; set; }
-        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

@@ -3,6 +3,6 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemPopupBase : DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit
     {
-        public bool ShowPopupShadow { get; set; }
+        public DevExpress.XtraEditors.Controls.ShowDropDown ShowDropDown { get; set; }
     }
 }

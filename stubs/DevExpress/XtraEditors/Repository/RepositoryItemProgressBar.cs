@@ -7,13 +7,10 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public global::System.Drawing.Color StartColor { get; set; }
         public bool ShowTitle { get; set; }
-        public string Name { get; set; }
         public int Maximum { get; set; }
         public global::System.Drawing.Color EndColor { get; set; }
-        public bool AllowFocused { get; set; }
         public int Step { get; set; }
         public global::DevExpress.XtraEditors.Controls.ProgressViewStyle ProgressViewStyle { get; set; }
         public global::DevExpress.XtraEditors.Repository.ExportMode ExportMode { get; set; }
-        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

@@ -5,12 +5,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public bool AllowFocused { get; set; }
-        public global::DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
-        public global::DevExpress.Utils.AppearanceObject AppearanceDisabled { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public event System.EventHandler SelectedIndexChanged;
         public int Columns { get; set; }
         public global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection();
-        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

@@ -6,14 +6,11 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public decimal MinValue { get; set; }
-        public string EditMask { get; set; }
         public decimal Increment { get; set; }
         public event global::System.Windows.Forms.MouseEventHandler MouseUp;
         public decimal MaxValue { get; set; }
         public bool IsFloatValue { get; set; }
         public void EndInit() { }
         public void BeginInit() { }
-        public global::DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

@@ -5,19 +5,13 @@ namespace DevExpress.XtraEditors.Repository
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public bool ReadOnly { get; set; }
         public event global::DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
         public event global::DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler ParseEditValue;
-        public event global::System.EventHandler Click;
-        public event global::System.EventHandler EditValueChanged;
         public object GetBrick(global::DevExpress.XtraEditors.PrintCellHelperInfo info) { return default; }
-        public event global::DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
         public global::DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
         public event System.ComponentModel.CancelEventHandler Validating;
         public void RaiseEditValueChanging(global::DevExpress.XtraEditors.Controls.ChangingEventArgs args) { }
         public bool ValidateOnEnterKey { get; set; }
-        public bool AutoHeight { get; set; }
-        public string Name { get; set; }
         public global::DevExpress.XtraEditors.Mask.MaskProperties Mask { get; set; } = new global::DevExpress.XtraEditors.Mask.MaskProperties();
         protected virtual void OnPropertiesChanged() { }
         protected virtual void FireChanged() { }
@@ -30,7 +24,6 @@ namespace DevExpress.XtraEditors.Repository
         public string NullValuePrompt { get; set; }
         public object AccessibleName { get; set; }
         public object AccessibleDescription { get; set; }
-        public global::DevExpress.Utils.AppearanceObject AppearanceReadOnly { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public bool HideSelection { get; set; }
     }
 }

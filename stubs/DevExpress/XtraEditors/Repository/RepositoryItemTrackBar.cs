@@ -5,8 +5,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBarLabelAppearance LabelAppearance { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBarLabelAppearance();
         public bool AutoSize { get; set; }
-        public global::DevExpress.Utils.AppearanceObject AppearanceReadOnly { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.Utils.AppearanceObject AppearanceFocused { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject AppearanceDisabled { get; set; } = new global::DevExpress.Utils.AppearanceObject();
     }
 }

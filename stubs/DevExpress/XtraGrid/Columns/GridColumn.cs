@@ -41,5 +41,6 @@ namespace DevExpress.XtraGrid.Columns
         public global::DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
         public global::DevExpress.XtraGrid.ColumnGroupInterval GroupInterval { get; set; }
         public global::DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
+        public void Group() { }
     }
 }

@@ -17,5 +17,6 @@ namespace DevExpress.XtraGrid.Columns
             return column;
         }
         protected virtual global::DevExpress.XtraGrid.Columns.GridColumn CreateColumn() { return default; }
+        public void AddVisible(string @string, string @string2) { }
     }
 }

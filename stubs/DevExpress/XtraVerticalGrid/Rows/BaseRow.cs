@@ -5,5 +5,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
     {
         public global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties Properties { get; set; } = new global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties();
         public bool In(global::DevExpress.XtraVerticalGrid.Rows.EditorRow incomingReplicationConfig, global::DevExpress.XtraVerticalGrid.Rows.EditorRow outcomingReplicationConfig) { return default; }
+        public string Name { get; set; }
     }
 }

@@ -6,6 +6,5 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public object ChildRows { get; set; }
         public object Properties { get; set; }
         public bool Expanded { get; set; }
-        public string Name { get; set; }
     }
 }

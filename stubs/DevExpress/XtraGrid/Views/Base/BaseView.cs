@@ -5,5 +5,10 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public void SaveLayoutToStream(global::System.IO.MemoryStream ms) { }
         public void RestoreLayoutFromStream(global::System.IO.MemoryStream ms) { }
+        public void HideEditor() { }
+        public int RowCount { get; set; }
+        public object CalcHitInfo(global::System.Drawing.Point location) { return default; }
+        public void RefreshData() { }
+        public void CloseEditor() { }
     }
 }

@@ -175,5 +175,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var property = System.ComponentModel.TypeDescriptor.GetProperties(row).Find(fieldName, false);
             if (property != null && !property.IsReadOnly) property.SetValue(row, value);
         }
+        public string Name { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }
     }
 }

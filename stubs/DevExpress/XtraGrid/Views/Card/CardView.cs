@@ -5,9 +5,7 @@ namespace DevExpress.XtraGrid.Views.Card
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public string Name { get; set; }
         public object GridControl { get; set; }
         public int FocusedCardTopFieldIndex { get; set; }
-        public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }
     }
 }

@@ -79,7 +79,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsView OptionsView { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsMenu OptionsMenu { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsBehavior OptionsBehavior { get; set; }
-        public string Name { get; set; }
         public global::DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; set; } = new global::DevExpress.XtraGrid.GridGroupSummaryItemCollection();
         public global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; set; }
         public void ApplyFocusedCellCustomColor() { }
@@ -96,7 +95,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event DevExpress.XtraGrid.Views.Base.ColumnEventHandler ColumnWidthChanged;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get; set; }
         public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
-        public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get; set; }
         public global::System.Collections.DictionaryEntry GetRowSummaryItem(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
