@@ -4,17 +4,20 @@ namespace DevExpress.XtraBars
     public class BarButtonItem : DevExpress.XtraBars.BarItem
     {
         public global::System.Guid CategoryGuid { get; set; }
-        public void PerformClick() { }
         public global::System.Drawing.Image LargeGlyph { get; set; }
         public global::System.Drawing.Image Glyph { get; set; }
         public BarButtonItem() { }
-        public BarButtonItem(global::DevExpress.XtraBars.BarManager barManagerActions, string returnedInvoiceViewActionButtonShowTransactions) { }
+        public BarButtonItem(global::DevExpress.XtraBars.BarManager manager, string caption)
+        {
+            Manager = manager;
+            Caption = caption;
+            manager?.Items.Add(this);
+        }
         public object Links { get; set; }
         public bool CloseSubMenuOnClick { get; set; }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
         public global::DevExpress.XtraBars.BarButtonItemItemAppearance ItemAppearance { get; set; } = new global::DevExpress.XtraBars.BarButtonItemItemAppearance();
         public global::DevExpress.XtraBars.BarButtonItemImageOptions ImageOptions { get; set; } = new global::DevExpress.XtraBars.BarButtonItemImageOptions();
-        public global::DevExpress.XtraBars.BarManager Manager { get; set; }
         public string Tag { get; set; }
         public bool Enabled { get; set; }
         public global::DevExpress.Utils.DefaultBoolean ShowItemShortcut { get; set; }

@@ -3,7 +3,6 @@ namespace DevExpress.XtraBars
 {
     public class BarCheckItem : DevExpress.XtraBars.BarBaseButtonItem
     {
-        public void PerformClick() { }
         public object Tag { get; set; }
         public bool BindableChecked { get; set; }
         public bool Enabled { get; set; }

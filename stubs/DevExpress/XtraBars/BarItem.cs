@@ -8,6 +8,15 @@ namespace DevExpress.XtraBars
         public string Hint { get; set; }
         public string Caption { get; set; }
         public event DevExpress.XtraBars.ItemClickEventHandler ItemClick;
+
+        /// <summary>Clicks the item as the user would: raises ItemClick here and on the manager.</summary>
+        public virtual void PerformClick()
+        {
+            var e = new DevExpress.XtraBars.ItemClickEventArgs(this, null);
+            ItemClick?.Invoke(this, e);
+            Manager?.RaiseItemClick(e);
+        }
         public DevExpress.XtraBars.BarItemVisibility Visibility { get; set; }
+        public global::DevExpress.XtraBars.BarManager Manager { get; set; }
     }
 }

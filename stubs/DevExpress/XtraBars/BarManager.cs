@@ -29,5 +29,7 @@ namespace DevExpress.XtraBars
         public object Form { get; set; }
         public global::DevExpress.XtraBars.BarManagerDockControls DockControls { get; set; } = new global::DevExpress.XtraBars.BarManagerDockControls();
         public BarManager(global::System.ComponentModel.IContainer components) { }
+        public event global::DevExpress.XtraBars.ItemClickEventHandler ItemClick;
+        internal void RaiseItemClick(global::DevExpress.XtraBars.ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
     }
 }

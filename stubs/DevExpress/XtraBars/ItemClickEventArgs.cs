@@ -3,6 +3,14 @@ namespace DevExpress.XtraBars
 {
     public class ItemClickEventArgs : System.EventArgs
     {
-        public object Item { get; set; }
+        public ItemClickEventArgs(DevExpress.XtraBars.BarItem item, object link)
+        {
+            Item = item;
+            Link = link;
+        }
+
+        public DevExpress.XtraBars.BarItem Item { get; set; }
+
+        public object Link { get; set; }
     }
 }

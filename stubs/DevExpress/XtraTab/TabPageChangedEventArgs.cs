@@ -3,6 +3,12 @@ namespace DevExpress.XtraTab
 {
     public class TabPageChangedEventArgs : System.EventArgs
     {
+        public TabPageChangedEventArgs(global::DevExpress.XtraTab.XtraTabPage prevPage, global::DevExpress.XtraTab.XtraTabPage page)
+        {
+            PrevPage = prevPage;
+            Page = page;
+        }
+
         public global::DevExpress.XtraTab.XtraTabPage PrevPage { get; set; }
         public global::DevExpress.XtraTab.XtraTabPage Page { get; set; }
     }

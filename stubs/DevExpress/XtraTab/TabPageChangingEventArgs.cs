@@ -3,6 +3,14 @@ namespace DevExpress.XtraTab
 {
     public class TabPageChangingEventArgs : System.EventArgs
     {
-        public global::DevExpress.XtraTab.TabPageChangingEventArgsPage Page { get; set; } = new global::DevExpress.XtraTab.TabPageChangingEventArgsPage();
+        public TabPageChangingEventArgs(global::DevExpress.XtraTab.XtraTabPage prevPage, global::DevExpress.XtraTab.XtraTabPage page)
+        {
+            PrevPage = prevPage;
+            Page = page;
+        }
+
+        public global::DevExpress.XtraTab.XtraTabPage PrevPage { get; set; }
+        public global::DevExpress.XtraTab.XtraTabPage Page { get; set; }
+        public bool Cancel { get; set; }
     }
 }

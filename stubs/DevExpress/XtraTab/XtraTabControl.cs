@@ -14,8 +14,27 @@ namespace DevExpress.XtraTab
         public void EndUpdate() { }
         public void BeginUpdate() { }
         public event DevExpress.XtraTab.TabPageChangedEventHandler SelectedPageChanged;
-        public int SelectedTabPageIndex { get; set; }
-        public global::DevExpress.XtraTab.XtraTabPage SelectedTabPage { get; set; }
+        private global::DevExpress.XtraTab.XtraTabPage shownPage;
+
+        public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
+
+        public global::DevExpress.XtraTab.XtraTabPage SelectedTabPage { get => SelectedTab as global::DevExpress.XtraTab.XtraTabPage; set => SelectedTab = value; }
+
+        protected override void OnSelecting(System.Windows.Forms.TabControlCancelEventArgs e)
+        {
+            base.OnSelecting(e);
+            var args = new global::DevExpress.XtraTab.TabPageChangingEventArgs(shownPage, e.TabPage as global::DevExpress.XtraTab.XtraTabPage);
+            SelectedPageChanging?.Invoke(this, args);
+            e.Cancel |= args.Cancel;
+        }
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            var previous = shownPage;
+            shownPage = SelectedTabPage;
+            SelectedPageChanged?.Invoke(this, new global::DevExpress.XtraTab.TabPageChangedEventArgs(previous, shownPage));
+        }
         public global::DevExpress.Utils.DefaultBoolean ShowTabHeader { get; set; }
         public int FirstVisiblePageIndex { get; set; }
         public global::DevExpress.XtraTab.ViewInfo.XtraTabHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
