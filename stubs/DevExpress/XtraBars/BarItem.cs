@@ -18,5 +18,6 @@ namespace DevExpress.XtraBars
         }
         public DevExpress.XtraBars.BarItemVisibility Visibility { get; set; }
         public global::DevExpress.XtraBars.BarManager Manager { get; set; }
+        public object Tag { get; set; }
     }
 }

@@ -7,6 +7,11 @@ namespace DevExpress.XtraEditors
         public object CalcBestSize() { return default; }
         public void SelectAll() { }
         private object editValue;
+        private global::DevExpress.XtraEditors.Repository.RepositoryItem properties;
+
+        public global::DevExpress.XtraEditors.Repository.RepositoryItem Properties => properties ?? (properties = CreateRepositoryItem());
+
+        protected virtual global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItem();
         private bool updatingInner;
 
         public event System.EventHandler EditValueChanged;

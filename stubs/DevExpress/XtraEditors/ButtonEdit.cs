@@ -4,7 +4,17 @@ namespace DevExpress.XtraEditors
     public class ButtonEdit : DevExpress.XtraEditors.TextEdit
     {
         public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+
+        /// <summary>Presses an editor button as the user would: raises ButtonPressed and ButtonClick here and on the properties.</summary>
+        public void PerformClick(DevExpress.XtraEditors.Controls.EditorButton button)
+        {
+            var e = new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(button);
+            ButtonPressed?.Invoke(this, e);
+            ButtonClick?.Invoke(this, e);
+            Properties.RaiseButtonPressed(this, e);
+        }
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
         public event System.EventHandler Modified;
         public event System.EventHandler PropertiesChanged;
         public bool EnterMoveNextControl { get; set; }

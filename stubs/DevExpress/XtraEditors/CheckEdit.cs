@@ -8,7 +8,8 @@ namespace DevExpress.XtraEditors
         public void Toggle() { }
         public bool AutoSizeInLayoutControl { get; set; }
         public event global::System.EventHandler CheckedChanged;
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
         public global::System.Windows.Forms.CheckState CheckState
         {
             get => EditValue is bool b ? (b ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked) : System.Windows.Forms.CheckState.Indeterminate;

@@ -7,6 +7,7 @@ namespace DevExpress.XtraEditors
         public void RefreshEditValue() { }
         public void CheckAll() { }
         public void ShowPopup() { }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit();
     }
 }

@@ -4,7 +4,8 @@ namespace DevExpress.XtraEditors
     public class ColorEdit : DevExpress.XtraEditors.PopupBaseEdit
     {
         public event global::System.EventHandler ColorChanged;
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemColorEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemColorEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemColorEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemColorEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemColorEdit();
         public global::System.Drawing.Color Color { get; set; }
     }
 }

@@ -13,6 +13,7 @@ namespace DevExpress.XtraEditors
         public void ShowPopup() { }
         public int SelectedIndex { get; set; }
         public object SelectedItem { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
     }
 }

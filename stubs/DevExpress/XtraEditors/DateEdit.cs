@@ -5,6 +5,7 @@ namespace DevExpress.XtraEditors
     {
         public void AssertDate() { }
         public global::System.DateTime? DateTime { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
     }
 }

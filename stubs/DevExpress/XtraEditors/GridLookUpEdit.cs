@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public class GridLookUpEdit : DevExpress.XtraEditors.LookUpEditBase
     {
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public class ImageComboBoxEdit : DevExpress.XtraEditors.ComboBoxEdit
     {
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
     }
 }

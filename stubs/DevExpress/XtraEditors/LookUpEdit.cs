@@ -4,7 +4,8 @@ namespace DevExpress.XtraEditors
     public class LookUpEdit : DevExpress.XtraEditors.LookUpEditBase
     {
         public int FindItem(string text, bool @bool, int startIndex) { return default; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         protected virtual void OnEditValueChanged() { }
         protected virtual void ScrollEditValue(int delta) { }
         protected virtual void OnPopupShown() { }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public class MarqueeProgressBarControl : DevExpress.XtraEditors.ProgressBarControl
     {
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemMarqueeProgressBar Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemMarqueeProgressBar();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemMarqueeProgressBar Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemMarqueeProgressBar)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemMarqueeProgressBar();
     }
 }

@@ -7,6 +7,7 @@ namespace DevExpress.XtraEditors
         public void SelectAll() { }
         public int SelectionLength { get; set; }
         public global::DevExpress.XtraEditors.MemoEditLines Lines { get; set; } = new global::DevExpress.XtraEditors.MemoEditLines();
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
     }
 }

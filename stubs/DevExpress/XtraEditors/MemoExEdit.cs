@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public class MemoExEdit : DevExpress.XtraEditors.PopupBaseEdit
     {
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit();
     }
 }

@@ -4,6 +4,7 @@ namespace DevExpress.XtraEditors
     public class PictureEdit : DevExpress.XtraEditors.BaseEdit
     {
         public global::System.Drawing.Image Image { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors
 {
-    public class PopupBaseEdit : DevExpress.XtraEditors.TextEdit
+    public class PopupBaseEdit : DevExpress.XtraEditors.ButtonEdit
     {
         public void ShowPopup() { }
         public bool IsPopupOpen { get; set; }

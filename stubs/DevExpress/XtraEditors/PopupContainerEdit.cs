@@ -4,7 +4,6 @@ namespace DevExpress.XtraEditors
     public class PopupContainerEdit : DevExpress.XtraEditors.PopupBaseEdit
     {
         public void CancelPopup() { }
-        public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
         public event global::DevExpress.XtraEditors.Controls.CloseUpEventHandler CloseUp;
         public void ClosePopup() { }
         public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
@@ -12,7 +11,8 @@ namespace DevExpress.XtraEditors
         public event global::System.ComponentModel.CancelEventHandler QueryPopUp;
         public event global::System.ComponentModel.CancelEventHandler QueryCloseUp;
         public event global::DevExpress.XtraEditors.Controls.QueryResultValueEventHandler QueryResultValue;
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
         public virtual void ShowPopup() { }
     }
 }

@@ -4,6 +4,7 @@ namespace DevExpress.XtraEditors
     public class ProgressBarControl : DevExpress.XtraEditors.BaseEdit
     {
         public int Position { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemProgressBar Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemProgressBar Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemProgressBar)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
     }
 }

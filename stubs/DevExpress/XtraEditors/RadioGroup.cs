@@ -4,7 +4,8 @@ namespace DevExpress.XtraEditors
     public class RadioGroup : DevExpress.XtraEditors.BaseEdit
     {
         public event global::System.EventHandler SelectedIndexChanged;
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup();
         public int SelectedIndex { get; set; }
     }
 }

@@ -5,7 +5,8 @@ namespace DevExpress.XtraEditors
     {
         public void DoValidate() { }
         public event global::System.EventHandler ValueChanged;
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit();
         public decimal Value { get; set; }
     }
 }

@@ -13,7 +13,8 @@ namespace DevExpress.XtraEditors
         public void DoValidate() { }
         public bool ShowToolTips { get; set; }
         public void SelectAll() { }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
         public virtual string EditorTypeName { get; set; }
         public bool ReadOnly { get => ((System.Windows.Forms.TextBox)Inner).ReadOnly; set => ((System.Windows.Forms.TextBox)Inner).ReadOnly = value; }
 

@@ -5,7 +5,8 @@ namespace DevExpress.XtraEditors
     {
         public event global::DevExpress.XtraEditors.Controls.SpinEventHandler Spin;
         public string ErrorText { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
         public global::System.DateTime Time { get; set; }
         public global::System.EventHandler EditValueChanged { get; set; }
     }

@@ -3,7 +3,8 @@ namespace DevExpress.XtraEditors
 {
     public class TrackBarControl : DevExpress.XtraEditors.BaseEdit
     {
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBar Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBar();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBar Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBar)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBar();
         public int Value { get; set; }
     }
 }

@@ -3,10 +3,10 @@ namespace DevExpress.XtraEditors
 {
     public class XtraMessageBox
     {
-        public static void Show(object @object, string changeServerFormAddressFail, string changeServerFormError) { }
-        public static global::System.Windows.Forms.DialogResult Show(object @object, string @string, string brarovoControlConfirmation, global::System.Windows.Forms.MessageBoxButtons yesNo, global::System.Windows.Forms.MessageBoxIcon question, global::System.Windows.Forms.MessageBoxDefaultButton button2) { return default; }
-        public static void Show(string badServerAddress, string errorMessageCaption) { }
-        public static global::System.Windows.Forms.DialogResult Show(string accountFormMakeActiveAllCounting, string @string, global::System.Windows.Forms.MessageBoxButtons yesNo) { return default; }
-        public static void Show(string accountFormIndicateAccountType) { }
+        public static global::System.Windows.Forms.DialogResult Show(object owner, string text, string caption) => Show(owner, text, caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+        public static global::System.Windows.Forms.DialogResult Show(object owner, string text, string caption, global::System.Windows.Forms.MessageBoxButtons buttons, global::System.Windows.Forms.MessageBoxIcon icon, global::System.Windows.Forms.MessageBoxDefaultButton defaultButton) => System.Windows.Forms.MessageBox.Show(owner as System.Windows.Forms.IWin32Window, text, caption, buttons, icon, defaultButton);
+        public static global::System.Windows.Forms.DialogResult Show(string text, string caption) => Show(null, text, caption);
+        public static global::System.Windows.Forms.DialogResult Show(string text, string caption, global::System.Windows.Forms.MessageBoxButtons buttons) => Show(null, text, caption, buttons, System.Windows.Forms.MessageBoxIcon.None, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+        public static global::System.Windows.Forms.DialogResult Show(string text) => Show(null, text, string.Empty);
     }
 }

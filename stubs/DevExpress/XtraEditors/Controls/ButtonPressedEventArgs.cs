@@ -3,6 +3,11 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class ButtonPressedEventArgs : System.EventArgs
     {
-        public global::DevExpress.XtraEditors.Controls.EditorButton Button { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButton();
+        public ButtonPressedEventArgs(global::DevExpress.XtraEditors.Controls.EditorButton button)
+        {
+            Button = button;
+        }
+
+        public global::DevExpress.XtraEditors.Controls.EditorButton Button { get; set; }
     }
 }

@@ -6,6 +6,13 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
+        public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonPressed;
+
+        internal void RaiseButtonPressed(object editor, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            ButtonPressed?.Invoke(editor, e);
+            ButtonClick?.Invoke(editor, e);
+        }
         public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
         public global::DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
         public bool ShowPopupShadow { get; set; }
