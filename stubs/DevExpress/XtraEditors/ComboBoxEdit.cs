@@ -11,8 +11,20 @@ namespace DevExpress.XtraEditors
         public event global::System.EventHandler SelectedValueChanged;
         public event global::System.EventHandler SelectedIndexChanged;
         public void ShowPopup() { }
-        public int SelectedIndex { get; set; }
-        public object SelectedItem { get; set; }
+        public int SelectedIndex
+        {
+            get => Properties.Items.IndexOf(SelectedItem);
+            set => SelectedItem = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null;
+        }
+
+        public virtual object SelectedItem { get => EditValue; set => EditValue = value; }
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            SelectedIndexChanged?.Invoke(this, System.EventArgs.Empty);
+            SelectedValueChanged?.Invoke(this, System.EventArgs.Empty);
+        }
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
     }

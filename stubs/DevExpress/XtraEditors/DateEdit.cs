@@ -4,7 +4,11 @@ namespace DevExpress.XtraEditors
     public class DateEdit : DevExpress.XtraEditors.PopupBaseEdit
     {
         public void AssertDate() { }
-        public global::System.DateTime? DateTime { get; set; }
+        public global::System.DateTime DateTime
+        {
+            get => EditValue is global::System.DateTime date ? date : global::System.DateTime.MinValue;
+            set => EditValue = value;
+        }
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
     }

@@ -6,7 +6,6 @@ namespace DevExpress.XtraEditors
         public int FindItem(string text, bool @bool, int startIndex) { return default; }
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-        protected virtual void OnEditValueChanged() { }
         protected virtual void ScrollEditValue(int delta) { }
         protected virtual void OnPopupShown() { }
         public virtual void ShowPopup() { }

@@ -3,5 +3,11 @@ namespace DevExpress.XtraEditors
 {
     public class LookUpEditBase : DevExpress.XtraEditors.PopupBaseEdit
     {
+        protected override void ShowValue(object value)
+        {
+            if (Inner != null && Properties is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookUp) Inner.Text = lookUp.GetDisplayText(value);
+            else base.ShowValue(value);
+        }
+
     }
 }

@@ -7,6 +7,16 @@ namespace DevExpress.XtraEditors
         public event global::System.EventHandler ValueChanged;
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit();
-        public decimal Value { get; set; }
+        public decimal Value
+        {
+            get => EditValue == null || EditValue is string s && s.Length == 0 ? 0m : global::System.Convert.ToDecimal(EditValue);
+            set => EditValue = value;
+        }
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            ValueChanged?.Invoke(this, System.EventArgs.Empty);
+        }
     }
 }

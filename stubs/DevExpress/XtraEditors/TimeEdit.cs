@@ -7,7 +7,10 @@ namespace DevExpress.XtraEditors
         public string ErrorText { get; set; }
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
-        public global::System.DateTime Time { get; set; }
-        public global::System.EventHandler EditValueChanged { get; set; }
+        public global::System.DateTime Time
+        {
+            get => EditValue is global::System.DateTime time ? time : global::System.DateTime.MinValue;
+            set => EditValue = value;
+        }
     }
 }

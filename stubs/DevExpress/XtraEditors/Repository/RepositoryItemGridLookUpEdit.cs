@@ -7,7 +7,6 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public global::DevExpress.XtraGrid.Views.Grid.GridView View { get; set; }
         public bool ImmediatePopup { get; set; }
-        public global::System.Windows.Forms.BindingSource DataSource { get; set; }
         public global::DevExpress.XtraEditors.PopupFilterMode PopupFilterMode { get; set; }
     }
 }

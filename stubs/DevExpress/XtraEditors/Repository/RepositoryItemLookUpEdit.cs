@@ -14,7 +14,6 @@ namespace DevExpress.XtraEditors.Repository
         public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
         protected virtual void RaiseCustomDrawCell(global::DevExpress.XtraEditors.Controls.LookUpCustomDrawCellArgs e) { }
         public bool PopupSizeable { get; set; }
-        public string ValueMember { get; set; }
         public int PopupWidth { get; set; }
     }
 }
