@@ -11,5 +11,17 @@ namespace DevExpress.XtraEditors
         }
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
+        protected override System.Windows.Forms.Control CreateInner()
+        {
+            var picker = new System.Windows.Forms.DateTimePicker { Format = System.Windows.Forms.DateTimePickerFormat.Short };
+            picker.ValueChanged += (s, e) => TakeValue(picker.Value);
+            return picker;
+        }
+
+        protected override void ShowValue(object value)
+        {
+            if (value is global::System.DateTime date && date >= System.Windows.Forms.DateTimePicker.MinimumDateTime && date <= System.Windows.Forms.DateTimePicker.MaximumDateTime)
+                ((System.Windows.Forms.DateTimePicker)Inner).Value = date;
+        }
     }
 }

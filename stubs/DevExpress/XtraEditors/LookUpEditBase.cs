@@ -9,5 +9,6 @@ namespace DevExpress.XtraEditors
             else base.ShowValue(value);
         }
 
+        protected override System.Windows.Forms.Control CreateInner() => new System.Windows.Forms.TextBox { ReadOnly = true, BorderStyle = System.Windows.Forms.BorderStyle.None };
     }
 }

@@ -18,5 +18,17 @@ namespace DevExpress.XtraEditors
             base.OnEditValueChanged();
             ValueChanged?.Invoke(this, System.EventArgs.Empty);
         }
+        protected override System.Windows.Forms.Control CreateInner()
+        {
+            var box = new System.Windows.Forms.NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 2 };
+            box.ValueChanged += (s, e) => TakeValue(box.Value);
+            return box;
+        }
+
+        protected override void ShowValue(object value)
+        {
+            var box = (System.Windows.Forms.NumericUpDown)Inner;
+            box.Value = value == null || value is string s && s.Length == 0 ? 0m : global::System.Convert.ToDecimal(value);
+        }
     }
 }

@@ -16,7 +16,18 @@ namespace DevExpress.XtraEditors
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
         public virtual string EditorTypeName { get; set; }
-        public bool ReadOnly { get => ((System.Windows.Forms.TextBox)Inner).ReadOnly; set => ((System.Windows.Forms.TextBox)Inner).ReadOnly = value; }
+        private bool readOnly;
+
+        public bool ReadOnly
+        {
+            get => readOnly;
+            set
+            {
+                readOnly = value;
+                if (Inner is System.Windows.Forms.TextBox box) box.ReadOnly = value;
+                else if (Inner != null) Inner.Enabled = !value;
+            }
+        }
 
         protected override System.Windows.Forms.Control CreateInner()
         {
