@@ -3,6 +3,7 @@ namespace DevExpress
 {
     public class Export
     {
-        public static global::DevExpress.ExportClipboardMode ClipboardMode { get; set; } = new global::DevExpress.ExportClipboardMode();
+        private static global::DevExpress.ExportClipboardMode clipboardModeValue;
+        public static global::DevExpress.ExportClipboardMode ClipboardMode { get => clipboardModeValue ?? (clipboardModeValue = new global::DevExpress.ExportClipboardMode()); set => clipboardModeValue = value; }
     }
 }

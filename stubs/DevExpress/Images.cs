@@ -3,6 +3,7 @@ namespace DevExpress
 {
     public class Images
     {
-        public static global::DevExpress.ImagesImageResourceCache ImageResourceCache { get; set; } = new global::DevExpress.ImagesImageResourceCache();
+        private static global::DevExpress.ImagesImageResourceCache imageResourceCacheValue;
+        public static global::DevExpress.ImagesImageResourceCache ImageResourceCache { get => imageResourceCacheValue ?? (imageResourceCacheValue = new global::DevExpress.ImagesImageResourceCache()); set => imageResourceCacheValue = value; }
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress
 {
     public class ImagesImageResourceCache
     {
-        public global::DevExpress.ImagesImageResourceCacheDefault Default { get; set; } = new global::DevExpress.ImagesImageResourceCacheDefault();
+        private global::DevExpress.ImagesImageResourceCacheDefault defaultValue;
+        public global::DevExpress.ImagesImageResourceCacheDefault Default { get => defaultValue ?? (defaultValue = new global::DevExpress.ImagesImageResourceCacheDefault()); set => defaultValue = value; }
     }
 }

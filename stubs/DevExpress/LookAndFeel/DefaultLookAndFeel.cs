@@ -3,6 +3,7 @@ namespace DevExpress.LookAndFeel
 {
     public class DefaultLookAndFeel : System.ComponentModel.Component
     {
-        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
+        private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel()); set => lookAndFeelValue = value; }
     }
 }

@@ -1,14 +1,10 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.LookAndFeel
 {
-    public enum UserLookAndFeel
+    public class UserLookAndFeel
     {
-        Default,
-        ActiveLookAndFeel,
-        SkinName,
-        SkinMaskColor2,
-        SkinMaskColor,
-        UseDefaultLookAndFeel,
-        Style,
+        private static UserLookAndFeel defaultValue;
+        public static UserLookAndFeel Default => defaultValue ?? (defaultValue = new UserLookAndFeel());
+        public UserLookAndFeel ActiveLookAndFeel => this;
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress.Skins
 {
     public class Skin
     {
-        public global::DevExpress.Skins.SkinColors Colors { get; set; } = new global::DevExpress.Skins.SkinColors();
+        private global::DevExpress.Skins.SkinColors colorsValue;
+        public global::DevExpress.Skins.SkinColors Colors { get => colorsValue ?? (colorsValue = new global::DevExpress.Skins.SkinColors()); set => colorsValue = value; }
     }
 }

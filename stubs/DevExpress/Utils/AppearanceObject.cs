@@ -9,23 +9,33 @@ namespace DevExpress.Utils
         public void DrawString(object graphicsCache, string displayText, global::System.Drawing.Rectangle mergedCellRect, global::System.Drawing.StringFormat emptyStringFormat) { }
         public void DrawString(global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache cache, string displayText, global::System.Drawing.Rectangle textBounds) { }
         public object CalcTextSize(global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache cache, string displayText, int @int) { return default; }
-        public global::DevExpress.Utils.AppearanceObject GroupHeaderHotTracked { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject groupHeaderHotTrackedValue;
+        public global::DevExpress.Utils.AppearanceObject GroupHeaderHotTracked { get => groupHeaderHotTrackedValue ?? (groupHeaderHotTrackedValue = new global::DevExpress.Utils.AppearanceObject()); set => groupHeaderHotTrackedValue = value; }
         public object GroupHeader { get; set; }
         public void Assign(object evenRow) { }
         public void Assign(global::DevExpress.Utils.AppearanceObject appearanceHeader) { }
-        public global::DevExpress.Utils.AppearanceObject HeaderDisabled { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject headerDisabledValue;
+        public global::DevExpress.Utils.AppearanceObject HeaderDisabled { get => headerDisabledValue ?? (headerDisabledValue = new global::DevExpress.Utils.AppearanceObject()); set => headerDisabledValue = value; }
         public global::System.Drawing.StringFormat GetStringFormat() { return default; }
         public global::System.Drawing.Font GetFont() { return default; }
         public void ChangeStyle(global::System.Drawing.FontStyle fontStyle) { }
         public void StrikeOutIf(bool isDeleted) { }
-        public global::DevExpress.Utils.AppearanceObject Header { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject HeaderHotTracked { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject HeaderActive { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject ReadOnlyRow { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject ReadOnlyRecordValue { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject Normal { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject Control { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject PageClient { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject headerValue;
+        public global::DevExpress.Utils.AppearanceObject Header { get => headerValue ?? (headerValue = new global::DevExpress.Utils.AppearanceObject()); set => headerValue = value; }
+        private global::DevExpress.Utils.AppearanceObject headerHotTrackedValue;
+        public global::DevExpress.Utils.AppearanceObject HeaderHotTracked { get => headerHotTrackedValue ?? (headerHotTrackedValue = new global::DevExpress.Utils.AppearanceObject()); set => headerHotTrackedValue = value; }
+        private global::DevExpress.Utils.AppearanceObject headerActiveValue;
+        public global::DevExpress.Utils.AppearanceObject HeaderActive { get => headerActiveValue ?? (headerActiveValue = new global::DevExpress.Utils.AppearanceObject()); set => headerActiveValue = value; }
+        private global::DevExpress.Utils.AppearanceObject readOnlyRowValue;
+        public global::DevExpress.Utils.AppearanceObject ReadOnlyRow { get => readOnlyRowValue ?? (readOnlyRowValue = new global::DevExpress.Utils.AppearanceObject()); set => readOnlyRowValue = value; }
+        private global::DevExpress.Utils.AppearanceObject readOnlyRecordValueValue;
+        public global::DevExpress.Utils.AppearanceObject ReadOnlyRecordValue { get => readOnlyRecordValueValue ?? (readOnlyRecordValueValue = new global::DevExpress.Utils.AppearanceObject()); set => readOnlyRecordValueValue = value; }
+        private global::DevExpress.Utils.AppearanceObject normalValue;
+        public global::DevExpress.Utils.AppearanceObject Normal { get => normalValue ?? (normalValue = new global::DevExpress.Utils.AppearanceObject()); set => normalValue = value; }
+        private global::DevExpress.Utils.AppearanceObject controlValue;
+        public global::DevExpress.Utils.AppearanceObject Control { get => controlValue ?? (controlValue = new global::DevExpress.Utils.AppearanceObject()); set => controlValue = value; }
+        private global::DevExpress.Utils.AppearanceObject pageClientValue;
+        public global::DevExpress.Utils.AppearanceObject PageClient { get => pageClientValue ?? (pageClientValue = new global::DevExpress.Utils.AppearanceObject()); set => pageClientValue = value; }
         public void StrikeOutDeletable(object record) { }
         public global::System.Drawing.FontStyle FontStyleDelta { get; set; }
         public global::System.Drawing.ContentAlignment ImageAlign { get; set; }
@@ -34,16 +44,26 @@ namespace DevExpress.Utils
         public void SetInvisibleSupplier() { }
         public global::System.Drawing.Color BorderColor { get; set; }
         public bool UseForeColor { get; set; }
-        public global::DevExpress.Utils.AppearanceObject BandPanel { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject Cell { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject SelectedRow { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject OddRow { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject HorzLine { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject HideSelectionRow { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject FocusedRow { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject FocusedCell { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject TextOptions { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject Options { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject bandPanelValue;
+        public global::DevExpress.Utils.AppearanceObject BandPanel { get => bandPanelValue ?? (bandPanelValue = new global::DevExpress.Utils.AppearanceObject()); set => bandPanelValue = value; }
+        private global::DevExpress.Utils.AppearanceObject cellValue;
+        public global::DevExpress.Utils.AppearanceObject Cell { get => cellValue ?? (cellValue = new global::DevExpress.Utils.AppearanceObject()); set => cellValue = value; }
+        private global::DevExpress.Utils.AppearanceObject selectedRowValue;
+        public global::DevExpress.Utils.AppearanceObject SelectedRow { get => selectedRowValue ?? (selectedRowValue = new global::DevExpress.Utils.AppearanceObject()); set => selectedRowValue = value; }
+        private global::DevExpress.Utils.AppearanceObject oddRowValue;
+        public global::DevExpress.Utils.AppearanceObject OddRow { get => oddRowValue ?? (oddRowValue = new global::DevExpress.Utils.AppearanceObject()); set => oddRowValue = value; }
+        private global::DevExpress.Utils.AppearanceObject horzLineValue;
+        public global::DevExpress.Utils.AppearanceObject HorzLine { get => horzLineValue ?? (horzLineValue = new global::DevExpress.Utils.AppearanceObject()); set => horzLineValue = value; }
+        private global::DevExpress.Utils.AppearanceObject hideSelectionRowValue;
+        public global::DevExpress.Utils.AppearanceObject HideSelectionRow { get => hideSelectionRowValue ?? (hideSelectionRowValue = new global::DevExpress.Utils.AppearanceObject()); set => hideSelectionRowValue = value; }
+        private global::DevExpress.Utils.AppearanceObject focusedRowValue;
+        public global::DevExpress.Utils.AppearanceObject FocusedRow { get => focusedRowValue ?? (focusedRowValue = new global::DevExpress.Utils.AppearanceObject()); set => focusedRowValue = value; }
+        private global::DevExpress.Utils.AppearanceObject focusedCellValue;
+        public global::DevExpress.Utils.AppearanceObject FocusedCell { get => focusedCellValue ?? (focusedCellValue = new global::DevExpress.Utils.AppearanceObject()); set => focusedCellValue = value; }
+        private global::DevExpress.Utils.AppearanceObject textOptionsValue;
+        public global::DevExpress.Utils.AppearanceObject TextOptions { get => textOptionsValue ?? (textOptionsValue = new global::DevExpress.Utils.AppearanceObject()); set => textOptionsValue = value; }
+        private global::DevExpress.Utils.AppearanceObject optionsValue;
+        public global::DevExpress.Utils.AppearanceObject Options { get => optionsValue ?? (optionsValue = new global::DevExpress.Utils.AppearanceObject()); set => optionsValue = value; }
         public void DrawBackground(global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache cache, global::System.Drawing.Rectangle bounds) { }
         public void DrawString(global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache cache, string displayText, global::System.Drawing.Rectangle r, global::System.Drawing.Font font, object @object) { }
         public bool UseBorderColor { get; set; }

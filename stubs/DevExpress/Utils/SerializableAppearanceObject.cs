@@ -3,6 +3,7 @@ namespace DevExpress.Utils
 {
     public class SerializableAppearanceObject
     {
-        public global::DevExpress.Utils.AppearanceObject Options { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject optionsValue;
+        public global::DevExpress.Utils.AppearanceObject Options { get => optionsValue ?? (optionsValue = new global::DevExpress.Utils.AppearanceObject()); set => optionsValue = value; }
     }
 }

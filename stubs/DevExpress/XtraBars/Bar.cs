@@ -4,8 +4,10 @@ namespace DevExpress.XtraBars
     public class Bar
     {
         public bool Visible { get; set; }
-        public global::DevExpress.XtraBars.BarOptionsBar OptionsBar { get; set; } = new global::DevExpress.XtraBars.BarOptionsBar();
-        public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get; set; } = new global::DevExpress.XtraBars.LinksInfo();
+        private global::DevExpress.XtraBars.BarOptionsBar optionsBarValue;
+        public global::DevExpress.XtraBars.BarOptionsBar OptionsBar { get => optionsBarValue ?? (optionsBarValue = new global::DevExpress.XtraBars.BarOptionsBar()); set => optionsBarValue = value; }
+        private global::DevExpress.XtraBars.LinksInfo linksPersistInfoValue;
+        public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get => linksPersistInfoValue ?? (linksPersistInfoValue = new global::DevExpress.XtraBars.LinksInfo()); set => linksPersistInfoValue = value; }
         public int DockRow { get; set; }
         public int DockCol { get; set; }
         public string BarName { get; set; }

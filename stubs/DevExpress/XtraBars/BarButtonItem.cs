@@ -15,9 +15,12 @@ namespace DevExpress.XtraBars
         }
         public object Links { get; set; }
         public bool CloseSubMenuOnClick { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.XtraBars.BarButtonItemItemAppearance ItemAppearance { get; set; } = new global::DevExpress.XtraBars.BarButtonItemItemAppearance();
-        public global::DevExpress.XtraBars.BarButtonItemImageOptions ImageOptions { get; set; } = new global::DevExpress.XtraBars.BarButtonItemImageOptions();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
+        private global::DevExpress.XtraBars.BarButtonItemItemAppearance itemAppearanceValue;
+        public global::DevExpress.XtraBars.BarButtonItemItemAppearance ItemAppearance { get => itemAppearanceValue ?? (itemAppearanceValue = new global::DevExpress.XtraBars.BarButtonItemItemAppearance()); set => itemAppearanceValue = value; }
+        private global::DevExpress.XtraBars.BarButtonItemImageOptions imageOptionsValue;
+        public global::DevExpress.XtraBars.BarButtonItemImageOptions ImageOptions { get => imageOptionsValue ?? (imageOptionsValue = new global::DevExpress.XtraBars.BarButtonItemImageOptions()); set => imageOptionsValue = value; }
         public string Tag { get; set; }
         public bool Enabled { get; set; }
         public global::DevExpress.Utils.DefaultBoolean ShowItemShortcut { get; set; }

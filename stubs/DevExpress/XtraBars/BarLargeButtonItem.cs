@@ -3,7 +3,8 @@ namespace DevExpress.XtraBars
 {
     public class BarLargeButtonItem : DevExpress.XtraBars.BarButtonItem
     {
-        public global::DevExpress.XtraBars.BarLargeButtonItemItemAppearance ItemAppearance { get; set; } = new global::DevExpress.XtraBars.BarLargeButtonItemItemAppearance();
+        private global::DevExpress.XtraBars.BarLargeButtonItemItemAppearance itemAppearanceValue;
+        public global::DevExpress.XtraBars.BarLargeButtonItemItemAppearance ItemAppearance { get => itemAppearanceValue ?? (itemAppearanceValue = new global::DevExpress.XtraBars.BarLargeButtonItemItemAppearance()); set => itemAppearanceValue = value; }
         public global::DevExpress.XtraBars.BarItemLinkAlignment Alignment { get; set; }
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraBars
 {
     public class BarLargeButtonItemItemAppearance
     {
-        public global::DevExpress.Utils.AppearanceObject Normal { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject normalValue;
+        public global::DevExpress.Utils.AppearanceObject Normal { get => normalValue ?? (normalValue = new global::DevExpress.Utils.AppearanceObject()); set => normalValue = value; }
     }
 }

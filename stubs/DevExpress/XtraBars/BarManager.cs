@@ -5,7 +5,8 @@ namespace DevExpress.XtraBars
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public global::DevExpress.XtraBars.BarManagerCategories Categories { get; set; } = new global::DevExpress.XtraBars.BarManagerCategories();
+        private global::DevExpress.XtraBars.BarManagerCategories categoriesValue;
+        public global::DevExpress.XtraBars.BarManagerCategories Categories { get => categoriesValue ?? (categoriesValue = new global::DevExpress.XtraBars.BarManagerCategories()); set => categoriesValue = value; }
         public void SetPopupContextMenu(global::DevExpress.XtraEditors.DropDownButton dropDownActions, global::DevExpress.XtraBars.PopupMenu popupMenuActions) { }
         public void SetPopupContextMenu(global::DevExpress.XtraEditors.SimpleButton buttonExport, global::DevExpress.XtraBars.PopupMenu menuExport) { }
         public bool ShowCloseButton { get; set; }
@@ -17,17 +18,21 @@ namespace DevExpress.XtraBars
         public bool TransparentEditors { get; set; }
         public global::DevExpress.XtraBars.Bar StatusBar { get; set; }
         public global::DevExpress.XtraBars.Bar MainMenu { get; set; }
-        public global::DevExpress.XtraBars.BarManagerBars Bars { get; set; } = new global::DevExpress.XtraBars.BarManagerBars();
+        private global::DevExpress.XtraBars.BarManagerBars barsValue;
+        public global::DevExpress.XtraBars.BarManagerBars Bars { get => barsValue ?? (barsValue = new global::DevExpress.XtraBars.BarManagerBars()); set => barsValue = value; }
         public bool AllowShowToolbarsPopup { get; set; }
         public bool AllowQuickCustomization { get; set; }
         public bool AllowMoveBarOnToolbar { get; set; }
         public bool AllowCustomization { get; set; }
         public bool DockingEnabled { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemCollection repositoryItemsValue;
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get => repositoryItemsValue ?? (repositoryItemsValue = new global::DevExpress.XtraEditors.Repository.RepositoryItemCollection()); set => repositoryItemsValue = value; }
         public int MaxItemId { get; set; }
-        public global::DevExpress.XtraBars.BarManagerItems Items { get; set; } = new global::DevExpress.XtraBars.BarManagerItems();
+        private global::DevExpress.XtraBars.BarManagerItems itemsValue;
+        public global::DevExpress.XtraBars.BarManagerItems Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraBars.BarManagerItems()); set => itemsValue = value; }
         public object Form { get; set; }
-        public global::DevExpress.XtraBars.BarManagerDockControls DockControls { get; set; } = new global::DevExpress.XtraBars.BarManagerDockControls();
+        private global::DevExpress.XtraBars.BarManagerDockControls dockControlsValue;
+        public global::DevExpress.XtraBars.BarManagerDockControls DockControls { get => dockControlsValue ?? (dockControlsValue = new global::DevExpress.XtraBars.BarManagerDockControls()); set => dockControlsValue = value; }
         public BarManager(global::System.ComponentModel.IContainer components) { }
         public event global::DevExpress.XtraBars.ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(global::DevExpress.XtraBars.ItemClickEventArgs e) => ItemClick?.Invoke(this, e);

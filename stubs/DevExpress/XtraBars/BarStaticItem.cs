@@ -3,7 +3,8 @@ namespace DevExpress.XtraBars
 {
     public class BarStaticItem : DevExpress.XtraBars.BarItem
     {
-        public global::DevExpress.XtraBars.BarStaticItemImageOptions ImageOptions { get; set; } = new global::DevExpress.XtraBars.BarStaticItemImageOptions();
+        private global::DevExpress.XtraBars.BarStaticItemImageOptions imageOptionsValue;
+        public global::DevExpress.XtraBars.BarStaticItemImageOptions ImageOptions { get => imageOptionsValue ?? (imageOptionsValue = new global::DevExpress.XtraBars.BarStaticItemImageOptions()); set => imageOptionsValue = value; }
         public int Width { get; set; }
         public global::System.Drawing.StringAlignment TextAlignment { get; set; }
         public void Refresh() { }

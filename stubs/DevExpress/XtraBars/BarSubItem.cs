@@ -4,9 +4,11 @@ namespace DevExpress.XtraBars
     public class BarSubItem : DevExpress.XtraBars.BarItem
     {
         public void AddItem(global::DevExpress.XtraBars.BarButtonItem buttonItem) { }
-        public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get; set; } = new global::DevExpress.XtraBars.LinksInfo();
+        private global::DevExpress.XtraBars.LinksInfo linksPersistInfoValue;
+        public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get => linksPersistInfoValue ?? (linksPersistInfoValue = new global::DevExpress.XtraBars.LinksInfo()); set => linksPersistInfoValue = value; }
         public object Manager { get; set; }
-        public global::DevExpress.XtraBars.BarItemLinkCollection ItemLinks { get; set; } = new global::DevExpress.XtraBars.BarItemLinkCollection();
+        private global::DevExpress.XtraBars.BarItemLinkCollection itemLinksValue;
+        public global::DevExpress.XtraBars.BarItemLinkCollection ItemLinks { get => itemLinksValue ?? (itemLinksValue = new global::DevExpress.XtraBars.BarItemLinkCollection()); set => itemLinksValue = value; }
         public void ClearLinks() { }
     }
 }

@@ -6,6 +6,7 @@ namespace DevExpress.XtraBars
         public event global::System.EventHandler Popup;
         public string Name { get; set; }
         public global::DevExpress.XtraBars.BarManager Manager { get; set; }
-        public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get; set; } = new global::DevExpress.XtraBars.LinksInfo();
+        private global::DevExpress.XtraBars.LinksInfo linksPersistInfoValue;
+        public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get => linksPersistInfoValue ?? (linksPersistInfoValue = new global::DevExpress.XtraBars.LinksInfo()); set => linksPersistInfoValue = value; }
     }
 }

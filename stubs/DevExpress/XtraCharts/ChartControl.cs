@@ -6,26 +6,36 @@ namespace DevExpress.XtraCharts
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public void RefreshData() { }
-        public global::DevExpress.XtraCharts.ChartControlTitles Titles { get; set; } = new global::DevExpress.XtraCharts.ChartControlTitles();
+        private global::DevExpress.XtraCharts.ChartControlTitles titlesValue;
+        public global::DevExpress.XtraCharts.ChartControlTitles Titles { get => titlesValue ?? (titlesValue = new global::DevExpress.XtraCharts.ChartControlTitles()); set => titlesValue = value; }
         public bool RefreshDataOnRepaint { get; set; }
-        public global::DevExpress.XtraCharts.ChartControlOptionsPrint OptionsPrint { get; set; } = new global::DevExpress.XtraCharts.ChartControlOptionsPrint();
-        public global::DevExpress.XtraCharts.ChartControlBorderOptions BorderOptions { get; set; } = new global::DevExpress.XtraCharts.ChartControlBorderOptions();
+        private global::DevExpress.XtraCharts.ChartControlOptionsPrint optionsPrintValue;
+        public global::DevExpress.XtraCharts.ChartControlOptionsPrint OptionsPrint { get => optionsPrintValue ?? (optionsPrintValue = new global::DevExpress.XtraCharts.ChartControlOptionsPrint()); set => optionsPrintValue = value; }
+        private global::DevExpress.XtraCharts.ChartControlBorderOptions borderOptionsValue;
+        public global::DevExpress.XtraCharts.ChartControlBorderOptions BorderOptions { get => borderOptionsValue ?? (borderOptionsValue = new global::DevExpress.XtraCharts.ChartControlBorderOptions()); set => borderOptionsValue = value; }
         public void EndInit() { }
         public void BeginInit() { }
         public object CalcHitInfo(global::System.Drawing.Point point) { return default; }
         public event global::DevExpress.XtraCharts.CustomDrawCrosshairEventHandler CustomDrawCrosshair;
-        public global::DevExpress.XtraCharts.ChartControlPaletteRepository PaletteRepository { get; set; } = new global::DevExpress.XtraCharts.ChartControlPaletteRepository();
+        private global::DevExpress.XtraCharts.ChartControlPaletteRepository paletteRepositoryValue;
+        public global::DevExpress.XtraCharts.ChartControlPaletteRepository PaletteRepository { get => paletteRepositoryValue ?? (paletteRepositoryValue = new global::DevExpress.XtraCharts.ChartControlPaletteRepository()); set => paletteRepositoryValue = value; }
         public string PaletteName { get; set; }
-        public global::DevExpress.XtraCharts.ChartControlSeries Series { get; set; } = new global::DevExpress.XtraCharts.ChartControlSeries();
-        public global::DevExpress.XtraCharts.ChartControlSmallChartText SmallChartText { get; set; } = new global::DevExpress.XtraCharts.ChartControlSmallChartText();
-        public global::DevExpress.XtraCharts.ChartControlSeriesTemplate SeriesTemplate { get; set; } = new global::DevExpress.XtraCharts.ChartControlSeriesTemplate();
+        private global::DevExpress.XtraCharts.ChartControlSeries seriesValue;
+        public global::DevExpress.XtraCharts.ChartControlSeries Series { get => seriesValue ?? (seriesValue = new global::DevExpress.XtraCharts.ChartControlSeries()); set => seriesValue = value; }
+        private global::DevExpress.XtraCharts.ChartControlSmallChartText smallChartTextValue;
+        public global::DevExpress.XtraCharts.ChartControlSmallChartText SmallChartText { get => smallChartTextValue ?? (smallChartTextValue = new global::DevExpress.XtraCharts.ChartControlSmallChartText()); set => smallChartTextValue = value; }
+        private global::DevExpress.XtraCharts.ChartControlSeriesTemplate seriesTemplateValue;
+        public global::DevExpress.XtraCharts.ChartControlSeriesTemplate SeriesTemplate { get => seriesTemplateValue ?? (seriesTemplateValue = new global::DevExpress.XtraCharts.ChartControlSeriesTemplate()); set => seriesTemplateValue = value; }
         public global::DevExpress.XtraCharts.Series[] SeriesSerializable { get; set; }
         public string SeriesDataMember { get; set; }
-        public global::DevExpress.XtraCharts.ChartControlLegend Legend { get; set; } = new global::DevExpress.XtraCharts.ChartControlLegend();
-        public global::DevExpress.XtraCharts.ChartControlEmptyChartText EmptyChartText { get; set; } = new global::DevExpress.XtraCharts.ChartControlEmptyChartText();
+        private global::DevExpress.XtraCharts.ChartControlLegend legendValue;
+        public global::DevExpress.XtraCharts.ChartControlLegend Legend { get => legendValue ?? (legendValue = new global::DevExpress.XtraCharts.ChartControlLegend()); set => legendValue = value; }
+        private global::DevExpress.XtraCharts.ChartControlEmptyChartText emptyChartTextValue;
+        public global::DevExpress.XtraCharts.ChartControlEmptyChartText EmptyChartText { get => emptyChartTextValue ?? (emptyChartTextValue = new global::DevExpress.XtraCharts.ChartControlEmptyChartText()); set => emptyChartTextValue = value; }
         public global::DevExpress.XtraCharts.XYDiagram Diagram { get; set; }
         public object DataSource { get; set; }
-        public global::DevExpress.XtraCharts.ChartControlCrosshairOptions CrosshairOptions { get; set; } = new global::DevExpress.XtraCharts.ChartControlCrosshairOptions();
+        private global::DevExpress.XtraCharts.ChartControlCrosshairOptions crosshairOptionsValue;
+        public global::DevExpress.XtraCharts.ChartControlCrosshairOptions CrosshairOptions { get => crosshairOptionsValue ?? (crosshairOptionsValue = new global::DevExpress.XtraCharts.ChartControlCrosshairOptions()); set => crosshairOptionsValue = value; }
         public global::DevExpress.XtraCharts.SortingMode SeriesSorting { get; set; }
         public global::DevExpress.XtraCharts.ElementSelectionMode SelectionMode { get; set; }
     }

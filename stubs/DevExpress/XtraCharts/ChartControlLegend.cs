@@ -4,9 +4,11 @@ namespace DevExpress.XtraCharts
     public class ChartControlLegend
     {
         public bool UseCheckBoxes { get; set; }
-        public global::DevExpress.XtraCharts.ChartControlLegendTitle Title { get; set; } = new global::DevExpress.XtraCharts.ChartControlLegendTitle();
+        private global::DevExpress.XtraCharts.ChartControlLegendTitle titleValue;
+        public global::DevExpress.XtraCharts.ChartControlLegendTitle Title { get => titleValue ?? (titleValue = new global::DevExpress.XtraCharts.ChartControlLegendTitle()); set => titleValue = value; }
         public global::System.Drawing.Color TextColor { get; set; }
-        public global::DevExpress.XtraCharts.ChartControlLegendBorder Border { get; set; } = new global::DevExpress.XtraCharts.ChartControlLegendBorder();
+        private global::DevExpress.XtraCharts.ChartControlLegendBorder borderValue;
+        public global::DevExpress.XtraCharts.ChartControlLegendBorder Border { get => borderValue ?? (borderValue = new global::DevExpress.XtraCharts.ChartControlLegendBorder()); set => borderValue = value; }
         public global::DevExpress.Utils.DefaultBoolean Visibility { get; set; }
         public string Name { get; set; }
         public bool Visible { get; set; }

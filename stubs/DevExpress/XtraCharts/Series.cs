@@ -11,7 +11,8 @@ namespace DevExpress.XtraCharts
         public bool ShowInLegend { get; set; }
         public global::DevExpress.XtraCharts.SideBySideBarSeriesLabel Label { get; set; }
         public object View { get; set; }
-        public global::DevExpress.XtraCharts.SeriesPoints Points { get; set; } = new global::DevExpress.XtraCharts.SeriesPoints();
+        private global::DevExpress.XtraCharts.SeriesPoints pointsValue;
+        public global::DevExpress.XtraCharts.SeriesPoints Points { get => pointsValue ?? (pointsValue = new global::DevExpress.XtraCharts.SeriesPoints()); set => pointsValue = value; }
         public global::DevExpress.Utils.DefaultBoolean ToolTipEnabled { get; set; }
         public global::DevExpress.Utils.DefaultBoolean LabelsVisibility { get; set; }
         public Series() { }

@@ -5,7 +5,8 @@ namespace DevExpress.XtraCharts
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public global::DevExpress.XtraCharts.SideBySideBarSeriesViewShadow Shadow { get; set; } = new global::DevExpress.XtraCharts.SideBySideBarSeriesViewShadow();
+        private global::DevExpress.XtraCharts.SideBySideBarSeriesViewShadow shadowValue;
+        public global::DevExpress.XtraCharts.SideBySideBarSeriesViewShadow Shadow { get => shadowValue ?? (shadowValue = new global::DevExpress.XtraCharts.SideBySideBarSeriesViewShadow()); set => shadowValue = value; }
         public bool ColorEach { get; set; }
         public global::System.Drawing.Color Color { get; set; }
         public double BarWidth { get; set; }

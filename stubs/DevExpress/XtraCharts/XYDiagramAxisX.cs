@@ -4,19 +4,28 @@ namespace DevExpress.XtraCharts
     public class XYDiagramAxisX
     {
         public global::DevExpress.Utils.DefaultBoolean Visibility { get; set; }
-        public global::DevExpress.XtraCharts.XYDiagramAxisXGridLines GridLines { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisXGridLines();
-        public global::DevExpress.XtraCharts.XYDiagramAxisXCrosshairAxisLabelOptions CrosshairAxisLabelOptions { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisXCrosshairAxisLabelOptions();
+        private global::DevExpress.XtraCharts.XYDiagramAxisXGridLines gridLinesValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisXGridLines GridLines { get => gridLinesValue ?? (gridLinesValue = new global::DevExpress.XtraCharts.XYDiagramAxisXGridLines()); set => gridLinesValue = value; }
+        private global::DevExpress.XtraCharts.XYDiagramAxisXCrosshairAxisLabelOptions crosshairAxisLabelOptionsValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisXCrosshairAxisLabelOptions CrosshairAxisLabelOptions { get => crosshairAxisLabelOptionsValue ?? (crosshairAxisLabelOptionsValue = new global::DevExpress.XtraCharts.XYDiagramAxisXCrosshairAxisLabelOptions()); set => crosshairAxisLabelOptionsValue = value; }
         public global::DevExpress.XtraCharts.AxisAlignment Alignment { get; set; }
-        public global::DevExpress.XtraCharts.XYDiagramAxisXVisualRange VisualRange { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisXVisualRange();
-        public global::DevExpress.XtraCharts.XYDiagramAxisXDateTimeScaleOptions DateTimeScaleOptions { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisXDateTimeScaleOptions();
-        public global::DevExpress.XtraCharts.XYDiagramAxisXNumericScaleOptions NumericScaleOptions { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisXNumericScaleOptions();
-        public global::DevExpress.XtraCharts.XYDiagramAxisXLabel Label { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisXLabel();
+        private global::DevExpress.XtraCharts.XYDiagramAxisXVisualRange visualRangeValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisXVisualRange VisualRange { get => visualRangeValue ?? (visualRangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisXVisualRange()); set => visualRangeValue = value; }
+        private global::DevExpress.XtraCharts.XYDiagramAxisXDateTimeScaleOptions dateTimeScaleOptionsValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisXDateTimeScaleOptions DateTimeScaleOptions { get => dateTimeScaleOptionsValue ?? (dateTimeScaleOptionsValue = new global::DevExpress.XtraCharts.XYDiagramAxisXDateTimeScaleOptions()); set => dateTimeScaleOptionsValue = value; }
+        private global::DevExpress.XtraCharts.XYDiagramAxisXNumericScaleOptions numericScaleOptionsValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisXNumericScaleOptions NumericScaleOptions { get => numericScaleOptionsValue ?? (numericScaleOptionsValue = new global::DevExpress.XtraCharts.XYDiagramAxisXNumericScaleOptions()); set => numericScaleOptionsValue = value; }
+        private global::DevExpress.XtraCharts.XYDiagramAxisXLabel labelValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisXLabel Label { get => labelValue ?? (labelValue = new global::DevExpress.XtraCharts.XYDiagramAxisXLabel()); set => labelValue = value; }
         public bool Interlaced { get; set; }
         public bool Reverse { get; set; }
         public bool Visible { get; set; }
-        public global::DevExpress.XtraCharts.XYDiagramAxisXRange Range { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisXRange();
-        public global::DevExpress.XtraCharts.XYDiagramAxisXWholeRange WholeRange { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisXWholeRange();
+        private global::DevExpress.XtraCharts.XYDiagramAxisXRange rangeValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisXRange Range { get => rangeValue ?? (rangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisXRange()); set => rangeValue = value; }
+        private global::DevExpress.XtraCharts.XYDiagramAxisXWholeRange wholeRangeValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisXWholeRange WholeRange { get => wholeRangeValue ?? (wholeRangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisXWholeRange()); set => wholeRangeValue = value; }
         public string VisibleInPanesSerializable { get; set; }
-        public global::DevExpress.XtraCharts.XYDiagramAxisXTitle Title { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisXTitle();
+        private global::DevExpress.XtraCharts.XYDiagramAxisXTitle titleValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisXTitle Title { get => titleValue ?? (titleValue = new global::DevExpress.XtraCharts.XYDiagramAxisXTitle()); set => titleValue = value; }
     }
 }

@@ -4,6 +4,7 @@ namespace DevExpress.XtraCharts
     public class XYDiagramAxisXRange
     {
         public bool SideMarginsEnabled { get; set; }
-        public global::DevExpress.XtraCharts.XYDiagramAxisXRangeScrollingRange ScrollingRange { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisXRangeScrollingRange();
+        private global::DevExpress.XtraCharts.XYDiagramAxisXRangeScrollingRange scrollingRangeValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisXRangeScrollingRange ScrollingRange { get => scrollingRangeValue ?? (scrollingRangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisXRangeScrollingRange()); set => scrollingRangeValue = value; }
     }
 }

@@ -6,14 +6,20 @@ namespace DevExpress.XtraCharts
         public object CustomLabels { get; set; }
         public global::DevExpress.Utils.DefaultBoolean Visibility { get; set; }
         public global::DevExpress.XtraCharts.AxisAlignment Alignment { get; set; }
-        public global::DevExpress.XtraCharts.XYDiagramAxisYVisualRange VisualRange { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisYVisualRange();
-        public global::DevExpress.XtraCharts.XYDiagramAxisYNumericScaleOptions NumericScaleOptions { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisYNumericScaleOptions();
+        private global::DevExpress.XtraCharts.XYDiagramAxisYVisualRange visualRangeValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisYVisualRange VisualRange { get => visualRangeValue ?? (visualRangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisYVisualRange()); set => visualRangeValue = value; }
+        private global::DevExpress.XtraCharts.XYDiagramAxisYNumericScaleOptions numericScaleOptionsValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisYNumericScaleOptions NumericScaleOptions { get => numericScaleOptionsValue ?? (numericScaleOptionsValue = new global::DevExpress.XtraCharts.XYDiagramAxisYNumericScaleOptions()); set => numericScaleOptionsValue = value; }
         public int MinorCount { get; set; }
         public bool Visible { get; set; }
-        public global::DevExpress.XtraCharts.XYDiagramAxisYRange Range { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisYRange();
-        public global::DevExpress.XtraCharts.XYDiagramAxisYWholeRange WholeRange { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisYWholeRange();
+        private global::DevExpress.XtraCharts.XYDiagramAxisYRange rangeValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisYRange Range { get => rangeValue ?? (rangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisYRange()); set => rangeValue = value; }
+        private global::DevExpress.XtraCharts.XYDiagramAxisYWholeRange wholeRangeValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisYWholeRange WholeRange { get => wholeRangeValue ?? (wholeRangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisYWholeRange()); set => wholeRangeValue = value; }
         public string VisibleInPanesSerializable { get; set; }
-        public global::DevExpress.XtraCharts.XYDiagramAxisYTitle Title { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisYTitle();
-        public global::DevExpress.XtraCharts.XYDiagramAxisYLabel Label { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisYLabel();
+        private global::DevExpress.XtraCharts.XYDiagramAxisYTitle titleValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisYTitle Title { get => titleValue ?? (titleValue = new global::DevExpress.XtraCharts.XYDiagramAxisYTitle()); set => titleValue = value; }
+        private global::DevExpress.XtraCharts.XYDiagramAxisYLabel labelValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisYLabel Label { get => labelValue ?? (labelValue = new global::DevExpress.XtraCharts.XYDiagramAxisYLabel()); set => labelValue = value; }
     }
 }

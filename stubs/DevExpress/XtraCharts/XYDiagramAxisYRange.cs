@@ -4,6 +4,7 @@ namespace DevExpress.XtraCharts
     public class XYDiagramAxisYRange
     {
         public bool SideMarginsEnabled { get; set; }
-        public global::DevExpress.XtraCharts.XYDiagramAxisYRangeScrollingRange ScrollingRange { get; set; } = new global::DevExpress.XtraCharts.XYDiagramAxisYRangeScrollingRange();
+        private global::DevExpress.XtraCharts.XYDiagramAxisYRangeScrollingRange scrollingRangeValue;
+        public global::DevExpress.XtraCharts.XYDiagramAxisYRangeScrollingRange ScrollingRange { get => scrollingRangeValue ?? (scrollingRangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisYRangeScrollingRange()); set => scrollingRangeValue = value; }
     }
 }

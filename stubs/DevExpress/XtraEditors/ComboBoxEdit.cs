@@ -5,7 +5,8 @@ namespace DevExpress.XtraEditors
     {
         public void SendKey(global::System.Windows.Forms.KeyEventArgs keyEventArgs) { }
         public event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawItem;
-        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
+        private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel()); set => lookAndFeelValue = value; }
         public event DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         public event System.EventHandler Popup;
         public event global::System.EventHandler SelectedValueChanged;

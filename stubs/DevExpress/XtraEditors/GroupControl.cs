@@ -9,8 +9,10 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
         public void BeginInit() { }
         public bool ShowCaption { get; set; }
-        public global::DevExpress.Utils.AppearanceObject AppearanceCaption { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
+        private global::DevExpress.Utils.AppearanceObject appearanceCaptionValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceCaption { get => appearanceCaptionValue ?? (appearanceCaptionValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceCaptionValue = value; }
+        private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel()); set => lookAndFeelValue = value; }
         public global::DevExpress.Utils.Locations CaptionLocation { get; set; }
     }
 }

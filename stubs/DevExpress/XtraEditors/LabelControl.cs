@@ -10,7 +10,8 @@ namespace DevExpress.XtraEditors
         public bool AutoSizeInLayoutControl { get; set; }
         public bool ShowToolTips { get; set; }
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public global::DevExpress.XtraEditors.ImageAlignToText ImageAlignToText { get; set; }
         public global::DevExpress.XtraEditors.LineLocation LineLocation { get; set; }
         public global::DevExpress.XtraEditors.LabelAutoSizeMode AutoSizeMode { get; set; }

@@ -6,7 +6,8 @@ namespace DevExpress.XtraEditors
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public object GetItemValue(int selectedIndex) { return default; }
         public new event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawItem;
     }

@@ -4,7 +4,8 @@ namespace DevExpress.XtraEditors
     public class ListBoxDrawItemEventArgsCache
     {
         public object Graphics { get; set; }
-        public global::DevExpress.XtraEditors.ListBoxDrawItemEventArgsCachePaint Paint { get; set; } = new global::DevExpress.XtraEditors.ListBoxDrawItemEventArgsCachePaint();
+        private global::DevExpress.XtraEditors.ListBoxDrawItemEventArgsCachePaint paintValue;
+        public global::DevExpress.XtraEditors.ListBoxDrawItemEventArgsCachePaint Paint { get => paintValue ?? (paintValue = new global::DevExpress.XtraEditors.ListBoxDrawItemEventArgsCachePaint()); set => paintValue = value; }
         public void FillRectangle(global::System.Drawing.Brush backBrush, global::System.Drawing.Rectangle bounds) { }
         public void DrawString(string caption, global::System.Drawing.Font font, global::System.Drawing.Brush firstRowForeBrush, global::System.Drawing.Rectangle firstRowBounds, object @object) { }
     }

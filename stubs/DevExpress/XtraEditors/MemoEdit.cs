@@ -6,7 +6,8 @@ namespace DevExpress.XtraEditors
         public void Copy() { }
         public void SelectAll() { }
         public int SelectionLength { get; set; }
-        public global::DevExpress.XtraEditors.MemoEditLines Lines { get; set; } = new global::DevExpress.XtraEditors.MemoEditLines();
+        private global::DevExpress.XtraEditors.MemoEditLines linesValue;
+        public global::DevExpress.XtraEditors.MemoEditLines Lines { get => linesValue ?? (linesValue = new global::DevExpress.XtraEditors.MemoEditLines()); set => linesValue = value; }
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
     }

@@ -7,7 +7,8 @@ namespace DevExpress.XtraEditors
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public global::System.Drawing.Image ContentImage { get; set; }
         public global::System.Drawing.ContentAlignment ContentImageAlignement { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

@@ -7,9 +7,11 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public void ResetText() { }
         public string Name { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemSearchControl Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemSearchControl();
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemSearchControl propertiesValue;
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemSearchControl Properties { get => propertiesValue ?? (propertiesValue = new global::DevExpress.XtraEditors.Repository.RepositoryItemSearchControl()); set => propertiesValue = value; }
         public string Text { get; set; }
-        public global::DevExpress.XtraEditors.SearchControlClient Client { get; set; } = new global::DevExpress.XtraEditors.SearchControlClient();
+        private global::DevExpress.XtraEditors.SearchControlClient clientValue;
+        public global::DevExpress.XtraEditors.SearchControlClient Client { get => clientValue ?? (clientValue = new global::DevExpress.XtraEditors.SearchControlClient()); set => clientValue = value; }
         public void Focus() { }
         public bool Visible { get; set; }
     }

@@ -4,7 +4,8 @@ namespace DevExpress.XtraEditors
     public class SplitContainerControl : System.Windows.Forms.SplitContainer
     {
         public void UpdateSettings(string name) { }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public global::DevExpress.XtraEditors.SplitPanelVisibility PanelVisibility { get; set; }
         public int SplitterPosition { get => SplitterDistance; set { if (value > 0) SplitterDistance = value; } }
         public bool Horizontal { get => Orientation == System.Windows.Forms.Orientation.Vertical; set => Orientation = value ? System.Windows.Forms.Orientation.Vertical : System.Windows.Forms.Orientation.Horizontal; }

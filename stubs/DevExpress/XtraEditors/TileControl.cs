@@ -14,8 +14,10 @@ namespace DevExpress.XtraEditors
         public global::System.Windows.Forms.Padding ItemPadding { get; set; }
         public int IndentBetweenGroups { get; set; }
         public global::System.Drawing.Size DragSize { get; set; }
-        public global::DevExpress.Utils.AppearanceObject AppearanceItem { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject AppearanceGroupText { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceItemValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceItem { get => appearanceItemValue ?? (appearanceItemValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceItemValue = value; }
+        private global::DevExpress.Utils.AppearanceObject appearanceGroupTextValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceGroupText { get => appearanceGroupTextValue ?? (appearanceGroupTextValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceGroupTextValue = value; }
         public bool AllowDrop { get; set; }
         public bool AllowDrag { get; set; }
         public object CalcHitInfo(global::System.Drawing.Point location) { return default; }

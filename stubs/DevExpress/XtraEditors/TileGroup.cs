@@ -5,7 +5,8 @@ namespace DevExpress.XtraEditors
     {
         public string Name { get; set; }
         public bool Visible { get; set; }
-        public global::DevExpress.XtraEditors.TileGroupItems Items { get; set; } = new global::DevExpress.XtraEditors.TileGroupItems();
+        private global::DevExpress.XtraEditors.TileGroupItems itemsValue;
+        public global::DevExpress.XtraEditors.TileGroupItems Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraEditors.TileGroupItems()); set => itemsValue = value; }
         public string Text { get; set; }
     }
 }

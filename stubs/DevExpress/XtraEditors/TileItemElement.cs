@@ -3,7 +3,8 @@ namespace DevExpress.XtraEditors
 {
     public class TileItemElement
     {
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public global::DevExpress.XtraEditors.TileItemContentAlignment TextAlignment { get; set; }
     }
 }

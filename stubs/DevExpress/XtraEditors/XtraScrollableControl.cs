@@ -4,6 +4,7 @@ namespace DevExpress.XtraEditors
     public class XtraScrollableControl : System.Windows.Forms.ScrollableControl
     {
         public bool FireScrollEventOnMouseWheel { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
     }
 }

@@ -12,7 +12,8 @@ namespace DevExpress.XtraGrid
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public void UpdateSettings(string name) { }
         public System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.Base.BaseView> ViewCollection { get; } = new System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.Base.BaseView>();
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemCollection repositoryItemsValue;
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get => repositoryItemsValue ?? (repositoryItemsValue = new global::DevExpress.XtraEditors.Repository.RepositoryItemCollection()); set => repositoryItemsValue = value; }
         public const int NewItemRowHandle = int.MinValue + 1;
         public const int InvalidRowHandle = int.MinValue;
 

@@ -3,7 +3,8 @@ namespace DevExpress.XtraLayout
 {
     public class BaseLayoutItem
     {
-        public DevExpress.Utils.AppearanceObject AppearanceItemCaption { get; set; } = new DevExpress.Utils.AppearanceObject();
+        private DevExpress.Utils.AppearanceObject appearanceItemCaptionValue;
+        public DevExpress.Utils.AppearanceObject AppearanceItemCaption { get => appearanceItemCaptionValue ?? (appearanceItemCaptionValue = new DevExpress.Utils.AppearanceObject()); set => appearanceItemCaptionValue = value; }
         public bool ShowInCustomizationForm { get; set; }
         public bool TextVisible { get; set; }
         public System.Drawing.Size Size { get; set; }

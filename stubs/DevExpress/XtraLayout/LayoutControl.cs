@@ -8,12 +8,16 @@ namespace DevExpress.XtraLayout
         public void EndUpdate() { }
         public void HideItem(global::DevExpress.XtraLayout.LayoutControlItem layoutControlItemGridAsList) { }
         public void BeginUpdate() { }
-        public global::DevExpress.XtraLayout.LayoutControlOptionsView OptionsView { get; set; } = new global::DevExpress.XtraLayout.LayoutControlOptionsView();
+        private global::DevExpress.XtraLayout.LayoutControlOptionsView optionsViewValue;
+        public global::DevExpress.XtraLayout.LayoutControlOptionsView OptionsView { get => optionsViewValue ?? (optionsViewValue = new global::DevExpress.XtraLayout.LayoutControlOptionsView()); set => optionsViewValue = value; }
         public bool AllowCustomization { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.XtraLayout.LayoutControlOptionsFocus OptionsFocus { get; set; } = new global::DevExpress.XtraLayout.LayoutControlOptionsFocus();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
+        private global::DevExpress.XtraLayout.LayoutControlOptionsFocus optionsFocusValue;
+        public global::DevExpress.XtraLayout.LayoutControlOptionsFocus OptionsFocus { get => optionsFocusValue ?? (optionsFocusValue = new global::DevExpress.XtraLayout.LayoutControlOptionsFocus()); set => optionsFocusValue = value; }
         public bool AllowCustomizationMenu { get; set; }
         public global::DevExpress.XtraLayout.LayoutControlGroup Root { get; set; }
-        public global::DevExpress.XtraLayout.LayoutControlOptionsCustomizationForm OptionsCustomizationForm { get; set; } = new global::DevExpress.XtraLayout.LayoutControlOptionsCustomizationForm();
+        private global::DevExpress.XtraLayout.LayoutControlOptionsCustomizationForm optionsCustomizationFormValue;
+        public global::DevExpress.XtraLayout.LayoutControlOptionsCustomizationForm OptionsCustomizationForm { get => optionsCustomizationFormValue ?? (optionsCustomizationFormValue = new global::DevExpress.XtraLayout.LayoutControlOptionsCustomizationForm()); set => optionsCustomizationFormValue = value; }
     }
 }

@@ -7,14 +7,18 @@ namespace DevExpress.XtraLayout
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public void EndUpdate() { }
         public void AddItem(global::DevExpress.XtraLayout.LayoutControlItem layoutControlItemEditor) { }
-        public global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroup OptionsTableLayoutGroup { get; set; } = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroup();
+        private global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroup optionsTableLayoutGroupValue;
+        public global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroup OptionsTableLayoutGroup { get => optionsTableLayoutGroupValue ?? (optionsTableLayoutGroupValue = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroup()); set => optionsTableLayoutGroupValue = value; }
         public void BeginUpdate() { }
         public bool ExpandOnDoubleClick { get; set; }
         public bool ExpandButtonVisible { get; set; }
-        public global::DevExpress.XtraLayout.LayoutControlGroupOptionsItemText OptionsItemText { get; set; } = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsItemText();
+        private global::DevExpress.XtraLayout.LayoutControlGroupOptionsItemText optionsItemTextValue;
+        public global::DevExpress.XtraLayout.LayoutControlGroupOptionsItemText OptionsItemText { get => optionsItemTextValue ?? (optionsItemTextValue = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsItemText()); set => optionsItemTextValue = value; }
         public bool Expanded { get; set; }
-        public global::DevExpress.Utils.AppearanceObject AppearanceGroup { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.XtraLayout.LayoutControlGroupItems Items { get; set; } = new global::DevExpress.XtraLayout.LayoutControlGroupItems();
+        private global::DevExpress.Utils.AppearanceObject appearanceGroupValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceGroup { get => appearanceGroupValue ?? (appearanceGroupValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceGroupValue = value; }
+        private global::DevExpress.XtraLayout.LayoutControlGroupItems itemsValue;
+        public global::DevExpress.XtraLayout.LayoutControlGroupItems Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraLayout.LayoutControlGroupItems()); set => itemsValue = value; }
         public bool GroupBordersVisible { get; set; }
         public object Width { get; set; }
         public global::DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; }

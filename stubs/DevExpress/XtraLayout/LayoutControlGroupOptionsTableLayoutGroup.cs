@@ -3,8 +3,10 @@ namespace DevExpress.XtraLayout
 {
     public class LayoutControlGroupOptionsTableLayoutGroup
     {
-        public global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupColumnDefinitions ColumnDefinitions { get; set; } = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupColumnDefinitions();
+        private global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupColumnDefinitions columnDefinitionsValue;
+        public global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupColumnDefinitions ColumnDefinitions { get => columnDefinitionsValue ?? (columnDefinitionsValue = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupColumnDefinitions()); set => columnDefinitionsValue = value; }
         public void AddRow() { }
-        public global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupRowDefinitions RowDefinitions { get; set; } = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupRowDefinitions();
+        private global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupRowDefinitions rowDefinitionsValue;
+        public global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupRowDefinitions RowDefinitions { get => rowDefinitionsValue ?? (rowDefinitionsValue = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupRowDefinitions()); set => rowDefinitionsValue = value; }
     }
 }

@@ -7,11 +7,13 @@ namespace DevExpress.XtraLayout
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public bool Enabled { get; set; }
         public void RestoreFromCustomization() { }
-        public global::DevExpress.XtraLayout.LayoutControlItemDataBindings DataBindings { get; set; } = new global::DevExpress.XtraLayout.LayoutControlItemDataBindings();
+        private global::DevExpress.XtraLayout.LayoutControlItemDataBindings dataBindingsValue;
+        public global::DevExpress.XtraLayout.LayoutControlItemDataBindings DataBindings { get => dataBindingsValue ?? (dataBindingsValue = new global::DevExpress.XtraLayout.LayoutControlItemDataBindings()); set => dataBindingsValue = value; }
         public bool Visible { get; set; }
         public string CustomizationFormText { get; set; }
         public global::System.Drawing.ContentAlignment ControlAlignment { get; set; }
-        public global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem OptionsTableLayoutItem { get; set; } = new global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem();
+        private global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem optionsTableLayoutItemValue;
+        public global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem OptionsTableLayoutItem { get => optionsTableLayoutItemValue ?? (optionsTableLayoutItemValue = new global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem()); set => optionsTableLayoutItemValue = value; }
         public string Tag { get; set; }
         public string Text { get; set; }
         public bool FillControlToClientArea { get; set; }

@@ -7,8 +7,10 @@ namespace DevExpress.XtraNavBar
         public string Hint { get; set; }
         public string Caption { get; set; }
         public object Tag { get; set; }
-        public global::DevExpress.XtraBars.BarItemLinkCollection ItemLinks { get; set; } = new global::DevExpress.XtraBars.BarItemLinkCollection();
+        private global::DevExpress.XtraBars.BarItemLinkCollection itemLinksValue;
+        public global::DevExpress.XtraBars.BarItemLinkCollection ItemLinks { get => itemLinksValue ?? (itemLinksValue = new global::DevExpress.XtraBars.BarItemLinkCollection()); set => itemLinksValue = value; }
         public bool Visible { get; set; }
-        public global::DevExpress.XtraNavBar.NavBarGroupVisibleItemLinks VisibleItemLinks { get; set; } = new global::DevExpress.XtraNavBar.NavBarGroupVisibleItemLinks();
+        private global::DevExpress.XtraNavBar.NavBarGroupVisibleItemLinks visibleItemLinksValue;
+        public global::DevExpress.XtraNavBar.NavBarGroupVisibleItemLinks VisibleItemLinks { get => visibleItemLinksValue ?? (visibleItemLinksValue = new global::DevExpress.XtraNavBar.NavBarGroupVisibleItemLinks()); set => visibleItemLinksValue = value; }
     }
 }

@@ -4,7 +4,8 @@ namespace DevExpress.XtraNavBar
     public class NavBarItem
     {
         public bool Enabled { get; set; }
-        public global::DevExpress.XtraNavBar.NavBarItemCaption Caption { get; set; } = new global::DevExpress.XtraNavBar.NavBarItemCaption();
+        private global::DevExpress.XtraNavBar.NavBarItemCaption captionValue;
+        public global::DevExpress.XtraNavBar.NavBarItemCaption Caption { get => captionValue ?? (captionValue = new global::DevExpress.XtraNavBar.NavBarItemCaption()); set => captionValue = value; }
         public object Tag { get; set; }
         public bool Visible { get; set; }
     }

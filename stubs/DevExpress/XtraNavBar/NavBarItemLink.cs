@@ -5,7 +5,8 @@ namespace DevExpress.XtraNavBar
     {
         public void PerformClick() { }
         public global::DevExpress.XtraNavBar.NavBarItem Item { get; set; }
-        public global::DevExpress.XtraNavBar.NavBarItemLinkCaption Caption { get; set; } = new global::DevExpress.XtraNavBar.NavBarItemLinkCaption();
+        private global::DevExpress.XtraNavBar.NavBarItemLinkCaption captionValue;
+        public global::DevExpress.XtraNavBar.NavBarItemLinkCaption Caption { get => captionValue ?? (captionValue = new global::DevExpress.XtraNavBar.NavBarItemLinkCaption()); set => captionValue = value; }
         public bool Enabled { get; set; }
     }
 }

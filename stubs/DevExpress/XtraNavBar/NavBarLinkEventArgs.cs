@@ -3,6 +3,7 @@ namespace DevExpress.XtraNavBar
 {
     public class NavBarLinkEventArgs : System.EventArgs
     {
-        public global::DevExpress.XtraNavBar.NavBarLinkEventArgsLink Link { get; set; } = new global::DevExpress.XtraNavBar.NavBarLinkEventArgsLink();
+        private global::DevExpress.XtraNavBar.NavBarLinkEventArgsLink linkValue;
+        public global::DevExpress.XtraNavBar.NavBarLinkEventArgsLink Link { get => linkValue ?? (linkValue = new global::DevExpress.XtraNavBar.NavBarLinkEventArgsLink()); set => linkValue = value; }
     }
 }

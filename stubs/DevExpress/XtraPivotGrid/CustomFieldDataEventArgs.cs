@@ -5,6 +5,7 @@ namespace DevExpress.XtraPivotGrid
     {
         public int ListSourceRowIndex { get; set; }
         public object Value { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridField();
+        private global::DevExpress.XtraPivotGrid.PivotGridField fieldValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridField Field { get => fieldValue ?? (fieldValue = new global::DevExpress.XtraPivotGrid.PivotGridField()); set => fieldValue = value; }
     }
 }

@@ -5,7 +5,8 @@ namespace DevExpress.XtraPivotGrid
     {
         public global::DevExpress.XtraPivotGrid.PivotGridField RowField { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource CreateDrillDownDataSource() { return default; }
-        public global::DevExpress.XtraPivotGrid.EditValueChangedEventArgsEditor Editor { get; set; } = new global::DevExpress.XtraPivotGrid.EditValueChangedEventArgsEditor();
+        private global::DevExpress.XtraPivotGrid.EditValueChangedEventArgsEditor editorValue;
+        public global::DevExpress.XtraPivotGrid.EditValueChangedEventArgsEditor Editor { get => editorValue ?? (editorValue = new global::DevExpress.XtraPivotGrid.EditValueChangedEventArgsEditor()); set => editorValue = value; }
         public object RowValueType { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridField DataField { get; set; }
     }

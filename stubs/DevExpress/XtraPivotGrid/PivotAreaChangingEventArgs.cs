@@ -6,6 +6,7 @@ namespace DevExpress.XtraPivotGrid
         public bool Allow { get; set; }
         public object NewAreaIndex { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotArea NewArea { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridField();
+        private global::DevExpress.XtraPivotGrid.PivotGridField fieldValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridField Field { get => fieldValue ?? (fieldValue = new global::DevExpress.XtraPivotGrid.PivotGridField()); set => fieldValue = value; }
     }
 }

@@ -5,9 +5,11 @@ namespace DevExpress.XtraPivotGrid
     {
         public global::DevExpress.XtraPivotGrid.PivotGridField RowField { get; set; }
         public object RowValueType { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public object ColumnValueType { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotCustomDrawCellEventArgsDataField DataField { get; set; } = new global::DevExpress.XtraPivotGrid.PivotCustomDrawCellEventArgsDataField();
+        private global::DevExpress.XtraPivotGrid.PivotCustomDrawCellEventArgsDataField dataFieldValue;
+        public global::DevExpress.XtraPivotGrid.PivotCustomDrawCellEventArgsDataField DataField { get => dataFieldValue ?? (dataFieldValue = new global::DevExpress.XtraPivotGrid.PivotCustomDrawCellEventArgsDataField()); set => dataFieldValue = value; }
         public global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource CreateDrillDownDataSource() { return default; }
     }
 }

@@ -3,9 +3,11 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotCustomDrawFieldHeaderEventArgsInfo
     {
-        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldHeaderEventArgsInfoInnerElements InnerElements { get; set; } = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldHeaderEventArgsInfoInnerElements();
+        private global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldHeaderEventArgsInfoInnerElements innerElementsValue;
+        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldHeaderEventArgsInfoInnerElements InnerElements { get => innerElementsValue ?? (innerElementsValue = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldHeaderEventArgsInfoInnerElements()); set => innerElementsValue = value; }
         public global::System.Drawing.Rectangle CaptionRect { get; set; }
         public string Caption { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldHeaderEventArgsInfoState State { get; set; } = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldHeaderEventArgsInfoState();
+        private global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldHeaderEventArgsInfoState stateValue;
+        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldHeaderEventArgsInfoState State { get => stateValue ?? (stateValue = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldHeaderEventArgsInfoState()); set => stateValue = value; }
     }
 }

@@ -7,12 +7,15 @@ namespace DevExpress.XtraPivotGrid
         public global::System.Drawing.Graphics Graphics { get; set; }
         public int FieldIndex { get; set; }
         public global::System.Drawing.Rectangle Bounds { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsValueType ValueType { get; set; } = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsValueType();
+        private global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsValueType valueTypeValue;
+        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsValueType ValueType { get => valueTypeValue ?? (valueTypeValue = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsValueType()); set => valueTypeValue = value; }
         public global::DevExpress.XtraPivotGrid.PivotArea Area { get; set; }
         public bool Handled { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsPainter Painter { get; set; } = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsPainter();
+        private global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsPainter painterValue;
+        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsPainter Painter { get => painterValue ?? (painterValue = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsPainter()); set => painterValue = value; }
         public string DisplayText { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsInfo Info { get; set; } = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsInfo();
+        private global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsInfo infoValue;
+        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsInfo Info { get => infoValue ?? (infoValue = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsInfo()); set => infoValue = value; }
         public object MinIndex { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; }
         public object Value { get; set; }

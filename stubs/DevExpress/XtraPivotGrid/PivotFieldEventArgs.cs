@@ -4,6 +4,7 @@ namespace DevExpress.XtraPivotGrid
     public class PivotFieldEventArgs : System.EventArgs
     {
         public PivotFieldEventArgs(object @object) { }
-        public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridField();
+        private global::DevExpress.XtraPivotGrid.PivotGridField fieldValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridField Field { get => fieldValue ?? (fieldValue = new global::DevExpress.XtraPivotGrid.PivotGridField()); set => fieldValue = value; }
     }
 }

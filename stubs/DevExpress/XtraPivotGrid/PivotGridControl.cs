@@ -3,8 +3,10 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotGridControl : System.Windows.Forms.UserControl, global::DevExpress.XtraPrinting.IPrintable
     {
-        public global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView OptionsView { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView();
-        public global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization OptionsCustomization { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization();
+        private global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView optionsViewValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView OptionsView { get => optionsViewValue ?? (optionsViewValue = new global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView()); set => optionsViewValue = value; }
+        private global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization optionsCustomizationValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization()); set => optionsCustomizationValue = value; }
         public void RefreshData() { }
         public void SaveLayoutToStream(global::System.IO.MemoryStream stream) { }
         public void RestoreLayoutFromStream(global::System.IO.MemoryStream stream) { }

@@ -6,7 +6,8 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.XtraPivotGrid.PivotSortOrder SortOrder { get; set; }
         public int Result { get; set; }
         public bool Handled { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridField();
+        private global::DevExpress.XtraPivotGrid.PivotGridField fieldValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridField Field { get => fieldValue ?? (fieldValue = new global::DevExpress.XtraPivotGrid.PivotGridField()); set => fieldValue = value; }
         public object Value2 { get; set; }
         public object Value1 { get; set; }
     }

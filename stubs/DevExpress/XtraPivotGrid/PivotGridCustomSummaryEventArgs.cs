@@ -5,7 +5,8 @@ namespace DevExpress.XtraPivotGrid
     {
         public object SummaryValue { get; set; }
         public string FieldName { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventArgsColumnField ColumnField { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventArgsColumnField();
+        private global::DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventArgsColumnField columnFieldValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventArgsColumnField ColumnField { get => columnFieldValue ?? (columnFieldValue = new global::DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventArgsColumnField()); set => columnFieldValue = value; }
         public global::DevExpress.XtraPivotGrid.PivotGridField RowField { get; set; }
         public double CustomValue { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridField DataField { get; set; }

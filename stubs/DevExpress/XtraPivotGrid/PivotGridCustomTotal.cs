@@ -3,7 +3,8 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotGridCustomTotal
     {
-        public global::DevExpress.XtraPivotGrid.PivotGridCustomTotalFormat Format { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridCustomTotalFormat();
+        private global::DevExpress.XtraPivotGrid.PivotGridCustomTotalFormat formatValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridCustomTotalFormat Format { get => formatValue ?? (formatValue = new global::DevExpress.XtraPivotGrid.PivotGridCustomTotalFormat()); set => formatValue = value; }
         public global::DevExpress.Data.PivotGrid.PivotSummaryType SummaryType { get; set; }
     }
 }

@@ -5,28 +5,34 @@ namespace DevExpress.XtraPivotGrid
     {
         public bool CanFilter { get; set; }
         public global::DevExpress.Data.UnboundColumnType UnboundType { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfo SortBySummaryInfo { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfo();
+        private global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfo sortBySummaryInfoValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfo SortBySummaryInfo { get => sortBySummaryInfoValue ?? (sortBySummaryInfoValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfo()); set => sortBySummaryInfoValue = value; }
         public global::System.Collections.Generic.IEnumerable<global::DevExpress.XtraPivotGrid.PivotGridField> AsSequence() { return default; }
         public int Width { get; set; }
         public global::DevExpress.Utils.FormatInfo TotalValueFormat { get; set; }
         public global::DevExpress.Utils.FormatInfo TotalCellFormat { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat GrandTotalCellFormat { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat();
+        private global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat grandTotalCellFormatValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat GrandTotalCellFormat { get => grandTotalCellFormatValue ?? (grandTotalCellFormatValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat()); set => grandTotalCellFormatValue = value; }
         public void CollapseAll() { }
         public int MinWidth { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotGridFieldToolTips ToolTips { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridFieldToolTips();
+        private global::DevExpress.XtraPivotGrid.PivotGridFieldToolTips toolTipsValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridFieldToolTips ToolTips { get => toolTipsValue ?? (toolTipsValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldToolTips()); set => toolTipsValue = value; }
         public object FieldEdit { get; set; }
         public global::DevExpress.Utils.FormatInfo CellFormat { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridAllowedAreas AllowedAreas { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotArea Area { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public global::DevExpress.XtraPivotGrid.PivotGroupInterval GroupInterval { get; set; }
         public global::DevExpress.Utils.FormatInfo ValueFormat { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridFieldFilterValues FilterValues { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals CustomTotals { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals();
+        private global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals customTotalsValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals CustomTotals { get => customTotalsValue ?? (customTotalsValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals()); set => customTotalsValue = value; }
         public int AreaIndex { get; set; }
         public string Tag { get; set; }
         public string UnboundFieldName { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotGridFieldOptions Options { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridFieldOptions();
+        private global::DevExpress.XtraPivotGrid.PivotGridFieldOptions optionsValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridFieldOptions Options { get => optionsValue ?? (optionsValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldOptions()); set => optionsValue = value; }
         public string Name { get; set; }
         public string Caption { get; set; }
         public bool Visible { get; set; }

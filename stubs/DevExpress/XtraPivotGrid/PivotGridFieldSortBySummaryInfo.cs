@@ -4,7 +4,8 @@ namespace DevExpress.XtraPivotGrid
     public class PivotGridFieldSortBySummaryInfo
     {
         public global::DevExpress.Data.PivotGrid.PivotSummaryType SummaryType { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfoConditions Conditions { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfoConditions();
+        private global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfoConditions conditionsValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfoConditions Conditions { get => conditionsValue ?? (conditionsValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfoConditions()); set => conditionsValue = value; }
         public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; }
         public void Reset() { }
     }

@@ -3,7 +3,8 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotGridHitInfo
     {
-        public global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo ValueInfo { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo();
+        private global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo valueInfoValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo ValueInfo { get => valueInfoValue ?? (valueInfoValue = new global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo()); set => valueInfoValue = value; }
         public object HitTest { get; set; }
     }
 }

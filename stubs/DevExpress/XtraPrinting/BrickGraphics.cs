@@ -3,7 +3,8 @@ namespace DevExpress.XtraPrinting
 {
     public class BrickGraphics
     {
-        public global::DevExpress.XtraPrinting.BrickGraphicsClientPageSize ClientPageSize { get; set; } = new global::DevExpress.XtraPrinting.BrickGraphicsClientPageSize();
+        private global::DevExpress.XtraPrinting.BrickGraphicsClientPageSize clientPageSizeValue;
+        public global::DevExpress.XtraPrinting.BrickGraphicsClientPageSize ClientPageSize { get => clientPageSizeValue ?? (clientPageSizeValue = new global::DevExpress.XtraPrinting.BrickGraphicsClientPageSize()); set => clientPageSizeValue = value; }
         public global::System.Drawing.Font Font { get; set; }
         public global::DevExpress.XtraPrinting.BrickStringFormat StringFormat { get; set; }
         public global::System.Drawing.Color BackColor { get; set; }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraPrinting
 {
     public class CreateAreaEventArgs : System.EventArgs
     {
-        public global::DevExpress.XtraPrinting.CreateAreaEventArgsGraph Graph { get; set; } = new global::DevExpress.XtraPrinting.CreateAreaEventArgsGraph();
+        private global::DevExpress.XtraPrinting.CreateAreaEventArgsGraph graphValue;
+        public global::DevExpress.XtraPrinting.CreateAreaEventArgsGraph Graph { get => graphValue ?? (graphValue = new global::DevExpress.XtraPrinting.CreateAreaEventArgsGraph()); set => graphValue = value; }
     }
 }

@@ -5,7 +5,8 @@ namespace DevExpress.XtraPrinting
     {
         public void DrawBrick(global::DevExpress.XtraPrinting.TextBrick brick) { }
         public void DrawString(string tblTitle, global::System.Drawing.Color black, global::System.Drawing.RectangleF r, global::DevExpress.XtraPrinting.BorderSide none) { }
-        public global::DevExpress.XtraPrinting.CreateAreaEventArgsGraphClientPageSize ClientPageSize { get; set; } = new global::DevExpress.XtraPrinting.CreateAreaEventArgsGraphClientPageSize();
+        private global::DevExpress.XtraPrinting.CreateAreaEventArgsGraphClientPageSize clientPageSizeValue;
+        public global::DevExpress.XtraPrinting.CreateAreaEventArgsGraphClientPageSize ClientPageSize { get => clientPageSizeValue ?? (clientPageSizeValue = new global::DevExpress.XtraPrinting.CreateAreaEventArgsGraphClientPageSize()); set => clientPageSizeValue = value; }
         public global::System.Drawing.Font Font { get; set; }
         public global::DevExpress.XtraPrinting.BrickStringFormat StringFormat { get; set; }
     }

@@ -6,10 +6,12 @@ namespace DevExpress.XtraPrintingLinks
         public void CreatePageForEachLink() { }
         public bool Landscape { get; set; }
         public object Dispose() { return default; }
-        public global::DevExpress.XtraPrintingLinks.CompositeLinkPrintingSystem PrintingSystem { get; set; } = new global::DevExpress.XtraPrintingLinks.CompositeLinkPrintingSystem();
+        private global::DevExpress.XtraPrintingLinks.CompositeLinkPrintingSystem printingSystemValue;
+        public global::DevExpress.XtraPrintingLinks.CompositeLinkPrintingSystem PrintingSystem { get => printingSystemValue ?? (printingSystemValue = new global::DevExpress.XtraPrintingLinks.CompositeLinkPrintingSystem()); set => printingSystemValue = value; }
         public CompositeLink() { }
         public CompositeLink(global::DevExpress.XtraPrinting.PrintingSystem printingSystem) { }
-        public global::DevExpress.XtraPrintingLinks.CompositeLinkLinks Links { get; set; } = new global::DevExpress.XtraPrintingLinks.CompositeLinkLinks();
+        private global::DevExpress.XtraPrintingLinks.CompositeLinkLinks linksValue;
+        public global::DevExpress.XtraPrintingLinks.CompositeLinkLinks Links { get => linksValue ?? (linksValue = new global::DevExpress.XtraPrintingLinks.CompositeLinkLinks()); set => linksValue = value; }
         public void ExportToXlsx(string filePath, global::DevExpress.XtraPrinting.XlsxExportOptions exportOptions) { }
         public global::System.Drawing.Printing.Margins Margins { get; set; }
         public global::System.Drawing.Printing.PaperKind PaperKind { get; set; }

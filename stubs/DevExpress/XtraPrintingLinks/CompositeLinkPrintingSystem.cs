@@ -3,7 +3,8 @@ namespace DevExpress.XtraPrintingLinks
 {
     public class CompositeLinkPrintingSystem
     {
-        public global::DevExpress.XtraPrintingLinks.CompositeLinkPrintingSystemPageSettings PageSettings { get; set; } = new global::DevExpress.XtraPrintingLinks.CompositeLinkPrintingSystemPageSettings();
+        private global::DevExpress.XtraPrintingLinks.CompositeLinkPrintingSystemPageSettings pageSettingsValue;
+        public global::DevExpress.XtraPrintingLinks.CompositeLinkPrintingSystemPageSettings PageSettings { get => pageSettingsValue ?? (pageSettingsValue = new global::DevExpress.XtraPrintingLinks.CompositeLinkPrintingSystemPageSettings()); set => pageSettingsValue = value; }
         public global::System.Globalization.CultureInfo Culture { get; set; }
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraRichEdit
 {
     public class PopupMenuShowingEventArgs : System.EventArgs
     {
-        public global::DevExpress.Utils.Menu.DXPopupMenu Menu { get; set; } = new global::DevExpress.Utils.Menu.DXPopupMenu();
+        private global::DevExpress.Utils.Menu.DXPopupMenu menuValue;
+        public global::DevExpress.Utils.Menu.DXPopupMenu Menu { get => menuValue ?? (menuValue = new global::DevExpress.Utils.Menu.DXPopupMenu()); set => menuValue = value; }
     }
 }

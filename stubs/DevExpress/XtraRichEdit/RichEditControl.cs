@@ -4,18 +4,21 @@ namespace DevExpress.XtraRichEdit
     public class RichEditControl : System.Windows.Forms.RichTextBox
     {
         public string RtfText { get; set; }
-        public global::DevExpress.XtraRichEdit.RichEditControlViews Views { get; set; } = new global::DevExpress.XtraRichEdit.RichEditControlViews();
+        private global::DevExpress.XtraRichEdit.RichEditControlViews viewsValue;
+        public global::DevExpress.XtraRichEdit.RichEditControlViews Views { get => viewsValue ?? (viewsValue = new global::DevExpress.XtraRichEdit.RichEditControlViews()); set => viewsValue = value; }
         public event global::System.EventHandler DocumentLoaded;
         public bool EnableToolTips { get; set; }
         public event global::DevExpress.XtraRichEdit.HyperlinkClickEventHandler HyperlinkClick;
         public event global::DevExpress.XtraRichEdit.PopupMenuShowingEventHandler PopupMenuShowing;
         public bool ShowCaretInReadOnly { get; set; }
-        public global::DevExpress.XtraRichEdit.RichEditControlOptions Options { get; set; } = new global::DevExpress.XtraRichEdit.RichEditControlOptions();
+        private global::DevExpress.XtraRichEdit.RichEditControlOptions optionsValue;
+        public global::DevExpress.XtraRichEdit.RichEditControlOptions Options { get => optionsValue ?? (optionsValue = new global::DevExpress.XtraRichEdit.RichEditControlOptions()); set => optionsValue = value; }
         public void EndUpdate() { }
         public void BeginUpdate() { }
         public object DpiY { get; set; }
         public object DpiX { get; set; }
-        public global::DevExpress.XtraRichEdit.RichEditControlActiveView ActiveView { get; set; } = new global::DevExpress.XtraRichEdit.RichEditControlActiveView();
+        private global::DevExpress.XtraRichEdit.RichEditControlActiveView activeViewValue;
+        public global::DevExpress.XtraRichEdit.RichEditControlActiveView ActiveView { get => activeViewValue ?? (activeViewValue = new global::DevExpress.XtraRichEdit.RichEditControlActiveView()); set => activeViewValue = value; }
         public global::DevExpress.XtraRichEdit.API.Native.Document Document { get; set; }
         public object GetBoundsFromPosition(object @object) { return default; }
         public global::DevExpress.XtraRichEdit.AutoSizeMode AutoSizeMode { get; set; }

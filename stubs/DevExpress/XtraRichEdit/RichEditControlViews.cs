@@ -3,6 +3,7 @@ namespace DevExpress.XtraRichEdit
 {
     public class RichEditControlViews
     {
-        public global::DevExpress.XtraRichEdit.RichEditControlViewsSimpleView SimpleView { get; set; } = new global::DevExpress.XtraRichEdit.RichEditControlViewsSimpleView();
+        private global::DevExpress.XtraRichEdit.RichEditControlViewsSimpleView simpleViewValue;
+        public global::DevExpress.XtraRichEdit.RichEditControlViewsSimpleView SimpleView { get => simpleViewValue ?? (simpleViewValue = new global::DevExpress.XtraRichEdit.RichEditControlViewsSimpleView()); set => simpleViewValue = value; }
     }
 }

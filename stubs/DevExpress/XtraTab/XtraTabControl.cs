@@ -6,19 +6,29 @@ namespace DevExpress.XtraTab
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public object Images { get; set; }
-        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
+        private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel()); set => lookAndFeelValue = value; }
         public event global::DevExpress.XtraTab.TabPageChangingEventHandler SelectedPageChanging;
         public void EndInit() { }
         public void BeginInit() { }
-        public global::DevExpress.Utils.AppearanceObject AppearancePage { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearancePageValue;
+        public global::DevExpress.Utils.AppearanceObject AppearancePage { get => appearancePageValue ?? (appearancePageValue = new global::DevExpress.Utils.AppearanceObject()); set => appearancePageValue = value; }
         public void EndUpdate() { }
         public void BeginUpdate() { }
         public event DevExpress.XtraTab.TabPageChangedEventHandler SelectedPageChanged;
         private global::DevExpress.XtraTab.XtraTabPage shownPage;
 
-        public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
+        public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] as global::DevExpress.XtraTab.XtraTabPage : null; }
 
-        public global::DevExpress.XtraTab.XtraTabPage SelectedTabPage { get => SelectedTab as global::DevExpress.XtraTab.XtraTabPage; set => SelectedTab = value; }
+        public global::DevExpress.XtraTab.XtraTabPage SelectedTabPage
+        {
+            get => SelectedTab as global::DevExpress.XtraTab.XtraTabPage;
+            set
+            {
+                SelectedTab = value;
+                if (shownPage != SelectedTabPage) OnSelectedIndexChanged(System.EventArgs.Empty);
+            }
+        }
 
         protected override void OnSelecting(System.Windows.Forms.TabControlCancelEventArgs e)
         {
@@ -31,6 +41,7 @@ namespace DevExpress.XtraTab
         protected override void OnSelectedIndexChanged(System.EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
+            if (shownPage == SelectedTabPage) return;
             var previous = shownPage;
             shownPage = SelectedTabPage;
             SelectedPageChanged?.Invoke(this, new global::DevExpress.XtraTab.TabPageChangedEventArgs(previous, shownPage));

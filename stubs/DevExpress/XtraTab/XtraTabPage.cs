@@ -3,7 +3,8 @@ namespace DevExpress.XtraTab
 {
     public class XtraTabPage : System.Windows.Forms.TabPage
     {
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public bool PageEnabled { get; set; }
         public global::System.Drawing.Bitmap Image { get; set; }
         public string Tooltip { get; set; }

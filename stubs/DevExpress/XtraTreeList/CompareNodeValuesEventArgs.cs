@@ -3,7 +3,8 @@ namespace DevExpress.XtraTreeList
 {
     public class CompareNodeValuesEventArgs : System.EventArgs
     {
-        public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; } = new global::DevExpress.XtraTreeList.Columns.TreeListColumn();
+        private global::DevExpress.XtraTreeList.Columns.TreeListColumn columnValue;
+        public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get => columnValue ?? (columnValue = new global::DevExpress.XtraTreeList.Columns.TreeListColumn()); set => columnValue = value; }
         public global::System.Windows.Forms.SortOrder SortOrder { get; set; }
         public int Result { get; set; }
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode Node2 { get; set; }

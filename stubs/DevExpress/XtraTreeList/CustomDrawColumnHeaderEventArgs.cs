@@ -4,11 +4,13 @@ namespace DevExpress.XtraTreeList
     public class CustomDrawColumnHeaderEventArgs : System.EventArgs
     {
         public float CaptionRect { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public bool Handled { get; set; }
         public global::System.Drawing.Rectangle Bounds { get; set; }
         public global::System.Drawing.Graphics Graphics { get; set; }
-        public global::DevExpress.XtraTreeList.CustomDrawColumnHeaderEventArgsPainter Painter { get; set; } = new global::DevExpress.XtraTreeList.CustomDrawColumnHeaderEventArgsPainter();
+        private global::DevExpress.XtraTreeList.CustomDrawColumnHeaderEventArgsPainter painterValue;
+        public global::DevExpress.XtraTreeList.CustomDrawColumnHeaderEventArgsPainter Painter { get => painterValue ?? (painterValue = new global::DevExpress.XtraTreeList.CustomDrawColumnHeaderEventArgsPainter()); set => painterValue = value; }
         public object ObjectArgs { get; set; }
         public string Caption { get; set; }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; }

@@ -8,9 +8,11 @@ namespace DevExpress.XtraTreeList
         public global::System.Drawing.Graphics Graphics { get; set; }
         public bool Handled { get; set; }
         public object CellValue { get; set; }
-        public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; } = new global::DevExpress.XtraTreeList.Columns.TreeListColumn();
+        private global::DevExpress.XtraTreeList.Columns.TreeListColumn columnValue;
+        public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get => columnValue ?? (columnValue = new global::DevExpress.XtraTreeList.Columns.TreeListColumn()); set => columnValue = value; }
         public object EditViewInfo { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode Node { get; set; }
     }
 }

@@ -3,7 +3,8 @@ namespace DevExpress.XtraTreeList
 {
     public class GetCustomNodeCellStyleEventArgs : System.EventArgs
     {
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; }
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode Node { get; set; }
     }

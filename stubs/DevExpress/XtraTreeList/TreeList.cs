@@ -10,10 +10,12 @@ namespace DevExpress.XtraTreeList
         public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> GetNodeList() { return default; }
         public event global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
         public event global::DevExpress.XtraTreeList.BeforeExpandEventHandler BeforeExpand;
-        public global::DevExpress.XtraTreeList.TreeListViewInfo ViewInfo { get; set; } = new global::DevExpress.XtraTreeList.TreeListViewInfo();
+        private global::DevExpress.XtraTreeList.TreeListViewInfo viewInfoValue;
+        public global::DevExpress.XtraTreeList.TreeListViewInfo ViewInfo { get => viewInfoValue ?? (viewInfoValue = new global::DevExpress.XtraTreeList.TreeListViewInfo()); set => viewInfoValue = value; }
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode FindNodeByKeyID(global::System.Guid rowId) { return default; }
         public void BestFitColumns() { }
-        public global::DevExpress.XtraTreeList.TreeListOptionsDragAndDrop OptionsDragAndDrop { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsDragAndDrop();
+        private global::DevExpress.XtraTreeList.TreeListOptionsDragAndDrop optionsDragAndDropValue;
+        public global::DevExpress.XtraTreeList.TreeListOptionsDragAndDrop OptionsDragAndDrop { get => optionsDragAndDropValue ?? (optionsDragAndDropValue = new global::DevExpress.XtraTreeList.TreeListOptionsDragAndDrop()); set => optionsDragAndDropValue = value; }
         public int FixedLineWidth { get; set; }
         public object ActiveEditor { get; set; }
         public int TopVisibleNodeIndex { get; set; }
@@ -26,7 +28,8 @@ namespace DevExpress.XtraTreeList
         public event global::DevExpress.XtraTreeList.BeforeDragNodeEventHandler BeforeDragNode;
         public event global::DevExpress.XtraTreeList.CompareNodeValuesEventHandler CompareNodeValues;
         public void LayoutChanged() { }
-        public global::DevExpress.XtraTreeList.TreeListNodesIterator NodesIterator { get; set; } = new global::DevExpress.XtraTreeList.TreeListNodesIterator();
+        private global::DevExpress.XtraTreeList.TreeListNodesIterator nodesIteratorValue;
+        public global::DevExpress.XtraTreeList.TreeListNodesIterator NodesIterator { get => nodesIteratorValue ?? (nodesIteratorValue = new global::DevExpress.XtraTreeList.TreeListNodesIterator()); set => nodesIteratorValue = value; }
         public global::DevExpress.XtraTreeList.NodeEventHandler AfterFocusNode { get; set; }
         public global::DevExpress.XtraTreeList.BeforeFocusNodeEventHandler BeforeFocusNode { get; set; }
         public global::DevExpress.XtraTreeList.TreeListHitInfo CalcHitInfo(global::System.Drawing.Point pointClient) { return default; }
@@ -37,7 +40,8 @@ namespace DevExpress.XtraTreeList
         public void ExpandToLevel(int @int) { }
         public void SetTabSwitchable() { }
         public global::System.Windows.Forms.ImageList SelectImageList { get; set; }
-        public global::DevExpress.XtraTreeList.TreeListFormatConditions FormatConditions { get; set; } = new global::DevExpress.XtraTreeList.TreeListFormatConditions();
+        private global::DevExpress.XtraTreeList.TreeListFormatConditions formatConditionsValue;
+        public global::DevExpress.XtraTreeList.TreeListFormatConditions FormatConditions { get => formatConditionsValue ?? (formatConditionsValue = new global::DevExpress.XtraTreeList.TreeListFormatConditions()); set => formatConditionsValue = value; }
         public event DevExpress.XtraTreeList.NodeEventHandler AfterCheckNode;
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode GetNodeByVisibleIndex(int @int) { return default; }
         public object GetAllCheckedNodes() { return default; }
@@ -46,7 +50,8 @@ namespace DevExpress.XtraTreeList
         public void BeginUnboundLoad() { }
         public void DeleteNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) { }
         public event global::DevExpress.XtraTreeList.CellValueChangedEventHandler CellValueChanged;
-        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
+        private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel()); set => lookAndFeelValue = value; }
         public event global::System.EventHandler SelectionChanged;
         public event global::DevExpress.XtraTreeList.GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
         public void SelectNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode rootNode) { }
@@ -55,10 +60,13 @@ namespace DevExpress.XtraTreeList
         public event global::DevExpress.XtraTreeList.FilterNodeEventHandler FilterNode;
         public event global::DevExpress.XtraTreeList.NodeEventHandler AfterCollapse;
         public event global::DevExpress.XtraTreeList.NodeEventHandler AfterExpand;
-        public global::DevExpress.XtraTreeList.TreeListOptionsFind OptionsFind { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsFind();
-        public global::DevExpress.XtraTreeList.TreeListOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsFilter();
+        private global::DevExpress.XtraTreeList.TreeListOptionsFind optionsFindValue;
+        public global::DevExpress.XtraTreeList.TreeListOptionsFind OptionsFind { get => optionsFindValue ?? (optionsFindValue = new global::DevExpress.XtraTreeList.TreeListOptionsFind()); set => optionsFindValue = value; }
+        private global::DevExpress.XtraTreeList.TreeListOptionsFilter optionsFilterValue;
+        public global::DevExpress.XtraTreeList.TreeListOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraTreeList.TreeListOptionsFilter()); set => optionsFilterValue = value; }
         public global::DevExpress.XtraTreeList.TreeListAppearanceCollection Appearance { get; set; }
-        public global::DevExpress.XtraTreeList.TreeListFindFilterText FindFilterText { get; set; } = new global::DevExpress.XtraTreeList.TreeListFindFilterText();
+        private global::DevExpress.XtraTreeList.TreeListFindFilterText findFilterTextValue;
+        public global::DevExpress.XtraTreeList.TreeListFindFilterText FindFilterText { get => findFilterTextValue ?? (findFilterTextValue = new global::DevExpress.XtraTreeList.TreeListFindFilterText()); set => findFilterTextValue = value; }
         public void CollapseAll() { }
         public event DevExpress.XtraTreeList.PopupMenuShowingEventHandler PopupMenuShowing;
         public event DevExpress.XtraTreeList.CustomDrawColumnHeaderEventHandler CustomDrawColumnHeader;
@@ -69,7 +77,8 @@ namespace DevExpress.XtraTreeList
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public global::DevExpress.XtraTreeList.TreeListOptionsSelection OptionsSelection { get; set; }
         public global::DevExpress.XtraTreeList.TreeListOptionsMenu OptionsMenu { get; set; }
-        public global::DevExpress.XtraTreeList.TreeListOptionsCustomization OptionsCustomization { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsCustomization();
+        private global::DevExpress.XtraTreeList.TreeListOptionsCustomization optionsCustomizationValue;
+        public global::DevExpress.XtraTreeList.TreeListOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraTreeList.TreeListOptionsCustomization()); set => optionsCustomizationValue = value; }
         public global::DevExpress.XtraTreeList.TreeListOptionsBehavior OptionsBehavior { get; set; }
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public void ClearNodes() { }
@@ -84,7 +93,8 @@ namespace DevExpress.XtraTreeList
         public void BeginInit() { }
         public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
         public event global::DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler CustomDrawNodeCell;
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemCollection repositoryItemsValue;
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get => repositoryItemsValue ?? (repositoryItemsValue = new global::DevExpress.XtraEditors.Repository.RepositoryItemCollection()); set => repositoryItemsValue = value; }
         public string ParentFieldName { get; set; }
         public string KeyFieldName { get; set; }
         public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Columns.TreeListColumn> Columns { get; set; }

@@ -6,7 +6,8 @@ namespace DevExpress.XtraTreeList
         public bool IsSetData { get; set; }
         public bool Value { get; set; }
         public bool IsGetData { get; set; }
-        public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; } = new global::DevExpress.XtraTreeList.Columns.TreeListColumn();
+        private global::DevExpress.XtraTreeList.Columns.TreeListColumn columnValue;
+        public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get => columnValue ?? (columnValue = new global::DevExpress.XtraTreeList.Columns.TreeListColumn()); set => columnValue = value; }
         public object Row { get; set; }
     }
 }

@@ -5,8 +5,11 @@ namespace DevExpress.XtraWaitForm
     {
         public string Name { get; set; }
         public int ImageHorzOffset { get; set; }
-        public global::DevExpress.Utils.AppearanceObject AppearanceDescription { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject AppearanceCaption { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceDescriptionValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceDescription { get => appearanceDescriptionValue ?? (appearanceDescriptionValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceDescriptionValue = value; }
+        private global::DevExpress.Utils.AppearanceObject appearanceCaptionValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceCaption { get => appearanceCaptionValue ?? (appearanceCaptionValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceCaptionValue = value; }
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
     }
 }

@@ -3,7 +3,8 @@ namespace DevExpress.Utils.Drawing
 {
     public class DrawElementInfo
     {
-        public global::DevExpress.Utils.Drawing.DrawElementInfoElementInfo ElementInfo { get; set; } = new global::DevExpress.Utils.Drawing.DrawElementInfoElementInfo();
+        private global::DevExpress.Utils.Drawing.DrawElementInfoElementInfo elementInfoValue;
+        public global::DevExpress.Utils.Drawing.DrawElementInfoElementInfo ElementInfo { get => elementInfoValue ?? (elementInfoValue = new global::DevExpress.Utils.Drawing.DrawElementInfoElementInfo()); set => elementInfoValue = value; }
         public global::DevExpress.Utils.Drawing.SortedShapeObjectPainter ElementPainter { get; set; }
         public bool Visible { get; set; }
         public DrawElementInfo() { }

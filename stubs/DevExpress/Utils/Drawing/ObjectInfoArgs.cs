@@ -4,7 +4,8 @@ namespace DevExpress.Utils.Drawing
     public class ObjectInfoArgs
     {
         public object Bounds { get; set; }
-        public global::DevExpress.Utils.Drawing.ObjectInfoArgsCache Cache { get; set; } = new global::DevExpress.Utils.Drawing.ObjectInfoArgsCache();
+        private global::DevExpress.Utils.Drawing.ObjectInfoArgsCache cacheValue;
+        public global::DevExpress.Utils.Drawing.ObjectInfoArgsCache Cache { get => cacheValue ?? (cacheValue = new global::DevExpress.Utils.Drawing.ObjectInfoArgsCache()); set => cacheValue = value; }
         public global::DevExpress.Utils.Drawing.ObjectState State { get; set; }
     }
 }

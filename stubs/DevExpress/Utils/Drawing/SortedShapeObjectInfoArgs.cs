@@ -3,7 +3,8 @@ namespace DevExpress.Utils.Drawing
 {
     public class SortedShapeObjectInfoArgs
     {
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public global::System.Drawing.Rectangle Bounds { get; set; }
         public object Cache { get; set; }
         public bool Ascending { get; set; }

@@ -3,6 +3,7 @@ namespace DevExpress.Utils.Menu
 {
     public class DXPopupMenu
     {
-        public global::DevExpress.Utils.Menu.DXMenuItemCollection Items { get; set; } = new global::DevExpress.Utils.Menu.DXMenuItemCollection();
+        private global::DevExpress.Utils.Menu.DXMenuItemCollection itemsValue;
+        public global::DevExpress.Utils.Menu.DXMenuItemCollection Items { get => itemsValue ?? (itemsValue = new global::DevExpress.Utils.Menu.DXMenuItemCollection()); set => itemsValue = value; }
     }
 }

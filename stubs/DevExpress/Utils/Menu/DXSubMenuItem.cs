@@ -5,6 +5,7 @@ namespace DevExpress.Utils.Menu
     {
         public DXSubMenuItem() { }
         public DXSubMenuItem(string caption) { }
-        public global::DevExpress.Utils.Menu.DXMenuItemCollection Items { get; set; } = new global::DevExpress.Utils.Menu.DXMenuItemCollection();
+        private global::DevExpress.Utils.Menu.DXMenuItemCollection itemsValue;
+        public global::DevExpress.Utils.Menu.DXMenuItemCollection Items { get => itemsValue ?? (itemsValue = new global::DevExpress.Utils.Menu.DXMenuItemCollection()); set => itemsValue = value; }
     }
 }

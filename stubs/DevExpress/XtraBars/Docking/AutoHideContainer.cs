@@ -5,7 +5,8 @@ namespace DevExpress.XtraBars.Docking
     {
         public void ResumeLayout(bool @bool) { }
         public string Name { get; set; }
-        public global::DevExpress.XtraBars.Docking.AutoHideContainerControls Controls { get; set; } = new global::DevExpress.XtraBars.Docking.AutoHideContainerControls();
+        private global::DevExpress.XtraBars.Docking.AutoHideContainerControls controlsValue;
+        public global::DevExpress.XtraBars.Docking.AutoHideContainerControls Controls { get => controlsValue ?? (controlsValue = new global::DevExpress.XtraBars.Docking.AutoHideContainerControls()); set => controlsValue = value; }
         public global::System.Drawing.Color BackColor { get; set; }
         public void SuspendLayout() { }
     }

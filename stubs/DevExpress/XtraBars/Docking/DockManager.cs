@@ -8,13 +8,17 @@ namespace DevExpress.XtraBars.Docking
         public event global::DevExpress.XtraBars.Docking.DockPanelCancelEventHandler StartDocking;
         public event global::DevExpress.XtraBars.Docking.ActivePanelChangedEventHandler ActivePanelChanged;
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
-        public global::DevExpress.XtraBars.Docking.DockManagerDockingOptions DockingOptions { get; set; } = new global::DevExpress.XtraBars.Docking.DockManagerDockingOptions();
-        public global::DevExpress.XtraBars.Docking.DockManagerAutoHideContainers AutoHideContainers { get; set; } = new global::DevExpress.XtraBars.Docking.DockManagerAutoHideContainers();
+        private global::DevExpress.XtraBars.Docking.DockManagerDockingOptions dockingOptionsValue;
+        public global::DevExpress.XtraBars.Docking.DockManagerDockingOptions DockingOptions { get => dockingOptionsValue ?? (dockingOptionsValue = new global::DevExpress.XtraBars.Docking.DockManagerDockingOptions()); set => dockingOptionsValue = value; }
+        private global::DevExpress.XtraBars.Docking.DockManagerAutoHideContainers autoHideContainersValue;
+        public global::DevExpress.XtraBars.Docking.DockManagerAutoHideContainers AutoHideContainers { get => autoHideContainersValue ?? (autoHideContainersValue = new global::DevExpress.XtraBars.Docking.DockManagerAutoHideContainers()); set => autoHideContainersValue = value; }
         public object ActivePanel { get; set; }
         public void ForceInitialize() { }
         public event System.EventHandler Load;
-        public global::DevExpress.XtraBars.Docking.DockManagerTopZIndexControls TopZIndexControls { get; set; } = new global::DevExpress.XtraBars.Docking.DockManagerTopZIndexControls();
-        public global::DevExpress.XtraBars.Docking.DockManagerRootPanels RootPanels { get; set; } = new global::DevExpress.XtraBars.Docking.DockManagerRootPanels();
+        private global::DevExpress.XtraBars.Docking.DockManagerTopZIndexControls topZIndexControlsValue;
+        public global::DevExpress.XtraBars.Docking.DockManagerTopZIndexControls TopZIndexControls { get => topZIndexControlsValue ?? (topZIndexControlsValue = new global::DevExpress.XtraBars.Docking.DockManagerTopZIndexControls()); set => topZIndexControlsValue = value; }
+        private global::DevExpress.XtraBars.Docking.DockManagerRootPanels rootPanelsValue;
+        public global::DevExpress.XtraBars.Docking.DockManagerRootPanels RootPanels { get => rootPanelsValue ?? (rootPanelsValue = new global::DevExpress.XtraBars.Docking.DockManagerRootPanels()); set => rootPanelsValue = value; }
         public object Form { get; set; }
         public DockManager(global::System.ComponentModel.IContainer components) { }
     }

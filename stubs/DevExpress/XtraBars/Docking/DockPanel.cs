@@ -5,13 +5,16 @@ namespace DevExpress.XtraBars.Docking
     {
         public int SavedIndex { get; set; }
         public void HideSliding() { }
-        public global::DevExpress.XtraBars.Docking.DockPanelControlContainer ControlContainer { get; set; } = new global::DevExpress.XtraBars.Docking.DockPanelControlContainer();
+        private global::DevExpress.XtraBars.Docking.DockPanelControlContainer controlContainerValue;
+        public global::DevExpress.XtraBars.Docking.DockPanelControlContainer ControlContainer { get => controlContainerValue ?? (controlContainerValue = new global::DevExpress.XtraBars.Docking.DockPanelControlContainer()); set => controlContainerValue = value; }
         public event DevExpress.XtraBars.Docking2010.ButtonEventHandler CustomButtonUnchecked;
         public event DevExpress.XtraBars.Docking2010.ButtonEventHandler CustomButtonChecked;
-        public global::DevExpress.XtraBars.Docking.DockPanelCustomHeaderButtons CustomHeaderButtons { get; set; } = new global::DevExpress.XtraBars.Docking.DockPanelCustomHeaderButtons();
+        private global::DevExpress.XtraBars.Docking.DockPanelCustomHeaderButtons customHeaderButtonsValue;
+        public global::DevExpress.XtraBars.Docking.DockPanelCustomHeaderButtons CustomHeaderButtons { get => customHeaderButtonsValue ?? (customHeaderButtonsValue = new global::DevExpress.XtraBars.Docking.DockPanelCustomHeaderButtons()); set => customHeaderButtonsValue = value; }
         public event DevExpress.XtraBars.Docking.DockPanelCancelEventHandler Expanding;
         public global::System.Drawing.Size OriginalSize { get; set; }
-        public global::DevExpress.XtraBars.Docking.DockPanelOptions Options { get; set; } = new global::DevExpress.XtraBars.Docking.DockPanelOptions();
+        private global::DevExpress.XtraBars.Docking.DockPanelOptions optionsValue;
+        public global::DevExpress.XtraBars.Docking.DockPanelOptions Options { get => optionsValue ?? (optionsValue = new global::DevExpress.XtraBars.Docking.DockPanelOptions()); set => optionsValue = value; }
         public global::System.Guid ID { get; set; }
         public global::DevExpress.XtraBars.Docking.DockVisibility Visibility { get; set; }
         public event DevExpress.XtraBars.Docking.VisibilityChangedEventHandler VisibilityChanged;

@@ -13,7 +13,9 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines buttonPredefines) { }
         public EditorButton() { }
         public int Index { get; set; }
-        public global::DevExpress.XtraEditors.Controls.EditorButtonToolTip ToolTip { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonToolTip();
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.XtraEditors.Controls.EditorButtonToolTip toolTipValue;
+        public global::DevExpress.XtraEditors.Controls.EditorButtonToolTip ToolTip { get => toolTipValue ?? (toolTipValue = new global::DevExpress.XtraEditors.Controls.EditorButtonToolTip()); set => toolTipValue = value; }
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
     }
 }

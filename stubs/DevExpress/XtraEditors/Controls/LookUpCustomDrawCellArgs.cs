@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class LookUpCustomDrawCellArgs
     {
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
     }
 }

@@ -3,7 +3,8 @@ namespace DevExpress.XtraEditors.Drawing
 {
     public class EditorButtonObjectInfoArgs
     {
-        public global::DevExpress.XtraEditors.Controls.EditorButton Button { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButton();
+        private global::DevExpress.XtraEditors.Controls.EditorButton buttonValue;
+        public global::DevExpress.XtraEditors.Controls.EditorButton Button { get => buttonValue ?? (buttonValue = new global::DevExpress.XtraEditors.Controls.EditorButton()); set => buttonValue = value; }
         public EditorButtonObjectInfoArgs() { }
         public EditorButtonObjectInfoArgs(global::DevExpress.XtraEditors.Controls.EditorButton editorButton, global::DevExpress.Utils.AppearanceObject appearanceObject, object @object) { }
     }

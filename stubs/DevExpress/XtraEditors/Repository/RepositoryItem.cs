@@ -5,9 +5,12 @@ namespace DevExpress.XtraEditors.Repository
     {
         public void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem defaultEditor) { }
         public string NullText { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.FormatInfo EditFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
-        public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
+        private global::DevExpress.Utils.FormatInfo editFormatValue;
+        public global::DevExpress.Utils.FormatInfo EditFormat { get => editFormatValue ?? (editFormatValue = new global::DevExpress.Utils.FormatInfo()); set => editFormatValue = value; }
+        private global::DevExpress.Utils.FormatInfo displayFormatValue;
+        public global::DevExpress.Utils.FormatInfo DisplayFormat { get => displayFormatValue ?? (displayFormatValue = new global::DevExpress.Utils.FormatInfo()); set => displayFormatValue = value; }
         public event System.EventHandler Click;
         public bool ReadOnly { get; set; }
         public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
@@ -16,8 +19,10 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowFocused { get; set; }
         public string Name { get; set; }
         public DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
-        public DevExpress.Utils.AppearanceObject AppearanceDisabled { get; set; } = new DevExpress.Utils.AppearanceObject();
+        private DevExpress.Utils.AppearanceObject appearanceDisabledValue;
+        public DevExpress.Utils.AppearanceObject AppearanceDisabled { get => appearanceDisabledValue ?? (appearanceDisabledValue = new DevExpress.Utils.AppearanceObject()); set => appearanceDisabledValue = value; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public DevExpress.Utils.AppearanceObject AppearanceReadOnly { get; set; } = new DevExpress.Utils.AppearanceObject();
+        private DevExpress.Utils.AppearanceObject appearanceReadOnlyValue;
+        public DevExpress.Utils.AppearanceObject AppearanceReadOnly { get => appearanceReadOnlyValue ?? (appearanceReadOnlyValue = new DevExpress.Utils.AppearanceObject()); set => appearanceReadOnlyValue = value; }
     }
 }

@@ -13,7 +13,8 @@ namespace DevExpress.XtraEditors.Repository
             ButtonPressed?.Invoke(editor, e);
             ButtonClick?.Invoke(editor, e);
         }
-        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
+        private global::DevExpress.XtraEditors.Controls.EditorButtonCollection buttonsValue;
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get => buttonsValue ?? (buttonsValue = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection()); set => buttonsValue = value; }
         public global::DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
         public bool ShowPopupShadow { get; set; }
         public string EditMask { get; set; }

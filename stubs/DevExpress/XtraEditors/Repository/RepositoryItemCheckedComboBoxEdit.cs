@@ -9,7 +9,8 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get; set; }
         public bool SelectAllItemVisible { get; set; }
         public string DisplayMember { get; set; }
-        public global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection();
+        private global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection itemsValue;
+        public global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection()); set => itemsValue = value; }
         public object DataSource { get; set; }
         public char SeparatorChar { get; set; }
         public int DropDownRows { get; set; }

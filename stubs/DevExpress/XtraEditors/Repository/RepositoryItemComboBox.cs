@@ -16,12 +16,14 @@ namespace DevExpress.XtraEditors.Repository
         public event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawItem;
         public bool PopupSizeable { get; set; }
         public bool Enabled { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemComboBoxProperties Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBoxProperties();
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemComboBoxProperties propertiesValue;
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemComboBoxProperties Properties { get => propertiesValue ?? (propertiesValue = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBoxProperties()); set => propertiesValue = value; }
         public int DropDownRows { get; set; }
         public bool AutoComplete { get; set; }
         public bool Sorted { get; set; }
         public event global::System.EventHandler Popup;
-        public global::DevExpress.XtraEditors.Controls.ComboBoxItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.ComboBoxItemCollection();
+        private global::DevExpress.XtraEditors.Controls.ComboBoxItemCollection itemsValue;
+        public global::DevExpress.XtraEditors.Controls.ComboBoxItemCollection Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraEditors.Controls.ComboBoxItemCollection()); set => itemsValue = value; }
         public global::DevExpress.Utils.DefaultBoolean ShowToolTipForTrimmedText { get; set; }
         public bool UseReadOnlyAppearance { get; set; }
         public bool HotTrackItems { get; set; }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemComboBoxProperties
     {
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemComboBoxPropertiesItems Items { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBoxPropertiesItems();
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemComboBoxPropertiesItems itemsValue;
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemComboBoxPropertiesItems Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBoxPropertiesItems()); set => itemsValue = value; }
     }
 }

@@ -6,9 +6,11 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public bool ShowToday { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditCalendarTimeProperties CalendarTimeProperties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditCalendarTimeProperties();
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditCalendarTimeProperties calendarTimePropertiesValue;
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditCalendarTimeProperties CalendarTimeProperties { get => calendarTimePropertiesValue ?? (calendarTimePropertiesValue = new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditCalendarTimeProperties()); set => calendarTimePropertiesValue = value; }
         protected virtual void OnMinMaxChanged() { }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditVistaTimeProperties VistaTimeProperties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditVistaTimeProperties();
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditVistaTimeProperties vistaTimePropertiesValue;
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditVistaTimeProperties VistaTimeProperties { get => vistaTimePropertiesValue ?? (vistaTimePropertiesValue = new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditVistaTimeProperties()); set => vistaTimePropertiesValue = value; }
         public global::System.DateTime MinValue { get; set; }
     }
 }

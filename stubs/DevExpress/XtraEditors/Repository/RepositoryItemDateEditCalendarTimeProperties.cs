@@ -5,6 +5,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
+        private global::DevExpress.XtraEditors.Controls.EditorButtonCollection buttonsValue;
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get => buttonsValue ?? (buttonsValue = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection()); set => buttonsValue = value; }
     }
 }

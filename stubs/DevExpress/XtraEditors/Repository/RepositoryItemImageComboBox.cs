@@ -8,7 +8,8 @@ namespace DevExpress.XtraEditors.Repository
         public void EndInit() { }
         public void BeginInit() { }
         public global::DevExpress.Utils.ImageCollection SmallImages { get; set; }
-        public global::DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection();
+        private global::DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection itemsValue;
+        public global::DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection()); set => itemsValue = value; }
         public global::DevExpress.XtraEditors.Controls.ShowDropDown ShowDropDown { get; set; }
         public global::DevExpress.XtraEditors.Repository.ExportMode ExportMode { get; set; }
     }

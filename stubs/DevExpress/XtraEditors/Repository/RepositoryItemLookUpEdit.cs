@@ -9,7 +9,8 @@ namespace DevExpress.XtraEditors.Repository
         public System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.EditorButton> Buttons { get; set; }
         public bool HotTrackItems { get; set; }
         public int DropDownRows { get; set; }
-        public global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection Columns { get; set; } = new global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection();
+        private global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection columnsValue;
+        public global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection Columns { get => columnsValue ?? (columnsValue = new global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection()); set => columnsValue = value; }
         public bool ShowHeader { get; set; }
         public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
         protected virtual void RaiseCustomDrawCell(global::DevExpress.XtraEditors.Controls.LookUpCustomDrawCellArgs e) { }

@@ -7,6 +7,7 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public event System.EventHandler SelectedIndexChanged;
         public int Columns { get; set; }
-        public global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection();
+        private global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection itemsValue;
+        public global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection()); set => itemsValue = value; }
     }
 }

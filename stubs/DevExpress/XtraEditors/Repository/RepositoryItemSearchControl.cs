@@ -8,6 +8,7 @@ namespace DevExpress.XtraEditors.Repository
         public int FindDelay { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public string NullValuePrompt { get; set; }
-        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
+        private global::DevExpress.XtraEditors.Controls.EditorButtonCollection buttonsValue;
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get => buttonsValue ?? (buttonsValue = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection()); set => buttonsValue = value; }
     }
 }

@@ -12,7 +12,8 @@ namespace DevExpress.XtraEditors.Repository
         public event System.ComponentModel.CancelEventHandler Validating;
         public void RaiseEditValueChanging(global::DevExpress.XtraEditors.Controls.ChangingEventArgs args) { }
         public bool ValidateOnEnterKey { get; set; }
-        public global::DevExpress.XtraEditors.Mask.MaskProperties Mask { get; set; } = new global::DevExpress.XtraEditors.Mask.MaskProperties();
+        private global::DevExpress.XtraEditors.Mask.MaskProperties maskValue;
+        public global::DevExpress.XtraEditors.Mask.MaskProperties Mask { get => maskValue ?? (maskValue = new global::DevExpress.XtraEditors.Mask.MaskProperties()); set => maskValue = value; }
         protected virtual void OnPropertiesChanged() { }
         protected virtual void FireChanged() { }
         public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }

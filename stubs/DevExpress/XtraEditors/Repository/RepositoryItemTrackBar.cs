@@ -3,8 +3,10 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemTrackBar : DevExpress.XtraEditors.Repository.RepositoryItem
     {
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBarLabelAppearance LabelAppearance { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBarLabelAppearance();
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBarLabelAppearance labelAppearanceValue;
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBarLabelAppearance LabelAppearance { get => labelAppearanceValue ?? (labelAppearanceValue = new global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBarLabelAppearance()); set => labelAppearanceValue = value; }
         public bool AutoSize { get; set; }
-        public global::DevExpress.Utils.AppearanceObject AppearanceFocused { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceFocusedValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceFocused { get => appearanceFocusedValue ?? (appearanceFocusedValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceFocusedValue = value; }
     }
 }

@@ -3,7 +3,9 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemTrackBarLabelAppearance
     {
-        public global::DevExpress.Utils.AppearanceObject TextOptions { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject Options { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject textOptionsValue;
+        public global::DevExpress.Utils.AppearanceObject TextOptions { get => textOptionsValue ?? (textOptionsValue = new global::DevExpress.Utils.AppearanceObject()); set => textOptionsValue = value; }
+        private global::DevExpress.Utils.AppearanceObject optionsValue;
+        public global::DevExpress.Utils.AppearanceObject Options { get => optionsValue ?? (optionsValue = new global::DevExpress.Utils.AppearanceObject()); set => optionsValue = value; }
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors.ViewInfo
 {
     public class ButtonEditViewInfo
     {
-        public global::DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfoRightButtons RightButtons { get; set; } = new global::DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfoRightButtons();
+        private global::DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfoRightButtons rightButtonsValue;
+        public global::DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfoRightButtons RightButtons { get => rightButtonsValue ?? (rightButtonsValue = new global::DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfoRightButtons()); set => rightButtonsValue = value; }
     }
 }

@@ -6,6 +6,7 @@ namespace DevExpress.XtraEditors.ViewInfo
         public void CalcViewInfo(global::System.Drawing.Graphics graphics) { }
         public global::System.Drawing.Rectangle Bounds { get; set; }
         public bool? EditValue { get; set; }
-        public global::DevExpress.XtraEditors.ViewInfo.CheckEditViewInfoCheckInfo CheckInfo { get; set; } = new global::DevExpress.XtraEditors.ViewInfo.CheckEditViewInfoCheckInfo();
+        private global::DevExpress.XtraEditors.ViewInfo.CheckEditViewInfoCheckInfo checkInfoValue;
+        public global::DevExpress.XtraEditors.ViewInfo.CheckEditViewInfoCheckInfo CheckInfo { get => checkInfoValue ?? (checkInfoValue = new global::DevExpress.XtraEditors.ViewInfo.CheckEditViewInfoCheckInfo()); set => checkInfoValue = value; }
     }
 }

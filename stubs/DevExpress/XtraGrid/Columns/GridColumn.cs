@@ -12,27 +12,35 @@ namespace DevExpress.XtraGrid.Columns
         public global::DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public global::DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public int Width { get; set; }
-        public global::DevExpress.XtraGrid.GridColumnSummaryItem SummaryItem { get; set; } = new global::DevExpress.XtraGrid.GridColumnSummaryItem();
+        private global::DevExpress.XtraGrid.GridColumnSummaryItem summaryItemValue;
+        public global::DevExpress.XtraGrid.GridColumnSummaryItem SummaryItem { get => summaryItemValue ?? (summaryItemValue = new global::DevExpress.XtraGrid.GridColumnSummaryItem()); set => summaryItemValue = value; }
         public string Tag { get; set; }
         public int AbsoluteIndex { get; set; }
         public void ClearFilter() { }
-        public global::DevExpress.XtraGrid.Columns.GridColumnFilterInfo FilterInfo { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnFilterInfo();
+        private global::DevExpress.XtraGrid.Columns.GridColumnFilterInfo filterInfoValue;
+        public global::DevExpress.XtraGrid.Columns.GridColumnFilterInfo FilterInfo { get => filterInfoValue ?? (filterInfoValue = new global::DevExpress.XtraGrid.Columns.GridColumnFilterInfo()); set => filterInfoValue = value; }
         public int SortIndex { get; set; }
         public int MaxWidth { get; set; }
-        public global::DevExpress.XtraGrid.Columns.GridColumnGroupFormat GroupFormat { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnGroupFormat();
+        private global::DevExpress.XtraGrid.Columns.GridColumnGroupFormat groupFormatValue;
+        public global::DevExpress.XtraGrid.Columns.GridColumnGroupFormat GroupFormat { get => groupFormatValue ?? (groupFormatValue = new global::DevExpress.XtraGrid.Columns.GridColumnGroupFormat()); set => groupFormatValue = value; }
         public string ToolTip { get; set; }
-        public global::DevExpress.XtraGrid.GridColumnSummaryItemCollection Summary { get; set; } = new global::DevExpress.XtraGrid.GridColumnSummaryItemCollection();
+        private global::DevExpress.XtraGrid.GridColumnSummaryItemCollection summaryValue;
+        public global::DevExpress.XtraGrid.GridColumnSummaryItemCollection Summary { get => summaryValue ?? (summaryValue = new global::DevExpress.XtraGrid.GridColumnSummaryItemCollection()); set => summaryValue = value; }
         public int VisibleIndex { get; set; }
-        public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject AppearanceCell { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceHeaderValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get => appearanceHeaderValue ?? (appearanceHeaderValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceHeaderValue = value; }
+        private global::DevExpress.Utils.AppearanceObject appearanceCellValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceCell { get => appearanceCellValue ?? (appearanceCellValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceCellValue = value; }
         public int MinWidth { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public bool Visible { get; set; }
         public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; }
-        public global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter();
+        private global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter optionsFilterValue;
+        public global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter()); set => optionsFilterValue = value; }
         public string Name { get; set; }
         public string FieldName { get; set; }
-        public global::DevExpress.XtraGrid.Columns.GridColumnOptionsColumn OptionsColumn { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnOptionsColumn();
+        private global::DevExpress.XtraGrid.Columns.GridColumnOptionsColumn optionsColumnValue;
+        public global::DevExpress.XtraGrid.Columns.GridColumnOptionsColumn OptionsColumn { get => optionsColumnValue ?? (optionsColumnValue = new global::DevExpress.XtraGrid.Columns.GridColumnOptionsColumn()); set => optionsColumnValue = value; }
         public string Caption { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItem RealColumnEdit { get; set; }
         public bool In(object columnSumSale) { return default; }

@@ -5,6 +5,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         public GridColumnSortInfo(global::DevExpress.XtraGrid.Columns.GridColumn column, global::DevExpress.Data.ColumnSortOrder sortOrder) { }
         public global::DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
-        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumn();
+        private global::DevExpress.XtraGrid.Columns.GridColumn columnValue;
+        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get => columnValue ?? (columnValue = new global::DevExpress.XtraGrid.Columns.GridColumn()); set => columnValue = value; }
     }
 }

@@ -6,7 +6,8 @@ namespace DevExpress.XtraPivotGrid.ViewInfo
         public PivotHeaderViewInfo() { }
         public PivotHeaderViewInfo(global::DevExpress.XtraPivotGrid.ViewInfo.PivotGridViewInfo viewInfo, global::DevExpress.XtraPivotGrid.Data.PivotFieldItem field) { }
         public void ShowFilterPopup() { }
-        public global::DevExpress.XtraPivotGrid.ViewInfo.PivotHeaderViewInfoFilterInfo FilterInfo { get; set; } = new global::DevExpress.XtraPivotGrid.ViewInfo.PivotHeaderViewInfoFilterInfo();
+        private global::DevExpress.XtraPivotGrid.ViewInfo.PivotHeaderViewInfoFilterInfo filterInfoValue;
+        public global::DevExpress.XtraPivotGrid.ViewInfo.PivotHeaderViewInfoFilterInfo FilterInfo { get => filterInfoValue ?? (filterInfoValue = new global::DevExpress.XtraPivotGrid.ViewInfo.PivotHeaderViewInfoFilterInfo()); set => filterInfoValue = value; }
         protected virtual global::DevExpress.XtraPivotGrid.Data.PivotDropDownFilterEditBase CreateDropDownFilterEdit(global::System.Drawing.Rectangle bounds) { return default; }
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraTab.ViewInfo
 {
     public class CustomHeaderButtonEventArgs : System.EventArgs
     {
-        public global::DevExpress.XtraEditors.Controls.EditorButton Button { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButton();
+        private global::DevExpress.XtraEditors.Controls.EditorButton buttonValue;
+        public global::DevExpress.XtraEditors.Controls.EditorButton Button { get => buttonValue ?? (buttonValue = new global::DevExpress.XtraEditors.Controls.EditorButton()); set => buttonValue = value; }
     }
 }

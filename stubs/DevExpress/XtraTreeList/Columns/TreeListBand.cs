@@ -3,6 +3,7 @@ namespace DevExpress.XtraTreeList.Columns
 {
     public class TreeListBand
     {
-        public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceHeaderValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get => appearanceHeaderValue ?? (appearanceHeaderValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceHeaderValue = value; }
     }
 }

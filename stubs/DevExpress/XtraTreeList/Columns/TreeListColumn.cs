@@ -5,18 +5,23 @@ namespace DevExpress.XtraTreeList.Columns
     {
         public global::DevExpress.XtraTreeList.Columns.FixedStyle Fixed { get; set; }
         public int VisibleWidth { get; set; }
-        public global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsFilter();
+        private global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsFilter optionsFilterValue;
+        public global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsFilter()); set => optionsFilterValue = value; }
         public int VisibleIndex { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; }
         public bool Visible { get; set; }
         public global::DevExpress.Data.SummaryItemType SummaryFooter { get; set; }
         public global::System.Windows.Forms.SortOrder SortOrder { get; set; }
-        public global::DevExpress.XtraTreeList.Columns.TreeListColumnFormat Format { get; set; } = new global::DevExpress.XtraTreeList.Columns.TreeListColumnFormat();
-        public global::DevExpress.Utils.AppearanceObject AppearanceCell { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.XtraTreeList.Columns.TreeListColumnFormat formatValue;
+        public global::DevExpress.XtraTreeList.Columns.TreeListColumnFormat Format { get => formatValue ?? (formatValue = new global::DevExpress.XtraTreeList.Columns.TreeListColumnFormat()); set => formatValue = value; }
+        private global::DevExpress.Utils.AppearanceObject appearanceCellValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceCell { get => appearanceCellValue ?? (appearanceCellValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceCellValue = value; }
+        private global::DevExpress.Utils.AppearanceObject appearanceHeaderValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get => appearanceHeaderValue ?? (appearanceHeaderValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceHeaderValue = value; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
-        public global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsColumn OptionsColumn { get; set; } = new global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsColumn();
+        private global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsColumn optionsColumnValue;
+        public global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsColumn OptionsColumn { get => optionsColumnValue ?? (optionsColumnValue = new global::DevExpress.XtraTreeList.Columns.TreeListColumnOptionsColumn()); set => optionsColumnValue = value; }
         public string Name { get; set; }
         public string FieldName { get; set; }
         public int SortIndex { get; set; }

@@ -3,7 +3,8 @@ namespace DevExpress.XtraVerticalGrid.Rows
 {
     public class BaseRow
     {
-        public global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties Properties { get; set; } = new global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties();
+        private global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties propertiesValue;
+        public global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties Properties { get => propertiesValue ?? (propertiesValue = new global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties()); set => propertiesValue = value; }
         public bool In(global::DevExpress.XtraVerticalGrid.Rows.EditorRow incomingReplicationConfig, global::DevExpress.XtraVerticalGrid.Rows.EditorRow outcomingReplicationConfig) { return default; }
         public string Name { get; set; }
     }

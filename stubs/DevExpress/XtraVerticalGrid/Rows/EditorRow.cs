@@ -4,9 +4,11 @@ namespace DevExpress.XtraVerticalGrid.Rows
     public class EditorRow : global::DevExpress.XtraVerticalGrid.Rows.BaseRow
     {
         public string Tag { get; set; }
-        public global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties Properties { get; set; } = new global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties();
+        private global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties propertiesValue;
+        public global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties Properties { get => propertiesValue ?? (propertiesValue = new global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties()); set => propertiesValue = value; }
         public bool Enabled { get; set; }
         public bool Visible { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
     }
 }

@@ -7,26 +7,37 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public event global::DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventHandler CustomDrawGroupRow;
         public event global::DevExpress.XtraGrid.Views.Grid.GridMenuEventHandler ShowGridMenu;
-        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsSelection OptionsSelection { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsSelection();
-        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsView OptionsView { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsView();
-        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsNavigation OptionsNavigation { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsNavigation();
-        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsMenu OptionsMenu { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsMenu();
-        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsLayout OptionsLayout { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsLayout();
-        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsFilter();
-        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsDetail OptionsDetail { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsDetail();
-        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsBehavior OptionsBehavior { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsBehavior();
-        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewGroupSummary GroupSummary { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewGroupSummary();
+        private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsSelection optionsSelectionValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsSelection OptionsSelection { get => optionsSelectionValue ?? (optionsSelectionValue = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsSelection()); set => optionsSelectionValue = value; }
+        private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsView optionsViewValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsView OptionsView { get => optionsViewValue ?? (optionsViewValue = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsView()); set => optionsViewValue = value; }
+        private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsNavigation optionsNavigationValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsNavigation OptionsNavigation { get => optionsNavigationValue ?? (optionsNavigationValue = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsNavigation()); set => optionsNavigationValue = value; }
+        private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsMenu optionsMenuValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsMenu OptionsMenu { get => optionsMenuValue ?? (optionsMenuValue = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsMenu()); set => optionsMenuValue = value; }
+        private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsLayout optionsLayoutValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsLayout OptionsLayout { get => optionsLayoutValue ?? (optionsLayoutValue = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsLayout()); set => optionsLayoutValue = value; }
+        private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsFilter optionsFilterValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsFilter()); set => optionsFilterValue = value; }
+        private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsDetail optionsDetailValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsDetail OptionsDetail { get => optionsDetailValue ?? (optionsDetailValue = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsDetail()); set => optionsDetailValue = value; }
+        private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsBehavior optionsBehaviorValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsBehavior OptionsBehavior { get => optionsBehaviorValue ?? (optionsBehaviorValue = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsBehavior()); set => optionsBehaviorValue = value; }
+        private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewGroupSummary groupSummaryValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewGroupSummary GroupSummary { get => groupSummaryValue ?? (groupSummaryValue = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewGroupSummary()); set => groupSummaryValue = value; }
         public global::System.Drawing.Rectangle CustomizationFormBounds { get; set; }
         public int ColumnPanelRowHeight { get; set; }
         public void ClearGrouping() { }
         public void ExpandGroupRow(int parent_handle) { }
         public int GetParentRowHandle(int focused) { return default; }
-        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsCustomization OptionsCustomization { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsCustomization();
+        private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsCustomization optionsCustomizationValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsCustomization()); set => optionsCustomizationValue = value; }
         public void ExpandAllGroups() { }
         public void HideEditor() { }
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
         public void PostEditor() { }
-        public global::DevExpress.XtraEditors.BaseEdit ActiveEditor { get; set; } = new global::DevExpress.XtraEditors.BaseEdit();
+        private global::DevExpress.XtraEditors.BaseEdit activeEditorValue;
+        public global::DevExpress.XtraEditors.BaseEdit ActiveEditor { get => activeEditorValue ?? (activeEditorValue = new global::DevExpress.XtraEditors.BaseEdit()); set => activeEditorValue = value; }
         public void BestFitColumns() { }
     }
 }

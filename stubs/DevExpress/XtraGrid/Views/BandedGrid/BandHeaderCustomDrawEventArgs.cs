@@ -4,9 +4,11 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandHeaderCustomDrawEventArgs : System.EventArgs
     {
         public bool Handled { get; set; }
-        public global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsPainter Painter { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsPainter();
+        private global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsPainter painterValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsPainter Painter { get => painterValue ?? (painterValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsPainter()); set => painterValue = value; }
         public object Bounds { get; set; }
-        public global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfo Info { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfo();
+        private global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfo infoValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfo Info { get => infoValue ?? (infoValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfo()); set => infoValue = value; }
         public object Band { get; set; }
     }
 }

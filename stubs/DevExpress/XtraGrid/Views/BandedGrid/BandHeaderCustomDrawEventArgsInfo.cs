@@ -4,6 +4,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandHeaderCustomDrawEventArgsInfo
     {
         public object Bounds { get; set; }
-        public global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfoInnerElements InnerElements { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfoInnerElements();
+        private global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfoInnerElements innerElementsValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfoInnerElements InnerElements { get => innerElementsValue ?? (innerElementsValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfoInnerElements()); set => innerElementsValue = value; }
     }
 }

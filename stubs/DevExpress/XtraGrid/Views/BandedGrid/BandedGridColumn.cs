@@ -4,10 +4,14 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandedGridColumn : DevExpress.XtraGrid.Columns.GridColumn
     {
         public object Caption { get; set; }
-        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter();
-        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnSummary Summary { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnSummary();
+        private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter optionsFilterValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter()); set => optionsFilterValue = value; }
+        private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnSummary summaryValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnSummary Summary { get => summaryValue ?? (summaryValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnSummary()); set => summaryValue = value; }
         public bool AutoFillDown { get; set; }
-        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn OptionsColumn { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn();
-        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOwnerBand OwnerBand { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOwnerBand();
+        private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn optionsColumnValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn OptionsColumn { get => optionsColumnValue ?? (optionsColumnValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn()); set => optionsColumnValue = value; }
+        private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOwnerBand ownerBandValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOwnerBand OwnerBand { get => ownerBandValue ?? (ownerBandValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOwnerBand()); set => ownerBandValue = value; }
     }
 }

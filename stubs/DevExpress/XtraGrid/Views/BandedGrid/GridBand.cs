@@ -15,9 +15,11 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.BandedGrid.GridBand> Children { get; set; }
         public string ToolTip { get; set; }
         public int VisibleIndex { get; set; }
-        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand OptionsBand { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand();
+        private global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand optionsBandValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand OptionsBand { get => optionsBandValue ?? (optionsBandValue = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand()); set => optionsBandValue = value; }
         public System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> Columns { get; set; }
-        public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceHeaderValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get => appearanceHeaderValue ?? (appearanceHeaderValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceHeaderValue = value; }
         public global::DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
     }
 }

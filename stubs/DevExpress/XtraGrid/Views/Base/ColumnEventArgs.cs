@@ -3,6 +3,7 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class ColumnEventArgs : System.EventArgs
     {
-        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumn();
+        private global::DevExpress.XtraGrid.Columns.GridColumn columnValue;
+        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get => columnValue ?? (columnValue = new global::DevExpress.XtraGrid.Columns.GridColumn()); set => columnValue = value; }
     }
 }

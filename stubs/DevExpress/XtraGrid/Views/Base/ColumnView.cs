@@ -18,7 +18,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public event System.EventHandler DoubleClick;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public int GroupCount { get; set; }
-        public global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection SortInfo { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection();
+        private global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection sortInfoValue;
+        public global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection SortInfo { get => sortInfoValue ?? (sortInfoValue = new global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection()); set => sortInfoValue = value; }
         public void LayoutChanged() { }
         public void CloseEditor() { }
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }

@@ -6,6 +6,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value { get; set; }
         public int ListSourceRowIndex { get; set; }
         public string DisplayText { get; set; }
-        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumn();
+        private global::DevExpress.XtraGrid.Columns.GridColumn columnValue;
+        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get => columnValue ?? (columnValue = new global::DevExpress.XtraGrid.Columns.GridColumn()); set => columnValue = value; }
     }
 }

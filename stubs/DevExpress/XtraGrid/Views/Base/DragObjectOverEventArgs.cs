@@ -4,6 +4,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public class DragObjectOverEventArgs : System.EventArgs
     {
         public object DragObject { get; set; }
-        public global::DevExpress.XtraGrid.Views.Base.DragObjectOverEventArgsDropInfo DropInfo { get; set; } = new global::DevExpress.XtraGrid.Views.Base.DragObjectOverEventArgsDropInfo();
+        private global::DevExpress.XtraGrid.Views.Base.DragObjectOverEventArgsDropInfo dropInfoValue;
+        public global::DevExpress.XtraGrid.Views.Base.DragObjectOverEventArgsDropInfo DropInfo { get => dropInfoValue ?? (dropInfoValue = new global::DevExpress.XtraGrid.Views.Base.DragObjectOverEventArgsDropInfo()); set => dropInfoValue = value; }
     }
 }

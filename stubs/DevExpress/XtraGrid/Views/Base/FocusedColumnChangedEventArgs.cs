@@ -3,7 +3,8 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class FocusedColumnChangedEventArgs : System.EventArgs
     {
-        public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumn();
+        private global::DevExpress.XtraGrid.Columns.GridColumn focusedColumnValue;
+        public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get => focusedColumnValue ?? (focusedColumnValue = new global::DevExpress.XtraGrid.Columns.GridColumn()); set => focusedColumnValue = value; }
         public global::DevExpress.XtraGrid.Columns.GridColumn PrevFocusedColumn { get; set; }
     }
 }

@@ -3,7 +3,8 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class InvalidRowExceptionEventArgs : System.EventArgs
     {
-        public global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgsErrorText ErrorText { get; set; } = new global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgsErrorText();
+        private global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgsErrorText errorTextValue;
+        public global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgsErrorText ErrorText { get => errorTextValue ?? (errorTextValue = new global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgsErrorText()); set => errorTextValue = value; }
         public global::DevExpress.XtraEditors.Controls.ExceptionMode ExceptionMode { get; set; }
     }
 }

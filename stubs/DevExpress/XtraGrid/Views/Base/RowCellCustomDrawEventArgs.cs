@@ -9,9 +9,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public string DisplayText { get; set; }
         public object CellValue { get; set; }
         public global::System.Drawing.Graphics Graphics { get; set; }
-        public global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache Cache { get; set; } = new global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache();
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
-        public global::System.Drawing.Rectangle Bounds { get; set; } = new global::System.Drawing.Rectangle();
+        private global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache cacheValue;
+        public global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache Cache { get => cacheValue ?? (cacheValue = new global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache()); set => cacheValue = value; }
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
+        public global::System.Drawing.Rectangle Bounds { get; set; }
         public int RowHandle { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
         public bool Handled { get; set; }

@@ -5,6 +5,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public void FillRectangle(global::System.Drawing.Color black, global::System.Drawing.Rectangle bounds) { }
         public global::System.Drawing.Graphics Graphics { get; set; }
-        public global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCachePaint Paint { get; set; } = new global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCachePaint();
+        private global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCachePaint paintValue;
+        public global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCachePaint Paint { get => paintValue ?? (paintValue = new global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCachePaint()); set => paintValue = value; }
     }
 }

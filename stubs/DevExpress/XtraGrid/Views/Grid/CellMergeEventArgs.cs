@@ -3,7 +3,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class CellMergeEventArgs : System.EventArgs
     {
-        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumn();
+        private global::DevExpress.XtraGrid.Columns.GridColumn columnValue;
+        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get => columnValue ?? (columnValue = new global::DevExpress.XtraGrid.Columns.GridColumn()); set => columnValue = value; }
         public int RowHandle2 { get; set; }
         public int RowHandle1 { get; set; }
         public bool Merge { get; set; }

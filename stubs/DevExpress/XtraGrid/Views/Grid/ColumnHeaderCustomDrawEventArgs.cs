@@ -3,11 +3,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class ColumnHeaderCustomDrawEventArgs : System.EventArgs
     {
-        public global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsCache Cache { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsCache();
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsCache cacheValue;
+        public global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsCache Cache { get => cacheValue ?? (cacheValue = new global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsCache()); set => cacheValue = value; }
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public bool Handled { get; set; }
-        public global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsPainter Painter { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsPainter();
-        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; } = new global::DevExpress.XtraGrid.Columns.GridColumn();
-        public global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsInfo Info { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsInfo();
+        private global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsPainter painterValue;
+        public global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsPainter Painter { get => painterValue ?? (painterValue = new global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsPainter()); set => painterValue = value; }
+        private global::DevExpress.XtraGrid.Columns.GridColumn columnValue;
+        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get => columnValue ?? (columnValue = new global::DevExpress.XtraGrid.Columns.GridColumn()); set => columnValue = value; }
+        private global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsInfo infoValue;
+        public global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsInfo Info { get => infoValue ?? (infoValue = new global::DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgsInfo()); set => infoValue = value; }
     }
 }

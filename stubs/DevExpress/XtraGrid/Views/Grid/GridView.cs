@@ -44,13 +44,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void AddElementVisibleFilter() { }
         public global::System.Windows.Forms.BorderStyle BorderStyle { get; set; }
         public global::DevExpress.XtraEditors.CheckEdit ActiveEditor { get; set; }
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController();
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewDataController dataControllerValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController()); set => dataControllerValue = value; }
         public void EndSelection() { }
         public void BeginSelection() { }
         public object GetSelectedRecords<T0>() { return default; }
         public event global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler RowStyle;
         public void MakeColumnVisible(global::DevExpress.XtraGrid.Columns.GridColumn lastVisibleColumn) { }
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns VisibleColumns { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns();
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns visibleColumnsValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns VisibleColumns { get => visibleColumnsValue ?? (visibleColumnsValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns()); set => visibleColumnsValue = value; }
         public event global::System.Windows.Forms.MouseEventHandler MouseMove;
         public event global::DevExpress.XtraGrid.Views.Base.CustomDrawEventHandler CustomDrawEmptyForeground;
         public event global::DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler ValidateRow;
@@ -59,27 +61,33 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void MakeRowVisible(int rowHandle) { }
         public void CancelUpdateCurrentRow() { }
         public event global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler PopupMenuShowing;
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind OptionsFind { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind();
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind optionsFindValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind OptionsFind { get => optionsFindValue ?? (optionsFindValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind()); set => optionsFindValue = value; }
         public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
         public void BestFitColumns() { }
         public event DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler CustomDrawCell;
         public event global::DevExpress.XtraGrid.Views.Base.DragObjectOverEventHandler DragObjectOver;
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsSelection OptionsSelection { get; set; }
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsNavigation OptionsNavigation { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsNavigation();
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter OptionsFilter { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter();
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail OptionsDetail { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail();
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsNavigation optionsNavigationValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsNavigation OptionsNavigation { get => optionsNavigationValue ?? (optionsNavigationValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsNavigation()); set => optionsNavigationValue = value; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter optionsFilterValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter()); set => optionsFilterValue = value; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail optionsDetailValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail OptionsDetail { get => optionsDetailValue ?? (optionsDetailValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail()); set => optionsDetailValue = value; }
         public bool ActiveFilterEnabled { get; set; }
         public event global::DevExpress.XtraGrid.Views.Base.RowFilterEventHandler CustomRowFilter;
         public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanging;
         public event global::DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler CustomRowCellEdit;
         public event global::DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler RowCellStyle;
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization OptionsCustomization { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization();
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization optionsCustomizationValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization()); set => optionsCustomizationValue = value; }
         public event DevExpress.XtraGrid.Views.Grid.CellMergeEventHandler CellMerge;
         public event global::DevExpress.Data.CustomSummaryEventHandler CustomSummaryCalculate;
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsView OptionsView { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsMenu OptionsMenu { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsBehavior OptionsBehavior { get; set; }
-        public global::DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; set; } = new global::DevExpress.XtraGrid.GridGroupSummaryItemCollection();
+        private global::DevExpress.XtraGrid.GridGroupSummaryItemCollection groupSummaryValue;
+        public global::DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get => groupSummaryValue ?? (groupSummaryValue = new global::DevExpress.XtraGrid.GridGroupSummaryItemCollection()); set => groupSummaryValue = value; }
         public global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; set; }
         public void ApplyFocusedCellCustomColor() { }
         public void ExpandAllGroups() { }

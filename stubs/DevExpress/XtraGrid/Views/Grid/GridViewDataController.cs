@@ -3,7 +3,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridViewDataController
     {
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper Helper { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper();
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper helperValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper Helper { get => helperValue ?? (helperValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper()); set => helperValue = value; }
         public int ListSourceRowCount { get; set; }
         public object FindRowByRowValue(object @object, int @int) { return default; }
     }

@@ -8,7 +8,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void StrikeOutIf(bool @bool) { }
         public void AddStyle(global::System.Drawing.FontStyle bold) { }
         public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public int RowHandle { get; set; }
     }
 }

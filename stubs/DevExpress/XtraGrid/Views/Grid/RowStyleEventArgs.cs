@@ -4,7 +4,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class RowStyleEventArgs : System.EventArgs
     {
         public bool HighPriority { get; set; }
-        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public int RowHandle { get; set; }
     }
 }

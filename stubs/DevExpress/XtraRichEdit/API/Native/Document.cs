@@ -5,15 +5,21 @@ namespace DevExpress.XtraRichEdit.API.Native
     {
         public void EndUpdate() { }
         public object Images { get; set; }
-        public global::DevExpress.XtraRichEdit.API.Native.DocumentTables Tables { get; set; } = new global::DevExpress.XtraRichEdit.API.Native.DocumentTables();
+        private global::DevExpress.XtraRichEdit.API.Native.DocumentTables tablesValue;
+        public global::DevExpress.XtraRichEdit.API.Native.DocumentTables Tables { get => tablesValue ?? (tablesValue = new global::DevExpress.XtraRichEdit.API.Native.DocumentTables()); set => tablesValue = value; }
         public void BeginUpdate() { }
-        public global::DevExpress.XtraRichEdit.API.Native.DocumentRange Range { get; set; } = new global::DevExpress.XtraRichEdit.API.Native.DocumentRange();
-        public global::DevExpress.XtraRichEdit.API.Native.DocumentHyperlinks Hyperlinks { get; set; } = new global::DevExpress.XtraRichEdit.API.Native.DocumentHyperlinks();
-        public global::DevExpress.XtraRichEdit.API.Native.DocumentParagraphs Paragraphs { get; set; } = new global::DevExpress.XtraRichEdit.API.Native.DocumentParagraphs();
+        private global::DevExpress.XtraRichEdit.API.Native.DocumentRange rangeValue;
+        public global::DevExpress.XtraRichEdit.API.Native.DocumentRange Range { get => rangeValue ?? (rangeValue = new global::DevExpress.XtraRichEdit.API.Native.DocumentRange()); set => rangeValue = value; }
+        private global::DevExpress.XtraRichEdit.API.Native.DocumentHyperlinks hyperlinksValue;
+        public global::DevExpress.XtraRichEdit.API.Native.DocumentHyperlinks Hyperlinks { get => hyperlinksValue ?? (hyperlinksValue = new global::DevExpress.XtraRichEdit.API.Native.DocumentHyperlinks()); set => hyperlinksValue = value; }
+        private global::DevExpress.XtraRichEdit.API.Native.DocumentParagraphs paragraphsValue;
+        public global::DevExpress.XtraRichEdit.API.Native.DocumentParagraphs Paragraphs { get => paragraphsValue ?? (paragraphsValue = new global::DevExpress.XtraRichEdit.API.Native.DocumentParagraphs()); set => paragraphsValue = value; }
         public void Delete(object range) { }
         public object Selection { get; set; }
-        public global::DevExpress.XtraRichEdit.API.Native.DocumentCharacterStyles CharacterStyles { get; set; } = new global::DevExpress.XtraRichEdit.API.Native.DocumentCharacterStyles();
-        public global::DevExpress.XtraRichEdit.API.Native.DocumentDefaultCharacterProperties DefaultCharacterProperties { get; set; } = new global::DevExpress.XtraRichEdit.API.Native.DocumentDefaultCharacterProperties();
+        private global::DevExpress.XtraRichEdit.API.Native.DocumentCharacterStyles characterStylesValue;
+        public global::DevExpress.XtraRichEdit.API.Native.DocumentCharacterStyles CharacterStyles { get => characterStylesValue ?? (characterStylesValue = new global::DevExpress.XtraRichEdit.API.Native.DocumentCharacterStyles()); set => characterStylesValue = value; }
+        private global::DevExpress.XtraRichEdit.API.Native.DocumentDefaultCharacterProperties defaultCharacterPropertiesValue;
+        public global::DevExpress.XtraRichEdit.API.Native.DocumentDefaultCharacterProperties DefaultCharacterProperties { get => defaultCharacterPropertiesValue ?? (defaultCharacterPropertiesValue = new global::DevExpress.XtraRichEdit.API.Native.DocumentDefaultCharacterProperties()); set => defaultCharacterPropertiesValue = value; }
         public object CreateRange(int @int, int @int2) { return default; }
         public object GetImages(object selection) { return default; }
         public global::DevExpress.XtraRichEdit.API.Native.Hyperlink CreateHyperlink(global::DevExpress.XtraRichEdit.API.Native.DocumentRange range) { return default; }

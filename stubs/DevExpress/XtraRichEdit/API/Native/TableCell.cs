@@ -5,7 +5,8 @@ namespace DevExpress.XtraRichEdit.API.Native
     {
         public float PreferredWidth { get; set; }
         public int TopPadding { get; set; }
-        public global::DevExpress.XtraRichEdit.API.Native.TableCellContentRange ContentRange { get; set; } = new global::DevExpress.XtraRichEdit.API.Native.TableCellContentRange();
+        private global::DevExpress.XtraRichEdit.API.Native.TableCellContentRange contentRangeValue;
+        public global::DevExpress.XtraRichEdit.API.Native.TableCellContentRange ContentRange { get => contentRangeValue ?? (contentRangeValue = new global::DevExpress.XtraRichEdit.API.Native.TableCellContentRange()); set => contentRangeValue = value; }
         public global::System.Drawing.Color BackgroundColor { get; set; }
         public int BottomPadding { get; set; }
         public int RightPadding { get; set; }

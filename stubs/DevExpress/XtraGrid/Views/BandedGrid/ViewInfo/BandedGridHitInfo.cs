@@ -10,7 +10,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
         public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
         public int RowHandle { get; set; }
         public bool InRowCell { get; set; }
-        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand Band { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+        private global::DevExpress.XtraGrid.Views.BandedGrid.GridBand bandValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand Band { get => bandValue ?? (bandValue = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBand()); set => bandValue = value; }
         public object HitTest { get; set; }
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     public class GridGroupRowInfo
     {
-        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridGroupRowInfoGroupText GroupText { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridGroupRowInfoGroupText();
+        private global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridGroupRowInfoGroupText groupTextValue;
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridGroupRowInfoGroupText GroupText { get => groupTextValue ?? (groupTextValue = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridGroupRowInfoGroupText()); set => groupTextValue = value; }
     }
 }

@@ -3,7 +3,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     public class GridHitInfo
     {
-        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfoHitPoint HitPoint { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfoHitPoint();
+        private global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfoHitPoint hitPointValue;
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfoHitPoint HitPoint { get => hitPointValue ?? (hitPointValue = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfoHitPoint()); set => hitPointValue = value; }
         public bool InColumnPanel { get; set; }
         public object RowInfo { get; set; }
         public bool InRow { get; set; }
