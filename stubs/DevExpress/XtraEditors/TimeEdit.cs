@@ -5,8 +5,12 @@ namespace DevExpress.XtraEditors
     {
         public event global::DevExpress.XtraEditors.Controls.SpinEventHandler Spin;
         public string ErrorText { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
-        public global::System.DateTime Time { get; set; }
-        public global::System.EventHandler EditValueChanged { get; set; }
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
+        public global::System.DateTime Time
+        {
+            get => EditValue is global::System.DateTime time ? time : global::System.DateTime.MinValue;
+            set => EditValue = value;
+        }
     }
 }
