@@ -9,7 +9,6 @@ namespace UiCommon.Tests
 {
     public class GridRowsTests
     {
-        private const string StandInFault = "The DevExpress stand-in's AppearanceObject creates itself in its own initializer, so no grid can be built yet.";
 
         public sealed class Line
         {
@@ -21,12 +20,17 @@ namespace UiCommon.Tests
         private static GridView ViewOf(List<Line> lines, params BrarovoBandedGridColumn[] columns)
         {
             var view = new GridView();
+            for (var i = 0; i < columns.Length; i++)
+            {
+                columns[i].Visible = true;
+                columns[i].VisibleIndex = i;
+            }
             view.Columns.AddRange(columns);
             var grid = new GridControl { MainView = view, DataSource = lines };
             return view;
         }
 
-        [Fact(Skip = StandInFault)]
+        [Fact]
         public void CopiedRowsCarryTheCopyableColumnsByTheirDataId()
         {
             var lines = new List<Line>
@@ -48,7 +52,7 @@ namespace UiCommon.Tests
             Assert.Equal(0.5m, row["amount"]);
         }
 
-        [Fact(Skip = StandInFault)]
+        [Fact]
         public void ACellCopyTakesOnlyTheFocusedColumn()
         {
             var lines = new List<Line> { new Line { Name = "flour", Amount = 2m } };
