@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("DatePeriod")]
+    public class DatePeriod
+    {
+        private object lastYear;
+
+        private object lastWeek;
+
+        private object lastMonth;
+
+        private object lastDay;
+
+        private DateInterval interval;
+
+        private object custom;
+
+        private object currentYear;
+
+        private object currentWeek;
+
+        private object currentPeriod;
+
+        private object currentMonth;
+
+        private object currentDay;
+
+        public static readonly DatePeriod CURRENT_MONTH = new DatePeriod("CURRENT_MONTH");
+        public static readonly DatePeriod CURRENT_WEEK = new DatePeriod("CURRENT_WEEK");
+        public static readonly DatePeriod CURRENT_YEAR = new DatePeriod("CURRENT_YEAR");
+        public static readonly DatePeriod CUSTOM = new DatePeriod("CUSTOM");
+        public static readonly DatePeriod LAST_MONTH = new DatePeriod("LAST_MONTH");
+        public static readonly DatePeriod LAST_WEEK = new DatePeriod("LAST_WEEK");
+        public static readonly DatePeriod LAST_YEAR = new DatePeriod("LAST_YEAR");
+        public static readonly DatePeriod OPEN_PERIOD = new DatePeriod("OPEN_PERIOD");
+        public static readonly DatePeriod TODAY = new DatePeriod("TODAY");
+        public static readonly DatePeriod VALUES = new DatePeriod("VALUES");
+        public static readonly DatePeriod YESTERDAY = new DatePeriod("YESTERDAY");
+
+        private readonly string name;
+
+        private DatePeriod(string name)
+        {
+            this.name = name;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+
+        public object CurrentDay
+        {
+            get { return currentDay; }
+            set { currentDay = value; }
+        }
+
+        public object CurrentMonth
+        {
+            get { return currentMonth; }
+            set { currentMonth = value; }
+        }
+
+        public object CurrentPeriod
+        {
+            get { return currentPeriod; }
+            set { currentPeriod = value; }
+        }
+
+        public object CurrentWeek
+        {
+            get { return currentWeek; }
+            set { currentWeek = value; }
+        }
+
+        public object CurrentYear
+        {
+            get { return currentYear; }
+            set { currentYear = value; }
+        }
+
+        public object Custom
+        {
+            get { return custom; }
+            set { custom = value; }
+        }
+
+        public DateInterval Interval
+        {
+            get { return interval; }
+            set { interval = value; }
+        }
+
+        public object LastDay
+        {
+            get { return lastDay; }
+            set { lastDay = value; }
+        }
+
+        public object LastMonth
+        {
+            get { return lastMonth; }
+            set { lastMonth = value; }
+        }
+
+        public object LastWeek
+        {
+            get { return lastWeek; }
+            set { lastWeek = value; }
+        }
+
+        public object LastYear
+        {
+            get { return lastYear; }
+            set { lastYear = value; }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("EdiOrderDocument")]
+    public class EdiOrderDocument
+    {
+        private User seller;
+
+        private string number;
+
+        private DateTime dateIncoming;
+
+        public EdiOrderDocument()
+        {
+        }
+
+        public DateTime DateIncoming
+        {
+            get { return dateIncoming; }
+            set { dateIncoming = value; }
+        }
+
+        public string Number
+        {
+            get { return number; }
+            set { number = value; }
+        }
+
+        public User Seller
+        {
+            get { return seller; }
+            set { seller = value; }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.LookAndFeel
+{
+    public class UserLookAndFeel
+    {
+        private static UserLookAndFeel defaultValue;
+        public static UserLookAndFeel Default => defaultValue ?? (defaultValue = new UserLookAndFeel());
+        public UserLookAndFeel ActiveLookAndFeel => this;
+    }
+}

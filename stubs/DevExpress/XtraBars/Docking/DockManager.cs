@@ -1,0 +1,25 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraBars.Docking
+{
+    public class DockManager : System.ComponentModel.Component, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public event global::DevExpress.XtraBars.Docking.DockPanelCancelEventHandler StartDocking;
+        public event global::DevExpress.XtraBars.Docking.ActivePanelChangedEventHandler ActivePanelChanged;
+        public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
+        private global::DevExpress.XtraBars.Docking.DockManagerDockingOptions dockingOptionsValue;
+        public global::DevExpress.XtraBars.Docking.DockManagerDockingOptions DockingOptions { get => dockingOptionsValue ?? (dockingOptionsValue = new global::DevExpress.XtraBars.Docking.DockManagerDockingOptions()); set => dockingOptionsValue = value; }
+        private global::DevExpress.XtraBars.Docking.DockManagerAutoHideContainers autoHideContainersValue;
+        public global::DevExpress.XtraBars.Docking.DockManagerAutoHideContainers AutoHideContainers { get => autoHideContainersValue ?? (autoHideContainersValue = new global::DevExpress.XtraBars.Docking.DockManagerAutoHideContainers()); set => autoHideContainersValue = value; }
+        public object ActivePanel { get; set; }
+        public void ForceInitialize() { }
+        public event System.EventHandler Load;
+        private global::DevExpress.XtraBars.Docking.DockManagerTopZIndexControls topZIndexControlsValue;
+        public global::DevExpress.XtraBars.Docking.DockManagerTopZIndexControls TopZIndexControls { get => topZIndexControlsValue ?? (topZIndexControlsValue = new global::DevExpress.XtraBars.Docking.DockManagerTopZIndexControls()); set => topZIndexControlsValue = value; }
+        private global::DevExpress.XtraBars.Docking.DockManagerRootPanels rootPanelsValue;
+        public global::DevExpress.XtraBars.Docking.DockManagerRootPanels RootPanels { get => rootPanelsValue ?? (rootPanelsValue = new global::DevExpress.XtraBars.Docking.DockManagerRootPanels()); set => rootPanelsValue = value; }
+        public object Form { get; set; }
+        public DockManager(global::System.ComponentModel.IContainer components) { }
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraCharts
+{
+    public class Series : System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public string LegendTextPattern { get; set; }
+        public string CrosshairLabelPattern { get; set; }
+        public string ToolTipSeriesPattern { get; set; }
+        public bool ShowInLegend { get; set; }
+        public global::DevExpress.XtraCharts.SideBySideBarSeriesLabel Label { get; set; }
+        public object View { get; set; }
+        private global::DevExpress.XtraCharts.SeriesPoints pointsValue;
+        public global::DevExpress.XtraCharts.SeriesPoints Points { get => pointsValue ?? (pointsValue = new global::DevExpress.XtraCharts.SeriesPoints()); set => pointsValue = value; }
+        public global::DevExpress.Utils.DefaultBoolean ToolTipEnabled { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean LabelsVisibility { get; set; }
+        public Series() { }
+        public Series(string name, global::DevExpress.XtraCharts.ViewType line) { }
+        public global::DevExpress.XtraCharts.ScaleType ArgumentScaleType { get; set; }
+    }
+}

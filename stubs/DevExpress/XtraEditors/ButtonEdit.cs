@@ -1,0 +1,23 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class ButtonEdit : DevExpress.XtraEditors.TextEdit
+    {
+        public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
+
+        /// <summary>Presses an editor button as the user would: raises ButtonPressed and ButtonClick here and on the properties.</summary>
+        public void PerformClick(DevExpress.XtraEditors.Controls.EditorButton button)
+        {
+            var e = new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(button);
+            ButtonPressed?.Invoke(this, e);
+            ButtonClick?.Invoke(this, e);
+            Properties.RaiseButtonPressed(this, e);
+        }
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+        public event System.EventHandler Modified;
+        public event System.EventHandler PropertiesChanged;
+        public bool EnterMoveNextControl { get; set; }
+        public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonPressed;
+    }
+}

@@ -1,0 +1,52 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class CheckEdit : DevExpress.XtraEditors.BaseEdit
+    {
+        public event global::System.EventHandler CheckStateChanged;
+        public object ErrorText { get; set; }
+        public void Toggle() { }
+        public bool AutoSizeInLayoutControl { get; set; }
+        public event global::System.EventHandler CheckedChanged;
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+        public global::System.Windows.Forms.CheckState CheckState
+        {
+            get => EditValue is bool b ? (b ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked) : System.Windows.Forms.CheckState.Indeterminate;
+            set => EditValue = value == System.Windows.Forms.CheckState.Indeterminate ? null : (object)(value == System.Windows.Forms.CheckState.Checked);
+        }
+
+        public bool Checked
+        {
+            get => EditValue is bool b && b;
+            set => EditValue = value;
+        }
+
+        public CheckEdit()
+        {
+            EditValue = false;
+            IsModified = false;
+        }
+
+        protected override System.Windows.Forms.Control CreateInner()
+        {
+            var box = new System.Windows.Forms.CheckBox();
+            box.CheckedChanged += (s, e) => TakeValue(box.Checked);
+            return box;
+        }
+
+        protected override void ShowValue(object value)
+        {
+            var box = (System.Windows.Forms.CheckBox)Inner;
+            box.CheckState = CheckState;
+            box.Text = Properties.Caption;
+        }
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            CheckedChanged?.Invoke(this, System.EventArgs.Empty);
+            CheckStateChanged?.Invoke(this, System.EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class ListBoxControl : System.Windows.Forms.ListBox, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
+        public object GetItemValue(int selectedIndex) { return default; }
+        public new event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawItem;
+    }
+}

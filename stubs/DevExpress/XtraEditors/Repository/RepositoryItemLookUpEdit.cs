@@ -1,0 +1,20 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemLookUpEdit : DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public bool ShowLines { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.EditorButton> Buttons { get; set; }
+        public bool HotTrackItems { get; set; }
+        public int DropDownRows { get; set; }
+        private global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection columnsValue;
+        public global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection Columns { get => columnsValue ?? (columnsValue = new global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection()); set => columnsValue = value; }
+        public bool ShowHeader { get; set; }
+        public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
+        protected virtual void RaiseCustomDrawCell(global::DevExpress.XtraEditors.Controls.LookUpCustomDrawCellArgs e) { }
+        public bool PopupSizeable { get; set; }
+        public int PopupWidth { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemTextEdit : DevExpress.XtraEditors.Repository.RepositoryItem, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public event global::DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
+        public event global::DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler ParseEditValue;
+        public object GetBrick(global::DevExpress.XtraEditors.PrintCellHelperInfo info) { return default; }
+        public global::DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
+        public event System.ComponentModel.CancelEventHandler Validating;
+        public void RaiseEditValueChanging(global::DevExpress.XtraEditors.Controls.ChangingEventArgs args) { }
+        public bool ValidateOnEnterKey { get; set; }
+        private global::DevExpress.XtraEditors.Mask.MaskProperties maskValue;
+        public global::DevExpress.XtraEditors.Mask.MaskProperties Mask { get => maskValue ?? (maskValue = new global::DevExpress.XtraEditors.Mask.MaskProperties()); set => maskValue = value; }
+        protected virtual void OnPropertiesChanged() { }
+        protected virtual void FireChanged() { }
+        public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
+        public virtual int MaxLength { get; set; }
+        public virtual string EditorTypeName { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean AllowHtmlDraw { get; set; }
+        public void Validate() { }
+        public bool NullValuePromptShowForEmptyValue { get; set; }
+        public string NullValuePrompt { get; set; }
+        public object AccessibleName { get; set; }
+        public object AccessibleDescription { get; set; }
+        public bool HideSelection { get; set; }
+    }
+}

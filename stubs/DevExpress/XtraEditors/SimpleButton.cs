@@ -1,0 +1,20 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class SimpleButton : System.Windows.Forms.Button
+    {
+        public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+        public bool ShowToolTips { get; set; }
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
+        public string ToolTip { get; set; }
+        private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel()); set => lookAndFeelValue = value; }
+        public global::System.Drawing.Point GetMenuLocation() { return default; }
+        public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
+        public global::DevExpress.XtraEditors.ImageLocation ImageLocation { get; set; }
+        public global::DevExpress.Utils.ToolTipIconType ToolTipIconType { get; set; }
+        protected virtual global::DevExpress.XtraEditors.ViewInfo.BaseStyleControlViewInfo CreateViewInfo() { return default; }
+        public global::DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class SpinEdit : DevExpress.XtraEditors.ButtonEdit
+    {
+        public void DoValidate() { }
+        public event global::System.EventHandler ValueChanged;
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit();
+        public decimal Value
+        {
+            get => EditValue == null || EditValue is string s && s.Length == 0 ? 0m : global::System.Convert.ToDecimal(EditValue);
+            set => EditValue = value;
+        }
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            ValueChanged?.Invoke(this, System.EventArgs.Empty);
+        }
+        protected override System.Windows.Forms.Control CreateInner()
+        {
+            var box = new System.Windows.Forms.NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 2 };
+            box.ValueChanged += (s, e) => TakeValue(box.Value);
+            return box;
+        }
+
+        protected override void ShowValue(object value)
+        {
+            var box = (System.Windows.Forms.NumericUpDown)Inner;
+            box.Value = value == null || value is string s && s.Length == 0 ? 0m : global::System.Convert.ToDecimal(value);
+        }
+    }
+}

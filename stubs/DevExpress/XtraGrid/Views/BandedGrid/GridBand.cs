@@ -1,0 +1,25 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public class GridBand
+    {
+        public object Tag { get; set; }
+        public bool HasChildren { get; set; }
+        public bool NotIn(global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandPriceWithVat, global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandPriceWithoutVat) { return default; }
+        public int Index { get; set; }
+        public bool Visible { get; set; }
+        public string Caption { get; set; }
+        public void ChangeBandsVisibility(global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandPriceWithoutVat) { }
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand ParentBand { get; set; }
+        public global::System.Drawing.StringAlignment ImageAlignment { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.BandedGrid.GridBand> Children { get; set; }
+        public string ToolTip { get; set; }
+        public int VisibleIndex { get; set; }
+        private global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand optionsBandValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand OptionsBand { get => optionsBandValue ?? (optionsBandValue = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand()); set => optionsBandValue = value; }
+        public System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> Columns { get; set; }
+        private global::DevExpress.Utils.AppearanceObject appearanceHeaderValue;
+        public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get => appearanceHeaderValue ?? (appearanceHeaderValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceHeaderValue = value; }
+        public global::DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
+    }
+}

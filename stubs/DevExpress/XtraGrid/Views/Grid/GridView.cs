@@ -1,0 +1,112 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridView : DevExpress.XtraGrid.Views.Base.ColumnView, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public object GetChildHandlesInGroup(int rowHandle) { return default; }
+        public bool IsGroupRow(int rowHandle) { return default; }
+        public void Focus() { }
+        public object DataSource { get; set; }
+        public object GetNextVisibleRow(int curRowHandle) { return default; }
+        public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point point) { return default; }
+        public System.Collections.Generic.List<object> GetChildRowsInGroup<T0>(int visibleRowHandle) { return default; }
+        public bool GetRowExpanded(int visibleRowHandle) { return default; }
+        public int GetVisibleRowHandle(int i) { return default; }
+        public event System.EventHandler HiddenEditor;
+        public string GroupPanelText { get; set; }
+        public void GetParentRowHandle(int prevRowHandle) { }
+        public object GroupedColumns { get; set; }
+        public event global::DevExpress.XtraGrid.Views.Grid.RowClickEventHandler RowClick;
+        public global::System.Collections.Generic.IEnumerable<global::DevExpress.XtraGrid.Views.Grid.GridView> AsSequence() { return default; }
+        public int RowHeight { get; set; }
+        public void SelectCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
+        public object GetSelectedCells() { return default; }
+        public void EndSort() { }
+        public void BeginSort() { }
+        public event global::DevExpress.XtraGrid.Views.Base.RowObjectEventHandler RowUpdated;
+        public event global::System.EventHandler ShownEditor;
+        public event global::DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler InitNewRow;
+        public void CloseEditor() { }
+        public void PostEditor() { }
+        public void UpdateCurrentRow() { }
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsPrint OptionsPrint { get; set; }
+        public event System.EventHandler StartSorting;
+        public event System.EventHandler EndSorting;
+        public event System.Windows.Forms.MouseEventHandler MouseUp;
+        public event DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(int x, int y) { return default; }
+        public bool IsEditorFocused { get; set; }
+        public bool IsDataRow(int rowHandle) { return default; }
+        public global::DevExpress.Utils.ImageCollection Images { get; set; }
+        public void AddElementVisibleFilter() { }
+        public global::System.Windows.Forms.BorderStyle BorderStyle { get; set; }
+        public global::DevExpress.XtraEditors.CheckEdit ActiveEditor { get; set; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewDataController dataControllerValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController()); set => dataControllerValue = value; }
+        public void EndSelection() { }
+        public void BeginSelection() { }
+        public object GetSelectedRecords<T0>() { return default; }
+        public event global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler RowStyle;
+        public void MakeColumnVisible(global::DevExpress.XtraGrid.Columns.GridColumn lastVisibleColumn) { }
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns visibleColumnsValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns VisibleColumns { get => visibleColumnsValue ?? (visibleColumnsValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns()); set => visibleColumnsValue = value; }
+        public event global::System.Windows.Forms.MouseEventHandler MouseMove;
+        public event global::DevExpress.XtraGrid.Views.Base.CustomDrawEventHandler CustomDrawEmptyForeground;
+        public event global::DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler ValidateRow;
+        public event global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler InvalidRowException;
+        public event global::DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler FocusedColumnChanged;
+        public void MakeRowVisible(int rowHandle) { }
+        public void CancelUpdateCurrentRow() { }
+        public event global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler PopupMenuShowing;
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind optionsFindValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind OptionsFind { get => optionsFindValue ?? (optionsFindValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind()); set => optionsFindValue = value; }
+        public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
+        public void BestFitColumns() { }
+        public event DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler CustomDrawCell;
+        public event global::DevExpress.XtraGrid.Views.Base.DragObjectOverEventHandler DragObjectOver;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsSelection OptionsSelection { get; set; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsNavigation optionsNavigationValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsNavigation OptionsNavigation { get => optionsNavigationValue ?? (optionsNavigationValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsNavigation()); set => optionsNavigationValue = value; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter optionsFilterValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter()); set => optionsFilterValue = value; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail optionsDetailValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail OptionsDetail { get => optionsDetailValue ?? (optionsDetailValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail()); set => optionsDetailValue = value; }
+        public bool ActiveFilterEnabled { get; set; }
+        public event global::DevExpress.XtraGrid.Views.Base.RowFilterEventHandler CustomRowFilter;
+        public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanging;
+        public event global::DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler CustomRowCellEdit;
+        public event global::DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler RowCellStyle;
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization optionsCustomizationValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization()); set => optionsCustomizationValue = value; }
+        public event DevExpress.XtraGrid.Views.Grid.CellMergeEventHandler CellMerge;
+        public event global::DevExpress.Data.CustomSummaryEventHandler CustomSummaryCalculate;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsView OptionsView { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsMenu OptionsMenu { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsBehavior OptionsBehavior { get; set; }
+        private global::DevExpress.XtraGrid.GridGroupSummaryItemCollection groupSummaryValue;
+        public global::DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get => groupSummaryValue ?? (groupSummaryValue = new global::DevExpress.XtraGrid.GridGroupSummaryItemCollection()); set => groupSummaryValue = value; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; set; }
+        public void ApplyFocusedCellCustomColor() { }
+        public void ExpandAllGroups() { }
+        public void EndDataUpdate() { }
+        public void BeginDataUpdate() { }
+        public void ShowEditor() { }
+        public void HideEditor() { }
+        public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
+        public void InvalidateRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
+        public void RefreshRow(int focusedRowHandle) { }
+        public int GetVisibleIndex(int focusedRowHandle) { return default; }
+        public event DevExpress.XtraGrid.Views.Base.LayoutAllowEventHandler BeforeLoadLayout;
+        public event DevExpress.XtraGrid.Views.Base.ColumnEventHandler ColumnWidthChanged;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get; set; }
+        public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get; set; }
+        public global::System.Collections.DictionaryEntry GetRowSummaryItem(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
+        public object GetRowFooterCellText(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
+        public bool IsShowRowFooterCell(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraLayout
+{
+    public class LayoutControlItem : global::DevExpress.XtraLayout.BaseLayoutItem, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public bool Enabled { get; set; }
+        public void RestoreFromCustomization() { }
+        private global::DevExpress.XtraLayout.LayoutControlItemDataBindings dataBindingsValue;
+        public global::DevExpress.XtraLayout.LayoutControlItemDataBindings DataBindings { get => dataBindingsValue ?? (dataBindingsValue = new global::DevExpress.XtraLayout.LayoutControlItemDataBindings()); set => dataBindingsValue = value; }
+        public bool Visible { get; set; }
+        public string CustomizationFormText { get; set; }
+        public global::System.Drawing.ContentAlignment ControlAlignment { get; set; }
+        private global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem optionsTableLayoutItemValue;
+        public global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem OptionsTableLayoutItem { get => optionsTableLayoutItemValue ?? (optionsTableLayoutItemValue = new global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem()); set => optionsTableLayoutItemValue = value; }
+        public string Tag { get; set; }
+        public string Text { get; set; }
+        public bool FillControlToClientArea { get; set; }
+        public int TextToControlDistance { get; set; }
+        public object Control { get; set; }
+        public global::DevExpress.Utils.Locations TextLocation { get; set; }
+        public global::DevExpress.XtraLayout.Utils.LayoutVisibility Visibility { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraPivotGrid
+{
+    public class EditValueChangedEventArgs : System.EventArgs
+    {
+        public global::DevExpress.XtraPivotGrid.PivotGridField RowField { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource CreateDrillDownDataSource() { return default; }
+        private global::DevExpress.XtraPivotGrid.EditValueChangedEventArgsEditor editorValue;
+        public global::DevExpress.XtraPivotGrid.EditValueChangedEventArgsEditor Editor { get => editorValue ?? (editorValue = new global::DevExpress.XtraPivotGrid.EditValueChangedEventArgsEditor()); set => editorValue = value; }
+        public object RowValueType { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridField DataField { get; set; }
+    }
+}
