@@ -553,13 +553,6 @@ namespace Brarovo.UI.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap Down {
-            get {
-                object obj = ResourceManager.GetObject("Down", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static string EgaisAckStatusConfirmed {
             get {
                 return ResourceManager.GetString("EgaisAckStatusConfirmed", resourceCulture);

@@ -214,12 +214,6 @@ namespace Brarovo.UI.Properties {
             }
         }
         
-        internal static string ProductsWriteoff {
-            get {
-                return ResourceManager.GetString("ProductsWriteoff", resourceCulture);
-            }
-        }
-        
         internal static string PurchasesInternalDeviationControlCustomerRequiredErrorMessage {
             get {
                 return ResourceManager.GetString("PurchasesInternalDeviationControlCustomerRequiredErrorMessage", resourceCulture);

@@ -1137,5 +1137,246 @@ namespace Brarovo.UI.Properties {
                 return ResourceManager.GetString("ChartOfAccountsMakeInactive", resourceCulture);
             }
         }
+        
+        internal static string BaseMenuChangesDocumentControllerInternalErrorDuringPricingForClientPriceCategory {
+            get {
+                return ResourceManager.GetString("BaseMenuChangesDocumentControllerInternalErrorDuringPricingForClientPriceCategory", resourceCulture);
+            }
+        }
+        
+        internal static string BraratroNetSettingsErrorSavingSettings {
+            get {
+                return ResourceManager.GetString("BraratroNetSettingsErrorSavingSettings", resourceCulture);
+            }
+        }
+        
+        internal static string BraratroNetSettingsIdLabel {
+            get {
+                return ResourceManager.GetString("BraratroNetSettingsIdLabel", resourceCulture);
+            }
+        }
+        
+        internal static string BraratroNetSettingsIdNotDefinedForDepartment {
+            get {
+                return ResourceManager.GetString("BraratroNetSettingsIdNotDefinedForDepartment", resourceCulture);
+            }
+        }
+        
+        internal static string BraratroNetSettingsPOSServerAddrLabel {
+            get {
+                return ResourceManager.GetString("BraratroNetSettingsPOSServerAddrLabel", resourceCulture);
+            }
+        }
+        
+        internal static string BraratroNetSettingsPasswordLabel {
+            get {
+                return ResourceManager.GetString("BraratroNetSettingsPasswordLabel", resourceCulture);
+            }
+        }
+        
+        internal static string BraratroNetSettingsServiceAddressLabel {
+            get {
+                return ResourceManager.GetString("BraratroNetSettingsServiceAddressLabel", resourceCulture);
+            }
+        }
+        
+        internal static string BraratroNetSettingsServiceAddressNotDefined {
+            get {
+                return ResourceManager.GetString("BraratroNetSettingsServiceAddressNotDefined", resourceCulture);
+            }
+        }
+        
+        internal static string BraratroNetSettingsUsePOSServerLabel {
+            get {
+                return ResourceManager.GetString("BraratroNetSettingsUsePOSServerLabel", resourceCulture);
+            }
+        }
+        
+        internal static string BraviNiaWarning {
+            get {
+                return ResourceManager.GetString("BraviNiaWarning", resourceCulture);
+            }
+        }
+        
+        internal static string CannotConnectToIikonet {
+            get {
+                return ResourceManager.GetString("CannotConnectToIikonet", resourceCulture);
+            }
+        }
+        
+        internal static string ErrorBadDateInMenuChangeDocument {
+            get {
+                return ResourceManager.GetString("ErrorBadDateInMenuChangeDocument", resourceCulture);
+            }
+        }
+        
+        internal static string ErrorMenuChangeDocAlreadyExists {
+            get {
+                return ResourceManager.GetString("ErrorMenuChangeDocAlreadyExists", resourceCulture);
+            }
+        }
+        
+        internal static string ErrorNoIncludedItemsInMenuChangeDocument {
+            get {
+                return ResourceManager.GetString("ErrorNoIncludedItemsInMenuChangeDocument", resourceCulture);
+            }
+        }
+        
+        internal static string ErrorNoProductsInMenuChangeDocument {
+            get {
+                return ResourceManager.GetString("ErrorNoProductsInMenuChangeDocument", resourceCulture);
+            }
+        }
+        
+        internal static string IncludeTextFalse {
+            get {
+                return ResourceManager.GetString("IncludeTextFalse", resourceCulture);
+            }
+        }
+        
+        internal static string IncludeTextInherit {
+            get {
+                return ResourceManager.GetString("IncludeTextInherit", resourceCulture);
+            }
+        }
+        
+        internal static string IncludeTextTrue {
+            get {
+                return ResourceManager.GetString("IncludeTextTrue", resourceCulture);
+            }
+        }
+        
+        internal static string LoadBankStatementsMissingImportantDataToolTipText {
+            get {
+                return ResourceManager.GetString("LoadBankStatementsMissingImportantDataToolTipText", resourceCulture);
+            }
+        }
+        
+        internal static string LoadBankStatementsOutsideOfThePeriod {
+            get {
+                return ResourceManager.GetString("LoadBankStatementsOutsideOfThePeriod", resourceCulture);
+            }
+        }
+        
+        internal static string MenuChangeDocDateToCannotBeLessThanDateFrom {
+            get {
+                return ResourceManager.GetString("MenuChangeDocDateToCannotBeLessThanDateFrom", resourceCulture);
+            }
+        }
+        
+        internal static string MenuChangeDocScheduleChanged {
+            get {
+                return ResourceManager.GetString("MenuChangeDocScheduleChanged", resourceCulture);
+            }
+        }
+        
+        internal static string MenuChangeDocScheduleChangedChoiceNo {
+            get {
+                return ResourceManager.GetString("MenuChangeDocScheduleChangedChoiceNo", resourceCulture);
+            }
+        }
+        
+        internal static string MenuChangeDocScheduleChangedChoiceYes {
+            get {
+                return ResourceManager.GetString("MenuChangeDocScheduleChangedChoiceYes", resourceCulture);
+            }
+        }
+        
+        internal static string MenuChangeDocumentContainsProductsWithEmptySizesError {
+            get {
+                return ResourceManager.GetString("MenuChangeDocumentContainsProductsWithEmptySizesError", resourceCulture);
+            }
+        }
+        
+        internal static string MenuChangesDocumentEditorAddModifiersIfNeed {
+            get {
+                return ResourceManager.GetString("MenuChangesDocumentEditorAddModifiersIfNeed", resourceCulture);
+            }
+        }
+        
+        internal static string MenuChangesDocumentEditorAttentionMessageCaption {
+            get {
+                return ResourceManager.GetString("MenuChangesDocumentEditorAttentionMessageCaption", resourceCulture);
+            }
+        }
+        
+        internal static string MenuChangesDocumentEditorDoNotSell {
+            get {
+                return ResourceManager.GetString("MenuChangesDocumentEditorDoNotSell", resourceCulture);
+            }
+        }
+        
+        internal static string MenuChangesDocumentEditorDocumentMustBeEmpty {
+            get {
+                return ResourceManager.GetString("MenuChangesDocumentEditorDocumentMustBeEmpty", resourceCulture);
+            }
+        }
+        
+        internal static string MenuChangesDocumentEditorGoodsMove {
+            get {
+                return ResourceManager.GetString("MenuChangesDocumentEditorGoodsMove", resourceCulture);
+            }
+        }
+        
+        internal static string MenuChangesDocumentEditorMakeEmergencyUnloading {
+            get {
+                return ResourceManager.GetString("MenuChangesDocumentEditorMakeEmergencyUnloading", resourceCulture);
+            }
+        }
+        
+        internal static string MenuChangesDocumentEditorNotOnSale {
+            get {
+                return ResourceManager.GetString("MenuChangesDocumentEditorNotOnSale", resourceCulture);
+            }
+        }
+        
+        internal static string MenuChangesDocumentEditorSkippedOnPasteRecords {
+            get {
+                return ResourceManager.GetString("MenuChangesDocumentEditorSkippedOnPasteRecords", resourceCulture);
+            }
+        }
+        
+        internal static string MenuReportTabCaption {
+            get {
+                return ResourceManager.GetString("MenuReportTabCaption", resourceCulture);
+            }
+        }
+        
+        internal static string NewMenuChangeDocCaption {
+            get {
+                return ResourceManager.GetString("NewMenuChangeDocCaption", resourceCulture);
+            }
+        }
+        
+        internal static System.Drawing.Icon OfficeIcon {
+            get {
+                object obj = ResourceManager.GetObject("OfficeIcon", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
+        internal static string PriceColumn {
+            get {
+                return ResourceManager.GetString("PriceColumn", resourceCulture);
+            }
+        }
+        
+        internal static string PriceColumnBase {
+            get {
+                return ResourceManager.GetString("PriceColumnBase", resourceCulture);
+            }
+        }
+        
+        internal static string SomeNotIncludedItemsInMenuChangeDocument {
+            get {
+                return ResourceManager.GetString("SomeNotIncludedItemsInMenuChangeDocument", resourceCulture);
+            }
+        }
+        
+        internal static string WrongLoginOrPassword {
+            get {
+                return ResourceManager.GetString("WrongLoginOrPassword", resourceCulture);
+            }
+        }
     }
 }

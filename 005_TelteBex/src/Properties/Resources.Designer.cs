@@ -972,5 +972,95 @@ namespace TelteBex.Properties {
                 return ResourceManager.GetString("TextUpdateMappingElements", resourceCulture);
             }
         }
+        
+        internal static string TransferReferenceDataDialog_CheckValuesDataUnloading {
+            get {
+                return ResourceManager.GetString("TransferReferenceDataDialog_CheckValuesDataUnloading", resourceCulture);
+            }
+        }
+        
+        internal static string TransferReferenceDataDialog_CheckValuesError {
+            get {
+                return ResourceManager.GetString("TransferReferenceDataDialog_CheckValuesError", resourceCulture);
+            }
+        }
+        
+        internal static string TransferReferenceDataDialog_DoWorkErrorUnloading {
+            get {
+                return ResourceManager.GetString("TransferReferenceDataDialog_DoWorkErrorUnloading", resourceCulture);
+            }
+        }
+        
+        internal static string TransferReferenceDataDialog_DoWorkUnableToUnloadTheReferenceData {
+            get {
+                return ResourceManager.GetString("TransferReferenceDataDialog_DoWorkUnableToUnloadTheReferenceData", resourceCulture);
+            }
+        }
+        
+        internal static string TransferReferenceDataDialog_OnClickTransferInfo {
+            get {
+                return ResourceManager.GetString("TransferReferenceDataDialog_OnClickTransferInfo", resourceCulture);
+            }
+        }
+        
+        internal static string TransferReferenceDataDialog_OnClickTransferPerformingUploadDirectories {
+            get {
+                return ResourceManager.GetString("TransferReferenceDataDialog_OnClickTransferPerformingUploadDirectories", resourceCulture);
+            }
+        }
+        
+        internal static string TransferReferenceDataDialog_OnClickTransferReferencesUploadedSuccessfully {
+            get {
+                return ResourceManager.GetString("TransferReferenceDataDialog_OnClickTransferReferencesUploadedSuccessfully", resourceCulture);
+            }
+        }
+        
+        internal static string TransferReferenceDataDialog_OnClickTransferToUploadDirectories {
+            get {
+                return ResourceManager.GetString("TransferReferenceDataDialog_OnClickTransferToUploadDirectories", resourceCulture);
+            }
+        }
+        
+        internal static string TransferSalesDataDialog_DoWorkError {
+            get {
+                return ResourceManager.GetString("TransferSalesDataDialog_DoWorkError", resourceCulture);
+            }
+        }
+        
+        internal static string TransferSalesDataDialog_DoWorkErrorUnloading {
+            get {
+                return ResourceManager.GetString("TransferSalesDataDialog_DoWorkErrorUnloading", resourceCulture);
+            }
+        }
+        
+        internal static string TransferSalesDataDialog_DoWorkUnableToUnloadTheSale {
+            get {
+                return ResourceManager.GetString("TransferSalesDataDialog_DoWorkUnableToUnloadTheSale", resourceCulture);
+            }
+        }
+        
+        internal static string TransferSalesDataDialog_OnClickTransferDischargedSuccessfully {
+            get {
+                return ResourceManager.GetString("TransferSalesDataDialog_OnClickTransferDischargedSuccessfully", resourceCulture);
+            }
+        }
+        
+        internal static string TransferSalesDataDialog_OnClickTransferInfo {
+            get {
+                return ResourceManager.GetString("TransferSalesDataDialog_OnClickTransferInfo", resourceCulture);
+            }
+        }
+        
+        internal static string TransferSalesDataDialog_OnClickTransferPerformedUnloadingSales {
+            get {
+                return ResourceManager.GetString("TransferSalesDataDialog_OnClickTransferPerformedUnloadingSales", resourceCulture);
+            }
+        }
+        
+        internal static string TransferSalesDataDialog_OnClickTransferPerformingUnloadingSales {
+            get {
+                return ResourceManager.GetString("TransferSalesDataDialog_OnClickTransferPerformingUnloadingSales", resourceCulture);
+            }
+        }
     }
 }

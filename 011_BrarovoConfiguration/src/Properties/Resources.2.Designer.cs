@@ -8,63 +8,7 @@ namespace Brarovo.Configuration.Properties {
     // class via a tool like ResGen or Visual Studio.
     // To add or remove a member, edit your .ResX file then rerun ResGen
     // with the /str option, or rebuild your VS project.
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class Resources {
-        
-        private static global::System.Resources.ResourceManager resourceMan;
-        
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        
-        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-        internal Resources() {
-        }
-        
-        /// <summary>
-        ///   Returns the cached ResourceManager instance used by this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager ResourceManager {
-            get {
-                if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Brarovo.Configuration.Properties.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
-                }
-                return resourceMan;
-            }
-        }
-        
-        /// <summary>
-        ///   Overrides the current thread's CurrentUICulture property for all
-        ///   resource lookups using this strongly typed resource class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo Culture {
-            get {
-                return resourceCulture;
-            }
-            set {
-                resourceCulture = value;
-            }
-        }
-        
-        internal static string AnotherDefaultOrderTypeQuestionFormat {
-            get {
-                return ResourceManager.GetString("AnotherDefaultOrderTypeQuestionFormat", resourceCulture);
-            }
-        }
-        
-        internal static string BudgetAccountsTreeControlLoadHierarchyFailed {
-            get {
-                return ResourceManager.GetString("BudgetAccountsTreeControlLoadHierarchyFailed", resourceCulture);
-            }
-        }
-        
-        internal static string CanNotUseBillAtOrderPaymentWithPaymentTimeAtDeliveryCloseFormat {
-            get {
-                return ResourceManager.GetString("CanNotUseBillAtOrderPaymentWithPaymentTimeAtDeliveryCloseFormat", resourceCulture);
-            }
-        }
+    internal partial class Resources {
         
         internal static string ChangeDistributionAlgorithmForAllDepartments {
             get {
@@ -93,28 +37,6 @@ namespace Brarovo.Configuration.Properties {
         internal static string ClosePeriodReportRecordNotSpesified {
             get {
                 return ResourceManager.GetString("ClosePeriodReportRecordNotSpesified", resourceCulture);
-            }
-        }
-        
-        internal static string ClosePeriodSettingsCtrlValidationFailText {
-            get {
-                return ResourceManager.GetString("ClosePeriodSettingsCtrlValidationFailText", resourceCulture);
-            }
-        }
-        
-        internal static string ClosePeriodSettingsCtrlValidationFailText2 {
-            get {
-                return ResourceManager.GetString("ClosePeriodSettingsCtrlValidationFailText2", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Computer {
-            get {
-                object obj = ResourceManager.GetObject("Computer", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
             }
         }
         
@@ -370,64 +292,6 @@ namespace Brarovo.Configuration.Properties {
             }
         }
         
-        internal static string CultureConfigFormChangingLanguageErrorMessage {
-            get {
-                return ResourceManager.GetString("CultureConfigFormChangingLanguageErrorMessage", resourceCulture);
-            }
-        }
-        
-        internal static string DefaultDeliveryOrderTypeCanNotBeDeleted {
-            get {
-                return ResourceManager.GetString("DefaultDeliveryOrderTypeCanNotBeDeleted", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Delete {
-            get {
-                object obj = ResourceManager.GetObject("Delete", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static string DeliveryCancelCauseIsReserved {
-            get {
-                return ResourceManager.GetString("DeliveryCancelCauseIsReserved", resourceCulture);
-            }
-        }
-        
-        internal static string DeliveryCancelCauseNameShouldBeUnique {
-            get {
-                return ResourceManager.GetString("DeliveryCancelCauseNameShouldBeUnique", resourceCulture);
-            }
-        }
-        
-        internal static string DeliveryConfirmationSettings {
-            get {
-                return ResourceManager.GetString("DeliveryConfirmationSettings", resourceCulture);
-            }
-        }
-        
-        internal static string DeliveryOrderTypeDefaultnessCanNotBeUnset {
-            get {
-                return ResourceManager.GetString("DeliveryOrderTypeDefaultnessCanNotBeUnset", resourceCulture);
-            }
-        }
-        
-        internal static string DeliveryRegionNameShouldBeUnique {
-            get {
-                return ResourceManager.GetString("DeliveryRegionNameShouldBeUnique", resourceCulture);
-            }
-        }
-        
-        internal static string DeliverySettings {
-            get {
-                return ResourceManager.GetString("DeliverySettings", resourceCulture);
-            }
-        }
-        
         internal static string DepartmentReplicationAttention {
             get {
                 return ResourceManager.GetString("DepartmentReplicationAttention", resourceCulture);
@@ -620,16 +484,6 @@ namespace Brarovo.Configuration.Properties {
             }
         }
         
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Down {
-            get {
-                object obj = ResourceManager.GetObject("Down", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static string EmptyFiscalCodeValidationError {
             get {
                 return ResourceManager.GetString("EmptyFiscalCodeValidationError", resourceCulture);
@@ -672,18 +526,6 @@ namespace Brarovo.Configuration.Properties {
             }
         }
         
-        internal static string InputDeliveryCancelCauseName {
-            get {
-                return ResourceManager.GetString("InputDeliveryCancelCauseName", resourceCulture);
-            }
-        }
-        
-        internal static string InputDeliveryRegionName {
-            get {
-                return ResourceManager.GetString("InputDeliveryRegionName", resourceCulture);
-            }
-        }
-        
         internal static string IsCallCenter {
             get {
                 return ResourceManager.GetString("IsCallCenter", resourceCulture);
@@ -702,16 +544,6 @@ namespace Brarovo.Configuration.Properties {
             }
         }
         
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Left {
-            get {
-                object obj = ResourceManager.GetObject("Left", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
         internal static string NAF_APE_CodeBadFormatValidationError {
             get {
                 return ResourceManager.GetString("NAF_APE_CodeBadFormatValidationError", resourceCulture);
@@ -721,38 +553,6 @@ namespace Brarovo.Configuration.Properties {
         internal static string NumerationTemplates {
             get {
                 return ResourceManager.GetString("NumerationTemplates", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Ok {
-            get {
-                object obj = ResourceManager.GetObject("Ok", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static string OrderTypeEmptyNameWarning {
-            get {
-                return ResourceManager.GetString("OrderTypeEmptyNameWarning", resourceCulture);
-            }
-        }
-        
-        internal static string OrderTypeNameAlreadyExistsWarning {
-            get {
-                return ResourceManager.GetString("OrderTypeNameAlreadyExistsWarning", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap picture {
-            get {
-                object obj = ResourceManager.GetObject("picture", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
             }
         }
         
@@ -801,56 +601,6 @@ namespace Brarovo.Configuration.Properties {
         internal static string ReplicationStartTooltipText {
             get {
                 return ResourceManager.GetString("ReplicationStartTooltipText", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Brarovo {
-            get {
-                object obj = ResourceManager.GetObject("Brarovo", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static string RestorauntPropsDeliveryAreasUpdateFailed {
-            get {
-                return ResourceManager.GetString("RestorauntPropsDeliveryAreasUpdateFailed", resourceCulture);
-            }
-        }
-        
-        internal static string RestorauntPropsDeliveryAreasUpdateInterruptedByUser {
-            get {
-                return ResourceManager.GetString("RestorauntPropsDeliveryAreasUpdateInterruptedByUser", resourceCulture);
-            }
-        }
-        
-        internal static string RestorauntPropsDeliveryCancelCauseCannotHaveEmptyNameErrorMessage {
-            get {
-                return ResourceManager.GetString("RestorauntPropsDeliveryCancelCauseCannotHaveEmptyNameErrorMessage", resourceCulture);
-            }
-        }
-        
-        internal static string RestorauntPropsNotDeletedDeliveryCancelCauseWithSameNameExistsErrorMessage {
-            get {
-                return ResourceManager.GetString("RestorauntPropsNotDeletedDeliveryCancelCauseWithSameNameExistsErrorMessage", resourceCulture);
-            }
-        }
-        
-        internal static string RestorauntPropsWaitForDeliveryAreasUpdate {
-            get {
-                return ResourceManager.GetString("RestorauntPropsWaitForDeliveryAreasUpdate", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Right {
-            get {
-                object obj = ResourceManager.GetObject("Right", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
             }
         }
         
@@ -1070,12 +820,6 @@ namespace Brarovo.Configuration.Properties {
             }
         }
         
-        internal static string StickersPrinterConfigurationMessage {
-            get {
-                return ResourceManager.GetString("StickersPrinterConfigurationMessage", resourceCulture);
-            }
-        }
-        
         internal static string StorePropertyPageShouldBeUsedForInternalTransfers {
             get {
                 return ResourceManager.GetString("StorePropertyPageShouldBeUsedForInternalTransfers", resourceCulture);
@@ -1112,14 +856,5 @@ namespace Brarovo.Configuration.Properties {
             }
         }
         
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Up {
-            get {
-                object obj = ResourceManager.GetObject("Up", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
     }
 }

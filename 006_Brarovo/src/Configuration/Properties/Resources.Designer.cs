@@ -9,7 +9,7 @@ namespace Brarovo.Configuration.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Resources {
+    internal partial class Resources {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -4364,6 +4364,24 @@ namespace Brarovo.Configuration.Properties {
         internal static string ZoneNameIsEmpty {
             get {
                 return ResourceManager.GetString("ZoneNameIsEmpty", resourceCulture);
+            }
+        }
+        
+        internal static string VesselCalibrationTableFormCaption {
+            get {
+                return ResourceManager.GetString("VesselCalibrationTableFormCaption", resourceCulture);
+            }
+        }
+        
+        internal static string VesselCalibrationTableFormDuplicatedLevel {
+            get {
+                return ResourceManager.GetString("VesselCalibrationTableFormDuplicatedLevel", resourceCulture);
+            }
+        }
+        
+        internal static string VesselCalibrationTableFormDuplicatedVolume {
+            get {
+                return ResourceManager.GetString("VesselCalibrationTableFormDuplicatedVolume", resourceCulture);
             }
         }
     }

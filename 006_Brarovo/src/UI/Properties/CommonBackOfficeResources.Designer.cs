@@ -2106,5 +2106,11 @@ namespace Brarovo.UI.Properties {
                 return ResourceManager.GetString("WriteoffDocumentsGroupCaption", resourceCulture);
             }
         }
+        
+        internal static string NavigationPanelMenuItemLiveVideo {
+            get {
+                return ResourceManager.GetString("NavigationPanelMenuItemLiveVideo", resourceCulture);
+            }
+        }
     }
 }

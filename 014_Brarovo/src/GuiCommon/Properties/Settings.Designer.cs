@@ -21,5 +21,14 @@ namespace Brarovo.GuiCommon.Properties {
                 return ((string)(this["PluginAdaptersRelativeDirectory"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Plugins")]
+        public string PluginsDirectoryRelativePath {
+            get {
+                return ((string)(this["PluginsDirectoryRelativePath"]));
+            }
+        }
     }
 }
