@@ -1,9 +1,7 @@
 namespace Brarovo.UI
 {
-	using Brarovo.UI.CommonResources;
 	using Brarovo.UI.Common.src.Controls;
 	using Brarovo.UI.DocumentManager;
-	using Brarovo.UI.Resources;
 	using System.Windows.Forms;
 	using DevExpress.Accessibility;
 	using DevExpress.Data;

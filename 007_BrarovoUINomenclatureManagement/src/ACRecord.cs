@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Brarovo.Data;
-using Brarovo.Data.Properties;
 
 namespace Brarovo.UI.NomenclatureManagement
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Brarovo.Common.Interfaces;
 using Brarovo.Data;
-using Brarovo.Data.Properties;
 using Brarovo.UI.PrintTemplates.Reports.ACHierarcicalReport;
 using Brarovo.UI.PrintTemplates.Reports.ACPrintForm;
 

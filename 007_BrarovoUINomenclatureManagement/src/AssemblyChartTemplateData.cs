@@ -6,7 +6,6 @@ using Brarovo.Common;
 using Brarovo.Common.Interfaces;
 using Brarovo.Common.Models.Helpers;
 using Brarovo.Data;
-using Brarovo.Data.Properties;
 using Brarovo.UI.PrintTemplates.Reports.ACHierarcicalReport;
 using Brarovo.UI.PrintTemplates.Reports.ACPrintForm;
 

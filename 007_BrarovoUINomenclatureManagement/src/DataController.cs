@@ -14,6 +14,7 @@ using Brarovo.GuiCommon.Properties;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.NomenclatureManagement.Properties;
+using Resources = Brarovo.UI.NomenclatureManagement.Properties.Resources;
 
 namespace Brarovo.UI.NomenclatureManagement
 {

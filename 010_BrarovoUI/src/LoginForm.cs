@@ -25,6 +25,7 @@ using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.LookAndFeel;
 using Brarovo.UI.EulaDialog;
 using Brarovo.UI.Properties;
+using Resources = Brarovo.GuiCommon.Properties.Resources;
 
 namespace Brarovo.UI
 {

@@ -21,6 +21,7 @@ using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.LookAndFeel;
 using Brarovo.UI.Properties;
+using Resources = Brarovo.GuiCommon.Properties.Resources;
 using Brarovo.Common.Localization;
 using ConnectionsAndExpirations = Brarovo.Licensing.Core.Restrictions.ConnectionsAndExpirations;
 using DateTimeExtentions = Brarovo.Common.DateTimeExtentions;

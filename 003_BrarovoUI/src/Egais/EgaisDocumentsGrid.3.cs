@@ -15,7 +15,6 @@ using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.EGAIS;
 using Brarovo.UI.EGAIS.RequestMarkBalances;
 using Brarovo.UI.EGAIS.Utils;
-using Brarovo.UI.EgaisManagement.Properties;
 using Brarovo.UI.Properties;
 using Environment = System.Environment;
 

@@ -13,7 +13,6 @@ using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Imaging;
 using Brarovo.UI.EGAIS.Common;
-using Brarovo.UI.Egais.Properties;
 using BrarovoView.XtraGrid.Layouts;
 using System.Drawing.Drawing2D;
 using DevExpress.Utils;

@@ -13,6 +13,7 @@ namespace Brarovo.Configuration {
 
     using Brarovo.Configuration.Devices.DataSource;
     using Brarovo.Configuration.Properties;
+    using Resources = Brarovo.Configuration.Properties.Resources;
     using Brarovo.Framework.Common.Plugins;
     using Brarovo.Framework.Data;
     using Brarovo.Licensing.Core.License;

@@ -2852,5 +2852,17 @@ namespace Brarovo.UI.NomenclatureManagement.Properties {
                 return ResourceManager.GetString("WarningPrintingMessage", resourceCulture);
             }
         }
+        
+        internal static string ErrorMessageCaption {
+            get {
+                return ResourceManager.GetString("ErrorMessageCaption", resourceCulture);
+            }
+        }
+        
+        internal static string InsufficientPermissionsErrorText {
+            get {
+                return ResourceManager.GetString("InsufficientPermissionsErrorText", resourceCulture);
+            }
+        }
     }
 }

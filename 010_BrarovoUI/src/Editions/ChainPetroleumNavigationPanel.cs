@@ -1,6 +1,5 @@
 using Brarovo.BackApi.Core;
 using Brarovo.Framework.Common;
-using Brarovo.Resources;
 using Brarovo.UI.Cards.TransportCardsManagment;
 using Brarovo.UI.Certificates;
 using Brarovo.UI.Common;

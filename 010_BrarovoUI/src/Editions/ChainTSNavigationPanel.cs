@@ -11,6 +11,7 @@ using Brarovo.Data.RboReports.Reports.HeatMap;
 using Brarovo.Data.RboReports.Reports.Olap;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Properties;
+using Resources = Brarovo.GuiCommon.Properties.Resources;
 
 namespace Brarovo.UI.Editions
 {

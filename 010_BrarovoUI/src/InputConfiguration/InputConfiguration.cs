@@ -16,6 +16,7 @@ using Brarovo.UI.InputConfiguration.PosDevices;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Properties;
+using Resources = Brarovo.GuiCommon.Properties.Resources;
 using EventArgs = System.EventArgs;
 
 namespace Brarovo.UI.InputConfiguration

@@ -14,6 +14,7 @@ using Brarovo.GuiCommon.Properties;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Properties;
+using Resources = Brarovo.GuiCommon.Properties.Resources;
 using Brarovo.UI.StartupDiagnostics;
 
 namespace Brarovo.UI.StartPage

@@ -12,7 +12,6 @@ using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Controls.BrarovoGrid.ColumnHeaderEditors;
 using Brarovo.UI.Common.Controls.BrarovoGrid.RepositoryItems;
 using Brarovo.UI.Common.Dialogs;
-using Brarovo.UI.Common.Resources;
 using Brarovo.UI.Egais.Invoices.Forms.ProductSearch;
 using Brarovo.UI.Egais.Rests;
 using Brarovo.UI.Egais.Utils;

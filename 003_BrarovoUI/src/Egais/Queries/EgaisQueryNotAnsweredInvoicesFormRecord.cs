@@ -14,7 +14,6 @@ using Brarovo.Modules.Api.Extensions.Framework.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Localization;
 using Brarovo.UI.Egais.InternalDocuments;
-using Brarovo.UI.Egais.Queries.Properties;
 using Brarovo.UI.Qiwi.UI.Common;
 using Brarovo.UI.Validation;
 

@@ -33,7 +33,6 @@ using Brarovo.UI.Common.Controls.BrarovoTreeList;
 using Brarovo.UI.Common.Dialogs;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Helpers.Logger;
-using Brarovo.UI.Common.Resources;
 using Brarovo.UI.Common.src.Controls.ResourcePicker;
 using Brarovo.UI.Common.Utils.Tree;
 using Brarovo.UI.DocumentManager;

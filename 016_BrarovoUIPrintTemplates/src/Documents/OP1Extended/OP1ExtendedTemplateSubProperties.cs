@@ -1,7 +1,6 @@
 using System;
 using Brarovo.Common;
 using Brarovo.UI.PrintTemplates.Properties;
-using Brarovo.UI.PrintTemplates.Resources;
 
 namespace Brarovo.UI.PrintTemplates.Documents.OP1Extended
 {
