@@ -11,6 +11,7 @@ using System.Linq;
 using System.Reactive;
 using System.Windows;
 using System.Windows.Forms;
+using UIResources = Brarovo.UI.NomenclatureManagement.Properties.Resources;
 
 namespace Brarovo.UI.NomenclatureManagement
 {

@@ -2864,5 +2864,29 @@ namespace Brarovo.UI.NomenclatureManagement.Properties {
                 return ResourceManager.GetString("InsufficientPermissionsErrorText", resourceCulture);
             }
         }
+        
+        internal static string ConfigurationStatusEmpty {
+            get {
+                return ResourceManager.GetString("ConfigurationStatusEmpty", resourceCulture);
+            }
+        }
+        
+        internal static string ConfigurationStatusEmptyDescription {
+            get {
+                return ResourceManager.GetString("ConfigurationStatusEmptyDescription", resourceCulture);
+            }
+        }
+        
+        internal static string ConfigurationStatusSet {
+            get {
+                return ResourceManager.GetString("ConfigurationStatusSet", resourceCulture);
+            }
+        }
+        
+        internal static string ConfigurationStatusSetDescription {
+            get {
+                return ResourceManager.GetString("ConfigurationStatusSetDescription", resourceCulture);
+            }
+        }
     }
 }

@@ -57,5 +57,14 @@ namespace Brarovo.Common.Properties {
                 return ((string)(this["CardReaderHomePath"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Plugins")]
+        public string PluginsDirectoryRelativePath {
+            get {
+                return ((string)(this["PluginsDirectoryRelativePath"]));
+            }
+        }
     }
 }

@@ -21,14 +21,5 @@ namespace Brarovo.GuiCommon.Properties {
                 return ((string)(this["PluginAdaptersRelativeDirectory"]));
             }
         }
-        
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Plugins")]
-        public string PluginsDirectoryRelativePath {
-            get {
-                return ((string)(this["PluginsDirectoryRelativePath"]));
-            }
-        }
     }
 }
