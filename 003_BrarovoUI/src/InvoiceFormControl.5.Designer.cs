@@ -1,7 +1,9 @@
 namespace Brarovo.UI
 {
+	// using Brarovo.UI.CommonResources; -- names no namespace of the client, and nothing of it is used
 	using Brarovo.UI.Common.src.Controls;
 	using Brarovo.UI.DocumentManager;
+	// using Brarovo.UI.Resources; -- names no namespace of the client (declaring one would hide the "Resources" classes from "Resources." names in Brarovo.UI)
 	using System.Windows.Forms;
 	using DevExpress.Accessibility;
 	using DevExpress.Data;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Brarovo.Data;
+// using Brarovo.Data.Properties; -- names no namespace of the client, and nothing of it is used
 
 namespace Brarovo.UI.NomenclatureManagement
 {

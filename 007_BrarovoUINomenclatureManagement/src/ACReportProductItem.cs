@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Brarovo.Common.Interfaces;
 using Brarovo.Data;
+// using Brarovo.Data.Properties; -- names no namespace of the client, and nothing of it is used
 using Brarovo.UI.PrintTemplates.Reports.ACHierarcicalReport;
 using Brarovo.UI.PrintTemplates.Reports.ACPrintForm;
 

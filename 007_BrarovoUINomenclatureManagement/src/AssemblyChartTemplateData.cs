@@ -6,6 +6,7 @@ using Brarovo.Common;
 using Brarovo.Common.Interfaces;
 using Brarovo.Common.Models.Helpers;
 using Brarovo.Data;
+// using Brarovo.Data.Properties; -- names no namespace of the client, and nothing of it is used
 using Brarovo.UI.PrintTemplates.Reports.ACHierarcicalReport;
 using Brarovo.UI.PrintTemplates.Reports.ACPrintForm;
 

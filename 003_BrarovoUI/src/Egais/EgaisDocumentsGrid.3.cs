@@ -15,6 +15,7 @@ using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.EGAIS;
 using Brarovo.UI.EGAIS.RequestMarkBalances;
 using Brarovo.UI.EGAIS.Utils;
+// using Brarovo.UI.EgaisManagement.Properties; -- names no namespace of the client, and nothing of it is used
 using Brarovo.UI.Properties;
 using Environment = System.Environment;
 

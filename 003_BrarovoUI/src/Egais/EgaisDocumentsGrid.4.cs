@@ -13,6 +13,7 @@ using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Imaging;
 using Brarovo.UI.EGAIS.Common;
+// using Brarovo.UI.Egais.Properties; -- names no namespace of the client (declaring one would hide Brarovo.UI.Properties from "Properties.Resources." names in Brarovo.UI.Egais)
 using BrarovoView.XtraGrid.Layouts;
 using System.Drawing.Drawing2D;
 using DevExpress.Utils;

@@ -1,5 +1,6 @@
 using Brarovo.BackApi.Core;
 using Brarovo.Framework.Common;
+// using Brarovo.Resources; -- names no namespace of the client (declaring one would hide the "Resources" classes from "Resources." names in Brarovo)
 using Brarovo.UI.Cards.TransportCardsManagment;
 using Brarovo.UI.Certificates;
 using Brarovo.UI.Common;

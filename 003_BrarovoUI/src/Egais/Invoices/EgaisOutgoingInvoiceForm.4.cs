@@ -12,6 +12,7 @@ using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Controls.BrarovoGrid.ColumnHeaderEditors;
 using Brarovo.UI.Common.Controls.BrarovoGrid.RepositoryItems;
 using Brarovo.UI.Common.Dialogs;
+// using Brarovo.UI.Common.Resources; -- names no namespace of the client (declaring one would hide the "Resources" classes from "Resources." names in Brarovo.UI.Common)
 using Brarovo.UI.Egais.Invoices.Forms.ProductSearch;
 using Brarovo.UI.Egais.Rests;
 using Brarovo.UI.Egais.Utils;

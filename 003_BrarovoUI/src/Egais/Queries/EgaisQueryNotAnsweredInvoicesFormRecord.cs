@@ -14,6 +14,7 @@ using Brarovo.Modules.Api.Extensions.Framework.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Localization;
 using Brarovo.UI.Egais.InternalDocuments;
+// using Brarovo.UI.Egais.Queries.Properties; -- names no namespace of the client (declaring one would hide Brarovo.UI.Properties from "Properties.Resources." names in Brarovo.UI.Egais.Queries)
 using Brarovo.UI.Qiwi.UI.Common;
 using Brarovo.UI.Validation;
 

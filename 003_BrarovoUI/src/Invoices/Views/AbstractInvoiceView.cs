@@ -33,6 +33,7 @@ using Brarovo.UI.Common.Controls.BrarovoTreeList;
 using Brarovo.UI.Common.Dialogs;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Helpers.Logger;
+// using Brarovo.UI.Common.Resources; -- names no namespace of the client (declaring one would hide the "Resources" classes from "Resources." names in Brarovo.UI.Common)
 using Brarovo.UI.Common.src.Controls.ResourcePicker;
 using Brarovo.UI.Common.Utils.Tree;
 using Brarovo.UI.DocumentManager;

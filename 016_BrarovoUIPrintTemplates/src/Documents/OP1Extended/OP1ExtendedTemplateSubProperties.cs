@@ -1,6 +1,7 @@
 using System;
 using Brarovo.Common;
 using Brarovo.UI.PrintTemplates.Properties;
+// using Brarovo.UI.PrintTemplates.Resources; -- names no namespace of the client (declaring one would hide the "Resources" classes from "Resources." names in Brarovo.UI.PrintTemplates)
 
 namespace Brarovo.UI.PrintTemplates.Documents.OP1Extended
 {
