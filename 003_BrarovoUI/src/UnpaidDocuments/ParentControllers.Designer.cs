@@ -1,12 +1,12 @@
 using Brarovo.Data;
 using System.Runtime.ExceptionServices;
 using DevExpress.XtraEditors;
-using Brarovo.Common.Data;
+// using Brarovo.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data from "Data." names in Brarovo.Common)
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Brarovo.UI.Common;
-using Brarovo.UI.Common.Account;
+// using Brarovo.UI.Common.Account; -- names no namespace of the client (declaring one would hide the Account entity from Brarovo.UI.Common)
 using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using DevExpress.XtraGrid.Repository;

@@ -156,7 +156,7 @@ namespace Brarovo.UI.Egais.Queries
         {
             configUiExecutor.SetControlBackColor(textEditWbRegId,
                                                  !WbRegId.IsNullOrWhiteSpace()
-                                                     ? ValidationResultType.Normal
+                                                     ? ValidationResultType.Success
                                                      : ValidationResultType.Error);
         }
 
@@ -291,7 +291,7 @@ namespace Brarovo.UI.Egais.Queries
 			resources.ApplyResources(buttonSendToEgais, "buttonSendToEgais");
 			buttonSendToEgais.Name = "buttonSendToEgais";
 			buttonSendToEgais.SubscribedControls = new ActiveButton.SubscribedControlWrap[0];
-			buttonSendToEgais.Type = ActiveButtonType.Default;
+			buttonSendToEgais.Type = ActiveButtonType.SensitiveButton;
 			buttonSendToEgais.Click += buttonSendToEgais_Click;
 			// 
 			// buttonsPanelControl

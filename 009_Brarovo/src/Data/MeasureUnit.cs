@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [RootEntity, DataClass("MeasureUnit")]
+    public class MeasureUnit : PersistedEntity
+    {
+        private bool system;
+
+        private string nameLocal;
+
+        private string name;
+
+        private bool mainUnit;
+
+        private string fullName;
+
+        private object defaultPortionUnit;
+
+        private object defaultPieceUnit;
+
+        private object defaultLitreUnit;
+
+        private object defaultKgUnit;
+
+        private string code;
+
+        public static MeasureUnit GetMainMeasureUnit()
+        {
+            throw new NotSupportedException();
+        }
+
+
+        // Защищенный конструктор только для ORM.
+        protected MeasureUnit()
+        {
+        }
+
+        public MeasureUnit(Guid id)
+            : base(id)
+        {
+        }
+
+        public MeasureUnit(object arg0, object arg1, object arg2, object arg3, object arg4)
+        {
+        }
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
+        }
+
+        public decimal CountInProductMainUnit(object arg0, object arg1)
+        {
+            return default(decimal);
+        }
+
+        public object DefaultKgUnit
+        {
+            get { return defaultKgUnit; }
+            set { defaultKgUnit = value; }
+        }
+
+        public object DefaultLitreUnit
+        {
+            get { return defaultLitreUnit; }
+            set { defaultLitreUnit = value; }
+        }
+
+        public object DefaultPieceUnit
+        {
+            get { return defaultPieceUnit; }
+            set { defaultPieceUnit = value; }
+        }
+
+        public object DefaultPortionUnit
+        {
+            get { return defaultPortionUnit; }
+            set { defaultPortionUnit = value; }
+        }
+
+        public string FullName
+        {
+            get { return fullName; }
+            set { fullName = value; }
+        }
+
+        public bool MainUnit
+        {
+            get { return mainUnit; }
+            set { mainUnit = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public string NameLocal
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
+        }
+
+        public bool System
+        {
+            get { return system; }
+            set { system = value; }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class CheckedComboBoxEdit : DevExpress.XtraEditors.PopupContainerEdit
+    {
+        public void SetEditValue(string empty) { }
+        public void RefreshEditValue() { }
+        public void CheckAll() { }
+        public void ShowPopup() { }
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit();
+    }
+}

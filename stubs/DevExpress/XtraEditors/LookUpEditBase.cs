@@ -1,0 +1,14 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors
+{
+    public class LookUpEditBase : DevExpress.XtraEditors.PopupBaseEdit
+    {
+        protected override void ShowValue(object value)
+        {
+            if (Inner != null && Properties is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookUp) Inner.Text = lookUp.GetDisplayText(value);
+            else base.ShowValue(value);
+        }
+
+        protected override System.Windows.Forms.Control CreateInner() => new System.Windows.Forms.TextBox { ReadOnly = true, BorderStyle = System.Windows.Forms.BorderStyle.None };
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItem : System.ComponentModel.Component
+    {
+        public void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem defaultEditor) { }
+        public string NullText { get; set; }
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
+        private global::DevExpress.Utils.FormatInfo editFormatValue;
+        public global::DevExpress.Utils.FormatInfo EditFormat { get => editFormatValue ?? (editFormatValue = new global::DevExpress.Utils.FormatInfo()); set => editFormatValue = value; }
+        private global::DevExpress.Utils.FormatInfo displayFormatValue;
+        public global::DevExpress.Utils.FormatInfo DisplayFormat { get => displayFormatValue ?? (displayFormatValue = new global::DevExpress.Utils.FormatInfo()); set => displayFormatValue = value; }
+        public event System.EventHandler Click;
+        public bool ReadOnly { get; set; }
+        public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+        public event System.EventHandler EditValueChanged;
+        public bool AutoHeight { get; set; }
+        public bool AllowFocused { get; set; }
+        public string Name { get; set; }
+        public DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
+        private DevExpress.Utils.AppearanceObject appearanceDisabledValue;
+        public DevExpress.Utils.AppearanceObject AppearanceDisabled { get => appearanceDisabledValue ?? (appearanceDisabledValue = new DevExpress.Utils.AppearanceObject()); set => appearanceDisabledValue = value; }
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        private DevExpress.Utils.AppearanceObject appearanceReadOnlyValue;
+        public DevExpress.Utils.AppearanceObject AppearanceReadOnly { get => appearanceReadOnlyValue ?? (appearanceReadOnlyValue = new DevExpress.Utils.AppearanceObject()); set => appearanceReadOnlyValue = value; }
+    }
+}

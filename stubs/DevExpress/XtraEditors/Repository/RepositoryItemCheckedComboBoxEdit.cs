@@ -1,0 +1,23 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemCheckedComboBoxEdit : DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public event global::System.ComponentModel.CancelEventHandler QueryPopUp;
+        public string ValueMember { get; set; }
+        public bool SelectAllItemVisible { get; set; }
+        public string DisplayMember { get; set; }
+        private global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection itemsValue;
+        public global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection()); set => itemsValue = value; }
+        public object DataSource { get; set; }
+        public char SeparatorChar { get; set; }
+        public int DropDownRows { get; set; }
+        public bool IncrementalSearch { get; set; }
+        public bool ShowButtons { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.CheckedListBoxItem> GetItems() { return default; }
+        public string SelectAllItemCaption { get; set; }
+        public global::DevExpress.XtraEditors.Repository.EditValueTypeCollection EditValueType { get; set; }
+    }
+}

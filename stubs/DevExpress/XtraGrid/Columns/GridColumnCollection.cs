@@ -1,0 +1,22 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Columns
+{
+    public class GridColumnCollection : System.Collections.Generic.List<DevExpress.XtraGrid.Columns.GridColumn>
+    {
+        public GridColumnCollection() { }
+        public GridColumnCollection(global::DevExpress.XtraGrid.Views.Base.ColumnView view) { }
+
+        public global::DevExpress.XtraGrid.Columns.GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
+
+        public global::DevExpress.XtraGrid.Columns.GridColumn ColumnByFieldName(string fieldName) => System.Linq.Enumerable.FirstOrDefault(this, c => c.FieldName == fieldName);
+
+        public global::DevExpress.XtraGrid.Columns.GridColumn AddField(string fieldName)
+        {
+            var column = new global::DevExpress.XtraGrid.Columns.GridColumn { FieldName = fieldName };
+            Add(column);
+            return column;
+        }
+        protected virtual global::DevExpress.XtraGrid.Columns.GridColumn CreateColumn() { return default; }
+        public void AddVisible(string @string, string @string2) { }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class BaseView : System.ComponentModel.Component
+    {
+        public void SaveLayoutToStream(global::System.IO.MemoryStream ms) { }
+        public void RestoreLayoutFromStream(global::System.IO.MemoryStream ms) { }
+        public void HideEditor() { }
+        public int RowCount { get; set; }
+        public object CalcHitInfo(global::System.Drawing.Point location) { return default; }
+        public void RefreshData() { }
+        public void CloseEditor() { }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraPivotGrid
+{
+    public class PivotGridHitInfo
+    {
+        private global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo valueInfoValue;
+        public global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo ValueInfo { get => valueInfoValue ?? (valueInfoValue = new global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo()); set => valueInfoValue = value; }
+        public object HitTest { get; set; }
+    }
+}

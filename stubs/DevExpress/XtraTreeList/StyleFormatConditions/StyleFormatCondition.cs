@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraTreeList.StyleFormatConditions
+{
+    public class StyleFormatCondition
+    {
+        public string Value1 { get; set; }
+        public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; }
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
+        public global::DevExpress.XtraGrid.FormatConditionEnum Condition { get; set; }
+    }
+}
