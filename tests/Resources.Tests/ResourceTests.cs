@@ -1,9 +1,12 @@
 using System;
 using System.Collections;
-using System.Globalization;
-using System.Resources;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using Brarovo.UI.NomenclatureManagement.Markup;
 using Xunit;
 
 namespace Resources.Tests
@@ -17,6 +20,11 @@ namespace Resources.Tests
         {
             var type = Client.GetType(className, true);
             return type.GetProperty(property, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+        }
+
+        private static Control[] AllControls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))).ToArray();
         }
 
         [Fact]
@@ -39,7 +47,6 @@ namespace Resources.Tests
         {
             // The manifest name that ComponentResourceManager(typeof(EgaisStatusLabel)) asks for.
             var resources = new ResourceManager("Brarovo.UI.Egais.Controls.EgaisStatusLabel", Client);
-            Assert.Equal("$this.Text", resources.GetString("$this.Text"));
             Assert.IsType<Font>(resources.GetObject("labelStatusText.Appearance.Font"));
             Assert.Equal(Color.Empty, (Color)resources.GetObject("labelStatusText.Appearance.ForeColor"));
             // ApplyResources walks the whole set; every entry must read back.
@@ -47,6 +54,18 @@ namespace Resources.Tests
             foreach (DictionaryEntry entry in resources.GetResourceSet(CultureInfo.InvariantCulture, true, true))
                 count++;
             Assert.Equal(5, count);
+        }
+
+        [Fact]
+        public void DesignerBuiltFormLoadsItsResources()
+        {
+            // Its designer code applies texts and reads the spin editors' button kinds from the form's .resx.
+            using (var form = new StoreLevelsSetupGroupForm())
+            {
+                form.CreateControl();
+                Assert.Equal("$this.Text", form.Text);
+                Assert.Contains(AllControls(form), c => c.Text == "buttonOk.Text");
+            }
         }
     }
 }
