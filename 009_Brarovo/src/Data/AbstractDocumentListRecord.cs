@@ -25,6 +25,8 @@ namespace Brarovo.Data
 
         private object documentFullCaption;
 
+        private bool deleted;
+
         private DateTime dateModified;
 
         private DateTime dateCreated;
@@ -56,6 +58,12 @@ namespace Brarovo.Data
         {
             get { return dateModified; }
             set { dateModified = value; }
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
         }
 
         public object DocumentFullCaption

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("AbstractDocumentProcessor")]
-    public class AbstractDocumentProcessor
+    public class AbstractDocumentProcessor : DocumentProcessor
     {
         private Conception conception;
 

@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [DataClass("AbstractExternalDocument")]
     public class AbstractExternalDocument
     {
+        private Guid? id;
+
         private DateTime dateModified;
 
         private DateTime dateCreated;
@@ -25,6 +27,12 @@ namespace Brarovo.Data
         {
             get { return dateModified; }
             set { dateModified = value; }
+        }
+
+        public Guid? Id
+        {
+            get { return id; }
+            set { id = value; }
         }
     }
 }

@@ -5,48 +5,16 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("AbstractIncomingDocument")]
-    public class AbstractIncomingDocument
+    public class AbstractIncomingDocument : AbstractInvoiceDocument
     {
-        private object supplier;
-
         private decimal sum;
-
-        private string number;
-
-        private DateTime manualPaymentDate;
-
-        private List<object> items;
 
         private string incomingDocumentNumber;
 
         private DateTime incomingDate;
 
-        private DateTime docDepartmentTo;
-
-        private object dateIncoming;
-
-        private string comment;
-
         public AbstractIncomingDocument()
         {
-        }
-
-        public string Comment
-        {
-            get { return comment; }
-            set { comment = value; }
-        }
-
-        public object DateIncoming
-        {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
-        }
-
-        public DateTime DocDepartmentTo
-        {
-            get { return docDepartmentTo; }
-            set { docDepartmentTo = value; }
         }
 
         public DateTime IncomingDate
@@ -61,34 +29,10 @@ namespace Brarovo.Data
             set { incomingDocumentNumber = value; }
         }
 
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
-        }
-
-        public DateTime ManualPaymentDate
-        {
-            get { return manualPaymentDate; }
-            set { manualPaymentDate = value; }
-        }
-
-        public string Number
-        {
-            get { return number; }
-            set { number = value; }
-        }
-
         public decimal Sum
         {
             get { return sum; }
             set { sum = value; }
-        }
-
-        public object Supplier
-        {
-            get { return supplier; }
-            set { supplier = value; }
         }
     }
 }

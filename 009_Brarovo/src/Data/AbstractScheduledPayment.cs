@@ -4,8 +4,8 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [DataClass("AbstractScheduledPayment")]
-    public class AbstractScheduledPayment
+    [RootEntity, DataClass("AbstractScheduledPayment")]
+    public class AbstractScheduledPayment : CachedEntity
     {
         private Account writeoffAccount;
 
@@ -31,7 +31,13 @@ namespace Brarovo.Data
 
         private CashFlowCategory cashFlowCategory;
 
-        public AbstractScheduledPayment()
+        // Защищенный конструктор только для ORM.
+        protected AbstractScheduledPayment()
+        {
+        }
+
+        public AbstractScheduledPayment(Guid id)
+            : base(id)
         {
         }
 

@@ -19,6 +19,8 @@ namespace Brarovo.Data
 
         private string name;
 
+        private Guid id;
+
         private Account expenseAccount;
 
         private DateTime end;
@@ -26,6 +28,8 @@ namespace Brarovo.Data
         private string documentNumber;
 
         private HashSet<DepartmentEntity> departments;
+
+        private bool deleted;
 
         private User counteragent;
 
@@ -60,6 +64,12 @@ namespace Brarovo.Data
             set { counteragent = value; }
         }
 
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
         public HashSet<DepartmentEntity> Departments
         {
             get { return departments; }
@@ -82,6 +92,12 @@ namespace Brarovo.Data
         {
             get { return expenseAccount; }
             set { expenseAccount = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string Name

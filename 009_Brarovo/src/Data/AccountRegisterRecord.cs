@@ -31,6 +31,8 @@ namespace Brarovo.Data
 
         private bool isCreatedOrModified;
 
+        private Guid id;
+
         private decimal filteredBalance;
 
         private bool editable;
@@ -194,6 +196,12 @@ namespace Brarovo.Data
         {
             get { return filteredBalance; }
             set { filteredBalance = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public bool IsCreatedOrModified

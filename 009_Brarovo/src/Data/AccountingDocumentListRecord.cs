@@ -5,19 +5,11 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("AccountingDocumentListRecord")]
-    public class AccountingDocumentListRecord
+    public class AccountingDocumentListRecord : AbstractDocumentListRecord
     {
-        private object type;
-
         private DateTime storeTo;
 
         private DateTime storeFrom;
-
-        private string number;
-
-        private string documentShortCaption;
-
-        private object documentID;
 
         private decimal amount;
 
@@ -31,24 +23,6 @@ namespace Brarovo.Data
             set { amount = value; }
         }
 
-        public object DocumentID
-        {
-            get { return documentID; }
-            set { documentID = value; }
-        }
-
-        public string DocumentShortCaption
-        {
-            get { return documentShortCaption; }
-            set { documentShortCaption = value; }
-        }
-
-        public string Number
-        {
-            get { return number; }
-            set { number = value; }
-        }
-
         public DateTime StoreFrom
         {
             get { return storeFrom; }
@@ -59,12 +33,6 @@ namespace Brarovo.Data
         {
             get { return storeTo; }
             set { storeTo = value; }
-        }
-
-        public object Type
-        {
-            get { return type; }
-            set { type = value; }
         }
     }
 }

@@ -15,6 +15,8 @@ namespace Brarovo.Data
 
         private string num;
 
+        private Guid id;
+
         private DateTime from;
 
         private Guid documentId;
@@ -65,6 +67,12 @@ namespace Brarovo.Data
         {
             get { return from; }
             set { from = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string Num

@@ -4,8 +4,8 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [DataClass("AgentDevice")]
-    public class AgentDevice
+    [RootEntity, DataClass("AgentDevice")]
+    public class AgentDevice : PersistedEntity
     {
         private bool useCustomerDisplay;
 
@@ -29,11 +29,13 @@ namespace Brarovo.Data
 
         private Guid agentId;
 
-        public AgentDevice()
+        // Защищенный конструктор только для ORM.
+        protected AgentDevice()
         {
         }
 
-        public AgentDevice(object arg0)
+        public AgentDevice(Guid id)
+            : base(id)
         {
         }
 

@@ -15,12 +15,20 @@ namespace Brarovo.Data
 
         private string model;
 
+        private Guid? id;
+
         public AgentDeviceInfo()
         {
         }
 
         public AgentDeviceInfo(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5)
         {
+        }
+
+        public Guid? Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string Model

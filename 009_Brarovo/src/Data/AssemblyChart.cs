@@ -29,6 +29,8 @@ namespace Brarovo.Data
 
         private List<AssemblyChartItem> items;
 
+        private Guid id;
+
         private StoreSpecification directWriteoffStoreSpecification;
 
         private DateTime dateTo;
@@ -96,6 +98,12 @@ namespace Brarovo.Data
         {
             get { return directWriteoffStoreSpecification; }
             set { directWriteoffStoreSpecification = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public List<AssemblyChartItem> Items

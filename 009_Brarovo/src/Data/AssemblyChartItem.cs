@@ -15,8 +15,6 @@ namespace Brarovo.Data
 
         private object productNullable;
 
-        private Product product;
-
         private AssemblyChartItem parentItem;
 
         private Guid packageTypeId;
@@ -28,6 +26,8 @@ namespace Brarovo.Data
         private Product nullableProduct;
 
         private int level;
+
+        private Guid id;
 
         private int hotLossPercent;
 
@@ -57,11 +57,7 @@ namespace Brarovo.Data
 
         private object amountOut1;
 
-        private decimal amountOut;
-
         private decimal amountMiddleMU;
-
-        private int amountMiddle;
 
         private decimal amountInMU;
 
@@ -115,22 +111,10 @@ namespace Brarovo.Data
             set { amountInMU = value; }
         }
 
-        public int AmountMiddle
-        {
-            get { return amountMiddle; }
-            set { amountMiddle = value; }
-        }
-
         public decimal AmountMiddleMU
         {
             get { return amountMiddleMU; }
             set { amountMiddleMU = value; }
-        }
-
-        public decimal AmountOut
-        {
-            get { return amountOut; }
-            set { amountOut = value; }
         }
 
         public object AmountOut1
@@ -227,6 +211,12 @@ namespace Brarovo.Data
             set { hotLossPercent = value; }
         }
 
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
         public int Level
         {
             get { return level; }
@@ -261,12 +251,6 @@ namespace Brarovo.Data
         {
             get { return parentItem; }
             set { parentItem = value; }
-        }
-
-        public Product Product
-        {
-            get { return product; }
-            set { product = value; }
         }
 
         public object ProductNullable

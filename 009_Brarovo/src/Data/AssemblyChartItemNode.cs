@@ -11,8 +11,16 @@ namespace Brarovo.Data
 
         private List<AssemblyChartItem> nodeItems;
 
+        private Guid id;
+
         public AssemblyChartItemNode()
         {
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public List<AssemblyChartItem> NodeItems

@@ -13,6 +13,8 @@ namespace Brarovo.Data
 
         private object initiatorProducts;
 
+        private bool deleted;
+
         private bool autoAdditionType;
 
         public AutoAdditionSettingsItem()
@@ -23,6 +25,12 @@ namespace Brarovo.Data
         {
             get { return autoAdditionType; }
             set { autoAdditionType = value; }
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
         }
 
         public object InitiatorProducts

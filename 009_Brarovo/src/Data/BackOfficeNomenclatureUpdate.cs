@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [DataClass("BackOfficeNomenclatureUpdate")]
     public class BackOfficeNomenclatureUpdate
     {
+        private int revision;
+
         private IDictionary<Product, decimal> productsBalanceForDate;
 
         private IDictionary<Guid, string> productUsagesSummary;
@@ -73,6 +75,12 @@ namespace Brarovo.Data
         {
             get { return productsBalanceForDate; }
             set { productsBalanceForDate = value; }
+        }
+
+        public int Revision
+        {
+            get { return revision; }
+            set { revision = value; }
         }
     }
 }

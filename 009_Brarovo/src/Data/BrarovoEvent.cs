@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [DataClass("BrarovoEvent")]
     public class BrarovoEvent
     {
+        private Guid id;
+
         private Department department;
 
         private DateTime date;
@@ -25,6 +27,12 @@ namespace Brarovo.Data
         {
             get { return department; }
             set { department = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
     }
 }

@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private string number;
 
+        private Guid id;
+
         private Group group;
 
         public CafeSessionProperties()
@@ -19,6 +21,12 @@ namespace Brarovo.Data
         {
             get { return group; }
             set { group = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string Number

@@ -4,11 +4,9 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [RootEntity, DataClass("CardProcessingDevice")]
-    public class CardProcessingDevice : PersistedEntity
+    [DataClass("CardProcessingDevice")]
+    public class CardProcessingDevice : AgentDevice
     {
-        private TrposDriver driver;
-
         // Защищенный конструктор только для ORM.
         protected CardProcessingDevice()
         {
@@ -17,12 +15,6 @@ namespace Brarovo.Data
         public CardProcessingDevice(Guid id)
             : base(id)
         {
-        }
-
-        public TrposDriver Driver
-        {
-            get { return driver; }
-            set { driver = value; }
         }
     }
 }

@@ -4,13 +4,9 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [RootEntity, DataClass("CashDrawerDevice")]
-    public class CashDrawerDevice : PersistedEntity
+    [DataClass("CashDrawerDevice")]
+    public class CashDrawerDevice : AgentDevice
     {
-        private object driver;
-
-        private Guid agentId;
-
         // Защищенный конструктор только для ORM.
         protected CashDrawerDevice()
         {
@@ -19,18 +15,6 @@ namespace Brarovo.Data
         public CashDrawerDevice(Guid id)
             : base(id)
         {
-        }
-
-        public Guid AgentId
-        {
-            get { return agentId; }
-            set { agentId = value; }
-        }
-
-        public object Driver
-        {
-            get { return driver; }
-            set { driver = value; }
         }
     }
 }

@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [DataClass("CashDrawerHolder")]
     public class CashDrawerHolder
     {
+        private int rank;
+
         private CashDrawerDevice cashDrawerDevice;
 
         public CashDrawerHolder()
@@ -17,6 +19,12 @@ namespace Brarovo.Data
         {
             get { return cashDrawerDevice; }
             set { cashDrawerDevice = value; }
+        }
+
+        public int Rank
+        {
+            get { return rank; }
+            set { rank = value; }
         }
     }
 }

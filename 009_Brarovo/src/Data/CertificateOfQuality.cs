@@ -23,20 +23,12 @@ namespace Brarovo.Data
 
         private object document;
 
-        private DateTime dateEnd;
-
         public CertificateOfQuality()
         {
         }
 
         public CertificateOfQuality(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11)
         {
-        }
-
-        public DateTime DateEnd
-        {
-            get { return dateEnd; }
-            set { dateEnd = value; }
         }
 
         public object Document

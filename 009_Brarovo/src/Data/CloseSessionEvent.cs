@@ -35,6 +35,8 @@ namespace Brarovo.Data
 
         private object manager;
 
+        private Guid id;
+
         private string fiscalNumber;
 
         private Department department;
@@ -109,6 +111,12 @@ namespace Brarovo.Data
         {
             get { return fiscalNumber; }
             set { fiscalNumber = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public object Manager

@@ -13,6 +13,8 @@ namespace Brarovo.Data
 
         private PaymentType paymentType;
 
+        private Guid id;
+
         private Group group;
 
         private DateTime date;
@@ -87,6 +89,12 @@ namespace Brarovo.Data
         {
             get { return group; }
             set { group = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public PaymentType PaymentType

@@ -19,7 +19,11 @@ namespace Brarovo.Data
 
         private bool isEmptyContainer;
 
+        private Guid id;
+
         private decimal fullContainerWeight;
+
+        private bool deleted;
 
         private decimal count;
 
@@ -70,6 +74,12 @@ namespace Brarovo.Data
             set { count = value; }
         }
 
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
         public decimal FullContainerWeight
         {
             get { return fullContainerWeight; }
@@ -79,6 +89,12 @@ namespace Brarovo.Data
         public int GetContainerCountByWeigth(object arg0)
         {
             return default(int);
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public bool IsEmptyContainer

@@ -34,5 +34,15 @@ namespace Brarovo.Data
         {
             return default(string);
         }
+
+        public bool In(object arg0, object arg1, object arg2)
+        {
+            return default(bool);
+        }
+
+        public bool NotIn(object arg0, object arg1, object arg2)
+        {
+            return default(bool);
+        }
     }
 }

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("Corporation")]
-    public class Corporation : PersistedEntity
+    public class Corporation : CorporatedEntity
     {
         private VatAccounting vatAccounting;
 

@@ -9,12 +9,20 @@ namespace Brarovo.Data
     {
         private object itemAsDocumentList;
 
+        private decimal currentAmount;
+
         public CsvDataTerminalItem()
         {
         }
 
         public CsvDataTerminalItem(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
         {
+        }
+
+        public decimal CurrentAmount
+        {
+            get { return currentAmount; }
+            set { currentAmount = value; }
         }
 
         public object ItemAsDocumentList

@@ -11,6 +11,8 @@ namespace Brarovo.Data
 
         private string name;
 
+        private Guid id;
+
         private object counteragentInfo;
 
         public Customer()
@@ -21,6 +23,12 @@ namespace Brarovo.Data
         {
             get { return counteragentInfo; }
             set { counteragentInfo = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string Name

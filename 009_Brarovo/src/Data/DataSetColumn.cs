@@ -11,8 +11,16 @@ namespace Brarovo.Data
 
         private string name;
 
+        private Guid id;
+
         public DataSetColumn()
         {
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string Name

@@ -23,6 +23,8 @@ namespace Brarovo.Data
 
         private Guid deliveryTerminalId;
 
+        private Guid deliveryServiceProductId;
+
         private Product deliveryServiceProduct;
 
         private int deliveryDurationInMinutes;
@@ -45,6 +47,12 @@ namespace Brarovo.Data
         {
             get { return deliveryServiceProduct; }
             set { deliveryServiceProduct = value; }
+        }
+
+        public Guid DeliveryServiceProductId
+        {
+            get { return deliveryServiceProductId; }
+            set { deliveryServiceProductId = value; }
         }
 
         public Guid DeliveryTerminalId

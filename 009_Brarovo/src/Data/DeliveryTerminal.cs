@@ -4,8 +4,8 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [RootEntity, DataClass("DeliveryTerminal")]
-    public class DeliveryTerminal : CachedEntity
+    [DataClass("DeliveryTerminal")]
+    public class DeliveryTerminal : Terminal
     {
         private object timeZoneInfo;
 
@@ -31,8 +31,6 @@ namespace Brarovo.Data
 
         private Conception conception;
 
-        private string computerName;
-
         private ClientPriceCategory clientPriceCategory;
 
         private string address;
@@ -57,12 +55,6 @@ namespace Brarovo.Data
         {
             get { return clientPriceCategory; }
             set { clientPriceCategory = value; }
-        }
-
-        public string ComputerName
-        {
-            get { return computerName; }
-            set { computerName = value; }
         }
 
         public Conception Conception

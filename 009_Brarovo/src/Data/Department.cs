@@ -9,29 +9,15 @@ namespace Brarovo.Data
     {
         private object version;
 
-        private object vatAccumulator;
-
         private Dictionary<Role, DateInterval> timeCorrectionMap;
 
         private object section;
 
-        private string registrationNumber;
-
         private bool registered;
-
-        private CorporatedEntity parent;
 
         private bool isCallCenter;
 
-        private EgaisConnectionsSettings egaisConnectionsSettings;
-
-        private string departmentId;
-
         private SavedImageInfo background;
-
-        private string accountingReasonCode;
-
-        private object accountingMethod;
 
         // Защищенный конструктор только для ORM.
         protected Department()
@@ -47,23 +33,6 @@ namespace Brarovo.Data
         {
         }
 
-        public object AccountingMethod
-        {
-            get { return accountingMethod; }
-            set { accountingMethod = value; }
-        }
-
-        public string AccountingReasonCode
-        {
-            get { return accountingReasonCode; }
-            set { accountingReasonCode = value; }
-        }
-
-        public object AsSequence()
-        {
-            return default(object);
-        }
-
         public SavedImageInfo Background
         {
             get { return background; }
@@ -75,45 +44,16 @@ namespace Brarovo.Data
             return default(bool);
         }
 
-        public string DepartmentId
-        {
-            get { return departmentId; }
-            set { departmentId = value; }
-        }
-
-        public EgaisConnectionsSettings EgaisConnectionsSettings
-        {
-            get { return egaisConnectionsSettings; }
-            set { egaisConnectionsSettings = value; }
-        }
-
-        public JurPerson GetJurPerson()
-        {
-            return default(JurPerson);
-        }
-
         public bool IsCallCenter
         {
             get { return isCallCenter; }
             set { isCallCenter = value; }
         }
 
-        public CorporatedEntity Parent
-        {
-            get { return parent; }
-            set { parent = value; }
-        }
-
         public bool Registered
         {
             get { return registered; }
             set { registered = value; }
-        }
-
-        public string RegistrationNumber
-        {
-            get { return registrationNumber; }
-            set { registrationNumber = value; }
         }
 
         public void Remove(object arg0)
@@ -130,12 +70,6 @@ namespace Brarovo.Data
         {
             get { return timeCorrectionMap; }
             set { timeCorrectionMap = value; }
-        }
-
-        public object VatAccumulator
-        {
-            get { return vatAccumulator; }
-            set { vatAccumulator = value; }
         }
 
         public object Version

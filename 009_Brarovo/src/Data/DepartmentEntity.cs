@@ -19,8 +19,6 @@ namespace Brarovo.Data
 
         private DateTime? periodCloseDate;
 
-        private object parent;
-
         private OperationalDaySettings operationalDaySettings;
 
         private EgaisConnectionsSettings isАvailableEgaisConnectionsSettings;
@@ -200,12 +198,6 @@ namespace Brarovo.Data
         {
             get { return operationalDaySettings; }
             set { operationalDaySettings = value; }
-        }
-
-        public object Parent
-        {
-            get { return parent; }
-            set { parent = value; }
         }
 
         public DateTime? PeriodCloseDate

@@ -15,6 +15,8 @@ namespace Brarovo.Data
 
         private ClosePeriodSchedulerPeriods nullablePeriod;
 
+        private Guid id;
+
         private DepartmentEntity department;
 
         public DepartmentPeriodCloseTask()
@@ -25,6 +27,12 @@ namespace Brarovo.Data
         {
             get { return department; }
             set { department = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public ClosePeriodSchedulerPeriods NullablePeriod

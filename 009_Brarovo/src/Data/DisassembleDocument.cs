@@ -5,19 +5,9 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("DisassembleDocument")]
-    public class DisassembleDocument
+    public class DisassembleDocument : AbstractDocument
     {
         private Product product;
-
-        private string documentNumber;
-
-        private Store docStoreTo;
-
-        private Store docStore;
-
-        private object docItems;
-
-        private DateTime dateIncoming;
 
         private Guid containerId;
 
@@ -25,7 +15,13 @@ namespace Brarovo.Data
 
         private decimal amount;
 
-        public DisassembleDocument()
+        // Защищенный конструктор только для ORM.
+        protected DisassembleDocument()
+        {
+        }
+
+        public DisassembleDocument(Guid id)
+            : base(id)
         {
         }
 
@@ -49,36 +45,6 @@ namespace Brarovo.Data
         {
             get { return containerId; }
             set { containerId = value; }
-        }
-
-        public DateTime DateIncoming
-        {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
-        }
-
-        public object DocItems
-        {
-            get { return docItems; }
-            set { docItems = value; }
-        }
-
-        public Store DocStore
-        {
-            get { return docStore; }
-            set { docStore = value; }
-        }
-
-        public Store DocStoreTo
-        {
-            get { return docStoreTo; }
-            set { docStoreTo = value; }
-        }
-
-        public string DocumentNumber
-        {
-            get { return documentNumber; }
-            set { documentNumber = value; }
         }
 
         public Product Product

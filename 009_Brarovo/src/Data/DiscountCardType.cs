@@ -11,17 +11,21 @@ namespace Brarovo.Data
 
         private decimal percent;
 
-        private string nameLocal;
-
         private string name;
 
         private bool isMidaRex1Discount;
+
+        private bool isManual;
 
         private bool isIncrease;
 
         private bool isDefaultMidaRex1;
 
+        private bool isCombinable;
+
         private bool isCategorisedDiscount;
+
+        private bool isCard;
 
         private bool isAutomatic;
 
@@ -33,6 +37,8 @@ namespace Brarovo.Data
 
         private bool applyBeforeExcludedVat;
 
+        private bool activated;
+
         // Защищенный конструктор только для ORM.
         protected DiscountCardType()
         {
@@ -41,6 +47,12 @@ namespace Brarovo.Data
         public DiscountCardType(Guid id)
             : base(id)
         {
+        }
+
+        public bool Activated
+        {
+            get { return activated; }
+            set { activated = value; }
         }
 
         public bool ApplyBeforeExcludedVat
@@ -73,10 +85,22 @@ namespace Brarovo.Data
             set { isAutomatic = value; }
         }
 
+        public bool IsCard
+        {
+            get { return isCard; }
+            set { isCard = value; }
+        }
+
         public bool IsCategorisedDiscount
         {
             get { return isCategorisedDiscount; }
             set { isCategorisedDiscount = value; }
+        }
+
+        public bool IsCombinable
+        {
+            get { return isCombinable; }
+            set { isCombinable = value; }
         }
 
         public bool IsDefaultMidaRex1
@@ -91,6 +115,12 @@ namespace Brarovo.Data
             set { isIncrease = value; }
         }
 
+        public bool IsManual
+        {
+            get { return isManual; }
+            set { isManual = value; }
+        }
+
         public bool IsMidaRex1Discount
         {
             get { return isMidaRex1Discount; }
@@ -101,12 +131,6 @@ namespace Brarovo.Data
         {
             get { return name; }
             set { name = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
         }
 
         public decimal Percent

@@ -23,6 +23,8 @@ namespace Brarovo.Data
 
         private bool isBanquetSaleItem;
 
+        private Guid id;
+
         private Product dishInfo;
 
         private decimal dishAmount;
@@ -73,6 +75,12 @@ namespace Brarovo.Data
         {
             get { return dishInfo; }
             set { dishInfo = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public bool IsBanquetSaleItem

@@ -19,6 +19,8 @@ namespace Brarovo.Data
 
         private object @new;
 
+        private bool deleted;
+
         public static readonly DocumentStatus CLOSED = new DocumentStatus("CLOSED");
         public static readonly DocumentStatus CONFIRMED = new DocumentStatus("CONFIRMED");
         public static readonly DocumentStatus DELETED = new DocumentStatus("DELETED");
@@ -42,7 +44,11 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static readonly bool Deleted = default(bool);
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
 
         public object New
         {

@@ -17,6 +17,8 @@ namespace Brarovo.Data
 
         private string errorMessage;
 
+        private string documentNumber;
+
         private string additionalInfo;
 
         public DocumentValidationResult()
@@ -27,6 +29,12 @@ namespace Brarovo.Data
         {
             get { return additionalInfo; }
             set { additionalInfo = value; }
+        }
+
+        public string DocumentNumber
+        {
+            get { return documentNumber; }
+            set { documentNumber = value; }
         }
 
         public string ErrorMessage

@@ -29,6 +29,8 @@ namespace Brarovo.Data
 
         private bool isAutomatic;
 
+        private Guid id;
+
         private decimal documentSum;
 
         private string documentStatusStr;
@@ -42,6 +44,8 @@ namespace Brarovo.Data
         private Guid departmentId;
 
         private Department department;
+
+        private bool deleted;
 
         private DateTime? dateProcessedByEgais;
 
@@ -69,6 +73,12 @@ namespace Brarovo.Data
         {
             get { return dateProcessedByEgais; }
             set { dateProcessedByEgais = value; }
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
         }
 
         public Department Department
@@ -111,6 +121,12 @@ namespace Brarovo.Data
         {
             get { return documentSum; }
             set { documentSum = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public bool IsAutomatic

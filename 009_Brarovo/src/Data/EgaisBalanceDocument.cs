@@ -11,21 +11,7 @@ namespace Brarovo.Data
 
         private string sourceRarId;
 
-        private string sentErrorMessage;
-
         private bool readyToSend;
-
-        private List<object> items;
-
-        private string documentStatusStr;
-
-        private string documentNumber;
-
-        private Guid departmentId;
-
-        private DepartmentEntity department;
-
-        private DateTime? dateIncoming;
 
         private object balanceType;
 
@@ -71,52 +57,10 @@ namespace Brarovo.Data
             set { balanceType = value; }
         }
 
-        public DateTime? DateIncoming
-        {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
-        }
-
-        public DepartmentEntity Department
-        {
-            get { return department; }
-            set { department = value; }
-        }
-
-        public Guid DepartmentId
-        {
-            get { return departmentId; }
-            set { departmentId = value; }
-        }
-
-        public string DocumentNumber
-        {
-            get { return documentNumber; }
-            set { documentNumber = value; }
-        }
-
-        public string DocumentStatusStr
-        {
-            get { return documentStatusStr; }
-            set { documentStatusStr = value; }
-        }
-
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
-        }
-
         public bool ReadyToSend
         {
             get { return readyToSend; }
             set { readyToSend = value; }
-        }
-
-        public string SentErrorMessage
-        {
-            get { return sentErrorMessage; }
-            set { sentErrorMessage = value; }
         }
 
         public string SourceRarId

@@ -13,8 +13,6 @@ namespace Brarovo.Data
 
         private DateTime wbDate;
 
-        private EgaisApiVersion versionInvoice;
-
         private string utmName;
 
         private bool useMarkConfirm;
@@ -37,37 +35,17 @@ namespace Brarovo.Data
 
         private EgaisOrganizationInfo shipperInfo;
 
-        private string sentErrorMessage;
-
         private EgaisOrganizationInfo recipientInfo;
 
         private bool readyToReject;
 
         private bool readyToConfirm;
 
-        private bool? packed;
-
-        private object items;
-
         private bool isRepealable;
-
-        private bool isEditable;
 
         private object egaisConfirmData;
 
-        private string documentNumber;
-
-        private string documentFullCaption;
-
-        private Guid departmentId;
-
-        private Department department;
-
-        private DateTime? dateIncoming;
-
         private string confirmedComment;
-
-        private string comment;
 
         private bool allowCreateWriteoffFromShop;
 
@@ -105,58 +83,16 @@ namespace Brarovo.Data
             set { allowCreateWriteoffFromShop = value; }
         }
 
-        public string Comment
-        {
-            get { return comment; }
-            set { comment = value; }
-        }
-
         public string ConfirmedComment
         {
             get { return confirmedComment; }
             set { confirmedComment = value; }
         }
 
-        public DateTime? DateIncoming
-        {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
-        }
-
-        public Department Department
-        {
-            get { return department; }
-            set { department = value; }
-        }
-
-        public Guid DepartmentId
-        {
-            get { return departmentId; }
-            set { departmentId = value; }
-        }
-
-        public string DocumentFullCaption
-        {
-            get { return documentFullCaption; }
-            set { documentFullCaption = value; }
-        }
-
-        public string DocumentNumber
-        {
-            get { return documentNumber; }
-            set { documentNumber = value; }
-        }
-
         public object EgaisConfirmData
         {
             get { return egaisConfirmData; }
             set { egaisConfirmData = value; }
-        }
-
-        public bool IsEditable
-        {
-            get { return isEditable; }
-            set { isEditable = value; }
         }
 
         public bool IsReadyToConfirmInvoice(object arg0)
@@ -175,18 +111,6 @@ namespace Brarovo.Data
             set { isRepealable = value; }
         }
 
-        public object Items
-        {
-            get { return items; }
-            set { items = value; }
-        }
-
-        public bool? Packed
-        {
-            get { return packed; }
-            set { packed = value; }
-        }
-
         public bool ReadyToConfirm
         {
             get { return readyToConfirm; }
@@ -203,12 +127,6 @@ namespace Brarovo.Data
         {
             get { return recipientInfo; }
             set { recipientInfo = value; }
-        }
-
-        public string SentErrorMessage
-        {
-            get { return sentErrorMessage; }
-            set { sentErrorMessage = value; }
         }
 
         public EgaisOrganizationInfo ShipperInfo
@@ -275,12 +193,6 @@ namespace Brarovo.Data
         {
             get { return utmName; }
             set { utmName = value; }
-        }
-
-        public EgaisApiVersion VersionInvoice
-        {
-            get { return versionInvoice; }
-            set { versionInvoice = value; }
         }
 
         public DateTime WbDate

@@ -11,8 +11,6 @@ namespace Brarovo.Data
 
         private bool hasInvalidSymbols;
 
-        public static readonly object validSymbolsRegex = default(object);
-
         public EgaisMark()
         {
         }

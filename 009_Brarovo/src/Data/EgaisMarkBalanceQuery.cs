@@ -5,13 +5,11 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("EgaisMarkBalanceQuery")]
-    public class EgaisMarkBalanceQuery
+    public class EgaisMarkBalanceQuery : EgaisAbstractDocument
     {
         private bool readyToSend;
 
         private object parameters;
-
-        private List<object> items;
 
         public EgaisMarkBalanceQuery()
         {
@@ -24,12 +22,6 @@ namespace Brarovo.Data
         public string GetBRegId()
         {
             return default(string);
-        }
-
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
         }
 
         public object Parameters

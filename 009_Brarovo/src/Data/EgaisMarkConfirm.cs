@@ -11,15 +11,7 @@ namespace Brarovo.Data
 
         private Terminal lockedByTerminal;
 
-        private List<object> items;
-
         private Guid egaisInvoiceId;
-
-        private string documentStatusStr;
-
-        private string documentNumber;
-
-        private DateTime? dateIncoming;
 
         private DateTime dateCreated;
 
@@ -33,34 +25,10 @@ namespace Brarovo.Data
             set { dateCreated = value; }
         }
 
-        public DateTime? DateIncoming
-        {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
-        }
-
-        public string DocumentNumber
-        {
-            get { return documentNumber; }
-            set { documentNumber = value; }
-        }
-
-        public string DocumentStatusStr
-        {
-            get { return documentStatusStr; }
-            set { documentStatusStr = value; }
-        }
-
         public Guid EgaisInvoiceId
         {
             get { return egaisInvoiceId; }
             set { egaisInvoiceId = value; }
-        }
-
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
         }
 
         public Terminal LockedByTerminal

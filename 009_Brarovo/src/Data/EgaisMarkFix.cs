@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("EgaisMarkFix")]
-    public class EgaisMarkFix
+    public class EgaisMarkFix : EgaisAbstractDocument
     {
         private object readyToSend;
 

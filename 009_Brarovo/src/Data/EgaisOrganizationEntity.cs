@@ -21,7 +21,11 @@ namespace Brarovo.Data
 
         private string inn;
 
+        private Guid id;
+
         private string fullName;
+
+        private bool deleted;
 
         private string clientRegId;
 
@@ -43,10 +47,22 @@ namespace Brarovo.Data
             set { clientRegId = value; }
         }
 
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
         public string FullName
         {
             get { return fullName; }
             set { fullName = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string Inn

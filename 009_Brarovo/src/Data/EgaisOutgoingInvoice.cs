@@ -15,8 +15,6 @@ namespace Brarovo.Data
 
         private DateTime? wbDate;
 
-        private EgaisApiVersion versionInvoice;
-
         private object transportInfo;
 
         private object ticketSentReceiveData;
@@ -37,9 +35,9 @@ namespace Brarovo.Data
 
         private EgaisOrganizationInfo shipperInfo;
 
-        private string sentErrorMessage;
-
         private string senderRarId;
+
+        private Guid recipientRegId;
 
         private EgaisOrganizationInfo recipientInfo;
 
@@ -49,35 +47,19 @@ namespace Brarovo.Data
 
         private bool readyToConfirmOrReject;
 
-        private object packed;
-
         private object outgoingInvoiceType;
-
-        private object items;
 
         private bool isReturnedInvoice;
 
         private bool isInvoiceFromMe;
 
-        private bool isEditable;
-
         private object egaisConfirmData;
 
-        private decimal documentSum;
-
-        private string documentFullCaption;
-
         private Guid destinationRarId;
-
-        private Guid departmentId;
-
-        private DepartmentEntity department;
 
         private string confirmedComment;
 
         private object confirmStatus;
-
-        private string comment;
 
         public EgaisOutgoingInvoice()
         {
@@ -89,12 +71,6 @@ namespace Brarovo.Data
 
         public EgaisOutgoingInvoice(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8)
         {
-        }
-
-        public string Comment
-        {
-            get { return comment; }
-            set { comment = value; }
         }
 
         public object ConfirmStatus
@@ -109,34 +85,10 @@ namespace Brarovo.Data
             set { confirmedComment = value; }
         }
 
-        public DepartmentEntity Department
-        {
-            get { return department; }
-            set { department = value; }
-        }
-
-        public Guid DepartmentId
-        {
-            get { return departmentId; }
-            set { departmentId = value; }
-        }
-
         public Guid DestinationRarId
         {
             get { return destinationRarId; }
             set { destinationRarId = value; }
-        }
-
-        public string DocumentFullCaption
-        {
-            get { return documentFullCaption; }
-            set { documentFullCaption = value; }
-        }
-
-        public decimal DocumentSum
-        {
-            get { return documentSum; }
-            set { documentSum = value; }
         }
 
         public object EgaisConfirmData
@@ -153,12 +105,6 @@ namespace Brarovo.Data
         public decimal GetSumForItemByStatus(object arg0)
         {
             return default(decimal);
-        }
-
-        public bool IsEditable
-        {
-            get { return isEditable; }
-            set { isEditable = value; }
         }
 
         public bool IsInvoiceFromMe
@@ -183,22 +129,10 @@ namespace Brarovo.Data
             set { isReturnedInvoice = value; }
         }
 
-        public object Items
-        {
-            get { return items; }
-            set { items = value; }
-        }
-
         public object OutgoingInvoiceType
         {
             get { return outgoingInvoiceType; }
             set { outgoingInvoiceType = value; }
-        }
-
-        public object Packed
-        {
-            get { return packed; }
-            set { packed = value; }
         }
 
         public bool ReadyToConfirmOrReject
@@ -225,16 +159,16 @@ namespace Brarovo.Data
             set { recipientInfo = value; }
         }
 
+        public Guid RecipientRegId
+        {
+            get { return recipientRegId; }
+            set { recipientRegId = value; }
+        }
+
         public string SenderRarId
         {
             get { return senderRarId; }
             set { senderRarId = value; }
-        }
-
-        public string SentErrorMessage
-        {
-            get { return sentErrorMessage; }
-            set { sentErrorMessage = value; }
         }
 
         public EgaisOrganizationInfo ShipperInfo
@@ -295,12 +229,6 @@ namespace Brarovo.Data
         {
             get { return transportInfo; }
             set { transportInfo = value; }
-        }
-
-        public EgaisApiVersion VersionInvoice
-        {
-            get { return versionInvoice; }
-            set { versionInvoice = value; }
         }
 
         public DateTime? WbDate

@@ -7,7 +7,11 @@ namespace Brarovo.Data
     [DataClass("EgaisOutgoingInvoiceItem")]
     public class EgaisOutgoingInvoiceItem : EgaisAbstractInvoiceItem
     {
+        private string productNum;
+
         private string prevBRegId;
+
+        private object amountInPrimaryUnit;
 
         public EgaisOutgoingInvoiceItem()
         {
@@ -21,10 +25,22 @@ namespace Brarovo.Data
         {
         }
 
+        public object AmountInPrimaryUnit
+        {
+            get { return amountInPrimaryUnit; }
+            set { amountInPrimaryUnit = value; }
+        }
+
         public string PrevBRegId
         {
             get { return prevBRegId; }
             set { prevBRegId = value; }
+        }
+
+        public string ProductNum
+        {
+            get { return productNum; }
+            set { productNum = value; }
         }
     }
 }

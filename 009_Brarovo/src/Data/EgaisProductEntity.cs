@@ -15,7 +15,11 @@ namespace Brarovo.Data
 
         private decimal? minimumRetailPrice;
 
+        private Guid id;
+
         private string fullName;
+
+        private bool deleted;
 
         private string alcCode;
 
@@ -29,10 +33,22 @@ namespace Brarovo.Data
             set { alcCode = value; }
         }
 
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
         public string FullName
         {
             get { return fullName; }
             set { fullName = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public decimal? MinimumRetailPrice

@@ -5,15 +5,13 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("EgaisQueryFormA")]
-    public class EgaisQueryFormA
+    public class EgaisQueryFormA : EgaisAbstractDocument
     {
         private EgaisApiVersion versionQuery;
 
         private object status;
 
         private bool readyToSend;
-
-        private List<object> items;
 
         private string aRegId;
 
@@ -29,12 +27,6 @@ namespace Brarovo.Data
         {
             get { return aRegId; }
             set { aRegId = value; }
-        }
-
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
         }
 
         public bool ReadyToSend

@@ -17,8 +17,6 @@ namespace Brarovo.Data
 
         private object parameters;
 
-        private List<object> items;
-
         public EgaisQueryOrganization()
         {
         }
@@ -35,12 +33,6 @@ namespace Brarovo.Data
         public string GetInn()
         {
             return default(string);
-        }
-
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
         }
 
         public object Parameters

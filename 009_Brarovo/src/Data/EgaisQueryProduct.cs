@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("EgaisQueryProduct")]
-    public class EgaisQueryProduct
+    public class EgaisQueryProduct : EgaisAbstractDocument
     {
         private EgaisApiVersion versionQuery;
 
@@ -15,16 +15,8 @@ namespace Brarovo.Data
 
         private List<object> parameters;
 
-        private List<object> items;
-
         public EgaisQueryProduct()
         {
-        }
-
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
         }
 
         public List<object> Parameters

@@ -5,9 +5,11 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("EgaisQueryResendInvoice")]
-    public class EgaisQueryResendInvoice
+    public class EgaisQueryResendInvoice : EgaisAbstractDocument
     {
         private string wbRegId;
+
+        private object status;
 
         private bool readyToSend;
 
@@ -19,6 +21,12 @@ namespace Brarovo.Data
         {
             get { return readyToSend; }
             set { readyToSend = value; }
+        }
+
+        public object Status
+        {
+            get { return status; }
+            set { status = value; }
         }
 
         public string WbRegId

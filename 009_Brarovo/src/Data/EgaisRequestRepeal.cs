@@ -7,10 +7,6 @@ namespace Brarovo.Data
     [DataClass("EgaisRequestRepeal")]
     public class EgaisRequestRepeal : EgaisAbstractInternalDocument
     {
-        private object status;
-
-        private string sourceRarId;
-
         private string repealedRegId;
 
         private string repealedIncomingRequestNumber;
@@ -19,23 +15,9 @@ namespace Brarovo.Data
 
         private object repealStatus;
 
-        private bool readyToSend;
-
-        private List<object> items;
-
         private bool isSendable;
 
-        private bool isEditable;
-
         private bool isConfirmable;
-
-        private Guid documentRegId;
-
-        private string documentNumber;
-
-        private Guid departmentId;
-
-        private DateTime? dateIncoming;
 
         public EgaisRequestRepeal()
         {
@@ -45,58 +27,16 @@ namespace Brarovo.Data
         {
         }
 
-        public DateTime? DateIncoming
-        {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
-        }
-
-        public Guid DepartmentId
-        {
-            get { return departmentId; }
-            set { departmentId = value; }
-        }
-
-        public string DocumentNumber
-        {
-            get { return documentNumber; }
-            set { documentNumber = value; }
-        }
-
-        public Guid DocumentRegId
-        {
-            get { return documentRegId; }
-            set { documentRegId = value; }
-        }
-
         public bool IsConfirmable
         {
             get { return isConfirmable; }
             set { isConfirmable = value; }
         }
 
-        public bool IsEditable
-        {
-            get { return isEditable; }
-            set { isEditable = value; }
-        }
-
         public bool IsSendable
         {
             get { return isSendable; }
             set { isSendable = value; }
-        }
-
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
-        }
-
-        public bool ReadyToSend
-        {
-            get { return readyToSend; }
-            set { readyToSend = value; }
         }
 
         public object RepealStatus
@@ -121,18 +61,6 @@ namespace Brarovo.Data
         {
             get { return repealedRegId; }
             set { repealedRegId = value; }
-        }
-
-        public string SourceRarId
-        {
-            get { return sourceRarId; }
-            set { sourceRarId = value; }
-        }
-
-        public object Status
-        {
-            get { return status; }
-            set { status = value; }
         }
     }
 }

@@ -15,9 +15,13 @@ namespace Brarovo.Data
 
         private string number;
 
+        private Guid id;
+
         private string documentNumber;
 
         private Guid? documentId;
+
+        private bool deleted;
 
         private DateTime? dateFirstTry;
 
@@ -55,6 +59,12 @@ namespace Brarovo.Data
             set { dateFirstTry = value; }
         }
 
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
         public Guid? DocumentId
         {
             get { return documentId; }
@@ -65,6 +75,12 @@ namespace Brarovo.Data
         {
             get { return documentNumber; }
             set { documentNumber = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string Number

@@ -13,6 +13,8 @@ namespace Brarovo.Data
 
         private object processingError;
 
+        private Guid id;
+
         private string egaisAlcCode;
 
         public EgaisSaleEventItem()
@@ -23,6 +25,12 @@ namespace Brarovo.Data
         {
             get { return egaisAlcCode; }
             set { egaisAlcCode = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public object ProcessingError

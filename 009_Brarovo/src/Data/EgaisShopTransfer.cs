@@ -13,56 +13,16 @@ namespace Brarovo.Data
 
         private bool readyToSend;
 
-        private List<object> items;
-
-        private Guid documentRegId;
-
-        private string documentNumber;
-
         private object direction;
-
-        private Guid departmentId;
-
-        private DateTime? dateIncoming;
 
         public EgaisShopTransfer()
         {
-        }
-
-        public DateTime? DateIncoming
-        {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
-        }
-
-        public Guid DepartmentId
-        {
-            get { return departmentId; }
-            set { departmentId = value; }
         }
 
         public object Direction
         {
             get { return direction; }
             set { direction = value; }
-        }
-
-        public string DocumentNumber
-        {
-            get { return documentNumber; }
-            set { documentNumber = value; }
-        }
-
-        public Guid DocumentRegId
-        {
-            get { return documentRegId; }
-            set { documentRegId = value; }
-        }
-
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
         }
 
         public bool ReadyToSend

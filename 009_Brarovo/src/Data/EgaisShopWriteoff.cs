@@ -15,29 +15,13 @@ namespace Brarovo.Data
 
         private object nullableEgaisWriteoffType;
 
-        private List<object> items;
-
-        private bool isEditable;
-
         private object internalDocuments;
 
         private EgaisShopWriteoffType egaisWriteoffType;
 
         private object egaisRegister;
 
-        private Guid documentRegId;
-
-        private string documentNumber;
-
-        private string documentFullCaption;
-
-        private Guid departmentId;
-
         private object dateLastAutomaticUpdate;
-
-        private DateTime? dateIncoming;
-
-        private string comment;
 
         private bool allowCreateShopIncomingByWriteoff;
 
@@ -51,46 +35,10 @@ namespace Brarovo.Data
             set { allowCreateShopIncomingByWriteoff = value; }
         }
 
-        public string Comment
-        {
-            get { return comment; }
-            set { comment = value; }
-        }
-
-        public DateTime? DateIncoming
-        {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
-        }
-
         public object DateLastAutomaticUpdate
         {
             get { return dateLastAutomaticUpdate; }
             set { dateLastAutomaticUpdate = value; }
-        }
-
-        public Guid DepartmentId
-        {
-            get { return departmentId; }
-            set { departmentId = value; }
-        }
-
-        public string DocumentFullCaption
-        {
-            get { return documentFullCaption; }
-            set { documentFullCaption = value; }
-        }
-
-        public string DocumentNumber
-        {
-            get { return documentNumber; }
-            set { documentNumber = value; }
-        }
-
-        public Guid DocumentRegId
-        {
-            get { return documentRegId; }
-            set { documentRegId = value; }
         }
 
         public object EgaisRegister
@@ -109,18 +57,6 @@ namespace Brarovo.Data
         {
             get { return internalDocuments; }
             set { internalDocuments = value; }
-        }
-
-        public bool IsEditable
-        {
-            get { return isEditable; }
-            set { isEditable = value; }
-        }
-
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
         }
 
         public object NullableEgaisWriteoffType

@@ -13,8 +13,6 @@ namespace Brarovo.Data
 
         private object sumSale;
 
-        private EgaisProductInfo productInfo;
-
         private Guid prevBRegId;
 
         private int num;
@@ -27,11 +25,7 @@ namespace Brarovo.Data
 
         private object internalWriteoffLiters;
 
-        private string egaisAlcCode;
-
         private Guid bRegId;
-
-        private decimal amount;
 
         public EgaisShopWriteoffItem()
         {
@@ -45,12 +39,6 @@ namespace Brarovo.Data
         {
         }
 
-        public decimal Amount
-        {
-            get { return amount; }
-            set { amount = value; }
-        }
-
         public Guid BRegId
         {
             get { return bRegId; }
@@ -60,12 +48,6 @@ namespace Brarovo.Data
         public object CalculateSumSale()
         {
             return default(object);
-        }
-
-        public string EgaisAlcCode
-        {
-            get { return egaisAlcCode; }
-            set { egaisAlcCode = value; }
         }
 
         public object InternalWriteoffLiters
@@ -102,12 +84,6 @@ namespace Brarovo.Data
         {
             get { return prevBRegId; }
             set { prevBRegId = value; }
-        }
-
-        public EgaisProductInfo ProductInfo
-        {
-            get { return productInfo; }
-            set { productInfo = value; }
         }
 
         public object SumSale

@@ -21,6 +21,8 @@ namespace Brarovo.Data
 
         private string processingError;
 
+        private Guid id;
+
         private Group group;
 
         private string egaisMarkCode;
@@ -30,6 +32,8 @@ namespace Brarovo.Data
         private string documentNumber;
 
         private Guid? documentId;
+
+        private bool deleted;
 
         private DateTime? dateFirstTry;
 
@@ -67,6 +71,12 @@ namespace Brarovo.Data
             set { dateFirstTry = value; }
         }
 
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
         public Guid? DocumentId
         {
             get { return documentId; }
@@ -95,6 +105,12 @@ namespace Brarovo.Data
         {
             get { return group; }
             set { group = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string ProcessingError

@@ -11,6 +11,8 @@ namespace Brarovo.Data
 
         private string name;
 
+        private string id;
+
         private List<EventTypeMetadata> eventTypes;
 
         private List<object> commonAttributes;
@@ -29,6 +31,12 @@ namespace Brarovo.Data
         {
             get { return eventTypes; }
             set { eventTypes = value; }
+        }
+
+        public string Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string Name

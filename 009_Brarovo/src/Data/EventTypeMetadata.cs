@@ -11,8 +11,16 @@ namespace Brarovo.Data
 
         private string name;
 
+        private string id;
+
         public EventTypeMetadata()
         {
+        }
+
+        public string Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string Name

@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private string __Value;
 
+        private Guid id;
+
         public static readonly ExternalDocumentType CASH_FLOW = new ExternalDocumentType("CASH_FLOW");
         public static readonly ExternalDocumentType DISASSEMBLE_DOCUMENT = new ExternalDocumentType("DISASSEMBLE_DOCUMENT");
         public static readonly ExternalDocumentType EMPLOYEE_TIME_ACCOUNTING = new ExternalDocumentType("EMPLOYEE_TIME_ACCOUNTING");
@@ -50,6 +52,12 @@ namespace Brarovo.Data
         public string GetLocalName()
         {
             return default(string);
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string _Value

@@ -7,9 +7,23 @@ namespace Brarovo.Data
     [DataClass("ExternalInvoice")]
     public class ExternalInvoice
     {
+        private ExternalDocumentType type;
+
+        private string supplierCode;
+
+        private bool proccessed;
+
+        private string number;
+
         private object items;
 
+        private DateTime incomingDate;
+
+        private bool deleted;
+
         private string defaultStoreCode;
+
+        private DateTime date;
 
         private string comment;
 
@@ -23,16 +37,58 @@ namespace Brarovo.Data
             set { comment = value; }
         }
 
+        public DateTime Date
+        {
+            get { return date; }
+            set { date = value; }
+        }
+
         public string DefaultStoreCode
         {
             get { return defaultStoreCode; }
             set { defaultStoreCode = value; }
         }
 
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
+        public DateTime IncomingDate
+        {
+            get { return incomingDate; }
+            set { incomingDate = value; }
+        }
+
         public object Items
         {
             get { return items; }
             set { items = value; }
+        }
+
+        public string Number
+        {
+            get { return number; }
+            set { number = value; }
+        }
+
+        public bool Proccessed
+        {
+            get { return proccessed; }
+            set { proccessed = value; }
+        }
+
+        public string SupplierCode
+        {
+            get { return supplierCode; }
+            set { supplierCode = value; }
+        }
+
+        public ExternalDocumentType Type
+        {
+            get { return type; }
+            set { type = value; }
         }
     }
 }

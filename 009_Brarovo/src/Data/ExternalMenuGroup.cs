@@ -13,7 +13,11 @@ namespace Brarovo.Data
 
         private string name;
 
+        private int id;
+
         private string fastCode;
+
+        private bool deleted;
 
         private string article;
 
@@ -27,10 +31,22 @@ namespace Brarovo.Data
             set { article = value; }
         }
 
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
         public string FastCode
         {
             get { return fastCode; }
             set { fastCode = value; }
+        }
+
+        public int Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string Name

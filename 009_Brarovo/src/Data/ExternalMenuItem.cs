@@ -19,9 +19,13 @@ namespace Brarovo.Data
 
         private bool includedInMenu;
 
+        private int id;
+
         private int groupId;
 
         private string fastCode;
+
+        private bool deleted;
 
         private int cookingPlaceTypeId;
 
@@ -51,6 +55,12 @@ namespace Brarovo.Data
             set { cookingPlaceTypeId = value; }
         }
 
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
         public string FastCode
         {
             get { return fastCode; }
@@ -61,6 +71,12 @@ namespace Brarovo.Data
         {
             get { return groupId; }
             set { groupId = value; }
+        }
+
+        public int Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public bool IncludedInMenu

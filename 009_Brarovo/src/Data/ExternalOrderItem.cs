@@ -9,19 +9,37 @@ namespace Brarovo.Data
     {
         private decimal sumWithDiscount;
 
+        private object storno;
+
         private int soldWithItemNumber;
 
+        private decimal soldWishNds;
+
         private Guid removalId;
+
+        private string productName;
+
+        private string productCode;
+
+        private AccountingCategory productAccountingCategory;
 
         private decimal priceSum;
 
         private decimal price;
+
+        private object ndsSumFiscal;
+
+        private decimal ndsSum;
+
+        private object ndsNet;
 
         private string itemNumber;
 
         private bool isModifier;
 
         private int dishId;
+
+        private string cookingPlaceTypeName;
 
         private decimal amount;
 
@@ -33,6 +51,12 @@ namespace Brarovo.Data
         {
             get { return amount; }
             set { amount = value; }
+        }
+
+        public string CookingPlaceTypeName
+        {
+            get { return cookingPlaceTypeName; }
+            set { cookingPlaceTypeName = value; }
         }
 
         public int DishId
@@ -53,6 +77,24 @@ namespace Brarovo.Data
             set { itemNumber = value; }
         }
 
+        public object NdsNet
+        {
+            get { return ndsNet; }
+            set { ndsNet = value; }
+        }
+
+        public decimal NdsSum
+        {
+            get { return ndsSum; }
+            set { ndsSum = value; }
+        }
+
+        public object NdsSumFiscal
+        {
+            get { return ndsSumFiscal; }
+            set { ndsSumFiscal = value; }
+        }
+
         public decimal Price
         {
             get { return price; }
@@ -65,16 +107,46 @@ namespace Brarovo.Data
             set { priceSum = value; }
         }
 
+        public AccountingCategory ProductAccountingCategory
+        {
+            get { return productAccountingCategory; }
+            set { productAccountingCategory = value; }
+        }
+
+        public string ProductCode
+        {
+            get { return productCode; }
+            set { productCode = value; }
+        }
+
+        public string ProductName
+        {
+            get { return productName; }
+            set { productName = value; }
+        }
+
         public Guid RemovalId
         {
             get { return removalId; }
             set { removalId = value; }
         }
 
+        public decimal SoldWishNds
+        {
+            get { return soldWishNds; }
+            set { soldWishNds = value; }
+        }
+
         public int SoldWithItemNumber
         {
             get { return soldWithItemNumber; }
             set { soldWithItemNumber = value; }
+        }
+
+        public object Storno
+        {
+            get { return storno; }
+            set { storno = value; }
         }
 
         public decimal SumWithDiscount

@@ -7,8 +7,32 @@ namespace Brarovo.Data
     [DataClass("ExternalProductCategory")]
     public class ExternalProductCategory
     {
+        private string name;
+
+        private Guid id;
+
+        private bool deleted;
+
         public ExternalProductCategory()
         {
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
         }
     }
 }

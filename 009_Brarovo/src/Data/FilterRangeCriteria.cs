@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("FilterRangeCriteria")]
-    public class FilterRangeCriteria
+    public class FilterRangeCriteria : FilterCriteria
     {
         private object to;
 

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("FilterSingleValueCriteria")]
-    public class FilterSingleValueCriteria
+    public class FilterSingleValueCriteria : FilterCriteria
     {
         private object value;
 

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("FilterValuesSetCriteria")]
-    public class FilterValuesSetCriteria
+    public class FilterValuesSetCriteria : FilterCriteria
     {
         private object values;
 

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("Group")]
-    public class Group : LocalizableNamePersistedEntity
+    public class Group : CorporatedEntity
     {
         private bool useTerminalMenu;
 

@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [DataClass("HousesRangeType")]
     public class HousesRangeType
     {
+        private Guid id;
+
         public static readonly HousesRangeType ALL = new HousesRangeType("ALL");
         public static readonly HousesRangeType EVEN = new HousesRangeType("EVEN");
         public static readonly HousesRangeType ODD = new HousesRangeType("ODD");
@@ -22,6 +24,12 @@ namespace Brarovo.Data
         public override string ToString()
         {
             return name;
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
     }
 }

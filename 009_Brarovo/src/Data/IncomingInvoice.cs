@@ -33,25 +33,9 @@ namespace Brarovo.Data
 
         private DateTime? dueDate;
 
-        private string documentNumber;
-
-        private object documentFullCaption;
-
-        private Store docStore;
-
-        private List<object> docItems;
-
-        private DepartmentEntity docDepartmentTo;
-
         private bool? deliveryOnTime;
 
         private Store defaultStore;
-
-        private DateTime dateIncoming;
-
-        private Conception conception;
-
-        private string comment;
 
         // Защищенный конструктор только для ORM.
         protected IncomingInvoice()
@@ -61,24 +45,6 @@ namespace Brarovo.Data
         public IncomingInvoice(Guid id)
             : base(id)
         {
-        }
-
-        public string Comment
-        {
-            get { return comment; }
-            set { comment = value; }
-        }
-
-        public Conception Conception
-        {
-            get { return conception; }
-            set { conception = value; }
-        }
-
-        public DateTime DateIncoming
-        {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
         }
 
         public Store DefaultStore
@@ -91,36 +57,6 @@ namespace Brarovo.Data
         {
             get { return deliveryOnTime; }
             set { deliveryOnTime = value; }
-        }
-
-        public DepartmentEntity DocDepartmentTo
-        {
-            get { return docDepartmentTo; }
-            set { docDepartmentTo = value; }
-        }
-
-        public List<object> DocItems
-        {
-            get { return docItems; }
-            set { docItems = value; }
-        }
-
-        public Store DocStore
-        {
-            get { return docStore; }
-            set { docStore = value; }
-        }
-
-        public object DocumentFullCaption
-        {
-            get { return documentFullCaption; }
-            set { documentFullCaption = value; }
-        }
-
-        public string DocumentNumber
-        {
-            get { return documentNumber; }
-            set { documentNumber = value; }
         }
 
         public DateTime? DueDate

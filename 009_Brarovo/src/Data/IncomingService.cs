@@ -5,9 +5,15 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("IncomingService")]
-    public class IncomingService
+    public class IncomingService : AbstractDocument
     {
-        public IncomingService()
+        // Защищенный конструктор только для ORM.
+        protected IncomingService()
+        {
+        }
+
+        public IncomingService(Guid id)
+            : base(id)
         {
         }
     }

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("ItemSaleEvent")]
-    public class ItemSaleEvent
+    public class ItemSaleEvent : BrarovoEvent
     {
         private WriteoffPaymentType writeoffPaymentType;
 

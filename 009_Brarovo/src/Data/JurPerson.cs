@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("JurPerson")]
-    public class JurPerson : PersistedEntity
+    public class JurPerson : CorporatedEntity
     {
         private string worksManagerName;
 
@@ -22,10 +22,6 @@ namespace Brarovo.Data
         private string phone;
 
         private List<object> officialEmployees;
-
-        private string nameLocal;
-
-        private string name;
 
         private string leaderName;
 
@@ -188,18 +184,6 @@ namespace Brarovo.Data
         {
             get { return leaderName; }
             set { leaderName = value; }
-        }
-
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
         }
 
         public List<object> OfficialEmployees

@@ -11,6 +11,8 @@ namespace Brarovo.Data
 
         private Guid nativeElementId;
 
+        private Guid id;
+
         private string externalElementId;
 
         private string elementType;
@@ -41,6 +43,12 @@ namespace Brarovo.Data
         {
             get { return externalElementId; }
             set { externalElementId = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public Guid NativeElementId

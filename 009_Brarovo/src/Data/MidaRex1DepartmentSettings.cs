@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [DataClass("MidaRex1DepartmentSettings")]
     public class MidaRex1DepartmentSettings
     {
+        private long whenPasswordGenerated;
+
         private MidaRex1PosServerLocation posServerLocation;
 
         private string posServerAddress;
@@ -37,6 +39,12 @@ namespace Brarovo.Data
         {
             get { return posServerLocation; }
             set { posServerLocation = value; }
+        }
+
+        public long WhenPasswordGenerated
+        {
+            get { return whenPasswordGenerated; }
+            set { whenPasswordGenerated = value; }
         }
     }
 }

@@ -13,6 +13,8 @@ namespace Brarovo.Data
 
         private bool isApplicable;
 
+        private Guid id;
+
         private string displayName;
 
         public MidaRex1MarketingCampaign()
@@ -27,6 +29,12 @@ namespace Brarovo.Data
         {
             get { return displayName; }
             set { displayName = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public bool IsApplicable

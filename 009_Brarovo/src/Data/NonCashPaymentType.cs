@@ -4,8 +4,8 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [RootEntity, DataClass("NonCashPaymentType")]
-    public class NonCashPaymentType : PersistedEntity
+    [DataClass("NonCashPaymentType")]
+    public class NonCashPaymentType : PaymentType
     {
         private bool showSignatureConfirmation;
 
@@ -15,17 +15,11 @@ namespace Brarovo.Data
 
         private bool proccessAsDiscount;
 
-        private bool printNonFiscalCheque;
-
         private bool printErrorMessages;
 
         private object paymentSystem;
 
-        private PaymentMethod paymentMethod;
-
         private object nominal;
-
-        private string nameLocal;
 
         private string hoistCanEditRoomNumber;
 
@@ -134,22 +128,10 @@ namespace Brarovo.Data
             set { hoistCanEditRoomNumber = value; }
         }
 
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
-        }
-
         public object Nominal
         {
             get { return nominal; }
             set { nominal = value; }
-        }
-
-        public PaymentMethod PaymentMethod
-        {
-            get { return paymentMethod; }
-            set { paymentMethod = value; }
         }
 
         public object PaymentSystem
@@ -162,12 +144,6 @@ namespace Brarovo.Data
         {
             get { return printErrorMessages; }
             set { printErrorMessages = value; }
-        }
-
-        public bool PrintNonFiscalCheque
-        {
-            get { return printNonFiscalCheque; }
-            set { printNonFiscalCheque = value; }
         }
 
         public bool ProccessAsDiscount

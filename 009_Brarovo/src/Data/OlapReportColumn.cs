@@ -13,6 +13,8 @@ namespace Brarovo.Data
 
         private string name;
 
+        private Guid id;
+
         private bool groupingAllowed;
 
         private bool filteringAllowed;
@@ -39,6 +41,12 @@ namespace Brarovo.Data
         {
             get { return groupingAllowed; }
             set { groupingAllowed = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string Name

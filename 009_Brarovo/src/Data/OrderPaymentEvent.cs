@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("OrderPaymentEvent")]
-    public class OrderPaymentEvent
+    public class OrderPaymentEvent : BrarovoEvent
     {
         private User writeoffUser;
 
@@ -61,10 +61,6 @@ namespace Brarovo.Data
 
         private decimal discount;
 
-        private DepartmentEntity department;
-
-        private DateTime date;
-
         private DateTime closeTime;
 
         private int changeSum;
@@ -107,18 +103,6 @@ namespace Brarovo.Data
         {
             get { return closeTime; }
             set { closeTime = value; }
-        }
-
-        public DateTime Date
-        {
-            get { return date; }
-            set { date = value; }
-        }
-
-        public DepartmentEntity Department
-        {
-            get { return department; }
-            set { department = value; }
         }
 
         public decimal Discount

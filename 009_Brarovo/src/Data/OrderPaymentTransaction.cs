@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("OrderPaymentTransaction")]
-    public class OrderPaymentTransaction
+    public class OrderPaymentTransaction : BrarovoEvent
     {
         private TransactionType type;
 

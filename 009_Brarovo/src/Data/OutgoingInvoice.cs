@@ -25,19 +25,7 @@ namespace Brarovo.Data
 
         private DateTime? dueDate;
 
-        private string documentNumber;
-
-        private Store docStoreTo;
-
-        private Store docStore;
-
         private Store defaultStore;
-
-        private DateTime dateIncoming;
-
-        private DateTime date;
-
-        private string comment;
 
         private Account accountTo;
 
@@ -57,46 +45,10 @@ namespace Brarovo.Data
             set { accountTo = value; }
         }
 
-        public string Comment
-        {
-            get { return comment; }
-            set { comment = value; }
-        }
-
-        public DateTime Date
-        {
-            get { return date; }
-            set { date = value; }
-        }
-
-        public DateTime DateIncoming
-        {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
-        }
-
         public Store DefaultStore
         {
             get { return defaultStore; }
             set { defaultStore = value; }
-        }
-
-        public Store DocStore
-        {
-            get { return docStore; }
-            set { docStore = value; }
-        }
-
-        public Store DocStoreTo
-        {
-            get { return docStoreTo; }
-            set { docStoreTo = value; }
-        }
-
-        public string DocumentNumber
-        {
-            get { return documentNumber; }
-            set { documentNumber = value; }
         }
 
         public DateTime? DueDate

@@ -5,13 +5,19 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("OutgoingService")]
-    public class OutgoingService
+    public class OutgoingService : AbstractDocument
     {
         private Account revenueDebitAccount;
 
         private DepartmentEntity department;
 
-        public OutgoingService()
+        // Защищенный конструктор только для ORM.
+        protected OutgoingService()
+        {
+        }
+
+        public OutgoingService(Guid id)
+            : base(id)
         {
         }
 

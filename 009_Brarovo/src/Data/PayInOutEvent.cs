@@ -5,13 +5,11 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("PayInOutEvent")]
-    public class PayInOutEvent
+    public class PayInOutEvent : BrarovoEvent
     {
         private decimal sum;
 
         private object session;
-
-        private DateTime date;
 
         private object cashier;
 
@@ -47,12 +45,6 @@ namespace Brarovo.Data
         {
             get { return cashier; }
             set { cashier = value; }
-        }
-
-        public DateTime Date
-        {
-            get { return date; }
-            set { date = value; }
         }
 
         public object Session

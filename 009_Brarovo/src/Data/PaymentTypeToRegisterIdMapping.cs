@@ -7,12 +7,22 @@ namespace Brarovo.Data
     [DataClass("PaymentTypeToRegisterIdMapping")]
     public class PaymentTypeToRegisterIdMapping
     {
+        private string registerName;
+
         private string registerId;
 
         private PaymentType paymentType;
 
+        private bool isDefaultNonCash;
+
         public PaymentTypeToRegisterIdMapping()
         {
+        }
+
+        public bool IsDefaultNonCash
+        {
+            get { return isDefaultNonCash; }
+            set { isDefaultNonCash = value; }
         }
 
         public PaymentType PaymentType
@@ -25,6 +35,12 @@ namespace Brarovo.Data
         {
             get { return registerId; }
             set { registerId = value; }
+        }
+
+        public string RegisterName
+        {
+            get { return registerName; }
+            set { registerName = value; }
         }
     }
 }

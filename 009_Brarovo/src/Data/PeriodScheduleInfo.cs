@@ -11,6 +11,8 @@ namespace Brarovo.Data
 
         private string name;
 
+        private Guid id;
+
         public PeriodScheduleInfo()
         {
         }
@@ -21,6 +23,12 @@ namespace Brarovo.Data
 
         public PeriodScheduleInfo(object arg0, object arg1, object arg2)
         {
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string Name

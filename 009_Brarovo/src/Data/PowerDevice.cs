@@ -4,8 +4,8 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [RootEntity, DataClass("PowerDevice")]
-    public class PowerDevice : PersistedEntity
+    [DataClass("PowerDevice")]
+    public class PowerDevice : AgentDevice
     {
         private object tableChannelMap;
 

@@ -5,17 +5,13 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("PrinterDriver")]
-    public class PrinterDriver
+    public class PrinterDriver : AgentDriver
     {
         private bool uploadExternalDataInMainCash;
-
-        private string name;
 
         private object markupEncodingType;
 
         private object driverType;
-
-        private string description;
 
         private int charCount;
 
@@ -37,12 +33,6 @@ namespace Brarovo.Data
             set { charCount = value; }
         }
 
-        public string Description
-        {
-            get { return description; }
-            set { description = value; }
-        }
-
         public object DriverType
         {
             get { return driverType; }
@@ -59,6 +49,16 @@ namespace Brarovo.Data
             return default(object);
         }
 
+        public bool IsNullDriver()
+        {
+            return default(bool);
+        }
+
+        public bool IsPureVirtual()
+        {
+            return default(bool);
+        }
+
         public bool IsStartable()
         {
             return default(bool);
@@ -73,12 +73,6 @@ namespace Brarovo.Data
         {
             get { return markupEncodingType; }
             set { markupEncodingType = value; }
-        }
-
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
         }
 
         public bool UploadExternalDataInMainCash

@@ -67,33 +67,21 @@ namespace Brarovo.Data
 
         private bool prechequePrintable;
 
-        private int position;
-
         private CookingPlaceType placeTypeNonEmpty;
 
         private CookingPlaceType placeType;
 
         private decimal percentageOfAlcohol;
 
-        private ProductGroup parent;
-
         private OuterEconomicActivityNomenclatureCode outerEconomicActivityNomenclatureCode;
 
         private List<NutritionValue> nutritionValues;
-
-        private string num;
-
-        private object notNullableModifiers;
 
         private object notNullOrderedProducers;
 
         private IEnumerable<Container> nonDeletedContainers;
 
         private string nameKitchen;
-
-        private List<ChoiceBindingRedefinition> modifierSchemaRedefinitions;
-
-        private ModifierSchema modifierSchema;
 
         private DateTime modified;
 
@@ -147,10 +135,6 @@ namespace Brarovo.Data
 
         private string fullName;
 
-        private SavedImageInfo frontImage;
-
-        private RGBColor fontColor;
-
         private long expirationDate;
 
         private HashSet<RestaurantSection> excludedSections;
@@ -193,11 +177,7 @@ namespace Brarovo.Data
 
         private List<Container> containers;
 
-        private RGBColor color;
-
         private decimal coldLossPercent;
-
-        private string code;
 
         private bool chequePrintable;
 
@@ -227,7 +207,7 @@ namespace Brarovo.Data
 
         private AccountingCategory accountingCategory;
 
-        public static System.Collections.ObjectModel.ReadOnlyCollection<Product> GetAllNativeProducts()
+        public static System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.ReadOnlyCollection<Product> GetAllNativeProducts()
         {
             throw new NotSupportedException();
         }
@@ -364,22 +344,10 @@ namespace Brarovo.Data
             set { chequePrintable = value; }
         }
 
-        public string Code
-        {
-            get { return code; }
-            set { code = value; }
-        }
-
         public decimal ColdLossPercent
         {
             get { return coldLossPercent; }
             set { coldLossPercent = value; }
-        }
-
-        public RGBColor Color
-        {
-            get { return color; }
-            set { color = value; }
         }
 
         public List<Container> Containers
@@ -523,18 +491,6 @@ namespace Brarovo.Data
             set { expirationDate = value; }
         }
 
-        public RGBColor FontColor
-        {
-            get { return fontColor; }
-            set { fontColor = value; }
-        }
-
-        public SavedImageInfo FrontImage
-        {
-            get { return frontImage; }
-            set { frontImage = value; }
-        }
-
         public string FullName
         {
             get { return fullName; }
@@ -662,11 +618,6 @@ namespace Brarovo.Data
             return default(bool);
         }
 
-        public bool IsVisibleForAnyDepartment(object arg0)
-        {
-            return default(bool);
-        }
-
         public ProductItemCategory ItemCategory
         {
             get { return itemCategory; }
@@ -721,18 +672,6 @@ namespace Brarovo.Data
             set { modified = value; }
         }
 
-        public ModifierSchema ModifierSchema
-        {
-            get { return modifierSchema; }
-            set { modifierSchema = value; }
-        }
-
-        public List<ChoiceBindingRedefinition> ModifierSchemaRedefinitions
-        {
-            get { return modifierSchemaRedefinitions; }
-            set { modifierSchemaRedefinitions = value; }
-        }
-
         public string NameKitchen
         {
             get { return nameKitchen; }
@@ -756,18 +695,6 @@ namespace Brarovo.Data
             set { notNullOrderedProducers = value; }
         }
 
-        public object NotNullableModifiers
-        {
-            get { return notNullableModifiers; }
-            set { notNullableModifiers = value; }
-        }
-
-        public string Num
-        {
-            get { return num; }
-            set { num = value; }
-        }
-
         public List<NutritionValue> NutritionValues
         {
             get { return nutritionValues; }
@@ -778,12 +705,6 @@ namespace Brarovo.Data
         {
             get { return outerEconomicActivityNomenclatureCode; }
             set { outerEconomicActivityNomenclatureCode = value; }
-        }
-
-        public ProductGroup Parent
-        {
-            get { return parent; }
-            set { parent = value; }
         }
 
         public decimal PercentageOfAlcohol
@@ -802,12 +723,6 @@ namespace Brarovo.Data
         {
             get { return placeTypeNonEmpty; }
             set { placeTypeNonEmpty = value; }
-        }
-
-        public int Position
-        {
-            get { return position; }
-            set { position = value; }
         }
 
         public bool PrechequePrintable

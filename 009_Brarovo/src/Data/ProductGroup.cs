@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [RootEntity, DataClass("ProductGroup")]
     public class ProductGroup : ProductTreeEntity
     {
+        private string _rootGroupName;
+
         private object visibilityFilter;
 
         private decimal vatPercent;
@@ -21,12 +23,6 @@ namespace Brarovo.Data
 
         private decimal? priceMarkupPercent;
 
-        private int position;
-
-        private ProductGroup parent;
-
-        private string num;
-
         private DateTime modified;
 
         private object minimalStoreBalanceLevels;
@@ -37,21 +33,13 @@ namespace Brarovo.Data
 
         private bool isFixedPrice;
 
-        private bool isChainRoot;
-
         private bool includeInReport;
 
-        private SavedImageInfo frontImage;
-
-        private object fontColor;
+        private string description;
 
         private int? defaultCourse;
 
         private DateTime created;
-
-        private object color;
-
-        private string code;
 
         private ProductCategory category;
 
@@ -69,7 +57,6 @@ namespace Brarovo.Data
             throw new NotSupportedException();
         }
 
-        public static readonly string rootGroupName = default(string);
 
         // Защищенный конструктор только для ORM.
         protected ProductGroup()
@@ -115,18 +102,6 @@ namespace Brarovo.Data
             set { category = value; }
         }
 
-        public string Code
-        {
-            get { return code; }
-            set { code = value; }
-        }
-
-        public object Color
-        {
-            get { return color; }
-            set { color = value; }
-        }
-
         public DateTime Created
         {
             get { return created; }
@@ -144,16 +119,10 @@ namespace Brarovo.Data
             set { defaultCourse = value; }
         }
 
-        public object FontColor
+        public string Description
         {
-            get { return fontColor; }
-            set { fontColor = value; }
-        }
-
-        public SavedImageInfo FrontImage
-        {
-            get { return frontImage; }
-            set { frontImage = value; }
+            get { return description; }
+            set { description = value; }
         }
 
         public object GetNotDeletedChilds()
@@ -165,12 +134,6 @@ namespace Brarovo.Data
         {
             get { return includeInReport; }
             set { includeInReport = value; }
-        }
-
-        public bool IsChainRoot
-        {
-            get { return isChainRoot; }
-            set { isChainRoot = value; }
         }
 
         public bool IsChildOf(object arg0)
@@ -218,24 +181,6 @@ namespace Brarovo.Data
             set { modified = value; }
         }
 
-        public string Num
-        {
-            get { return num; }
-            set { num = value; }
-        }
-
-        public ProductGroup Parent
-        {
-            get { return parent; }
-            set { parent = value; }
-        }
-
-        public int Position
-        {
-            get { return position; }
-            set { position = value; }
-        }
-
         public decimal? PriceMarkupPercent
         {
             get { return priceMarkupPercent; }
@@ -276,6 +221,12 @@ namespace Brarovo.Data
         {
             get { return visibilityFilter; }
             set { visibilityFilter = value; }
+        }
+
+        public string rootGroupName
+        {
+            get { return _rootGroupName; }
+            set { _rootGroupName = value; }
         }
     }
 }

@@ -13,16 +13,6 @@ namespace Brarovo.Data
 
         private List<object> items;
 
-        private string documentNumber;
-
-        private Store docStoreTo;
-
-        private Store docStore;
-
-        private object docItems;
-
-        private DateTime dateIncoming;
-
         // Защищенный конструктор только для ORM.
         protected ProductionDocument()
         {
@@ -35,36 +25,6 @@ namespace Brarovo.Data
 
         public ProductionDocument(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5)
         {
-        }
-
-        public DateTime DateIncoming
-        {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
-        }
-
-        public object DocItems
-        {
-            get { return docItems; }
-            set { docItems = value; }
-        }
-
-        public Store DocStore
-        {
-            get { return docStore; }
-            set { docStore = value; }
-        }
-
-        public Store DocStoreTo
-        {
-            get { return docStoreTo; }
-            set { docStoreTo = value; }
-        }
-
-        public string DocumentNumber
-        {
-            get { return documentNumber; }
-            set { documentNumber = value; }
         }
 
         public List<object> Items

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("RestaurantSection")]
-    public class RestaurantSection : LocalizableNamePersistedEntity
+    public class RestaurantSection : CorporatedEntity
     {
         private bool waiterCanOpenOthersOrders;
 
@@ -98,10 +98,6 @@ namespace Brarovo.Data
         private bool autoServicePrintOnPay;
 
         private object adjacentSections;
-
-        public static readonly object chosenCafeSessionsOnRestaurantAmountChanged = default(object);
-        public static readonly object mainRestaurantDeleted = default(object);
-        public static readonly object mainRestaurantSectionIdAdded = default(object);
 
         // Защищенный конструктор только для ORM.
         protected RestaurantSection()

@@ -19,17 +19,7 @@ namespace Brarovo.Data
 
         private bool isAutomatic;
 
-        private DocumentType documentType;
-
-        private string documentNumber;
-
-        private Store docStore;
-
         private Store defaultStore;
-
-        private DateTime dateIncoming;
-
-        private Conception conception;
 
         private Account accountTo;
 
@@ -49,40 +39,10 @@ namespace Brarovo.Data
             set { accountTo = value; }
         }
 
-        public Conception Conception
-        {
-            get { return conception; }
-            set { conception = value; }
-        }
-
-        public DateTime DateIncoming
-        {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
-        }
-
         public Store DefaultStore
         {
             get { return defaultStore; }
             set { defaultStore = value; }
-        }
-
-        public Store DocStore
-        {
-            get { return docStore; }
-            set { docStore = value; }
-        }
-
-        public string DocumentNumber
-        {
-            get { return documentNumber; }
-            set { documentNumber = value; }
-        }
-
-        public DocumentType DocumentType
-        {
-            get { return documentType; }
-            set { documentType = value; }
         }
 
         public bool IsAutomatic

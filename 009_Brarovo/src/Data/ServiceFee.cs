@@ -19,6 +19,8 @@ namespace Brarovo.Data
 
         private DateTime modified;
 
+        private bool deleted;
+
         private DateTime created;
 
         private Account account;
@@ -37,10 +39,21 @@ namespace Brarovo.Data
             set { account = value; }
         }
 
+        public object CreateCopy()
+        {
+            return default(object);
+        }
+
         public DateTime Created
         {
             get { return created; }
             set { created = value; }
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
         }
 
         public bool HasEntryWithVisibilityMismatch()

@@ -37,11 +37,6 @@ namespace Brarovo.Data
         {
         }
 
-        public IEnumerable<Store> AsSequence()
-        {
-            return default(IEnumerable<Store>);
-        }
-
         public string Code
         {
             get { return code; }
@@ -67,11 +62,6 @@ namespace Brarovo.Data
         public DepartmentEntity GetDepartmentEntity()
         {
             return default(DepartmentEntity);
-        }
-
-        public JurPerson GetJurPerson()
-        {
-            return default(JurPerson);
         }
 
         public bool IsLocalStore()

@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private object supplier;
 
+        private Guid id;
+
         public SupplierPriceList()
         {
         }
@@ -29,6 +31,12 @@ namespace Brarovo.Data
         public bool ContainsDate(object arg0)
         {
             return default(bool);
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public object Supplier

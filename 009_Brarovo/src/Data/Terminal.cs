@@ -13,8 +13,6 @@ namespace Brarovo.Data
 
         private object notNullPbxAuthorizationSettings;
 
-        private string nameLocal;
-
         private string launcherId;
 
         private object kdsUser;
@@ -31,8 +29,6 @@ namespace Brarovo.Data
 
         private bool allowAccess;
 
-        private Guid agentId;
-
         // Защищенный конструктор только для ORM.
         protected Terminal()
         {
@@ -45,12 +41,6 @@ namespace Brarovo.Data
 
         public Terminal(object arg0, object arg1)
         {
-        }
-
-        public Guid AgentId
-        {
-            get { return agentId; }
-            set { agentId = value; }
         }
 
         public bool AllowAccess
@@ -99,12 +89,6 @@ namespace Brarovo.Data
         {
             get { return launcherId; }
             set { launcherId = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
         }
 
         public object NotNullPbxAuthorizationSettings

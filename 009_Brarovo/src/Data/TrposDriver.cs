@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("TrposDriver")]
-    public class TrposDriver
+    public class TrposDriver : PrinterDriver
     {
         private object cardSystemMapping;
 

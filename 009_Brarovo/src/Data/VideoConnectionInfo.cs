@@ -17,6 +17,8 @@ namespace Brarovo.Data
 
         private string ipCameraLogin;
 
+        private Guid id;
+
         private string externalCameraUrl;
 
         private string devicePath;
@@ -35,6 +37,12 @@ namespace Brarovo.Data
         {
             get { return externalCameraUrl; }
             set { externalCameraUrl = value; }
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string IpCameraLogin

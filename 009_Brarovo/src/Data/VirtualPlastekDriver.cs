@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("VirtualPlastekDriver")]
-    public class VirtualPlastekDriver
+    public class VirtualPlastekDriver : PrinterDriver
     {
         private VirtualPlastekSettings settings;
 

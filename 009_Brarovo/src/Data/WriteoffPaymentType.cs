@@ -5,37 +5,29 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("WriteoffPaymentType")]
-    public class WriteoffPaymentType
+    public class WriteoffPaymentType : PaymentType
     {
-        private bool printNonFiscalCheque;
-
-        private bool printCheque;
-
-        private PaymentMethod paymentMethod;
-
-        private PaymentGroup paymentGroup;
-
-        private string nameLocal;
-
         private int limit;
 
         private bool isReasonRequired;
 
         private bool isAuthRequired;
 
-        private bool hideInFront;
-
         private DocumentType documentType;
 
         private CookingPlaceType cookingPlaceType;
-
-        private bool combinable;
 
         private PaymentAuthorizationType authorization;
 
         private Account account;
 
-        public WriteoffPaymentType()
+        // Защищенный конструктор только для ORM.
+        protected WriteoffPaymentType()
+        {
+        }
+
+        public WriteoffPaymentType(Guid id)
+            : base(id)
         {
         }
 
@@ -55,12 +47,6 @@ namespace Brarovo.Data
             set { authorization = value; }
         }
 
-        public bool Combinable
-        {
-            get { return combinable; }
-            set { combinable = value; }
-        }
-
         public CookingPlaceType CookingPlaceType
         {
             get { return cookingPlaceType; }
@@ -71,12 +57,6 @@ namespace Brarovo.Data
         {
             get { return documentType; }
             set { documentType = value; }
-        }
-
-        public bool HideInFront
-        {
-            get { return hideInFront; }
-            set { hideInFront = value; }
         }
 
         public bool IsAuthRequired
@@ -95,36 +75,6 @@ namespace Brarovo.Data
         {
             get { return limit; }
             set { limit = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
-        }
-
-        public PaymentGroup PaymentGroup
-        {
-            get { return paymentGroup; }
-            set { paymentGroup = value; }
-        }
-
-        public PaymentMethod PaymentMethod
-        {
-            get { return paymentMethod; }
-            set { paymentMethod = value; }
-        }
-
-        public bool PrintCheque
-        {
-            get { return printCheque; }
-            set { printCheque = value; }
-        }
-
-        public bool PrintNonFiscalCheque
-        {
-            get { return printNonFiscalCheque; }
-            set { printNonFiscalCheque = value; }
         }
     }
 }

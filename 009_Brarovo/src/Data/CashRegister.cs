@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("CashRegister")]
+    public class CashRegister : AgentDevice, IPrinterDevice
+    {
+        private IEnumerable<FiscalRegisterTaxItem> taxItems;
+
+        private TaxCategoryToTaxItemMapping taxCategoryToTaxItemMapping;
+
+        private CashRegisterConnectingStatus status;
+
+        private object receiptPrinter;
+
+        private bool printNds;
+
+        private List<PaymentTypeToRegisterIdMapping> paymentTypeToRegisterIdMappings;
+
+        private int number;
+
+        private bool isOfdVersionHigher10;
+
+        private bool isHardware;
+
+        private IEnumerable<FiscalRegisterPaymentTypeInfo> fiscalRegisterPaymentTypeInfo;
+
+        private string externalDeviceDescription;
+
+        private object deliveryByCourierSettlementPlace;
+
+        private object customerDisplaySettings;
+
+        private object commonSettlementPlace;
+
+        private object combinedPrinter;
+
+        private object closeEncashmentSetup;
+
+        private object checkCashDrawer;
+
+        private List<CashDrawerHolder> cashDrawers;
+
+        // Защищенный конструктор только для ORM.
+        protected CashRegister()
+        {
+        }
+
+        public CashRegister(Guid id)
+            : base(id)
+        {
+        }
+
+        public List<CashDrawerHolder> CashDrawers
+        {
+            get { return cashDrawers; }
+            set { cashDrawers = value; }
+        }
+
+        public object CheckCashDrawer
+        {
+            get { return checkCashDrawer; }
+            set { checkCashDrawer = value; }
+        }
+
+        public object CloseEncashmentSetup
+        {
+            get { return closeEncashmentSetup; }
+            set { closeEncashmentSetup = value; }
+        }
+
+        public object CombinedPrinter
+        {
+            get { return combinedPrinter; }
+            set { combinedPrinter = value; }
+        }
+
+        public object CommonSettlementPlace
+        {
+            get { return commonSettlementPlace; }
+            set { commonSettlementPlace = value; }
+        }
+
+        public object CustomerDisplaySettings
+        {
+            get { return customerDisplaySettings; }
+            set { customerDisplaySettings = value; }
+        }
+
+        public object DeliveryByCourierSettlementPlace
+        {
+            get { return deliveryByCourierSettlementPlace; }
+            set { deliveryByCourierSettlementPlace = value; }
+        }
+
+        public string ExternalDeviceDescription
+        {
+            get { return externalDeviceDescription; }
+            set { externalDeviceDescription = value; }
+        }
+
+        public IEnumerable<FiscalRegisterPaymentTypeInfo> FiscalRegisterPaymentTypeInfo
+        {
+            get { return fiscalRegisterPaymentTypeInfo; }
+            set { fiscalRegisterPaymentTypeInfo = value; }
+        }
+
+        public bool IsHardware
+        {
+            get { return isHardware; }
+            set { isHardware = value; }
+        }
+
+        public bool IsOfdVersionHigher10
+        {
+            get { return isOfdVersionHigher10; }
+            set { isOfdVersionHigher10 = value; }
+        }
+
+        public int Number
+        {
+            get { return number; }
+            set { number = value; }
+        }
+
+        public List<PaymentTypeToRegisterIdMapping> PaymentTypeToRegisterIdMappings
+        {
+            get { return paymentTypeToRegisterIdMappings; }
+            set { paymentTypeToRegisterIdMappings = value; }
+        }
+
+        public bool PrintNds
+        {
+            get { return printNds; }
+            set { printNds = value; }
+        }
+
+        public object ReceiptPrinter
+        {
+            get { return receiptPrinter; }
+            set { receiptPrinter = value; }
+        }
+
+        public CashRegisterConnectingStatus Status
+        {
+            get { return status; }
+            set { status = value; }
+        }
+
+        public TaxCategoryToTaxItemMapping TaxCategoryToTaxItemMapping
+        {
+            get { return taxCategoryToTaxItemMapping; }
+            set { taxCategoryToTaxItemMapping = value; }
+        }
+
+        public IEnumerable<FiscalRegisterTaxItem> TaxItems
+        {
+            get { return taxItems; }
+            set { taxItems = value; }
+        }
+    }
+}
