@@ -1,7 +1,7 @@
 using Brarovo.UI.Common;
 using Brarovo.Data;
 using Brarovo.Data.Accounting;
-using Brarovo.Data.Store;
+using static Brarovo.Data.Store;
 using Brarovo.UI.Properties;
 using Brarovo.Common.Extensions;
 

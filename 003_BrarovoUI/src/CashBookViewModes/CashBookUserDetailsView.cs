@@ -3,7 +3,7 @@ using Brarovo.Common.Extensions;
 using Brarovo.UI.Common;
 using Brarovo.Data;
 using Brarovo.Data.Accounting;
-using Brarovo.Data.Store;
+using static Brarovo.Data.Store;
 using System;
 using Brarovo.UI.Properties;
 using Brarovo.Data.Hr;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.Data;
-using Brarovo.Data.Store;
+using static Brarovo.Data.Store;
 using System.Windows.Forms;
 using System.Linq;
 using Brarovo.UI.Properties;

@@ -11,6 +11,8 @@ namespace Brarovo.Data
 
         private DateTime storeFrom;
 
+        private User counteragent;
+
         private decimal amount;
 
         public AccountingDocumentListRecord()
@@ -21,6 +23,12 @@ namespace Brarovo.Data
         {
             get { return amount; }
             set { amount = value; }
+        }
+
+        public User Counteragent
+        {
+            get { return counteragent; }
+            set { counteragent = value; }
         }
 
         public DateTime StoreFrom

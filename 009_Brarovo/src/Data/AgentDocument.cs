@@ -3,9 +3,6 @@ using Brarovo.Framework.Common.Localization;
 using Brarovo.Framework.Data;
 
 using Brarovo.Common.Filters;
-using Brarovo.Framework.Data.DataAnnotationSupport;
-using Brarovo.Framework.Data.OldValidation;
-using Brarovo.Framework.Data.ValidationErrorSupport;
 
 namespace Brarovo.Data
 {

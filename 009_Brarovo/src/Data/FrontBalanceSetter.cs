@@ -1,12 +1,8 @@
 using System;
 using Brarovo.Common.Filters;
-using Brarovo.Data.Validation;
 using Brarovo.Framework.Common.Collections.Generic;
 using Brarovo.Framework.Common.Localization;
 using Brarovo.Framework.Data;
-using Brarovo.Framework.Data.DataAnnotationSupport;
-using Brarovo.Framework.Data.OldValidation;
-using Brarovo.Framework.Data.ValidationErrorSupport;
 
 namespace Brarovo.Data
 {

@@ -16,5 +16,9 @@ namespace Brarovo.Data
             : base(id)
         {
         }
+
+        public void Do(object arg0)
+        {
+        }
     }
 }

@@ -27,6 +27,10 @@ namespace Brarovo.Data
             set { department = value; }
         }
 
+        public void Do(object arg0)
+        {
+        }
+
         public Account RevenueDebitAccount
         {
             get { return revenueDebitAccount; }

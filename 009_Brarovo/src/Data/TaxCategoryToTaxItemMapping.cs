@@ -17,6 +17,14 @@ namespace Brarovo.Data
         {
         }
 
+        public void Add(object arg0)
+        {
+        }
+
+        public void Clear()
+        {
+        }
+
         public object TaxItem
         {
             get { return taxItem; }

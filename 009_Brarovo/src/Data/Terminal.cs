@@ -55,6 +55,11 @@ namespace Brarovo.Data
             set { anonymous = value; }
         }
 
+        public object CallSync()
+        {
+            return default(object);
+        }
+
         public string ComputerName
         {
             get { return computerName; }

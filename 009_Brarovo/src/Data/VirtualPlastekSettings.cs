@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("VirtualPlastekSettings")]
-    public class VirtualPlastekSettings
+    public class VirtualPlastekSettings : DeviceSettings
     {
         private string plastekTerminalId;
 

@@ -9,7 +9,7 @@ using Brarovo.BackApi.Core.BackgroundTask;
 using Brarovo.BackApi.Core.BackgroundTask.Extensions;
 using Brarovo.Common;
 using Brarovo.Data;
-using Brarovo.Data.Permission;
+using static Brarovo.Data.Permission;
 using Brarovo.Framework.UI.Common;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;

@@ -13,7 +13,7 @@ using Brarovo.Common.Localization;
 using Brarovo.Configuration.Properties;
 using Brarovo.CashServer.Reports;
 using Brarovo.Data;
-using Brarovo.Data.DeliveryRestrictions;
+using static Brarovo.Data.DeliveryRestrictions;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.XmlSerialization;
 using Brarovo.Framework.Data;

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("City")]
+    public class City
+    {
+        private object id;
+
+        public City()
+        {
+        }
+
+        public City(object arg0, object arg1)
+        {
+        }
+
+        public object AsSequence()
+        {
+            return default(object);
+        }
+
+        public object Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+    }
+}

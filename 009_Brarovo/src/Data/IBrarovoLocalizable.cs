@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    public interface IBrarovoLocalizable
+    {
+    }
+}

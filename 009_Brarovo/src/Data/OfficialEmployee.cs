@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("OfficialEmployee")]
+    public class OfficialEmployee
+    {
+        private object signatureImage;
+
+        private bool signatureChanged;
+
+        private object signatureBytes;
+
+        private Image signature;
+
+        private string name;
+
+        public OfficialEmployee()
+        {
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        public Image Signature
+        {
+            get { return signature; }
+            set { signature = value; }
+        }
+
+        public object SignatureBytes
+        {
+            get { return signatureBytes; }
+            set { signatureBytes = value; }
+        }
+
+        public bool SignatureChanged
+        {
+            get { return signatureChanged; }
+            set { signatureChanged = value; }
+        }
+
+        public object SignatureImage
+        {
+            get { return signatureImage; }
+            set { signatureImage = value; }
+        }
+
+        public object WithSignature()
+        {
+            return default(object);
+        }
+    }
+}
