@@ -7,8 +7,16 @@ namespace Brarovo.Data
     [DataClass("BalanceReport")]
     public class BalanceReport : TreeReport
     {
+        private Guid netIncomeRowId;
+
         public BalanceReport()
         {
+        }
+
+        public Guid NetIncomeRowId
+        {
+            get { return netIncomeRowId; }
+            set { netIncomeRowId = value; }
         }
     }
 }

@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private object id;
 
+        private bool deleted;
+
         public City()
         {
         }
@@ -20,6 +22,12 @@ namespace Brarovo.Data
         public object AsSequence()
         {
             return default(object);
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
         }
 
         public object Id

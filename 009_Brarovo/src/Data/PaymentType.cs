@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("PaymentType")]
-    public class PaymentType : PersistedEntity
+    public class PaymentType : LocalizableNamePersistedEntity
     {
         private bool setExactPrice;
 
@@ -18,10 +18,6 @@ namespace Brarovo.Data
         private PaymentMethod paymentMethod;
 
         private PaymentGroup paymentGroup;
-
-        private string nameLocal;
-
-        private string name;
 
         private bool isApplicablePaymentType;
 
@@ -105,18 +101,6 @@ namespace Brarovo.Data
         public bool IsUsedForDiscount()
         {
             return default(bool);
-        }
-
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
         }
 
         public PaymentGroup PaymentGroup

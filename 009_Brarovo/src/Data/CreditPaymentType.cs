@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("CreditPaymentType")]
+    public class CreditPaymentType : PaymentType
+    {
+        private bool useInDeliveryForCounteragents;
+
+        private DocumentProcessor documentProcessor;
+
+        private string deliveryNumberTemplate;
+
+        private bool deliveryNumberIsSuffix;
+
+        private object authByEmployee;
+
+        private object authByCounteragent;
+
+        // Защищенный конструктор только для ORM.
+        protected CreditPaymentType()
+        {
+        }
+
+        public CreditPaymentType(Guid id)
+            : base(id)
+        {
+        }
+
+        public CreditPaymentType(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8)
+        {
+        }
+
+        public object AuthByCounteragent
+        {
+            get { return authByCounteragent; }
+            set { authByCounteragent = value; }
+        }
+
+        public object AuthByEmployee
+        {
+            get { return authByEmployee; }
+            set { authByEmployee = value; }
+        }
+
+        public bool DeliveryNumberIsSuffix
+        {
+            get { return deliveryNumberIsSuffix; }
+            set { deliveryNumberIsSuffix = value; }
+        }
+
+        public string DeliveryNumberTemplate
+        {
+            get { return deliveryNumberTemplate; }
+            set { deliveryNumberTemplate = value; }
+        }
+
+        public DocumentProcessor DocumentProcessor
+        {
+            get { return documentProcessor; }
+            set { documentProcessor = value; }
+        }
+
+        public bool UseInDeliveryForCounteragents
+        {
+            get { return useInDeliveryForCounteragents; }
+            set { useInDeliveryForCounteragents = value; }
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("TreeMenuChangeDocument")]
+    public class TreeMenuChangeDocument : AbstractDocument
+    {
+        private string shortName;
+
+        private PeriodScheduleInfo schedule;
+
+        private DateTime nullableDateTo;
+
+        private List<TreeMenuChangeDocumentItem> items;
+
+        private bool deletePreviousMenu;
+
+        private DateTime dateTo;
+
+        // Защищенный конструктор только для ORM.
+        protected TreeMenuChangeDocument()
+        {
+        }
+
+        public TreeMenuChangeDocument(Guid id)
+            : base(id)
+        {
+        }
+
+        public TreeMenuChangeDocument(object arg0, object arg1, object arg2, object arg3, object arg4)
+        {
+        }
+
+        public DateTime DateTo
+        {
+            get { return dateTo; }
+            set { dateTo = value; }
+        }
+
+        public bool DeletePreviousMenu
+        {
+            get { return deletePreviousMenu; }
+            set { deletePreviousMenu = value; }
+        }
+
+        public List<TreeMenuChangeDocumentItem> Items
+        {
+            get { return items; }
+            set { items = value; }
+        }
+
+        public DateTime NullableDateTo
+        {
+            get { return nullableDateTo; }
+            set { nullableDateTo = value; }
+        }
+
+        public PeriodScheduleInfo Schedule
+        {
+            get { return schedule; }
+            set { schedule = value; }
+        }
+
+        public string ShortName
+        {
+            get { return shortName; }
+            set { shortName = value; }
+        }
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("TreeMenuChangeDocumentItem")]
+    public class TreeMenuChangeDocumentItem
+    {
+        private TaxCategory taxCategory;
+
+        private ProductSizeKey productSizeKey;
+
+        private Product product;
+
+        private object pricesForCategories;
+
+        private int num;
+
+        private decimal? newPrice;
+
+        private bool isFlyerProgram;
+
+        private bool isDishOfDay;
+
+        private bool including;
+
+        private bool includeForCategories;
+
+        private TreeMenuChangeDocument document;
+
+        private List<object> departments;
+
+        private Guid containerId;
+
+        public TreeMenuChangeDocumentItem()
+        {
+        }
+
+        public TreeMenuChangeDocumentItem(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8)
+        {
+        }
+
+        public Guid ContainerId
+        {
+            get { return containerId; }
+            set { containerId = value; }
+        }
+
+        public object DeepClone(object arg0)
+        {
+            return default(object);
+        }
+
+        public List<object> Departments
+        {
+            get { return departments; }
+            set { departments = value; }
+        }
+
+        public TreeMenuChangeDocument Document
+        {
+            get { return document; }
+            set { document = value; }
+        }
+
+        public bool IncludeForCategories
+        {
+            get { return includeForCategories; }
+            set { includeForCategories = value; }
+        }
+
+        public bool Including
+        {
+            get { return including; }
+            set { including = value; }
+        }
+
+        public bool IsDishOfDay
+        {
+            get { return isDishOfDay; }
+            set { isDishOfDay = value; }
+        }
+
+        public bool IsFlyerProgram
+        {
+            get { return isFlyerProgram; }
+            set { isFlyerProgram = value; }
+        }
+
+        public decimal? NewPrice
+        {
+            get { return newPrice; }
+            set { newPrice = value; }
+        }
+
+        public int Num
+        {
+            get { return num; }
+            set { num = value; }
+        }
+
+        public object PricesForCategories
+        {
+            get { return pricesForCategories; }
+            set { pricesForCategories = value; }
+        }
+
+        public Product Product
+        {
+            get { return product; }
+            set { product = value; }
+        }
+
+        public ProductSizeKey ProductSizeKey
+        {
+            get { return productSizeKey; }
+            set { productSizeKey = value; }
+        }
+
+        public TaxCategory TaxCategory
+        {
+            get { return taxCategory; }
+            set { taxCategory = value; }
+        }
+    }
+}
