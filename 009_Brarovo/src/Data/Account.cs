@@ -39,8 +39,6 @@ namespace Brarovo.Data
 
         private string code;
 
-        private Account account;
-
         // Защищенный конструктор только для ORM.
         protected Account()
         {
@@ -57,12 +55,6 @@ namespace Brarovo.Data
 
         public Account(object arg0, object arg1, object arg2, object arg3)
         {
-        }
-
-        public Account Account
-        {
-            get { return account; }
-            set { account = value; }
         }
 
         public string Code

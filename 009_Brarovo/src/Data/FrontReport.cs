@@ -17,7 +17,7 @@ namespace Brarovo.Data
 
         private bool printOnCafeSessionClose;
 
-        private List<ReportParametersPage> pages;
+        private object pages;
 
         private string nameLocal;
 
@@ -75,7 +75,7 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
-        public List<ReportParametersPage> Pages
+        public object Pages
         {
             get { return pages; }
             set { pages = value; }

@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         private object signatureBytes;
 
-        private Image signature;
+        private System.Drawing.Image signature;
 
         private string name;
 
@@ -27,7 +27,7 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
-        public Image Signature
+        public System.Drawing.Image Signature
         {
             get { return signature; }
             set { signature = value; }

@@ -207,7 +207,7 @@ namespace Brarovo.Data
 
         private AccountingCategory accountingCategory;
 
-        public static System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.ReadOnlyCollection<Product> GetAllNativeProducts()
+        public static System.Collections.ObjectModel.ReadOnlyCollection<Product> GetAllNativeProducts()
         {
             throw new NotSupportedException();
         }

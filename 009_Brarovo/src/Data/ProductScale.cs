@@ -7,7 +7,13 @@ namespace Brarovo.Data
     [RootEntity, DataClass("ProductScale")]
     public class ProductScale : PersistedEntity, IProductScaleTreeItem
     {
+        private ProductScale scale;
+
+        private Guid parentId;
+
         private string nameLocal;
+
+        private bool isParentDeleted;
 
         private ProductSize defaultProductSize;
 
@@ -36,10 +42,28 @@ namespace Brarovo.Data
             return default(object);
         }
 
+        public bool IsParentDeleted
+        {
+            get { return isParentDeleted; }
+            set { isParentDeleted = value; }
+        }
+
         public string NameLocal
         {
             get { return nameLocal; }
             set { nameLocal = value; }
+        }
+
+        public Guid ParentId
+        {
+            get { return parentId; }
+            set { parentId = value; }
+        }
+
+        public ProductScale Scale
+        {
+            get { return scale; }
+            set { scale = value; }
         }
     }
 }

@@ -9,11 +9,17 @@ namespace Brarovo.Data
     {
         private string shortName;
 
+        private ProductScale scale;
+
         private ProductScale productScale;
 
         private int priority;
 
+        private Guid parentId;
+
         private string nameLocal;
+
+        private bool isParentDeleted;
 
         // Защищенный конструктор только для ORM.
         protected ProductSize()
@@ -29,10 +35,22 @@ namespace Brarovo.Data
         {
         }
 
+        public bool IsParentDeleted
+        {
+            get { return isParentDeleted; }
+            set { isParentDeleted = value; }
+        }
+
         public string NameLocal
         {
             get { return nameLocal; }
             set { nameLocal = value; }
+        }
+
+        public Guid ParentId
+        {
+            get { return parentId; }
+            set { parentId = value; }
         }
 
         public int Priority
@@ -45,6 +63,12 @@ namespace Brarovo.Data
         {
             get { return productScale; }
             set { productScale = value; }
+        }
+
+        public ProductScale Scale
+        {
+            get { return scale; }
+            set { scale = value; }
         }
 
         public string ShortName
