@@ -138,11 +138,6 @@ namespace Brarovo.Data
             set { conceptions = value; }
         }
 
-        public object CorporatedType()
-        {
-            return default(object);
-        }
-
         public string CrmId
         {
             get { return crmId; }

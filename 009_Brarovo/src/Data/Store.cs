@@ -43,11 +43,6 @@ namespace Brarovo.Data
             set { code = value; }
         }
 
-        public object CorporatedParent(object arg0)
-        {
-            return default(object);
-        }
-
         public DepartmentEntity DepartmentEntity
         {
             get { return departmentEntity; }
