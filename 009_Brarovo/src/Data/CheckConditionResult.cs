@@ -29,12 +29,12 @@ namespace Brarovo.Data
 
         public static CheckConditionResult CreateAllow()
         {
-            throw new NotSupportedException();
+            return default(CheckConditionResult);
         }
 
         public static CheckConditionResult Reject(object arg0, object arg1)
         {
-            throw new NotSupportedException();
+            return default(CheckConditionResult);
         }
 
 

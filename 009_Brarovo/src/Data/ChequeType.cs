@@ -53,9 +53,15 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static ChequeType Parse(object arg0)
+        /// <summary>The instance with the given name; an unknown name throws ArgumentException.</summary>
+        public static ChequeType Parse(string name)
         {
-            throw new NotSupportedException();
+            var field = typeof(ChequeType).GetField(name ?? "", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+            if (field == null || field.FieldType != typeof(ChequeType))
+            {
+                throw new ArgumentException("Unknown ChequeType: " + name);
+            }
+            return (ChequeType)field.GetValue(null);
         }
 
 

@@ -31,17 +31,17 @@ namespace Brarovo.Data
 
         public static Container GetEmptyContainer()
         {
-            throw new NotSupportedException();
+            return default(Container);
         }
 
         public static Container GetMeasureUnitContainer(object arg0)
         {
-            throw new NotSupportedException();
+            return default(Container);
         }
 
         public static string GetName(object arg0, object arg1)
         {
-            throw new NotSupportedException();
+            return default(string);
         }
 
 

@@ -17,7 +17,7 @@ namespace Brarovo.Data
 
         public static object GetEmptyPlaceType()
         {
-            throw new NotSupportedException();
+            return default(object);
         }
 
 

@@ -30,7 +30,7 @@ namespace Brarovo.Data
 
         public static decimal AllExceptTotal()
         {
-            throw new NotSupportedException();
+            return default(decimal);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         public static bool CheckInitialized()
         {
-            throw new NotSupportedException();
+            return default(bool);
         }
 
 

@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         public static object GetMapType(object arg0)
         {
-            throw new NotSupportedException();
+            return default(object);
         }
 
 

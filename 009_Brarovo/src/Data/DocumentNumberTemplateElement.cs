@@ -28,7 +28,7 @@ namespace Brarovo.Data
 
         public static string GetToolTip(object arg0)
         {
-            throw new NotSupportedException();
+            return default(string);
         }
 
 

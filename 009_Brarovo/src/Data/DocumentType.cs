@@ -64,17 +64,22 @@ namespace Brarovo.Data
 
         public static void HasPermissionsForAny(object arg0, object arg1, object arg2, object arg3)
         {
-            throw new NotSupportedException();
         }
 
         public static DocumentType MapDocumentType()
         {
-            throw new NotSupportedException();
+            return default(DocumentType);
         }
 
-        public static DocumentType Parse(object arg0)
+        /// <summary>The instance with the given name; an unknown name throws ArgumentException.</summary>
+        public static DocumentType Parse(string name)
         {
-            throw new NotSupportedException();
+            var field = typeof(DocumentType).GetField(name ?? "", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+            if (field == null || field.FieldType != typeof(DocumentType))
+            {
+                throw new ArgumentException("Unknown DocumentType: " + name);
+            }
+            return (DocumentType)field.GetValue(null);
         }
 
 

@@ -31,12 +31,12 @@ namespace Brarovo.Data
 
         public static EgaisApiVersion ParseNullable(object arg0)
         {
-            throw new NotSupportedException();
+            return default(EgaisApiVersion);
         }
 
         public static bool TryParse(object arg0, object arg1)
         {
-            throw new NotSupportedException();
+            return default(bool);
         }
 
 

@@ -31,7 +31,7 @@ namespace Brarovo.Data
 
         public static bool IsCorrectClientRegId(object arg0)
         {
-            throw new NotSupportedException();
+            return default(bool);
         }
 
 

@@ -21,7 +21,7 @@ namespace Brarovo.Data
 
         public static EgaisTransactionPart CreateFakeTransaction(object arg0)
         {
-            throw new NotSupportedException();
+            return default(EgaisTransactionPart);
         }
 
 

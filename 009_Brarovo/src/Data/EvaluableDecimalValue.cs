@@ -14,7 +14,7 @@ namespace Brarovo.Data
         public static readonly EvaluableDecimalValue EVAL_ZERO = new EvaluableDecimalValue();
         public static object GetNullableDecimal(object arg0)
         {
-            throw new NotSupportedException();
+            return default(object);
         }
 
         public static readonly EvaluableDecimalValue ZERO = new EvaluableDecimalValue();

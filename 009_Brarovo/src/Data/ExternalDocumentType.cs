@@ -43,9 +43,15 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static ExternalDocumentType Parse(object arg0)
+        /// <summary>The instance with the given name; an unknown name throws ArgumentException.</summary>
+        public static ExternalDocumentType Parse(string name)
         {
-            throw new NotSupportedException();
+            var field = typeof(ExternalDocumentType).GetField(name ?? "", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+            if (field == null || field.FieldType != typeof(ExternalDocumentType))
+            {
+                throw new ArgumentException("Unknown ExternalDocumentType: " + name);
+            }
+            return (ExternalDocumentType)field.GetValue(null);
         }
 
 

@@ -23,7 +23,7 @@ namespace Brarovo.Data
 
         public static object GetDerivedTypes(object arg0)
         {
-            throw new NotSupportedException();
+            return default(object);
         }
     }
 }

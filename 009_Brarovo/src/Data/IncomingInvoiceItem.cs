@@ -5,12 +5,8 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("IncomingInvoiceItem")]
-    public class IncomingInvoiceItem
+    public class IncomingInvoiceItem : AbstractInvoiceItem
     {
-        private Product supplierProduct;
-
-        private Product product;
-
         private bool isAdditionalExpense;
 
         private decimal additionalExpensesNds;
@@ -42,18 +38,6 @@ namespace Brarovo.Data
         {
             get { return isAdditionalExpense; }
             set { isAdditionalExpense = value; }
-        }
-
-        public Product Product
-        {
-            get { return product; }
-            set { product = value; }
-        }
-
-        public Product SupplierProduct
-        {
-            get { return supplierProduct; }
-            set { supplierProduct = value; }
         }
     }
 }

@@ -29,7 +29,7 @@ namespace Brarovo.Data
 
         public static MeasureUnit GetMainMeasureUnit()
         {
-            throw new NotSupportedException();
+            return default(MeasureUnit);
         }
 
 

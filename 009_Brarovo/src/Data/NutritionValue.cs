@@ -23,7 +23,7 @@ namespace Brarovo.Data
 
         public static object GetNutritionComponentValueOrZero(object arg0, object arg1)
         {
-            throw new NotSupportedException();
+            return default(object);
         }
 
 

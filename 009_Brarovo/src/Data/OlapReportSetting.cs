@@ -31,7 +31,7 @@ namespace Brarovo.Data
 
         public static IEnumerable<OlapReportSetting> GetAllAvailablePresets(object arg0)
         {
-            throw new NotSupportedException();
+            return default(IEnumerable<OlapReportSetting>);
         }
 
 

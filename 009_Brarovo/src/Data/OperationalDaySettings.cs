@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         public static object CreateDefault()
         {
-            throw new NotSupportedException();
+            return default(object);
         }
 
 

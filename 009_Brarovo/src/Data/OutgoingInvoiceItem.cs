@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("OutgoingInvoiceItem")]
-    public class OutgoingInvoiceItem
+    public class OutgoingInvoiceItem : AbstractInvoiceItem
     {
         public OutgoingInvoiceItem()
         {

@@ -127,6 +127,8 @@ namespace Brarovo.Data
 
         private decimal hotLossPercent;
 
+        private bool hasCookingPlace;
+
         private string groupsHierarchyWithRootGroupPath;
 
         private object groupsHierarchy;
@@ -209,27 +211,27 @@ namespace Brarovo.Data
 
         public static System.Collections.ObjectModel.ReadOnlyCollection<Product> GetAllNativeProducts()
         {
-            throw new NotSupportedException();
+            return default(System.Collections.ObjectModel.ReadOnlyCollection<Product>);
         }
 
         public static object GetAllNotDeletedAndVisibleNativeProductsFor(object arg0)
         {
-            throw new NotSupportedException();
+            return default(object);
         }
 
         public static ICollection<Product> GetAllNotDeletedNativeProducts(object arg0, object arg1)
         {
-            throw new NotSupportedException();
+            return default(ICollection<Product>);
         }
 
         public static object GetAllNotDeletedNativeProductsWithSizes()
         {
-            throw new NotSupportedException();
+            return default(object);
         }
 
         public static string GetProductContainerByBarcode(object arg0)
         {
-            throw new NotSupportedException();
+            return default(string);
         }
 
 
@@ -528,6 +530,12 @@ namespace Brarovo.Data
         {
             get { return groupsHierarchyWithRootGroupPath; }
             set { groupsHierarchyWithRootGroupPath = value; }
+        }
+
+        public bool HasCookingPlace
+        {
+            get { return hasCookingPlace; }
+            set { hasCookingPlace = value; }
         }
 
         public decimal HotLossPercent

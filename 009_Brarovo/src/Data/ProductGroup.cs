@@ -49,12 +49,12 @@ namespace Brarovo.Data
 
         public static object GetAllNonEmptyGroups(object arg0, object arg1)
         {
-            throw new NotSupportedException();
+            return default(object);
         }
 
         public static object GetAllNotDeletedAndVisibleForDepartments(object arg0)
         {
-            throw new NotSupportedException();
+            return default(object);
         }
 
 

@@ -15,14 +15,14 @@ namespace Brarovo.Data
 
         private string code;
 
-        public static object GetAllNotDeleted()
+        public static List<ProductItemCategory> GetAllNotDeleted()
         {
-            throw new NotSupportedException();
+            return EntityManager.INSTANCE.GetAllNotDeleted<ProductItemCategory>();
         }
 
         public static ProductItemCategory GetByProductType(object arg0)
         {
-            throw new NotSupportedException();
+            return default(ProductItemCategory);
         }
 
 

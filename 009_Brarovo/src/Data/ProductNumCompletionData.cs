@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         public static ProductNumCompletionData SameOrNew(object arg0, object arg1)
         {
-            throw new NotSupportedException();
+            return default(ProductNumCompletionData);
         }
 
 

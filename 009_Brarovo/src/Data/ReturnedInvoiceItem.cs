@@ -5,25 +5,11 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("ReturnedInvoiceItem")]
-    public class ReturnedInvoiceItem
+    public class ReturnedInvoiceItem : AbstractInvoiceItem
     {
-        private Product supplierProduct;
-
-        private decimal sumWithoutNds;
-
-        private decimal sum;
-
-        private Product product;
-
         private object producer;
 
-        private decimal price;
-
-        private decimal ndsPercent;
-
-        private Guid containerId;
-
-        private decimal amount;
+        private decimal incomePrice;
 
         public ReturnedInvoiceItem()
         {
@@ -33,58 +19,16 @@ namespace Brarovo.Data
         {
         }
 
-        public decimal Amount
+        public decimal IncomePrice
         {
-            get { return amount; }
-            set { amount = value; }
-        }
-
-        public Guid ContainerId
-        {
-            get { return containerId; }
-            set { containerId = value; }
-        }
-
-        public decimal NdsPercent
-        {
-            get { return ndsPercent; }
-            set { ndsPercent = value; }
-        }
-
-        public decimal Price
-        {
-            get { return price; }
-            set { price = value; }
+            get { return incomePrice; }
+            set { incomePrice = value; }
         }
 
         public object Producer
         {
             get { return producer; }
             set { producer = value; }
-        }
-
-        public Product Product
-        {
-            get { return product; }
-            set { product = value; }
-        }
-
-        public decimal Sum
-        {
-            get { return sum; }
-            set { sum = value; }
-        }
-
-        public decimal SumWithoutNds
-        {
-            get { return sumWithoutNds; }
-            set { sumWithoutNds = value; }
-        }
-
-        public Product SupplierProduct
-        {
-            get { return supplierProduct; }
-            set { supplierProduct = value; }
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         public static bool IsAssemblyChartItemVisible(object arg0, object arg1, object arg2, object arg3)
         {
-            throw new NotSupportedException();
+            return default(bool);
         }
 
 

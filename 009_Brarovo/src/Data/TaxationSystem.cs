@@ -23,12 +23,12 @@ namespace Brarovo.Data
 
         public static string GetValueOrDefault(object arg0)
         {
-            throw new NotSupportedException();
+            return default(string);
         }
 
         public static object ParseOrDefault(object arg0)
         {
-            throw new NotSupportedException();
+            return default(object);
         }
     }
 }

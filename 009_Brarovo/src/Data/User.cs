@@ -99,7 +99,7 @@ namespace Brarovo.Data
 
         public static UserType GetAccountByUserType(object arg0)
         {
-            throw new NotSupportedException();
+            return default(UserType);
         }
 
 
