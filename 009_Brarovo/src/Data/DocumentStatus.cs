@@ -4,23 +4,12 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// Status of a document. NotDeleted and __ACTIVE stand for any status but deleted, in requests that filter by status.
+    /// </summary>
     [DataClass("DocumentStatus")]
     public class DocumentStatus
     {
-        private object ___ACTIVE;
-
-        private object unprocessed;
-
-        private object processed;
-
-        private object opened;
-
-        private object notDeleted;
-
-        private object @new;
-
-        private bool deleted;
-
         public static readonly DocumentStatus CLOSED = new DocumentStatus("CLOSED");
         public static readonly DocumentStatus CONFIRMED = new DocumentStatus("CONFIRMED");
         public static readonly DocumentStatus DELETED = new DocumentStatus("DELETED");
@@ -30,7 +19,8 @@ namespace Brarovo.Data
         public static readonly DocumentStatus NOT_PROCESSED = new DocumentStatus("NOT_PROCESSED");
         public static readonly DocumentStatus OPENED = new DocumentStatus("OPENED");
         public static readonly DocumentStatus PROCESSED = new DocumentStatus("PROCESSED");
-        public static readonly DocumentStatus REMOVED = new DocumentStatus("REMOVED");
+        public static readonly DocumentStatus NotDeleted = new DocumentStatus("NotDeleted");
+        public static readonly DocumentStatus __ACTIVE = new DocumentStatus("__ACTIVE");
 
         private readonly string name;
 
@@ -42,48 +32,6 @@ namespace Brarovo.Data
         public override string ToString()
         {
             return name;
-        }
-
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
-        }
-
-        public object New
-        {
-            get { return @new; }
-            set { @new = value; }
-        }
-
-        public object NotDeleted
-        {
-            get { return notDeleted; }
-            set { notDeleted = value; }
-        }
-
-        public object Opened
-        {
-            get { return opened; }
-            set { opened = value; }
-        }
-
-        public object Processed
-        {
-            get { return processed; }
-            set { processed = value; }
-        }
-
-        public object Unprocessed
-        {
-            get { return unprocessed; }
-            set { unprocessed = value; }
-        }
-
-        public object __ACTIVE
-        {
-            get { return ___ACTIVE; }
-            set { ___ACTIVE = value; }
         }
     }
 }

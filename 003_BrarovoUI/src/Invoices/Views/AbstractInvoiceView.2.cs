@@ -472,14 +472,14 @@ namespace Brarovo.UI.Invoices.Views
         /// </summary>
         private void UpdateDocumentStatus()
         {
-            if (controller.InvoiceStatus == Brarovo.Data.DocumentStatus.Processed)
+            if (controller.InvoiceStatus == Brarovo.Data.DocumentStatus.PROCESSED)
             {
                 documentStatusPanel.DocStatus = Brarovo.UI.Common.DocumentStatusPanel.DocumentStatus.Proccessed;
                 checkEditProcessed.Text = Resources.InvoiceFormControlWithReprocessing;
                 return;
             }
 
-            if (controller.InvoiceStatus == Brarovo.Data.DocumentStatus.New)
+            if (controller.InvoiceStatus == Brarovo.Data.DocumentStatus.NEW)
             {
                 documentStatusPanel.DocStatus = Brarovo.UI.Common.DocumentStatusPanel.DocumentStatus.New;
                 checkEditProcessed.Text = Resources.InvoiceFormControlWithProcessing;

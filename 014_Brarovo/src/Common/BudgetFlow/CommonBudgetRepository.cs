@@ -26,7 +26,7 @@ namespace Brarovo.Common.BudgetFlow
 
 			IBudgetListRepository budgetListRepo = new BudgetListRepository(parentControl);
 			var allBudgetsOfYear = budgetListRepo.GetBudgetPlanList(date.Year, date.Year);
-			var plansOfYear = allBudgetsOfYear.Where(b => b.BudgetType == BudgetType.PNL && b.DocumentStatus != DocumentStatus.Deleted).ToList();
+			var plansOfYear = allBudgetsOfYear.Where(b => b.BudgetType == BudgetType.PNL && b.DocumentStatus != DocumentStatus.DELETED).ToList();
 
 			if (plansOfYear.Any())
 			{

@@ -50,7 +50,7 @@ namespace Brarovo.Finances.BudgetFlow {
             this.view.SetComment = s => model.Comment = s;
             this.view.SetDate = OnSetDate;
             this.view.SetStatus = status => model.DocumentStatus = status;
-            this.view.IsDeleted = () => model.DocumentStatus == DocumentStatus.REMOVED;
+            this.view.IsDeleted = () => model.DocumentStatus == DocumentStatus.DELETED;
             this.view.GetTabCaption = OnGetTabCaption;
             this.view.LogMemoryInfo = LogMemoryInfo;
             this.view.Close = OnClose;

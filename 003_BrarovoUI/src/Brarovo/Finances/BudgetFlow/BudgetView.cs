@@ -90,7 +90,7 @@ namespace Brarovo.Finances.BudgetFlow
 
 			this.memoExEditComment.EditValue = comment;
 			this.dateTimePickerYear.Value = date;
-			this.checkEditProcessed.Checked = (status == DocumentStatus.Processed);
+			this.checkEditProcessed.Checked = (status == DocumentStatus.PROCESSED);
 			try
 			{
 				this.BeginUpdatePivotGridBudget();
@@ -371,7 +371,7 @@ namespace Brarovo.Finances.BudgetFlow
 			// On a replicated database a deleted budget cannot change status.
 			if (this.SetStatus != null && !IsDeletedInReplicatingRms())
 			{
-				this.SetStatus(this.checkEditProcessed.Checked ? DocumentStatus.Processed : DocumentStatus.Opened);
+				this.SetStatus(this.checkEditProcessed.Checked ? DocumentStatus.PROCESSED : DocumentStatus.OPENED);
 				this.SetChanged(true);
 			}
 		}

@@ -135,7 +135,7 @@ namespace Brarovo.Finances.BudgetFlow
         {
             this.memoExEditComment.EditValue = comment;
             this.dateTimePickerYear.Value = date;
-            this.checkEditProcessed.Checked = status == DocumentStatus.Processed;
+            this.checkEditProcessed.Checked = status == DocumentStatus.PROCESSED;
 
             try {
                 // Batch updates keep the grid from recalculating after every added field.
@@ -580,8 +580,8 @@ namespace Brarovo.Finances.BudgetFlow
             if (this.SetStatus != null && !this.IsDeletedInReplicatingRms()) {
                 this.SetStatus(
                     this.checkEditProcessed.Checked
-                        ? DocumentStatus.Processed
-                        : DocumentStatus.Unprocessed);
+                        ? DocumentStatus.PROCESSED
+                        : DocumentStatus.NOT_PROCESSED);
                 this.SetChanged(true);
             }
         }
