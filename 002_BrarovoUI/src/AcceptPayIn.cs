@@ -285,7 +285,7 @@ namespace Brarovo.UI
             listOriginalPayments.Clear();
             foreach (ClosedSessionTransactionInfo transactionInfo in trans)
             {
-                if (transactionInfo.Group == ClosedSessionTransactionGroup.PAYIN)
+                if (transactionInfo.Group == ClosedSessionTransactionGroup.PAY_IN)
                 {
                     listOriginalPayments.Add(new PayInOutHelper(transactionInfo, document));
                 }

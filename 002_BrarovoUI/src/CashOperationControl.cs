@@ -214,7 +214,7 @@ namespace Brarovo.UI
       gridColumnView.CustomColumnSort += GridColumnView_CustomColumnSort;
       gridSessionsView.RowCellStyle += gridSessionsView_RowCellStyle;
       
-      periodControl.SetPeriod(DatePeriod.CurrentMonth);
+      periodControl.SetPeriod(DatePeriod.CURRENT_MONTH);
 
       // Обновление отображения таблицы
       gridSessions.UpdateSettings();

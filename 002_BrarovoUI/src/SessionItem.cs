@@ -149,7 +149,7 @@ namespace Brarovo.UI
                 if (!IsClosed) return Resources.SessionItemOpen;
                 switch (CloseStatus)
                 {
-                    case ClosedSessionStatus.Accepted:
+                    case ClosedSessionStatus.ACCEPTED:
                         return Resources.SessionItemAccepted;
                     case ClosedSessionStatus.Unaccepted:
                         return Resources.SessionItemUnaccepted;

@@ -119,7 +119,7 @@ namespace Brarovo.UI
                 return;
             }
 
-            periodControl.SetPeriod(DatePeriod.CurrentMonth);
+            periodControl.SetPeriod(DatePeriod.CURRENT_MONTH);
             rcType.Properties.DataModel = BrarovoCompletionModels.INSTANCE.CreateAnyTransactionType(TransactionType.VALUES, Resources.CashBookAll);
             departmentCompletion = BrarovoCompletionModels.INSTANCE.CreateDepartmentsWithSoftFilters(true, d =>
             {

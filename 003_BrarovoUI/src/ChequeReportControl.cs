@@ -61,7 +61,7 @@ namespace Brarovo.UI
 
 			// Called before Load is attached; the Load handler then marks the refresh button as
 			// unchanged, so the initial period does not count as a pending change.
-			SetData(DatePeriod.CurrentMonth);
+			SetData(DatePeriod.CURRENT_MONTH);
 
 			Load += ChequeReportControl_Load;
 

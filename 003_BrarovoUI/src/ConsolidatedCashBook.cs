@@ -52,7 +52,7 @@ namespace Brarovo.UI
         {
             Controller = CreateController();
 
-            periodControl.SetPeriod(DatePeriod.CurrentYear);
+            periodControl.SetPeriod(DatePeriod.CURRENT_YEAR);
             accountsSelector.AccountTypeFilter = AccountType.CASH;
             accountsSelector.SetAccounts();
             corporativeObjectsChooser.AvailableTypes = new List<Type> { typeof(DepartmentEntity) };

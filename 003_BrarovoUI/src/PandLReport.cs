@@ -64,7 +64,7 @@ namespace Brarovo.UI
 
 			FillCbDetail();
 
-			periodControl.SetPeriod(DatePeriod.CurrentMonth);
+			periodControl.SetPeriod(DatePeriod.CURRENT_MONTH);
 
 			excelExportControl.DataSource = reportControl.GridControl;
 			if (VisualConfiguration.INSTANCE.IsChain)

@@ -647,7 +647,7 @@ namespace Brarovo.UI {
 			var employee = gridViewDocumentRecords.GetFocusedRow<PayrollItem>().Employee;
 
 			using (var employeeDialog = new UserCardDialog()) {
-				employeeDialog.UserCardView.SetData(UserType.Employee, employee);
+				employeeDialog.UserCardView.SetData(UserType.EMPLOYEE, employee);
 				employeeDialog.ShowDialog(MainFormInstance.MainForm);
 			}
 		}

@@ -68,7 +68,7 @@ namespace Brarovo.UI {
 
             // The screen opens on the last month; SetPeriod can replace this before the first
             // load.
-            this.periodControl.SetPeriod(DatePeriod.LastMonth);
+            this.periodControl.SetPeriod(DatePeriod.LAST_MONTH);
             this.TuneReportView();
 
             this.excelExportControl.DataSource = this.reportSalary.GridControl;

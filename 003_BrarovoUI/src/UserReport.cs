@@ -250,7 +250,7 @@ namespace Brarovo.UI
             currentUser = user;
             // The user is also set by the overload it calls. The assignment here has no further
             // effect.
-            return SetData(user, DatePeriod.CurrentMonth);
+            return SetData(user, DatePeriod.CURRENT_MONTH);
         }
 
         /// <summary>

@@ -115,7 +115,7 @@ namespace TelteBex
 
             var dateTo = DateTime.Now.Date;
             periodControl.DateTo = dateTo;
-            periodControl.SetPeriod(DatePeriod.CurrentMonth);
+            periodControl.SetPeriod(DatePeriod.CURRENT_MONTH);
 
             excelExportControl.BeforeExport += excelExportControl_BeforeExport;
         }

@@ -18,7 +18,7 @@ namespace TelteBex
             // The designer sets CurrentPeriodOnly to false; it is switched to true here, after
             // InitializeComponent, and the period starts at the current month.
             periodControl.CurrentPeriodOnly = true;
-            periodControl.SetPeriod(DatePeriod.CurrentMonth);
+            periodControl.SetPeriod(DatePeriod.CURRENT_MONTH);
         }
 
         public bool LoadData()

@@ -59,7 +59,7 @@ namespace TelteBex
       AcceptButton = buttonStart;
       CancelButton = buttonCancel;
 
-      periodControl.SetPeriod(DatePeriod.Custom);
+      periodControl.SetPeriod(DatePeriod.CUSTOM);
       // Despite the name, this holds today's date at midnight.
       var yesterday = DateTime.Now.Date;
       periodControl.DateTo = yesterday;

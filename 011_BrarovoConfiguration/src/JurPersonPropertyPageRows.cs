@@ -306,7 +306,7 @@ namespace Brarovo.Configuration
             // Each signatory row only shows a name; the value is picked through the dialog for its
             // role.
             var editor = new RepositoryItemButtonEdit { Name = "RepositoryItemLeaderEditor", AllowNullInput = DevExpress.Utils.DefaultBoolean.False };
-            editor.ButtonClick += (sender, e) => ShowOfficialEmployeeEditor((ButtonEdit)sender, OfficialEmployeeRole.Leader);
+            editor.ButtonClick += (sender, e) => ShowOfficialEmployeeEditor((ButtonEdit)sender, OfficialEmployeeRole.LEADER);
 
             return rowInfos[PropertyType.Leader].CreateRow(editor);
         }
@@ -314,21 +314,21 @@ namespace Brarovo.Configuration
         private EditorRow Accountant()
         {
             var editor = new RepositoryItemButtonEdit { Name = "repositoryItemAccountantEditor", AllowNullInput = DevExpress.Utils.DefaultBoolean.False };
-            editor.ButtonClick += (sender, e) => ShowOfficialEmployeeEditor((ButtonEdit)sender, OfficialEmployeeRole.Accountant);
+            editor.ButtonClick += (sender, e) => ShowOfficialEmployeeEditor((ButtonEdit)sender, OfficialEmployeeRole.ACCOUNTANT);
             return rowInfos[PropertyType.Accountant].CreateRow(editor);
         }
 
         private EditorRow Technologist()
         {
             var editor = new RepositoryItemButtonEdit { Name = "repositoryItemTechnologistEditor", AllowNullInput = DevExpress.Utils.DefaultBoolean.False };
-            editor.ButtonClick += (sender, e) => ShowOfficialEmployeeEditor((ButtonEdit)sender, OfficialEmployeeRole.Technologist);
+            editor.ButtonClick += (sender, e) => ShowOfficialEmployeeEditor((ButtonEdit)sender, OfficialEmployeeRole.TECHNOLOGIST);
             return rowInfos[PropertyType.Technologist].CreateRow(editor);
         }
 
         private EditorRow WorkManger()
         {
             var editor = new RepositoryItemButtonEdit { Name = "repositoryItemWorkMangerEditor", AllowNullInput = DevExpress.Utils.DefaultBoolean.False };
-            editor.ButtonClick += (sender, e) => ShowOfficialEmployeeEditor((ButtonEdit)sender, OfficialEmployeeRole.WorksManager);
+            editor.ButtonClick += (sender, e) => ShowOfficialEmployeeEditor((ButtonEdit)sender, OfficialEmployeeRole.WORKS_MANAGER);
             return rowInfos[PropertyType.WorkManger].CreateRow(editor);
         }
 

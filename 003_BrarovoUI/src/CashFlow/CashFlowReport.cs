@@ -357,7 +357,7 @@ namespace Brarovo.UI.CashFlow {
 			var defaultReportSettings = new CashFlowReportSettings {
 				GroupByDepartments = false,
 				GroupByConceptions = false,
-				DatePeriod = DatePeriod.CurrentMonth,
+				DatePeriod = DatePeriod.CURRENT_MONTH,
 				ViewMode = ViewModeOlap
 			};
 			var savedSettings = new TabSettingsPersister<CashFlowReportSettings>(GetType().Name, defaultReportSettings).LoadSettings();
@@ -394,7 +394,7 @@ namespace Brarovo.UI.CashFlow {
 			var settings = new CashFlowReportSettings {
 				GroupByDepartments = pivotGridFieldDepartment.Area == PivotArea.ColumnArea,
 				GroupByConceptions = pivotGridFieldConception.Area == PivotArea.ColumnArea,
-				DatePeriod = periodControl.DatePeriod ?? DatePeriod.Custom,
+				DatePeriod = periodControl.DatePeriod ?? DatePeriod.CUSTOM,
 				ViewMode = ViewMode
 
 			};

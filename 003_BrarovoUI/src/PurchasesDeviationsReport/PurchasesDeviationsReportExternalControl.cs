@@ -159,18 +159,18 @@ namespace Brarovo.UI.PurchasesDeviationsReport
             var currentSettings = new PurchasesDeviationsReportSettings();
             // A null period is saved as Custom, and on load Custom always means the last month up
             // to now rather than the exact dates last used.
-            currentSettings.DatePeriod = periodControl.DatePeriod ?? DatePeriod.Custom;
+            currentSettings.DatePeriod = periodControl.DatePeriod ?? DatePeriod.CUSTOM;
             tabSettingsPersister.SaveSettings(currentSettings);
         }
 
         private void LoadTabSettings()
         {
             var defaultSettings = new PurchasesDeviationsReportSettings();
-            defaultSettings.DatePeriod = DatePeriod.Custom;
+            defaultSettings.DatePeriod = DatePeriod.CUSTOM;
             var tabSettingsPersister = new TabSettingsPersister<PurchasesDeviationsReportSettings>(GetType().Name, defaultSettings);
             var settings = tabSettingsPersister.LoadSettings();
 
-            if (settings.DatePeriod == DatePeriod.Custom)
+            if (settings.DatePeriod == DatePeriod.CUSTOM)
             {
                 // Custom periods are not stored with their dates, so the default range of one
                 // month back to today is applied instead.

@@ -216,7 +216,7 @@ namespace Brarovo.UI.PurchasesDeviationsReport
 		{
 			new TabSettingsPersister<PurchasesDeviationsReportInternalControl.PurchasesInternalDeviationsReportSettings>(base.GetType().Name, null).SaveSettings(new PurchasesDeviationsReportInternalControl.PurchasesInternalDeviationsReportSettings
 			{
-				DatePeriod = (this.periodControl.DatePeriod ?? DatePeriod.Custom)
+				DatePeriod = (this.periodControl.DatePeriod ?? DatePeriod.CUSTOM)
 			});
 		}
 
@@ -228,10 +228,10 @@ namespace Brarovo.UI.PurchasesDeviationsReport
 		{
 			PurchasesDeviationsReportInternalControl.PurchasesInternalDeviationsReportSettings defaultSettings = new PurchasesDeviationsReportInternalControl.PurchasesInternalDeviationsReportSettings
 			{
-				DatePeriod = DatePeriod.Custom
+				DatePeriod = DatePeriod.CUSTOM
 			};
 			PurchasesDeviationsReportInternalControl.PurchasesInternalDeviationsReportSettings purchasesInternalDeviationsReportSettings = new TabSettingsPersister<PurchasesDeviationsReportInternalControl.PurchasesInternalDeviationsReportSettings>(base.GetType().Name, defaultSettings).LoadSettings();
-			bool flag = purchasesInternalDeviationsReportSettings.DatePeriod == DatePeriod.Custom;
+			bool flag = purchasesInternalDeviationsReportSettings.DatePeriod == DatePeriod.CUSTOM;
 			if (flag)
 			{
 				this.periodControl.DateFrom = DateTime.Now.AddMonths(-1);

@@ -383,11 +383,11 @@ namespace Brarovo.UI.PurchasingReport
 
         private void LoadTabSettings()
         {
-            var defaultSettings = new PurchasingReportSettings {ColorizeDeviationFields = true, DatePeriod = DatePeriod.Custom};
+            var defaultSettings = new PurchasingReportSettings {ColorizeDeviationFields = true, DatePeriod = DatePeriod.CUSTOM};
             var loadedSettings = new TabSettingsPersister<PurchasingReportSettings>(GetType().Name, defaultSettings).LoadSettings();
             checkColorizeDeviationFields.Checked = loadedSettings.ColorizeDeviationFields;
             // A custom period is not stored; it reopens as the last month up to now.
-            if (loadedSettings.DatePeriod == DatePeriod.Custom)
+            if (loadedSettings.DatePeriod == DatePeriod.CUSTOM)
             {
                 periodControl.DateFrom = DateTime.Now.AddMonths(-1);
                 periodControl.DateTo = DateTime.Now;
@@ -403,7 +403,7 @@ namespace Brarovo.UI.PurchasingReport
             var settingsToSave = new PurchasingReportSettings
             {
                 ColorizeDeviationFields = checkColorizeDeviationFields.Checked,
-                DatePeriod = periodControl.DatePeriod ?? DatePeriod.Custom
+                DatePeriod = periodControl.DatePeriod ?? DatePeriod.CUSTOM
             };
 
             new TabSettingsPersister<PurchasingReportSettings>(GetType().Name, null).SaveSettings(settingsToSave);

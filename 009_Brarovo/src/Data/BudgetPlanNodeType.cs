@@ -9,7 +9,6 @@ namespace Brarovo.Data
     {
         ACCOUNT,
         AVERAGE_BILL,
-        Account,
         AverageCheque,
         COLLECTION,
         ChequesNum,

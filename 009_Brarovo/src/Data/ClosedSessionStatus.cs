@@ -9,7 +9,6 @@ namespace Brarovo.Data
     {
         ACCEPTED,
         ACTIVE,
-        Accepted,
         CLOSED_WITHOUT_ERRORS,
         CLOSED_WITH_ERRORS,
         COMPLETE,

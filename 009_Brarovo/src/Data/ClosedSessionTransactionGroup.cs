@@ -8,7 +8,6 @@ namespace Brarovo.Data
     public class ClosedSessionTransactionGroup
     {
         public static readonly ClosedSessionTransactionGroup PAY = new ClosedSessionTransactionGroup("PAY");
-        public static readonly ClosedSessionTransactionGroup PAYIN = new ClosedSessionTransactionGroup("PAYIN");
         public static readonly ClosedSessionTransactionGroup PAY_IN = new ClosedSessionTransactionGroup("PAY_IN");
         public static readonly ClosedSessionTransactionGroup PAY_OUT = new ClosedSessionTransactionGroup("PAY_OUT");
         public static readonly ClosedSessionTransactionGroup PUTMONEY = new ClosedSessionTransactionGroup("PUTMONEY");

@@ -7,27 +7,11 @@ namespace Brarovo.Data
     [DataClass("DatePeriod")]
     public class DatePeriod
     {
-        private object lastYear;
-
-        private object lastWeek;
-
-        private object lastMonth;
-
-        private object lastDay;
-
         private DateInterval interval;
 
         private object custom;
 
-        private object currentYear;
-
-        private object currentWeek;
-
-        private object currentPeriod;
-
         private object currentMonth;
-
-        private object currentDay;
 
         public static readonly DatePeriod CURRENT_MONTH = new DatePeriod("CURRENT_MONTH");
         public static readonly DatePeriod CURRENT_WEEK = new DatePeriod("CURRENT_WEEK");
@@ -40,6 +24,9 @@ namespace Brarovo.Data
         public static readonly DatePeriod TODAY = new DatePeriod("TODAY");
         public static readonly DatePeriod VALUES = new DatePeriod("VALUES");
         public static readonly DatePeriod YESTERDAY = new DatePeriod("YESTERDAY");
+        public static readonly DatePeriod CurrentPeriod = new DatePeriod("CurrentPeriod");
+        public static readonly DatePeriod CurrentDay = new DatePeriod("CurrentDay");
+        public static readonly DatePeriod LastDay = new DatePeriod("LastDay");
 
         private readonly string name;
 
@@ -53,34 +40,10 @@ namespace Brarovo.Data
             return name;
         }
 
-        public object CurrentDay
-        {
-            get { return currentDay; }
-            set { currentDay = value; }
-        }
-
         public object CurrentMonth
         {
             get { return currentMonth; }
             set { currentMonth = value; }
-        }
-
-        public object CurrentPeriod
-        {
-            get { return currentPeriod; }
-            set { currentPeriod = value; }
-        }
-
-        public object CurrentWeek
-        {
-            get { return currentWeek; }
-            set { currentWeek = value; }
-        }
-
-        public object CurrentYear
-        {
-            get { return currentYear; }
-            set { currentYear = value; }
         }
 
         public object Custom
@@ -93,30 +56,6 @@ namespace Brarovo.Data
         {
             get { return interval; }
             set { interval = value; }
-        }
-
-        public object LastDay
-        {
-            get { return lastDay; }
-            set { lastDay = value; }
-        }
-
-        public object LastMonth
-        {
-            get { return lastMonth; }
-            set { lastMonth = value; }
-        }
-
-        public object LastWeek
-        {
-            get { return lastWeek; }
-            set { lastWeek = value; }
-        }
-
-        public object LastYear
-        {
-            get { return lastYear; }
-            set { lastYear = value; }
         }
     }
 }

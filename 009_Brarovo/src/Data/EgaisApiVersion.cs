@@ -7,8 +7,6 @@ namespace Brarovo.Data
     [DataClass("EgaisApiVersion")]
     public class EgaisApiVersion
     {
-        private object latestVersion;
-
         private string egaisCode;
 
         public static readonly EgaisApiVersion V1 = new EgaisApiVersion("V1");
@@ -16,6 +14,7 @@ namespace Brarovo.Data
         public static readonly EgaisApiVersion V3 = new EgaisApiVersion("V3");
         public static readonly EgaisApiVersion V4 = new EgaisApiVersion("V4");
         public static readonly EgaisApiVersion VALUES = new EgaisApiVersion("VALUES");
+        public static readonly EgaisApiVersion LatestVersion = new EgaisApiVersion("LatestVersion");
 
         private readonly string name;
 
@@ -49,12 +48,6 @@ namespace Brarovo.Data
         public bool In(object arg0, object arg1)
         {
             return default(bool);
-        }
-
-        public object LatestVersion
-        {
-            get { return latestVersion; }
-            set { latestVersion = value; }
         }
 
         public bool NotIn(object arg0, object arg1)

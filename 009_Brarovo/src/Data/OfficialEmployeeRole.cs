@@ -8,13 +8,9 @@ namespace Brarovo.Data
     public enum OfficialEmployeeRole
     {
         ACCOUNTANT,
-        Accountant,
         LEADER,
-        Leader,
         TECHNOLOGIST,
-        Technologist,
         WORKS_MANAGER,
-        WorksManager,
         Name
     }
 }

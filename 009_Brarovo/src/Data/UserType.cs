@@ -9,7 +9,6 @@ namespace Brarovo.Data
     {
         CUSTOMER,
         EMPLOYEE,
-        Employee,
         GUEST,
         NET,
         NONE,

@@ -11,12 +11,11 @@ namespace Brarovo.Data
 
         private string shortDescription;
 
-        private object currentVersion;
-
         private DateTime buildTime;
 
         public static readonly VersionInfo INTERNAL_VERSION = new VersionInfo("INTERNAL_VERSION");
         public static readonly VersionInfo OFFICIAL_VERSION = new VersionInfo("OFFICIAL_VERSION");
+        public static readonly VersionInfo CurrentVersion = new VersionInfo("CurrentVersion");
 
         private readonly string name;
 
@@ -34,12 +33,6 @@ namespace Brarovo.Data
         {
             get { return buildTime; }
             set { buildTime = value; }
-        }
-
-        public object CurrentVersion
-        {
-            get { return currentVersion; }
-            set { currentVersion = value; }
         }
 
         public string ShortDescription

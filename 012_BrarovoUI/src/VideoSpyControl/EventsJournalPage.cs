@@ -121,7 +121,7 @@ namespace Brarovo.UI.VideoSpyControl
         public EventsJournalPage(Terminal viewTerminal) : this()
         {
             completionTerminal.EditValue = viewTerminal;
-            periodDateTime.SetPeriod(DatePeriod.CurrentWeek);
+            periodDateTime.SetPeriod(DatePeriod.CURRENT_WEEK);
             SetAllEvents();
             SetControlsVisibilityForDocumentOrTerminal();
         }
@@ -554,7 +554,7 @@ namespace Brarovo.UI.VideoSpyControl
                 // minutes before now. Example: offset 90 at 14:00 gives 12:30 to 23:59.
                 if (pr.PeriodFilter == EventsJournalPresetTimeFilter.OFFSET_MINUTES && pr.PeriodFilterOffset > 0)
                 {
-                    periodDateTime.SetPeriod(DatePeriod.Custom);
+                    periodDateTime.SetPeriod(DatePeriod.CUSTOM);
                     periodDateTime.DateTo = DateTime.Now.Date.AddDays(1).AddMinutes(-1);
                     periodDateTime.DateFrom = DateTime.Now.AddMinutes(-pr.PeriodFilterOffset.Value);
                 }

@@ -348,14 +348,14 @@ namespace Brarovo.UI.Common
         {
             // These defaults apply when the tab has nothing saved: keep the constructor's dates
             // and turn auto-refresh on.
-            var defaultSettings = new TabSettings {DatePeriod = DatePeriod.Custom, AutoRefresh = true};
+            var defaultSettings = new TabSettings {DatePeriod = DatePeriod.CUSTOM, AutoRefresh = true};
             var settingsPersister = new TabSettingsPersister<TabSettings>(UniqueLayoutName, defaultSettings);
 
             TabSettings settings = settingsPersister.LoadSettings();
 
             // A saved Custom period is not applied, so the dates passed to the constructor (by
             // default one month back to now) stay in place. Only a named period overrides them.
-            if (settings.DatePeriod != DatePeriod.Custom) {
+            if (settings.DatePeriod != DatePeriod.CUSTOM) {
                 periodControl.SetPeriod(settings.DatePeriod);
             }
             checkEditAutoRefresh.Checked = settings.AutoRefresh;

@@ -101,7 +101,7 @@ namespace Brarovo.UI.Currencies.Rates
             var ts = tabSettingsPersister.LoadSettings();
             // A custom period is not restored from saved settings; the default period is used
             // instead because a custom range would need its own stored dates.
-            if (ts.DatePeriod == DatePeriod.Custom)
+            if (ts.DatePeriod == DatePeriod.CUSTOM)
             {
                 periodControl.SetPeriod(defaultDatePeriod);
             }

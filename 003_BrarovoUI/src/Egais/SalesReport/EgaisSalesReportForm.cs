@@ -146,7 +146,7 @@ namespace Brarovo.UI.EGAIS.SalesReport
             // Defaults apply on first open: current week with deleted rows shown.
             var defaultSettings = new TabSettings
             {
-                Period = DatePeriod.CurrentWeek,
+                Period = DatePeriod.CURRENT_WEEK,
                 ShowDeleted = true
             };
             var persister = new TabSettingsPersister<TabSettings>(GetType().Name, defaultSettings);

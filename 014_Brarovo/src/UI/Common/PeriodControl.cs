@@ -237,25 +237,25 @@ namespace Brarovo.UI.Common
 			if (showCurrentPeriod)
 				periods.Add(new Period(DatePeriod.CurrentPeriod));
 			periods.Add(new Period(DatePeriod.CurrentDay));
-			periods.Add(new Period(DatePeriod.CurrentWeek));
-			periods.Add(new Period(DatePeriod.CurrentMonth));
+			periods.Add(new Period(DatePeriod.CURRENT_WEEK));
+			periods.Add(new Period(DatePeriod.CURRENT_MONTH));
 			// Year presets are left out for delivery use, since a delivery range may not exceed
 			// one month.
 			if (!isUsedInDelivery)
 			{
-				periods.Add(new Period(DatePeriod.CurrentYear));
+				periods.Add(new Period(DatePeriod.CURRENT_YEAR));
 			}
 			periods.Add(new Period(DatePeriod.LastDay));
-			periods.Add(new Period(DatePeriod.LastWeek));
-			periods.Add(new Period(DatePeriod.LastMonth));
+			periods.Add(new Period(DatePeriod.LAST_WEEK));
+			periods.Add(new Period(DatePeriod.LAST_MONTH));
 			if (!isUsedInDelivery)
 			{
-				periods.Add(new Period(DatePeriod.LastYear));
+				periods.Add(new Period(DatePeriod.LAST_YEAR));
 			}
 			// The custom item is kept in a field so that the date handlers can select it by
 			// reference. It is recreated on each rebuild, and that stays consistent only because
 			// the list is rebuilt at the same time.
-			customPeriod = new Period(DatePeriod.Custom);
+			customPeriod = new Period(DatePeriod.CUSTOM);
 			periods.Add(customPeriod);
 
 			periodComboBoxEdit.Properties.Items.BeginUpdate();
@@ -282,7 +282,7 @@ namespace Brarovo.UI.Common
 				name = datePeriod.ToString();
 				// The custom item has no interval of its own, so its DateFrom and DateTo stay
 				// default(DateTime).
-				if (datePeriod == DatePeriod.Custom)
+				if (datePeriod == DatePeriod.CUSTOM)
 				{
 					return;
 				}
@@ -431,7 +431,7 @@ namespace Brarovo.UI.Common
 		private void SetDates()
 		{
 			var period = GetCurrentPeriod();
-			if (period == null || period.DatePeriod == DatePeriod.Custom) return;
+			if (period == null || period.DatePeriod == DatePeriod.CUSTOM) return;
 			var dateFrom = period.DateFrom;
 			var dateTo = period.DateTo;
 

@@ -73,14 +73,14 @@ namespace Brarovo.UI.Common
         static PresetEditor()
         {
             supportedPeriods.Add(EventsJournalPresetTimeFilter.CURRENT_DAY, new TimeFilterWrapper(DatePeriod.CurrentDay));
-            supportedPeriods.Add(EventsJournalPresetTimeFilter.CURRENT_MONTH, new TimeFilterWrapper(DatePeriod.CurrentMonth));
-            supportedPeriods.Add(EventsJournalPresetTimeFilter.CURRENT_YEAR, new TimeFilterWrapper(DatePeriod.CurrentYear));
+            supportedPeriods.Add(EventsJournalPresetTimeFilter.CURRENT_MONTH, new TimeFilterWrapper(DatePeriod.CURRENT_MONTH));
+            supportedPeriods.Add(EventsJournalPresetTimeFilter.CURRENT_YEAR, new TimeFilterWrapper(DatePeriod.CURRENT_YEAR));
             supportedPeriods.Add(EventsJournalPresetTimeFilter.LAST_DAY, new TimeFilterWrapper(DatePeriod.LastDay));
-            supportedPeriods.Add(EventsJournalPresetTimeFilter.LAST_WEEK, new TimeFilterWrapper(DatePeriod.LastWeek));
-            supportedPeriods.Add(EventsJournalPresetTimeFilter.LAST_MONTH, new TimeFilterWrapper(DatePeriod.LastMonth));
+            supportedPeriods.Add(EventsJournalPresetTimeFilter.LAST_WEEK, new TimeFilterWrapper(DatePeriod.LAST_WEEK));
+            supportedPeriods.Add(EventsJournalPresetTimeFilter.LAST_MONTH, new TimeFilterWrapper(DatePeriod.LAST_MONTH));
             // The only entry with a custom caption, since it maps to a custom period measured in
             // minutes.
-            supportedPeriods.Add(EventsJournalPresetTimeFilter.OFFSET_MINUTES, new TimeFilterWrapper(DatePeriod.Custom, Resources.PresetEditorMinutesBeforeCurrentTime));
+            supportedPeriods.Add(EventsJournalPresetTimeFilter.OFFSET_MINUTES, new TimeFilterWrapper(DatePeriod.CUSTOM, Resources.PresetEditorMinutesBeforeCurrentTime));
 
             // Back-fills each wrapper with its key so a combo selection can be turned back into a
             // stored filter.

@@ -158,14 +158,14 @@ namespace Brarovo.UI.Common
         {
             completionTerminal.EditValue = viewTerminal;
             // текущая неделя по умолчанию
-            periodDateTime.SetPeriod(DatePeriod.CurrentWeek);
+            periodDateTime.SetPeriod(DatePeriod.CURRENT_WEEK);
             SetAllEvents();
         }
         
         // конструктор для открытия журнала на событии указанной оплаты
         public TransactionJournalPage(OrderPaymentEvent orderPaymentEvent) : this()
         {
-            periodDateTime.SetPeriod(DatePeriod.Custom);
+            periodDateTime.SetPeriod(DatePeriod.CUSTOM);
             periodDateTime.DateFrom = orderPaymentEvent.OpenTime.GetValueOrDefault();
             periodDateTime.DateTo = orderPaymentEvent.CloseTime.GetValueOrDefault();
             dropDownDepartments.CheckDepartment(orderPaymentEvent.Department);
@@ -186,7 +186,7 @@ namespace Brarovo.UI.Common
         {
             isEgaisEvents = true;
             documentId = egaisDocument.Id;
-            periodDateTime.SetPeriod(DatePeriod.Custom);
+            periodDateTime.SetPeriod(DatePeriod.CUSTOM);
             periodDateTime.DateFrom = egaisDocument.DateCreated;
             periodDateTime.DateTo = egaisDocument.DateModified;
             dropDownDepartments.CheckAll();
@@ -1372,7 +1372,7 @@ namespace Brarovo.UI.Common
             {
                 if (preset.PeriodFilterOffset > 0)
                 {
-                    periodDateTime.SetPeriod(DatePeriod.Custom);
+                    periodDateTime.SetPeriod(DatePeriod.CUSTOM);
                     periodDateTime.DateTo = DateTime.Now.Date.AddDays(1).AddMinutes(-1);
                     periodDateTime.DateFrom = DateTime.Now.AddMinutes(-(int)preset.PeriodFilterOffset);
                 }

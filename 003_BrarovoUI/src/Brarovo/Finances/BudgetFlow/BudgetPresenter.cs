@@ -515,7 +515,7 @@ namespace Brarovo.Finances.BudgetFlow {
                     new BudgetDateTime(model.Date.Year, item.PeriodInBudget),
                     valueType) { IsModified = isModified };
 
-                if (rec.BudgetItemType == BudgetPlanNodeType.Account) {
+                if (rec.BudgetItemType == BudgetPlanNodeType.ACCOUNT) {
                     rec.IsInProfitAndLost = hierarchyProvider.IsInGroup(rec.Account.Id, PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.Id);
                     records.Add(rec);
                 } else if (rec.BudgetItemType == BudgetPlanNodeType.SyntheticGroup) {

@@ -23,8 +23,8 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryAppearanceSettings
                 DeliveryAppearanceStatus.PreparingForShipment,
                 DeliveryAppearanceStatus.CancellationStarted,
                 DeliveryAppearanceStatus.ReadyForShipment,
-                DeliveryAppearanceStatus.Cancelled,
-                DeliveryAppearanceStatus.Closed,
+                DeliveryAppearanceStatus.CANCELLED,
+                DeliveryAppearanceStatus.CLOSED,
                 DeliveryAppearanceStatus.EnRoute,
                 DeliveryAppearanceStatus.GotIt
             };

@@ -104,7 +104,7 @@ namespace Brarovo.UI.Common.OLAP
                 InitServerColumns();
                 InitSettingsList(controlParams.DefaultSettingName, controlParams.CustomSettings);
 
-                periodCtrlOLAPReportPeriod.SetPeriod(DatePeriod.CurrentMonth);
+                periodCtrlOLAPReportPeriod.SetPeriod(DatePeriod.CURRENT_MONTH);
             }
             finally
             {
@@ -907,7 +907,7 @@ namespace Brarovo.UI.Common.OLAP
             }
 
             periodCtrlOLAPReportPeriod.SetPeriod(datePeriodFilter.PeriodType);
-            if (datePeriodFilter.PeriodType == DatePeriod.Custom)
+            if (datePeriodFilter.PeriodType == DatePeriod.CUSTOM)
             {
                 periodCtrlOLAPReportPeriod.DateFrom = datePeriodFilter.DateFrom;
                 // Stored ranges are end-exclusive. The control shows the last included day, so one
