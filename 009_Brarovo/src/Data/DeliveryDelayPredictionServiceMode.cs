@@ -23,8 +23,8 @@ namespace Brarovo.Data
 
         public DeliveryDelayPredictionServiceMode Value
         {
-            get { return value; }
-            set { value = value; }
+            get { return this.value; }
+            set { this.value = value; }
         }
     }
 }

@@ -1,61 +1,71 @@
 using System;
-using System.Collections.Generic;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// A decimal value (a cost) with a flag that tells it is an estimate rather than an exact figure.
+    /// The value may be missing (null). Arithmetic keeps the flag; on a missing value it gives a missing one.
+    /// </summary>
     [DataClass("EvaluableDecimalValue")]
     public class EvaluableDecimalValue
     {
-        private decimal value;
+        public static readonly EvaluableDecimalValue ZERO = new EvaluableDecimalValue(0m);
+
+        public static readonly EvaluableDecimalValue EVAL_ZERO = new EvaluableDecimalValue(0m, true);
+
+        private decimal? value;
 
         private bool evaluative;
-
-        public static readonly EvaluableDecimalValue EVAL_ZERO = new EvaluableDecimalValue();
-        public static object GetNullableDecimal(object arg0)
-        {
-            return default(object);
-        }
-
-        public static readonly EvaluableDecimalValue ZERO = new EvaluableDecimalValue();
 
         public EvaluableDecimalValue()
         {
         }
 
-        public EvaluableDecimalValue(object arg0)
+        public EvaluableDecimalValue(decimal? value, bool measurePerformance = false)
         {
+            this.value = value;
+            evaluative = measurePerformance;
         }
 
-        public EvaluableDecimalValue(object arg0, object arg1)
+        public decimal? Value
         {
+            get { return this.value; }
+            set { this.value = value; }
         }
 
-        public EvaluableDecimalValue Divide(object arg0)
-        {
-            return default(EvaluableDecimalValue);
-        }
-
+        /// <summary>True when the value is an estimate.</summary>
         public bool Evaluative
         {
             get { return evaluative; }
             set { evaluative = value; }
         }
 
+        /// <summary>The value of a possibly missing EvaluableDecimalValue, null when it is missing.</summary>
+        public static decimal? GetNullableDecimal(EvaluableDecimalValue value)
+        {
+            return value != null ? value.value : null;
+        }
+
+        public EvaluableDecimalValue Multiply(decimal factor)
+        {
+            return new EvaluableDecimalValue(value * factor, evaluative);
+        }
+
+        public EvaluableDecimalValue Divide(decimal divisor)
+        {
+            return new EvaluableDecimalValue(value / divisor, evaluative);
+        }
+
+        /// <summary>The value rounded to money precision (two decimals, halves away from zero).</summary>
         public EvaluableDecimalValue MoneyPrecisionMoneyRound()
         {
-            return default(EvaluableDecimalValue);
+            return new EvaluableDecimalValue(value.HasValue ? Math.Round(value.Value, 2, MidpointRounding.AwayFromZero) : (decimal?)null, evaluative);
         }
 
-        public object Multiply(object arg0)
+        public override string ToString()
         {
-            return default(object);
-        }
-
-        public decimal Value
-        {
-            get { return value; }
-            set { value = value; }
+            return value.ToString();
         }
     }
 }

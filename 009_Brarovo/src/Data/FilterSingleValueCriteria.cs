@@ -15,8 +15,8 @@ namespace Brarovo.Data
 
         public object Value
         {
-            get { return value; }
-            set { value = value; }
+            get { return this.value; }
+            set { this.value = value; }
         }
     }
 }

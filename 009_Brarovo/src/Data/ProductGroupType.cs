@@ -37,8 +37,8 @@ namespace Brarovo.Data
 
         public ProductGroupType Value
         {
-            get { return value; }
-            set { value = value; }
+            get { return this.value; }
+            set { this.value = value; }
         }
     }
 }

@@ -15,8 +15,8 @@ namespace Brarovo.Data
 
         public decimal Value
         {
-            get { return value; }
-            set { value = value; }
+            get { return this.value; }
+            set { this.value = value; }
         }
     }
 }

@@ -64,8 +64,8 @@ namespace Brarovo.Data
 
         public TaxCategory Value
         {
-            get { return value; }
-            set { value = value; }
+            get { return this.value; }
+            set { this.value = value; }
         }
 
         public decimal VatPercent

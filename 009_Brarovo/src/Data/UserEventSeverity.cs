@@ -40,8 +40,8 @@ namespace Brarovo.Data
 
         public int Value
         {
-            get { return value; }
-            set { value = value; }
+            get { return this.value; }
+            set { this.value = value; }
         }
     }
 }
