@@ -19,7 +19,6 @@ namespace Brarovo.UI {
     using Brarovo.Common.CompanySetup;
     using Brarovo.UI.Properties;
     using Brarovo.Common.Extensions;
-    using Brarovo.Framework.Data.User;
     using Brarovo.Framework.Common.Currency;
     using Brarovo.UI.Common.ControlExtentions;
 

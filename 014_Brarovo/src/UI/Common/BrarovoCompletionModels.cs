@@ -33,7 +33,6 @@ using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.UI.Common.Controls.Completion.DataModels;
 using Brarovo.UI.Common.src.Controls.Completion;
 using Brarovo.UI.WebAPI;
-using LegacyRestaurantSection = Brarovo.Framework.Data.RestaurantSection;
 
 namespace Brarovo.UI.Common
 {
