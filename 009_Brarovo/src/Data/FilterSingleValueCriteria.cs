@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("FilterSingleValueCriteria")]
-    public class FilterSingleValueCriteria
+    public class FilterSingleValueCriteria : FilterCriteria
     {
         private object value;
 
@@ -15,8 +15,8 @@ namespace Brarovo.Data
 
         public object Value
         {
-            get { return value; }
-            set { value = value; }
+            get { return this.value; }
+            set { this.value = value; }
         }
     }
 }

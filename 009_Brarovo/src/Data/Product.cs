@@ -67,33 +67,21 @@ namespace Brarovo.Data
 
         private bool prechequePrintable;
 
-        private int position;
-
         private CookingPlaceType placeTypeNonEmpty;
 
         private CookingPlaceType placeType;
 
         private decimal percentageOfAlcohol;
 
-        private ProductGroup parent;
-
         private OuterEconomicActivityNomenclatureCode outerEconomicActivityNomenclatureCode;
 
         private List<NutritionValue> nutritionValues;
-
-        private string num;
-
-        private object notNullableModifiers;
 
         private object notNullOrderedProducers;
 
         private IEnumerable<Container> nonDeletedContainers;
 
         private string nameKitchen;
-
-        private List<ChoiceBindingRedefinition> modifierSchemaRedefinitions;
-
-        private ModifierSchema modifierSchema;
 
         private DateTime modified;
 
@@ -139,6 +127,8 @@ namespace Brarovo.Data
 
         private decimal hotLossPercent;
 
+        private bool hasCookingPlace;
+
         private string groupsHierarchyWithRootGroupPath;
 
         private object groupsHierarchy;
@@ -146,10 +136,6 @@ namespace Brarovo.Data
         private string fullNameEnglish;
 
         private string fullName;
-
-        private SavedImageInfo frontImage;
-
-        private RGBColor fontColor;
 
         private long expirationDate;
 
@@ -193,11 +179,7 @@ namespace Brarovo.Data
 
         private List<Container> containers;
 
-        private RGBColor color;
-
         private decimal coldLossPercent;
-
-        private string code;
 
         private bool chequePrintable;
 
@@ -229,27 +211,27 @@ namespace Brarovo.Data
 
         public static System.Collections.ObjectModel.ReadOnlyCollection<Product> GetAllNativeProducts()
         {
-            throw new NotSupportedException();
+            return default(System.Collections.ObjectModel.ReadOnlyCollection<Product>);
         }
 
         public static object GetAllNotDeletedAndVisibleNativeProductsFor(object arg0)
         {
-            throw new NotSupportedException();
+            return default(object);
         }
 
         public static ICollection<Product> GetAllNotDeletedNativeProducts(object arg0, object arg1)
         {
-            throw new NotSupportedException();
+            return default(ICollection<Product>);
         }
 
         public static object GetAllNotDeletedNativeProductsWithSizes()
         {
-            throw new NotSupportedException();
+            return default(object);
         }
 
         public static string GetProductContainerByBarcode(object arg0)
         {
-            throw new NotSupportedException();
+            return default(string);
         }
 
 
@@ -364,22 +346,10 @@ namespace Brarovo.Data
             set { chequePrintable = value; }
         }
 
-        public string Code
-        {
-            get { return code; }
-            set { code = value; }
-        }
-
         public decimal ColdLossPercent
         {
             get { return coldLossPercent; }
             set { coldLossPercent = value; }
-        }
-
-        public RGBColor Color
-        {
-            get { return color; }
-            set { color = value; }
         }
 
         public List<Container> Containers
@@ -523,18 +493,6 @@ namespace Brarovo.Data
             set { expirationDate = value; }
         }
 
-        public RGBColor FontColor
-        {
-            get { return fontColor; }
-            set { fontColor = value; }
-        }
-
-        public SavedImageInfo FrontImage
-        {
-            get { return frontImage; }
-            set { frontImage = value; }
-        }
-
         public string FullName
         {
             get { return fullName; }
@@ -572,6 +530,12 @@ namespace Brarovo.Data
         {
             get { return groupsHierarchyWithRootGroupPath; }
             set { groupsHierarchyWithRootGroupPath = value; }
+        }
+
+        public bool HasCookingPlace
+        {
+            get { return hasCookingPlace; }
+            set { hasCookingPlace = value; }
         }
 
         public decimal HotLossPercent
@@ -662,11 +626,6 @@ namespace Brarovo.Data
             return default(bool);
         }
 
-        public bool IsVisibleForAnyDepartment(object arg0)
-        {
-            return default(bool);
-        }
-
         public ProductItemCategory ItemCategory
         {
             get { return itemCategory; }
@@ -721,18 +680,6 @@ namespace Brarovo.Data
             set { modified = value; }
         }
 
-        public ModifierSchema ModifierSchema
-        {
-            get { return modifierSchema; }
-            set { modifierSchema = value; }
-        }
-
-        public List<ChoiceBindingRedefinition> ModifierSchemaRedefinitions
-        {
-            get { return modifierSchemaRedefinitions; }
-            set { modifierSchemaRedefinitions = value; }
-        }
-
         public string NameKitchen
         {
             get { return nameKitchen; }
@@ -756,18 +703,6 @@ namespace Brarovo.Data
             set { notNullOrderedProducers = value; }
         }
 
-        public object NotNullableModifiers
-        {
-            get { return notNullableModifiers; }
-            set { notNullableModifiers = value; }
-        }
-
-        public string Num
-        {
-            get { return num; }
-            set { num = value; }
-        }
-
         public List<NutritionValue> NutritionValues
         {
             get { return nutritionValues; }
@@ -778,12 +713,6 @@ namespace Brarovo.Data
         {
             get { return outerEconomicActivityNomenclatureCode; }
             set { outerEconomicActivityNomenclatureCode = value; }
-        }
-
-        public ProductGroup Parent
-        {
-            get { return parent; }
-            set { parent = value; }
         }
 
         public decimal PercentageOfAlcohol
@@ -802,12 +731,6 @@ namespace Brarovo.Data
         {
             get { return placeTypeNonEmpty; }
             set { placeTypeNonEmpty = value; }
-        }
-
-        public int Position
-        {
-            get { return position; }
-            set { position = value; }
         }
 
         public bool PrechequePrintable
