@@ -27,6 +27,7 @@ def build():
     return p.returncode, bad, other
 
 listed = set() if '--fresh' in sys.argv else {l.strip() for l in open(listfile) if l.strip()}
+# left-out.txt (files that stay out for good) is read by the project itself and never re-derived.
 while True:
     open(listfile, 'w').write(''.join(l + '\n' for l in sorted(listed)))
     rc, bad, other = build()
