@@ -6,5 +6,10 @@ namespace DevExpress.LookAndFeel
         private static UserLookAndFeel defaultValue;
         public static UserLookAndFeel Default => defaultValue ?? (defaultValue = new UserLookAndFeel());
         public UserLookAndFeel ActiveLookAndFeel => this;
+        public string SkinName { get; set; }
+        public global::DevExpress.LookAndFeel.LookAndFeelStyle Style { get; set; }
+        public global::System.Drawing.Color SkinMaskColor2 { get; set; }
+        public global::System.Drawing.Color SkinMaskColor { get; set; }
+        public bool UseDefaultLookAndFeel { get; set; }
     }
 }

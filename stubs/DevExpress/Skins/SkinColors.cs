@@ -3,5 +3,6 @@ namespace DevExpress.Skins
 {
     public class SkinColors : System.Collections.Generic.List<object>
     {
+        public global::System.Drawing.Color GetColor(string @string) { return default; }
     }
 }
