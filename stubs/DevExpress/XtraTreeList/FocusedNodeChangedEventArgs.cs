@@ -6,6 +6,10 @@ namespace DevExpress.XtraTreeList
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode OldNode { get; set; }
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode Node { get; set; }
         public FocusedNodeChangedEventArgs() { }
-        public FocusedNodeChangedEventArgs(object @object, object focusedNode) { }
+        public FocusedNodeChangedEventArgs(global::DevExpress.XtraTreeList.Nodes.TreeListNode oldNode, global::DevExpress.XtraTreeList.Nodes.TreeListNode node)
+        {
+            OldNode = oldNode;
+            Node = node;
+        }
     }
 }

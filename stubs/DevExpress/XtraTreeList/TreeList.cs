@@ -5,14 +5,11 @@ namespace DevExpress.XtraTreeList
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public object GetDataRecordByNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode nodeToCheck) { return default; }
         public event DevExpress.XtraTreeList.CellValueChangedEventHandler CellValueChanging;
-        public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> GetNodeList() { return default; }
         public event global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
         public event global::DevExpress.XtraTreeList.BeforeExpandEventHandler BeforeExpand;
         private global::DevExpress.XtraTreeList.TreeListViewInfo viewInfoValue;
         public global::DevExpress.XtraTreeList.TreeListViewInfo ViewInfo { get => viewInfoValue ?? (viewInfoValue = new global::DevExpress.XtraTreeList.TreeListViewInfo()); set => viewInfoValue = value; }
-        public global::DevExpress.XtraTreeList.Nodes.TreeListNode FindNodeByKeyID(global::System.Guid rowId) { return default; }
         public void BestFitColumns() { }
         private global::DevExpress.XtraTreeList.TreeListOptionsDragAndDrop optionsDragAndDropValue;
         public global::DevExpress.XtraTreeList.TreeListOptionsDragAndDrop OptionsDragAndDrop { get => optionsDragAndDropValue ?? (optionsDragAndDropValue = new global::DevExpress.XtraTreeList.TreeListOptionsDragAndDrop()); set => optionsDragAndDropValue = value; }
@@ -22,7 +19,6 @@ namespace DevExpress.XtraTreeList
         public object GetToolTipController() { return default; }
         public void ClearSorting() { }
         public void MakeNodeVisible(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) { }
-        public void SetFocusedNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) { }
         public void EndSort() { }
         public void BeginSort() { }
         public event global::DevExpress.XtraTreeList.BeforeDragNodeEventHandler BeforeDragNode;
@@ -30,8 +26,6 @@ namespace DevExpress.XtraTreeList
         public void LayoutChanged() { }
         private global::DevExpress.XtraTreeList.TreeListNodesIterator nodesIteratorValue;
         public global::DevExpress.XtraTreeList.TreeListNodesIterator NodesIterator { get => nodesIteratorValue ?? (nodesIteratorValue = new global::DevExpress.XtraTreeList.TreeListNodesIterator()); set => nodesIteratorValue = value; }
-        public global::DevExpress.XtraTreeList.NodeEventHandler AfterFocusNode { get; set; }
-        public global::DevExpress.XtraTreeList.BeforeFocusNodeEventHandler BeforeFocusNode { get; set; }
         public global::DevExpress.XtraTreeList.TreeListHitInfo CalcHitInfo(global::System.Drawing.Point pointClient) { return default; }
         public event DevExpress.XtraTreeList.GetStateImageEventHandler GetStateImage;
         public global::DevExpress.Utils.ImageCollection StateImageList { get; set; }
@@ -43,12 +37,7 @@ namespace DevExpress.XtraTreeList
         private global::DevExpress.XtraTreeList.TreeListFormatConditions formatConditionsValue;
         public global::DevExpress.XtraTreeList.TreeListFormatConditions FormatConditions { get => formatConditionsValue ?? (formatConditionsValue = new global::DevExpress.XtraTreeList.TreeListFormatConditions()); set => formatConditionsValue = value; }
         public event DevExpress.XtraTreeList.NodeEventHandler AfterCheckNode;
-        public global::DevExpress.XtraTreeList.Nodes.TreeListNode GetNodeByVisibleIndex(int @int) { return default; }
         public object GetAllCheckedNodes() { return default; }
-        public global::DevExpress.XtraTreeList.Nodes.TreeListNode AppendNode(object[] @object, global::DevExpress.XtraTreeList.Nodes.TreeListNode parentNode, global::System.Windows.Forms.CheckState @checked) { return default; }
-        public void EndUnboundLoad() { }
-        public void BeginUnboundLoad() { }
-        public void DeleteNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) { }
         public event global::DevExpress.XtraTreeList.CellValueChangedEventHandler CellValueChanged;
         private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
         public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel()); set => lookAndFeelValue = value; }
@@ -71,7 +60,6 @@ namespace DevExpress.XtraTreeList
         public event DevExpress.XtraTreeList.PopupMenuShowingEventHandler PopupMenuShowing;
         public event DevExpress.XtraTreeList.CustomDrawColumnHeaderEventHandler CustomDrawColumnHeader;
         public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
-        public event DevExpress.XtraTreeList.FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event DevExpress.XtraTreeList.BeforeCollapseEventHandler BeforeCollapse;
         public event DevExpress.XtraTreeList.GetCustomNodeCellStyleEventHandler NodeCellStyle;
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
@@ -81,7 +69,6 @@ namespace DevExpress.XtraTreeList
         public global::DevExpress.XtraTreeList.TreeListOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraTreeList.TreeListOptionsCustomization()); set => optionsCustomizationValue = value; }
         public global::DevExpress.XtraTreeList.TreeListOptionsBehavior OptionsBehavior { get; set; }
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
-        public void ClearNodes() { }
         public void PostEditor() { }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumn FocusedColumn { get; set; }
         public object GetSelectedRecords<T0>() { return default; }
@@ -97,18 +84,180 @@ namespace DevExpress.XtraTreeList
         public global::DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get => repositoryItemsValue ?? (repositoryItemsValue = new global::DevExpress.XtraEditors.Repository.RepositoryItemCollection()); set => repositoryItemsValue = value; }
         public string ParentFieldName { get; set; }
         public string KeyFieldName { get; set; }
-        public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Columns.TreeListColumn> Columns { get; set; }
         public void EndUpdate() { }
-        public global::DevExpress.XtraTreeList.Nodes.TreeListNode FocusedNode { get; set; }
         public void BeginUpdate() { }
-        public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes { get; set; }
-        public void ExpandAll() { }
-        public void RefreshDataSource() { }
-        public object DataSource { get; set; }
         public bool IsCellSelected(object node, global::DevExpress.XtraTreeList.Columns.TreeListColumn columnStatus) { return default; }
         public event global::DevExpress.XtraTreeList.NodeChangedEventHandler NodeChanged;
         public global::DevExpress.XtraTreeList.TreeListPrintAppearanceCollection AppearancePrint { get; set; }
         public event DevExpress.XtraTreeList.GetNodeDisplayValueEventHandler GetNodeDisplayValue;
         public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        private readonly System.Windows.Forms.TreeView view = new System.Windows.Forms.TreeView { Dock = System.Windows.Forms.DockStyle.Fill, HideSelection = false };
+        private global::DevExpress.XtraTreeList.Nodes.TreeListNode focusedNode;
+        private object dataSource;
+        private int loadCount;
+        private bool showing;
+
+        public TreeList()
+        {
+            Nodes = new global::DevExpress.XtraTreeList.Nodes.TreeListNodes(this, null);
+            view.AfterSelect += (s, e) => { if (!showing) FocusedNode = e.Node?.Tag as global::DevExpress.XtraTreeList.Nodes.TreeListNode; };
+            Controls.Add(view);
+        }
+
+        public event DevExpress.XtraTreeList.FocusedNodeChangedEventHandler FocusedNodeChanged;
+        public event global::DevExpress.XtraTreeList.NodeEventHandler AfterFocusNode;
+        public event global::DevExpress.XtraTreeList.BeforeFocusNodeEventHandler BeforeFocusNode;
+
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNodes Nodes { get; }
+
+        public global::DevExpress.XtraTreeList.Columns.TreeListColumnCollection Columns { get; } = new global::DevExpress.XtraTreeList.Columns.TreeListColumnCollection();
+
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode FocusedNode
+        {
+            get => focusedNode;
+            set
+            {
+                if (focusedNode == value) return;
+                var old = focusedNode;
+                focusedNode = value;
+                FocusedNodeChanged?.Invoke(this, new global::DevExpress.XtraTreeList.FocusedNodeChangedEventArgs(old, value));
+                AfterFocusNode?.Invoke(this, new global::DevExpress.XtraTreeList.NodeEventArgs { Node = value });
+            }
+        }
+
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                dataSource = value;
+                RefreshDataSource();
+            }
+        }
+
+        /// <summary>Builds the nodes from the data source: a node a row, put under the row whose key is its parent value.</summary>
+        public void RefreshDataSource()
+        {
+            if (dataSource == null) return;
+            var rows = dataSource is System.ComponentModel.IListSource source ? source.GetList() : dataSource as System.Collections.IEnumerable;
+            if (rows == null) return;
+            BeginUnboundLoad();
+            Nodes.Clear();
+            var byKey = new System.Collections.Generic.Dictionary<object, global::DevExpress.XtraTreeList.Nodes.TreeListNode>();
+            var all = new System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode>();
+            foreach (var row in rows)
+            {
+                var node = new global::DevExpress.XtraTreeList.Nodes.TreeListNode { Row = row };
+                foreach (System.ComponentModel.PropertyDescriptor property in System.ComponentModel.TypeDescriptor.GetProperties(row)) node[property.Name] = property.GetValue(row);
+                var key = string.IsNullOrEmpty(KeyFieldName) ? null : node[KeyFieldName];
+                if (key != null && !byKey.ContainsKey(key)) byKey[key] = node;
+                all.Add(node);
+            }
+            foreach (var node in all)
+            {
+                var parentKey = string.IsNullOrEmpty(ParentFieldName) ? null : node[ParentFieldName];
+                if (parentKey != null && byKey.TryGetValue(parentKey, out var parent) && parent != node) parent.Nodes.Add(node);
+                else Nodes.Add(node);
+            }
+            EndUnboundLoad();
+        }
+
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode AppendNode(object[] nodeData, global::DevExpress.XtraTreeList.Nodes.TreeListNode parentNode, global::System.Windows.Forms.CheckState checkState)
+        {
+            var node = AppendNode(nodeData, parentNode);
+            node.CheckState = checkState;
+            return node;
+        }
+
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode AppendNode(object nodeData, global::DevExpress.XtraTreeList.Nodes.TreeListNode parentNode)
+        {
+            var node = new global::DevExpress.XtraTreeList.Nodes.TreeListNode();
+            if (nodeData is object[] values)
+                for (int i = 0; i < values.Length && i < Columns.Count; i++) node[Columns[i]] = values[i];
+            (parentNode?.Nodes ?? Nodes).Add(node);
+            ShowNodes();
+            return node;
+        }
+
+        public void DeleteNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node)
+        {
+            (node?.ParentNode?.Nodes ?? Nodes).Remove(node);
+            if (FocusedNode == node) FocusedNode = null;
+            ShowNodes();
+        }
+
+        public void ClearNodes()
+        {
+            Nodes.Clear();
+            FocusedNode = null;
+            ShowNodes();
+        }
+
+        public void SetFocusedNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) => FocusedNode = node;
+
+        public object GetDataRecordByNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) => node?.Row;
+
+        public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> GetNodeList()
+        {
+            var list = new System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode>();
+            void Walk(global::DevExpress.XtraTreeList.Nodes.TreeListNodes nodes)
+            {
+                foreach (var node in nodes)
+                {
+                    list.Add(node);
+                    Walk(node.Nodes);
+                }
+            }
+            Walk(Nodes);
+            return list;
+        }
+
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode FindNodeByKeyID(object keyId) => GetNodeList().Find(n => Equals(n[KeyFieldName ?? string.Empty], keyId));
+
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode GetNodeByVisibleIndex(int index)
+        {
+            var nodes = GetNodeList().FindAll(n => n.Visible);
+            return index >= 0 && index < nodes.Count ? nodes[index] : null;
+        }
+
+        public void ExpandAll()
+        {
+            foreach (var node in GetNodeList()) node.Expanded = true;
+            ShowNodes();
+        }
+
+        public void BeginUnboundLoad() => loadCount++;
+
+        public void EndUnboundLoad()
+        {
+            if (loadCount > 0) loadCount--;
+            ShowNodes();
+        }
+
+        /// <summary>Shows the nodes in the tree view, each with the value of the first visible column.</summary>
+        private void ShowNodes()
+        {
+            if (loadCount > 0) return;
+            showing = true;
+            try
+            {
+                var first = Columns.Find(c => c.Visible) ?? (Columns.Count > 0 ? Columns[0] : null);
+                view.BeginUpdate();
+                view.Nodes.Clear();
+                void Add(System.Windows.Forms.TreeNodeCollection target, global::DevExpress.XtraTreeList.Nodes.TreeListNodes nodes)
+                {
+                    foreach (var node in nodes)
+                    {
+                        var item = target.Add(System.Convert.ToString(first == null ? null : node[first]));
+                        item.Tag = node;
+                        Add(item.Nodes, node.Nodes);
+                        if (node.Expanded) item.Expand();
+                    }
+                }
+                Add(view.Nodes, Nodes);
+                view.EndUpdate();
+            }
+            finally { showing = false; }
+        }
     }
 }

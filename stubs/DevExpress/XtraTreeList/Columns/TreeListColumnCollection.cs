@@ -3,5 +3,7 @@ namespace DevExpress.XtraTreeList.Columns
 {
     public class TreeListColumnCollection : System.Collections.Generic.List<DevExpress.XtraTreeList.Columns.TreeListColumn>
     {
+        public object ColumnByFieldName(string @string) { return default; }
+        public object AddField(string @string) { return default; }
     }
 }

@@ -3,27 +3,46 @@ namespace DevExpress.XtraTreeList.Nodes
 {
     public class TreeListNode
     {
-        public object GetValue(string @string) { return default; }
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode NextVisibleNode { get; set; }
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode PrevVisibleNode { get; set; }
         public object Tag { get; set; }
-        public int Level { get; set; }
         public global::System.Windows.Forms.CheckState CheckState { get; set; }
-        public bool HasChildren { get; set; }
         public bool Selected { get; set; }
         public object GetDisplayText(string searchColumnId) { return default; }
         public bool Expanded { get; set; }
-        public bool Visible { get; set; }
-        public global::DevExpress.XtraTreeList.Nodes.TreeListNode ParentNode { get; set; }
-        public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes { get; set; }
-        public global::DevExpress.XtraTreeList.Nodes.TreeListNode RootNode { get; set; }
         public int Id { get; set; }
-        public global::DevExpress.XtraTreeList.Nodes.TreeListNode PrevNode { get; set; }
-        public global::DevExpress.XtraTreeList.Nodes.TreeListNode LastNode { get; set; }
-        public global::DevExpress.XtraTreeList.Nodes.TreeListNode NextNode { get; set; }
-        public global::DevExpress.XtraTreeList.Nodes.TreeListNode FirstNode { get; set; }
-        public void ExpandAll() { }
-        public void SetValue(object absoluteIndex, object @object) { }
+        public TreeListNode()
+        {
+            Nodes = new global::DevExpress.XtraTreeList.Nodes.TreeListNodes(null, this);
+        }
+
+        /// <summary>The data source row the node was built from.</summary>
+        internal object Row { get; set; }
+
+        /// <summary>The collection that holds the node.</summary>
+        internal global::DevExpress.XtraTreeList.Nodes.TreeListNodes Owner { get; set; }
+
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNodes Nodes { get; }
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode ParentNode => Owner?.ParentNode;
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode RootNode => ParentNode?.RootNode ?? this;
+        public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
+        public bool HasChildren => Nodes.Count > 0;
+        public bool Visible { get; set; } = true;
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode FirstNode => Nodes.Count > 0 ? Nodes[0] : null;
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode LastNode => Nodes.Count > 0 ? Nodes[Nodes.Count - 1] : null;
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode PrevNode => Owner != null && Owner.IndexOf(this) > 0 ? Owner[Owner.IndexOf(this) - 1] : null;
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode NextNode => Owner != null && Owner.IndexOf(this) >= 0 && Owner.IndexOf(this) < Owner.Count - 1 ? Owner[Owner.IndexOf(this) + 1] : null;
+
+        public object GetValue(object column) => this[column];
+
+        public void SetValue(object column, object value) => this[column] = value;
+
+        public void ExpandAll()
+        {
+            Expanded = true;
+            foreach (var node in Nodes) node.ExpandAll();
+        }
+
         private readonly System.Collections.Generic.Dictionary<object, object> values = new System.Collections.Generic.Dictionary<object, object>();
         public object this[object column] { get => values.TryGetValue(column is global::DevExpress.XtraTreeList.Columns.TreeListColumn c ? c.FieldName : column, out var v) ? v : null; set => values[column is global::DevExpress.XtraTreeList.Columns.TreeListColumn c ? c.FieldName : column] = value; }
     }

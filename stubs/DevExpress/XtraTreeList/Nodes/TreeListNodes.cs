@@ -1,7 +1,31 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraTreeList.Nodes
 {
-    public class TreeListNodes : System.Collections.Generic.List<DevExpress.XtraTreeList.Nodes.TreeListNode>
+    public class TreeListNodes : System.Collections.ObjectModel.Collection<DevExpress.XtraTreeList.Nodes.TreeListNode>
     {
+        public TreeListNodes(global::DevExpress.XtraTreeList.TreeList treeList, global::DevExpress.XtraTreeList.Nodes.TreeListNode parentNode)
+        {
+            TreeList = treeList;
+            ParentNode = parentNode;
+        }
+
+        public global::DevExpress.XtraTreeList.TreeList TreeList { get; }
+
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode ParentNode { get; }
+
+        protected override void InsertItem(int index, global::DevExpress.XtraTreeList.Nodes.TreeListNode item)
+        {
+            item.Owner = this;
+            base.InsertItem(index, item);
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            this[index].Owner = null;
+            base.RemoveItem(index);
+        }
+        public void ForEach(System.Action<object> @object) { }
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode LastNode { get; set; }
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode FirstNode { get; set; }
     }
 }
