@@ -3,6 +3,12 @@ namespace DevExpress.XtraBars
 {
     public class BarItemLink
     {
-        public object Item { get; set; }
+        public BarItemLink(global::DevExpress.XtraBars.BarItem item)
+        {
+            Item = item;
+        }
+
+        public global::DevExpress.XtraBars.BarItem Item { get; set; }
+        public bool BeginGroup { get; set; }
     }
 }

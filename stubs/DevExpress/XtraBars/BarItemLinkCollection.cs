@@ -3,6 +3,13 @@ namespace DevExpress.XtraBars
 {
     public class BarItemLinkCollection : System.Collections.Generic.List<DevExpress.XtraBars.BarItemLink>
     {
-        public void Insert(int @int, global::DevExpress.XtraBars.BarButtonItem barButtonPrintInvoiceBill) { }
+        public global::DevExpress.XtraBars.BarItemLink Add(global::DevExpress.XtraBars.BarItem item)
+        {
+            var link = new global::DevExpress.XtraBars.BarItemLink(item);
+            Add(link);
+            return link;
+        }
+
+        public void Insert(int index, global::DevExpress.XtraBars.BarItem item) => Insert(index, new global::DevExpress.XtraBars.BarItemLink(item));
     }
 }

@@ -5,18 +5,61 @@ namespace DevExpress.XtraBars
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public void ShowPopup(global::DevExpress.XtraBars.BarManager barManager, global::System.Drawing.Point point) { }
-        public void AddItem(global::DevExpress.XtraBars.BarButtonItem item) { }
-        public void PopupUnder(global::System.Windows.Forms.Control parent, global::DevExpress.XtraEditors.SimpleButton buttonExport) { }
-        public void HidePopup() { }
-        public object AddItem(global::DevExpress.XtraBars.BarSubItem barButtonPrintTemplate) { return default; }
-        public void AddItems(global::DevExpress.XtraBars.BarButtonItem[] barButtonItem) { }
-        public void PopupUnder(object @object, global::DevExpress.XtraEditors.SimpleButton buttonActions) { }
-        public void ShowPopup(global::System.Drawing.Point pnt) { }
         public void EndUpdate() { }
         public void BeginUpdate() { }
         public event global::System.ComponentModel.CancelEventHandler BeforePopup;
-        public global::DevExpress.XtraBars.BarItemLinkCollection ItemLinks { get; set; }
-        public PopupMenu(global::System.ComponentModel.IContainer components) { }
+
+        private System.Windows.Forms.ContextMenuStrip strip;
+
+        public PopupMenu() { }
+
+        public PopupMenu(global::System.ComponentModel.IContainer container)
+        {
+            container?.Add(this);
+        }
+
+        public global::DevExpress.XtraBars.BarItemLinkCollection ItemLinks { get; } = new global::DevExpress.XtraBars.BarItemLinkCollection();
+
+        public global::DevExpress.XtraBars.BarItemLink AddItem(global::DevExpress.XtraBars.BarItem item) => ItemLinks.Add(item);
+
+        public void AddItems(global::DevExpress.XtraBars.BarItem[] items)
+        {
+            foreach (var item in items) ItemLinks.Add(item);
+        }
+
+        public void ShowPopup(global::DevExpress.XtraBars.BarManager manager, global::System.Drawing.Point point) => ShowPopup(point);
+
+        public void PopupUnder(object owner, global::System.Windows.Forms.Control control) => ShowPopup(control.PointToScreen(new System.Drawing.Point(0, control.Height)));
+
+        /// <summary>Shows the linked items as a context menu at the screen point; a click on an entry clicks its bar item.</summary>
+        public void ShowPopup(global::System.Drawing.Point point)
+        {
+            var cancel = new System.ComponentModel.CancelEventArgs();
+            BeforePopup?.Invoke(this, cancel);
+            if (cancel.Cancel) return;
+            OnPopup();
+            HidePopup();
+            strip = new System.Windows.Forms.ContextMenuStrip();
+            var items = new System.Collections.Generic.List<(global::DevExpress.XtraBars.BarItem item, bool group)>();
+            foreach (var info in LinksPersistInfo) items.Add((info.Item, info.BeginGroup));
+            foreach (var link in ItemLinks) items.Add((link.Item, false));
+            foreach (var (item, group) in items)
+            {
+                if (item == null || item.Visibility == global::DevExpress.XtraBars.BarItemVisibility.Never) continue;
+                if (group && strip.Items.Count > 0) strip.Items.Add(new System.Windows.Forms.ToolStripSeparator());
+                var entry = new System.Windows.Forms.ToolStripMenuItem(item.Caption);
+                var clicked = item;
+                entry.Click += (s, e) => clicked.PerformClick();
+                strip.Items.Add(entry);
+            }
+            strip.Show(point);
+        }
+
+        public void HidePopup()
+        {
+            strip?.Close();
+            strip?.Dispose();
+            strip = null;
+        }
     }
 }

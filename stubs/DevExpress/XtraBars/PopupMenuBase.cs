@@ -4,6 +4,8 @@ namespace DevExpress.XtraBars
     public class PopupMenuBase : System.ComponentModel.Component
     {
         public event global::System.EventHandler Popup;
+
+        protected void OnPopup() => Popup?.Invoke(this, System.EventArgs.Empty);
         public string Name { get; set; }
         public global::DevExpress.XtraBars.BarManager Manager { get; set; }
         private global::DevExpress.XtraBars.LinksInfo linksPersistInfoValue;
