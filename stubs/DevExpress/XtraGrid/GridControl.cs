@@ -39,6 +39,11 @@ namespace DevExpress.XtraGrid
                 if (!showing && table.CurrentCell != null && mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view)
                     view.FocusedRowHandle = table.CurrentCell.RowIndex;
             };
+            table.MouseUp += (s, e) =>
+            {
+                if (e.Button == System.Windows.Forms.MouseButtons.Right && mainView is global::DevExpress.XtraGrid.Views.Grid.GridView grid)
+                    grid.ShowPopupMenu(table, e.Location);
+            };
             Controls.Add(table);
         }
 

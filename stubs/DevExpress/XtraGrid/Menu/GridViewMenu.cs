@@ -1,10 +1,14 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraGrid.Menu
 {
-    public class GridViewMenu
+    public class GridViewMenu : global::DevExpress.Utils.Menu.DXPopupMenu
     {
-        public GridViewMenu(global::DevExpress.XtraGrid.Views.Grid.GridView gridViewCustom) { }
-        public global::DevExpress.Utils.Menu.DXMenuItemCollection Items { get; set; }
+        public GridViewMenu(global::DevExpress.XtraGrid.Views.Grid.GridView view)
+        {
+            View = view;
+        }
+
+        public global::DevExpress.XtraGrid.Views.Grid.GridView View { get; }
         public object MenuType { get; set; }
         public void AddMenuItem(string printTemplateCreate, object record, System.Delegate createMenuItem_Click, bool @bool) { }
         public void AddMenuItem(string reportTemplateRestoreDefault, object record, System.Delegate restoreDefaultMenuItem_Click, bool @bool, bool @bool2) { }

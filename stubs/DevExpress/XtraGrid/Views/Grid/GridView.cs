@@ -61,6 +61,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void MakeRowVisible(int rowHandle) { }
         public void CancelUpdateCurrentRow() { }
         public event global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler PopupMenuShowing;
+
+        /// <summary>Raised by the grid on a right click: lets handlers fill the menu, then shows it.</summary>
+        internal void ShowPopupMenu(System.Windows.Forms.Control control, System.Drawing.Point point)
+        {
+            var e = new global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs(new global::DevExpress.XtraGrid.Menu.GridViewMenu(this), point);
+            PopupMenuShowing?.Invoke(this, e);
+            if (e.Allow && e.Menu != null) e.Menu.ShowAt(control, point);
+        }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind optionsFindValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind OptionsFind { get => optionsFindValue ?? (optionsFindValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind()); set => optionsFindValue = value; }
         public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
