@@ -3,7 +3,6 @@ namespace DevExpress.XtraBars
 {
     public class BarCheckItem : DevExpress.XtraBars.BarBaseButtonItem
     {
-        public object Tag { get; set; }
         public bool BindableChecked { get; set; }
         public bool Enabled { get; set; }
         public event global::DevExpress.XtraBars.ItemClickEventHandler CheckedChanged;

@@ -5,7 +5,6 @@ namespace DevExpress.Utils.Menu
     {
         public DXMenuCheckItem(string caption, bool @bool, object @object, System.Delegate onChangeDeliveryTimePopupItemClick) { }
         public string Tag { get; set; }
-        public event System.EventHandler Click;
         public DXMenuCheckItem() { }
         public DXMenuCheckItem(string caption2, bool @bool) { }
         public bool Checked { get; set; }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.Utils.Menu
 {
-    public class DXPopupMenu
+    public class DXPopupMenu : global::DevExpress.Utils.Menu.DXSubMenuItem
     {
         /// <summary>Shows the visible items as a context menu at the point of the control; a click on an entry clicks the item.</summary>
         public void ShowAt(System.Windows.Forms.Control control, System.Drawing.Point point)
@@ -19,7 +19,5 @@ namespace DevExpress.Utils.Menu
             if (strip.Items.Count > 0) strip.Show(control, point);
         }
 
-        private global::DevExpress.Utils.Menu.DXMenuItemCollection itemsValue;
-        public global::DevExpress.Utils.Menu.DXMenuItemCollection Items { get => itemsValue ?? (itemsValue = new global::DevExpress.Utils.Menu.DXMenuItemCollection()); set => itemsValue = value; }
     }
 }

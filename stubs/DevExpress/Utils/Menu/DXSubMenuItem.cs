@@ -4,7 +4,7 @@ namespace DevExpress.Utils.Menu
     public class DXSubMenuItem : global::DevExpress.Utils.Menu.DXMenuItem
     {
         public DXSubMenuItem() { }
-        public DXSubMenuItem(string caption) { }
+        public DXSubMenuItem(string caption) : base(caption) { }
         private global::DevExpress.Utils.Menu.DXMenuItemCollection itemsValue;
         public global::DevExpress.Utils.Menu.DXMenuItemCollection Items { get => itemsValue ?? (itemsValue = new global::DevExpress.Utils.Menu.DXMenuItemCollection()); set => itemsValue = value; }
     }
