@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors
         public object CalcHitInfo(global::System.Drawing.Point location) { return default; }
         public global::System.Drawing.Point PointToClient(global::System.Drawing.Point point) { return default; }
         public void Focus() { }
-        public System.Collections.Generic.List<global::DevExpress.XtraEditors.TileGroup> Groups { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraEditors.TileGroup> Groups { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraEditors.TileGroup>();
         public global::DevExpress.XtraEditors.TileItemContentAlignment ItemImageAlignment { get; set; }
     }
 }

@@ -4,9 +4,24 @@ namespace DevExpress.XtraGrid
     public class GridColumnSummaryItem : DevExpress.XtraGrid.GridSummaryItem
     {
         public string FieldName { get; set; }
-        public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, string @string2, string @string3) { }
-        public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType) { }
-        public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, string @string2) { }
+        public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, string @string2, string @string3)
+        {
+            SummaryType = summaryItemType;
+            FieldName = @string;
+            DisplayFormat = @string2;
+        }
+        public global::DevExpress.Data.SummaryItemType SummaryType { get; set; }
+        public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType)
+        {
+            SummaryType = summaryItemType;
+        }
+        public string DisplayFormat { get; set; }
+        public GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, string @string2)
+        {
+            SummaryType = summaryItemType;
+            FieldName = @string;
+            DisplayFormat = @string2;
+        }
         public GridColumnSummaryItem() { }
     }
 }

@@ -21,7 +21,7 @@ namespace DevExpress.XtraNavBar
         public global::DevExpress.XtraNavBar.NavBarHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
         public void EndUpdate() { }
         public void BeginUpdate() { }
-        public System.Collections.Generic.List<global::DevExpress.XtraNavBar.NavBarItem> Items { get; set; }
-        public System.Collections.Generic.List<global::DevExpress.XtraNavBar.NavBarGroup> Groups { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraNavBar.NavBarItem> Items { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraNavBar.NavBarItem>();
+        public System.Collections.Generic.List<global::DevExpress.XtraNavBar.NavBarGroup> Groups { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraNavBar.NavBarGroup>();
     }
 }

@@ -3,6 +3,6 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotCustomChartDataSourceRowsEventArgs : System.EventArgs
     {
-        public System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotChartDataSourceRow> Rows { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotChartDataSourceRow> Rows { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotChartDataSourceRow>();
     }
 }

@@ -7,14 +7,51 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView OptionsView { get => optionsViewValue ?? (optionsViewValue = new global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView()); set => optionsViewValue = value; }
         private global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization optionsCustomizationValue;
         public global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization()); set => optionsCustomizationValue = value; }
-        public void RefreshData() { }
         public void SaveLayoutToStream(global::System.IO.MemoryStream stream) { }
         public void RestoreLayoutFromStream(global::System.IO.MemoryStream stream) { }
-        public System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField> Fields { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField> Fields { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField>();
         public event DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventHandler CustomSummary;
-        public object DataSource { get; set; }
         protected virtual void OnEndInit() { }
         protected virtual void RaiseFieldAreaChanged(global::DevExpress.XtraPivotGrid.PivotGridField field) { }
         protected virtual global::DevExpress.XtraPivotGrid.Data.PivotGridViewInfoData CreateData() { return default; }
+        private readonly System.Windows.Forms.DataGridView table = new System.Windows.Forms.DataGridView
+        {
+            Dock = System.Windows.Forms.DockStyle.Fill,
+            ReadOnly = true,
+            AllowUserToAddRows = false,
+            RowHeadersVisible = false,
+        };
+        private object dataSource;
+
+        public PivotGridControl()
+        {
+            Controls.Add(table);
+        }
+
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                dataSource = value;
+                RefreshData();
+            }
+        }
+
+        /// <summary>Shows the data source rows with a column for each field.</summary>
+        public void RefreshData()
+        {
+            table.Rows.Clear();
+            table.Columns.Clear();
+            var rows = dataSource is System.ComponentModel.IListSource source ? source.GetList() : dataSource as System.Collections.IEnumerable;
+            if (rows == null) return;
+            var fields = Fields.FindAll(f => !string.IsNullOrEmpty(f.FieldName));
+            foreach (var field in fields) table.Columns.Add(field.FieldName, string.IsNullOrEmpty(field.Caption) ? field.FieldName : field.Caption);
+            foreach (var row in rows)
+            {
+                var properties = System.ComponentModel.TypeDescriptor.GetProperties(row);
+                table.Rows.Add(fields.ConvertAll(f => properties.Find(f.FieldName, false)?.GetValue(row)).ToArray());
+            }
+        }
     }
 }

@@ -42,7 +42,11 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.XtraPivotGrid.PivotSortOrder SortOrder { get; set; }
         public global::DevExpress.Data.PivotGrid.PivotSummaryType SummaryType { get; set; }
         public PivotGridField() { }
-        public PivotGridField(string unboundName, global::DevExpress.XtraPivotGrid.PivotArea rowArea) { }
+        public PivotGridField(string unboundName, global::DevExpress.XtraPivotGrid.PivotArea rowArea)
+        {
+            FieldName = unboundName;
+            Area = rowArea;
+        }
         public global::DevExpress.Data.PivotGrid.PivotSummaryDisplayType SummaryDisplayType { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotTotalsVisibility TotalsVisibility { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotSortMode SortMode { get; set; }

@@ -3,12 +3,22 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class CheckedListBoxItem
     {
-        public CheckedListBoxItem(object item) { }
+        public CheckedListBoxItem(object item)
+        {
+            Value = item;
+        }
         public bool Enabled { get; set; }
-        public CheckedListBoxItem(string @string) { }
+        public CheckedListBoxItem(string @string)
+        {
+            Value = @string;
+        }
         public object Value { get; set; }
         public global::System.Windows.Forms.CheckState CheckState { get; set; }
         public CheckedListBoxItem() { }
-        public CheckedListBoxItem(object cashItem, global::System.Windows.Forms.CheckState checkState) { }
+        public CheckedListBoxItem(object cashItem, global::System.Windows.Forms.CheckState checkState)
+        {
+            Value = cashItem;
+            CheckState = checkState;
+        }
     }
 }

@@ -9,8 +9,16 @@ namespace DevExpress.XtraEditors.Controls
         public global::DevExpress.XtraEditors.Controls.ButtonPredefines Kind { get; set; }
         public bool Visible { get; set; }
         public bool Enabled { get; set; }
-        public EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines buttonPredefines, string @string) { }
-        public EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines buttonPredefines) { }
+        public string Caption { get; set; }
+        public EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines buttonPredefines, string @string)
+        {
+            Kind = buttonPredefines;
+            Caption = @string;
+        }
+        public EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines buttonPredefines)
+        {
+            Kind = buttonPredefines;
+        }
         public EditorButton() { }
         public int Index { get; set; }
         private global::DevExpress.XtraEditors.Controls.EditorButtonToolTip toolTipValue;

@@ -3,9 +3,24 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class ImageComboBoxItem
     {
-        public ImageComboBoxItem(string name, string name2, int imageIndex) { }
-        public ImageComboBoxItem(string bankStatementErrorStatus, object error, int @int) { }
-        public ImageComboBoxItem(object x) { }
-        public string Value { get; set; }
+        public string Description { get; set; }
+        public int ImageIndex { get; set; }
+        public ImageComboBoxItem(string name, string name2, int imageIndex)
+        {
+            Description = name;
+            Value = name2;
+            ImageIndex = imageIndex;
+        }
+        public ImageComboBoxItem(string bankStatementErrorStatus, object error, int @int)
+        {
+            Description = bankStatementErrorStatus;
+            Value = error;
+            ImageIndex = @int;
+        }
+        public ImageComboBoxItem(object x)
+        {
+            Value = x;
+        }
+        public object Value { get; set; }
     }
 }

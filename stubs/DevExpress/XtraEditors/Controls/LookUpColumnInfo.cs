@@ -3,15 +3,37 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo(string @string, string recieveIssueMoneyDialogPayrollsListColumnCaptionDepartment) { }
-        public LookUpColumnInfo(string @string, int @int, string @string2) { }
-        public LookUpColumnInfo(string @string, string recieveIssueMoneyDialogPayrollsListColumnCaptionDepartment, int @int) { }
+        public LookUpColumnInfo(string @string, string recieveIssueMoneyDialogPayrollsListColumnCaptionDepartment)
+        {
+            FieldName = @string;
+            Caption = recieveIssueMoneyDialogPayrollsListColumnCaptionDepartment;
+        }
+        public LookUpColumnInfo(string @string, int @int, string @string2)
+        {
+            FieldName = @string;
+            Width = @int;
+            Caption = @string2;
+        }
+        public LookUpColumnInfo(string @string, string recieveIssueMoneyDialogPayrollsListColumnCaptionDepartment, int @int)
+        {
+            FieldName = @string;
+            Caption = recieveIssueMoneyDialogPayrollsListColumnCaptionDepartment;
+            Width = @int;
+        }
         public int Width { get; set; }
         public global::DevExpress.Utils.HorzAlignment Alignment { get; set; }
-        public LookUpColumnInfo(string name) { }
+        public string FieldName { get; set; }
+        public LookUpColumnInfo(string name)
+        {
+            FieldName = name;
+        }
         public bool Visible { get; set; }
         public string Caption { get; set; }
-        public LookUpColumnInfo(string nAME_FIELD, int firstColumnWidth) { }
+        public LookUpColumnInfo(string nAME_FIELD, int firstColumnWidth)
+        {
+            FieldName = nAME_FIELD;
+            Width = firstColumnWidth;
+        }
         public LookUpColumnInfo(string @string, string @string2, int @int, global::DevExpress.Utils.FormatType formatType, string @string3, bool @bool, global::DevExpress.Utils.HorzAlignment horzAlignment, global::DevExpress.Data.ColumnSortOrder columnSortOrder) { }
         public LookUpColumnInfo(string @string, string @string2, int @int, global::DevExpress.Utils.FormatType formatType, string @string3, bool @bool, global::DevExpress.Utils.HorzAlignment horzAlignment) { }
         public LookUpColumnInfo() { }

@@ -6,7 +6,7 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public bool ShowLines { get; set; }
-        public System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.EditorButton> Buttons { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.EditorButton> Buttons { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.EditorButton>();
         public bool HotTrackItems { get; set; }
         public int DropDownRows { get; set; }
         private global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection columnsValue;

@@ -4,7 +4,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandedGridView : DevExpress.XtraGrid.Views.Grid.GridView
     {
         public void BestFitColumns() { }
-        public System.Collections.Generic.List<global::DevExpress.XtraGrid.GridGroupSummaryItem> GroupSummary { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraGrid.GridGroupSummaryItem> GroupSummary { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraGrid.GridGroupSummaryItem>();
         public void Focus() { }
         private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsSelection optionsSelectionValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsSelection OptionsSelection { get => optionsSelectionValue ?? (optionsSelectionValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsSelection()); set => optionsSelectionValue = value; }
