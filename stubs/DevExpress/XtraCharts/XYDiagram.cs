@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraCharts
 {
-    public class XYDiagram : System.ComponentModel.ISupportInitialize
+    public class XYDiagram : global::DevExpress.XtraCharts.XYDiagram2D, System.ComponentModel.ISupportInitialize
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }

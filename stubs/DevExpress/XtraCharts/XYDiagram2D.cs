@@ -3,5 +3,6 @@ namespace DevExpress.XtraCharts
 {
     public class XYDiagram2D
     {
+        public global::DevExpress.XtraCharts.XYDiagram2DDefaultPane DefaultPane { get; set; } = new global::DevExpress.XtraCharts.XYDiagram2DDefaultPane();
     }
 }

@@ -6,8 +6,11 @@ namespace DevExpress.XtraEditors
         public void Copy() { }
         public void SelectAll() { }
         public int SelectionLength { get; set; }
-        private global::DevExpress.XtraEditors.MemoEditLines linesValue;
-        public global::DevExpress.XtraEditors.MemoEditLines Lines { get => linesValue ?? (linesValue = new global::DevExpress.XtraEditors.MemoEditLines()); set => linesValue = value; }
+        public string[] Lines
+        {
+            get => Text.Split(new[] { "\r\n", "\n" }, global::System.StringSplitOptions.None);
+            set => Text = string.Join(global::System.Environment.NewLine, value ?? new string[0]);
+        }
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
     }

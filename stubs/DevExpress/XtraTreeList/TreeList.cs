@@ -28,7 +28,7 @@ namespace DevExpress.XtraTreeList
         public global::DevExpress.XtraTreeList.TreeListNodesIterator NodesIterator { get => nodesIteratorValue ?? (nodesIteratorValue = new global::DevExpress.XtraTreeList.TreeListNodesIterator()); set => nodesIteratorValue = value; }
         public global::DevExpress.XtraTreeList.TreeListHitInfo CalcHitInfo(global::System.Drawing.Point pointClient) { return default; }
         public event DevExpress.XtraTreeList.GetStateImageEventHandler GetStateImage;
-        public global::DevExpress.Utils.ImageCollection StateImageList { get; set; }
+        public object StateImageList { get; set; }
         public event global::DevExpress.XtraTreeList.CustomColumnDataEventHandler CustomUnboundColumnData;
         public global::DevExpress.XtraTreeList.TreeListOptionsPrint OptionsPrint { get; set; }
         public void ExpandToLevel(int @int) { }

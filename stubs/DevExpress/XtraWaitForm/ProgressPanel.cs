@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraWaitForm
 {
-    public class ProgressPanel
+    public class ProgressPanel : System.Windows.Forms.Panel
     {
         public string Name { get; set; }
         public int ImageHorzOffset { get; set; }

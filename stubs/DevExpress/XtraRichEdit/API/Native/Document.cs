@@ -30,7 +30,7 @@ namespace DevExpress.XtraRichEdit.API.Native
         public void UpdateParagraphs(global::DevExpress.XtraRichEdit.API.Native.DocumentRange range, global::System.Action<global::DevExpress.XtraRichEdit.API.Native.ParagraphProperties> paragraphProperties) { }
         public global::DevExpress.XtraRichEdit.API.Native.DocumentRange AppendText(string @string) { return default; }
         public global::DevExpress.XtraRichEdit.API.Native.DocumentRange InsertHtmlText(object end, string details) { return default; }
-        public void InsertText(object end, string newsStartPageWidgetLoading) { }
+        public global::DevExpress.XtraRichEdit.API.Native.DocumentRange InsertText(object position, string text) => new global::DevExpress.XtraRichEdit.API.Native.DocumentRange();
         public object CreatePosition(int @int) { return default; }
     }
 }
