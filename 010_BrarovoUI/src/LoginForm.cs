@@ -351,7 +351,7 @@ namespace Brarovo.UI
                     SuspendFormState();
                     ShowLicenseDialog();
                     break;
-                case ConnectionResult.LicenseExpired:
+                case ConnectionResult.LICENSE_EXPIRED:
                     GuiUtil.ShowInfoMessage(this, CommonBackOfficeResources.LoginFormLicenseExpired, Text);
                     SuspendFormState();
                     ShowLicenseDialog();

@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "announcement" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class AnnouncementService : IAnnouncementService
+	{
+		private readonly RemoteMethodCaller getAnnouncementsOfficeCaller;
+
+		internal AnnouncementService()
+		{
+			getAnnouncementsOfficeCaller = new RemoteMethodCaller("announcement", "getAnnouncementsOffice");
+		}
+
+		public IServiceMethodCall<IList<Announcement>> GetAnnouncementsOffice()
+		{
+			return getAnnouncementsOfficeCaller.CreateCall<IList<Announcement>>(new object[0]);
+		}
+	}
+}

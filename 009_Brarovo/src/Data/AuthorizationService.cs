@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "authorization" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class AuthorizationService : IAuthorizationService
+	{
+		private readonly RemoteMethodCaller getCurrentFingerPrintsCaller;
+
+		internal AuthorizationService()
+		{
+			getCurrentFingerPrintsCaller = new RemoteMethodCaller("authorization", "getCurrentFingerPrints");
+		}
+
+		public IServiceMethodCall<ServerFingerPrintsInfo> GetCurrentFingerPrints()
+		{
+			return getCurrentFingerPrintsCaller.CreateCall<ServerFingerPrintsInfo>(new object[0]);
+		}
+	}
+}

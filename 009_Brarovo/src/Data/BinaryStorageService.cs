@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "binaryStorage" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class BinaryStorageService : IBinaryStorageService
+	{
+		private readonly RemoteMethodCaller loadCaller;
+
+		private readonly RemoteMethodCaller loadInfoCaller;
+
+		private readonly RemoteMethodCaller saveCaller;
+
+		private readonly RemoteMethodCaller deleteCaller;
+
+		internal BinaryStorageService()
+		{
+			loadCaller = new RemoteMethodCaller("binaryStorage", "load");
+			loadCaller.AddArg("text", typeof(string));
+			loadInfoCaller = new RemoteMethodCaller("binaryStorage", "loadInfo");
+			loadInfoCaller.AddArg("text", typeof(string));
+			saveCaller = new RemoteMethodCaller("binaryStorage", "save");
+			saveCaller.AddArg("text", typeof(string));
+			saveCaller.AddArg("templateData", typeof(object));
+			deleteCaller = new RemoteMethodCaller("binaryStorage", "delete");
+			deleteCaller.AddArg("text", typeof(string));
+		}
+
+		public IServiceMethodCall<DataItemDTO> Load(string text)
+		{
+			return loadCaller.CreateCall<DataItemDTO>(new object[] { text });
+		}
+
+		public IServiceMethodCall<DataItemDTO> LoadInfo(string text)
+		{
+			return loadInfoCaller.CreateCall<DataItemDTO>(new object[] { text });
+		}
+
+		public IServiceMethodCall<object> Save(string text, object templateData)
+		{
+			return saveCaller.CreateCall<object>(new object[] { text, templateData });
+		}
+
+		public IServiceMethodCall<object> Delete(string text)
+		{
+			return deleteCaller.CreateCall<object>(new object[] { text });
+		}
+	}
+}

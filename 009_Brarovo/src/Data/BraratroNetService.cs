@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "braratroNet" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class BraratroNetService : IBraratroNetService
+	{
+		private readonly RemoteMethodCaller updateOrCreateBraratroNetSettingsCaller;
+
+		internal BraratroNetService()
+		{
+			updateOrCreateBraratroNetSettingsCaller = new RemoteMethodCaller("braratroNet", "updateOrCreateBraratroNetSettings");
+			updateOrCreateBraratroNetSettingsCaller.AddArg("braratroNetSettings", typeof(ByValue<BraratroNetSettings>));
+		}
+
+		public IServiceMethodCall<object> UpdateOrCreateBraratroNetSettings(ByValue<BraratroNetSettings> braratroNetSettings)
+		{
+			return updateOrCreateBraratroNetSettingsCaller.CreateCall<object>(new object[] { braratroNetSettings });
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "braratroNews" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class BraratroNewsService : IBraratroNewsService
+	{
+		private readonly RemoteMethodCaller saveNewsCaller;
+
+		internal BraratroNewsService()
+		{
+			saveNewsCaller = new RemoteMethodCaller("braratroNews", "saveNews");
+			saveNewsCaller.AddArg("arg0", typeof(object));
+		}
+
+		public IServiceMethodCall<object> SaveNews(object arg0)
+		{
+			return saveNewsCaller.CreateCall<object>(new object[] { arg0 });
+		}
+	}
+}

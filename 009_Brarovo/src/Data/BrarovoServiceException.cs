@@ -1,0 +1,30 @@
+using System;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// An error (or a warning) the server reported for a call.
+	/// </summary>
+	[Serializable]
+	public class BrarovoServiceException : Exception
+	{
+		public BrarovoServiceException(string message)
+			: base(message)
+		{
+		}
+
+		public BrarovoServiceException(string message, string additionalMesssage)
+			: base(message)
+		{
+			AdditionalMesssage = additionalMesssage;
+		}
+
+		public BrarovoServiceException(string message, Exception innerException)
+			: base(message, innerException)
+		{
+		}
+
+		/// <summary>The text of a warning to show the user; the server's message when it sent none apart.</summary>
+		public string AdditionalMesssage { get; private set; }
+	}
+}

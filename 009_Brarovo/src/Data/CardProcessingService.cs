@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "cardProcessing" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class CardProcessingService : ICardProcessingService
+	{
+		private readonly RemoteMethodCaller updateMappingCaller;
+
+		internal CardProcessingService()
+		{
+			updateMappingCaller = new RemoteMethodCaller("cardProcessing", "updateMapping");
+			updateMappingCaller.AddArg("cardProcessingMapping", typeof(ByValue<CardProcessingMapping>));
+		}
+
+		public IServiceMethodCall<object> UpdateMapping(ByValue<CardProcessingMapping> cardProcessingMapping)
+		{
+			return updateMappingCaller.CreateCall<object>(new object[] { cardProcessingMapping });
+		}
+	}
+}

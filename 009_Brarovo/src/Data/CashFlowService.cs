@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "cashFlow" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class CashFlowService : ICashFlowService
+	{
+		private readonly RemoteMethodCaller setCashFlowCategoriesDeletedCaller;
+
+		internal CashFlowService()
+		{
+			setCashFlowCategoriesDeletedCaller = new RemoteMethodCaller("cashFlow", "setCashFlowCategoriesDeleted");
+			setCashFlowCategoriesDeletedCaller.AddArg("categories", typeof(List<CashFlowCategory>));
+			setCashFlowCategoriesDeletedCaller.AddArg("deleted", typeof(bool));
+		}
+
+		public IServiceMethodCall<object> SetCashFlowCategoriesDeleted(List<CashFlowCategory> categories, bool deleted)
+		{
+			return setCashFlowCategoriesDeletedCaller.CreateCall<object>(new object[] { categories, deleted });
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "corporationSettings" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class CorporationSettingsService : ICorporationSettingsService
+	{
+		private readonly RemoteMethodCaller saveCorporationSettingsCaller;
+
+		internal CorporationSettingsService()
+		{
+			saveCorporationSettingsCaller = new RemoteMethodCaller("corporationSettings", "saveCorporationSettings");
+			saveCorporationSettingsCaller.AddArg("requestDto", typeof(CorporationSettingsRequest));
+		}
+
+		public IServiceMethodCall<object> SaveCorporationSettings(CorporationSettingsRequest requestDto)
+		{
+			return saveCorporationSettingsCaller.CreateCall<object>(new object[] { requestDto });
+		}
+	}
+}

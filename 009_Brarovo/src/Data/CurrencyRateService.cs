@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "currencyRate" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class CurrencyRateService : ICurrencyRateService
+	{
+		private readonly RemoteMethodCaller getRatesCaller;
+
+		private readonly RemoteMethodCaller applyChangesCaller;
+
+		internal CurrencyRateService()
+		{
+			getRatesCaller = new RemoteMethodCaller("currencyRate", "getRates");
+			getRatesCaller.AddArg("dateFrom", typeof(DateTime?));
+			getRatesCaller.AddArg("dateTo", typeof(DateTime?));
+			getRatesCaller.AddArg("currency", typeof(CurrencyEntity));
+			applyChangesCaller = new RemoteMethodCaller("currencyRate", "applyChanges");
+			applyChangesCaller.AddArg("toInsert", typeof(List<CurrencyRate>));
+			applyChangesCaller.AddArg("toUpdate", typeof(object));
+			applyChangesCaller.AddArg("toDelete", typeof(List<CurrencyRate>));
+		}
+
+		public IServiceMethodCall<ICollection<CurrencyRate>> GetRates(DateTime? dateFrom, DateTime? dateTo, CurrencyEntity currency)
+		{
+			return getRatesCaller.CreateCall<ICollection<CurrencyRate>>(new object[] { dateFrom, dateTo, currency });
+		}
+
+		public IServiceMethodCall<object> ApplyChanges(List<CurrencyRate> toInsert, object toUpdate, List<CurrencyRate> toDelete)
+		{
+			return applyChangesCaller.CreateCall<object>(new object[] { toInsert, toUpdate, toDelete });
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "currency" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class CurrencyService : ICurrencyService
+	{
+		private readonly RemoteMethodCaller saveCurrencyCaller;
+
+		private readonly RemoteMethodCaller saveCurrencyEntityCaller;
+
+		private readonly RemoteMethodCaller deleteOrRestoreCaller;
+
+		internal CurrencyService()
+		{
+			saveCurrencyCaller = new RemoteMethodCaller("currency", "saveCurrency");
+			saveCurrencyCaller.AddArg("currency", typeof(Currency));
+			saveCurrencyEntityCaller = new RemoteMethodCaller("currency", "saveCurrencyEntity");
+			saveCurrencyEntityCaller.AddArg("currencyEntity", typeof(ByValue<CurrencyEntity>));
+			deleteOrRestoreCaller = new RemoteMethodCaller("currency", "deleteOrRestore");
+			deleteOrRestoreCaller.AddArg("currencyEntity", typeof(CurrencyEntity));
+			deleteOrRestoreCaller.AddArg("flag", typeof(bool));
+		}
+
+		public IServiceMethodCall<object> SaveCurrency(Currency currency)
+		{
+			return saveCurrencyCaller.CreateCall<object>(new object[] { currency });
+		}
+
+		public IServiceMethodCall<object> SaveCurrencyEntity(ByValue<CurrencyEntity> currencyEntity)
+		{
+			return saveCurrencyEntityCaller.CreateCall<object>(new object[] { currencyEntity });
+		}
+
+		public IServiceMethodCall<object> DeleteOrRestore(CurrencyEntity currencyEntity, bool flag)
+		{
+			return deleteOrRestoreCaller.CreateCall<object>(new object[] { currencyEntity, flag });
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "deliveryOrderGeocode" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class DeliveryOrderGeocodeService : IDeliveryOrderGeocodeService
+	{
+		private readonly RemoteMethodCaller findDeliveryZonesCaller;
+
+		internal DeliveryOrderGeocodeService()
+		{
+			findDeliveryZonesCaller = new RemoteMethodCaller("deliveryOrderGeocode", "findDeliveryZones");
+			findDeliveryZonesCaller.AddArg("deliveryAddress", typeof(string));
+			findDeliveryZonesCaller.AddArg("deliveryZonePoint", typeof(DeliveryZonePoint));
+		}
+
+		public IServiceMethodCall<DeliveryGeocodeResponse> FindDeliveryZones(string deliveryAddress, DeliveryZonePoint deliveryZonePoint)
+		{
+			return findDeliveryZonesCaller.CreateCall<DeliveryGeocodeResponse>(new object[] { deliveryAddress, deliveryZonePoint });
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "edelweissConfiguration" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class EdelweissConfigurationService : IEdelweissConfigurationService
+	{
+		private readonly RemoteMethodCaller updateMappingCaller;
+
+		internal EdelweissConfigurationService()
+		{
+			updateMappingCaller = new RemoteMethodCaller("edelweissConfiguration", "updateMapping");
+			updateMappingCaller.AddArg("edelweissMapping", typeof(ByValue<EdelweissMapping>));
+		}
+
+		public IServiceMethodCall<object> UpdateMapping(ByValue<EdelweissMapping> edelweissMapping)
+		{
+			return updateMappingCaller.CreateCall<object>(new object[] { edelweissMapping });
+		}
+	}
+}

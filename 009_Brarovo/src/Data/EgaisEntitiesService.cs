@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "egaisEntities" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class EgaisEntitiesService : IEgaisEntitiesService
+	{
+		private readonly RemoteMethodCaller deleteEgaisOrganizationEntitiesCaller;
+
+		private readonly RemoteMethodCaller unDeleteEgaisOrganizationEntitiesCaller;
+
+		private readonly RemoteMethodCaller getEgaisEntitiesUpdateCaller;
+
+		private readonly RemoteMethodCaller updateEgaisOrganizationEntityCaller;
+
+		private readonly RemoteMethodCaller deleteEgaisProductEntitiesCaller;
+
+		private readonly RemoteMethodCaller unDeleteEgaisProductEntitiesCaller;
+
+		private readonly RemoteMethodCaller updateEgaisProductEntityCaller;
+
+		internal EgaisEntitiesService()
+		{
+			deleteEgaisOrganizationEntitiesCaller = new RemoteMethodCaller("egaisEntities", "deleteEgaisOrganizationEntities");
+			deleteEgaisOrganizationEntitiesCaller.AddArg("egaisOrganizationIds", typeof(ICollection<Guid>));
+			unDeleteEgaisOrganizationEntitiesCaller = new RemoteMethodCaller("egaisEntities", "unDeleteEgaisOrganizationEntities");
+			unDeleteEgaisOrganizationEntitiesCaller.AddArg("egaisOrganizationIds", typeof(ICollection<Guid>));
+			getEgaisEntitiesUpdateCaller = new RemoteMethodCaller("egaisEntities", "getEgaisEntitiesUpdate");
+			getEgaisEntitiesUpdateCaller.AddArg("number", typeof(int));
+			getEgaisEntitiesUpdateCaller.AddArg("arg1", typeof(object));
+			updateEgaisOrganizationEntityCaller = new RemoteMethodCaller("egaisEntities", "updateEgaisOrganizationEntity");
+			updateEgaisOrganizationEntityCaller.AddArg("egaisOrganizationEntity", typeof(ByValue<EgaisOrganizationEntity>));
+			deleteEgaisProductEntitiesCaller = new RemoteMethodCaller("egaisEntities", "deleteEgaisProductEntities");
+			deleteEgaisProductEntitiesCaller.AddArg("arg0", typeof(object));
+			unDeleteEgaisProductEntitiesCaller = new RemoteMethodCaller("egaisEntities", "unDeleteEgaisProductEntities");
+			unDeleteEgaisProductEntitiesCaller.AddArg("arg0", typeof(object));
+			updateEgaisProductEntityCaller = new RemoteMethodCaller("egaisEntities", "updateEgaisProductEntity");
+			updateEgaisProductEntityCaller.AddArg("products", typeof(HashSet<ByValue<EgaisProductEntity>>));
+		}
+
+		public IServiceMethodCall<int> DeleteEgaisOrganizationEntities(ICollection<Guid> egaisOrganizationIds)
+		{
+			return deleteEgaisOrganizationEntitiesCaller.CreateCall<int>(new object[] { egaisOrganizationIds });
+		}
+
+		public IServiceMethodCall<int> UnDeleteEgaisOrganizationEntities(ICollection<Guid> egaisOrganizationIds)
+		{
+			return unDeleteEgaisOrganizationEntitiesCaller.CreateCall<int>(new object[] { egaisOrganizationIds });
+		}
+
+		public IServiceMethodCall<EgaisEntitiesUpdate> GetEgaisEntitiesUpdate(int number, object arg1)
+		{
+			return getEgaisEntitiesUpdateCaller.CreateCall<EgaisEntitiesUpdate>(new object[] { number, arg1 });
+		}
+
+		public IServiceMethodCall<object> UpdateEgaisOrganizationEntity(ByValue<EgaisOrganizationEntity> egaisOrganizationEntity)
+		{
+			return updateEgaisOrganizationEntityCaller.CreateCall<object>(new object[] { egaisOrganizationEntity });
+		}
+
+		public IServiceMethodCall<int> DeleteEgaisProductEntities(object arg0)
+		{
+			return deleteEgaisProductEntitiesCaller.CreateCall<int>(new object[] { arg0 });
+		}
+
+		public IServiceMethodCall<int> UnDeleteEgaisProductEntities(object arg0)
+		{
+			return unDeleteEgaisProductEntitiesCaller.CreateCall<int>(new object[] { arg0 });
+		}
+
+		public IServiceMethodCall<object> UpdateEgaisProductEntity(HashSet<ByValue<EgaisProductEntity>> products)
+		{
+			return updateEgaisProductEntityCaller.CreateCall<object>(new object[] { products });
+		}
+	}
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "egaisInvoices" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class EgaisInvoicesService : IEgaisInvoicesService
+	{
+		private readonly RemoteMethodCaller getEgaisInvoiceCaller;
+
+		private readonly RemoteMethodCaller fillSupplierProductsCaller;
+
+		internal EgaisInvoicesService()
+		{
+			getEgaisInvoiceCaller = new RemoteMethodCaller("egaisInvoices", "getEgaisInvoice");
+			getEgaisInvoiceCaller.AddArg("openedDocumentId", typeof(object));
+			fillSupplierProductsCaller = new RemoteMethodCaller("egaisInvoices", "fillSupplierProducts");
+			fillSupplierProductsCaller.AddArg("egaisAbstractInvoice", typeof(EgaisAbstractInvoice));
+			fillSupplierProductsCaller.AddArg("date", typeof(DateTime));
+		}
+
+		public IServiceMethodCall<EgaisAbstractInvoice> GetEgaisInvoice(object openedDocumentId)
+		{
+			return getEgaisInvoiceCaller.CreateCall<EgaisAbstractInvoice>(new object[] { openedDocumentId });
+		}
+
+		public IServiceMethodCall<EgaisAbstractInvoice> FillSupplierProducts(EgaisAbstractInvoice egaisAbstractInvoice, DateTime date)
+		{
+			return fillSupplierProductsCaller.CreateCall<EgaisAbstractInvoice>(new object[] { egaisAbstractInvoice, date });
+		}
+	}
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "egaisUnseal" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class EgaisUnsealService : IEgaisUnsealService
+	{
+		private readonly RemoteMethodCaller getEgaisMarkStateUpdateCaller;
+
+		private readonly RemoteMethodCaller getUnsealEventsCaller;
+
+		private readonly RemoteMethodCaller deleteUnsealEventsCaller;
+
+		private readonly RemoteMethodCaller renewUnsealEventsCaller;
+
+		private readonly RemoteMethodCaller unDeleteUnsealEventsCaller;
+
+		internal EgaisUnsealService()
+		{
+			getEgaisMarkStateUpdateCaller = new RemoteMethodCaller("egaisUnseal", "getEgaisMarkStateUpdate");
+			getEgaisMarkStateUpdateCaller.AddArg("number", typeof(int));
+			getEgaisMarkStateUpdateCaller.AddArg("arg1", typeof(object));
+			getUnsealEventsCaller = new RemoteMethodCaller("egaisUnseal", "getUnsealEvents");
+			getUnsealEventsCaller.AddArg("strings", typeof(List<string>));
+			getUnsealEventsCaller.AddArg("dateFrom", typeof(DateTime));
+			getUnsealEventsCaller.AddArg("dateTo", typeof(DateTime));
+			deleteUnsealEventsCaller = new RemoteMethodCaller("egaisUnseal", "deleteUnsealEvents");
+			deleteUnsealEventsCaller.AddArg("arg0", typeof(object));
+			renewUnsealEventsCaller = new RemoteMethodCaller("egaisUnseal", "renewUnsealEvents");
+			renewUnsealEventsCaller.AddArg("arg0", typeof(object));
+			unDeleteUnsealEventsCaller = new RemoteMethodCaller("egaisUnseal", "unDeleteUnsealEvents");
+			unDeleteUnsealEventsCaller.AddArg("arg0", typeof(object));
+		}
+
+		public IServiceMethodCall<EgaisMarkStateUpdate> GetEgaisMarkStateUpdate(int number, object arg1)
+		{
+			return getEgaisMarkStateUpdateCaller.CreateCall<EgaisMarkStateUpdate>(new object[] { number, arg1 });
+		}
+
+		public IServiceMethodCall<List<EgaisUnsealEvent>> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo)
+		{
+			return getUnsealEventsCaller.CreateCall<List<EgaisUnsealEvent>>(new object[] { strings, dateFrom, dateTo });
+		}
+
+		public IServiceMethodCall<int> DeleteUnsealEvents(object arg0)
+		{
+			return deleteUnsealEventsCaller.CreateCall<int>(new object[] { arg0 });
+		}
+
+		public IServiceMethodCall<int> RenewUnsealEvents(object arg0)
+		{
+			return renewUnsealEventsCaller.CreateCall<int>(new object[] { arg0 });
+		}
+
+		public IServiceMethodCall<int> UnDeleteUnsealEvents(object arg0)
+		{
+			return unDeleteUnsealEventsCaller.CreateCall<int>(new object[] { arg0 });
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "epitomeConfiguration" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class EpitomeConfigurationService : IEpitomeConfigurationService
+	{
+		private readonly RemoteMethodCaller updateMappingCaller;
+
+		internal EpitomeConfigurationService()
+		{
+			updateMappingCaller = new RemoteMethodCaller("epitomeConfiguration", "updateMapping");
+			updateMappingCaller.AddArg("epitomeMapping", typeof(ByValue<EpitomeMapping>));
+		}
+
+		public IServiceMethodCall<object> UpdateMapping(ByValue<EpitomeMapping> epitomeMapping)
+		{
+			return updateMappingCaller.CreateCall<object>(new object[] { epitomeMapping });
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "hoistConfiguration" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class HoistConfigurationService : IHoistConfigurationService
+	{
+		private readonly RemoteMethodCaller updateMappingCaller;
+
+		internal HoistConfigurationService()
+		{
+			updateMappingCaller = new RemoteMethodCaller("hoistConfiguration", "updateMapping");
+			updateMappingCaller.AddArg("hoistMapping", typeof(ByValue<HoistMapping>));
+		}
+
+		public IServiceMethodCall<object> UpdateMapping(ByValue<HoistMapping> hoistMapping)
+		{
+			return updateMappingCaller.CreateCall<object>(new object[] { hoistMapping });
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "accountingReports" service as the client calls it.
+	/// </summary>
+	public interface IAccountingReportsService
+	{
+		IServiceMethodCall<BalanceReport> SelectBalance(DateInfo dateTo, ISet<DepartmentEntity> curReportDepartments, DateDetalization detalization, DateInfo dateFrom);
+
+		IServiceMethodCall<ProfitAndLossReport> SelectProfitAndLossByDateDepartmentConception(DateInfo from, DateInfo to, DateDetalization dateDetalization, object arg3, HashSet<DepartmentEntity> departmentsFilter, List<Conception> conceptions, object arg6, object arg7, bool deletedConceptionInIndeal, bool flag, object neededLevels);
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "announcement" service as the client calls it.
+	/// </summary>
+	public interface IAnnouncementService
+	{
+		IServiceMethodCall<IList<Announcement>> GetAnnouncementsOffice();
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "binaryStorage" service as the client calls it.
+	/// </summary>
+	public interface IBinaryStorageService
+	{
+		IServiceMethodCall<DataItemDTO> Load(string text);
+
+		IServiceMethodCall<DataItemDTO> LoadInfo(string text);
+
+		IServiceMethodCall<object> Save(string text, object templateData);
+
+		IServiceMethodCall<object> Delete(string text);
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "braratroNews" service as the client calls it.
+	/// </summary>
+	public interface IBraratroNewsService
+	{
+		IServiceMethodCall<object> SaveNews(object arg0);
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "discount" service as the client calls it.
+	/// </summary>
+	public interface IDiscountService
+	{
+		IServiceMethodCall<DiscountCardType> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat);
+
+		IServiceMethodCall<DiscountServiceResult> UpdateDiscountType(ByValue<DiscountType> discountType);
+
+		IServiceMethodCall<DiscountServiceResult> CreateOrUpdateDiscountPeriod(ByValue<DiscountPeriod> discountPeriod);
+
+		IServiceMethodCall<bool> RemoveDiscountPeriod(object scheduleId);
+
+		IServiceMethodCall<bool> RestoreDiscountPeriod(object scheduleId);
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "documentGroupOperation" service as the client calls it.
+	/// </summary>
+	public interface IDocumentGroupOperationService
+	{
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UpdateDocuments(List<AbstractDocument> list);
+
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> ProcessDocuments(object ids);
+
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UndoProcessDocuments(object ids);
+
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> DeleteIncomingDocuments(object ids);
+
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UnDeleteIncomingDocuments(object ids);
+	}
+}

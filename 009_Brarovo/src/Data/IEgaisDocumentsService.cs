@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "egaisDocuments" service as the client calls it.
+	/// </summary>
+	public interface IEgaisDocumentsService
+	{
+		IServiceMethodCall<List<EgaisAbstractDocument>> GetEgaisDocuments(DateTime date, DateTime date2, bool flag, List<Guid> departments, object arg4);
+
+		IServiceMethodCall<bool> DeleteDocument(Guid documentId);
+
+		IServiceMethodCall<bool> UnDeleteDocument(Guid documentId);
+
+		IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocument(EgaisDocumentTypes type, Guid openedDocumentId);
+
+		IServiceMethodCall<bool> StopDocumentUpdates(object documentId);
+
+		IServiceMethodCall<ICollection<EgaisMarkConfirm>> GetEgaisMarkConfirmByInvoiceId(Guid invoiceId);
+
+		IServiceMethodCall<object> SendDocument(object documentId);
+
+		IServiceMethodCall<EgaisResendInvoiceSendResult> CreateAndSendQueryResendInvoices(string sourceRarId, HashSet<string> hashSet, bool skipValidation);
+
+		IServiceMethodCall<EgaisResendInvoiceSendResult> SendQueryResendInvoiceDocument(Guid documentId, bool skipValidation);
+
+		IServiceMethodCall<int> CreateMarkBalanceRequestsForBRegIds(string fsRarId, DepartmentEntity department, HashSet<string> strings);
+
+		IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocumentByRegId(object arg0, object mixedWriteoffRegId);
+
+		IServiceMethodCall<bool> StartDocumentUpdates(object openedDocumentId, bool flag);
+
+		IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(EgaisAbstractInternalDocument internalDocument);
+
+		IServiceMethodCall<Dictionary<string, int>> GetMarkCountByBRegId(EgaisBalanceDocument balanceDocument);
+
+		IServiceMethodCall<EgaisQueryOrganization> SendNewQueryOrganizationRequest(object rarId, object arg1, Dictionary<string, string> strings);
+
+		IServiceMethodCall<EgaisQueryOrganization> SendNewSetTtnVersionRequest(object rarId, object ttnVersion);
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "egaisEntities" service as the client calls it.
+	/// </summary>
+	public interface IEgaisEntitiesService
+	{
+		IServiceMethodCall<int> DeleteEgaisOrganizationEntities(ICollection<Guid> egaisOrganizationIds);
+
+		IServiceMethodCall<int> UnDeleteEgaisOrganizationEntities(ICollection<Guid> egaisOrganizationIds);
+
+		IServiceMethodCall<EgaisEntitiesUpdate> GetEgaisEntitiesUpdate(int number, object arg1);
+
+		IServiceMethodCall<object> UpdateEgaisOrganizationEntity(ByValue<EgaisOrganizationEntity> egaisOrganizationEntity);
+
+		IServiceMethodCall<int> DeleteEgaisProductEntities(object arg0);
+
+		IServiceMethodCall<int> UnDeleteEgaisProductEntities(object arg0);
+
+		IServiceMethodCall<object> UpdateEgaisProductEntity(HashSet<ByValue<EgaisProductEntity>> products);
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "egaisOutgoingInvoices" service as the client calls it.
+	/// </summary>
+	public interface IEgaisOutgoingInvoicesService
+	{
+		IServiceMethodCall<EgaisInvoiceCreateResult> CreateReturnedOutgoingInvoice(Guid invoiceId);
+
+		IServiceMethodCall<object> SendEgaisOutgoingInvoice(object outgoingInvoiceId);
+
+		IServiceMethodCall<object> ConfirmRecipientActWithChanges(object outgoingInvoiceId);
+
+		IServiceMethodCall<object> RejectRecipientActWithChanges(object outgoingInvoiceId);
+
+		IServiceMethodCall<EgaisInvoiceSaveResult> SaveEgaisOutgoingInvoice(EgaisOutgoingInvoice invoice);
+	}
+}

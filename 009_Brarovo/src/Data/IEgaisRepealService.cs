@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "egaisRepeal" service as the client calls it.
+	/// </summary>
+	public interface IEgaisRepealService
+	{
+		IServiceMethodCall<EgaisRequestRepeal> SendRequestRepeal(object documentId);
+
+		IServiceMethodCall<EgaisRequestRepeal> ConfirmRequestRepeal(Guid repealId);
+
+		IServiceMethodCall<EgaisRequestRepeal> RejectRequestRepeal(Guid repealId);
+	}
+}

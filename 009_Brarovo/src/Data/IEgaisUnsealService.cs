@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "egaisUnseal" service as the client calls it.
+	/// </summary>
+	public interface IEgaisUnsealService
+	{
+		IServiceMethodCall<EgaisMarkStateUpdate> GetEgaisMarkStateUpdate(int number, object arg1);
+
+		IServiceMethodCall<List<EgaisUnsealEvent>> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
+
+		IServiceMethodCall<int> DeleteUnsealEvents(object arg0);
+
+		IServiceMethodCall<int> RenewUnsealEvents(object arg0);
+
+		IServiceMethodCall<int> UnDeleteUnsealEvents(object arg0);
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "export" service as the client calls it.
+	/// </summary>
+	public interface IExportService
+	{
+		IServiceMethodCall<object> ExportMenu(object arg0);
+
+		IServiceMethodCall<List<object>> GetAllDocumentHeaders(HashSet<ExternalDocumentType> types, bool flag);
+
+		IServiceMethodCall<Dictionary<PaymentGroup, int>> GetPaymentGroupLoacalIds();
+
+		IServiceMethodCall<object> ExportReferenceData(DateTime date);
+	}
+}

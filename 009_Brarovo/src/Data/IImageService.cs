@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "image" service as the client calls it.
+	/// </summary>
+	public interface IImageService
+	{
+		IServiceMethodCall<object> DeleteImage(Guid? id);
+
+		IServiceMethodCall<object> SaveOrUpdateImage(SavedImageRequest savedImageRequest);
+
+		IServiceMethodCall<string> LoadImageAsBase64(Guid? id);
+	}
+}

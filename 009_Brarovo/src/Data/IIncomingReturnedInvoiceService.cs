@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "incomingReturnedInvoice" service as the client calls it.
+	/// </summary>
+	public interface IIncomingReturnedInvoiceService
+	{
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UpdateCostPrices(ICollection<Guid> documentsId);
+
+		IServiceMethodCall<Dictionary<Product, ProductValue>> GetCostPricesByDocument(object documentID);
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "license" service as the client calls it.
+	/// </summary>
+	public interface ILicenseService
+	{
+		IServiceMethodCall<object> ReleaseConnections(Guid[] connectionIds);
+
+		IServiceMethodCall<Guid?> GetCurrentLicenseId();
+
+		IServiceMethodCall<LicensingState> GetLicensingState();
+
+		IServiceMethodCall<string> GetProductId();
+
+		IServiceMethodCall<LicensingState> FetchAndInstallLicense(string crmId);
+
+		IServiceMethodCall<bool> GetForceDeveloperSandboxModeInfo();
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "olapReport" service as the client calls it.
+	/// </summary>
+	public interface IOlapReportService
+	{
+		IServiceMethodCall<List<Report>> BuildReports(List<ByValue<OlapReportSetting>> olapReportSettings, bool flag);
+
+		IServiceMethodCall<Dictionary<string, OlapReportColumn>> GetAvailableColumns(OlapReports reportType);
+
+		IServiceMethodCall<Report> BuildReport(OlapReports reportType, bool? buildSummary, ICollection<string> groupRowFields, ICollection<string> groupColumnFields, ICollection<string> aggregateFields, Dictionary<string, FilterCriteria> allFilters);
+
+		IServiceMethodCall<Dictionary<string, ICollection<object>>> UniqueValues(OlapReports reportType, List<string> fields, Dictionary<string, FilterCriteria> filters);
+
+		IServiceMethodCall<Dictionary<string, ICollection<object>>> ActualUniqueValues(OlapReports reportType, List<string> fields, Dictionary<string, FilterCriteria> filters);
+
+		IServiceMethodCall<object> SaveOrUpdateOlapReportPreset(ByValue<OlapReportSetting> olapReportSetting);
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "payroll" service as the client calls it.
+	/// </summary>
+	public interface IPayrollService
+	{
+		IServiceMethodCall<List<PayrollItem>> GetPayrollItems(object documentId);
+
+		IServiceMethodCall<List<PayrollItem>> GetPayrollItemsForPeriod(DateInterval period, DepartmentEntity department);
+	}
+}

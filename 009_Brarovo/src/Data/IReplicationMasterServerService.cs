@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "replicationMasterServer" service as the client calls it.
+	/// </summary>
+	public interface IReplicationMasterServerService
+	{
+		IServiceMethodCall<ReplicationMasterServerResult> AddReplicationConfig(ByValue<ReplicationConfig> replicationConfig);
+
+		IServiceMethodCall<ReplicationMasterServerResult> UpdateReplicationConfig(ByValue<ReplicationConfig> replicationConfig);
+
+		IServiceMethodCall<bool> RemoveReplicationConfig(object replicationConfigId);
+
+		IServiceMethodCall<bool> RestoreReplicationConfig(object replicationConfigId);
+
+		IServiceMethodCall<SlaveRegistrationStatus> ForcedUnregistedDepartment(DepartmentEntity departmentEntity);
+
+		IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(object department);
+
+		IServiceMethodCall<object> UpdateRMSInstanceToForceReplication(object list, bool isForcedReplication);
+
+		IServiceMethodCall<object> UpdateAllowReplicationSchedules(bool newState);
+	}
+}

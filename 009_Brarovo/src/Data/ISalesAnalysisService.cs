@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "salesAnalysis" service as the client calls it.
+	/// </summary>
+	public interface ISalesAnalysisService
+	{
+		IServiceMethodCall<SalesAnalysisReport> Build(DateTime dateFrom, DateTime dateTo, XyzAnalysisInterval xyzAnalysisInterval, HashSet<Guid> guids, HashSet<Guid> guids2, HashSet<Guid> guids3, bool isFoodcostReport);
+
+		IServiceMethodCall<List<SalesAnalysisReport>> BuildReports(DateTime dateFrom, DateTime dateTo, DateTime baseDateFrom, DateTime baseDateTo, XyzAnalysisInterval xyzAnalysisInterval, HashSet<Guid> guids, HashSet<Guid> guids2, HashSet<Guid> guids3, bool isFoodcostReport);
+	}
+}

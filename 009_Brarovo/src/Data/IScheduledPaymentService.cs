@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "scheduledPayment" service as the client calls it.
+	/// </summary>
+	public interface IScheduledPaymentService
+	{
+		IServiceMethodCall<List<AbstractScheduledPaymentRequest>> GetScheduledPaymentsRequests(DateTime dateFrom, DateTime dateTo, object arg2);
+
+		IServiceMethodCall<AbstractScheduledPaymentRequest> SaveScheduledPaymentRequest(AbstractScheduledPaymentRequest paymentRequest);
+
+		IServiceMethodCall<object> DeleteScheduledPaymentsRequests(object paymentRequestIds);
+
+		IServiceMethodCall<object> UndeleteScheduledPaymentsRequests(object paymentRequestIds);
+
+		IServiceMethodCall<int> GetGenerateScheduledPaymentsCount(List<AbstractScheduledPaymentRequest> list, object arg1);
+
+		IServiceMethodCall<List<GeneratePaymentsResult>> GenerateScheduledPayments(List<AbstractScheduledPaymentRequest> list, object arg1);
+
+		IServiceMethodCall<List<AbstractScheduledPayment>> GetScheduledPayments(DateTime dateFrom, DateTime dateTo, ScheduledPaymentType paymentType, bool? paidValueFilter, ICollection<DepartmentEntity> departments);
+
+		IServiceMethodCall<List<ChangePaymentStatusResult>> ChangePaidStatusOfScheduledPayments(List<AbstractScheduledPayment> list, bool isPaid);
+
+		IServiceMethodCall<AbstractScheduledPayment> SaveScheduledPayment(AbstractScheduledPayment payment);
+
+		IServiceMethodCall<List<DeletePaymentResult>> DeleteScheduledPayments(List<Guid> list);
+
+		IServiceMethodCall<List<CreateTransactionResult>> CreateScheduledPaymentsTransactions(List<AbstractScheduledPayment> list);
+
+		IServiceMethodCall<List<GetTransactionResult>> GetExistsScheduledPaymentsTransactions(List<AbstractScheduledPayment> list);
+	}
+}

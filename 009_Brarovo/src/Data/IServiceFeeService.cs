@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "serviceFee" service as the client calls it.
+	/// </summary>
+	public interface IServiceFeeService
+	{
+		IServiceMethodCall<List<ServiceFee>> GetServiceFees();
+
+		IServiceMethodCall<object> DeleteServiceFees(object discounts);
+
+		IServiceMethodCall<object> UndeleteServiceFees(object discounts);
+
+		IServiceMethodCall<object> AddServiceFee(ByValue<ServiceFee> servFeeBv);
+
+		IServiceMethodCall<object> UpdateServiceFee(ByValue<ServiceFee> servFeeBv);
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "storeReports" service as the client calls it.
+	/// </summary>
+	public interface IStoreReportsService
+	{
+		IServiceMethodCall<CounteragentReport> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, User user);
+
+		IServiceMethodCall<ChequeReport> GetChequeReport(DateInterval dateInterval, object detalizationType, ChequeReportOrderType typeOrderType, HashSet<Group> groups);
+
+		IServiceMethodCall<List<OP1ReportData>> GetCalculationCardReports(DepartmentEntity department, List<Product> printedProducts, DateTime dateFrom, DateTime dateTo);
+
+		IServiceMethodCall<object> RemoveStoreReportManagerSetup(string name, StoreReportManagerSetupType reportType);
+
+		IServiceMethodCall<object> AddStoreReportManagerSetup(object name, string saveLayout, User userCreator, object isShared, StoreReportManagerSetupType reportType);
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "supplierPriceList" service as the client calls it.
+	/// </summary>
+	public interface ISupplierPriceListService
+	{
+		IServiceMethodCall<List<SupplierPriceList>> GetBySuppliersAndDate(ICollection<Guid> guids, DateTime dateTime);
+
+		IServiceMethodCall<object> DeletePriceList(Guid? id);
+
+		IServiceMethodCall<PriceListSaveResult> UpdatePriceLists(ICollection<SupplierPriceList> prices, bool flag, bool saveWithErrors);
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "midaRexSettings" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class MidaRexSettingsService : IMidaRexSettingsService
+	{
+		private readonly RemoteMethodCaller updateOrCreateMidaRexSettingsCaller;
+
+		internal MidaRexSettingsService()
+		{
+			updateOrCreateMidaRexSettingsCaller = new RemoteMethodCaller("midaRexSettings", "updateOrCreateMidaRexSettings");
+			updateOrCreateMidaRexSettingsCaller.AddArg("midaRexSettings", typeof(ByValue<MidaRexSettings>));
+		}
+
+		public IServiceMethodCall<object> UpdateOrCreateMidaRexSettings(ByValue<MidaRexSettings> midaRexSettings)
+		{
+			return updateOrCreateMidaRexSettingsCaller.CreateCall<object>(new object[] { midaRexSettings });
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "preparedRegister" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class PreparedRegisterService : IPreparedRegisterService
+	{
+		private readonly RemoteMethodCaller createPreparedRegisterDocumentCaller;
+
+		internal PreparedRegisterService()
+		{
+			createPreparedRegisterDocumentCaller = new RemoteMethodCaller("preparedRegister", "createPreparedRegisterDocument");
+			createPreparedRegisterDocumentCaller.AddArg("today", typeof(DateTime));
+			createPreparedRegisterDocumentCaller.AddArg("group", typeof(object));
+			createPreparedRegisterDocumentCaller.AddArg("productAmounts", typeof(Dictionary<Product, decimal>));
+		}
+
+		public IServiceMethodCall<PreparedRegisterDocument> CreatePreparedRegisterDocument(DateTime today, object group, Dictionary<Product, decimal> productAmounts)
+		{
+			return createPreparedRegisterDocumentCaller.CreateCall<PreparedRegisterDocument>(new object[] { today, group, productAmounts });
+		}
+	}
+}

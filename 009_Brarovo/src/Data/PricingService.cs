@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "pricing" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class PricingService : IPricingService
+	{
+		private readonly RemoteMethodCaller calculatePricesForCategoryCaller;
+
+		internal PricingService()
+		{
+			calculatePricesForCategoryCaller = new RemoteMethodCaller("pricing", "calculatePricesForCategory");
+			calculatePricesForCategoryCaller.AddArg("prices", typeof(object));
+			calculatePricesForCategoryCaller.AddArg("pricingStrategy", typeof(object));
+		}
+
+		public IServiceMethodCall<Dictionary<PriceListItemKey, decimal>> CalculatePricesForCategory(object prices, object pricingStrategy)
+		{
+			return calculatePricesForCategoryCaller.CreateCall<Dictionary<PriceListItemKey, decimal>>(new object[] { prices, pricingStrategy });
+		}
+	}
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "productsAssemblyInfo" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class ProductsAssemblyInfoService : IProductsAssemblyInfoService
+	{
+		private readonly RemoteMethodCaller getProductOutcomesCaller;
+
+		private readonly RemoteMethodCaller getProductsFromModifierAssemblyChartContainingThatSameModifierCaller;
+
+		private readonly RemoteMethodCaller getProductsWithDeprecatedProductScaleCaller;
+
+		private readonly RemoteMethodCaller getAllergenGroupsCaller;
+
+		private readonly RemoteMethodCaller getModifiersContainingProductCaller;
+
+		internal ProductsAssemblyInfoService()
+		{
+			getProductOutcomesCaller = new RemoteMethodCaller("productsAssemblyInfo", "getProductOutcomes");
+			getProductOutcomesCaller.AddArg("dateTime", typeof(object));
+			getProductsFromModifierAssemblyChartContainingThatSameModifierCaller = new RemoteMethodCaller("productsAssemblyInfo", "getProductsFromModifierAssemblyChartContainingThatSameModifier");
+			getProductsFromModifierAssemblyChartContainingThatSameModifierCaller.AddArg("product", typeof(Product));
+			getProductsFromModifierAssemblyChartContainingThatSameModifierCaller.AddArg("candidateProducts", typeof(List<Product>));
+			getProductsFromModifierAssemblyChartContainingThatSameModifierCaller.AddArg("chainOrRmsSingleDepartment", typeof(object));
+			getProductsWithDeprecatedProductScaleCaller = new RemoteMethodCaller("productsAssemblyInfo", "getProductsWithDeprecatedProductScale");
+			getProductsWithDeprecatedProductScaleCaller.AddArg("from", typeof(DateTime));
+			getProductsWithDeprecatedProductScaleCaller.AddArg("products", typeof(object));
+			getAllergenGroupsCaller = new RemoteMethodCaller("productsAssemblyInfo", "getAllergenGroups");
+			getAllergenGroupsCaller.AddArg("department", typeof(DepartmentEntity));
+			getAllergenGroupsCaller.AddArg("products", typeof(List<Product>));
+			getAllergenGroupsCaller.AddArg("date", typeof(DateTime));
+			getModifiersContainingProductCaller = new RemoteMethodCaller("productsAssemblyInfo", "getModifiersContainingProduct");
+			getModifiersContainingProductCaller.AddArg("modifiers", typeof(object));
+			getModifiersContainingProductCaller.AddArg("product", typeof(Product));
+			getModifiersContainingProductCaller.AddArg("chainOrRmsSingleDepartment", typeof(object));
+		}
+
+		public IServiceMethodCall<Dictionary<Product, decimal>> GetProductOutcomes(object dateTime)
+		{
+			return getProductOutcomesCaller.CreateCall<Dictionary<Product, decimal>>(new object[] { dateTime });
+		}
+
+		public IServiceMethodCall<List<string>> GetProductsFromModifierAssemblyChartContainingThatSameModifier(Product product, List<Product> candidateProducts, object chainOrRmsSingleDepartment)
+		{
+			return getProductsFromModifierAssemblyChartContainingThatSameModifierCaller.CreateCall<List<string>>(new object[] { product, candidateProducts, chainOrRmsSingleDepartment });
+		}
+
+		public IServiceMethodCall<HashSet<string>> GetProductsWithDeprecatedProductScale(DateTime from, object products)
+		{
+			return getProductsWithDeprecatedProductScaleCaller.CreateCall<HashSet<string>>(new object[] { from, products });
+		}
+
+		public IServiceMethodCall<Dictionary<Product, HashSet<AllergenGroup>>> GetAllergenGroups(DepartmentEntity department, List<Product> products, DateTime date)
+		{
+			return getAllergenGroupsCaller.CreateCall<Dictionary<Product, HashSet<AllergenGroup>>>(new object[] { department, products, date });
+		}
+
+		public IServiceMethodCall<ICollection<string>> GetModifiersContainingProduct(object modifiers, Product product, object chainOrRmsSingleDepartment)
+		{
+			return getModifiersContainingProductCaller.CreateCall<ICollection<string>>(new object[] { modifiers, product, chainOrRmsSingleDepartment });
+		}
+	}
+}

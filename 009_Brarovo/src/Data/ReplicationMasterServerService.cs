@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "replicationMasterServer" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class ReplicationMasterServerService : IReplicationMasterServerService
+	{
+		private readonly RemoteMethodCaller addReplicationConfigCaller;
+
+		private readonly RemoteMethodCaller updateReplicationConfigCaller;
+
+		private readonly RemoteMethodCaller removeReplicationConfigCaller;
+
+		private readonly RemoteMethodCaller restoreReplicationConfigCaller;
+
+		private readonly RemoteMethodCaller forcedUnregistedDepartmentCaller;
+
+		private readonly RemoteMethodCaller getReplicationLogCaller;
+
+		private readonly RemoteMethodCaller updateRMSInstanceToForceReplicationCaller;
+
+		private readonly RemoteMethodCaller updateAllowReplicationSchedulesCaller;
+
+		internal ReplicationMasterServerService()
+		{
+			addReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "addReplicationConfig");
+			addReplicationConfigCaller.AddArg("replicationConfig", typeof(ByValue<ReplicationConfig>));
+			updateReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "updateReplicationConfig");
+			updateReplicationConfigCaller.AddArg("replicationConfig", typeof(ByValue<ReplicationConfig>));
+			removeReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "removeReplicationConfig");
+			removeReplicationConfigCaller.AddArg("replicationConfigId", typeof(object));
+			restoreReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "restoreReplicationConfig");
+			restoreReplicationConfigCaller.AddArg("replicationConfigId", typeof(object));
+			forcedUnregistedDepartmentCaller = new RemoteMethodCaller("replicationMasterServer", "forcedUnregistedDepartment");
+			forcedUnregistedDepartmentCaller.AddArg("departmentEntity", typeof(DepartmentEntity));
+			getReplicationLogCaller = new RemoteMethodCaller("replicationMasterServer", "getReplicationLog");
+			getReplicationLogCaller.AddArg("department", typeof(object));
+			updateRMSInstanceToForceReplicationCaller = new RemoteMethodCaller("replicationMasterServer", "updateRMSInstanceToForceReplication");
+			updateRMSInstanceToForceReplicationCaller.AddArg("list", typeof(object));
+			updateRMSInstanceToForceReplicationCaller.AddArg("isForcedReplication", typeof(bool));
+			updateAllowReplicationSchedulesCaller = new RemoteMethodCaller("replicationMasterServer", "updateAllowReplicationSchedules");
+			updateAllowReplicationSchedulesCaller.AddArg("newState", typeof(bool));
+		}
+
+		public IServiceMethodCall<ReplicationMasterServerResult> AddReplicationConfig(ByValue<ReplicationConfig> replicationConfig)
+		{
+			return addReplicationConfigCaller.CreateCall<ReplicationMasterServerResult>(new object[] { replicationConfig });
+		}
+
+		public IServiceMethodCall<ReplicationMasterServerResult> UpdateReplicationConfig(ByValue<ReplicationConfig> replicationConfig)
+		{
+			return updateReplicationConfigCaller.CreateCall<ReplicationMasterServerResult>(new object[] { replicationConfig });
+		}
+
+		public IServiceMethodCall<bool> RemoveReplicationConfig(object replicationConfigId)
+		{
+			return removeReplicationConfigCaller.CreateCall<bool>(new object[] { replicationConfigId });
+		}
+
+		public IServiceMethodCall<bool> RestoreReplicationConfig(object replicationConfigId)
+		{
+			return restoreReplicationConfigCaller.CreateCall<bool>(new object[] { replicationConfigId });
+		}
+
+		public IServiceMethodCall<SlaveRegistrationStatus> ForcedUnregistedDepartment(DepartmentEntity departmentEntity)
+		{
+			return forcedUnregistedDepartmentCaller.CreateCall<SlaveRegistrationStatus>(new object[] { departmentEntity });
+		}
+
+		public IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(object department)
+		{
+			return getReplicationLogCaller.CreateCall<List<ReplicationEvent>>(new object[] { department });
+		}
+
+		public IServiceMethodCall<object> UpdateRMSInstanceToForceReplication(object list, bool isForcedReplication)
+		{
+			return updateRMSInstanceToForceReplicationCaller.CreateCall<object>(new object[] { list, isForcedReplication });
+		}
+
+		public IServiceMethodCall<object> UpdateAllowReplicationSchedules(bool newState)
+		{
+			return updateAllowReplicationSchedulesCaller.CreateCall<object>(new object[] { newState });
+		}
+	}
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "replicationSlaveServer" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class ReplicationSlaveServerService : IReplicationSlaveServerService
+	{
+		private readonly RemoteMethodCaller getRemoteServerSettingsCaller;
+
+		private readonly RemoteMethodCaller connectToMasterServerCaller;
+
+		private readonly RemoteMethodCaller disconnectFromMasterServerCaller;
+
+		private readonly RemoteMethodCaller runForcedReplicationCaller;
+
+		internal ReplicationSlaveServerService()
+		{
+			getRemoteServerSettingsCaller = new RemoteMethodCaller("replicationSlaveServer", "getRemoteServerSettings");
+			connectToMasterServerCaller = new RemoteMethodCaller("replicationSlaveServer", "connectToMasterServer");
+			connectToMasterServerCaller.AddArg("remoteServerSettings", typeof(RemoteServerSettings));
+			connectToMasterServerCaller.AddArg("brarovoTextDepartmentId", typeof(string));
+			disconnectFromMasterServerCaller = new RemoteMethodCaller("replicationSlaveServer", "disconnectFromMasterServer");
+			runForcedReplicationCaller = new RemoteMethodCaller("replicationSlaveServer", "runForcedReplication");
+		}
+
+		public IServiceMethodCall<RemoteServerStatus> GetRemoteServerSettings()
+		{
+			return getRemoteServerSettingsCaller.CreateCall<RemoteServerStatus>(new object[0]);
+		}
+
+		public IServiceMethodCall<SlaveServerRegistrationResult> ConnectToMasterServer(RemoteServerSettings remoteServerSettings, string brarovoTextDepartmentId)
+		{
+			return connectToMasterServerCaller.CreateCall<SlaveServerRegistrationResult>(new object[] { remoteServerSettings, brarovoTextDepartmentId });
+		}
+
+		public IServiceMethodCall<SlaveServerRegistrationResult> DisconnectFromMasterServer()
+		{
+			return disconnectFromMasterServerCaller.CreateCall<SlaveServerRegistrationResult>(new object[0]);
+		}
+
+		public IServiceMethodCall<BackRegistrationResult> RunForcedReplication()
+		{
+			return runForcedReplicationCaller.CreateCall<BackRegistrationResult>(new object[0]);
+		}
+	}
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brarovo.Framework.Data;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Gets the entities of the entity cache from the server of the current session.
+	/// </summary>
+	internal class ServerEntitiesProvider : IEntitiesProvider
+	{
+		private static readonly log4net.ILog Log = log4net.LogManager.GetLogger(typeof(ServerEntitiesProvider));
+
+		public IEnumerable<PersistedEntity> LoadAll()
+		{
+			long revision;
+			var entities = Fetch("entities/updates", new JObject { ["revision"] = 0 }, out revision);
+			UpdateManager.INSTANCE.StartFrom(revision);
+			return entities;
+		}
+
+		public IEnumerable<PersistedEntity> Load(IEnumerable<Guid> ids)
+		{
+			long revision;
+			return Fetch("entities/byIds", new JObject { ["ids"] = new JArray(ids.Select(id => (object)id.ToString()).ToArray()) }, out revision);
+		}
+
+		/// <summary>The server keeps the entities; nothing is kept here between starts.</summary>
+		public void Save(IEnumerable<PersistedEntity> entities)
+		{
+		}
+
+		/// <summary>
+		/// Asks the server for entities; those of classes this client does not know are left out.
+		/// revision is the server's count of changes at the time of the answer.
+		/// </summary>
+		internal static List<PersistedEntity> Fetch(string path, JObject body, out long revision)
+		{
+			revision = 0;
+			var session = ServerSession.CurrentSession;
+			if (session == null)
+			{
+				return new List<PersistedEntity>();
+			}
+			var answer = ServiceTransport.Post(session.ServerUrl, path, body,
+				new Dictionary<string, string> { { "X-Session", session.Token } }, null);
+			revision = (long?)answer["revision"] ?? 0;
+			var entities = new List<PersistedEntity>();
+			var serializer = JsonSerializer.Create(ServiceJson.Settings);
+			foreach (var item in (answer["result"] as JArray) ?? new JArray())
+			{
+				try
+				{
+					var entity = item.ToObject<object>(serializer) as PersistedEntity;
+					if (entity != null)
+					{
+						entities.Add(entity);
+					}
+				}
+				catch (JsonException e)
+				{
+					Log.Debug("Skipped a stored value: " + e.Message);
+				}
+			}
+			return entities;
+		}
+	}
+}

@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using System.Text;
+using Brarovo.Framework.Data;
+using Newtonsoft.Json;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// How values go over the wire to the server: JSON of the objects' fields, each object with its
+	/// class under "$type" (the [DataClass] name where the class has one).
+	/// </summary>
+	internal static class ServiceJson
+	{
+		private static readonly object sync = new object();
+
+		private static JsonSerializerSettings settings;
+
+		public static JsonSerializerSettings Settings
+		{
+			get
+			{
+				lock (sync)
+				{
+					if (settings == null)
+					{
+						// The wire names come from the registries; registering again does no harm.
+						EntitiesRegistry.RegisterClasses();
+						TransferEntitiesRegistry.RegisterClasses();
+						settings = new JsonSerializerSettings
+						{
+							TypeNameHandling = TypeNameHandling.Objects,
+							SerializationBinder = new DataClassBinder(),
+							ContractResolver = new FieldContractResolver(),
+							ConstructorHandling = ConstructorHandling.AllowNonPublicDefaultConstructor,
+							ReferenceLoopHandling = ReferenceLoopHandling.Ignore,
+							NullValueHandling = NullValueHandling.Include,
+							DateTimeZoneHandling = DateTimeZoneHandling.RoundtripKind
+						};
+					}
+					return settings;
+				}
+			}
+		}
+
+		public static string Serialize(object value)
+		{
+			return JsonConvert.SerializeObject(value, Settings);
+		}
+
+		public static object Deserialize(string json, Type type)
+		{
+			return JsonConvert.DeserializeObject(json, type, Settings);
+		}
+
+		/// <summary>The name the server knows a class by: its [DataClass] name, else its .NET name.</summary>
+		public static string WireName(Type type)
+		{
+			string assemblyName, typeName;
+			Settings.SerializationBinder.BindToName(type, out assemblyName, out typeName);
+			return assemblyName == null ? typeName : typeName + ", " + assemblyName;
+		}
+	}
+}

@@ -1,0 +1,106 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using Brarovo.BackApi.Core.BackgroundTask;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.UI.Common;
+using Brarovo.UI.Common.Helpers;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// A call of a RemoteMethodCaller with its argument values.
+	/// </summary>
+	internal class ServiceMethodCall<T> : IServiceMethodCall<T>
+	{
+		private static readonly log4net.ILog Log = log4net.LogManager.GetLogger(typeof(ServiceMethodCall<T>));
+
+		private readonly RemoteMethodCaller caller;
+
+		private readonly object[] args;
+
+		public ServiceMethodCall(RemoteMethodCaller caller, object[] args)
+		{
+			this.caller = caller;
+			this.args = args ?? new object[0];
+		}
+
+		public T CallSync()
+		{
+			return caller.Invoke<T>(args, null);
+		}
+
+		public T CallSync(TimeSpan timeout)
+		{
+			return caller.Invoke<T>(args, timeout);
+		}
+
+		public IAsyncCallResult CallAsync(Action<T> resultHandler, AsyncErrorHandler errorHandler)
+		{
+			return CallAsync(resultHandler, errorHandler, null, null);
+		}
+
+		public IAsyncCallResult CallAsync(Action<T> resultHandler, AsyncErrorHandler errorHandler, IDeserializationContext context)
+		{
+			return CallAsync(resultHandler, errorHandler, null, context);
+		}
+
+		public IAsyncCallResult CallAsync(Action<T> resultHandler, AsyncErrorHandler errorHandler, AsyncWarningHandler warningHandler, IDeserializationContext context)
+		{
+			var result = new AsyncCallResult();
+			ThreadPool.QueueUserWorkItem(_ =>
+			{
+				T value;
+				try
+				{
+					value = CallSync();
+				}
+				catch (Exception e)
+				{
+					if (result.Complete())
+					{
+						errorHandler?.Invoke(true, e);
+					}
+					return;
+				}
+				if (result.Complete())
+				{
+					resultHandler?.Invoke(value);
+					errorHandler?.Invoke(false, null);
+				}
+			});
+			return result;
+		}
+
+		public AsyncResult<T> BackgroundCall(IBackgroundTaskContext context, bool showErrors = true)
+		{
+			var task = Task.Factory.StartNew(() => CallSync());
+			try
+			{
+				task.Wait(context.GetCancelToken());
+			}
+			catch (OperationCanceledException)
+			{
+				return null;
+			}
+			catch (AggregateException e)
+			{
+				var error = e.InnerException ?? e;
+				Log.Warn("Server call failed", error);
+				if (showErrors)
+				{
+					GuiUtil.ShowErrorMessage(null, error.Message);
+				}
+				return null;
+			}
+			var result = new AsyncResult<T>();
+			result.Handler(task.Result);
+			return result;
+		}
+
+		public bool BackgroundCallNoQuery(IBackgroundTaskContext context)
+		{
+			return BackgroundCall(context) != null;
+		}
+	}
+}

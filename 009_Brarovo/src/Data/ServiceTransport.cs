@@ -1,0 +1,184 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Sends one request to the server over HTTP: a POST of JSON to the server's address plus
+	/// "/service/method", answered by {"result": ...} or {"error": ...}.
+	/// </summary>
+	internal static class ServiceTransport
+	{
+		private static readonly TimeSpan DefaultTimeout = TimeSpan.FromMinutes(5);
+
+		/// <summary>Calls a service method of the current session.</summary>
+		public static T Invoke<T>(string service, string method, IList<string> names, object[] args, TimeSpan? timeout)
+		{
+			var session = ServerSession.CurrentSession;
+			if (session == null)
+			{
+				throw new BrarovoServiceConnectionException(ConnectionResult.ConnectionFail, "Not connected to the server");
+			}
+			var body = new JObject
+			{
+				["names"] = new JArray(names.Cast<object>().ToArray()),
+				["args"] = JArray.Parse(ServiceJson.Serialize(args ?? new object[0]))
+			};
+			var headers = new Dictionary<string, string> { { "X-Session", session.Token } };
+			DescribeResult(typeof(T), headers);
+			if (RemoteMethodCaller.RequestWatchDogCheckResultsAsServiceCallSideEffect)
+			{
+				headers["X-WatchDog"] = "true";
+			}
+			var answer = Post(session.ServerUrl, service + "/" + method, body, headers, timeout);
+			return ReadResult<T>(answer["result"]);
+		}
+
+		/// <summary>
+		/// Posts body to baseUrl/path and returns the answer. A failed connection throws
+		/// BrarovoServiceConnectionException, an error of the server BrarovoServiceException.
+		/// </summary>
+		public static JObject Post(string baseUrl, string path, JObject body, IDictionary<string, string> headers, TimeSpan? timeout)
+		{
+			string text;
+			try
+			{
+				var request = (HttpWebRequest)WebRequest.Create(baseUrl.TrimEnd('/') + "/" + path);
+				request.Method = "POST";
+				request.ContentType = "application/json; charset=utf-8";
+				request.Timeout = (int)(timeout ?? DefaultTimeout).TotalMilliseconds;
+				request.ReadWriteTimeout = request.Timeout;
+				if (headers != null)
+				{
+					foreach (var header in headers)
+					{
+						request.Headers[header.Key] = header.Value;
+					}
+				}
+				var bytes = Encoding.UTF8.GetBytes(body.ToString(Formatting.None));
+				using (var stream = request.GetRequestStream())
+				{
+					stream.Write(bytes, 0, bytes.Length);
+				}
+				using (var response = (HttpWebResponse)request.GetResponse())
+				using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+				{
+					text = reader.ReadToEnd();
+				}
+			}
+			catch (WebException e)
+			{
+				if (e.Status == WebExceptionStatus.Timeout)
+				{
+					throw new TimeoutException("The server did not answer in time", e);
+				}
+				throw new BrarovoServiceConnectionException(ConnectionResult.ConnectionFail, e.Message, e);
+			}
+			var answer = Parse(text);
+			var error = answer["error"];
+			if (error != null && error.Type != JTokenType.Null)
+			{
+				var connection = (string)answer["connection"];
+				ConnectionResult result;
+				if (connection != null && Enum.TryParse(connection, out result))
+				{
+					throw new BrarovoServiceConnectionException(result, (string)error);
+				}
+				throw new BrarovoServiceException((string)error, (string)answer["warning"] ?? (string)error);
+			}
+			return answer;
+		}
+
+		public static JObject Parse(string text)
+		{
+			using (var reader = new JsonTextReader(new StringReader(text)) { DateParseHandling = DateParseHandling.None, FloatParseHandling = FloatParseHandling.Decimal })
+			{
+				return JObject.Load(reader);
+			}
+		}
+
+		/// <summary>Turns an answer into T; an empty or unreadable answer gives the default of T.</summary>
+		public static T ReadResult<T>(JToken token)
+		{
+			if (token == null || token.Type == JTokenType.Null || typeof(T) == typeof(object) && token.Type == JTokenType.Object && !token.HasValues)
+			{
+				return default(T);
+			}
+			try
+			{
+				return token.ToObject<T>(JsonSerializer.Create(ServiceJson.Settings));
+			}
+			catch (JsonException)
+			{
+				// e.g. an empty object for an abstract class
+				return default(T);
+			}
+		}
+
+		/// <summary>
+		/// Tells the server what the call returns, so that it can answer with stored values of that
+		/// class, or with an empty value of its kind.
+		/// </summary>
+		private static void DescribeResult(Type type, IDictionary<string, string> headers)
+		{
+			var underlying = Nullable.GetUnderlyingType(type);
+			string kind;
+			Type described = null;
+			if (underlying != null)
+			{
+				kind = "null";
+			}
+			else if (type == typeof(object))
+			{
+				kind = "object";
+			}
+			else if (type == typeof(string))
+			{
+				kind = "string";
+			}
+			else if (type == typeof(bool))
+			{
+				kind = "bool";
+			}
+			else if (type == typeof(Guid))
+			{
+				kind = "guid";
+			}
+			else if (type == typeof(DateTime))
+			{
+				kind = "date";
+			}
+			else if (type.IsEnum || type.IsPrimitive || type == typeof(decimal))
+			{
+				kind = "number";
+			}
+			else if (typeof(IDictionary).IsAssignableFrom(type) || type.GetInterfaces().Concat(new[] { type }).Any(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IDictionary<,>)))
+			{
+				kind = "dictionary";
+			}
+			else if (typeof(IEnumerable).IsAssignableFrom(type))
+			{
+				kind = "list";
+				described = type.IsArray ? type.GetElementType()
+					: type.GetInterfaces().Concat(new[] { type }).Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>)).Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
+			}
+			else
+			{
+				kind = type.IsValueType ? "value" : "object";
+				described = type;
+			}
+			headers["X-Result-Kind"] = kind;
+			if (described != null)
+			{
+				headers["X-Result-Type"] = ServiceJson.WireName(described);
+			}
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "system" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class SystemService : ISystemService
+	{
+		private readonly RemoteMethodCaller getWatchdogCheckResultsCaller;
+
+		internal SystemService()
+		{
+			getWatchdogCheckResultsCaller = new RemoteMethodCaller("system", "getWatchdogCheckResults");
+		}
+
+		public IServiceMethodCall<object> GetWatchdogCheckResults()
+		{
+			return getWatchdogCheckResultsCaller.CreateCall<object>(new object[0]);
+		}
+	}
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Brarovo.Framework.Data;
+using Newtonsoft.Json.Linq;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Keeps the entity cache current after login: it asks the server for the entities changed
+	/// since the last answer, puts them in the cache (which tells the listeners), and then raises
+	/// UpdateFinished. ConnectionStatusChanged tells when the server stops or starts answering.
+	/// </summary>
+	public class UpdateManager
+	{
+		private static readonly log4net.ILog Log = log4net.LogManager.GetLogger(typeof(UpdateManager));
+
+		public static readonly UpdateManager INSTANCE = new UpdateManager();
+
+		private static readonly TimeSpan Period = TimeSpan.FromSeconds(1);
+
+		private readonly object sync = new object();
+
+		private Timer timer;
+
+		private long revision;
+
+		private bool connectionError;
+
+		private int running;
+
+		private UpdateManager()
+		{
+		}
+
+		/// <summary>Raised after a batch of changed entities has been put in the cache.</summary>
+		public event EntitiesUpdateFinished UpdateFinished;
+
+		/// <summary>(true, reason) when the server stopped answering, (false, null) when it answers again.</summary>
+		public event AsyncErrorHandler ConnectionStatusChanged;
+
+		/// <summary>Starts asking the server for changes, every second until StopListen.</summary>
+		public void BeginListen()
+		{
+			lock (sync)
+			{
+				if (timer == null)
+				{
+					timer = new Timer(_ => Update(), null, TimeSpan.Zero, Period);
+				}
+			}
+		}
+
+		public void StopListen()
+		{
+			lock (sync)
+			{
+				if (timer != null)
+				{
+					timer.Dispose();
+					timer = null;
+				}
+				revision = 0;
+			}
+		}
+
+		/// <summary>The changes before this revision are in the cache already (it was just filled).</summary>
+		internal void StartFrom(long serverRevision)
+		{
+			lock (sync)
+			{
+				revision = Math.Max(revision, serverRevision);
+			}
+		}
+
+		/// <summary>Asks the server once for the changed entities and puts them in the cache.</summary>
+		private void Update()
+		{
+			// One update at a time: the timer does not wait for a slow answer.
+			if (Interlocked.Exchange(ref running, 1) == 1)
+			{
+				return;
+			}
+			try
+			{
+				// The cache is filled first (it takes the revision it was filled at).
+				var manager = EntityManager.INSTANCE as IRMSEntityManager;
+				long from;
+				lock (sync)
+				{
+					from = revision;
+				}
+				long to;
+				List<PersistedEntity> changed;
+				try
+				{
+					changed = ServerEntitiesProvider.Fetch("entities/updates", new JObject { ["revision"] = from }, out to);
+				}
+				catch (Exception e)
+				{
+					SetConnectionError(true, e);
+					return;
+				}
+				SetConnectionError(false, null);
+				lock (sync)
+				{
+					if (revision != from || to <= from)
+					{
+						return;
+					}
+					revision = to;
+				}
+				if (manager != null && changed.Count > 0)
+				{
+					manager.ApplyUpdate(changed);
+				}
+				UpdateFinished?.Invoke();
+			}
+			catch (Exception e)
+			{
+				Log.Error("Entity update failed", e);
+			}
+			finally
+			{
+				Interlocked.Exchange(ref running, 0);
+			}
+		}
+
+		private void SetConnectionError(bool error, Exception exception)
+		{
+			bool changed;
+			lock (sync)
+			{
+				changed = connectionError != error;
+				connectionError = error;
+			}
+			if (changed)
+			{
+				ConnectionStatusChanged?.Invoke(error, exception);
+			}
+		}
+	}
+}
