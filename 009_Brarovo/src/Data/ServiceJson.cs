@@ -58,7 +58,9 @@ namespace Brarovo.Data
 		{
 			string assemblyName, typeName;
 			Settings.SerializationBinder.BindToName(type, out assemblyName, out typeName);
-			return assemblyName == null ? typeName : typeName + ", " + assemblyName;
+			// As Newtonsoft writes "$type": the assemblies by their simple names.
+			return System.Text.RegularExpressions.Regex.Replace(assemblyName == null ? typeName : typeName + ", " + assemblyName,
+				@", (Version|Culture|PublicKeyToken)=[^,\]]*", "");
 		}
 	}
 }

@@ -122,6 +122,31 @@ namespace Brarovo.Data
 			}
 		}
 
+		private static readonly Dictionary<Type, List<Type>> subclassCache = new Dictionary<Type, List<Type>>();
+
+		private static List<Type> SubclassesOf(Type type)
+		{
+			lock (subclassCache)
+			{
+				List<Type> result;
+				if (!subclassCache.TryGetValue(type, out result))
+				{
+					Type[] types;
+					try
+					{
+						types = type.Assembly.GetTypes();
+					}
+					catch (System.Reflection.ReflectionTypeLoadException e)
+					{
+						types = e.Types.Where(t => t != null).ToArray();
+					}
+					result = new[] { type }.Concat(types.Where(t => t != type && !t.IsAbstract && type.IsAssignableFrom(t))).ToList();
+					subclassCache[type] = result;
+				}
+				return result;
+			}
+		}
+
 		/// <summary>
 		/// Tells the server what the call returns, so that it can answer with stored values of that
 		/// class, or with an empty value of its kind.
@@ -175,9 +200,12 @@ namespace Brarovo.Data
 				described = type;
 			}
 			headers["X-Result-Kind"] = kind;
-			if (described != null)
+			if (described != null && described != typeof(object))
 			{
-				headers["X-Result-Type"] = ServiceJson.WireName(described);
+				// The class and its subclasses: the server keeps each value under its own class.
+				var subclasses = SubclassesOf(described);
+				headers["X-Result-Types"] = string.Join("|", subclasses.Select(ServiceJson.WireName));
+				headers["X-Result-Entity"] = typeof(Brarovo.Framework.Data.Entity).IsAssignableFrom(described) ? "true" : "false";
 			}
 		}
 	}

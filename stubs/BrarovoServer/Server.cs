@@ -1,0 +1,194 @@
+// Stand-in for the client's own server: the HTTP side (sessions, entity sync, service calls).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace BrarovoServer
+{
+	/// <summary>
+	/// Answers the client's transport: every request is a POST of JSON to http://localhost:PORT/brarovo/
+	/// plus "session/connect", "session/disconnect", "serverInfo", "entities/updates",
+	/// "entities/byIds" or "service/method"; every answer is {"result": ...} or {"error": ...}.
+	/// </summary>
+	public class Server
+	{
+		private readonly HttpListener listener = new HttpListener();
+
+		private readonly UserStore users;
+
+		private readonly string version;
+
+		private readonly Store store = new Store();
+
+		private readonly ServiceHandler services;
+
+		private readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
+
+		public Server(int port, UserStore users, string version)
+		{
+			this.users = users;
+			this.version = version;
+			services = new ServiceHandler(store);
+			Prefix = "http://localhost:" + port + "/brarovo/";
+			listener.Prefixes.Add(Prefix);
+			listener.Prefixes.Add("http://127.0.0.1:" + port + "/brarovo/");
+			foreach (var user in users.All)
+			{
+				// The users are entities of the client too.
+				store.Put(UserEntity(user));
+			}
+		}
+
+		public string Prefix { get; private set; }
+
+		public void Start()
+		{
+			listener.Start();
+			new Thread(Listen) { IsBackground = true, Name = "http" }.Start();
+		}
+
+		private void Listen()
+		{
+			while (listener.IsListening)
+			{
+				HttpListenerContext context;
+				try
+				{
+					context = listener.GetContext();
+				}
+				catch (HttpListenerException)
+				{
+					return;
+				}
+				ThreadPool.QueueUserWorkItem(_ => Handle(context));
+			}
+		}
+
+		private void Handle(HttpListenerContext context)
+		{
+			JObject answer;
+			try
+			{
+				string text;
+				using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+				{
+					text = reader.ReadToEnd();
+				}
+				var body = string.IsNullOrWhiteSpace(text) ? new JObject() : Parse(text);
+				var path = context.Request.Url.AbsolutePath.Substring("/brarovo/".Length).Trim('/');
+				answer = Answer(path, body, context.Request.Headers);
+			}
+			catch (Exception e)
+			{
+				answer = new JObject { ["error"] = e.Message };
+			}
+			var bytes = Encoding.UTF8.GetBytes(answer.ToString(Formatting.None));
+			context.Response.ContentType = "application/json; charset=utf-8";
+			context.Response.ContentLength64 = bytes.Length;
+			context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+			context.Response.OutputStream.Close();
+		}
+
+		private JObject Answer(string path, JObject body, System.Collections.Specialized.NameValueCollection headers)
+		{
+			switch (path)
+			{
+				case "serverInfo":
+					return new JObject
+					{
+						["serverName"] = "Brarovo server stand-in",
+						["computerName"] = Environment.MachineName,
+						["edition"] = "default",
+						["version"] = version,
+						["serverState"] = "STARTED_SUCCESSFULLY"
+					};
+				case "session/connect":
+					return Connect((string)body["login"], (string)body["password"]);
+			}
+			var token = headers["X-Session"];
+			lock (sessions)
+			{
+				if (token == null || !sessions.ContainsKey(token))
+				{
+					return new JObject { ["error"] = "No session", ["connection"] = "ConnectionFail" };
+				}
+				if (path == "session/disconnect")
+				{
+					sessions.Remove(token);
+					return new JObject { ["result"] = null };
+				}
+			}
+			switch (path)
+			{
+				case "entities/updates":
+					var since = (long?)body["revision"] ?? 0;
+					var revision = store.Revision;
+					return new JObject
+					{
+						["result"] = new JArray(store.ChangedSince(since).Where(i => i.Revision <= revision).Select(i => i.Value)),
+						["revision"] = revision
+					};
+				case "entities/byIds":
+					var ids = ((body["ids"] as JArray) ?? new JArray()).Select(t => Guid.Parse((string)t)).ToList();
+					return new JObject { ["result"] = new JArray(store.WithIds(ids).Select(i => i.Value)), ["revision"] = store.Revision };
+			}
+			var slash = path.IndexOf('/');
+			if (slash < 0)
+			{
+				return new JObject { ["error"] = "Unknown request " + path };
+			}
+			var service = path.Substring(0, slash);
+			var method = path.Substring(slash + 1);
+			var args = (body["args"] as JArray) ?? new JArray();
+			if (service == "license")
+			{
+				return LicenseHandler.Answer(method);
+			}
+			return new JObject { ["result"] = services.Answer(method, args, headers["X-Result-Kind"], headers["X-Result-Types"], headers["X-Result-Entity"] == "true") };
+		}
+
+		private JObject Connect(string login, string password)
+		{
+			var user = users.Check(login, password);
+			if (user == null)
+			{
+				return new JObject { ["result"] = "LoginFail" };
+			}
+			var token = Guid.NewGuid().ToString();
+			lock (sessions)
+			{
+				sessions[token] = login;
+			}
+			var id = Guid.Parse((string)user.Attribute("id"));
+			var stored = store.WithIds(new[] { id }).Select(i => i.Value).FirstOrDefault();
+			return new JObject { ["result"] = "NoError", ["session"] = token, ["user"] = stored ?? UserEntity(user) };
+		}
+
+		/// <summary>A user of the file as the client's User entity.</summary>
+		private static JObject UserEntity(System.Xml.Linq.XElement user)
+		{
+			return new JObject
+			{
+				["$type"] = "User",
+				["id"] = (string)user.Attribute("id"),
+				["deleted"] = false,
+				["login"] = (string)user.Attribute("login"),
+				["name"] = (string)user.Attribute("name")
+			};
+		}
+
+		private static JObject Parse(string text)
+		{
+			using (var reader = new JsonTextReader(new StringReader(text)) { DateParseHandling = DateParseHandling.None, FloatParseHandling = FloatParseHandling.Decimal })
+			{
+				return JObject.Load(reader);
+			}
+		}
+	}
+}

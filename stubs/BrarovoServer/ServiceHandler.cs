@@ -1,0 +1,162 @@
+// Stand-in for the client's own server: the service methods, answered generically.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace BrarovoServer
+{
+	/// <summary>
+	/// Answers any service method from the store. A method that changes data stores the values
+	/// with "$type" among its arguments (a value with an id under its class and id, one without as
+	/// the one value of its class); Delete/Remove and Restore/Undelete set the "deleted" mark of
+	/// the ids given. The result then is: the stored values of the result class (those with the
+	/// ids given, else all of them) for a list; the value just saved, the one with an id given, or
+	/// the only one stored, for a single value; otherwise the empty value of the result's kind.
+	/// The client names the result's kind and classes in the X-Result-* headers.
+	/// </summary>
+	public class ServiceHandler
+	{
+		private static readonly string[] ReadPrefixes =
+		{
+			"get", "find", "load", "check", "validate", "is", "has", "search", "select", "calc", "build",
+			"export", "print", "count", "can", "ping", "read", "request", "list", "try"
+		};
+
+		private readonly Store store;
+
+		public ServiceHandler(Store store)
+		{
+			this.store = store;
+		}
+
+		public JToken Answer(string method, JArray args, string kind, string resultTypes, bool entity)
+		{
+			var types = string.IsNullOrEmpty(resultTypes) ? new List<string>() : resultTypes.Split('|').ToList();
+			var ids = new List<Guid>();
+			CollectIds(args, ids);
+			var saved = new List<JObject>();
+			if (Starts(method, "delete", "remove"))
+			{
+				ids.ForEach(id => store.MarkDeleted(id, true));
+			}
+			else if (Starts(method, "restore", "undelete"))
+			{
+				ids.ForEach(id => store.MarkDeleted(id, false));
+			}
+			else if (!Starts(method, ReadPrefixes))
+			{
+				foreach (var arg in args)
+				{
+					CollectSaved(arg, saved);
+				}
+				saved.ForEach(store.Put);
+			}
+			switch (kind)
+			{
+				case "list":
+					var ofType = store.OfTypes(types).Select(i => i.Value).Where(v => v["deleted"] == null || !(bool)v["deleted"]).ToList();
+					var withIds = ofType.Where(v => ids.Contains(Store.IdOf(v))).ToList();
+					return new JArray(withIds.Count > 0 ? withIds : ofType);
+				case "object":
+				case "value":
+					var result = saved.LastOrDefault(v => types.Contains(Store.TypeOf(v)));
+					if (result == null && types.Count > 0)
+					{
+						var stored = store.OfTypes(types);
+						result = stored.Where(i => ids.Contains(i.Id)).Select(i => i.Value).FirstOrDefault()
+							?? stored.Where(i => i.Id == Guid.Empty).Select(i => i.Value).LastOrDefault()
+							?? (stored.Count == 1 ? stored[0].Value : null);
+					}
+					return result != null ? (JToken)result : types.Count == 0 || entity ? JValue.CreateNull() : new JObject();
+				case "dictionary":
+					return new JObject();
+				case "bool":
+					return false;
+				case "number":
+					return 0;
+				case "guid":
+					return Guid.Empty.ToString();
+				case "date":
+					return "0001-01-01T00:00:00";
+				default:
+					return JValue.CreateNull();
+			}
+		}
+
+		private static bool Starts(string method, params string[] prefixes)
+		{
+			return prefixes.Any(p => method.StartsWith(p, StringComparison.Ordinal)
+				&& (method.Length == p.Length || char.IsUpper(method[p.Length])));
+		}
+
+		/// <summary>The values to store: objects with "$type"; a wrapper without an id is looked into.</summary>
+		private static void CollectSaved(JToken token, List<JObject> saved)
+		{
+			var array = token as JArray;
+			if (array != null)
+			{
+				foreach (var item in array)
+				{
+					CollectSaved(item, saved);
+				}
+				return;
+			}
+			var value = token as JObject;
+			if (value == null || Store.TypeOf(value) == null)
+			{
+				return;
+			}
+			if (Store.IdOf(value) != Guid.Empty)
+			{
+				saved.Add(value);
+				return;
+			}
+			var inner = new List<JObject>();
+			foreach (var property in value.Properties().Where(p => p.Name != "$type"))
+			{
+				CollectSaved(property.Value, inner);
+			}
+			if (inner.Count > 0)
+			{
+				saved.AddRange(inner);
+			}
+			else if (!Store.TypeOf(value).Contains("`"))
+			{
+				saved.Add(value);
+			}
+		}
+
+		/// <summary>The ids among the arguments: Guid values, lists of them, and the ids of the values passed.</summary>
+		private static void CollectIds(JToken token, List<Guid> ids)
+		{
+			Guid id;
+			if (token is JArray)
+			{
+				foreach (var item in token)
+				{
+					CollectIds(item, ids);
+				}
+			}
+			else if (token is JObject)
+			{
+				var objectId = Store.IdOf((JObject)token);
+				if (objectId != Guid.Empty)
+				{
+					ids.Add(objectId);
+				}
+				else
+				{
+					foreach (var property in ((JObject)token).Properties())
+					{
+						CollectIds(property.Value, ids);
+					}
+				}
+			}
+			else if (token.Type == JTokenType.String && Guid.TryParse((string)token, out id))
+			{
+				ids.Add(id);
+			}
+		}
+	}
+}
