@@ -61,9 +61,9 @@ namespace Brarovo.Data
 			executeDeviceTaskCaller.AddArg("valueOrFakeDefault", typeof(object));
 			executeDeviceTaskCaller.AddArg("task", typeof(object));
 			setupDeviceCaller = new RemoteMethodCaller("agent", "setupDevice");
-			setupDeviceCaller.AddArg("agentDevice", typeof(ByValue<AgentDevice>));
+			setupDeviceCaller.AddArg("agentDevice", typeof(object));
 			createOrUpdateTerminalTokenCaller = new RemoteMethodCaller("agent", "createOrUpdateTerminalToken");
-			createOrUpdateTerminalTokenCaller.AddArg("terminal", typeof(Terminal));
+			createOrUpdateTerminalTokenCaller.AddArg("terminal", typeof(object));
 			createOrUpdateTerminalTokenCaller.AddArg("connectionCode", typeof(string));
 			createAgentAndTerminalCaller = new RemoteMethodCaller("agent", "createAgentAndTerminal");
 			createAgentAndTerminalCaller.AddArg("newGuid", typeof(Guid));
@@ -76,17 +76,17 @@ namespace Brarovo.Data
 			removeDevicesCaller = new RemoteMethodCaller("agent", "removeDevices");
 			removeDevicesCaller.AddArg("guids", typeof(HashSet<Guid>));
 			addDeviceCaller = new RemoteMethodCaller("agent", "addDevice");
-			addDeviceCaller.AddArg("agentDevice", typeof(ByValue<AgentDevice>));
+			addDeviceCaller.AddArg("agentDevice", typeof(object));
 			removeDeviceIfRequiredCaller = new RemoteMethodCaller("agent", "removeDeviceIfRequired");
 			removeDeviceIfRequiredCaller.AddArg("id", typeof(Guid?));
 			attachDeviceCaller = new RemoteMethodCaller("agent", "attachDevice");
 			attachDeviceCaller.AddArg("agentId", typeof(Guid));
-			attachDeviceCaller.AddArg("deviceInfo", typeof(AgentDeviceInfo));
+			attachDeviceCaller.AddArg("deviceInfo", typeof(object));
 			setTerminalsAccessAllowedCaller = new RemoteMethodCaller("agent", "setTerminalsAccessAllowed");
-			setTerminalsAccessAllowedCaller.AddArg("terminals", typeof(ICollection<Terminal>));
+			setTerminalsAccessAllowedCaller.AddArg("terminals", typeof(object));
 			setTerminalsAccessAllowedCaller.AddArg("accessAllowed", typeof(bool));
 			revokeTerminalTokensCaller = new RemoteMethodCaller("agent", "revokeTerminalTokens");
-			revokeTerminalTokensCaller.AddArg("terminals", typeof(ICollection<Terminal>));
+			revokeTerminalTokensCaller.AddArg("terminals", typeof(object));
 			startDeviceAgentCaller = new RemoteMethodCaller("agent", "startDeviceAgent");
 			startDeviceAgentCaller.AddArg("agentId", typeof(Guid));
 			startDeviceAgentCaller.AddArg("deviceId", typeof(Guid));
@@ -95,18 +95,18 @@ namespace Brarovo.Data
 			stopDeviceAgentCaller.AddArg("deviceId", typeof(Guid));
 			executeDeviceTestCaller = new RemoteMethodCaller("agent", "executeDeviceTest");
 			executeDeviceTestCaller.AddArg("deviceId", typeof(object));
-			executeDeviceTestCaller.AddArg("testKind", typeof(DeviceTestKind));
+			executeDeviceTestCaller.AddArg("testKind", typeof(object));
 			executePowerDeviceTestCaller = new RemoteMethodCaller("agent", "executePowerDeviceTest");
 			executePowerDeviceTestCaller.AddArg("channel", typeof(int));
 			executePowerDeviceTestCaller.AddArg("enable", typeof(bool));
 			executePowerDeviceTestCaller.AddArg("deviceId", typeof(object));
 			getPrinterListCaller = new RemoteMethodCaller("agent", "getPrinterList");
 			getPrinterListCaller.AddArg("agentId", typeof(Guid));
-			getPrinterListCaller.AddArg("getPrinterListTask", typeof(GetPrinterListTask));
+			getPrinterListCaller.AddArg("arg1", typeof(object));
 			getFontNamesForPrintingCaller = new RemoteMethodCaller("agent", "getFontNamesForPrinting");
 			getFontNamesForPrintingCaller.AddArg("agentId", typeof(Guid));
 			getTokensCaller = new RemoteMethodCaller("agent", "getTokens");
-			getTokensCaller.AddArg("cashRegisters", typeof(List<CashRegister>));
+			getTokensCaller.AddArg("cashRegisters", typeof(object));
 			refreshCashRegisterTokenCaller = new RemoteMethodCaller("agent", "refreshCashRegisterToken");
 			refreshCashRegisterTokenCaller.AddArg("cashRegister", typeof(object));
 			deleteCashRegisterTokenCaller = new RemoteMethodCaller("agent", "deleteCashRegisterToken");
@@ -123,12 +123,12 @@ namespace Brarovo.Data
 			return executeDeviceTaskCaller.CreateCall<AgentPostResult>(new object[] { valueOrFakeDefault, task });
 		}
 
-		public IServiceMethodCall<AgentPostResult> SetupDevice(ByValue<AgentDevice> agentDevice)
+		public IServiceMethodCall<object> SetupDevice(object agentDevice)
 		{
-			return setupDeviceCaller.CreateCall<AgentPostResult>(new object[] { agentDevice });
+			return setupDeviceCaller.CreateCall<object>(new object[] { agentDevice });
 		}
 
-		public IServiceMethodCall<object> CreateOrUpdateTerminalToken(Terminal terminal, string connectionCode)
+		public IServiceMethodCall<object> CreateOrUpdateTerminalToken(object terminal, string connectionCode)
 		{
 			return createOrUpdateTerminalTokenCaller.CreateCall<object>(new object[] { terminal, connectionCode });
 		}
@@ -153,12 +153,12 @@ namespace Brarovo.Data
 			return removeDevicesCaller.Call<Dictionary<Guid, bool>>(new object[] { guids }, asyncState, requestTimeout);
 		}
 
-		public IServiceMethodCall<object> AddDevice(ByValue<AgentDevice> agentDevice)
+		public IServiceMethodCall<object> AddDevice(object agentDevice)
 		{
 			return addDeviceCaller.CreateCall<object>(new object[] { agentDevice });
 		}
 
-		public Task<object> AddDevice(ByValue<AgentDevice> agentDevice, object asyncState, TimeSpan? requestTimeout = null)
+		public Task<object> AddDevice(object agentDevice, object asyncState, TimeSpan? requestTimeout = null)
 		{
 			return addDeviceCaller.Call<object>(new object[] { agentDevice }, asyncState, requestTimeout);
 		}
@@ -168,59 +168,59 @@ namespace Brarovo.Data
 			return removeDeviceIfRequiredCaller.CreateCall<bool>(new object[] { id });
 		}
 
-		public IServiceMethodCall<bool> AttachDevice(Guid agentId, AgentDeviceInfo deviceInfo)
+		public IServiceMethodCall<bool> AttachDevice(Guid agentId, object deviceInfo)
 		{
 			return attachDeviceCaller.CreateCall<bool>(new object[] { agentId, deviceInfo });
 		}
 
-		public IServiceMethodCall<object> SetTerminalsAccessAllowed(ICollection<Terminal> terminals, bool accessAllowed)
+		public IServiceMethodCall<object> SetTerminalsAccessAllowed(object terminals, bool accessAllowed)
 		{
 			return setTerminalsAccessAllowedCaller.CreateCall<object>(new object[] { terminals, accessAllowed });
 		}
 
-		public IServiceMethodCall<object> RevokeTerminalTokens(ICollection<Terminal> terminals)
+		public IServiceMethodCall<object> RevokeTerminalTokens(object terminals)
 		{
 			return revokeTerminalTokensCaller.CreateCall<object>(new object[] { terminals });
 		}
 
-		public IServiceMethodCall<AgentPostResult> StartDeviceAgent(Guid agentId, Guid deviceId)
+		public IServiceMethodCall<object> StartDeviceAgent(Guid agentId, Guid deviceId)
 		{
-			return startDeviceAgentCaller.CreateCall<AgentPostResult>(new object[] { agentId, deviceId });
+			return startDeviceAgentCaller.CreateCall<object>(new object[] { agentId, deviceId });
 		}
 
-		public IServiceMethodCall<AgentPostResult> StopDeviceAgent(Guid agentId, Guid deviceId)
+		public IServiceMethodCall<object> StopDeviceAgent(Guid agentId, Guid deviceId)
 		{
-			return stopDeviceAgentCaller.CreateCall<AgentPostResult>(new object[] { agentId, deviceId });
+			return stopDeviceAgentCaller.CreateCall<object>(new object[] { agentId, deviceId });
 		}
 
-		public IServiceMethodCall<AgentPostResult> ExecuteDeviceTest(object deviceId, DeviceTestKind testKind)
+		public IServiceMethodCall<object> ExecuteDeviceTest(object deviceId, object testKind)
 		{
-			return executeDeviceTestCaller.CreateCall<AgentPostResult>(new object[] { deviceId, testKind });
+			return executeDeviceTestCaller.CreateCall<object>(new object[] { deviceId, testKind });
 		}
 
-		public IServiceMethodCall<AgentPostResult> ExecutePowerDeviceTest(int channel, bool enable, object deviceId)
+		public IServiceMethodCall<object> ExecutePowerDeviceTest(int channel, bool enable, object deviceId)
 		{
-			return executePowerDeviceTestCaller.CreateCall<AgentPostResult>(new object[] { channel, enable, deviceId });
+			return executePowerDeviceTestCaller.CreateCall<object>(new object[] { channel, enable, deviceId });
 		}
 
-		public IServiceMethodCall<AgentPostResult> GetPrinterList(Guid agentId, GetPrinterListTask getPrinterListTask)
+		public IServiceMethodCall<object> GetPrinterList(Guid agentId, object arg1)
 		{
-			return getPrinterListCaller.CreateCall<AgentPostResult>(new object[] { agentId, getPrinterListTask });
+			return getPrinterListCaller.CreateCall<object>(new object[] { agentId, arg1 });
 		}
 
-		public IServiceMethodCall<AgentPostResult> GetFontNamesForPrinting(Guid agentId)
+		public IServiceMethodCall<object> GetFontNamesForPrinting(Guid agentId)
 		{
-			return getFontNamesForPrintingCaller.CreateCall<AgentPostResult>(new object[] { agentId });
+			return getFontNamesForPrintingCaller.CreateCall<object>(new object[] { agentId });
 		}
 
-		public IServiceMethodCall<Dictionary<CashRegister, Pair>> GetTokens(List<CashRegister> cashRegisters)
+		public IServiceMethodCall<object> GetTokens(object cashRegisters)
 		{
-			return getTokensCaller.CreateCall<Dictionary<CashRegister, Pair>>(new object[] { cashRegisters });
+			return getTokensCaller.CreateCall<object>(new object[] { cashRegisters });
 		}
 
-		public IServiceMethodCall<Pair> RefreshCashRegisterToken(object cashRegister)
+		public IServiceMethodCall<object> RefreshCashRegisterToken(object cashRegister)
 		{
-			return refreshCashRegisterTokenCaller.CreateCall<Pair>(new object[] { cashRegister });
+			return refreshCashRegisterTokenCaller.CreateCall<object>(new object[] { cashRegister });
 		}
 
 		public IServiceMethodCall<object> DeleteCashRegisterToken(object cashRegister)
@@ -228,9 +228,9 @@ namespace Brarovo.Data
 			return deleteCashRegisterTokenCaller.CreateCall<object>(new object[] { cashRegister });
 		}
 
-		public IServiceMethodCall<Terminal> CreateTerminalForDelivery(Guid terminalId, Guid empty, string terminalName, string terminalDescription)
+		public IServiceMethodCall<object> CreateTerminalForDelivery(Guid terminalId, Guid empty, string terminalName, string terminalDescription)
 		{
-			return createTerminalForDeliveryCaller.CreateCall<Terminal>(new object[] { terminalId, empty, terminalName, terminalDescription });
+			return createTerminalForDeliveryCaller.CreateCall<object>(new object[] { terminalId, empty, terminalName, terminalDescription });
 		}
 	}
 }

@@ -20,9 +20,9 @@ namespace Brarovo.Data
 			getAnnouncementsOfficeCaller = new RemoteMethodCaller("announcement", "getAnnouncementsOffice");
 		}
 
-		public IServiceMethodCall<IList<Announcement>> GetAnnouncementsOffice()
+		public IServiceMethodCall<object> GetAnnouncementsOffice()
 		{
-			return getAnnouncementsOfficeCaller.CreateCall<IList<Announcement>>(new object[0]);
+			return getAnnouncementsOfficeCaller.CreateCall<object>(new object[0]);
 		}
 	}
 }

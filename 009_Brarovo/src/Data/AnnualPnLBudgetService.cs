@@ -37,19 +37,19 @@ namespace Brarovo.Data
 		{
 			getBudgetPlanCaller = new RemoteMethodCaller("annualPnLBudget", "getBudgetPlan");
 			getBudgetPlanCaller.AddArg("documentId", typeof(Guid));
-			getBudgetPlanCaller.AddArg("list", typeof(List<DepartmentEntity>));
+			getBudgetPlanCaller.AddArg("list", typeof(object));
 			fillBudgetPlanWithFactsCaller = new RemoteMethodCaller("annualPnLBudget", "fillBudgetPlanWithFacts");
-			fillBudgetPlanWithFactsCaller.AddArg("budget", typeof(BudgetPlanDocumentListRecord));
-			fillBudgetPlanWithFactsCaller.AddArg("list", typeof(List<DepartmentEntity>));
+			fillBudgetPlanWithFactsCaller.AddArg("budget", typeof(object));
+			fillBudgetPlanWithFactsCaller.AddArg("list", typeof(object));
 			fillBudgetPlanWithFactsCaller.AddArg("factLastYear", typeof(bool));
 			saveBudgetPlanCaller = new RemoteMethodCaller("annualPnLBudget", "saveBudgetPlan");
-			saveBudgetPlanCaller.AddArg("plan", typeof(BudgetPlanDocumentListRecord));
+			saveBudgetPlanCaller.AddArg("plan", typeof(object));
 			copyOfBudgetPlanCaller = new RemoteMethodCaller("annualPnLBudget", "copyOfBudgetPlan");
 			copyOfBudgetPlanCaller.AddArg("budgetId", typeof(Guid));
-			copyOfBudgetPlanCaller.AddArg("list", typeof(List<DepartmentEntity>));
+			copyOfBudgetPlanCaller.AddArg("list", typeof(object));
 			createBudgetPlanCaller = new RemoteMethodCaller("annualPnLBudget", "createBudgetPlan");
 			createBudgetPlanCaller.AddArg("year", typeof(int));
-			createBudgetPlanCaller.AddArg("list", typeof(List<DepartmentEntity>));
+			createBudgetPlanCaller.AddArg("list", typeof(object));
 			getHierarchyCaller = new RemoteMethodCaller("annualPnLBudget", "getHierarchy");
 			getFullHierarchyCaller = new RemoteMethodCaller("annualPnLBudget", "getFullHierarchy");
 			updateHierarchyUsageCaller = new RemoteMethodCaller("annualPnLBudget", "updateHierarchyUsage");
@@ -58,43 +58,43 @@ namespace Brarovo.Data
 			getBudgetPlanListCaller.AddArg("fromYear", typeof(int));
 			getBudgetPlanListCaller.AddArg("toYear", typeof(int));
 			setDeletedStatusCaller = new RemoteMethodCaller("annualPnLBudget", "setDeletedStatus");
-			setDeletedStatusCaller.AddArg("budgetPlan", typeof(BudgetPlanDocumentListRecord));
+			setDeletedStatusCaller.AddArg("budgetPlan", typeof(object));
 			setDeletedStatusCaller.AddArg("status", typeof(bool));
 		}
 
-		public IServiceMethodCall<BudgetPlanDocumentListRecord> GetBudgetPlan(Guid documentId, List<DepartmentEntity> list)
+		public IServiceMethodCall<object> GetBudgetPlan(Guid documentId, object list)
 		{
-			return getBudgetPlanCaller.CreateCall<BudgetPlanDocumentListRecord>(new object[] { documentId, list });
+			return getBudgetPlanCaller.CreateCall<object>(new object[] { documentId, list });
 		}
 
-		public IServiceMethodCall<BudgetPlanDocumentListRecord> FillBudgetPlanWithFacts(BudgetPlanDocumentListRecord budget, List<DepartmentEntity> list, bool factLastYear)
+		public IServiceMethodCall<object> FillBudgetPlanWithFacts(object budget, object list, bool factLastYear)
 		{
-			return fillBudgetPlanWithFactsCaller.CreateCall<BudgetPlanDocumentListRecord>(new object[] { budget, list, factLastYear });
+			return fillBudgetPlanWithFactsCaller.CreateCall<object>(new object[] { budget, list, factLastYear });
 		}
 
-		public IServiceMethodCall<object> SaveBudgetPlan(BudgetPlanDocumentListRecord plan)
+		public IServiceMethodCall<object> SaveBudgetPlan(object plan)
 		{
 			return saveBudgetPlanCaller.CreateCall<object>(new object[] { plan });
 		}
 
-		public IServiceMethodCall<BudgetPlanDocumentListRecord> CopyOfBudgetPlan(Guid budgetId, List<DepartmentEntity> list)
+		public IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, object list)
 		{
-			return copyOfBudgetPlanCaller.CreateCall<BudgetPlanDocumentListRecord>(new object[] { budgetId, list });
+			return copyOfBudgetPlanCaller.CreateCall<object>(new object[] { budgetId, list });
 		}
 
-		public IServiceMethodCall<BudgetPlanDocumentListRecord> CreateBudgetPlan(int year, List<DepartmentEntity> list)
+		public IServiceMethodCall<object> CreateBudgetPlan(int year, object list)
 		{
-			return createBudgetPlanCaller.CreateCall<BudgetPlanDocumentListRecord>(new object[] { year, list });
+			return createBudgetPlanCaller.CreateCall<object>(new object[] { year, list });
 		}
 
-		public IServiceMethodCall<BudgetPlanAccountHierarchy> GetHierarchy()
+		public IServiceMethodCall<object> GetHierarchy()
 		{
-			return getHierarchyCaller.CreateCall<BudgetPlanAccountHierarchy>(new object[0]);
+			return getHierarchyCaller.CreateCall<object>(new object[0]);
 		}
 
-		public IServiceMethodCall<BudgetPlanAccountHierarchy> GetFullHierarchy()
+		public IServiceMethodCall<object> GetFullHierarchy()
 		{
-			return getFullHierarchyCaller.CreateCall<BudgetPlanAccountHierarchy>(new object[0]);
+			return getFullHierarchyCaller.CreateCall<object>(new object[0]);
 		}
 
 		public IServiceMethodCall<object> UpdateHierarchyUsage(List<Guid> list)
@@ -102,12 +102,12 @@ namespace Brarovo.Data
 			return updateHierarchyUsageCaller.CreateCall<object>(new object[] { list });
 		}
 
-		public IServiceMethodCall<ICollection<BudgetPlanDocumentListRecord>> GetBudgetPlanList(int fromYear, int toYear)
+		public IServiceMethodCall<object> GetBudgetPlanList(int fromYear, int toYear)
 		{
-			return getBudgetPlanListCaller.CreateCall<ICollection<BudgetPlanDocumentListRecord>>(new object[] { fromYear, toYear });
+			return getBudgetPlanListCaller.CreateCall<object>(new object[] { fromYear, toYear });
 		}
 
-		public IServiceMethodCall<object> SetDeletedStatus(BudgetPlanDocumentListRecord budgetPlan, bool status)
+		public IServiceMethodCall<object> SetDeletedStatus(object budgetPlan, bool status)
 		{
 			return setDeletedStatusCaller.CreateCall<object>(new object[] { budgetPlan, status });
 		}

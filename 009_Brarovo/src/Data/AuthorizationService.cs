@@ -20,9 +20,9 @@ namespace Brarovo.Data
 			getCurrentFingerPrintsCaller = new RemoteMethodCaller("authorization", "getCurrentFingerPrints");
 		}
 
-		public IServiceMethodCall<ServerFingerPrintsInfo> GetCurrentFingerPrints()
+		public IServiceMethodCall<Brarovo.Framework.Common.Office.Config.ServerFingerPrintsInfo> GetCurrentFingerPrints()
 		{
-			return getCurrentFingerPrintsCaller.CreateCall<ServerFingerPrintsInfo>(new object[0]);
+			return getCurrentFingerPrintsCaller.CreateCall<Brarovo.Framework.Common.Office.Config.ServerFingerPrintsInfo>(new object[0]);
 		}
 	}
 }

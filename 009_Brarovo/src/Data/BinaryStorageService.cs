@@ -34,14 +34,14 @@ namespace Brarovo.Data
 			deleteCaller.AddArg("text", typeof(string));
 		}
 
-		public IServiceMethodCall<DataItemDTO> Load(string text)
+		public IServiceMethodCall<object> Load(string text)
 		{
-			return loadCaller.CreateCall<DataItemDTO>(new object[] { text });
+			return loadCaller.CreateCall<object>(new object[] { text });
 		}
 
-		public IServiceMethodCall<DataItemDTO> LoadInfo(string text)
+		public IServiceMethodCall<object> LoadInfo(string text)
 		{
-			return loadInfoCaller.CreateCall<DataItemDTO>(new object[] { text });
+			return loadInfoCaller.CreateCall<object>(new object[] { text });
 		}
 
 		public IServiceMethodCall<object> Save(string text, object templateData)

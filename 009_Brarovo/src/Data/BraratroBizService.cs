@@ -20,9 +20,9 @@ namespace Brarovo.Data
 			getCheckExchangeCaller = new RemoteMethodCaller("braratroBiz", "getCheckExchange");
 		}
 
-		public IServiceMethodCall<CheckExchange> GetCheckExchange()
+		public IServiceMethodCall<object> GetCheckExchange()
 		{
-			return getCheckExchangeCaller.CreateCall<CheckExchange>(new object[0]);
+			return getCheckExchangeCaller.CreateCall<object>(new object[0]);
 		}
 	}
 }

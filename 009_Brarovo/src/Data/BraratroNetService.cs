@@ -18,10 +18,10 @@ namespace Brarovo.Data
 		internal BraratroNetService()
 		{
 			updateOrCreateBraratroNetSettingsCaller = new RemoteMethodCaller("braratroNet", "updateOrCreateBraratroNetSettings");
-			updateOrCreateBraratroNetSettingsCaller.AddArg("braratroNetSettings", typeof(ByValue<BraratroNetSettings>));
+			updateOrCreateBraratroNetSettingsCaller.AddArg("braratroNetSettings", typeof(object));
 		}
 
-		public IServiceMethodCall<object> UpdateOrCreateBraratroNetSettings(ByValue<BraratroNetSettings> braratroNetSettings)
+		public IServiceMethodCall<object> UpdateOrCreateBraratroNetSettings(object braratroNetSettings)
 		{
 			return updateOrCreateBraratroNetSettingsCaller.CreateCall<object>(new object[] { braratroNetSettings });
 		}

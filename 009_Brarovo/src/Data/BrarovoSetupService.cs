@@ -78,78 +78,78 @@ namespace Brarovo.Data
 			getServerPropertyCaller = new RemoteMethodCaller("brarovoSetup", "getServerProperty");
 			getServerPropertyCaller.AddArg("propertyName", typeof(string));
 			updateMidaRex1SettingsCaller = new RemoteMethodCaller("brarovoSetup", "updateMidaRex1Settings");
-			updateMidaRex1SettingsCaller.AddArg("midaRex1Settings", typeof(ByValue<MidaRex1Settings>));
+			updateMidaRex1SettingsCaller.AddArg("midaRex1Settings", typeof(object));
 			updateConceptionCaller = new RemoteMethodCaller("brarovoSetup", "updateConception");
-			updateConceptionCaller.AddArg("conception", typeof(ByValue<Conception>));
+			updateConceptionCaller.AddArg("conception", typeof(object));
 			createAutoAdditionSettingsCaller = new RemoteMethodCaller("brarovoSetup", "createAutoAdditionSettings");
-			createAutoAdditionSettingsCaller.AddArg("autoAdditionSettings", typeof(ByValue<AutoAdditionSettings>));
-			createAutoAdditionSettingsCaller.AddArg("item", typeof(AutoAdditionSettingsItem));
+			createAutoAdditionSettingsCaller.AddArg("autoAdditionSettings", typeof(object));
+			createAutoAdditionSettingsCaller.AddArg("item", typeof(object));
 			editAutoAdditionSettingsCaller = new RemoteMethodCaller("brarovoSetup", "editAutoAdditionSettings");
-			editAutoAdditionSettingsCaller.AddArg("autoAdditionSettings", typeof(ByValue<AutoAdditionSettings>));
-			editAutoAdditionSettingsCaller.AddArg("item", typeof(AutoAdditionSettingsItem));
+			editAutoAdditionSettingsCaller.AddArg("autoAdditionSettings", typeof(object));
+			editAutoAdditionSettingsCaller.AddArg("item", typeof(object));
 			deleteAutoAdditionSettingsCaller = new RemoteMethodCaller("brarovoSetup", "deleteAutoAdditionSettings");
-			deleteAutoAdditionSettingsCaller.AddArg("autoAdditionSettings", typeof(ByValue<AutoAdditionSettings>));
-			deleteAutoAdditionSettingsCaller.AddArg("item", typeof(AutoAdditionSettingsItem));
+			deleteAutoAdditionSettingsCaller.AddArg("autoAdditionSettings", typeof(object));
+			deleteAutoAdditionSettingsCaller.AddArg("item", typeof(object));
 			updateCafeSetupCaller = new RemoteMethodCaller("brarovoSetup", "updateCafeSetup");
-			updateCafeSetupCaller.AddArg("cafeSetup", typeof(ByValue<CafeSetup>));
+			updateCafeSetupCaller.AddArg("cafeSetup", typeof(object));
 			updateDeliverySmsSendingSettingsCaller = new RemoteMethodCaller("brarovoSetup", "updateDeliverySmsSendingSettings");
-			updateDeliverySmsSendingSettingsCaller.AddArg("deliverySmsSendingSettings", typeof(ByValue<DeliverySmsSendingSettings>));
+			updateDeliverySmsSendingSettingsCaller.AddArg("deliverySmsSendingSettings", typeof(object));
 			getMajorServiceModeCaller = new RemoteMethodCaller("brarovoSetup", "getMajorServiceMode");
 			refreshGroupPropertiesCaller = new RemoteMethodCaller("brarovoSetup", "refreshGroupProperties");
-			refreshGroupPropertiesCaller.AddArg("group", typeof(ByValue<Group>));
-			refreshGroupPropertiesCaller.AddArg("deletedCookingPlaceTypes", typeof(List<CookingPlaceType>));
-			refreshGroupPropertiesCaller.AddArg("changedCookingPlaceTypes", typeof(Dictionary<ByValue<CookingPlaceType>, CookingPlaceTypeSettings>));
-			refreshGroupPropertiesCaller.AddArg("newCookingPlaceTypes", typeof(Dictionary<ByValue<CookingPlaceType>, CookingPlaceTypeSettings>));
-			refreshGroupPropertiesCaller.AddArg("deletedPointsOfSale", typeof(List<PointOfSale>));
-			refreshGroupPropertiesCaller.AddArg("changedPointsOfSale", typeof(List<ByValue<PointOfSale>>));
-			refreshGroupPropertiesCaller.AddArg("newPointsOfSale", typeof(List<ByValue<PointOfSale>>));
-			refreshGroupPropertiesCaller.AddArg("restoredPointsOfSale", typeof(List<PointOfSale>));
+			refreshGroupPropertiesCaller.AddArg("group", typeof(object));
+			refreshGroupPropertiesCaller.AddArg("deletedCookingPlaceTypes", typeof(object));
+			refreshGroupPropertiesCaller.AddArg("changedCookingPlaceTypes", typeof(object));
+			refreshGroupPropertiesCaller.AddArg("newCookingPlaceTypes", typeof(object));
+			refreshGroupPropertiesCaller.AddArg("deletedPointsOfSale", typeof(object));
+			refreshGroupPropertiesCaller.AddArg("changedPointsOfSale", typeof(object));
+			refreshGroupPropertiesCaller.AddArg("newPointsOfSale", typeof(object));
+			refreshGroupPropertiesCaller.AddArg("restoredPointsOfSale", typeof(object));
 			refreshSectionPropertiesCaller = new RemoteMethodCaller("brarovoSetup", "refreshSectionProperties");
-			refreshSectionPropertiesCaller.AddArg("restaurantSection", typeof(ByValue<RestaurantSection>));
-			refreshSectionPropertiesCaller.AddArg("changedCookingPlaceTypes", typeof(Dictionary<ByValue<CookingPlaceType>, CookingPlaceTypeSettings>));
-			refreshSectionPropertiesCaller.AddArg("tablesToDelete", typeof(List<Table>));
-			refreshSectionPropertiesCaller.AddArg("tablesToChange", typeof(List<ByValue<Table>>));
-			refreshSectionPropertiesCaller.AddArg("tablesToAdd", typeof(List<ByValue<Table>>));
-			refreshSectionPropertiesCaller.AddArg("tablesToUndelete", typeof(List<Table>));
+			refreshSectionPropertiesCaller.AddArg("restaurantSection", typeof(object));
+			refreshSectionPropertiesCaller.AddArg("changedCookingPlaceTypes", typeof(object));
+			refreshSectionPropertiesCaller.AddArg("tablesToDelete", typeof(object));
+			refreshSectionPropertiesCaller.AddArg("tablesToChange", typeof(object));
+			refreshSectionPropertiesCaller.AddArg("tablesToAdd", typeof(object));
+			refreshSectionPropertiesCaller.AddArg("tablesToUndelete", typeof(object));
 			refreshSectionPropertiesCaller.AddArg("waiterCanOpenOthersOrders", typeof(object));
 			refreshSectionPropertiesCaller.AddArg("roundTablesInSectionSchema", typeof(object));
 			getBrarovoImageCaller = new RemoteMethodCaller("brarovoSetup", "getBrarovoImage");
 			getBrarovoImageCaller.AddArg("arg0", typeof(object));
 			setBrarovoImageCaller = new RemoteMethodCaller("brarovoSetup", "setBrarovoImage");
-			setBrarovoImageCaller.AddArg("savedImageRequest", typeof(SavedImageRequest));
+			setBrarovoImageCaller.AddArg("savedImageRequest", typeof(object));
 			clearBrarovoImageCaller = new RemoteMethodCaller("brarovoSetup", "clearBrarovoImage");
 			updateFrontSessionsPropertiesCaller = new RemoteMethodCaller("brarovoSetup", "updateFrontSessionsProperties");
-			updateFrontSessionsPropertiesCaller.AddArg("frontSessionsProperties", typeof(ByValue<FrontSessionsProperties>));
+			updateFrontSessionsPropertiesCaller.AddArg("frontSessionsProperties", typeof(object));
 			addGroupCaller = new RemoteMethodCaller("brarovoSetup", "addGroup");
-			addGroupCaller.AddArg("group", typeof(ByValue<Group>));
+			addGroupCaller.AddArg("group", typeof(object));
 			addRestorauntSectionCaller = new RemoteMethodCaller("brarovoSetup", "addRestorauntSection");
 			addRestorauntSectionCaller.AddArg("newGroupId", typeof(object));
-			addRestorauntSectionCaller.AddArg("restaurantSection", typeof(ByValue<RestaurantSection>));
+			addRestorauntSectionCaller.AddArg("restaurantSection", typeof(object));
 			deleteSectionCaller = new RemoteMethodCaller("brarovoSetup", "deleteSection");
-			deleteSectionCaller.AddArg("section", typeof(RestaurantSection));
+			deleteSectionCaller.AddArg("section", typeof(object));
 			deleteGroupCaller = new RemoteMethodCaller("brarovoSetup", "deleteGroup");
-			deleteGroupCaller.AddArg("group", typeof(Group));
+			deleteGroupCaller.AddArg("group", typeof(object));
 			restoreRestaurantSectionCaller = new RemoteMethodCaller("brarovoSetup", "restoreRestaurantSection");
-			restoreRestaurantSectionCaller.AddArg("section", typeof(RestaurantSection));
+			restoreRestaurantSectionCaller.AddArg("section", typeof(object));
 			restoreGroupCaller = new RemoteMethodCaller("brarovoSetup", "restoreGroup");
-			restoreGroupCaller.AddArg("group", typeof(Group));
+			restoreGroupCaller.AddArg("group", typeof(object));
 			updateGroupLocationCaller = new RemoteMethodCaller("brarovoSetup", "updateGroupLocation");
-			updateGroupLocationCaller.AddArg("updatedGroupLocations", typeof(List<ByValue<GroupLocation>>));
+			updateGroupLocationCaller.AddArg("updatedGroupLocations", typeof(object));
 			updateErrorNotificationConfigurationCaller = new RemoteMethodCaller("brarovoSetup", "updateErrorNotificationConfiguration");
-			updateErrorNotificationConfigurationCaller.AddArg("notificationConfiguration", typeof(ByValue<NotificationConfiguration>));
+			updateErrorNotificationConfigurationCaller.AddArg("notificationConfiguration", typeof(object));
 			updateDeliverySettingsCaller = new RemoteMethodCaller("brarovoSetup", "updateDeliverySettings");
-			updateDeliverySettingsCaller.AddArg("deliverySettings", typeof(ByValue<DeliverySettings>));
+			updateDeliverySettingsCaller.AddArg("deliverySettings", typeof(object));
 			isEnableToCreateDeliveryWithoutCustomerCaller = new RemoteMethodCaller("brarovoSetup", "isEnableToCreateDeliveryWithoutCustomer");
 			updateLogisticsSettingsCaller = new RemoteMethodCaller("brarovoSetup", "updateLogisticsSettings");
-			updateLogisticsSettingsCaller.AddArg("logisticsSettings", typeof(ByValue<LogisticsSettings>));
+			updateLogisticsSettingsCaller.AddArg("logisticsSettings", typeof(object));
 			updateDeliveryRestrictionsCaller = new RemoteMethodCaller("brarovoSetup", "updateDeliveryRestrictions");
-			updateDeliveryRestrictionsCaller.AddArg("deliveryRestrictions", typeof(ByValue<DeliveryRestrictions>));
-			updateDeliveryRestrictionsCaller.AddArg("autoAssignDeliveryTerminalSettings", typeof(ByValue<AutoAssignDeliveryTerminalSettings>));
+			updateDeliveryRestrictionsCaller.AddArg("deliveryRestrictions", typeof(object));
+			updateDeliveryRestrictionsCaller.AddArg("autoAssignDeliveryTerminalSettings", typeof(object));
 			isEnableManualDeliveryZonesCaller = new RemoteMethodCaller("brarovoSetup", "isEnableManualDeliveryZones");
 			updateDeliveryAppearanceSettingsCaller = new RemoteMethodCaller("brarovoSetup", "updateDeliveryAppearanceSettings");
-			updateDeliveryAppearanceSettingsCaller.AddArg("deliveryAppearanceSettings", typeof(ByValue<DeliveryAppearanceSettings>));
+			updateDeliveryAppearanceSettingsCaller.AddArg("deliveryAppearanceSettings", typeof(object));
 			updateDeliveryConfirmationSettingsCaller = new RemoteMethodCaller("brarovoSetup", "updateDeliveryConfirmationSettings");
-			updateDeliveryConfirmationSettingsCaller.AddArg("deliveryConfirmationSettings", typeof(ByValue<DeliveryConfirmationSettings>));
+			updateDeliveryConfirmationSettingsCaller.AddArg("deliveryConfirmationSettings", typeof(object));
 		}
 
 		public IServiceMethodCall<string> GetServerProperty(string propertyName)
@@ -157,52 +157,52 @@ namespace Brarovo.Data
 			return getServerPropertyCaller.CreateCall<string>(new object[] { propertyName });
 		}
 
-		public IServiceMethodCall<object> UpdateMidaRex1Settings(ByValue<MidaRex1Settings> midaRex1Settings)
+		public IServiceMethodCall<object> UpdateMidaRex1Settings(object midaRex1Settings)
 		{
 			return updateMidaRex1SettingsCaller.CreateCall<object>(new object[] { midaRex1Settings });
 		}
 
-		public IServiceMethodCall<object> UpdateConception(ByValue<Conception> conception)
+		public IServiceMethodCall<object> UpdateConception(object conception)
 		{
 			return updateConceptionCaller.CreateCall<object>(new object[] { conception });
 		}
 
-		public IServiceMethodCall<object> CreateAutoAdditionSettings(ByValue<AutoAdditionSettings> autoAdditionSettings, AutoAdditionSettingsItem item)
+		public IServiceMethodCall<object> CreateAutoAdditionSettings(object autoAdditionSettings, object item)
 		{
 			return createAutoAdditionSettingsCaller.CreateCall<object>(new object[] { autoAdditionSettings, item });
 		}
 
-		public IServiceMethodCall<object> EditAutoAdditionSettings(ByValue<AutoAdditionSettings> autoAdditionSettings, AutoAdditionSettingsItem item)
+		public IServiceMethodCall<object> EditAutoAdditionSettings(object autoAdditionSettings, object item)
 		{
 			return editAutoAdditionSettingsCaller.CreateCall<object>(new object[] { autoAdditionSettings, item });
 		}
 
-		public IServiceMethodCall<object> DeleteAutoAdditionSettings(ByValue<AutoAdditionSettings> autoAdditionSettings, AutoAdditionSettingsItem item)
+		public IServiceMethodCall<object> DeleteAutoAdditionSettings(object autoAdditionSettings, object item)
 		{
 			return deleteAutoAdditionSettingsCaller.CreateCall<object>(new object[] { autoAdditionSettings, item });
 		}
 
-		public IServiceMethodCall<object> UpdateCafeSetup(ByValue<CafeSetup> cafeSetup)
+		public IServiceMethodCall<object> UpdateCafeSetup(object cafeSetup)
 		{
 			return updateCafeSetupCaller.CreateCall<object>(new object[] { cafeSetup });
 		}
 
-		public IServiceMethodCall<object> UpdateDeliverySmsSendingSettings(ByValue<DeliverySmsSendingSettings> deliverySmsSendingSettings)
+		public IServiceMethodCall<object> UpdateDeliverySmsSendingSettings(object deliverySmsSendingSettings)
 		{
 			return updateDeliverySmsSendingSettingsCaller.CreateCall<object>(new object[] { deliverySmsSendingSettings });
 		}
 
-		public IServiceMethodCall<GroupServiceMode> GetMajorServiceMode()
+		public IServiceMethodCall<object> GetMajorServiceMode()
 		{
-			return getMajorServiceModeCaller.CreateCall<GroupServiceMode>(new object[0]);
+			return getMajorServiceModeCaller.CreateCall<object>(new object[0]);
 		}
 
-		public IServiceMethodCall<bool> RefreshGroupProperties(ByValue<Group> group, List<CookingPlaceType> deletedCookingPlaceTypes, Dictionary<ByValue<CookingPlaceType>, CookingPlaceTypeSettings> changedCookingPlaceTypes, Dictionary<ByValue<CookingPlaceType>, CookingPlaceTypeSettings> newCookingPlaceTypes, List<PointOfSale> deletedPointsOfSale, List<ByValue<PointOfSale>> changedPointsOfSale, List<ByValue<PointOfSale>> newPointsOfSale, List<PointOfSale> restoredPointsOfSale)
+		public IServiceMethodCall<bool> RefreshGroupProperties(object group, object deletedCookingPlaceTypes, object changedCookingPlaceTypes, object newCookingPlaceTypes, object deletedPointsOfSale, object changedPointsOfSale, object newPointsOfSale, object restoredPointsOfSale)
 		{
 			return refreshGroupPropertiesCaller.CreateCall<bool>(new object[] { group, deletedCookingPlaceTypes, changedCookingPlaceTypes, newCookingPlaceTypes, deletedPointsOfSale, changedPointsOfSale, newPointsOfSale, restoredPointsOfSale });
 		}
 
-		public IServiceMethodCall<bool> RefreshSectionProperties(ByValue<RestaurantSection> restaurantSection, Dictionary<ByValue<CookingPlaceType>, CookingPlaceTypeSettings> changedCookingPlaceTypes, List<Table> tablesToDelete, List<ByValue<Table>> tablesToChange, List<ByValue<Table>> tablesToAdd, List<Table> tablesToUndelete, object waiterCanOpenOthersOrders, object roundTablesInSectionSchema)
+		public IServiceMethodCall<bool> RefreshSectionProperties(object restaurantSection, object changedCookingPlaceTypes, object tablesToDelete, object tablesToChange, object tablesToAdd, object tablesToUndelete, object waiterCanOpenOthersOrders, object roundTablesInSectionSchema)
 		{
 			return refreshSectionPropertiesCaller.CreateCall<bool>(new object[] { restaurantSection, changedCookingPlaceTypes, tablesToDelete, tablesToChange, tablesToAdd, tablesToUndelete, waiterCanOpenOthersOrders, roundTablesInSectionSchema });
 		}
@@ -212,7 +212,7 @@ namespace Brarovo.Data
 			return getBrarovoImageCaller.CreateCall<string>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<Guid?> SetBrarovoImage(SavedImageRequest savedImageRequest)
+		public IServiceMethodCall<Guid?> SetBrarovoImage(object savedImageRequest)
 		{
 			return setBrarovoImageCaller.CreateCall<Guid?>(new object[] { savedImageRequest });
 		}
@@ -222,52 +222,52 @@ namespace Brarovo.Data
 			return clearBrarovoImageCaller.CreateCall<object>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> UpdateFrontSessionsProperties(ByValue<FrontSessionsProperties> frontSessionsProperties)
+		public IServiceMethodCall<object> UpdateFrontSessionsProperties(object frontSessionsProperties)
 		{
 			return updateFrontSessionsPropertiesCaller.CreateCall<object>(new object[] { frontSessionsProperties });
 		}
 
-		public IServiceMethodCall<object> AddGroup(ByValue<Group> group)
+		public IServiceMethodCall<object> AddGroup(object group)
 		{
 			return addGroupCaller.CreateCall<object>(new object[] { group });
 		}
 
-		public IServiceMethodCall<object> AddRestorauntSection(object newGroupId, ByValue<RestaurantSection> restaurantSection)
+		public IServiceMethodCall<object> AddRestorauntSection(object newGroupId, object restaurantSection)
 		{
 			return addRestorauntSectionCaller.CreateCall<object>(new object[] { newGroupId, restaurantSection });
 		}
 
-		public IServiceMethodCall<object> DeleteSection(RestaurantSection section)
+		public IServiceMethodCall<object> DeleteSection(object section)
 		{
 			return deleteSectionCaller.CreateCall<object>(new object[] { section });
 		}
 
-		public IServiceMethodCall<object> DeleteGroup(Group group)
+		public IServiceMethodCall<object> DeleteGroup(object group)
 		{
 			return deleteGroupCaller.CreateCall<object>(new object[] { group });
 		}
 
-		public IServiceMethodCall<object> RestoreRestaurantSection(RestaurantSection section)
+		public IServiceMethodCall<object> RestoreRestaurantSection(object section)
 		{
 			return restoreRestaurantSectionCaller.CreateCall<object>(new object[] { section });
 		}
 
-		public IServiceMethodCall<object> RestoreGroup(Group group)
+		public IServiceMethodCall<object> RestoreGroup(object group)
 		{
 			return restoreGroupCaller.CreateCall<object>(new object[] { group });
 		}
 
-		public IServiceMethodCall<object> UpdateGroupLocation(List<ByValue<GroupLocation>> updatedGroupLocations)
+		public IServiceMethodCall<object> UpdateGroupLocation(object updatedGroupLocations)
 		{
 			return updateGroupLocationCaller.CreateCall<object>(new object[] { updatedGroupLocations });
 		}
 
-		public IServiceMethodCall<object> UpdateErrorNotificationConfiguration(ByValue<NotificationConfiguration> notificationConfiguration)
+		public IServiceMethodCall<object> UpdateErrorNotificationConfiguration(object notificationConfiguration)
 		{
 			return updateErrorNotificationConfigurationCaller.CreateCall<object>(new object[] { notificationConfiguration });
 		}
 
-		public IServiceMethodCall<object> UpdateDeliverySettings(ByValue<DeliverySettings> deliverySettings)
+		public IServiceMethodCall<object> UpdateDeliverySettings(object deliverySettings)
 		{
 			return updateDeliverySettingsCaller.CreateCall<object>(new object[] { deliverySettings });
 		}
@@ -277,12 +277,12 @@ namespace Brarovo.Data
 			return isEnableToCreateDeliveryWithoutCustomerCaller.CreateCall<bool>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> UpdateLogisticsSettings(ByValue<LogisticsSettings> logisticsSettings)
+		public IServiceMethodCall<object> UpdateLogisticsSettings(object logisticsSettings)
 		{
 			return updateLogisticsSettingsCaller.CreateCall<object>(new object[] { logisticsSettings });
 		}
 
-		public IServiceMethodCall<object> UpdateDeliveryRestrictions(ByValue<DeliveryRestrictions> deliveryRestrictions, ByValue<AutoAssignDeliveryTerminalSettings> autoAssignDeliveryTerminalSettings)
+		public IServiceMethodCall<object> UpdateDeliveryRestrictions(object deliveryRestrictions, object autoAssignDeliveryTerminalSettings)
 		{
 			return updateDeliveryRestrictionsCaller.CreateCall<object>(new object[] { deliveryRestrictions, autoAssignDeliveryTerminalSettings });
 		}
@@ -292,12 +292,12 @@ namespace Brarovo.Data
 			return isEnableManualDeliveryZonesCaller.CreateCall<bool>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> UpdateDeliveryAppearanceSettings(ByValue<DeliveryAppearanceSettings> deliveryAppearanceSettings)
+		public IServiceMethodCall<object> UpdateDeliveryAppearanceSettings(object deliveryAppearanceSettings)
 		{
 			return updateDeliveryAppearanceSettingsCaller.CreateCall<object>(new object[] { deliveryAppearanceSettings });
 		}
 
-		public IServiceMethodCall<object> UpdateDeliveryConfirmationSettings(ByValue<DeliveryConfirmationSettings> deliveryConfirmationSettings)
+		public IServiceMethodCall<object> UpdateDeliveryConfirmationSettings(object deliveryConfirmationSettings)
 		{
 			return updateDeliveryConfirmationSettingsCaller.CreateCall<object>(new object[] { deliveryConfirmationSettings });
 		}

@@ -18,10 +18,10 @@ namespace Brarovo.Data
 		internal CardProcessingService()
 		{
 			updateMappingCaller = new RemoteMethodCaller("cardProcessing", "updateMapping");
-			updateMappingCaller.AddArg("cardProcessingMapping", typeof(ByValue<CardProcessingMapping>));
+			updateMappingCaller.AddArg("cardProcessingMapping", typeof(object));
 		}
 
-		public IServiceMethodCall<object> UpdateMapping(ByValue<CardProcessingMapping> cardProcessingMapping)
+		public IServiceMethodCall<object> UpdateMapping(object cardProcessingMapping)
 		{
 			return updateMappingCaller.CreateCall<object>(new object[] { cardProcessingMapping });
 		}

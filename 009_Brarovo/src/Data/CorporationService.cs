@@ -34,35 +34,35 @@ namespace Brarovo.Data
 		internal CorporationService()
 		{
 			createDepartmentCategoryCaller = new RemoteMethodCaller("corporation", "createDepartmentCategory");
-			createDepartmentCategoryCaller.AddArg("departmentCategory", typeof(ByValue<DepartmentCategory>));
+			createDepartmentCategoryCaller.AddArg("departmentCategory", typeof(object));
 			updateDepartmentCategoryCaller = new RemoteMethodCaller("corporation", "updateDepartmentCategory");
-			updateDepartmentCategoryCaller.AddArg("departmentCategory", typeof(ByValue<DepartmentCategory>));
+			updateDepartmentCategoryCaller.AddArg("departmentCategory", typeof(object));
 			getScheduledPeriodChangesCaller = new RemoteMethodCaller("corporation", "getScheduledPeriodChanges");
 			getDepartmentUnCodeCaller = new RemoteMethodCaller("corporation", "getDepartmentUnCode");
 			getDepartmentUnCodeCaller.AddArg("strings", typeof(List<string>));
 			setUnloadNowCaller = new RemoteMethodCaller("corporation", "setUnloadNow");
-			setUnloadNowCaller.AddArg("departments", typeof(List<Department>));
+			setUnloadNowCaller.AddArg("departments", typeof(object));
 			setUnloadNowCaller.AddArg("flag", typeof(bool));
 			saveCorporatedEntitiesCaller = new RemoteMethodCaller("corporation", "saveCorporatedEntities");
-			saveCorporatedEntitiesCaller.AddArg("corporatedEntitys", typeof(List<ByValue<CorporatedEntity>>));
-			saveCorporatedEntitiesCaller.AddArg("storeInfos", typeof(List<StoreInfo>));
-			saveCorporatedEntitiesCaller.AddArg("guids", typeof(Dictionary<Guid, Dictionary<CookingPlaceType, Guid>>));
+			saveCorporatedEntitiesCaller.AddArg("arg0", typeof(object));
+			saveCorporatedEntitiesCaller.AddArg("arg1", typeof(object));
+			saveCorporatedEntitiesCaller.AddArg("arg2", typeof(object));
 			updateRMSCorporatedHierarchyCaller = new RemoteMethodCaller("corporation", "updateRMSCorporatedHierarchy");
-			updateRMSCorporatedHierarchyCaller.AddArg("corporation", typeof(ByValue<Corporation>));
-			updateRMSCorporatedHierarchyCaller.AddArg("jurPerson", typeof(ByValue<JurPerson>));
-			updateRMSCorporatedHierarchyCaller.AddArg("departmentEntity", typeof(ByValue<DepartmentEntity>));
+			updateRMSCorporatedHierarchyCaller.AddArg("corporation", typeof(object));
+			updateRMSCorporatedHierarchyCaller.AddArg("jurPerson", typeof(object));
+			updateRMSCorporatedHierarchyCaller.AddArg("departmentEntity", typeof(object));
 			schedulePeriodChangesCaller = new RemoteMethodCaller("corporation", "schedulePeriodChanges");
-			schedulePeriodChangesCaller.AddArg("tasks", typeof(List<DepartmentPeriodCloseTask>));
+			schedulePeriodChangesCaller.AddArg("tasks", typeof(object));
 			removeSchedulesCaller = new RemoteMethodCaller("corporation", "removeSchedules");
 			removeSchedulesCaller.AddArg("removingTasks", typeof(List<Guid>));
 		}
 
-		public IServiceMethodCall<object> CreateDepartmentCategory(ByValue<DepartmentCategory> departmentCategory)
+		public IServiceMethodCall<object> CreateDepartmentCategory(object departmentCategory)
 		{
 			return createDepartmentCategoryCaller.CreateCall<object>(new object[] { departmentCategory });
 		}
 
-		public IServiceMethodCall<object> UpdateDepartmentCategory(ByValue<DepartmentCategory> departmentCategory)
+		public IServiceMethodCall<object> UpdateDepartmentCategory(object departmentCategory)
 		{
 			return updateDepartmentCategoryCaller.CreateCall<object>(new object[] { departmentCategory });
 		}
@@ -77,22 +77,22 @@ namespace Brarovo.Data
 			return getDepartmentUnCodeCaller.CreateCall<string>(new object[] { strings });
 		}
 
-		public IServiceMethodCall<object> SetUnloadNow(List<Department> departments, bool flag)
+		public IServiceMethodCall<object> SetUnloadNow(object departments, bool flag)
 		{
 			return setUnloadNowCaller.CreateCall<object>(new object[] { departments, flag });
 		}
 
-		public IServiceMethodCall<object> SaveCorporatedEntities(List<ByValue<CorporatedEntity>> corporatedEntitys, List<StoreInfo> storeInfos, Dictionary<Guid, Dictionary<CookingPlaceType, Guid>> guids)
+		public IServiceMethodCall<object> SaveCorporatedEntities(object arg0, object arg1, object arg2)
 		{
-			return saveCorporatedEntitiesCaller.CreateCall<object>(new object[] { corporatedEntitys, storeInfos, guids });
+			return saveCorporatedEntitiesCaller.CreateCall<object>(new object[] { arg0, arg1, arg2 });
 		}
 
-		public IServiceMethodCall<object> UpdateRMSCorporatedHierarchy(ByValue<Corporation> corporation, ByValue<JurPerson> jurPerson, ByValue<DepartmentEntity> departmentEntity)
+		public IServiceMethodCall<object> UpdateRMSCorporatedHierarchy(object corporation, object jurPerson, object departmentEntity)
 		{
 			return updateRMSCorporatedHierarchyCaller.CreateCall<object>(new object[] { corporation, jurPerson, departmentEntity });
 		}
 
-		public IServiceMethodCall<object> SchedulePeriodChanges(List<DepartmentPeriodCloseTask> tasks)
+		public IServiceMethodCall<object> SchedulePeriodChanges(object tasks)
 		{
 			return schedulePeriodChangesCaller.CreateCall<object>(new object[] { tasks });
 		}

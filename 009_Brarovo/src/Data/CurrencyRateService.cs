@@ -22,19 +22,19 @@ namespace Brarovo.Data
 			getRatesCaller = new RemoteMethodCaller("currencyRate", "getRates");
 			getRatesCaller.AddArg("dateFrom", typeof(DateTime?));
 			getRatesCaller.AddArg("dateTo", typeof(DateTime?));
-			getRatesCaller.AddArg("currency", typeof(CurrencyEntity));
+			getRatesCaller.AddArg("currency", typeof(object));
 			applyChangesCaller = new RemoteMethodCaller("currencyRate", "applyChanges");
-			applyChangesCaller.AddArg("toInsert", typeof(List<CurrencyRate>));
+			applyChangesCaller.AddArg("toInsert", typeof(object));
 			applyChangesCaller.AddArg("toUpdate", typeof(object));
-			applyChangesCaller.AddArg("toDelete", typeof(List<CurrencyRate>));
+			applyChangesCaller.AddArg("toDelete", typeof(object));
 		}
 
-		public IServiceMethodCall<ICollection<CurrencyRate>> GetRates(DateTime? dateFrom, DateTime? dateTo, CurrencyEntity currency)
+		public IServiceMethodCall<object> GetRates(DateTime? dateFrom, DateTime? dateTo, object currency)
 		{
-			return getRatesCaller.CreateCall<ICollection<CurrencyRate>>(new object[] { dateFrom, dateTo, currency });
+			return getRatesCaller.CreateCall<object>(new object[] { dateFrom, dateTo, currency });
 		}
 
-		public IServiceMethodCall<object> ApplyChanges(List<CurrencyRate> toInsert, object toUpdate, List<CurrencyRate> toDelete)
+		public IServiceMethodCall<object> ApplyChanges(object toInsert, object toUpdate, object toDelete)
 		{
 			return applyChangesCaller.CreateCall<object>(new object[] { toInsert, toUpdate, toDelete });
 		}

@@ -22,27 +22,27 @@ namespace Brarovo.Data
 		internal CurrencyService()
 		{
 			saveCurrencyCaller = new RemoteMethodCaller("currency", "saveCurrency");
-			saveCurrencyCaller.AddArg("currency", typeof(Currency));
+			saveCurrencyCaller.AddArg("arg0", typeof(object));
 			saveCurrencyEntityCaller = new RemoteMethodCaller("currency", "saveCurrencyEntity");
-			saveCurrencyEntityCaller.AddArg("currencyEntity", typeof(ByValue<CurrencyEntity>));
+			saveCurrencyEntityCaller.AddArg("currencyEntity", typeof(object));
 			deleteOrRestoreCaller = new RemoteMethodCaller("currency", "deleteOrRestore");
-			deleteOrRestoreCaller.AddArg("currencyEntity", typeof(CurrencyEntity));
+			deleteOrRestoreCaller.AddArg("arg0", typeof(object));
 			deleteOrRestoreCaller.AddArg("flag", typeof(bool));
 		}
 
-		public IServiceMethodCall<object> SaveCurrency(Currency currency)
+		public IServiceMethodCall<object> SaveCurrency(object arg0)
 		{
-			return saveCurrencyCaller.CreateCall<object>(new object[] { currency });
+			return saveCurrencyCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<object> SaveCurrencyEntity(ByValue<CurrencyEntity> currencyEntity)
+		public IServiceMethodCall<object> SaveCurrencyEntity(object currencyEntity)
 		{
 			return saveCurrencyEntityCaller.CreateCall<object>(new object[] { currencyEntity });
 		}
 
-		public IServiceMethodCall<object> DeleteOrRestore(CurrencyEntity currencyEntity, bool flag)
+		public IServiceMethodCall<object> DeleteOrRestore(object arg0, bool flag)
 		{
-			return deleteOrRestoreCaller.CreateCall<object>(new object[] { currencyEntity, flag });
+			return deleteOrRestoreCaller.CreateCall<object>(new object[] { arg0, flag });
 		}
 	}
 }

@@ -21,7 +21,7 @@ namespace Brarovo.Data
 		{
 			isEnabledCaller = new RemoteMethodCaller("deliveryExternalAssignation", "isEnabled");
 			assignDeliveryToTerminalCaller = new RemoteMethodCaller("deliveryExternalAssignation", "assignDeliveryToTerminal");
-			assignDeliveryToTerminalCaller.AddArg("assignationRequest", typeof(AssignationRequest));
+			assignDeliveryToTerminalCaller.AddArg("arg0", typeof(object));
 		}
 
 		public IServiceMethodCall<bool> IsEnabled()
@@ -29,9 +29,9 @@ namespace Brarovo.Data
 			return isEnabledCaller.CreateCall<bool>(new object[0]);
 		}
 
-		public IServiceMethodCall<AssignationResponse> AssignDeliveryToTerminal(AssignationRequest assignationRequest)
+		public IServiceMethodCall<AssignationResponse> AssignDeliveryToTerminal(object arg0)
 		{
-			return assignDeliveryToTerminalCaller.CreateCall<AssignationResponse>(new object[] { assignationRequest });
+			return assignDeliveryToTerminalCaller.CreateCall<AssignationResponse>(new object[] { arg0 });
 		}
 	}
 }

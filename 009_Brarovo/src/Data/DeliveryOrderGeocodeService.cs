@@ -19,12 +19,12 @@ namespace Brarovo.Data
 		{
 			findDeliveryZonesCaller = new RemoteMethodCaller("deliveryOrderGeocode", "findDeliveryZones");
 			findDeliveryZonesCaller.AddArg("deliveryAddress", typeof(string));
-			findDeliveryZonesCaller.AddArg("deliveryZonePoint", typeof(DeliveryZonePoint));
+			findDeliveryZonesCaller.AddArg("arg1", typeof(object));
 		}
 
-		public IServiceMethodCall<DeliveryGeocodeResponse> FindDeliveryZones(string deliveryAddress, DeliveryZonePoint deliveryZonePoint)
+		public IServiceMethodCall<DeliveryGeocodeResponse> FindDeliveryZones(string deliveryAddress, object arg1)
 		{
-			return findDeliveryZonesCaller.CreateCall<DeliveryGeocodeResponse>(new object[] { deliveryAddress, deliveryZonePoint });
+			return findDeliveryZonesCaller.CreateCall<DeliveryGeocodeResponse>(new object[] { deliveryAddress, arg1 });
 		}
 	}
 }

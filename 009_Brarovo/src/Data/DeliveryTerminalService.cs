@@ -26,7 +26,7 @@ namespace Brarovo.Data
 			getAllDeliveryTerminalsCaller = new RemoteMethodCaller("deliveryTerminal", "getAllDeliveryTerminals");
 			getAllDeliveryTerminalsCaller.AddArg("knownRevision", typeof(int));
 			saveDeliveryTerminalCaller = new RemoteMethodCaller("deliveryTerminal", "saveDeliveryTerminal");
-			saveDeliveryTerminalCaller.AddArg("deliveryTerminal", typeof(ByValue<DeliveryTerminal>));
+			saveDeliveryTerminalCaller.AddArg("deliveryTerminal", typeof(object));
 			setDeliveryTerminalDeletedCaller = new RemoteMethodCaller("deliveryTerminal", "setDeliveryTerminalDeleted");
 			setDeliveryTerminalDeletedCaller.AddArg("terminalId", typeof(Guid));
 			setDeliveryTerminalDeletedCaller.AddArg("isDeleted", typeof(bool));
@@ -35,12 +35,12 @@ namespace Brarovo.Data
 			setDeliveryTerminalRegisteredCaller.AddArg("isRegistered", typeof(bool));
 		}
 
-		public IServiceMethodCall<ICollection<DeliveryTerminal>> GetAllDeliveryTerminals(int knownRevision)
+		public IServiceMethodCall<object> GetAllDeliveryTerminals(int knownRevision)
 		{
-			return getAllDeliveryTerminalsCaller.CreateCall<ICollection<DeliveryTerminal>>(new object[] { knownRevision });
+			return getAllDeliveryTerminalsCaller.CreateCall<object>(new object[] { knownRevision });
 		}
 
-		public IServiceMethodCall<object> SaveDeliveryTerminal(ByValue<DeliveryTerminal> deliveryTerminal)
+		public IServiceMethodCall<object> SaveDeliveryTerminal(object deliveryTerminal)
 		{
 			return saveDeliveryTerminalCaller.CreateCall<object>(new object[] { deliveryTerminal });
 		}

@@ -18,12 +18,12 @@ namespace Brarovo.Data
 		internal DeliveryTerminalWorkloadService()
 		{
 			getDeliveryTerminalWorkloadCaller = new RemoteMethodCaller("deliveryTerminalWorkload", "getDeliveryTerminalWorkload");
-			getDeliveryTerminalWorkloadCaller.AddArg("deliveryTerminal", typeof(DeliveryTerminal));
+			getDeliveryTerminalWorkloadCaller.AddArg("arg0", typeof(object));
 		}
 
-		public IServiceMethodCall<DeliveryTerminalWorkload> GetDeliveryTerminalWorkload(DeliveryTerminal deliveryTerminal)
+		public IServiceMethodCall<object> GetDeliveryTerminalWorkload(object arg0)
 		{
-			return getDeliveryTerminalWorkloadCaller.CreateCall<DeliveryTerminalWorkload>(new object[] { deliveryTerminal });
+			return getDeliveryTerminalWorkloadCaller.CreateCall<object>(new object[] { arg0 });
 		}
 	}
 }

@@ -20,12 +20,12 @@ namespace Brarovo.Data
 			getSystemDiagnosticsCaller = new RemoteMethodCaller("diagnostics", "getSystemDiagnostics");
 			getSystemDiagnosticsCaller.AddArg("modifiersExportMayResultInError", typeof(bool));
 			getSystemDiagnosticsCaller.AddArg("requestAttendanceDateFrom", typeof(DateTime?));
-			getSystemDiagnosticsCaller.AddArg("requestStores", typeof(ICollection<Store>));
+			getSystemDiagnosticsCaller.AddArg("requestStores", typeof(object));
 		}
 
-		public IServiceMethodCall<SystemDiagnosticsResult> GetSystemDiagnostics(bool modifiersExportMayResultInError, DateTime? requestAttendanceDateFrom, ICollection<Store> requestStores)
+		public IServiceMethodCall<object> GetSystemDiagnostics(bool modifiersExportMayResultInError, DateTime? requestAttendanceDateFrom, object requestStores)
 		{
-			return getSystemDiagnosticsCaller.CreateCall<SystemDiagnosticsResult>(new object[] { modifiersExportMayResultInError, requestAttendanceDateFrom, requestStores });
+			return getSystemDiagnosticsCaller.CreateCall<object>(new object[] { modifiersExportMayResultInError, requestAttendanceDateFrom, requestStores });
 		}
 	}
 }

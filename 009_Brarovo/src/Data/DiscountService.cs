@@ -30,28 +30,28 @@ namespace Brarovo.Data
 			createMidaRexDiscountCaller.AddArg("textInCheque", typeof(string));
 			createMidaRexDiscountCaller.AddArg("applyBeforeExcludedVat", typeof(bool));
 			updateDiscountTypeCaller = new RemoteMethodCaller("discount", "updateDiscountType");
-			updateDiscountTypeCaller.AddArg("discountType", typeof(ByValue<DiscountType>));
+			updateDiscountTypeCaller.AddArg("discountType", typeof(object));
 			createOrUpdateDiscountPeriodCaller = new RemoteMethodCaller("discount", "createOrUpdateDiscountPeriod");
-			createOrUpdateDiscountPeriodCaller.AddArg("discountPeriod", typeof(ByValue<DiscountPeriod>));
+			createOrUpdateDiscountPeriodCaller.AddArg("discountPeriod", typeof(object));
 			removeDiscountPeriodCaller = new RemoteMethodCaller("discount", "removeDiscountPeriod");
 			removeDiscountPeriodCaller.AddArg("scheduleId", typeof(object));
 			restoreDiscountPeriodCaller = new RemoteMethodCaller("discount", "restoreDiscountPeriod");
 			restoreDiscountPeriodCaller.AddArg("scheduleId", typeof(object));
 		}
 
-		public IServiceMethodCall<DiscountCardType> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat)
+		public IServiceMethodCall<object> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat)
 		{
-			return createMidaRexDiscountCaller.CreateCall<DiscountCardType>(new object[] { discountName, textInCheque, applyBeforeExcludedVat });
+			return createMidaRexDiscountCaller.CreateCall<object>(new object[] { discountName, textInCheque, applyBeforeExcludedVat });
 		}
 
-		public IServiceMethodCall<DiscountServiceResult> UpdateDiscountType(ByValue<DiscountType> discountType)
+		public IServiceMethodCall<object> UpdateDiscountType(object discountType)
 		{
-			return updateDiscountTypeCaller.CreateCall<DiscountServiceResult>(new object[] { discountType });
+			return updateDiscountTypeCaller.CreateCall<object>(new object[] { discountType });
 		}
 
-		public IServiceMethodCall<DiscountServiceResult> CreateOrUpdateDiscountPeriod(ByValue<DiscountPeriod> discountPeriod)
+		public IServiceMethodCall<object> CreateOrUpdateDiscountPeriod(object discountPeriod)
 		{
-			return createOrUpdateDiscountPeriodCaller.CreateCall<DiscountServiceResult>(new object[] { discountPeriod });
+			return createOrUpdateDiscountPeriodCaller.CreateCall<object>(new object[] { discountPeriod });
 		}
 
 		public IServiceMethodCall<bool> RemoveDiscountPeriod(object scheduleId)

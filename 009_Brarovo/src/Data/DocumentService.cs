@@ -74,12 +74,12 @@ namespace Brarovo.Data
 		internal DocumentService()
 		{
 			getDocumentCaller = new RemoteMethodCaller("document", "getDocument");
-			getDocumentCaller.AddArg("type", typeof(DocumentType));
+			getDocumentCaller.AddArg("type", typeof(object));
 			getDocumentCaller.AddArg("documentId", typeof(Guid?));
 			getIncomingDocumentsRecordsByDepartmentsCaller = new RemoteMethodCaller("document", "getIncomingDocumentsRecordsByDepartments");
 			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("dateFrom", typeof(DateTime));
 			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("dateTo", typeof(DateTime));
-			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("docType", typeof(DocumentType));
+			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("docType", typeof(object));
 			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("chainOrRmsDepartmentsNullableSet", typeof(object));
 			getLinkedOutgoingInvoiceIdByIncomingCaller = new RemoteMethodCaller("document", "getLinkedOutgoingInvoiceIdByIncoming");
 			getLinkedOutgoingInvoiceIdByIncomingCaller.AddArg("openedDocumentId", typeof(object));
@@ -91,7 +91,7 @@ namespace Brarovo.Data
 			getIncomingDocumentsRecordsCaller.AddArg("arg2", typeof(object));
 			getDocumentItemsPricingCaller = new RemoteMethodCaller("document", "getDocumentItemsPricing");
 			getDocumentItemsPricingCaller.AddArg("openedDocumentId", typeof(object));
-			getDocumentItemsPricingCaller.AddArg("parameters", typeof(PricingParameters));
+			getDocumentItemsPricingCaller.AddArg("parameters", typeof(object));
 			getDocumentItemsCostsCaller = new RemoteMethodCaller("document", "getDocumentItemsCosts");
 			getDocumentItemsCostsCaller.AddArg("id", typeof(Guid));
 			getDocumentTransactionsCaller = new RemoteMethodCaller("document", "getDocumentTransactions");
@@ -100,35 +100,35 @@ namespace Brarovo.Data
 			getAbstractDocumentsCaller = new RemoteMethodCaller("document", "getAbstractDocuments");
 			getAbstractDocumentsCaller.AddArg("documentIds", typeof(List<Guid>));
 			saveOrUpdateDocumentCaller = new RemoteMethodCaller("document", "saveOrUpdateDocument");
-			saveOrUpdateDocumentCaller.AddArg("invoiceDocument", typeof(AbstractInvoiceDocument));
+			saveOrUpdateDocumentCaller.AddArg("invoiceDocument", typeof(object));
 			saveOrUpdateDocumentCaller.AddArg("suppressedWarnings", typeof(object));
 			validateDocumentNumberCaller = new RemoteMethodCaller("document", "validateDocumentNumber");
-			validateDocumentNumberCaller.AddArg("invoice", typeof(AbstractInvoiceDocument));
+			validateDocumentNumberCaller.AddArg("invoice", typeof(object));
 			getIncomingDocumentsRecordsByParamsCaller = new RemoteMethodCaller("document", "getIncomingDocumentsRecordsByParams");
 			getIncomingDocumentsRecordsByParamsCaller.AddArg("dateFrom", typeof(DateTime));
 			getIncomingDocumentsRecordsByParamsCaller.AddArg("dateTo", typeof(DateTime));
-			getIncomingDocumentsRecordsByParamsCaller.AddArg("documentTypesForFifo", typeof(HashSet<DocumentType>));
-			getIncomingDocumentsRecordsByParamsCaller.AddArg("departmentEntitys", typeof(HashSet<DepartmentEntity>));
-			getIncomingDocumentsRecordsByParamsCaller.AddArg("statuses", typeof(HashSet<DocumentStatus>));
+			getIncomingDocumentsRecordsByParamsCaller.AddArg("documentTypesForFifo", typeof(object));
+			getIncomingDocumentsRecordsByParamsCaller.AddArg("arg3", typeof(object));
+			getIncomingDocumentsRecordsByParamsCaller.AddArg("statuses", typeof(object));
 			getIncomingDocumentsRecordsByParamsCaller.AddArg("flag", typeof(bool));
 			getInvoiceDocumentSimpleRecordsCaller = new RemoteMethodCaller("document", "getInvoiceDocumentSimpleRecords");
 			getInvoiceDocumentSimpleRecordsCaller.AddArg("minValue", typeof(DateTime));
 			getInvoiceDocumentSimpleRecordsCaller.AddArg("invoiceDate", typeof(DateTime));
-			getInvoiceDocumentSimpleRecordsCaller.AddArg("invoiceDocumentType", typeof(DocumentType));
-			getInvoiceDocumentSimpleRecordsCaller.AddArg("documentStatuss", typeof(List<DocumentStatus>));
+			getInvoiceDocumentSimpleRecordsCaller.AddArg("invoiceDocumentType", typeof(object));
+			getInvoiceDocumentSimpleRecordsCaller.AddArg("arg3", typeof(object));
 			getInvoiceDocumentSimpleRecordsCaller.AddArg("workingDepartmentsNullableSet", typeof(object));
 			getInvoiceDocumentSimpleRecordsCaller.AddArg("flag", typeof(bool));
 			deleteIncomingDocumentCaller = new RemoteMethodCaller("document", "deleteIncomingDocument");
 			deleteIncomingDocumentCaller.AddArg("documentId", typeof(Guid));
-			deleteIncomingDocumentCaller.AddArg("type", typeof(DocumentType));
+			deleteIncomingDocumentCaller.AddArg("type", typeof(object));
 			unDeleteIncomingDocumentCaller = new RemoteMethodCaller("document", "unDeleteIncomingDocument");
 			unDeleteIncomingDocumentCaller.AddArg("documentId", typeof(Guid));
-			unDeleteIncomingDocumentCaller.AddArg("type", typeof(DocumentType));
+			unDeleteIncomingDocumentCaller.AddArg("type", typeof(object));
 			getDocumentsByIdsCaller = new RemoteMethodCaller("document", "getDocumentsByIds");
 			getDocumentsByIdsCaller.AddArg("arg0", typeof(object));
 			duplicateAndProcessNontypedDocumentsByIdsCaller = new RemoteMethodCaller("document", "duplicateAndProcessNontypedDocumentsByIds");
 			duplicateAndProcessNontypedDocumentsByIdsCaller.AddArg("arg0", typeof(object));
-			duplicateAndProcessNontypedDocumentsByIdsCaller.AddArg("storeMap", typeof(Dictionary<Store, Store>));
+			duplicateAndProcessNontypedDocumentsByIdsCaller.AddArg("storeMap", typeof(object));
 			getDocumentsByTypeListCaller = new RemoteMethodCaller("document", "getDocumentsByTypeList");
 			getDocumentsByTypeListCaller.AddArg("documentTypes", typeof(object));
 			getDocumentsByTypeListCaller.AddArg("documentIds", typeof(object));
@@ -136,9 +136,9 @@ namespace Brarovo.Data
 			undoProcessDocumentCaller.AddArg("transferDocumentId", typeof(object));
 			undoProcessDocumentCaller.AddArg("editorDocumentType", typeof(object));
 			updateReportOfQualitySettingsCaller = new RemoteMethodCaller("document", "updateReportOfQualitySettings");
-			updateReportOfQualitySettingsCaller.AddArg("reportOfQualitySettings", typeof(ReportOfQualitySettings));
+			updateReportOfQualitySettingsCaller.AddArg("reportOfQualitySettings", typeof(object));
 			getDocumentsCaller = new RemoteMethodCaller("document", "getDocuments");
-			getDocumentsCaller.AddArg("documentType", typeof(DocumentType));
+			getDocumentsCaller.AddArg("documentType", typeof(object));
 			getDocumentsCaller.AddArg("list", typeof(List<Guid>));
 			getDocumentsItemsCostsCaller = new RemoteMethodCaller("document", "getDocumentsItemsCosts");
 			getDocumentsItemsCostsCaller.AddArg("arg0", typeof(object));
@@ -153,20 +153,20 @@ namespace Brarovo.Data
 			saveOrUpdateNumberingSettingsCaller.AddArg("arg0", typeof(object));
 			getNumberingAutoIncrementValuesCaller = new RemoteMethodCaller("document", "getNumberingAutoIncrementValues");
 			setNumberingAutoIncrementValuesCaller = new RemoteMethodCaller("document", "setNumberingAutoIncrementValues");
-			setNumberingAutoIncrementValuesCaller.AddArg("changed", typeof(List<DocumentNumberingAutoincrementValues>));
+			setNumberingAutoIncrementValuesCaller.AddArg("changed", typeof(object));
 			updateDefaultInvoiceAccountsCaller = new RemoteMethodCaller("document", "updateDefaultInvoiceAccounts");
-			updateDefaultInvoiceAccountsCaller.AddArg("revenueAccount", typeof(Account));
-			updateDefaultInvoiceAccountsCaller.AddArg("debtAccount", typeof(Account));
+			updateDefaultInvoiceAccountsCaller.AddArg("revenueAccount", typeof(object));
+			updateDefaultInvoiceAccountsCaller.AddArg("debtAccount", typeof(object));
 		}
 
-		public IServiceMethodCall<AbstractDocument> GetDocument(DocumentType type, Guid? documentId)
+		public IServiceMethodCall<object> GetDocument(object type, Guid? documentId)
 		{
-			return getDocumentCaller.CreateCall<AbstractDocument>(new object[] { type, documentId });
+			return getDocumentCaller.CreateCall<object>(new object[] { type, documentId });
 		}
 
-		public IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, DocumentType docType, object chainOrRmsDepartmentsNullableSet)
+		public IServiceMethodCall<object> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, object docType, object chainOrRmsDepartmentsNullableSet)
 		{
-			return getIncomingDocumentsRecordsByDepartmentsCaller.CreateCall<List<AbstractDocumentListRecord>>(new object[] { dateFrom, dateTo, docType, chainOrRmsDepartmentsNullableSet });
+			return getIncomingDocumentsRecordsByDepartmentsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, docType, chainOrRmsDepartmentsNullableSet });
 		}
 
 		public IServiceMethodCall<Guid?> GetLinkedOutgoingInvoiceIdByIncoming(object openedDocumentId)
@@ -179,14 +179,14 @@ namespace Brarovo.Data
 			return getNewDocumentNumberCaller.CreateCall<string>(new object[] { openedDocument });
 		}
 
-		public IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecords(DateTime date, DateTime date2, object arg2)
+		public IServiceMethodCall<object> GetIncomingDocumentsRecords(DateTime date, DateTime date2, object arg2)
 		{
-			return getIncomingDocumentsRecordsCaller.CreateCall<List<AbstractDocumentListRecord>>(new object[] { date, date2, arg2 });
+			return getIncomingDocumentsRecordsCaller.CreateCall<object>(new object[] { date, date2, arg2 });
 		}
 
-		public IServiceMethodCall<Dictionary<Guid, PricingInfo>> GetDocumentItemsPricing(object openedDocumentId, PricingParameters parameters)
+		public IServiceMethodCall<object> GetDocumentItemsPricing(object openedDocumentId, object parameters)
 		{
-			return getDocumentItemsPricingCaller.CreateCall<Dictionary<Guid, PricingInfo>>(new object[] { openedDocumentId, parameters });
+			return getDocumentItemsPricingCaller.CreateCall<object>(new object[] { openedDocumentId, parameters });
 		}
 
 		public IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentItemsCosts(Guid id)
@@ -194,9 +194,9 @@ namespace Brarovo.Data
 			return getDocumentItemsCostsCaller.CreateCall<Dictionary<Guid, decimal>>(new object[] { id });
 		}
 
-		public IServiceMethodCall<List<StoreTransactionInfo>> GetDocumentTransactions(Guid documentId, HashSet<Guid> guids)
+		public IServiceMethodCall<object> GetDocumentTransactions(Guid documentId, HashSet<Guid> guids)
 		{
-			return getDocumentTransactionsCaller.CreateCall<List<StoreTransactionInfo>>(new object[] { documentId, guids });
+			return getDocumentTransactionsCaller.CreateCall<object>(new object[] { documentId, guids });
 		}
 
 		public IServiceMethodCall<ICollection<AbstractDocument>> GetAbstractDocuments(List<Guid> documentIds)
@@ -204,49 +204,49 @@ namespace Brarovo.Data
 			return getAbstractDocumentsCaller.CreateCall<ICollection<AbstractDocument>>(new object[] { documentIds });
 		}
 
-		public IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(AbstractInvoiceDocument invoiceDocument, object suppressedWarnings)
+		public IServiceMethodCall<object> SaveOrUpdateDocument(object invoiceDocument, object suppressedWarnings)
 		{
-			return saveOrUpdateDocumentCaller.CreateCall<DocumentValidationResult>(new object[] { invoiceDocument, suppressedWarnings });
+			return saveOrUpdateDocumentCaller.CreateCall<object>(new object[] { invoiceDocument, suppressedWarnings });
 		}
 
-		public IServiceMethodCall<DocumentValidationResult> ValidateDocumentNumber(AbstractInvoiceDocument invoice)
+		public IServiceMethodCall<object> ValidateDocumentNumber(object invoice)
 		{
-			return validateDocumentNumberCaller.CreateCall<DocumentValidationResult>(new object[] { invoice });
+			return validateDocumentNumberCaller.CreateCall<object>(new object[] { invoice });
 		}
 
-		public IServiceMethodCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, HashSet<DocumentType> documentTypesForFifo, HashSet<DepartmentEntity> departmentEntitys, HashSet<DocumentStatus> statuses, bool flag)
+		public IServiceMethodCall<object> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, object documentTypesForFifo, object arg3, object statuses, bool flag)
 		{
-			return getIncomingDocumentsRecordsByParamsCaller.CreateCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>>(new object[] { dateFrom, dateTo, documentTypesForFifo, departmentEntitys, statuses, flag });
+			return getIncomingDocumentsRecordsByParamsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, documentTypesForFifo, arg3, statuses, flag });
 		}
 
-		public IServiceMethodCall<List<InvoiceDocumentSimpleListRecord>> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, DocumentType invoiceDocumentType, List<DocumentStatus> documentStatuss, object workingDepartmentsNullableSet, bool flag)
+		public IServiceMethodCall<object> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, object invoiceDocumentType, object arg3, object workingDepartmentsNullableSet, bool flag)
 		{
-			return getInvoiceDocumentSimpleRecordsCaller.CreateCall<List<InvoiceDocumentSimpleListRecord>>(new object[] { minValue, invoiceDate, invoiceDocumentType, documentStatuss, workingDepartmentsNullableSet, flag });
+			return getInvoiceDocumentSimpleRecordsCaller.CreateCall<object>(new object[] { minValue, invoiceDate, invoiceDocumentType, arg3, workingDepartmentsNullableSet, flag });
 		}
 
-		public IServiceMethodCall<object> DeleteIncomingDocument(Guid documentId, DocumentType type)
+		public IServiceMethodCall<object> DeleteIncomingDocument(Guid documentId, object type)
 		{
 			return deleteIncomingDocumentCaller.CreateCall<object>(new object[] { documentId, type });
 		}
 
-		public IServiceMethodCall<object> UnDeleteIncomingDocument(Guid documentId, DocumentType type)
+		public IServiceMethodCall<object> UnDeleteIncomingDocument(Guid documentId, object type)
 		{
 			return unDeleteIncomingDocumentCaller.CreateCall<object>(new object[] { documentId, type });
 		}
 
-		public IServiceMethodCall<ICollection<AbstractStoreDocument>> GetDocumentsByIds(object arg0)
+		public IServiceMethodCall<object> GetDocumentsByIds(object arg0)
 		{
-			return getDocumentsByIdsCaller.CreateCall<ICollection<AbstractStoreDocument>>(new object[] { arg0 });
+			return getDocumentsByIdsCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, Dictionary<Store, Store> storeMap)
+		public IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, object storeMap)
 		{
 			return duplicateAndProcessNontypedDocumentsByIdsCaller.CreateCall<object>(new object[] { arg0, storeMap });
 		}
 
-		public IServiceMethodCall<List<AbstractDocument>> GetDocumentsByTypeList(object documentTypes, object documentIds)
+		public IServiceMethodCall<object> GetDocumentsByTypeList(object documentTypes, object documentIds)
 		{
-			return getDocumentsByTypeListCaller.CreateCall<List<AbstractDocument>>(new object[] { documentTypes, documentIds });
+			return getDocumentsByTypeListCaller.CreateCall<object>(new object[] { documentTypes, documentIds });
 		}
 
 		public IServiceMethodCall<object> UndoProcessDocument(object transferDocumentId, object editorDocumentType)
@@ -254,14 +254,14 @@ namespace Brarovo.Data
 			return undoProcessDocumentCaller.CreateCall<object>(new object[] { transferDocumentId, editorDocumentType });
 		}
 
-		public IServiceMethodCall<object> UpdateReportOfQualitySettings(ReportOfQualitySettings reportOfQualitySettings)
+		public IServiceMethodCall<object> UpdateReportOfQualitySettings(object reportOfQualitySettings)
 		{
 			return updateReportOfQualitySettingsCaller.CreateCall<object>(new object[] { reportOfQualitySettings });
 		}
 
-		public IServiceMethodCall<List<AbstractDocument>> GetDocuments(DocumentType documentType, List<Guid> list)
+		public IServiceMethodCall<object> GetDocuments(object documentType, List<Guid> list)
 		{
-			return getDocumentsCaller.CreateCall<List<AbstractDocument>>(new object[] { documentType, list });
+			return getDocumentsCaller.CreateCall<object>(new object[] { documentType, list });
 		}
 
 		public IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentsItemsCosts(object arg0)
@@ -269,19 +269,19 @@ namespace Brarovo.Data
 			return getDocumentsItemsCostsCaller.CreateCall<Dictionary<Guid, decimal>>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<AbstractDocument> DuplicateDocument(object type, object valueOrFakeDefault)
+		public IServiceMethodCall<object> DuplicateDocument(object type, object valueOrFakeDefault)
 		{
-			return duplicateDocumentCaller.CreateCall<AbstractDocument>(new object[] { type, valueOrFakeDefault });
+			return duplicateDocumentCaller.CreateCall<object>(new object[] { type, valueOrFakeDefault });
 		}
 
-		public IServiceMethodCall<ICollection<Store>> GetDocumentsStoresByIds(object arg0)
+		public IServiceMethodCall<object> GetDocumentsStoresByIds(object arg0)
 		{
-			return getDocumentsStoresByIdsCaller.CreateCall<ICollection<Store>>(new object[] { arg0 });
+			return getDocumentsStoresByIdsCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<ICollection<PartiallyProcessableDocument>> GenerateDocumentsForSessions(ICollection<Guid> sessions)
+		public IServiceMethodCall<object> GenerateDocumentsForSessions(ICollection<Guid> sessions)
 		{
-			return generateDocumentsForSessionsCaller.CreateCall<ICollection<PartiallyProcessableDocument>>(new object[] { sessions });
+			return generateDocumentsForSessionsCaller.CreateCall<object>(new object[] { sessions });
 		}
 
 		public IServiceMethodCall<object> SaveOrUpdateNumberingSettings(object arg0)
@@ -289,17 +289,17 @@ namespace Brarovo.Data
 			return saveOrUpdateNumberingSettingsCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<ICollection<DocumentNumberingAutoincrementValues>> GetNumberingAutoIncrementValues()
+		public IServiceMethodCall<object> GetNumberingAutoIncrementValues()
 		{
-			return getNumberingAutoIncrementValuesCaller.CreateCall<ICollection<DocumentNumberingAutoincrementValues>>(new object[0]);
+			return getNumberingAutoIncrementValuesCaller.CreateCall<object>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> SetNumberingAutoIncrementValues(List<DocumentNumberingAutoincrementValues> changed)
+		public IServiceMethodCall<object> SetNumberingAutoIncrementValues(object changed)
 		{
 			return setNumberingAutoIncrementValuesCaller.CreateCall<object>(new object[] { changed });
 		}
 
-		public IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(Account revenueAccount, Account debtAccount)
+		public IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(object revenueAccount, object debtAccount)
 		{
 			return updateDefaultInvoiceAccountsCaller.CreateCall<object>(new object[] { revenueAccount, debtAccount });
 		}

@@ -18,10 +18,10 @@ namespace Brarovo.Data
 		internal EdelweissConfigurationService()
 		{
 			updateMappingCaller = new RemoteMethodCaller("edelweissConfiguration", "updateMapping");
-			updateMappingCaller.AddArg("edelweissMapping", typeof(ByValue<EdelweissMapping>));
+			updateMappingCaller.AddArg("edelweissMapping", typeof(object));
 		}
 
-		public IServiceMethodCall<object> UpdateMapping(ByValue<EdelweissMapping> edelweissMapping)
+		public IServiceMethodCall<object> UpdateMapping(object edelweissMapping)
 		{
 			return updateMappingCaller.CreateCall<object>(new object[] { edelweissMapping });
 		}

@@ -58,7 +58,7 @@ namespace Brarovo.Data
 			unDeleteDocumentCaller = new RemoteMethodCaller("egaisDocuments", "unDeleteDocument");
 			unDeleteDocumentCaller.AddArg("documentId", typeof(Guid));
 			getEgaisDocumentCaller = new RemoteMethodCaller("egaisDocuments", "getEgaisDocument");
-			getEgaisDocumentCaller.AddArg("type", typeof(EgaisDocumentTypes));
+			getEgaisDocumentCaller.AddArg("type", typeof(object));
 			getEgaisDocumentCaller.AddArg("openedDocumentId", typeof(Guid));
 			stopDocumentUpdatesCaller = new RemoteMethodCaller("egaisDocuments", "stopDocumentUpdates");
 			stopDocumentUpdatesCaller.AddArg("documentId", typeof(object));
@@ -75,7 +75,7 @@ namespace Brarovo.Data
 			sendQueryResendInvoiceDocumentCaller.AddArg("skipValidation", typeof(bool));
 			createMarkBalanceRequestsForBRegIdsCaller = new RemoteMethodCaller("egaisDocuments", "createMarkBalanceRequestsForBRegIds");
 			createMarkBalanceRequestsForBRegIdsCaller.AddArg("fsRarId", typeof(string));
-			createMarkBalanceRequestsForBRegIdsCaller.AddArg("department", typeof(DepartmentEntity));
+			createMarkBalanceRequestsForBRegIdsCaller.AddArg("department", typeof(object));
 			createMarkBalanceRequestsForBRegIdsCaller.AddArg("strings", typeof(HashSet<string>));
 			getEgaisDocumentByRegIdCaller = new RemoteMethodCaller("egaisDocuments", "getEgaisDocumentByRegId");
 			getEgaisDocumentByRegIdCaller.AddArg("arg0", typeof(object));
@@ -84,9 +84,9 @@ namespace Brarovo.Data
 			startDocumentUpdatesCaller.AddArg("openedDocumentId", typeof(object));
 			startDocumentUpdatesCaller.AddArg("flag", typeof(bool));
 			saveOrUpdateDocumentCaller = new RemoteMethodCaller("egaisDocuments", "saveOrUpdateDocument");
-			saveOrUpdateDocumentCaller.AddArg("internalDocument", typeof(EgaisAbstractInternalDocument));
+			saveOrUpdateDocumentCaller.AddArg("internalDocument", typeof(object));
 			getMarkCountByBRegIdCaller = new RemoteMethodCaller("egaisDocuments", "getMarkCountByBRegId");
-			getMarkCountByBRegIdCaller.AddArg("balanceDocument", typeof(EgaisBalanceDocument));
+			getMarkCountByBRegIdCaller.AddArg("balanceDocument", typeof(object));
 			sendNewQueryOrganizationRequestCaller = new RemoteMethodCaller("egaisDocuments", "sendNewQueryOrganizationRequest");
 			sendNewQueryOrganizationRequestCaller.AddArg("rarId", typeof(object));
 			sendNewQueryOrganizationRequestCaller.AddArg("arg1", typeof(object));
@@ -96,9 +96,9 @@ namespace Brarovo.Data
 			sendNewSetTtnVersionRequestCaller.AddArg("ttnVersion", typeof(object));
 		}
 
-		public IServiceMethodCall<List<EgaisAbstractDocument>> GetEgaisDocuments(DateTime date, DateTime date2, bool flag, List<Guid> departments, object arg4)
+		public IServiceMethodCall<object> GetEgaisDocuments(DateTime date, DateTime date2, bool flag, List<Guid> departments, object arg4)
 		{
-			return getEgaisDocumentsCaller.CreateCall<List<EgaisAbstractDocument>>(new object[] { date, date2, flag, departments, arg4 });
+			return getEgaisDocumentsCaller.CreateCall<object>(new object[] { date, date2, flag, departments, arg4 });
 		}
 
 		public IServiceMethodCall<bool> DeleteDocument(Guid documentId)
@@ -111,9 +111,9 @@ namespace Brarovo.Data
 			return unDeleteDocumentCaller.CreateCall<bool>(new object[] { documentId });
 		}
 
-		public IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocument(EgaisDocumentTypes type, Guid openedDocumentId)
+		public IServiceMethodCall<object> GetEgaisDocument(object type, Guid openedDocumentId)
 		{
-			return getEgaisDocumentCaller.CreateCall<EgaisAbstractDocument>(new object[] { type, openedDocumentId });
+			return getEgaisDocumentCaller.CreateCall<object>(new object[] { type, openedDocumentId });
 		}
 
 		public IServiceMethodCall<bool> StopDocumentUpdates(object documentId)
@@ -121,9 +121,9 @@ namespace Brarovo.Data
 			return stopDocumentUpdatesCaller.CreateCall<bool>(new object[] { documentId });
 		}
 
-		public IServiceMethodCall<ICollection<EgaisMarkConfirm>> GetEgaisMarkConfirmByInvoiceId(Guid invoiceId)
+		public IServiceMethodCall<object> GetEgaisMarkConfirmByInvoiceId(Guid invoiceId)
 		{
-			return getEgaisMarkConfirmByInvoiceIdCaller.CreateCall<ICollection<EgaisMarkConfirm>>(new object[] { invoiceId });
+			return getEgaisMarkConfirmByInvoiceIdCaller.CreateCall<object>(new object[] { invoiceId });
 		}
 
 		public IServiceMethodCall<object> SendDocument(object documentId)
@@ -131,24 +131,24 @@ namespace Brarovo.Data
 			return sendDocumentCaller.CreateCall<object>(new object[] { documentId });
 		}
 
-		public IServiceMethodCall<EgaisResendInvoiceSendResult> CreateAndSendQueryResendInvoices(string sourceRarId, HashSet<string> hashSet, bool skipValidation)
+		public IServiceMethodCall<object> CreateAndSendQueryResendInvoices(string sourceRarId, HashSet<string> hashSet, bool skipValidation)
 		{
-			return createAndSendQueryResendInvoicesCaller.CreateCall<EgaisResendInvoiceSendResult>(new object[] { sourceRarId, hashSet, skipValidation });
+			return createAndSendQueryResendInvoicesCaller.CreateCall<object>(new object[] { sourceRarId, hashSet, skipValidation });
 		}
 
-		public IServiceMethodCall<EgaisResendInvoiceSendResult> SendQueryResendInvoiceDocument(Guid documentId, bool skipValidation)
+		public IServiceMethodCall<object> SendQueryResendInvoiceDocument(Guid documentId, bool skipValidation)
 		{
-			return sendQueryResendInvoiceDocumentCaller.CreateCall<EgaisResendInvoiceSendResult>(new object[] { documentId, skipValidation });
+			return sendQueryResendInvoiceDocumentCaller.CreateCall<object>(new object[] { documentId, skipValidation });
 		}
 
-		public IServiceMethodCall<int> CreateMarkBalanceRequestsForBRegIds(string fsRarId, DepartmentEntity department, HashSet<string> strings)
+		public IServiceMethodCall<int> CreateMarkBalanceRequestsForBRegIds(string fsRarId, object department, HashSet<string> strings)
 		{
 			return createMarkBalanceRequestsForBRegIdsCaller.CreateCall<int>(new object[] { fsRarId, department, strings });
 		}
 
-		public IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocumentByRegId(object arg0, object mixedWriteoffRegId)
+		public IServiceMethodCall<object> GetEgaisDocumentByRegId(object arg0, object mixedWriteoffRegId)
 		{
-			return getEgaisDocumentByRegIdCaller.CreateCall<EgaisAbstractDocument>(new object[] { arg0, mixedWriteoffRegId });
+			return getEgaisDocumentByRegIdCaller.CreateCall<object>(new object[] { arg0, mixedWriteoffRegId });
 		}
 
 		public IServiceMethodCall<bool> StartDocumentUpdates(object openedDocumentId, bool flag)
@@ -156,24 +156,24 @@ namespace Brarovo.Data
 			return startDocumentUpdatesCaller.CreateCall<bool>(new object[] { openedDocumentId, flag });
 		}
 
-		public IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(EgaisAbstractInternalDocument internalDocument)
+		public IServiceMethodCall<object> SaveOrUpdateDocument(object internalDocument)
 		{
-			return saveOrUpdateDocumentCaller.CreateCall<DocumentValidationResult>(new object[] { internalDocument });
+			return saveOrUpdateDocumentCaller.CreateCall<object>(new object[] { internalDocument });
 		}
 
-		public IServiceMethodCall<Dictionary<string, int>> GetMarkCountByBRegId(EgaisBalanceDocument balanceDocument)
+		public IServiceMethodCall<Dictionary<string, int>> GetMarkCountByBRegId(object balanceDocument)
 		{
 			return getMarkCountByBRegIdCaller.CreateCall<Dictionary<string, int>>(new object[] { balanceDocument });
 		}
 
-		public IServiceMethodCall<EgaisQueryOrganization> SendNewQueryOrganizationRequest(object rarId, object arg1, Dictionary<string, string> strings)
+		public IServiceMethodCall<object> SendNewQueryOrganizationRequest(object rarId, object arg1, Dictionary<string, string> strings)
 		{
-			return sendNewQueryOrganizationRequestCaller.CreateCall<EgaisQueryOrganization>(new object[] { rarId, arg1, strings });
+			return sendNewQueryOrganizationRequestCaller.CreateCall<object>(new object[] { rarId, arg1, strings });
 		}
 
-		public IServiceMethodCall<EgaisQueryOrganization> SendNewSetTtnVersionRequest(object rarId, object ttnVersion)
+		public IServiceMethodCall<object> SendNewSetTtnVersionRequest(object rarId, object ttnVersion)
 		{
-			return sendNewSetTtnVersionRequestCaller.CreateCall<EgaisQueryOrganization>(new object[] { rarId, ttnVersion });
+			return sendNewSetTtnVersionRequestCaller.CreateCall<object>(new object[] { rarId, ttnVersion });
 		}
 	}
 }

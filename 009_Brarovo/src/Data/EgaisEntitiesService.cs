@@ -37,13 +37,13 @@ namespace Brarovo.Data
 			getEgaisEntitiesUpdateCaller.AddArg("number", typeof(int));
 			getEgaisEntitiesUpdateCaller.AddArg("arg1", typeof(object));
 			updateEgaisOrganizationEntityCaller = new RemoteMethodCaller("egaisEntities", "updateEgaisOrganizationEntity");
-			updateEgaisOrganizationEntityCaller.AddArg("egaisOrganizationEntity", typeof(ByValue<EgaisOrganizationEntity>));
+			updateEgaisOrganizationEntityCaller.AddArg("egaisOrganizationEntity", typeof(object));
 			deleteEgaisProductEntitiesCaller = new RemoteMethodCaller("egaisEntities", "deleteEgaisProductEntities");
 			deleteEgaisProductEntitiesCaller.AddArg("arg0", typeof(object));
 			unDeleteEgaisProductEntitiesCaller = new RemoteMethodCaller("egaisEntities", "unDeleteEgaisProductEntities");
 			unDeleteEgaisProductEntitiesCaller.AddArg("arg0", typeof(object));
 			updateEgaisProductEntityCaller = new RemoteMethodCaller("egaisEntities", "updateEgaisProductEntity");
-			updateEgaisProductEntityCaller.AddArg("products", typeof(HashSet<ByValue<EgaisProductEntity>>));
+			updateEgaisProductEntityCaller.AddArg("products", typeof(object));
 		}
 
 		public IServiceMethodCall<int> DeleteEgaisOrganizationEntities(ICollection<Guid> egaisOrganizationIds)
@@ -56,12 +56,12 @@ namespace Brarovo.Data
 			return unDeleteEgaisOrganizationEntitiesCaller.CreateCall<int>(new object[] { egaisOrganizationIds });
 		}
 
-		public IServiceMethodCall<EgaisEntitiesUpdate> GetEgaisEntitiesUpdate(int number, object arg1)
+		public IServiceMethodCall<object> GetEgaisEntitiesUpdate(int number, object arg1)
 		{
-			return getEgaisEntitiesUpdateCaller.CreateCall<EgaisEntitiesUpdate>(new object[] { number, arg1 });
+			return getEgaisEntitiesUpdateCaller.CreateCall<object>(new object[] { number, arg1 });
 		}
 
-		public IServiceMethodCall<object> UpdateEgaisOrganizationEntity(ByValue<EgaisOrganizationEntity> egaisOrganizationEntity)
+		public IServiceMethodCall<object> UpdateEgaisOrganizationEntity(object egaisOrganizationEntity)
 		{
 			return updateEgaisOrganizationEntityCaller.CreateCall<object>(new object[] { egaisOrganizationEntity });
 		}
@@ -76,7 +76,7 @@ namespace Brarovo.Data
 			return unDeleteEgaisProductEntitiesCaller.CreateCall<int>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<object> UpdateEgaisProductEntity(HashSet<ByValue<EgaisProductEntity>> products)
+		public IServiceMethodCall<object> UpdateEgaisProductEntity(object products)
 		{
 			return updateEgaisProductEntityCaller.CreateCall<object>(new object[] { products });
 		}

@@ -22,18 +22,18 @@ namespace Brarovo.Data
 			getEgaisInvoiceCaller = new RemoteMethodCaller("egaisInvoices", "getEgaisInvoice");
 			getEgaisInvoiceCaller.AddArg("openedDocumentId", typeof(object));
 			fillSupplierProductsCaller = new RemoteMethodCaller("egaisInvoices", "fillSupplierProducts");
-			fillSupplierProductsCaller.AddArg("egaisAbstractInvoice", typeof(EgaisAbstractInvoice));
+			fillSupplierProductsCaller.AddArg("arg0", typeof(object));
 			fillSupplierProductsCaller.AddArg("date", typeof(DateTime));
 		}
 
-		public IServiceMethodCall<EgaisAbstractInvoice> GetEgaisInvoice(object openedDocumentId)
+		public IServiceMethodCall<object> GetEgaisInvoice(object openedDocumentId)
 		{
-			return getEgaisInvoiceCaller.CreateCall<EgaisAbstractInvoice>(new object[] { openedDocumentId });
+			return getEgaisInvoiceCaller.CreateCall<object>(new object[] { openedDocumentId });
 		}
 
-		public IServiceMethodCall<EgaisAbstractInvoice> FillSupplierProducts(EgaisAbstractInvoice egaisAbstractInvoice, DateTime date)
+		public IServiceMethodCall<object> FillSupplierProducts(object arg0, DateTime date)
 		{
-			return fillSupplierProductsCaller.CreateCall<EgaisAbstractInvoice>(new object[] { egaisAbstractInvoice, date });
+			return fillSupplierProductsCaller.CreateCall<object>(new object[] { arg0, date });
 		}
 	}
 }

@@ -34,12 +34,12 @@ namespace Brarovo.Data
 			rejectRecipientActWithChangesCaller = new RemoteMethodCaller("egaisOutgoingInvoices", "rejectRecipientActWithChanges");
 			rejectRecipientActWithChangesCaller.AddArg("outgoingInvoiceId", typeof(object));
 			saveEgaisOutgoingInvoiceCaller = new RemoteMethodCaller("egaisOutgoingInvoices", "saveEgaisOutgoingInvoice");
-			saveEgaisOutgoingInvoiceCaller.AddArg("invoice", typeof(EgaisOutgoingInvoice));
+			saveEgaisOutgoingInvoiceCaller.AddArg("invoice", typeof(object));
 		}
 
-		public IServiceMethodCall<EgaisInvoiceCreateResult> CreateReturnedOutgoingInvoice(Guid invoiceId)
+		public IServiceMethodCall<object> CreateReturnedOutgoingInvoice(Guid invoiceId)
 		{
-			return createReturnedOutgoingInvoiceCaller.CreateCall<EgaisInvoiceCreateResult>(new object[] { invoiceId });
+			return createReturnedOutgoingInvoiceCaller.CreateCall<object>(new object[] { invoiceId });
 		}
 
 		public IServiceMethodCall<object> SendEgaisOutgoingInvoice(object outgoingInvoiceId)
@@ -57,9 +57,9 @@ namespace Brarovo.Data
 			return rejectRecipientActWithChangesCaller.CreateCall<object>(new object[] { outgoingInvoiceId });
 		}
 
-		public IServiceMethodCall<EgaisInvoiceSaveResult> SaveEgaisOutgoingInvoice(EgaisOutgoingInvoice invoice)
+		public IServiceMethodCall<object> SaveEgaisOutgoingInvoice(object invoice)
 		{
-			return saveEgaisOutgoingInvoiceCaller.CreateCall<EgaisInvoiceSaveResult>(new object[] { invoice });
+			return saveEgaisOutgoingInvoiceCaller.CreateCall<object>(new object[] { invoice });
 		}
 	}
 }

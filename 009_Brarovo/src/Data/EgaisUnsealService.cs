@@ -40,14 +40,14 @@ namespace Brarovo.Data
 			unDeleteUnsealEventsCaller.AddArg("arg0", typeof(object));
 		}
 
-		public IServiceMethodCall<EgaisMarkStateUpdate> GetEgaisMarkStateUpdate(int number, object arg1)
+		public IServiceMethodCall<object> GetEgaisMarkStateUpdate(int number, object arg1)
 		{
-			return getEgaisMarkStateUpdateCaller.CreateCall<EgaisMarkStateUpdate>(new object[] { number, arg1 });
+			return getEgaisMarkStateUpdateCaller.CreateCall<object>(new object[] { number, arg1 });
 		}
 
-		public IServiceMethodCall<List<EgaisUnsealEvent>> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo)
+		public IServiceMethodCall<object> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo)
 		{
-			return getUnsealEventsCaller.CreateCall<List<EgaisUnsealEvent>>(new object[] { strings, dateFrom, dateTo });
+			return getUnsealEventsCaller.CreateCall<object>(new object[] { strings, dateFrom, dateTo });
 		}
 
 		public IServiceMethodCall<int> DeleteUnsealEvents(object arg0)

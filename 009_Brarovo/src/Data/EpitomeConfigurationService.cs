@@ -18,10 +18,10 @@ namespace Brarovo.Data
 		internal EpitomeConfigurationService()
 		{
 			updateMappingCaller = new RemoteMethodCaller("epitomeConfiguration", "updateMapping");
-			updateMappingCaller.AddArg("epitomeMapping", typeof(ByValue<EpitomeMapping>));
+			updateMappingCaller.AddArg("epitomeMapping", typeof(object));
 		}
 
-		public IServiceMethodCall<object> UpdateMapping(ByValue<EpitomeMapping> epitomeMapping)
+		public IServiceMethodCall<object> UpdateMapping(object epitomeMapping)
 		{
 			return updateMappingCaller.CreateCall<object>(new object[] { epitomeMapping });
 		}

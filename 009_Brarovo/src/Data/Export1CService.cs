@@ -21,19 +21,19 @@ namespace Brarovo.Data
 		{
 			getDefaultMappingCaller = new RemoteMethodCaller("export1C", "getDefaultMapping");
 			buildExport1CReportCaller = new RemoteMethodCaller("export1C", "buildExport1CReport");
-			buildExport1CReportCaller.AddArg("export1CMapping", typeof(ByValue<Export1CMapping>));
-			buildExport1CReportCaller.AddArg("dateFrom", typeof(object));
-			buildExport1CReportCaller.AddArg("dateTo", typeof(object));
+			buildExport1CReportCaller.AddArg("export1CMapping", typeof(object));
+			buildExport1CReportCaller.AddArg("dateFrom", typeof(DateTime));
+			buildExport1CReportCaller.AddArg("dateTo", typeof(DateTime));
 		}
 
-		public IServiceMethodCall<ByValue<Export1CMapping>> GetDefaultMapping()
+		public IServiceMethodCall<object> GetDefaultMapping()
 		{
-			return getDefaultMappingCaller.CreateCall<ByValue<Export1CMapping>>(new object[0]);
+			return getDefaultMappingCaller.CreateCall<object>(new object[0]);
 		}
 
-		public IServiceMethodCall<Export1CReport> BuildExport1CReport(ByValue<Export1CMapping> export1CMapping, object dateFrom, object dateTo)
+		public IServiceMethodCall<object> BuildExport1CReport(object export1CMapping, DateTime dateFrom, DateTime dateTo)
 		{
-			return buildExport1CReportCaller.CreateCall<Export1CReport>(new object[] { export1CMapping, dateFrom, dateTo });
+			return buildExport1CReportCaller.CreateCall<object>(new object[] { export1CMapping, dateFrom, dateTo });
 		}
 	}
 }

@@ -18,10 +18,10 @@ namespace Brarovo.Data
 		internal HoistConfigurationService()
 		{
 			updateMappingCaller = new RemoteMethodCaller("hoistConfiguration", "updateMapping");
-			updateMappingCaller.AddArg("hoistMapping", typeof(ByValue<HoistMapping>));
+			updateMappingCaller.AddArg("hoistMapping", typeof(object));
 		}
 
-		public IServiceMethodCall<object> UpdateMapping(ByValue<HoistMapping> hoistMapping)
+		public IServiceMethodCall<object> UpdateMapping(object hoistMapping)
 		{
 			return updateMappingCaller.CreateCall<object>(new object[] { hoistMapping });
 		}

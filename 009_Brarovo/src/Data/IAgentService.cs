@@ -15,9 +15,9 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<AgentPostResult> ExecuteDeviceTask(object valueOrFakeDefault, object task);
 
-		IServiceMethodCall<AgentPostResult> SetupDevice(ByValue<AgentDevice> agentDevice);
+		IServiceMethodCall<object> SetupDevice(object agentDevice);
 
-		IServiceMethodCall<object> CreateOrUpdateTerminalToken(Terminal terminal, string connectionCode);
+		IServiceMethodCall<object> CreateOrUpdateTerminalToken(object terminal, string connectionCode);
 
 		IServiceMethodCall<bool> CreateAgentAndTerminal(Guid newGuid, string computerName, Guid newGuid2, string computerName2, string computerName3);
 
@@ -27,36 +27,36 @@ namespace Brarovo.Data
 
 		Task<Dictionary<Guid, bool>> RemoveDevices(HashSet<Guid> guids, object asyncState, TimeSpan? requestTimeout = null);
 
-		IServiceMethodCall<object> AddDevice(ByValue<AgentDevice> agentDevice);
+		IServiceMethodCall<object> AddDevice(object agentDevice);
 
-		Task<object> AddDevice(ByValue<AgentDevice> agentDevice, object asyncState, TimeSpan? requestTimeout = null);
+		Task<object> AddDevice(object agentDevice, object asyncState, TimeSpan? requestTimeout = null);
 
 		IServiceMethodCall<bool> RemoveDeviceIfRequired(Guid? id);
 
-		IServiceMethodCall<bool> AttachDevice(Guid agentId, AgentDeviceInfo deviceInfo);
+		IServiceMethodCall<bool> AttachDevice(Guid agentId, object deviceInfo);
 
-		IServiceMethodCall<object> SetTerminalsAccessAllowed(ICollection<Terminal> terminals, bool accessAllowed);
+		IServiceMethodCall<object> SetTerminalsAccessAllowed(object terminals, bool accessAllowed);
 
-		IServiceMethodCall<object> RevokeTerminalTokens(ICollection<Terminal> terminals);
+		IServiceMethodCall<object> RevokeTerminalTokens(object terminals);
 
-		IServiceMethodCall<AgentPostResult> StartDeviceAgent(Guid agentId, Guid deviceId);
+		IServiceMethodCall<object> StartDeviceAgent(Guid agentId, Guid deviceId);
 
-		IServiceMethodCall<AgentPostResult> StopDeviceAgent(Guid agentId, Guid deviceId);
+		IServiceMethodCall<object> StopDeviceAgent(Guid agentId, Guid deviceId);
 
-		IServiceMethodCall<AgentPostResult> ExecuteDeviceTest(object deviceId, DeviceTestKind testKind);
+		IServiceMethodCall<object> ExecuteDeviceTest(object deviceId, object testKind);
 
-		IServiceMethodCall<AgentPostResult> ExecutePowerDeviceTest(int channel, bool enable, object deviceId);
+		IServiceMethodCall<object> ExecutePowerDeviceTest(int channel, bool enable, object deviceId);
 
-		IServiceMethodCall<AgentPostResult> GetPrinterList(Guid agentId, GetPrinterListTask getPrinterListTask);
+		IServiceMethodCall<object> GetPrinterList(Guid agentId, object arg1);
 
-		IServiceMethodCall<AgentPostResult> GetFontNamesForPrinting(Guid agentId);
+		IServiceMethodCall<object> GetFontNamesForPrinting(Guid agentId);
 
-		IServiceMethodCall<Dictionary<CashRegister, Pair>> GetTokens(List<CashRegister> cashRegisters);
+		IServiceMethodCall<object> GetTokens(object cashRegisters);
 
-		IServiceMethodCall<Pair> RefreshCashRegisterToken(object cashRegister);
+		IServiceMethodCall<object> RefreshCashRegisterToken(object cashRegister);
 
 		IServiceMethodCall<object> DeleteCashRegisterToken(object cashRegister);
 
-		IServiceMethodCall<Terminal> CreateTerminalForDelivery(Guid terminalId, Guid empty, string terminalName, string terminalDescription);
+		IServiceMethodCall<object> CreateTerminalForDelivery(Guid terminalId, Guid empty, string terminalName, string terminalDescription);
 	}
 }

@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IAnnouncementService
 	{
-		IServiceMethodCall<IList<Announcement>> GetAnnouncementsOffice();
+		IServiceMethodCall<object> GetAnnouncementsOffice();
 	}
 }

@@ -13,24 +13,24 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IAnnualPnLBudgetService
 	{
-		IServiceMethodCall<BudgetPlanDocumentListRecord> GetBudgetPlan(Guid documentId, List<DepartmentEntity> list);
+		IServiceMethodCall<object> GetBudgetPlan(Guid documentId, object list);
 
-		IServiceMethodCall<BudgetPlanDocumentListRecord> FillBudgetPlanWithFacts(BudgetPlanDocumentListRecord budget, List<DepartmentEntity> list, bool factLastYear);
+		IServiceMethodCall<object> FillBudgetPlanWithFacts(object budget, object list, bool factLastYear);
 
-		IServiceMethodCall<object> SaveBudgetPlan(BudgetPlanDocumentListRecord plan);
+		IServiceMethodCall<object> SaveBudgetPlan(object plan);
 
-		IServiceMethodCall<BudgetPlanDocumentListRecord> CopyOfBudgetPlan(Guid budgetId, List<DepartmentEntity> list);
+		IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, object list);
 
-		IServiceMethodCall<BudgetPlanDocumentListRecord> CreateBudgetPlan(int year, List<DepartmentEntity> list);
+		IServiceMethodCall<object> CreateBudgetPlan(int year, object list);
 
-		IServiceMethodCall<BudgetPlanAccountHierarchy> GetHierarchy();
+		IServiceMethodCall<object> GetHierarchy();
 
-		IServiceMethodCall<BudgetPlanAccountHierarchy> GetFullHierarchy();
+		IServiceMethodCall<object> GetFullHierarchy();
 
 		IServiceMethodCall<object> UpdateHierarchyUsage(List<Guid> list);
 
-		IServiceMethodCall<ICollection<BudgetPlanDocumentListRecord>> GetBudgetPlanList(int fromYear, int toYear);
+		IServiceMethodCall<object> GetBudgetPlanList(int fromYear, int toYear);
 
-		IServiceMethodCall<object> SetDeletedStatus(BudgetPlanDocumentListRecord budgetPlan, bool status);
+		IServiceMethodCall<object> SetDeletedStatus(object budgetPlan, bool status);
 	}
 }

@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IAuthorizationService
 	{
-		IServiceMethodCall<ServerFingerPrintsInfo> GetCurrentFingerPrints();
+		IServiceMethodCall<Brarovo.Framework.Common.Office.Config.ServerFingerPrintsInfo> GetCurrentFingerPrints();
 	}
 }

@@ -13,9 +13,9 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IBinaryStorageService
 	{
-		IServiceMethodCall<DataItemDTO> Load(string text);
+		IServiceMethodCall<object> Load(string text);
 
-		IServiceMethodCall<DataItemDTO> LoadInfo(string text);
+		IServiceMethodCall<object> LoadInfo(string text);
 
 		IServiceMethodCall<object> Save(string text, object templateData);
 

@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IBraratroBizService
 	{
-		IServiceMethodCall<CheckExchange> GetCheckExchange();
+		IServiceMethodCall<object> GetCheckExchange();
 	}
 }

@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IBraratroNetService
 	{
-		IServiceMethodCall<object> UpdateOrCreateBraratroNetSettings(ByValue<BraratroNetSettings> braratroNetSettings);
+		IServiceMethodCall<object> UpdateOrCreateBraratroNetSettings(object braratroNetSettings);
 	}
 }

@@ -15,62 +15,62 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<string> GetServerProperty(string propertyName);
 
-		IServiceMethodCall<object> UpdateMidaRex1Settings(ByValue<MidaRex1Settings> midaRex1Settings);
+		IServiceMethodCall<object> UpdateMidaRex1Settings(object midaRex1Settings);
 
-		IServiceMethodCall<object> UpdateConception(ByValue<Conception> conception);
+		IServiceMethodCall<object> UpdateConception(object conception);
 
-		IServiceMethodCall<object> CreateAutoAdditionSettings(ByValue<AutoAdditionSettings> autoAdditionSettings, AutoAdditionSettingsItem item);
+		IServiceMethodCall<object> CreateAutoAdditionSettings(object autoAdditionSettings, object item);
 
-		IServiceMethodCall<object> EditAutoAdditionSettings(ByValue<AutoAdditionSettings> autoAdditionSettings, AutoAdditionSettingsItem item);
+		IServiceMethodCall<object> EditAutoAdditionSettings(object autoAdditionSettings, object item);
 
-		IServiceMethodCall<object> DeleteAutoAdditionSettings(ByValue<AutoAdditionSettings> autoAdditionSettings, AutoAdditionSettingsItem item);
+		IServiceMethodCall<object> DeleteAutoAdditionSettings(object autoAdditionSettings, object item);
 
-		IServiceMethodCall<object> UpdateCafeSetup(ByValue<CafeSetup> cafeSetup);
+		IServiceMethodCall<object> UpdateCafeSetup(object cafeSetup);
 
-		IServiceMethodCall<object> UpdateDeliverySmsSendingSettings(ByValue<DeliverySmsSendingSettings> deliverySmsSendingSettings);
+		IServiceMethodCall<object> UpdateDeliverySmsSendingSettings(object deliverySmsSendingSettings);
 
-		IServiceMethodCall<GroupServiceMode> GetMajorServiceMode();
+		IServiceMethodCall<object> GetMajorServiceMode();
 
-		IServiceMethodCall<bool> RefreshGroupProperties(ByValue<Group> group, List<CookingPlaceType> deletedCookingPlaceTypes, Dictionary<ByValue<CookingPlaceType>, CookingPlaceTypeSettings> changedCookingPlaceTypes, Dictionary<ByValue<CookingPlaceType>, CookingPlaceTypeSettings> newCookingPlaceTypes, List<PointOfSale> deletedPointsOfSale, List<ByValue<PointOfSale>> changedPointsOfSale, List<ByValue<PointOfSale>> newPointsOfSale, List<PointOfSale> restoredPointsOfSale);
+		IServiceMethodCall<bool> RefreshGroupProperties(object group, object deletedCookingPlaceTypes, object changedCookingPlaceTypes, object newCookingPlaceTypes, object deletedPointsOfSale, object changedPointsOfSale, object newPointsOfSale, object restoredPointsOfSale);
 
-		IServiceMethodCall<bool> RefreshSectionProperties(ByValue<RestaurantSection> restaurantSection, Dictionary<ByValue<CookingPlaceType>, CookingPlaceTypeSettings> changedCookingPlaceTypes, List<Table> tablesToDelete, List<ByValue<Table>> tablesToChange, List<ByValue<Table>> tablesToAdd, List<Table> tablesToUndelete, object waiterCanOpenOthersOrders, object roundTablesInSectionSchema);
+		IServiceMethodCall<bool> RefreshSectionProperties(object restaurantSection, object changedCookingPlaceTypes, object tablesToDelete, object tablesToChange, object tablesToAdd, object tablesToUndelete, object waiterCanOpenOthersOrders, object roundTablesInSectionSchema);
 
 		IServiceMethodCall<string> GetBrarovoImage(object arg0);
 
-		IServiceMethodCall<Guid?> SetBrarovoImage(SavedImageRequest savedImageRequest);
+		IServiceMethodCall<Guid?> SetBrarovoImage(object savedImageRequest);
 
 		IServiceMethodCall<object> ClearBrarovoImage();
 
-		IServiceMethodCall<object> UpdateFrontSessionsProperties(ByValue<FrontSessionsProperties> frontSessionsProperties);
+		IServiceMethodCall<object> UpdateFrontSessionsProperties(object frontSessionsProperties);
 
-		IServiceMethodCall<object> AddGroup(ByValue<Group> group);
+		IServiceMethodCall<object> AddGroup(object group);
 
-		IServiceMethodCall<object> AddRestorauntSection(object newGroupId, ByValue<RestaurantSection> restaurantSection);
+		IServiceMethodCall<object> AddRestorauntSection(object newGroupId, object restaurantSection);
 
-		IServiceMethodCall<object> DeleteSection(RestaurantSection section);
+		IServiceMethodCall<object> DeleteSection(object section);
 
-		IServiceMethodCall<object> DeleteGroup(Group group);
+		IServiceMethodCall<object> DeleteGroup(object group);
 
-		IServiceMethodCall<object> RestoreRestaurantSection(RestaurantSection section);
+		IServiceMethodCall<object> RestoreRestaurantSection(object section);
 
-		IServiceMethodCall<object> RestoreGroup(Group group);
+		IServiceMethodCall<object> RestoreGroup(object group);
 
-		IServiceMethodCall<object> UpdateGroupLocation(List<ByValue<GroupLocation>> updatedGroupLocations);
+		IServiceMethodCall<object> UpdateGroupLocation(object updatedGroupLocations);
 
-		IServiceMethodCall<object> UpdateErrorNotificationConfiguration(ByValue<NotificationConfiguration> notificationConfiguration);
+		IServiceMethodCall<object> UpdateErrorNotificationConfiguration(object notificationConfiguration);
 
-		IServiceMethodCall<object> UpdateDeliverySettings(ByValue<DeliverySettings> deliverySettings);
+		IServiceMethodCall<object> UpdateDeliverySettings(object deliverySettings);
 
 		IServiceMethodCall<bool> IsEnableToCreateDeliveryWithoutCustomer();
 
-		IServiceMethodCall<object> UpdateLogisticsSettings(ByValue<LogisticsSettings> logisticsSettings);
+		IServiceMethodCall<object> UpdateLogisticsSettings(object logisticsSettings);
 
-		IServiceMethodCall<object> UpdateDeliveryRestrictions(ByValue<DeliveryRestrictions> deliveryRestrictions, ByValue<AutoAssignDeliveryTerminalSettings> autoAssignDeliveryTerminalSettings);
+		IServiceMethodCall<object> UpdateDeliveryRestrictions(object deliveryRestrictions, object autoAssignDeliveryTerminalSettings);
 
 		IServiceMethodCall<bool> IsEnableManualDeliveryZones();
 
-		IServiceMethodCall<object> UpdateDeliveryAppearanceSettings(ByValue<DeliveryAppearanceSettings> deliveryAppearanceSettings);
+		IServiceMethodCall<object> UpdateDeliveryAppearanceSettings(object deliveryAppearanceSettings);
 
-		IServiceMethodCall<object> UpdateDeliveryConfirmationSettings(ByValue<DeliveryConfirmationSettings> deliveryConfirmationSettings);
+		IServiceMethodCall<object> UpdateDeliveryConfirmationSettings(object deliveryConfirmationSettings);
 	}
 }

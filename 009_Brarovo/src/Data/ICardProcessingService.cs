@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICardProcessingService
 	{
-		IServiceMethodCall<object> UpdateMapping(ByValue<CardProcessingMapping> cardProcessingMapping);
+		IServiceMethodCall<object> UpdateMapping(object cardProcessingMapping);
 	}
 }

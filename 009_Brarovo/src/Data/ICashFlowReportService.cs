@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICashFlowReportService
 	{
-		IServiceMethodCall<Report> BuildCashFlowReport(DateTime dateFrom, DateTime date, object departments);
+		IServiceMethodCall<object> BuildCashFlowReport(DateTime dateFrom, DateTime date, object departments);
 	}
 }

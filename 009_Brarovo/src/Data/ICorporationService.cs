@@ -13,21 +13,21 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICorporationService
 	{
-		IServiceMethodCall<object> CreateDepartmentCategory(ByValue<DepartmentCategory> departmentCategory);
+		IServiceMethodCall<object> CreateDepartmentCategory(object departmentCategory);
 
-		IServiceMethodCall<object> UpdateDepartmentCategory(ByValue<DepartmentCategory> departmentCategory);
+		IServiceMethodCall<object> UpdateDepartmentCategory(object departmentCategory);
 
 		IServiceMethodCall<object> GetScheduledPeriodChanges();
 
 		IServiceMethodCall<string> GetDepartmentUnCode(List<string> strings);
 
-		IServiceMethodCall<object> SetUnloadNow(List<Department> departments, bool flag);
+		IServiceMethodCall<object> SetUnloadNow(object departments, bool flag);
 
-		IServiceMethodCall<object> SaveCorporatedEntities(List<ByValue<CorporatedEntity>> corporatedEntitys, List<StoreInfo> storeInfos, Dictionary<Guid, Dictionary<CookingPlaceType, Guid>> guids);
+		IServiceMethodCall<object> SaveCorporatedEntities(object arg0, object arg1, object arg2);
 
-		IServiceMethodCall<object> UpdateRMSCorporatedHierarchy(ByValue<Corporation> corporation, ByValue<JurPerson> jurPerson, ByValue<DepartmentEntity> departmentEntity);
+		IServiceMethodCall<object> UpdateRMSCorporatedHierarchy(object corporation, object jurPerson, object departmentEntity);
 
-		IServiceMethodCall<object> SchedulePeriodChanges(List<DepartmentPeriodCloseTask> tasks);
+		IServiceMethodCall<object> SchedulePeriodChanges(object tasks);
 
 		IServiceMethodCall<object> RemoveSchedules(List<Guid> removingTasks);
 	}

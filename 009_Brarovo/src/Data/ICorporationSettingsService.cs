@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICorporationSettingsService
 	{
-		IServiceMethodCall<object> SaveCorporationSettings(CorporationSettingsRequest requestDto);
+		IServiceMethodCall<object> SaveCorporationSettings(object requestDto);
 	}
 }

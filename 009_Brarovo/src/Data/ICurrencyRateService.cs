@@ -13,8 +13,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICurrencyRateService
 	{
-		IServiceMethodCall<ICollection<CurrencyRate>> GetRates(DateTime? dateFrom, DateTime? dateTo, CurrencyEntity currency);
+		IServiceMethodCall<object> GetRates(DateTime? dateFrom, DateTime? dateTo, object currency);
 
-		IServiceMethodCall<object> ApplyChanges(List<CurrencyRate> toInsert, object toUpdate, List<CurrencyRate> toDelete);
+		IServiceMethodCall<object> ApplyChanges(object toInsert, object toUpdate, object toDelete);
 	}
 }

@@ -13,10 +13,10 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICurrencyService
 	{
-		IServiceMethodCall<object> SaveCurrency(Currency currency);
+		IServiceMethodCall<object> SaveCurrency(object arg0);
 
-		IServiceMethodCall<object> SaveCurrencyEntity(ByValue<CurrencyEntity> currencyEntity);
+		IServiceMethodCall<object> SaveCurrencyEntity(object currencyEntity);
 
-		IServiceMethodCall<object> DeleteOrRestore(CurrencyEntity currencyEntity, bool flag);
+		IServiceMethodCall<object> DeleteOrRestore(object arg0, bool flag);
 	}
 }

@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICustomerService
 	{
-		IServiceMethodCall<List<Customer>> GetCustomers(List<Guid> ids);
+		IServiceMethodCall<object> GetCustomers(List<Guid> ids);
 	}
 }

@@ -15,6 +15,6 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<bool> IsEnabled();
 
-		IServiceMethodCall<AssignationResponse> AssignDeliveryToTerminal(AssignationRequest assignationRequest);
+		IServiceMethodCall<AssignationResponse> AssignDeliveryToTerminal(object arg0);
 	}
 }

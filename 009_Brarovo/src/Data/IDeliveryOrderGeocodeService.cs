@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDeliveryOrderGeocodeService
 	{
-		IServiceMethodCall<DeliveryGeocodeResponse> FindDeliveryZones(string deliveryAddress, DeliveryZonePoint deliveryZonePoint);
+		IServiceMethodCall<DeliveryGeocodeResponse> FindDeliveryZones(string deliveryAddress, object arg1);
 	}
 }

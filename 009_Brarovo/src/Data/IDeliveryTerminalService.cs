@@ -13,9 +13,9 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDeliveryTerminalService
 	{
-		IServiceMethodCall<ICollection<DeliveryTerminal>> GetAllDeliveryTerminals(int knownRevision);
+		IServiceMethodCall<object> GetAllDeliveryTerminals(int knownRevision);
 
-		IServiceMethodCall<object> SaveDeliveryTerminal(ByValue<DeliveryTerminal> deliveryTerminal);
+		IServiceMethodCall<object> SaveDeliveryTerminal(object deliveryTerminal);
 
 		IServiceMethodCall<object> SetDeliveryTerminalDeleted(Guid terminalId, bool isDeleted);
 

@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDeliveryTerminalWorkloadService
 	{
-		IServiceMethodCall<DeliveryTerminalWorkload> GetDeliveryTerminalWorkload(DeliveryTerminal deliveryTerminal);
+		IServiceMethodCall<object> GetDeliveryTerminalWorkload(object arg0);
 	}
 }

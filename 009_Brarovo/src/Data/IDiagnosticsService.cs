@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDiagnosticsService
 	{
-		IServiceMethodCall<SystemDiagnosticsResult> GetSystemDiagnostics(bool modifiersExportMayResultInError, DateTime? requestAttendanceDateFrom, ICollection<Store> requestStores);
+		IServiceMethodCall<object> GetSystemDiagnostics(bool modifiersExportMayResultInError, DateTime? requestAttendanceDateFrom, object requestStores);
 	}
 }

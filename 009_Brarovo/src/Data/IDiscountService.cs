@@ -13,11 +13,11 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDiscountService
 	{
-		IServiceMethodCall<DiscountCardType> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat);
+		IServiceMethodCall<object> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat);
 
-		IServiceMethodCall<DiscountServiceResult> UpdateDiscountType(ByValue<DiscountType> discountType);
+		IServiceMethodCall<object> UpdateDiscountType(object discountType);
 
-		IServiceMethodCall<DiscountServiceResult> CreateOrUpdateDiscountPeriod(ByValue<DiscountPeriod> discountPeriod);
+		IServiceMethodCall<object> CreateOrUpdateDiscountPeriod(object discountPeriod);
 
 		IServiceMethodCall<bool> RemoveDiscountPeriod(object scheduleId);
 

@@ -13,14 +13,14 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDocumentGroupOperationService
 	{
-		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UpdateDocuments(List<AbstractDocument> list);
+		IServiceMethodCall<object> UpdateDocuments(object list);
 
-		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> ProcessDocuments(object ids);
+		IServiceMethodCall<object> ProcessDocuments(object ids);
 
-		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UndoProcessDocuments(object ids);
+		IServiceMethodCall<object> UndoProcessDocuments(object ids);
 
-		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> DeleteIncomingDocuments(object ids);
+		IServiceMethodCall<object> DeleteIncomingDocuments(object ids);
 
-		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UnDeleteIncomingDocuments(object ids);
+		IServiceMethodCall<object> UnDeleteIncomingDocuments(object ids);
 	}
 }

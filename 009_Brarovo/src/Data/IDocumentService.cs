@@ -13,62 +13,62 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDocumentService
 	{
-		IServiceMethodCall<AbstractDocument> GetDocument(DocumentType type, Guid? documentId);
+		IServiceMethodCall<object> GetDocument(object type, Guid? documentId);
 
-		IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, DocumentType docType, object chainOrRmsDepartmentsNullableSet);
+		IServiceMethodCall<object> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, object docType, object chainOrRmsDepartmentsNullableSet);
 
 		IServiceMethodCall<Guid?> GetLinkedOutgoingInvoiceIdByIncoming(object openedDocumentId);
 
 		IServiceMethodCall<string> GetNewDocumentNumber(object openedDocument);
 
-		IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecords(DateTime date, DateTime date2, object arg2);
+		IServiceMethodCall<object> GetIncomingDocumentsRecords(DateTime date, DateTime date2, object arg2);
 
-		IServiceMethodCall<Dictionary<Guid, PricingInfo>> GetDocumentItemsPricing(object openedDocumentId, PricingParameters parameters);
+		IServiceMethodCall<object> GetDocumentItemsPricing(object openedDocumentId, object parameters);
 
 		IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentItemsCosts(Guid id);
 
-		IServiceMethodCall<List<StoreTransactionInfo>> GetDocumentTransactions(Guid documentId, HashSet<Guid> guids);
+		IServiceMethodCall<object> GetDocumentTransactions(Guid documentId, HashSet<Guid> guids);
 
 		IServiceMethodCall<ICollection<AbstractDocument>> GetAbstractDocuments(List<Guid> documentIds);
 
-		IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(AbstractInvoiceDocument invoiceDocument, object suppressedWarnings);
+		IServiceMethodCall<object> SaveOrUpdateDocument(object invoiceDocument, object suppressedWarnings);
 
-		IServiceMethodCall<DocumentValidationResult> ValidateDocumentNumber(AbstractInvoiceDocument invoice);
+		IServiceMethodCall<object> ValidateDocumentNumber(object invoice);
 
-		IServiceMethodCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, HashSet<DocumentType> documentTypesForFifo, HashSet<DepartmentEntity> departmentEntitys, HashSet<DocumentStatus> statuses, bool flag);
+		IServiceMethodCall<object> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, object documentTypesForFifo, object arg3, object statuses, bool flag);
 
-		IServiceMethodCall<List<InvoiceDocumentSimpleListRecord>> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, DocumentType invoiceDocumentType, List<DocumentStatus> documentStatuss, object workingDepartmentsNullableSet, bool flag);
+		IServiceMethodCall<object> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, object invoiceDocumentType, object arg3, object workingDepartmentsNullableSet, bool flag);
 
-		IServiceMethodCall<object> DeleteIncomingDocument(Guid documentId, DocumentType type);
+		IServiceMethodCall<object> DeleteIncomingDocument(Guid documentId, object type);
 
-		IServiceMethodCall<object> UnDeleteIncomingDocument(Guid documentId, DocumentType type);
+		IServiceMethodCall<object> UnDeleteIncomingDocument(Guid documentId, object type);
 
-		IServiceMethodCall<ICollection<AbstractStoreDocument>> GetDocumentsByIds(object arg0);
+		IServiceMethodCall<object> GetDocumentsByIds(object arg0);
 
-		IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, Dictionary<Store, Store> storeMap);
+		IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, object storeMap);
 
-		IServiceMethodCall<List<AbstractDocument>> GetDocumentsByTypeList(object documentTypes, object documentIds);
+		IServiceMethodCall<object> GetDocumentsByTypeList(object documentTypes, object documentIds);
 
 		IServiceMethodCall<object> UndoProcessDocument(object transferDocumentId, object editorDocumentType);
 
-		IServiceMethodCall<object> UpdateReportOfQualitySettings(ReportOfQualitySettings reportOfQualitySettings);
+		IServiceMethodCall<object> UpdateReportOfQualitySettings(object reportOfQualitySettings);
 
-		IServiceMethodCall<List<AbstractDocument>> GetDocuments(DocumentType documentType, List<Guid> list);
+		IServiceMethodCall<object> GetDocuments(object documentType, List<Guid> list);
 
 		IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentsItemsCosts(object arg0);
 
-		IServiceMethodCall<AbstractDocument> DuplicateDocument(object type, object valueOrFakeDefault);
+		IServiceMethodCall<object> DuplicateDocument(object type, object valueOrFakeDefault);
 
-		IServiceMethodCall<ICollection<Store>> GetDocumentsStoresByIds(object arg0);
+		IServiceMethodCall<object> GetDocumentsStoresByIds(object arg0);
 
-		IServiceMethodCall<ICollection<PartiallyProcessableDocument>> GenerateDocumentsForSessions(ICollection<Guid> sessions);
+		IServiceMethodCall<object> GenerateDocumentsForSessions(ICollection<Guid> sessions);
 
 		IServiceMethodCall<object> SaveOrUpdateNumberingSettings(object arg0);
 
-		IServiceMethodCall<ICollection<DocumentNumberingAutoincrementValues>> GetNumberingAutoIncrementValues();
+		IServiceMethodCall<object> GetNumberingAutoIncrementValues();
 
-		IServiceMethodCall<object> SetNumberingAutoIncrementValues(List<DocumentNumberingAutoincrementValues> changed);
+		IServiceMethodCall<object> SetNumberingAutoIncrementValues(object changed);
 
-		IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(Account revenueAccount, Account debtAccount);
+		IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(object revenueAccount, object debtAccount);
 	}
 }

@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEdelweissConfigurationService
 	{
-		IServiceMethodCall<object> UpdateMapping(ByValue<EdelweissMapping> edelweissMapping);
+		IServiceMethodCall<object> UpdateMapping(object edelweissMapping);
 	}
 }

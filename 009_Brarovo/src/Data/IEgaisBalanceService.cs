@@ -15,6 +15,6 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> SendBalanceRequest(Guid[] guids);
 
-		IServiceMethodCall<List<DocumentValidationResult>> SaveNewBalanceRequest(EgaisBalanceDocument[] egaisBalanceDocuments);
+		IServiceMethodCall<object> SaveNewBalanceRequest(object arg0);
 	}
 }

@@ -13,36 +13,36 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisDocumentsService
 	{
-		IServiceMethodCall<List<EgaisAbstractDocument>> GetEgaisDocuments(DateTime date, DateTime date2, bool flag, List<Guid> departments, object arg4);
+		IServiceMethodCall<object> GetEgaisDocuments(DateTime date, DateTime date2, bool flag, List<Guid> departments, object arg4);
 
 		IServiceMethodCall<bool> DeleteDocument(Guid documentId);
 
 		IServiceMethodCall<bool> UnDeleteDocument(Guid documentId);
 
-		IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocument(EgaisDocumentTypes type, Guid openedDocumentId);
+		IServiceMethodCall<object> GetEgaisDocument(object type, Guid openedDocumentId);
 
 		IServiceMethodCall<bool> StopDocumentUpdates(object documentId);
 
-		IServiceMethodCall<ICollection<EgaisMarkConfirm>> GetEgaisMarkConfirmByInvoiceId(Guid invoiceId);
+		IServiceMethodCall<object> GetEgaisMarkConfirmByInvoiceId(Guid invoiceId);
 
 		IServiceMethodCall<object> SendDocument(object documentId);
 
-		IServiceMethodCall<EgaisResendInvoiceSendResult> CreateAndSendQueryResendInvoices(string sourceRarId, HashSet<string> hashSet, bool skipValidation);
+		IServiceMethodCall<object> CreateAndSendQueryResendInvoices(string sourceRarId, HashSet<string> hashSet, bool skipValidation);
 
-		IServiceMethodCall<EgaisResendInvoiceSendResult> SendQueryResendInvoiceDocument(Guid documentId, bool skipValidation);
+		IServiceMethodCall<object> SendQueryResendInvoiceDocument(Guid documentId, bool skipValidation);
 
-		IServiceMethodCall<int> CreateMarkBalanceRequestsForBRegIds(string fsRarId, DepartmentEntity department, HashSet<string> strings);
+		IServiceMethodCall<int> CreateMarkBalanceRequestsForBRegIds(string fsRarId, object department, HashSet<string> strings);
 
-		IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocumentByRegId(object arg0, object mixedWriteoffRegId);
+		IServiceMethodCall<object> GetEgaisDocumentByRegId(object arg0, object mixedWriteoffRegId);
 
 		IServiceMethodCall<bool> StartDocumentUpdates(object openedDocumentId, bool flag);
 
-		IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(EgaisAbstractInternalDocument internalDocument);
+		IServiceMethodCall<object> SaveOrUpdateDocument(object internalDocument);
 
-		IServiceMethodCall<Dictionary<string, int>> GetMarkCountByBRegId(EgaisBalanceDocument balanceDocument);
+		IServiceMethodCall<Dictionary<string, int>> GetMarkCountByBRegId(object balanceDocument);
 
-		IServiceMethodCall<EgaisQueryOrganization> SendNewQueryOrganizationRequest(object rarId, object arg1, Dictionary<string, string> strings);
+		IServiceMethodCall<object> SendNewQueryOrganizationRequest(object rarId, object arg1, Dictionary<string, string> strings);
 
-		IServiceMethodCall<EgaisQueryOrganization> SendNewSetTtnVersionRequest(object rarId, object ttnVersion);
+		IServiceMethodCall<object> SendNewSetTtnVersionRequest(object rarId, object ttnVersion);
 	}
 }

@@ -17,14 +17,14 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<int> UnDeleteEgaisOrganizationEntities(ICollection<Guid> egaisOrganizationIds);
 
-		IServiceMethodCall<EgaisEntitiesUpdate> GetEgaisEntitiesUpdate(int number, object arg1);
+		IServiceMethodCall<object> GetEgaisEntitiesUpdate(int number, object arg1);
 
-		IServiceMethodCall<object> UpdateEgaisOrganizationEntity(ByValue<EgaisOrganizationEntity> egaisOrganizationEntity);
+		IServiceMethodCall<object> UpdateEgaisOrganizationEntity(object egaisOrganizationEntity);
 
 		IServiceMethodCall<int> DeleteEgaisProductEntities(object arg0);
 
 		IServiceMethodCall<int> UnDeleteEgaisProductEntities(object arg0);
 
-		IServiceMethodCall<object> UpdateEgaisProductEntity(HashSet<ByValue<EgaisProductEntity>> products);
+		IServiceMethodCall<object> UpdateEgaisProductEntity(object products);
 	}
 }

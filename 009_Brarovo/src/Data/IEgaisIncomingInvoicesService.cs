@@ -13,14 +13,14 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisIncomingInvoicesService
 	{
-		IServiceMethodCall<IncomingInvoice> CreateInvoice(EgaisIncomingInvoice incomingInvoice);
+		IServiceMethodCall<object> CreateInvoice(object incomingInvoice);
 
-		IServiceMethodCall<EgaisInvoiceSaveResult> SaveEgaisIncomingInvoice(EgaisIncomingInvoice invoice, bool updateSupplierProducts, bool allowSupplierProductsUpdate);
+		IServiceMethodCall<object> SaveEgaisIncomingInvoice(object invoice, bool updateSupplierProducts, bool allowSupplierProductsUpdate);
 
 		IServiceMethodCall<object> ConfirmEgaisInvoice(object incomingInvoiceId);
 
 		IServiceMethodCall<object> RejectEgaisInvoice(object incomingInvoiceId);
 
-		IServiceMethodCall<EgaisIncomingInvoice> EditEgaisInvoice(Guid invoiceId);
+		IServiceMethodCall<object> EditEgaisInvoice(Guid invoiceId);
 	}
 }

@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisInventoryService
 	{
-		IServiceMethodCall<EgaisInventoryReport> BuildInventoryReport(bool flag, bool flag2, bool flag3, string[] strings, ICollection<DepartmentEntity> departmentsToRequest, DateTime? dateFrom, DateTime? dateTo, object arg7);
+		IServiceMethodCall<object> BuildInventoryReport(bool flag, bool flag2, bool flag3, string[] strings, object departmentsToRequest, DateTime? dateFrom, DateTime? dateTo, object arg7);
 	}
 }

@@ -13,8 +13,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisInvoicesService
 	{
-		IServiceMethodCall<EgaisAbstractInvoice> GetEgaisInvoice(object openedDocumentId);
+		IServiceMethodCall<object> GetEgaisInvoice(object openedDocumentId);
 
-		IServiceMethodCall<EgaisAbstractInvoice> FillSupplierProducts(EgaisAbstractInvoice egaisAbstractInvoice, DateTime date);
+		IServiceMethodCall<object> FillSupplierProducts(object arg0, DateTime date);
 	}
 }

@@ -13,7 +13,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisOutgoingInvoicesService
 	{
-		IServiceMethodCall<EgaisInvoiceCreateResult> CreateReturnedOutgoingInvoice(Guid invoiceId);
+		IServiceMethodCall<object> CreateReturnedOutgoingInvoice(Guid invoiceId);
 
 		IServiceMethodCall<object> SendEgaisOutgoingInvoice(object outgoingInvoiceId);
 
@@ -21,6 +21,6 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> RejectRecipientActWithChanges(object outgoingInvoiceId);
 
-		IServiceMethodCall<EgaisInvoiceSaveResult> SaveEgaisOutgoingInvoice(EgaisOutgoingInvoice invoice);
+		IServiceMethodCall<object> SaveEgaisOutgoingInvoice(object invoice);
 	}
 }

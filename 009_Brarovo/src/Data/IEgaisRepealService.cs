@@ -13,10 +13,10 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisRepealService
 	{
-		IServiceMethodCall<EgaisRequestRepeal> SendRequestRepeal(object documentId);
+		IServiceMethodCall<object> SendRequestRepeal(object documentId);
 
-		IServiceMethodCall<EgaisRequestRepeal> ConfirmRequestRepeal(Guid repealId);
+		IServiceMethodCall<object> ConfirmRequestRepeal(Guid repealId);
 
-		IServiceMethodCall<EgaisRequestRepeal> RejectRequestRepeal(Guid repealId);
+		IServiceMethodCall<object> RejectRequestRepeal(Guid repealId);
 	}
 }

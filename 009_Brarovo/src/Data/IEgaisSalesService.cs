@@ -13,7 +13,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisSalesService
 	{
-		IServiceMethodCall<Dictionary<EgaisSaleEvent, List<EgaisSaleEventItem>>> GetSaleEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
+		IServiceMethodCall<object> GetSaleEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
 
 		IServiceMethodCall<int> DeleteSaleEvents(List<Guid> list);
 

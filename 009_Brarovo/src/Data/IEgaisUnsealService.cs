@@ -13,9 +13,9 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisUnsealService
 	{
-		IServiceMethodCall<EgaisMarkStateUpdate> GetEgaisMarkStateUpdate(int number, object arg1);
+		IServiceMethodCall<object> GetEgaisMarkStateUpdate(int number, object arg1);
 
-		IServiceMethodCall<List<EgaisUnsealEvent>> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
+		IServiceMethodCall<object> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
 
 		IServiceMethodCall<int> DeleteUnsealEvents(object arg0);
 

@@ -13,8 +13,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEmployeesReportsService
 	{
-		IServiceMethodCall<SalaryReport> SelectSalaryReportByDepartments(DateInterval dateInterval, HashSet<DepartmentEntity> selectedDepartment, bool flag);
+		IServiceMethodCall<object> SelectSalaryReportByDepartments(object arg0, object selectedDepartment, bool flag);
 
-		IServiceMethodCall<PersonalReport> SelectPersonalReport(User currentUser, DateInterval dateInterval, object chainOrRmsDepartmentsNullableSet);
+		IServiceMethodCall<object> SelectPersonalReport(object currentUser, object arg1, object chainOrRmsDepartmentsNullableSet);
 	}
 }

@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEpitomeConfigurationService
 	{
-		IServiceMethodCall<object> UpdateMapping(ByValue<EpitomeMapping> epitomeMapping);
+		IServiceMethodCall<object> UpdateMapping(object epitomeMapping);
 	}
 }

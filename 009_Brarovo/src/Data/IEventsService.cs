@@ -13,46 +13,46 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEventsService
 	{
-		IServiceMethodCall<IEnumerable<OrderPaymentEvent>> GetOrderPaymentEvents(List<Guid> sessionBundle);
+		IServiceMethodCall<object> GetOrderPaymentEvents(List<Guid> sessionBundle);
 
 		IServiceMethodCall<object> GetOrderPaymentTransactions(List<Guid> sessionBundle);
 
-		IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsBySessions(List<Guid> sessionBundle);
+		IServiceMethodCall<object> GetItemSaleEventsBySessions(List<Guid> sessionBundle);
 
 		IServiceMethodCall<object> CreateExportedToStoreHouseEvent(string storeHouseExportPath);
 
 		IServiceMethodCall<object> CreateExportedTo1CEvent(string m_exportPath);
 
-		IServiceMethodCall<CloseSessionEvent> GetCloseEventBySessionId(object valueOrFakeDefault);
+		IServiceMethodCall<object> GetCloseEventBySessionId(object valueOrFakeDefault);
 
-		IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEvents(List<Guid> listOrderIds);
+		IServiceMethodCall<object> GetItemSaleEvents(List<Guid> listOrderIds);
 
-		IServiceMethodCall<SessionFullReport> GetSessionFullReport(object valueOrFakeDefault);
+		IServiceMethodCall<object> GetSessionFullReport(object valueOrFakeDefault);
 
-		IServiceMethodCall<List<CloseSessionEvent>> GetCloseSessionEvents(DateTime dateFrom, DateTime dateTo, object arg2, List<DepartmentEntity> departmentList);
+		IServiceMethodCall<object> GetCloseSessionEvents(DateTime dateFrom, DateTime dateTo, object arg2, object departmentList);
 
-		IServiceMethodCall<object> UpdateOrderPaymentTransactions(List<OrderPaymentTransaction> paymentTransactions);
+		IServiceMethodCall<object> UpdateOrderPaymentTransactions(object paymentTransactions);
 
 		IServiceMethodCall<OrderAndSessionDto> GetOrderPaymentAndTransactionsAndPayInOutEvents(List<Guid> sessionIds);
 
-		IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsExtended(List<Guid> listOrderIds, bool flag);
+		IServiceMethodCall<object> GetItemSaleEventsExtended(List<Guid> listOrderIds, bool flag);
 
-		IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsBySessionsExtended(List<Guid> listSessionIds, bool flag);
+		IServiceMethodCall<object> GetItemSaleEventsBySessionsExtended(List<Guid> listSessionIds, bool flag);
 
-		IServiceMethodCall<BanquetDeliveryDishesReportInfo> GetBanquetDeliveryDishesReportInfo(List<Guid> list);
+		IServiceMethodCall<object> GetBanquetDeliveryDishesReportInfo(List<Guid> list);
 
 		IServiceMethodCall<OrderAndSessionDto> GetOrderEvents(List<Guid> orderId);
 
-		IServiceMethodCall<List<UserEvent>> GetUserEventsList(DateTime dateFrom, DateTime dateTo, HashSet<DepartmentEntity> departments, HashSet<string> eventTypes, UserEventSeverity severity, Dictionary<string, object> filters);
+		IServiceMethodCall<object> GetUserEventsList(DateTime dateFrom, DateTime dateTo, object departments, HashSet<string> eventTypes, object severity, Dictionary<string, object> filters);
 
 		IServiceMethodCall<List<EventGroupMetadata>> GetUserEventGroups();
 
 		IServiceMethodCall<List<EventAttributeMetadata>> GetUserEventAttributes();
 
-		IServiceMethodCall<object> UpdateEventsJournalPresets(List<ByValue<EventsJournalPreset>> presetsForService);
+		IServiceMethodCall<object> UpdateEventsJournalPresets(object presetsForService);
 
-		IServiceMethodCall<ICollection<UserEvent>> GetEventsByRevision(int lastRevision);
+		IServiceMethodCall<object> GetEventsByRevision(int lastRevision);
 
-		IServiceMethodCall<object> FireGetConnectionCode(Terminal terminal);
+		IServiceMethodCall<object> FireGetConnectionCode(object terminal);
 	}
 }

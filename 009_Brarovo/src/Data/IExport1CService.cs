@@ -13,8 +13,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IExport1CService
 	{
-		IServiceMethodCall<ByValue<Export1CMapping>> GetDefaultMapping();
+		IServiceMethodCall<object> GetDefaultMapping();
 
-		IServiceMethodCall<Export1CReport> BuildExport1CReport(ByValue<Export1CMapping> export1CMapping, object dateFrom, object dateTo);
+		IServiceMethodCall<object> BuildExport1CReport(object export1CMapping, DateTime dateFrom, DateTime dateTo);
 	}
 }

@@ -13,12 +13,12 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IFrontReportsService
 	{
-		IServiceMethodCall<object> UndeleteFrontReport(FrontReport report);
+		IServiceMethodCall<object> UndeleteFrontReport(object report);
 
-		IServiceMethodCall<object> DeleteFrontReport(FrontReport report);
+		IServiceMethodCall<object> DeleteFrontReport(object report);
 
-		IServiceMethodCall<object> AddFrontReport(ByValue<FrontReport> frontReportByValue);
+		IServiceMethodCall<object> AddFrontReport(object frontReportByValue);
 
-		IServiceMethodCall<object> UpdateFrontReport(ByValue<FrontReport> frontReportByValue);
+		IServiceMethodCall<object> UpdateFrontReport(object frontReportByValue);
 	}
 }

@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IHoistConfigurationService
 	{
-		IServiceMethodCall<object> UpdateMapping(ByValue<HoistMapping> hoistMapping);
+		IServiceMethodCall<object> UpdateMapping(object hoistMapping);
 	}
 }

@@ -15,7 +15,7 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> DeleteImage(Guid? id);
 
-		IServiceMethodCall<object> SaveOrUpdateImage(SavedImageRequest savedImageRequest);
+		IServiceMethodCall<object> SaveOrUpdateImage(object arg0);
 
 		IServiceMethodCall<string> LoadImageAsBase64(Guid? id);
 	}

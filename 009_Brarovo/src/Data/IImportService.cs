@@ -13,13 +13,13 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IImportService
 	{
-		IServiceMethodCall<object> ImportExternalSalesDataWithMappings(List<ExternalCafeSession> sessions, bool flag, bool flag2);
+		IServiceMethodCall<object> ImportExternalSalesDataWithMappings(object sessions, bool flag, bool flag2);
 
-		IServiceMethodCall<object> ImportMappingElements(List<ByValue<MappingElement>> newMappings);
+		IServiceMethodCall<object> ImportMappingElements(object newMappings);
 
 		IServiceMethodCall<object> DeleteMappingElements(object mappingElementsToDelete);
 
-		IServiceMethodCall<List<MappingElement>> GetMappingElementsWithConception(string name, List<string> typesList, Conception conception);
+		IServiceMethodCall<object> GetMappingElementsWithConception(string name, List<string> typesList, object conception);
 
 		IServiceMethodCall<object> SetLocalIds(Dictionary<PersistedEntity, int> fixedLocalIds, bool flag);
 
@@ -27,10 +27,10 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> ImportEntities(object importer, bool markDeleted);
 
-		IServiceMethodCall<object> ImportMappingElementsByDepartment(List<ByValue<MappingElement>> list, object department);
+		IServiceMethodCall<object> ImportMappingElementsByDepartment(object list, object department);
 
-		IServiceMethodCall<object> ImportBraviNiaMenuAndSales(BraviNiaMenu menu, object arg1, bool flag);
+		IServiceMethodCall<object> ImportBraviNiaMenuAndSales(object menu, object arg1, bool flag);
 
-		IServiceMethodCall<List<MappingElement>> GetMappingElements(string iMPORT_TRANSFER_TYPE, object arg1);
+		IServiceMethodCall<object> GetMappingElements(string iMPORT_TRANSFER_TYPE, object arg1);
 	}
 }

@@ -13,8 +13,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IIncomingReturnedInvoiceService
 	{
-		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UpdateCostPrices(ICollection<Guid> documentsId);
+		IServiceMethodCall<object> UpdateCostPrices(ICollection<Guid> documentsId);
 
-		IServiceMethodCall<Dictionary<Product, ProductValue>> GetCostPricesByDocument(object documentID);
+		IServiceMethodCall<object> GetCostPricesByDocument(object documentID);
 	}
 }

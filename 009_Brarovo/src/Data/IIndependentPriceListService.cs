@@ -13,11 +13,11 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IIndependentPriceListService
 	{
-		IServiceMethodCall<PriceListSaveResult> UpdatePriceListWithSettings(ICollection<IndependentPriceList> prices, bool flag, bool flag2, AllowableDeviationAction action);
+		IServiceMethodCall<object> UpdatePriceListWithSettings(object prices, bool flag, bool flag2, object action);
 
-		IServiceMethodCall<ICollection<IndependentPriceList>> GetIndependentPriceListsAll();
+		IServiceMethodCall<object> GetIndependentPriceListsAll();
 
-		IServiceMethodCall<IndependentPriceList> GetIndependentPriceListByDate(DateTime date);
+		IServiceMethodCall<object> GetIndependentPriceListByDate(DateTime date);
 
 		IServiceMethodCall<object> DeletePriceList(Guid? id);
 	}

@@ -21,7 +21,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<string> GetProductId();
 
-		IServiceMethodCall<LicensingState> FetchAndInstallLicense(string crmId);
+		IServiceMethodCall<object> FetchAndInstallLicense(string crmId);
 
 		IServiceMethodCall<bool> GetForceDeveloperSandboxModeInfo();
 	}

@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ILocalTaxService
 	{
-		IServiceMethodCall<object> UpdateLocalTaxes(List<ByValue<LocalTax>> localTaxs, List<LocalTax> deletedCollection, List<LocalTax> restoredCollection);
+		IServiceMethodCall<object> UpdateLocalTaxes(object arg0, object deletedCollection, object restoredCollection);
 	}
 }

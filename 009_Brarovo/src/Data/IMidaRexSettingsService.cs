@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IMidaRexSettingsService
 	{
-		IServiceMethodCall<object> UpdateOrCreateMidaRexSettings(ByValue<MidaRexSettings> midaRexSettings);
+		IServiceMethodCall<object> UpdateOrCreateMidaRexSettings(object midaRexSettings);
 	}
 }

@@ -13,16 +13,16 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IMonthlyPnLBudgetService
 	{
-		IServiceMethodCall<BudgetPlanDocumentListRecord> GetBudgetPlan(Guid documentId, List<DepartmentEntity> list);
+		IServiceMethodCall<object> GetBudgetPlan(Guid documentId, object list);
 
-		IServiceMethodCall<BudgetPlanDocumentListRecord> FillBudgetPlanWithFactsNew(BudgetPlanDocumentListRecord budget, List<DepartmentEntity> list, bool factLastYear);
+		IServiceMethodCall<object> FillBudgetPlanWithFactsNew(object budget, object list, bool factLastYear);
 
-		IServiceMethodCall<object> SaveBudgetPlan(BudgetPlanDocumentListRecord plan);
+		IServiceMethodCall<object> SaveBudgetPlan(object plan);
 
-		IServiceMethodCall<BudgetPlanDocumentListRecord> CreateBudgetPlan(DateTime date, List<DepartmentEntity> list);
+		IServiceMethodCall<object> CreateBudgetPlan(DateTime date, object list);
 
-		IServiceMethodCall<BudgetPlanDocumentListRecord> CopyOfBudgetPlan(Guid budgetId, List<DepartmentEntity> list);
+		IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, object list);
 
-		IServiceMethodCall<object> SetDeletedStatus(BudgetPlanDocumentListRecord budgetPlan, bool status);
+		IServiceMethodCall<object> SetDeletedStatus(object budgetPlan, bool status);
 	}
 }

@@ -13,16 +13,16 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IOlapReportService
 	{
-		IServiceMethodCall<List<Report>> BuildReports(List<ByValue<OlapReportSetting>> olapReportSettings, bool flag);
+		IServiceMethodCall<object> BuildReports(object arg0, bool flag);
 
-		IServiceMethodCall<Dictionary<string, OlapReportColumn>> GetAvailableColumns(OlapReports reportType);
+		IServiceMethodCall<object> GetAvailableColumns(object reportType);
 
-		IServiceMethodCall<Report> BuildReport(OlapReports reportType, bool? buildSummary, ICollection<string> groupRowFields, ICollection<string> groupColumnFields, ICollection<string> aggregateFields, Dictionary<string, FilterCriteria> allFilters);
+		IServiceMethodCall<object> BuildReport(object reportType, bool? buildSummary, ICollection<string> groupRowFields, ICollection<string> groupColumnFields, ICollection<string> aggregateFields, object allFilters);
 
-		IServiceMethodCall<Dictionary<string, ICollection<object>>> UniqueValues(OlapReports reportType, List<string> fields, Dictionary<string, FilterCriteria> filters);
+		IServiceMethodCall<Dictionary<string, ICollection<object>>> UniqueValues(object reportType, List<string> fields, object filters);
 
-		IServiceMethodCall<Dictionary<string, ICollection<object>>> ActualUniqueValues(OlapReports reportType, List<string> fields, Dictionary<string, FilterCriteria> filters);
+		IServiceMethodCall<Dictionary<string, ICollection<object>>> ActualUniqueValues(object reportType, List<string> fields, object filters);
 
-		IServiceMethodCall<object> SaveOrUpdateOlapReportPreset(ByValue<OlapReportSetting> olapReportSetting);
+		IServiceMethodCall<object> SaveOrUpdateOlapReportPreset(object olapReportSetting);
 	}
 }

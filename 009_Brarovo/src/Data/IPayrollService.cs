@@ -13,8 +13,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IPayrollService
 	{
-		IServiceMethodCall<List<PayrollItem>> GetPayrollItems(object documentId);
+		IServiceMethodCall<object> GetPayrollItems(object documentId);
 
-		IServiceMethodCall<List<PayrollItem>> GetPayrollItemsForPeriod(DateInterval period, DepartmentEntity department);
+		IServiceMethodCall<object> GetPayrollItemsForPeriod(object period, object department);
 	}
 }

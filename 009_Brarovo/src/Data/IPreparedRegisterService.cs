@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IPreparedRegisterService
 	{
-		IServiceMethodCall<PreparedRegisterDocument> CreatePreparedRegisterDocument(DateTime today, object group, Dictionary<Product, decimal> productAmounts);
+		IServiceMethodCall<object> CreatePreparedRegisterDocument(DateTime today, object group, object productAmounts);
 	}
 }

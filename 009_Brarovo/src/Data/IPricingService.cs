@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IPricingService
 	{
-		IServiceMethodCall<Dictionary<PriceListItemKey, decimal>> CalculatePricesForCategory(object prices, object pricingStrategy);
+		IServiceMethodCall<object> CalculatePricesForCategory(object prices, object pricingStrategy);
 	}
 }

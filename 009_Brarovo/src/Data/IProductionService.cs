@@ -13,8 +13,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IProductionService
 	{
-		IServiceMethodCall<List<GoodRecord>> GetGoodsListConsideringWriteoffStrategy(DateTime date, Dictionary<Product, decimal> productsAndAmounts, object recordsByStore);
+		IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, object productsAndAmounts, object recordsByStore);
 
-		IServiceMethodCall<List<GoodRecord>> GetGoodsList(DateTime dt, Dictionary<Product, decimal> orderMap, Store store);
+		IServiceMethodCall<object> GetGoodsList(DateTime dt, object orderMap, object store);
 	}
 }

@@ -13,91 +13,91 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IProductsService
 	{
-		IServiceMethodCall<object> UpdateProductsAndGroups(List<ByValue<ProductCategory>> newCategories, List<ProductCategory> removedCategories, List<ProductCategory> updatedCategories, List<ByValue<Product>> newProducts, List<Product> removedProducts, List<Product> updatedProducts, List<ByValue<ProductGroup>> newGroups, List<ProductGroup> removedGroups, List<ProductGroup> updatedGroups);
+		IServiceMethodCall<object> UpdateProductsAndGroups(object newCategories, object removedCategories, object updatedCategories, object newProducts, object removedProducts, object updatedProducts, object newGroups, object removedGroups, object updatedGroups);
 
 		IServiceMethodCall<object> UpdateSupplierInfos(object supplierInfos);
 
-		IServiceMethodCall<Dictionary<DateTime, HashSet<PriceListItem>>> GetSalePricesByPeriod(DateTime dateFrom, DateTime dateTo, DateDetalization dateDetalization, DepartmentEntity firstCheckedDepartmentEntity);
+		IServiceMethodCall<object> GetSalePricesByPeriod(DateTime dateFrom, DateTime dateTo, object arg2, object firstCheckedDepartmentEntity);
 
-		IServiceMethodCall<HashSet<Product>> GetTopIngredients(HashSet<Product> hashSet, object dateFrom, object dateTo);
+		IServiceMethodCall<object> GetTopIngredients(object hashSet, object dateFrom, object dateTo);
 
-		IServiceMethodCall<Dictionary<PriceListItemKey, List<PriceListItem>>> GetPriceListItems(DateTime minValue, DateTime date, List<DepartmentEntity> departments, bool flag);
+		IServiceMethodCall<object> GetPriceListItems(DateTime minValue, DateTime date, object departments, bool flag);
 
-		IServiceMethodCall<Dictionary<ProductSizeKey, PriceListItem>> GetPriceListItemsByDepartment(DateTime time, DepartmentEntity department);
+		IServiceMethodCall<object> GetPriceListItemsByDepartment(DateTime time, object department);
 
 		IServiceMethodCall<int?> GetNomenclatureUpdateInterval();
 
-		IServiceMethodCall<object> UpdateProductsPositions(List<ProductTreeEntity> productsInGroup);
+		IServiceMethodCall<object> UpdateProductsPositions(object productsInGroup);
 
-		IServiceMethodCall<object> SetChoicesForProducts(Dictionary<Product, List<ChoiceBinding>> productChoices);
+		IServiceMethodCall<object> SetChoicesForProducts(object productChoices);
 
-		IServiceMethodCall<object> SetModifierSchemaRedefinitionsForProducts(Dictionary<Product, List<ChoiceBindingRedefinition>> choicesRedefined);
+		IServiceMethodCall<object> SetModifierSchemaRedefinitionsForProducts(object choicesRedefined);
 
-		IServiceMethodCall<object> SetProductsTags(HashSet<Product> products, object productChanges);
+		IServiceMethodCall<object> SetProductsTags(object arg0, object productChanges);
 
-		IServiceMethodCall<object> UpdateFoodValueForProductCollection(List<Product> products);
+		IServiceMethodCall<object> UpdateFoodValueForProductCollection(object products);
 
-		IServiceMethodCall<object> MoveProductsAndGroups(List<Product> productsToMove, List<ProductGroup> groupsToMove, ProductGroup productGroup);
+		IServiceMethodCall<object> MoveProductsAndGroups(object productsToMove, object groupsToMove, object arg2);
 
-		IServiceMethodCall<object> CreateOrUpdateAllergen(ByValue<AllergenGroup> allergenGroup);
+		IServiceMethodCall<object> CreateOrUpdateAllergen(object allergenGroup);
 
-		IServiceMethodCall<object> SetDeletedAllergen(AllergenGroup allergenGroup, bool deletedFlag);
+		IServiceMethodCall<object> SetDeletedAllergen(object allergenGroup, bool deletedFlag);
 
-		IServiceMethodCall<ProductGroup> CreateProductGroup(ByValue<ProductGroup> byVal);
+		IServiceMethodCall<object> CreateProductGroup(object byVal);
 
-		IServiceMethodCall<ProductGroup> UpdateProductGroup(ByValue<ProductGroup> byVal);
+		IServiceMethodCall<object> UpdateProductGroup(object byVal);
 
-		IServiceMethodCall<object> SaveOrUpdateQuickLabels(List<ByValue<QuickLabels>> collection);
+		IServiceMethodCall<object> SaveOrUpdateQuickLabels(object collection);
 
-		IServiceMethodCall<object> DeleteProductScales(List<ProductScale> list, bool delete);
+		IServiceMethodCall<object> DeleteProductScales(object list, bool delete);
 
-		IServiceMethodCall<object> CreateOrUpdateAccountingCategory(ByValue<AccountingCategory> accountingCategory, bool deleted);
+		IServiceMethodCall<object> CreateOrUpdateAccountingCategory(object accountingCategory, bool deleted);
 
-		IServiceMethodCall<object> DeleteProducts(List<Product> createdProducts);
+		IServiceMethodCall<object> DeleteProducts(object createdProducts);
 
-		IServiceMethodCall<List<NutritionValue>> MergeNutritionValues(object nutritionValues, NutritionValue nutritionalValue);
+		IServiceMethodCall<object> MergeNutritionValues(object nutritionValues, object nutritionalValue);
 
-		IServiceMethodCall<object> UpdateFoodValueForProductByCookingType(Product product, object cookingType, DepartmentEntity department, ProductSize productSize);
+		IServiceMethodCall<object> UpdateFoodValueForProductByCookingType(object product, object cookingType, object department, object productSize);
 
-		IServiceMethodCall<object> CreateOrUpdateMeasureUnit(ByValue<MeasureUnit> measureUnit, bool deleted);
+		IServiceMethodCall<object> CreateOrUpdateMeasureUnit(object measureUnit, bool deleted);
 
-		IServiceMethodCall<ProductCategory> CreateProductCategory(string categoryName);
+		IServiceMethodCall<object> CreateProductCategory(string categoryName);
 
-		IServiceMethodCall<object> CreateProduct(ByValue<Product> product, bool generateNum, bool generateCode);
+		IServiceMethodCall<object> CreateProduct(object product, bool generateNum, bool generateCode);
 
-		IServiceMethodCall<Product> UpdateProduct(ByValue<Product> product, bool generateNum, bool generateCode);
+		IServiceMethodCall<object> UpdateProduct(object product, bool generateNum, bool generateCode);
 
-		IServiceMethodCall<object> UpdateProducts(List<ByValue<Product>> products);
+		IServiceMethodCall<object> UpdateProducts(object products);
 
-		IServiceMethodCall<object> CreateOrUpdateOuterEconomicActivityNomenclatureCode(ByValue<OuterEconomicActivityNomenclatureCode> outerEconomicActivityNomenclatureCode);
+		IServiceMethodCall<object> CreateOrUpdateOuterEconomicActivityNomenclatureCode(object outerEconomicActivityNomenclatureCode);
 
-		IServiceMethodCall<object> SetDeletedOuterEconomicActivityNomenclatureCode(OuterEconomicActivityNomenclatureCode product, bool deletedFlag);
+		IServiceMethodCall<object> SetDeletedOuterEconomicActivityNomenclatureCode(object product, bool deletedFlag);
 
 		IServiceMethodCall<object> UpdateOuterEconomicActivityNomenclatureCodes(object arg0);
 
-		IServiceMethodCall<object> FillProductGroupChildrenRecursive(ProductGroup selectedGroup, HashSet<ProductGroupChildrenFillInfo> fieldsForFill, object arg2);
+		IServiceMethodCall<object> FillProductGroupChildrenRecursive(object selectedGroup, object fieldsForFill, object arg2);
 
-		IServiceMethodCall<object> CreateOrUpdateProductScale(ByValue<ProductScale> productScale, object arg1);
+		IServiceMethodCall<object> CreateOrUpdateProductScale(object productScale, object arg1);
 
-		IServiceMethodCall<object> UpdateProductCategoryList(List<string> newCategories, List<ByValue<ProductCategory>> updatedRecords, List<ProductCategory> removedRecords);
+		IServiceMethodCall<object> UpdateProductCategoryList(List<string> newCategories, object updatedRecords, object removedRecords);
 
-		IServiceMethodCall<object> UndeleteProductsAndGroups(object products, List<ProductGroup> groups, bool flag);
+		IServiceMethodCall<object> UndeleteProductsAndGroups(object products, object groups, bool flag);
 
-		IServiceMethodCall<object> DeleteProductsAndGroups(object products, List<ProductGroup> groups);
+		IServiceMethodCall<object> DeleteProductsAndGroups(object products, object groups);
 
-		IServiceMethodCall<object> AddOrUpdateSourceNature(ByValue<SourceNature> sourceNature);
+		IServiceMethodCall<object> AddOrUpdateSourceNature(object sourceNature);
 
-		IServiceMethodCall<object> DeleteProductTagGroups(List<ProductTagGroup> groups, bool delete);
+		IServiceMethodCall<object> DeleteProductTagGroups(object groups, bool delete);
 
-		IServiceMethodCall<object> CreateOrUpdateProductTagGroup(ByValue<ProductTagGroup> productTagGroup, object arg1);
+		IServiceMethodCall<object> CreateOrUpdateProductTagGroup(object productTagGroup, object arg1);
 
-		IServiceMethodCall<object> CreateOrUpdateItemCategory(ByValue<ProductItemCategory> productItemCategory);
+		IServiceMethodCall<object> CreateOrUpdateItemCategory(object productItemCategory);
 
-		IServiceMethodCall<object> SetDeletedItemCategory(ProductItemCategory category, bool isCategoryDeleted);
+		IServiceMethodCall<object> SetDeletedItemCategory(object category, bool isCategoryDeleted);
 
-		IServiceMethodCall<object> UpdateTaxCategoryList(List<ByValue<TaxCategory>> updated, ICollection<TaxCategory> deleted, ICollection<TaxCategory> restored);
+		IServiceMethodCall<object> UpdateTaxCategoryList(object updated, object deleted, object restored);
 
-		IServiceMethodCall<object> UpdateSupplierProduct(ByValue<Product> product);
+		IServiceMethodCall<object> UpdateSupplierProduct(object product);
 
 		IServiceMethodCall<object> SetModificatorsUnSaleableByChangeDocuments();
 	}

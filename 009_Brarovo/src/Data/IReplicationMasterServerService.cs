@@ -13,17 +13,17 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IReplicationMasterServerService
 	{
-		IServiceMethodCall<ReplicationMasterServerResult> AddReplicationConfig(ByValue<ReplicationConfig> replicationConfig);
+		IServiceMethodCall<object> AddReplicationConfig(object replicationConfig);
 
-		IServiceMethodCall<ReplicationMasterServerResult> UpdateReplicationConfig(ByValue<ReplicationConfig> replicationConfig);
+		IServiceMethodCall<object> UpdateReplicationConfig(object replicationConfig);
 
 		IServiceMethodCall<bool> RemoveReplicationConfig(object replicationConfigId);
 
 		IServiceMethodCall<bool> RestoreReplicationConfig(object replicationConfigId);
 
-		IServiceMethodCall<SlaveRegistrationStatus> ForcedUnregistedDepartment(DepartmentEntity departmentEntity);
+		IServiceMethodCall<object> ForcedUnregistedDepartment(object arg0);
 
-		IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(object department);
+		IServiceMethodCall<object> GetReplicationLog(object department);
 
 		IServiceMethodCall<object> UpdateRMSInstanceToForceReplication(object list, bool isForcedReplication);
 

@@ -13,12 +13,12 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IReplicationSlaveServerService
 	{
-		IServiceMethodCall<RemoteServerStatus> GetRemoteServerSettings();
+		IServiceMethodCall<object> GetRemoteServerSettings();
 
-		IServiceMethodCall<SlaveServerRegistrationResult> ConnectToMasterServer(RemoteServerSettings remoteServerSettings, string brarovoTextDepartmentId);
+		IServiceMethodCall<object> ConnectToMasterServer(object arg0, string brarovoTextDepartmentId);
 
-		IServiceMethodCall<SlaveServerRegistrationResult> DisconnectFromMasterServer();
+		IServiceMethodCall<object> DisconnectFromMasterServer();
 
-		IServiceMethodCall<BackRegistrationResult> RunForcedReplication();
+		IServiceMethodCall<object> RunForcedReplication();
 	}
 }

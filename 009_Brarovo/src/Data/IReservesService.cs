@@ -13,6 +13,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IReservesService
 	{
-		IServiceMethodCall<ICollection<ReserveDeliveryDto>> GetReservesAndDeliveries(DateTime dateFrom, DateTime dateTo, List<DepartmentEntity> departments);
+		IServiceMethodCall<object> GetReservesAndDeliveries(DateTime dateFrom, DateTime dateTo, object departments);
 	}
 }

@@ -13,14 +13,14 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IServiceFeeService
 	{
-		IServiceMethodCall<List<ServiceFee>> GetServiceFees();
+		IServiceMethodCall<object> GetServiceFees();
 
 		IServiceMethodCall<object> DeleteServiceFees(object discounts);
 
 		IServiceMethodCall<object> UndeleteServiceFees(object discounts);
 
-		IServiceMethodCall<object> AddServiceFee(ByValue<ServiceFee> servFeeBv);
+		IServiceMethodCall<object> AddServiceFee(object servFeeBv);
 
-		IServiceMethodCall<object> UpdateServiceFee(ByValue<ServiceFee> servFeeBv);
+		IServiceMethodCall<object> UpdateServiceFee(object servFeeBv);
 	}
 }

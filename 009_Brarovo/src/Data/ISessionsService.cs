@@ -13,17 +13,17 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ISessionsService
 	{
-		IServiceMethodCall<List<CafeSessionInfo>> GetSessionsByOperDay(DateTime dateFrom, DateTime dateTo);
+		IServiceMethodCall<object> GetSessionsByOperDay(DateTime dateFrom, DateTime dateTo);
 
 		IServiceMethodCall<bool> IsClosedEvent(object valueOrFakeDefault);
 
-		IServiceMethodCall<ClosedSessionDocument> GetClosedSessionDocument(CafeSessionProperties session);
+		IServiceMethodCall<object> GetClosedSessionDocument(object session);
 
-		IServiceMethodCall<ICollection<ClosedSessionTransactionInfo>> GetSessionTransactions(object valueOrFakeDefault);
+		IServiceMethodCall<object> GetSessionTransactions(object valueOrFakeDefault);
 
 		IServiceMethodCall<bool> CanAcceptSession(object valueOrFakeDefault);
 
-		IServiceMethodCall<ClosedSessionStatus> SaveClosedSessionDocument(ClosedSessionDocument document, bool flag);
+		IServiceMethodCall<object> SaveClosedSessionDocument(object document, bool flag);
 
 		IServiceMethodCall<bool> IsSessionOpen(DateTime now);
 	}

@@ -13,10 +13,10 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IStiReportService
 	{
-		IServiceMethodCall<StiReportTemplate> TryGetStiReportTemplate(StiReportType reportType);
+		IServiceMethodCall<object> TryGetStiReportTemplate(object reportType);
 
-		IServiceMethodCall<object> SaveOrUpdateTemplate(ByValue<StiReportTemplate> stiReportTemplate);
+		IServiceMethodCall<object> SaveOrUpdateTemplate(object stiReportTemplate);
 
-		IServiceMethodCall<object> DeleteTemplate(StiReportTemplate customTemplate);
+		IServiceMethodCall<object> DeleteTemplate(object customTemplate);
 	}
 }

@@ -13,14 +13,14 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IStoreReportsService
 	{
-		IServiceMethodCall<CounteragentReport> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, User user);
+		IServiceMethodCall<object> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, object arg2);
 
-		IServiceMethodCall<ChequeReport> GetChequeReport(DateInterval dateInterval, object detalizationType, ChequeReportOrderType typeOrderType, HashSet<Group> groups);
+		IServiceMethodCall<object> GetChequeReport(object dateInterval, object detalizationType, object typeOrderType, object groups);
 
-		IServiceMethodCall<List<OP1ReportData>> GetCalculationCardReports(DepartmentEntity department, List<Product> printedProducts, DateTime dateFrom, DateTime dateTo);
+		IServiceMethodCall<object> GetCalculationCardReports(object department, object printedProducts, DateTime dateFrom, DateTime dateTo);
 
-		IServiceMethodCall<object> RemoveStoreReportManagerSetup(string name, StoreReportManagerSetupType reportType);
+		IServiceMethodCall<object> RemoveStoreReportManagerSetup(string name, object reportType);
 
-		IServiceMethodCall<object> AddStoreReportManagerSetup(object name, string saveLayout, User userCreator, object isShared, StoreReportManagerSetupType reportType);
+		IServiceMethodCall<object> AddStoreReportManagerSetup(object name, string saveLayout, object userCreator, object isShared, object reportType);
 	}
 }

@@ -13,10 +13,10 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ISupplierPriceListService
 	{
-		IServiceMethodCall<List<SupplierPriceList>> GetBySuppliersAndDate(ICollection<Guid> guids, DateTime dateTime);
+		IServiceMethodCall<object> GetBySuppliersAndDate(ICollection<Guid> guids, DateTime dateTime);
 
 		IServiceMethodCall<object> DeletePriceList(Guid? id);
 
-		IServiceMethodCall<PriceListSaveResult> UpdatePriceLists(ICollection<SupplierPriceList> prices, bool flag, bool saveWithErrors);
+		IServiceMethodCall<object> UpdatePriceLists(object prices, bool flag, bool saveWithErrors);
 	}
 }

@@ -25,7 +25,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> SetSectionSize(object _currentSchemaId, int number, int number2);
 
-		IServiceMethodCall<object> SetSectionObjects(object currentSchemaId, HashSet<RestaurantSectionObject> allObjects);
+		IServiceMethodCall<object> SetSectionObjects(object currentSchemaId, object allObjects);
 
 		IServiceMethodCall<object> SetSectionImage(object currentSchemaId, string text);
 	}

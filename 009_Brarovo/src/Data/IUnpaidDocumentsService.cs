@@ -13,16 +13,16 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IUnpaidDocumentsService
 	{
-		IServiceMethodCall<Dictionary<AbstractInvoiceDocument, DocumentPaymentInfo>> GetAllUnpaidDocuments(DateTime dateFrom, DateTime dateTo, object arg2, HashSet<DepartmentEntity> departmentSet, bool flag);
+		IServiceMethodCall<object> GetAllUnpaidDocuments(DateTime dateFrom, DateTime dateTo, object arg2, object departmentSet, bool flag);
 
-		IServiceMethodCall<Dictionary<User, Dictionary<AbstractInvoiceDocument, DocumentPaymentInfo>>> GetAvailableUnpaidDocuments(HashSet<User> hashSet, HashSet<DepartmentEntity> hashSet2, DateTime? dateFrom, object dateTime);
+		IServiceMethodCall<object> GetAvailableUnpaidDocuments(object hashSet, object hashSet2, DateTime? dateFrom, object dateTime);
 
-		IServiceMethodCall<Dictionary<Account, DateInterval>> GetPaymentTransactionsFilter(object documentId, object documentType);
+		IServiceMethodCall<object> GetPaymentTransactionsFilter(object documentId, object documentType);
 
-		IServiceMethodCall<List<AccountingTransaction>> SetPaymentsForOutgoingDocuments(List<OutgoingDocumentPaymentItem> list, bool printConsolidatedReport);
+		IServiceMethodCall<object> SetPaymentsForOutgoingDocuments(object list, bool printConsolidatedReport);
 
-		IServiceMethodCall<List<AccountingTransaction>> SetPaymentsForInvoices(List<InvoicePaymentItem> list, bool printConsolidatedReport);
+		IServiceMethodCall<object> SetPaymentsForInvoices(object list, bool printConsolidatedReport);
 
-		IServiceMethodCall<DocumentPaymentInfo> GetUnpaidSumForAGivenInvoice(User user, object documentInvoiceId, object documentType);
+		IServiceMethodCall<object> GetUnpaidSumForAGivenInvoice(object user, object documentInvoiceId, object documentType);
 	}
 }

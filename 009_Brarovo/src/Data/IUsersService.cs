@@ -13,15 +13,15 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IUsersService
 	{
-		IServiceMethodCall<object> UndeleteDiscountCard(DiscountCard card);
+		IServiceMethodCall<object> UndeleteDiscountCard(object card);
 
-		IServiceMethodCall<object> UpdateDiscountCard(ByValue<DiscountCard> discountCard);
+		IServiceMethodCall<object> UpdateDiscountCard(object discountCard);
 
-		IServiceMethodCall<object> CreateDiscountCard(ByValue<DiscountCard> discountCard);
+		IServiceMethodCall<object> CreateDiscountCard(object discountCard);
 
-		IServiceMethodCall<object> DeleteDiscountCard(DiscountCard discountCard);
+		IServiceMethodCall<object> DeleteDiscountCard(object arg0);
 
-		IServiceMethodCall<UserWithValidationInfo> UpdateUser(ByValue<User> user);
+		IServiceMethodCall<object> UpdateUser(object user);
 
 		IServiceMethodCall<object> UpdateUsers(object records);
 	}

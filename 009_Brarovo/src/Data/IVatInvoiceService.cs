@@ -13,12 +13,12 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IVatInvoiceService
 	{
-		IServiceMethodCall<ICollection<OrderVatInvoiceData>> GetOrdersWithVatInvoiceData(List<Guid> sessionIds);
+		IServiceMethodCall<object> GetOrdersWithVatInvoiceData(List<Guid> sessionIds);
 
-		IServiceMethodCall<VatInvoicePrintData> CreateAndPrintInvoice(Dictionary<Guid, Customer> ordersWithCustomers, object arg1);
+		IServiceMethodCall<object> CreateAndPrintInvoice(object ordersWithCustomers, object arg1);
 
-		IServiceMethodCall<VatInvoiceReportData> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, object arg2, List<DepartmentEntity> departments, object arg4);
+		IServiceMethodCall<object> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, object arg2, object departments, object arg4);
 
-		IServiceMethodCall<VatInvoicePrintData> PrintInvoiceDuplicate(Guid[] guids);
+		IServiceMethodCall<object> PrintInvoiceDuplicate(Guid[] guids);
 	}
 }

@@ -24,7 +24,7 @@ namespace Brarovo.Data
 			deleteImageCaller = new RemoteMethodCaller("image", "deleteImage");
 			deleteImageCaller.AddArg("id", typeof(Guid?));
 			saveOrUpdateImageCaller = new RemoteMethodCaller("image", "saveOrUpdateImage");
-			saveOrUpdateImageCaller.AddArg("savedImageRequest", typeof(SavedImageRequest));
+			saveOrUpdateImageCaller.AddArg("arg0", typeof(object));
 			loadImageAsBase64Caller = new RemoteMethodCaller("image", "loadImageAsBase64");
 			loadImageAsBase64Caller.AddArg("id", typeof(Guid?));
 		}
@@ -34,9 +34,9 @@ namespace Brarovo.Data
 			return deleteImageCaller.CreateCall<object>(new object[] { id });
 		}
 
-		public IServiceMethodCall<object> SaveOrUpdateImage(SavedImageRequest savedImageRequest)
+		public IServiceMethodCall<object> SaveOrUpdateImage(object arg0)
 		{
-			return saveOrUpdateImageCaller.CreateCall<object>(new object[] { savedImageRequest });
+			return saveOrUpdateImageCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
 		public IServiceMethodCall<string> LoadImageAsBase64(Guid? id)

@@ -36,17 +36,17 @@ namespace Brarovo.Data
 		internal ImportService()
 		{
 			importExternalSalesDataWithMappingsCaller = new RemoteMethodCaller("import", "importExternalSalesDataWithMappings");
-			importExternalSalesDataWithMappingsCaller.AddArg("sessions", typeof(List<ExternalCafeSession>));
+			importExternalSalesDataWithMappingsCaller.AddArg("sessions", typeof(object));
 			importExternalSalesDataWithMappingsCaller.AddArg("flag", typeof(bool));
 			importExternalSalesDataWithMappingsCaller.AddArg("flag2", typeof(bool));
 			importMappingElementsCaller = new RemoteMethodCaller("import", "importMappingElements");
-			importMappingElementsCaller.AddArg("newMappings", typeof(List<ByValue<MappingElement>>));
+			importMappingElementsCaller.AddArg("newMappings", typeof(object));
 			deleteMappingElementsCaller = new RemoteMethodCaller("import", "deleteMappingElements");
 			deleteMappingElementsCaller.AddArg("mappingElementsToDelete", typeof(object));
 			getMappingElementsWithConceptionCaller = new RemoteMethodCaller("import", "getMappingElementsWithConception");
 			getMappingElementsWithConceptionCaller.AddArg("name", typeof(string));
 			getMappingElementsWithConceptionCaller.AddArg("typesList", typeof(List<string>));
-			getMappingElementsWithConceptionCaller.AddArg("conception", typeof(Conception));
+			getMappingElementsWithConceptionCaller.AddArg("conception", typeof(object));
 			setLocalIdsCaller = new RemoteMethodCaller("import", "setLocalIds");
 			setLocalIdsCaller.AddArg("fixedLocalIds", typeof(Dictionary<PersistedEntity, int>));
 			setLocalIdsCaller.AddArg("flag", typeof(bool));
@@ -57,10 +57,10 @@ namespace Brarovo.Data
 			importEntitiesCaller.AddArg("importer", typeof(object));
 			importEntitiesCaller.AddArg("markDeleted", typeof(bool));
 			importMappingElementsByDepartmentCaller = new RemoteMethodCaller("import", "importMappingElementsByDepartment");
-			importMappingElementsByDepartmentCaller.AddArg("list", typeof(List<ByValue<MappingElement>>));
+			importMappingElementsByDepartmentCaller.AddArg("list", typeof(object));
 			importMappingElementsByDepartmentCaller.AddArg("department", typeof(object));
 			importBraviNiaMenuAndSalesCaller = new RemoteMethodCaller("import", "importBraviNiaMenuAndSales");
-			importBraviNiaMenuAndSalesCaller.AddArg("menu", typeof(BraviNiaMenu));
+			importBraviNiaMenuAndSalesCaller.AddArg("menu", typeof(object));
 			importBraviNiaMenuAndSalesCaller.AddArg("arg1", typeof(object));
 			importBraviNiaMenuAndSalesCaller.AddArg("flag", typeof(bool));
 			getMappingElementsCaller = new RemoteMethodCaller("import", "getMappingElements");
@@ -68,12 +68,12 @@ namespace Brarovo.Data
 			getMappingElementsCaller.AddArg("arg1", typeof(object));
 		}
 
-		public IServiceMethodCall<object> ImportExternalSalesDataWithMappings(List<ExternalCafeSession> sessions, bool flag, bool flag2)
+		public IServiceMethodCall<object> ImportExternalSalesDataWithMappings(object sessions, bool flag, bool flag2)
 		{
 			return importExternalSalesDataWithMappingsCaller.CreateCall<object>(new object[] { sessions, flag, flag2 });
 		}
 
-		public IServiceMethodCall<object> ImportMappingElements(List<ByValue<MappingElement>> newMappings)
+		public IServiceMethodCall<object> ImportMappingElements(object newMappings)
 		{
 			return importMappingElementsCaller.CreateCall<object>(new object[] { newMappings });
 		}
@@ -83,9 +83,9 @@ namespace Brarovo.Data
 			return deleteMappingElementsCaller.CreateCall<object>(new object[] { mappingElementsToDelete });
 		}
 
-		public IServiceMethodCall<List<MappingElement>> GetMappingElementsWithConception(string name, List<string> typesList, Conception conception)
+		public IServiceMethodCall<object> GetMappingElementsWithConception(string name, List<string> typesList, object conception)
 		{
-			return getMappingElementsWithConceptionCaller.CreateCall<List<MappingElement>>(new object[] { name, typesList, conception });
+			return getMappingElementsWithConceptionCaller.CreateCall<object>(new object[] { name, typesList, conception });
 		}
 
 		public IServiceMethodCall<object> SetLocalIds(Dictionary<PersistedEntity, int> fixedLocalIds, bool flag)
@@ -103,19 +103,19 @@ namespace Brarovo.Data
 			return importEntitiesCaller.CreateCall<object>(new object[] { importer, markDeleted });
 		}
 
-		public IServiceMethodCall<object> ImportMappingElementsByDepartment(List<ByValue<MappingElement>> list, object department)
+		public IServiceMethodCall<object> ImportMappingElementsByDepartment(object list, object department)
 		{
 			return importMappingElementsByDepartmentCaller.CreateCall<object>(new object[] { list, department });
 		}
 
-		public IServiceMethodCall<object> ImportBraviNiaMenuAndSales(BraviNiaMenu menu, object arg1, bool flag)
+		public IServiceMethodCall<object> ImportBraviNiaMenuAndSales(object menu, object arg1, bool flag)
 		{
 			return importBraviNiaMenuAndSalesCaller.CreateCall<object>(new object[] { menu, arg1, flag });
 		}
 
-		public IServiceMethodCall<List<MappingElement>> GetMappingElements(string iMPORT_TRANSFER_TYPE, object arg1)
+		public IServiceMethodCall<object> GetMappingElements(string iMPORT_TRANSFER_TYPE, object arg1)
 		{
-			return getMappingElementsCaller.CreateCall<List<MappingElement>>(new object[] { iMPORT_TRANSFER_TYPE, arg1 });
+			return getMappingElementsCaller.CreateCall<object>(new object[] { iMPORT_TRANSFER_TYPE, arg1 });
 		}
 	}
 }

@@ -57,9 +57,9 @@ namespace Brarovo.Data
 			return getProductIdCaller.CreateCall<string>(new object[0]);
 		}
 
-		public IServiceMethodCall<LicensingState> FetchAndInstallLicense(string crmId)
+		public IServiceMethodCall<object> FetchAndInstallLicense(string crmId)
 		{
-			return fetchAndInstallLicenseCaller.CreateCall<LicensingState>(new object[] { crmId });
+			return fetchAndInstallLicenseCaller.CreateCall<object>(new object[] { crmId });
 		}
 
 		public IServiceMethodCall<bool> GetForceDeveloperSandboxModeInfo()

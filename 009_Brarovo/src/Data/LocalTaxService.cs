@@ -18,14 +18,14 @@ namespace Brarovo.Data
 		internal LocalTaxService()
 		{
 			updateLocalTaxesCaller = new RemoteMethodCaller("localTax", "updateLocalTaxes");
-			updateLocalTaxesCaller.AddArg("localTaxs", typeof(List<ByValue<LocalTax>>));
-			updateLocalTaxesCaller.AddArg("deletedCollection", typeof(List<LocalTax>));
-			updateLocalTaxesCaller.AddArg("restoredCollection", typeof(List<LocalTax>));
+			updateLocalTaxesCaller.AddArg("arg0", typeof(object));
+			updateLocalTaxesCaller.AddArg("deletedCollection", typeof(object));
+			updateLocalTaxesCaller.AddArg("restoredCollection", typeof(object));
 		}
 
-		public IServiceMethodCall<object> UpdateLocalTaxes(List<ByValue<LocalTax>> localTaxs, List<LocalTax> deletedCollection, List<LocalTax> restoredCollection)
+		public IServiceMethodCall<object> UpdateLocalTaxes(object arg0, object deletedCollection, object restoredCollection)
 		{
-			return updateLocalTaxesCaller.CreateCall<object>(new object[] { localTaxs, deletedCollection, restoredCollection });
+			return updateLocalTaxesCaller.CreateCall<object>(new object[] { arg0, deletedCollection, restoredCollection });
 		}
 	}
 }

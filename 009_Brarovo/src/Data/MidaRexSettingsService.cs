@@ -18,10 +18,10 @@ namespace Brarovo.Data
 		internal MidaRexSettingsService()
 		{
 			updateOrCreateMidaRexSettingsCaller = new RemoteMethodCaller("midaRexSettings", "updateOrCreateMidaRexSettings");
-			updateOrCreateMidaRexSettingsCaller.AddArg("midaRexSettings", typeof(ByValue<MidaRexSettings>));
+			updateOrCreateMidaRexSettingsCaller.AddArg("midaRexSettings", typeof(object));
 		}
 
-		public IServiceMethodCall<object> UpdateOrCreateMidaRexSettings(ByValue<MidaRexSettings> midaRexSettings)
+		public IServiceMethodCall<object> UpdateOrCreateMidaRexSettings(object midaRexSettings)
 		{
 			return updateOrCreateMidaRexSettingsCaller.CreateCall<object>(new object[] { midaRexSettings });
 		}

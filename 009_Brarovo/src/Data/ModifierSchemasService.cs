@@ -20,18 +20,18 @@ namespace Brarovo.Data
 		internal ModifierSchemasService()
 		{
 			createOrUpdateModifierSchemaCaller = new RemoteMethodCaller("modifierSchemas", "createOrUpdateModifierSchema");
-			createOrUpdateModifierSchemaCaller.AddArg("modifierSchema", typeof(ByValue<ModifierSchema>));
+			createOrUpdateModifierSchemaCaller.AddArg("modifierSchema", typeof(object));
 			deleteOrRestoreModifierSchemaCaller = new RemoteMethodCaller("modifierSchemas", "deleteOrRestoreModifierSchema");
-			deleteOrRestoreModifierSchemaCaller.AddArg("modifierSchema", typeof(ModifierSchema));
+			deleteOrRestoreModifierSchemaCaller.AddArg("modifierSchema", typeof(object));
 			deleteOrRestoreModifierSchemaCaller.AddArg("delete", typeof(bool));
 		}
 
-		public IServiceMethodCall<ModifierSchema> CreateOrUpdateModifierSchema(ByValue<ModifierSchema> modifierSchema)
+		public IServiceMethodCall<object> CreateOrUpdateModifierSchema(object modifierSchema)
 		{
-			return createOrUpdateModifierSchemaCaller.CreateCall<ModifierSchema>(new object[] { modifierSchema });
+			return createOrUpdateModifierSchemaCaller.CreateCall<object>(new object[] { modifierSchema });
 		}
 
-		public IServiceMethodCall<object> DeleteOrRestoreModifierSchema(ModifierSchema modifierSchema, bool delete)
+		public IServiceMethodCall<object> DeleteOrRestoreModifierSchema(object modifierSchema, bool delete)
 		{
 			return deleteOrRestoreModifierSchemaCaller.CreateCall<object>(new object[] { modifierSchema, delete });
 		}

@@ -29,50 +29,50 @@ namespace Brarovo.Data
 		{
 			getBudgetPlanCaller = new RemoteMethodCaller("monthlyPnLBudget", "getBudgetPlan");
 			getBudgetPlanCaller.AddArg("documentId", typeof(Guid));
-			getBudgetPlanCaller.AddArg("list", typeof(List<DepartmentEntity>));
+			getBudgetPlanCaller.AddArg("list", typeof(object));
 			fillBudgetPlanWithFactsNewCaller = new RemoteMethodCaller("monthlyPnLBudget", "fillBudgetPlanWithFactsNew");
-			fillBudgetPlanWithFactsNewCaller.AddArg("budget", typeof(BudgetPlanDocumentListRecord));
-			fillBudgetPlanWithFactsNewCaller.AddArg("list", typeof(List<DepartmentEntity>));
+			fillBudgetPlanWithFactsNewCaller.AddArg("budget", typeof(object));
+			fillBudgetPlanWithFactsNewCaller.AddArg("list", typeof(object));
 			fillBudgetPlanWithFactsNewCaller.AddArg("factLastYear", typeof(bool));
 			saveBudgetPlanCaller = new RemoteMethodCaller("monthlyPnLBudget", "saveBudgetPlan");
-			saveBudgetPlanCaller.AddArg("plan", typeof(BudgetPlanDocumentListRecord));
+			saveBudgetPlanCaller.AddArg("plan", typeof(object));
 			createBudgetPlanCaller = new RemoteMethodCaller("monthlyPnLBudget", "createBudgetPlan");
 			createBudgetPlanCaller.AddArg("date", typeof(DateTime));
-			createBudgetPlanCaller.AddArg("list", typeof(List<DepartmentEntity>));
+			createBudgetPlanCaller.AddArg("list", typeof(object));
 			copyOfBudgetPlanCaller = new RemoteMethodCaller("monthlyPnLBudget", "copyOfBudgetPlan");
 			copyOfBudgetPlanCaller.AddArg("budgetId", typeof(Guid));
-			copyOfBudgetPlanCaller.AddArg("list", typeof(List<DepartmentEntity>));
+			copyOfBudgetPlanCaller.AddArg("list", typeof(object));
 			setDeletedStatusCaller = new RemoteMethodCaller("monthlyPnLBudget", "setDeletedStatus");
-			setDeletedStatusCaller.AddArg("budgetPlan", typeof(BudgetPlanDocumentListRecord));
+			setDeletedStatusCaller.AddArg("budgetPlan", typeof(object));
 			setDeletedStatusCaller.AddArg("status", typeof(bool));
 		}
 
-		public IServiceMethodCall<BudgetPlanDocumentListRecord> GetBudgetPlan(Guid documentId, List<DepartmentEntity> list)
+		public IServiceMethodCall<object> GetBudgetPlan(Guid documentId, object list)
 		{
-			return getBudgetPlanCaller.CreateCall<BudgetPlanDocumentListRecord>(new object[] { documentId, list });
+			return getBudgetPlanCaller.CreateCall<object>(new object[] { documentId, list });
 		}
 
-		public IServiceMethodCall<BudgetPlanDocumentListRecord> FillBudgetPlanWithFactsNew(BudgetPlanDocumentListRecord budget, List<DepartmentEntity> list, bool factLastYear)
+		public IServiceMethodCall<object> FillBudgetPlanWithFactsNew(object budget, object list, bool factLastYear)
 		{
-			return fillBudgetPlanWithFactsNewCaller.CreateCall<BudgetPlanDocumentListRecord>(new object[] { budget, list, factLastYear });
+			return fillBudgetPlanWithFactsNewCaller.CreateCall<object>(new object[] { budget, list, factLastYear });
 		}
 
-		public IServiceMethodCall<object> SaveBudgetPlan(BudgetPlanDocumentListRecord plan)
+		public IServiceMethodCall<object> SaveBudgetPlan(object plan)
 		{
 			return saveBudgetPlanCaller.CreateCall<object>(new object[] { plan });
 		}
 
-		public IServiceMethodCall<BudgetPlanDocumentListRecord> CreateBudgetPlan(DateTime date, List<DepartmentEntity> list)
+		public IServiceMethodCall<object> CreateBudgetPlan(DateTime date, object list)
 		{
-			return createBudgetPlanCaller.CreateCall<BudgetPlanDocumentListRecord>(new object[] { date, list });
+			return createBudgetPlanCaller.CreateCall<object>(new object[] { date, list });
 		}
 
-		public IServiceMethodCall<BudgetPlanDocumentListRecord> CopyOfBudgetPlan(Guid budgetId, List<DepartmentEntity> list)
+		public IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, object list)
 		{
-			return copyOfBudgetPlanCaller.CreateCall<BudgetPlanDocumentListRecord>(new object[] { budgetId, list });
+			return copyOfBudgetPlanCaller.CreateCall<object>(new object[] { budgetId, list });
 		}
 
-		public IServiceMethodCall<object> SetDeletedStatus(BudgetPlanDocumentListRecord budgetPlan, bool status)
+		public IServiceMethodCall<object> SetDeletedStatus(object budgetPlan, bool status)
 		{
 			return setDeletedStatusCaller.CreateCall<object>(new object[] { budgetPlan, status });
 		}

@@ -28,55 +28,55 @@ namespace Brarovo.Data
 		internal OlapReportService()
 		{
 			buildReportsCaller = new RemoteMethodCaller("olapReport", "buildReports");
-			buildReportsCaller.AddArg("olapReportSettings", typeof(List<ByValue<OlapReportSetting>>));
+			buildReportsCaller.AddArg("arg0", typeof(object));
 			buildReportsCaller.AddArg("flag", typeof(bool));
 			getAvailableColumnsCaller = new RemoteMethodCaller("olapReport", "getAvailableColumns");
-			getAvailableColumnsCaller.AddArg("reportType", typeof(OlapReports));
+			getAvailableColumnsCaller.AddArg("reportType", typeof(object));
 			buildReportCaller = new RemoteMethodCaller("olapReport", "buildReport");
-			buildReportCaller.AddArg("reportType", typeof(OlapReports));
+			buildReportCaller.AddArg("reportType", typeof(object));
 			buildReportCaller.AddArg("buildSummary", typeof(bool?));
 			buildReportCaller.AddArg("groupRowFields", typeof(ICollection<string>));
 			buildReportCaller.AddArg("groupColumnFields", typeof(ICollection<string>));
 			buildReportCaller.AddArg("aggregateFields", typeof(ICollection<string>));
-			buildReportCaller.AddArg("allFilters", typeof(Dictionary<string, FilterCriteria>));
+			buildReportCaller.AddArg("allFilters", typeof(object));
 			uniqueValuesCaller = new RemoteMethodCaller("olapReport", "uniqueValues");
-			uniqueValuesCaller.AddArg("reportType", typeof(OlapReports));
+			uniqueValuesCaller.AddArg("reportType", typeof(object));
 			uniqueValuesCaller.AddArg("fields", typeof(List<string>));
-			uniqueValuesCaller.AddArg("filters", typeof(Dictionary<string, FilterCriteria>));
+			uniqueValuesCaller.AddArg("filters", typeof(object));
 			actualUniqueValuesCaller = new RemoteMethodCaller("olapReport", "actualUniqueValues");
-			actualUniqueValuesCaller.AddArg("reportType", typeof(OlapReports));
+			actualUniqueValuesCaller.AddArg("reportType", typeof(object));
 			actualUniqueValuesCaller.AddArg("fields", typeof(List<string>));
-			actualUniqueValuesCaller.AddArg("filters", typeof(Dictionary<string, FilterCriteria>));
+			actualUniqueValuesCaller.AddArg("filters", typeof(object));
 			saveOrUpdateOlapReportPresetCaller = new RemoteMethodCaller("olapReport", "saveOrUpdateOlapReportPreset");
-			saveOrUpdateOlapReportPresetCaller.AddArg("olapReportSetting", typeof(ByValue<OlapReportSetting>));
+			saveOrUpdateOlapReportPresetCaller.AddArg("olapReportSetting", typeof(object));
 		}
 
-		public IServiceMethodCall<List<Report>> BuildReports(List<ByValue<OlapReportSetting>> olapReportSettings, bool flag)
+		public IServiceMethodCall<object> BuildReports(object arg0, bool flag)
 		{
-			return buildReportsCaller.CreateCall<List<Report>>(new object[] { olapReportSettings, flag });
+			return buildReportsCaller.CreateCall<object>(new object[] { arg0, flag });
 		}
 
-		public IServiceMethodCall<Dictionary<string, OlapReportColumn>> GetAvailableColumns(OlapReports reportType)
+		public IServiceMethodCall<object> GetAvailableColumns(object reportType)
 		{
-			return getAvailableColumnsCaller.CreateCall<Dictionary<string, OlapReportColumn>>(new object[] { reportType });
+			return getAvailableColumnsCaller.CreateCall<object>(new object[] { reportType });
 		}
 
-		public IServiceMethodCall<Report> BuildReport(OlapReports reportType, bool? buildSummary, ICollection<string> groupRowFields, ICollection<string> groupColumnFields, ICollection<string> aggregateFields, Dictionary<string, FilterCriteria> allFilters)
+		public IServiceMethodCall<object> BuildReport(object reportType, bool? buildSummary, ICollection<string> groupRowFields, ICollection<string> groupColumnFields, ICollection<string> aggregateFields, object allFilters)
 		{
-			return buildReportCaller.CreateCall<Report>(new object[] { reportType, buildSummary, groupRowFields, groupColumnFields, aggregateFields, allFilters });
+			return buildReportCaller.CreateCall<object>(new object[] { reportType, buildSummary, groupRowFields, groupColumnFields, aggregateFields, allFilters });
 		}
 
-		public IServiceMethodCall<Dictionary<string, ICollection<object>>> UniqueValues(OlapReports reportType, List<string> fields, Dictionary<string, FilterCriteria> filters)
+		public IServiceMethodCall<Dictionary<string, ICollection<object>>> UniqueValues(object reportType, List<string> fields, object filters)
 		{
 			return uniqueValuesCaller.CreateCall<Dictionary<string, ICollection<object>>>(new object[] { reportType, fields, filters });
 		}
 
-		public IServiceMethodCall<Dictionary<string, ICollection<object>>> ActualUniqueValues(OlapReports reportType, List<string> fields, Dictionary<string, FilterCriteria> filters)
+		public IServiceMethodCall<Dictionary<string, ICollection<object>>> ActualUniqueValues(object reportType, List<string> fields, object filters)
 		{
 			return actualUniqueValuesCaller.CreateCall<Dictionary<string, ICollection<object>>>(new object[] { reportType, fields, filters });
 		}
 
-		public IServiceMethodCall<object> SaveOrUpdateOlapReportPreset(ByValue<OlapReportSetting> olapReportSetting)
+		public IServiceMethodCall<object> SaveOrUpdateOlapReportPreset(object olapReportSetting)
 		{
 			return saveOrUpdateOlapReportPresetCaller.CreateCall<object>(new object[] { olapReportSetting });
 		}

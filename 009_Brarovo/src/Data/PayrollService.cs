@@ -22,18 +22,18 @@ namespace Brarovo.Data
 			getPayrollItemsCaller = new RemoteMethodCaller("payroll", "getPayrollItems");
 			getPayrollItemsCaller.AddArg("documentId", typeof(object));
 			getPayrollItemsForPeriodCaller = new RemoteMethodCaller("payroll", "getPayrollItemsForPeriod");
-			getPayrollItemsForPeriodCaller.AddArg("period", typeof(DateInterval));
-			getPayrollItemsForPeriodCaller.AddArg("department", typeof(DepartmentEntity));
+			getPayrollItemsForPeriodCaller.AddArg("period", typeof(object));
+			getPayrollItemsForPeriodCaller.AddArg("department", typeof(object));
 		}
 
-		public IServiceMethodCall<List<PayrollItem>> GetPayrollItems(object documentId)
+		public IServiceMethodCall<object> GetPayrollItems(object documentId)
 		{
-			return getPayrollItemsCaller.CreateCall<List<PayrollItem>>(new object[] { documentId });
+			return getPayrollItemsCaller.CreateCall<object>(new object[] { documentId });
 		}
 
-		public IServiceMethodCall<List<PayrollItem>> GetPayrollItemsForPeriod(DateInterval period, DepartmentEntity department)
+		public IServiceMethodCall<object> GetPayrollItemsForPeriod(object period, object department)
 		{
-			return getPayrollItemsForPeriodCaller.CreateCall<List<PayrollItem>>(new object[] { period, department });
+			return getPayrollItemsForPeriodCaller.CreateCall<object>(new object[] { period, department });
 		}
 	}
 }

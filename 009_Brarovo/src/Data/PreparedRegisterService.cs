@@ -20,12 +20,12 @@ namespace Brarovo.Data
 			createPreparedRegisterDocumentCaller = new RemoteMethodCaller("preparedRegister", "createPreparedRegisterDocument");
 			createPreparedRegisterDocumentCaller.AddArg("today", typeof(DateTime));
 			createPreparedRegisterDocumentCaller.AddArg("group", typeof(object));
-			createPreparedRegisterDocumentCaller.AddArg("productAmounts", typeof(Dictionary<Product, decimal>));
+			createPreparedRegisterDocumentCaller.AddArg("productAmounts", typeof(object));
 		}
 
-		public IServiceMethodCall<PreparedRegisterDocument> CreatePreparedRegisterDocument(DateTime today, object group, Dictionary<Product, decimal> productAmounts)
+		public IServiceMethodCall<object> CreatePreparedRegisterDocument(DateTime today, object group, object productAmounts)
 		{
-			return createPreparedRegisterDocumentCaller.CreateCall<PreparedRegisterDocument>(new object[] { today, group, productAmounts });
+			return createPreparedRegisterDocumentCaller.CreateCall<object>(new object[] { today, group, productAmounts });
 		}
 	}
 }

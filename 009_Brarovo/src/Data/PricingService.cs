@@ -22,9 +22,9 @@ namespace Brarovo.Data
 			calculatePricesForCategoryCaller.AddArg("pricingStrategy", typeof(object));
 		}
 
-		public IServiceMethodCall<Dictionary<PriceListItemKey, decimal>> CalculatePricesForCategory(object prices, object pricingStrategy)
+		public IServiceMethodCall<object> CalculatePricesForCategory(object prices, object pricingStrategy)
 		{
-			return calculatePricesForCategoryCaller.CreateCall<Dictionary<PriceListItemKey, decimal>>(new object[] { prices, pricingStrategy });
+			return calculatePricesForCategoryCaller.CreateCall<object>(new object[] { prices, pricingStrategy });
 		}
 	}
 }

@@ -104,140 +104,140 @@ namespace Brarovo.Data
 		internal ProductsService()
 		{
 			updateProductsAndGroupsCaller = new RemoteMethodCaller("products", "updateProductsAndGroups");
-			updateProductsAndGroupsCaller.AddArg("newCategories", typeof(List<ByValue<ProductCategory>>));
-			updateProductsAndGroupsCaller.AddArg("removedCategories", typeof(List<ProductCategory>));
-			updateProductsAndGroupsCaller.AddArg("updatedCategories", typeof(List<ProductCategory>));
-			updateProductsAndGroupsCaller.AddArg("newProducts", typeof(List<ByValue<Product>>));
-			updateProductsAndGroupsCaller.AddArg("removedProducts", typeof(List<Product>));
-			updateProductsAndGroupsCaller.AddArg("updatedProducts", typeof(List<Product>));
-			updateProductsAndGroupsCaller.AddArg("newGroups", typeof(List<ByValue<ProductGroup>>));
-			updateProductsAndGroupsCaller.AddArg("removedGroups", typeof(List<ProductGroup>));
-			updateProductsAndGroupsCaller.AddArg("updatedGroups", typeof(List<ProductGroup>));
+			updateProductsAndGroupsCaller.AddArg("newCategories", typeof(object));
+			updateProductsAndGroupsCaller.AddArg("removedCategories", typeof(object));
+			updateProductsAndGroupsCaller.AddArg("updatedCategories", typeof(object));
+			updateProductsAndGroupsCaller.AddArg("newProducts", typeof(object));
+			updateProductsAndGroupsCaller.AddArg("removedProducts", typeof(object));
+			updateProductsAndGroupsCaller.AddArg("updatedProducts", typeof(object));
+			updateProductsAndGroupsCaller.AddArg("newGroups", typeof(object));
+			updateProductsAndGroupsCaller.AddArg("removedGroups", typeof(object));
+			updateProductsAndGroupsCaller.AddArg("updatedGroups", typeof(object));
 			updateSupplierInfosCaller = new RemoteMethodCaller("products", "updateSupplierInfos");
 			updateSupplierInfosCaller.AddArg("supplierInfos", typeof(object));
 			getSalePricesByPeriodCaller = new RemoteMethodCaller("products", "getSalePricesByPeriod");
 			getSalePricesByPeriodCaller.AddArg("dateFrom", typeof(DateTime));
 			getSalePricesByPeriodCaller.AddArg("dateTo", typeof(DateTime));
-			getSalePricesByPeriodCaller.AddArg("dateDetalization", typeof(DateDetalization));
-			getSalePricesByPeriodCaller.AddArg("firstCheckedDepartmentEntity", typeof(DepartmentEntity));
+			getSalePricesByPeriodCaller.AddArg("arg2", typeof(object));
+			getSalePricesByPeriodCaller.AddArg("firstCheckedDepartmentEntity", typeof(object));
 			getTopIngredientsCaller = new RemoteMethodCaller("products", "getTopIngredients");
-			getTopIngredientsCaller.AddArg("hashSet", typeof(HashSet<Product>));
+			getTopIngredientsCaller.AddArg("hashSet", typeof(object));
 			getTopIngredientsCaller.AddArg("dateFrom", typeof(object));
 			getTopIngredientsCaller.AddArg("dateTo", typeof(object));
 			getPriceListItemsCaller = new RemoteMethodCaller("products", "getPriceListItems");
 			getPriceListItemsCaller.AddArg("minValue", typeof(DateTime));
 			getPriceListItemsCaller.AddArg("date", typeof(DateTime));
-			getPriceListItemsCaller.AddArg("departments", typeof(List<DepartmentEntity>));
+			getPriceListItemsCaller.AddArg("departments", typeof(object));
 			getPriceListItemsCaller.AddArg("flag", typeof(bool));
 			getPriceListItemsByDepartmentCaller = new RemoteMethodCaller("products", "getPriceListItemsByDepartment");
 			getPriceListItemsByDepartmentCaller.AddArg("time", typeof(DateTime));
-			getPriceListItemsByDepartmentCaller.AddArg("department", typeof(DepartmentEntity));
+			getPriceListItemsByDepartmentCaller.AddArg("department", typeof(object));
 			getNomenclatureUpdateIntervalCaller = new RemoteMethodCaller("products", "getNomenclatureUpdateInterval");
 			updateProductsPositionsCaller = new RemoteMethodCaller("products", "updateProductsPositions");
-			updateProductsPositionsCaller.AddArg("productsInGroup", typeof(List<ProductTreeEntity>));
+			updateProductsPositionsCaller.AddArg("productsInGroup", typeof(object));
 			setChoicesForProductsCaller = new RemoteMethodCaller("products", "setChoicesForProducts");
-			setChoicesForProductsCaller.AddArg("productChoices", typeof(Dictionary<Product, List<ChoiceBinding>>));
+			setChoicesForProductsCaller.AddArg("productChoices", typeof(object));
 			setModifierSchemaRedefinitionsForProductsCaller = new RemoteMethodCaller("products", "setModifierSchemaRedefinitionsForProducts");
-			setModifierSchemaRedefinitionsForProductsCaller.AddArg("choicesRedefined", typeof(Dictionary<Product, List<ChoiceBindingRedefinition>>));
+			setModifierSchemaRedefinitionsForProductsCaller.AddArg("choicesRedefined", typeof(object));
 			setProductsTagsCaller = new RemoteMethodCaller("products", "setProductsTags");
-			setProductsTagsCaller.AddArg("products", typeof(HashSet<Product>));
+			setProductsTagsCaller.AddArg("arg0", typeof(object));
 			setProductsTagsCaller.AddArg("productChanges", typeof(object));
 			updateFoodValueForProductCollectionCaller = new RemoteMethodCaller("products", "updateFoodValueForProductCollection");
-			updateFoodValueForProductCollectionCaller.AddArg("products", typeof(List<Product>));
+			updateFoodValueForProductCollectionCaller.AddArg("products", typeof(object));
 			moveProductsAndGroupsCaller = new RemoteMethodCaller("products", "moveProductsAndGroups");
-			moveProductsAndGroupsCaller.AddArg("productsToMove", typeof(List<Product>));
-			moveProductsAndGroupsCaller.AddArg("groupsToMove", typeof(List<ProductGroup>));
-			moveProductsAndGroupsCaller.AddArg("productGroup", typeof(ProductGroup));
+			moveProductsAndGroupsCaller.AddArg("productsToMove", typeof(object));
+			moveProductsAndGroupsCaller.AddArg("groupsToMove", typeof(object));
+			moveProductsAndGroupsCaller.AddArg("arg2", typeof(object));
 			createOrUpdateAllergenCaller = new RemoteMethodCaller("products", "createOrUpdateAllergen");
-			createOrUpdateAllergenCaller.AddArg("allergenGroup", typeof(ByValue<AllergenGroup>));
+			createOrUpdateAllergenCaller.AddArg("allergenGroup", typeof(object));
 			setDeletedAllergenCaller = new RemoteMethodCaller("products", "setDeletedAllergen");
-			setDeletedAllergenCaller.AddArg("allergenGroup", typeof(AllergenGroup));
+			setDeletedAllergenCaller.AddArg("allergenGroup", typeof(object));
 			setDeletedAllergenCaller.AddArg("deletedFlag", typeof(bool));
 			createProductGroupCaller = new RemoteMethodCaller("products", "createProductGroup");
-			createProductGroupCaller.AddArg("byVal", typeof(ByValue<ProductGroup>));
+			createProductGroupCaller.AddArg("byVal", typeof(object));
 			updateProductGroupCaller = new RemoteMethodCaller("products", "updateProductGroup");
-			updateProductGroupCaller.AddArg("byVal", typeof(ByValue<ProductGroup>));
+			updateProductGroupCaller.AddArg("byVal", typeof(object));
 			saveOrUpdateQuickLabelsCaller = new RemoteMethodCaller("products", "saveOrUpdateQuickLabels");
-			saveOrUpdateQuickLabelsCaller.AddArg("collection", typeof(List<ByValue<QuickLabels>>));
+			saveOrUpdateQuickLabelsCaller.AddArg("collection", typeof(object));
 			deleteProductScalesCaller = new RemoteMethodCaller("products", "deleteProductScales");
-			deleteProductScalesCaller.AddArg("list", typeof(List<ProductScale>));
+			deleteProductScalesCaller.AddArg("list", typeof(object));
 			deleteProductScalesCaller.AddArg("delete", typeof(bool));
 			createOrUpdateAccountingCategoryCaller = new RemoteMethodCaller("products", "createOrUpdateAccountingCategory");
-			createOrUpdateAccountingCategoryCaller.AddArg("accountingCategory", typeof(ByValue<AccountingCategory>));
+			createOrUpdateAccountingCategoryCaller.AddArg("accountingCategory", typeof(object));
 			createOrUpdateAccountingCategoryCaller.AddArg("deleted", typeof(bool));
 			deleteProductsCaller = new RemoteMethodCaller("products", "deleteProducts");
-			deleteProductsCaller.AddArg("createdProducts", typeof(List<Product>));
+			deleteProductsCaller.AddArg("createdProducts", typeof(object));
 			mergeNutritionValuesCaller = new RemoteMethodCaller("products", "mergeNutritionValues");
 			mergeNutritionValuesCaller.AddArg("nutritionValues", typeof(object));
-			mergeNutritionValuesCaller.AddArg("nutritionalValue", typeof(NutritionValue));
+			mergeNutritionValuesCaller.AddArg("nutritionalValue", typeof(object));
 			updateFoodValueForProductByCookingTypeCaller = new RemoteMethodCaller("products", "updateFoodValueForProductByCookingType");
-			updateFoodValueForProductByCookingTypeCaller.AddArg("product", typeof(Product));
+			updateFoodValueForProductByCookingTypeCaller.AddArg("product", typeof(object));
 			updateFoodValueForProductByCookingTypeCaller.AddArg("cookingType", typeof(object));
-			updateFoodValueForProductByCookingTypeCaller.AddArg("department", typeof(DepartmentEntity));
-			updateFoodValueForProductByCookingTypeCaller.AddArg("productSize", typeof(ProductSize));
+			updateFoodValueForProductByCookingTypeCaller.AddArg("department", typeof(object));
+			updateFoodValueForProductByCookingTypeCaller.AddArg("productSize", typeof(object));
 			createOrUpdateMeasureUnitCaller = new RemoteMethodCaller("products", "createOrUpdateMeasureUnit");
-			createOrUpdateMeasureUnitCaller.AddArg("measureUnit", typeof(ByValue<MeasureUnit>));
+			createOrUpdateMeasureUnitCaller.AddArg("measureUnit", typeof(object));
 			createOrUpdateMeasureUnitCaller.AddArg("deleted", typeof(bool));
 			createProductCategoryCaller = new RemoteMethodCaller("products", "createProductCategory");
 			createProductCategoryCaller.AddArg("categoryName", typeof(string));
 			createProductCaller = new RemoteMethodCaller("products", "createProduct");
-			createProductCaller.AddArg("product", typeof(ByValue<Product>));
+			createProductCaller.AddArg("product", typeof(object));
 			createProductCaller.AddArg("generateNum", typeof(bool));
 			createProductCaller.AddArg("generateCode", typeof(bool));
 			updateProductCaller = new RemoteMethodCaller("products", "updateProduct");
-			updateProductCaller.AddArg("product", typeof(ByValue<Product>));
+			updateProductCaller.AddArg("product", typeof(object));
 			updateProductCaller.AddArg("generateNum", typeof(bool));
 			updateProductCaller.AddArg("generateCode", typeof(bool));
 			updateProductsCaller = new RemoteMethodCaller("products", "updateProducts");
-			updateProductsCaller.AddArg("products", typeof(List<ByValue<Product>>));
+			updateProductsCaller.AddArg("products", typeof(object));
 			createOrUpdateOuterEconomicActivityNomenclatureCodeCaller = new RemoteMethodCaller("products", "createOrUpdateOuterEconomicActivityNomenclatureCode");
-			createOrUpdateOuterEconomicActivityNomenclatureCodeCaller.AddArg("outerEconomicActivityNomenclatureCode", typeof(ByValue<OuterEconomicActivityNomenclatureCode>));
+			createOrUpdateOuterEconomicActivityNomenclatureCodeCaller.AddArg("outerEconomicActivityNomenclatureCode", typeof(object));
 			setDeletedOuterEconomicActivityNomenclatureCodeCaller = new RemoteMethodCaller("products", "setDeletedOuterEconomicActivityNomenclatureCode");
-			setDeletedOuterEconomicActivityNomenclatureCodeCaller.AddArg("product", typeof(OuterEconomicActivityNomenclatureCode));
+			setDeletedOuterEconomicActivityNomenclatureCodeCaller.AddArg("product", typeof(object));
 			setDeletedOuterEconomicActivityNomenclatureCodeCaller.AddArg("deletedFlag", typeof(bool));
 			updateOuterEconomicActivityNomenclatureCodesCaller = new RemoteMethodCaller("products", "updateOuterEconomicActivityNomenclatureCodes");
 			updateOuterEconomicActivityNomenclatureCodesCaller.AddArg("arg0", typeof(object));
 			fillProductGroupChildrenRecursiveCaller = new RemoteMethodCaller("products", "fillProductGroupChildrenRecursive");
-			fillProductGroupChildrenRecursiveCaller.AddArg("selectedGroup", typeof(ProductGroup));
-			fillProductGroupChildrenRecursiveCaller.AddArg("fieldsForFill", typeof(HashSet<ProductGroupChildrenFillInfo>));
+			fillProductGroupChildrenRecursiveCaller.AddArg("selectedGroup", typeof(object));
+			fillProductGroupChildrenRecursiveCaller.AddArg("fieldsForFill", typeof(object));
 			fillProductGroupChildrenRecursiveCaller.AddArg("arg2", typeof(object));
 			createOrUpdateProductScaleCaller = new RemoteMethodCaller("products", "createOrUpdateProductScale");
-			createOrUpdateProductScaleCaller.AddArg("productScale", typeof(ByValue<ProductScale>));
+			createOrUpdateProductScaleCaller.AddArg("productScale", typeof(object));
 			createOrUpdateProductScaleCaller.AddArg("arg1", typeof(object));
 			updateProductCategoryListCaller = new RemoteMethodCaller("products", "updateProductCategoryList");
 			updateProductCategoryListCaller.AddArg("newCategories", typeof(List<string>));
-			updateProductCategoryListCaller.AddArg("updatedRecords", typeof(List<ByValue<ProductCategory>>));
-			updateProductCategoryListCaller.AddArg("removedRecords", typeof(List<ProductCategory>));
+			updateProductCategoryListCaller.AddArg("updatedRecords", typeof(object));
+			updateProductCategoryListCaller.AddArg("removedRecords", typeof(object));
 			undeleteProductsAndGroupsCaller = new RemoteMethodCaller("products", "undeleteProductsAndGroups");
 			undeleteProductsAndGroupsCaller.AddArg("products", typeof(object));
-			undeleteProductsAndGroupsCaller.AddArg("groups", typeof(List<ProductGroup>));
+			undeleteProductsAndGroupsCaller.AddArg("groups", typeof(object));
 			undeleteProductsAndGroupsCaller.AddArg("flag", typeof(bool));
 			deleteProductsAndGroupsCaller = new RemoteMethodCaller("products", "deleteProductsAndGroups");
 			deleteProductsAndGroupsCaller.AddArg("products", typeof(object));
-			deleteProductsAndGroupsCaller.AddArg("groups", typeof(List<ProductGroup>));
+			deleteProductsAndGroupsCaller.AddArg("groups", typeof(object));
 			addOrUpdateSourceNatureCaller = new RemoteMethodCaller("products", "addOrUpdateSourceNature");
-			addOrUpdateSourceNatureCaller.AddArg("sourceNature", typeof(ByValue<SourceNature>));
+			addOrUpdateSourceNatureCaller.AddArg("sourceNature", typeof(object));
 			deleteProductTagGroupsCaller = new RemoteMethodCaller("products", "deleteProductTagGroups");
-			deleteProductTagGroupsCaller.AddArg("groups", typeof(List<ProductTagGroup>));
+			deleteProductTagGroupsCaller.AddArg("groups", typeof(object));
 			deleteProductTagGroupsCaller.AddArg("delete", typeof(bool));
 			createOrUpdateProductTagGroupCaller = new RemoteMethodCaller("products", "createOrUpdateProductTagGroup");
-			createOrUpdateProductTagGroupCaller.AddArg("productTagGroup", typeof(ByValue<ProductTagGroup>));
+			createOrUpdateProductTagGroupCaller.AddArg("productTagGroup", typeof(object));
 			createOrUpdateProductTagGroupCaller.AddArg("arg1", typeof(object));
 			createOrUpdateItemCategoryCaller = new RemoteMethodCaller("products", "createOrUpdateItemCategory");
-			createOrUpdateItemCategoryCaller.AddArg("productItemCategory", typeof(ByValue<ProductItemCategory>));
+			createOrUpdateItemCategoryCaller.AddArg("productItemCategory", typeof(object));
 			setDeletedItemCategoryCaller = new RemoteMethodCaller("products", "setDeletedItemCategory");
-			setDeletedItemCategoryCaller.AddArg("category", typeof(ProductItemCategory));
+			setDeletedItemCategoryCaller.AddArg("category", typeof(object));
 			setDeletedItemCategoryCaller.AddArg("isCategoryDeleted", typeof(bool));
 			updateTaxCategoryListCaller = new RemoteMethodCaller("products", "updateTaxCategoryList");
-			updateTaxCategoryListCaller.AddArg("updated", typeof(List<ByValue<TaxCategory>>));
-			updateTaxCategoryListCaller.AddArg("deleted", typeof(ICollection<TaxCategory>));
-			updateTaxCategoryListCaller.AddArg("restored", typeof(ICollection<TaxCategory>));
+			updateTaxCategoryListCaller.AddArg("updated", typeof(object));
+			updateTaxCategoryListCaller.AddArg("deleted", typeof(object));
+			updateTaxCategoryListCaller.AddArg("restored", typeof(object));
 			updateSupplierProductCaller = new RemoteMethodCaller("products", "updateSupplierProduct");
-			updateSupplierProductCaller.AddArg("product", typeof(ByValue<Product>));
+			updateSupplierProductCaller.AddArg("product", typeof(object));
 			setModificatorsUnSaleableByChangeDocumentsCaller = new RemoteMethodCaller("products", "setModificatorsUnSaleableByChangeDocuments");
 		}
 
-		public IServiceMethodCall<object> UpdateProductsAndGroups(List<ByValue<ProductCategory>> newCategories, List<ProductCategory> removedCategories, List<ProductCategory> updatedCategories, List<ByValue<Product>> newProducts, List<Product> removedProducts, List<Product> updatedProducts, List<ByValue<ProductGroup>> newGroups, List<ProductGroup> removedGroups, List<ProductGroup> updatedGroups)
+		public IServiceMethodCall<object> UpdateProductsAndGroups(object newCategories, object removedCategories, object updatedCategories, object newProducts, object removedProducts, object updatedProducts, object newGroups, object removedGroups, object updatedGroups)
 		{
 			return updateProductsAndGroupsCaller.CreateCall<object>(new object[] { newCategories, removedCategories, updatedCategories, newProducts, removedProducts, updatedProducts, newGroups, removedGroups, updatedGroups });
 		}
@@ -247,24 +247,24 @@ namespace Brarovo.Data
 			return updateSupplierInfosCaller.CreateCall<object>(new object[] { supplierInfos });
 		}
 
-		public IServiceMethodCall<Dictionary<DateTime, HashSet<PriceListItem>>> GetSalePricesByPeriod(DateTime dateFrom, DateTime dateTo, DateDetalization dateDetalization, DepartmentEntity firstCheckedDepartmentEntity)
+		public IServiceMethodCall<object> GetSalePricesByPeriod(DateTime dateFrom, DateTime dateTo, object arg2, object firstCheckedDepartmentEntity)
 		{
-			return getSalePricesByPeriodCaller.CreateCall<Dictionary<DateTime, HashSet<PriceListItem>>>(new object[] { dateFrom, dateTo, dateDetalization, firstCheckedDepartmentEntity });
+			return getSalePricesByPeriodCaller.CreateCall<object>(new object[] { dateFrom, dateTo, arg2, firstCheckedDepartmentEntity });
 		}
 
-		public IServiceMethodCall<HashSet<Product>> GetTopIngredients(HashSet<Product> hashSet, object dateFrom, object dateTo)
+		public IServiceMethodCall<object> GetTopIngredients(object hashSet, object dateFrom, object dateTo)
 		{
-			return getTopIngredientsCaller.CreateCall<HashSet<Product>>(new object[] { hashSet, dateFrom, dateTo });
+			return getTopIngredientsCaller.CreateCall<object>(new object[] { hashSet, dateFrom, dateTo });
 		}
 
-		public IServiceMethodCall<Dictionary<PriceListItemKey, List<PriceListItem>>> GetPriceListItems(DateTime minValue, DateTime date, List<DepartmentEntity> departments, bool flag)
+		public IServiceMethodCall<object> GetPriceListItems(DateTime minValue, DateTime date, object departments, bool flag)
 		{
-			return getPriceListItemsCaller.CreateCall<Dictionary<PriceListItemKey, List<PriceListItem>>>(new object[] { minValue, date, departments, flag });
+			return getPriceListItemsCaller.CreateCall<object>(new object[] { minValue, date, departments, flag });
 		}
 
-		public IServiceMethodCall<Dictionary<ProductSizeKey, PriceListItem>> GetPriceListItemsByDepartment(DateTime time, DepartmentEntity department)
+		public IServiceMethodCall<object> GetPriceListItemsByDepartment(DateTime time, object department)
 		{
-			return getPriceListItemsByDepartmentCaller.CreateCall<Dictionary<ProductSizeKey, PriceListItem>>(new object[] { time, department });
+			return getPriceListItemsByDepartmentCaller.CreateCall<object>(new object[] { time, department });
 		}
 
 		public IServiceMethodCall<int?> GetNomenclatureUpdateInterval()
@@ -272,117 +272,117 @@ namespace Brarovo.Data
 			return getNomenclatureUpdateIntervalCaller.CreateCall<int?>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> UpdateProductsPositions(List<ProductTreeEntity> productsInGroup)
+		public IServiceMethodCall<object> UpdateProductsPositions(object productsInGroup)
 		{
 			return updateProductsPositionsCaller.CreateCall<object>(new object[] { productsInGroup });
 		}
 
-		public IServiceMethodCall<object> SetChoicesForProducts(Dictionary<Product, List<ChoiceBinding>> productChoices)
+		public IServiceMethodCall<object> SetChoicesForProducts(object productChoices)
 		{
 			return setChoicesForProductsCaller.CreateCall<object>(new object[] { productChoices });
 		}
 
-		public IServiceMethodCall<object> SetModifierSchemaRedefinitionsForProducts(Dictionary<Product, List<ChoiceBindingRedefinition>> choicesRedefined)
+		public IServiceMethodCall<object> SetModifierSchemaRedefinitionsForProducts(object choicesRedefined)
 		{
 			return setModifierSchemaRedefinitionsForProductsCaller.CreateCall<object>(new object[] { choicesRedefined });
 		}
 
-		public IServiceMethodCall<object> SetProductsTags(HashSet<Product> products, object productChanges)
+		public IServiceMethodCall<object> SetProductsTags(object arg0, object productChanges)
 		{
-			return setProductsTagsCaller.CreateCall<object>(new object[] { products, productChanges });
+			return setProductsTagsCaller.CreateCall<object>(new object[] { arg0, productChanges });
 		}
 
-		public IServiceMethodCall<object> UpdateFoodValueForProductCollection(List<Product> products)
+		public IServiceMethodCall<object> UpdateFoodValueForProductCollection(object products)
 		{
 			return updateFoodValueForProductCollectionCaller.CreateCall<object>(new object[] { products });
 		}
 
-		public IServiceMethodCall<object> MoveProductsAndGroups(List<Product> productsToMove, List<ProductGroup> groupsToMove, ProductGroup productGroup)
+		public IServiceMethodCall<object> MoveProductsAndGroups(object productsToMove, object groupsToMove, object arg2)
 		{
-			return moveProductsAndGroupsCaller.CreateCall<object>(new object[] { productsToMove, groupsToMove, productGroup });
+			return moveProductsAndGroupsCaller.CreateCall<object>(new object[] { productsToMove, groupsToMove, arg2 });
 		}
 
-		public IServiceMethodCall<object> CreateOrUpdateAllergen(ByValue<AllergenGroup> allergenGroup)
+		public IServiceMethodCall<object> CreateOrUpdateAllergen(object allergenGroup)
 		{
 			return createOrUpdateAllergenCaller.CreateCall<object>(new object[] { allergenGroup });
 		}
 
-		public IServiceMethodCall<object> SetDeletedAllergen(AllergenGroup allergenGroup, bool deletedFlag)
+		public IServiceMethodCall<object> SetDeletedAllergen(object allergenGroup, bool deletedFlag)
 		{
 			return setDeletedAllergenCaller.CreateCall<object>(new object[] { allergenGroup, deletedFlag });
 		}
 
-		public IServiceMethodCall<ProductGroup> CreateProductGroup(ByValue<ProductGroup> byVal)
+		public IServiceMethodCall<object> CreateProductGroup(object byVal)
 		{
-			return createProductGroupCaller.CreateCall<ProductGroup>(new object[] { byVal });
+			return createProductGroupCaller.CreateCall<object>(new object[] { byVal });
 		}
 
-		public IServiceMethodCall<ProductGroup> UpdateProductGroup(ByValue<ProductGroup> byVal)
+		public IServiceMethodCall<object> UpdateProductGroup(object byVal)
 		{
-			return updateProductGroupCaller.CreateCall<ProductGroup>(new object[] { byVal });
+			return updateProductGroupCaller.CreateCall<object>(new object[] { byVal });
 		}
 
-		public IServiceMethodCall<object> SaveOrUpdateQuickLabels(List<ByValue<QuickLabels>> collection)
+		public IServiceMethodCall<object> SaveOrUpdateQuickLabels(object collection)
 		{
 			return saveOrUpdateQuickLabelsCaller.CreateCall<object>(new object[] { collection });
 		}
 
-		public IServiceMethodCall<object> DeleteProductScales(List<ProductScale> list, bool delete)
+		public IServiceMethodCall<object> DeleteProductScales(object list, bool delete)
 		{
 			return deleteProductScalesCaller.CreateCall<object>(new object[] { list, delete });
 		}
 
-		public IServiceMethodCall<object> CreateOrUpdateAccountingCategory(ByValue<AccountingCategory> accountingCategory, bool deleted)
+		public IServiceMethodCall<object> CreateOrUpdateAccountingCategory(object accountingCategory, bool deleted)
 		{
 			return createOrUpdateAccountingCategoryCaller.CreateCall<object>(new object[] { accountingCategory, deleted });
 		}
 
-		public IServiceMethodCall<object> DeleteProducts(List<Product> createdProducts)
+		public IServiceMethodCall<object> DeleteProducts(object createdProducts)
 		{
 			return deleteProductsCaller.CreateCall<object>(new object[] { createdProducts });
 		}
 
-		public IServiceMethodCall<List<NutritionValue>> MergeNutritionValues(object nutritionValues, NutritionValue nutritionalValue)
+		public IServiceMethodCall<object> MergeNutritionValues(object nutritionValues, object nutritionalValue)
 		{
-			return mergeNutritionValuesCaller.CreateCall<List<NutritionValue>>(new object[] { nutritionValues, nutritionalValue });
+			return mergeNutritionValuesCaller.CreateCall<object>(new object[] { nutritionValues, nutritionalValue });
 		}
 
-		public IServiceMethodCall<object> UpdateFoodValueForProductByCookingType(Product product, object cookingType, DepartmentEntity department, ProductSize productSize)
+		public IServiceMethodCall<object> UpdateFoodValueForProductByCookingType(object product, object cookingType, object department, object productSize)
 		{
 			return updateFoodValueForProductByCookingTypeCaller.CreateCall<object>(new object[] { product, cookingType, department, productSize });
 		}
 
-		public IServiceMethodCall<object> CreateOrUpdateMeasureUnit(ByValue<MeasureUnit> measureUnit, bool deleted)
+		public IServiceMethodCall<object> CreateOrUpdateMeasureUnit(object measureUnit, bool deleted)
 		{
 			return createOrUpdateMeasureUnitCaller.CreateCall<object>(new object[] { measureUnit, deleted });
 		}
 
-		public IServiceMethodCall<ProductCategory> CreateProductCategory(string categoryName)
+		public IServiceMethodCall<object> CreateProductCategory(string categoryName)
 		{
-			return createProductCategoryCaller.CreateCall<ProductCategory>(new object[] { categoryName });
+			return createProductCategoryCaller.CreateCall<object>(new object[] { categoryName });
 		}
 
-		public IServiceMethodCall<object> CreateProduct(ByValue<Product> product, bool generateNum, bool generateCode)
+		public IServiceMethodCall<object> CreateProduct(object product, bool generateNum, bool generateCode)
 		{
 			return createProductCaller.CreateCall<object>(new object[] { product, generateNum, generateCode });
 		}
 
-		public IServiceMethodCall<Product> UpdateProduct(ByValue<Product> product, bool generateNum, bool generateCode)
+		public IServiceMethodCall<object> UpdateProduct(object product, bool generateNum, bool generateCode)
 		{
-			return updateProductCaller.CreateCall<Product>(new object[] { product, generateNum, generateCode });
+			return updateProductCaller.CreateCall<object>(new object[] { product, generateNum, generateCode });
 		}
 
-		public IServiceMethodCall<object> UpdateProducts(List<ByValue<Product>> products)
+		public IServiceMethodCall<object> UpdateProducts(object products)
 		{
 			return updateProductsCaller.CreateCall<object>(new object[] { products });
 		}
 
-		public IServiceMethodCall<object> CreateOrUpdateOuterEconomicActivityNomenclatureCode(ByValue<OuterEconomicActivityNomenclatureCode> outerEconomicActivityNomenclatureCode)
+		public IServiceMethodCall<object> CreateOrUpdateOuterEconomicActivityNomenclatureCode(object outerEconomicActivityNomenclatureCode)
 		{
 			return createOrUpdateOuterEconomicActivityNomenclatureCodeCaller.CreateCall<object>(new object[] { outerEconomicActivityNomenclatureCode });
 		}
 
-		public IServiceMethodCall<object> SetDeletedOuterEconomicActivityNomenclatureCode(OuterEconomicActivityNomenclatureCode product, bool deletedFlag)
+		public IServiceMethodCall<object> SetDeletedOuterEconomicActivityNomenclatureCode(object product, bool deletedFlag)
 		{
 			return setDeletedOuterEconomicActivityNomenclatureCodeCaller.CreateCall<object>(new object[] { product, deletedFlag });
 		}
@@ -392,62 +392,62 @@ namespace Brarovo.Data
 			return updateOuterEconomicActivityNomenclatureCodesCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<object> FillProductGroupChildrenRecursive(ProductGroup selectedGroup, HashSet<ProductGroupChildrenFillInfo> fieldsForFill, object arg2)
+		public IServiceMethodCall<object> FillProductGroupChildrenRecursive(object selectedGroup, object fieldsForFill, object arg2)
 		{
 			return fillProductGroupChildrenRecursiveCaller.CreateCall<object>(new object[] { selectedGroup, fieldsForFill, arg2 });
 		}
 
-		public IServiceMethodCall<object> CreateOrUpdateProductScale(ByValue<ProductScale> productScale, object arg1)
+		public IServiceMethodCall<object> CreateOrUpdateProductScale(object productScale, object arg1)
 		{
 			return createOrUpdateProductScaleCaller.CreateCall<object>(new object[] { productScale, arg1 });
 		}
 
-		public IServiceMethodCall<object> UpdateProductCategoryList(List<string> newCategories, List<ByValue<ProductCategory>> updatedRecords, List<ProductCategory> removedRecords)
+		public IServiceMethodCall<object> UpdateProductCategoryList(List<string> newCategories, object updatedRecords, object removedRecords)
 		{
 			return updateProductCategoryListCaller.CreateCall<object>(new object[] { newCategories, updatedRecords, removedRecords });
 		}
 
-		public IServiceMethodCall<object> UndeleteProductsAndGroups(object products, List<ProductGroup> groups, bool flag)
+		public IServiceMethodCall<object> UndeleteProductsAndGroups(object products, object groups, bool flag)
 		{
 			return undeleteProductsAndGroupsCaller.CreateCall<object>(new object[] { products, groups, flag });
 		}
 
-		public IServiceMethodCall<object> DeleteProductsAndGroups(object products, List<ProductGroup> groups)
+		public IServiceMethodCall<object> DeleteProductsAndGroups(object products, object groups)
 		{
 			return deleteProductsAndGroupsCaller.CreateCall<object>(new object[] { products, groups });
 		}
 
-		public IServiceMethodCall<object> AddOrUpdateSourceNature(ByValue<SourceNature> sourceNature)
+		public IServiceMethodCall<object> AddOrUpdateSourceNature(object sourceNature)
 		{
 			return addOrUpdateSourceNatureCaller.CreateCall<object>(new object[] { sourceNature });
 		}
 
-		public IServiceMethodCall<object> DeleteProductTagGroups(List<ProductTagGroup> groups, bool delete)
+		public IServiceMethodCall<object> DeleteProductTagGroups(object groups, bool delete)
 		{
 			return deleteProductTagGroupsCaller.CreateCall<object>(new object[] { groups, delete });
 		}
 
-		public IServiceMethodCall<object> CreateOrUpdateProductTagGroup(ByValue<ProductTagGroup> productTagGroup, object arg1)
+		public IServiceMethodCall<object> CreateOrUpdateProductTagGroup(object productTagGroup, object arg1)
 		{
 			return createOrUpdateProductTagGroupCaller.CreateCall<object>(new object[] { productTagGroup, arg1 });
 		}
 
-		public IServiceMethodCall<object> CreateOrUpdateItemCategory(ByValue<ProductItemCategory> productItemCategory)
+		public IServiceMethodCall<object> CreateOrUpdateItemCategory(object productItemCategory)
 		{
 			return createOrUpdateItemCategoryCaller.CreateCall<object>(new object[] { productItemCategory });
 		}
 
-		public IServiceMethodCall<object> SetDeletedItemCategory(ProductItemCategory category, bool isCategoryDeleted)
+		public IServiceMethodCall<object> SetDeletedItemCategory(object category, bool isCategoryDeleted)
 		{
 			return setDeletedItemCategoryCaller.CreateCall<object>(new object[] { category, isCategoryDeleted });
 		}
 
-		public IServiceMethodCall<object> UpdateTaxCategoryList(List<ByValue<TaxCategory>> updated, ICollection<TaxCategory> deleted, ICollection<TaxCategory> restored)
+		public IServiceMethodCall<object> UpdateTaxCategoryList(object updated, object deleted, object restored)
 		{
 			return updateTaxCategoryListCaller.CreateCall<object>(new object[] { updated, deleted, restored });
 		}
 
-		public IServiceMethodCall<object> UpdateSupplierProduct(ByValue<Product> product)
+		public IServiceMethodCall<object> UpdateSupplierProduct(object product)
 		{
 			return updateSupplierProductCaller.CreateCall<object>(new object[] { product });
 		}

@@ -32,15 +32,15 @@ namespace Brarovo.Data
 		internal ReplicationMasterServerService()
 		{
 			addReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "addReplicationConfig");
-			addReplicationConfigCaller.AddArg("replicationConfig", typeof(ByValue<ReplicationConfig>));
+			addReplicationConfigCaller.AddArg("replicationConfig", typeof(object));
 			updateReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "updateReplicationConfig");
-			updateReplicationConfigCaller.AddArg("replicationConfig", typeof(ByValue<ReplicationConfig>));
+			updateReplicationConfigCaller.AddArg("replicationConfig", typeof(object));
 			removeReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "removeReplicationConfig");
 			removeReplicationConfigCaller.AddArg("replicationConfigId", typeof(object));
 			restoreReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "restoreReplicationConfig");
 			restoreReplicationConfigCaller.AddArg("replicationConfigId", typeof(object));
 			forcedUnregistedDepartmentCaller = new RemoteMethodCaller("replicationMasterServer", "forcedUnregistedDepartment");
-			forcedUnregistedDepartmentCaller.AddArg("departmentEntity", typeof(DepartmentEntity));
+			forcedUnregistedDepartmentCaller.AddArg("arg0", typeof(object));
 			getReplicationLogCaller = new RemoteMethodCaller("replicationMasterServer", "getReplicationLog");
 			getReplicationLogCaller.AddArg("department", typeof(object));
 			updateRMSInstanceToForceReplicationCaller = new RemoteMethodCaller("replicationMasterServer", "updateRMSInstanceToForceReplication");
@@ -50,14 +50,14 @@ namespace Brarovo.Data
 			updateAllowReplicationSchedulesCaller.AddArg("newState", typeof(bool));
 		}
 
-		public IServiceMethodCall<ReplicationMasterServerResult> AddReplicationConfig(ByValue<ReplicationConfig> replicationConfig)
+		public IServiceMethodCall<object> AddReplicationConfig(object replicationConfig)
 		{
-			return addReplicationConfigCaller.CreateCall<ReplicationMasterServerResult>(new object[] { replicationConfig });
+			return addReplicationConfigCaller.CreateCall<object>(new object[] { replicationConfig });
 		}
 
-		public IServiceMethodCall<ReplicationMasterServerResult> UpdateReplicationConfig(ByValue<ReplicationConfig> replicationConfig)
+		public IServiceMethodCall<object> UpdateReplicationConfig(object replicationConfig)
 		{
-			return updateReplicationConfigCaller.CreateCall<ReplicationMasterServerResult>(new object[] { replicationConfig });
+			return updateReplicationConfigCaller.CreateCall<object>(new object[] { replicationConfig });
 		}
 
 		public IServiceMethodCall<bool> RemoveReplicationConfig(object replicationConfigId)
@@ -70,14 +70,14 @@ namespace Brarovo.Data
 			return restoreReplicationConfigCaller.CreateCall<bool>(new object[] { replicationConfigId });
 		}
 
-		public IServiceMethodCall<SlaveRegistrationStatus> ForcedUnregistedDepartment(DepartmentEntity departmentEntity)
+		public IServiceMethodCall<object> ForcedUnregistedDepartment(object arg0)
 		{
-			return forcedUnregistedDepartmentCaller.CreateCall<SlaveRegistrationStatus>(new object[] { departmentEntity });
+			return forcedUnregistedDepartmentCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(object department)
+		public IServiceMethodCall<object> GetReplicationLog(object department)
 		{
-			return getReplicationLogCaller.CreateCall<List<ReplicationEvent>>(new object[] { department });
+			return getReplicationLogCaller.CreateCall<object>(new object[] { department });
 		}
 
 		public IServiceMethodCall<object> UpdateRMSInstanceToForceReplication(object list, bool isForcedReplication)

@@ -25,30 +25,30 @@ namespace Brarovo.Data
 		{
 			getRemoteServerSettingsCaller = new RemoteMethodCaller("replicationSlaveServer", "getRemoteServerSettings");
 			connectToMasterServerCaller = new RemoteMethodCaller("replicationSlaveServer", "connectToMasterServer");
-			connectToMasterServerCaller.AddArg("remoteServerSettings", typeof(RemoteServerSettings));
+			connectToMasterServerCaller.AddArg("arg0", typeof(object));
 			connectToMasterServerCaller.AddArg("brarovoTextDepartmentId", typeof(string));
 			disconnectFromMasterServerCaller = new RemoteMethodCaller("replicationSlaveServer", "disconnectFromMasterServer");
 			runForcedReplicationCaller = new RemoteMethodCaller("replicationSlaveServer", "runForcedReplication");
 		}
 
-		public IServiceMethodCall<RemoteServerStatus> GetRemoteServerSettings()
+		public IServiceMethodCall<object> GetRemoteServerSettings()
 		{
-			return getRemoteServerSettingsCaller.CreateCall<RemoteServerStatus>(new object[0]);
+			return getRemoteServerSettingsCaller.CreateCall<object>(new object[0]);
 		}
 
-		public IServiceMethodCall<SlaveServerRegistrationResult> ConnectToMasterServer(RemoteServerSettings remoteServerSettings, string brarovoTextDepartmentId)
+		public IServiceMethodCall<object> ConnectToMasterServer(object arg0, string brarovoTextDepartmentId)
 		{
-			return connectToMasterServerCaller.CreateCall<SlaveServerRegistrationResult>(new object[] { remoteServerSettings, brarovoTextDepartmentId });
+			return connectToMasterServerCaller.CreateCall<object>(new object[] { arg0, brarovoTextDepartmentId });
 		}
 
-		public IServiceMethodCall<SlaveServerRegistrationResult> DisconnectFromMasterServer()
+		public IServiceMethodCall<object> DisconnectFromMasterServer()
 		{
-			return disconnectFromMasterServerCaller.CreateCall<SlaveServerRegistrationResult>(new object[0]);
+			return disconnectFromMasterServerCaller.CreateCall<object>(new object[0]);
 		}
 
-		public IServiceMethodCall<BackRegistrationResult> RunForcedReplication()
+		public IServiceMethodCall<object> RunForcedReplication()
 		{
-			return runForcedReplicationCaller.CreateCall<BackRegistrationResult>(new object[0]);
+			return runForcedReplicationCaller.CreateCall<object>(new object[0]);
 		}
 	}
 }

@@ -40,13 +40,11 @@ namespace Brarovo.Data
 		internal static List<PersistedEntity> Fetch(string path, JObject body, out long revision)
 		{
 			revision = 0;
-			var session = ServerSession.CurrentSession;
-			if (session == null)
+			if (!ServiceTransport.IsConnected)
 			{
 				return new List<PersistedEntity>();
 			}
-			var answer = ServiceTransport.Post(session.ServerUrl, path, body,
-				new Dictionary<string, string> { { "X-Session", session.Token } }, null);
+			var answer = ServiceTransport.PostInSession(path, body, null, null);
 			revision = (long?)answer["revision"] ?? 0;
 			var entities = new List<PersistedEntity>();
 			var serializer = JsonSerializer.Create(ServiceJson.Settings);

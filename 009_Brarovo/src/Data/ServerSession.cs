@@ -22,10 +22,9 @@ namespace Brarovo.Data
 
 		private readonly User currentUser;
 
-		private ServerSession(string serverUrl, string token, User currentUser)
+		private ServerSession(string serverUrl, User currentUser)
 		{
 			ServerUrl = serverUrl;
-			Token = token;
 			this.currentUser = currentUser;
 		}
 
@@ -48,8 +47,6 @@ namespace Brarovo.Data
 
 		/// <summary>The address the session talks to (protocol, host, port and sub-URL).</summary>
 		public string ServerUrl { get; private set; }
-
-		internal string Token { get; private set; }
 
 		public User GetCurrentUser()
 		{
@@ -100,8 +97,9 @@ namespace Brarovo.Data
 					var user = ServiceTransport.ReadResult<User>(answer["user"]);
 					lock (sync)
 					{
-						currentSession = new ServerSession(url, (string)answer["session"], user);
+						currentSession = new ServerSession(url, user);
 					}
+					ServiceTransport.SetSession(url, (string)answer["session"]);
 					// The cache is filled anew from this server on its next use.
 					CommonEntitiesProviderFactory.Provider = new ServerEntitiesProvider();
 					EntityManager.ResetInstance();
@@ -127,13 +125,13 @@ namespace Brarovo.Data
 			}
 			try
 			{
-				ServiceTransport.Post(session.ServerUrl, "session/disconnect", new JObject(),
-					new Dictionary<string, string> { { "X-Session", session.Token } }, TimeSpan.FromSeconds(10));
+				ServiceTransport.PostInSession("session/disconnect", new JObject(), null, TimeSpan.FromSeconds(10));
 			}
 			catch (Exception e)
 			{
 				Log.Info("Logout not sent: " + e.Message);
 			}
+			ServiceTransport.SetSession(null, null);
 		}
 	}
 }

@@ -31,14 +31,14 @@ namespace Brarovo.Data
 			undeleteServiceFeesCaller = new RemoteMethodCaller("serviceFee", "undeleteServiceFees");
 			undeleteServiceFeesCaller.AddArg("discounts", typeof(object));
 			addServiceFeeCaller = new RemoteMethodCaller("serviceFee", "addServiceFee");
-			addServiceFeeCaller.AddArg("servFeeBv", typeof(ByValue<ServiceFee>));
+			addServiceFeeCaller.AddArg("servFeeBv", typeof(object));
 			updateServiceFeeCaller = new RemoteMethodCaller("serviceFee", "updateServiceFee");
-			updateServiceFeeCaller.AddArg("servFeeBv", typeof(ByValue<ServiceFee>));
+			updateServiceFeeCaller.AddArg("servFeeBv", typeof(object));
 		}
 
-		public IServiceMethodCall<List<ServiceFee>> GetServiceFees()
+		public IServiceMethodCall<object> GetServiceFees()
 		{
-			return getServiceFeesCaller.CreateCall<List<ServiceFee>>(new object[0]);
+			return getServiceFeesCaller.CreateCall<object>(new object[0]);
 		}
 
 		public IServiceMethodCall<object> DeleteServiceFees(object discounts)
@@ -51,12 +51,12 @@ namespace Brarovo.Data
 			return undeleteServiceFeesCaller.CreateCall<object>(new object[] { discounts });
 		}
 
-		public IServiceMethodCall<object> AddServiceFee(ByValue<ServiceFee> servFeeBv)
+		public IServiceMethodCall<object> AddServiceFee(object servFeeBv)
 		{
 			return addServiceFeeCaller.CreateCall<object>(new object[] { servFeeBv });
 		}
 
-		public IServiceMethodCall<object> UpdateServiceFee(ByValue<ServiceFee> servFeeBv)
+		public IServiceMethodCall<object> UpdateServiceFee(object servFeeBv)
 		{
 			return updateServiceFeeCaller.CreateCall<object>(new object[] { servFeeBv });
 		}

@@ -18,26 +18,66 @@ namespace Brarovo.Data
 	{
 		private static readonly TimeSpan DefaultTimeout = TimeSpan.FromMinutes(5);
 
-		/// <summary>Calls a service method of the current session.</summary>
-		public static T Invoke<T>(string service, string method, IList<string> names, object[] args, TimeSpan? timeout)
+		private static readonly object sync = new object();
+
+		private static string sessionUrl;
+
+		private static string sessionToken;
+
+		/// <summary>Sets the address and token of the open session (null, null when there is none).</summary>
+		public static void SetSession(string serverUrl, string token)
 		{
-			var session = ServerSession.CurrentSession;
-			if (session == null)
+			lock (sync)
+			{
+				sessionUrl = serverUrl;
+				sessionToken = token;
+			}
+		}
+
+		public static bool IsConnected
+		{
+			get
+			{
+				lock (sync)
+				{
+					return sessionToken != null;
+				}
+			}
+		}
+
+		/// <summary>Posts to the server of the open session, with its token.</summary>
+		public static JObject PostInSession(string path, JObject body, IDictionary<string, string> headers, TimeSpan? timeout)
+		{
+			string url, token;
+			lock (sync)
+			{
+				url = sessionUrl;
+				token = sessionToken;
+			}
+			if (token == null)
 			{
 				throw new BrarovoServiceConnectionException(ConnectionResult.ConnectionFail, "Not connected to the server");
 			}
+			headers = headers ?? new Dictionary<string, string>();
+			headers["X-Session"] = token;
+			return Post(url, path, body, headers, timeout);
+		}
+
+		/// <summary>Calls a service method of the current session.</summary>
+		public static T Invoke<T>(string service, string method, IList<string> names, object[] args, TimeSpan? timeout)
+		{
 			var body = new JObject
 			{
 				["names"] = new JArray(names.Cast<object>().ToArray()),
 				["args"] = JArray.Parse(ServiceJson.Serialize(args ?? new object[0]))
 			};
-			var headers = new Dictionary<string, string> { { "X-Session", session.Token } };
+			var headers = new Dictionary<string, string>();
 			DescribeResult(typeof(T), headers);
 			if (RemoteMethodCaller.RequestWatchDogCheckResultsAsServiceCallSideEffect)
 			{
 				headers["X-WatchDog"] = "true";
 			}
-			var answer = Post(session.ServerUrl, service + "/" + method, body, headers, timeout);
+			var answer = PostInSession(service + "/" + method, body, headers, timeout);
 			return ReadResult<T>(answer["result"]);
 		}
 

@@ -22,24 +22,24 @@ namespace Brarovo.Data
 		internal StiReportService()
 		{
 			tryGetStiReportTemplateCaller = new RemoteMethodCaller("stiReport", "tryGetStiReportTemplate");
-			tryGetStiReportTemplateCaller.AddArg("reportType", typeof(StiReportType));
+			tryGetStiReportTemplateCaller.AddArg("reportType", typeof(object));
 			saveOrUpdateTemplateCaller = new RemoteMethodCaller("stiReport", "saveOrUpdateTemplate");
-			saveOrUpdateTemplateCaller.AddArg("stiReportTemplate", typeof(ByValue<StiReportTemplate>));
+			saveOrUpdateTemplateCaller.AddArg("stiReportTemplate", typeof(object));
 			deleteTemplateCaller = new RemoteMethodCaller("stiReport", "deleteTemplate");
-			deleteTemplateCaller.AddArg("customTemplate", typeof(StiReportTemplate));
+			deleteTemplateCaller.AddArg("customTemplate", typeof(object));
 		}
 
-		public IServiceMethodCall<StiReportTemplate> TryGetStiReportTemplate(StiReportType reportType)
+		public IServiceMethodCall<object> TryGetStiReportTemplate(object reportType)
 		{
-			return tryGetStiReportTemplateCaller.CreateCall<StiReportTemplate>(new object[] { reportType });
+			return tryGetStiReportTemplateCaller.CreateCall<object>(new object[] { reportType });
 		}
 
-		public IServiceMethodCall<object> SaveOrUpdateTemplate(ByValue<StiReportTemplate> stiReportTemplate)
+		public IServiceMethodCall<object> SaveOrUpdateTemplate(object stiReportTemplate)
 		{
 			return saveOrUpdateTemplateCaller.CreateCall<object>(new object[] { stiReportTemplate });
 		}
 
-		public IServiceMethodCall<object> DeleteTemplate(StiReportTemplate customTemplate)
+		public IServiceMethodCall<object> DeleteTemplate(object customTemplate)
 		{
 			return deleteTemplateCaller.CreateCall<object>(new object[] { customTemplate });
 		}

@@ -28,49 +28,49 @@ namespace Brarovo.Data
 			getCounteragentReportCaller = new RemoteMethodCaller("storeReports", "getCounteragentReport");
 			getCounteragentReportCaller.AddArg("dateFrom", typeof(DateTime));
 			getCounteragentReportCaller.AddArg("dateTo", typeof(DateTime));
-			getCounteragentReportCaller.AddArg("user", typeof(User));
+			getCounteragentReportCaller.AddArg("arg2", typeof(object));
 			getChequeReportCaller = new RemoteMethodCaller("storeReports", "getChequeReport");
-			getChequeReportCaller.AddArg("dateInterval", typeof(DateInterval));
+			getChequeReportCaller.AddArg("dateInterval", typeof(object));
 			getChequeReportCaller.AddArg("detalizationType", typeof(object));
-			getChequeReportCaller.AddArg("typeOrderType", typeof(ChequeReportOrderType));
-			getChequeReportCaller.AddArg("groups", typeof(HashSet<Group>));
+			getChequeReportCaller.AddArg("typeOrderType", typeof(object));
+			getChequeReportCaller.AddArg("groups", typeof(object));
 			getCalculationCardReportsCaller = new RemoteMethodCaller("storeReports", "getCalculationCardReports");
-			getCalculationCardReportsCaller.AddArg("department", typeof(DepartmentEntity));
-			getCalculationCardReportsCaller.AddArg("printedProducts", typeof(List<Product>));
+			getCalculationCardReportsCaller.AddArg("department", typeof(object));
+			getCalculationCardReportsCaller.AddArg("printedProducts", typeof(object));
 			getCalculationCardReportsCaller.AddArg("dateFrom", typeof(DateTime));
 			getCalculationCardReportsCaller.AddArg("dateTo", typeof(DateTime));
 			removeStoreReportManagerSetupCaller = new RemoteMethodCaller("storeReports", "removeStoreReportManagerSetup");
 			removeStoreReportManagerSetupCaller.AddArg("name", typeof(string));
-			removeStoreReportManagerSetupCaller.AddArg("reportType", typeof(StoreReportManagerSetupType));
+			removeStoreReportManagerSetupCaller.AddArg("reportType", typeof(object));
 			addStoreReportManagerSetupCaller = new RemoteMethodCaller("storeReports", "addStoreReportManagerSetup");
 			addStoreReportManagerSetupCaller.AddArg("name", typeof(object));
 			addStoreReportManagerSetupCaller.AddArg("saveLayout", typeof(string));
-			addStoreReportManagerSetupCaller.AddArg("userCreator", typeof(User));
+			addStoreReportManagerSetupCaller.AddArg("userCreator", typeof(object));
 			addStoreReportManagerSetupCaller.AddArg("isShared", typeof(object));
-			addStoreReportManagerSetupCaller.AddArg("reportType", typeof(StoreReportManagerSetupType));
+			addStoreReportManagerSetupCaller.AddArg("reportType", typeof(object));
 		}
 
-		public IServiceMethodCall<CounteragentReport> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, User user)
+		public IServiceMethodCall<object> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, object arg2)
 		{
-			return getCounteragentReportCaller.CreateCall<CounteragentReport>(new object[] { dateFrom, dateTo, user });
+			return getCounteragentReportCaller.CreateCall<object>(new object[] { dateFrom, dateTo, arg2 });
 		}
 
-		public IServiceMethodCall<ChequeReport> GetChequeReport(DateInterval dateInterval, object detalizationType, ChequeReportOrderType typeOrderType, HashSet<Group> groups)
+		public IServiceMethodCall<object> GetChequeReport(object dateInterval, object detalizationType, object typeOrderType, object groups)
 		{
-			return getChequeReportCaller.CreateCall<ChequeReport>(new object[] { dateInterval, detalizationType, typeOrderType, groups });
+			return getChequeReportCaller.CreateCall<object>(new object[] { dateInterval, detalizationType, typeOrderType, groups });
 		}
 
-		public IServiceMethodCall<List<OP1ReportData>> GetCalculationCardReports(DepartmentEntity department, List<Product> printedProducts, DateTime dateFrom, DateTime dateTo)
+		public IServiceMethodCall<object> GetCalculationCardReports(object department, object printedProducts, DateTime dateFrom, DateTime dateTo)
 		{
-			return getCalculationCardReportsCaller.CreateCall<List<OP1ReportData>>(new object[] { department, printedProducts, dateFrom, dateTo });
+			return getCalculationCardReportsCaller.CreateCall<object>(new object[] { department, printedProducts, dateFrom, dateTo });
 		}
 
-		public IServiceMethodCall<object> RemoveStoreReportManagerSetup(string name, StoreReportManagerSetupType reportType)
+		public IServiceMethodCall<object> RemoveStoreReportManagerSetup(string name, object reportType)
 		{
 			return removeStoreReportManagerSetupCaller.CreateCall<object>(new object[] { name, reportType });
 		}
 
-		public IServiceMethodCall<object> AddStoreReportManagerSetup(object name, string saveLayout, User userCreator, object isShared, StoreReportManagerSetupType reportType)
+		public IServiceMethodCall<object> AddStoreReportManagerSetup(object name, string saveLayout, object userCreator, object isShared, object reportType)
 		{
 			return addStoreReportManagerSetupCaller.CreateCall<object>(new object[] { name, saveLayout, userCreator, isShared, reportType });
 		}

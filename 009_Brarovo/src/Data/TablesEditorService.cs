@@ -51,7 +51,7 @@ namespace Brarovo.Data
 			setSectionSizeCaller.AddArg("number2", typeof(int));
 			setSectionObjectsCaller = new RemoteMethodCaller("tablesEditor", "setSectionObjects");
 			setSectionObjectsCaller.AddArg("currentSchemaId", typeof(object));
-			setSectionObjectsCaller.AddArg("allObjects", typeof(HashSet<RestaurantSectionObject>));
+			setSectionObjectsCaller.AddArg("allObjects", typeof(object));
 			setSectionImageCaller = new RemoteMethodCaller("tablesEditor", "setSectionImage");
 			setSectionImageCaller.AddArg("currentSchemaId", typeof(object));
 			setSectionImageCaller.AddArg("text", typeof(string));
@@ -87,7 +87,7 @@ namespace Brarovo.Data
 			return setSectionSizeCaller.CreateCall<object>(new object[] { _currentSchemaId, number, number2 });
 		}
 
-		public IServiceMethodCall<object> SetSectionObjects(object currentSchemaId, HashSet<RestaurantSectionObject> allObjects)
+		public IServiceMethodCall<object> SetSectionObjects(object currentSchemaId, object allObjects)
 		{
 			return setSectionObjectsCaller.CreateCall<object>(new object[] { currentSchemaId, allObjects });
 		}

@@ -28,42 +28,42 @@ namespace Brarovo.Data
 		internal UsersService()
 		{
 			undeleteDiscountCardCaller = new RemoteMethodCaller("users", "undeleteDiscountCard");
-			undeleteDiscountCardCaller.AddArg("card", typeof(DiscountCard));
+			undeleteDiscountCardCaller.AddArg("card", typeof(object));
 			updateDiscountCardCaller = new RemoteMethodCaller("users", "updateDiscountCard");
-			updateDiscountCardCaller.AddArg("discountCard", typeof(ByValue<DiscountCard>));
+			updateDiscountCardCaller.AddArg("discountCard", typeof(object));
 			createDiscountCardCaller = new RemoteMethodCaller("users", "createDiscountCard");
-			createDiscountCardCaller.AddArg("discountCard", typeof(ByValue<DiscountCard>));
+			createDiscountCardCaller.AddArg("discountCard", typeof(object));
 			deleteDiscountCardCaller = new RemoteMethodCaller("users", "deleteDiscountCard");
-			deleteDiscountCardCaller.AddArg("discountCard", typeof(DiscountCard));
+			deleteDiscountCardCaller.AddArg("arg0", typeof(object));
 			updateUserCaller = new RemoteMethodCaller("users", "updateUser");
-			updateUserCaller.AddArg("user", typeof(ByValue<User>));
+			updateUserCaller.AddArg("user", typeof(object));
 			updateUsersCaller = new RemoteMethodCaller("users", "updateUsers");
 			updateUsersCaller.AddArg("records", typeof(object));
 		}
 
-		public IServiceMethodCall<object> UndeleteDiscountCard(DiscountCard card)
+		public IServiceMethodCall<object> UndeleteDiscountCard(object card)
 		{
 			return undeleteDiscountCardCaller.CreateCall<object>(new object[] { card });
 		}
 
-		public IServiceMethodCall<object> UpdateDiscountCard(ByValue<DiscountCard> discountCard)
+		public IServiceMethodCall<object> UpdateDiscountCard(object discountCard)
 		{
 			return updateDiscountCardCaller.CreateCall<object>(new object[] { discountCard });
 		}
 
-		public IServiceMethodCall<object> CreateDiscountCard(ByValue<DiscountCard> discountCard)
+		public IServiceMethodCall<object> CreateDiscountCard(object discountCard)
 		{
 			return createDiscountCardCaller.CreateCall<object>(new object[] { discountCard });
 		}
 
-		public IServiceMethodCall<object> DeleteDiscountCard(DiscountCard discountCard)
+		public IServiceMethodCall<object> DeleteDiscountCard(object arg0)
 		{
-			return deleteDiscountCardCaller.CreateCall<object>(new object[] { discountCard });
+			return deleteDiscountCardCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<UserWithValidationInfo> UpdateUser(ByValue<User> user)
+		public IServiceMethodCall<object> UpdateUser(object user)
 		{
-			return updateUserCaller.CreateCall<UserWithValidationInfo>(new object[] { user });
+			return updateUserCaller.CreateCall<object>(new object[] { user });
 		}
 
 		public IServiceMethodCall<object> UpdateUsers(object records)

@@ -70,7 +70,7 @@ namespace Brarovo.Licensing.Client
 					return true;
 				}
 			}
-			if (!ServerSession.IsConnected)
+			if (!ServiceTransport.IsConnected)
 			{
 				return false;
 			}

@@ -16,7 +16,7 @@ namespace Brarovo.Licensing.Client
 
 		public LicenseInfoResult GetLicenseInfo()
 		{
-			if (!ServerSession.IsConnected)
+			if (!ServiceTransport.IsConnected)
 			{
 				return null;
 			}

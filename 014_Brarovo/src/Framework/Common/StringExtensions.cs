@@ -1,0 +1,38 @@
+using System;
+using System.Text.RegularExpressions;
+
+namespace Brarovo.Framework.Common
+{
+    /// <summary>
+    /// String checks that can be called as extension methods on a null string.
+    /// </summary>
+    public static class StringExtensions
+    {
+        public static bool IsNullOrEmpty(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
+        public static bool IsNullOrWhiteSpace(this string value)
+        {
+            return string.IsNullOrWhiteSpace(value);
+        }
+
+        /// <summary>
+        /// The text with every line break (\r\n, \n or \r, as resource strings may hold any)
+        /// turned into the platform's line break.
+        /// </summary>
+        public static string NormalizeNewLines(this string value)
+        {
+            return value == null ? null : Regex.Replace(value, @"\r\n|\n|\r", Environment.NewLine);
+        }
+
+        /// <summary>
+        /// Trim that leaves null as null.
+        /// </summary>
+        public static string TrimSafe(this string value)
+        {
+            return value == null ? null : value.Trim();
+        }
+    }
+}
