@@ -86,7 +86,7 @@ namespace BrarovoServer
 			}
 			catch (Exception e)
 			{
-				answer = new JObject { ["error"] = e.Message };
+				answer = new JObject { ["error"] = e.Message, ["internal"] = true };
 			}
 			var bytes = Encoding.UTF8.GetBytes(answer.ToString(Formatting.None));
 			context.Response.ContentType = "application/json; charset=utf-8";

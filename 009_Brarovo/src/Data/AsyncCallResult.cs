@@ -9,11 +9,6 @@ namespace Brarovo.Data
 	{
 		private int completed;
 
-		public bool IsCompleted
-		{
-			get { return completed != 0; }
-		}
-
 		/// <summary>Marks the call ended; false when it had already ended (e.g. cancelled).</summary>
 		public bool Complete()
 		{

@@ -13,10 +13,11 @@ namespace Brarovo.Data
 		{
 		}
 
-		public BrarovoServiceException(string message, string additionalMesssage)
+		public BrarovoServiceException(string message, string additionalMesssage, bool isWarning = false)
 			: base(message)
 		{
 			AdditionalMesssage = additionalMesssage;
+			IsWarning = isWarning;
 		}
 
 		public BrarovoServiceException(string message, Exception innerException)
@@ -26,5 +27,8 @@ namespace Brarovo.Data
 
 		/// <summary>The text of a warning to show the user; the server's message when it sent none apart.</summary>
 		public string AdditionalMesssage { get; private set; }
+
+		/// <summary>True for a warning: the server asks whether to go on rather than refusing.</summary>
+		public bool IsWarning { get; private set; }
 	}
 }

@@ -21,7 +21,7 @@ namespace Brarovo.Data
 		/// Sends the call on a worker thread. resultHandler gets the result, errorHandler is called
 		/// with (true, exception) on failure; both run on the worker thread.
 		/// </summary>
-		IAsyncCallResult CallAsync(Action<T> resultHandler, AsyncErrorHandler errorHandler);
+		IAsyncCallResult CallAsync(Action<T> resultHandler, AsyncErrorHandler errorHandler = null);
 
 		IAsyncCallResult CallAsync(Action<T> resultHandler, AsyncErrorHandler errorHandler, IDeserializationContext context);
 

@@ -35,7 +35,7 @@ namespace Brarovo.Data
 			return caller.Invoke<T>(args, timeout);
 		}
 
-		public IAsyncCallResult CallAsync(Action<T> resultHandler, AsyncErrorHandler errorHandler)
+		public IAsyncCallResult CallAsync(Action<T> resultHandler, AsyncErrorHandler errorHandler = null)
 		{
 			return CallAsync(resultHandler, errorHandler, null, null);
 		}

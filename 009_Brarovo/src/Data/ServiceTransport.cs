@@ -131,7 +131,11 @@ namespace Brarovo.Data
 				{
 					throw new BrarovoServiceConnectionException(result, (string)error);
 				}
-				throw new BrarovoServiceException((string)error, (string)answer["warning"] ?? (string)error);
+				if ((bool?)answer["internal"] == true)
+				{
+					throw new BrarovoServiceInternalException((string)error);
+				}
+				throw new BrarovoServiceException((string)error, (string)answer["warning"] ?? (string)error, answer["warning"] != null);
 			}
 			return answer;
 		}
