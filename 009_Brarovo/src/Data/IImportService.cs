@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Brarovo.Common;
-using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
-using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
@@ -21,7 +18,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> GetMappingElementsWithConception(string name, List<string> typesList, object conception);
 
-		IServiceMethodCall<object> SetLocalIds(Dictionary<PersistedEntity, int> fixedLocalIds, bool flag);
+		IServiceMethodCall<object> SetLocalIds(Dictionary<Brarovo.Framework.Data.PersistedEntity, int> fixedLocalIds, bool flag);
 
 		IServiceMethodCall<List<MappingElement>> GetMappingElementsAll(string transferType, string elementType);
 

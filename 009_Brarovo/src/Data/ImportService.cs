@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Brarovo.Common;
-using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
-using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
@@ -48,7 +45,7 @@ namespace Brarovo.Data
 			getMappingElementsWithConceptionCaller.AddArg("typesList", typeof(List<string>));
 			getMappingElementsWithConceptionCaller.AddArg("conception", typeof(object));
 			setLocalIdsCaller = new RemoteMethodCaller("import", "setLocalIds");
-			setLocalIdsCaller.AddArg("fixedLocalIds", typeof(Dictionary<PersistedEntity, int>));
+			setLocalIdsCaller.AddArg("fixedLocalIds", typeof(Dictionary<Brarovo.Framework.Data.PersistedEntity, int>));
 			setLocalIdsCaller.AddArg("flag", typeof(bool));
 			getMappingElementsAllCaller = new RemoteMethodCaller("import", "getMappingElementsAll");
 			getMappingElementsAllCaller.AddArg("transferType", typeof(string));
@@ -88,7 +85,7 @@ namespace Brarovo.Data
 			return getMappingElementsWithConceptionCaller.CreateCall<object>(new object[] { name, typesList, conception });
 		}
 
-		public IServiceMethodCall<object> SetLocalIds(Dictionary<PersistedEntity, int> fixedLocalIds, bool flag)
+		public IServiceMethodCall<object> SetLocalIds(Dictionary<Brarovo.Framework.Data.PersistedEntity, int> fixedLocalIds, bool flag)
 		{
 			return setLocalIdsCaller.CreateCall<object>(new object[] { fixedLocalIds, flag });
 		}

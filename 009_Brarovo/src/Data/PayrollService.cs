@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Brarovo.Common;
-using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
-using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
