@@ -9,7 +9,7 @@ namespace BrarovoServer
 	/// <summary>
 	/// Answers any service method from the store. A method that changes data stores the values
 	/// with "$type" among its arguments (a value with an id under its class and id, one without as
-	/// the one value of its class); Delete/Remove and Restore/Undelete set the "deleted" mark of
+	/// the one value of its class; a generic wrapper is looked into); Delete/Remove and Restore/Undelete set the "deleted" mark of
 	/// the ids given. The result then is: the stored values of the result class (those with the
 	/// ids given, else all of them) for a list; the value just saved, the one with an id given, or
 	/// the only one stored, for a single value; otherwise the empty value of the result's kind.
@@ -90,7 +90,10 @@ namespace BrarovoServer
 				&& (method.Length == p.Length || char.IsUpper(method[p.Length])));
 		}
 
-		/// <summary>The values to store: objects with "$type"; a wrapper without an id is looked into.</summary>
+		/// <summary>
+		/// The values to store: objects with "$type"; a generic wrapper (e.g. ByValue&lt;T&gt;) is
+		/// looked into.
+		/// </summary>
 		private static void CollectSaved(JToken token, List<JObject> saved)
 		{
 			var array = token as JArray;
@@ -103,27 +106,19 @@ namespace BrarovoServer
 				return;
 			}
 			var value = token as JObject;
-			if (value == null || Store.TypeOf(value) == null)
+			if (value == null)
 			{
 				return;
 			}
-			if (Store.IdOf(value) != Guid.Empty)
+			var type = Store.TypeOf(value);
+			if (type != null && !type.Contains("`"))
 			{
 				saved.Add(value);
 				return;
 			}
-			var inner = new List<JObject>();
 			foreach (var property in value.Properties().Where(p => p.Name != "$type"))
 			{
-				CollectSaved(property.Value, inner);
-			}
-			if (inner.Count > 0)
-			{
-				saved.AddRange(inner);
-			}
-			else if (!Store.TypeOf(value).Contains("`"))
-			{
-				saved.Add(value);
+				CollectSaved(property.Value, saved);
 			}
 		}
 
