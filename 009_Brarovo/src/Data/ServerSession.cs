@@ -57,7 +57,8 @@ namespace Brarovo.Data
 		/// Logs in to the server at serverUrl (an address without its protocol, e.g.
 		/// "://localhost:8080/brarovo") trying each protocol in turn until one answers. Returns the
 		/// protocol that answered (or the last one tried) and the server's verdict; on NoError the
-		/// session becomes CurrentSession and the entity cache will be filled from this server.
+		/// session becomes CurrentSession and the entity cache will be filled from this server;
+		/// the updates from the server are then raised through synchronizer.
 		/// </summary>
 		public static Pair<string, ConnectionResult> Connect(string clientType, ICollection<string> protocols, string serverUrl,
 			string login, string password, ISynchronizer synchronizer, CancellationToken cancellationToken)
@@ -100,6 +101,7 @@ namespace Brarovo.Data
 						currentSession = new ServerSession(url, user);
 					}
 					ServiceTransport.SetSession(url, (string)answer["session"]);
+					UpdateManager.INSTANCE.Synchronizer = synchronizer;
 					// The cache is filled anew from this server on its next use.
 					CommonEntitiesProviderFactory.Provider = new ServerEntitiesProvider();
 					EntityManager.ResetInstance();

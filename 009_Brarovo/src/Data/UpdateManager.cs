@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
+using Brarovo.Common;
 using Brarovo.Framework.Data;
 using Newtonsoft.Json.Linq;
 
@@ -32,6 +33,9 @@ namespace Brarovo.Data
 		private UpdateManager()
 		{
 		}
+
+		/// <summary>Where the events are raised: the synchronizer given to ServerSession.Connect.</summary>
+		internal ISynchronizer Synchronizer { get; set; }
 
 		/// <summary>Raised after a batch of changed entities has been put in the cache.</summary>
 		public event EntitiesUpdateFinished UpdateFinished;
@@ -110,11 +114,15 @@ namespace Brarovo.Data
 					}
 					revision = to;
 				}
-				if (manager != null && changed.Count > 0)
+				Action apply = () =>
 				{
-					manager.ApplyUpdate(changed);
-				}
-				UpdateFinished?.Invoke();
+					if (manager != null && changed.Count > 0)
+					{
+						manager.ApplyUpdate(changed);
+					}
+					UpdateFinished?.Invoke();
+				};
+				RunOnSynchronizer(apply);
 			}
 			catch (Exception e)
 			{
@@ -136,8 +144,36 @@ namespace Brarovo.Data
 			}
 			if (changed)
 			{
-				ConnectionStatusChanged?.Invoke(error, exception);
+				RunOnSynchronizer(() => ConnectionStatusChanged?.Invoke(error, exception));
 			}
+		}
+
+		/// <summary>
+		/// Runs the action on the thread of the session's synchronizer (the UI thread, so that the
+		/// screens can take the events) and waits for it; here when there is none or it cannot.
+		/// </summary>
+		private void RunOnSynchronizer(Action action)
+		{
+			var target = Synchronizer;
+			if (target != null && target.InvokeRequired)
+			{
+				IEndSynchronizer end = null;
+				try
+				{
+					end = target.BeginInvoke(action, null);
+				}
+				catch (InvalidOperationException e)
+				{
+					// The window has no handle (yet or any more).
+					Log.Debug("Synchronizer not usable: " + e.Message);
+				}
+				if (end != null)
+				{
+					end.WaitForEnd();
+					return;
+				}
+			}
+			action();
 		}
 	}
 }
