@@ -64,7 +64,7 @@ namespace Brarovo.Data
 
 		internal T Invoke<T>(object[] args, TimeSpan? timeout)
 		{
-			return ServiceTransport.Invoke<T>(serviceName, methodName, argNames, args, timeout);
+			return ServiceTransport.Invoke<T>(serviceName, methodName, argNames, args, timeout, RequestWatchDogCheckResultsAsServiceCallSideEffect);
 		}
 
 		private void CheckArgs(object[] args)

@@ -63,8 +63,11 @@ namespace Brarovo.Data
 			return Post(url, path, body, headers, timeout);
 		}
 
-		/// <summary>Calls a service method of the current session.</summary>
-		public static T Invoke<T>(string service, string method, IList<string> names, object[] args, TimeSpan? timeout)
+		/// <summary>
+		/// Calls a service method of the current session; withWatchDogResults asks the server to
+		/// send the watchdog's check results along.
+		/// </summary>
+		public static T Invoke<T>(string service, string method, IList<string> names, object[] args, TimeSpan? timeout, bool withWatchDogResults = false)
 		{
 			var body = new JObject
 			{
@@ -73,7 +76,7 @@ namespace Brarovo.Data
 			};
 			var headers = new Dictionary<string, string>();
 			DescribeResult(typeof(T), headers);
-			if (RemoteMethodCaller.RequestWatchDogCheckResultsAsServiceCallSideEffect)
+			if (withWatchDogResults)
 			{
 				headers["X-WatchDog"] = "true";
 			}

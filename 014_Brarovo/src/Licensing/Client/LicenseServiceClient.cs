@@ -16,8 +16,6 @@ namespace Brarovo.Licensing.Client
 
 		private readonly ILicenseInformationAccessor accessor;
 
-		private readonly RemoteMethodCaller obtainConnectionCaller;
-
 		private readonly Dictionary<int, Guid> connections = new Dictionary<int, Guid>();
 
 		private LicenseInfoResult licenseInfo;
@@ -25,8 +23,6 @@ namespace Brarovo.Licensing.Client
 		private LicenseServiceClient(ILicenseInformationAccessor accessor)
 		{
 			this.accessor = accessor;
-			obtainConnectionCaller = new RemoteMethodCaller("license", "obtainConnection");
-			obtainConnectionCaller.AddArg("moduleId", typeof(int));
 		}
 
 		/// <summary>A client that fetches the licence through accessor and keeps it.</summary>
@@ -74,7 +70,7 @@ namespace Brarovo.Licensing.Client
 			{
 				return false;
 			}
-			var connectionId = obtainConnectionCaller.CreateCall<Guid?>(moduleId).CallSync();
+			var connectionId = ServiceTransport.Invoke<Guid?>("license", "obtainConnection", new[] { "moduleId" }, new object[] { moduleId }, null);
 			if (!connectionId.HasValue)
 			{
 				return false;

@@ -7,20 +7,13 @@ namespace Brarovo.Licensing.Client
 	/// </summary>
 	public class NonCachedLicenseInformationAccessor : ILicenseInformationAccessor
 	{
-		private readonly RemoteMethodCaller getLicenseInfoCaller;
-
-		public NonCachedLicenseInformationAccessor()
-		{
-			getLicenseInfoCaller = new RemoteMethodCaller("license", "getLicenseInfo");
-		}
-
 		public LicenseInfoResult GetLicenseInfo()
 		{
 			if (!ServiceTransport.IsConnected)
 			{
 				return null;
 			}
-			return getLicenseInfoCaller.CreateCall<LicenseInfoResult>().CallSync();
+			return ServiceTransport.Invoke<LicenseInfoResult>("license", "getLicenseInfo", new string[0], new object[0], null);
 		}
 	}
 }
