@@ -55,12 +55,12 @@ namespace Brarovo.Data
 		internal AgentService()
 		{
 			executeDeviceTaskCaller = new RemoteMethodCaller("agent", "executeDeviceTask");
-			executeDeviceTaskCaller.AddArg("valueOrFakeDefault", typeof(object));
+			executeDeviceTaskCaller.AddArg("valueOrFakeDefault", typeof(Guid));
 			executeDeviceTaskCaller.AddArg("task", typeof(object));
 			setupDeviceCaller = new RemoteMethodCaller("agent", "setupDevice");
 			setupDeviceCaller.AddArg("agentDevice", typeof(object));
 			createOrUpdateTerminalTokenCaller = new RemoteMethodCaller("agent", "createOrUpdateTerminalToken");
-			createOrUpdateTerminalTokenCaller.AddArg("terminal", typeof(object));
+			createOrUpdateTerminalTokenCaller.AddArg("terminal", typeof(Terminal));
 			createOrUpdateTerminalTokenCaller.AddArg("connectionCode", typeof(string));
 			createAgentAndTerminalCaller = new RemoteMethodCaller("agent", "createAgentAndTerminal");
 			createAgentAndTerminalCaller.AddArg("newGuid", typeof(Guid));
@@ -78,12 +78,12 @@ namespace Brarovo.Data
 			removeDeviceIfRequiredCaller.AddArg("id", typeof(Guid?));
 			attachDeviceCaller = new RemoteMethodCaller("agent", "attachDevice");
 			attachDeviceCaller.AddArg("agentId", typeof(Guid));
-			attachDeviceCaller.AddArg("deviceInfo", typeof(object));
+			attachDeviceCaller.AddArg("deviceInfo", typeof(AgentDeviceInfo));
 			setTerminalsAccessAllowedCaller = new RemoteMethodCaller("agent", "setTerminalsAccessAllowed");
-			setTerminalsAccessAllowedCaller.AddArg("terminals", typeof(object));
+			setTerminalsAccessAllowedCaller.AddArg("terminals", typeof(ICollection<Terminal>));
 			setTerminalsAccessAllowedCaller.AddArg("accessAllowed", typeof(bool));
 			revokeTerminalTokensCaller = new RemoteMethodCaller("agent", "revokeTerminalTokens");
-			revokeTerminalTokensCaller.AddArg("terminals", typeof(object));
+			revokeTerminalTokensCaller.AddArg("terminals", typeof(ICollection<Terminal>));
 			startDeviceAgentCaller = new RemoteMethodCaller("agent", "startDeviceAgent");
 			startDeviceAgentCaller.AddArg("agentId", typeof(Guid));
 			startDeviceAgentCaller.AddArg("deviceId", typeof(Guid));
@@ -91,12 +91,12 @@ namespace Brarovo.Data
 			stopDeviceAgentCaller.AddArg("agentId", typeof(Guid));
 			stopDeviceAgentCaller.AddArg("deviceId", typeof(Guid));
 			executeDeviceTestCaller = new RemoteMethodCaller("agent", "executeDeviceTest");
-			executeDeviceTestCaller.AddArg("deviceId", typeof(object));
+			executeDeviceTestCaller.AddArg("deviceId", typeof(Guid));
 			executeDeviceTestCaller.AddArg("testKind", typeof(object));
 			executePowerDeviceTestCaller = new RemoteMethodCaller("agent", "executePowerDeviceTest");
 			executePowerDeviceTestCaller.AddArg("channel", typeof(int));
 			executePowerDeviceTestCaller.AddArg("enable", typeof(bool));
-			executePowerDeviceTestCaller.AddArg("deviceId", typeof(object));
+			executePowerDeviceTestCaller.AddArg("deviceId", typeof(Guid));
 			getPrinterListCaller = new RemoteMethodCaller("agent", "getPrinterList");
 			getPrinterListCaller.AddArg("agentId", typeof(Guid));
 			getPrinterListCaller.AddArg("arg1", typeof(object));
@@ -115,7 +115,7 @@ namespace Brarovo.Data
 			createTerminalForDeliveryCaller.AddArg("terminalDescription", typeof(string));
 		}
 
-		public IServiceMethodCall<AgentPostResult> ExecuteDeviceTask(object valueOrFakeDefault, object task)
+		public IServiceMethodCall<AgentPostResult> ExecuteDeviceTask(Guid valueOrFakeDefault, object task)
 		{
 			return executeDeviceTaskCaller.CreateCall<AgentPostResult>(new object[] { valueOrFakeDefault, task });
 		}
@@ -125,7 +125,7 @@ namespace Brarovo.Data
 			return setupDeviceCaller.CreateCall<object>(new object[] { agentDevice });
 		}
 
-		public IServiceMethodCall<object> CreateOrUpdateTerminalToken(object terminal, string connectionCode)
+		public IServiceMethodCall<object> CreateOrUpdateTerminalToken(Terminal terminal, string connectionCode)
 		{
 			return createOrUpdateTerminalTokenCaller.CreateCall<object>(new object[] { terminal, connectionCode });
 		}
@@ -165,17 +165,17 @@ namespace Brarovo.Data
 			return removeDeviceIfRequiredCaller.CreateCall<bool>(new object[] { id });
 		}
 
-		public IServiceMethodCall<bool> AttachDevice(Guid agentId, object deviceInfo)
+		public IServiceMethodCall<bool> AttachDevice(Guid agentId, AgentDeviceInfo deviceInfo)
 		{
 			return attachDeviceCaller.CreateCall<bool>(new object[] { agentId, deviceInfo });
 		}
 
-		public IServiceMethodCall<object> SetTerminalsAccessAllowed(object terminals, bool accessAllowed)
+		public IServiceMethodCall<object> SetTerminalsAccessAllowed(ICollection<Terminal> terminals, bool accessAllowed)
 		{
 			return setTerminalsAccessAllowedCaller.CreateCall<object>(new object[] { terminals, accessAllowed });
 		}
 
-		public IServiceMethodCall<object> RevokeTerminalTokens(object terminals)
+		public IServiceMethodCall<object> RevokeTerminalTokens(ICollection<Terminal> terminals)
 		{
 			return revokeTerminalTokensCaller.CreateCall<object>(new object[] { terminals });
 		}
@@ -190,12 +190,12 @@ namespace Brarovo.Data
 			return stopDeviceAgentCaller.CreateCall<object>(new object[] { agentId, deviceId });
 		}
 
-		public IServiceMethodCall<object> ExecuteDeviceTest(object deviceId, object testKind)
+		public IServiceMethodCall<object> ExecuteDeviceTest(Guid deviceId, object testKind)
 		{
 			return executeDeviceTestCaller.CreateCall<object>(new object[] { deviceId, testKind });
 		}
 
-		public IServiceMethodCall<object> ExecutePowerDeviceTest(int channel, bool enable, object deviceId)
+		public IServiceMethodCall<object> ExecutePowerDeviceTest(int channel, bool enable, Guid deviceId)
 		{
 			return executePowerDeviceTestCaller.CreateCall<object>(new object[] { channel, enable, deviceId });
 		}
@@ -225,9 +225,9 @@ namespace Brarovo.Data
 			return deleteCashRegisterTokenCaller.CreateCall<object>(new object[] { cashRegister });
 		}
 
-		public IServiceMethodCall<object> CreateTerminalForDelivery(Guid terminalId, Guid empty, string terminalName, string terminalDescription)
+		public IServiceMethodCall<Terminal> CreateTerminalForDelivery(Guid terminalId, Guid empty, string terminalName, string terminalDescription)
 		{
-			return createTerminalForDeliveryCaller.CreateCall<object>(new object[] { terminalId, empty, terminalName, terminalDescription });
+			return createTerminalForDeliveryCaller.CreateCall<Terminal>(new object[] { terminalId, empty, terminalName, terminalDescription });
 		}
 	}
 }

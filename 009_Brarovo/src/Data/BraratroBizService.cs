@@ -17,9 +17,9 @@ namespace Brarovo.Data
 			getCheckExchangeCaller = new RemoteMethodCaller("braratroBiz", "getCheckExchange");
 		}
 
-		public IServiceMethodCall<object> GetCheckExchange()
+		public IServiceMethodCall<CheckExchange> GetCheckExchange()
 		{
-			return getCheckExchangeCaller.CreateCall<object>(new object[0]);
+			return getCheckExchangeCaller.CreateCall<CheckExchange>(new object[0]);
 		}
 	}
 }

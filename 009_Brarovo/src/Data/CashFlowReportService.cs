@@ -20,9 +20,9 @@ namespace Brarovo.Data
 			buildCashFlowReportCaller.AddArg("departments", typeof(object));
 		}
 
-		public IServiceMethodCall<object> BuildCashFlowReport(DateTime dateFrom, DateTime date, object departments)
+		public IServiceMethodCall<Report> BuildCashFlowReport(DateTime dateFrom, DateTime date, object departments)
 		{
-			return buildCashFlowReportCaller.CreateCall<object>(new object[] { dateFrom, date, departments });
+			return buildCashFlowReportCaller.CreateCall<Report>(new object[] { dateFrom, date, departments });
 		}
 	}
 }

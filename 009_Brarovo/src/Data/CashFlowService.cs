@@ -15,11 +15,11 @@ namespace Brarovo.Data
 		internal CashFlowService()
 		{
 			setCashFlowCategoriesDeletedCaller = new RemoteMethodCaller("cashFlow", "setCashFlowCategoriesDeleted");
-			setCashFlowCategoriesDeletedCaller.AddArg("categories", typeof(object));
+			setCashFlowCategoriesDeletedCaller.AddArg("categories", typeof(List<CashFlowCategory>));
 			setCashFlowCategoriesDeletedCaller.AddArg("deleted", typeof(bool));
 		}
 
-		public IServiceMethodCall<object> SetCashFlowCategoriesDeleted(object categories, bool deleted)
+		public IServiceMethodCall<object> SetCashFlowCategoriesDeleted(List<CashFlowCategory> categories, bool deleted)
 		{
 			return setCashFlowCategoriesDeletedCaller.CreateCall<object>(new object[] { categories, deleted });
 		}

@@ -15,10 +15,10 @@ namespace Brarovo.Data
 		internal CorporationSettingsService()
 		{
 			saveCorporationSettingsCaller = new RemoteMethodCaller("corporationSettings", "saveCorporationSettings");
-			saveCorporationSettingsCaller.AddArg("requestDto", typeof(object));
+			saveCorporationSettingsCaller.AddArg("requestDto", typeof(CorporationSettingsRequest));
 		}
 
-		public IServiceMethodCall<object> SaveCorporationSettings(object requestDto)
+		public IServiceMethodCall<object> SaveCorporationSettings(CorporationSettingsRequest requestDto)
 		{
 			return saveCorporationSettingsCaller.CreateCall<object>(new object[] { requestDto });
 		}

@@ -19,14 +19,14 @@ namespace Brarovo.Data
 			getRatesCaller = new RemoteMethodCaller("currencyRate", "getRates");
 			getRatesCaller.AddArg("dateFrom", typeof(DateTime?));
 			getRatesCaller.AddArg("dateTo", typeof(DateTime?));
-			getRatesCaller.AddArg("currency", typeof(object));
+			getRatesCaller.AddArg("currency", typeof(CurrencyEntity));
 			applyChangesCaller = new RemoteMethodCaller("currencyRate", "applyChanges");
 			applyChangesCaller.AddArg("toInsert", typeof(object));
 			applyChangesCaller.AddArg("toUpdate", typeof(object));
 			applyChangesCaller.AddArg("toDelete", typeof(object));
 		}
 
-		public IServiceMethodCall<object> GetRates(DateTime? dateFrom, DateTime? dateTo, object currency)
+		public IServiceMethodCall<object> GetRates(DateTime? dateFrom, DateTime? dateTo, CurrencyEntity currency)
 		{
 			return getRatesCaller.CreateCall<object>(new object[] { dateFrom, dateTo, currency });
 		}

@@ -23,7 +23,7 @@ namespace Brarovo.Data
 			saveCurrencyEntityCaller = new RemoteMethodCaller("currency", "saveCurrencyEntity");
 			saveCurrencyEntityCaller.AddArg("currencyEntity", typeof(object));
 			deleteOrRestoreCaller = new RemoteMethodCaller("currency", "deleteOrRestore");
-			deleteOrRestoreCaller.AddArg("arg0", typeof(object));
+			deleteOrRestoreCaller.AddArg("currencyEntity", typeof(CurrencyEntity));
 			deleteOrRestoreCaller.AddArg("flag", typeof(bool));
 		}
 
@@ -37,9 +37,9 @@ namespace Brarovo.Data
 			return saveCurrencyEntityCaller.CreateCall<object>(new object[] { currencyEntity });
 		}
 
-		public IServiceMethodCall<object> DeleteOrRestore(object arg0, bool flag)
+		public IServiceMethodCall<object> DeleteOrRestore(CurrencyEntity currencyEntity, bool flag)
 		{
-			return deleteOrRestoreCaller.CreateCall<object>(new object[] { arg0, flag });
+			return deleteOrRestoreCaller.CreateCall<object>(new object[] { currencyEntity, flag });
 		}
 	}
 }

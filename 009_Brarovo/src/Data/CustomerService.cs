@@ -18,9 +18,9 @@ namespace Brarovo.Data
 			getCustomersCaller.AddArg("ids", typeof(List<Guid>));
 		}
 
-		public IServiceMethodCall<object> GetCustomers(List<Guid> ids)
+		public IServiceMethodCall<List<Customer>> GetCustomers(List<Guid> ids)
 		{
-			return getCustomersCaller.CreateCall<object>(new object[] { ids });
+			return getCustomersCaller.CreateCall<List<Customer>>(new object[] { ids });
 		}
 	}
 }

@@ -31,14 +31,14 @@ namespace Brarovo.Data
 			createOrUpdateDiscountPeriodCaller = new RemoteMethodCaller("discount", "createOrUpdateDiscountPeriod");
 			createOrUpdateDiscountPeriodCaller.AddArg("discountPeriod", typeof(object));
 			removeDiscountPeriodCaller = new RemoteMethodCaller("discount", "removeDiscountPeriod");
-			removeDiscountPeriodCaller.AddArg("scheduleId", typeof(object));
+			removeDiscountPeriodCaller.AddArg("scheduleId", typeof(Guid));
 			restoreDiscountPeriodCaller = new RemoteMethodCaller("discount", "restoreDiscountPeriod");
-			restoreDiscountPeriodCaller.AddArg("scheduleId", typeof(object));
+			restoreDiscountPeriodCaller.AddArg("scheduleId", typeof(Guid));
 		}
 
-		public IServiceMethodCall<object> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat)
+		public IServiceMethodCall<DiscountCardType> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat)
 		{
-			return createMidaRexDiscountCaller.CreateCall<object>(new object[] { discountName, textInCheque, applyBeforeExcludedVat });
+			return createMidaRexDiscountCaller.CreateCall<DiscountCardType>(new object[] { discountName, textInCheque, applyBeforeExcludedVat });
 		}
 
 		public IServiceMethodCall<object> UpdateDiscountType(object discountType)
@@ -51,12 +51,12 @@ namespace Brarovo.Data
 			return createOrUpdateDiscountPeriodCaller.CreateCall<object>(new object[] { discountPeriod });
 		}
 
-		public IServiceMethodCall<bool> RemoveDiscountPeriod(object scheduleId)
+		public IServiceMethodCall<bool> RemoveDiscountPeriod(Guid scheduleId)
 		{
 			return removeDiscountPeriodCaller.CreateCall<bool>(new object[] { scheduleId });
 		}
 
-		public IServiceMethodCall<bool> RestoreDiscountPeriod(object scheduleId)
+		public IServiceMethodCall<bool> RestoreDiscountPeriod(Guid scheduleId)
 		{
 			return restoreDiscountPeriodCaller.CreateCall<bool>(new object[] { scheduleId });
 		}

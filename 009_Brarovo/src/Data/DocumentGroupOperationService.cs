@@ -23,7 +23,7 @@ namespace Brarovo.Data
 		internal DocumentGroupOperationService()
 		{
 			updateDocumentsCaller = new RemoteMethodCaller("documentGroupOperation", "updateDocuments");
-			updateDocumentsCaller.AddArg("list", typeof(object));
+			updateDocumentsCaller.AddArg("list", typeof(List<AbstractDocument>));
 			processDocumentsCaller = new RemoteMethodCaller("documentGroupOperation", "processDocuments");
 			processDocumentsCaller.AddArg("ids", typeof(object));
 			undoProcessDocumentsCaller = new RemoteMethodCaller("documentGroupOperation", "undoProcessDocuments");
@@ -34,29 +34,29 @@ namespace Brarovo.Data
 			unDeleteIncomingDocumentsCaller.AddArg("ids", typeof(object));
 		}
 
-		public IServiceMethodCall<object> UpdateDocuments(object list)
+		public IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UpdateDocuments(List<AbstractDocument> list)
 		{
-			return updateDocumentsCaller.CreateCall<object>(new object[] { list });
+			return updateDocumentsCaller.CreateCall<Dictionary<Guid, DocumentValidationResult>>(new object[] { list });
 		}
 
-		public IServiceMethodCall<object> ProcessDocuments(object ids)
+		public IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> ProcessDocuments(object ids)
 		{
-			return processDocumentsCaller.CreateCall<object>(new object[] { ids });
+			return processDocumentsCaller.CreateCall<Dictionary<Guid, DocumentValidationResult>>(new object[] { ids });
 		}
 
-		public IServiceMethodCall<object> UndoProcessDocuments(object ids)
+		public IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UndoProcessDocuments(object ids)
 		{
-			return undoProcessDocumentsCaller.CreateCall<object>(new object[] { ids });
+			return undoProcessDocumentsCaller.CreateCall<Dictionary<Guid, DocumentValidationResult>>(new object[] { ids });
 		}
 
-		public IServiceMethodCall<object> DeleteIncomingDocuments(object ids)
+		public IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> DeleteIncomingDocuments(object ids)
 		{
-			return deleteIncomingDocumentsCaller.CreateCall<object>(new object[] { ids });
+			return deleteIncomingDocumentsCaller.CreateCall<Dictionary<Guid, DocumentValidationResult>>(new object[] { ids });
 		}
 
-		public IServiceMethodCall<object> UnDeleteIncomingDocuments(object ids)
+		public IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UnDeleteIncomingDocuments(object ids)
 		{
-			return unDeleteIncomingDocumentsCaller.CreateCall<object>(new object[] { ids });
+			return unDeleteIncomingDocumentsCaller.CreateCall<Dictionary<Guid, DocumentValidationResult>>(new object[] { ids });
 		}
 	}
 }

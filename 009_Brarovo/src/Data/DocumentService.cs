@@ -71,12 +71,12 @@ namespace Brarovo.Data
 		internal DocumentService()
 		{
 			getDocumentCaller = new RemoteMethodCaller("document", "getDocument");
-			getDocumentCaller.AddArg("type", typeof(object));
+			getDocumentCaller.AddArg("type", typeof(DocumentType));
 			getDocumentCaller.AddArg("documentId", typeof(Guid?));
 			getIncomingDocumentsRecordsByDepartmentsCaller = new RemoteMethodCaller("document", "getIncomingDocumentsRecordsByDepartments");
 			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("dateFrom", typeof(DateTime));
 			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("dateTo", typeof(DateTime));
-			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("docType", typeof(object));
+			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("docType", typeof(DocumentType));
 			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("chainOrRmsDepartmentsNullableSet", typeof(object));
 			getLinkedOutgoingInvoiceIdByIncomingCaller = new RemoteMethodCaller("document", "getLinkedOutgoingInvoiceIdByIncoming");
 			getLinkedOutgoingInvoiceIdByIncomingCaller.AddArg("openedDocumentId", typeof(object));
@@ -85,7 +85,7 @@ namespace Brarovo.Data
 			getIncomingDocumentsRecordsCaller = new RemoteMethodCaller("document", "getIncomingDocumentsRecords");
 			getIncomingDocumentsRecordsCaller.AddArg("date", typeof(DateTime));
 			getIncomingDocumentsRecordsCaller.AddArg("date2", typeof(DateTime));
-			getIncomingDocumentsRecordsCaller.AddArg("arg2", typeof(object));
+			getIncomingDocumentsRecordsCaller.AddArg("documentType", typeof(DocumentType));
 			getDocumentItemsPricingCaller = new RemoteMethodCaller("document", "getDocumentItemsPricing");
 			getDocumentItemsPricingCaller.AddArg("openedDocumentId", typeof(object));
 			getDocumentItemsPricingCaller.AddArg("parameters", typeof(object));
@@ -97,50 +97,50 @@ namespace Brarovo.Data
 			getAbstractDocumentsCaller = new RemoteMethodCaller("document", "getAbstractDocuments");
 			getAbstractDocumentsCaller.AddArg("documentIds", typeof(List<Guid>));
 			saveOrUpdateDocumentCaller = new RemoteMethodCaller("document", "saveOrUpdateDocument");
-			saveOrUpdateDocumentCaller.AddArg("invoiceDocument", typeof(object));
+			saveOrUpdateDocumentCaller.AddArg("invoiceDocument", typeof(AbstractInvoiceDocument));
 			saveOrUpdateDocumentCaller.AddArg("suppressedWarnings", typeof(object));
 			validateDocumentNumberCaller = new RemoteMethodCaller("document", "validateDocumentNumber");
-			validateDocumentNumberCaller.AddArg("invoice", typeof(object));
+			validateDocumentNumberCaller.AddArg("invoice", typeof(AbstractInvoiceDocument));
 			getIncomingDocumentsRecordsByParamsCaller = new RemoteMethodCaller("document", "getIncomingDocumentsRecordsByParams");
 			getIncomingDocumentsRecordsByParamsCaller.AddArg("dateFrom", typeof(DateTime));
 			getIncomingDocumentsRecordsByParamsCaller.AddArg("dateTo", typeof(DateTime));
-			getIncomingDocumentsRecordsByParamsCaller.AddArg("documentTypesForFifo", typeof(object));
-			getIncomingDocumentsRecordsByParamsCaller.AddArg("arg3", typeof(object));
-			getIncomingDocumentsRecordsByParamsCaller.AddArg("statuses", typeof(object));
+			getIncomingDocumentsRecordsByParamsCaller.AddArg("documentTypesForFifo", typeof(HashSet<DocumentType>));
+			getIncomingDocumentsRecordsByParamsCaller.AddArg("departmentEntitys", typeof(HashSet<DepartmentEntity>));
+			getIncomingDocumentsRecordsByParamsCaller.AddArg("statuses", typeof(HashSet<DocumentStatus>));
 			getIncomingDocumentsRecordsByParamsCaller.AddArg("flag", typeof(bool));
 			getInvoiceDocumentSimpleRecordsCaller = new RemoteMethodCaller("document", "getInvoiceDocumentSimpleRecords");
 			getInvoiceDocumentSimpleRecordsCaller.AddArg("minValue", typeof(DateTime));
 			getInvoiceDocumentSimpleRecordsCaller.AddArg("invoiceDate", typeof(DateTime));
-			getInvoiceDocumentSimpleRecordsCaller.AddArg("invoiceDocumentType", typeof(object));
-			getInvoiceDocumentSimpleRecordsCaller.AddArg("arg3", typeof(object));
+			getInvoiceDocumentSimpleRecordsCaller.AddArg("invoiceDocumentType", typeof(DocumentType));
+			getInvoiceDocumentSimpleRecordsCaller.AddArg("documentStatuss", typeof(List<DocumentStatus>));
 			getInvoiceDocumentSimpleRecordsCaller.AddArg("workingDepartmentsNullableSet", typeof(object));
 			getInvoiceDocumentSimpleRecordsCaller.AddArg("flag", typeof(bool));
 			deleteIncomingDocumentCaller = new RemoteMethodCaller("document", "deleteIncomingDocument");
 			deleteIncomingDocumentCaller.AddArg("documentId", typeof(Guid));
-			deleteIncomingDocumentCaller.AddArg("type", typeof(object));
+			deleteIncomingDocumentCaller.AddArg("type", typeof(DocumentType));
 			unDeleteIncomingDocumentCaller = new RemoteMethodCaller("document", "unDeleteIncomingDocument");
 			unDeleteIncomingDocumentCaller.AddArg("documentId", typeof(Guid));
-			unDeleteIncomingDocumentCaller.AddArg("type", typeof(object));
+			unDeleteIncomingDocumentCaller.AddArg("type", typeof(DocumentType));
 			getDocumentsByIdsCaller = new RemoteMethodCaller("document", "getDocumentsByIds");
 			getDocumentsByIdsCaller.AddArg("arg0", typeof(object));
 			duplicateAndProcessNontypedDocumentsByIdsCaller = new RemoteMethodCaller("document", "duplicateAndProcessNontypedDocumentsByIds");
 			duplicateAndProcessNontypedDocumentsByIdsCaller.AddArg("arg0", typeof(object));
-			duplicateAndProcessNontypedDocumentsByIdsCaller.AddArg("storeMap", typeof(object));
+			duplicateAndProcessNontypedDocumentsByIdsCaller.AddArg("storeMap", typeof(Dictionary<Store, Store>));
 			getDocumentsByTypeListCaller = new RemoteMethodCaller("document", "getDocumentsByTypeList");
-			getDocumentsByTypeListCaller.AddArg("documentTypes", typeof(object));
+			getDocumentsByTypeListCaller.AddArg("documentTypes", typeof(List<DocumentType>));
 			getDocumentsByTypeListCaller.AddArg("documentIds", typeof(object));
 			undoProcessDocumentCaller = new RemoteMethodCaller("document", "undoProcessDocument");
-			undoProcessDocumentCaller.AddArg("transferDocumentId", typeof(object));
+			undoProcessDocumentCaller.AddArg("transferDocumentId", typeof(Guid));
 			undoProcessDocumentCaller.AddArg("editorDocumentType", typeof(object));
 			updateReportOfQualitySettingsCaller = new RemoteMethodCaller("document", "updateReportOfQualitySettings");
-			updateReportOfQualitySettingsCaller.AddArg("reportOfQualitySettings", typeof(object));
+			updateReportOfQualitySettingsCaller.AddArg("reportOfQualitySettings", typeof(ReportOfQualitySettings));
 			getDocumentsCaller = new RemoteMethodCaller("document", "getDocuments");
-			getDocumentsCaller.AddArg("documentType", typeof(object));
+			getDocumentsCaller.AddArg("documentType", typeof(DocumentType));
 			getDocumentsCaller.AddArg("list", typeof(List<Guid>));
 			getDocumentsItemsCostsCaller = new RemoteMethodCaller("document", "getDocumentsItemsCosts");
-			getDocumentsItemsCostsCaller.AddArg("arg0", typeof(object));
+			getDocumentsItemsCostsCaller.AddArg("guids", typeof(List<Guid>));
 			duplicateDocumentCaller = new RemoteMethodCaller("document", "duplicateDocument");
-			duplicateDocumentCaller.AddArg("type", typeof(object));
+			duplicateDocumentCaller.AddArg("type", typeof(DocumentType));
 			duplicateDocumentCaller.AddArg("valueOrFakeDefault", typeof(object));
 			getDocumentsStoresByIdsCaller = new RemoteMethodCaller("document", "getDocumentsStoresByIds");
 			getDocumentsStoresByIdsCaller.AddArg("arg0", typeof(object));
@@ -150,20 +150,20 @@ namespace Brarovo.Data
 			saveOrUpdateNumberingSettingsCaller.AddArg("arg0", typeof(object));
 			getNumberingAutoIncrementValuesCaller = new RemoteMethodCaller("document", "getNumberingAutoIncrementValues");
 			setNumberingAutoIncrementValuesCaller = new RemoteMethodCaller("document", "setNumberingAutoIncrementValues");
-			setNumberingAutoIncrementValuesCaller.AddArg("changed", typeof(object));
+			setNumberingAutoIncrementValuesCaller.AddArg("changed", typeof(List<DocumentNumberingAutoincrementValues>));
 			updateDefaultInvoiceAccountsCaller = new RemoteMethodCaller("document", "updateDefaultInvoiceAccounts");
-			updateDefaultInvoiceAccountsCaller.AddArg("revenueAccount", typeof(object));
-			updateDefaultInvoiceAccountsCaller.AddArg("debtAccount", typeof(object));
+			updateDefaultInvoiceAccountsCaller.AddArg("revenueAccount", typeof(Account));
+			updateDefaultInvoiceAccountsCaller.AddArg("debtAccount", typeof(Account));
 		}
 
-		public IServiceMethodCall<object> GetDocument(object type, Guid? documentId)
+		public IServiceMethodCall<AbstractDocument> GetDocument(DocumentType type, Guid? documentId)
 		{
-			return getDocumentCaller.CreateCall<object>(new object[] { type, documentId });
+			return getDocumentCaller.CreateCall<AbstractDocument>(new object[] { type, documentId });
 		}
 
-		public IServiceMethodCall<object> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, object docType, object chainOrRmsDepartmentsNullableSet)
+		public IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, DocumentType docType, object chainOrRmsDepartmentsNullableSet)
 		{
-			return getIncomingDocumentsRecordsByDepartmentsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, docType, chainOrRmsDepartmentsNullableSet });
+			return getIncomingDocumentsRecordsByDepartmentsCaller.CreateCall<List<AbstractDocumentListRecord>>(new object[] { dateFrom, dateTo, docType, chainOrRmsDepartmentsNullableSet });
 		}
 
 		public IServiceMethodCall<Guid?> GetLinkedOutgoingInvoiceIdByIncoming(object openedDocumentId)
@@ -176,9 +176,9 @@ namespace Brarovo.Data
 			return getNewDocumentNumberCaller.CreateCall<string>(new object[] { openedDocument });
 		}
 
-		public IServiceMethodCall<object> GetIncomingDocumentsRecords(DateTime date, DateTime date2, object arg2)
+		public IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecords(DateTime date, DateTime date2, DocumentType documentType)
 		{
-			return getIncomingDocumentsRecordsCaller.CreateCall<object>(new object[] { date, date2, arg2 });
+			return getIncomingDocumentsRecordsCaller.CreateCall<List<AbstractDocumentListRecord>>(new object[] { date, date2, documentType });
 		}
 
 		public IServiceMethodCall<object> GetDocumentItemsPricing(object openedDocumentId, object parameters)
@@ -201,32 +201,32 @@ namespace Brarovo.Data
 			return getAbstractDocumentsCaller.CreateCall<ICollection<AbstractDocument>>(new object[] { documentIds });
 		}
 
-		public IServiceMethodCall<object> SaveOrUpdateDocument(object invoiceDocument, object suppressedWarnings)
+		public IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(AbstractInvoiceDocument invoiceDocument, object suppressedWarnings)
 		{
-			return saveOrUpdateDocumentCaller.CreateCall<object>(new object[] { invoiceDocument, suppressedWarnings });
+			return saveOrUpdateDocumentCaller.CreateCall<DocumentValidationResult>(new object[] { invoiceDocument, suppressedWarnings });
 		}
 
-		public IServiceMethodCall<object> ValidateDocumentNumber(object invoice)
+		public IServiceMethodCall<DocumentValidationResult> ValidateDocumentNumber(AbstractInvoiceDocument invoice)
 		{
-			return validateDocumentNumberCaller.CreateCall<object>(new object[] { invoice });
+			return validateDocumentNumberCaller.CreateCall<DocumentValidationResult>(new object[] { invoice });
 		}
 
-		public IServiceMethodCall<object> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, object documentTypesForFifo, object arg3, object statuses, bool flag)
+		public IServiceMethodCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, HashSet<DocumentType> documentTypesForFifo, HashSet<DepartmentEntity> departmentEntitys, HashSet<DocumentStatus> statuses, bool flag)
 		{
-			return getIncomingDocumentsRecordsByParamsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, documentTypesForFifo, arg3, statuses, flag });
+			return getIncomingDocumentsRecordsByParamsCaller.CreateCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>>(new object[] { dateFrom, dateTo, documentTypesForFifo, departmentEntitys, statuses, flag });
 		}
 
-		public IServiceMethodCall<object> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, object invoiceDocumentType, object arg3, object workingDepartmentsNullableSet, bool flag)
+		public IServiceMethodCall<List<InvoiceDocumentSimpleListRecord>> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, DocumentType invoiceDocumentType, List<DocumentStatus> documentStatuss, object workingDepartmentsNullableSet, bool flag)
 		{
-			return getInvoiceDocumentSimpleRecordsCaller.CreateCall<object>(new object[] { minValue, invoiceDate, invoiceDocumentType, arg3, workingDepartmentsNullableSet, flag });
+			return getInvoiceDocumentSimpleRecordsCaller.CreateCall<List<InvoiceDocumentSimpleListRecord>>(new object[] { minValue, invoiceDate, invoiceDocumentType, documentStatuss, workingDepartmentsNullableSet, flag });
 		}
 
-		public IServiceMethodCall<object> DeleteIncomingDocument(Guid documentId, object type)
+		public IServiceMethodCall<object> DeleteIncomingDocument(Guid documentId, DocumentType type)
 		{
 			return deleteIncomingDocumentCaller.CreateCall<object>(new object[] { documentId, type });
 		}
 
-		public IServiceMethodCall<object> UnDeleteIncomingDocument(Guid documentId, object type)
+		public IServiceMethodCall<object> UnDeleteIncomingDocument(Guid documentId, DocumentType type)
 		{
 			return unDeleteIncomingDocumentCaller.CreateCall<object>(new object[] { documentId, type });
 		}
@@ -236,44 +236,44 @@ namespace Brarovo.Data
 			return getDocumentsByIdsCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, object storeMap)
+		public IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, Dictionary<Store, Store> storeMap)
 		{
 			return duplicateAndProcessNontypedDocumentsByIdsCaller.CreateCall<object>(new object[] { arg0, storeMap });
 		}
 
-		public IServiceMethodCall<object> GetDocumentsByTypeList(object documentTypes, object documentIds)
+		public IServiceMethodCall<List<AbstractDocument>> GetDocumentsByTypeList(List<DocumentType> documentTypes, object documentIds)
 		{
-			return getDocumentsByTypeListCaller.CreateCall<object>(new object[] { documentTypes, documentIds });
+			return getDocumentsByTypeListCaller.CreateCall<List<AbstractDocument>>(new object[] { documentTypes, documentIds });
 		}
 
-		public IServiceMethodCall<object> UndoProcessDocument(object transferDocumentId, object editorDocumentType)
+		public IServiceMethodCall<object> UndoProcessDocument(Guid transferDocumentId, object editorDocumentType)
 		{
 			return undoProcessDocumentCaller.CreateCall<object>(new object[] { transferDocumentId, editorDocumentType });
 		}
 
-		public IServiceMethodCall<object> UpdateReportOfQualitySettings(object reportOfQualitySettings)
+		public IServiceMethodCall<object> UpdateReportOfQualitySettings(ReportOfQualitySettings reportOfQualitySettings)
 		{
 			return updateReportOfQualitySettingsCaller.CreateCall<object>(new object[] { reportOfQualitySettings });
 		}
 
-		public IServiceMethodCall<object> GetDocuments(object documentType, List<Guid> list)
+		public IServiceMethodCall<List<AbstractDocument>> GetDocuments(DocumentType documentType, List<Guid> list)
 		{
-			return getDocumentsCaller.CreateCall<object>(new object[] { documentType, list });
+			return getDocumentsCaller.CreateCall<List<AbstractDocument>>(new object[] { documentType, list });
 		}
 
-		public IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentsItemsCosts(object arg0)
+		public IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentsItemsCosts(List<Guid> guids)
 		{
-			return getDocumentsItemsCostsCaller.CreateCall<Dictionary<Guid, decimal>>(new object[] { arg0 });
+			return getDocumentsItemsCostsCaller.CreateCall<Dictionary<Guid, decimal>>(new object[] { guids });
 		}
 
-		public IServiceMethodCall<object> DuplicateDocument(object type, object valueOrFakeDefault)
+		public IServiceMethodCall<AbstractDocument> DuplicateDocument(DocumentType type, object valueOrFakeDefault)
 		{
-			return duplicateDocumentCaller.CreateCall<object>(new object[] { type, valueOrFakeDefault });
+			return duplicateDocumentCaller.CreateCall<AbstractDocument>(new object[] { type, valueOrFakeDefault });
 		}
 
-		public IServiceMethodCall<object> GetDocumentsStoresByIds(object arg0)
+		public IServiceMethodCall<ICollection<Store>> GetDocumentsStoresByIds(object arg0)
 		{
-			return getDocumentsStoresByIdsCaller.CreateCall<object>(new object[] { arg0 });
+			return getDocumentsStoresByIdsCaller.CreateCall<ICollection<Store>>(new object[] { arg0 });
 		}
 
 		public IServiceMethodCall<object> GenerateDocumentsForSessions(ICollection<Guid> sessions)
@@ -286,17 +286,17 @@ namespace Brarovo.Data
 			return saveOrUpdateNumberingSettingsCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<object> GetNumberingAutoIncrementValues()
+		public IServiceMethodCall<ICollection<DocumentNumberingAutoincrementValues>> GetNumberingAutoIncrementValues()
 		{
-			return getNumberingAutoIncrementValuesCaller.CreateCall<object>(new object[0]);
+			return getNumberingAutoIncrementValuesCaller.CreateCall<ICollection<DocumentNumberingAutoincrementValues>>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> SetNumberingAutoIncrementValues(object changed)
+		public IServiceMethodCall<object> SetNumberingAutoIncrementValues(List<DocumentNumberingAutoincrementValues> changed)
 		{
 			return setNumberingAutoIncrementValuesCaller.CreateCall<object>(new object[] { changed });
 		}
 
-		public IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(object revenueAccount, object debtAccount)
+		public IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(Account revenueAccount, Account debtAccount)
 		{
 			return updateDefaultInvoiceAccountsCaller.CreateCall<object>(new object[] { revenueAccount, debtAccount });
 		}

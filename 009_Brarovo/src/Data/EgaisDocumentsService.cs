@@ -55,14 +55,14 @@ namespace Brarovo.Data
 			unDeleteDocumentCaller = new RemoteMethodCaller("egaisDocuments", "unDeleteDocument");
 			unDeleteDocumentCaller.AddArg("documentId", typeof(Guid));
 			getEgaisDocumentCaller = new RemoteMethodCaller("egaisDocuments", "getEgaisDocument");
-			getEgaisDocumentCaller.AddArg("type", typeof(object));
+			getEgaisDocumentCaller.AddArg("type", typeof(EgaisDocumentTypes));
 			getEgaisDocumentCaller.AddArg("openedDocumentId", typeof(Guid));
 			stopDocumentUpdatesCaller = new RemoteMethodCaller("egaisDocuments", "stopDocumentUpdates");
-			stopDocumentUpdatesCaller.AddArg("documentId", typeof(object));
+			stopDocumentUpdatesCaller.AddArg("documentId", typeof(Guid));
 			getEgaisMarkConfirmByInvoiceIdCaller = new RemoteMethodCaller("egaisDocuments", "getEgaisMarkConfirmByInvoiceId");
 			getEgaisMarkConfirmByInvoiceIdCaller.AddArg("invoiceId", typeof(Guid));
 			sendDocumentCaller = new RemoteMethodCaller("egaisDocuments", "sendDocument");
-			sendDocumentCaller.AddArg("documentId", typeof(object));
+			sendDocumentCaller.AddArg("documentId", typeof(Guid));
 			createAndSendQueryResendInvoicesCaller = new RemoteMethodCaller("egaisDocuments", "createAndSendQueryResendInvoices");
 			createAndSendQueryResendInvoicesCaller.AddArg("sourceRarId", typeof(string));
 			createAndSendQueryResendInvoicesCaller.AddArg("hashSet", typeof(HashSet<string>));
@@ -72,30 +72,30 @@ namespace Brarovo.Data
 			sendQueryResendInvoiceDocumentCaller.AddArg("skipValidation", typeof(bool));
 			createMarkBalanceRequestsForBRegIdsCaller = new RemoteMethodCaller("egaisDocuments", "createMarkBalanceRequestsForBRegIds");
 			createMarkBalanceRequestsForBRegIdsCaller.AddArg("fsRarId", typeof(string));
-			createMarkBalanceRequestsForBRegIdsCaller.AddArg("department", typeof(object));
+			createMarkBalanceRequestsForBRegIdsCaller.AddArg("department", typeof(DepartmentEntity));
 			createMarkBalanceRequestsForBRegIdsCaller.AddArg("strings", typeof(HashSet<string>));
 			getEgaisDocumentByRegIdCaller = new RemoteMethodCaller("egaisDocuments", "getEgaisDocumentByRegId");
-			getEgaisDocumentByRegIdCaller.AddArg("arg0", typeof(object));
+			getEgaisDocumentByRegIdCaller.AddArg("egaisDocumentTypes", typeof(EgaisDocumentTypes));
 			getEgaisDocumentByRegIdCaller.AddArg("mixedWriteoffRegId", typeof(object));
 			startDocumentUpdatesCaller = new RemoteMethodCaller("egaisDocuments", "startDocumentUpdates");
-			startDocumentUpdatesCaller.AddArg("openedDocumentId", typeof(object));
+			startDocumentUpdatesCaller.AddArg("openedDocumentId", typeof(Guid));
 			startDocumentUpdatesCaller.AddArg("flag", typeof(bool));
 			saveOrUpdateDocumentCaller = new RemoteMethodCaller("egaisDocuments", "saveOrUpdateDocument");
-			saveOrUpdateDocumentCaller.AddArg("internalDocument", typeof(object));
+			saveOrUpdateDocumentCaller.AddArg("internalDocument", typeof(EgaisAbstractInternalDocument));
 			getMarkCountByBRegIdCaller = new RemoteMethodCaller("egaisDocuments", "getMarkCountByBRegId");
-			getMarkCountByBRegIdCaller.AddArg("balanceDocument", typeof(object));
+			getMarkCountByBRegIdCaller.AddArg("balanceDocument", typeof(EgaisBalanceDocument));
 			sendNewQueryOrganizationRequestCaller = new RemoteMethodCaller("egaisDocuments", "sendNewQueryOrganizationRequest");
 			sendNewQueryOrganizationRequestCaller.AddArg("rarId", typeof(object));
-			sendNewQueryOrganizationRequestCaller.AddArg("arg1", typeof(object));
+			sendNewQueryOrganizationRequestCaller.AddArg("egaisApiVersion", typeof(EgaisApiVersion));
 			sendNewQueryOrganizationRequestCaller.AddArg("strings", typeof(Dictionary<string, string>));
 			sendNewSetTtnVersionRequestCaller = new RemoteMethodCaller("egaisDocuments", "sendNewSetTtnVersionRequest");
 			sendNewSetTtnVersionRequestCaller.AddArg("rarId", typeof(object));
 			sendNewSetTtnVersionRequestCaller.AddArg("ttnVersion", typeof(object));
 		}
 
-		public IServiceMethodCall<object> GetEgaisDocuments(DateTime date, DateTime date2, bool flag, List<Guid> departments, object arg4)
+		public IServiceMethodCall<List<EgaisAbstractDocument>> GetEgaisDocuments(DateTime date, DateTime date2, bool flag, List<Guid> departments, object arg4)
 		{
-			return getEgaisDocumentsCaller.CreateCall<object>(new object[] { date, date2, flag, departments, arg4 });
+			return getEgaisDocumentsCaller.CreateCall<List<EgaisAbstractDocument>>(new object[] { date, date2, flag, departments, arg4 });
 		}
 
 		public IServiceMethodCall<bool> DeleteDocument(Guid documentId)
@@ -108,69 +108,69 @@ namespace Brarovo.Data
 			return unDeleteDocumentCaller.CreateCall<bool>(new object[] { documentId });
 		}
 
-		public IServiceMethodCall<object> GetEgaisDocument(object type, Guid openedDocumentId)
+		public IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocument(EgaisDocumentTypes type, Guid openedDocumentId)
 		{
-			return getEgaisDocumentCaller.CreateCall<object>(new object[] { type, openedDocumentId });
+			return getEgaisDocumentCaller.CreateCall<EgaisAbstractDocument>(new object[] { type, openedDocumentId });
 		}
 
-		public IServiceMethodCall<bool> StopDocumentUpdates(object documentId)
+		public IServiceMethodCall<bool> StopDocumentUpdates(Guid documentId)
 		{
 			return stopDocumentUpdatesCaller.CreateCall<bool>(new object[] { documentId });
 		}
 
-		public IServiceMethodCall<object> GetEgaisMarkConfirmByInvoiceId(Guid invoiceId)
+		public IServiceMethodCall<ICollection<EgaisMarkConfirm>> GetEgaisMarkConfirmByInvoiceId(Guid invoiceId)
 		{
-			return getEgaisMarkConfirmByInvoiceIdCaller.CreateCall<object>(new object[] { invoiceId });
+			return getEgaisMarkConfirmByInvoiceIdCaller.CreateCall<ICollection<EgaisMarkConfirm>>(new object[] { invoiceId });
 		}
 
-		public IServiceMethodCall<object> SendDocument(object documentId)
+		public IServiceMethodCall<object> SendDocument(Guid documentId)
 		{
 			return sendDocumentCaller.CreateCall<object>(new object[] { documentId });
 		}
 
-		public IServiceMethodCall<object> CreateAndSendQueryResendInvoices(string sourceRarId, HashSet<string> hashSet, bool skipValidation)
+		public IServiceMethodCall<EgaisResendInvoiceSendResult> CreateAndSendQueryResendInvoices(string sourceRarId, HashSet<string> hashSet, bool skipValidation)
 		{
-			return createAndSendQueryResendInvoicesCaller.CreateCall<object>(new object[] { sourceRarId, hashSet, skipValidation });
+			return createAndSendQueryResendInvoicesCaller.CreateCall<EgaisResendInvoiceSendResult>(new object[] { sourceRarId, hashSet, skipValidation });
 		}
 
-		public IServiceMethodCall<object> SendQueryResendInvoiceDocument(Guid documentId, bool skipValidation)
+		public IServiceMethodCall<EgaisResendInvoiceSendResult> SendQueryResendInvoiceDocument(Guid documentId, bool skipValidation)
 		{
-			return sendQueryResendInvoiceDocumentCaller.CreateCall<object>(new object[] { documentId, skipValidation });
+			return sendQueryResendInvoiceDocumentCaller.CreateCall<EgaisResendInvoiceSendResult>(new object[] { documentId, skipValidation });
 		}
 
-		public IServiceMethodCall<int> CreateMarkBalanceRequestsForBRegIds(string fsRarId, object department, HashSet<string> strings)
+		public IServiceMethodCall<int> CreateMarkBalanceRequestsForBRegIds(string fsRarId, DepartmentEntity department, HashSet<string> strings)
 		{
 			return createMarkBalanceRequestsForBRegIdsCaller.CreateCall<int>(new object[] { fsRarId, department, strings });
 		}
 
-		public IServiceMethodCall<object> GetEgaisDocumentByRegId(object arg0, object mixedWriteoffRegId)
+		public IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocumentByRegId(EgaisDocumentTypes egaisDocumentTypes, object mixedWriteoffRegId)
 		{
-			return getEgaisDocumentByRegIdCaller.CreateCall<object>(new object[] { arg0, mixedWriteoffRegId });
+			return getEgaisDocumentByRegIdCaller.CreateCall<EgaisAbstractDocument>(new object[] { egaisDocumentTypes, mixedWriteoffRegId });
 		}
 
-		public IServiceMethodCall<bool> StartDocumentUpdates(object openedDocumentId, bool flag)
+		public IServiceMethodCall<bool> StartDocumentUpdates(Guid openedDocumentId, bool flag)
 		{
 			return startDocumentUpdatesCaller.CreateCall<bool>(new object[] { openedDocumentId, flag });
 		}
 
-		public IServiceMethodCall<object> SaveOrUpdateDocument(object internalDocument)
+		public IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(EgaisAbstractInternalDocument internalDocument)
 		{
-			return saveOrUpdateDocumentCaller.CreateCall<object>(new object[] { internalDocument });
+			return saveOrUpdateDocumentCaller.CreateCall<DocumentValidationResult>(new object[] { internalDocument });
 		}
 
-		public IServiceMethodCall<Dictionary<string, int>> GetMarkCountByBRegId(object balanceDocument)
+		public IServiceMethodCall<Dictionary<string, int>> GetMarkCountByBRegId(EgaisBalanceDocument balanceDocument)
 		{
 			return getMarkCountByBRegIdCaller.CreateCall<Dictionary<string, int>>(new object[] { balanceDocument });
 		}
 
-		public IServiceMethodCall<object> SendNewQueryOrganizationRequest(object rarId, object arg1, Dictionary<string, string> strings)
+		public IServiceMethodCall<EgaisQueryOrganization> SendNewQueryOrganizationRequest(object rarId, EgaisApiVersion egaisApiVersion, Dictionary<string, string> strings)
 		{
-			return sendNewQueryOrganizationRequestCaller.CreateCall<object>(new object[] { rarId, arg1, strings });
+			return sendNewQueryOrganizationRequestCaller.CreateCall<EgaisQueryOrganization>(new object[] { rarId, egaisApiVersion, strings });
 		}
 
-		public IServiceMethodCall<object> SendNewSetTtnVersionRequest(object rarId, object ttnVersion)
+		public IServiceMethodCall<EgaisQueryOrganization> SendNewSetTtnVersionRequest(object rarId, object ttnVersion)
 		{
-			return sendNewSetTtnVersionRequestCaller.CreateCall<object>(new object[] { rarId, ttnVersion });
+			return sendNewSetTtnVersionRequestCaller.CreateCall<EgaisQueryOrganization>(new object[] { rarId, ttnVersion });
 		}
 	}
 }

@@ -36,9 +36,9 @@ namespace Brarovo.Data
 			updateEgaisOrganizationEntityCaller = new RemoteMethodCaller("egaisEntities", "updateEgaisOrganizationEntity");
 			updateEgaisOrganizationEntityCaller.AddArg("egaisOrganizationEntity", typeof(object));
 			deleteEgaisProductEntitiesCaller = new RemoteMethodCaller("egaisEntities", "deleteEgaisProductEntities");
-			deleteEgaisProductEntitiesCaller.AddArg("arg0", typeof(object));
+			deleteEgaisProductEntitiesCaller.AddArg("guids", typeof(List<Guid>));
 			unDeleteEgaisProductEntitiesCaller = new RemoteMethodCaller("egaisEntities", "unDeleteEgaisProductEntities");
-			unDeleteEgaisProductEntitiesCaller.AddArg("arg0", typeof(object));
+			unDeleteEgaisProductEntitiesCaller.AddArg("guids", typeof(List<Guid>));
 			updateEgaisProductEntityCaller = new RemoteMethodCaller("egaisEntities", "updateEgaisProductEntity");
 			updateEgaisProductEntityCaller.AddArg("products", typeof(object));
 		}
@@ -63,14 +63,14 @@ namespace Brarovo.Data
 			return updateEgaisOrganizationEntityCaller.CreateCall<object>(new object[] { egaisOrganizationEntity });
 		}
 
-		public IServiceMethodCall<int> DeleteEgaisProductEntities(object arg0)
+		public IServiceMethodCall<int> DeleteEgaisProductEntities(List<Guid> guids)
 		{
-			return deleteEgaisProductEntitiesCaller.CreateCall<int>(new object[] { arg0 });
+			return deleteEgaisProductEntitiesCaller.CreateCall<int>(new object[] { guids });
 		}
 
-		public IServiceMethodCall<int> UnDeleteEgaisProductEntities(object arg0)
+		public IServiceMethodCall<int> UnDeleteEgaisProductEntities(List<Guid> guids)
 		{
-			return unDeleteEgaisProductEntitiesCaller.CreateCall<int>(new object[] { arg0 });
+			return unDeleteEgaisProductEntitiesCaller.CreateCall<int>(new object[] { guids });
 		}
 
 		public IServiceMethodCall<object> UpdateEgaisProductEntity(object products)

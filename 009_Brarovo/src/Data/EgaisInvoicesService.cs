@@ -17,13 +17,13 @@ namespace Brarovo.Data
 		internal EgaisInvoicesService()
 		{
 			getEgaisInvoiceCaller = new RemoteMethodCaller("egaisInvoices", "getEgaisInvoice");
-			getEgaisInvoiceCaller.AddArg("openedDocumentId", typeof(object));
+			getEgaisInvoiceCaller.AddArg("openedDocumentId", typeof(Guid));
 			fillSupplierProductsCaller = new RemoteMethodCaller("egaisInvoices", "fillSupplierProducts");
 			fillSupplierProductsCaller.AddArg("arg0", typeof(object));
 			fillSupplierProductsCaller.AddArg("date", typeof(DateTime));
 		}
 
-		public IServiceMethodCall<object> GetEgaisInvoice(object openedDocumentId)
+		public IServiceMethodCall<object> GetEgaisInvoice(Guid openedDocumentId)
 		{
 			return getEgaisInvoiceCaller.CreateCall<object>(new object[] { openedDocumentId });
 		}

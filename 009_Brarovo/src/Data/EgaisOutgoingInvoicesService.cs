@@ -25,13 +25,13 @@ namespace Brarovo.Data
 			createReturnedOutgoingInvoiceCaller = new RemoteMethodCaller("egaisOutgoingInvoices", "createReturnedOutgoingInvoice");
 			createReturnedOutgoingInvoiceCaller.AddArg("invoiceId", typeof(Guid));
 			sendEgaisOutgoingInvoiceCaller = new RemoteMethodCaller("egaisOutgoingInvoices", "sendEgaisOutgoingInvoice");
-			sendEgaisOutgoingInvoiceCaller.AddArg("outgoingInvoiceId", typeof(object));
+			sendEgaisOutgoingInvoiceCaller.AddArg("outgoingInvoiceId", typeof(Guid));
 			confirmRecipientActWithChangesCaller = new RemoteMethodCaller("egaisOutgoingInvoices", "confirmRecipientActWithChanges");
-			confirmRecipientActWithChangesCaller.AddArg("outgoingInvoiceId", typeof(object));
+			confirmRecipientActWithChangesCaller.AddArg("outgoingInvoiceId", typeof(Guid));
 			rejectRecipientActWithChangesCaller = new RemoteMethodCaller("egaisOutgoingInvoices", "rejectRecipientActWithChanges");
-			rejectRecipientActWithChangesCaller.AddArg("outgoingInvoiceId", typeof(object));
+			rejectRecipientActWithChangesCaller.AddArg("outgoingInvoiceId", typeof(Guid));
 			saveEgaisOutgoingInvoiceCaller = new RemoteMethodCaller("egaisOutgoingInvoices", "saveEgaisOutgoingInvoice");
-			saveEgaisOutgoingInvoiceCaller.AddArg("invoice", typeof(object));
+			saveEgaisOutgoingInvoiceCaller.AddArg("invoice", typeof(EgaisOutgoingInvoice));
 		}
 
 		public IServiceMethodCall<object> CreateReturnedOutgoingInvoice(Guid invoiceId)
@@ -39,22 +39,22 @@ namespace Brarovo.Data
 			return createReturnedOutgoingInvoiceCaller.CreateCall<object>(new object[] { invoiceId });
 		}
 
-		public IServiceMethodCall<object> SendEgaisOutgoingInvoice(object outgoingInvoiceId)
+		public IServiceMethodCall<object> SendEgaisOutgoingInvoice(Guid outgoingInvoiceId)
 		{
 			return sendEgaisOutgoingInvoiceCaller.CreateCall<object>(new object[] { outgoingInvoiceId });
 		}
 
-		public IServiceMethodCall<object> ConfirmRecipientActWithChanges(object outgoingInvoiceId)
+		public IServiceMethodCall<object> ConfirmRecipientActWithChanges(Guid outgoingInvoiceId)
 		{
 			return confirmRecipientActWithChangesCaller.CreateCall<object>(new object[] { outgoingInvoiceId });
 		}
 
-		public IServiceMethodCall<object> RejectRecipientActWithChanges(object outgoingInvoiceId)
+		public IServiceMethodCall<object> RejectRecipientActWithChanges(Guid outgoingInvoiceId)
 		{
 			return rejectRecipientActWithChangesCaller.CreateCall<object>(new object[] { outgoingInvoiceId });
 		}
 
-		public IServiceMethodCall<object> SaveEgaisOutgoingInvoice(object invoice)
+		public IServiceMethodCall<object> SaveEgaisOutgoingInvoice(EgaisOutgoingInvoice invoice)
 		{
 			return saveEgaisOutgoingInvoiceCaller.CreateCall<object>(new object[] { invoice });
 		}

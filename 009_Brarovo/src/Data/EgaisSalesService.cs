@@ -32,9 +32,9 @@ namespace Brarovo.Data
 			unDeleteSaleEventsCaller.AddArg("list", typeof(List<Guid>));
 		}
 
-		public IServiceMethodCall<object> GetSaleEvents(List<string> strings, DateTime dateFrom, DateTime dateTo)
+		public IServiceMethodCall<Dictionary<EgaisSaleEvent, List<EgaisSaleEventItem>>> GetSaleEvents(List<string> strings, DateTime dateFrom, DateTime dateTo)
 		{
-			return getSaleEventsCaller.CreateCall<object>(new object[] { strings, dateFrom, dateTo });
+			return getSaleEventsCaller.CreateCall<Dictionary<EgaisSaleEvent, List<EgaisSaleEventItem>>>(new object[] { strings, dateFrom, dateTo });
 		}
 
 		public IServiceMethodCall<int> DeleteSaleEvents(List<Guid> list)

@@ -20,10 +20,10 @@ namespace Brarovo.Data
 			forceRefreshUtmDataCaller.AddArg("departmentId", typeof(object));
 			forceRefreshUtmDataCaller.AddArg("fsRarId", typeof(object));
 			checkUtmConnectionCaller = new RemoteMethodCaller("egais", "checkUtmConnection");
-			checkUtmConnectionCaller.AddArg("fsRarId", typeof(object));
-			checkUtmConnectionCaller.AddArg("url", typeof(object));
-			checkUtmConnectionCaller.AddArg("terminalId", typeof(object));
-			checkUtmConnectionCaller.AddArg("terminalName", typeof(object));
+			checkUtmConnectionCaller.AddArg("fsRarId", typeof(string));
+			checkUtmConnectionCaller.AddArg("url", typeof(string));
+			checkUtmConnectionCaller.AddArg("terminalId", typeof(Guid));
+			checkUtmConnectionCaller.AddArg("terminalName", typeof(string));
 		}
 
 		public IServiceMethodCall<object> ForceRefreshUtmData(object departmentId, object fsRarId)
@@ -31,7 +31,7 @@ namespace Brarovo.Data
 			return forceRefreshUtmDataCaller.CreateCall<object>(new object[] { departmentId, fsRarId });
 		}
 
-		public IServiceMethodCall<object> CheckUtmConnection(object fsRarId, object url, object terminalId, object terminalName)
+		public IServiceMethodCall<object> CheckUtmConnection(string fsRarId, string url, Guid terminalId, string terminalName)
 		{
 			return checkUtmConnectionCaller.CreateCall<object>(new object[] { fsRarId, url, terminalId, terminalName });
 		}

@@ -30,11 +30,11 @@ namespace Brarovo.Data
 			getUnsealEventsCaller.AddArg("dateFrom", typeof(DateTime));
 			getUnsealEventsCaller.AddArg("dateTo", typeof(DateTime));
 			deleteUnsealEventsCaller = new RemoteMethodCaller("egaisUnseal", "deleteUnsealEvents");
-			deleteUnsealEventsCaller.AddArg("arg0", typeof(object));
+			deleteUnsealEventsCaller.AddArg("guids", typeof(List<Guid>));
 			renewUnsealEventsCaller = new RemoteMethodCaller("egaisUnseal", "renewUnsealEvents");
-			renewUnsealEventsCaller.AddArg("arg0", typeof(object));
+			renewUnsealEventsCaller.AddArg("guids", typeof(List<Guid>));
 			unDeleteUnsealEventsCaller = new RemoteMethodCaller("egaisUnseal", "unDeleteUnsealEvents");
-			unDeleteUnsealEventsCaller.AddArg("arg0", typeof(object));
+			unDeleteUnsealEventsCaller.AddArg("guids", typeof(List<Guid>));
 		}
 
 		public IServiceMethodCall<object> GetEgaisMarkStateUpdate(int number, object arg1)
@@ -42,24 +42,24 @@ namespace Brarovo.Data
 			return getEgaisMarkStateUpdateCaller.CreateCall<object>(new object[] { number, arg1 });
 		}
 
-		public IServiceMethodCall<object> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo)
+		public IServiceMethodCall<List<EgaisUnsealEvent>> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo)
 		{
-			return getUnsealEventsCaller.CreateCall<object>(new object[] { strings, dateFrom, dateTo });
+			return getUnsealEventsCaller.CreateCall<List<EgaisUnsealEvent>>(new object[] { strings, dateFrom, dateTo });
 		}
 
-		public IServiceMethodCall<int> DeleteUnsealEvents(object arg0)
+		public IServiceMethodCall<int> DeleteUnsealEvents(List<Guid> guids)
 		{
-			return deleteUnsealEventsCaller.CreateCall<int>(new object[] { arg0 });
+			return deleteUnsealEventsCaller.CreateCall<int>(new object[] { guids });
 		}
 
-		public IServiceMethodCall<int> RenewUnsealEvents(object arg0)
+		public IServiceMethodCall<int> RenewUnsealEvents(List<Guid> guids)
 		{
-			return renewUnsealEventsCaller.CreateCall<int>(new object[] { arg0 });
+			return renewUnsealEventsCaller.CreateCall<int>(new object[] { guids });
 		}
 
-		public IServiceMethodCall<int> UnDeleteUnsealEvents(object arg0)
+		public IServiceMethodCall<int> UnDeleteUnsealEvents(List<Guid> guids)
 		{
-			return unDeleteUnsealEventsCaller.CreateCall<int>(new object[] { arg0 });
+			return unDeleteUnsealEventsCaller.CreateCall<int>(new object[] { guids });
 		}
 	}
 }

@@ -17,23 +17,23 @@ namespace Brarovo.Data
 		internal EmployeesReportsService()
 		{
 			selectSalaryReportByDepartmentsCaller = new RemoteMethodCaller("employeesReports", "selectSalaryReportByDepartments");
-			selectSalaryReportByDepartmentsCaller.AddArg("arg0", typeof(object));
-			selectSalaryReportByDepartmentsCaller.AddArg("selectedDepartment", typeof(object));
+			selectSalaryReportByDepartmentsCaller.AddArg("dateInterval", typeof(DateInterval));
+			selectSalaryReportByDepartmentsCaller.AddArg("selectedDepartment", typeof(HashSet<DepartmentEntity>));
 			selectSalaryReportByDepartmentsCaller.AddArg("flag", typeof(bool));
 			selectPersonalReportCaller = new RemoteMethodCaller("employeesReports", "selectPersonalReport");
-			selectPersonalReportCaller.AddArg("currentUser", typeof(object));
-			selectPersonalReportCaller.AddArg("arg1", typeof(object));
+			selectPersonalReportCaller.AddArg("currentUser", typeof(User));
+			selectPersonalReportCaller.AddArg("dateInterval", typeof(DateInterval));
 			selectPersonalReportCaller.AddArg("chainOrRmsDepartmentsNullableSet", typeof(object));
 		}
 
-		public IServiceMethodCall<object> SelectSalaryReportByDepartments(object arg0, object selectedDepartment, bool flag)
+		public IServiceMethodCall<object> SelectSalaryReportByDepartments(DateInterval dateInterval, HashSet<DepartmentEntity> selectedDepartment, bool flag)
 		{
-			return selectSalaryReportByDepartmentsCaller.CreateCall<object>(new object[] { arg0, selectedDepartment, flag });
+			return selectSalaryReportByDepartmentsCaller.CreateCall<object>(new object[] { dateInterval, selectedDepartment, flag });
 		}
 
-		public IServiceMethodCall<object> SelectPersonalReport(object currentUser, object arg1, object chainOrRmsDepartmentsNullableSet)
+		public IServiceMethodCall<object> SelectPersonalReport(User currentUser, DateInterval dateInterval, object chainOrRmsDepartmentsNullableSet)
 		{
-			return selectPersonalReportCaller.CreateCall<object>(new object[] { currentUser, arg1, chainOrRmsDepartmentsNullableSet });
+			return selectPersonalReportCaller.CreateCall<object>(new object[] { currentUser, dateInterval, chainOrRmsDepartmentsNullableSet });
 		}
 	}
 }

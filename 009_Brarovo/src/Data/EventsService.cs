@@ -74,9 +74,9 @@ namespace Brarovo.Data
 			getCloseSessionEventsCaller.AddArg("dateFrom", typeof(DateTime));
 			getCloseSessionEventsCaller.AddArg("dateTo", typeof(DateTime));
 			getCloseSessionEventsCaller.AddArg("arg2", typeof(object));
-			getCloseSessionEventsCaller.AddArg("departmentList", typeof(object));
+			getCloseSessionEventsCaller.AddArg("departmentList", typeof(List<DepartmentEntity>));
 			updateOrderPaymentTransactionsCaller = new RemoteMethodCaller("events", "updateOrderPaymentTransactions");
-			updateOrderPaymentTransactionsCaller.AddArg("paymentTransactions", typeof(object));
+			updateOrderPaymentTransactionsCaller.AddArg("paymentTransactions", typeof(List<OrderPaymentTransaction>));
 			getOrderPaymentAndTransactionsAndPayInOutEventsCaller = new RemoteMethodCaller("events", "getOrderPaymentAndTransactionsAndPayInOutEvents");
 			getOrderPaymentAndTransactionsAndPayInOutEventsCaller.AddArg("sessionIds", typeof(List<Guid>));
 			getItemSaleEventsExtendedCaller = new RemoteMethodCaller("events", "getItemSaleEventsExtended");
@@ -92,9 +92,9 @@ namespace Brarovo.Data
 			getUserEventsListCaller = new RemoteMethodCaller("events", "getUserEventsList");
 			getUserEventsListCaller.AddArg("dateFrom", typeof(DateTime));
 			getUserEventsListCaller.AddArg("dateTo", typeof(DateTime));
-			getUserEventsListCaller.AddArg("departments", typeof(object));
+			getUserEventsListCaller.AddArg("departments", typeof(HashSet<DepartmentEntity>));
 			getUserEventsListCaller.AddArg("eventTypes", typeof(HashSet<string>));
-			getUserEventsListCaller.AddArg("severity", typeof(object));
+			getUserEventsListCaller.AddArg("severity", typeof(UserEventSeverity));
 			getUserEventsListCaller.AddArg("filters", typeof(Dictionary<string, object>));
 			getUserEventGroupsCaller = new RemoteMethodCaller("events", "getUserEventGroups");
 			getUserEventAttributesCaller = new RemoteMethodCaller("events", "getUserEventAttributes");
@@ -103,12 +103,12 @@ namespace Brarovo.Data
 			getEventsByRevisionCaller = new RemoteMethodCaller("events", "getEventsByRevision");
 			getEventsByRevisionCaller.AddArg("lastRevision", typeof(int));
 			fireGetConnectionCodeCaller = new RemoteMethodCaller("events", "fireGetConnectionCode");
-			fireGetConnectionCodeCaller.AddArg("terminal", typeof(object));
+			fireGetConnectionCodeCaller.AddArg("terminal", typeof(Terminal));
 		}
 
-		public IServiceMethodCall<object> GetOrderPaymentEvents(List<Guid> sessionBundle)
+		public IServiceMethodCall<IEnumerable<OrderPaymentEvent>> GetOrderPaymentEvents(List<Guid> sessionBundle)
 		{
-			return getOrderPaymentEventsCaller.CreateCall<object>(new object[] { sessionBundle });
+			return getOrderPaymentEventsCaller.CreateCall<IEnumerable<OrderPaymentEvent>>(new object[] { sessionBundle });
 		}
 
 		public IServiceMethodCall<object> GetOrderPaymentTransactions(List<Guid> sessionBundle)
@@ -116,9 +116,9 @@ namespace Brarovo.Data
 			return getOrderPaymentTransactionsCaller.CreateCall<object>(new object[] { sessionBundle });
 		}
 
-		public IServiceMethodCall<object> GetItemSaleEventsBySessions(List<Guid> sessionBundle)
+		public IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsBySessions(List<Guid> sessionBundle)
 		{
-			return getItemSaleEventsBySessionsCaller.CreateCall<object>(new object[] { sessionBundle });
+			return getItemSaleEventsBySessionsCaller.CreateCall<List<ItemSaleEvent>>(new object[] { sessionBundle });
 		}
 
 		public IServiceMethodCall<object> CreateExportedToStoreHouseEvent(string storeHouseExportPath)
@@ -131,14 +131,14 @@ namespace Brarovo.Data
 			return createExportedTo1CEventCaller.CreateCall<object>(new object[] { m_exportPath });
 		}
 
-		public IServiceMethodCall<object> GetCloseEventBySessionId(object valueOrFakeDefault)
+		public IServiceMethodCall<CloseSessionEvent> GetCloseEventBySessionId(object valueOrFakeDefault)
 		{
-			return getCloseEventBySessionIdCaller.CreateCall<object>(new object[] { valueOrFakeDefault });
+			return getCloseEventBySessionIdCaller.CreateCall<CloseSessionEvent>(new object[] { valueOrFakeDefault });
 		}
 
-		public IServiceMethodCall<object> GetItemSaleEvents(List<Guid> listOrderIds)
+		public IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEvents(List<Guid> listOrderIds)
 		{
-			return getItemSaleEventsCaller.CreateCall<object>(new object[] { listOrderIds });
+			return getItemSaleEventsCaller.CreateCall<List<ItemSaleEvent>>(new object[] { listOrderIds });
 		}
 
 		public IServiceMethodCall<object> GetSessionFullReport(object valueOrFakeDefault)
@@ -146,12 +146,12 @@ namespace Brarovo.Data
 			return getSessionFullReportCaller.CreateCall<object>(new object[] { valueOrFakeDefault });
 		}
 
-		public IServiceMethodCall<object> GetCloseSessionEvents(DateTime dateFrom, DateTime dateTo, object arg2, object departmentList)
+		public IServiceMethodCall<List<CloseSessionEvent>> GetCloseSessionEvents(DateTime dateFrom, DateTime dateTo, object arg2, List<DepartmentEntity> departmentList)
 		{
-			return getCloseSessionEventsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, arg2, departmentList });
+			return getCloseSessionEventsCaller.CreateCall<List<CloseSessionEvent>>(new object[] { dateFrom, dateTo, arg2, departmentList });
 		}
 
-		public IServiceMethodCall<object> UpdateOrderPaymentTransactions(object paymentTransactions)
+		public IServiceMethodCall<object> UpdateOrderPaymentTransactions(List<OrderPaymentTransaction> paymentTransactions)
 		{
 			return updateOrderPaymentTransactionsCaller.CreateCall<object>(new object[] { paymentTransactions });
 		}
@@ -161,14 +161,14 @@ namespace Brarovo.Data
 			return getOrderPaymentAndTransactionsAndPayInOutEventsCaller.CreateCall<OrderAndSessionDto>(new object[] { sessionIds });
 		}
 
-		public IServiceMethodCall<object> GetItemSaleEventsExtended(List<Guid> listOrderIds, bool flag)
+		public IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsExtended(List<Guid> listOrderIds, bool flag)
 		{
-			return getItemSaleEventsExtendedCaller.CreateCall<object>(new object[] { listOrderIds, flag });
+			return getItemSaleEventsExtendedCaller.CreateCall<List<ItemSaleEvent>>(new object[] { listOrderIds, flag });
 		}
 
-		public IServiceMethodCall<object> GetItemSaleEventsBySessionsExtended(List<Guid> listSessionIds, bool flag)
+		public IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsBySessionsExtended(List<Guid> listSessionIds, bool flag)
 		{
-			return getItemSaleEventsBySessionsExtendedCaller.CreateCall<object>(new object[] { listSessionIds, flag });
+			return getItemSaleEventsBySessionsExtendedCaller.CreateCall<List<ItemSaleEvent>>(new object[] { listSessionIds, flag });
 		}
 
 		public IServiceMethodCall<object> GetBanquetDeliveryDishesReportInfo(List<Guid> list)
@@ -181,9 +181,9 @@ namespace Brarovo.Data
 			return getOrderEventsCaller.CreateCall<OrderAndSessionDto>(new object[] { orderId });
 		}
 
-		public IServiceMethodCall<object> GetUserEventsList(DateTime dateFrom, DateTime dateTo, object departments, HashSet<string> eventTypes, object severity, Dictionary<string, object> filters)
+		public IServiceMethodCall<List<UserEvent>> GetUserEventsList(DateTime dateFrom, DateTime dateTo, HashSet<DepartmentEntity> departments, HashSet<string> eventTypes, UserEventSeverity severity, Dictionary<string, object> filters)
 		{
-			return getUserEventsListCaller.CreateCall<object>(new object[] { dateFrom, dateTo, departments, eventTypes, severity, filters });
+			return getUserEventsListCaller.CreateCall<List<UserEvent>>(new object[] { dateFrom, dateTo, departments, eventTypes, severity, filters });
 		}
 
 		public IServiceMethodCall<List<EventGroupMetadata>> GetUserEventGroups()
@@ -201,12 +201,12 @@ namespace Brarovo.Data
 			return updateEventsJournalPresetsCaller.CreateCall<object>(new object[] { presetsForService });
 		}
 
-		public IServiceMethodCall<object> GetEventsByRevision(int lastRevision)
+		public IServiceMethodCall<ICollection<UserEvent>> GetEventsByRevision(int lastRevision)
 		{
-			return getEventsByRevisionCaller.CreateCall<object>(new object[] { lastRevision });
+			return getEventsByRevisionCaller.CreateCall<ICollection<UserEvent>>(new object[] { lastRevision });
 		}
 
-		public IServiceMethodCall<object> FireGetConnectionCode(object terminal)
+		public IServiceMethodCall<object> FireGetConnectionCode(Terminal terminal)
 		{
 			return fireGetConnectionCodeCaller.CreateCall<object>(new object[] { terminal });
 		}

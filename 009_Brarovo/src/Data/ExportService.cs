@@ -23,7 +23,7 @@ namespace Brarovo.Data
 			exportMenuCaller = new RemoteMethodCaller("export", "exportMenu");
 			exportMenuCaller.AddArg("arg0", typeof(object));
 			getAllDocumentHeadersCaller = new RemoteMethodCaller("export", "getAllDocumentHeaders");
-			getAllDocumentHeadersCaller.AddArg("types", typeof(object));
+			getAllDocumentHeadersCaller.AddArg("types", typeof(HashSet<ExternalDocumentType>));
 			getAllDocumentHeadersCaller.AddArg("flag", typeof(bool));
 			getPaymentGroupLoacalIdsCaller = new RemoteMethodCaller("export", "getPaymentGroupLoacalIds");
 			exportReferenceDataCaller = new RemoteMethodCaller("export", "exportReferenceData");
@@ -35,7 +35,7 @@ namespace Brarovo.Data
 			return exportMenuCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<List<object>> GetAllDocumentHeaders(object types, bool flag)
+		public IServiceMethodCall<List<object>> GetAllDocumentHeaders(HashSet<ExternalDocumentType> types, bool flag)
 		{
 			return getAllDocumentHeadersCaller.CreateCall<List<object>>(new object[] { types, flag });
 		}

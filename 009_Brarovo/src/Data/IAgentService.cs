@@ -10,11 +10,11 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IAgentService
 	{
-		IServiceMethodCall<AgentPostResult> ExecuteDeviceTask(object valueOrFakeDefault, object task);
+		IServiceMethodCall<AgentPostResult> ExecuteDeviceTask(Guid valueOrFakeDefault, object task);
 
 		IServiceMethodCall<object> SetupDevice(object agentDevice);
 
-		IServiceMethodCall<object> CreateOrUpdateTerminalToken(object terminal, string connectionCode);
+		IServiceMethodCall<object> CreateOrUpdateTerminalToken(Terminal terminal, string connectionCode);
 
 		IServiceMethodCall<bool> CreateAgentAndTerminal(Guid newGuid, string computerName, Guid newGuid2, string computerName2, string computerName3);
 
@@ -30,19 +30,19 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<bool> RemoveDeviceIfRequired(Guid? id);
 
-		IServiceMethodCall<bool> AttachDevice(Guid agentId, object deviceInfo);
+		IServiceMethodCall<bool> AttachDevice(Guid agentId, AgentDeviceInfo deviceInfo);
 
-		IServiceMethodCall<object> SetTerminalsAccessAllowed(object terminals, bool accessAllowed);
+		IServiceMethodCall<object> SetTerminalsAccessAllowed(ICollection<Terminal> terminals, bool accessAllowed);
 
-		IServiceMethodCall<object> RevokeTerminalTokens(object terminals);
+		IServiceMethodCall<object> RevokeTerminalTokens(ICollection<Terminal> terminals);
 
 		IServiceMethodCall<object> StartDeviceAgent(Guid agentId, Guid deviceId);
 
 		IServiceMethodCall<object> StopDeviceAgent(Guid agentId, Guid deviceId);
 
-		IServiceMethodCall<object> ExecuteDeviceTest(object deviceId, object testKind);
+		IServiceMethodCall<object> ExecuteDeviceTest(Guid deviceId, object testKind);
 
-		IServiceMethodCall<object> ExecutePowerDeviceTest(int channel, bool enable, object deviceId);
+		IServiceMethodCall<object> ExecutePowerDeviceTest(int channel, bool enable, Guid deviceId);
 
 		IServiceMethodCall<object> GetPrinterList(Guid agentId, object arg1);
 
@@ -54,6 +54,6 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> DeleteCashRegisterToken(object cashRegister);
 
-		IServiceMethodCall<object> CreateTerminalForDelivery(Guid terminalId, Guid empty, string terminalName, string terminalDescription);
+		IServiceMethodCall<Terminal> CreateTerminalForDelivery(Guid terminalId, Guid empty, string terminalName, string terminalDescription);
 	}
 }

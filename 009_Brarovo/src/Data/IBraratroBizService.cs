@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IBraratroBizService
 	{
-		IServiceMethodCall<object> GetCheckExchange();
+		IServiceMethodCall<CheckExchange> GetCheckExchange();
 	}
 }

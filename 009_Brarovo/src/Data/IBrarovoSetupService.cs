@@ -16,23 +16,23 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> UpdateConception(object conception);
 
-		IServiceMethodCall<object> CreateAutoAdditionSettings(object autoAdditionSettings, object item);
+		IServiceMethodCall<object> CreateAutoAdditionSettings(object autoAdditionSettings, AutoAdditionSettingsItem item);
 
-		IServiceMethodCall<object> EditAutoAdditionSettings(object autoAdditionSettings, object item);
+		IServiceMethodCall<object> EditAutoAdditionSettings(object autoAdditionSettings, AutoAdditionSettingsItem item);
 
-		IServiceMethodCall<object> DeleteAutoAdditionSettings(object autoAdditionSettings, object item);
+		IServiceMethodCall<object> DeleteAutoAdditionSettings(object autoAdditionSettings, AutoAdditionSettingsItem item);
 
 		IServiceMethodCall<object> UpdateCafeSetup(object cafeSetup);
 
 		IServiceMethodCall<object> UpdateDeliverySmsSendingSettings(object deliverySmsSendingSettings);
 
-		IServiceMethodCall<object> GetMajorServiceMode();
+		IServiceMethodCall<GroupServiceMode> GetMajorServiceMode();
 
-		IServiceMethodCall<bool> RefreshGroupProperties(object group, object deletedCookingPlaceTypes, object changedCookingPlaceTypes, object newCookingPlaceTypes, object deletedPointsOfSale, object changedPointsOfSale, object newPointsOfSale, object restoredPointsOfSale);
+		IServiceMethodCall<bool> RefreshGroupProperties(object group, List<CookingPlaceType> deletedCookingPlaceTypes, object changedCookingPlaceTypes, object newCookingPlaceTypes, List<PointOfSale> deletedPointsOfSale, object changedPointsOfSale, object newPointsOfSale, List<PointOfSale> restoredPointsOfSale);
 
-		IServiceMethodCall<bool> RefreshSectionProperties(object restaurantSection, object changedCookingPlaceTypes, object tablesToDelete, object tablesToChange, object tablesToAdd, object tablesToUndelete, object waiterCanOpenOthersOrders, object roundTablesInSectionSchema);
+		IServiceMethodCall<bool> RefreshSectionProperties(object restaurantSection, object changedCookingPlaceTypes, object tablesToDelete, object tablesToChange, object tablesToAdd, object tablesToUndelete, bool waiterCanOpenOthersOrders, bool roundTablesInSectionSchema);
 
-		IServiceMethodCall<string> GetBrarovoImage(object arg0);
+		IServiceMethodCall<string> GetBrarovoImage(Guid? id);
 
 		IServiceMethodCall<Guid?> SetBrarovoImage(object savedImageRequest);
 
@@ -42,15 +42,15 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> AddGroup(object group);
 
-		IServiceMethodCall<object> AddRestorauntSection(object newGroupId, object restaurantSection);
+		IServiceMethodCall<object> AddRestorauntSection(Guid newGroupId, object restaurantSection);
 
-		IServiceMethodCall<object> DeleteSection(object section);
+		IServiceMethodCall<object> DeleteSection(RestaurantSection section);
 
-		IServiceMethodCall<object> DeleteGroup(object group);
+		IServiceMethodCall<object> DeleteGroup(Group group);
 
-		IServiceMethodCall<object> RestoreRestaurantSection(object section);
+		IServiceMethodCall<object> RestoreRestaurantSection(RestaurantSection section);
 
-		IServiceMethodCall<object> RestoreGroup(object group);
+		IServiceMethodCall<object> RestoreGroup(Group group);
 
 		IServiceMethodCall<object> UpdateGroupLocation(object updatedGroupLocations);
 

@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICashFlowService
 	{
-		IServiceMethodCall<object> SetCashFlowCategoriesDeleted(object categories, bool deleted);
+		IServiceMethodCall<object> SetCashFlowCategoriesDeleted(List<CashFlowCategory> categories, bool deleted);
 	}
 }

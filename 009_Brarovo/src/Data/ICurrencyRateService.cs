@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICurrencyRateService
 	{
-		IServiceMethodCall<object> GetRates(DateTime? dateFrom, DateTime? dateTo, object currency);
+		IServiceMethodCall<object> GetRates(DateTime? dateFrom, DateTime? dateTo, CurrencyEntity currency);
 
 		IServiceMethodCall<object> ApplyChanges(object toInsert, object toUpdate, object toDelete);
 	}

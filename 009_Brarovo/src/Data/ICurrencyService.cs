@@ -14,6 +14,6 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> SaveCurrencyEntity(object currencyEntity);
 
-		IServiceMethodCall<object> DeleteOrRestore(object arg0, bool flag);
+		IServiceMethodCall<object> DeleteOrRestore(CurrencyEntity currencyEntity, bool flag);
 	}
 }

@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICustomerService
 	{
-		IServiceMethodCall<object> GetCustomers(List<Guid> ids);
+		IServiceMethodCall<List<Customer>> GetCustomers(List<Guid> ids);
 	}
 }

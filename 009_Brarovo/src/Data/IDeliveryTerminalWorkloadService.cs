@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDeliveryTerminalWorkloadService
 	{
-		IServiceMethodCall<object> GetDeliveryTerminalWorkload(object arg0);
+		IServiceMethodCall<DeliveryTerminalWorkload> GetDeliveryTerminalWorkload(DeliveryTerminal deliveryTerminal);
 	}
 }

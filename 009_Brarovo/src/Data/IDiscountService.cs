@@ -10,14 +10,14 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDiscountService
 	{
-		IServiceMethodCall<object> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat);
+		IServiceMethodCall<DiscountCardType> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat);
 
 		IServiceMethodCall<object> UpdateDiscountType(object discountType);
 
 		IServiceMethodCall<object> CreateOrUpdateDiscountPeriod(object discountPeriod);
 
-		IServiceMethodCall<bool> RemoveDiscountPeriod(object scheduleId);
+		IServiceMethodCall<bool> RemoveDiscountPeriod(Guid scheduleId);
 
-		IServiceMethodCall<bool> RestoreDiscountPeriod(object scheduleId);
+		IServiceMethodCall<bool> RestoreDiscountPeriod(Guid scheduleId);
 	}
 }

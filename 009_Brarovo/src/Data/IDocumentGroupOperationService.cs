@@ -10,14 +10,14 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDocumentGroupOperationService
 	{
-		IServiceMethodCall<object> UpdateDocuments(object list);
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UpdateDocuments(List<AbstractDocument> list);
 
-		IServiceMethodCall<object> ProcessDocuments(object ids);
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> ProcessDocuments(object ids);
 
-		IServiceMethodCall<object> UndoProcessDocuments(object ids);
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UndoProcessDocuments(object ids);
 
-		IServiceMethodCall<object> DeleteIncomingDocuments(object ids);
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> DeleteIncomingDocuments(object ids);
 
-		IServiceMethodCall<object> UnDeleteIncomingDocuments(object ids);
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UnDeleteIncomingDocuments(object ids);
 	}
 }

@@ -10,15 +10,15 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDocumentService
 	{
-		IServiceMethodCall<object> GetDocument(object type, Guid? documentId);
+		IServiceMethodCall<AbstractDocument> GetDocument(DocumentType type, Guid? documentId);
 
-		IServiceMethodCall<object> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, object docType, object chainOrRmsDepartmentsNullableSet);
+		IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, DocumentType docType, object chainOrRmsDepartmentsNullableSet);
 
 		IServiceMethodCall<Guid?> GetLinkedOutgoingInvoiceIdByIncoming(object openedDocumentId);
 
 		IServiceMethodCall<string> GetNewDocumentNumber(object openedDocument);
 
-		IServiceMethodCall<object> GetIncomingDocumentsRecords(DateTime date, DateTime date2, object arg2);
+		IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecords(DateTime date, DateTime date2, DocumentType documentType);
 
 		IServiceMethodCall<object> GetDocumentItemsPricing(object openedDocumentId, object parameters);
 
@@ -28,44 +28,44 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<ICollection<AbstractDocument>> GetAbstractDocuments(List<Guid> documentIds);
 
-		IServiceMethodCall<object> SaveOrUpdateDocument(object invoiceDocument, object suppressedWarnings);
+		IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(AbstractInvoiceDocument invoiceDocument, object suppressedWarnings);
 
-		IServiceMethodCall<object> ValidateDocumentNumber(object invoice);
+		IServiceMethodCall<DocumentValidationResult> ValidateDocumentNumber(AbstractInvoiceDocument invoice);
 
-		IServiceMethodCall<object> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, object documentTypesForFifo, object arg3, object statuses, bool flag);
+		IServiceMethodCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, HashSet<DocumentType> documentTypesForFifo, HashSet<DepartmentEntity> departmentEntitys, HashSet<DocumentStatus> statuses, bool flag);
 
-		IServiceMethodCall<object> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, object invoiceDocumentType, object arg3, object workingDepartmentsNullableSet, bool flag);
+		IServiceMethodCall<List<InvoiceDocumentSimpleListRecord>> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, DocumentType invoiceDocumentType, List<DocumentStatus> documentStatuss, object workingDepartmentsNullableSet, bool flag);
 
-		IServiceMethodCall<object> DeleteIncomingDocument(Guid documentId, object type);
+		IServiceMethodCall<object> DeleteIncomingDocument(Guid documentId, DocumentType type);
 
-		IServiceMethodCall<object> UnDeleteIncomingDocument(Guid documentId, object type);
+		IServiceMethodCall<object> UnDeleteIncomingDocument(Guid documentId, DocumentType type);
 
 		IServiceMethodCall<object> GetDocumentsByIds(object arg0);
 
-		IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, object storeMap);
+		IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, Dictionary<Store, Store> storeMap);
 
-		IServiceMethodCall<object> GetDocumentsByTypeList(object documentTypes, object documentIds);
+		IServiceMethodCall<List<AbstractDocument>> GetDocumentsByTypeList(List<DocumentType> documentTypes, object documentIds);
 
-		IServiceMethodCall<object> UndoProcessDocument(object transferDocumentId, object editorDocumentType);
+		IServiceMethodCall<object> UndoProcessDocument(Guid transferDocumentId, object editorDocumentType);
 
-		IServiceMethodCall<object> UpdateReportOfQualitySettings(object reportOfQualitySettings);
+		IServiceMethodCall<object> UpdateReportOfQualitySettings(ReportOfQualitySettings reportOfQualitySettings);
 
-		IServiceMethodCall<object> GetDocuments(object documentType, List<Guid> list);
+		IServiceMethodCall<List<AbstractDocument>> GetDocuments(DocumentType documentType, List<Guid> list);
 
-		IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentsItemsCosts(object arg0);
+		IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentsItemsCosts(List<Guid> guids);
 
-		IServiceMethodCall<object> DuplicateDocument(object type, object valueOrFakeDefault);
+		IServiceMethodCall<AbstractDocument> DuplicateDocument(DocumentType type, object valueOrFakeDefault);
 
-		IServiceMethodCall<object> GetDocumentsStoresByIds(object arg0);
+		IServiceMethodCall<ICollection<Store>> GetDocumentsStoresByIds(object arg0);
 
 		IServiceMethodCall<object> GenerateDocumentsForSessions(ICollection<Guid> sessions);
 
 		IServiceMethodCall<object> SaveOrUpdateNumberingSettings(object arg0);
 
-		IServiceMethodCall<object> GetNumberingAutoIncrementValues();
+		IServiceMethodCall<ICollection<DocumentNumberingAutoincrementValues>> GetNumberingAutoIncrementValues();
 
-		IServiceMethodCall<object> SetNumberingAutoIncrementValues(object changed);
+		IServiceMethodCall<object> SetNumberingAutoIncrementValues(List<DocumentNumberingAutoincrementValues> changed);
 
-		IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(object revenueAccount, object debtAccount);
+		IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(Account revenueAccount, Account debtAccount);
 	}
 }

@@ -10,36 +10,36 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisDocumentsService
 	{
-		IServiceMethodCall<object> GetEgaisDocuments(DateTime date, DateTime date2, bool flag, List<Guid> departments, object arg4);
+		IServiceMethodCall<List<EgaisAbstractDocument>> GetEgaisDocuments(DateTime date, DateTime date2, bool flag, List<Guid> departments, object arg4);
 
 		IServiceMethodCall<bool> DeleteDocument(Guid documentId);
 
 		IServiceMethodCall<bool> UnDeleteDocument(Guid documentId);
 
-		IServiceMethodCall<object> GetEgaisDocument(object type, Guid openedDocumentId);
+		IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocument(EgaisDocumentTypes type, Guid openedDocumentId);
 
-		IServiceMethodCall<bool> StopDocumentUpdates(object documentId);
+		IServiceMethodCall<bool> StopDocumentUpdates(Guid documentId);
 
-		IServiceMethodCall<object> GetEgaisMarkConfirmByInvoiceId(Guid invoiceId);
+		IServiceMethodCall<ICollection<EgaisMarkConfirm>> GetEgaisMarkConfirmByInvoiceId(Guid invoiceId);
 
-		IServiceMethodCall<object> SendDocument(object documentId);
+		IServiceMethodCall<object> SendDocument(Guid documentId);
 
-		IServiceMethodCall<object> CreateAndSendQueryResendInvoices(string sourceRarId, HashSet<string> hashSet, bool skipValidation);
+		IServiceMethodCall<EgaisResendInvoiceSendResult> CreateAndSendQueryResendInvoices(string sourceRarId, HashSet<string> hashSet, bool skipValidation);
 
-		IServiceMethodCall<object> SendQueryResendInvoiceDocument(Guid documentId, bool skipValidation);
+		IServiceMethodCall<EgaisResendInvoiceSendResult> SendQueryResendInvoiceDocument(Guid documentId, bool skipValidation);
 
-		IServiceMethodCall<int> CreateMarkBalanceRequestsForBRegIds(string fsRarId, object department, HashSet<string> strings);
+		IServiceMethodCall<int> CreateMarkBalanceRequestsForBRegIds(string fsRarId, DepartmentEntity department, HashSet<string> strings);
 
-		IServiceMethodCall<object> GetEgaisDocumentByRegId(object arg0, object mixedWriteoffRegId);
+		IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocumentByRegId(EgaisDocumentTypes egaisDocumentTypes, object mixedWriteoffRegId);
 
-		IServiceMethodCall<bool> StartDocumentUpdates(object openedDocumentId, bool flag);
+		IServiceMethodCall<bool> StartDocumentUpdates(Guid openedDocumentId, bool flag);
 
-		IServiceMethodCall<object> SaveOrUpdateDocument(object internalDocument);
+		IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(EgaisAbstractInternalDocument internalDocument);
 
-		IServiceMethodCall<Dictionary<string, int>> GetMarkCountByBRegId(object balanceDocument);
+		IServiceMethodCall<Dictionary<string, int>> GetMarkCountByBRegId(EgaisBalanceDocument balanceDocument);
 
-		IServiceMethodCall<object> SendNewQueryOrganizationRequest(object rarId, object arg1, Dictionary<string, string> strings);
+		IServiceMethodCall<EgaisQueryOrganization> SendNewQueryOrganizationRequest(object rarId, EgaisApiVersion egaisApiVersion, Dictionary<string, string> strings);
 
-		IServiceMethodCall<object> SendNewSetTtnVersionRequest(object rarId, object ttnVersion);
+		IServiceMethodCall<EgaisQueryOrganization> SendNewSetTtnVersionRequest(object rarId, object ttnVersion);
 	}
 }

@@ -18,9 +18,9 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> UpdateEgaisOrganizationEntity(object egaisOrganizationEntity);
 
-		IServiceMethodCall<int> DeleteEgaisProductEntities(object arg0);
+		IServiceMethodCall<int> DeleteEgaisProductEntities(List<Guid> guids);
 
-		IServiceMethodCall<int> UnDeleteEgaisProductEntities(object arg0);
+		IServiceMethodCall<int> UnDeleteEgaisProductEntities(List<Guid> guids);
 
 		IServiceMethodCall<object> UpdateEgaisProductEntity(object products);
 	}

@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisInvoicesService
 	{
-		IServiceMethodCall<object> GetEgaisInvoice(object openedDocumentId);
+		IServiceMethodCall<object> GetEgaisInvoice(Guid openedDocumentId);
 
 		IServiceMethodCall<object> FillSupplierProducts(object arg0, DateTime date);
 	}

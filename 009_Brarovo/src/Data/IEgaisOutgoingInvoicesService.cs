@@ -12,12 +12,12 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> CreateReturnedOutgoingInvoice(Guid invoiceId);
 
-		IServiceMethodCall<object> SendEgaisOutgoingInvoice(object outgoingInvoiceId);
+		IServiceMethodCall<object> SendEgaisOutgoingInvoice(Guid outgoingInvoiceId);
 
-		IServiceMethodCall<object> ConfirmRecipientActWithChanges(object outgoingInvoiceId);
+		IServiceMethodCall<object> ConfirmRecipientActWithChanges(Guid outgoingInvoiceId);
 
-		IServiceMethodCall<object> RejectRecipientActWithChanges(object outgoingInvoiceId);
+		IServiceMethodCall<object> RejectRecipientActWithChanges(Guid outgoingInvoiceId);
 
-		IServiceMethodCall<object> SaveEgaisOutgoingInvoice(object invoice);
+		IServiceMethodCall<object> SaveEgaisOutgoingInvoice(EgaisOutgoingInvoice invoice);
 	}
 }

@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisSalesService
 	{
-		IServiceMethodCall<object> GetSaleEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
+		IServiceMethodCall<Dictionary<EgaisSaleEvent, List<EgaisSaleEventItem>>> GetSaleEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
 
 		IServiceMethodCall<int> DeleteSaleEvents(List<Guid> list);
 

@@ -12,12 +12,12 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> GetEgaisMarkStateUpdate(int number, object arg1);
 
-		IServiceMethodCall<object> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
+		IServiceMethodCall<List<EgaisUnsealEvent>> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
 
-		IServiceMethodCall<int> DeleteUnsealEvents(object arg0);
+		IServiceMethodCall<int> DeleteUnsealEvents(List<Guid> guids);
 
-		IServiceMethodCall<int> RenewUnsealEvents(object arg0);
+		IServiceMethodCall<int> RenewUnsealEvents(List<Guid> guids);
 
-		IServiceMethodCall<int> UnDeleteUnsealEvents(object arg0);
+		IServiceMethodCall<int> UnDeleteUnsealEvents(List<Guid> guids);
 	}
 }

@@ -12,7 +12,7 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> ExportMenu(object arg0);
 
-		IServiceMethodCall<List<object>> GetAllDocumentHeaders(object types, bool flag);
+		IServiceMethodCall<List<object>> GetAllDocumentHeaders(HashSet<ExternalDocumentType> types, bool flag);
 
 		IServiceMethodCall<Dictionary<PaymentGroup, int>> GetPaymentGroupLoacalIds();
 

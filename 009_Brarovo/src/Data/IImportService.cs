@@ -10,13 +10,13 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IImportService
 	{
-		IServiceMethodCall<object> ImportExternalSalesDataWithMappings(object sessions, bool flag, bool flag2);
+		IServiceMethodCall<object> ImportExternalSalesDataWithMappings(List<ExternalCafeSession> sessions, bool flag, bool flag2);
 
 		IServiceMethodCall<object> ImportMappingElements(object newMappings);
 
 		IServiceMethodCall<object> DeleteMappingElements(object mappingElementsToDelete);
 
-		IServiceMethodCall<object> GetMappingElementsWithConception(string name, List<string> typesList, object conception);
+		IServiceMethodCall<List<MappingElement>> GetMappingElementsWithConception(string name, List<string> typesList, Conception conception);
 
 		IServiceMethodCall<object> SetLocalIds(Dictionary<Brarovo.Framework.Data.PersistedEntity, int> fixedLocalIds, bool flag);
 

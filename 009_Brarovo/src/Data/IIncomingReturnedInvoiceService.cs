@@ -10,8 +10,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IIncomingReturnedInvoiceService
 	{
-		IServiceMethodCall<object> UpdateCostPrices(ICollection<Guid> documentsId);
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UpdateCostPrices(ICollection<Guid> documentsId);
 
-		IServiceMethodCall<object> GetCostPricesByDocument(object documentID);
+		IServiceMethodCall<Dictionary<Product, ProductValue>> GetCostPricesByDocument(object documentID);
 	}
 }

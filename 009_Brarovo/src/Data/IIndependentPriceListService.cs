@@ -10,11 +10,11 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IIndependentPriceListService
 	{
-		IServiceMethodCall<object> UpdatePriceListWithSettings(object prices, bool flag, bool flag2, object action);
+		IServiceMethodCall<object> UpdatePriceListWithSettings(ICollection<IndependentPriceList> prices, bool flag, bool flag2, AllowableDeviationAction action);
 
-		IServiceMethodCall<object> GetIndependentPriceListsAll();
+		IServiceMethodCall<ICollection<IndependentPriceList>> GetIndependentPriceListsAll();
 
-		IServiceMethodCall<object> GetIndependentPriceListByDate(DateTime date);
+		IServiceMethodCall<IndependentPriceList> GetIndependentPriceListByDate(DateTime date);
 
 		IServiceMethodCall<object> DeletePriceList(Guid? id);
 	}

@@ -10,15 +10,15 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IOlapReportService
 	{
-		IServiceMethodCall<object> BuildReports(object arg0, bool flag);
+		IServiceMethodCall<List<Report>> BuildReports(object arg0, bool flag);
 
-		IServiceMethodCall<object> GetAvailableColumns(object reportType);
+		IServiceMethodCall<Dictionary<string, OlapReportColumn>> GetAvailableColumns(object reportType);
 
-		IServiceMethodCall<object> BuildReport(object reportType, bool? buildSummary, ICollection<string> groupRowFields, ICollection<string> groupColumnFields, ICollection<string> aggregateFields, object allFilters);
+		IServiceMethodCall<Report> BuildReport(object reportType, bool? buildSummary, ICollection<string> groupRowFields, ICollection<string> groupColumnFields, ICollection<string> aggregateFields, Dictionary<string, FilterCriteria> allFilters);
 
-		IServiceMethodCall<Dictionary<string, ICollection<object>>> UniqueValues(object reportType, List<string> fields, object filters);
+		IServiceMethodCall<Dictionary<string, ICollection<object>>> UniqueValues(object reportType, List<string> fields, Dictionary<string, FilterCriteria> filters);
 
-		IServiceMethodCall<Dictionary<string, ICollection<object>>> ActualUniqueValues(object reportType, List<string> fields, object filters);
+		IServiceMethodCall<Dictionary<string, ICollection<object>>> ActualUniqueValues(object reportType, List<string> fields, Dictionary<string, FilterCriteria> filters);
 
 		IServiceMethodCall<object> SaveOrUpdateOlapReportPreset(object olapReportSetting);
 	}

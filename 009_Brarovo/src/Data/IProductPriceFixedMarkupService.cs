@@ -10,8 +10,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IProductPriceFixedMarkupService
 	{
-		IServiceMethodCall<object> AutoGenerateNewProductPrices(object chainOrRmsSingleDepartment, object percent, object documentId, object roundRule);
+		IServiceMethodCall<Dictionary<ProductSizeComboKey, decimal>> AutoGenerateNewProductPrices(object chainOrRmsSingleDepartment, object percent, object documentId, object roundRule);
 
-		IServiceMethodCall<object> CalculatePricesWithFixedMarkupAndThresholdForDepartments(object arg0, object departments, DateTime date, object priceMarkupCalculationOptions, object priceCategory);
+		IServiceMethodCall<Dictionary<DepartmentEntity, Dictionary<ProductSizeComboKey, decimal>>> CalculatePricesWithFixedMarkupAndThresholdForDepartments(HashSet<ProductSizeComboKey> productSizeComboKeys, ICollection<DepartmentEntity> departments, DateTime date, ProductPriceMarkupOptions priceMarkupCalculationOptions, ClientPriceCategory priceCategory);
 	}
 }

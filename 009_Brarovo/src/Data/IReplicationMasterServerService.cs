@@ -14,13 +14,13 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> UpdateReplicationConfig(object replicationConfig);
 
-		IServiceMethodCall<bool> RemoveReplicationConfig(object replicationConfigId);
+		IServiceMethodCall<bool> RemoveReplicationConfig(Guid replicationConfigId);
 
-		IServiceMethodCall<bool> RestoreReplicationConfig(object replicationConfigId);
+		IServiceMethodCall<bool> RestoreReplicationConfig(Guid replicationConfigId);
 
-		IServiceMethodCall<object> ForcedUnregistedDepartment(object arg0);
+		IServiceMethodCall<object> ForcedUnregistedDepartment(DepartmentEntity departmentEntity);
 
-		IServiceMethodCall<object> GetReplicationLog(object department);
+		IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(Department department);
 
 		IServiceMethodCall<object> UpdateRMSInstanceToForceReplication(object list, bool isForcedReplication);
 

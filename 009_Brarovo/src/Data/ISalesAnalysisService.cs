@@ -10,8 +10,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ISalesAnalysisService
 	{
-		IServiceMethodCall<object> Build(DateTime dateFrom, DateTime dateTo, object xyzAnalysisInterval, HashSet<Guid> guids, HashSet<Guid> guids2, HashSet<Guid> guids3, bool isFoodcostReport);
+		IServiceMethodCall<SalesAnalysisReport> Build(DateTime dateFrom, DateTime dateTo, XyzAnalysisInterval xyzAnalysisInterval, HashSet<Guid> guids, HashSet<Guid> guids2, HashSet<Guid> guids3, bool isFoodcostReport);
 
-		IServiceMethodCall<object> BuildReports(DateTime dateFrom, DateTime dateTo, DateTime baseDateFrom, DateTime baseDateTo, object xyzAnalysisInterval, HashSet<Guid> guids, HashSet<Guid> guids2, HashSet<Guid> guids3, bool isFoodcostReport);
+		IServiceMethodCall<List<SalesAnalysisReport>> BuildReports(DateTime dateFrom, DateTime dateTo, DateTime baseDateFrom, DateTime baseDateTo, XyzAnalysisInterval xyzAnalysisInterval, HashSet<Guid> guids, HashSet<Guid> guids2, HashSet<Guid> guids3, bool isFoodcostReport);
 	}
 }

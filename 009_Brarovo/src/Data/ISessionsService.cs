@@ -10,17 +10,17 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ISessionsService
 	{
-		IServiceMethodCall<object> GetSessionsByOperDay(DateTime dateFrom, DateTime dateTo);
+		IServiceMethodCall<List<CafeSessionInfo>> GetSessionsByOperDay(DateTime dateFrom, DateTime dateTo);
 
 		IServiceMethodCall<bool> IsClosedEvent(object valueOrFakeDefault);
 
-		IServiceMethodCall<object> GetClosedSessionDocument(object session);
+		IServiceMethodCall<ClosedSessionDocument> GetClosedSessionDocument(CafeSessionProperties session);
 
-		IServiceMethodCall<object> GetSessionTransactions(object valueOrFakeDefault);
+		IServiceMethodCall<ICollection<ClosedSessionTransactionInfo>> GetSessionTransactions(object valueOrFakeDefault);
 
 		IServiceMethodCall<bool> CanAcceptSession(object valueOrFakeDefault);
 
-		IServiceMethodCall<object> SaveClosedSessionDocument(object document, bool flag);
+		IServiceMethodCall<ClosedSessionStatus> SaveClosedSessionDocument(ClosedSessionDocument document, bool flag);
 
 		IServiceMethodCall<bool> IsSessionOpen(DateTime now);
 	}

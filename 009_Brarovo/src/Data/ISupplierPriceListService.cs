@@ -10,10 +10,10 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ISupplierPriceListService
 	{
-		IServiceMethodCall<object> GetBySuppliersAndDate(ICollection<Guid> guids, DateTime dateTime);
+		IServiceMethodCall<List<SupplierPriceList>> GetBySuppliersAndDate(ICollection<Guid> guids, DateTime dateTime);
 
 		IServiceMethodCall<object> DeletePriceList(Guid? id);
 
-		IServiceMethodCall<object> UpdatePriceLists(object prices, bool flag, bool saveWithErrors);
+		IServiceMethodCall<object> UpdatePriceLists(ICollection<SupplierPriceList> prices, bool flag, bool saveWithErrors);
 	}
 }

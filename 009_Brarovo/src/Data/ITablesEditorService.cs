@@ -10,20 +10,20 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ITablesEditorService
 	{
-		IServiceMethodCall<Guid?> CreateSchemaCopy(object schemaId, string text);
+		IServiceMethodCall<Guid?> CreateSchemaCopy(Guid schemaId, string text);
 
-		IServiceMethodCall<object> DeleteSchema(object schemaId);
+		IServiceMethodCall<object> DeleteSchema(Guid schemaId);
 
-		IServiceMethodCall<object> SetSectionSchema(object sectionId, object schemaId);
+		IServiceMethodCall<object> SetSectionSchema(object sectionId, Guid schemaId);
 
-		IServiceMethodCall<Guid?> CreateSchema(object trim, object arg1);
+		IServiceMethodCall<Guid?> CreateSchema(object trim, Guid id);
 
 		IServiceMethodCall<object> SetSectionName(Guid schemaID, string textEditName);
 
-		IServiceMethodCall<object> SetSectionSize(object _currentSchemaId, int number, int number2);
+		IServiceMethodCall<object> SetSectionSize(Guid _currentSchemaId, int number, int number2);
 
-		IServiceMethodCall<object> SetSectionObjects(object currentSchemaId, object allObjects);
+		IServiceMethodCall<object> SetSectionObjects(Guid currentSchemaId, HashSet<RestaurantSectionObject> allObjects);
 
-		IServiceMethodCall<object> SetSectionImage(object currentSchemaId, string text);
+		IServiceMethodCall<object> SetSectionImage(Guid currentSchemaId, string text);
 	}
 }

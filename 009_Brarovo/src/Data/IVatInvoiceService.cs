@@ -10,11 +10,11 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IVatInvoiceService
 	{
-		IServiceMethodCall<object> GetOrdersWithVatInvoiceData(List<Guid> sessionIds);
+		IServiceMethodCall<ICollection<OrderVatInvoiceData>> GetOrdersWithVatInvoiceData(List<Guid> sessionIds);
 
-		IServiceMethodCall<object> CreateAndPrintInvoice(object ordersWithCustomers, object arg1);
+		IServiceMethodCall<object> CreateAndPrintInvoice(Dictionary<Guid, Customer> ordersWithCustomers, object arg1);
 
-		IServiceMethodCall<object> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, object arg2, object departments, object arg4);
+		IServiceMethodCall<object> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, object arg2, List<DepartmentEntity> departments, object arg4);
 
 		IServiceMethodCall<object> PrintInvoiceDuplicate(Guid[] guids);
 	}

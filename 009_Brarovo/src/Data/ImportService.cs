@@ -33,7 +33,7 @@ namespace Brarovo.Data
 		internal ImportService()
 		{
 			importExternalSalesDataWithMappingsCaller = new RemoteMethodCaller("import", "importExternalSalesDataWithMappings");
-			importExternalSalesDataWithMappingsCaller.AddArg("sessions", typeof(object));
+			importExternalSalesDataWithMappingsCaller.AddArg("sessions", typeof(List<ExternalCafeSession>));
 			importExternalSalesDataWithMappingsCaller.AddArg("flag", typeof(bool));
 			importExternalSalesDataWithMappingsCaller.AddArg("flag2", typeof(bool));
 			importMappingElementsCaller = new RemoteMethodCaller("import", "importMappingElements");
@@ -43,7 +43,7 @@ namespace Brarovo.Data
 			getMappingElementsWithConceptionCaller = new RemoteMethodCaller("import", "getMappingElementsWithConception");
 			getMappingElementsWithConceptionCaller.AddArg("name", typeof(string));
 			getMappingElementsWithConceptionCaller.AddArg("typesList", typeof(List<string>));
-			getMappingElementsWithConceptionCaller.AddArg("conception", typeof(object));
+			getMappingElementsWithConceptionCaller.AddArg("conception", typeof(Conception));
 			setLocalIdsCaller = new RemoteMethodCaller("import", "setLocalIds");
 			setLocalIdsCaller.AddArg("fixedLocalIds", typeof(Dictionary<Brarovo.Framework.Data.PersistedEntity, int>));
 			setLocalIdsCaller.AddArg("flag", typeof(bool));
@@ -65,7 +65,7 @@ namespace Brarovo.Data
 			getMappingElementsCaller.AddArg("arg1", typeof(object));
 		}
 
-		public IServiceMethodCall<object> ImportExternalSalesDataWithMappings(object sessions, bool flag, bool flag2)
+		public IServiceMethodCall<object> ImportExternalSalesDataWithMappings(List<ExternalCafeSession> sessions, bool flag, bool flag2)
 		{
 			return importExternalSalesDataWithMappingsCaller.CreateCall<object>(new object[] { sessions, flag, flag2 });
 		}
@@ -80,9 +80,9 @@ namespace Brarovo.Data
 			return deleteMappingElementsCaller.CreateCall<object>(new object[] { mappingElementsToDelete });
 		}
 
-		public IServiceMethodCall<object> GetMappingElementsWithConception(string name, List<string> typesList, object conception)
+		public IServiceMethodCall<List<MappingElement>> GetMappingElementsWithConception(string name, List<string> typesList, Conception conception)
 		{
-			return getMappingElementsWithConceptionCaller.CreateCall<object>(new object[] { name, typesList, conception });
+			return getMappingElementsWithConceptionCaller.CreateCall<List<MappingElement>>(new object[] { name, typesList, conception });
 		}
 
 		public IServiceMethodCall<object> SetLocalIds(Dictionary<Brarovo.Framework.Data.PersistedEntity, int> fixedLocalIds, bool flag)

@@ -22,14 +22,14 @@ namespace Brarovo.Data
 			getCostPricesByDocumentCaller.AddArg("documentID", typeof(object));
 		}
 
-		public IServiceMethodCall<object> UpdateCostPrices(ICollection<Guid> documentsId)
+		public IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UpdateCostPrices(ICollection<Guid> documentsId)
 		{
-			return updateCostPricesCaller.CreateCall<object>(new object[] { documentsId });
+			return updateCostPricesCaller.CreateCall<Dictionary<Guid, DocumentValidationResult>>(new object[] { documentsId });
 		}
 
-		public IServiceMethodCall<object> GetCostPricesByDocument(object documentID)
+		public IServiceMethodCall<Dictionary<Product, ProductValue>> GetCostPricesByDocument(object documentID)
 		{
-			return getCostPricesByDocumentCaller.CreateCall<object>(new object[] { documentID });
+			return getCostPricesByDocumentCaller.CreateCall<Dictionary<Product, ProductValue>>(new object[] { documentID });
 		}
 	}
 }

@@ -21,10 +21,10 @@ namespace Brarovo.Data
 		internal IndependentPriceListService()
 		{
 			updatePriceListWithSettingsCaller = new RemoteMethodCaller("independentPriceList", "updatePriceListWithSettings");
-			updatePriceListWithSettingsCaller.AddArg("prices", typeof(object));
+			updatePriceListWithSettingsCaller.AddArg("prices", typeof(ICollection<IndependentPriceList>));
 			updatePriceListWithSettingsCaller.AddArg("flag", typeof(bool));
 			updatePriceListWithSettingsCaller.AddArg("flag2", typeof(bool));
-			updatePriceListWithSettingsCaller.AddArg("action", typeof(object));
+			updatePriceListWithSettingsCaller.AddArg("action", typeof(AllowableDeviationAction));
 			getIndependentPriceListsAllCaller = new RemoteMethodCaller("independentPriceList", "getIndependentPriceListsAll");
 			getIndependentPriceListByDateCaller = new RemoteMethodCaller("independentPriceList", "getIndependentPriceListByDate");
 			getIndependentPriceListByDateCaller.AddArg("date", typeof(DateTime));
@@ -32,19 +32,19 @@ namespace Brarovo.Data
 			deletePriceListCaller.AddArg("id", typeof(Guid?));
 		}
 
-		public IServiceMethodCall<object> UpdatePriceListWithSettings(object prices, bool flag, bool flag2, object action)
+		public IServiceMethodCall<object> UpdatePriceListWithSettings(ICollection<IndependentPriceList> prices, bool flag, bool flag2, AllowableDeviationAction action)
 		{
 			return updatePriceListWithSettingsCaller.CreateCall<object>(new object[] { prices, flag, flag2, action });
 		}
 
-		public IServiceMethodCall<object> GetIndependentPriceListsAll()
+		public IServiceMethodCall<ICollection<IndependentPriceList>> GetIndependentPriceListsAll()
 		{
-			return getIndependentPriceListsAllCaller.CreateCall<object>(new object[0]);
+			return getIndependentPriceListsAllCaller.CreateCall<ICollection<IndependentPriceList>>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> GetIndependentPriceListByDate(DateTime date)
+		public IServiceMethodCall<IndependentPriceList> GetIndependentPriceListByDate(DateTime date)
 		{
-			return getIndependentPriceListByDateCaller.CreateCall<object>(new object[] { date });
+			return getIndependentPriceListByDateCaller.CreateCall<IndependentPriceList>(new object[] { date });
 		}
 
 		public IServiceMethodCall<object> DeletePriceList(Guid? id)

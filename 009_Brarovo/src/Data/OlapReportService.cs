@@ -35,40 +35,40 @@ namespace Brarovo.Data
 			buildReportCaller.AddArg("groupRowFields", typeof(ICollection<string>));
 			buildReportCaller.AddArg("groupColumnFields", typeof(ICollection<string>));
 			buildReportCaller.AddArg("aggregateFields", typeof(ICollection<string>));
-			buildReportCaller.AddArg("allFilters", typeof(object));
+			buildReportCaller.AddArg("allFilters", typeof(Dictionary<string, FilterCriteria>));
 			uniqueValuesCaller = new RemoteMethodCaller("olapReport", "uniqueValues");
 			uniqueValuesCaller.AddArg("reportType", typeof(object));
 			uniqueValuesCaller.AddArg("fields", typeof(List<string>));
-			uniqueValuesCaller.AddArg("filters", typeof(object));
+			uniqueValuesCaller.AddArg("filters", typeof(Dictionary<string, FilterCriteria>));
 			actualUniqueValuesCaller = new RemoteMethodCaller("olapReport", "actualUniqueValues");
 			actualUniqueValuesCaller.AddArg("reportType", typeof(object));
 			actualUniqueValuesCaller.AddArg("fields", typeof(List<string>));
-			actualUniqueValuesCaller.AddArg("filters", typeof(object));
+			actualUniqueValuesCaller.AddArg("filters", typeof(Dictionary<string, FilterCriteria>));
 			saveOrUpdateOlapReportPresetCaller = new RemoteMethodCaller("olapReport", "saveOrUpdateOlapReportPreset");
 			saveOrUpdateOlapReportPresetCaller.AddArg("olapReportSetting", typeof(object));
 		}
 
-		public IServiceMethodCall<object> BuildReports(object arg0, bool flag)
+		public IServiceMethodCall<List<Report>> BuildReports(object arg0, bool flag)
 		{
-			return buildReportsCaller.CreateCall<object>(new object[] { arg0, flag });
+			return buildReportsCaller.CreateCall<List<Report>>(new object[] { arg0, flag });
 		}
 
-		public IServiceMethodCall<object> GetAvailableColumns(object reportType)
+		public IServiceMethodCall<Dictionary<string, OlapReportColumn>> GetAvailableColumns(object reportType)
 		{
-			return getAvailableColumnsCaller.CreateCall<object>(new object[] { reportType });
+			return getAvailableColumnsCaller.CreateCall<Dictionary<string, OlapReportColumn>>(new object[] { reportType });
 		}
 
-		public IServiceMethodCall<object> BuildReport(object reportType, bool? buildSummary, ICollection<string> groupRowFields, ICollection<string> groupColumnFields, ICollection<string> aggregateFields, object allFilters)
+		public IServiceMethodCall<Report> BuildReport(object reportType, bool? buildSummary, ICollection<string> groupRowFields, ICollection<string> groupColumnFields, ICollection<string> aggregateFields, Dictionary<string, FilterCriteria> allFilters)
 		{
-			return buildReportCaller.CreateCall<object>(new object[] { reportType, buildSummary, groupRowFields, groupColumnFields, aggregateFields, allFilters });
+			return buildReportCaller.CreateCall<Report>(new object[] { reportType, buildSummary, groupRowFields, groupColumnFields, aggregateFields, allFilters });
 		}
 
-		public IServiceMethodCall<Dictionary<string, ICollection<object>>> UniqueValues(object reportType, List<string> fields, object filters)
+		public IServiceMethodCall<Dictionary<string, ICollection<object>>> UniqueValues(object reportType, List<string> fields, Dictionary<string, FilterCriteria> filters)
 		{
 			return uniqueValuesCaller.CreateCall<Dictionary<string, ICollection<object>>>(new object[] { reportType, fields, filters });
 		}
 
-		public IServiceMethodCall<Dictionary<string, ICollection<object>>> ActualUniqueValues(object reportType, List<string> fields, object filters)
+		public IServiceMethodCall<Dictionary<string, ICollection<object>>> ActualUniqueValues(object reportType, List<string> fields, Dictionary<string, FilterCriteria> filters)
 		{
 			return actualUniqueValuesCaller.CreateCall<Dictionary<string, ICollection<object>>>(new object[] { reportType, fields, filters });
 		}

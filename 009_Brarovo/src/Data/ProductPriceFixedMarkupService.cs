@@ -22,21 +22,21 @@ namespace Brarovo.Data
 			autoGenerateNewProductPricesCaller.AddArg("documentId", typeof(object));
 			autoGenerateNewProductPricesCaller.AddArg("roundRule", typeof(object));
 			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller = new RemoteMethodCaller("productPriceFixedMarkup", "calculatePricesWithFixedMarkupAndThresholdForDepartments");
-			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("arg0", typeof(object));
-			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("departments", typeof(object));
+			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("productSizeComboKeys", typeof(HashSet<ProductSizeComboKey>));
+			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("departments", typeof(ICollection<DepartmentEntity>));
 			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("date", typeof(DateTime));
-			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("priceMarkupCalculationOptions", typeof(object));
-			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("priceCategory", typeof(object));
+			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("priceMarkupCalculationOptions", typeof(ProductPriceMarkupOptions));
+			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("priceCategory", typeof(ClientPriceCategory));
 		}
 
-		public IServiceMethodCall<object> AutoGenerateNewProductPrices(object chainOrRmsSingleDepartment, object percent, object documentId, object roundRule)
+		public IServiceMethodCall<Dictionary<ProductSizeComboKey, decimal>> AutoGenerateNewProductPrices(object chainOrRmsSingleDepartment, object percent, object documentId, object roundRule)
 		{
-			return autoGenerateNewProductPricesCaller.CreateCall<object>(new object[] { chainOrRmsSingleDepartment, percent, documentId, roundRule });
+			return autoGenerateNewProductPricesCaller.CreateCall<Dictionary<ProductSizeComboKey, decimal>>(new object[] { chainOrRmsSingleDepartment, percent, documentId, roundRule });
 		}
 
-		public IServiceMethodCall<object> CalculatePricesWithFixedMarkupAndThresholdForDepartments(object arg0, object departments, DateTime date, object priceMarkupCalculationOptions, object priceCategory)
+		public IServiceMethodCall<Dictionary<DepartmentEntity, Dictionary<ProductSizeComboKey, decimal>>> CalculatePricesWithFixedMarkupAndThresholdForDepartments(HashSet<ProductSizeComboKey> productSizeComboKeys, ICollection<DepartmentEntity> departments, DateTime date, ProductPriceMarkupOptions priceMarkupCalculationOptions, ClientPriceCategory priceCategory)
 		{
-			return calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.CreateCall<object>(new object[] { arg0, departments, date, priceMarkupCalculationOptions, priceCategory });
+			return calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.CreateCall<Dictionary<DepartmentEntity, Dictionary<ProductSizeComboKey, decimal>>>(new object[] { productSizeComboKeys, departments, date, priceMarkupCalculationOptions, priceCategory });
 		}
 	}
 }

@@ -33,13 +33,13 @@ namespace Brarovo.Data
 			updateReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "updateReplicationConfig");
 			updateReplicationConfigCaller.AddArg("replicationConfig", typeof(object));
 			removeReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "removeReplicationConfig");
-			removeReplicationConfigCaller.AddArg("replicationConfigId", typeof(object));
+			removeReplicationConfigCaller.AddArg("replicationConfigId", typeof(Guid));
 			restoreReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "restoreReplicationConfig");
-			restoreReplicationConfigCaller.AddArg("replicationConfigId", typeof(object));
+			restoreReplicationConfigCaller.AddArg("replicationConfigId", typeof(Guid));
 			forcedUnregistedDepartmentCaller = new RemoteMethodCaller("replicationMasterServer", "forcedUnregistedDepartment");
-			forcedUnregistedDepartmentCaller.AddArg("arg0", typeof(object));
+			forcedUnregistedDepartmentCaller.AddArg("departmentEntity", typeof(DepartmentEntity));
 			getReplicationLogCaller = new RemoteMethodCaller("replicationMasterServer", "getReplicationLog");
-			getReplicationLogCaller.AddArg("department", typeof(object));
+			getReplicationLogCaller.AddArg("department", typeof(Department));
 			updateRMSInstanceToForceReplicationCaller = new RemoteMethodCaller("replicationMasterServer", "updateRMSInstanceToForceReplication");
 			updateRMSInstanceToForceReplicationCaller.AddArg("list", typeof(object));
 			updateRMSInstanceToForceReplicationCaller.AddArg("isForcedReplication", typeof(bool));
@@ -57,24 +57,24 @@ namespace Brarovo.Data
 			return updateReplicationConfigCaller.CreateCall<object>(new object[] { replicationConfig });
 		}
 
-		public IServiceMethodCall<bool> RemoveReplicationConfig(object replicationConfigId)
+		public IServiceMethodCall<bool> RemoveReplicationConfig(Guid replicationConfigId)
 		{
 			return removeReplicationConfigCaller.CreateCall<bool>(new object[] { replicationConfigId });
 		}
 
-		public IServiceMethodCall<bool> RestoreReplicationConfig(object replicationConfigId)
+		public IServiceMethodCall<bool> RestoreReplicationConfig(Guid replicationConfigId)
 		{
 			return restoreReplicationConfigCaller.CreateCall<bool>(new object[] { replicationConfigId });
 		}
 
-		public IServiceMethodCall<object> ForcedUnregistedDepartment(object arg0)
+		public IServiceMethodCall<object> ForcedUnregistedDepartment(DepartmentEntity departmentEntity)
 		{
-			return forcedUnregistedDepartmentCaller.CreateCall<object>(new object[] { arg0 });
+			return forcedUnregistedDepartmentCaller.CreateCall<object>(new object[] { departmentEntity });
 		}
 
-		public IServiceMethodCall<object> GetReplicationLog(object department)
+		public IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(Department department)
 		{
-			return getReplicationLogCaller.CreateCall<object>(new object[] { department });
+			return getReplicationLogCaller.CreateCall<List<ReplicationEvent>>(new object[] { department });
 		}
 
 		public IServiceMethodCall<object> UpdateRMSInstanceToForceReplication(object list, bool isForcedReplication)

@@ -19,7 +19,7 @@ namespace Brarovo.Data
 			buildCaller = new RemoteMethodCaller("salesAnalysis", "build");
 			buildCaller.AddArg("dateFrom", typeof(DateTime));
 			buildCaller.AddArg("dateTo", typeof(DateTime));
-			buildCaller.AddArg("xyzAnalysisInterval", typeof(object));
+			buildCaller.AddArg("xyzAnalysisInterval", typeof(XyzAnalysisInterval));
 			buildCaller.AddArg("guids", typeof(HashSet<Guid>));
 			buildCaller.AddArg("guids2", typeof(HashSet<Guid>));
 			buildCaller.AddArg("guids3", typeof(HashSet<Guid>));
@@ -29,21 +29,21 @@ namespace Brarovo.Data
 			buildReportsCaller.AddArg("dateTo", typeof(DateTime));
 			buildReportsCaller.AddArg("baseDateFrom", typeof(DateTime));
 			buildReportsCaller.AddArg("baseDateTo", typeof(DateTime));
-			buildReportsCaller.AddArg("xyzAnalysisInterval", typeof(object));
+			buildReportsCaller.AddArg("xyzAnalysisInterval", typeof(XyzAnalysisInterval));
 			buildReportsCaller.AddArg("guids", typeof(HashSet<Guid>));
 			buildReportsCaller.AddArg("guids2", typeof(HashSet<Guid>));
 			buildReportsCaller.AddArg("guids3", typeof(HashSet<Guid>));
 			buildReportsCaller.AddArg("isFoodcostReport", typeof(bool));
 		}
 
-		public IServiceMethodCall<object> Build(DateTime dateFrom, DateTime dateTo, object xyzAnalysisInterval, HashSet<Guid> guids, HashSet<Guid> guids2, HashSet<Guid> guids3, bool isFoodcostReport)
+		public IServiceMethodCall<SalesAnalysisReport> Build(DateTime dateFrom, DateTime dateTo, XyzAnalysisInterval xyzAnalysisInterval, HashSet<Guid> guids, HashSet<Guid> guids2, HashSet<Guid> guids3, bool isFoodcostReport)
 		{
-			return buildCaller.CreateCall<object>(new object[] { dateFrom, dateTo, xyzAnalysisInterval, guids, guids2, guids3, isFoodcostReport });
+			return buildCaller.CreateCall<SalesAnalysisReport>(new object[] { dateFrom, dateTo, xyzAnalysisInterval, guids, guids2, guids3, isFoodcostReport });
 		}
 
-		public IServiceMethodCall<object> BuildReports(DateTime dateFrom, DateTime dateTo, DateTime baseDateFrom, DateTime baseDateTo, object xyzAnalysisInterval, HashSet<Guid> guids, HashSet<Guid> guids2, HashSet<Guid> guids3, bool isFoodcostReport)
+		public IServiceMethodCall<List<SalesAnalysisReport>> BuildReports(DateTime dateFrom, DateTime dateTo, DateTime baseDateFrom, DateTime baseDateTo, XyzAnalysisInterval xyzAnalysisInterval, HashSet<Guid> guids, HashSet<Guid> guids2, HashSet<Guid> guids3, bool isFoodcostReport)
 		{
-			return buildReportsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, baseDateFrom, baseDateTo, xyzAnalysisInterval, guids, guids2, guids3, isFoodcostReport });
+			return buildReportsCaller.CreateCall<List<SalesAnalysisReport>>(new object[] { dateFrom, dateTo, baseDateFrom, baseDateTo, xyzAnalysisInterval, guids, guids2, guids3, isFoodcostReport });
 		}
 	}
 }

@@ -32,21 +32,21 @@ namespace Brarovo.Data
 			isClosedEventCaller = new RemoteMethodCaller("sessions", "isClosedEvent");
 			isClosedEventCaller.AddArg("valueOrFakeDefault", typeof(object));
 			getClosedSessionDocumentCaller = new RemoteMethodCaller("sessions", "getClosedSessionDocument");
-			getClosedSessionDocumentCaller.AddArg("session", typeof(object));
+			getClosedSessionDocumentCaller.AddArg("session", typeof(CafeSessionProperties));
 			getSessionTransactionsCaller = new RemoteMethodCaller("sessions", "getSessionTransactions");
 			getSessionTransactionsCaller.AddArg("valueOrFakeDefault", typeof(object));
 			canAcceptSessionCaller = new RemoteMethodCaller("sessions", "canAcceptSession");
 			canAcceptSessionCaller.AddArg("valueOrFakeDefault", typeof(object));
 			saveClosedSessionDocumentCaller = new RemoteMethodCaller("sessions", "saveClosedSessionDocument");
-			saveClosedSessionDocumentCaller.AddArg("document", typeof(object));
+			saveClosedSessionDocumentCaller.AddArg("document", typeof(ClosedSessionDocument));
 			saveClosedSessionDocumentCaller.AddArg("flag", typeof(bool));
 			isSessionOpenCaller = new RemoteMethodCaller("sessions", "isSessionOpen");
 			isSessionOpenCaller.AddArg("now", typeof(DateTime));
 		}
 
-		public IServiceMethodCall<object> GetSessionsByOperDay(DateTime dateFrom, DateTime dateTo)
+		public IServiceMethodCall<List<CafeSessionInfo>> GetSessionsByOperDay(DateTime dateFrom, DateTime dateTo)
 		{
-			return getSessionsByOperDayCaller.CreateCall<object>(new object[] { dateFrom, dateTo });
+			return getSessionsByOperDayCaller.CreateCall<List<CafeSessionInfo>>(new object[] { dateFrom, dateTo });
 		}
 
 		public IServiceMethodCall<bool> IsClosedEvent(object valueOrFakeDefault)
@@ -54,14 +54,14 @@ namespace Brarovo.Data
 			return isClosedEventCaller.CreateCall<bool>(new object[] { valueOrFakeDefault });
 		}
 
-		public IServiceMethodCall<object> GetClosedSessionDocument(object session)
+		public IServiceMethodCall<ClosedSessionDocument> GetClosedSessionDocument(CafeSessionProperties session)
 		{
-			return getClosedSessionDocumentCaller.CreateCall<object>(new object[] { session });
+			return getClosedSessionDocumentCaller.CreateCall<ClosedSessionDocument>(new object[] { session });
 		}
 
-		public IServiceMethodCall<object> GetSessionTransactions(object valueOrFakeDefault)
+		public IServiceMethodCall<ICollection<ClosedSessionTransactionInfo>> GetSessionTransactions(object valueOrFakeDefault)
 		{
-			return getSessionTransactionsCaller.CreateCall<object>(new object[] { valueOrFakeDefault });
+			return getSessionTransactionsCaller.CreateCall<ICollection<ClosedSessionTransactionInfo>>(new object[] { valueOrFakeDefault });
 		}
 
 		public IServiceMethodCall<bool> CanAcceptSession(object valueOrFakeDefault)
@@ -69,9 +69,9 @@ namespace Brarovo.Data
 			return canAcceptSessionCaller.CreateCall<bool>(new object[] { valueOrFakeDefault });
 		}
 
-		public IServiceMethodCall<object> SaveClosedSessionDocument(object document, bool flag)
+		public IServiceMethodCall<ClosedSessionStatus> SaveClosedSessionDocument(ClosedSessionDocument document, bool flag)
 		{
-			return saveClosedSessionDocumentCaller.CreateCall<object>(new object[] { document, flag });
+			return saveClosedSessionDocumentCaller.CreateCall<ClosedSessionStatus>(new object[] { document, flag });
 		}
 
 		public IServiceMethodCall<bool> IsSessionOpen(DateTime now)

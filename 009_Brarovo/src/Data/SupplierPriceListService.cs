@@ -24,14 +24,14 @@ namespace Brarovo.Data
 			deletePriceListCaller = new RemoteMethodCaller("supplierPriceList", "deletePriceList");
 			deletePriceListCaller.AddArg("id", typeof(Guid?));
 			updatePriceListsCaller = new RemoteMethodCaller("supplierPriceList", "updatePriceLists");
-			updatePriceListsCaller.AddArg("prices", typeof(object));
+			updatePriceListsCaller.AddArg("prices", typeof(ICollection<SupplierPriceList>));
 			updatePriceListsCaller.AddArg("flag", typeof(bool));
 			updatePriceListsCaller.AddArg("saveWithErrors", typeof(bool));
 		}
 
-		public IServiceMethodCall<object> GetBySuppliersAndDate(ICollection<Guid> guids, DateTime dateTime)
+		public IServiceMethodCall<List<SupplierPriceList>> GetBySuppliersAndDate(ICollection<Guid> guids, DateTime dateTime)
 		{
-			return getBySuppliersAndDateCaller.CreateCall<object>(new object[] { guids, dateTime });
+			return getBySuppliersAndDateCaller.CreateCall<List<SupplierPriceList>>(new object[] { guids, dateTime });
 		}
 
 		public IServiceMethodCall<object> DeletePriceList(Guid? id)
@@ -39,7 +39,7 @@ namespace Brarovo.Data
 			return deletePriceListCaller.CreateCall<object>(new object[] { id });
 		}
 
-		public IServiceMethodCall<object> UpdatePriceLists(object prices, bool flag, bool saveWithErrors)
+		public IServiceMethodCall<object> UpdatePriceLists(ICollection<SupplierPriceList> prices, bool flag, bool saveWithErrors)
 		{
 			return updatePriceListsCaller.CreateCall<object>(new object[] { prices, flag, saveWithErrors });
 		}

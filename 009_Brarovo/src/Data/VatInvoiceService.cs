@@ -23,29 +23,29 @@ namespace Brarovo.Data
 			getOrdersWithVatInvoiceDataCaller = new RemoteMethodCaller("vatInvoice", "getOrdersWithVatInvoiceData");
 			getOrdersWithVatInvoiceDataCaller.AddArg("sessionIds", typeof(List<Guid>));
 			createAndPrintInvoiceCaller = new RemoteMethodCaller("vatInvoice", "createAndPrintInvoice");
-			createAndPrintInvoiceCaller.AddArg("ordersWithCustomers", typeof(object));
+			createAndPrintInvoiceCaller.AddArg("ordersWithCustomers", typeof(Dictionary<Guid, Customer>));
 			createAndPrintInvoiceCaller.AddArg("arg1", typeof(object));
 			createInvoicesReportCaller = new RemoteMethodCaller("vatInvoice", "createInvoicesReport");
 			createInvoicesReportCaller.AddArg("dateFrom", typeof(DateTime));
 			createInvoicesReportCaller.AddArg("dateTo", typeof(DateTime));
 			createInvoicesReportCaller.AddArg("arg2", typeof(object));
-			createInvoicesReportCaller.AddArg("departments", typeof(object));
+			createInvoicesReportCaller.AddArg("departments", typeof(List<DepartmentEntity>));
 			createInvoicesReportCaller.AddArg("arg4", typeof(object));
 			printInvoiceDuplicateCaller = new RemoteMethodCaller("vatInvoice", "printInvoiceDuplicate");
 			printInvoiceDuplicateCaller.AddArg("guids", typeof(Guid[]));
 		}
 
-		public IServiceMethodCall<object> GetOrdersWithVatInvoiceData(List<Guid> sessionIds)
+		public IServiceMethodCall<ICollection<OrderVatInvoiceData>> GetOrdersWithVatInvoiceData(List<Guid> sessionIds)
 		{
-			return getOrdersWithVatInvoiceDataCaller.CreateCall<object>(new object[] { sessionIds });
+			return getOrdersWithVatInvoiceDataCaller.CreateCall<ICollection<OrderVatInvoiceData>>(new object[] { sessionIds });
 		}
 
-		public IServiceMethodCall<object> CreateAndPrintInvoice(object ordersWithCustomers, object arg1)
+		public IServiceMethodCall<object> CreateAndPrintInvoice(Dictionary<Guid, Customer> ordersWithCustomers, object arg1)
 		{
 			return createAndPrintInvoiceCaller.CreateCall<object>(new object[] { ordersWithCustomers, arg1 });
 		}
 
-		public IServiceMethodCall<object> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, object arg2, object departments, object arg4)
+		public IServiceMethodCall<object> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, object arg2, List<DepartmentEntity> departments, object arg4)
 		{
 			return createInvoicesReportCaller.CreateCall<object>(new object[] { dateFrom, dateTo, arg2, departments, arg4 });
 		}
