@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 using Brarovo.BackApi.Core.BackgroundTask;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
 using Brarovo.UI.Common;
-using Brarovo.UI.Common.Helpers;
+using System.Windows.Forms;
 
 namespace Brarovo.Data
 {
@@ -89,7 +89,7 @@ namespace Brarovo.Data
 				Log.Warn("Server call failed", error);
 				if (showErrors)
 				{
-					GuiUtil.ShowErrorMessage(null, error.Message);
+					MessageBox.Show(error.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				return null;
 			}
