@@ -14,18 +14,39 @@ namespace Brarovo.Data
 	{
 		private static readonly log4net.ILog Log = log4net.LogManager.GetLogger(typeof(ServerEntitiesProvider));
 
+		/// <summary>
+		/// Everything the server holds. When the server does not answer the cache starts empty;
+		/// UpdateManager then brings all entities as changes once it answers.
+		/// </summary>
 		public IEnumerable<PersistedEntity> LoadAll()
 		{
 			long revision;
-			var entities = Fetch("entities/updates", new JObject { ["revision"] = 0 }, out revision);
-			UpdateManager.INSTANCE.StartFrom(revision);
-			return entities;
+			try
+			{
+				var entities = Fetch("entities/updates", new JObject { ["revision"] = 0 }, out revision);
+				UpdateManager.INSTANCE.StartFrom(revision);
+				return entities;
+			}
+			catch (Exception e) when (e is BrarovoServiceException || e is TimeoutException)
+			{
+				Log.Warn("Entity cache not filled: " + e.Message);
+				return new List<PersistedEntity>();
+			}
 		}
 
+		/// <summary>The entities with these ids; none when the server does not answer.</summary>
 		public IEnumerable<PersistedEntity> Load(IEnumerable<Guid> ids)
 		{
 			long revision;
-			return Fetch("entities/byIds", new JObject { ["ids"] = new JArray(ids.Select(id => (object)id.ToString()).ToArray()) }, out revision);
+			try
+			{
+				return Fetch("entities/byIds", new JObject { ["ids"] = new JArray(ids.Select(id => (object)id.ToString()).ToArray()) }, out revision);
+			}
+			catch (Exception e) when (e is BrarovoServiceException || e is TimeoutException)
+			{
+				Log.Warn("Entities not loaded: " + e.Message);
+				return new List<PersistedEntity>();
+			}
 		}
 
 		/// <summary>The server keeps the entities; nothing is kept here between starts.</summary>
