@@ -4,8 +4,8 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [DataClass("AbstractScheduledPayment")]
-    public class AbstractScheduledPayment
+    [RootEntity, DataClass("AbstractScheduledPayment")]
+    public class AbstractScheduledPayment : CachedEntity
     {
         private Account writeoffAccount;
 
@@ -19,8 +19,6 @@ namespace Brarovo.Data
 
         private string name;
 
-        private Guid id;
-
         private Account expenseAccount;
 
         private DateTime dueDate;
@@ -33,7 +31,13 @@ namespace Brarovo.Data
 
         private CashFlowCategory cashFlowCategory;
 
-        public AbstractScheduledPayment()
+        // Защищенный конструктор только для ORM.
+        protected AbstractScheduledPayment()
+        {
+        }
+
+        public AbstractScheduledPayment(Guid id)
+            : base(id)
         {
         }
 
@@ -76,12 +80,6 @@ namespace Brarovo.Data
         {
             get { return expenseAccount; }
             set { expenseAccount = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IsInvalid()

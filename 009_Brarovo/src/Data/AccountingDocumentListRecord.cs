@@ -5,13 +5,11 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("AccountingDocumentListRecord")]
-    public class AccountingDocumentListRecord
+    public class AccountingDocumentListRecord : AbstractDocumentListRecord
     {
-        private string number;
+        private DateTime storeTo;
 
-        private string documentShortCaption;
-
-        private object documentID;
+        private DateTime storeFrom;
 
         private decimal amount;
 
@@ -25,22 +23,16 @@ namespace Brarovo.Data
             set { amount = value; }
         }
 
-        public object DocumentID
+        public DateTime StoreFrom
         {
-            get { return documentID; }
-            set { documentID = value; }
+            get { return storeFrom; }
+            set { storeFrom = value; }
         }
 
-        public string DocumentShortCaption
+        public DateTime StoreTo
         {
-            get { return documentShortCaption; }
-            set { documentShortCaption = value; }
-        }
-
-        public string Number
-        {
-            get { return number; }
-            set { number = value; }
+            get { return storeTo; }
+            set { storeTo = value; }
         }
     }
 }

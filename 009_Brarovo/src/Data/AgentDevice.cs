@@ -4,8 +4,8 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [DataClass("AgentDevice")]
-    public class AgentDevice
+    [RootEntity, DataClass("AgentDevice")]
+    public class AgentDevice : PersistedEntity
     {
         private bool useCustomerDisplay;
 
@@ -19,23 +19,23 @@ namespace Brarovo.Data
 
         private string nameLocal;
 
-        private int localId;
-
         private bool isSavedEntity;
-
-        private Guid id;
 
         private bool fullCheque;
 
         private PrinterDriver driver;
 
-        private bool deleted;
-
         private int charCount;
 
         private Guid agentId;
 
-        public AgentDevice()
+        // Защищенный конструктор только для ORM.
+        protected AgentDevice()
+        {
+        }
+
+        public AgentDevice(Guid id)
+            : base(id)
         {
         }
 
@@ -51,17 +51,6 @@ namespace Brarovo.Data
             set { charCount = value; }
         }
 
-        public object CreateCopy()
-        {
-            return default(object);
-        }
-
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
-        }
-
         public PrinterDriver Driver
         {
             get { return driver; }
@@ -74,12 +63,6 @@ namespace Brarovo.Data
             set { fullCheque = value; }
         }
 
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
-        }
-
         public bool IsNullDriver()
         {
             return default(bool);
@@ -89,12 +72,6 @@ namespace Brarovo.Data
         {
             get { return isSavedEntity; }
             set { isSavedEntity = value; }
-        }
-
-        public int LocalId
-        {
-            get { return localId; }
-            set { localId = value; }
         }
 
         public string NameLocal

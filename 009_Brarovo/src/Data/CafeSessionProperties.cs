@@ -11,8 +11,16 @@ namespace Brarovo.Data
 
         private Guid id;
 
+        private Group group;
+
         public CafeSessionProperties()
         {
+        }
+
+        public Group Group
+        {
+            get { return group; }
+            set { group = value; }
         }
 
         public Guid Id

@@ -57,6 +57,11 @@ namespace Brarovo.Data
         {
         }
 
+        public object AsSequence()
+        {
+            return default(object);
+        }
+
         public decimal ContainerWeight
         {
             get { return containerWeight; }
@@ -79,6 +84,11 @@ namespace Brarovo.Data
         {
             get { return fullContainerWeight; }
             set { fullContainerWeight = value; }
+        }
+
+        public int GetContainerCountByWeigth(object arg0)
+        {
+            return default(int);
         }
 
         public Guid Id
@@ -111,10 +121,20 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
+        public bool NeedStrikeOut(object arg0, object arg1)
+        {
+            return default(bool);
+        }
+
         public string Num
         {
             get { return num; }
             set { num = value; }
+        }
+
+        public Container ToModelContainer()
+        {
+            return default(Container);
         }
 
         public bool UseInFront

@@ -9,16 +9,32 @@ namespace Brarovo.Data
     {
         private string surnameAndName;
 
+        private string name;
+
         private Guid id;
+
+        private object counteragentInfo;
 
         public Customer()
         {
+        }
+
+        public object CounteragentInfo
+        {
+            get { return counteragentInfo; }
+            set { counteragentInfo = value; }
         }
 
         public Guid Id
         {
             get { return id; }
             set { id = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
         }
 
         public string SurnameAndName

@@ -4,8 +4,8 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [RootEntity, DataClass("DeliveryTerminal")]
-    public class DeliveryTerminal : CachedEntity
+    [DataClass("DeliveryTerminal")]
+    public class DeliveryTerminal : Terminal
     {
         private object timeZoneInfo;
 
@@ -15,23 +15,17 @@ namespace Brarovo.Data
 
         private string technicalInformation;
 
-        private object revision;
-
         private bool registered;
 
         private object protocolVersion;
 
         private string name;
 
-        private Guid id;
-
         private object fullRMSVersion;
 
         private string displayName;
 
         private Guid departmentEntityId;
-
-        private bool deleted;
 
         private string customName;
 
@@ -75,12 +69,6 @@ namespace Brarovo.Data
             set { customName = value; }
         }
 
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
-        }
-
         public Guid DepartmentEntityId
         {
             get { return departmentEntityId; }
@@ -97,12 +85,6 @@ namespace Brarovo.Data
         {
             get { return fullRMSVersion; }
             set { fullRMSVersion = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IsProtocolSupported(object arg0)
@@ -126,12 +108,6 @@ namespace Brarovo.Data
         {
             get { return registered; }
             set { registered = value; }
-        }
-
-        public object Revision
-        {
-            get { return revision; }
-            set { revision = value; }
         }
 
         public string TechnicalInformation

@@ -7,31 +7,17 @@ namespace Brarovo.Data
     [RootEntity, DataClass("Department")]
     public class Department : DepartmentEntity
     {
-        private object vatAccumulator;
+        private object version;
 
         private Dictionary<Role, DateInterval> timeCorrectionMap;
 
         private object section;
 
-        private string registrationNumber;
-
         private bool registered;
-
-        private CorporatedEntity parent;
 
         private bool isCallCenter;
 
-        private EgaisConnectionsSettings egaisConnectionsSettings;
-
-        private string departmentId;
-
-        private string accountingReasonCode;
-
-        private object accountingMethod;
-
-        public static readonly SavedImageInfo Background = default(SavedImageInfo);
-        public static readonly string NameLocal = default(string);
-        public static readonly object Version = default(object);
+        private SavedImageInfo background;
 
         // Защищенный конструктор только для ORM.
         protected Department()
@@ -47,38 +33,15 @@ namespace Brarovo.Data
         {
         }
 
-        public object AccountingMethod
+        public SavedImageInfo Background
         {
-            get { return accountingMethod; }
-            set { accountingMethod = value; }
+            get { return background; }
+            set { background = value; }
         }
 
-        public string AccountingReasonCode
+        public bool ContainsKey(object arg0)
         {
-            get { return accountingReasonCode; }
-            set { accountingReasonCode = value; }
-        }
-
-        public object AsSequence()
-        {
-            return default(object);
-        }
-
-        public string DepartmentId
-        {
-            get { return departmentId; }
-            set { departmentId = value; }
-        }
-
-        public EgaisConnectionsSettings EgaisConnectionsSettings
-        {
-            get { return egaisConnectionsSettings; }
-            set { egaisConnectionsSettings = value; }
-        }
-
-        public JurPerson GetJurPerson()
-        {
-            return default(JurPerson);
+            return default(bool);
         }
 
         public bool IsCallCenter
@@ -87,22 +50,14 @@ namespace Brarovo.Data
             set { isCallCenter = value; }
         }
 
-        public CorporatedEntity Parent
-        {
-            get { return parent; }
-            set { parent = value; }
-        }
-
         public bool Registered
         {
             get { return registered; }
             set { registered = value; }
         }
 
-        public string RegistrationNumber
+        public void Remove(object arg0)
         {
-            get { return registrationNumber; }
-            set { registrationNumber = value; }
         }
 
         public object Section
@@ -117,10 +72,10 @@ namespace Brarovo.Data
             set { timeCorrectionMap = value; }
         }
 
-        public object VatAccumulator
+        public object Version
         {
-            get { return vatAccumulator; }
-            set { vatAccumulator = value; }
+            get { return version; }
+            set { version = value; }
         }
     }
 }

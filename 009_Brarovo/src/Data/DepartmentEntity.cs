@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("DepartmentEntity")]
-    public class DepartmentEntity : PersistedEntity
+    public class DepartmentEntity : CorporatedEntity
     {
         private Account vatAccumulator;
 
@@ -13,17 +13,13 @@ namespace Brarovo.Data
 
         private object scheduleInternal;
 
+        private string registrationNumber;
+
         private DateTime? periodClosingDate;
 
         private DateTime? periodCloseDate;
 
-        private object parent;
-
         private OperationalDaySettings operationalDaySettings;
-
-        private string nameLocal;
-
-        private string name;
 
         private EgaisConnectionsSettings isАvailableEgaisConnectionsSettings;
 
@@ -198,28 +194,10 @@ namespace Brarovo.Data
             set { isАvailableEgaisConnectionsSettings = value; }
         }
 
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
-        }
-
         public OperationalDaySettings OperationalDaySettings
         {
             get { return operationalDaySettings; }
             set { operationalDaySettings = value; }
-        }
-
-        public object Parent
-        {
-            get { return parent; }
-            set { parent = value; }
         }
 
         public DateTime? PeriodCloseDate
@@ -232,6 +210,12 @@ namespace Brarovo.Data
         {
             get { return periodClosingDate; }
             set { periodClosingDate = value; }
+        }
+
+        public string RegistrationNumber
+        {
+            get { return registrationNumber; }
+            set { registrationNumber = value; }
         }
 
         public object ScheduleInternal

@@ -11,15 +11,23 @@ namespace Brarovo.Data
 
         private decimal percent;
 
-        private string nameLocal;
-
         private string name;
 
         private bool isMidaRex1Discount;
 
+        private bool isManual;
+
+        private bool isIncrease;
+
         private bool isDefaultMidaRex1;
 
+        private bool isCombinable;
+
         private bool isCategorisedDiscount;
+
+        private bool isCard;
+
+        private bool isAutomatic;
 
         private DiscountPeriod discountPeriod;
 
@@ -29,6 +37,8 @@ namespace Brarovo.Data
 
         private bool applyBeforeExcludedVat;
 
+        private bool activated;
+
         // Защищенный конструктор только для ORM.
         protected DiscountCardType()
         {
@@ -37,6 +47,12 @@ namespace Brarovo.Data
         public DiscountCardType(Guid id)
             : base(id)
         {
+        }
+
+        public bool Activated
+        {
+            get { return activated; }
+            set { activated = value; }
         }
 
         public bool ApplyBeforeExcludedVat
@@ -63,16 +79,46 @@ namespace Brarovo.Data
             set { discountPeriod = value; }
         }
 
+        public bool IsAutomatic
+        {
+            get { return isAutomatic; }
+            set { isAutomatic = value; }
+        }
+
+        public bool IsCard
+        {
+            get { return isCard; }
+            set { isCard = value; }
+        }
+
         public bool IsCategorisedDiscount
         {
             get { return isCategorisedDiscount; }
             set { isCategorisedDiscount = value; }
         }
 
+        public bool IsCombinable
+        {
+            get { return isCombinable; }
+            set { isCombinable = value; }
+        }
+
         public bool IsDefaultMidaRex1
         {
             get { return isDefaultMidaRex1; }
             set { isDefaultMidaRex1 = value; }
+        }
+
+        public bool IsIncrease
+        {
+            get { return isIncrease; }
+            set { isIncrease = value; }
+        }
+
+        public bool IsManual
+        {
+            get { return isManual; }
+            set { isManual = value; }
         }
 
         public bool IsMidaRex1Discount
@@ -85,12 +131,6 @@ namespace Brarovo.Data
         {
             get { return name; }
             set { name = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
         }
 
         public decimal Percent

@@ -13,6 +13,8 @@ namespace Brarovo.Data
 
         private object parent;
 
+        private Guid orderId;
+
         private object modifiers;
 
         private bool isItemSaleEvent;
@@ -103,6 +105,12 @@ namespace Brarovo.Data
         {
             get { return modifiers; }
             set { modifiers = value; }
+        }
+
+        public Guid OrderId
+        {
+            get { return orderId; }
+            set { orderId = value; }
         }
 
         public object Parent

@@ -11,56 +11,24 @@ namespace Brarovo.Data
 
         private Terminal lockedByTerminal;
 
-        private List<object> items;
-
         private Guid egaisInvoiceId;
 
-        private string documentStatusStr;
-
-        private string documentNumber;
-
-        private bool deleted;
-
-        private DateTime? dateIncoming;
+        private DateTime dateCreated;
 
         public EgaisMarkConfirm()
         {
         }
 
-        public DateTime? DateIncoming
+        public DateTime DateCreated
         {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
-        }
-
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
-        }
-
-        public string DocumentNumber
-        {
-            get { return documentNumber; }
-            set { documentNumber = value; }
-        }
-
-        public string DocumentStatusStr
-        {
-            get { return documentStatusStr; }
-            set { documentStatusStr = value; }
+            get { return dateCreated; }
+            set { dateCreated = value; }
         }
 
         public Guid EgaisInvoiceId
         {
             get { return egaisInvoiceId; }
             set { egaisInvoiceId = value; }
-        }
-
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
         }
 
         public Terminal LockedByTerminal

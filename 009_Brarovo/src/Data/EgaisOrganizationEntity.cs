@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private string versionWb;
 
+        private string shortName;
+
         private object orgInfoV2;
 
         private object orgInfoV1;
@@ -91,6 +93,12 @@ namespace Brarovo.Data
         {
             get { return orgInfoV2; }
             set { orgInfoV2 = value; }
+        }
+
+        public string ShortName
+        {
+            get { return shortName; }
+            set { shortName = value; }
         }
 
         public string VersionWb

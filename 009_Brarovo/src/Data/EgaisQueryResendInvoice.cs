@@ -5,28 +5,28 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("EgaisQueryResendInvoice")]
-    public class EgaisQueryResendInvoice
+    public class EgaisQueryResendInvoice : EgaisAbstractDocument
     {
         private string wbRegId;
 
-        private bool readyToSend;
+        private object status;
 
-        private Guid? id;
+        private bool readyToSend;
 
         public EgaisQueryResendInvoice()
         {
-        }
-
-        public Guid? Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool ReadyToSend
         {
             get { return readyToSend; }
             set { readyToSend = value; }
+        }
+
+        public object Status
+        {
+            get { return status; }
+            set { status = value; }
         }
 
         public string WbRegId

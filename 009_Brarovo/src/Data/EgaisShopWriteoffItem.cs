@@ -13,8 +13,6 @@ namespace Brarovo.Data
 
         private object sumSale;
 
-        private EgaisProductInfo productInfo;
-
         private Guid prevBRegId;
 
         private int num;
@@ -25,13 +23,9 @@ namespace Brarovo.Data
 
         private bool isShopWriteofFromStore;
 
-        private string egaisAlcCode;
+        private object internalWriteoffLiters;
 
         private Guid bRegId;
-
-        private decimal amount;
-
-        public static readonly object InternalWriteoffLiters = default(object);
 
         public EgaisShopWriteoffItem()
         {
@@ -45,12 +39,6 @@ namespace Brarovo.Data
         {
         }
 
-        public decimal Amount
-        {
-            get { return amount; }
-            set { amount = value; }
-        }
-
         public Guid BRegId
         {
             get { return bRegId; }
@@ -62,10 +50,10 @@ namespace Brarovo.Data
             return default(object);
         }
 
-        public string EgaisAlcCode
+        public object InternalWriteoffLiters
         {
-            get { return egaisAlcCode; }
-            set { egaisAlcCode = value; }
+            get { return internalWriteoffLiters; }
+            set { internalWriteoffLiters = value; }
         }
 
         public bool IsShopWriteofFromStore
@@ -96,12 +84,6 @@ namespace Brarovo.Data
         {
             get { return prevBRegId; }
             set { prevBRegId = value; }
-        }
-
-        public EgaisProductInfo ProductInfo
-        {
-            get { return productInfo; }
-            set { productInfo = value; }
         }
 
         public object SumSale

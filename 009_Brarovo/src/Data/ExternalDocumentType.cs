@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("ExternalDocumentType")]
     public class ExternalDocumentType
     {
-        private string _Value;
+        private string __Value;
 
         private Guid id;
 
@@ -62,8 +62,8 @@ namespace Brarovo.Data
 
         public string _Value
         {
-            get { return _Value; }
-            set { _Value = value; }
+            get { return __Value; }
+            set { __Value = value; }
         }
     }
 }

@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [DataClass("ExternalProductCategory")]
     public class ExternalProductCategory
     {
+        private string name;
+
         private Guid id;
 
         private bool deleted;
@@ -25,6 +27,12 @@ namespace Brarovo.Data
         {
             get { return id; }
             set { id = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
         }
     }
 }

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("ItemSaleEvent")]
-    public class ItemSaleEvent
+    public class ItemSaleEvent : BrarovoEvent
     {
         private WriteoffPaymentType writeoffPaymentType;
 
@@ -36,8 +36,6 @@ namespace Brarovo.Data
         private decimal ndsSum;
 
         private object increase;
-
-        private Guid id;
 
         private decimal dishSum;
 
@@ -129,12 +127,6 @@ namespace Brarovo.Data
         {
             get { return dishSum; }
             set { dishSum = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public object Increase

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("JurPerson")]
-    public class JurPerson : PersistedEntity
+    public class JurPerson : CorporatedEntity
     {
         private string worksManagerName;
 
@@ -21,13 +21,15 @@ namespace Brarovo.Data
 
         private string phone;
 
-        private string nameLocal;
+        private List<object> officialEmployees;
 
         private string leaderName;
 
         private string inn;
 
         private object iban;
+
+        private object gln;
 
         private string economicActivityClassificationCode;
 
@@ -56,8 +58,6 @@ namespace Brarovo.Data
         private string accountingReasonCode;
 
         private string accountantName;
-
-        public static readonly List<object> OfficialEmployees = default(List<object>);
 
         // Защищенный конструктор только для ORM.
         protected JurPerson()
@@ -162,6 +162,12 @@ namespace Brarovo.Data
             return default(object);
         }
 
+        public object Gln
+        {
+            get { return gln; }
+            set { gln = value; }
+        }
+
         public object Iban
         {
             get { return iban; }
@@ -180,10 +186,10 @@ namespace Brarovo.Data
             set { leaderName = value; }
         }
 
-        public string NameLocal
+        public List<object> OfficialEmployees
         {
-            get { return nameLocal; }
-            set { nameLocal = value; }
+            get { return officialEmployees; }
+            set { officialEmployees = value; }
         }
 
         public string Phone

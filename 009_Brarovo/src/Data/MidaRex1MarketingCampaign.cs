@@ -7,6 +7,10 @@ namespace Brarovo.Data
     [DataClass("MidaRex1MarketingCampaign")]
     public class MidaRex1MarketingCampaign
     {
+        private string name;
+
+        private bool isCertificate;
+
         private bool isApplicable;
 
         private Guid id;
@@ -37,6 +41,18 @@ namespace Brarovo.Data
         {
             get { return isApplicable; }
             set { isApplicable = value; }
+        }
+
+        public bool IsCertificate
+        {
+            get { return isCertificate; }
+            set { isCertificate = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
         }
     }
 }

@@ -4,8 +4,8 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [RootEntity, DataClass("NonCashPaymentType")]
-    public class NonCashPaymentType : PersistedEntity
+    [DataClass("NonCashPaymentType")]
+    public class NonCashPaymentType : PaymentType
     {
         private bool showSignatureConfirmation;
 
@@ -15,13 +15,9 @@ namespace Brarovo.Data
 
         private bool proccessAsDiscount;
 
-        private bool printNonFiscalCheque;
-
         private bool printErrorMessages;
 
         private object paymentSystem;
-
-        private PaymentMethod paymentMethod;
 
         private object nominal;
 
@@ -138,12 +134,6 @@ namespace Brarovo.Data
             set { nominal = value; }
         }
 
-        public PaymentMethod PaymentMethod
-        {
-            get { return paymentMethod; }
-            set { paymentMethod = value; }
-        }
-
         public object PaymentSystem
         {
             get { return paymentSystem; }
@@ -154,12 +144,6 @@ namespace Brarovo.Data
         {
             get { return printErrorMessages; }
             set { printErrorMessages = value; }
-        }
-
-        public bool PrintNonFiscalCheque
-        {
-            get { return printNonFiscalCheque; }
-            set { printNonFiscalCheque = value; }
         }
 
         public bool ProccessAsDiscount

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("OrderPaymentEvent")]
-    public class OrderPaymentEvent
+    public class OrderPaymentEvent : BrarovoEvent
     {
         private User writeoffUser;
 
@@ -57,15 +57,9 @@ namespace Brarovo.Data
 
         private object increase;
 
-        private Guid id;
-
         private object fiscalChequeNumbers;
 
         private decimal discount;
-
-        private DepartmentEntity department;
-
-        private DateTime date;
 
         private DateTime closeTime;
 
@@ -111,18 +105,6 @@ namespace Brarovo.Data
             set { closeTime = value; }
         }
 
-        public DateTime Date
-        {
-            get { return date; }
-            set { date = value; }
-        }
-
-        public DepartmentEntity Department
-        {
-            get { return department; }
-            set { department = value; }
-        }
-
         public decimal Discount
         {
             get { return discount; }
@@ -133,12 +115,6 @@ namespace Brarovo.Data
         {
             get { return fiscalChequeNumbers; }
             set { fiscalChequeNumbers = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public object Increase

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("Product")]
-    public class Product : PersistedEntity
+    public class Product : ProductTreeEntity
     {
         private decimal vatPercent;
 
@@ -67,47 +67,33 @@ namespace Brarovo.Data
 
         private bool prechequePrintable;
 
-        private int position;
-
         private CookingPlaceType placeTypeNonEmpty;
 
         private CookingPlaceType placeType;
 
         private decimal percentageOfAlcohol;
 
-        private ProductGroup parent;
-
         private OuterEconomicActivityNomenclatureCode outerEconomicActivityNomenclatureCode;
 
         private List<NutritionValue> nutritionValues;
 
-        private string num;
-
-        private List<ChoiceBinding> notNullableModifiers;
+        private object notNullOrderedProducers;
 
         private IEnumerable<Container> nonDeletedContainers;
 
-        private string nameLocal;
-
         private string nameKitchen;
-
-        private string name;
-
-        private List<ChoiceBindingRedefinition> modifierSchemaRedefinitions;
-
-        private ModifierSchema modifierSchema;
 
         private DateTime modified;
 
         private int minimumTimePayProductDurationMinutes;
 
-        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
+        private object minimalStoreBalanceLevels;
 
         private object mayHaveDefaultCourse;
 
         private bool mayHaveAssemblyCharts;
 
-        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
+        private object maximumStoreBalanceLevels;
 
         private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
 
@@ -148,10 +134,6 @@ namespace Brarovo.Data
         private string fullNameEnglish;
 
         private string fullName;
-
-        private SavedImageInfo frontImage;
-
-        private RGBColor fontColor;
 
         private long expirationDate;
 
@@ -195,13 +177,11 @@ namespace Brarovo.Data
 
         private List<Container> containers;
 
-        private RGBColor color;
-
         private decimal coldLossPercent;
 
-        private string code;
-
         private bool chequePrintable;
+
+        private object chart;
 
         private ProductCategory category;
 
@@ -213,7 +193,7 @@ namespace Brarovo.Data
 
         private bool canBuyFromCashdesk;
 
-        private Dictionary<string, BarcodeContainer> barcodes;
+        private object barcodes;
 
         private bool amountIndependentOfParentAmount;
 
@@ -227,7 +207,7 @@ namespace Brarovo.Data
 
         private AccountingCategory accountingCategory;
 
-        public static ReadOnlyCollection<Product> GetAllNativeProducts()
+        public static System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.System.Collections.ObjectModel.ReadOnlyCollection<Product> GetAllNativeProducts()
         {
             throw new NotSupportedException();
         }
@@ -311,7 +291,12 @@ namespace Brarovo.Data
             set { amountIndependentOfParentAmount = value; }
         }
 
-        public Dictionary<string, BarcodeContainer> Barcodes
+        public IEnumerable<Product> AsSequence()
+        {
+            return default(IEnumerable<Product>);
+        }
+
+        public object Barcodes
         {
             get { return barcodes; }
             set { barcodes = value; }
@@ -347,16 +332,16 @@ namespace Brarovo.Data
             set { category = value; }
         }
 
+        public object Chart
+        {
+            get { return chart; }
+            set { chart = value; }
+        }
+
         public bool ChequePrintable
         {
             get { return chequePrintable; }
             set { chequePrintable = value; }
-        }
-
-        public string Code
-        {
-            get { return code; }
-            set { code = value; }
         }
 
         public decimal ColdLossPercent
@@ -365,16 +350,15 @@ namespace Brarovo.Data
             set { coldLossPercent = value; }
         }
 
-        public RGBColor Color
-        {
-            get { return color; }
-            set { color = value; }
-        }
-
         public List<Container> Containers
         {
             get { return containers; }
             set { containers = value; }
+        }
+
+        public bool ContainsKey(object arg0)
+        {
+            return default(bool);
         }
 
         public bool ContainsRequiredModifier
@@ -507,18 +491,6 @@ namespace Brarovo.Data
             set { expirationDate = value; }
         }
 
-        public RGBColor FontColor
-        {
-            get { return fontColor; }
-            set { fontColor = value; }
-        }
-
-        public SavedImageInfo FrontImage
-        {
-            get { return frontImage; }
-            set { frontImage = value; }
-        }
-
         public string FullName
         {
             get { return fullName; }
@@ -534,6 +506,11 @@ namespace Brarovo.Data
         public Container GetContainerById(object arg0)
         {
             return default(Container);
+        }
+
+        public decimal? GetMarkupForDepartment(object arg0)
+        {
+            return default(decimal?);
         }
 
         public NutritionValue GetNutritionValue(object arg0, object arg1)
@@ -641,11 +618,6 @@ namespace Brarovo.Data
             return default(bool);
         }
 
-        public bool IsVisibleForAnyDepartment(object arg0)
-        {
-            return default(bool);
-        }
-
         public ProductItemCategory ItemCategory
         {
             get { return itemCategory; }
@@ -664,7 +636,7 @@ namespace Brarovo.Data
             set { markupSettings = value; }
         }
 
-        public Dictionary<Store, StoreLevelValue> MaximumStoreBalanceLevels
+        public object MaximumStoreBalanceLevels
         {
             get { return maximumStoreBalanceLevels; }
             set { maximumStoreBalanceLevels = value; }
@@ -682,7 +654,7 @@ namespace Brarovo.Data
             set { mayHaveDefaultCourse = value; }
         }
 
-        public Dictionary<Store, StoreLevelValue> MinimalStoreBalanceLevels
+        public object MinimalStoreBalanceLevels
         {
             get { return minimalStoreBalanceLevels; }
             set { minimalStoreBalanceLevels = value; }
@@ -700,34 +672,15 @@ namespace Brarovo.Data
             set { modified = value; }
         }
 
-        public ModifierSchema ModifierSchema
-        {
-            get { return modifierSchema; }
-            set { modifierSchema = value; }
-        }
-
-        public List<ChoiceBindingRedefinition> ModifierSchemaRedefinitions
-        {
-            get { return modifierSchemaRedefinitions; }
-            set { modifierSchemaRedefinitions = value; }
-        }
-
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
         public string NameKitchen
         {
             get { return nameKitchen; }
             set { nameKitchen = value; }
         }
 
-        public string NameLocal
+        public bool NeedStrikeOut(object arg0)
         {
-            get { return nameLocal; }
-            set { nameLocal = value; }
+            return default(bool);
         }
 
         public IEnumerable<Container> NonDeletedContainers
@@ -736,16 +689,10 @@ namespace Brarovo.Data
             set { nonDeletedContainers = value; }
         }
 
-        public List<ChoiceBinding> NotNullableModifiers
+        public object NotNullOrderedProducers
         {
-            get { return notNullableModifiers; }
-            set { notNullableModifiers = value; }
-        }
-
-        public string Num
-        {
-            get { return num; }
-            set { num = value; }
+            get { return notNullOrderedProducers; }
+            set { notNullOrderedProducers = value; }
         }
 
         public List<NutritionValue> NutritionValues
@@ -758,12 +705,6 @@ namespace Brarovo.Data
         {
             get { return outerEconomicActivityNomenclatureCode; }
             set { outerEconomicActivityNomenclatureCode = value; }
-        }
-
-        public ProductGroup Parent
-        {
-            get { return parent; }
-            set { parent = value; }
         }
 
         public decimal PercentageOfAlcohol
@@ -782,12 +723,6 @@ namespace Brarovo.Data
         {
             get { return placeTypeNonEmpty; }
             set { placeTypeNonEmpty = value; }
-        }
-
-        public int Position
-        {
-            get { return position; }
-            set { position = value; }
         }
 
         public bool PrechequePrintable
@@ -890,6 +825,11 @@ namespace Brarovo.Data
         {
             get { return timePayProductDurationStepMinutes; }
             set { timePayProductDurationStepMinutes = value; }
+        }
+
+        public Product ToModelProduct(object arg0, object arg1)
+        {
+            return default(Product);
         }
 
         public ProductTransferType TransferType

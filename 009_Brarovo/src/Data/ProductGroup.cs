@@ -7,6 +7,8 @@ namespace Brarovo.Data
     [RootEntity, DataClass("ProductGroup")]
     public class ProductGroup : ProductTreeEntity
     {
+        private string _rootGroupName;
+
         private object visibilityFilter;
 
         private decimal vatPercent;
@@ -21,41 +23,23 @@ namespace Brarovo.Data
 
         private decimal? priceMarkupPercent;
 
-        private int position;
-
-        private ProductGroup parent;
-
-        private string num;
-
-        private string nameLocal;
-
-        private string name;
-
         private DateTime modified;
 
-        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
+        private object minimalStoreBalanceLevels;
 
-        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
+        private object maximumStoreBalanceLevels;
 
         private IDictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
 
         private bool isFixedPrice;
 
-        private bool isChainRoot;
-
         private bool includeInReport;
 
-        private SavedImageInfo frontImage;
-
-        private object fontColor;
+        private string description;
 
         private int? defaultCourse;
 
         private DateTime created;
-
-        private object color;
-
-        private string code;
 
         private ProductCategory category;
 
@@ -73,7 +57,6 @@ namespace Brarovo.Data
             throw new NotSupportedException();
         }
 
-        public static readonly string rootGroupName = default(string);
 
         // Защищенный конструктор только для ORM.
         protected ProductGroup()
@@ -119,18 +102,6 @@ namespace Brarovo.Data
             set { category = value; }
         }
 
-        public string Code
-        {
-            get { return code; }
-            set { code = value; }
-        }
-
-        public object Color
-        {
-            get { return color; }
-            set { color = value; }
-        }
-
         public DateTime Created
         {
             get { return created; }
@@ -148,16 +119,10 @@ namespace Brarovo.Data
             set { defaultCourse = value; }
         }
 
-        public object FontColor
+        public string Description
         {
-            get { return fontColor; }
-            set { fontColor = value; }
-        }
-
-        public SavedImageInfo FrontImage
-        {
-            get { return frontImage; }
-            set { frontImage = value; }
+            get { return description; }
+            set { description = value; }
         }
 
         public object GetNotDeletedChilds()
@@ -169,12 +134,6 @@ namespace Brarovo.Data
         {
             get { return includeInReport; }
             set { includeInReport = value; }
-        }
-
-        public bool IsChainRoot
-        {
-            get { return isChainRoot; }
-            set { isChainRoot = value; }
         }
 
         public bool IsChildOf(object arg0)
@@ -204,13 +163,13 @@ namespace Brarovo.Data
             set { markupSettings = value; }
         }
 
-        public Dictionary<Store, StoreLevelValue> MaximumStoreBalanceLevels
+        public object MaximumStoreBalanceLevels
         {
             get { return maximumStoreBalanceLevels; }
             set { maximumStoreBalanceLevels = value; }
         }
 
-        public Dictionary<Store, StoreLevelValue> MinimalStoreBalanceLevels
+        public object MinimalStoreBalanceLevels
         {
             get { return minimalStoreBalanceLevels; }
             set { minimalStoreBalanceLevels = value; }
@@ -220,36 +179,6 @@ namespace Brarovo.Data
         {
             get { return modified; }
             set { modified = value; }
-        }
-
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
-        }
-
-        public string Num
-        {
-            get { return num; }
-            set { num = value; }
-        }
-
-        public ProductGroup Parent
-        {
-            get { return parent; }
-            set { parent = value; }
-        }
-
-        public int Position
-        {
-            get { return position; }
-            set { position = value; }
         }
 
         public decimal? PriceMarkupPercent
@@ -292,6 +221,12 @@ namespace Brarovo.Data
         {
             get { return visibilityFilter; }
             set { visibilityFilter = value; }
+        }
+
+        public string rootGroupName
+        {
+            get { return _rootGroupName; }
+            set { _rootGroupName = value; }
         }
     }
 }

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("RestaurantSection")]
-    public class RestaurantSection : PersistedEntity
+    public class RestaurantSection : CorporatedEntity
     {
         private bool waiterCanOpenOthersOrders;
 
@@ -48,10 +48,6 @@ namespace Brarovo.Data
         private object orderAlertSettings;
 
         private object notDeletedTables;
-
-        private string nameLocal;
-
-        private string name;
 
         private bool mixEnabled;
 
@@ -102,10 +98,6 @@ namespace Brarovo.Data
         private bool autoServicePrintOnPay;
 
         private object adjacentSections;
-
-        public static readonly object chosenCafeSessionsOnRestaurantAmountChanged = default(object);
-        public static readonly object mainRestaurantDeleted = default(object);
-        public static readonly object mainRestaurantSectionIdAdded = default(object);
 
         // Защищенный конструктор только для ORM.
         protected RestaurantSection()
@@ -269,18 +261,6 @@ namespace Brarovo.Data
         {
             get { return mixEnabled; }
             set { mixEnabled = value; }
-        }
-
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
         }
 
         public object NotDeletedTables

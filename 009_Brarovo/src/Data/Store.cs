@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("Store")]
-    public class Store : PersistedEntity
+    public class Store : DepartmentEntity
     {
         private object storeForAutoTransfer;
 
@@ -16,8 +16,6 @@ namespace Brarovo.Data
         private object responsibleRoles;
 
         private object npeParent;
-
-        private string nameLocal;
 
         private bool isUsedForInternalTransfers;
 
@@ -37,11 +35,6 @@ namespace Brarovo.Data
 
         public Store(object arg0, object arg1, object arg2, object arg3, object arg4)
         {
-        }
-
-        public IEnumerable<Store> AsSequence()
-        {
-            return default(IEnumerable<Store>);
         }
 
         public string Code
@@ -71,11 +64,6 @@ namespace Brarovo.Data
             return default(DepartmentEntity);
         }
 
-        public JurPerson GetJurPerson()
-        {
-            return default(JurPerson);
-        }
-
         public bool IsLocalStore()
         {
             return default(bool);
@@ -85,12 +73,6 @@ namespace Brarovo.Data
         {
             get { return isUsedForInternalTransfers; }
             set { isUsedForInternalTransfers = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
         }
 
         public object NpeParent

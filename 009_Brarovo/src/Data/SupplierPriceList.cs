@@ -19,6 +19,10 @@ namespace Brarovo.Data
         {
         }
 
+        public void AddPriceItem(object arg0)
+        {
+        }
+
         public object AllNotDeletedItems()
         {
             return default(object);
