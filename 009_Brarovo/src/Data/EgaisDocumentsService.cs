@@ -72,7 +72,7 @@ namespace Brarovo.Data
 			sendQueryResendInvoiceDocumentCaller.AddArg("skipValidation", typeof(bool));
 			createMarkBalanceRequestsForBRegIdsCaller = new RemoteMethodCaller("egaisDocuments", "createMarkBalanceRequestsForBRegIds");
 			createMarkBalanceRequestsForBRegIdsCaller.AddArg("fsRarId", typeof(string));
-			createMarkBalanceRequestsForBRegIdsCaller.AddArg("department", typeof(DepartmentEntity));
+			createMarkBalanceRequestsForBRegIdsCaller.AddArg("department", typeof(object));
 			createMarkBalanceRequestsForBRegIdsCaller.AddArg("strings", typeof(HashSet<string>));
 			getEgaisDocumentByRegIdCaller = new RemoteMethodCaller("egaisDocuments", "getEgaisDocumentByRegId");
 			getEgaisDocumentByRegIdCaller.AddArg("egaisDocumentTypes", typeof(EgaisDocumentTypes));
@@ -138,7 +138,7 @@ namespace Brarovo.Data
 			return sendQueryResendInvoiceDocumentCaller.CreateCall<EgaisResendInvoiceSendResult>(new object[] { documentId, skipValidation });
 		}
 
-		public IServiceMethodCall<int> CreateMarkBalanceRequestsForBRegIds(string fsRarId, DepartmentEntity department, HashSet<string> strings)
+		public IServiceMethodCall<int> CreateMarkBalanceRequestsForBRegIds(string fsRarId, object department, HashSet<string> strings)
 		{
 			return createMarkBalanceRequestsForBRegIdsCaller.CreateCall<int>(new object[] { fsRarId, department, strings });
 		}
