@@ -1,38 +1,34 @@
 using System;
-using System.Collections.Generic;
-using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [DataClass("BrarovoServiceException")]
-    public class BrarovoServiceException
-    {
-        private string message;
+	/// <summary>
+	/// An error (or a warning) the server reported for a call.
+	/// </summary>
+	[Serializable]
+	public class BrarovoServiceException : Exception
+	{
+		public BrarovoServiceException(string message)
+			: base(message)
+		{
+		}
 
-        private bool isWarning;
+		public BrarovoServiceException(string message, string additionalMesssage, bool isWarning = false)
+			: base(message)
+		{
+			AdditionalMesssage = additionalMesssage;
+			IsWarning = isWarning;
+		}
 
-        private string additionalMesssage;
+		public BrarovoServiceException(string message, Exception innerException)
+			: base(message, innerException)
+		{
+		}
 
-        public BrarovoServiceException()
-        {
-        }
+		/// <summary>The text of a warning to show the user; the server's message when it sent none apart.</summary>
+		public string AdditionalMesssage { get; private set; }
 
-        public string AdditionalMesssage
-        {
-            get { return additionalMesssage; }
-            set { additionalMesssage = value; }
-        }
-
-        public bool IsWarning
-        {
-            get { return isWarning; }
-            set { isWarning = value; }
-        }
-
-        public string Message
-        {
-            get { return message; }
-            set { message = value; }
-        }
-    }
+		/// <summary>True for a warning: the server asks whether to go on rather than refusing.</summary>
+		public bool IsWarning { get; private set; }
+	}
 }

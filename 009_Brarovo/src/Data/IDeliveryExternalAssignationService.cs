@@ -1,12 +1,17 @@
 using System;
 using System.Collections.Generic;
-using Brarovo.Framework.Data;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
 
 namespace Brarovo.Data
 {
-    public interface IDeliveryExternalAssignationService
-    {
-        Terminal AssignDeliveryToTerminal(object arg0);
-        bool IsEnabled();
-    }
+	/// <summary>
+	/// The server's "deliveryExternalAssignation" service as the client calls it.
+	/// </summary>
+	public interface IDeliveryExternalAssignationService
+	{
+		IServiceMethodCall<bool> IsEnabled();
+
+		IServiceMethodCall<AssignationResponse> AssignDeliveryToTerminal(object arg0);
+	}
 }

@@ -3,7 +3,7 @@ namespace Brarovo.Common
     /// <summary>
     /// Checks on the entries of the list of servers.
     /// </summary>
-    public static class ServerInfoHelper
+    public static partial class ServerInfoHelper
     {
         /// <summary>
         /// The server runs the given edition, or has not said which one it runs.

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "production" service as the client calls it.
+	/// </summary>
+	public interface IProductionService
+	{
+		IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, Dictionary<Product, decimal> productsAndAmounts, object recordsByStore);
+
+		IServiceMethodCall<object> GetGoodsList(DateTime dt, Dictionary<Product, decimal> orderMap, Store store);
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "storeReports" service as the client calls it.
+	/// </summary>
+	public interface IStoreReportsService
+	{
+		IServiceMethodCall<object> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, User user);
+
+		IServiceMethodCall<object> GetChequeReport(DateInterval dateInterval, object detalizationType, object typeOrderType, HashSet<Group> groups);
+
+		IServiceMethodCall<List<OP1ReportData>> GetCalculationCardReports(DepartmentEntity department, List<Product> printedProducts, DateTime dateFrom, DateTime dateTo);
+
+		IServiceMethodCall<object> RemoveStoreReportManagerSetup(string name, object reportType);
+
+		IServiceMethodCall<object> AddStoreReportManagerSetup(object name, string saveLayout, User userCreator, object isShared, object reportType);
+	}
+}
