@@ -1,15 +1,5 @@
 using System;
 using System.Collections.Generic;
-<<<<<<< HEAD
-using Brarovo.Framework.Data;
-
-namespace Brarovo.Data
-{
-    public interface IDeliveryOrderGeocodeService
-    {
-        object FindDeliveryZones(object arg0, object arg1);
-    }
-=======
 using System.Threading.Tasks;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
 
@@ -22,5 +12,4 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<DeliveryGeocodeResponse> FindDeliveryZones(string deliveryAddress, object arg1);
 	}
->>>>>>> transport
 }
