@@ -23,7 +23,6 @@ namespace Brarovo.UI
         private readonly InvoiceFormRowOperator rowsOperator;
 
         protected bool isVatDeductible;
-        private bool isAdditionalExpensesBySum;
         /// <summary>
         /// This is readonly and can only be set in a constructor. It is not assigned at its
         /// declaration.

@@ -23,7 +23,7 @@ namespace Brarovo.UI.CashFlow {
 	/// <summary>
 	/// Отчет "Движение денег"
 	/// </summary>
-	public class CashFlowReport : XtraUserControl, ICheckForClose {
+	public partial class CashFlowReport : XtraUserControl, ICheckForClose {
 		private class ReportRecord {
 			public string cashFlowType;
 			public string category1;
