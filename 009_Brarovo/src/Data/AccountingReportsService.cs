@@ -18,7 +18,7 @@ namespace Brarovo.Data
 		{
 			selectBalanceCaller = new RemoteMethodCaller("accountingReports", "selectBalance");
 			selectBalanceCaller.AddArg("dateTo", typeof(object));
-			selectBalanceCaller.AddArg("curReportDepartments", typeof(ISet<DepartmentEntity>));
+			selectBalanceCaller.AddArg("curReportDepartments", typeof(object));
 			selectBalanceCaller.AddArg("detalization", typeof(DateDetalization));
 			selectBalanceCaller.AddArg("dateFrom", typeof(object));
 			selectProfitAndLossByDateDepartmentConceptionCaller = new RemoteMethodCaller("accountingReports", "selectProfitAndLossByDateDepartmentConception");
@@ -26,8 +26,8 @@ namespace Brarovo.Data
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("to", typeof(object));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("dateDetalization", typeof(DateDetalization));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("arg3", typeof(object));
-			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("departmentsFilter", typeof(HashSet<DepartmentEntity>));
-			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("conceptions", typeof(List<Conception>));
+			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("departmentsFilter", typeof(object));
+			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("conceptions", typeof(object));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("arg6", typeof(object));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("arg7", typeof(object));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("deletedConceptionInIndeal", typeof(bool));
@@ -35,12 +35,12 @@ namespace Brarovo.Data
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("neededLevels", typeof(object));
 		}
 
-		public IServiceMethodCall<object> SelectBalance(object dateTo, ISet<DepartmentEntity> curReportDepartments, DateDetalization detalization, object dateFrom)
+		public IServiceMethodCall<object> SelectBalance(object dateTo, object curReportDepartments, DateDetalization detalization, object dateFrom)
 		{
 			return selectBalanceCaller.CreateCall<object>(new object[] { dateTo, curReportDepartments, detalization, dateFrom });
 		}
 
-		public IServiceMethodCall<object> SelectProfitAndLossByDateDepartmentConception(object from, object to, DateDetalization dateDetalization, object arg3, HashSet<DepartmentEntity> departmentsFilter, List<Conception> conceptions, object arg6, object arg7, bool deletedConceptionInIndeal, bool flag, object neededLevels)
+		public IServiceMethodCall<object> SelectProfitAndLossByDateDepartmentConception(object from, object to, DateDetalization dateDetalization, object arg3, object departmentsFilter, object conceptions, object arg6, object arg7, bool deletedConceptionInIndeal, bool flag, object neededLevels)
 		{
 			return selectProfitAndLossByDateDepartmentConceptionCaller.CreateCall<object>(new object[] { from, to, dateDetalization, arg3, departmentsFilter, conceptions, arg6, arg7, deletedConceptionInIndeal, flag, neededLevels });
 		}

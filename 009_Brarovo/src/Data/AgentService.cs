@@ -103,7 +103,7 @@ namespace Brarovo.Data
 			getFontNamesForPrintingCaller = new RemoteMethodCaller("agent", "getFontNamesForPrinting");
 			getFontNamesForPrintingCaller.AddArg("agentId", typeof(Guid));
 			getTokensCaller = new RemoteMethodCaller("agent", "getTokens");
-			getTokensCaller.AddArg("cashRegisters", typeof(List<CashRegister>));
+			getTokensCaller.AddArg("cashRegisters", typeof(object));
 			refreshCashRegisterTokenCaller = new RemoteMethodCaller("agent", "refreshCashRegisterToken");
 			refreshCashRegisterTokenCaller.AddArg("cashRegister", typeof(object));
 			deleteCashRegisterTokenCaller = new RemoteMethodCaller("agent", "deleteCashRegisterToken");
@@ -210,7 +210,7 @@ namespace Brarovo.Data
 			return getFontNamesForPrintingCaller.CreateCall<object>(new object[] { agentId });
 		}
 
-		public IServiceMethodCall<object> GetTokens(List<CashRegister> cashRegisters)
+		public IServiceMethodCall<object> GetTokens(object cashRegisters)
 		{
 			return getTokensCaller.CreateCall<object>(new object[] { cashRegisters });
 		}

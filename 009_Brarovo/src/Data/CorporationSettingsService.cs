@@ -15,10 +15,10 @@ namespace Brarovo.Data
 		internal CorporationSettingsService()
 		{
 			saveCorporationSettingsCaller = new RemoteMethodCaller("corporationSettings", "saveCorporationSettings");
-			saveCorporationSettingsCaller.AddArg("requestDto", typeof(CorporationSettingsRequest));
+			saveCorporationSettingsCaller.AddArg("requestDto", typeof(object));
 		}
 
-		public IServiceMethodCall<object> SaveCorporationSettings(CorporationSettingsRequest requestDto)
+		public IServiceMethodCall<object> SaveCorporationSettings(object requestDto)
 		{
 			return saveCorporationSettingsCaller.CreateCall<object>(new object[] { requestDto });
 		}

@@ -23,9 +23,9 @@ namespace Brarovo.Data
 		internal EgaisIncomingInvoicesService()
 		{
 			createInvoiceCaller = new RemoteMethodCaller("egaisIncomingInvoices", "createInvoice");
-			createInvoiceCaller.AddArg("incomingInvoice", typeof(EgaisIncomingInvoice));
+			createInvoiceCaller.AddArg("incomingInvoice", typeof(object));
 			saveEgaisIncomingInvoiceCaller = new RemoteMethodCaller("egaisIncomingInvoices", "saveEgaisIncomingInvoice");
-			saveEgaisIncomingInvoiceCaller.AddArg("invoice", typeof(EgaisIncomingInvoice));
+			saveEgaisIncomingInvoiceCaller.AddArg("invoice", typeof(object));
 			saveEgaisIncomingInvoiceCaller.AddArg("updateSupplierProducts", typeof(bool));
 			saveEgaisIncomingInvoiceCaller.AddArg("allowSupplierProductsUpdate", typeof(bool));
 			confirmEgaisInvoiceCaller = new RemoteMethodCaller("egaisIncomingInvoices", "confirmEgaisInvoice");
@@ -36,12 +36,12 @@ namespace Brarovo.Data
 			editEgaisInvoiceCaller.AddArg("invoiceId", typeof(Guid));
 		}
 
-		public IServiceMethodCall<IncomingInvoice> CreateInvoice(EgaisIncomingInvoice incomingInvoice)
+		public IServiceMethodCall<object> CreateInvoice(object incomingInvoice)
 		{
-			return createInvoiceCaller.CreateCall<IncomingInvoice>(new object[] { incomingInvoice });
+			return createInvoiceCaller.CreateCall<object>(new object[] { incomingInvoice });
 		}
 
-		public IServiceMethodCall<object> SaveEgaisIncomingInvoice(EgaisIncomingInvoice invoice, bool updateSupplierProducts, bool allowSupplierProductsUpdate)
+		public IServiceMethodCall<object> SaveEgaisIncomingInvoice(object invoice, bool updateSupplierProducts, bool allowSupplierProductsUpdate)
 		{
 			return saveEgaisIncomingInvoiceCaller.CreateCall<object>(new object[] { invoice, updateSupplierProducts, allowSupplierProductsUpdate });
 		}
@@ -56,9 +56,9 @@ namespace Brarovo.Data
 			return rejectEgaisInvoiceCaller.CreateCall<object>(new object[] { incomingInvoiceId });
 		}
 
-		public IServiceMethodCall<EgaisIncomingInvoice> EditEgaisInvoice(Guid invoiceId)
+		public IServiceMethodCall<object> EditEgaisInvoice(Guid invoiceId)
 		{
-			return editEgaisInvoiceCaller.CreateCall<EgaisIncomingInvoice>(new object[] { invoiceId });
+			return editEgaisInvoiceCaller.CreateCall<object>(new object[] { invoiceId });
 		}
 	}
 }

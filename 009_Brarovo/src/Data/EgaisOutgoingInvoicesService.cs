@@ -31,7 +31,7 @@ namespace Brarovo.Data
 			rejectRecipientActWithChangesCaller = new RemoteMethodCaller("egaisOutgoingInvoices", "rejectRecipientActWithChanges");
 			rejectRecipientActWithChangesCaller.AddArg("outgoingInvoiceId", typeof(Guid));
 			saveEgaisOutgoingInvoiceCaller = new RemoteMethodCaller("egaisOutgoingInvoices", "saveEgaisOutgoingInvoice");
-			saveEgaisOutgoingInvoiceCaller.AddArg("invoice", typeof(EgaisOutgoingInvoice));
+			saveEgaisOutgoingInvoiceCaller.AddArg("invoice", typeof(object));
 		}
 
 		public IServiceMethodCall<object> CreateReturnedOutgoingInvoice(Guid invoiceId)
@@ -54,7 +54,7 @@ namespace Brarovo.Data
 			return rejectRecipientActWithChangesCaller.CreateCall<object>(new object[] { outgoingInvoiceId });
 		}
 
-		public IServiceMethodCall<object> SaveEgaisOutgoingInvoice(EgaisOutgoingInvoice invoice)
+		public IServiceMethodCall<object> SaveEgaisOutgoingInvoice(object invoice)
 		{
 			return saveEgaisOutgoingInvoiceCaller.CreateCall<object>(new object[] { invoice });
 		}

@@ -42,9 +42,9 @@ namespace Brarovo.Data
 			return getEgaisMarkStateUpdateCaller.CreateCall<object>(new object[] { number, arg1 });
 		}
 
-		public IServiceMethodCall<List<EgaisUnsealEvent>> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo)
+		public IServiceMethodCall<object> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo)
 		{
-			return getUnsealEventsCaller.CreateCall<List<EgaisUnsealEvent>>(new object[] { strings, dateFrom, dateTo });
+			return getUnsealEventsCaller.CreateCall<object>(new object[] { strings, dateFrom, dateTo });
 		}
 
 		public IServiceMethodCall<int> DeleteUnsealEvents(List<Guid> guids)

@@ -21,21 +21,21 @@ namespace Brarovo.Data
 		internal FrontReportsService()
 		{
 			undeleteFrontReportCaller = new RemoteMethodCaller("frontReports", "undeleteFrontReport");
-			undeleteFrontReportCaller.AddArg("report", typeof(FrontReport));
+			undeleteFrontReportCaller.AddArg("report", typeof(object));
 			deleteFrontReportCaller = new RemoteMethodCaller("frontReports", "deleteFrontReport");
-			deleteFrontReportCaller.AddArg("report", typeof(FrontReport));
+			deleteFrontReportCaller.AddArg("report", typeof(object));
 			addFrontReportCaller = new RemoteMethodCaller("frontReports", "addFrontReport");
 			addFrontReportCaller.AddArg("frontReportByValue", typeof(object));
 			updateFrontReportCaller = new RemoteMethodCaller("frontReports", "updateFrontReport");
 			updateFrontReportCaller.AddArg("frontReportByValue", typeof(object));
 		}
 
-		public IServiceMethodCall<object> UndeleteFrontReport(FrontReport report)
+		public IServiceMethodCall<object> UndeleteFrontReport(object report)
 		{
 			return undeleteFrontReportCaller.CreateCall<object>(new object[] { report });
 		}
 
-		public IServiceMethodCall<object> DeleteFrontReport(FrontReport report)
+		public IServiceMethodCall<object> DeleteFrontReport(object report)
 		{
 			return deleteFrontReportCaller.CreateCall<object>(new object[] { report });
 		}

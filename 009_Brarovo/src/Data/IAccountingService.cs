@@ -10,65 +10,65 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IAccountingService
 	{
-		IServiceMethodCall<Account> CreateAccount(object account, bool isDelete, DateTime? newStartBalanceDate, decimal? startBalance);
+		IServiceMethodCall<object> CreateAccount(object account, bool isDelete, DateTime? newStartBalanceDate, decimal? startBalance);
 
 		IServiceMethodCall<object> CreateOrUpdatePaymentTypes(object newPaymentTypes);
 
-		IServiceMethodCall<object> UpdateRegisterRecords(Account account, List<AccountRegisterRecord> modified, List<AccountRegisterRecord> created);
+		IServiceMethodCall<object> UpdateRegisterRecords(object account, object modified, object created);
 
-		IServiceMethodCall<AccountRecordList> GetRegisterRecordsByDepartments(Account account, DateTime date, DateTime date2, User user, object arg4);
+		IServiceMethodCall<object> GetRegisterRecordsByDepartments(object account, DateTime date, DateTime date2, object user, object arg4);
 
-		IServiceMethodCall<AccountRecordList> GetRegisterRecordsByPayroll(object payrollId, object arg1);
+		IServiceMethodCall<object> GetRegisterRecordsByPayroll(object payrollId, object arg1);
 
-		IServiceMethodCall<decimal?> GetAccountBalanceForDepartmentAndCounteragent(DateTime date, Account account, DepartmentEntity department, User counteragent);
+		IServiceMethodCall<decimal?> GetAccountBalanceForDepartmentAndCounteragent(DateTime date, object account, object department, object counteragent);
 
-		IServiceMethodCall<decimal?> GetAccountBalanceForDepartment(DateTime date, Account account, DepartmentEntity department);
+		IServiceMethodCall<decimal?> GetAccountBalanceForDepartment(DateTime date, object account, object department);
 
-		IServiceMethodCall<decimal?> GetAccountBalanceForCounteragent(DateTime dateTime, Account account, User counteragent);
+		IServiceMethodCall<decimal?> GetAccountBalanceForCounteragent(DateTime dateTime, object account, object counteragent);
 
 		IServiceMethodCall<object> AddPayInOutType(object byValue);
 
 		IServiceMethodCall<object> UpdatePayInOutType(object byValue);
 
-		IServiceMethodCall<object> DeletePayInOutType(PayInOutType entityInDB);
+		IServiceMethodCall<object> DeletePayInOutType(object entityInDB);
 
-		IServiceMethodCall<object> UndeletePayInOutType(PayInOutType entityInDB);
+		IServiceMethodCall<object> UndeletePayInOutType(object entityInDB);
 
-		IServiceMethodCall<ICollection<AccountingTransaction>> GetTransactionsByDocumentId(Guid documentId);
+		IServiceMethodCall<object> GetTransactionsByDocumentId(Guid documentId);
 
-		IServiceMethodCall<PaymentType> DeletePaymentType(PaymentType type, bool flag);
+		IServiceMethodCall<object> DeletePaymentType(object type, bool flag);
 
 		IServiceMethodCall<object> UpdateAccount(object account, decimal startBalance, DateTime newStartBalanceDate, bool startBalanceHasChanged);
 
 		void UpdateAccount(ByValue<Account> account, decimal? startBalance, DateTime? startBalanceDate, bool startBalanceChanged, AsyncErrorHandler errorHandler, Action resultHandler = null);
 
-		IServiceMethodCall<object> SetAccountDeleted(Account account, bool isDelete, bool skipWarning);
+		IServiceMethodCall<object> SetAccountDeleted(object account, bool isDelete, bool skipWarning);
 
 		void GetAccountsBalanceForDepartments(DateTime date, object departments, AsyncErrorHandler errorHandler, Action<Dictionary<Account, decimal>> resultHandler);
 
-		IServiceMethodCall<DateTime?> GetLastAccountUpdate(Account account);
+		IServiceMethodCall<DateTime?> GetLastAccountUpdate(object account);
 
-		IServiceMethodCall<DateTime?> GetLastAccountUpdate(object account, User user);
+		IServiceMethodCall<DateTime?> GetLastAccountUpdate(object account, object arg1);
 
 		IServiceMethodCall<object> AddRemovalType(object removalType, int? newLocalid);
 
 		IServiceMethodCall<object> UpdateRemovalType(object removalType, int? newLocalid);
 
-		IServiceMethodCall<RemovalType> DeleteRemovalType(RemovalType removalType, bool flag);
+		IServiceMethodCall<object> DeleteRemovalType(object removalType, bool flag);
 
-		IServiceMethodCall<List<AccountRecordList>> GetRegisterRecordLists(HashSet<Account> accounts, DateTime date, DateTime date2, HashSet<DepartmentEntity> departmentEntitys, HashSet<Conception> conceptions);
+		IServiceMethodCall<object> GetRegisterRecordLists(object arg0, DateTime date, DateTime date2, object arg3, object arg4);
 
-		IServiceMethodCall<object> AddPayInOrOutByDepartments(Account sheffAccount, object arg1, PayInOutType payInOutType, object dateTime, User user, Account account, Dictionary<DepartmentEntity, decimal> decimals, CashFlowCategory cashFlowCategory, Conception conception, object arg9, object docNumber, object memoComment);
+		IServiceMethodCall<object> AddPayInOrOutByDepartments(object sheffAccount, object arg1, object arg2, object dateTime, object arg4, object arg5, object arg6, CashFlowCategory cashFlowCategory, object arg8, object arg9, object docNumber, object memoComment);
 
-		IServiceMethodCall<AccountingTransaction> DeleteRegisterRecord(object valueOrFakeDefault);
+		IServiceMethodCall<object> DeleteRegisterRecord(object valueOrFakeDefault);
 
 		IServiceMethodCall<object> DeleteRegisterRecords(HashSet<Guid> guids);
 
-		IServiceMethodCall<Dictionary<User, AccountingTransaction>> AddPayInOrOutForListEmployees(Dictionary<User, decimal> userPays, Account chiefAccount, User counteragent, PayInOutType payType, DateTime payDate, Account account, DepartmentEntity departmentEntity, CashFlowCategory cashFlowCategory, Conception conception, object arg9, object arg10, string comment);
+		IServiceMethodCall<object> AddPayInOrOutForListEmployees(object userPays, object chiefAccount, object counteragent, object payType, DateTime payDate, object account, object departmentEntity, CashFlowCategory cashFlowCategory, object conception, object arg9, object arg10, string comment);
 
-		IServiceMethodCall<Dictionary<DepartmentEntity, Dictionary<Account, decimal>>> GetCashAccountsBalanceByDepartments(DateTime dateFrom, List<DepartmentEntity> list);
+		IServiceMethodCall<object> GetCashAccountsBalanceByDepartments(DateTime dateFrom, object list);
 
-		IServiceMethodCall<ICollection<AccountingTransaction>> GetTransactionsById(List<Guid> transactionIds);
+		IServiceMethodCall<object> GetTransactionsById(List<Guid> transactionIds);
 
 		IServiceMethodCall<object> ImportBankStatements(object bankStatementList);
 

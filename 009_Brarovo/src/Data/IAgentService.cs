@@ -48,7 +48,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> GetFontNamesForPrinting(Guid agentId);
 
-		IServiceMethodCall<object> GetTokens(List<CashRegister> cashRegisters);
+		IServiceMethodCall<object> GetTokens(object cashRegisters);
 
 		IServiceMethodCall<object> RefreshCashRegisterToken(object cashRegister);
 

@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICorporationSettingsService
 	{
-		IServiceMethodCall<object> SaveCorporationSettings(CorporationSettingsRequest requestDto);
+		IServiceMethodCall<object> SaveCorporationSettings(object requestDto);
 	}
 }

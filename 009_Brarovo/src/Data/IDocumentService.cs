@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDocumentService
 	{
-		IServiceMethodCall<AbstractDocument> GetDocument(DocumentType type, Guid? documentId);
+		IServiceMethodCall<object> GetDocument(DocumentType type, Guid? documentId);
 
 		IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, DocumentType docType, object chainOrRmsDepartmentsNullableSet);
 
@@ -28,11 +28,11 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<ICollection<AbstractDocument>> GetAbstractDocuments(List<Guid> documentIds);
 
-		IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(AbstractInvoiceDocument invoiceDocument, object suppressedWarnings);
+		IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(object invoiceDocument, object suppressedWarnings);
 
-		IServiceMethodCall<DocumentValidationResult> ValidateDocumentNumber(AbstractInvoiceDocument invoice);
+		IServiceMethodCall<DocumentValidationResult> ValidateDocumentNumber(object invoice);
 
-		IServiceMethodCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, HashSet<DocumentType> documentTypesForFifo, HashSet<DepartmentEntity> departmentEntitys, HashSet<DocumentStatus> statuses, bool flag);
+		IServiceMethodCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, HashSet<DocumentType> documentTypesForFifo, object arg3, HashSet<DocumentStatus> statuses, bool flag);
 
 		IServiceMethodCall<List<InvoiceDocumentSimpleListRecord>> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, DocumentType invoiceDocumentType, List<DocumentStatus> documentStatuss, object workingDepartmentsNullableSet, bool flag);
 
@@ -42,21 +42,21 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> GetDocumentsByIds(object arg0);
 
-		IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, Dictionary<Store, Store> storeMap);
+		IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, object storeMap);
 
-		IServiceMethodCall<List<AbstractDocument>> GetDocumentsByTypeList(List<DocumentType> documentTypes, object documentIds);
+		IServiceMethodCall<object> GetDocumentsByTypeList(List<DocumentType> documentTypes, object documentIds);
 
 		IServiceMethodCall<object> UndoProcessDocument(Guid transferDocumentId, object editorDocumentType);
 
 		IServiceMethodCall<object> UpdateReportOfQualitySettings(ReportOfQualitySettings reportOfQualitySettings);
 
-		IServiceMethodCall<List<AbstractDocument>> GetDocuments(DocumentType documentType, List<Guid> list);
+		IServiceMethodCall<object> GetDocuments(DocumentType documentType, List<Guid> list);
 
 		IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentsItemsCosts(List<Guid> guids);
 
-		IServiceMethodCall<AbstractDocument> DuplicateDocument(DocumentType type, object valueOrFakeDefault);
+		IServiceMethodCall<object> DuplicateDocument(DocumentType type, object valueOrFakeDefault);
 
-		IServiceMethodCall<ICollection<Store>> GetDocumentsStoresByIds(object arg0);
+		IServiceMethodCall<object> GetDocumentsStoresByIds(object arg0);
 
 		IServiceMethodCall<object> GenerateDocumentsForSessions(ICollection<Guid> sessions);
 
@@ -66,6 +66,6 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> SetNumberingAutoIncrementValues(List<DocumentNumberingAutoincrementValues> changed);
 
-		IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(Account revenueAccount, Account debtAccount);
+		IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(object revenueAccount, object debtAccount);
 	}
 }

@@ -10,14 +10,14 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisIncomingInvoicesService
 	{
-		IServiceMethodCall<IncomingInvoice> CreateInvoice(EgaisIncomingInvoice incomingInvoice);
+		IServiceMethodCall<object> CreateInvoice(object incomingInvoice);
 
-		IServiceMethodCall<object> SaveEgaisIncomingInvoice(EgaisIncomingInvoice invoice, bool updateSupplierProducts, bool allowSupplierProductsUpdate);
+		IServiceMethodCall<object> SaveEgaisIncomingInvoice(object invoice, bool updateSupplierProducts, bool allowSupplierProductsUpdate);
 
 		IServiceMethodCall<object> ConfirmEgaisInvoice(Guid incomingInvoiceId);
 
 		IServiceMethodCall<object> RejectEgaisInvoice(Guid incomingInvoiceId);
 
-		IServiceMethodCall<EgaisIncomingInvoice> EditEgaisInvoice(Guid invoiceId);
+		IServiceMethodCall<object> EditEgaisInvoice(Guid invoiceId);
 	}
 }

@@ -10,10 +10,10 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisRepealService
 	{
-		IServiceMethodCall<EgaisRequestRepeal> SendRequestRepeal(Guid documentId);
+		IServiceMethodCall<object> SendRequestRepeal(Guid documentId);
 
-		IServiceMethodCall<EgaisRequestRepeal> ConfirmRequestRepeal(Guid repealId);
+		IServiceMethodCall<object> ConfirmRequestRepeal(Guid repealId);
 
-		IServiceMethodCall<EgaisRequestRepeal> RejectRequestRepeal(Guid repealId);
+		IServiceMethodCall<object> RejectRequestRepeal(Guid repealId);
 	}
 }

@@ -12,7 +12,7 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> GetEgaisMarkStateUpdate(int number, object arg1);
 
-		IServiceMethodCall<List<EgaisUnsealEvent>> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
+		IServiceMethodCall<object> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
 
 		IServiceMethodCall<int> DeleteUnsealEvents(List<Guid> guids);
 

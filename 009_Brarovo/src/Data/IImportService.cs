@@ -16,7 +16,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> DeleteMappingElements(object mappingElementsToDelete);
 
-		IServiceMethodCall<List<MappingElement>> GetMappingElementsWithConception(string name, List<string> typesList, Conception conception);
+		IServiceMethodCall<object> GetMappingElementsWithConception(string name, List<string> typesList, object conception);
 
 		IServiceMethodCall<object> SetLocalIds(Dictionary<Brarovo.Framework.Data.PersistedEntity, int> fixedLocalIds, bool flag);
 

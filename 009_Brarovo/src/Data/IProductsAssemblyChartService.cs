@@ -10,26 +10,26 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IProductsAssemblyChartService
 	{
-		IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAssemblyChartsIntersection(DateTime documentDate, DateTime date, List<Product> products);
+		IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAssemblyChartsIntersection(DateTime documentDate, DateTime date, object products);
 
-		IServiceMethodCall<Dictionary<Product, AssemblyChartsTree>> GetAssemblyChartsTree(DateTime now, List<Product> products, DepartmentEntity departmentEntity);
+		IServiceMethodCall<object> GetAssemblyChartsTree(DateTime now, object arg1, object departmentEntity);
 
-		IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAllAssemblyCharts(DateTime now, object chainOrRmsSingleDepartment);
+		IServiceMethodCall<object> GetAllAssemblyCharts(DateTime now, object chainOrRmsSingleDepartment);
 
-		IServiceMethodCall<Dictionary<AssemblyChart, AssemblyChartVersionWarning>> GetAllAssemblyChartsForProduct(Product product);
+		IServiceMethodCall<object> GetAllAssemblyChartsForProduct(object product);
 
-		IServiceMethodCall<AssemblyChartsTree> GetAllAssemblyChartsRecursive(AssemblyChart sourceChart);
+		IServiceMethodCall<object> GetAllAssemblyChartsRecursive(object sourceChart);
 
 		IServiceMethodCall<bool> IsAssemblyChartsEditable();
 
-		IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAllAssemblyChartsForProducts(DateTime now, List<Product> products);
+		IServiceMethodCall<object> GetAllAssemblyChartsForProducts(DateTime now, object products);
 
-		IServiceMethodCall<object> SaveAssemblyChart(AssemblyChart achart, bool overwrite);
+		IServiceMethodCall<object> SaveAssemblyChart(object achart, bool overwrite);
 
 		IServiceMethodCall<object> DeleteAssemblyChart(Guid chartId);
 
-		IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetLoadedAssemblyCharts(List<Product> dishes);
+		IServiceMethodCall<object> GetLoadedAssemblyCharts(object dishes);
 
-		IServiceMethodCall<object> SaveAssemblyChartList(ICollection<AssemblyChart> assemblyCharts);
+		IServiceMethodCall<object> SaveAssemblyChartList(object assemblyCharts);
 	}
 }

@@ -18,9 +18,9 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<bool> RestoreReplicationConfig(Guid replicationConfigId);
 
-		IServiceMethodCall<object> ForcedUnregistedDepartment(DepartmentEntity departmentEntity);
+		IServiceMethodCall<object> ForcedUnregistedDepartment(object arg0);
 
-		IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(Department department);
+		IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(object department);
 
 		IServiceMethodCall<object> UpdateRMSInstanceToForceReplication(object list, bool isForcedReplication);
 

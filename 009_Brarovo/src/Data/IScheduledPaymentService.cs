@@ -10,28 +10,28 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IScheduledPaymentService
 	{
-		IServiceMethodCall<List<AbstractScheduledPaymentRequest>> GetScheduledPaymentsRequests(DateTime dateFrom, DateTime dateTo, object arg2);
+		IServiceMethodCall<object> GetScheduledPaymentsRequests(DateTime dateFrom, DateTime dateTo, object arg2);
 
-		IServiceMethodCall<AbstractScheduledPaymentRequest> SaveScheduledPaymentRequest(AbstractScheduledPaymentRequest paymentRequest);
+		IServiceMethodCall<object> SaveScheduledPaymentRequest(object paymentRequest);
 
 		IServiceMethodCall<object> DeleteScheduledPaymentsRequests(List<Guid> paymentRequestIds);
 
 		IServiceMethodCall<object> UndeleteScheduledPaymentsRequests(List<Guid> paymentRequestIds);
 
-		IServiceMethodCall<int> GetGenerateScheduledPaymentsCount(List<AbstractScheduledPaymentRequest> list, object arg1);
+		IServiceMethodCall<int> GetGenerateScheduledPaymentsCount(object list, object arg1);
 
-		IServiceMethodCall<List<GeneratePaymentsResult>> GenerateScheduledPayments(List<AbstractScheduledPaymentRequest> list, object arg1);
+		IServiceMethodCall<List<GeneratePaymentsResult>> GenerateScheduledPayments(object list, object arg1);
 
-		IServiceMethodCall<List<AbstractScheduledPayment>> GetScheduledPayments(DateTime dateFrom, DateTime dateTo, ScheduledPaymentType paymentType, bool? paidValueFilter, ICollection<DepartmentEntity> departments);
+		IServiceMethodCall<object> GetScheduledPayments(DateTime dateFrom, DateTime dateTo, ScheduledPaymentType paymentType, bool? paidValueFilter, object departments);
 
-		IServiceMethodCall<List<ChangePaymentStatusResult>> ChangePaidStatusOfScheduledPayments(List<AbstractScheduledPayment> list, bool isPaid);
+		IServiceMethodCall<List<ChangePaymentStatusResult>> ChangePaidStatusOfScheduledPayments(object list, bool isPaid);
 
-		IServiceMethodCall<AbstractScheduledPayment> SaveScheduledPayment(AbstractScheduledPayment payment);
+		IServiceMethodCall<object> SaveScheduledPayment(object payment);
 
 		IServiceMethodCall<List<DeletePaymentResult>> DeleteScheduledPayments(List<Guid> list);
 
-		IServiceMethodCall<List<CreateTransactionResult>> CreateScheduledPaymentsTransactions(List<AbstractScheduledPayment> list);
+		IServiceMethodCall<List<CreateTransactionResult>> CreateScheduledPaymentsTransactions(object list);
 
-		IServiceMethodCall<List<GetTransactionResult>> GetExistsScheduledPaymentsTransactions(List<AbstractScheduledPayment> list);
+		IServiceMethodCall<List<GetTransactionResult>> GetExistsScheduledPaymentsTransactions(object list);
 	}
 }

@@ -43,7 +43,7 @@ namespace Brarovo.Data
 			getMappingElementsWithConceptionCaller = new RemoteMethodCaller("import", "getMappingElementsWithConception");
 			getMappingElementsWithConceptionCaller.AddArg("name", typeof(string));
 			getMappingElementsWithConceptionCaller.AddArg("typesList", typeof(List<string>));
-			getMappingElementsWithConceptionCaller.AddArg("conception", typeof(Conception));
+			getMappingElementsWithConceptionCaller.AddArg("conception", typeof(object));
 			setLocalIdsCaller = new RemoteMethodCaller("import", "setLocalIds");
 			setLocalIdsCaller.AddArg("fixedLocalIds", typeof(Dictionary<Brarovo.Framework.Data.PersistedEntity, int>));
 			setLocalIdsCaller.AddArg("flag", typeof(bool));
@@ -80,9 +80,9 @@ namespace Brarovo.Data
 			return deleteMappingElementsCaller.CreateCall<object>(new object[] { mappingElementsToDelete });
 		}
 
-		public IServiceMethodCall<List<MappingElement>> GetMappingElementsWithConception(string name, List<string> typesList, Conception conception)
+		public IServiceMethodCall<object> GetMappingElementsWithConception(string name, List<string> typesList, object conception)
 		{
-			return getMappingElementsWithConceptionCaller.CreateCall<List<MappingElement>>(new object[] { name, typesList, conception });
+			return getMappingElementsWithConceptionCaller.CreateCall<object>(new object[] { name, typesList, conception });
 		}
 
 		public IServiceMethodCall<object> SetLocalIds(Dictionary<Brarovo.Framework.Data.PersistedEntity, int> fixedLocalIds, bool flag)

@@ -23,7 +23,7 @@ namespace Brarovo.Data
 			autoGenerateNewProductPricesCaller.AddArg("roundRule", typeof(object));
 			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller = new RemoteMethodCaller("productPriceFixedMarkup", "calculatePricesWithFixedMarkupAndThresholdForDepartments");
 			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("productSizeComboKeys", typeof(HashSet<ProductSizeComboKey>));
-			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("departments", typeof(ICollection<DepartmentEntity>));
+			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("departments", typeof(object));
 			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("date", typeof(DateTime));
 			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("priceMarkupCalculationOptions", typeof(ProductPriceMarkupOptions));
 			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("priceCategory", typeof(ClientPriceCategory));
@@ -34,9 +34,9 @@ namespace Brarovo.Data
 			return autoGenerateNewProductPricesCaller.CreateCall<Dictionary<ProductSizeComboKey, decimal>>(new object[] { chainOrRmsSingleDepartment, percent, documentId, roundRule });
 		}
 
-		public IServiceMethodCall<Dictionary<DepartmentEntity, Dictionary<ProductSizeComboKey, decimal>>> CalculatePricesWithFixedMarkupAndThresholdForDepartments(HashSet<ProductSizeComboKey> productSizeComboKeys, ICollection<DepartmentEntity> departments, DateTime date, ProductPriceMarkupOptions priceMarkupCalculationOptions, ClientPriceCategory priceCategory)
+		public IServiceMethodCall<object> CalculatePricesWithFixedMarkupAndThresholdForDepartments(HashSet<ProductSizeComboKey> productSizeComboKeys, object departments, DateTime date, ProductPriceMarkupOptions priceMarkupCalculationOptions, ClientPriceCategory priceCategory)
 		{
-			return calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.CreateCall<Dictionary<DepartmentEntity, Dictionary<ProductSizeComboKey, decimal>>>(new object[] { productSizeComboKeys, departments, date, priceMarkupCalculationOptions, priceCategory });
+			return calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.CreateCall<object>(new object[] { productSizeComboKeys, departments, date, priceMarkupCalculationOptions, priceCategory });
 		}
 	}
 }

@@ -37,56 +37,56 @@ namespace Brarovo.Data
 			getAssemblyChartsIntersectionCaller = new RemoteMethodCaller("productsAssemblyChart", "getAssemblyChartsIntersection");
 			getAssemblyChartsIntersectionCaller.AddArg("documentDate", typeof(DateTime));
 			getAssemblyChartsIntersectionCaller.AddArg("date", typeof(DateTime));
-			getAssemblyChartsIntersectionCaller.AddArg("products", typeof(List<Product>));
+			getAssemblyChartsIntersectionCaller.AddArg("products", typeof(object));
 			getAssemblyChartsTreeCaller = new RemoteMethodCaller("productsAssemblyChart", "getAssemblyChartsTree");
 			getAssemblyChartsTreeCaller.AddArg("now", typeof(DateTime));
-			getAssemblyChartsTreeCaller.AddArg("products", typeof(List<Product>));
-			getAssemblyChartsTreeCaller.AddArg("departmentEntity", typeof(DepartmentEntity));
+			getAssemblyChartsTreeCaller.AddArg("arg1", typeof(object));
+			getAssemblyChartsTreeCaller.AddArg("departmentEntity", typeof(object));
 			getAllAssemblyChartsCaller = new RemoteMethodCaller("productsAssemblyChart", "getAllAssemblyCharts");
 			getAllAssemblyChartsCaller.AddArg("now", typeof(DateTime));
 			getAllAssemblyChartsCaller.AddArg("chainOrRmsSingleDepartment", typeof(object));
 			getAllAssemblyChartsForProductCaller = new RemoteMethodCaller("productsAssemblyChart", "getAllAssemblyChartsForProduct");
-			getAllAssemblyChartsForProductCaller.AddArg("product", typeof(Product));
+			getAllAssemblyChartsForProductCaller.AddArg("product", typeof(object));
 			getAllAssemblyChartsRecursiveCaller = new RemoteMethodCaller("productsAssemblyChart", "getAllAssemblyChartsRecursive");
-			getAllAssemblyChartsRecursiveCaller.AddArg("sourceChart", typeof(AssemblyChart));
+			getAllAssemblyChartsRecursiveCaller.AddArg("sourceChart", typeof(object));
 			isAssemblyChartsEditableCaller = new RemoteMethodCaller("productsAssemblyChart", "isAssemblyChartsEditable");
 			getAllAssemblyChartsForProductsCaller = new RemoteMethodCaller("productsAssemblyChart", "getAllAssemblyChartsForProducts");
 			getAllAssemblyChartsForProductsCaller.AddArg("now", typeof(DateTime));
-			getAllAssemblyChartsForProductsCaller.AddArg("products", typeof(List<Product>));
+			getAllAssemblyChartsForProductsCaller.AddArg("products", typeof(object));
 			saveAssemblyChartCaller = new RemoteMethodCaller("productsAssemblyChart", "saveAssemblyChart");
-			saveAssemblyChartCaller.AddArg("achart", typeof(AssemblyChart));
+			saveAssemblyChartCaller.AddArg("achart", typeof(object));
 			saveAssemblyChartCaller.AddArg("overwrite", typeof(bool));
 			deleteAssemblyChartCaller = new RemoteMethodCaller("productsAssemblyChart", "deleteAssemblyChart");
 			deleteAssemblyChartCaller.AddArg("chartId", typeof(Guid));
 			getLoadedAssemblyChartsCaller = new RemoteMethodCaller("productsAssemblyChart", "getLoadedAssemblyCharts");
-			getLoadedAssemblyChartsCaller.AddArg("dishes", typeof(List<Product>));
+			getLoadedAssemblyChartsCaller.AddArg("dishes", typeof(object));
 			saveAssemblyChartListCaller = new RemoteMethodCaller("productsAssemblyChart", "saveAssemblyChartList");
-			saveAssemblyChartListCaller.AddArg("assemblyCharts", typeof(ICollection<AssemblyChart>));
+			saveAssemblyChartListCaller.AddArg("assemblyCharts", typeof(object));
 		}
 
-		public IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAssemblyChartsIntersection(DateTime documentDate, DateTime date, List<Product> products)
+		public IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAssemblyChartsIntersection(DateTime documentDate, DateTime date, object products)
 		{
 			return getAssemblyChartsIntersectionCaller.CreateCall<Dictionary<Product, ICollection<AssemblyChart>>>(new object[] { documentDate, date, products });
 		}
 
-		public IServiceMethodCall<Dictionary<Product, AssemblyChartsTree>> GetAssemblyChartsTree(DateTime now, List<Product> products, DepartmentEntity departmentEntity)
+		public IServiceMethodCall<object> GetAssemblyChartsTree(DateTime now, object arg1, object departmentEntity)
 		{
-			return getAssemblyChartsTreeCaller.CreateCall<Dictionary<Product, AssemblyChartsTree>>(new object[] { now, products, departmentEntity });
+			return getAssemblyChartsTreeCaller.CreateCall<object>(new object[] { now, arg1, departmentEntity });
 		}
 
-		public IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAllAssemblyCharts(DateTime now, object chainOrRmsSingleDepartment)
+		public IServiceMethodCall<object> GetAllAssemblyCharts(DateTime now, object chainOrRmsSingleDepartment)
 		{
-			return getAllAssemblyChartsCaller.CreateCall<Dictionary<Product, ICollection<AssemblyChart>>>(new object[] { now, chainOrRmsSingleDepartment });
+			return getAllAssemblyChartsCaller.CreateCall<object>(new object[] { now, chainOrRmsSingleDepartment });
 		}
 
-		public IServiceMethodCall<Dictionary<AssemblyChart, AssemblyChartVersionWarning>> GetAllAssemblyChartsForProduct(Product product)
+		public IServiceMethodCall<object> GetAllAssemblyChartsForProduct(object product)
 		{
-			return getAllAssemblyChartsForProductCaller.CreateCall<Dictionary<AssemblyChart, AssemblyChartVersionWarning>>(new object[] { product });
+			return getAllAssemblyChartsForProductCaller.CreateCall<object>(new object[] { product });
 		}
 
-		public IServiceMethodCall<AssemblyChartsTree> GetAllAssemblyChartsRecursive(AssemblyChart sourceChart)
+		public IServiceMethodCall<object> GetAllAssemblyChartsRecursive(object sourceChart)
 		{
-			return getAllAssemblyChartsRecursiveCaller.CreateCall<AssemblyChartsTree>(new object[] { sourceChart });
+			return getAllAssemblyChartsRecursiveCaller.CreateCall<object>(new object[] { sourceChart });
 		}
 
 		public IServiceMethodCall<bool> IsAssemblyChartsEditable()
@@ -94,12 +94,12 @@ namespace Brarovo.Data
 			return isAssemblyChartsEditableCaller.CreateCall<bool>(new object[0]);
 		}
 
-		public IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAllAssemblyChartsForProducts(DateTime now, List<Product> products)
+		public IServiceMethodCall<object> GetAllAssemblyChartsForProducts(DateTime now, object products)
 		{
-			return getAllAssemblyChartsForProductsCaller.CreateCall<Dictionary<Product, ICollection<AssemblyChart>>>(new object[] { now, products });
+			return getAllAssemblyChartsForProductsCaller.CreateCall<object>(new object[] { now, products });
 		}
 
-		public IServiceMethodCall<object> SaveAssemblyChart(AssemblyChart achart, bool overwrite)
+		public IServiceMethodCall<object> SaveAssemblyChart(object achart, bool overwrite)
 		{
 			return saveAssemblyChartCaller.CreateCall<object>(new object[] { achart, overwrite });
 		}
@@ -109,12 +109,12 @@ namespace Brarovo.Data
 			return deleteAssemblyChartCaller.CreateCall<object>(new object[] { chartId });
 		}
 
-		public IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetLoadedAssemblyCharts(List<Product> dishes)
+		public IServiceMethodCall<object> GetLoadedAssemblyCharts(object dishes)
 		{
-			return getLoadedAssemblyChartsCaller.CreateCall<Dictionary<Product, ICollection<AssemblyChart>>>(new object[] { dishes });
+			return getLoadedAssemblyChartsCaller.CreateCall<object>(new object[] { dishes });
 		}
 
-		public IServiceMethodCall<object> SaveAssemblyChartList(ICollection<AssemblyChart> assemblyCharts)
+		public IServiceMethodCall<object> SaveAssemblyChartList(object assemblyCharts)
 		{
 			return saveAssemblyChartListCaller.CreateCall<object>(new object[] { assemblyCharts });
 		}

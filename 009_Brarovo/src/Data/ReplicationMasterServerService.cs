@@ -37,9 +37,9 @@ namespace Brarovo.Data
 			restoreReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "restoreReplicationConfig");
 			restoreReplicationConfigCaller.AddArg("replicationConfigId", typeof(Guid));
 			forcedUnregistedDepartmentCaller = new RemoteMethodCaller("replicationMasterServer", "forcedUnregistedDepartment");
-			forcedUnregistedDepartmentCaller.AddArg("departmentEntity", typeof(DepartmentEntity));
+			forcedUnregistedDepartmentCaller.AddArg("arg0", typeof(object));
 			getReplicationLogCaller = new RemoteMethodCaller("replicationMasterServer", "getReplicationLog");
-			getReplicationLogCaller.AddArg("department", typeof(Department));
+			getReplicationLogCaller.AddArg("department", typeof(object));
 			updateRMSInstanceToForceReplicationCaller = new RemoteMethodCaller("replicationMasterServer", "updateRMSInstanceToForceReplication");
 			updateRMSInstanceToForceReplicationCaller.AddArg("list", typeof(object));
 			updateRMSInstanceToForceReplicationCaller.AddArg("isForcedReplication", typeof(bool));
@@ -67,12 +67,12 @@ namespace Brarovo.Data
 			return restoreReplicationConfigCaller.CreateCall<bool>(new object[] { replicationConfigId });
 		}
 
-		public IServiceMethodCall<object> ForcedUnregistedDepartment(DepartmentEntity departmentEntity)
+		public IServiceMethodCall<object> ForcedUnregistedDepartment(object arg0)
 		{
-			return forcedUnregistedDepartmentCaller.CreateCall<object>(new object[] { departmentEntity });
+			return forcedUnregistedDepartmentCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(Department department)
+		public IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(object department)
 		{
 			return getReplicationLogCaller.CreateCall<List<ReplicationEvent>>(new object[] { department });
 		}

@@ -17,10 +17,10 @@ namespace Brarovo.Data
 			getReservesAndDeliveriesCaller = new RemoteMethodCaller("reserves", "getReservesAndDeliveries");
 			getReservesAndDeliveriesCaller.AddArg("dateFrom", typeof(DateTime));
 			getReservesAndDeliveriesCaller.AddArg("dateTo", typeof(DateTime));
-			getReservesAndDeliveriesCaller.AddArg("departments", typeof(List<DepartmentEntity>));
+			getReservesAndDeliveriesCaller.AddArg("departments", typeof(object));
 		}
 
-		public IServiceMethodCall<object> GetReservesAndDeliveries(DateTime dateFrom, DateTime dateTo, List<DepartmentEntity> departments)
+		public IServiceMethodCall<object> GetReservesAndDeliveries(DateTime dateFrom, DateTime dateTo, object departments)
 		{
 			return getReservesAndDeliveriesCaller.CreateCall<object>(new object[] { dateFrom, dateTo, departments });
 		}

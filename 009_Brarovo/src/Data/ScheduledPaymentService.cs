@@ -41,44 +41,44 @@ namespace Brarovo.Data
 			getScheduledPaymentsRequestsCaller.AddArg("dateTo", typeof(DateTime));
 			getScheduledPaymentsRequestsCaller.AddArg("arg2", typeof(object));
 			saveScheduledPaymentRequestCaller = new RemoteMethodCaller("scheduledPayment", "saveScheduledPaymentRequest");
-			saveScheduledPaymentRequestCaller.AddArg("paymentRequest", typeof(AbstractScheduledPaymentRequest));
+			saveScheduledPaymentRequestCaller.AddArg("paymentRequest", typeof(object));
 			deleteScheduledPaymentsRequestsCaller = new RemoteMethodCaller("scheduledPayment", "deleteScheduledPaymentsRequests");
 			deleteScheduledPaymentsRequestsCaller.AddArg("paymentRequestIds", typeof(List<Guid>));
 			undeleteScheduledPaymentsRequestsCaller = new RemoteMethodCaller("scheduledPayment", "undeleteScheduledPaymentsRequests");
 			undeleteScheduledPaymentsRequestsCaller.AddArg("paymentRequestIds", typeof(List<Guid>));
 			getGenerateScheduledPaymentsCountCaller = new RemoteMethodCaller("scheduledPayment", "getGenerateScheduledPaymentsCount");
-			getGenerateScheduledPaymentsCountCaller.AddArg("list", typeof(List<AbstractScheduledPaymentRequest>));
+			getGenerateScheduledPaymentsCountCaller.AddArg("list", typeof(object));
 			getGenerateScheduledPaymentsCountCaller.AddArg("arg1", typeof(object));
 			generateScheduledPaymentsCaller = new RemoteMethodCaller("scheduledPayment", "generateScheduledPayments");
-			generateScheduledPaymentsCaller.AddArg("list", typeof(List<AbstractScheduledPaymentRequest>));
+			generateScheduledPaymentsCaller.AddArg("list", typeof(object));
 			generateScheduledPaymentsCaller.AddArg("arg1", typeof(object));
 			getScheduledPaymentsCaller = new RemoteMethodCaller("scheduledPayment", "getScheduledPayments");
 			getScheduledPaymentsCaller.AddArg("dateFrom", typeof(DateTime));
 			getScheduledPaymentsCaller.AddArg("dateTo", typeof(DateTime));
 			getScheduledPaymentsCaller.AddArg("paymentType", typeof(ScheduledPaymentType));
 			getScheduledPaymentsCaller.AddArg("paidValueFilter", typeof(bool?));
-			getScheduledPaymentsCaller.AddArg("departments", typeof(ICollection<DepartmentEntity>));
+			getScheduledPaymentsCaller.AddArg("departments", typeof(object));
 			changePaidStatusOfScheduledPaymentsCaller = new RemoteMethodCaller("scheduledPayment", "changePaidStatusOfScheduledPayments");
-			changePaidStatusOfScheduledPaymentsCaller.AddArg("list", typeof(List<AbstractScheduledPayment>));
+			changePaidStatusOfScheduledPaymentsCaller.AddArg("list", typeof(object));
 			changePaidStatusOfScheduledPaymentsCaller.AddArg("isPaid", typeof(bool));
 			saveScheduledPaymentCaller = new RemoteMethodCaller("scheduledPayment", "saveScheduledPayment");
-			saveScheduledPaymentCaller.AddArg("payment", typeof(AbstractScheduledPayment));
+			saveScheduledPaymentCaller.AddArg("payment", typeof(object));
 			deleteScheduledPaymentsCaller = new RemoteMethodCaller("scheduledPayment", "deleteScheduledPayments");
 			deleteScheduledPaymentsCaller.AddArg("list", typeof(List<Guid>));
 			createScheduledPaymentsTransactionsCaller = new RemoteMethodCaller("scheduledPayment", "createScheduledPaymentsTransactions");
-			createScheduledPaymentsTransactionsCaller.AddArg("list", typeof(List<AbstractScheduledPayment>));
+			createScheduledPaymentsTransactionsCaller.AddArg("list", typeof(object));
 			getExistsScheduledPaymentsTransactionsCaller = new RemoteMethodCaller("scheduledPayment", "getExistsScheduledPaymentsTransactions");
-			getExistsScheduledPaymentsTransactionsCaller.AddArg("list", typeof(List<AbstractScheduledPayment>));
+			getExistsScheduledPaymentsTransactionsCaller.AddArg("list", typeof(object));
 		}
 
-		public IServiceMethodCall<List<AbstractScheduledPaymentRequest>> GetScheduledPaymentsRequests(DateTime dateFrom, DateTime dateTo, object arg2)
+		public IServiceMethodCall<object> GetScheduledPaymentsRequests(DateTime dateFrom, DateTime dateTo, object arg2)
 		{
-			return getScheduledPaymentsRequestsCaller.CreateCall<List<AbstractScheduledPaymentRequest>>(new object[] { dateFrom, dateTo, arg2 });
+			return getScheduledPaymentsRequestsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, arg2 });
 		}
 
-		public IServiceMethodCall<AbstractScheduledPaymentRequest> SaveScheduledPaymentRequest(AbstractScheduledPaymentRequest paymentRequest)
+		public IServiceMethodCall<object> SaveScheduledPaymentRequest(object paymentRequest)
 		{
-			return saveScheduledPaymentRequestCaller.CreateCall<AbstractScheduledPaymentRequest>(new object[] { paymentRequest });
+			return saveScheduledPaymentRequestCaller.CreateCall<object>(new object[] { paymentRequest });
 		}
 
 		public IServiceMethodCall<object> DeleteScheduledPaymentsRequests(List<Guid> paymentRequestIds)
@@ -91,29 +91,29 @@ namespace Brarovo.Data
 			return undeleteScheduledPaymentsRequestsCaller.CreateCall<object>(new object[] { paymentRequestIds });
 		}
 
-		public IServiceMethodCall<int> GetGenerateScheduledPaymentsCount(List<AbstractScheduledPaymentRequest> list, object arg1)
+		public IServiceMethodCall<int> GetGenerateScheduledPaymentsCount(object list, object arg1)
 		{
 			return getGenerateScheduledPaymentsCountCaller.CreateCall<int>(new object[] { list, arg1 });
 		}
 
-		public IServiceMethodCall<List<GeneratePaymentsResult>> GenerateScheduledPayments(List<AbstractScheduledPaymentRequest> list, object arg1)
+		public IServiceMethodCall<List<GeneratePaymentsResult>> GenerateScheduledPayments(object list, object arg1)
 		{
 			return generateScheduledPaymentsCaller.CreateCall<List<GeneratePaymentsResult>>(new object[] { list, arg1 });
 		}
 
-		public IServiceMethodCall<List<AbstractScheduledPayment>> GetScheduledPayments(DateTime dateFrom, DateTime dateTo, ScheduledPaymentType paymentType, bool? paidValueFilter, ICollection<DepartmentEntity> departments)
+		public IServiceMethodCall<object> GetScheduledPayments(DateTime dateFrom, DateTime dateTo, ScheduledPaymentType paymentType, bool? paidValueFilter, object departments)
 		{
-			return getScheduledPaymentsCaller.CreateCall<List<AbstractScheduledPayment>>(new object[] { dateFrom, dateTo, paymentType, paidValueFilter, departments });
+			return getScheduledPaymentsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, paymentType, paidValueFilter, departments });
 		}
 
-		public IServiceMethodCall<List<ChangePaymentStatusResult>> ChangePaidStatusOfScheduledPayments(List<AbstractScheduledPayment> list, bool isPaid)
+		public IServiceMethodCall<List<ChangePaymentStatusResult>> ChangePaidStatusOfScheduledPayments(object list, bool isPaid)
 		{
 			return changePaidStatusOfScheduledPaymentsCaller.CreateCall<List<ChangePaymentStatusResult>>(new object[] { list, isPaid });
 		}
 
-		public IServiceMethodCall<AbstractScheduledPayment> SaveScheduledPayment(AbstractScheduledPayment payment)
+		public IServiceMethodCall<object> SaveScheduledPayment(object payment)
 		{
-			return saveScheduledPaymentCaller.CreateCall<AbstractScheduledPayment>(new object[] { payment });
+			return saveScheduledPaymentCaller.CreateCall<object>(new object[] { payment });
 		}
 
 		public IServiceMethodCall<List<DeletePaymentResult>> DeleteScheduledPayments(List<Guid> list)
@@ -121,12 +121,12 @@ namespace Brarovo.Data
 			return deleteScheduledPaymentsCaller.CreateCall<List<DeletePaymentResult>>(new object[] { list });
 		}
 
-		public IServiceMethodCall<List<CreateTransactionResult>> CreateScheduledPaymentsTransactions(List<AbstractScheduledPayment> list)
+		public IServiceMethodCall<List<CreateTransactionResult>> CreateScheduledPaymentsTransactions(object list)
 		{
 			return createScheduledPaymentsTransactionsCaller.CreateCall<List<CreateTransactionResult>>(new object[] { list });
 		}
 
-		public IServiceMethodCall<List<GetTransactionResult>> GetExistsScheduledPaymentsTransactions(List<AbstractScheduledPayment> list)
+		public IServiceMethodCall<List<GetTransactionResult>> GetExistsScheduledPaymentsTransactions(object list)
 		{
 			return getExistsScheduledPaymentsTransactionsCaller.CreateCall<List<GetTransactionResult>>(new object[] { list });
 		}
