@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "egaisOutgoingInvoices" service as the client calls it.
+	/// </summary>
+	public interface IEgaisOutgoingInvoicesService
+	{
+		IServiceMethodCall<object> CreateReturnedOutgoingInvoice(Guid invoiceId);
+
+		IServiceMethodCall<object> SendEgaisOutgoingInvoice(Guid outgoingInvoiceId);
+
+		IServiceMethodCall<object> ConfirmRecipientActWithChanges(Guid outgoingInvoiceId);
+
+		IServiceMethodCall<object> RejectRecipientActWithChanges(Guid outgoingInvoiceId);
+
+		IServiceMethodCall<object> SaveEgaisOutgoingInvoice(object invoice);
+	}
+}

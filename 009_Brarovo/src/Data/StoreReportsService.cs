@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "storeReports" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class StoreReportsService : IStoreReportsService
+	{
+		private readonly RemoteMethodCaller getCounteragentReportCaller;
+
+		private readonly RemoteMethodCaller getChequeReportCaller;
+
+		private readonly RemoteMethodCaller getCalculationCardReportsCaller;
+
+		private readonly RemoteMethodCaller removeStoreReportManagerSetupCaller;
+
+		private readonly RemoteMethodCaller addStoreReportManagerSetupCaller;
+
+		internal StoreReportsService()
+		{
+			getCounteragentReportCaller = new RemoteMethodCaller("storeReports", "getCounteragentReport");
+			getCounteragentReportCaller.AddArg("dateFrom", typeof(DateTime));
+			getCounteragentReportCaller.AddArg("dateTo", typeof(DateTime));
+			getCounteragentReportCaller.AddArg("arg2", typeof(object));
+			getChequeReportCaller = new RemoteMethodCaller("storeReports", "getChequeReport");
+			getChequeReportCaller.AddArg("dateInterval", typeof(DateInterval));
+			getChequeReportCaller.AddArg("detalizationType", typeof(object));
+			getChequeReportCaller.AddArg("typeOrderType", typeof(object));
+			getChequeReportCaller.AddArg("groups", typeof(object));
+			getCalculationCardReportsCaller = new RemoteMethodCaller("storeReports", "getCalculationCardReports");
+			getCalculationCardReportsCaller.AddArg("department", typeof(object));
+			getCalculationCardReportsCaller.AddArg("printedProducts", typeof(object));
+			getCalculationCardReportsCaller.AddArg("dateFrom", typeof(DateTime));
+			getCalculationCardReportsCaller.AddArg("dateTo", typeof(DateTime));
+			removeStoreReportManagerSetupCaller = new RemoteMethodCaller("storeReports", "removeStoreReportManagerSetup");
+			removeStoreReportManagerSetupCaller.AddArg("name", typeof(string));
+			removeStoreReportManagerSetupCaller.AddArg("reportType", typeof(object));
+			addStoreReportManagerSetupCaller = new RemoteMethodCaller("storeReports", "addStoreReportManagerSetup");
+			addStoreReportManagerSetupCaller.AddArg("name", typeof(object));
+			addStoreReportManagerSetupCaller.AddArg("saveLayout", typeof(string));
+			addStoreReportManagerSetupCaller.AddArg("userCreator", typeof(object));
+			addStoreReportManagerSetupCaller.AddArg("isShared", typeof(object));
+			addStoreReportManagerSetupCaller.AddArg("reportType", typeof(object));
+		}
+
+		public IServiceMethodCall<object> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, object arg2)
+		{
+			return getCounteragentReportCaller.CreateCall<object>(new object[] { dateFrom, dateTo, arg2 });
+		}
+
+		public IServiceMethodCall<object> GetChequeReport(DateInterval dateInterval, object detalizationType, object typeOrderType, object groups)
+		{
+			return getChequeReportCaller.CreateCall<object>(new object[] { dateInterval, detalizationType, typeOrderType, groups });
+		}
+
+		public IServiceMethodCall<object> GetCalculationCardReports(object department, object printedProducts, DateTime dateFrom, DateTime dateTo)
+		{
+			return getCalculationCardReportsCaller.CreateCall<object>(new object[] { department, printedProducts, dateFrom, dateTo });
+		}
+
+		public IServiceMethodCall<object> RemoveStoreReportManagerSetup(string name, object reportType)
+		{
+			return removeStoreReportManagerSetupCaller.CreateCall<object>(new object[] { name, reportType });
+		}
+
+		public IServiceMethodCall<object> AddStoreReportManagerSetup(object name, string saveLayout, object userCreator, object isShared, object reportType)
+		{
+			return addStoreReportManagerSetupCaller.CreateCall<object>(new object[] { name, saveLayout, userCreator, isShared, reportType });
+		}
+	}
+}
