@@ -52,7 +52,7 @@ namespace Brarovo.UI.NomenclatureManagement
                 return;
             }
             var container = BuildValueReport(onlyDepartment, callHelper.Value);
-            PrintTemplateProvider.Instance.ShowReport(container, printDirectly: false);
+            PrintTemplateProvider.Instance.ShowReport(container, exportToExcel: false);
         }
 
         /// <summary>

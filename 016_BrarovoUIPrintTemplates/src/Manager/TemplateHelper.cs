@@ -29,6 +29,11 @@ namespace Brarovo.UI.PrintTemplates.Manager
 
         private const string printTemplatesUriPrefix = "http://braratro.ru/back/printtemplates/";
 
+        /// <summary>
+        /// Index of the report page that holds the bands whose numbers get the money format.
+        /// </summary>
+        public const int NumberFormatBanner = 0;
+
         public static bool DerivedTypesFilter(Type m, object baseClassType)
         {
             // The signature matches TypeFilter for Module.FindTypes; the criteria object must be a

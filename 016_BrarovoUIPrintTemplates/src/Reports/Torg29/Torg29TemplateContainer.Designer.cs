@@ -10,7 +10,7 @@ namespace Brarovo.UI.PrintTemplates.Reports.Torg29 {
     /// Класс, представляющий шаблон товарного отчета ТОРГ-29
     /// </summary>
     [PrintTemplateInfo("Torg29Template", ResourceKeyForTitle = "Torg29TemplateTitle")]
-    [ConditionalPrintTemplateAttributes.WarehouseLicensedTemplate]
+    [Attributes.ConditionalPrintTemplateAttributes.WarehouseLicensedTemplate]
     public class Torg29TemplateContainer : PrintTemplateContainer
     {
         private System.ComponentModel.IContainer components;
