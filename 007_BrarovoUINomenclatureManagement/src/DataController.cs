@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using log4net;
-using PrintTemplates.Models;
+using Brarovo.UI.PrintTemplates.Models;
 using Brarovo.Common;
 using Brarovo.Common.Extensions;
 using Brarovo.Common.Ui.Helpers;

@@ -76,7 +76,7 @@ namespace Brarovo.UI
 
     protected override TemplateModelType GetTemplateModelType()
     {
-      return TemplateModelType.Disassemble;
+      return TemplateModelType.DisassembleDocument;
     }
 
     protected override IList<AbstractMultiPrintItem> GetMultiPrintItems()

@@ -80,7 +80,7 @@ namespace Brarovo.UI
 
         protected override TemplateModelType GetTemplateModelType()
         {
-            return TemplateModelType.INTERNAL_TRANSFER;
+            return TemplateModelType.InternalTransfer;
         }
 
         protected override IList<AbstractMultiPrintItem> GetMultiPrintItems()

@@ -15,7 +15,7 @@ using Brarovo.UI.Common.Internet;
 using Brarovo.UI.Common.Printing;
 using Brarovo.UI.Properties;
 using Brarovo.UI.Sessions.Common;
-using PrintTemplates;
+using Brarovo.UI.PrintTemplates;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
