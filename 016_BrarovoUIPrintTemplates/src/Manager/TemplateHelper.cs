@@ -5,7 +5,6 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using log4net;
-using JetBrains.Annotations;
 using Brarovo.Common;
 using Brarovo.Common.Extensions;
 using Brarovo.Data;
