@@ -29,7 +29,11 @@ namespace Brarovo.UI.PrintTemplates.Core
         private StiReport CreateReport()
         {
             var report = new StiReport();
-            report.LoadPackedReportFromString(package.Data);
+            if (!string.IsNullOrEmpty(package.Data))
+            {
+                report.LoadPackedReportFromString(package.Data);
+            }
+
             report.ReportName = report.ReportAlias = package.Name;
             provider?.RegisterData(report);
             return report;

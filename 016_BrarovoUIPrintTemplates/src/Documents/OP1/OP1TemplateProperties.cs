@@ -10,7 +10,7 @@ namespace Brarovo.UI.PrintTemplates.Documents.OP1
     {
         private readonly string companyName;
         private readonly string orgDevelopment;
-        private readonly Data.ProductSizeKey productSizeKey;
+        private readonly Brarovo.Data.ProductSizeKey productSizeKey;
         private readonly string documentNumber;
         private readonly DateTime? documentDate;
         private readonly decimal fullPrice;
@@ -24,7 +24,7 @@ namespace Brarovo.UI.PrintTemplates.Documents.OP1
         private readonly string accountant;
 
         public OP1TemplateProperties(string companyName, string orgDevelopment,
-                                     Data.ProductSizeKey productSizeKey,
+                                     Brarovo.Data.ProductSizeKey productSizeKey,
                                      string documentNumber, DateTime? documentDate,
                                      decimal fullPrice, decimal fullPrice100,
                                      decimal addPricePercent, decimal addPriceSum, decimal salePrice, decimal productOut,

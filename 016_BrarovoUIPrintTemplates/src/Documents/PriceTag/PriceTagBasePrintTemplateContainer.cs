@@ -1,0 +1,12 @@
+namespace Brarovo.UI.PrintTemplates.Documents.PriceTag
+{
+    /// <summary>
+    /// Base of the price tag templates (small, medium, large).
+    /// </summary>
+    public abstract class PriceTagBasePrintTemplateContainer : PrintTemplateContainer
+    {
+        protected PriceTagBasePrintTemplateContainer()
+        {
+        }
+    }
+}
