@@ -10,7 +10,7 @@ namespace Brarovo.Common
     /// address and what the server said of itself (name, version, edition, computer).
     /// </summary>
     [Serializable]
-    public class ServerInfo
+    public partial class ServerInfo
     {
         /// <summary>
         /// For XML deserialization.

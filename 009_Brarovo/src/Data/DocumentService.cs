@@ -1,0 +1,307 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "document" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class DocumentService : IDocumentService
+	{
+		private readonly RemoteMethodCaller getDocumentCaller;
+
+		private readonly RemoteMethodCaller getIncomingDocumentsRecordsByDepartmentsCaller;
+
+		private readonly RemoteMethodCaller getLinkedOutgoingInvoiceIdByIncomingCaller;
+
+		private readonly RemoteMethodCaller getNewDocumentNumberCaller;
+
+		private readonly RemoteMethodCaller getIncomingDocumentsRecordsCaller;
+
+		private readonly RemoteMethodCaller getDocumentItemsPricingCaller;
+
+		private readonly RemoteMethodCaller getDocumentItemsCostsCaller;
+
+		private readonly RemoteMethodCaller getDocumentTransactionsCaller;
+
+		private readonly RemoteMethodCaller getAbstractDocumentsCaller;
+
+		private readonly RemoteMethodCaller saveOrUpdateDocumentCaller;
+
+		private readonly RemoteMethodCaller validateDocumentNumberCaller;
+
+		private readonly RemoteMethodCaller getIncomingDocumentsRecordsByParamsCaller;
+
+		private readonly RemoteMethodCaller getInvoiceDocumentSimpleRecordsCaller;
+
+		private readonly RemoteMethodCaller deleteIncomingDocumentCaller;
+
+		private readonly RemoteMethodCaller unDeleteIncomingDocumentCaller;
+
+		private readonly RemoteMethodCaller getDocumentsByIdsCaller;
+
+		private readonly RemoteMethodCaller duplicateAndProcessNontypedDocumentsByIdsCaller;
+
+		private readonly RemoteMethodCaller getDocumentsByTypeListCaller;
+
+		private readonly RemoteMethodCaller undoProcessDocumentCaller;
+
+		private readonly RemoteMethodCaller updateReportOfQualitySettingsCaller;
+
+		private readonly RemoteMethodCaller getDocumentsCaller;
+
+		private readonly RemoteMethodCaller getDocumentsItemsCostsCaller;
+
+		private readonly RemoteMethodCaller duplicateDocumentCaller;
+
+		private readonly RemoteMethodCaller getDocumentsStoresByIdsCaller;
+
+		private readonly RemoteMethodCaller generateDocumentsForSessionsCaller;
+
+		private readonly RemoteMethodCaller saveOrUpdateNumberingSettingsCaller;
+
+		private readonly RemoteMethodCaller getNumberingAutoIncrementValuesCaller;
+
+		private readonly RemoteMethodCaller setNumberingAutoIncrementValuesCaller;
+
+		private readonly RemoteMethodCaller updateDefaultInvoiceAccountsCaller;
+
+		internal DocumentService()
+		{
+			getDocumentCaller = new RemoteMethodCaller("document", "getDocument");
+			getDocumentCaller.AddArg("type", typeof(object));
+			getDocumentCaller.AddArg("documentId", typeof(Guid?));
+			getIncomingDocumentsRecordsByDepartmentsCaller = new RemoteMethodCaller("document", "getIncomingDocumentsRecordsByDepartments");
+			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("dateFrom", typeof(DateTime));
+			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("dateTo", typeof(DateTime));
+			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("docType", typeof(object));
+			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("chainOrRmsDepartmentsNullableSet", typeof(object));
+			getLinkedOutgoingInvoiceIdByIncomingCaller = new RemoteMethodCaller("document", "getLinkedOutgoingInvoiceIdByIncoming");
+			getLinkedOutgoingInvoiceIdByIncomingCaller.AddArg("openedDocumentId", typeof(object));
+			getNewDocumentNumberCaller = new RemoteMethodCaller("document", "getNewDocumentNumber");
+			getNewDocumentNumberCaller.AddArg("openedDocument", typeof(object));
+			getIncomingDocumentsRecordsCaller = new RemoteMethodCaller("document", "getIncomingDocumentsRecords");
+			getIncomingDocumentsRecordsCaller.AddArg("date", typeof(DateTime));
+			getIncomingDocumentsRecordsCaller.AddArg("date2", typeof(DateTime));
+			getIncomingDocumentsRecordsCaller.AddArg("arg2", typeof(object));
+			getDocumentItemsPricingCaller = new RemoteMethodCaller("document", "getDocumentItemsPricing");
+			getDocumentItemsPricingCaller.AddArg("openedDocumentId", typeof(object));
+			getDocumentItemsPricingCaller.AddArg("parameters", typeof(object));
+			getDocumentItemsCostsCaller = new RemoteMethodCaller("document", "getDocumentItemsCosts");
+			getDocumentItemsCostsCaller.AddArg("id", typeof(Guid));
+			getDocumentTransactionsCaller = new RemoteMethodCaller("document", "getDocumentTransactions");
+			getDocumentTransactionsCaller.AddArg("documentId", typeof(Guid));
+			getDocumentTransactionsCaller.AddArg("guids", typeof(HashSet<Guid>));
+			getAbstractDocumentsCaller = new RemoteMethodCaller("document", "getAbstractDocuments");
+			getAbstractDocumentsCaller.AddArg("documentIds", typeof(List<Guid>));
+			saveOrUpdateDocumentCaller = new RemoteMethodCaller("document", "saveOrUpdateDocument");
+			saveOrUpdateDocumentCaller.AddArg("invoiceDocument", typeof(object));
+			saveOrUpdateDocumentCaller.AddArg("suppressedWarnings", typeof(object));
+			validateDocumentNumberCaller = new RemoteMethodCaller("document", "validateDocumentNumber");
+			validateDocumentNumberCaller.AddArg("invoice", typeof(object));
+			getIncomingDocumentsRecordsByParamsCaller = new RemoteMethodCaller("document", "getIncomingDocumentsRecordsByParams");
+			getIncomingDocumentsRecordsByParamsCaller.AddArg("dateFrom", typeof(DateTime));
+			getIncomingDocumentsRecordsByParamsCaller.AddArg("dateTo", typeof(DateTime));
+			getIncomingDocumentsRecordsByParamsCaller.AddArg("documentTypesForFifo", typeof(object));
+			getIncomingDocumentsRecordsByParamsCaller.AddArg("arg3", typeof(object));
+			getIncomingDocumentsRecordsByParamsCaller.AddArg("statuses", typeof(object));
+			getIncomingDocumentsRecordsByParamsCaller.AddArg("flag", typeof(bool));
+			getInvoiceDocumentSimpleRecordsCaller = new RemoteMethodCaller("document", "getInvoiceDocumentSimpleRecords");
+			getInvoiceDocumentSimpleRecordsCaller.AddArg("minValue", typeof(DateTime));
+			getInvoiceDocumentSimpleRecordsCaller.AddArg("invoiceDate", typeof(DateTime));
+			getInvoiceDocumentSimpleRecordsCaller.AddArg("invoiceDocumentType", typeof(object));
+			getInvoiceDocumentSimpleRecordsCaller.AddArg("arg3", typeof(object));
+			getInvoiceDocumentSimpleRecordsCaller.AddArg("workingDepartmentsNullableSet", typeof(object));
+			getInvoiceDocumentSimpleRecordsCaller.AddArg("flag", typeof(bool));
+			deleteIncomingDocumentCaller = new RemoteMethodCaller("document", "deleteIncomingDocument");
+			deleteIncomingDocumentCaller.AddArg("documentId", typeof(Guid));
+			deleteIncomingDocumentCaller.AddArg("type", typeof(object));
+			unDeleteIncomingDocumentCaller = new RemoteMethodCaller("document", "unDeleteIncomingDocument");
+			unDeleteIncomingDocumentCaller.AddArg("documentId", typeof(Guid));
+			unDeleteIncomingDocumentCaller.AddArg("type", typeof(object));
+			getDocumentsByIdsCaller = new RemoteMethodCaller("document", "getDocumentsByIds");
+			getDocumentsByIdsCaller.AddArg("arg0", typeof(object));
+			duplicateAndProcessNontypedDocumentsByIdsCaller = new RemoteMethodCaller("document", "duplicateAndProcessNontypedDocumentsByIds");
+			duplicateAndProcessNontypedDocumentsByIdsCaller.AddArg("arg0", typeof(object));
+			duplicateAndProcessNontypedDocumentsByIdsCaller.AddArg("storeMap", typeof(object));
+			getDocumentsByTypeListCaller = new RemoteMethodCaller("document", "getDocumentsByTypeList");
+			getDocumentsByTypeListCaller.AddArg("documentTypes", typeof(object));
+			getDocumentsByTypeListCaller.AddArg("documentIds", typeof(object));
+			undoProcessDocumentCaller = new RemoteMethodCaller("document", "undoProcessDocument");
+			undoProcessDocumentCaller.AddArg("transferDocumentId", typeof(object));
+			undoProcessDocumentCaller.AddArg("editorDocumentType", typeof(object));
+			updateReportOfQualitySettingsCaller = new RemoteMethodCaller("document", "updateReportOfQualitySettings");
+			updateReportOfQualitySettingsCaller.AddArg("reportOfQualitySettings", typeof(object));
+			getDocumentsCaller = new RemoteMethodCaller("document", "getDocuments");
+			getDocumentsCaller.AddArg("documentType", typeof(object));
+			getDocumentsCaller.AddArg("list", typeof(List<Guid>));
+			getDocumentsItemsCostsCaller = new RemoteMethodCaller("document", "getDocumentsItemsCosts");
+			getDocumentsItemsCostsCaller.AddArg("arg0", typeof(object));
+			duplicateDocumentCaller = new RemoteMethodCaller("document", "duplicateDocument");
+			duplicateDocumentCaller.AddArg("type", typeof(object));
+			duplicateDocumentCaller.AddArg("valueOrFakeDefault", typeof(object));
+			getDocumentsStoresByIdsCaller = new RemoteMethodCaller("document", "getDocumentsStoresByIds");
+			getDocumentsStoresByIdsCaller.AddArg("arg0", typeof(object));
+			generateDocumentsForSessionsCaller = new RemoteMethodCaller("document", "generateDocumentsForSessions");
+			generateDocumentsForSessionsCaller.AddArg("sessions", typeof(ICollection<Guid>));
+			saveOrUpdateNumberingSettingsCaller = new RemoteMethodCaller("document", "saveOrUpdateNumberingSettings");
+			saveOrUpdateNumberingSettingsCaller.AddArg("arg0", typeof(object));
+			getNumberingAutoIncrementValuesCaller = new RemoteMethodCaller("document", "getNumberingAutoIncrementValues");
+			setNumberingAutoIncrementValuesCaller = new RemoteMethodCaller("document", "setNumberingAutoIncrementValues");
+			setNumberingAutoIncrementValuesCaller.AddArg("changed", typeof(object));
+			updateDefaultInvoiceAccountsCaller = new RemoteMethodCaller("document", "updateDefaultInvoiceAccounts");
+			updateDefaultInvoiceAccountsCaller.AddArg("revenueAccount", typeof(object));
+			updateDefaultInvoiceAccountsCaller.AddArg("debtAccount", typeof(object));
+		}
+
+		public IServiceMethodCall<object> GetDocument(object type, Guid? documentId)
+		{
+			return getDocumentCaller.CreateCall<object>(new object[] { type, documentId });
+		}
+
+		public IServiceMethodCall<object> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, object docType, object chainOrRmsDepartmentsNullableSet)
+		{
+			return getIncomingDocumentsRecordsByDepartmentsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, docType, chainOrRmsDepartmentsNullableSet });
+		}
+
+		public IServiceMethodCall<Guid?> GetLinkedOutgoingInvoiceIdByIncoming(object openedDocumentId)
+		{
+			return getLinkedOutgoingInvoiceIdByIncomingCaller.CreateCall<Guid?>(new object[] { openedDocumentId });
+		}
+
+		public IServiceMethodCall<string> GetNewDocumentNumber(object openedDocument)
+		{
+			return getNewDocumentNumberCaller.CreateCall<string>(new object[] { openedDocument });
+		}
+
+		public IServiceMethodCall<object> GetIncomingDocumentsRecords(DateTime date, DateTime date2, object arg2)
+		{
+			return getIncomingDocumentsRecordsCaller.CreateCall<object>(new object[] { date, date2, arg2 });
+		}
+
+		public IServiceMethodCall<object> GetDocumentItemsPricing(object openedDocumentId, object parameters)
+		{
+			return getDocumentItemsPricingCaller.CreateCall<object>(new object[] { openedDocumentId, parameters });
+		}
+
+		public IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentItemsCosts(Guid id)
+		{
+			return getDocumentItemsCostsCaller.CreateCall<Dictionary<Guid, decimal>>(new object[] { id });
+		}
+
+		public IServiceMethodCall<object> GetDocumentTransactions(Guid documentId, HashSet<Guid> guids)
+		{
+			return getDocumentTransactionsCaller.CreateCall<object>(new object[] { documentId, guids });
+		}
+
+		public IServiceMethodCall<ICollection<AbstractDocument>> GetAbstractDocuments(List<Guid> documentIds)
+		{
+			return getAbstractDocumentsCaller.CreateCall<ICollection<AbstractDocument>>(new object[] { documentIds });
+		}
+
+		public IServiceMethodCall<object> SaveOrUpdateDocument(object invoiceDocument, object suppressedWarnings)
+		{
+			return saveOrUpdateDocumentCaller.CreateCall<object>(new object[] { invoiceDocument, suppressedWarnings });
+		}
+
+		public IServiceMethodCall<object> ValidateDocumentNumber(object invoice)
+		{
+			return validateDocumentNumberCaller.CreateCall<object>(new object[] { invoice });
+		}
+
+		public IServiceMethodCall<object> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, object documentTypesForFifo, object arg3, object statuses, bool flag)
+		{
+			return getIncomingDocumentsRecordsByParamsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, documentTypesForFifo, arg3, statuses, flag });
+		}
+
+		public IServiceMethodCall<object> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, object invoiceDocumentType, object arg3, object workingDepartmentsNullableSet, bool flag)
+		{
+			return getInvoiceDocumentSimpleRecordsCaller.CreateCall<object>(new object[] { minValue, invoiceDate, invoiceDocumentType, arg3, workingDepartmentsNullableSet, flag });
+		}
+
+		public IServiceMethodCall<object> DeleteIncomingDocument(Guid documentId, object type)
+		{
+			return deleteIncomingDocumentCaller.CreateCall<object>(new object[] { documentId, type });
+		}
+
+		public IServiceMethodCall<object> UnDeleteIncomingDocument(Guid documentId, object type)
+		{
+			return unDeleteIncomingDocumentCaller.CreateCall<object>(new object[] { documentId, type });
+		}
+
+		public IServiceMethodCall<object> GetDocumentsByIds(object arg0)
+		{
+			return getDocumentsByIdsCaller.CreateCall<object>(new object[] { arg0 });
+		}
+
+		public IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, object storeMap)
+		{
+			return duplicateAndProcessNontypedDocumentsByIdsCaller.CreateCall<object>(new object[] { arg0, storeMap });
+		}
+
+		public IServiceMethodCall<object> GetDocumentsByTypeList(object documentTypes, object documentIds)
+		{
+			return getDocumentsByTypeListCaller.CreateCall<object>(new object[] { documentTypes, documentIds });
+		}
+
+		public IServiceMethodCall<object> UndoProcessDocument(object transferDocumentId, object editorDocumentType)
+		{
+			return undoProcessDocumentCaller.CreateCall<object>(new object[] { transferDocumentId, editorDocumentType });
+		}
+
+		public IServiceMethodCall<object> UpdateReportOfQualitySettings(object reportOfQualitySettings)
+		{
+			return updateReportOfQualitySettingsCaller.CreateCall<object>(new object[] { reportOfQualitySettings });
+		}
+
+		public IServiceMethodCall<object> GetDocuments(object documentType, List<Guid> list)
+		{
+			return getDocumentsCaller.CreateCall<object>(new object[] { documentType, list });
+		}
+
+		public IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentsItemsCosts(object arg0)
+		{
+			return getDocumentsItemsCostsCaller.CreateCall<Dictionary<Guid, decimal>>(new object[] { arg0 });
+		}
+
+		public IServiceMethodCall<object> DuplicateDocument(object type, object valueOrFakeDefault)
+		{
+			return duplicateDocumentCaller.CreateCall<object>(new object[] { type, valueOrFakeDefault });
+		}
+
+		public IServiceMethodCall<object> GetDocumentsStoresByIds(object arg0)
+		{
+			return getDocumentsStoresByIdsCaller.CreateCall<object>(new object[] { arg0 });
+		}
+
+		public IServiceMethodCall<object> GenerateDocumentsForSessions(ICollection<Guid> sessions)
+		{
+			return generateDocumentsForSessionsCaller.CreateCall<object>(new object[] { sessions });
+		}
+
+		public IServiceMethodCall<object> SaveOrUpdateNumberingSettings(object arg0)
+		{
+			return saveOrUpdateNumberingSettingsCaller.CreateCall<object>(new object[] { arg0 });
+		}
+
+		public IServiceMethodCall<object> GetNumberingAutoIncrementValues()
+		{
+			return getNumberingAutoIncrementValuesCaller.CreateCall<object>(new object[0]);
+		}
+
+		public IServiceMethodCall<object> SetNumberingAutoIncrementValues(object changed)
+		{
+			return setNumberingAutoIncrementValuesCaller.CreateCall<object>(new object[] { changed });
+		}
+
+		public IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(object revenueAccount, object debtAccount)
+		{
+			return updateDefaultInvoiceAccountsCaller.CreateCall<object>(new object[] { revenueAccount, debtAccount });
+		}
+	}
+}

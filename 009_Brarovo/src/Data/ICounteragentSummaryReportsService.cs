@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "counteragentSummaryReports" service as the client calls it.
+	/// </summary>
+	public interface ICounteragentSummaryReportsService
+	{
+		IServiceMethodCall<object> SelectClientSummaryReport(object dateTime, object checkedDepartments);
+
+		IServiceMethodCall<object> SelectSupplierSummaryReport(object dateTime, object checkedDepartments);
+
+		IServiceMethodCall<object> SelectEmployeeSummaryReport(object dateTime, object callRoles, object arg2, object checkedDepartments);
+	}
+}

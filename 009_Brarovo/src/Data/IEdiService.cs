@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "edi" service as the client calls it.
+	/// </summary>
+	public interface IEdiService
+	{
+		IServiceMethodCall<object> BuildPurchasesDeviationsReport(DateTime date, DateTime date2, object selectedSuppliers, object selectedStores, object deviationFilter);
+
+		IServiceMethodCall<object> BuildInternalPurchasesDeviationsReport(DateTime? date, DateTime? date2, object selectedExecutors, object selectedCustomers, object selectedFranchiseCustomer, object selectedDeviationType);
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "egaisIncomingInvoices" service as the client calls it.
+	/// </summary>
+	public interface IEgaisIncomingInvoicesService
+	{
+		IServiceMethodCall<object> CreateInvoice(object incomingInvoice);
+
+		IServiceMethodCall<object> SaveEgaisIncomingInvoice(object invoice, bool updateSupplierProducts, bool allowSupplierProductsUpdate);
+
+		IServiceMethodCall<object> ConfirmEgaisInvoice(object incomingInvoiceId);
+
+		IServiceMethodCall<object> RejectEgaisInvoice(object incomingInvoiceId);
+
+		IServiceMethodCall<object> EditEgaisInvoice(Guid invoiceId);
+	}
+}

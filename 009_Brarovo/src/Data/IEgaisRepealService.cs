@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "egaisRepeal" service as the client calls it.
+	/// </summary>
+	public interface IEgaisRepealService
+	{
+		IServiceMethodCall<object> SendRequestRepeal(object documentId);
+
+		IServiceMethodCall<object> ConfirmRequestRepeal(Guid repealId);
+
+		IServiceMethodCall<object> RejectRequestRepeal(Guid repealId);
+	}
+}

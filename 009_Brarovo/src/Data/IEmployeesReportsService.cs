@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "employeesReports" service as the client calls it.
+	/// </summary>
+	public interface IEmployeesReportsService
+	{
+		IServiceMethodCall<object> SelectSalaryReportByDepartments(object arg0, object selectedDepartment, bool flag);
+
+		IServiceMethodCall<object> SelectPersonalReport(object currentUser, object arg1, object chainOrRmsDepartmentsNullableSet);
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "production" service as the client calls it.
+	/// </summary>
+	public interface IProductionService
+	{
+		IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, object productsAndAmounts, object recordsByStore);
+
+		IServiceMethodCall<object> GetGoodsList(DateTime dt, object orderMap, object store);
+	}
+}

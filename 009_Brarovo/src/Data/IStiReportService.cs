@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "stiReport" service as the client calls it.
+	/// </summary>
+	public interface IStiReportService
+	{
+		IServiceMethodCall<object> TryGetStiReportTemplate(object reportType);
+
+		IServiceMethodCall<object> SaveOrUpdateTemplate(object stiReportTemplate);
+
+		IServiceMethodCall<object> DeleteTemplate(object customTemplate);
+	}
+}

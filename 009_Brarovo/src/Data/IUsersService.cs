@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "users" service as the client calls it.
+	/// </summary>
+	public interface IUsersService
+	{
+		IServiceMethodCall<object> UndeleteDiscountCard(object card);
+
+		IServiceMethodCall<object> UpdateDiscountCard(object discountCard);
+
+		IServiceMethodCall<object> CreateDiscountCard(object discountCard);
+
+		IServiceMethodCall<object> DeleteDiscountCard(object arg0);
+
+		IServiceMethodCall<object> UpdateUser(object user);
+
+		IServiceMethodCall<object> UpdateUsers(object records);
+	}
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "olapReport" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class OlapReportService : IOlapReportService
+	{
+		private readonly RemoteMethodCaller buildReportsCaller;
+
+		private readonly RemoteMethodCaller getAvailableColumnsCaller;
+
+		private readonly RemoteMethodCaller buildReportCaller;
+
+		private readonly RemoteMethodCaller uniqueValuesCaller;
+
+		private readonly RemoteMethodCaller actualUniqueValuesCaller;
+
+		private readonly RemoteMethodCaller saveOrUpdateOlapReportPresetCaller;
+
+		internal OlapReportService()
+		{
+			buildReportsCaller = new RemoteMethodCaller("olapReport", "buildReports");
+			buildReportsCaller.AddArg("arg0", typeof(object));
+			buildReportsCaller.AddArg("flag", typeof(bool));
+			getAvailableColumnsCaller = new RemoteMethodCaller("olapReport", "getAvailableColumns");
+			getAvailableColumnsCaller.AddArg("reportType", typeof(object));
+			buildReportCaller = new RemoteMethodCaller("olapReport", "buildReport");
+			buildReportCaller.AddArg("reportType", typeof(object));
+			buildReportCaller.AddArg("buildSummary", typeof(bool?));
+			buildReportCaller.AddArg("groupRowFields", typeof(ICollection<string>));
+			buildReportCaller.AddArg("groupColumnFields", typeof(ICollection<string>));
+			buildReportCaller.AddArg("aggregateFields", typeof(ICollection<string>));
+			buildReportCaller.AddArg("allFilters", typeof(object));
+			uniqueValuesCaller = new RemoteMethodCaller("olapReport", "uniqueValues");
+			uniqueValuesCaller.AddArg("reportType", typeof(object));
+			uniqueValuesCaller.AddArg("fields", typeof(List<string>));
+			uniqueValuesCaller.AddArg("filters", typeof(object));
+			actualUniqueValuesCaller = new RemoteMethodCaller("olapReport", "actualUniqueValues");
+			actualUniqueValuesCaller.AddArg("reportType", typeof(object));
+			actualUniqueValuesCaller.AddArg("fields", typeof(List<string>));
+			actualUniqueValuesCaller.AddArg("filters", typeof(object));
+			saveOrUpdateOlapReportPresetCaller = new RemoteMethodCaller("olapReport", "saveOrUpdateOlapReportPreset");
+			saveOrUpdateOlapReportPresetCaller.AddArg("olapReportSetting", typeof(object));
+		}
+
+		public IServiceMethodCall<object> BuildReports(object arg0, bool flag)
+		{
+			return buildReportsCaller.CreateCall<object>(new object[] { arg0, flag });
+		}
+
+		public IServiceMethodCall<object> GetAvailableColumns(object reportType)
+		{
+			return getAvailableColumnsCaller.CreateCall<object>(new object[] { reportType });
+		}
+
+		public IServiceMethodCall<object> BuildReport(object reportType, bool? buildSummary, ICollection<string> groupRowFields, ICollection<string> groupColumnFields, ICollection<string> aggregateFields, object allFilters)
+		{
+			return buildReportCaller.CreateCall<object>(new object[] { reportType, buildSummary, groupRowFields, groupColumnFields, aggregateFields, allFilters });
+		}
+
+		public IServiceMethodCall<Dictionary<string, ICollection<object>>> UniqueValues(object reportType, List<string> fields, object filters)
+		{
+			return uniqueValuesCaller.CreateCall<Dictionary<string, ICollection<object>>>(new object[] { reportType, fields, filters });
+		}
+
+		public IServiceMethodCall<Dictionary<string, ICollection<object>>> ActualUniqueValues(object reportType, List<string> fields, object filters)
+		{
+			return actualUniqueValuesCaller.CreateCall<Dictionary<string, ICollection<object>>>(new object[] { reportType, fields, filters });
+		}
+
+		public IServiceMethodCall<object> SaveOrUpdateOlapReportPreset(object olapReportSetting)
+		{
+			return saveOrUpdateOlapReportPresetCaller.CreateCall<object>(new object[] { olapReportSetting });
+		}
+	}
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "production" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class ProductionService : IProductionService
+	{
+		private readonly RemoteMethodCaller getGoodsListConsideringWriteoffStrategyCaller;
+
+		private readonly RemoteMethodCaller getGoodsListCaller;
+
+		internal ProductionService()
+		{
+			getGoodsListConsideringWriteoffStrategyCaller = new RemoteMethodCaller("production", "getGoodsListConsideringWriteoffStrategy");
+			getGoodsListConsideringWriteoffStrategyCaller.AddArg("date", typeof(DateTime));
+			getGoodsListConsideringWriteoffStrategyCaller.AddArg("productsAndAmounts", typeof(object));
+			getGoodsListConsideringWriteoffStrategyCaller.AddArg("recordsByStore", typeof(object));
+			getGoodsListCaller = new RemoteMethodCaller("production", "getGoodsList");
+			getGoodsListCaller.AddArg("dt", typeof(DateTime));
+			getGoodsListCaller.AddArg("orderMap", typeof(object));
+			getGoodsListCaller.AddArg("store", typeof(object));
+		}
+
+		public IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, object productsAndAmounts, object recordsByStore)
+		{
+			return getGoodsListConsideringWriteoffStrategyCaller.CreateCall<object>(new object[] { date, productsAndAmounts, recordsByStore });
+		}
+
+		public IServiceMethodCall<object> GetGoodsList(DateTime dt, object orderMap, object store)
+		{
+			return getGoodsListCaller.CreateCall<object>(new object[] { dt, orderMap, store });
+		}
+	}
+}

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Common;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "replicationMasterServer" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class ReplicationMasterServerService : IReplicationMasterServerService
+	{
+		private readonly RemoteMethodCaller addReplicationConfigCaller;
+
+		private readonly RemoteMethodCaller updateReplicationConfigCaller;
+
+		private readonly RemoteMethodCaller removeReplicationConfigCaller;
+
+		private readonly RemoteMethodCaller restoreReplicationConfigCaller;
+
+		private readonly RemoteMethodCaller forcedUnregistedDepartmentCaller;
+
+		private readonly RemoteMethodCaller getReplicationLogCaller;
+
+		private readonly RemoteMethodCaller updateRMSInstanceToForceReplicationCaller;
+
+		private readonly RemoteMethodCaller updateAllowReplicationSchedulesCaller;
+
+		internal ReplicationMasterServerService()
+		{
+			addReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "addReplicationConfig");
+			addReplicationConfigCaller.AddArg("replicationConfig", typeof(object));
+			updateReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "updateReplicationConfig");
+			updateReplicationConfigCaller.AddArg("replicationConfig", typeof(object));
+			removeReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "removeReplicationConfig");
+			removeReplicationConfigCaller.AddArg("replicationConfigId", typeof(object));
+			restoreReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "restoreReplicationConfig");
+			restoreReplicationConfigCaller.AddArg("replicationConfigId", typeof(object));
+			forcedUnregistedDepartmentCaller = new RemoteMethodCaller("replicationMasterServer", "forcedUnregistedDepartment");
+			forcedUnregistedDepartmentCaller.AddArg("arg0", typeof(object));
+			getReplicationLogCaller = new RemoteMethodCaller("replicationMasterServer", "getReplicationLog");
+			getReplicationLogCaller.AddArg("department", typeof(object));
+			updateRMSInstanceToForceReplicationCaller = new RemoteMethodCaller("replicationMasterServer", "updateRMSInstanceToForceReplication");
+			updateRMSInstanceToForceReplicationCaller.AddArg("list", typeof(object));
+			updateRMSInstanceToForceReplicationCaller.AddArg("isForcedReplication", typeof(bool));
+			updateAllowReplicationSchedulesCaller = new RemoteMethodCaller("replicationMasterServer", "updateAllowReplicationSchedules");
+			updateAllowReplicationSchedulesCaller.AddArg("newState", typeof(bool));
+		}
+
+		public IServiceMethodCall<object> AddReplicationConfig(object replicationConfig)
+		{
+			return addReplicationConfigCaller.CreateCall<object>(new object[] { replicationConfig });
+		}
+
+		public IServiceMethodCall<object> UpdateReplicationConfig(object replicationConfig)
+		{
+			return updateReplicationConfigCaller.CreateCall<object>(new object[] { replicationConfig });
+		}
+
+		public IServiceMethodCall<bool> RemoveReplicationConfig(object replicationConfigId)
+		{
+			return removeReplicationConfigCaller.CreateCall<bool>(new object[] { replicationConfigId });
+		}
+
+		public IServiceMethodCall<bool> RestoreReplicationConfig(object replicationConfigId)
+		{
+			return restoreReplicationConfigCaller.CreateCall<bool>(new object[] { replicationConfigId });
+		}
+
+		public IServiceMethodCall<object> ForcedUnregistedDepartment(object arg0)
+		{
+			return forcedUnregistedDepartmentCaller.CreateCall<object>(new object[] { arg0 });
+		}
+
+		public IServiceMethodCall<object> GetReplicationLog(object department)
+		{
+			return getReplicationLogCaller.CreateCall<object>(new object[] { department });
+		}
+
+		public IServiceMethodCall<object> UpdateRMSInstanceToForceReplication(object list, bool isForcedReplication)
+		{
+			return updateRMSInstanceToForceReplicationCaller.CreateCall<object>(new object[] { list, isForcedReplication });
+		}
+
+		public IServiceMethodCall<object> UpdateAllowReplicationSchedules(bool newState)
+		{
+			return updateAllowReplicationSchedulesCaller.CreateCall<object>(new object[] { newState });
+		}
+	}
+}
