@@ -16,6 +16,10 @@ namespace Brarovo.UI.PrintTemplates.Documents.ReturnedInvoice
 {
 }
 
+namespace Brarovo.UI.PrintTemplates.Manager.Helpers
+{
+}
+
 namespace BRAROVO.Utils.LinqUtils
 {
 }
