@@ -4,6 +4,7 @@ using Brarovo.UI.Common.Controls.ChildWindow;
 using Brarovo.UI.PrintTemplates.Core.Interfaces;
 using Stimulsoft.Report;
 using CoreResources = Brarovo.UI.PrintTemplates.Core.Properties.Resources;
+using Resources = Brarovo.UI.PrintTemplates.Properties.Resources;
 
 namespace Brarovo.UI.PrintTemplates.Core
 {
@@ -27,7 +28,7 @@ namespace Brarovo.UI.PrintTemplates.Core
             Text = package.Name;
 
             var panel = new FlowLayoutPanel { Dock = DockStyle.Fill };
-            panel.Controls.Add(CreateButton(Properties.Resources.ReportTemplateLoadFromFile, (sender, args) => LoadFromFile()));
+            panel.Controls.Add(CreateButton(Resources.ReportTemplateLoadFromFile, (sender, args) => LoadFromFile()));
             panel.Controls.Add(CreateButton(CoreResources.TemplateEditorPreview, (sender, args) => Preview()));
             panel.Controls.Add(CreateButton(CoreResources.TemplateEditorSave, (sender, args) => Save()));
             Controls.Add(panel);
@@ -44,7 +45,7 @@ namespace Brarovo.UI.PrintTemplates.Core
 
         private void LoadFromFile()
         {
-            using (var dialog = new OpenFileDialog { Filter = Properties.Resources.PrintTemplateManagerFileDialogFilter })
+            using (var dialog = new OpenFileDialog { Filter = Resources.PrintTemplateManagerFileDialogFilter })
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                 {
