@@ -13,5 +13,7 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.XtraEditors.Controls.CheckedListBoxItem GetItem(int indexItemBelowMouse) { return default; }
         public bool HotTrackItems { get; set; }
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
+        public global::DevExpress.XtraEditors.HotTrackSelectMode HotTrackSelectMode { get; set; }
+        public new event global::DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
     }
 }

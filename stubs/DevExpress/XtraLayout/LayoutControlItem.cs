@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraLayout
 {
-    public class LayoutControlItem : System.ComponentModel.ISupportInitialize
+    public class LayoutControlItem : global::DevExpress.XtraLayout.BaseLayoutItem, System.ComponentModel.ISupportInitialize
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
@@ -26,5 +26,10 @@ namespace DevExpress.XtraLayout
         public string Name { get; set; }
         public global::System.Drawing.Point Location { get; set; }
         public object Control { get; set; }
+        public global::DevExpress.Utils.Locations TextLocation { get; set; }
+        public global::DevExpress.XtraLayout.SizeConstraintsType SizeConstraintsType { get; set; }
+        public global::DevExpress.XtraLayout.TextAlignModeItem TextAlignMode { get; set; }
+        public global::DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
+        public global::DevExpress.XtraLayout.Utils.LayoutVisibility Visibility { get; set; }
     }
 }
