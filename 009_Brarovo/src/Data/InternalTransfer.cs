@@ -15,15 +15,13 @@ namespace Brarovo.Data
 
         private bool isDuplicate;
 
-        private Guid id;
-
         private string documentNumber;
 
         private Store docStoreTo;
 
         private Store docStore;
 
-        private BindingList<IncomingDocumentItem> docItems;
+        private System.ComponentModel.BindingList<IncomingDocumentItem> docItems;
 
         private Account docAccount;
 
@@ -35,7 +33,13 @@ namespace Brarovo.Data
 
         private string comment;
 
-        public InternalTransfer()
+        // Защищенный конструктор только для ORM.
+        protected InternalTransfer()
+        {
+        }
+
+        public InternalTransfer(Guid id)
+            : base(id)
         {
         }
 
@@ -77,7 +81,7 @@ namespace Brarovo.Data
             set { docAccount = value; }
         }
 
-        public BindingList<IncomingDocumentItem> DocItems
+        public System.ComponentModel.BindingList<IncomingDocumentItem> DocItems
         {
             get { return docItems; }
             set { docItems = value; }
@@ -99,12 +103,6 @@ namespace Brarovo.Data
         {
             get { return documentNumber; }
             set { documentNumber = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
 
         public bool IsDuplicate

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("Product")]
-    public class Product : PersistedEntity
+    public class Product : ProductTreeEntity
     {
         private decimal vatPercent;
 
@@ -83,15 +83,13 @@ namespace Brarovo.Data
 
         private string num;
 
-        private List<ChoiceBinding> notNullableModifiers;
+        private object notNullableModifiers;
+
+        private object notNullOrderedProducers;
 
         private IEnumerable<Container> nonDeletedContainers;
 
-        private string nameLocal;
-
         private string nameKitchen;
-
-        private string name;
 
         private List<ChoiceBindingRedefinition> modifierSchemaRedefinitions;
 
@@ -101,13 +99,13 @@ namespace Brarovo.Data
 
         private int minimumTimePayProductDurationMinutes;
 
-        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
+        private object minimalStoreBalanceLevels;
 
         private object mayHaveDefaultCourse;
 
         private bool mayHaveAssemblyCharts;
 
-        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
+        private object maximumStoreBalanceLevels;
 
         private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
 
@@ -203,6 +201,8 @@ namespace Brarovo.Data
 
         private bool chequePrintable;
 
+        private object chart;
+
         private ProductCategory category;
 
         private bool canSetOpenPrice;
@@ -213,7 +213,7 @@ namespace Brarovo.Data
 
         private bool canBuyFromCashdesk;
 
-        private Dictionary<string, BarcodeContainer> barcodes;
+        private object barcodes;
 
         private bool amountIndependentOfParentAmount;
 
@@ -227,7 +227,7 @@ namespace Brarovo.Data
 
         private AccountingCategory accountingCategory;
 
-        public static ReadOnlyCollection<Product> GetAllNativeProducts()
+        public static System.Collections.ObjectModel.ReadOnlyCollection<Product> GetAllNativeProducts()
         {
             throw new NotSupportedException();
         }
@@ -311,7 +311,12 @@ namespace Brarovo.Data
             set { amountIndependentOfParentAmount = value; }
         }
 
-        public Dictionary<string, BarcodeContainer> Barcodes
+        public IEnumerable<Product> AsSequence()
+        {
+            return default(IEnumerable<Product>);
+        }
+
+        public object Barcodes
         {
             get { return barcodes; }
             set { barcodes = value; }
@@ -347,6 +352,12 @@ namespace Brarovo.Data
             set { category = value; }
         }
 
+        public object Chart
+        {
+            get { return chart; }
+            set { chart = value; }
+        }
+
         public bool ChequePrintable
         {
             get { return chequePrintable; }
@@ -375,6 +386,11 @@ namespace Brarovo.Data
         {
             get { return containers; }
             set { containers = value; }
+        }
+
+        public bool ContainsKey(object arg0)
+        {
+            return default(bool);
         }
 
         public bool ContainsRequiredModifier
@@ -536,6 +552,11 @@ namespace Brarovo.Data
             return default(Container);
         }
 
+        public decimal? GetMarkupForDepartment(object arg0)
+        {
+            return default(decimal?);
+        }
+
         public NutritionValue GetNutritionValue(object arg0, object arg1)
         {
             return default(NutritionValue);
@@ -664,7 +685,7 @@ namespace Brarovo.Data
             set { markupSettings = value; }
         }
 
-        public Dictionary<Store, StoreLevelValue> MaximumStoreBalanceLevels
+        public object MaximumStoreBalanceLevels
         {
             get { return maximumStoreBalanceLevels; }
             set { maximumStoreBalanceLevels = value; }
@@ -682,7 +703,7 @@ namespace Brarovo.Data
             set { mayHaveDefaultCourse = value; }
         }
 
-        public Dictionary<Store, StoreLevelValue> MinimalStoreBalanceLevels
+        public object MinimalStoreBalanceLevels
         {
             get { return minimalStoreBalanceLevels; }
             set { minimalStoreBalanceLevels = value; }
@@ -712,22 +733,15 @@ namespace Brarovo.Data
             set { modifierSchemaRedefinitions = value; }
         }
 
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
         public string NameKitchen
         {
             get { return nameKitchen; }
             set { nameKitchen = value; }
         }
 
-        public string NameLocal
+        public bool NeedStrikeOut(object arg0)
         {
-            get { return nameLocal; }
-            set { nameLocal = value; }
+            return default(bool);
         }
 
         public IEnumerable<Container> NonDeletedContainers
@@ -736,7 +750,13 @@ namespace Brarovo.Data
             set { nonDeletedContainers = value; }
         }
 
-        public List<ChoiceBinding> NotNullableModifiers
+        public object NotNullOrderedProducers
+        {
+            get { return notNullOrderedProducers; }
+            set { notNullOrderedProducers = value; }
+        }
+
+        public object NotNullableModifiers
         {
             get { return notNullableModifiers; }
             set { notNullableModifiers = value; }
@@ -890,6 +910,11 @@ namespace Brarovo.Data
         {
             get { return timePayProductDurationStepMinutes; }
             set { timePayProductDurationStepMinutes = value; }
+        }
+
+        public Product ToModelProduct(object arg0, object arg1)
+        {
+            return default(Product);
         }
 
         public ProductTransferType TransferType
