@@ -4,8 +4,11 @@ namespace DevExpress.XtraBars
     public class PopupMenuBase : System.ComponentModel.Component
     {
         public event global::System.EventHandler Popup;
+
+        protected void OnPopup() => Popup?.Invoke(this, System.EventArgs.Empty);
         public string Name { get; set; }
         public global::DevExpress.XtraBars.BarManager Manager { get; set; }
-        public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get; set; } = new global::DevExpress.XtraBars.LinksInfo();
+        private global::DevExpress.XtraBars.LinksInfo linksPersistInfoValue;
+        public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get => linksPersistInfoValue ?? (linksPersistInfoValue = new global::DevExpress.XtraBars.LinksInfo()); set => linksPersistInfoValue = value; }
     }
 }

@@ -5,17 +5,28 @@ namespace DevExpress.XtraEditors
     {
         public void SendKey(global::System.Windows.Forms.KeyEventArgs keyEventArgs) { }
         public event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawItem;
-        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
+        private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel()); set => lookAndFeelValue = value; }
         public event DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         public event System.EventHandler Popup;
-        public event global::System.EventHandler PropertiesChanged;
-        public bool EnterMoveNextControl { get; set; }
-        public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonPressed;
         public event global::System.EventHandler SelectedValueChanged;
         public event global::System.EventHandler SelectedIndexChanged;
         public void ShowPopup() { }
-        public int SelectedIndex { get; set; }
-        public object SelectedItem { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+        public int SelectedIndex
+        {
+            get => Properties.Items.IndexOf(SelectedItem);
+            set => SelectedItem = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null;
+        }
+
+        public virtual object SelectedItem { get => EditValue; set => EditValue = value; }
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            SelectedIndexChanged?.Invoke(this, System.EventArgs.Empty);
+            SelectedValueChanged?.Invoke(this, System.EventArgs.Empty);
+        }
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
     }
 }

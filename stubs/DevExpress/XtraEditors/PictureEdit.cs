@@ -3,10 +3,8 @@ namespace DevExpress.XtraEditors
 {
     public class PictureEdit : DevExpress.XtraEditors.BaseEdit
     {
-        public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
-        public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
-        public string ToolTip { get; set; }
         public global::System.Drawing.Image Image { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit Properties { get; set; } = new global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
+        public new global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit)base.Properties;
+        protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
     }
 }

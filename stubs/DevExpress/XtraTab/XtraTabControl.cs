@@ -6,16 +6,46 @@ namespace DevExpress.XtraTab
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public object Images { get; set; }
-        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
+        private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel()); set => lookAndFeelValue = value; }
         public event global::DevExpress.XtraTab.TabPageChangingEventHandler SelectedPageChanging;
         public void EndInit() { }
         public void BeginInit() { }
-        public global::DevExpress.Utils.AppearanceObject AppearancePage { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        private global::DevExpress.Utils.AppearanceObject appearancePageValue;
+        public global::DevExpress.Utils.AppearanceObject AppearancePage { get => appearancePageValue ?? (appearancePageValue = new global::DevExpress.Utils.AppearanceObject()); set => appearancePageValue = value; }
         public void EndUpdate() { }
         public void BeginUpdate() { }
         public event DevExpress.XtraTab.TabPageChangedEventHandler SelectedPageChanged;
-        public int SelectedTabPageIndex { get; set; }
-        public global::DevExpress.XtraTab.XtraTabPage SelectedTabPage { get; set; }
+        private global::DevExpress.XtraTab.XtraTabPage shownPage;
+
+        public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] as global::DevExpress.XtraTab.XtraTabPage : null; }
+
+        public global::DevExpress.XtraTab.XtraTabPage SelectedTabPage
+        {
+            get => SelectedTab as global::DevExpress.XtraTab.XtraTabPage;
+            set
+            {
+                SelectedTab = value;
+                if (shownPage != SelectedTabPage) OnSelectedIndexChanged(System.EventArgs.Empty);
+            }
+        }
+
+        protected override void OnSelecting(System.Windows.Forms.TabControlCancelEventArgs e)
+        {
+            base.OnSelecting(e);
+            var args = new global::DevExpress.XtraTab.TabPageChangingEventArgs(shownPage, e.TabPage as global::DevExpress.XtraTab.XtraTabPage);
+            SelectedPageChanging?.Invoke(this, args);
+            e.Cancel |= args.Cancel;
+        }
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (shownPage == SelectedTabPage) return;
+            var previous = shownPage;
+            shownPage = SelectedTabPage;
+            SelectedPageChanged?.Invoke(this, new global::DevExpress.XtraTab.TabPageChangedEventArgs(previous, shownPage));
+        }
         public global::DevExpress.Utils.DefaultBoolean ShowTabHeader { get; set; }
         public int FirstVisiblePageIndex { get; set; }
         public global::DevExpress.XtraTab.ViewInfo.XtraTabHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
