@@ -13,8 +13,8 @@ using Brarovo.Framework.Common.Currency;
 using Brarovo.Framework.Data;
 using Brarovo.Front.PrintTemplates.Extensions;
 using Brarovo.Front.PrintTemplates.Models;
-using PrintTemplates.Core;
-using PrintTemplates.Models;
+using Brarovo.UI.PrintTemplates.Core;
+using Brarovo.UI.PrintTemplates.Models;
 using Brarovo.UI.Common;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
@@ -28,6 +28,11 @@ namespace Brarovo.UI.PrintTemplates.Manager
         private const string reportTemplateResourceKey = "stiReport.ReportSource";
 
         private const string printTemplatesUriPrefix = "http://braratro.ru/back/printtemplates/";
+
+        /// <summary>
+        /// Index of the report page that holds the bands whose numbers get the money format.
+        /// </summary>
+        public const int NumberFormatBanner = 0;
 
         public static bool DerivedTypesFilter(Type m, object baseClassType)
         {
