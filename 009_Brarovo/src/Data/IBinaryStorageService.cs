@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "binaryStorage" service as the client calls it.
+	/// </summary>
+	public interface IBinaryStorageService
+	{
+		IServiceMethodCall<object> Load(string text);
+
+		IServiceMethodCall<object> LoadInfo(string text);
+
+		IServiceMethodCall<object> Save(string text, object templateData);
+
+		IServiceMethodCall<object> Delete(string text);
+	}
+}
