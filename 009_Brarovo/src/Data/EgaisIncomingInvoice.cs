@@ -47,13 +47,11 @@ namespace Brarovo.Data
 
         private bool? packed;
 
-        private IEnumerable<AbstractExternalDocumentItem> items;
+        private object items;
 
         private bool isRepealable;
 
         private bool isEditable;
-
-        private Guid id;
 
         private object egaisConfirmData;
 
@@ -155,12 +153,6 @@ namespace Brarovo.Data
             set { egaisConfirmData = value; }
         }
 
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
-        }
-
         public bool IsEditable
         {
             get { return isEditable; }
@@ -183,7 +175,7 @@ namespace Brarovo.Data
             set { isRepealable = value; }
         }
 
-        public IEnumerable<AbstractExternalDocumentItem> Items
+        public object Items
         {
             get { return items; }
             set { items = value; }

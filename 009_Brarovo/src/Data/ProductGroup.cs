@@ -27,15 +27,11 @@ namespace Brarovo.Data
 
         private string num;
 
-        private string nameLocal;
-
-        private string name;
-
         private DateTime modified;
 
-        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
+        private object minimalStoreBalanceLevels;
 
-        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
+        private object maximumStoreBalanceLevels;
 
         private IDictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
 
@@ -204,13 +200,13 @@ namespace Brarovo.Data
             set { markupSettings = value; }
         }
 
-        public Dictionary<Store, StoreLevelValue> MaximumStoreBalanceLevels
+        public object MaximumStoreBalanceLevels
         {
             get { return maximumStoreBalanceLevels; }
             set { maximumStoreBalanceLevels = value; }
         }
 
-        public Dictionary<Store, StoreLevelValue> MinimalStoreBalanceLevels
+        public object MinimalStoreBalanceLevels
         {
             get { return minimalStoreBalanceLevels; }
             set { minimalStoreBalanceLevels = value; }
@@ -220,18 +216,6 @@ namespace Brarovo.Data
         {
             get { return modified; }
             set { modified = value; }
-        }
-
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
         }
 
         public string Num

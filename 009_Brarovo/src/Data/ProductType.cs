@@ -7,7 +7,9 @@ namespace Brarovo.Data
     [DataClass("ProductType")]
     public class ProductType
     {
-        private decimal _Value;
+        private decimal __Value;
+
+        private AssemblyChart typesWithAssemblyChart;
 
         private bool mayHaveModifiers;
 
@@ -16,6 +18,8 @@ namespace Brarovo.Data
         private bool mayHaveAssemblyChart;
 
         private bool canHaveSize;
+
+        private bool accountable;
 
         public static readonly ProductType DISH = new ProductType("DISH");
         public static readonly ProductType GOODS = new ProductType("GOODS");
@@ -39,12 +43,26 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static readonly AssemblyChart TypesWithAssemblyChart = default(AssemblyChart);
+        public bool Accountable
+        {
+            get { return accountable; }
+            set { accountable = value; }
+        }
+
+        public IEnumerable<ProductType> AsSequence()
+        {
+            return default(IEnumerable<ProductType>);
+        }
 
         public bool CanHaveSize
         {
             get { return canHaveSize; }
             set { canHaveSize = value; }
+        }
+
+        public string GetAlterName()
+        {
+            return default(string);
         }
 
         public string GetLocalName()
@@ -80,10 +98,16 @@ namespace Brarovo.Data
             return default(object);
         }
 
+        public AssemblyChart TypesWithAssemblyChart
+        {
+            get { return typesWithAssemblyChart; }
+            set { typesWithAssemblyChart = value; }
+        }
+
         public decimal _Value
         {
-            get { return _Value; }
-            set { _Value = value; }
+            get { return __Value; }
+            set { __Value = value; }
         }
     }
 }
