@@ -17,6 +17,7 @@ using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.ControlExtentions;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 using Brarovo.UI.Common.src.Controls.ProductTypeFilterControl;
 using Brarovo.UI.Properties;
 using Brarovo.UI.Validation;
@@ -168,7 +169,7 @@ namespace Brarovo.UI.Invoices.Views
 					if (validator.ValidatedColumns != null && validator.ValidatedColumns.Contains(hitInfo.Column))
 					{
 						var result = validator.Validate(record);
-						if (result.ValidationResultType != ValidationResultType.Ok)
+						if (result.ValidationResultType != ValidationResultType.Success)
 						{
 							mes += result.ToolTipText + Environment.NewLine;
 						}
@@ -185,7 +186,7 @@ namespace Brarovo.UI.Invoices.Views
 						// hover time.
 						var cellValue = gridViewInvoice.GetRowCellValue(hitInfo.RowHandle, hitInfo.Column);
 						var result = validator.Validate(cellValue, hitInfo.RowHandle, hitInfo.Column);
-						if (result.ValidationResultType != ValidationResultType.Ok)
+						if (result.ValidationResultType != ValidationResultType.Success)
 						{
 							mes += result.ToolTipText + Environment.NewLine;
 						}
@@ -208,7 +209,7 @@ namespace Brarovo.UI.Invoices.Views
 			var record = gridViewInvoice.GetRow(e.RowHandle) as AbstractInvoiceRecord;
 			if (record != null && !record.IsEmptyRecord)
 			{
-				var result = ValidationResultType.Ok;
+				var result = ValidationResultType.Success;
 
 				var allRowValidators = rowValidators.GetAllValidators();
 				foreach (var rowValidator in allRowValidators)
@@ -219,7 +220,7 @@ namespace Brarovo.UI.Invoices.Views
 					if (validator.ValidatedColumns != null && validator.ValidatedColumns.Contains(e.Column))
 					{
 						result = validator.Validate(record).ValidationResultType;
-						if (result != ValidationResultType.Ok)
+						if (result != ValidationResultType.Success)
 						{
 							// The first failing validator decides the colour, and returning skips
 							// strike-out, so an invalid cell is pink and never struck out.
@@ -235,7 +236,7 @@ namespace Brarovo.UI.Invoices.Views
 					foreach (var validator in allGridValidators)
 					{
 						result = validator.Validate(e.CellValue, e.RowHandle, e.Column).ValidationResultType;
-						if (result != ValidationResultType.Ok)
+						if (result != ValidationResultType.Success)
 						{
 							e.Appearance.BackColor = System.Drawing.Color.Pink;
 							return;
@@ -289,7 +290,7 @@ namespace Brarovo.UI.Invoices.Views
 
 		private void gridInvoice_ContextAction(object sender, ContextMenuActionArgs arg)
 		{
-			if (arg.Action == ActionType.Delete)
+			if (arg.Action == ActionType.REMOVE)
 			{
 				// Selected handles are view positions, which differ from list indexes under
 				// sorting and filtering, so they are mapped to data source indexes before

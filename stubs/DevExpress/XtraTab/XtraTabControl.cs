@@ -1,0 +1,26 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraTab
+{
+    public class XtraTabControl : System.Windows.Forms.TabControl, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public object Images { get; set; }
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; set; } = new global::DevExpress.LookAndFeel.UserLookAndFeel();
+        public event global::DevExpress.XtraTab.TabPageChangingEventHandler SelectedPageChanging;
+        public void EndInit() { }
+        public void BeginInit() { }
+        public global::DevExpress.Utils.AppearanceObject AppearancePage { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public void EndUpdate() { }
+        public void BeginUpdate() { }
+        public event DevExpress.XtraTab.TabPageChangedEventHandler SelectedPageChanged;
+        public int SelectedTabPageIndex { get; set; }
+        public global::DevExpress.XtraTab.XtraTabPage SelectedTabPage { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean ShowTabHeader { get; set; }
+        public int FirstVisiblePageIndex { get; set; }
+        public global::DevExpress.XtraTab.ViewInfo.XtraTabHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
+        public event DevExpress.XtraTab.ViewInfo.CustomHeaderButtonEventHandler CustomHeaderButtonClick;
+        protected virtual global::DevExpress.Accessibility.BaseAccessible CreateAccessibleInstance() { return default; }
+        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+    }
+}
