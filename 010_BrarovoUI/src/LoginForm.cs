@@ -25,6 +25,7 @@ using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.LookAndFeel;
 using Brarovo.UI.EulaDialog;
 using Brarovo.UI.Properties;
+using Resources = Brarovo.GuiCommon.Properties.Resources;
 
 namespace Brarovo.UI
 {
@@ -351,7 +352,7 @@ namespace Brarovo.UI
                     SuspendFormState();
                     ShowLicenseDialog();
                     break;
-                case ConnectionResult.LicenseExpired:
+                case ConnectionResult.LICENSE_EXPIRED:
                     GuiUtil.ShowInfoMessage(this, CommonBackOfficeResources.LoginFormLicenseExpired, Text);
                     SuspendFormState();
                     ShowLicenseDialog();

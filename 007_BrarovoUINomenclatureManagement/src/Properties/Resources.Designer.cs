@@ -2852,5 +2852,41 @@ namespace Brarovo.UI.NomenclatureManagement.Properties {
                 return ResourceManager.GetString("WarningPrintingMessage", resourceCulture);
             }
         }
+        
+        internal static string ErrorMessageCaption {
+            get {
+                return ResourceManager.GetString("ErrorMessageCaption", resourceCulture);
+            }
+        }
+        
+        internal static string InsufficientPermissionsErrorText {
+            get {
+                return ResourceManager.GetString("InsufficientPermissionsErrorText", resourceCulture);
+            }
+        }
+        
+        internal static string ConfigurationStatusEmpty {
+            get {
+                return ResourceManager.GetString("ConfigurationStatusEmpty", resourceCulture);
+            }
+        }
+        
+        internal static string ConfigurationStatusEmptyDescription {
+            get {
+                return ResourceManager.GetString("ConfigurationStatusEmptyDescription", resourceCulture);
+            }
+        }
+        
+        internal static string ConfigurationStatusSet {
+            get {
+                return ResourceManager.GetString("ConfigurationStatusSet", resourceCulture);
+            }
+        }
+        
+        internal static string ConfigurationStatusSetDescription {
+            get {
+                return ResourceManager.GetString("ConfigurationStatusSetDescription", resourceCulture);
+            }
+        }
     }
 }

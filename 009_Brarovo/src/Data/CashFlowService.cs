@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "cashFlow" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class CashFlowService : ICashFlowService
+	{
+		private readonly RemoteMethodCaller setCashFlowCategoriesDeletedCaller;
+
+		internal CashFlowService()
+		{
+			setCashFlowCategoriesDeletedCaller = new RemoteMethodCaller("cashFlow", "setCashFlowCategoriesDeleted");
+			setCashFlowCategoriesDeletedCaller.AddArg("categories", typeof(object));
+			setCashFlowCategoriesDeletedCaller.AddArg("deleted", typeof(bool));
+		}
+
+		public IServiceMethodCall<object> SetCashFlowCategoriesDeleted(object categories, bool deleted)
+		{
+			return setCashFlowCategoriesDeletedCaller.CreateCall<object>(new object[] { categories, deleted });
+		}
+	}
+}

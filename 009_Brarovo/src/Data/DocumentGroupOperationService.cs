@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "documentGroupOperation" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class DocumentGroupOperationService : IDocumentGroupOperationService
+	{
+		private readonly RemoteMethodCaller updateDocumentsCaller;
+
+		private readonly RemoteMethodCaller processDocumentsCaller;
+
+		private readonly RemoteMethodCaller undoProcessDocumentsCaller;
+
+		private readonly RemoteMethodCaller deleteIncomingDocumentsCaller;
+
+		private readonly RemoteMethodCaller unDeleteIncomingDocumentsCaller;
+
+		internal DocumentGroupOperationService()
+		{
+			updateDocumentsCaller = new RemoteMethodCaller("documentGroupOperation", "updateDocuments");
+			updateDocumentsCaller.AddArg("list", typeof(object));
+			processDocumentsCaller = new RemoteMethodCaller("documentGroupOperation", "processDocuments");
+			processDocumentsCaller.AddArg("ids", typeof(object));
+			undoProcessDocumentsCaller = new RemoteMethodCaller("documentGroupOperation", "undoProcessDocuments");
+			undoProcessDocumentsCaller.AddArg("ids", typeof(object));
+			deleteIncomingDocumentsCaller = new RemoteMethodCaller("documentGroupOperation", "deleteIncomingDocuments");
+			deleteIncomingDocumentsCaller.AddArg("ids", typeof(object));
+			unDeleteIncomingDocumentsCaller = new RemoteMethodCaller("documentGroupOperation", "unDeleteIncomingDocuments");
+			unDeleteIncomingDocumentsCaller.AddArg("ids", typeof(object));
+		}
+
+		public IServiceMethodCall<object> UpdateDocuments(object list)
+		{
+			return updateDocumentsCaller.CreateCall<object>(new object[] { list });
+		}
+
+		public IServiceMethodCall<object> ProcessDocuments(object ids)
+		{
+			return processDocumentsCaller.CreateCall<object>(new object[] { ids });
+		}
+
+		public IServiceMethodCall<object> UndoProcessDocuments(object ids)
+		{
+			return undoProcessDocumentsCaller.CreateCall<object>(new object[] { ids });
+		}
+
+		public IServiceMethodCall<object> DeleteIncomingDocuments(object ids)
+		{
+			return deleteIncomingDocumentsCaller.CreateCall<object>(new object[] { ids });
+		}
+
+		public IServiceMethodCall<object> UnDeleteIncomingDocuments(object ids)
+		{
+			return unDeleteIncomingDocumentsCaller.CreateCall<object>(new object[] { ids });
+		}
+	}
+}

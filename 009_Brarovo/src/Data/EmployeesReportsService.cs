@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "employeesReports" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class EmployeesReportsService : IEmployeesReportsService
+	{
+		private readonly RemoteMethodCaller selectSalaryReportByDepartmentsCaller;
+
+		private readonly RemoteMethodCaller selectPersonalReportCaller;
+
+		internal EmployeesReportsService()
+		{
+			selectSalaryReportByDepartmentsCaller = new RemoteMethodCaller("employeesReports", "selectSalaryReportByDepartments");
+			selectSalaryReportByDepartmentsCaller.AddArg("arg0", typeof(object));
+			selectSalaryReportByDepartmentsCaller.AddArg("selectedDepartment", typeof(object));
+			selectSalaryReportByDepartmentsCaller.AddArg("flag", typeof(bool));
+			selectPersonalReportCaller = new RemoteMethodCaller("employeesReports", "selectPersonalReport");
+			selectPersonalReportCaller.AddArg("currentUser", typeof(object));
+			selectPersonalReportCaller.AddArg("arg1", typeof(object));
+			selectPersonalReportCaller.AddArg("chainOrRmsDepartmentsNullableSet", typeof(object));
+		}
+
+		public IServiceMethodCall<object> SelectSalaryReportByDepartments(object arg0, object selectedDepartment, bool flag)
+		{
+			return selectSalaryReportByDepartmentsCaller.CreateCall<object>(new object[] { arg0, selectedDepartment, flag });
+		}
+
+		public IServiceMethodCall<object> SelectPersonalReport(object currentUser, object arg1, object chainOrRmsDepartmentsNullableSet)
+		{
+			return selectPersonalReportCaller.CreateCall<object>(new object[] { currentUser, arg1, chainOrRmsDepartmentsNullableSet });
+		}
+	}
+}

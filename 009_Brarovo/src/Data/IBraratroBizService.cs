@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "braratroBiz" service as the client calls it.
+	/// </summary>
+	public interface IBraratroBizService
+	{
+		IServiceMethodCall<object> GetCheckExchange();
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "cashFlowReport" service as the client calls it.
+	/// </summary>
+	public interface ICashFlowReportService
+	{
+		IServiceMethodCall<object> BuildCashFlowReport(DateTime dateFrom, DateTime date, object departments);
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "egaisInvoices" service as the client calls it.
+	/// </summary>
+	public interface IEgaisInvoicesService
+	{
+		IServiceMethodCall<object> GetEgaisInvoice(object openedDocumentId);
+
+		IServiceMethodCall<object> FillSupplierProducts(object arg0, DateTime date);
+	}
+}

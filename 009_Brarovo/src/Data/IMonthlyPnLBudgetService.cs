@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "monthlyPnLBudget" service as the client calls it.
+	/// </summary>
+	public interface IMonthlyPnLBudgetService
+	{
+		IServiceMethodCall<object> GetBudgetPlan(Guid documentId, object list);
+
+		IServiceMethodCall<object> FillBudgetPlanWithFactsNew(object budget, object list, bool factLastYear);
+
+		IServiceMethodCall<object> SaveBudgetPlan(object plan);
+
+		IServiceMethodCall<object> CreateBudgetPlan(DateTime date, object list);
+
+		IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, object list);
+
+		IServiceMethodCall<object> SetDeletedStatus(object budgetPlan, bool status);
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "sessions" service as the client calls it.
+	/// </summary>
+	public interface ISessionsService
+	{
+		IServiceMethodCall<object> GetSessionsByOperDay(DateTime dateFrom, DateTime dateTo);
+
+		IServiceMethodCall<bool> IsClosedEvent(object valueOrFakeDefault);
+
+		IServiceMethodCall<object> GetClosedSessionDocument(object session);
+
+		IServiceMethodCall<object> GetSessionTransactions(object valueOrFakeDefault);
+
+		IServiceMethodCall<bool> CanAcceptSession(object valueOrFakeDefault);
+
+		IServiceMethodCall<object> SaveClosedSessionDocument(object document, bool flag);
+
+		IServiceMethodCall<bool> IsSessionOpen(DateTime now);
+	}
+}

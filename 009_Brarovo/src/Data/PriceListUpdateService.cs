@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "priceListUpdate" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class PriceListUpdateService : IPriceListUpdateService
+	{
+		private readonly RemoteMethodCaller getPriceListUpdateCaller;
+
+		internal PriceListUpdateService()
+		{
+			getPriceListUpdateCaller = new RemoteMethodCaller("priceListUpdate", "getPriceListUpdate");
+			getPriceListUpdateCaller.AddArg("number", typeof(int));
+			getPriceListUpdateCaller.AddArg("arg1", typeof(object));
+			getPriceListUpdateCaller.AddArg("date", typeof(DateTime));
+			getPriceListUpdateCaller.AddArg("flag", typeof(bool));
+			getPriceListUpdateCaller.AddArg("productDepartmentsMapForServer", typeof(object));
+			getPriceListUpdateCaller.AddArg("productsForServer", typeof(object));
+			getPriceListUpdateCaller.AddArg("priceListIds", typeof(HashSet<Guid>));
+		}
+
+		public IServiceMethodCall<object> GetPriceListUpdate(int number, object arg1, DateTime date, bool flag, object productDepartmentsMapForServer, object productsForServer, HashSet<Guid> priceListIds)
+		{
+			return getPriceListUpdateCaller.CreateCall<object>(new object[] { number, arg1, date, flag, productDepartmentsMapForServer, productsForServer, priceListIds });
+		}
+	}
+}

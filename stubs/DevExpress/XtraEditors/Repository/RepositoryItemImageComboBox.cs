@@ -1,0 +1,20 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemImageComboBox : DevExpress.XtraEditors.Repository.RepositoryItemComboBox, System.ComponentModel.ISupportInitialize
+    {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public void EndInit() { }
+        public void BeginInit() { }
+        public bool ReadOnly { get; set; }
+        public global::DevExpress.Utils.AppearanceObject Appearance { get; set; } = new global::DevExpress.Utils.AppearanceObject();
+        public event global::System.EventHandler EditValueChanged;
+        public global::DevExpress.Utils.ImageCollection SmallImages { get; set; }
+        public string Name { get; set; }
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
+        public global::DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection Items { get; set; } = new global::DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection();
+        public global::DevExpress.XtraEditors.Controls.ShowDropDown ShowDropDown { get; set; }
+        public global::DevExpress.XtraEditors.Repository.ExportMode ExportMode { get; set; }
+    }
+}
