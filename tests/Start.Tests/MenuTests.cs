@@ -1,0 +1,49 @@
+using System.Linq;
+using System.Reflection;
+using Brarovo.BackApi.Core;
+using Brarovo.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+using Brarovo.UI.Editions;
+using Brarovo.UI.StartPage;
+using Xunit;
+
+namespace Start.Tests
+{
+    /// <summary>
+    /// Behind the licence gate: connect, then build the main control as the login does.
+    /// </summary>
+    public class MenuTests : StartTest
+    {
+        private static MainControl LoggedInMainControl()
+        {
+            Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
+            var mainControl = new MainControl();
+            typeof(MainControl).GetMethod("ApplyEdition", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(mainControl, new object[] { EditionManager.CurrentEdition });
+            return mainControl;
+        }
+
+        [Fact]
+        public void NavigationPanelListsTheEditionsMenu()
+        {
+            var mainControl = LoggedInMainControl();
+
+            var shownGroups = mainControl.NavigationPanel.BarControl.Groups.Select(group => ((MenuGroup)group.Tag).Id).ToArray();
+            Assert.All(EditionManager.CurrentEdition.GetMenuGroups(), group => Assert.Contains(group.Id, shownGroups));
+        }
+
+        [Fact]
+        public void OpeningTheStartPageItemOpensItsTab()
+        {
+            var mainControl = LoggedInMainControl();
+            var startPageItem = mainControl.NavigationPanel.MenuItemsByBarItems
+                .First(pair => (pair.Value as MenuItem)?.Tag is StartPageTab).Key;
+
+            typeof(NavigationPanel).GetMethod("ProcessLinkItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(mainControl.NavigationPanel, new[] { startPageItem, startPageItem.Tag });
+
+            Assert.IsType<StartPageControl>(TabManager.INSTANCE.GetCurrentControl());
+        }
+    }
+}

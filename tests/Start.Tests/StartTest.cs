@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Common;
+using Brarovo.Common.Licensing;
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.DependencyInjection;
+using Brarovo.Framework.UI.Common;
+using Brarovo.Licensing.Client;
+using Brarovo.UI;
+using Brarovo.UI.Common.Managers;
+using Brarovo.UI.Editions;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Start.Tests
+{
+    /// <summary>
+    /// Starts the server stand-in once on a loopback port, points the client's Config at it and
+    /// prepares what Program.Main and the MainForm constructor set before the login.
+    /// </summary>
+    public abstract class StartTest
+    {
+        private const int Port = 18080;
+        private static readonly object Gate = new object();
+        private static bool started;
+
+        protected StartTest()
+        {
+            lock (Gate)
+            {
+                if (started)
+                    return;
+                var users = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "users.xml");
+                new BrarovoServer.Server(Port, BrarovoServer.UserStore.Load(users), null).Start();
+                Config.ServerProtocol = "http";
+                Config.ServerAddr = "127.0.0.1";
+                Config.ServerPort = Port;
+
+                StartupParams.Init(new string[0]);
+                DiHelper.Container.RegisterType<IEditionFactory, RmsEditionFactory>();
+                EditionManager.SetEdition(EditionManager.DetermineEditionOffline());
+                LicenseServiceInstance.Instance = LicenseServiceClient.CreateCustomCached(new NonCachedLicenseInformationAccessor());
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                var owner = new Form();
+                owner.CreateControl();
+                MainFormInstance.MainForm = owner;
+                WatchDogCheckResultsManager.Init();
+                started = true;
+            }
+        }
+
+        /// <summary>
+        /// Connects as the login form does.
+        /// </summary>
+        protected static ConnectionResult Connect(string login, string password)
+        {
+            return ServerSession.Connect("BACK", Config.GetPossibleServerProtocols(), Config.GetServerUrl(string.Empty),
+                login, password, new Synchronizer(MainFormInstance.MainForm), CancellationToken.None).Second;
+        }
+
+        /// <summary>
+        /// Closes every message box the code opens while <paramref name="action"/> runs its dialog,
+        /// and returns their texts.
+        /// </summary>
+        protected static string[] CloseMessageBoxes(Action action, Form keepOpen)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        var text = form.Tag?.GetType().GetProperty("Text")?.GetValue(form.Tag);
+                        if (text != null)
+                        {
+                            texts.Add(text.ToString());
+                            form.Close();
+                            keepOpen.DialogResult = DialogResult.Cancel;
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts.ToArray();
+        }
+
+        /// <summary>
+        /// A string of the client's own resources, as the code reads it.
+        /// </summary>
+        protected static string ClientResource(string className, string name)
+        {
+            var type = typeof(MainForm).Assembly.GetType(className, true);
+            return (string)type.GetProperty(name, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(null);
+        }
+    }
+}
