@@ -1,0 +1,7 @@
+namespace FitekinImport.Dto
+{
+    public class InvoiceParties
+    {
+        public SellerParty SellerParty { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace FitekinImport.Dto
+{
+    public class ItemEntry
+    {
+        public VAT VAT { get; set; }
+
+        public Accounting Accounting { get; set; }
+    }
+}
