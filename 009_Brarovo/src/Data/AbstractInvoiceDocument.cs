@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AbstractInvoiceDocument")]
+    public class AbstractInvoiceDocument : AbstractDocument
+    {
+        private object suppressedWarnings;
+
+        private User supplier;
+
+        private DateTime manualPaymentDate;
+
+        private List<object> items;
+
+        private string invoice;
+
+        private DateTime dueDate;
+
+        private string documentShortCaption;
+
+        private object documentID;
+
+        private Store defaultStore;
+
+        // Защищенный конструктор только для ORM.
+        protected AbstractInvoiceDocument()
+        {
+        }
+
+        public AbstractInvoiceDocument(Guid id)
+            : base(id)
+        {
+        }
+
+        public Store DefaultStore
+        {
+            get { return defaultStore; }
+            set { defaultStore = value; }
+        }
+
+        public object DocumentID
+        {
+            get { return documentID; }
+            set { documentID = value; }
+        }
+
+        public string DocumentShortCaption
+        {
+            get { return documentShortCaption; }
+            set { documentShortCaption = value; }
+        }
+
+        public DateTime DueDate
+        {
+            get { return dueDate; }
+            set { dueDate = value; }
+        }
+
+        public string Invoice
+        {
+            get { return invoice; }
+            set { invoice = value; }
+        }
+
+        public List<object> Items
+        {
+            get { return items; }
+            set { items = value; }
+        }
+
+        public DateTime ManualPaymentDate
+        {
+            get { return manualPaymentDate; }
+            set { manualPaymentDate = value; }
+        }
+
+        public User Supplier
+        {
+            get { return supplier; }
+            set { supplier = value; }
+        }
+
+        public object SuppressedWarnings
+        {
+            get { return suppressedWarnings; }
+            set { suppressedWarnings = value; }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("AccountingDocumentListRecord")]
+    public class AccountingDocumentListRecord : AbstractDocumentListRecord
+    {
+        private DateTime storeTo;
+
+        private DateTime storeFrom;
+
+        private decimal amount;
+
+        public AccountingDocumentListRecord()
+        {
+        }
+
+        public decimal Amount
+        {
+            get { return amount; }
+            set { amount = value; }
+        }
+
+        public DateTime StoreFrom
+        {
+            get { return storeFrom; }
+            set { storeFrom = value; }
+        }
+
+        public DateTime StoreTo
+        {
+            get { return storeTo; }
+            set { storeTo = value; }
+        }
+    }
+}
