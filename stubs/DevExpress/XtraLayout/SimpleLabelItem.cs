@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraLayout
 {
-    public class SimpleLabelItem : System.ComponentModel.ISupportInitialize
+    public class SimpleLabelItem : global::DevExpress.XtraLayout.BaseLayoutItem, System.ComponentModel.ISupportInitialize
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
@@ -14,5 +14,6 @@ namespace DevExpress.XtraLayout
         public global::System.Drawing.Point Location { get; set; }
         public bool AllowHotTrack { get; set; }
         public global::DevExpress.XtraLayout.SizeConstraintsType SizeConstraintsType { get; set; }
+        public global::DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
     }
 }

@@ -108,7 +108,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public string Name { get; set; }
         public global::DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; set; } = new global::DevExpress.XtraGrid.GridGroupSummaryItemCollection();
         public int GroupCount { get; set; }
-        public global::DevExpress.XtraGrid.Views.Grid.IPrintable GridControl { get; set; }
+        public global::DevExpress.XtraPrinting.IPrintable GridControl { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; set; }
         public void ApplyFocusedCellCustomColor() { }
         public void ExpandAllGroups() { }
@@ -135,5 +135,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get; set; }
+        public global::System.Collections.DictionaryEntry GetRowSummaryItem(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
+        public object GetRowFooterCellText(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
+        public bool IsShowRowFooterCell(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
     }
 }

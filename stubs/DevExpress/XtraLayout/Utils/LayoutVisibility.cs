@@ -1,10 +1,9 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
-namespace DevExpress.XtraTreeList.Columns
+namespace DevExpress.XtraLayout.Utils
 {
-    public enum FixedStyle
+    public enum LayoutVisibility
     {
-        Right,
-        None,
-        Left,
+        Always,
+        Never,
     }
 }
