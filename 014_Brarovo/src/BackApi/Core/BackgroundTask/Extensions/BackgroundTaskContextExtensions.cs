@@ -1,6 +1,6 @@
 using System;
+using System.Windows.Forms;
 using Brarovo.Framework.Common;
-using Brarovo.UI.Common.Helpers;
 
 namespace Brarovo.BackApi.Core.BackgroundTask.Extensions
 {
@@ -11,7 +11,7 @@ namespace Brarovo.BackApi.Core.BackgroundTask.Extensions
         /// </summary>
         public static void ShowErrorMessage(this IBackgroundTaskContext context, Exception exception)
         {
-            GuiUtil.ShowErrorMessage(MainFormInstance.MainForm, exception.Message);
+            MessageBox.Show(MainFormInstance.MainForm, exception.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }
