@@ -6,7 +6,18 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
-        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; set; } = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection();
+        public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonPressed;
+
+        internal void RaiseButtonPressed(object editor, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            ButtonPressed?.Invoke(editor, e);
+            ButtonClick?.Invoke(editor, e);
+        }
+        private global::DevExpress.XtraEditors.Controls.EditorButtonCollection buttonsValue;
+        public global::DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get => buttonsValue ?? (buttonsValue = new global::DevExpress.XtraEditors.Controls.EditorButtonCollection()); set => buttonsValue = value; }
         public global::DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
+        public bool ShowPopupShadow { get; set; }
+        public string EditMask { get; set; }
+        public DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
     }
 }
