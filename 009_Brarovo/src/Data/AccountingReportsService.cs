@@ -17,17 +17,17 @@ namespace Brarovo.Data
 		internal AccountingReportsService()
 		{
 			selectBalanceCaller = new RemoteMethodCaller("accountingReports", "selectBalance");
-			selectBalanceCaller.AddArg("dateTo", typeof(object));
-			selectBalanceCaller.AddArg("curReportDepartments", typeof(object));
+			selectBalanceCaller.AddArg("dateTo", typeof(DateInfo));
+			selectBalanceCaller.AddArg("curReportDepartments", typeof(ISet<DepartmentEntity>));
 			selectBalanceCaller.AddArg("detalization", typeof(DateDetalization));
-			selectBalanceCaller.AddArg("dateFrom", typeof(object));
+			selectBalanceCaller.AddArg("dateFrom", typeof(DateInfo));
 			selectProfitAndLossByDateDepartmentConceptionCaller = new RemoteMethodCaller("accountingReports", "selectProfitAndLossByDateDepartmentConception");
-			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("from", typeof(object));
-			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("to", typeof(object));
+			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("from", typeof(DateInfo));
+			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("to", typeof(DateInfo));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("dateDetalization", typeof(DateDetalization));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("arg3", typeof(object));
-			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("departmentsFilter", typeof(object));
-			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("conceptions", typeof(object));
+			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("departmentsFilter", typeof(HashSet<DepartmentEntity>));
+			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("conceptions", typeof(List<Conception>));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("arg6", typeof(object));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("arg7", typeof(object));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("deletedConceptionInIndeal", typeof(bool));
@@ -35,12 +35,12 @@ namespace Brarovo.Data
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("neededLevels", typeof(object));
 		}
 
-		public IServiceMethodCall<object> SelectBalance(object dateTo, object curReportDepartments, DateDetalization detalization, object dateFrom)
+		public IServiceMethodCall<BalanceReport> SelectBalance(DateInfo dateTo, ISet<DepartmentEntity> curReportDepartments, DateDetalization detalization, DateInfo dateFrom)
 		{
-			return selectBalanceCaller.CreateCall<object>(new object[] { dateTo, curReportDepartments, detalization, dateFrom });
+			return selectBalanceCaller.CreateCall<BalanceReport>(new object[] { dateTo, curReportDepartments, detalization, dateFrom });
 		}
 
-		public IServiceMethodCall<object> SelectProfitAndLossByDateDepartmentConception(object from, object to, DateDetalization dateDetalization, object arg3, object departmentsFilter, object conceptions, object arg6, object arg7, bool deletedConceptionInIndeal, bool flag, object neededLevels)
+		public IServiceMethodCall<object> SelectProfitAndLossByDateDepartmentConception(DateInfo from, DateInfo to, DateDetalization dateDetalization, object arg3, HashSet<DepartmentEntity> departmentsFilter, List<Conception> conceptions, object arg6, object arg7, bool deletedConceptionInIndeal, bool flag, object neededLevels)
 		{
 			return selectProfitAndLossByDateDepartmentConceptionCaller.CreateCall<object>(new object[] { from, to, dateDetalization, arg3, departmentsFilter, conceptions, arg6, arg7, deletedConceptionInIndeal, flag, neededLevels });
 		}

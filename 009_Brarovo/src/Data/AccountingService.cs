@@ -88,43 +88,43 @@ namespace Brarovo.Data
 			createOrUpdatePaymentTypesCaller = new RemoteMethodCaller("accounting", "createOrUpdatePaymentTypes");
 			createOrUpdatePaymentTypesCaller.AddArg("newPaymentTypes", typeof(object));
 			updateRegisterRecordsCaller = new RemoteMethodCaller("accounting", "updateRegisterRecords");
-			updateRegisterRecordsCaller.AddArg("account", typeof(object));
-			updateRegisterRecordsCaller.AddArg("modified", typeof(object));
-			updateRegisterRecordsCaller.AddArg("created", typeof(object));
+			updateRegisterRecordsCaller.AddArg("account", typeof(Account));
+			updateRegisterRecordsCaller.AddArg("modified", typeof(List<AccountRegisterRecord>));
+			updateRegisterRecordsCaller.AddArg("created", typeof(List<AccountRegisterRecord>));
 			getRegisterRecordsByDepartmentsCaller = new RemoteMethodCaller("accounting", "getRegisterRecordsByDepartments");
-			getRegisterRecordsByDepartmentsCaller.AddArg("account", typeof(object));
+			getRegisterRecordsByDepartmentsCaller.AddArg("account", typeof(Account));
 			getRegisterRecordsByDepartmentsCaller.AddArg("date", typeof(DateTime));
 			getRegisterRecordsByDepartmentsCaller.AddArg("date2", typeof(DateTime));
-			getRegisterRecordsByDepartmentsCaller.AddArg("user", typeof(object));
-			getRegisterRecordsByDepartmentsCaller.AddArg("arg4", typeof(object));
+			getRegisterRecordsByDepartmentsCaller.AddArg("user", typeof(User));
+			getRegisterRecordsByDepartmentsCaller.AddArg("departmentEntitys", typeof(HashSet<DepartmentEntity>));
 			getRegisterRecordsByPayrollCaller = new RemoteMethodCaller("accounting", "getRegisterRecordsByPayroll");
 			getRegisterRecordsByPayrollCaller.AddArg("payrollId", typeof(object));
 			getRegisterRecordsByPayrollCaller.AddArg("arg1", typeof(object));
 			getAccountBalanceForDepartmentAndCounteragentCaller = new RemoteMethodCaller("accounting", "getAccountBalanceForDepartmentAndCounteragent");
 			getAccountBalanceForDepartmentAndCounteragentCaller.AddArg("date", typeof(DateTime));
-			getAccountBalanceForDepartmentAndCounteragentCaller.AddArg("account", typeof(object));
-			getAccountBalanceForDepartmentAndCounteragentCaller.AddArg("department", typeof(object));
-			getAccountBalanceForDepartmentAndCounteragentCaller.AddArg("counteragent", typeof(object));
+			getAccountBalanceForDepartmentAndCounteragentCaller.AddArg("account", typeof(Account));
+			getAccountBalanceForDepartmentAndCounteragentCaller.AddArg("department", typeof(DepartmentEntity));
+			getAccountBalanceForDepartmentAndCounteragentCaller.AddArg("counteragent", typeof(User));
 			getAccountBalanceForDepartmentCaller = new RemoteMethodCaller("accounting", "getAccountBalanceForDepartment");
 			getAccountBalanceForDepartmentCaller.AddArg("date", typeof(DateTime));
-			getAccountBalanceForDepartmentCaller.AddArg("account", typeof(object));
-			getAccountBalanceForDepartmentCaller.AddArg("department", typeof(object));
+			getAccountBalanceForDepartmentCaller.AddArg("account", typeof(Account));
+			getAccountBalanceForDepartmentCaller.AddArg("department", typeof(DepartmentEntity));
 			getAccountBalanceForCounteragentCaller = new RemoteMethodCaller("accounting", "getAccountBalanceForCounteragent");
 			getAccountBalanceForCounteragentCaller.AddArg("dateTime", typeof(DateTime));
-			getAccountBalanceForCounteragentCaller.AddArg("account", typeof(object));
-			getAccountBalanceForCounteragentCaller.AddArg("counteragent", typeof(object));
+			getAccountBalanceForCounteragentCaller.AddArg("account", typeof(Account));
+			getAccountBalanceForCounteragentCaller.AddArg("counteragent", typeof(User));
 			addPayInOutTypeCaller = new RemoteMethodCaller("accounting", "addPayInOutType");
 			addPayInOutTypeCaller.AddArg("byValue", typeof(object));
 			updatePayInOutTypeCaller = new RemoteMethodCaller("accounting", "updatePayInOutType");
 			updatePayInOutTypeCaller.AddArg("byValue", typeof(object));
 			deletePayInOutTypeCaller = new RemoteMethodCaller("accounting", "deletePayInOutType");
-			deletePayInOutTypeCaller.AddArg("entityInDB", typeof(object));
+			deletePayInOutTypeCaller.AddArg("entityInDB", typeof(PayInOutType));
 			undeletePayInOutTypeCaller = new RemoteMethodCaller("accounting", "undeletePayInOutType");
-			undeletePayInOutTypeCaller.AddArg("entityInDB", typeof(object));
+			undeletePayInOutTypeCaller.AddArg("entityInDB", typeof(PayInOutType));
 			getTransactionsByDocumentIdCaller = new RemoteMethodCaller("accounting", "getTransactionsByDocumentId");
 			getTransactionsByDocumentIdCaller.AddArg("documentId", typeof(Guid));
 			deletePaymentTypeCaller = new RemoteMethodCaller("accounting", "deletePaymentType");
-			deletePaymentTypeCaller.AddArg("type", typeof(object));
+			deletePaymentTypeCaller.AddArg("type", typeof(PaymentType));
 			deletePaymentTypeCaller.AddArg("flag", typeof(bool));
 			updateAccountCaller = new RemoteMethodCaller("accounting", "updateAccount");
 			updateAccountCaller.AddArg("account", typeof(object));
@@ -132,17 +132,17 @@ namespace Brarovo.Data
 			updateAccountCaller.AddArg("newStartBalanceDate", typeof(DateTime));
 			updateAccountCaller.AddArg("startBalanceHasChanged", typeof(bool));
 			setAccountDeletedCaller = new RemoteMethodCaller("accounting", "setAccountDeleted");
-			setAccountDeletedCaller.AddArg("account", typeof(object));
+			setAccountDeletedCaller.AddArg("account", typeof(Account));
 			setAccountDeletedCaller.AddArg("isDelete", typeof(bool));
 			setAccountDeletedCaller.AddArg("skipWarning", typeof(bool));
 			getAccountsBalanceForDepartmentsCaller = new RemoteMethodCaller("accounting", "getAccountsBalanceForDepartments");
 			getAccountsBalanceForDepartmentsCaller.AddArg("date", typeof(DateTime));
 			getAccountsBalanceForDepartmentsCaller.AddArg("departments", typeof(object));
 			getLastAccountUpdateCaller = new RemoteMethodCaller("accounting", "getLastAccountUpdate");
-			getLastAccountUpdateCaller.AddArg("account", typeof(object));
+			getLastAccountUpdateCaller.AddArg("account", typeof(Account));
 			getLastAccountUpdateCaller2 = new RemoteMethodCaller("accounting", "getLastAccountUpdate");
 			getLastAccountUpdateCaller2.AddArg("account", typeof(object));
-			getLastAccountUpdateCaller2.AddArg("arg1", typeof(object));
+			getLastAccountUpdateCaller2.AddArg("user", typeof(User));
 			addRemovalTypeCaller = new RemoteMethodCaller("accounting", "addRemovalType");
 			addRemovalTypeCaller.AddArg("removalType", typeof(object));
 			addRemovalTypeCaller.AddArg("newLocalid", typeof(int?));
@@ -150,24 +150,24 @@ namespace Brarovo.Data
 			updateRemovalTypeCaller.AddArg("removalType", typeof(object));
 			updateRemovalTypeCaller.AddArg("newLocalid", typeof(int?));
 			deleteRemovalTypeCaller = new RemoteMethodCaller("accounting", "deleteRemovalType");
-			deleteRemovalTypeCaller.AddArg("removalType", typeof(object));
+			deleteRemovalTypeCaller.AddArg("removalType", typeof(RemovalType));
 			deleteRemovalTypeCaller.AddArg("flag", typeof(bool));
 			getRegisterRecordListsCaller = new RemoteMethodCaller("accounting", "getRegisterRecordLists");
-			getRegisterRecordListsCaller.AddArg("arg0", typeof(object));
+			getRegisterRecordListsCaller.AddArg("accounts", typeof(HashSet<Account>));
 			getRegisterRecordListsCaller.AddArg("date", typeof(DateTime));
 			getRegisterRecordListsCaller.AddArg("date2", typeof(DateTime));
-			getRegisterRecordListsCaller.AddArg("arg3", typeof(object));
-			getRegisterRecordListsCaller.AddArg("arg4", typeof(object));
+			getRegisterRecordListsCaller.AddArg("departmentEntitys", typeof(HashSet<DepartmentEntity>));
+			getRegisterRecordListsCaller.AddArg("conceptions", typeof(HashSet<Conception>));
 			addPayInOrOutByDepartmentsCaller = new RemoteMethodCaller("accounting", "addPayInOrOutByDepartments");
-			addPayInOrOutByDepartmentsCaller.AddArg("sheffAccount", typeof(object));
+			addPayInOrOutByDepartmentsCaller.AddArg("sheffAccount", typeof(Account));
 			addPayInOrOutByDepartmentsCaller.AddArg("arg1", typeof(object));
-			addPayInOrOutByDepartmentsCaller.AddArg("arg2", typeof(object));
+			addPayInOrOutByDepartmentsCaller.AddArg("payInOutType", typeof(PayInOutType));
 			addPayInOrOutByDepartmentsCaller.AddArg("dateTime", typeof(object));
-			addPayInOrOutByDepartmentsCaller.AddArg("arg4", typeof(object));
-			addPayInOrOutByDepartmentsCaller.AddArg("arg5", typeof(object));
-			addPayInOrOutByDepartmentsCaller.AddArg("arg6", typeof(object));
+			addPayInOrOutByDepartmentsCaller.AddArg("user", typeof(User));
+			addPayInOrOutByDepartmentsCaller.AddArg("account", typeof(Account));
+			addPayInOrOutByDepartmentsCaller.AddArg("decimals", typeof(Dictionary<DepartmentEntity, decimal>));
 			addPayInOrOutByDepartmentsCaller.AddArg("cashFlowCategory", typeof(CashFlowCategory));
-			addPayInOrOutByDepartmentsCaller.AddArg("arg8", typeof(object));
+			addPayInOrOutByDepartmentsCaller.AddArg("conception", typeof(Conception));
 			addPayInOrOutByDepartmentsCaller.AddArg("arg9", typeof(object));
 			addPayInOrOutByDepartmentsCaller.AddArg("docNumber", typeof(object));
 			addPayInOrOutByDepartmentsCaller.AddArg("memoComment", typeof(object));
@@ -176,21 +176,21 @@ namespace Brarovo.Data
 			deleteRegisterRecordsCaller = new RemoteMethodCaller("accounting", "deleteRegisterRecords");
 			deleteRegisterRecordsCaller.AddArg("guids", typeof(HashSet<Guid>));
 			addPayInOrOutForListEmployeesCaller = new RemoteMethodCaller("accounting", "addPayInOrOutForListEmployees");
-			addPayInOrOutForListEmployeesCaller.AddArg("userPays", typeof(object));
-			addPayInOrOutForListEmployeesCaller.AddArg("chiefAccount", typeof(object));
-			addPayInOrOutForListEmployeesCaller.AddArg("counteragent", typeof(object));
-			addPayInOrOutForListEmployeesCaller.AddArg("payType", typeof(object));
+			addPayInOrOutForListEmployeesCaller.AddArg("userPays", typeof(Dictionary<User, decimal>));
+			addPayInOrOutForListEmployeesCaller.AddArg("chiefAccount", typeof(Account));
+			addPayInOrOutForListEmployeesCaller.AddArg("counteragent", typeof(User));
+			addPayInOrOutForListEmployeesCaller.AddArg("payType", typeof(PayInOutType));
 			addPayInOrOutForListEmployeesCaller.AddArg("payDate", typeof(DateTime));
-			addPayInOrOutForListEmployeesCaller.AddArg("account", typeof(object));
-			addPayInOrOutForListEmployeesCaller.AddArg("departmentEntity", typeof(object));
+			addPayInOrOutForListEmployeesCaller.AddArg("account", typeof(Account));
+			addPayInOrOutForListEmployeesCaller.AddArg("departmentEntity", typeof(DepartmentEntity));
 			addPayInOrOutForListEmployeesCaller.AddArg("cashFlowCategory", typeof(CashFlowCategory));
-			addPayInOrOutForListEmployeesCaller.AddArg("conception", typeof(object));
+			addPayInOrOutForListEmployeesCaller.AddArg("conception", typeof(Conception));
 			addPayInOrOutForListEmployeesCaller.AddArg("arg9", typeof(object));
 			addPayInOrOutForListEmployeesCaller.AddArg("arg10", typeof(object));
 			addPayInOrOutForListEmployeesCaller.AddArg("comment", typeof(string));
 			getCashAccountsBalanceByDepartmentsCaller = new RemoteMethodCaller("accounting", "getCashAccountsBalanceByDepartments");
 			getCashAccountsBalanceByDepartmentsCaller.AddArg("dateFrom", typeof(DateTime));
-			getCashAccountsBalanceByDepartmentsCaller.AddArg("list", typeof(object));
+			getCashAccountsBalanceByDepartmentsCaller.AddArg("list", typeof(List<DepartmentEntity>));
 			getTransactionsByIdCaller = new RemoteMethodCaller("accounting", "getTransactionsById");
 			getTransactionsByIdCaller.AddArg("transactionIds", typeof(List<Guid>));
 			importBankStatementsCaller = new RemoteMethodCaller("accounting", "importBankStatements");
@@ -205,9 +205,9 @@ namespace Brarovo.Data
 			updateOrderTypeCaller.AddArg("byValueOrderType", typeof(object));
 		}
 
-		public IServiceMethodCall<object> CreateAccount(object account, bool isDelete, DateTime? newStartBalanceDate, decimal? startBalance)
+		public IServiceMethodCall<Account> CreateAccount(object account, bool isDelete, DateTime? newStartBalanceDate, decimal? startBalance)
 		{
-			return createAccountCaller.CreateCall<object>(new object[] { account, isDelete, newStartBalanceDate, startBalance });
+			return createAccountCaller.CreateCall<Account>(new object[] { account, isDelete, newStartBalanceDate, startBalance });
 		}
 
 		public IServiceMethodCall<object> CreateOrUpdatePaymentTypes(object newPaymentTypes)
@@ -215,32 +215,32 @@ namespace Brarovo.Data
 			return createOrUpdatePaymentTypesCaller.CreateCall<object>(new object[] { newPaymentTypes });
 		}
 
-		public IServiceMethodCall<object> UpdateRegisterRecords(object account, object modified, object created)
+		public IServiceMethodCall<object> UpdateRegisterRecords(Account account, List<AccountRegisterRecord> modified, List<AccountRegisterRecord> created)
 		{
 			return updateRegisterRecordsCaller.CreateCall<object>(new object[] { account, modified, created });
 		}
 
-		public IServiceMethodCall<object> GetRegisterRecordsByDepartments(object account, DateTime date, DateTime date2, object user, object arg4)
+		public IServiceMethodCall<AccountRecordList> GetRegisterRecordsByDepartments(Account account, DateTime date, DateTime date2, User user, HashSet<DepartmentEntity> departmentEntitys)
 		{
-			return getRegisterRecordsByDepartmentsCaller.CreateCall<object>(new object[] { account, date, date2, user, arg4 });
+			return getRegisterRecordsByDepartmentsCaller.CreateCall<AccountRecordList>(new object[] { account, date, date2, user, departmentEntitys });
 		}
 
-		public IServiceMethodCall<object> GetRegisterRecordsByPayroll(object payrollId, object arg1)
+		public IServiceMethodCall<AccountRecordList> GetRegisterRecordsByPayroll(object payrollId, object arg1)
 		{
-			return getRegisterRecordsByPayrollCaller.CreateCall<object>(new object[] { payrollId, arg1 });
+			return getRegisterRecordsByPayrollCaller.CreateCall<AccountRecordList>(new object[] { payrollId, arg1 });
 		}
 
-		public IServiceMethodCall<decimal?> GetAccountBalanceForDepartmentAndCounteragent(DateTime date, object account, object department, object counteragent)
+		public IServiceMethodCall<decimal?> GetAccountBalanceForDepartmentAndCounteragent(DateTime date, Account account, DepartmentEntity department, User counteragent)
 		{
 			return getAccountBalanceForDepartmentAndCounteragentCaller.CreateCall<decimal?>(new object[] { date, account, department, counteragent });
 		}
 
-		public IServiceMethodCall<decimal?> GetAccountBalanceForDepartment(DateTime date, object account, object department)
+		public IServiceMethodCall<decimal?> GetAccountBalanceForDepartment(DateTime date, Account account, DepartmentEntity department)
 		{
 			return getAccountBalanceForDepartmentCaller.CreateCall<decimal?>(new object[] { date, account, department });
 		}
 
-		public IServiceMethodCall<decimal?> GetAccountBalanceForCounteragent(DateTime dateTime, object account, object counteragent)
+		public IServiceMethodCall<decimal?> GetAccountBalanceForCounteragent(DateTime dateTime, Account account, User counteragent)
 		{
 			return getAccountBalanceForCounteragentCaller.CreateCall<decimal?>(new object[] { dateTime, account, counteragent });
 		}
@@ -255,24 +255,24 @@ namespace Brarovo.Data
 			return updatePayInOutTypeCaller.CreateCall<object>(new object[] { byValue });
 		}
 
-		public IServiceMethodCall<object> DeletePayInOutType(object entityInDB)
+		public IServiceMethodCall<object> DeletePayInOutType(PayInOutType entityInDB)
 		{
 			return deletePayInOutTypeCaller.CreateCall<object>(new object[] { entityInDB });
 		}
 
-		public IServiceMethodCall<object> UndeletePayInOutType(object entityInDB)
+		public IServiceMethodCall<object> UndeletePayInOutType(PayInOutType entityInDB)
 		{
 			return undeletePayInOutTypeCaller.CreateCall<object>(new object[] { entityInDB });
 		}
 
-		public IServiceMethodCall<object> GetTransactionsByDocumentId(Guid documentId)
+		public IServiceMethodCall<ICollection<AccountingTransaction>> GetTransactionsByDocumentId(Guid documentId)
 		{
-			return getTransactionsByDocumentIdCaller.CreateCall<object>(new object[] { documentId });
+			return getTransactionsByDocumentIdCaller.CreateCall<ICollection<AccountingTransaction>>(new object[] { documentId });
 		}
 
-		public IServiceMethodCall<object> DeletePaymentType(object type, bool flag)
+		public IServiceMethodCall<PaymentType> DeletePaymentType(PaymentType type, bool flag)
 		{
-			return deletePaymentTypeCaller.CreateCall<object>(new object[] { type, flag });
+			return deletePaymentTypeCaller.CreateCall<PaymentType>(new object[] { type, flag });
 		}
 
 		public IServiceMethodCall<object> UpdateAccount(object account, decimal startBalance, DateTime newStartBalanceDate, bool startBalanceHasChanged)
@@ -285,7 +285,7 @@ namespace Brarovo.Data
 			updateAccountCaller.CallAsync(new object[] { account, startBalance, startBalanceDate, startBalanceChanged }, resultHandler, errorHandler, (IDeserializationContext)null);
 		}
 
-		public IServiceMethodCall<object> SetAccountDeleted(object account, bool isDelete, bool skipWarning)
+		public IServiceMethodCall<object> SetAccountDeleted(Account account, bool isDelete, bool skipWarning)
 		{
 			return setAccountDeletedCaller.CreateCall<object>(new object[] { account, isDelete, skipWarning });
 		}
@@ -295,14 +295,14 @@ namespace Brarovo.Data
 			getAccountsBalanceForDepartmentsCaller.CallAsync(new object[] { date, departments }, resultHandler, errorHandler, (IDeserializationContext)null);
 		}
 
-		public IServiceMethodCall<DateTime?> GetLastAccountUpdate(object account)
+		public IServiceMethodCall<DateTime?> GetLastAccountUpdate(Account account)
 		{
 			return getLastAccountUpdateCaller.CreateCall<DateTime?>(new object[] { account });
 		}
 
-		public IServiceMethodCall<DateTime?> GetLastAccountUpdate(object account, object arg1)
+		public IServiceMethodCall<DateTime?> GetLastAccountUpdate(object account, User user)
 		{
-			return getLastAccountUpdateCaller2.CreateCall<DateTime?>(new object[] { account, arg1 });
+			return getLastAccountUpdateCaller2.CreateCall<DateTime?>(new object[] { account, user });
 		}
 
 		public IServiceMethodCall<object> AddRemovalType(object removalType, int? newLocalid)
@@ -315,24 +315,24 @@ namespace Brarovo.Data
 			return updateRemovalTypeCaller.CreateCall<object>(new object[] { removalType, newLocalid });
 		}
 
-		public IServiceMethodCall<object> DeleteRemovalType(object removalType, bool flag)
+		public IServiceMethodCall<RemovalType> DeleteRemovalType(RemovalType removalType, bool flag)
 		{
-			return deleteRemovalTypeCaller.CreateCall<object>(new object[] { removalType, flag });
+			return deleteRemovalTypeCaller.CreateCall<RemovalType>(new object[] { removalType, flag });
 		}
 
-		public IServiceMethodCall<object> GetRegisterRecordLists(object arg0, DateTime date, DateTime date2, object arg3, object arg4)
+		public IServiceMethodCall<List<AccountRecordList>> GetRegisterRecordLists(HashSet<Account> accounts, DateTime date, DateTime date2, HashSet<DepartmentEntity> departmentEntitys, HashSet<Conception> conceptions)
 		{
-			return getRegisterRecordListsCaller.CreateCall<object>(new object[] { arg0, date, date2, arg3, arg4 });
+			return getRegisterRecordListsCaller.CreateCall<List<AccountRecordList>>(new object[] { accounts, date, date2, departmentEntitys, conceptions });
 		}
 
-		public IServiceMethodCall<object> AddPayInOrOutByDepartments(object sheffAccount, object arg1, object arg2, object dateTime, object arg4, object arg5, object arg6, CashFlowCategory cashFlowCategory, object arg8, object arg9, object docNumber, object memoComment)
+		public IServiceMethodCall<object> AddPayInOrOutByDepartments(Account sheffAccount, object arg1, PayInOutType payInOutType, object dateTime, User user, Account account, Dictionary<DepartmentEntity, decimal> decimals, CashFlowCategory cashFlowCategory, Conception conception, object arg9, object docNumber, object memoComment)
 		{
-			return addPayInOrOutByDepartmentsCaller.CreateCall<object>(new object[] { sheffAccount, arg1, arg2, dateTime, arg4, arg5, arg6, cashFlowCategory, arg8, arg9, docNumber, memoComment });
+			return addPayInOrOutByDepartmentsCaller.CreateCall<object>(new object[] { sheffAccount, arg1, payInOutType, dateTime, user, account, decimals, cashFlowCategory, conception, arg9, docNumber, memoComment });
 		}
 
-		public IServiceMethodCall<object> DeleteRegisterRecord(object valueOrFakeDefault)
+		public IServiceMethodCall<AccountingTransaction> DeleteRegisterRecord(object valueOrFakeDefault)
 		{
-			return deleteRegisterRecordCaller.CreateCall<object>(new object[] { valueOrFakeDefault });
+			return deleteRegisterRecordCaller.CreateCall<AccountingTransaction>(new object[] { valueOrFakeDefault });
 		}
 
 		public IServiceMethodCall<object> DeleteRegisterRecords(HashSet<Guid> guids)
@@ -340,19 +340,19 @@ namespace Brarovo.Data
 			return deleteRegisterRecordsCaller.CreateCall<object>(new object[] { guids });
 		}
 
-		public IServiceMethodCall<object> AddPayInOrOutForListEmployees(object userPays, object chiefAccount, object counteragent, object payType, DateTime payDate, object account, object departmentEntity, CashFlowCategory cashFlowCategory, object conception, object arg9, object arg10, string comment)
+		public IServiceMethodCall<Dictionary<User, AccountingTransaction>> AddPayInOrOutForListEmployees(Dictionary<User, decimal> userPays, Account chiefAccount, User counteragent, PayInOutType payType, DateTime payDate, Account account, DepartmentEntity departmentEntity, CashFlowCategory cashFlowCategory, Conception conception, object arg9, object arg10, string comment)
 		{
-			return addPayInOrOutForListEmployeesCaller.CreateCall<object>(new object[] { userPays, chiefAccount, counteragent, payType, payDate, account, departmentEntity, cashFlowCategory, conception, arg9, arg10, comment });
+			return addPayInOrOutForListEmployeesCaller.CreateCall<Dictionary<User, AccountingTransaction>>(new object[] { userPays, chiefAccount, counteragent, payType, payDate, account, departmentEntity, cashFlowCategory, conception, arg9, arg10, comment });
 		}
 
-		public IServiceMethodCall<object> GetCashAccountsBalanceByDepartments(DateTime dateFrom, object list)
+		public IServiceMethodCall<Dictionary<DepartmentEntity, Dictionary<Account, decimal>>> GetCashAccountsBalanceByDepartments(DateTime dateFrom, List<DepartmentEntity> list)
 		{
-			return getCashAccountsBalanceByDepartmentsCaller.CreateCall<object>(new object[] { dateFrom, list });
+			return getCashAccountsBalanceByDepartmentsCaller.CreateCall<Dictionary<DepartmentEntity, Dictionary<Account, decimal>>>(new object[] { dateFrom, list });
 		}
 
-		public IServiceMethodCall<object> GetTransactionsById(List<Guid> transactionIds)
+		public IServiceMethodCall<ICollection<AccountingTransaction>> GetTransactionsById(List<Guid> transactionIds)
 		{
-			return getTransactionsByIdCaller.CreateCall<object>(new object[] { transactionIds });
+			return getTransactionsByIdCaller.CreateCall<ICollection<AccountingTransaction>>(new object[] { transactionIds });
 		}
 
 		public IServiceMethodCall<object> ImportBankStatements(object bankStatementList)

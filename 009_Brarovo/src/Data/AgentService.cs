@@ -103,7 +103,7 @@ namespace Brarovo.Data
 			getFontNamesForPrintingCaller = new RemoteMethodCaller("agent", "getFontNamesForPrinting");
 			getFontNamesForPrintingCaller.AddArg("agentId", typeof(Guid));
 			getTokensCaller = new RemoteMethodCaller("agent", "getTokens");
-			getTokensCaller.AddArg("cashRegisters", typeof(object));
+			getTokensCaller.AddArg("cashRegisters", typeof(List<CashRegister>));
 			refreshCashRegisterTokenCaller = new RemoteMethodCaller("agent", "refreshCashRegisterToken");
 			refreshCashRegisterTokenCaller.AddArg("cashRegister", typeof(object));
 			deleteCashRegisterTokenCaller = new RemoteMethodCaller("agent", "deleteCashRegisterToken");
@@ -120,9 +120,9 @@ namespace Brarovo.Data
 			return executeDeviceTaskCaller.CreateCall<AgentPostResult>(new object[] { valueOrFakeDefault, task });
 		}
 
-		public IServiceMethodCall<object> SetupDevice(object agentDevice)
+		public IServiceMethodCall<AgentPostResult> SetupDevice(object agentDevice)
 		{
-			return setupDeviceCaller.CreateCall<object>(new object[] { agentDevice });
+			return setupDeviceCaller.CreateCall<AgentPostResult>(new object[] { agentDevice });
 		}
 
 		public IServiceMethodCall<object> CreateOrUpdateTerminalToken(Terminal terminal, string connectionCode)
@@ -180,37 +180,37 @@ namespace Brarovo.Data
 			return revokeTerminalTokensCaller.CreateCall<object>(new object[] { terminals });
 		}
 
-		public IServiceMethodCall<object> StartDeviceAgent(Guid agentId, Guid deviceId)
+		public IServiceMethodCall<AgentPostResult> StartDeviceAgent(Guid agentId, Guid deviceId)
 		{
-			return startDeviceAgentCaller.CreateCall<object>(new object[] { agentId, deviceId });
+			return startDeviceAgentCaller.CreateCall<AgentPostResult>(new object[] { agentId, deviceId });
 		}
 
-		public IServiceMethodCall<object> StopDeviceAgent(Guid agentId, Guid deviceId)
+		public IServiceMethodCall<AgentPostResult> StopDeviceAgent(Guid agentId, Guid deviceId)
 		{
-			return stopDeviceAgentCaller.CreateCall<object>(new object[] { agentId, deviceId });
+			return stopDeviceAgentCaller.CreateCall<AgentPostResult>(new object[] { agentId, deviceId });
 		}
 
-		public IServiceMethodCall<object> ExecuteDeviceTest(Guid deviceId, object testKind)
+		public IServiceMethodCall<AgentPostResult> ExecuteDeviceTest(Guid deviceId, object testKind)
 		{
-			return executeDeviceTestCaller.CreateCall<object>(new object[] { deviceId, testKind });
+			return executeDeviceTestCaller.CreateCall<AgentPostResult>(new object[] { deviceId, testKind });
 		}
 
-		public IServiceMethodCall<object> ExecutePowerDeviceTest(int channel, bool enable, Guid deviceId)
+		public IServiceMethodCall<AgentPostResult> ExecutePowerDeviceTest(int channel, bool enable, Guid deviceId)
 		{
-			return executePowerDeviceTestCaller.CreateCall<object>(new object[] { channel, enable, deviceId });
+			return executePowerDeviceTestCaller.CreateCall<AgentPostResult>(new object[] { channel, enable, deviceId });
 		}
 
-		public IServiceMethodCall<object> GetPrinterList(Guid agentId, object arg1)
+		public IServiceMethodCall<AgentPostResult> GetPrinterList(Guid agentId, object arg1)
 		{
-			return getPrinterListCaller.CreateCall<object>(new object[] { agentId, arg1 });
+			return getPrinterListCaller.CreateCall<AgentPostResult>(new object[] { agentId, arg1 });
 		}
 
-		public IServiceMethodCall<object> GetFontNamesForPrinting(Guid agentId)
+		public IServiceMethodCall<AgentPostResult> GetFontNamesForPrinting(Guid agentId)
 		{
-			return getFontNamesForPrintingCaller.CreateCall<object>(new object[] { agentId });
+			return getFontNamesForPrintingCaller.CreateCall<AgentPostResult>(new object[] { agentId });
 		}
 
-		public IServiceMethodCall<object> GetTokens(object cashRegisters)
+		public IServiceMethodCall<object> GetTokens(List<CashRegister> cashRegisters)
 		{
 			return getTokensCaller.CreateCall<object>(new object[] { cashRegisters });
 		}

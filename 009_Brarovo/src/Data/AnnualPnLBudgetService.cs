@@ -34,19 +34,19 @@ namespace Brarovo.Data
 		{
 			getBudgetPlanCaller = new RemoteMethodCaller("annualPnLBudget", "getBudgetPlan");
 			getBudgetPlanCaller.AddArg("documentId", typeof(Guid));
-			getBudgetPlanCaller.AddArg("list", typeof(object));
+			getBudgetPlanCaller.AddArg("list", typeof(List<DepartmentEntity>));
 			fillBudgetPlanWithFactsCaller = new RemoteMethodCaller("annualPnLBudget", "fillBudgetPlanWithFacts");
 			fillBudgetPlanWithFactsCaller.AddArg("budget", typeof(object));
-			fillBudgetPlanWithFactsCaller.AddArg("list", typeof(object));
+			fillBudgetPlanWithFactsCaller.AddArg("list", typeof(List<DepartmentEntity>));
 			fillBudgetPlanWithFactsCaller.AddArg("factLastYear", typeof(bool));
 			saveBudgetPlanCaller = new RemoteMethodCaller("annualPnLBudget", "saveBudgetPlan");
 			saveBudgetPlanCaller.AddArg("plan", typeof(object));
 			copyOfBudgetPlanCaller = new RemoteMethodCaller("annualPnLBudget", "copyOfBudgetPlan");
 			copyOfBudgetPlanCaller.AddArg("budgetId", typeof(Guid));
-			copyOfBudgetPlanCaller.AddArg("list", typeof(object));
+			copyOfBudgetPlanCaller.AddArg("list", typeof(List<DepartmentEntity>));
 			createBudgetPlanCaller = new RemoteMethodCaller("annualPnLBudget", "createBudgetPlan");
 			createBudgetPlanCaller.AddArg("year", typeof(int));
-			createBudgetPlanCaller.AddArg("list", typeof(object));
+			createBudgetPlanCaller.AddArg("list", typeof(List<DepartmentEntity>));
 			getHierarchyCaller = new RemoteMethodCaller("annualPnLBudget", "getHierarchy");
 			getFullHierarchyCaller = new RemoteMethodCaller("annualPnLBudget", "getFullHierarchy");
 			updateHierarchyUsageCaller = new RemoteMethodCaller("annualPnLBudget", "updateHierarchyUsage");
@@ -59,12 +59,12 @@ namespace Brarovo.Data
 			setDeletedStatusCaller.AddArg("status", typeof(bool));
 		}
 
-		public IServiceMethodCall<object> GetBudgetPlan(Guid documentId, object list)
+		public IServiceMethodCall<object> GetBudgetPlan(Guid documentId, List<DepartmentEntity> list)
 		{
 			return getBudgetPlanCaller.CreateCall<object>(new object[] { documentId, list });
 		}
 
-		public IServiceMethodCall<object> FillBudgetPlanWithFacts(object budget, object list, bool factLastYear)
+		public IServiceMethodCall<object> FillBudgetPlanWithFacts(object budget, List<DepartmentEntity> list, bool factLastYear)
 		{
 			return fillBudgetPlanWithFactsCaller.CreateCall<object>(new object[] { budget, list, factLastYear });
 		}
@@ -74,24 +74,24 @@ namespace Brarovo.Data
 			return saveBudgetPlanCaller.CreateCall<object>(new object[] { plan });
 		}
 
-		public IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, object list)
+		public IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, List<DepartmentEntity> list)
 		{
 			return copyOfBudgetPlanCaller.CreateCall<object>(new object[] { budgetId, list });
 		}
 
-		public IServiceMethodCall<object> CreateBudgetPlan(int year, object list)
+		public IServiceMethodCall<object> CreateBudgetPlan(int year, List<DepartmentEntity> list)
 		{
 			return createBudgetPlanCaller.CreateCall<object>(new object[] { year, list });
 		}
 
-		public IServiceMethodCall<object> GetHierarchy()
+		public IServiceMethodCall<BudgetPlanAccountHierarchy> GetHierarchy()
 		{
-			return getHierarchyCaller.CreateCall<object>(new object[0]);
+			return getHierarchyCaller.CreateCall<BudgetPlanAccountHierarchy>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> GetFullHierarchy()
+		public IServiceMethodCall<BudgetPlanAccountHierarchy> GetFullHierarchy()
 		{
-			return getFullHierarchyCaller.CreateCall<object>(new object[0]);
+			return getFullHierarchyCaller.CreateCall<BudgetPlanAccountHierarchy>(new object[0]);
 		}
 
 		public IServiceMethodCall<object> UpdateHierarchyUsage(List<Guid> list)

@@ -80,13 +80,13 @@ namespace Brarovo.Data
 			updateConceptionCaller.AddArg("conception", typeof(object));
 			createAutoAdditionSettingsCaller = new RemoteMethodCaller("brarovoSetup", "createAutoAdditionSettings");
 			createAutoAdditionSettingsCaller.AddArg("autoAdditionSettings", typeof(object));
-			createAutoAdditionSettingsCaller.AddArg("item", typeof(object));
+			createAutoAdditionSettingsCaller.AddArg("item", typeof(AutoAdditionSettingsItem));
 			editAutoAdditionSettingsCaller = new RemoteMethodCaller("brarovoSetup", "editAutoAdditionSettings");
 			editAutoAdditionSettingsCaller.AddArg("autoAdditionSettings", typeof(object));
-			editAutoAdditionSettingsCaller.AddArg("item", typeof(object));
+			editAutoAdditionSettingsCaller.AddArg("item", typeof(AutoAdditionSettingsItem));
 			deleteAutoAdditionSettingsCaller = new RemoteMethodCaller("brarovoSetup", "deleteAutoAdditionSettings");
 			deleteAutoAdditionSettingsCaller.AddArg("autoAdditionSettings", typeof(object));
-			deleteAutoAdditionSettingsCaller.AddArg("item", typeof(object));
+			deleteAutoAdditionSettingsCaller.AddArg("item", typeof(AutoAdditionSettingsItem));
 			updateCafeSetupCaller = new RemoteMethodCaller("brarovoSetup", "updateCafeSetup");
 			updateCafeSetupCaller.AddArg("cafeSetup", typeof(object));
 			updateDeliverySmsSendingSettingsCaller = new RemoteMethodCaller("brarovoSetup", "updateDeliverySmsSendingSettings");
@@ -94,13 +94,13 @@ namespace Brarovo.Data
 			getMajorServiceModeCaller = new RemoteMethodCaller("brarovoSetup", "getMajorServiceMode");
 			refreshGroupPropertiesCaller = new RemoteMethodCaller("brarovoSetup", "refreshGroupProperties");
 			refreshGroupPropertiesCaller.AddArg("group", typeof(object));
-			refreshGroupPropertiesCaller.AddArg("deletedCookingPlaceTypes", typeof(object));
+			refreshGroupPropertiesCaller.AddArg("deletedCookingPlaceTypes", typeof(List<CookingPlaceType>));
 			refreshGroupPropertiesCaller.AddArg("changedCookingPlaceTypes", typeof(object));
 			refreshGroupPropertiesCaller.AddArg("newCookingPlaceTypes", typeof(object));
-			refreshGroupPropertiesCaller.AddArg("deletedPointsOfSale", typeof(object));
+			refreshGroupPropertiesCaller.AddArg("deletedPointsOfSale", typeof(List<PointOfSale>));
 			refreshGroupPropertiesCaller.AddArg("changedPointsOfSale", typeof(object));
 			refreshGroupPropertiesCaller.AddArg("newPointsOfSale", typeof(object));
-			refreshGroupPropertiesCaller.AddArg("restoredPointsOfSale", typeof(object));
+			refreshGroupPropertiesCaller.AddArg("restoredPointsOfSale", typeof(List<PointOfSale>));
 			refreshSectionPropertiesCaller = new RemoteMethodCaller("brarovoSetup", "refreshSectionProperties");
 			refreshSectionPropertiesCaller.AddArg("restaurantSection", typeof(object));
 			refreshSectionPropertiesCaller.AddArg("changedCookingPlaceTypes", typeof(object));
@@ -123,13 +123,13 @@ namespace Brarovo.Data
 			addRestorauntSectionCaller.AddArg("newGroupId", typeof(Guid));
 			addRestorauntSectionCaller.AddArg("restaurantSection", typeof(object));
 			deleteSectionCaller = new RemoteMethodCaller("brarovoSetup", "deleteSection");
-			deleteSectionCaller.AddArg("section", typeof(object));
+			deleteSectionCaller.AddArg("section", typeof(RestaurantSection));
 			deleteGroupCaller = new RemoteMethodCaller("brarovoSetup", "deleteGroup");
-			deleteGroupCaller.AddArg("group", typeof(object));
+			deleteGroupCaller.AddArg("group", typeof(Group));
 			restoreRestaurantSectionCaller = new RemoteMethodCaller("brarovoSetup", "restoreRestaurantSection");
-			restoreRestaurantSectionCaller.AddArg("section", typeof(object));
+			restoreRestaurantSectionCaller.AddArg("section", typeof(RestaurantSection));
 			restoreGroupCaller = new RemoteMethodCaller("brarovoSetup", "restoreGroup");
-			restoreGroupCaller.AddArg("group", typeof(object));
+			restoreGroupCaller.AddArg("group", typeof(Group));
 			updateGroupLocationCaller = new RemoteMethodCaller("brarovoSetup", "updateGroupLocation");
 			updateGroupLocationCaller.AddArg("updatedGroupLocations", typeof(object));
 			updateErrorNotificationConfigurationCaller = new RemoteMethodCaller("brarovoSetup", "updateErrorNotificationConfiguration");
@@ -164,17 +164,17 @@ namespace Brarovo.Data
 			return updateConceptionCaller.CreateCall<object>(new object[] { conception });
 		}
 
-		public IServiceMethodCall<object> CreateAutoAdditionSettings(object autoAdditionSettings, object item)
+		public IServiceMethodCall<object> CreateAutoAdditionSettings(object autoAdditionSettings, AutoAdditionSettingsItem item)
 		{
 			return createAutoAdditionSettingsCaller.CreateCall<object>(new object[] { autoAdditionSettings, item });
 		}
 
-		public IServiceMethodCall<object> EditAutoAdditionSettings(object autoAdditionSettings, object item)
+		public IServiceMethodCall<object> EditAutoAdditionSettings(object autoAdditionSettings, AutoAdditionSettingsItem item)
 		{
 			return editAutoAdditionSettingsCaller.CreateCall<object>(new object[] { autoAdditionSettings, item });
 		}
 
-		public IServiceMethodCall<object> DeleteAutoAdditionSettings(object autoAdditionSettings, object item)
+		public IServiceMethodCall<object> DeleteAutoAdditionSettings(object autoAdditionSettings, AutoAdditionSettingsItem item)
 		{
 			return deleteAutoAdditionSettingsCaller.CreateCall<object>(new object[] { autoAdditionSettings, item });
 		}
@@ -194,7 +194,7 @@ namespace Brarovo.Data
 			return getMajorServiceModeCaller.CreateCall<GroupServiceMode>(new object[0]);
 		}
 
-		public IServiceMethodCall<bool> RefreshGroupProperties(object group, object deletedCookingPlaceTypes, object changedCookingPlaceTypes, object newCookingPlaceTypes, object deletedPointsOfSale, object changedPointsOfSale, object newPointsOfSale, object restoredPointsOfSale)
+		public IServiceMethodCall<bool> RefreshGroupProperties(object group, List<CookingPlaceType> deletedCookingPlaceTypes, object changedCookingPlaceTypes, object newCookingPlaceTypes, List<PointOfSale> deletedPointsOfSale, object changedPointsOfSale, object newPointsOfSale, List<PointOfSale> restoredPointsOfSale)
 		{
 			return refreshGroupPropertiesCaller.CreateCall<bool>(new object[] { group, deletedCookingPlaceTypes, changedCookingPlaceTypes, newCookingPlaceTypes, deletedPointsOfSale, changedPointsOfSale, newPointsOfSale, restoredPointsOfSale });
 		}
@@ -234,22 +234,22 @@ namespace Brarovo.Data
 			return addRestorauntSectionCaller.CreateCall<object>(new object[] { newGroupId, restaurantSection });
 		}
 
-		public IServiceMethodCall<object> DeleteSection(object section)
+		public IServiceMethodCall<object> DeleteSection(RestaurantSection section)
 		{
 			return deleteSectionCaller.CreateCall<object>(new object[] { section });
 		}
 
-		public IServiceMethodCall<object> DeleteGroup(object group)
+		public IServiceMethodCall<object> DeleteGroup(Group group)
 		{
 			return deleteGroupCaller.CreateCall<object>(new object[] { group });
 		}
 
-		public IServiceMethodCall<object> RestoreRestaurantSection(object section)
+		public IServiceMethodCall<object> RestoreRestaurantSection(RestaurantSection section)
 		{
 			return restoreRestaurantSectionCaller.CreateCall<object>(new object[] { section });
 		}
 
-		public IServiceMethodCall<object> RestoreGroup(object group)
+		public IServiceMethodCall<object> RestoreGroup(Group group)
 		{
 			return restoreGroupCaller.CreateCall<object>(new object[] { group });
 		}

@@ -17,10 +17,10 @@ namespace Brarovo.Data
 			buildCashFlowReportCaller = new RemoteMethodCaller("cashFlowReport", "buildCashFlowReport");
 			buildCashFlowReportCaller.AddArg("dateFrom", typeof(DateTime));
 			buildCashFlowReportCaller.AddArg("date", typeof(DateTime));
-			buildCashFlowReportCaller.AddArg("departments", typeof(object));
+			buildCashFlowReportCaller.AddArg("departments", typeof(List<DepartmentEntity>));
 		}
 
-		public IServiceMethodCall<Report> BuildCashFlowReport(DateTime dateFrom, DateTime date, object departments)
+		public IServiceMethodCall<Report> BuildCashFlowReport(DateTime dateFrom, DateTime date, List<DepartmentEntity> departments)
 		{
 			return buildCashFlowReportCaller.CreateCall<Report>(new object[] { dateFrom, date, departments });
 		}

@@ -18,20 +18,20 @@ namespace Brarovo.Data
 		{
 			getBackOfficeNomenclatureUpdateForcedCaller = new RemoteMethodCaller("compositeUpdate", "getBackOfficeNomenclatureUpdateForced");
 			getBackOfficeNomenclatureUpdateForcedCaller.AddArg("knownRevision", typeof(int));
-			getBackOfficeNomenclatureUpdateForcedCaller.AddArg("department", typeof(object));
+			getBackOfficeNomenclatureUpdateForcedCaller.AddArg("department", typeof(DepartmentEntity));
 			getBackOfficeNomenclatureUpdateCachedCaller = new RemoteMethodCaller("compositeUpdate", "getBackOfficeNomenclatureUpdateCached");
 			getBackOfficeNomenclatureUpdateCachedCaller.AddArg("knownRevision", typeof(int));
-			getBackOfficeNomenclatureUpdateCachedCaller.AddArg("department", typeof(object));
+			getBackOfficeNomenclatureUpdateCachedCaller.AddArg("department", typeof(DepartmentEntity));
 		}
 
-		public IServiceMethodCall<object> GetBackOfficeNomenclatureUpdateForced(int knownRevision, object department)
+		public IServiceMethodCall<BackOfficeNomenclatureUpdate> GetBackOfficeNomenclatureUpdateForced(int knownRevision, DepartmentEntity department)
 		{
-			return getBackOfficeNomenclatureUpdateForcedCaller.CreateCall<object>(new object[] { knownRevision, department });
+			return getBackOfficeNomenclatureUpdateForcedCaller.CreateCall<BackOfficeNomenclatureUpdate>(new object[] { knownRevision, department });
 		}
 
-		public IServiceMethodCall<object> GetBackOfficeNomenclatureUpdateCached(int knownRevision, object department)
+		public IServiceMethodCall<BackOfficeNomenclatureUpdate> GetBackOfficeNomenclatureUpdateCached(int knownRevision, DepartmentEntity department)
 		{
-			return getBackOfficeNomenclatureUpdateCachedCaller.CreateCall<object>(new object[] { knownRevision, department });
+			return getBackOfficeNomenclatureUpdateCachedCaller.CreateCall<BackOfficeNomenclatureUpdate>(new object[] { knownRevision, department });
 		}
 	}
 }

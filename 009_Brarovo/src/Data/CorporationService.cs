@@ -38,18 +38,18 @@ namespace Brarovo.Data
 			getDepartmentUnCodeCaller = new RemoteMethodCaller("corporation", "getDepartmentUnCode");
 			getDepartmentUnCodeCaller.AddArg("strings", typeof(List<string>));
 			setUnloadNowCaller = new RemoteMethodCaller("corporation", "setUnloadNow");
-			setUnloadNowCaller.AddArg("departments", typeof(object));
+			setUnloadNowCaller.AddArg("departments", typeof(List<Department>));
 			setUnloadNowCaller.AddArg("flag", typeof(bool));
 			saveCorporatedEntitiesCaller = new RemoteMethodCaller("corporation", "saveCorporatedEntities");
 			saveCorporatedEntitiesCaller.AddArg("arg0", typeof(object));
 			saveCorporatedEntitiesCaller.AddArg("arg1", typeof(object));
-			saveCorporatedEntitiesCaller.AddArg("arg2", typeof(object));
+			saveCorporatedEntitiesCaller.AddArg("guids", typeof(Dictionary<Guid, Dictionary<CookingPlaceType, Guid>>));
 			updateRMSCorporatedHierarchyCaller = new RemoteMethodCaller("corporation", "updateRMSCorporatedHierarchy");
 			updateRMSCorporatedHierarchyCaller.AddArg("corporation", typeof(object));
 			updateRMSCorporatedHierarchyCaller.AddArg("jurPerson", typeof(object));
 			updateRMSCorporatedHierarchyCaller.AddArg("departmentEntity", typeof(object));
 			schedulePeriodChangesCaller = new RemoteMethodCaller("corporation", "schedulePeriodChanges");
-			schedulePeriodChangesCaller.AddArg("tasks", typeof(object));
+			schedulePeriodChangesCaller.AddArg("tasks", typeof(List<DepartmentPeriodCloseTask>));
 			removeSchedulesCaller = new RemoteMethodCaller("corporation", "removeSchedules");
 			removeSchedulesCaller.AddArg("removingTasks", typeof(List<Guid>));
 		}
@@ -74,14 +74,14 @@ namespace Brarovo.Data
 			return getDepartmentUnCodeCaller.CreateCall<string>(new object[] { strings });
 		}
 
-		public IServiceMethodCall<object> SetUnloadNow(object departments, bool flag)
+		public IServiceMethodCall<object> SetUnloadNow(List<Department> departments, bool flag)
 		{
 			return setUnloadNowCaller.CreateCall<object>(new object[] { departments, flag });
 		}
 
-		public IServiceMethodCall<object> SaveCorporatedEntities(object arg0, object arg1, object arg2)
+		public IServiceMethodCall<object> SaveCorporatedEntities(object arg0, object arg1, Dictionary<Guid, Dictionary<CookingPlaceType, Guid>> guids)
 		{
-			return saveCorporatedEntitiesCaller.CreateCall<object>(new object[] { arg0, arg1, arg2 });
+			return saveCorporatedEntitiesCaller.CreateCall<object>(new object[] { arg0, arg1, guids });
 		}
 
 		public IServiceMethodCall<object> UpdateRMSCorporatedHierarchy(object corporation, object jurPerson, object departmentEntity)
@@ -89,7 +89,7 @@ namespace Brarovo.Data
 			return updateRMSCorporatedHierarchyCaller.CreateCall<object>(new object[] { corporation, jurPerson, departmentEntity });
 		}
 
-		public IServiceMethodCall<object> SchedulePeriodChanges(object tasks)
+		public IServiceMethodCall<object> SchedulePeriodChanges(List<DepartmentPeriodCloseTask> tasks)
 		{
 			return schedulePeriodChangesCaller.CreateCall<object>(new object[] { tasks });
 		}

@@ -18,7 +18,7 @@ namespace Brarovo.Data
 		{
 			isEnabledCaller = new RemoteMethodCaller("deliveryExternalAssignation", "isEnabled");
 			assignDeliveryToTerminalCaller = new RemoteMethodCaller("deliveryExternalAssignation", "assignDeliveryToTerminal");
-			assignDeliveryToTerminalCaller.AddArg("arg0", typeof(object));
+			assignDeliveryToTerminalCaller.AddArg("assignationRequest", typeof(AssignationRequest));
 		}
 
 		public IServiceMethodCall<bool> IsEnabled()
@@ -26,9 +26,9 @@ namespace Brarovo.Data
 			return isEnabledCaller.CreateCall<bool>(new object[0]);
 		}
 
-		public IServiceMethodCall<AssignationResponse> AssignDeliveryToTerminal(object arg0)
+		public IServiceMethodCall<AssignationResponse> AssignDeliveryToTerminal(AssignationRequest assignationRequest)
 		{
-			return assignDeliveryToTerminalCaller.CreateCall<AssignationResponse>(new object[] { arg0 });
+			return assignDeliveryToTerminalCaller.CreateCall<AssignationResponse>(new object[] { assignationRequest });
 		}
 	}
 }

@@ -32,9 +32,9 @@ namespace Brarovo.Data
 			setDeliveryTerminalRegisteredCaller.AddArg("isRegistered", typeof(bool));
 		}
 
-		public IServiceMethodCall<object> GetAllDeliveryTerminals(int knownRevision)
+		public IServiceMethodCall<ICollection<DeliveryTerminal>> GetAllDeliveryTerminals(int knownRevision)
 		{
-			return getAllDeliveryTerminalsCaller.CreateCall<object>(new object[] { knownRevision });
+			return getAllDeliveryTerminalsCaller.CreateCall<ICollection<DeliveryTerminal>>(new object[] { knownRevision });
 		}
 
 		public IServiceMethodCall<object> SaveDeliveryTerminal(object deliveryTerminal)

@@ -15,12 +15,12 @@ namespace Brarovo.Data
 		internal DeliveryTerminalWorkloadService()
 		{
 			getDeliveryTerminalWorkloadCaller = new RemoteMethodCaller("deliveryTerminalWorkload", "getDeliveryTerminalWorkload");
-			getDeliveryTerminalWorkloadCaller.AddArg("arg0", typeof(object));
+			getDeliveryTerminalWorkloadCaller.AddArg("deliveryTerminal", typeof(DeliveryTerminal));
 		}
 
-		public IServiceMethodCall<DeliveryTerminalWorkload> GetDeliveryTerminalWorkload(object arg0)
+		public IServiceMethodCall<DeliveryTerminalWorkload> GetDeliveryTerminalWorkload(DeliveryTerminal deliveryTerminal)
 		{
-			return getDeliveryTerminalWorkloadCaller.CreateCall<DeliveryTerminalWorkload>(new object[] { arg0 });
+			return getDeliveryTerminalWorkloadCaller.CreateCall<DeliveryTerminalWorkload>(new object[] { deliveryTerminal });
 		}
 	}
 }

@@ -17,10 +17,10 @@ namespace Brarovo.Data
 			getSystemDiagnosticsCaller = new RemoteMethodCaller("diagnostics", "getSystemDiagnostics");
 			getSystemDiagnosticsCaller.AddArg("modifiersExportMayResultInError", typeof(bool));
 			getSystemDiagnosticsCaller.AddArg("requestAttendanceDateFrom", typeof(DateTime?));
-			getSystemDiagnosticsCaller.AddArg("requestStores", typeof(object));
+			getSystemDiagnosticsCaller.AddArg("requestStores", typeof(ICollection<Store>));
 		}
 
-		public IServiceMethodCall<SystemDiagnosticsResult> GetSystemDiagnostics(bool modifiersExportMayResultInError, DateTime? requestAttendanceDateFrom, object requestStores)
+		public IServiceMethodCall<SystemDiagnosticsResult> GetSystemDiagnostics(bool modifiersExportMayResultInError, DateTime? requestAttendanceDateFrom, ICollection<Store> requestStores)
 		{
 			return getSystemDiagnosticsCaller.CreateCall<SystemDiagnosticsResult>(new object[] { modifiersExportMayResultInError, requestAttendanceDateFrom, requestStores });
 		}

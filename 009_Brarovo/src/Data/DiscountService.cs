@@ -36,9 +36,9 @@ namespace Brarovo.Data
 			restoreDiscountPeriodCaller.AddArg("scheduleId", typeof(Guid));
 		}
 
-		public IServiceMethodCall<object> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat)
+		public IServiceMethodCall<DiscountCardType> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat)
 		{
-			return createMidaRexDiscountCaller.CreateCall<object>(new object[] { discountName, textInCheque, applyBeforeExcludedVat });
+			return createMidaRexDiscountCaller.CreateCall<DiscountCardType>(new object[] { discountName, textInCheque, applyBeforeExcludedVat });
 		}
 
 		public IServiceMethodCall<object> UpdateDiscountType(object discountType)

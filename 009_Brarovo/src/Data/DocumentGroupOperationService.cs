@@ -23,7 +23,7 @@ namespace Brarovo.Data
 		internal DocumentGroupOperationService()
 		{
 			updateDocumentsCaller = new RemoteMethodCaller("documentGroupOperation", "updateDocuments");
-			updateDocumentsCaller.AddArg("list", typeof(object));
+			updateDocumentsCaller.AddArg("list", typeof(List<AbstractDocument>));
 			processDocumentsCaller = new RemoteMethodCaller("documentGroupOperation", "processDocuments");
 			processDocumentsCaller.AddArg("ids", typeof(object));
 			undoProcessDocumentsCaller = new RemoteMethodCaller("documentGroupOperation", "undoProcessDocuments");
@@ -34,7 +34,7 @@ namespace Brarovo.Data
 			unDeleteIncomingDocumentsCaller.AddArg("ids", typeof(object));
 		}
 
-		public IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UpdateDocuments(object list)
+		public IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UpdateDocuments(List<AbstractDocument> list)
 		{
 			return updateDocumentsCaller.CreateCall<Dictionary<Guid, DocumentValidationResult>>(new object[] { list });
 		}

@@ -77,7 +77,7 @@ namespace Brarovo.Data
 			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("dateFrom", typeof(DateTime));
 			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("dateTo", typeof(DateTime));
 			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("docType", typeof(DocumentType));
-			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("chainOrRmsDepartmentsNullableSet", typeof(object));
+			getIncomingDocumentsRecordsByDepartmentsCaller.AddArg("chainOrRmsDepartmentsNullableSet", typeof(HashSet<DepartmentEntity>));
 			getLinkedOutgoingInvoiceIdByIncomingCaller = new RemoteMethodCaller("document", "getLinkedOutgoingInvoiceIdByIncoming");
 			getLinkedOutgoingInvoiceIdByIncomingCaller.AddArg("openedDocumentId", typeof(object));
 			getNewDocumentNumberCaller = new RemoteMethodCaller("document", "getNewDocumentNumber");
@@ -97,15 +97,15 @@ namespace Brarovo.Data
 			getAbstractDocumentsCaller = new RemoteMethodCaller("document", "getAbstractDocuments");
 			getAbstractDocumentsCaller.AddArg("documentIds", typeof(List<Guid>));
 			saveOrUpdateDocumentCaller = new RemoteMethodCaller("document", "saveOrUpdateDocument");
-			saveOrUpdateDocumentCaller.AddArg("invoiceDocument", typeof(object));
+			saveOrUpdateDocumentCaller.AddArg("invoiceDocument", typeof(AbstractInvoiceDocument));
 			saveOrUpdateDocumentCaller.AddArg("suppressedWarnings", typeof(object));
 			validateDocumentNumberCaller = new RemoteMethodCaller("document", "validateDocumentNumber");
-			validateDocumentNumberCaller.AddArg("invoice", typeof(object));
+			validateDocumentNumberCaller.AddArg("invoice", typeof(AbstractInvoiceDocument));
 			getIncomingDocumentsRecordsByParamsCaller = new RemoteMethodCaller("document", "getIncomingDocumentsRecordsByParams");
 			getIncomingDocumentsRecordsByParamsCaller.AddArg("dateFrom", typeof(DateTime));
 			getIncomingDocumentsRecordsByParamsCaller.AddArg("dateTo", typeof(DateTime));
 			getIncomingDocumentsRecordsByParamsCaller.AddArg("documentTypesForFifo", typeof(HashSet<DocumentType>));
-			getIncomingDocumentsRecordsByParamsCaller.AddArg("arg3", typeof(object));
+			getIncomingDocumentsRecordsByParamsCaller.AddArg("departmentEntitys", typeof(HashSet<DepartmentEntity>));
 			getIncomingDocumentsRecordsByParamsCaller.AddArg("statuses", typeof(HashSet<DocumentStatus>));
 			getIncomingDocumentsRecordsByParamsCaller.AddArg("flag", typeof(bool));
 			getInvoiceDocumentSimpleRecordsCaller = new RemoteMethodCaller("document", "getInvoiceDocumentSimpleRecords");
@@ -113,7 +113,7 @@ namespace Brarovo.Data
 			getInvoiceDocumentSimpleRecordsCaller.AddArg("invoiceDate", typeof(DateTime));
 			getInvoiceDocumentSimpleRecordsCaller.AddArg("invoiceDocumentType", typeof(DocumentType));
 			getInvoiceDocumentSimpleRecordsCaller.AddArg("documentStatuss", typeof(List<DocumentStatus>));
-			getInvoiceDocumentSimpleRecordsCaller.AddArg("workingDepartmentsNullableSet", typeof(object));
+			getInvoiceDocumentSimpleRecordsCaller.AddArg("workingDepartmentsNullableSet", typeof(HashSet<DepartmentEntity>));
 			getInvoiceDocumentSimpleRecordsCaller.AddArg("flag", typeof(bool));
 			deleteIncomingDocumentCaller = new RemoteMethodCaller("document", "deleteIncomingDocument");
 			deleteIncomingDocumentCaller.AddArg("documentId", typeof(Guid));
@@ -125,7 +125,7 @@ namespace Brarovo.Data
 			getDocumentsByIdsCaller.AddArg("arg0", typeof(object));
 			duplicateAndProcessNontypedDocumentsByIdsCaller = new RemoteMethodCaller("document", "duplicateAndProcessNontypedDocumentsByIds");
 			duplicateAndProcessNontypedDocumentsByIdsCaller.AddArg("arg0", typeof(object));
-			duplicateAndProcessNontypedDocumentsByIdsCaller.AddArg("storeMap", typeof(object));
+			duplicateAndProcessNontypedDocumentsByIdsCaller.AddArg("storeMap", typeof(Dictionary<Store, Store>));
 			getDocumentsByTypeListCaller = new RemoteMethodCaller("document", "getDocumentsByTypeList");
 			getDocumentsByTypeListCaller.AddArg("documentTypes", typeof(List<DocumentType>));
 			getDocumentsByTypeListCaller.AddArg("documentIds", typeof(object));
@@ -152,16 +152,16 @@ namespace Brarovo.Data
 			setNumberingAutoIncrementValuesCaller = new RemoteMethodCaller("document", "setNumberingAutoIncrementValues");
 			setNumberingAutoIncrementValuesCaller.AddArg("changed", typeof(List<DocumentNumberingAutoincrementValues>));
 			updateDefaultInvoiceAccountsCaller = new RemoteMethodCaller("document", "updateDefaultInvoiceAccounts");
-			updateDefaultInvoiceAccountsCaller.AddArg("revenueAccount", typeof(object));
-			updateDefaultInvoiceAccountsCaller.AddArg("debtAccount", typeof(object));
+			updateDefaultInvoiceAccountsCaller.AddArg("revenueAccount", typeof(Account));
+			updateDefaultInvoiceAccountsCaller.AddArg("debtAccount", typeof(Account));
 		}
 
-		public IServiceMethodCall<object> GetDocument(DocumentType type, Guid? documentId)
+		public IServiceMethodCall<AbstractDocument> GetDocument(DocumentType type, Guid? documentId)
 		{
-			return getDocumentCaller.CreateCall<object>(new object[] { type, documentId });
+			return getDocumentCaller.CreateCall<AbstractDocument>(new object[] { type, documentId });
 		}
 
-		public IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, DocumentType docType, object chainOrRmsDepartmentsNullableSet)
+		public IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, DocumentType docType, HashSet<DepartmentEntity> chainOrRmsDepartmentsNullableSet)
 		{
 			return getIncomingDocumentsRecordsByDepartmentsCaller.CreateCall<List<AbstractDocumentListRecord>>(new object[] { dateFrom, dateTo, docType, chainOrRmsDepartmentsNullableSet });
 		}
@@ -201,22 +201,22 @@ namespace Brarovo.Data
 			return getAbstractDocumentsCaller.CreateCall<ICollection<AbstractDocument>>(new object[] { documentIds });
 		}
 
-		public IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(object invoiceDocument, object suppressedWarnings)
+		public IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(AbstractInvoiceDocument invoiceDocument, object suppressedWarnings)
 		{
 			return saveOrUpdateDocumentCaller.CreateCall<DocumentValidationResult>(new object[] { invoiceDocument, suppressedWarnings });
 		}
 
-		public IServiceMethodCall<DocumentValidationResult> ValidateDocumentNumber(object invoice)
+		public IServiceMethodCall<DocumentValidationResult> ValidateDocumentNumber(AbstractInvoiceDocument invoice)
 		{
 			return validateDocumentNumberCaller.CreateCall<DocumentValidationResult>(new object[] { invoice });
 		}
 
-		public IServiceMethodCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, HashSet<DocumentType> documentTypesForFifo, object arg3, HashSet<DocumentStatus> statuses, bool flag)
+		public IServiceMethodCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, HashSet<DocumentType> documentTypesForFifo, HashSet<DepartmentEntity> departmentEntitys, HashSet<DocumentStatus> statuses, bool flag)
 		{
-			return getIncomingDocumentsRecordsByParamsCaller.CreateCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>>(new object[] { dateFrom, dateTo, documentTypesForFifo, arg3, statuses, flag });
+			return getIncomingDocumentsRecordsByParamsCaller.CreateCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>>(new object[] { dateFrom, dateTo, documentTypesForFifo, departmentEntitys, statuses, flag });
 		}
 
-		public IServiceMethodCall<List<InvoiceDocumentSimpleListRecord>> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, DocumentType invoiceDocumentType, List<DocumentStatus> documentStatuss, object workingDepartmentsNullableSet, bool flag)
+		public IServiceMethodCall<List<InvoiceDocumentSimpleListRecord>> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, DocumentType invoiceDocumentType, List<DocumentStatus> documentStatuss, HashSet<DepartmentEntity> workingDepartmentsNullableSet, bool flag)
 		{
 			return getInvoiceDocumentSimpleRecordsCaller.CreateCall<List<InvoiceDocumentSimpleListRecord>>(new object[] { minValue, invoiceDate, invoiceDocumentType, documentStatuss, workingDepartmentsNullableSet, flag });
 		}
@@ -236,14 +236,14 @@ namespace Brarovo.Data
 			return getDocumentsByIdsCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, object storeMap)
+		public IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, Dictionary<Store, Store> storeMap)
 		{
 			return duplicateAndProcessNontypedDocumentsByIdsCaller.CreateCall<object>(new object[] { arg0, storeMap });
 		}
 
-		public IServiceMethodCall<object> GetDocumentsByTypeList(List<DocumentType> documentTypes, object documentIds)
+		public IServiceMethodCall<List<AbstractDocument>> GetDocumentsByTypeList(List<DocumentType> documentTypes, object documentIds)
 		{
-			return getDocumentsByTypeListCaller.CreateCall<object>(new object[] { documentTypes, documentIds });
+			return getDocumentsByTypeListCaller.CreateCall<List<AbstractDocument>>(new object[] { documentTypes, documentIds });
 		}
 
 		public IServiceMethodCall<object> UndoProcessDocument(Guid transferDocumentId, object editorDocumentType)
@@ -256,9 +256,9 @@ namespace Brarovo.Data
 			return updateReportOfQualitySettingsCaller.CreateCall<object>(new object[] { reportOfQualitySettings });
 		}
 
-		public IServiceMethodCall<object> GetDocuments(DocumentType documentType, List<Guid> list)
+		public IServiceMethodCall<List<AbstractDocument>> GetDocuments(DocumentType documentType, List<Guid> list)
 		{
-			return getDocumentsCaller.CreateCall<object>(new object[] { documentType, list });
+			return getDocumentsCaller.CreateCall<List<AbstractDocument>>(new object[] { documentType, list });
 		}
 
 		public IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentsItemsCosts(List<Guid> guids)
@@ -266,14 +266,14 @@ namespace Brarovo.Data
 			return getDocumentsItemsCostsCaller.CreateCall<Dictionary<Guid, decimal>>(new object[] { guids });
 		}
 
-		public IServiceMethodCall<object> DuplicateDocument(DocumentType type, object valueOrFakeDefault)
+		public IServiceMethodCall<AbstractDocument> DuplicateDocument(DocumentType type, object valueOrFakeDefault)
 		{
-			return duplicateDocumentCaller.CreateCall<object>(new object[] { type, valueOrFakeDefault });
+			return duplicateDocumentCaller.CreateCall<AbstractDocument>(new object[] { type, valueOrFakeDefault });
 		}
 
-		public IServiceMethodCall<object> GetDocumentsStoresByIds(object arg0)
+		public IServiceMethodCall<ICollection<Store>> GetDocumentsStoresByIds(object arg0)
 		{
-			return getDocumentsStoresByIdsCaller.CreateCall<object>(new object[] { arg0 });
+			return getDocumentsStoresByIdsCaller.CreateCall<ICollection<Store>>(new object[] { arg0 });
 		}
 
 		public IServiceMethodCall<object> GenerateDocumentsForSessions(ICollection<Guid> sessions)
@@ -296,7 +296,7 @@ namespace Brarovo.Data
 			return setNumberingAutoIncrementValuesCaller.CreateCall<object>(new object[] { changed });
 		}
 
-		public IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(object revenueAccount, object debtAccount)
+		public IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(Account revenueAccount, Account debtAccount)
 		{
 			return updateDefaultInvoiceAccountsCaller.CreateCall<object>(new object[] { revenueAccount, debtAccount });
 		}

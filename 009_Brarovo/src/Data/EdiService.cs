@@ -19,26 +19,26 @@ namespace Brarovo.Data
 			buildPurchasesDeviationsReportCaller = new RemoteMethodCaller("edi", "buildPurchasesDeviationsReport");
 			buildPurchasesDeviationsReportCaller.AddArg("date", typeof(DateTime));
 			buildPurchasesDeviationsReportCaller.AddArg("date2", typeof(DateTime));
-			buildPurchasesDeviationsReportCaller.AddArg("selectedSuppliers", typeof(object));
-			buildPurchasesDeviationsReportCaller.AddArg("selectedStores", typeof(object));
+			buildPurchasesDeviationsReportCaller.AddArg("selectedSuppliers", typeof(HashSet<User>));
+			buildPurchasesDeviationsReportCaller.AddArg("selectedStores", typeof(HashSet<Store>));
 			buildPurchasesDeviationsReportCaller.AddArg("deviationFilter", typeof(HashSet<OrderDeviationType>));
 			buildInternalPurchasesDeviationsReportCaller = new RemoteMethodCaller("edi", "buildInternalPurchasesDeviationsReport");
 			buildInternalPurchasesDeviationsReportCaller.AddArg("date", typeof(DateTime?));
 			buildInternalPurchasesDeviationsReportCaller.AddArg("date2", typeof(DateTime?));
-			buildInternalPurchasesDeviationsReportCaller.AddArg("selectedExecutors", typeof(object));
-			buildInternalPurchasesDeviationsReportCaller.AddArg("selectedCustomers", typeof(object));
-			buildInternalPurchasesDeviationsReportCaller.AddArg("selectedFranchiseCustomer", typeof(object));
+			buildInternalPurchasesDeviationsReportCaller.AddArg("selectedExecutors", typeof(HashSet<DepartmentEntity>));
+			buildInternalPurchasesDeviationsReportCaller.AddArg("selectedCustomers", typeof(HashSet<Store>));
+			buildInternalPurchasesDeviationsReportCaller.AddArg("selectedFranchiseCustomer", typeof(HashSet<User>));
 			buildInternalPurchasesDeviationsReportCaller.AddArg("selectedDeviationType", typeof(HashSet<OrderDeviationType>));
 		}
 
-		public IServiceMethodCall<object> BuildPurchasesDeviationsReport(DateTime date, DateTime date2, object selectedSuppliers, object selectedStores, HashSet<OrderDeviationType> deviationFilter)
+		public IServiceMethodCall<ICollection<PurchasesDeviationsReportItem>> BuildPurchasesDeviationsReport(DateTime date, DateTime date2, HashSet<User> selectedSuppliers, HashSet<Store> selectedStores, HashSet<OrderDeviationType> deviationFilter)
 		{
-			return buildPurchasesDeviationsReportCaller.CreateCall<object>(new object[] { date, date2, selectedSuppliers, selectedStores, deviationFilter });
+			return buildPurchasesDeviationsReportCaller.CreateCall<ICollection<PurchasesDeviationsReportItem>>(new object[] { date, date2, selectedSuppliers, selectedStores, deviationFilter });
 		}
 
-		public IServiceMethodCall<object> BuildInternalPurchasesDeviationsReport(DateTime? date, DateTime? date2, object selectedExecutors, object selectedCustomers, object selectedFranchiseCustomer, HashSet<OrderDeviationType> selectedDeviationType)
+		public IServiceMethodCall<List<PurchasesDeviationsReportInternalItem>> BuildInternalPurchasesDeviationsReport(DateTime? date, DateTime? date2, HashSet<DepartmentEntity> selectedExecutors, HashSet<Store> selectedCustomers, HashSet<User> selectedFranchiseCustomer, HashSet<OrderDeviationType> selectedDeviationType)
 		{
-			return buildInternalPurchasesDeviationsReportCaller.CreateCall<object>(new object[] { date, date2, selectedExecutors, selectedCustomers, selectedFranchiseCustomer, selectedDeviationType });
+			return buildInternalPurchasesDeviationsReportCaller.CreateCall<List<PurchasesDeviationsReportInternalItem>>(new object[] { date, date2, selectedExecutors, selectedCustomers, selectedFranchiseCustomer, selectedDeviationType });
 		}
 	}
 }

@@ -19,7 +19,7 @@ namespace Brarovo.Data
 			sendBalanceRequestCaller = new RemoteMethodCaller("egaisBalance", "sendBalanceRequest");
 			sendBalanceRequestCaller.AddArg("guids", typeof(Guid[]));
 			saveNewBalanceRequestCaller = new RemoteMethodCaller("egaisBalance", "saveNewBalanceRequest");
-			saveNewBalanceRequestCaller.AddArg("arg0", typeof(object));
+			saveNewBalanceRequestCaller.AddArg("egaisBalanceDocuments", typeof(EgaisBalanceDocument[]));
 		}
 
 		public IServiceMethodCall<object> SendBalanceRequest(Guid[] guids)
@@ -27,9 +27,9 @@ namespace Brarovo.Data
 			return sendBalanceRequestCaller.CreateCall<object>(new object[] { guids });
 		}
 
-		public IServiceMethodCall<List<DocumentValidationResult>> SaveNewBalanceRequest(object arg0)
+		public IServiceMethodCall<List<DocumentValidationResult>> SaveNewBalanceRequest(EgaisBalanceDocument[] egaisBalanceDocuments)
 		{
-			return saveNewBalanceRequestCaller.CreateCall<List<DocumentValidationResult>>(new object[] { arg0 });
+			return saveNewBalanceRequestCaller.CreateCall<List<DocumentValidationResult>>(new object[] { egaisBalanceDocuments });
 		}
 	}
 }

@@ -76,14 +76,14 @@ namespace Brarovo.Data
 			createMarkBalanceRequestsForBRegIdsCaller.AddArg("strings", typeof(HashSet<string>));
 			getEgaisDocumentByRegIdCaller = new RemoteMethodCaller("egaisDocuments", "getEgaisDocumentByRegId");
 			getEgaisDocumentByRegIdCaller.AddArg("egaisDocumentTypes", typeof(EgaisDocumentTypes));
-			getEgaisDocumentByRegIdCaller.AddArg("mixedWriteoffRegId", typeof(object));
+			getEgaisDocumentByRegIdCaller.AddArg("mixedWriteoffRegId", typeof(Guid));
 			startDocumentUpdatesCaller = new RemoteMethodCaller("egaisDocuments", "startDocumentUpdates");
 			startDocumentUpdatesCaller.AddArg("openedDocumentId", typeof(Guid));
 			startDocumentUpdatesCaller.AddArg("flag", typeof(bool));
 			saveOrUpdateDocumentCaller = new RemoteMethodCaller("egaisDocuments", "saveOrUpdateDocument");
-			saveOrUpdateDocumentCaller.AddArg("internalDocument", typeof(object));
+			saveOrUpdateDocumentCaller.AddArg("internalDocument", typeof(EgaisAbstractInternalDocument));
 			getMarkCountByBRegIdCaller = new RemoteMethodCaller("egaisDocuments", "getMarkCountByBRegId");
-			getMarkCountByBRegIdCaller.AddArg("balanceDocument", typeof(object));
+			getMarkCountByBRegIdCaller.AddArg("balanceDocument", typeof(EgaisBalanceDocument));
 			sendNewQueryOrganizationRequestCaller = new RemoteMethodCaller("egaisDocuments", "sendNewQueryOrganizationRequest");
 			sendNewQueryOrganizationRequestCaller.AddArg("rarId", typeof(object));
 			sendNewQueryOrganizationRequestCaller.AddArg("egaisApiVersion", typeof(EgaisApiVersion));
@@ -93,9 +93,9 @@ namespace Brarovo.Data
 			sendNewSetTtnVersionRequestCaller.AddArg("ttnVersion", typeof(object));
 		}
 
-		public IServiceMethodCall<object> GetEgaisDocuments(DateTime date, DateTime date2, bool flag, List<Guid> departments, object arg4)
+		public IServiceMethodCall<List<EgaisAbstractDocument>> GetEgaisDocuments(DateTime date, DateTime date2, bool flag, List<Guid> departments, object arg4)
 		{
-			return getEgaisDocumentsCaller.CreateCall<object>(new object[] { date, date2, flag, departments, arg4 });
+			return getEgaisDocumentsCaller.CreateCall<List<EgaisAbstractDocument>>(new object[] { date, date2, flag, departments, arg4 });
 		}
 
 		public IServiceMethodCall<bool> DeleteDocument(Guid documentId)
@@ -108,9 +108,9 @@ namespace Brarovo.Data
 			return unDeleteDocumentCaller.CreateCall<bool>(new object[] { documentId });
 		}
 
-		public IServiceMethodCall<object> GetEgaisDocument(EgaisDocumentTypes type, Guid openedDocumentId)
+		public IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocument(EgaisDocumentTypes type, Guid openedDocumentId)
 		{
-			return getEgaisDocumentCaller.CreateCall<object>(new object[] { type, openedDocumentId });
+			return getEgaisDocumentCaller.CreateCall<EgaisAbstractDocument>(new object[] { type, openedDocumentId });
 		}
 
 		public IServiceMethodCall<bool> StopDocumentUpdates(Guid documentId)
@@ -118,9 +118,9 @@ namespace Brarovo.Data
 			return stopDocumentUpdatesCaller.CreateCall<bool>(new object[] { documentId });
 		}
 
-		public IServiceMethodCall<object> GetEgaisMarkConfirmByInvoiceId(Guid invoiceId)
+		public IServiceMethodCall<ICollection<EgaisMarkConfirm>> GetEgaisMarkConfirmByInvoiceId(Guid invoiceId)
 		{
-			return getEgaisMarkConfirmByInvoiceIdCaller.CreateCall<object>(new object[] { invoiceId });
+			return getEgaisMarkConfirmByInvoiceIdCaller.CreateCall<ICollection<EgaisMarkConfirm>>(new object[] { invoiceId });
 		}
 
 		public IServiceMethodCall<object> SendDocument(Guid documentId)
@@ -143,9 +143,9 @@ namespace Brarovo.Data
 			return createMarkBalanceRequestsForBRegIdsCaller.CreateCall<int>(new object[] { fsRarId, department, strings });
 		}
 
-		public IServiceMethodCall<object> GetEgaisDocumentByRegId(EgaisDocumentTypes egaisDocumentTypes, object mixedWriteoffRegId)
+		public IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocumentByRegId(EgaisDocumentTypes egaisDocumentTypes, Guid mixedWriteoffRegId)
 		{
-			return getEgaisDocumentByRegIdCaller.CreateCall<object>(new object[] { egaisDocumentTypes, mixedWriteoffRegId });
+			return getEgaisDocumentByRegIdCaller.CreateCall<EgaisAbstractDocument>(new object[] { egaisDocumentTypes, mixedWriteoffRegId });
 		}
 
 		public IServiceMethodCall<bool> StartDocumentUpdates(Guid openedDocumentId, bool flag)
@@ -153,24 +153,24 @@ namespace Brarovo.Data
 			return startDocumentUpdatesCaller.CreateCall<bool>(new object[] { openedDocumentId, flag });
 		}
 
-		public IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(object internalDocument)
+		public IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(EgaisAbstractInternalDocument internalDocument)
 		{
 			return saveOrUpdateDocumentCaller.CreateCall<DocumentValidationResult>(new object[] { internalDocument });
 		}
 
-		public IServiceMethodCall<Dictionary<string, int>> GetMarkCountByBRegId(object balanceDocument)
+		public IServiceMethodCall<Dictionary<string, int>> GetMarkCountByBRegId(EgaisBalanceDocument balanceDocument)
 		{
 			return getMarkCountByBRegIdCaller.CreateCall<Dictionary<string, int>>(new object[] { balanceDocument });
 		}
 
-		public IServiceMethodCall<object> SendNewQueryOrganizationRequest(object rarId, EgaisApiVersion egaisApiVersion, Dictionary<string, string> strings)
+		public IServiceMethodCall<EgaisQueryOrganization> SendNewQueryOrganizationRequest(object rarId, EgaisApiVersion egaisApiVersion, Dictionary<string, string> strings)
 		{
-			return sendNewQueryOrganizationRequestCaller.CreateCall<object>(new object[] { rarId, egaisApiVersion, strings });
+			return sendNewQueryOrganizationRequestCaller.CreateCall<EgaisQueryOrganization>(new object[] { rarId, egaisApiVersion, strings });
 		}
 
-		public IServiceMethodCall<object> SendNewSetTtnVersionRequest(object rarId, object ttnVersion)
+		public IServiceMethodCall<EgaisQueryOrganization> SendNewSetTtnVersionRequest(object rarId, object ttnVersion)
 		{
-			return sendNewSetTtnVersionRequestCaller.CreateCall<object>(new object[] { rarId, ttnVersion });
+			return sendNewSetTtnVersionRequestCaller.CreateCall<EgaisQueryOrganization>(new object[] { rarId, ttnVersion });
 		}
 	}
 }

@@ -23,9 +23,9 @@ namespace Brarovo.Data
 		internal EgaisIncomingInvoicesService()
 		{
 			createInvoiceCaller = new RemoteMethodCaller("egaisIncomingInvoices", "createInvoice");
-			createInvoiceCaller.AddArg("incomingInvoice", typeof(object));
+			createInvoiceCaller.AddArg("incomingInvoice", typeof(EgaisIncomingInvoice));
 			saveEgaisIncomingInvoiceCaller = new RemoteMethodCaller("egaisIncomingInvoices", "saveEgaisIncomingInvoice");
-			saveEgaisIncomingInvoiceCaller.AddArg("invoice", typeof(object));
+			saveEgaisIncomingInvoiceCaller.AddArg("invoice", typeof(EgaisIncomingInvoice));
 			saveEgaisIncomingInvoiceCaller.AddArg("updateSupplierProducts", typeof(bool));
 			saveEgaisIncomingInvoiceCaller.AddArg("allowSupplierProductsUpdate", typeof(bool));
 			confirmEgaisInvoiceCaller = new RemoteMethodCaller("egaisIncomingInvoices", "confirmEgaisInvoice");
@@ -36,14 +36,14 @@ namespace Brarovo.Data
 			editEgaisInvoiceCaller.AddArg("invoiceId", typeof(Guid));
 		}
 
-		public IServiceMethodCall<object> CreateInvoice(object incomingInvoice)
+		public IServiceMethodCall<IncomingInvoice> CreateInvoice(EgaisIncomingInvoice incomingInvoice)
 		{
-			return createInvoiceCaller.CreateCall<object>(new object[] { incomingInvoice });
+			return createInvoiceCaller.CreateCall<IncomingInvoice>(new object[] { incomingInvoice });
 		}
 
-		public IServiceMethodCall<object> SaveEgaisIncomingInvoice(object invoice, bool updateSupplierProducts, bool allowSupplierProductsUpdate)
+		public IServiceMethodCall<EgaisInvoiceSaveResult> SaveEgaisIncomingInvoice(EgaisIncomingInvoice invoice, bool updateSupplierProducts, bool allowSupplierProductsUpdate)
 		{
-			return saveEgaisIncomingInvoiceCaller.CreateCall<object>(new object[] { invoice, updateSupplierProducts, allowSupplierProductsUpdate });
+			return saveEgaisIncomingInvoiceCaller.CreateCall<EgaisInvoiceSaveResult>(new object[] { invoice, updateSupplierProducts, allowSupplierProductsUpdate });
 		}
 
 		public IServiceMethodCall<object> ConfirmEgaisInvoice(Guid incomingInvoiceId)
@@ -56,9 +56,9 @@ namespace Brarovo.Data
 			return rejectEgaisInvoiceCaller.CreateCall<object>(new object[] { incomingInvoiceId });
 		}
 
-		public IServiceMethodCall<object> EditEgaisInvoice(Guid invoiceId)
+		public IServiceMethodCall<EgaisIncomingInvoice> EditEgaisInvoice(Guid invoiceId)
 		{
-			return editEgaisInvoiceCaller.CreateCall<object>(new object[] { invoiceId });
+			return editEgaisInvoiceCaller.CreateCall<EgaisIncomingInvoice>(new object[] { invoiceId });
 		}
 	}
 }

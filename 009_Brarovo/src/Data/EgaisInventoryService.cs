@@ -19,15 +19,15 @@ namespace Brarovo.Data
 			buildInventoryReportCaller.AddArg("flag2", typeof(bool));
 			buildInventoryReportCaller.AddArg("flag3", typeof(bool));
 			buildInventoryReportCaller.AddArg("strings", typeof(string[]));
-			buildInventoryReportCaller.AddArg("departmentsToRequest", typeof(object));
+			buildInventoryReportCaller.AddArg("departmentsToRequest", typeof(ICollection<DepartmentEntity>));
 			buildInventoryReportCaller.AddArg("dateFrom", typeof(DateTime?));
 			buildInventoryReportCaller.AddArg("dateTo", typeof(DateTime?));
 			buildInventoryReportCaller.AddArg("guids", typeof(Guid[]));
 		}
 
-		public IServiceMethodCall<object> BuildInventoryReport(bool flag, bool flag2, bool flag3, string[] strings, object departmentsToRequest, DateTime? dateFrom, DateTime? dateTo, Guid[] guids)
+		public IServiceMethodCall<EgaisInventoryReport> BuildInventoryReport(bool flag, bool flag2, bool flag3, string[] strings, ICollection<DepartmentEntity> departmentsToRequest, DateTime? dateFrom, DateTime? dateTo, Guid[] guids)
 		{
-			return buildInventoryReportCaller.CreateCall<object>(new object[] { flag, flag2, flag3, strings, departmentsToRequest, dateFrom, dateTo, guids });
+			return buildInventoryReportCaller.CreateCall<EgaisInventoryReport>(new object[] { flag, flag2, flag3, strings, departmentsToRequest, dateFrom, dateTo, guids });
 		}
 	}
 }

@@ -31,7 +31,7 @@ namespace Brarovo.Data
 			rejectRecipientActWithChangesCaller = new RemoteMethodCaller("egaisOutgoingInvoices", "rejectRecipientActWithChanges");
 			rejectRecipientActWithChangesCaller.AddArg("outgoingInvoiceId", typeof(Guid));
 			saveEgaisOutgoingInvoiceCaller = new RemoteMethodCaller("egaisOutgoingInvoices", "saveEgaisOutgoingInvoice");
-			saveEgaisOutgoingInvoiceCaller.AddArg("invoice", typeof(object));
+			saveEgaisOutgoingInvoiceCaller.AddArg("invoice", typeof(EgaisOutgoingInvoice));
 		}
 
 		public IServiceMethodCall<object> CreateReturnedOutgoingInvoice(Guid invoiceId)
@@ -54,9 +54,9 @@ namespace Brarovo.Data
 			return rejectRecipientActWithChangesCaller.CreateCall<object>(new object[] { outgoingInvoiceId });
 		}
 
-		public IServiceMethodCall<object> SaveEgaisOutgoingInvoice(object invoice)
+		public IServiceMethodCall<EgaisInvoiceSaveResult> SaveEgaisOutgoingInvoice(EgaisOutgoingInvoice invoice)
 		{
-			return saveEgaisOutgoingInvoiceCaller.CreateCall<object>(new object[] { invoice });
+			return saveEgaisOutgoingInvoiceCaller.CreateCall<EgaisInvoiceSaveResult>(new object[] { invoice });
 		}
 	}
 }

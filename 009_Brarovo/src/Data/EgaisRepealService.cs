@@ -26,19 +26,19 @@ namespace Brarovo.Data
 			rejectRequestRepealCaller.AddArg("repealId", typeof(Guid));
 		}
 
-		public IServiceMethodCall<object> SendRequestRepeal(Guid documentId)
+		public IServiceMethodCall<EgaisRequestRepeal> SendRequestRepeal(Guid documentId)
 		{
-			return sendRequestRepealCaller.CreateCall<object>(new object[] { documentId });
+			return sendRequestRepealCaller.CreateCall<EgaisRequestRepeal>(new object[] { documentId });
 		}
 
-		public IServiceMethodCall<object> ConfirmRequestRepeal(Guid repealId)
+		public IServiceMethodCall<EgaisRequestRepeal> ConfirmRequestRepeal(Guid repealId)
 		{
-			return confirmRequestRepealCaller.CreateCall<object>(new object[] { repealId });
+			return confirmRequestRepealCaller.CreateCall<EgaisRequestRepeal>(new object[] { repealId });
 		}
 
-		public IServiceMethodCall<object> RejectRequestRepeal(Guid repealId)
+		public IServiceMethodCall<EgaisRequestRepeal> RejectRequestRepeal(Guid repealId)
 		{
-			return rejectRequestRepealCaller.CreateCall<object>(new object[] { repealId });
+			return rejectRequestRepealCaller.CreateCall<EgaisRequestRepeal>(new object[] { repealId });
 		}
 	}
 }

@@ -24,7 +24,7 @@ namespace Brarovo.Data
 		{
 			getEgaisMarkStateUpdateCaller = new RemoteMethodCaller("egaisUnseal", "getEgaisMarkStateUpdate");
 			getEgaisMarkStateUpdateCaller.AddArg("number", typeof(int));
-			getEgaisMarkStateUpdateCaller.AddArg("arg1", typeof(object));
+			getEgaisMarkStateUpdateCaller.AddArg("strings", typeof(string[]));
 			getUnsealEventsCaller = new RemoteMethodCaller("egaisUnseal", "getUnsealEvents");
 			getUnsealEventsCaller.AddArg("strings", typeof(List<string>));
 			getUnsealEventsCaller.AddArg("dateFrom", typeof(DateTime));
@@ -37,14 +37,14 @@ namespace Brarovo.Data
 			unDeleteUnsealEventsCaller.AddArg("guids", typeof(List<Guid>));
 		}
 
-		public IServiceMethodCall<object> GetEgaisMarkStateUpdate(int number, object arg1)
+		public IServiceMethodCall<object> GetEgaisMarkStateUpdate(int number, string[] strings)
 		{
-			return getEgaisMarkStateUpdateCaller.CreateCall<object>(new object[] { number, arg1 });
+			return getEgaisMarkStateUpdateCaller.CreateCall<object>(new object[] { number, strings });
 		}
 
-		public IServiceMethodCall<object> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo)
+		public IServiceMethodCall<List<EgaisUnsealEvent>> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo)
 		{
-			return getUnsealEventsCaller.CreateCall<object>(new object[] { strings, dateFrom, dateTo });
+			return getUnsealEventsCaller.CreateCall<List<EgaisUnsealEvent>>(new object[] { strings, dateFrom, dateTo });
 		}
 
 		public IServiceMethodCall<int> DeleteUnsealEvents(List<Guid> guids)

@@ -18,20 +18,20 @@ namespace Brarovo.Data
 		{
 			selectSalaryReportByDepartmentsCaller = new RemoteMethodCaller("employeesReports", "selectSalaryReportByDepartments");
 			selectSalaryReportByDepartmentsCaller.AddArg("dateInterval", typeof(DateInterval));
-			selectSalaryReportByDepartmentsCaller.AddArg("selectedDepartment", typeof(object));
+			selectSalaryReportByDepartmentsCaller.AddArg("selectedDepartment", typeof(HashSet<DepartmentEntity>));
 			selectSalaryReportByDepartmentsCaller.AddArg("flag", typeof(bool));
 			selectPersonalReportCaller = new RemoteMethodCaller("employeesReports", "selectPersonalReport");
-			selectPersonalReportCaller.AddArg("currentUser", typeof(object));
+			selectPersonalReportCaller.AddArg("currentUser", typeof(User));
 			selectPersonalReportCaller.AddArg("dateInterval", typeof(DateInterval));
-			selectPersonalReportCaller.AddArg("chainOrRmsDepartmentsNullableSet", typeof(object));
+			selectPersonalReportCaller.AddArg("chainOrRmsDepartmentsNullableSet", typeof(HashSet<DepartmentEntity>));
 		}
 
-		public IServiceMethodCall<object> SelectSalaryReportByDepartments(DateInterval dateInterval, object selectedDepartment, bool flag)
+		public IServiceMethodCall<object> SelectSalaryReportByDepartments(DateInterval dateInterval, HashSet<DepartmentEntity> selectedDepartment, bool flag)
 		{
 			return selectSalaryReportByDepartmentsCaller.CreateCall<object>(new object[] { dateInterval, selectedDepartment, flag });
 		}
 
-		public IServiceMethodCall<object> SelectPersonalReport(object currentUser, DateInterval dateInterval, object chainOrRmsDepartmentsNullableSet)
+		public IServiceMethodCall<object> SelectPersonalReport(User currentUser, DateInterval dateInterval, HashSet<DepartmentEntity> chainOrRmsDepartmentsNullableSet)
 		{
 			return selectPersonalReportCaller.CreateCall<object>(new object[] { currentUser, dateInterval, chainOrRmsDepartmentsNullableSet });
 		}

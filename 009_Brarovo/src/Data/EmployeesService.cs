@@ -34,32 +34,32 @@ namespace Brarovo.Data
 			getAllAttendanceEntriesCaller.AddArg("flag", typeof(bool));
 			getPaymentStrategiesForDepartmentCaller = new RemoteMethodCaller("employees", "getPaymentStrategiesForDepartment");
 			getPaymentStrategiesForDepartmentCaller.AddArg("dateTo", typeof(object));
-			getPaymentStrategiesForDepartmentCaller.AddArg("department", typeof(object));
+			getPaymentStrategiesForDepartmentCaller.AddArg("department", typeof(DepartmentEntity));
 			getPaymentStrategiesCaller = new RemoteMethodCaller("employees", "getPaymentStrategies");
 			getPaymentStrategiesCaller.AddArg("date", typeof(DateTime));
-			getPaymentStrategiesCaller.AddArg("users", typeof(object));
+			getPaymentStrategiesCaller.AddArg("users", typeof(ICollection<User>));
 			postSalaryForListEmployeesCaller = new RemoteMethodCaller("employees", "postSalaryForListEmployees");
-			postSalaryForListEmployeesCaller.AddArg("userPays", typeof(object));
+			postSalaryForListEmployeesCaller.AddArg("userPays", typeof(Dictionary<User, decimal>));
 			postSalaryForListEmployeesCaller.AddArg("payDate", typeof(DateTime));
-			postSalaryForListEmployeesCaller.AddArg("departmentEntity", typeof(object));
+			postSalaryForListEmployeesCaller.AddArg("departmentEntity", typeof(DepartmentEntity));
 			addPenaltyOrBonusTransactionForListEmployeesCaller = new RemoteMethodCaller("employees", "addPenaltyOrBonusTransactionForListEmployees");
-			addPenaltyOrBonusTransactionForListEmployeesCaller.AddArg("userPays", typeof(object));
-			addPenaltyOrBonusTransactionForListEmployeesCaller.AddArg("arg1", typeof(object));
+			addPenaltyOrBonusTransactionForListEmployeesCaller.AddArg("userPays", typeof(Dictionary<User, decimal>));
+			addPenaltyOrBonusTransactionForListEmployeesCaller.AddArg("dateInfo", typeof(DateInfo));
 			addPenaltyOrBonusTransactionForListEmployeesCaller.AddArg("payType", typeof(PenaltyOrBonusType));
 			addPenaltyOrBonusTransactionForListEmployeesCaller.AddArg("comment", typeof(string));
-			addPenaltyOrBonusTransactionForListEmployeesCaller.AddArg("departmentEntity", typeof(object));
+			addPenaltyOrBonusTransactionForListEmployeesCaller.AddArg("departmentEntity", typeof(DepartmentEntity));
 			addAdvanceForListEmployeesCaller = new RemoteMethodCaller("employees", "addAdvanceForListEmployees");
-			addAdvanceForListEmployeesCaller.AddArg("userPays", typeof(object));
+			addAdvanceForListEmployeesCaller.AddArg("userPays", typeof(Dictionary<User, decimal>));
 			addAdvanceForListEmployeesCaller.AddArg("payDate", typeof(DateTime));
-			addAdvanceForListEmployeesCaller.AddArg("account", typeof(object));
-			addAdvanceForListEmployeesCaller.AddArg("counteragent", typeof(object));
-			addAdvanceForListEmployeesCaller.AddArg("departmentEntity", typeof(object));
+			addAdvanceForListEmployeesCaller.AddArg("account", typeof(Account));
+			addAdvanceForListEmployeesCaller.AddArg("counteragent", typeof(User));
+			addAdvanceForListEmployeesCaller.AddArg("departmentEntity", typeof(DepartmentEntity));
 			addAdvanceForListEmployeesCaller.AddArg("comment", typeof(string));
 			addAdvanceForListEmployeesCaller.AddArg("cashFlowCategory", typeof(CashFlowCategory));
 			addAdvanceForListEmployeesCaller.AddArg("arg7", typeof(object));
 			selectAllUsersBalancesCaller = new RemoteMethodCaller("employees", "selectAllUsersBalances");
 			selectAllUsersBalancesCaller.AddArg("dateTime", typeof(DateTime));
-			selectAllUsersBalancesCaller.AddArg("account", typeof(object));
+			selectAllUsersBalancesCaller.AddArg("account", typeof(Account));
 			updateSalarySettingsCaller = new RemoteMethodCaller("employees", "updateSalarySettings");
 			updateSalarySettingsCaller.AddArg("salarySettings", typeof(object));
 		}
@@ -69,34 +69,34 @@ namespace Brarovo.Data
 			return getAllAttendanceEntriesCaller.CreateCall<object>(new object[] { from, to, flag });
 		}
 
-		public IServiceMethodCall<object> GetPaymentStrategiesForDepartment(object dateTo, object department)
+		public IServiceMethodCall<object> GetPaymentStrategiesForDepartment(object dateTo, DepartmentEntity department)
 		{
 			return getPaymentStrategiesForDepartmentCaller.CreateCall<object>(new object[] { dateTo, department });
 		}
 
-		public IServiceMethodCall<object> GetPaymentStrategies(DateTime date, object users)
+		public IServiceMethodCall<object> GetPaymentStrategies(DateTime date, ICollection<User> users)
 		{
 			return getPaymentStrategiesCaller.CreateCall<object>(new object[] { date, users });
 		}
 
-		public IServiceMethodCall<object> PostSalaryForListEmployees(object userPays, DateTime payDate, object departmentEntity)
+		public IServiceMethodCall<object> PostSalaryForListEmployees(Dictionary<User, decimal> userPays, DateTime payDate, DepartmentEntity departmentEntity)
 		{
 			return postSalaryForListEmployeesCaller.CreateCall<object>(new object[] { userPays, payDate, departmentEntity });
 		}
 
-		public IServiceMethodCall<object> AddPenaltyOrBonusTransactionForListEmployees(object userPays, object arg1, PenaltyOrBonusType payType, string comment, object departmentEntity)
+		public IServiceMethodCall<object> AddPenaltyOrBonusTransactionForListEmployees(Dictionary<User, decimal> userPays, DateInfo dateInfo, PenaltyOrBonusType payType, string comment, DepartmentEntity departmentEntity)
 		{
-			return addPenaltyOrBonusTransactionForListEmployeesCaller.CreateCall<object>(new object[] { userPays, arg1, payType, comment, departmentEntity });
+			return addPenaltyOrBonusTransactionForListEmployeesCaller.CreateCall<object>(new object[] { userPays, dateInfo, payType, comment, departmentEntity });
 		}
 
-		public IServiceMethodCall<object> AddAdvanceForListEmployees(object userPays, DateTime payDate, object account, object counteragent, object departmentEntity, string comment, CashFlowCategory cashFlowCategory, object arg7)
+		public IServiceMethodCall<Dictionary<User, AccountingTransaction>> AddAdvanceForListEmployees(Dictionary<User, decimal> userPays, DateTime payDate, Account account, User counteragent, DepartmentEntity departmentEntity, string comment, CashFlowCategory cashFlowCategory, object arg7)
 		{
-			return addAdvanceForListEmployeesCaller.CreateCall<object>(new object[] { userPays, payDate, account, counteragent, departmentEntity, comment, cashFlowCategory, arg7 });
+			return addAdvanceForListEmployeesCaller.CreateCall<Dictionary<User, AccountingTransaction>>(new object[] { userPays, payDate, account, counteragent, departmentEntity, comment, cashFlowCategory, arg7 });
 		}
 
-		public IServiceMethodCall<object> SelectAllUsersBalances(DateTime dateTime, object account)
+		public IServiceMethodCall<Dictionary<User, decimal>> SelectAllUsersBalances(DateTime dateTime, Account account)
 		{
-			return selectAllUsersBalancesCaller.CreateCall<object>(new object[] { dateTime, account });
+			return selectAllUsersBalancesCaller.CreateCall<Dictionary<User, decimal>>(new object[] { dateTime, account });
 		}
 
 		public IServiceMethodCall<object> UpdateSalarySettings(object salarySettings)

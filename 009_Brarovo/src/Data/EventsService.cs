@@ -74,9 +74,9 @@ namespace Brarovo.Data
 			getCloseSessionEventsCaller.AddArg("dateFrom", typeof(DateTime));
 			getCloseSessionEventsCaller.AddArg("dateTo", typeof(DateTime));
 			getCloseSessionEventsCaller.AddArg("arg2", typeof(object));
-			getCloseSessionEventsCaller.AddArg("departmentList", typeof(object));
+			getCloseSessionEventsCaller.AddArg("departmentList", typeof(List<DepartmentEntity>));
 			updateOrderPaymentTransactionsCaller = new RemoteMethodCaller("events", "updateOrderPaymentTransactions");
-			updateOrderPaymentTransactionsCaller.AddArg("paymentTransactions", typeof(object));
+			updateOrderPaymentTransactionsCaller.AddArg("paymentTransactions", typeof(List<OrderPaymentTransaction>));
 			getOrderPaymentAndTransactionsAndPayInOutEventsCaller = new RemoteMethodCaller("events", "getOrderPaymentAndTransactionsAndPayInOutEvents");
 			getOrderPaymentAndTransactionsAndPayInOutEventsCaller.AddArg("sessionIds", typeof(List<Guid>));
 			getItemSaleEventsExtendedCaller = new RemoteMethodCaller("events", "getItemSaleEventsExtended");
@@ -92,7 +92,7 @@ namespace Brarovo.Data
 			getUserEventsListCaller = new RemoteMethodCaller("events", "getUserEventsList");
 			getUserEventsListCaller.AddArg("dateFrom", typeof(DateTime));
 			getUserEventsListCaller.AddArg("dateTo", typeof(DateTime));
-			getUserEventsListCaller.AddArg("departments", typeof(object));
+			getUserEventsListCaller.AddArg("departments", typeof(HashSet<DepartmentEntity>));
 			getUserEventsListCaller.AddArg("eventTypes", typeof(HashSet<string>));
 			getUserEventsListCaller.AddArg("severity", typeof(UserEventSeverity));
 			getUserEventsListCaller.AddArg("filters", typeof(Dictionary<string, object>));
@@ -106,9 +106,9 @@ namespace Brarovo.Data
 			fireGetConnectionCodeCaller.AddArg("terminal", typeof(Terminal));
 		}
 
-		public IServiceMethodCall<object> GetOrderPaymentEvents(List<Guid> sessionBundle)
+		public IServiceMethodCall<IEnumerable<OrderPaymentEvent>> GetOrderPaymentEvents(List<Guid> sessionBundle)
 		{
-			return getOrderPaymentEventsCaller.CreateCall<object>(new object[] { sessionBundle });
+			return getOrderPaymentEventsCaller.CreateCall<IEnumerable<OrderPaymentEvent>>(new object[] { sessionBundle });
 		}
 
 		public IServiceMethodCall<object> GetOrderPaymentTransactions(List<Guid> sessionBundle)
@@ -116,9 +116,9 @@ namespace Brarovo.Data
 			return getOrderPaymentTransactionsCaller.CreateCall<object>(new object[] { sessionBundle });
 		}
 
-		public IServiceMethodCall<object> GetItemSaleEventsBySessions(List<Guid> sessionBundle)
+		public IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsBySessions(List<Guid> sessionBundle)
 		{
-			return getItemSaleEventsBySessionsCaller.CreateCall<object>(new object[] { sessionBundle });
+			return getItemSaleEventsBySessionsCaller.CreateCall<List<ItemSaleEvent>>(new object[] { sessionBundle });
 		}
 
 		public IServiceMethodCall<object> CreateExportedToStoreHouseEvent(string storeHouseExportPath)
@@ -131,14 +131,14 @@ namespace Brarovo.Data
 			return createExportedTo1CEventCaller.CreateCall<object>(new object[] { m_exportPath });
 		}
 
-		public IServiceMethodCall<object> GetCloseEventBySessionId(object valueOrFakeDefault)
+		public IServiceMethodCall<CloseSessionEvent> GetCloseEventBySessionId(object valueOrFakeDefault)
 		{
-			return getCloseEventBySessionIdCaller.CreateCall<object>(new object[] { valueOrFakeDefault });
+			return getCloseEventBySessionIdCaller.CreateCall<CloseSessionEvent>(new object[] { valueOrFakeDefault });
 		}
 
-		public IServiceMethodCall<object> GetItemSaleEvents(List<Guid> listOrderIds)
+		public IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEvents(List<Guid> listOrderIds)
 		{
-			return getItemSaleEventsCaller.CreateCall<object>(new object[] { listOrderIds });
+			return getItemSaleEventsCaller.CreateCall<List<ItemSaleEvent>>(new object[] { listOrderIds });
 		}
 
 		public IServiceMethodCall<object> GetSessionFullReport(object valueOrFakeDefault)
@@ -146,29 +146,29 @@ namespace Brarovo.Data
 			return getSessionFullReportCaller.CreateCall<object>(new object[] { valueOrFakeDefault });
 		}
 
-		public IServiceMethodCall<object> GetCloseSessionEvents(DateTime dateFrom, DateTime dateTo, object arg2, object departmentList)
+		public IServiceMethodCall<List<CloseSessionEvent>> GetCloseSessionEvents(DateTime dateFrom, DateTime dateTo, object arg2, List<DepartmentEntity> departmentList)
 		{
-			return getCloseSessionEventsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, arg2, departmentList });
+			return getCloseSessionEventsCaller.CreateCall<List<CloseSessionEvent>>(new object[] { dateFrom, dateTo, arg2, departmentList });
 		}
 
-		public IServiceMethodCall<object> UpdateOrderPaymentTransactions(object paymentTransactions)
+		public IServiceMethodCall<object> UpdateOrderPaymentTransactions(List<OrderPaymentTransaction> paymentTransactions)
 		{
 			return updateOrderPaymentTransactionsCaller.CreateCall<object>(new object[] { paymentTransactions });
 		}
 
-		public IServiceMethodCall<object> GetOrderPaymentAndTransactionsAndPayInOutEvents(List<Guid> sessionIds)
+		public IServiceMethodCall<OrderAndSessionDto> GetOrderPaymentAndTransactionsAndPayInOutEvents(List<Guid> sessionIds)
 		{
-			return getOrderPaymentAndTransactionsAndPayInOutEventsCaller.CreateCall<object>(new object[] { sessionIds });
+			return getOrderPaymentAndTransactionsAndPayInOutEventsCaller.CreateCall<OrderAndSessionDto>(new object[] { sessionIds });
 		}
 
-		public IServiceMethodCall<object> GetItemSaleEventsExtended(List<Guid> listOrderIds, bool flag)
+		public IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsExtended(List<Guid> listOrderIds, bool flag)
 		{
-			return getItemSaleEventsExtendedCaller.CreateCall<object>(new object[] { listOrderIds, flag });
+			return getItemSaleEventsExtendedCaller.CreateCall<List<ItemSaleEvent>>(new object[] { listOrderIds, flag });
 		}
 
-		public IServiceMethodCall<object> GetItemSaleEventsBySessionsExtended(List<Guid> listSessionIds, bool flag)
+		public IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsBySessionsExtended(List<Guid> listSessionIds, bool flag)
 		{
-			return getItemSaleEventsBySessionsExtendedCaller.CreateCall<object>(new object[] { listSessionIds, flag });
+			return getItemSaleEventsBySessionsExtendedCaller.CreateCall<List<ItemSaleEvent>>(new object[] { listSessionIds, flag });
 		}
 
 		public IServiceMethodCall<object> GetBanquetDeliveryDishesReportInfo(List<Guid> list)
@@ -176,12 +176,12 @@ namespace Brarovo.Data
 			return getBanquetDeliveryDishesReportInfoCaller.CreateCall<object>(new object[] { list });
 		}
 
-		public IServiceMethodCall<object> GetOrderEvents(List<Guid> orderId)
+		public IServiceMethodCall<OrderAndSessionDto> GetOrderEvents(List<Guid> orderId)
 		{
-			return getOrderEventsCaller.CreateCall<object>(new object[] { orderId });
+			return getOrderEventsCaller.CreateCall<OrderAndSessionDto>(new object[] { orderId });
 		}
 
-		public IServiceMethodCall<List<UserEvent>> GetUserEventsList(DateTime dateFrom, DateTime dateTo, object departments, HashSet<string> eventTypes, UserEventSeverity severity, Dictionary<string, object> filters)
+		public IServiceMethodCall<List<UserEvent>> GetUserEventsList(DateTime dateFrom, DateTime dateTo, HashSet<DepartmentEntity> departments, HashSet<string> eventTypes, UserEventSeverity severity, Dictionary<string, object> filters)
 		{
 			return getUserEventsListCaller.CreateCall<List<UserEvent>>(new object[] { dateFrom, dateTo, departments, eventTypes, severity, filters });
 		}

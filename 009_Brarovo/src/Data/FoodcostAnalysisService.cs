@@ -23,7 +23,7 @@ namespace Brarovo.Data
 			priceDynamicsCaller.AddArg("baseDateTo", typeof(DateTime));
 			priceDynamicsCaller.AddArg("reseachDateFrom", typeof(DateTime));
 			priceDynamicsCaller.AddArg("reseachDateTo", typeof(DateTime));
-			priceDynamicsCaller.AddArg("arg4", typeof(object));
+			priceDynamicsCaller.AddArg("departmentEntitys", typeof(HashSet<DepartmentEntity>));
 			priceDynamicsCaller.AddArg("productGroupFiter", typeof(ICollection<Guid>));
 			priceDynamicsCaller.AddArg("pricesSource", typeof(FoodcostPricesSource));
 			priceDynamicsCaller.AddArg("transactionSources", typeof(ICollection<FoodcostTransactionSource>));
@@ -31,7 +31,7 @@ namespace Brarovo.Data
 			whatIfCaller = new RemoteMethodCaller("foodcostAnalysis", "whatIf");
 			whatIfCaller.AddArg("dateFrom", typeof(DateTime));
 			whatIfCaller.AddArg("dateTo", typeof(DateTime));
-			whatIfCaller.AddArg("arg2", typeof(object));
+			whatIfCaller.AddArg("departmentEntitys", typeof(HashSet<DepartmentEntity>));
 			whatIfCaller.AddArg("list", typeof(List<Guid>));
 			whatIfCaller.AddArg("list2", typeof(List<Guid>));
 			whatIfCaller.AddArg("pricesSource", typeof(FoodcostPricesSource));
@@ -41,23 +41,23 @@ namespace Brarovo.Data
 			couldSaveCaller.AddArg("baseDateTo", typeof(DateTime));
 			couldSaveCaller.AddArg("researchDateFrom", typeof(DateTime));
 			couldSaveCaller.AddArg("researchDateTo", typeof(DateTime));
-			couldSaveCaller.AddArg("hashSet", typeof(object));
+			couldSaveCaller.AddArg("hashSet", typeof(HashSet<DepartmentEntity>));
 			couldSaveCaller.AddArg("groupFilter", typeof(ICollection<Guid>));
 			couldSaveCaller.AddArg("pricesSource", typeof(FoodcostPricesSource));
 			couldSaveCaller.AddArg("basePricesSource", typeof(FoodcostPricesSource));
 		}
 
-		public IServiceMethodCall<object> PriceDynamics(DateTime baseDateFrom, DateTime baseDateTo, DateTime reseachDateFrom, DateTime reseachDateTo, object arg4, ICollection<Guid> productGroupFiter, FoodcostPricesSource pricesSource, ICollection<FoodcostTransactionSource> transactionSources, decimal expectedLossesPercent)
+		public IServiceMethodCall<FoodcostPriceDynamicsData> PriceDynamics(DateTime baseDateFrom, DateTime baseDateTo, DateTime reseachDateFrom, DateTime reseachDateTo, HashSet<DepartmentEntity> departmentEntitys, ICollection<Guid> productGroupFiter, FoodcostPricesSource pricesSource, ICollection<FoodcostTransactionSource> transactionSources, decimal expectedLossesPercent)
 		{
-			return priceDynamicsCaller.CreateCall<object>(new object[] { baseDateFrom, baseDateTo, reseachDateFrom, reseachDateTo, arg4, productGroupFiter, pricesSource, transactionSources, expectedLossesPercent });
+			return priceDynamicsCaller.CreateCall<FoodcostPriceDynamicsData>(new object[] { baseDateFrom, baseDateTo, reseachDateFrom, reseachDateTo, departmentEntitys, productGroupFiter, pricesSource, transactionSources, expectedLossesPercent });
 		}
 
-		public IServiceMethodCall<object> WhatIf(DateTime dateFrom, DateTime dateTo, object arg2, List<Guid> list, List<Guid> list2, FoodcostPricesSource pricesSource, ICollection<FoodcostTransactionSource> transactionSources)
+		public IServiceMethodCall<FoodcostWhatIfData> WhatIf(DateTime dateFrom, DateTime dateTo, HashSet<DepartmentEntity> departmentEntitys, List<Guid> list, List<Guid> list2, FoodcostPricesSource pricesSource, ICollection<FoodcostTransactionSource> transactionSources)
 		{
-			return whatIfCaller.CreateCall<object>(new object[] { dateFrom, dateTo, arg2, list, list2, pricesSource, transactionSources });
+			return whatIfCaller.CreateCall<FoodcostWhatIfData>(new object[] { dateFrom, dateTo, departmentEntitys, list, list2, pricesSource, transactionSources });
 		}
 
-		public IServiceMethodCall<FoodcostCouldSaveData> CouldSave(DateTime baseDateFrom, DateTime baseDateTo, DateTime researchDateFrom, DateTime researchDateTo, object hashSet, ICollection<Guid> groupFilter, FoodcostPricesSource pricesSource, FoodcostPricesSource basePricesSource)
+		public IServiceMethodCall<FoodcostCouldSaveData> CouldSave(DateTime baseDateFrom, DateTime baseDateTo, DateTime researchDateFrom, DateTime researchDateTo, HashSet<DepartmentEntity> hashSet, ICollection<Guid> groupFilter, FoodcostPricesSource pricesSource, FoodcostPricesSource basePricesSource)
 		{
 			return couldSaveCaller.CreateCall<FoodcostCouldSaveData>(new object[] { baseDateFrom, baseDateTo, researchDateFrom, researchDateTo, hashSet, groupFilter, pricesSource, basePricesSource });
 		}

@@ -21,21 +21,21 @@ namespace Brarovo.Data
 		internal FrontReportsService()
 		{
 			undeleteFrontReportCaller = new RemoteMethodCaller("frontReports", "undeleteFrontReport");
-			undeleteFrontReportCaller.AddArg("report", typeof(object));
+			undeleteFrontReportCaller.AddArg("report", typeof(FrontReport));
 			deleteFrontReportCaller = new RemoteMethodCaller("frontReports", "deleteFrontReport");
-			deleteFrontReportCaller.AddArg("report", typeof(object));
+			deleteFrontReportCaller.AddArg("report", typeof(FrontReport));
 			addFrontReportCaller = new RemoteMethodCaller("frontReports", "addFrontReport");
 			addFrontReportCaller.AddArg("frontReportByValue", typeof(object));
 			updateFrontReportCaller = new RemoteMethodCaller("frontReports", "updateFrontReport");
 			updateFrontReportCaller.AddArg("frontReportByValue", typeof(object));
 		}
 
-		public IServiceMethodCall<object> UndeleteFrontReport(object report)
+		public IServiceMethodCall<object> UndeleteFrontReport(FrontReport report)
 		{
 			return undeleteFrontReportCaller.CreateCall<object>(new object[] { report });
 		}
 
-		public IServiceMethodCall<object> DeleteFrontReport(object report)
+		public IServiceMethodCall<object> DeleteFrontReport(FrontReport report)
 		{
 			return deleteFrontReportCaller.CreateCall<object>(new object[] { report });
 		}

@@ -10,8 +10,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IAccountingReportsService
 	{
-		IServiceMethodCall<object> SelectBalance(object dateTo, object curReportDepartments, DateDetalization detalization, object dateFrom);
+		IServiceMethodCall<BalanceReport> SelectBalance(DateInfo dateTo, ISet<DepartmentEntity> curReportDepartments, DateDetalization detalization, DateInfo dateFrom);
 
-		IServiceMethodCall<object> SelectProfitAndLossByDateDepartmentConception(object from, object to, DateDetalization dateDetalization, object arg3, object departmentsFilter, object conceptions, object arg6, object arg7, bool deletedConceptionInIndeal, bool flag, object neededLevels);
+		IServiceMethodCall<object> SelectProfitAndLossByDateDepartmentConception(DateInfo from, DateInfo to, DateDetalization dateDetalization, object arg3, HashSet<DepartmentEntity> departmentsFilter, List<Conception> conceptions, object arg6, object arg7, bool deletedConceptionInIndeal, bool flag, object neededLevels);
 	}
 }

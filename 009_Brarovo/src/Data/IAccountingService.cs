@@ -10,65 +10,65 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IAccountingService
 	{
-		IServiceMethodCall<object> CreateAccount(object account, bool isDelete, DateTime? newStartBalanceDate, decimal? startBalance);
+		IServiceMethodCall<Account> CreateAccount(object account, bool isDelete, DateTime? newStartBalanceDate, decimal? startBalance);
 
 		IServiceMethodCall<object> CreateOrUpdatePaymentTypes(object newPaymentTypes);
 
-		IServiceMethodCall<object> UpdateRegisterRecords(object account, object modified, object created);
+		IServiceMethodCall<object> UpdateRegisterRecords(Account account, List<AccountRegisterRecord> modified, List<AccountRegisterRecord> created);
 
-		IServiceMethodCall<object> GetRegisterRecordsByDepartments(object account, DateTime date, DateTime date2, object user, object arg4);
+		IServiceMethodCall<AccountRecordList> GetRegisterRecordsByDepartments(Account account, DateTime date, DateTime date2, User user, HashSet<DepartmentEntity> departmentEntitys);
 
-		IServiceMethodCall<object> GetRegisterRecordsByPayroll(object payrollId, object arg1);
+		IServiceMethodCall<AccountRecordList> GetRegisterRecordsByPayroll(object payrollId, object arg1);
 
-		IServiceMethodCall<decimal?> GetAccountBalanceForDepartmentAndCounteragent(DateTime date, object account, object department, object counteragent);
+		IServiceMethodCall<decimal?> GetAccountBalanceForDepartmentAndCounteragent(DateTime date, Account account, DepartmentEntity department, User counteragent);
 
-		IServiceMethodCall<decimal?> GetAccountBalanceForDepartment(DateTime date, object account, object department);
+		IServiceMethodCall<decimal?> GetAccountBalanceForDepartment(DateTime date, Account account, DepartmentEntity department);
 
-		IServiceMethodCall<decimal?> GetAccountBalanceForCounteragent(DateTime dateTime, object account, object counteragent);
+		IServiceMethodCall<decimal?> GetAccountBalanceForCounteragent(DateTime dateTime, Account account, User counteragent);
 
 		IServiceMethodCall<object> AddPayInOutType(object byValue);
 
 		IServiceMethodCall<object> UpdatePayInOutType(object byValue);
 
-		IServiceMethodCall<object> DeletePayInOutType(object entityInDB);
+		IServiceMethodCall<object> DeletePayInOutType(PayInOutType entityInDB);
 
-		IServiceMethodCall<object> UndeletePayInOutType(object entityInDB);
+		IServiceMethodCall<object> UndeletePayInOutType(PayInOutType entityInDB);
 
-		IServiceMethodCall<object> GetTransactionsByDocumentId(Guid documentId);
+		IServiceMethodCall<ICollection<AccountingTransaction>> GetTransactionsByDocumentId(Guid documentId);
 
-		IServiceMethodCall<object> DeletePaymentType(object type, bool flag);
+		IServiceMethodCall<PaymentType> DeletePaymentType(PaymentType type, bool flag);
 
 		IServiceMethodCall<object> UpdateAccount(object account, decimal startBalance, DateTime newStartBalanceDate, bool startBalanceHasChanged);
 
 		void UpdateAccount(ByValue<Account> account, decimal? startBalance, DateTime? startBalanceDate, bool startBalanceChanged, AsyncErrorHandler errorHandler, Action resultHandler = null);
 
-		IServiceMethodCall<object> SetAccountDeleted(object account, bool isDelete, bool skipWarning);
+		IServiceMethodCall<object> SetAccountDeleted(Account account, bool isDelete, bool skipWarning);
 
 		void GetAccountsBalanceForDepartments(DateTime date, object departments, AsyncErrorHandler errorHandler, Action<Dictionary<Account, decimal>> resultHandler);
 
-		IServiceMethodCall<DateTime?> GetLastAccountUpdate(object account);
+		IServiceMethodCall<DateTime?> GetLastAccountUpdate(Account account);
 
-		IServiceMethodCall<DateTime?> GetLastAccountUpdate(object account, object arg1);
+		IServiceMethodCall<DateTime?> GetLastAccountUpdate(object account, User user);
 
 		IServiceMethodCall<object> AddRemovalType(object removalType, int? newLocalid);
 
 		IServiceMethodCall<object> UpdateRemovalType(object removalType, int? newLocalid);
 
-		IServiceMethodCall<object> DeleteRemovalType(object removalType, bool flag);
+		IServiceMethodCall<RemovalType> DeleteRemovalType(RemovalType removalType, bool flag);
 
-		IServiceMethodCall<object> GetRegisterRecordLists(object arg0, DateTime date, DateTime date2, object arg3, object arg4);
+		IServiceMethodCall<List<AccountRecordList>> GetRegisterRecordLists(HashSet<Account> accounts, DateTime date, DateTime date2, HashSet<DepartmentEntity> departmentEntitys, HashSet<Conception> conceptions);
 
-		IServiceMethodCall<object> AddPayInOrOutByDepartments(object sheffAccount, object arg1, object arg2, object dateTime, object arg4, object arg5, object arg6, CashFlowCategory cashFlowCategory, object arg8, object arg9, object docNumber, object memoComment);
+		IServiceMethodCall<object> AddPayInOrOutByDepartments(Account sheffAccount, object arg1, PayInOutType payInOutType, object dateTime, User user, Account account, Dictionary<DepartmentEntity, decimal> decimals, CashFlowCategory cashFlowCategory, Conception conception, object arg9, object docNumber, object memoComment);
 
-		IServiceMethodCall<object> DeleteRegisterRecord(object valueOrFakeDefault);
+		IServiceMethodCall<AccountingTransaction> DeleteRegisterRecord(object valueOrFakeDefault);
 
 		IServiceMethodCall<object> DeleteRegisterRecords(HashSet<Guid> guids);
 
-		IServiceMethodCall<object> AddPayInOrOutForListEmployees(object userPays, object chiefAccount, object counteragent, object payType, DateTime payDate, object account, object departmentEntity, CashFlowCategory cashFlowCategory, object conception, object arg9, object arg10, string comment);
+		IServiceMethodCall<Dictionary<User, AccountingTransaction>> AddPayInOrOutForListEmployees(Dictionary<User, decimal> userPays, Account chiefAccount, User counteragent, PayInOutType payType, DateTime payDate, Account account, DepartmentEntity departmentEntity, CashFlowCategory cashFlowCategory, Conception conception, object arg9, object arg10, string comment);
 
-		IServiceMethodCall<object> GetCashAccountsBalanceByDepartments(DateTime dateFrom, object list);
+		IServiceMethodCall<Dictionary<DepartmentEntity, Dictionary<Account, decimal>>> GetCashAccountsBalanceByDepartments(DateTime dateFrom, List<DepartmentEntity> list);
 
-		IServiceMethodCall<object> GetTransactionsById(List<Guid> transactionIds);
+		IServiceMethodCall<ICollection<AccountingTransaction>> GetTransactionsById(List<Guid> transactionIds);
 
 		IServiceMethodCall<object> ImportBankStatements(object bankStatementList);
 

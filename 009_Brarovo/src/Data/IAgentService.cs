@@ -12,7 +12,7 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<AgentPostResult> ExecuteDeviceTask(Guid valueOrFakeDefault, object task);
 
-		IServiceMethodCall<object> SetupDevice(object agentDevice);
+		IServiceMethodCall<AgentPostResult> SetupDevice(object agentDevice);
 
 		IServiceMethodCall<object> CreateOrUpdateTerminalToken(Terminal terminal, string connectionCode);
 
@@ -36,19 +36,19 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> RevokeTerminalTokens(ICollection<Terminal> terminals);
 
-		IServiceMethodCall<object> StartDeviceAgent(Guid agentId, Guid deviceId);
+		IServiceMethodCall<AgentPostResult> StartDeviceAgent(Guid agentId, Guid deviceId);
 
-		IServiceMethodCall<object> StopDeviceAgent(Guid agentId, Guid deviceId);
+		IServiceMethodCall<AgentPostResult> StopDeviceAgent(Guid agentId, Guid deviceId);
 
-		IServiceMethodCall<object> ExecuteDeviceTest(Guid deviceId, object testKind);
+		IServiceMethodCall<AgentPostResult> ExecuteDeviceTest(Guid deviceId, object testKind);
 
-		IServiceMethodCall<object> ExecutePowerDeviceTest(int channel, bool enable, Guid deviceId);
+		IServiceMethodCall<AgentPostResult> ExecutePowerDeviceTest(int channel, bool enable, Guid deviceId);
 
-		IServiceMethodCall<object> GetPrinterList(Guid agentId, object arg1);
+		IServiceMethodCall<AgentPostResult> GetPrinterList(Guid agentId, object arg1);
 
-		IServiceMethodCall<object> GetFontNamesForPrinting(Guid agentId);
+		IServiceMethodCall<AgentPostResult> GetFontNamesForPrinting(Guid agentId);
 
-		IServiceMethodCall<object> GetTokens(object cashRegisters);
+		IServiceMethodCall<object> GetTokens(List<CashRegister> cashRegisters);
 
 		IServiceMethodCall<object> RefreshCashRegisterToken(object cashRegister);
 

@@ -10,19 +10,19 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IAnnualPnLBudgetService
 	{
-		IServiceMethodCall<object> GetBudgetPlan(Guid documentId, object list);
+		IServiceMethodCall<object> GetBudgetPlan(Guid documentId, List<DepartmentEntity> list);
 
-		IServiceMethodCall<object> FillBudgetPlanWithFacts(object budget, object list, bool factLastYear);
+		IServiceMethodCall<object> FillBudgetPlanWithFacts(object budget, List<DepartmentEntity> list, bool factLastYear);
 
 		IServiceMethodCall<object> SaveBudgetPlan(object plan);
 
-		IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, object list);
+		IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, List<DepartmentEntity> list);
 
-		IServiceMethodCall<object> CreateBudgetPlan(int year, object list);
+		IServiceMethodCall<object> CreateBudgetPlan(int year, List<DepartmentEntity> list);
 
-		IServiceMethodCall<object> GetHierarchy();
+		IServiceMethodCall<BudgetPlanAccountHierarchy> GetHierarchy();
 
-		IServiceMethodCall<object> GetFullHierarchy();
+		IServiceMethodCall<BudgetPlanAccountHierarchy> GetFullHierarchy();
 
 		IServiceMethodCall<object> UpdateHierarchyUsage(List<Guid> list);
 

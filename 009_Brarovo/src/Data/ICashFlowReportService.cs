@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICashFlowReportService
 	{
-		IServiceMethodCall<Report> BuildCashFlowReport(DateTime dateFrom, DateTime date, object departments);
+		IServiceMethodCall<Report> BuildCashFlowReport(DateTime dateFrom, DateTime date, List<DepartmentEntity> departments);
 	}
 }

@@ -10,8 +10,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICompositeUpdateService
 	{
-		IServiceMethodCall<object> GetBackOfficeNomenclatureUpdateForced(int knownRevision, object department);
+		IServiceMethodCall<BackOfficeNomenclatureUpdate> GetBackOfficeNomenclatureUpdateForced(int knownRevision, DepartmentEntity department);
 
-		IServiceMethodCall<object> GetBackOfficeNomenclatureUpdateCached(int knownRevision, object department);
+		IServiceMethodCall<BackOfficeNomenclatureUpdate> GetBackOfficeNomenclatureUpdateCached(int knownRevision, DepartmentEntity department);
 	}
 }

@@ -18,13 +18,13 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<string> GetDepartmentUnCode(List<string> strings);
 
-		IServiceMethodCall<object> SetUnloadNow(object departments, bool flag);
+		IServiceMethodCall<object> SetUnloadNow(List<Department> departments, bool flag);
 
-		IServiceMethodCall<object> SaveCorporatedEntities(object arg0, object arg1, object arg2);
+		IServiceMethodCall<object> SaveCorporatedEntities(object arg0, object arg1, Dictionary<Guid, Dictionary<CookingPlaceType, Guid>> guids);
 
 		IServiceMethodCall<object> UpdateRMSCorporatedHierarchy(object corporation, object jurPerson, object departmentEntity);
 
-		IServiceMethodCall<object> SchedulePeriodChanges(object tasks);
+		IServiceMethodCall<object> SchedulePeriodChanges(List<DepartmentPeriodCloseTask> tasks);
 
 		IServiceMethodCall<object> RemoveSchedules(List<Guid> removingTasks);
 	}

@@ -10,10 +10,10 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICounteragentSummaryReportsService
 	{
-		IServiceMethodCall<object> SelectClientSummaryReport(object dateTime, object checkedDepartments);
+		IServiceMethodCall<object> SelectClientSummaryReport(object dateTime, List<DepartmentEntity> checkedDepartments);
 
-		IServiceMethodCall<object> SelectSupplierSummaryReport(object dateTime, object checkedDepartments);
+		IServiceMethodCall<object> SelectSupplierSummaryReport(object dateTime, List<DepartmentEntity> checkedDepartments);
 
-		IServiceMethodCall<object> SelectEmployeeSummaryReport(object dateTime, HashSet<Role> callRoles, object arg2, object checkedDepartments);
+		IServiceMethodCall<object> SelectEmployeeSummaryReport(object dateTime, HashSet<Role> callRoles, object arg2, List<DepartmentEntity> checkedDepartments);
 	}
 }

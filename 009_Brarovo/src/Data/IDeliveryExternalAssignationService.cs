@@ -12,6 +12,6 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<bool> IsEnabled();
 
-		IServiceMethodCall<AssignationResponse> AssignDeliveryToTerminal(object arg0);
+		IServiceMethodCall<AssignationResponse> AssignDeliveryToTerminal(AssignationRequest assignationRequest);
 	}
 }

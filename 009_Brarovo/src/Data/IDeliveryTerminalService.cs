@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDeliveryTerminalService
 	{
-		IServiceMethodCall<object> GetAllDeliveryTerminals(int knownRevision);
+		IServiceMethodCall<ICollection<DeliveryTerminal>> GetAllDeliveryTerminals(int knownRevision);
 
 		IServiceMethodCall<object> SaveDeliveryTerminal(object deliveryTerminal);
 

@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDeliveryTerminalWorkloadService
 	{
-		IServiceMethodCall<DeliveryTerminalWorkload> GetDeliveryTerminalWorkload(object arg0);
+		IServiceMethodCall<DeliveryTerminalWorkload> GetDeliveryTerminalWorkload(DeliveryTerminal deliveryTerminal);
 	}
 }

@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDiagnosticsService
 	{
-		IServiceMethodCall<SystemDiagnosticsResult> GetSystemDiagnostics(bool modifiersExportMayResultInError, DateTime? requestAttendanceDateFrom, object requestStores);
+		IServiceMethodCall<SystemDiagnosticsResult> GetSystemDiagnostics(bool modifiersExportMayResultInError, DateTime? requestAttendanceDateFrom, ICollection<Store> requestStores);
 	}
 }

@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDiscountService
 	{
-		IServiceMethodCall<object> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat);
+		IServiceMethodCall<DiscountCardType> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat);
 
 		IServiceMethodCall<object> UpdateDiscountType(object discountType);
 

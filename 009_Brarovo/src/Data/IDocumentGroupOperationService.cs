@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDocumentGroupOperationService
 	{
-		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UpdateDocuments(object list);
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UpdateDocuments(List<AbstractDocument> list);
 
 		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> ProcessDocuments(object ids);
 

@@ -10,9 +10,9 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IDocumentService
 	{
-		IServiceMethodCall<object> GetDocument(DocumentType type, Guid? documentId);
+		IServiceMethodCall<AbstractDocument> GetDocument(DocumentType type, Guid? documentId);
 
-		IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, DocumentType docType, object chainOrRmsDepartmentsNullableSet);
+		IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecordsByDepartments(DateTime dateFrom, DateTime dateTo, DocumentType docType, HashSet<DepartmentEntity> chainOrRmsDepartmentsNullableSet);
 
 		IServiceMethodCall<Guid?> GetLinkedOutgoingInvoiceIdByIncoming(object openedDocumentId);
 
@@ -28,13 +28,13 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<ICollection<AbstractDocument>> GetAbstractDocuments(List<Guid> documentIds);
 
-		IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(object invoiceDocument, object suppressedWarnings);
+		IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(AbstractInvoiceDocument invoiceDocument, object suppressedWarnings);
 
-		IServiceMethodCall<DocumentValidationResult> ValidateDocumentNumber(object invoice);
+		IServiceMethodCall<DocumentValidationResult> ValidateDocumentNumber(AbstractInvoiceDocument invoice);
 
-		IServiceMethodCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, HashSet<DocumentType> documentTypesForFifo, object arg3, HashSet<DocumentStatus> statuses, bool flag);
+		IServiceMethodCall<Dictionary<DocumentType, List<AbstractDocumentListRecord>>> GetIncomingDocumentsRecordsByParams(DateTime dateFrom, DateTime dateTo, HashSet<DocumentType> documentTypesForFifo, HashSet<DepartmentEntity> departmentEntitys, HashSet<DocumentStatus> statuses, bool flag);
 
-		IServiceMethodCall<List<InvoiceDocumentSimpleListRecord>> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, DocumentType invoiceDocumentType, List<DocumentStatus> documentStatuss, object workingDepartmentsNullableSet, bool flag);
+		IServiceMethodCall<List<InvoiceDocumentSimpleListRecord>> GetInvoiceDocumentSimpleRecords(DateTime minValue, DateTime invoiceDate, DocumentType invoiceDocumentType, List<DocumentStatus> documentStatuss, HashSet<DepartmentEntity> workingDepartmentsNullableSet, bool flag);
 
 		IServiceMethodCall<object> DeleteIncomingDocument(Guid documentId, DocumentType type);
 
@@ -42,21 +42,21 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> GetDocumentsByIds(object arg0);
 
-		IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, object storeMap);
+		IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, Dictionary<Store, Store> storeMap);
 
-		IServiceMethodCall<object> GetDocumentsByTypeList(List<DocumentType> documentTypes, object documentIds);
+		IServiceMethodCall<List<AbstractDocument>> GetDocumentsByTypeList(List<DocumentType> documentTypes, object documentIds);
 
 		IServiceMethodCall<object> UndoProcessDocument(Guid transferDocumentId, object editorDocumentType);
 
 		IServiceMethodCall<object> UpdateReportOfQualitySettings(ReportOfQualitySettings reportOfQualitySettings);
 
-		IServiceMethodCall<object> GetDocuments(DocumentType documentType, List<Guid> list);
+		IServiceMethodCall<List<AbstractDocument>> GetDocuments(DocumentType documentType, List<Guid> list);
 
 		IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentsItemsCosts(List<Guid> guids);
 
-		IServiceMethodCall<object> DuplicateDocument(DocumentType type, object valueOrFakeDefault);
+		IServiceMethodCall<AbstractDocument> DuplicateDocument(DocumentType type, object valueOrFakeDefault);
 
-		IServiceMethodCall<object> GetDocumentsStoresByIds(object arg0);
+		IServiceMethodCall<ICollection<Store>> GetDocumentsStoresByIds(object arg0);
 
 		IServiceMethodCall<object> GenerateDocumentsForSessions(ICollection<Guid> sessions);
 
@@ -66,6 +66,6 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> SetNumberingAutoIncrementValues(List<DocumentNumberingAutoincrementValues> changed);
 
-		IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(object revenueAccount, object debtAccount);
+		IServiceMethodCall<object> UpdateDefaultInvoiceAccounts(Account revenueAccount, Account debtAccount);
 	}
 }

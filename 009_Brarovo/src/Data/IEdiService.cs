@@ -10,8 +10,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEdiService
 	{
-		IServiceMethodCall<object> BuildPurchasesDeviationsReport(DateTime date, DateTime date2, object selectedSuppliers, object selectedStores, HashSet<OrderDeviationType> deviationFilter);
+		IServiceMethodCall<ICollection<PurchasesDeviationsReportItem>> BuildPurchasesDeviationsReport(DateTime date, DateTime date2, HashSet<User> selectedSuppliers, HashSet<Store> selectedStores, HashSet<OrderDeviationType> deviationFilter);
 
-		IServiceMethodCall<object> BuildInternalPurchasesDeviationsReport(DateTime? date, DateTime? date2, object selectedExecutors, object selectedCustomers, object selectedFranchiseCustomer, HashSet<OrderDeviationType> selectedDeviationType);
+		IServiceMethodCall<List<PurchasesDeviationsReportInternalItem>> BuildInternalPurchasesDeviationsReport(DateTime? date, DateTime? date2, HashSet<DepartmentEntity> selectedExecutors, HashSet<Store> selectedCustomers, HashSet<User> selectedFranchiseCustomer, HashSet<OrderDeviationType> selectedDeviationType);
 	}
 }

@@ -12,6 +12,6 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> SendBalanceRequest(Guid[] guids);
 
-		IServiceMethodCall<List<DocumentValidationResult>> SaveNewBalanceRequest(object arg0);
+		IServiceMethodCall<List<DocumentValidationResult>> SaveNewBalanceRequest(EgaisBalanceDocument[] egaisBalanceDocuments);
 	}
 }

@@ -10,17 +10,17 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisDocumentsService
 	{
-		IServiceMethodCall<object> GetEgaisDocuments(DateTime date, DateTime date2, bool flag, List<Guid> departments, object arg4);
+		IServiceMethodCall<List<EgaisAbstractDocument>> GetEgaisDocuments(DateTime date, DateTime date2, bool flag, List<Guid> departments, object arg4);
 
 		IServiceMethodCall<bool> DeleteDocument(Guid documentId);
 
 		IServiceMethodCall<bool> UnDeleteDocument(Guid documentId);
 
-		IServiceMethodCall<object> GetEgaisDocument(EgaisDocumentTypes type, Guid openedDocumentId);
+		IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocument(EgaisDocumentTypes type, Guid openedDocumentId);
 
 		IServiceMethodCall<bool> StopDocumentUpdates(Guid documentId);
 
-		IServiceMethodCall<object> GetEgaisMarkConfirmByInvoiceId(Guid invoiceId);
+		IServiceMethodCall<ICollection<EgaisMarkConfirm>> GetEgaisMarkConfirmByInvoiceId(Guid invoiceId);
 
 		IServiceMethodCall<object> SendDocument(Guid documentId);
 
@@ -30,16 +30,16 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<int> CreateMarkBalanceRequestsForBRegIds(string fsRarId, object department, HashSet<string> strings);
 
-		IServiceMethodCall<object> GetEgaisDocumentByRegId(EgaisDocumentTypes egaisDocumentTypes, object mixedWriteoffRegId);
+		IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocumentByRegId(EgaisDocumentTypes egaisDocumentTypes, Guid mixedWriteoffRegId);
 
 		IServiceMethodCall<bool> StartDocumentUpdates(Guid openedDocumentId, bool flag);
 
-		IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(object internalDocument);
+		IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(EgaisAbstractInternalDocument internalDocument);
 
-		IServiceMethodCall<Dictionary<string, int>> GetMarkCountByBRegId(object balanceDocument);
+		IServiceMethodCall<Dictionary<string, int>> GetMarkCountByBRegId(EgaisBalanceDocument balanceDocument);
 
-		IServiceMethodCall<object> SendNewQueryOrganizationRequest(object rarId, EgaisApiVersion egaisApiVersion, Dictionary<string, string> strings);
+		IServiceMethodCall<EgaisQueryOrganization> SendNewQueryOrganizationRequest(object rarId, EgaisApiVersion egaisApiVersion, Dictionary<string, string> strings);
 
-		IServiceMethodCall<object> SendNewSetTtnVersionRequest(object rarId, object ttnVersion);
+		IServiceMethodCall<EgaisQueryOrganization> SendNewSetTtnVersionRequest(object rarId, object ttnVersion);
 	}
 }

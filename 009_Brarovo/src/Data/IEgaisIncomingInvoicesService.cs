@@ -10,14 +10,14 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisIncomingInvoicesService
 	{
-		IServiceMethodCall<object> CreateInvoice(object incomingInvoice);
+		IServiceMethodCall<IncomingInvoice> CreateInvoice(EgaisIncomingInvoice incomingInvoice);
 
-		IServiceMethodCall<object> SaveEgaisIncomingInvoice(object invoice, bool updateSupplierProducts, bool allowSupplierProductsUpdate);
+		IServiceMethodCall<EgaisInvoiceSaveResult> SaveEgaisIncomingInvoice(EgaisIncomingInvoice invoice, bool updateSupplierProducts, bool allowSupplierProductsUpdate);
 
 		IServiceMethodCall<object> ConfirmEgaisInvoice(Guid incomingInvoiceId);
 
 		IServiceMethodCall<object> RejectEgaisInvoice(Guid incomingInvoiceId);
 
-		IServiceMethodCall<object> EditEgaisInvoice(Guid invoiceId);
+		IServiceMethodCall<EgaisIncomingInvoice> EditEgaisInvoice(Guid invoiceId);
 	}
 }

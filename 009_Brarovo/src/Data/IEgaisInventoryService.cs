@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisInventoryService
 	{
-		IServiceMethodCall<object> BuildInventoryReport(bool flag, bool flag2, bool flag3, string[] strings, object departmentsToRequest, DateTime? dateFrom, DateTime? dateTo, Guid[] guids);
+		IServiceMethodCall<EgaisInventoryReport> BuildInventoryReport(bool flag, bool flag2, bool flag3, string[] strings, ICollection<DepartmentEntity> departmentsToRequest, DateTime? dateFrom, DateTime? dateTo, Guid[] guids);
 	}
 }

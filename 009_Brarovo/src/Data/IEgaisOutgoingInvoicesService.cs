@@ -18,6 +18,6 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> RejectRecipientActWithChanges(Guid outgoingInvoiceId);
 
-		IServiceMethodCall<object> SaveEgaisOutgoingInvoice(object invoice);
+		IServiceMethodCall<EgaisInvoiceSaveResult> SaveEgaisOutgoingInvoice(EgaisOutgoingInvoice invoice);
 	}
 }

@@ -10,10 +10,10 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisRepealService
 	{
-		IServiceMethodCall<object> SendRequestRepeal(Guid documentId);
+		IServiceMethodCall<EgaisRequestRepeal> SendRequestRepeal(Guid documentId);
 
-		IServiceMethodCall<object> ConfirmRequestRepeal(Guid repealId);
+		IServiceMethodCall<EgaisRequestRepeal> ConfirmRequestRepeal(Guid repealId);
 
-		IServiceMethodCall<object> RejectRequestRepeal(Guid repealId);
+		IServiceMethodCall<EgaisRequestRepeal> RejectRequestRepeal(Guid repealId);
 	}
 }

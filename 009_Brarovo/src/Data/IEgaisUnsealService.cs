@@ -10,9 +10,9 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisUnsealService
 	{
-		IServiceMethodCall<object> GetEgaisMarkStateUpdate(int number, object arg1);
+		IServiceMethodCall<object> GetEgaisMarkStateUpdate(int number, string[] strings);
 
-		IServiceMethodCall<object> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
+		IServiceMethodCall<List<EgaisUnsealEvent>> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
 
 		IServiceMethodCall<int> DeleteUnsealEvents(List<Guid> guids);
 

@@ -12,17 +12,17 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> GetAllAttendanceEntries(DateTime? from, DateTime? to, bool flag);
 
-		IServiceMethodCall<object> GetPaymentStrategiesForDepartment(object dateTo, object department);
+		IServiceMethodCall<object> GetPaymentStrategiesForDepartment(object dateTo, DepartmentEntity department);
 
-		IServiceMethodCall<object> GetPaymentStrategies(DateTime date, object users);
+		IServiceMethodCall<object> GetPaymentStrategies(DateTime date, ICollection<User> users);
 
-		IServiceMethodCall<object> PostSalaryForListEmployees(object userPays, DateTime payDate, object departmentEntity);
+		IServiceMethodCall<object> PostSalaryForListEmployees(Dictionary<User, decimal> userPays, DateTime payDate, DepartmentEntity departmentEntity);
 
-		IServiceMethodCall<object> AddPenaltyOrBonusTransactionForListEmployees(object userPays, object arg1, PenaltyOrBonusType payType, string comment, object departmentEntity);
+		IServiceMethodCall<object> AddPenaltyOrBonusTransactionForListEmployees(Dictionary<User, decimal> userPays, DateInfo dateInfo, PenaltyOrBonusType payType, string comment, DepartmentEntity departmentEntity);
 
-		IServiceMethodCall<object> AddAdvanceForListEmployees(object userPays, DateTime payDate, object account, object counteragent, object departmentEntity, string comment, CashFlowCategory cashFlowCategory, object arg7);
+		IServiceMethodCall<Dictionary<User, AccountingTransaction>> AddAdvanceForListEmployees(Dictionary<User, decimal> userPays, DateTime payDate, Account account, User counteragent, DepartmentEntity departmentEntity, string comment, CashFlowCategory cashFlowCategory, object arg7);
 
-		IServiceMethodCall<object> SelectAllUsersBalances(DateTime dateTime, object account);
+		IServiceMethodCall<Dictionary<User, decimal>> SelectAllUsersBalances(DateTime dateTime, Account account);
 
 		IServiceMethodCall<object> UpdateSalarySettings(object salarySettings);
 	}

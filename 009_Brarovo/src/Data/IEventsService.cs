@@ -10,37 +10,37 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEventsService
 	{
-		IServiceMethodCall<object> GetOrderPaymentEvents(List<Guid> sessionBundle);
+		IServiceMethodCall<IEnumerable<OrderPaymentEvent>> GetOrderPaymentEvents(List<Guid> sessionBundle);
 
 		IServiceMethodCall<object> GetOrderPaymentTransactions(List<Guid> sessionBundle);
 
-		IServiceMethodCall<object> GetItemSaleEventsBySessions(List<Guid> sessionBundle);
+		IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsBySessions(List<Guid> sessionBundle);
 
 		IServiceMethodCall<object> CreateExportedToStoreHouseEvent(string storeHouseExportPath);
 
 		IServiceMethodCall<object> CreateExportedTo1CEvent(string m_exportPath);
 
-		IServiceMethodCall<object> GetCloseEventBySessionId(object valueOrFakeDefault);
+		IServiceMethodCall<CloseSessionEvent> GetCloseEventBySessionId(object valueOrFakeDefault);
 
-		IServiceMethodCall<object> GetItemSaleEvents(List<Guid> listOrderIds);
+		IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEvents(List<Guid> listOrderIds);
 
 		IServiceMethodCall<object> GetSessionFullReport(object valueOrFakeDefault);
 
-		IServiceMethodCall<object> GetCloseSessionEvents(DateTime dateFrom, DateTime dateTo, object arg2, object departmentList);
+		IServiceMethodCall<List<CloseSessionEvent>> GetCloseSessionEvents(DateTime dateFrom, DateTime dateTo, object arg2, List<DepartmentEntity> departmentList);
 
-		IServiceMethodCall<object> UpdateOrderPaymentTransactions(object paymentTransactions);
+		IServiceMethodCall<object> UpdateOrderPaymentTransactions(List<OrderPaymentTransaction> paymentTransactions);
 
-		IServiceMethodCall<object> GetOrderPaymentAndTransactionsAndPayInOutEvents(List<Guid> sessionIds);
+		IServiceMethodCall<OrderAndSessionDto> GetOrderPaymentAndTransactionsAndPayInOutEvents(List<Guid> sessionIds);
 
-		IServiceMethodCall<object> GetItemSaleEventsExtended(List<Guid> listOrderIds, bool flag);
+		IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsExtended(List<Guid> listOrderIds, bool flag);
 
-		IServiceMethodCall<object> GetItemSaleEventsBySessionsExtended(List<Guid> listSessionIds, bool flag);
+		IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsBySessionsExtended(List<Guid> listSessionIds, bool flag);
 
 		IServiceMethodCall<object> GetBanquetDeliveryDishesReportInfo(List<Guid> list);
 
-		IServiceMethodCall<object> GetOrderEvents(List<Guid> orderId);
+		IServiceMethodCall<OrderAndSessionDto> GetOrderEvents(List<Guid> orderId);
 
-		IServiceMethodCall<List<UserEvent>> GetUserEventsList(DateTime dateFrom, DateTime dateTo, object departments, HashSet<string> eventTypes, UserEventSeverity severity, Dictionary<string, object> filters);
+		IServiceMethodCall<List<UserEvent>> GetUserEventsList(DateTime dateFrom, DateTime dateTo, HashSet<DepartmentEntity> departments, HashSet<string> eventTypes, UserEventSeverity severity, Dictionary<string, object> filters);
 
 		IServiceMethodCall<List<EventGroupMetadata>> GetUserEventGroups();
 

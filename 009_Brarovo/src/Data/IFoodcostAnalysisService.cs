@@ -10,10 +10,10 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IFoodcostAnalysisService
 	{
-		IServiceMethodCall<object> PriceDynamics(DateTime baseDateFrom, DateTime baseDateTo, DateTime reseachDateFrom, DateTime reseachDateTo, object arg4, ICollection<Guid> productGroupFiter, FoodcostPricesSource pricesSource, ICollection<FoodcostTransactionSource> transactionSources, decimal expectedLossesPercent);
+		IServiceMethodCall<FoodcostPriceDynamicsData> PriceDynamics(DateTime baseDateFrom, DateTime baseDateTo, DateTime reseachDateFrom, DateTime reseachDateTo, HashSet<DepartmentEntity> departmentEntitys, ICollection<Guid> productGroupFiter, FoodcostPricesSource pricesSource, ICollection<FoodcostTransactionSource> transactionSources, decimal expectedLossesPercent);
 
-		IServiceMethodCall<object> WhatIf(DateTime dateFrom, DateTime dateTo, object arg2, List<Guid> list, List<Guid> list2, FoodcostPricesSource pricesSource, ICollection<FoodcostTransactionSource> transactionSources);
+		IServiceMethodCall<FoodcostWhatIfData> WhatIf(DateTime dateFrom, DateTime dateTo, HashSet<DepartmentEntity> departmentEntitys, List<Guid> list, List<Guid> list2, FoodcostPricesSource pricesSource, ICollection<FoodcostTransactionSource> transactionSources);
 
-		IServiceMethodCall<FoodcostCouldSaveData> CouldSave(DateTime baseDateFrom, DateTime baseDateTo, DateTime researchDateFrom, DateTime researchDateTo, object hashSet, ICollection<Guid> groupFilter, FoodcostPricesSource pricesSource, FoodcostPricesSource basePricesSource);
+		IServiceMethodCall<FoodcostCouldSaveData> CouldSave(DateTime baseDateFrom, DateTime baseDateTo, DateTime researchDateFrom, DateTime researchDateTo, HashSet<DepartmentEntity> hashSet, ICollection<Guid> groupFilter, FoodcostPricesSource pricesSource, FoodcostPricesSource basePricesSource);
 	}
 }

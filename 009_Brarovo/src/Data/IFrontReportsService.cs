@@ -10,9 +10,9 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IFrontReportsService
 	{
-		IServiceMethodCall<object> UndeleteFrontReport(object report);
+		IServiceMethodCall<object> UndeleteFrontReport(FrontReport report);
 
-		IServiceMethodCall<object> DeleteFrontReport(object report);
+		IServiceMethodCall<object> DeleteFrontReport(FrontReport report);
 
 		IServiceMethodCall<object> AddFrontReport(object frontReportByValue);
 

@@ -16,7 +16,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> DeleteMappingElements(object mappingElementsToDelete);
 
-		IServiceMethodCall<object> GetMappingElementsWithConception(string name, List<string> typesList, object conception);
+		IServiceMethodCall<List<MappingElement>> GetMappingElementsWithConception(string name, List<string> typesList, Conception conception);
 
 		IServiceMethodCall<object> SetLocalIds(Dictionary<Brarovo.Framework.Data.PersistedEntity, int> fixedLocalIds, bool flag);
 
@@ -24,7 +24,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> ImportEntities(object importer, bool markDeleted);
 
-		IServiceMethodCall<object> ImportMappingElementsByDepartment(object list, object department);
+		IServiceMethodCall<object> ImportMappingElementsByDepartment(object list, DepartmentEntity department);
 
 		IServiceMethodCall<object> ImportBraviNiaMenuAndSales(object menu, object arg1, bool flag);
 

@@ -12,6 +12,6 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UpdateCostPrices(ICollection<Guid> documentsId);
 
-		IServiceMethodCall<object> GetCostPricesByDocument(object documentID);
+		IServiceMethodCall<Dictionary<Product, ProductValue>> GetCostPricesByDocument(object documentID);
 	}
 }

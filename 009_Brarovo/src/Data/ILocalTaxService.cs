@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ILocalTaxService
 	{
-		IServiceMethodCall<object> UpdateLocalTaxes(object arg0, object deletedCollection, object restoredCollection);
+		IServiceMethodCall<object> UpdateLocalTaxes(object arg0, List<LocalTax> deletedCollection, List<LocalTax> restoredCollection);
 	}
 }

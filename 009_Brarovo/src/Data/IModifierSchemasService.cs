@@ -10,8 +10,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IModifierSchemasService
 	{
-		IServiceMethodCall<object> CreateOrUpdateModifierSchema(object modifierSchema);
+		IServiceMethodCall<ModifierSchema> CreateOrUpdateModifierSchema(object modifierSchema);
 
-		IServiceMethodCall<object> DeleteOrRestoreModifierSchema(object modifierSchema, bool delete);
+		IServiceMethodCall<object> DeleteOrRestoreModifierSchema(ModifierSchema modifierSchema, bool delete);
 	}
 }

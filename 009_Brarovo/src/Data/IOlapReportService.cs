@@ -12,13 +12,13 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<List<Report>> BuildReports(object arg0, bool flag);
 
-		IServiceMethodCall<Dictionary<string, OlapReportColumn>> GetAvailableColumns(object reportType);
+		IServiceMethodCall<Dictionary<string, OlapReportColumn>> GetAvailableColumns(OlapReports reportType);
 
-		IServiceMethodCall<Report> BuildReport(object reportType, bool? buildSummary, ICollection<string> groupRowFields, ICollection<string> groupColumnFields, ICollection<string> aggregateFields, Dictionary<string, FilterCriteria> allFilters);
+		IServiceMethodCall<Report> BuildReport(OlapReports reportType, bool? buildSummary, ICollection<string> groupRowFields, ICollection<string> groupColumnFields, ICollection<string> aggregateFields, Dictionary<string, FilterCriteria> allFilters);
 
-		IServiceMethodCall<Dictionary<string, ICollection<object>>> UniqueValues(object reportType, List<string> fields, Dictionary<string, FilterCriteria> filters);
+		IServiceMethodCall<Dictionary<string, ICollection<object>>> UniqueValues(OlapReports reportType, List<string> fields, Dictionary<string, FilterCriteria> filters);
 
-		IServiceMethodCall<Dictionary<string, ICollection<object>>> ActualUniqueValues(object reportType, List<string> fields, Dictionary<string, FilterCriteria> filters);
+		IServiceMethodCall<Dictionary<string, ICollection<object>>> ActualUniqueValues(OlapReports reportType, List<string> fields, Dictionary<string, FilterCriteria> filters);
 
 		IServiceMethodCall<object> SaveOrUpdateOlapReportPreset(object olapReportSetting);
 	}

@@ -12,6 +12,6 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> GetPayrollItems(object documentId);
 
-		IServiceMethodCall<object> GetPayrollItemsForPeriod(DateInterval period, object department);
+		IServiceMethodCall<object> GetPayrollItemsForPeriod(DateInterval period, DepartmentEntity department);
 	}
 }

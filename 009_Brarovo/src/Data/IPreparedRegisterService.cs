@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IPreparedRegisterService
 	{
-		IServiceMethodCall<PreparedRegisterDocument> CreatePreparedRegisterDocument(DateTime today, object group, object productAmounts);
+		IServiceMethodCall<PreparedRegisterDocument> CreatePreparedRegisterDocument(DateTime today, Department group, Dictionary<Product, decimal> productAmounts);
 	}
 }

@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IPriceListUpdateService
 	{
-		IServiceMethodCall<PriceListUpdateDto> GetPriceListUpdate(int number, object arg1, DateTime date, bool flag, object productDepartmentsMapForServer, object productsForServer, HashSet<Guid> priceListIds);
+		IServiceMethodCall<PriceListUpdateDto> GetPriceListUpdate(int number, object arg1, DateTime date, bool flag, HashSet<DepartmentEntity> productDepartmentsMapForServer, HashSet<Product> productsForServer, HashSet<Guid> priceListIds);
 	}
 }

@@ -10,8 +10,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IProductionService
 	{
-		IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, object productsAndAmounts, object recordsByStore);
+		IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, Dictionary<Product, decimal> productsAndAmounts, object recordsByStore);
 
-		IServiceMethodCall<object> GetGoodsList(DateTime dt, object orderMap, object store);
+		IServiceMethodCall<object> GetGoodsList(DateTime dt, Dictionary<Product, decimal> orderMap, Store store);
 	}
 }

@@ -10,26 +10,26 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IProductsAssemblyChartService
 	{
-		IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAssemblyChartsIntersection(DateTime documentDate, DateTime date, object products);
+		IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAssemblyChartsIntersection(DateTime documentDate, DateTime date, List<Product> products);
 
-		IServiceMethodCall<object> GetAssemblyChartsTree(DateTime now, object arg1, object departmentEntity);
+		IServiceMethodCall<Dictionary<Product, AssemblyChartsTree>> GetAssemblyChartsTree(DateTime now, List<Product> products, DepartmentEntity departmentEntity);
 
-		IServiceMethodCall<object> GetAllAssemblyCharts(DateTime now, object chainOrRmsSingleDepartment);
+		IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAllAssemblyCharts(DateTime now, DepartmentEntity chainOrRmsSingleDepartment);
 
-		IServiceMethodCall<object> GetAllAssemblyChartsForProduct(object product);
+		IServiceMethodCall<Dictionary<AssemblyChart, AssemblyChartVersionWarning>> GetAllAssemblyChartsForProduct(Product product);
 
-		IServiceMethodCall<object> GetAllAssemblyChartsRecursive(object sourceChart);
+		IServiceMethodCall<AssemblyChartsTree> GetAllAssemblyChartsRecursive(AssemblyChart sourceChart);
 
 		IServiceMethodCall<bool> IsAssemblyChartsEditable();
 
-		IServiceMethodCall<object> GetAllAssemblyChartsForProducts(DateTime now, object products);
+		IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAllAssemblyChartsForProducts(DateTime now, List<Product> products);
 
-		IServiceMethodCall<object> SaveAssemblyChart(object achart, bool overwrite);
+		IServiceMethodCall<object> SaveAssemblyChart(AssemblyChart achart, bool overwrite);
 
 		IServiceMethodCall<object> DeleteAssemblyChart(Guid chartId);
 
-		IServiceMethodCall<object> GetLoadedAssemblyCharts(object dishes);
+		IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetLoadedAssemblyCharts(List<Product> dishes);
 
-		IServiceMethodCall<object> SaveAssemblyChartList(object assemblyCharts);
+		IServiceMethodCall<object> SaveAssemblyChartList(ICollection<AssemblyChart> assemblyCharts);
 	}
 }

@@ -10,14 +10,14 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IProductsAssemblyInfoService
 	{
-		IServiceMethodCall<object> GetProductOutcomes(DateTime dateTime);
+		IServiceMethodCall<Dictionary<Product, decimal>> GetProductOutcomes(DateTime dateTime);
 
-		IServiceMethodCall<List<string>> GetProductsFromModifierAssemblyChartContainingThatSameModifier(object product, object candidateProducts, object chainOrRmsSingleDepartment);
+		IServiceMethodCall<List<string>> GetProductsFromModifierAssemblyChartContainingThatSameModifier(Product product, List<Product> candidateProducts, DepartmentEntity chainOrRmsSingleDepartment);
 
-		IServiceMethodCall<HashSet<string>> GetProductsWithDeprecatedProductScale(DateTime from, object products);
+		IServiceMethodCall<HashSet<string>> GetProductsWithDeprecatedProductScale(DateTime from, List<Product> products);
 
-		IServiceMethodCall<object> GetAllergenGroups(object department, object products, DateTime date);
+		IServiceMethodCall<Dictionary<Product, HashSet<AllergenGroup>>> GetAllergenGroups(DepartmentEntity department, List<Product> products, DateTime date);
 
-		IServiceMethodCall<ICollection<string>> GetModifiersContainingProduct(object modifiers, object product, object chainOrRmsSingleDepartment);
+		IServiceMethodCall<ICollection<string>> GetModifiersContainingProduct(List<Product> modifiers, Product product, DepartmentEntity chainOrRmsSingleDepartment);
 	}
 }

@@ -10,51 +10,51 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IProductsService
 	{
-		IServiceMethodCall<object> UpdateProductsAndGroups(object newCategories, List<ProductCategory> removedCategories, List<ProductCategory> updatedCategories, object newProducts, object removedProducts, object updatedProducts, object newGroups, object removedGroups, object updatedGroups);
+		IServiceMethodCall<object> UpdateProductsAndGroups(object newCategories, List<ProductCategory> removedCategories, List<ProductCategory> updatedCategories, object newProducts, List<Product> removedProducts, List<Product> updatedProducts, object newGroups, List<ProductGroup> removedGroups, List<ProductGroup> updatedGroups);
 
 		IServiceMethodCall<object> UpdateSupplierInfos(object supplierInfos);
 
-		IServiceMethodCall<object> GetSalePricesByPeriod(DateTime dateFrom, DateTime dateTo, DateDetalization dateDetalization, object firstCheckedDepartmentEntity);
+		IServiceMethodCall<Dictionary<DateTime, HashSet<PriceListItem>>> GetSalePricesByPeriod(DateTime dateFrom, DateTime dateTo, DateDetalization dateDetalization, DepartmentEntity firstCheckedDepartmentEntity);
 
-		IServiceMethodCall<object> GetTopIngredients(object hashSet, DateTime dateFrom, DateTime dateTo);
+		IServiceMethodCall<HashSet<Product>> GetTopIngredients(HashSet<Product> hashSet, DateTime dateFrom, DateTime dateTo);
 
-		IServiceMethodCall<object> GetPriceListItems(DateTime minValue, DateTime date, object departments, bool flag);
+		IServiceMethodCall<object> GetPriceListItems(DateTime minValue, DateTime date, List<DepartmentEntity> departments, bool flag);
 
-		IServiceMethodCall<object> GetPriceListItemsByDepartment(DateTime time, object department);
+		IServiceMethodCall<Dictionary<ProductSizeKey, PriceListItem>> GetPriceListItemsByDepartment(DateTime time, DepartmentEntity department);
 
 		IServiceMethodCall<int?> GetNomenclatureUpdateInterval();
 
-		IServiceMethodCall<object> UpdateProductsPositions(object productsInGroup);
+		IServiceMethodCall<object> UpdateProductsPositions(List<ProductTreeEntity> productsInGroup);
 
 		IServiceMethodCall<object> SetChoicesForProducts(object productChoices);
 
-		IServiceMethodCall<object> SetModifierSchemaRedefinitionsForProducts(object choicesRedefined);
+		IServiceMethodCall<object> SetModifierSchemaRedefinitionsForProducts(Dictionary<Product, List<ChoiceBindingRedefinition>> choicesRedefined);
 
-		IServiceMethodCall<object> SetProductsTags(object arg0, object productChanges);
+		IServiceMethodCall<object> SetProductsTags(HashSet<Product> products, object productChanges);
 
-		IServiceMethodCall<object> UpdateFoodValueForProductCollection(object products);
+		IServiceMethodCall<object> UpdateFoodValueForProductCollection(List<Product> products);
 
-		IServiceMethodCall<object> MoveProductsAndGroups(object productsToMove, object groupsToMove, object arg2);
+		IServiceMethodCall<object> MoveProductsAndGroups(List<Product> productsToMove, List<ProductGroup> groupsToMove, ProductGroup productGroup);
 
 		IServiceMethodCall<object> CreateOrUpdateAllergen(object allergenGroup);
 
 		IServiceMethodCall<object> SetDeletedAllergen(AllergenGroup allergenGroup, bool deletedFlag);
 
-		IServiceMethodCall<object> CreateProductGroup(object byVal);
+		IServiceMethodCall<ProductGroup> CreateProductGroup(object byVal);
 
-		IServiceMethodCall<object> UpdateProductGroup(object byVal);
+		IServiceMethodCall<ProductGroup> UpdateProductGroup(object byVal);
 
 		IServiceMethodCall<object> SaveOrUpdateQuickLabels(object collection);
 
-		IServiceMethodCall<object> DeleteProductScales(object list, bool delete);
+		IServiceMethodCall<object> DeleteProductScales(List<ProductScale> list, bool delete);
 
 		IServiceMethodCall<object> CreateOrUpdateAccountingCategory(object accountingCategory, bool deleted);
 
-		IServiceMethodCall<object> DeleteProducts(object createdProducts);
+		IServiceMethodCall<object> DeleteProducts(List<Product> createdProducts);
 
-		IServiceMethodCall<object> MergeNutritionValues(object nutritionValues, object nutritionalValue);
+		IServiceMethodCall<List<NutritionValue>> MergeNutritionValues(List<NutritionValue> nutritionValues, NutritionValue nutritionalValue);
 
-		IServiceMethodCall<object> UpdateFoodValueForProductByCookingType(object product, CookingType cookingType, object department, object productSize);
+		IServiceMethodCall<object> UpdateFoodValueForProductByCookingType(Product product, CookingType cookingType, DepartmentEntity department, ProductSize productSize);
 
 		IServiceMethodCall<object> CreateOrUpdateMeasureUnit(object measureUnit, bool deleted);
 
@@ -62,7 +62,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> CreateProduct(object product, bool generateNum, bool generateCode);
 
-		IServiceMethodCall<object> UpdateProduct(object product, bool generateNum, bool generateCode);
+		IServiceMethodCall<Product> UpdateProduct(object product, bool generateNum, bool generateCode);
 
 		IServiceMethodCall<object> UpdateProducts(object products);
 
@@ -72,15 +72,15 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> UpdateOuterEconomicActivityNomenclatureCodes(object arg0);
 
-		IServiceMethodCall<object> FillProductGroupChildrenRecursive(object selectedGroup, object fieldsForFill, object arg2);
+		IServiceMethodCall<object> FillProductGroupChildrenRecursive(ProductGroup selectedGroup, object fieldsForFill, object arg2);
 
 		IServiceMethodCall<object> CreateOrUpdateProductScale(object productScale, object arg1);
 
 		IServiceMethodCall<object> UpdateProductCategoryList(List<string> newCategories, object updatedRecords, List<ProductCategory> removedRecords);
 
-		IServiceMethodCall<object> UndeleteProductsAndGroups(object products, object groups, bool flag);
+		IServiceMethodCall<object> UndeleteProductsAndGroups(List<Product> products, List<ProductGroup> groups, bool flag);
 
-		IServiceMethodCall<object> DeleteProductsAndGroups(object products, object groups);
+		IServiceMethodCall<object> DeleteProductsAndGroups(List<Product> products, List<ProductGroup> groups);
 
 		IServiceMethodCall<object> AddOrUpdateSourceNature(object sourceNature);
 

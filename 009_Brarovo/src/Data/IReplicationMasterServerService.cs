@@ -18,11 +18,11 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<bool> RestoreReplicationConfig(Guid replicationConfigId);
 
-		IServiceMethodCall<object> ForcedUnregistedDepartment(object arg0);
+		IServiceMethodCall<object> ForcedUnregistedDepartment(DepartmentEntity departmentEntity);
 
-		IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(object department);
+		IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(Department department);
 
-		IServiceMethodCall<object> UpdateRMSInstanceToForceReplication(object list, bool isForcedReplication);
+		IServiceMethodCall<object> UpdateRMSInstanceToForceReplication(List<Department> list, bool isForcedReplication);
 
 		IServiceMethodCall<object> UpdateAllowReplicationSchedules(bool newState);
 	}

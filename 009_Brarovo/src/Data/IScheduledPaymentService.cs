@@ -10,28 +10,28 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IScheduledPaymentService
 	{
-		IServiceMethodCall<object> GetScheduledPaymentsRequests(DateTime dateFrom, DateTime dateTo, object arg2);
+		IServiceMethodCall<List<AbstractScheduledPaymentRequest>> GetScheduledPaymentsRequests(DateTime dateFrom, DateTime dateTo, List<DepartmentEntity> departmentEntitys);
 
-		IServiceMethodCall<object> SaveScheduledPaymentRequest(object paymentRequest);
+		IServiceMethodCall<AbstractScheduledPaymentRequest> SaveScheduledPaymentRequest(AbstractScheduledPaymentRequest paymentRequest);
 
 		IServiceMethodCall<object> DeleteScheduledPaymentsRequests(List<Guid> paymentRequestIds);
 
 		IServiceMethodCall<object> UndeleteScheduledPaymentsRequests(List<Guid> paymentRequestIds);
 
-		IServiceMethodCall<int> GetGenerateScheduledPaymentsCount(object list, object arg1);
+		IServiceMethodCall<int> GetGenerateScheduledPaymentsCount(List<AbstractScheduledPaymentRequest> list, List<DepartmentEntity> departmentEntitys);
 
-		IServiceMethodCall<List<GeneratePaymentsResult>> GenerateScheduledPayments(object list, object arg1);
+		IServiceMethodCall<List<GeneratePaymentsResult>> GenerateScheduledPayments(List<AbstractScheduledPaymentRequest> list, List<DepartmentEntity> departmentEntitys);
 
-		IServiceMethodCall<object> GetScheduledPayments(DateTime dateFrom, DateTime dateTo, ScheduledPaymentType paymentType, bool? paidValueFilter, object departments);
+		IServiceMethodCall<List<AbstractScheduledPayment>> GetScheduledPayments(DateTime dateFrom, DateTime dateTo, ScheduledPaymentType paymentType, bool? paidValueFilter, ICollection<DepartmentEntity> departments);
 
-		IServiceMethodCall<List<ChangePaymentStatusResult>> ChangePaidStatusOfScheduledPayments(object list, bool isPaid);
+		IServiceMethodCall<List<ChangePaymentStatusResult>> ChangePaidStatusOfScheduledPayments(List<AbstractScheduledPayment> list, bool isPaid);
 
-		IServiceMethodCall<object> SaveScheduledPayment(object payment);
+		IServiceMethodCall<AbstractScheduledPayment> SaveScheduledPayment(AbstractScheduledPayment payment);
 
 		IServiceMethodCall<List<DeletePaymentResult>> DeleteScheduledPayments(List<Guid> list);
 
-		IServiceMethodCall<List<CreateTransactionResult>> CreateScheduledPaymentsTransactions(object list);
+		IServiceMethodCall<List<CreateTransactionResult>> CreateScheduledPaymentsTransactions(List<AbstractScheduledPayment> list);
 
-		IServiceMethodCall<List<GetTransactionResult>> GetExistsScheduledPaymentsTransactions(object list);
+		IServiceMethodCall<List<GetTransactionResult>> GetExistsScheduledPaymentsTransactions(List<AbstractScheduledPayment> list);
 	}
 }

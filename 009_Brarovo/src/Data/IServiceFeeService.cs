@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IServiceFeeService
 	{
-		IServiceMethodCall<object> GetServiceFees();
+		IServiceMethodCall<List<ServiceFee>> GetServiceFees();
 
 		IServiceMethodCall<object> DeleteServiceFees(object discounts);
 

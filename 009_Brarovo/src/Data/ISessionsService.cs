@@ -14,13 +14,13 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<bool> IsClosedEvent(object valueOrFakeDefault);
 
-		IServiceMethodCall<object> GetClosedSessionDocument(object session);
+		IServiceMethodCall<ClosedSessionDocument> GetClosedSessionDocument(CafeSessionProperties session);
 
-		IServiceMethodCall<object> GetSessionTransactions(object valueOrFakeDefault);
+		IServiceMethodCall<ICollection<ClosedSessionTransactionInfo>> GetSessionTransactions(object valueOrFakeDefault);
 
 		IServiceMethodCall<bool> CanAcceptSession(object valueOrFakeDefault);
 
-		IServiceMethodCall<ClosedSessionStatus> SaveClosedSessionDocument(object document, bool flag);
+		IServiceMethodCall<ClosedSessionStatus> SaveClosedSessionDocument(ClosedSessionDocument document, bool flag);
 
 		IServiceMethodCall<bool> IsSessionOpen(DateTime now);
 	}

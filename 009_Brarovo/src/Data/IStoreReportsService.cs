@@ -10,14 +10,14 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IStoreReportsService
 	{
-		IServiceMethodCall<object> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, object arg2);
+		IServiceMethodCall<object> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, User user);
 
-		IServiceMethodCall<object> GetChequeReport(DateInterval dateInterval, object detalizationType, object typeOrderType, object groups);
+		IServiceMethodCall<object> GetChequeReport(DateInterval dateInterval, object detalizationType, object typeOrderType, HashSet<Group> groups);
 
-		IServiceMethodCall<object> GetCalculationCardReports(object department, object printedProducts, DateTime dateFrom, DateTime dateTo);
+		IServiceMethodCall<List<OP1ReportData>> GetCalculationCardReports(DepartmentEntity department, List<Product> printedProducts, DateTime dateFrom, DateTime dateTo);
 
 		IServiceMethodCall<object> RemoveStoreReportManagerSetup(string name, object reportType);
 
-		IServiceMethodCall<object> AddStoreReportManagerSetup(object name, string saveLayout, object userCreator, object isShared, object reportType);
+		IServiceMethodCall<object> AddStoreReportManagerSetup(object name, string saveLayout, User userCreator, object isShared, object reportType);
 	}
 }

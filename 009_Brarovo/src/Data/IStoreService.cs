@@ -10,38 +10,38 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IStoreService
 	{
-		IServiceMethodCall<object> GetCostPricesByDepartments(DateTime dateFrom, DateTime dateTo, object departmentsSet, bool flag);
+		IServiceMethodCall<List<Dictionary<Product, CostPriceChangeItem>>> GetCostPricesByDepartments(DateTime dateFrom, DateTime dateTo, HashSet<DepartmentEntity> departmentsSet, bool flag);
 
-		IServiceMethodCall<object> GetLastProductCostsByStores(DateTime documentDate, object list);
+		IServiceMethodCall<Dictionary<Store, Dictionary<Product, EvaluableDecimalValue>>> GetLastProductCostsByStores(DateTime documentDate, List<Store> list);
 
-		IServiceMethodCall<StoresProductsBalance> GetStoresBalanceExceptDocumentForProducts(DateTime documentDate, Guid? id, object stores, object products);
+		IServiceMethodCall<StoresProductsBalance> GetStoresBalanceExceptDocumentForProducts(DateTime documentDate, Guid? id, List<Store> stores, List<Product> products);
 
 		IServiceMethodCall<object> GetCostPricesByDateForPairs(object keys, DateTime date, bool flag);
 
-		IServiceMethodCall<object> GetNonEstimatedSlidingProductCosts(DateTime dt, object storeList);
+		IServiceMethodCall<Dictionary<Product, decimal>> GetNonEstimatedSlidingProductCosts(DateTime dt, List<Store> storeList);
 
-		IServiceMethodCall<object> GetNonEstimatedProductsCost(DateTime date);
+		IServiceMethodCall<Dictionary<DepartmentEntity, Dictionary<Product, EvaluableDecimalValue>>> GetNonEstimatedProductsCost(DateTime date);
 
-		IServiceMethodCall<object> GetProductUsages(DateTime today, object list, object arg2);
+		IServiceMethodCall<ICollection<Product>> GetProductUsages(DateTime today, List<Product> list, object arg2);
 
 		IServiceMethodCall<object> GetStoresBalanceExceptDocument(DateTime storeRemainsCalculatedAt, Guid? documentId);
 
-		IServiceMethodCall<object> ComputeProductCostPricesByDepartment(object department, bool flag);
+		IServiceMethodCall<Dictionary<Product, ProductCostAndOutput>> ComputeProductCostPricesByDepartment(DepartmentEntity department, bool flag);
 
-		IServiceMethodCall<StoresProductsBalance> GetStoresProductsBalanceForStoresProducts(DateTime dt, object stores, object products);
+		IServiceMethodCall<StoresProductsBalance> GetStoresProductsBalanceForStoresProducts(DateTime dt, ICollection<Store> stores, ICollection<Product> products);
 
-		IServiceMethodCall<object> GetStoreBalance(DateTime dt, object store);
+		IServiceMethodCall<object> GetStoreBalance(DateTime dt, Store store);
 
-		IServiceMethodCall<object> CreateInternalTransfersForStores(object goodRecords, object deparment, object arg2);
+		IServiceMethodCall<Dictionary<Store, InternalTransfer>> CreateInternalTransfersForStores(object goodRecords, DepartmentEntity deparment, Store store);
 
-		IServiceMethodCall<object> GetNonEstimatedSlidingProductCostsForProducts(DateTime date, object stores, object products);
+		IServiceMethodCall<Dictionary<Product, decimal>> GetNonEstimatedSlidingProductCostsForProducts(DateTime date, List<Store> stores, ICollection<Product> products);
 
-		IServiceMethodCall<object> GetIngredientWiseProductCostsForProducts(DateTime date, object store, object products, bool flag);
+		IServiceMethodCall<Dictionary<Product, EvaluableDecimalValue>> GetIngredientWiseProductCostsForProducts(DateTime date, Store store, ICollection<Product> products, bool flag);
 
-		IServiceMethodCall<object> GetCostPricesByDateForProducts(DateTime date, object store, object products, bool flag);
+		IServiceMethodCall<Dictionary<Product, EvaluableDecimalValue>> GetCostPricesByDateForProducts(DateTime date, Store store, ICollection<Product> products, bool flag);
 
-		IServiceMethodCall<object> GetProductCostPricesByAssemblyChartsAndDate(object department, object assemblyChart, DateTime dt, bool flag);
+		IServiceMethodCall<Dictionary<Product, ProductCostAndOutput>> GetProductCostPricesByAssemblyChartsAndDate(DepartmentEntity department, AssemblyChart assemblyChart, DateTime dt, bool flag);
 
-		IServiceMethodCall<object> GetProductUsagesByProduct(object arg0, object reportProduct, object reportDepartments);
+		IServiceMethodCall<ProductEntryReport> GetProductUsagesByProduct(DateInfo dateInfo, Product reportProduct, HashSet<DepartmentEntity> reportDepartments);
 	}
 }

@@ -10,16 +10,16 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IUnpaidDocumentsService
 	{
-		IServiceMethodCall<object> GetAllUnpaidDocuments(DateTime dateFrom, DateTime dateTo, object arg2, object departmentSet, bool flag);
+		IServiceMethodCall<Dictionary<AbstractInvoiceDocument, DocumentPaymentInfo>> GetAllUnpaidDocuments(DateTime dateFrom, DateTime dateTo, object arg2, HashSet<DepartmentEntity> departmentSet, bool flag);
 
-		IServiceMethodCall<object> GetAvailableUnpaidDocuments(object hashSet, object hashSet2, DateTime? dateFrom, object dateTime);
+		IServiceMethodCall<Dictionary<User, Dictionary<AbstractInvoiceDocument, DocumentPaymentInfo>>> GetAvailableUnpaidDocuments(HashSet<User> hashSet, HashSet<DepartmentEntity> hashSet2, DateTime? dateFrom, object dateTime);
 
-		IServiceMethodCall<object> GetPaymentTransactionsFilter(Guid documentId, DocumentType documentType);
+		IServiceMethodCall<Dictionary<Account, DateInterval>> GetPaymentTransactionsFilter(Guid documentId, DocumentType documentType);
 
-		IServiceMethodCall<object> SetPaymentsForOutgoingDocuments(List<OutgoingDocumentPaymentItem> list, bool printConsolidatedReport);
+		IServiceMethodCall<List<AccountingTransaction>> SetPaymentsForOutgoingDocuments(List<OutgoingDocumentPaymentItem> list, bool printConsolidatedReport);
 
-		IServiceMethodCall<object> SetPaymentsForInvoices(List<InvoicePaymentItem> list, bool printConsolidatedReport);
+		IServiceMethodCall<List<AccountingTransaction>> SetPaymentsForInvoices(List<InvoicePaymentItem> list, bool printConsolidatedReport);
 
-		IServiceMethodCall<DocumentPaymentInfo> GetUnpaidSumForAGivenInvoice(object user, Guid documentInvoiceId, DocumentType documentType);
+		IServiceMethodCall<DocumentPaymentInfo> GetUnpaidSumForAGivenInvoice(User user, Guid documentInvoiceId, DocumentType documentType);
 	}
 }

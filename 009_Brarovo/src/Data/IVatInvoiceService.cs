@@ -14,7 +14,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> CreateAndPrintInvoice(Dictionary<Guid, Customer> ordersWithCustomers, object arg1);
 
-		IServiceMethodCall<object> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, object arg2, object departments, object arg4);
+		IServiceMethodCall<object> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, object arg2, List<DepartmentEntity> departments, object arg4);
 
 		IServiceMethodCall<object> PrintInvoiceDuplicate(Guid[] guids);
 	}

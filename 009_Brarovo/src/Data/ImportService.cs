@@ -43,7 +43,7 @@ namespace Brarovo.Data
 			getMappingElementsWithConceptionCaller = new RemoteMethodCaller("import", "getMappingElementsWithConception");
 			getMappingElementsWithConceptionCaller.AddArg("name", typeof(string));
 			getMappingElementsWithConceptionCaller.AddArg("typesList", typeof(List<string>));
-			getMappingElementsWithConceptionCaller.AddArg("conception", typeof(object));
+			getMappingElementsWithConceptionCaller.AddArg("conception", typeof(Conception));
 			setLocalIdsCaller = new RemoteMethodCaller("import", "setLocalIds");
 			setLocalIdsCaller.AddArg("fixedLocalIds", typeof(Dictionary<Brarovo.Framework.Data.PersistedEntity, int>));
 			setLocalIdsCaller.AddArg("flag", typeof(bool));
@@ -55,7 +55,7 @@ namespace Brarovo.Data
 			importEntitiesCaller.AddArg("markDeleted", typeof(bool));
 			importMappingElementsByDepartmentCaller = new RemoteMethodCaller("import", "importMappingElementsByDepartment");
 			importMappingElementsByDepartmentCaller.AddArg("list", typeof(object));
-			importMappingElementsByDepartmentCaller.AddArg("department", typeof(object));
+			importMappingElementsByDepartmentCaller.AddArg("department", typeof(DepartmentEntity));
 			importBraviNiaMenuAndSalesCaller = new RemoteMethodCaller("import", "importBraviNiaMenuAndSales");
 			importBraviNiaMenuAndSalesCaller.AddArg("menu", typeof(object));
 			importBraviNiaMenuAndSalesCaller.AddArg("arg1", typeof(object));
@@ -80,9 +80,9 @@ namespace Brarovo.Data
 			return deleteMappingElementsCaller.CreateCall<object>(new object[] { mappingElementsToDelete });
 		}
 
-		public IServiceMethodCall<object> GetMappingElementsWithConception(string name, List<string> typesList, object conception)
+		public IServiceMethodCall<List<MappingElement>> GetMappingElementsWithConception(string name, List<string> typesList, Conception conception)
 		{
-			return getMappingElementsWithConceptionCaller.CreateCall<object>(new object[] { name, typesList, conception });
+			return getMappingElementsWithConceptionCaller.CreateCall<List<MappingElement>>(new object[] { name, typesList, conception });
 		}
 
 		public IServiceMethodCall<object> SetLocalIds(Dictionary<Brarovo.Framework.Data.PersistedEntity, int> fixedLocalIds, bool flag)
@@ -100,7 +100,7 @@ namespace Brarovo.Data
 			return importEntitiesCaller.CreateCall<object>(new object[] { importer, markDeleted });
 		}
 
-		public IServiceMethodCall<object> ImportMappingElementsByDepartment(object list, object department)
+		public IServiceMethodCall<object> ImportMappingElementsByDepartment(object list, DepartmentEntity department)
 		{
 			return importMappingElementsByDepartmentCaller.CreateCall<object>(new object[] { list, department });
 		}

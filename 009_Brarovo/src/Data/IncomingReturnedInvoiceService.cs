@@ -27,9 +27,9 @@ namespace Brarovo.Data
 			return updateCostPricesCaller.CreateCall<Dictionary<Guid, DocumentValidationResult>>(new object[] { documentsId });
 		}
 
-		public IServiceMethodCall<object> GetCostPricesByDocument(object documentID)
+		public IServiceMethodCall<Dictionary<Product, ProductValue>> GetCostPricesByDocument(object documentID)
 		{
-			return getCostPricesByDocumentCaller.CreateCall<object>(new object[] { documentID });
+			return getCostPricesByDocumentCaller.CreateCall<Dictionary<Product, ProductValue>>(new object[] { documentID });
 		}
 	}
 }

@@ -16,11 +16,11 @@ namespace Brarovo.Data
 		{
 			updateLocalTaxesCaller = new RemoteMethodCaller("localTax", "updateLocalTaxes");
 			updateLocalTaxesCaller.AddArg("arg0", typeof(object));
-			updateLocalTaxesCaller.AddArg("deletedCollection", typeof(object));
-			updateLocalTaxesCaller.AddArg("restoredCollection", typeof(object));
+			updateLocalTaxesCaller.AddArg("deletedCollection", typeof(List<LocalTax>));
+			updateLocalTaxesCaller.AddArg("restoredCollection", typeof(List<LocalTax>));
 		}
 
-		public IServiceMethodCall<object> UpdateLocalTaxes(object arg0, object deletedCollection, object restoredCollection)
+		public IServiceMethodCall<object> UpdateLocalTaxes(object arg0, List<LocalTax> deletedCollection, List<LocalTax> restoredCollection)
 		{
 			return updateLocalTaxesCaller.CreateCall<object>(new object[] { arg0, deletedCollection, restoredCollection });
 		}

@@ -19,16 +19,16 @@ namespace Brarovo.Data
 			createOrUpdateModifierSchemaCaller = new RemoteMethodCaller("modifierSchemas", "createOrUpdateModifierSchema");
 			createOrUpdateModifierSchemaCaller.AddArg("modifierSchema", typeof(object));
 			deleteOrRestoreModifierSchemaCaller = new RemoteMethodCaller("modifierSchemas", "deleteOrRestoreModifierSchema");
-			deleteOrRestoreModifierSchemaCaller.AddArg("modifierSchema", typeof(object));
+			deleteOrRestoreModifierSchemaCaller.AddArg("modifierSchema", typeof(ModifierSchema));
 			deleteOrRestoreModifierSchemaCaller.AddArg("delete", typeof(bool));
 		}
 
-		public IServiceMethodCall<object> CreateOrUpdateModifierSchema(object modifierSchema)
+		public IServiceMethodCall<ModifierSchema> CreateOrUpdateModifierSchema(object modifierSchema)
 		{
-			return createOrUpdateModifierSchemaCaller.CreateCall<object>(new object[] { modifierSchema });
+			return createOrUpdateModifierSchemaCaller.CreateCall<ModifierSchema>(new object[] { modifierSchema });
 		}
 
-		public IServiceMethodCall<object> DeleteOrRestoreModifierSchema(object modifierSchema, bool delete)
+		public IServiceMethodCall<object> DeleteOrRestoreModifierSchema(ModifierSchema modifierSchema, bool delete)
 		{
 			return deleteOrRestoreModifierSchemaCaller.CreateCall<object>(new object[] { modifierSchema, delete });
 		}

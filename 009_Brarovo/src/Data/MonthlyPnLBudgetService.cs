@@ -26,30 +26,30 @@ namespace Brarovo.Data
 		{
 			getBudgetPlanCaller = new RemoteMethodCaller("monthlyPnLBudget", "getBudgetPlan");
 			getBudgetPlanCaller.AddArg("documentId", typeof(Guid));
-			getBudgetPlanCaller.AddArg("list", typeof(object));
+			getBudgetPlanCaller.AddArg("list", typeof(List<DepartmentEntity>));
 			fillBudgetPlanWithFactsNewCaller = new RemoteMethodCaller("monthlyPnLBudget", "fillBudgetPlanWithFactsNew");
 			fillBudgetPlanWithFactsNewCaller.AddArg("budget", typeof(object));
-			fillBudgetPlanWithFactsNewCaller.AddArg("list", typeof(object));
+			fillBudgetPlanWithFactsNewCaller.AddArg("list", typeof(List<DepartmentEntity>));
 			fillBudgetPlanWithFactsNewCaller.AddArg("factLastYear", typeof(bool));
 			saveBudgetPlanCaller = new RemoteMethodCaller("monthlyPnLBudget", "saveBudgetPlan");
 			saveBudgetPlanCaller.AddArg("plan", typeof(object));
 			createBudgetPlanCaller = new RemoteMethodCaller("monthlyPnLBudget", "createBudgetPlan");
 			createBudgetPlanCaller.AddArg("date", typeof(DateTime));
-			createBudgetPlanCaller.AddArg("list", typeof(object));
+			createBudgetPlanCaller.AddArg("list", typeof(List<DepartmentEntity>));
 			copyOfBudgetPlanCaller = new RemoteMethodCaller("monthlyPnLBudget", "copyOfBudgetPlan");
 			copyOfBudgetPlanCaller.AddArg("budgetId", typeof(Guid));
-			copyOfBudgetPlanCaller.AddArg("list", typeof(object));
+			copyOfBudgetPlanCaller.AddArg("list", typeof(List<DepartmentEntity>));
 			setDeletedStatusCaller = new RemoteMethodCaller("monthlyPnLBudget", "setDeletedStatus");
 			setDeletedStatusCaller.AddArg("budgetPlan", typeof(object));
 			setDeletedStatusCaller.AddArg("status", typeof(bool));
 		}
 
-		public IServiceMethodCall<object> GetBudgetPlan(Guid documentId, object list)
+		public IServiceMethodCall<object> GetBudgetPlan(Guid documentId, List<DepartmentEntity> list)
 		{
 			return getBudgetPlanCaller.CreateCall<object>(new object[] { documentId, list });
 		}
 
-		public IServiceMethodCall<object> FillBudgetPlanWithFactsNew(object budget, object list, bool factLastYear)
+		public IServiceMethodCall<object> FillBudgetPlanWithFactsNew(object budget, List<DepartmentEntity> list, bool factLastYear)
 		{
 			return fillBudgetPlanWithFactsNewCaller.CreateCall<object>(new object[] { budget, list, factLastYear });
 		}
@@ -59,12 +59,12 @@ namespace Brarovo.Data
 			return saveBudgetPlanCaller.CreateCall<object>(new object[] { plan });
 		}
 
-		public IServiceMethodCall<object> CreateBudgetPlan(DateTime date, object list)
+		public IServiceMethodCall<object> CreateBudgetPlan(DateTime date, List<DepartmentEntity> list)
 		{
 			return createBudgetPlanCaller.CreateCall<object>(new object[] { date, list });
 		}
 
-		public IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, object list)
+		public IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, List<DepartmentEntity> list)
 		{
 			return copyOfBudgetPlanCaller.CreateCall<object>(new object[] { budgetId, list });
 		}

@@ -20,7 +20,7 @@ namespace Brarovo.Data
 			getPayrollItemsCaller.AddArg("documentId", typeof(object));
 			getPayrollItemsForPeriodCaller = new RemoteMethodCaller("payroll", "getPayrollItemsForPeriod");
 			getPayrollItemsForPeriodCaller.AddArg("period", typeof(DateInterval));
-			getPayrollItemsForPeriodCaller.AddArg("department", typeof(object));
+			getPayrollItemsForPeriodCaller.AddArg("department", typeof(DepartmentEntity));
 		}
 
 		public IServiceMethodCall<object> GetPayrollItems(object documentId)
@@ -28,7 +28,7 @@ namespace Brarovo.Data
 			return getPayrollItemsCaller.CreateCall<object>(new object[] { documentId });
 		}
 
-		public IServiceMethodCall<object> GetPayrollItemsForPeriod(DateInterval period, object department)
+		public IServiceMethodCall<object> GetPayrollItemsForPeriod(DateInterval period, DepartmentEntity department)
 		{
 			return getPayrollItemsForPeriodCaller.CreateCall<object>(new object[] { period, department });
 		}

@@ -16,11 +16,11 @@ namespace Brarovo.Data
 		{
 			createPreparedRegisterDocumentCaller = new RemoteMethodCaller("preparedRegister", "createPreparedRegisterDocument");
 			createPreparedRegisterDocumentCaller.AddArg("today", typeof(DateTime));
-			createPreparedRegisterDocumentCaller.AddArg("group", typeof(object));
-			createPreparedRegisterDocumentCaller.AddArg("productAmounts", typeof(object));
+			createPreparedRegisterDocumentCaller.AddArg("group", typeof(Department));
+			createPreparedRegisterDocumentCaller.AddArg("productAmounts", typeof(Dictionary<Product, decimal>));
 		}
 
-		public IServiceMethodCall<PreparedRegisterDocument> CreatePreparedRegisterDocument(DateTime today, object group, object productAmounts)
+		public IServiceMethodCall<PreparedRegisterDocument> CreatePreparedRegisterDocument(DateTime today, Department group, Dictionary<Product, decimal> productAmounts)
 		{
 			return createPreparedRegisterDocumentCaller.CreateCall<PreparedRegisterDocument>(new object[] { today, group, productAmounts });
 		}

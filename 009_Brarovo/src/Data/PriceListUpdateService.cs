@@ -19,12 +19,12 @@ namespace Brarovo.Data
 			getPriceListUpdateCaller.AddArg("arg1", typeof(object));
 			getPriceListUpdateCaller.AddArg("date", typeof(DateTime));
 			getPriceListUpdateCaller.AddArg("flag", typeof(bool));
-			getPriceListUpdateCaller.AddArg("productDepartmentsMapForServer", typeof(object));
-			getPriceListUpdateCaller.AddArg("productsForServer", typeof(object));
+			getPriceListUpdateCaller.AddArg("productDepartmentsMapForServer", typeof(HashSet<DepartmentEntity>));
+			getPriceListUpdateCaller.AddArg("productsForServer", typeof(HashSet<Product>));
 			getPriceListUpdateCaller.AddArg("priceListIds", typeof(HashSet<Guid>));
 		}
 
-		public IServiceMethodCall<PriceListUpdateDto> GetPriceListUpdate(int number, object arg1, DateTime date, bool flag, object productDepartmentsMapForServer, object productsForServer, HashSet<Guid> priceListIds)
+		public IServiceMethodCall<PriceListUpdateDto> GetPriceListUpdate(int number, object arg1, DateTime date, bool flag, HashSet<DepartmentEntity> productDepartmentsMapForServer, HashSet<Product> productsForServer, HashSet<Guid> priceListIds)
 		{
 			return getPriceListUpdateCaller.CreateCall<PriceListUpdateDto>(new object[] { number, arg1, date, flag, productDepartmentsMapForServer, productsForServer, priceListIds });
 		}

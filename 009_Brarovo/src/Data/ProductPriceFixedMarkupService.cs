@@ -17,26 +17,26 @@ namespace Brarovo.Data
 		internal ProductPriceFixedMarkupService()
 		{
 			autoGenerateNewProductPricesCaller = new RemoteMethodCaller("productPriceFixedMarkup", "autoGenerateNewProductPrices");
-			autoGenerateNewProductPricesCaller.AddArg("chainOrRmsSingleDepartment", typeof(object));
+			autoGenerateNewProductPricesCaller.AddArg("chainOrRmsSingleDepartment", typeof(DepartmentEntity));
 			autoGenerateNewProductPricesCaller.AddArg("percent", typeof(object));
 			autoGenerateNewProductPricesCaller.AddArg("documentId", typeof(object));
 			autoGenerateNewProductPricesCaller.AddArg("roundRule", typeof(object));
 			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller = new RemoteMethodCaller("productPriceFixedMarkup", "calculatePricesWithFixedMarkupAndThresholdForDepartments");
 			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("productSizeComboKeys", typeof(HashSet<ProductSizeComboKey>));
-			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("departments", typeof(object));
+			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("departments", typeof(ICollection<DepartmentEntity>));
 			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("date", typeof(DateTime));
 			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("priceMarkupCalculationOptions", typeof(ProductPriceMarkupOptions));
 			calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.AddArg("priceCategory", typeof(ClientPriceCategory));
 		}
 
-		public IServiceMethodCall<Dictionary<ProductSizeComboKey, decimal>> AutoGenerateNewProductPrices(object chainOrRmsSingleDepartment, object percent, object documentId, object roundRule)
+		public IServiceMethodCall<Dictionary<ProductSizeComboKey, decimal>> AutoGenerateNewProductPrices(DepartmentEntity chainOrRmsSingleDepartment, object percent, object documentId, object roundRule)
 		{
 			return autoGenerateNewProductPricesCaller.CreateCall<Dictionary<ProductSizeComboKey, decimal>>(new object[] { chainOrRmsSingleDepartment, percent, documentId, roundRule });
 		}
 
-		public IServiceMethodCall<object> CalculatePricesWithFixedMarkupAndThresholdForDepartments(HashSet<ProductSizeComboKey> productSizeComboKeys, object departments, DateTime date, ProductPriceMarkupOptions priceMarkupCalculationOptions, ClientPriceCategory priceCategory)
+		public IServiceMethodCall<Dictionary<DepartmentEntity, Dictionary<ProductSizeComboKey, decimal>>> CalculatePricesWithFixedMarkupAndThresholdForDepartments(HashSet<ProductSizeComboKey> productSizeComboKeys, ICollection<DepartmentEntity> departments, DateTime date, ProductPriceMarkupOptions priceMarkupCalculationOptions, ClientPriceCategory priceCategory)
 		{
-			return calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.CreateCall<object>(new object[] { productSizeComboKeys, departments, date, priceMarkupCalculationOptions, priceCategory });
+			return calculatePricesWithFixedMarkupAndThresholdForDepartmentsCaller.CreateCall<Dictionary<DepartmentEntity, Dictionary<ProductSizeComboKey, decimal>>>(new object[] { productSizeComboKeys, departments, date, priceMarkupCalculationOptions, priceCategory });
 		}
 	}
 }

@@ -18,20 +18,20 @@ namespace Brarovo.Data
 		{
 			getGoodsListConsideringWriteoffStrategyCaller = new RemoteMethodCaller("production", "getGoodsListConsideringWriteoffStrategy");
 			getGoodsListConsideringWriteoffStrategyCaller.AddArg("date", typeof(DateTime));
-			getGoodsListConsideringWriteoffStrategyCaller.AddArg("productsAndAmounts", typeof(object));
+			getGoodsListConsideringWriteoffStrategyCaller.AddArg("productsAndAmounts", typeof(Dictionary<Product, decimal>));
 			getGoodsListConsideringWriteoffStrategyCaller.AddArg("recordsByStore", typeof(object));
 			getGoodsListCaller = new RemoteMethodCaller("production", "getGoodsList");
 			getGoodsListCaller.AddArg("dt", typeof(DateTime));
-			getGoodsListCaller.AddArg("orderMap", typeof(object));
-			getGoodsListCaller.AddArg("store", typeof(object));
+			getGoodsListCaller.AddArg("orderMap", typeof(Dictionary<Product, decimal>));
+			getGoodsListCaller.AddArg("store", typeof(Store));
 		}
 
-		public IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, object productsAndAmounts, object recordsByStore)
+		public IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, Dictionary<Product, decimal> productsAndAmounts, object recordsByStore)
 		{
 			return getGoodsListConsideringWriteoffStrategyCaller.CreateCall<object>(new object[] { date, productsAndAmounts, recordsByStore });
 		}
 
-		public IServiceMethodCall<object> GetGoodsList(DateTime dt, object orderMap, object store)
+		public IServiceMethodCall<object> GetGoodsList(DateTime dt, Dictionary<Product, decimal> orderMap, Store store)
 		{
 			return getGoodsListCaller.CreateCall<object>(new object[] { dt, orderMap, store });
 		}

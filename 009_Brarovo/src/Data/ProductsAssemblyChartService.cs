@@ -37,56 +37,56 @@ namespace Brarovo.Data
 			getAssemblyChartsIntersectionCaller = new RemoteMethodCaller("productsAssemblyChart", "getAssemblyChartsIntersection");
 			getAssemblyChartsIntersectionCaller.AddArg("documentDate", typeof(DateTime));
 			getAssemblyChartsIntersectionCaller.AddArg("date", typeof(DateTime));
-			getAssemblyChartsIntersectionCaller.AddArg("products", typeof(object));
+			getAssemblyChartsIntersectionCaller.AddArg("products", typeof(List<Product>));
 			getAssemblyChartsTreeCaller = new RemoteMethodCaller("productsAssemblyChart", "getAssemblyChartsTree");
 			getAssemblyChartsTreeCaller.AddArg("now", typeof(DateTime));
-			getAssemblyChartsTreeCaller.AddArg("arg1", typeof(object));
-			getAssemblyChartsTreeCaller.AddArg("departmentEntity", typeof(object));
+			getAssemblyChartsTreeCaller.AddArg("products", typeof(List<Product>));
+			getAssemblyChartsTreeCaller.AddArg("departmentEntity", typeof(DepartmentEntity));
 			getAllAssemblyChartsCaller = new RemoteMethodCaller("productsAssemblyChart", "getAllAssemblyCharts");
 			getAllAssemblyChartsCaller.AddArg("now", typeof(DateTime));
-			getAllAssemblyChartsCaller.AddArg("chainOrRmsSingleDepartment", typeof(object));
+			getAllAssemblyChartsCaller.AddArg("chainOrRmsSingleDepartment", typeof(DepartmentEntity));
 			getAllAssemblyChartsForProductCaller = new RemoteMethodCaller("productsAssemblyChart", "getAllAssemblyChartsForProduct");
-			getAllAssemblyChartsForProductCaller.AddArg("product", typeof(object));
+			getAllAssemblyChartsForProductCaller.AddArg("product", typeof(Product));
 			getAllAssemblyChartsRecursiveCaller = new RemoteMethodCaller("productsAssemblyChart", "getAllAssemblyChartsRecursive");
-			getAllAssemblyChartsRecursiveCaller.AddArg("sourceChart", typeof(object));
+			getAllAssemblyChartsRecursiveCaller.AddArg("sourceChart", typeof(AssemblyChart));
 			isAssemblyChartsEditableCaller = new RemoteMethodCaller("productsAssemblyChart", "isAssemblyChartsEditable");
 			getAllAssemblyChartsForProductsCaller = new RemoteMethodCaller("productsAssemblyChart", "getAllAssemblyChartsForProducts");
 			getAllAssemblyChartsForProductsCaller.AddArg("now", typeof(DateTime));
-			getAllAssemblyChartsForProductsCaller.AddArg("products", typeof(object));
+			getAllAssemblyChartsForProductsCaller.AddArg("products", typeof(List<Product>));
 			saveAssemblyChartCaller = new RemoteMethodCaller("productsAssemblyChart", "saveAssemblyChart");
-			saveAssemblyChartCaller.AddArg("achart", typeof(object));
+			saveAssemblyChartCaller.AddArg("achart", typeof(AssemblyChart));
 			saveAssemblyChartCaller.AddArg("overwrite", typeof(bool));
 			deleteAssemblyChartCaller = new RemoteMethodCaller("productsAssemblyChart", "deleteAssemblyChart");
 			deleteAssemblyChartCaller.AddArg("chartId", typeof(Guid));
 			getLoadedAssemblyChartsCaller = new RemoteMethodCaller("productsAssemblyChart", "getLoadedAssemblyCharts");
-			getLoadedAssemblyChartsCaller.AddArg("dishes", typeof(object));
+			getLoadedAssemblyChartsCaller.AddArg("dishes", typeof(List<Product>));
 			saveAssemblyChartListCaller = new RemoteMethodCaller("productsAssemblyChart", "saveAssemblyChartList");
-			saveAssemblyChartListCaller.AddArg("assemblyCharts", typeof(object));
+			saveAssemblyChartListCaller.AddArg("assemblyCharts", typeof(ICollection<AssemblyChart>));
 		}
 
-		public IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAssemblyChartsIntersection(DateTime documentDate, DateTime date, object products)
+		public IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAssemblyChartsIntersection(DateTime documentDate, DateTime date, List<Product> products)
 		{
 			return getAssemblyChartsIntersectionCaller.CreateCall<Dictionary<Product, ICollection<AssemblyChart>>>(new object[] { documentDate, date, products });
 		}
 
-		public IServiceMethodCall<object> GetAssemblyChartsTree(DateTime now, object arg1, object departmentEntity)
+		public IServiceMethodCall<Dictionary<Product, AssemblyChartsTree>> GetAssemblyChartsTree(DateTime now, List<Product> products, DepartmentEntity departmentEntity)
 		{
-			return getAssemblyChartsTreeCaller.CreateCall<object>(new object[] { now, arg1, departmentEntity });
+			return getAssemblyChartsTreeCaller.CreateCall<Dictionary<Product, AssemblyChartsTree>>(new object[] { now, products, departmentEntity });
 		}
 
-		public IServiceMethodCall<object> GetAllAssemblyCharts(DateTime now, object chainOrRmsSingleDepartment)
+		public IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAllAssemblyCharts(DateTime now, DepartmentEntity chainOrRmsSingleDepartment)
 		{
-			return getAllAssemblyChartsCaller.CreateCall<object>(new object[] { now, chainOrRmsSingleDepartment });
+			return getAllAssemblyChartsCaller.CreateCall<Dictionary<Product, ICollection<AssemblyChart>>>(new object[] { now, chainOrRmsSingleDepartment });
 		}
 
-		public IServiceMethodCall<object> GetAllAssemblyChartsForProduct(object product)
+		public IServiceMethodCall<Dictionary<AssemblyChart, AssemblyChartVersionWarning>> GetAllAssemblyChartsForProduct(Product product)
 		{
-			return getAllAssemblyChartsForProductCaller.CreateCall<object>(new object[] { product });
+			return getAllAssemblyChartsForProductCaller.CreateCall<Dictionary<AssemblyChart, AssemblyChartVersionWarning>>(new object[] { product });
 		}
 
-		public IServiceMethodCall<object> GetAllAssemblyChartsRecursive(object sourceChart)
+		public IServiceMethodCall<AssemblyChartsTree> GetAllAssemblyChartsRecursive(AssemblyChart sourceChart)
 		{
-			return getAllAssemblyChartsRecursiveCaller.CreateCall<object>(new object[] { sourceChart });
+			return getAllAssemblyChartsRecursiveCaller.CreateCall<AssemblyChartsTree>(new object[] { sourceChart });
 		}
 
 		public IServiceMethodCall<bool> IsAssemblyChartsEditable()
@@ -94,12 +94,12 @@ namespace Brarovo.Data
 			return isAssemblyChartsEditableCaller.CreateCall<bool>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> GetAllAssemblyChartsForProducts(DateTime now, object products)
+		public IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAllAssemblyChartsForProducts(DateTime now, List<Product> products)
 		{
-			return getAllAssemblyChartsForProductsCaller.CreateCall<object>(new object[] { now, products });
+			return getAllAssemblyChartsForProductsCaller.CreateCall<Dictionary<Product, ICollection<AssemblyChart>>>(new object[] { now, products });
 		}
 
-		public IServiceMethodCall<object> SaveAssemblyChart(object achart, bool overwrite)
+		public IServiceMethodCall<object> SaveAssemblyChart(AssemblyChart achart, bool overwrite)
 		{
 			return saveAssemblyChartCaller.CreateCall<object>(new object[] { achart, overwrite });
 		}
@@ -109,12 +109,12 @@ namespace Brarovo.Data
 			return deleteAssemblyChartCaller.CreateCall<object>(new object[] { chartId });
 		}
 
-		public IServiceMethodCall<object> GetLoadedAssemblyCharts(object dishes)
+		public IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetLoadedAssemblyCharts(List<Product> dishes)
 		{
-			return getLoadedAssemblyChartsCaller.CreateCall<object>(new object[] { dishes });
+			return getLoadedAssemblyChartsCaller.CreateCall<Dictionary<Product, ICollection<AssemblyChart>>>(new object[] { dishes });
 		}
 
-		public IServiceMethodCall<object> SaveAssemblyChartList(object assemblyCharts)
+		public IServiceMethodCall<object> SaveAssemblyChartList(ICollection<AssemblyChart> assemblyCharts)
 		{
 			return saveAssemblyChartListCaller.CreateCall<object>(new object[] { assemblyCharts });
 		}

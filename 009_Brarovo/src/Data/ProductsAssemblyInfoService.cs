@@ -25,43 +25,43 @@ namespace Brarovo.Data
 			getProductOutcomesCaller = new RemoteMethodCaller("productsAssemblyInfo", "getProductOutcomes");
 			getProductOutcomesCaller.AddArg("dateTime", typeof(DateTime));
 			getProductsFromModifierAssemblyChartContainingThatSameModifierCaller = new RemoteMethodCaller("productsAssemblyInfo", "getProductsFromModifierAssemblyChartContainingThatSameModifier");
-			getProductsFromModifierAssemblyChartContainingThatSameModifierCaller.AddArg("product", typeof(object));
-			getProductsFromModifierAssemblyChartContainingThatSameModifierCaller.AddArg("candidateProducts", typeof(object));
-			getProductsFromModifierAssemblyChartContainingThatSameModifierCaller.AddArg("chainOrRmsSingleDepartment", typeof(object));
+			getProductsFromModifierAssemblyChartContainingThatSameModifierCaller.AddArg("product", typeof(Product));
+			getProductsFromModifierAssemblyChartContainingThatSameModifierCaller.AddArg("candidateProducts", typeof(List<Product>));
+			getProductsFromModifierAssemblyChartContainingThatSameModifierCaller.AddArg("chainOrRmsSingleDepartment", typeof(DepartmentEntity));
 			getProductsWithDeprecatedProductScaleCaller = new RemoteMethodCaller("productsAssemblyInfo", "getProductsWithDeprecatedProductScale");
 			getProductsWithDeprecatedProductScaleCaller.AddArg("from", typeof(DateTime));
-			getProductsWithDeprecatedProductScaleCaller.AddArg("products", typeof(object));
+			getProductsWithDeprecatedProductScaleCaller.AddArg("products", typeof(List<Product>));
 			getAllergenGroupsCaller = new RemoteMethodCaller("productsAssemblyInfo", "getAllergenGroups");
-			getAllergenGroupsCaller.AddArg("department", typeof(object));
-			getAllergenGroupsCaller.AddArg("products", typeof(object));
+			getAllergenGroupsCaller.AddArg("department", typeof(DepartmentEntity));
+			getAllergenGroupsCaller.AddArg("products", typeof(List<Product>));
 			getAllergenGroupsCaller.AddArg("date", typeof(DateTime));
 			getModifiersContainingProductCaller = new RemoteMethodCaller("productsAssemblyInfo", "getModifiersContainingProduct");
-			getModifiersContainingProductCaller.AddArg("modifiers", typeof(object));
-			getModifiersContainingProductCaller.AddArg("product", typeof(object));
-			getModifiersContainingProductCaller.AddArg("chainOrRmsSingleDepartment", typeof(object));
+			getModifiersContainingProductCaller.AddArg("modifiers", typeof(List<Product>));
+			getModifiersContainingProductCaller.AddArg("product", typeof(Product));
+			getModifiersContainingProductCaller.AddArg("chainOrRmsSingleDepartment", typeof(DepartmentEntity));
 		}
 
-		public IServiceMethodCall<object> GetProductOutcomes(DateTime dateTime)
+		public IServiceMethodCall<Dictionary<Product, decimal>> GetProductOutcomes(DateTime dateTime)
 		{
-			return getProductOutcomesCaller.CreateCall<object>(new object[] { dateTime });
+			return getProductOutcomesCaller.CreateCall<Dictionary<Product, decimal>>(new object[] { dateTime });
 		}
 
-		public IServiceMethodCall<List<string>> GetProductsFromModifierAssemblyChartContainingThatSameModifier(object product, object candidateProducts, object chainOrRmsSingleDepartment)
+		public IServiceMethodCall<List<string>> GetProductsFromModifierAssemblyChartContainingThatSameModifier(Product product, List<Product> candidateProducts, DepartmentEntity chainOrRmsSingleDepartment)
 		{
 			return getProductsFromModifierAssemblyChartContainingThatSameModifierCaller.CreateCall<List<string>>(new object[] { product, candidateProducts, chainOrRmsSingleDepartment });
 		}
 
-		public IServiceMethodCall<HashSet<string>> GetProductsWithDeprecatedProductScale(DateTime from, object products)
+		public IServiceMethodCall<HashSet<string>> GetProductsWithDeprecatedProductScale(DateTime from, List<Product> products)
 		{
 			return getProductsWithDeprecatedProductScaleCaller.CreateCall<HashSet<string>>(new object[] { from, products });
 		}
 
-		public IServiceMethodCall<object> GetAllergenGroups(object department, object products, DateTime date)
+		public IServiceMethodCall<Dictionary<Product, HashSet<AllergenGroup>>> GetAllergenGroups(DepartmentEntity department, List<Product> products, DateTime date)
 		{
-			return getAllergenGroupsCaller.CreateCall<object>(new object[] { department, products, date });
+			return getAllergenGroupsCaller.CreateCall<Dictionary<Product, HashSet<AllergenGroup>>>(new object[] { department, products, date });
 		}
 
-		public IServiceMethodCall<ICollection<string>> GetModifiersContainingProduct(object modifiers, object product, object chainOrRmsSingleDepartment)
+		public IServiceMethodCall<ICollection<string>> GetModifiersContainingProduct(List<Product> modifiers, Product product, DepartmentEntity chainOrRmsSingleDepartment)
 		{
 			return getModifiersContainingProductCaller.CreateCall<ICollection<string>>(new object[] { modifiers, product, chainOrRmsSingleDepartment });
 		}

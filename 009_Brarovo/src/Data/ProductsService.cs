@@ -105,46 +105,46 @@ namespace Brarovo.Data
 			updateProductsAndGroupsCaller.AddArg("removedCategories", typeof(List<ProductCategory>));
 			updateProductsAndGroupsCaller.AddArg("updatedCategories", typeof(List<ProductCategory>));
 			updateProductsAndGroupsCaller.AddArg("newProducts", typeof(object));
-			updateProductsAndGroupsCaller.AddArg("removedProducts", typeof(object));
-			updateProductsAndGroupsCaller.AddArg("updatedProducts", typeof(object));
+			updateProductsAndGroupsCaller.AddArg("removedProducts", typeof(List<Product>));
+			updateProductsAndGroupsCaller.AddArg("updatedProducts", typeof(List<Product>));
 			updateProductsAndGroupsCaller.AddArg("newGroups", typeof(object));
-			updateProductsAndGroupsCaller.AddArg("removedGroups", typeof(object));
-			updateProductsAndGroupsCaller.AddArg("updatedGroups", typeof(object));
+			updateProductsAndGroupsCaller.AddArg("removedGroups", typeof(List<ProductGroup>));
+			updateProductsAndGroupsCaller.AddArg("updatedGroups", typeof(List<ProductGroup>));
 			updateSupplierInfosCaller = new RemoteMethodCaller("products", "updateSupplierInfos");
 			updateSupplierInfosCaller.AddArg("supplierInfos", typeof(object));
 			getSalePricesByPeriodCaller = new RemoteMethodCaller("products", "getSalePricesByPeriod");
 			getSalePricesByPeriodCaller.AddArg("dateFrom", typeof(DateTime));
 			getSalePricesByPeriodCaller.AddArg("dateTo", typeof(DateTime));
 			getSalePricesByPeriodCaller.AddArg("dateDetalization", typeof(DateDetalization));
-			getSalePricesByPeriodCaller.AddArg("firstCheckedDepartmentEntity", typeof(object));
+			getSalePricesByPeriodCaller.AddArg("firstCheckedDepartmentEntity", typeof(DepartmentEntity));
 			getTopIngredientsCaller = new RemoteMethodCaller("products", "getTopIngredients");
-			getTopIngredientsCaller.AddArg("hashSet", typeof(object));
+			getTopIngredientsCaller.AddArg("hashSet", typeof(HashSet<Product>));
 			getTopIngredientsCaller.AddArg("dateFrom", typeof(DateTime));
 			getTopIngredientsCaller.AddArg("dateTo", typeof(DateTime));
 			getPriceListItemsCaller = new RemoteMethodCaller("products", "getPriceListItems");
 			getPriceListItemsCaller.AddArg("minValue", typeof(DateTime));
 			getPriceListItemsCaller.AddArg("date", typeof(DateTime));
-			getPriceListItemsCaller.AddArg("departments", typeof(object));
+			getPriceListItemsCaller.AddArg("departments", typeof(List<DepartmentEntity>));
 			getPriceListItemsCaller.AddArg("flag", typeof(bool));
 			getPriceListItemsByDepartmentCaller = new RemoteMethodCaller("products", "getPriceListItemsByDepartment");
 			getPriceListItemsByDepartmentCaller.AddArg("time", typeof(DateTime));
-			getPriceListItemsByDepartmentCaller.AddArg("department", typeof(object));
+			getPriceListItemsByDepartmentCaller.AddArg("department", typeof(DepartmentEntity));
 			getNomenclatureUpdateIntervalCaller = new RemoteMethodCaller("products", "getNomenclatureUpdateInterval");
 			updateProductsPositionsCaller = new RemoteMethodCaller("products", "updateProductsPositions");
-			updateProductsPositionsCaller.AddArg("productsInGroup", typeof(object));
+			updateProductsPositionsCaller.AddArg("productsInGroup", typeof(List<ProductTreeEntity>));
 			setChoicesForProductsCaller = new RemoteMethodCaller("products", "setChoicesForProducts");
 			setChoicesForProductsCaller.AddArg("productChoices", typeof(object));
 			setModifierSchemaRedefinitionsForProductsCaller = new RemoteMethodCaller("products", "setModifierSchemaRedefinitionsForProducts");
-			setModifierSchemaRedefinitionsForProductsCaller.AddArg("choicesRedefined", typeof(object));
+			setModifierSchemaRedefinitionsForProductsCaller.AddArg("choicesRedefined", typeof(Dictionary<Product, List<ChoiceBindingRedefinition>>));
 			setProductsTagsCaller = new RemoteMethodCaller("products", "setProductsTags");
-			setProductsTagsCaller.AddArg("arg0", typeof(object));
+			setProductsTagsCaller.AddArg("products", typeof(HashSet<Product>));
 			setProductsTagsCaller.AddArg("productChanges", typeof(object));
 			updateFoodValueForProductCollectionCaller = new RemoteMethodCaller("products", "updateFoodValueForProductCollection");
-			updateFoodValueForProductCollectionCaller.AddArg("products", typeof(object));
+			updateFoodValueForProductCollectionCaller.AddArg("products", typeof(List<Product>));
 			moveProductsAndGroupsCaller = new RemoteMethodCaller("products", "moveProductsAndGroups");
-			moveProductsAndGroupsCaller.AddArg("productsToMove", typeof(object));
-			moveProductsAndGroupsCaller.AddArg("groupsToMove", typeof(object));
-			moveProductsAndGroupsCaller.AddArg("arg2", typeof(object));
+			moveProductsAndGroupsCaller.AddArg("productsToMove", typeof(List<Product>));
+			moveProductsAndGroupsCaller.AddArg("groupsToMove", typeof(List<ProductGroup>));
+			moveProductsAndGroupsCaller.AddArg("productGroup", typeof(ProductGroup));
 			createOrUpdateAllergenCaller = new RemoteMethodCaller("products", "createOrUpdateAllergen");
 			createOrUpdateAllergenCaller.AddArg("allergenGroup", typeof(object));
 			setDeletedAllergenCaller = new RemoteMethodCaller("products", "setDeletedAllergen");
@@ -157,21 +157,21 @@ namespace Brarovo.Data
 			saveOrUpdateQuickLabelsCaller = new RemoteMethodCaller("products", "saveOrUpdateQuickLabels");
 			saveOrUpdateQuickLabelsCaller.AddArg("collection", typeof(object));
 			deleteProductScalesCaller = new RemoteMethodCaller("products", "deleteProductScales");
-			deleteProductScalesCaller.AddArg("list", typeof(object));
+			deleteProductScalesCaller.AddArg("list", typeof(List<ProductScale>));
 			deleteProductScalesCaller.AddArg("delete", typeof(bool));
 			createOrUpdateAccountingCategoryCaller = new RemoteMethodCaller("products", "createOrUpdateAccountingCategory");
 			createOrUpdateAccountingCategoryCaller.AddArg("accountingCategory", typeof(object));
 			createOrUpdateAccountingCategoryCaller.AddArg("deleted", typeof(bool));
 			deleteProductsCaller = new RemoteMethodCaller("products", "deleteProducts");
-			deleteProductsCaller.AddArg("createdProducts", typeof(object));
+			deleteProductsCaller.AddArg("createdProducts", typeof(List<Product>));
 			mergeNutritionValuesCaller = new RemoteMethodCaller("products", "mergeNutritionValues");
-			mergeNutritionValuesCaller.AddArg("nutritionValues", typeof(object));
-			mergeNutritionValuesCaller.AddArg("nutritionalValue", typeof(object));
+			mergeNutritionValuesCaller.AddArg("nutritionValues", typeof(List<NutritionValue>));
+			mergeNutritionValuesCaller.AddArg("nutritionalValue", typeof(NutritionValue));
 			updateFoodValueForProductByCookingTypeCaller = new RemoteMethodCaller("products", "updateFoodValueForProductByCookingType");
-			updateFoodValueForProductByCookingTypeCaller.AddArg("product", typeof(object));
+			updateFoodValueForProductByCookingTypeCaller.AddArg("product", typeof(Product));
 			updateFoodValueForProductByCookingTypeCaller.AddArg("cookingType", typeof(CookingType));
-			updateFoodValueForProductByCookingTypeCaller.AddArg("department", typeof(object));
-			updateFoodValueForProductByCookingTypeCaller.AddArg("productSize", typeof(object));
+			updateFoodValueForProductByCookingTypeCaller.AddArg("department", typeof(DepartmentEntity));
+			updateFoodValueForProductByCookingTypeCaller.AddArg("productSize", typeof(ProductSize));
 			createOrUpdateMeasureUnitCaller = new RemoteMethodCaller("products", "createOrUpdateMeasureUnit");
 			createOrUpdateMeasureUnitCaller.AddArg("measureUnit", typeof(object));
 			createOrUpdateMeasureUnitCaller.AddArg("deleted", typeof(bool));
@@ -195,7 +195,7 @@ namespace Brarovo.Data
 			updateOuterEconomicActivityNomenclatureCodesCaller = new RemoteMethodCaller("products", "updateOuterEconomicActivityNomenclatureCodes");
 			updateOuterEconomicActivityNomenclatureCodesCaller.AddArg("arg0", typeof(object));
 			fillProductGroupChildrenRecursiveCaller = new RemoteMethodCaller("products", "fillProductGroupChildrenRecursive");
-			fillProductGroupChildrenRecursiveCaller.AddArg("selectedGroup", typeof(object));
+			fillProductGroupChildrenRecursiveCaller.AddArg("selectedGroup", typeof(ProductGroup));
 			fillProductGroupChildrenRecursiveCaller.AddArg("fieldsForFill", typeof(object));
 			fillProductGroupChildrenRecursiveCaller.AddArg("arg2", typeof(object));
 			createOrUpdateProductScaleCaller = new RemoteMethodCaller("products", "createOrUpdateProductScale");
@@ -206,12 +206,12 @@ namespace Brarovo.Data
 			updateProductCategoryListCaller.AddArg("updatedRecords", typeof(object));
 			updateProductCategoryListCaller.AddArg("removedRecords", typeof(List<ProductCategory>));
 			undeleteProductsAndGroupsCaller = new RemoteMethodCaller("products", "undeleteProductsAndGroups");
-			undeleteProductsAndGroupsCaller.AddArg("products", typeof(object));
-			undeleteProductsAndGroupsCaller.AddArg("groups", typeof(object));
+			undeleteProductsAndGroupsCaller.AddArg("products", typeof(List<Product>));
+			undeleteProductsAndGroupsCaller.AddArg("groups", typeof(List<ProductGroup>));
 			undeleteProductsAndGroupsCaller.AddArg("flag", typeof(bool));
 			deleteProductsAndGroupsCaller = new RemoteMethodCaller("products", "deleteProductsAndGroups");
-			deleteProductsAndGroupsCaller.AddArg("products", typeof(object));
-			deleteProductsAndGroupsCaller.AddArg("groups", typeof(object));
+			deleteProductsAndGroupsCaller.AddArg("products", typeof(List<Product>));
+			deleteProductsAndGroupsCaller.AddArg("groups", typeof(List<ProductGroup>));
 			addOrUpdateSourceNatureCaller = new RemoteMethodCaller("products", "addOrUpdateSourceNature");
 			addOrUpdateSourceNatureCaller.AddArg("sourceNature", typeof(object));
 			deleteProductTagGroupsCaller = new RemoteMethodCaller("products", "deleteProductTagGroups");
@@ -234,7 +234,7 @@ namespace Brarovo.Data
 			setModificatorsUnSaleableByChangeDocumentsCaller = new RemoteMethodCaller("products", "setModificatorsUnSaleableByChangeDocuments");
 		}
 
-		public IServiceMethodCall<object> UpdateProductsAndGroups(object newCategories, List<ProductCategory> removedCategories, List<ProductCategory> updatedCategories, object newProducts, object removedProducts, object updatedProducts, object newGroups, object removedGroups, object updatedGroups)
+		public IServiceMethodCall<object> UpdateProductsAndGroups(object newCategories, List<ProductCategory> removedCategories, List<ProductCategory> updatedCategories, object newProducts, List<Product> removedProducts, List<Product> updatedProducts, object newGroups, List<ProductGroup> removedGroups, List<ProductGroup> updatedGroups)
 		{
 			return updateProductsAndGroupsCaller.CreateCall<object>(new object[] { newCategories, removedCategories, updatedCategories, newProducts, removedProducts, updatedProducts, newGroups, removedGroups, updatedGroups });
 		}
@@ -244,24 +244,24 @@ namespace Brarovo.Data
 			return updateSupplierInfosCaller.CreateCall<object>(new object[] { supplierInfos });
 		}
 
-		public IServiceMethodCall<object> GetSalePricesByPeriod(DateTime dateFrom, DateTime dateTo, DateDetalization dateDetalization, object firstCheckedDepartmentEntity)
+		public IServiceMethodCall<Dictionary<DateTime, HashSet<PriceListItem>>> GetSalePricesByPeriod(DateTime dateFrom, DateTime dateTo, DateDetalization dateDetalization, DepartmentEntity firstCheckedDepartmentEntity)
 		{
-			return getSalePricesByPeriodCaller.CreateCall<object>(new object[] { dateFrom, dateTo, dateDetalization, firstCheckedDepartmentEntity });
+			return getSalePricesByPeriodCaller.CreateCall<Dictionary<DateTime, HashSet<PriceListItem>>>(new object[] { dateFrom, dateTo, dateDetalization, firstCheckedDepartmentEntity });
 		}
 
-		public IServiceMethodCall<object> GetTopIngredients(object hashSet, DateTime dateFrom, DateTime dateTo)
+		public IServiceMethodCall<HashSet<Product>> GetTopIngredients(HashSet<Product> hashSet, DateTime dateFrom, DateTime dateTo)
 		{
-			return getTopIngredientsCaller.CreateCall<object>(new object[] { hashSet, dateFrom, dateTo });
+			return getTopIngredientsCaller.CreateCall<HashSet<Product>>(new object[] { hashSet, dateFrom, dateTo });
 		}
 
-		public IServiceMethodCall<object> GetPriceListItems(DateTime minValue, DateTime date, object departments, bool flag)
+		public IServiceMethodCall<object> GetPriceListItems(DateTime minValue, DateTime date, List<DepartmentEntity> departments, bool flag)
 		{
 			return getPriceListItemsCaller.CreateCall<object>(new object[] { minValue, date, departments, flag });
 		}
 
-		public IServiceMethodCall<object> GetPriceListItemsByDepartment(DateTime time, object department)
+		public IServiceMethodCall<Dictionary<ProductSizeKey, PriceListItem>> GetPriceListItemsByDepartment(DateTime time, DepartmentEntity department)
 		{
-			return getPriceListItemsByDepartmentCaller.CreateCall<object>(new object[] { time, department });
+			return getPriceListItemsByDepartmentCaller.CreateCall<Dictionary<ProductSizeKey, PriceListItem>>(new object[] { time, department });
 		}
 
 		public IServiceMethodCall<int?> GetNomenclatureUpdateInterval()
@@ -269,7 +269,7 @@ namespace Brarovo.Data
 			return getNomenclatureUpdateIntervalCaller.CreateCall<int?>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> UpdateProductsPositions(object productsInGroup)
+		public IServiceMethodCall<object> UpdateProductsPositions(List<ProductTreeEntity> productsInGroup)
 		{
 			return updateProductsPositionsCaller.CreateCall<object>(new object[] { productsInGroup });
 		}
@@ -279,24 +279,24 @@ namespace Brarovo.Data
 			return setChoicesForProductsCaller.CreateCall<object>(new object[] { productChoices });
 		}
 
-		public IServiceMethodCall<object> SetModifierSchemaRedefinitionsForProducts(object choicesRedefined)
+		public IServiceMethodCall<object> SetModifierSchemaRedefinitionsForProducts(Dictionary<Product, List<ChoiceBindingRedefinition>> choicesRedefined)
 		{
 			return setModifierSchemaRedefinitionsForProductsCaller.CreateCall<object>(new object[] { choicesRedefined });
 		}
 
-		public IServiceMethodCall<object> SetProductsTags(object arg0, object productChanges)
+		public IServiceMethodCall<object> SetProductsTags(HashSet<Product> products, object productChanges)
 		{
-			return setProductsTagsCaller.CreateCall<object>(new object[] { arg0, productChanges });
+			return setProductsTagsCaller.CreateCall<object>(new object[] { products, productChanges });
 		}
 
-		public IServiceMethodCall<object> UpdateFoodValueForProductCollection(object products)
+		public IServiceMethodCall<object> UpdateFoodValueForProductCollection(List<Product> products)
 		{
 			return updateFoodValueForProductCollectionCaller.CreateCall<object>(new object[] { products });
 		}
 
-		public IServiceMethodCall<object> MoveProductsAndGroups(object productsToMove, object groupsToMove, object arg2)
+		public IServiceMethodCall<object> MoveProductsAndGroups(List<Product> productsToMove, List<ProductGroup> groupsToMove, ProductGroup productGroup)
 		{
-			return moveProductsAndGroupsCaller.CreateCall<object>(new object[] { productsToMove, groupsToMove, arg2 });
+			return moveProductsAndGroupsCaller.CreateCall<object>(new object[] { productsToMove, groupsToMove, productGroup });
 		}
 
 		public IServiceMethodCall<object> CreateOrUpdateAllergen(object allergenGroup)
@@ -309,14 +309,14 @@ namespace Brarovo.Data
 			return setDeletedAllergenCaller.CreateCall<object>(new object[] { allergenGroup, deletedFlag });
 		}
 
-		public IServiceMethodCall<object> CreateProductGroup(object byVal)
+		public IServiceMethodCall<ProductGroup> CreateProductGroup(object byVal)
 		{
-			return createProductGroupCaller.CreateCall<object>(new object[] { byVal });
+			return createProductGroupCaller.CreateCall<ProductGroup>(new object[] { byVal });
 		}
 
-		public IServiceMethodCall<object> UpdateProductGroup(object byVal)
+		public IServiceMethodCall<ProductGroup> UpdateProductGroup(object byVal)
 		{
-			return updateProductGroupCaller.CreateCall<object>(new object[] { byVal });
+			return updateProductGroupCaller.CreateCall<ProductGroup>(new object[] { byVal });
 		}
 
 		public IServiceMethodCall<object> SaveOrUpdateQuickLabels(object collection)
@@ -324,7 +324,7 @@ namespace Brarovo.Data
 			return saveOrUpdateQuickLabelsCaller.CreateCall<object>(new object[] { collection });
 		}
 
-		public IServiceMethodCall<object> DeleteProductScales(object list, bool delete)
+		public IServiceMethodCall<object> DeleteProductScales(List<ProductScale> list, bool delete)
 		{
 			return deleteProductScalesCaller.CreateCall<object>(new object[] { list, delete });
 		}
@@ -334,17 +334,17 @@ namespace Brarovo.Data
 			return createOrUpdateAccountingCategoryCaller.CreateCall<object>(new object[] { accountingCategory, deleted });
 		}
 
-		public IServiceMethodCall<object> DeleteProducts(object createdProducts)
+		public IServiceMethodCall<object> DeleteProducts(List<Product> createdProducts)
 		{
 			return deleteProductsCaller.CreateCall<object>(new object[] { createdProducts });
 		}
 
-		public IServiceMethodCall<object> MergeNutritionValues(object nutritionValues, object nutritionalValue)
+		public IServiceMethodCall<List<NutritionValue>> MergeNutritionValues(List<NutritionValue> nutritionValues, NutritionValue nutritionalValue)
 		{
-			return mergeNutritionValuesCaller.CreateCall<object>(new object[] { nutritionValues, nutritionalValue });
+			return mergeNutritionValuesCaller.CreateCall<List<NutritionValue>>(new object[] { nutritionValues, nutritionalValue });
 		}
 
-		public IServiceMethodCall<object> UpdateFoodValueForProductByCookingType(object product, CookingType cookingType, object department, object productSize)
+		public IServiceMethodCall<object> UpdateFoodValueForProductByCookingType(Product product, CookingType cookingType, DepartmentEntity department, ProductSize productSize)
 		{
 			return updateFoodValueForProductByCookingTypeCaller.CreateCall<object>(new object[] { product, cookingType, department, productSize });
 		}
@@ -364,9 +364,9 @@ namespace Brarovo.Data
 			return createProductCaller.CreateCall<object>(new object[] { product, generateNum, generateCode });
 		}
 
-		public IServiceMethodCall<object> UpdateProduct(object product, bool generateNum, bool generateCode)
+		public IServiceMethodCall<Product> UpdateProduct(object product, bool generateNum, bool generateCode)
 		{
-			return updateProductCaller.CreateCall<object>(new object[] { product, generateNum, generateCode });
+			return updateProductCaller.CreateCall<Product>(new object[] { product, generateNum, generateCode });
 		}
 
 		public IServiceMethodCall<object> UpdateProducts(object products)
@@ -389,7 +389,7 @@ namespace Brarovo.Data
 			return updateOuterEconomicActivityNomenclatureCodesCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<object> FillProductGroupChildrenRecursive(object selectedGroup, object fieldsForFill, object arg2)
+		public IServiceMethodCall<object> FillProductGroupChildrenRecursive(ProductGroup selectedGroup, object fieldsForFill, object arg2)
 		{
 			return fillProductGroupChildrenRecursiveCaller.CreateCall<object>(new object[] { selectedGroup, fieldsForFill, arg2 });
 		}
@@ -404,12 +404,12 @@ namespace Brarovo.Data
 			return updateProductCategoryListCaller.CreateCall<object>(new object[] { newCategories, updatedRecords, removedRecords });
 		}
 
-		public IServiceMethodCall<object> UndeleteProductsAndGroups(object products, object groups, bool flag)
+		public IServiceMethodCall<object> UndeleteProductsAndGroups(List<Product> products, List<ProductGroup> groups, bool flag)
 		{
 			return undeleteProductsAndGroupsCaller.CreateCall<object>(new object[] { products, groups, flag });
 		}
 
-		public IServiceMethodCall<object> DeleteProductsAndGroups(object products, object groups)
+		public IServiceMethodCall<object> DeleteProductsAndGroups(List<Product> products, List<ProductGroup> groups)
 		{
 			return deleteProductsAndGroupsCaller.CreateCall<object>(new object[] { products, groups });
 		}

@@ -17,11 +17,11 @@ namespace Brarovo.Data
 			buildReportCaller = new RemoteMethodCaller("purchasingReport", "buildReport");
 			buildReportCaller.AddArg("date", typeof(DateTime));
 			buildReportCaller.AddArg("date2", typeof(DateTime));
-			buildReportCaller.AddArg("selectedSuppliers", typeof(object));
-			buildReportCaller.AddArg("selectedStores", typeof(object));
+			buildReportCaller.AddArg("selectedSuppliers", typeof(HashSet<User>));
+			buildReportCaller.AddArg("selectedStores", typeof(HashSet<Store>));
 		}
 
-		public IServiceMethodCall<object> BuildReport(DateTime date, DateTime date2, object selectedSuppliers, object selectedStores)
+		public IServiceMethodCall<object> BuildReport(DateTime date, DateTime date2, HashSet<User> selectedSuppliers, HashSet<Store> selectedStores)
 		{
 			return buildReportCaller.CreateCall<object>(new object[] { date, date2, selectedSuppliers, selectedStores });
 		}

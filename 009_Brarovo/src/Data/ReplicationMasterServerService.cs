@@ -37,11 +37,11 @@ namespace Brarovo.Data
 			restoreReplicationConfigCaller = new RemoteMethodCaller("replicationMasterServer", "restoreReplicationConfig");
 			restoreReplicationConfigCaller.AddArg("replicationConfigId", typeof(Guid));
 			forcedUnregistedDepartmentCaller = new RemoteMethodCaller("replicationMasterServer", "forcedUnregistedDepartment");
-			forcedUnregistedDepartmentCaller.AddArg("arg0", typeof(object));
+			forcedUnregistedDepartmentCaller.AddArg("departmentEntity", typeof(DepartmentEntity));
 			getReplicationLogCaller = new RemoteMethodCaller("replicationMasterServer", "getReplicationLog");
-			getReplicationLogCaller.AddArg("department", typeof(object));
+			getReplicationLogCaller.AddArg("department", typeof(Department));
 			updateRMSInstanceToForceReplicationCaller = new RemoteMethodCaller("replicationMasterServer", "updateRMSInstanceToForceReplication");
-			updateRMSInstanceToForceReplicationCaller.AddArg("list", typeof(object));
+			updateRMSInstanceToForceReplicationCaller.AddArg("list", typeof(List<Department>));
 			updateRMSInstanceToForceReplicationCaller.AddArg("isForcedReplication", typeof(bool));
 			updateAllowReplicationSchedulesCaller = new RemoteMethodCaller("replicationMasterServer", "updateAllowReplicationSchedules");
 			updateAllowReplicationSchedulesCaller.AddArg("newState", typeof(bool));
@@ -67,17 +67,17 @@ namespace Brarovo.Data
 			return restoreReplicationConfigCaller.CreateCall<bool>(new object[] { replicationConfigId });
 		}
 
-		public IServiceMethodCall<object> ForcedUnregistedDepartment(object arg0)
+		public IServiceMethodCall<object> ForcedUnregistedDepartment(DepartmentEntity departmentEntity)
 		{
-			return forcedUnregistedDepartmentCaller.CreateCall<object>(new object[] { arg0 });
+			return forcedUnregistedDepartmentCaller.CreateCall<object>(new object[] { departmentEntity });
 		}
 
-		public IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(object department)
+		public IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(Department department)
 		{
 			return getReplicationLogCaller.CreateCall<List<ReplicationEvent>>(new object[] { department });
 		}
 
-		public IServiceMethodCall<object> UpdateRMSInstanceToForceReplication(object list, bool isForcedReplication)
+		public IServiceMethodCall<object> UpdateRMSInstanceToForceReplication(List<Department> list, bool isForcedReplication)
 		{
 			return updateRMSInstanceToForceReplicationCaller.CreateCall<object>(new object[] { list, isForcedReplication });
 		}

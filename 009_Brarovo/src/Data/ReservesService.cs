@@ -17,10 +17,10 @@ namespace Brarovo.Data
 			getReservesAndDeliveriesCaller = new RemoteMethodCaller("reserves", "getReservesAndDeliveries");
 			getReservesAndDeliveriesCaller.AddArg("dateFrom", typeof(DateTime));
 			getReservesAndDeliveriesCaller.AddArg("dateTo", typeof(DateTime));
-			getReservesAndDeliveriesCaller.AddArg("departments", typeof(object));
+			getReservesAndDeliveriesCaller.AddArg("departments", typeof(List<DepartmentEntity>));
 		}
 
-		public IServiceMethodCall<object> GetReservesAndDeliveries(DateTime dateFrom, DateTime dateTo, object departments)
+		public IServiceMethodCall<object> GetReservesAndDeliveries(DateTime dateFrom, DateTime dateTo, List<DepartmentEntity> departments)
 		{
 			return getReservesAndDeliveriesCaller.CreateCall<object>(new object[] { dateFrom, dateTo, departments });
 		}

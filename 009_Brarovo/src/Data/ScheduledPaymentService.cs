@@ -39,46 +39,46 @@ namespace Brarovo.Data
 			getScheduledPaymentsRequestsCaller = new RemoteMethodCaller("scheduledPayment", "getScheduledPaymentsRequests");
 			getScheduledPaymentsRequestsCaller.AddArg("dateFrom", typeof(DateTime));
 			getScheduledPaymentsRequestsCaller.AddArg("dateTo", typeof(DateTime));
-			getScheduledPaymentsRequestsCaller.AddArg("arg2", typeof(object));
+			getScheduledPaymentsRequestsCaller.AddArg("departmentEntitys", typeof(List<DepartmentEntity>));
 			saveScheduledPaymentRequestCaller = new RemoteMethodCaller("scheduledPayment", "saveScheduledPaymentRequest");
-			saveScheduledPaymentRequestCaller.AddArg("paymentRequest", typeof(object));
+			saveScheduledPaymentRequestCaller.AddArg("paymentRequest", typeof(AbstractScheduledPaymentRequest));
 			deleteScheduledPaymentsRequestsCaller = new RemoteMethodCaller("scheduledPayment", "deleteScheduledPaymentsRequests");
 			deleteScheduledPaymentsRequestsCaller.AddArg("paymentRequestIds", typeof(List<Guid>));
 			undeleteScheduledPaymentsRequestsCaller = new RemoteMethodCaller("scheduledPayment", "undeleteScheduledPaymentsRequests");
 			undeleteScheduledPaymentsRequestsCaller.AddArg("paymentRequestIds", typeof(List<Guid>));
 			getGenerateScheduledPaymentsCountCaller = new RemoteMethodCaller("scheduledPayment", "getGenerateScheduledPaymentsCount");
-			getGenerateScheduledPaymentsCountCaller.AddArg("list", typeof(object));
-			getGenerateScheduledPaymentsCountCaller.AddArg("arg1", typeof(object));
+			getGenerateScheduledPaymentsCountCaller.AddArg("list", typeof(List<AbstractScheduledPaymentRequest>));
+			getGenerateScheduledPaymentsCountCaller.AddArg("departmentEntitys", typeof(List<DepartmentEntity>));
 			generateScheduledPaymentsCaller = new RemoteMethodCaller("scheduledPayment", "generateScheduledPayments");
-			generateScheduledPaymentsCaller.AddArg("list", typeof(object));
-			generateScheduledPaymentsCaller.AddArg("arg1", typeof(object));
+			generateScheduledPaymentsCaller.AddArg("list", typeof(List<AbstractScheduledPaymentRequest>));
+			generateScheduledPaymentsCaller.AddArg("departmentEntitys", typeof(List<DepartmentEntity>));
 			getScheduledPaymentsCaller = new RemoteMethodCaller("scheduledPayment", "getScheduledPayments");
 			getScheduledPaymentsCaller.AddArg("dateFrom", typeof(DateTime));
 			getScheduledPaymentsCaller.AddArg("dateTo", typeof(DateTime));
 			getScheduledPaymentsCaller.AddArg("paymentType", typeof(ScheduledPaymentType));
 			getScheduledPaymentsCaller.AddArg("paidValueFilter", typeof(bool?));
-			getScheduledPaymentsCaller.AddArg("departments", typeof(object));
+			getScheduledPaymentsCaller.AddArg("departments", typeof(ICollection<DepartmentEntity>));
 			changePaidStatusOfScheduledPaymentsCaller = new RemoteMethodCaller("scheduledPayment", "changePaidStatusOfScheduledPayments");
-			changePaidStatusOfScheduledPaymentsCaller.AddArg("list", typeof(object));
+			changePaidStatusOfScheduledPaymentsCaller.AddArg("list", typeof(List<AbstractScheduledPayment>));
 			changePaidStatusOfScheduledPaymentsCaller.AddArg("isPaid", typeof(bool));
 			saveScheduledPaymentCaller = new RemoteMethodCaller("scheduledPayment", "saveScheduledPayment");
-			saveScheduledPaymentCaller.AddArg("payment", typeof(object));
+			saveScheduledPaymentCaller.AddArg("payment", typeof(AbstractScheduledPayment));
 			deleteScheduledPaymentsCaller = new RemoteMethodCaller("scheduledPayment", "deleteScheduledPayments");
 			deleteScheduledPaymentsCaller.AddArg("list", typeof(List<Guid>));
 			createScheduledPaymentsTransactionsCaller = new RemoteMethodCaller("scheduledPayment", "createScheduledPaymentsTransactions");
-			createScheduledPaymentsTransactionsCaller.AddArg("list", typeof(object));
+			createScheduledPaymentsTransactionsCaller.AddArg("list", typeof(List<AbstractScheduledPayment>));
 			getExistsScheduledPaymentsTransactionsCaller = new RemoteMethodCaller("scheduledPayment", "getExistsScheduledPaymentsTransactions");
-			getExistsScheduledPaymentsTransactionsCaller.AddArg("list", typeof(object));
+			getExistsScheduledPaymentsTransactionsCaller.AddArg("list", typeof(List<AbstractScheduledPayment>));
 		}
 
-		public IServiceMethodCall<object> GetScheduledPaymentsRequests(DateTime dateFrom, DateTime dateTo, object arg2)
+		public IServiceMethodCall<List<AbstractScheduledPaymentRequest>> GetScheduledPaymentsRequests(DateTime dateFrom, DateTime dateTo, List<DepartmentEntity> departmentEntitys)
 		{
-			return getScheduledPaymentsRequestsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, arg2 });
+			return getScheduledPaymentsRequestsCaller.CreateCall<List<AbstractScheduledPaymentRequest>>(new object[] { dateFrom, dateTo, departmentEntitys });
 		}
 
-		public IServiceMethodCall<object> SaveScheduledPaymentRequest(object paymentRequest)
+		public IServiceMethodCall<AbstractScheduledPaymentRequest> SaveScheduledPaymentRequest(AbstractScheduledPaymentRequest paymentRequest)
 		{
-			return saveScheduledPaymentRequestCaller.CreateCall<object>(new object[] { paymentRequest });
+			return saveScheduledPaymentRequestCaller.CreateCall<AbstractScheduledPaymentRequest>(new object[] { paymentRequest });
 		}
 
 		public IServiceMethodCall<object> DeleteScheduledPaymentsRequests(List<Guid> paymentRequestIds)
@@ -91,29 +91,29 @@ namespace Brarovo.Data
 			return undeleteScheduledPaymentsRequestsCaller.CreateCall<object>(new object[] { paymentRequestIds });
 		}
 
-		public IServiceMethodCall<int> GetGenerateScheduledPaymentsCount(object list, object arg1)
+		public IServiceMethodCall<int> GetGenerateScheduledPaymentsCount(List<AbstractScheduledPaymentRequest> list, List<DepartmentEntity> departmentEntitys)
 		{
-			return getGenerateScheduledPaymentsCountCaller.CreateCall<int>(new object[] { list, arg1 });
+			return getGenerateScheduledPaymentsCountCaller.CreateCall<int>(new object[] { list, departmentEntitys });
 		}
 
-		public IServiceMethodCall<List<GeneratePaymentsResult>> GenerateScheduledPayments(object list, object arg1)
+		public IServiceMethodCall<List<GeneratePaymentsResult>> GenerateScheduledPayments(List<AbstractScheduledPaymentRequest> list, List<DepartmentEntity> departmentEntitys)
 		{
-			return generateScheduledPaymentsCaller.CreateCall<List<GeneratePaymentsResult>>(new object[] { list, arg1 });
+			return generateScheduledPaymentsCaller.CreateCall<List<GeneratePaymentsResult>>(new object[] { list, departmentEntitys });
 		}
 
-		public IServiceMethodCall<object> GetScheduledPayments(DateTime dateFrom, DateTime dateTo, ScheduledPaymentType paymentType, bool? paidValueFilter, object departments)
+		public IServiceMethodCall<List<AbstractScheduledPayment>> GetScheduledPayments(DateTime dateFrom, DateTime dateTo, ScheduledPaymentType paymentType, bool? paidValueFilter, ICollection<DepartmentEntity> departments)
 		{
-			return getScheduledPaymentsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, paymentType, paidValueFilter, departments });
+			return getScheduledPaymentsCaller.CreateCall<List<AbstractScheduledPayment>>(new object[] { dateFrom, dateTo, paymentType, paidValueFilter, departments });
 		}
 
-		public IServiceMethodCall<List<ChangePaymentStatusResult>> ChangePaidStatusOfScheduledPayments(object list, bool isPaid)
+		public IServiceMethodCall<List<ChangePaymentStatusResult>> ChangePaidStatusOfScheduledPayments(List<AbstractScheduledPayment> list, bool isPaid)
 		{
 			return changePaidStatusOfScheduledPaymentsCaller.CreateCall<List<ChangePaymentStatusResult>>(new object[] { list, isPaid });
 		}
 
-		public IServiceMethodCall<object> SaveScheduledPayment(object payment)
+		public IServiceMethodCall<AbstractScheduledPayment> SaveScheduledPayment(AbstractScheduledPayment payment)
 		{
-			return saveScheduledPaymentCaller.CreateCall<object>(new object[] { payment });
+			return saveScheduledPaymentCaller.CreateCall<AbstractScheduledPayment>(new object[] { payment });
 		}
 
 		public IServiceMethodCall<List<DeletePaymentResult>> DeleteScheduledPayments(List<Guid> list)
@@ -121,12 +121,12 @@ namespace Brarovo.Data
 			return deleteScheduledPaymentsCaller.CreateCall<List<DeletePaymentResult>>(new object[] { list });
 		}
 
-		public IServiceMethodCall<List<CreateTransactionResult>> CreateScheduledPaymentsTransactions(object list)
+		public IServiceMethodCall<List<CreateTransactionResult>> CreateScheduledPaymentsTransactions(List<AbstractScheduledPayment> list)
 		{
 			return createScheduledPaymentsTransactionsCaller.CreateCall<List<CreateTransactionResult>>(new object[] { list });
 		}
 
-		public IServiceMethodCall<List<GetTransactionResult>> GetExistsScheduledPaymentsTransactions(object list)
+		public IServiceMethodCall<List<GetTransactionResult>> GetExistsScheduledPaymentsTransactions(List<AbstractScheduledPayment> list)
 		{
 			return getExistsScheduledPaymentsTransactionsCaller.CreateCall<List<GetTransactionResult>>(new object[] { list });
 		}

@@ -33,9 +33,9 @@ namespace Brarovo.Data
 			updateServiceFeeCaller.AddArg("servFeeBv", typeof(object));
 		}
 
-		public IServiceMethodCall<object> GetServiceFees()
+		public IServiceMethodCall<List<ServiceFee>> GetServiceFees()
 		{
-			return getServiceFeesCaller.CreateCall<object>(new object[0]);
+			return getServiceFeesCaller.CreateCall<List<ServiceFee>>(new object[0]);
 		}
 
 		public IServiceMethodCall<object> DeleteServiceFees(object discounts)

@@ -32,13 +32,13 @@ namespace Brarovo.Data
 			isClosedEventCaller = new RemoteMethodCaller("sessions", "isClosedEvent");
 			isClosedEventCaller.AddArg("valueOrFakeDefault", typeof(object));
 			getClosedSessionDocumentCaller = new RemoteMethodCaller("sessions", "getClosedSessionDocument");
-			getClosedSessionDocumentCaller.AddArg("session", typeof(object));
+			getClosedSessionDocumentCaller.AddArg("session", typeof(CafeSessionProperties));
 			getSessionTransactionsCaller = new RemoteMethodCaller("sessions", "getSessionTransactions");
 			getSessionTransactionsCaller.AddArg("valueOrFakeDefault", typeof(object));
 			canAcceptSessionCaller = new RemoteMethodCaller("sessions", "canAcceptSession");
 			canAcceptSessionCaller.AddArg("valueOrFakeDefault", typeof(object));
 			saveClosedSessionDocumentCaller = new RemoteMethodCaller("sessions", "saveClosedSessionDocument");
-			saveClosedSessionDocumentCaller.AddArg("document", typeof(object));
+			saveClosedSessionDocumentCaller.AddArg("document", typeof(ClosedSessionDocument));
 			saveClosedSessionDocumentCaller.AddArg("flag", typeof(bool));
 			isSessionOpenCaller = new RemoteMethodCaller("sessions", "isSessionOpen");
 			isSessionOpenCaller.AddArg("now", typeof(DateTime));
@@ -54,14 +54,14 @@ namespace Brarovo.Data
 			return isClosedEventCaller.CreateCall<bool>(new object[] { valueOrFakeDefault });
 		}
 
-		public IServiceMethodCall<object> GetClosedSessionDocument(object session)
+		public IServiceMethodCall<ClosedSessionDocument> GetClosedSessionDocument(CafeSessionProperties session)
 		{
-			return getClosedSessionDocumentCaller.CreateCall<object>(new object[] { session });
+			return getClosedSessionDocumentCaller.CreateCall<ClosedSessionDocument>(new object[] { session });
 		}
 
-		public IServiceMethodCall<object> GetSessionTransactions(object valueOrFakeDefault)
+		public IServiceMethodCall<ICollection<ClosedSessionTransactionInfo>> GetSessionTransactions(object valueOrFakeDefault)
 		{
-			return getSessionTransactionsCaller.CreateCall<object>(new object[] { valueOrFakeDefault });
+			return getSessionTransactionsCaller.CreateCall<ICollection<ClosedSessionTransactionInfo>>(new object[] { valueOrFakeDefault });
 		}
 
 		public IServiceMethodCall<bool> CanAcceptSession(object valueOrFakeDefault)
@@ -69,7 +69,7 @@ namespace Brarovo.Data
 			return canAcceptSessionCaller.CreateCall<bool>(new object[] { valueOrFakeDefault });
 		}
 
-		public IServiceMethodCall<ClosedSessionStatus> SaveClosedSessionDocument(object document, bool flag)
+		public IServiceMethodCall<ClosedSessionStatus> SaveClosedSessionDocument(ClosedSessionDocument document, bool flag)
 		{
 			return saveClosedSessionDocumentCaller.CreateCall<ClosedSessionStatus>(new object[] { document, flag });
 		}

@@ -25,15 +25,15 @@ namespace Brarovo.Data
 			getCounteragentReportCaller = new RemoteMethodCaller("storeReports", "getCounteragentReport");
 			getCounteragentReportCaller.AddArg("dateFrom", typeof(DateTime));
 			getCounteragentReportCaller.AddArg("dateTo", typeof(DateTime));
-			getCounteragentReportCaller.AddArg("arg2", typeof(object));
+			getCounteragentReportCaller.AddArg("user", typeof(User));
 			getChequeReportCaller = new RemoteMethodCaller("storeReports", "getChequeReport");
 			getChequeReportCaller.AddArg("dateInterval", typeof(DateInterval));
 			getChequeReportCaller.AddArg("detalizationType", typeof(object));
 			getChequeReportCaller.AddArg("typeOrderType", typeof(object));
-			getChequeReportCaller.AddArg("groups", typeof(object));
+			getChequeReportCaller.AddArg("groups", typeof(HashSet<Group>));
 			getCalculationCardReportsCaller = new RemoteMethodCaller("storeReports", "getCalculationCardReports");
-			getCalculationCardReportsCaller.AddArg("department", typeof(object));
-			getCalculationCardReportsCaller.AddArg("printedProducts", typeof(object));
+			getCalculationCardReportsCaller.AddArg("department", typeof(DepartmentEntity));
+			getCalculationCardReportsCaller.AddArg("printedProducts", typeof(List<Product>));
 			getCalculationCardReportsCaller.AddArg("dateFrom", typeof(DateTime));
 			getCalculationCardReportsCaller.AddArg("dateTo", typeof(DateTime));
 			removeStoreReportManagerSetupCaller = new RemoteMethodCaller("storeReports", "removeStoreReportManagerSetup");
@@ -42,24 +42,24 @@ namespace Brarovo.Data
 			addStoreReportManagerSetupCaller = new RemoteMethodCaller("storeReports", "addStoreReportManagerSetup");
 			addStoreReportManagerSetupCaller.AddArg("name", typeof(object));
 			addStoreReportManagerSetupCaller.AddArg("saveLayout", typeof(string));
-			addStoreReportManagerSetupCaller.AddArg("userCreator", typeof(object));
+			addStoreReportManagerSetupCaller.AddArg("userCreator", typeof(User));
 			addStoreReportManagerSetupCaller.AddArg("isShared", typeof(object));
 			addStoreReportManagerSetupCaller.AddArg("reportType", typeof(object));
 		}
 
-		public IServiceMethodCall<object> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, object arg2)
+		public IServiceMethodCall<object> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, User user)
 		{
-			return getCounteragentReportCaller.CreateCall<object>(new object[] { dateFrom, dateTo, arg2 });
+			return getCounteragentReportCaller.CreateCall<object>(new object[] { dateFrom, dateTo, user });
 		}
 
-		public IServiceMethodCall<object> GetChequeReport(DateInterval dateInterval, object detalizationType, object typeOrderType, object groups)
+		public IServiceMethodCall<object> GetChequeReport(DateInterval dateInterval, object detalizationType, object typeOrderType, HashSet<Group> groups)
 		{
 			return getChequeReportCaller.CreateCall<object>(new object[] { dateInterval, detalizationType, typeOrderType, groups });
 		}
 
-		public IServiceMethodCall<object> GetCalculationCardReports(object department, object printedProducts, DateTime dateFrom, DateTime dateTo)
+		public IServiceMethodCall<List<OP1ReportData>> GetCalculationCardReports(DepartmentEntity department, List<Product> printedProducts, DateTime dateFrom, DateTime dateTo)
 		{
-			return getCalculationCardReportsCaller.CreateCall<object>(new object[] { department, printedProducts, dateFrom, dateTo });
+			return getCalculationCardReportsCaller.CreateCall<List<OP1ReportData>>(new object[] { department, printedProducts, dateFrom, dateTo });
 		}
 
 		public IServiceMethodCall<object> RemoveStoreReportManagerSetup(string name, object reportType)
@@ -67,7 +67,7 @@ namespace Brarovo.Data
 			return removeStoreReportManagerSetupCaller.CreateCall<object>(new object[] { name, reportType });
 		}
 
-		public IServiceMethodCall<object> AddStoreReportManagerSetup(object name, string saveLayout, object userCreator, object isShared, object reportType)
+		public IServiceMethodCall<object> AddStoreReportManagerSetup(object name, string saveLayout, User userCreator, object isShared, object reportType)
 		{
 			return addStoreReportManagerSetupCaller.CreateCall<object>(new object[] { name, saveLayout, userCreator, isShared, reportType });
 		}

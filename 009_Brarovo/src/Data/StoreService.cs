@@ -49,82 +49,82 @@ namespace Brarovo.Data
 			getCostPricesByDepartmentsCaller = new RemoteMethodCaller("store", "getCostPricesByDepartments");
 			getCostPricesByDepartmentsCaller.AddArg("dateFrom", typeof(DateTime));
 			getCostPricesByDepartmentsCaller.AddArg("dateTo", typeof(DateTime));
-			getCostPricesByDepartmentsCaller.AddArg("departmentsSet", typeof(object));
+			getCostPricesByDepartmentsCaller.AddArg("departmentsSet", typeof(HashSet<DepartmentEntity>));
 			getCostPricesByDepartmentsCaller.AddArg("flag", typeof(bool));
 			getLastProductCostsByStoresCaller = new RemoteMethodCaller("store", "getLastProductCostsByStores");
 			getLastProductCostsByStoresCaller.AddArg("documentDate", typeof(DateTime));
-			getLastProductCostsByStoresCaller.AddArg("list", typeof(object));
+			getLastProductCostsByStoresCaller.AddArg("list", typeof(List<Store>));
 			getStoresBalanceExceptDocumentForProductsCaller = new RemoteMethodCaller("store", "getStoresBalanceExceptDocumentForProducts");
 			getStoresBalanceExceptDocumentForProductsCaller.AddArg("documentDate", typeof(DateTime));
 			getStoresBalanceExceptDocumentForProductsCaller.AddArg("id", typeof(Guid?));
-			getStoresBalanceExceptDocumentForProductsCaller.AddArg("stores", typeof(object));
-			getStoresBalanceExceptDocumentForProductsCaller.AddArg("products", typeof(object));
+			getStoresBalanceExceptDocumentForProductsCaller.AddArg("stores", typeof(List<Store>));
+			getStoresBalanceExceptDocumentForProductsCaller.AddArg("products", typeof(List<Product>));
 			getCostPricesByDateForPairsCaller = new RemoteMethodCaller("store", "getCostPricesByDateForPairs");
 			getCostPricesByDateForPairsCaller.AddArg("keys", typeof(object));
 			getCostPricesByDateForPairsCaller.AddArg("date", typeof(DateTime));
 			getCostPricesByDateForPairsCaller.AddArg("flag", typeof(bool));
 			getNonEstimatedSlidingProductCostsCaller = new RemoteMethodCaller("store", "getNonEstimatedSlidingProductCosts");
 			getNonEstimatedSlidingProductCostsCaller.AddArg("dt", typeof(DateTime));
-			getNonEstimatedSlidingProductCostsCaller.AddArg("storeList", typeof(object));
+			getNonEstimatedSlidingProductCostsCaller.AddArg("storeList", typeof(List<Store>));
 			getNonEstimatedProductsCostCaller = new RemoteMethodCaller("store", "getNonEstimatedProductsCost");
 			getNonEstimatedProductsCostCaller.AddArg("date", typeof(DateTime));
 			getProductUsagesCaller = new RemoteMethodCaller("store", "getProductUsages");
 			getProductUsagesCaller.AddArg("today", typeof(DateTime));
-			getProductUsagesCaller.AddArg("list", typeof(object));
+			getProductUsagesCaller.AddArg("list", typeof(List<Product>));
 			getProductUsagesCaller.AddArg("arg2", typeof(object));
 			getStoresBalanceExceptDocumentCaller = new RemoteMethodCaller("store", "getStoresBalanceExceptDocument");
 			getStoresBalanceExceptDocumentCaller.AddArg("storeRemainsCalculatedAt", typeof(DateTime));
 			getStoresBalanceExceptDocumentCaller.AddArg("documentId", typeof(Guid?));
 			computeProductCostPricesByDepartmentCaller = new RemoteMethodCaller("store", "computeProductCostPricesByDepartment");
-			computeProductCostPricesByDepartmentCaller.AddArg("department", typeof(object));
+			computeProductCostPricesByDepartmentCaller.AddArg("department", typeof(DepartmentEntity));
 			computeProductCostPricesByDepartmentCaller.AddArg("flag", typeof(bool));
 			getStoresProductsBalanceForStoresProductsCaller = new RemoteMethodCaller("store", "getStoresProductsBalanceForStoresProducts");
 			getStoresProductsBalanceForStoresProductsCaller.AddArg("dt", typeof(DateTime));
-			getStoresProductsBalanceForStoresProductsCaller.AddArg("stores", typeof(object));
-			getStoresProductsBalanceForStoresProductsCaller.AddArg("products", typeof(object));
+			getStoresProductsBalanceForStoresProductsCaller.AddArg("stores", typeof(ICollection<Store>));
+			getStoresProductsBalanceForStoresProductsCaller.AddArg("products", typeof(ICollection<Product>));
 			getStoreBalanceCaller = new RemoteMethodCaller("store", "getStoreBalance");
 			getStoreBalanceCaller.AddArg("dt", typeof(DateTime));
-			getStoreBalanceCaller.AddArg("store", typeof(object));
+			getStoreBalanceCaller.AddArg("store", typeof(Store));
 			createInternalTransfersForStoresCaller = new RemoteMethodCaller("store", "createInternalTransfersForStores");
 			createInternalTransfersForStoresCaller.AddArg("goodRecords", typeof(object));
-			createInternalTransfersForStoresCaller.AddArg("deparment", typeof(object));
-			createInternalTransfersForStoresCaller.AddArg("arg2", typeof(object));
+			createInternalTransfersForStoresCaller.AddArg("deparment", typeof(DepartmentEntity));
+			createInternalTransfersForStoresCaller.AddArg("store", typeof(Store));
 			getNonEstimatedSlidingProductCostsForProductsCaller = new RemoteMethodCaller("store", "getNonEstimatedSlidingProductCostsForProducts");
 			getNonEstimatedSlidingProductCostsForProductsCaller.AddArg("date", typeof(DateTime));
-			getNonEstimatedSlidingProductCostsForProductsCaller.AddArg("stores", typeof(object));
-			getNonEstimatedSlidingProductCostsForProductsCaller.AddArg("products", typeof(object));
+			getNonEstimatedSlidingProductCostsForProductsCaller.AddArg("stores", typeof(List<Store>));
+			getNonEstimatedSlidingProductCostsForProductsCaller.AddArg("products", typeof(ICollection<Product>));
 			getIngredientWiseProductCostsForProductsCaller = new RemoteMethodCaller("store", "getIngredientWiseProductCostsForProducts");
 			getIngredientWiseProductCostsForProductsCaller.AddArg("date", typeof(DateTime));
-			getIngredientWiseProductCostsForProductsCaller.AddArg("store", typeof(object));
-			getIngredientWiseProductCostsForProductsCaller.AddArg("products", typeof(object));
+			getIngredientWiseProductCostsForProductsCaller.AddArg("store", typeof(Store));
+			getIngredientWiseProductCostsForProductsCaller.AddArg("products", typeof(ICollection<Product>));
 			getIngredientWiseProductCostsForProductsCaller.AddArg("flag", typeof(bool));
 			getCostPricesByDateForProductsCaller = new RemoteMethodCaller("store", "getCostPricesByDateForProducts");
 			getCostPricesByDateForProductsCaller.AddArg("date", typeof(DateTime));
-			getCostPricesByDateForProductsCaller.AddArg("store", typeof(object));
-			getCostPricesByDateForProductsCaller.AddArg("products", typeof(object));
+			getCostPricesByDateForProductsCaller.AddArg("store", typeof(Store));
+			getCostPricesByDateForProductsCaller.AddArg("products", typeof(ICollection<Product>));
 			getCostPricesByDateForProductsCaller.AddArg("flag", typeof(bool));
 			getProductCostPricesByAssemblyChartsAndDateCaller = new RemoteMethodCaller("store", "getProductCostPricesByAssemblyChartsAndDate");
-			getProductCostPricesByAssemblyChartsAndDateCaller.AddArg("department", typeof(object));
-			getProductCostPricesByAssemblyChartsAndDateCaller.AddArg("assemblyChart", typeof(object));
+			getProductCostPricesByAssemblyChartsAndDateCaller.AddArg("department", typeof(DepartmentEntity));
+			getProductCostPricesByAssemblyChartsAndDateCaller.AddArg("assemblyChart", typeof(AssemblyChart));
 			getProductCostPricesByAssemblyChartsAndDateCaller.AddArg("dt", typeof(DateTime));
 			getProductCostPricesByAssemblyChartsAndDateCaller.AddArg("flag", typeof(bool));
 			getProductUsagesByProductCaller = new RemoteMethodCaller("store", "getProductUsagesByProduct");
-			getProductUsagesByProductCaller.AddArg("arg0", typeof(object));
-			getProductUsagesByProductCaller.AddArg("reportProduct", typeof(object));
-			getProductUsagesByProductCaller.AddArg("reportDepartments", typeof(object));
+			getProductUsagesByProductCaller.AddArg("dateInfo", typeof(DateInfo));
+			getProductUsagesByProductCaller.AddArg("reportProduct", typeof(Product));
+			getProductUsagesByProductCaller.AddArg("reportDepartments", typeof(HashSet<DepartmentEntity>));
 		}
 
-		public IServiceMethodCall<object> GetCostPricesByDepartments(DateTime dateFrom, DateTime dateTo, object departmentsSet, bool flag)
+		public IServiceMethodCall<List<Dictionary<Product, CostPriceChangeItem>>> GetCostPricesByDepartments(DateTime dateFrom, DateTime dateTo, HashSet<DepartmentEntity> departmentsSet, bool flag)
 		{
-			return getCostPricesByDepartmentsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, departmentsSet, flag });
+			return getCostPricesByDepartmentsCaller.CreateCall<List<Dictionary<Product, CostPriceChangeItem>>>(new object[] { dateFrom, dateTo, departmentsSet, flag });
 		}
 
-		public IServiceMethodCall<object> GetLastProductCostsByStores(DateTime documentDate, object list)
+		public IServiceMethodCall<Dictionary<Store, Dictionary<Product, EvaluableDecimalValue>>> GetLastProductCostsByStores(DateTime documentDate, List<Store> list)
 		{
-			return getLastProductCostsByStoresCaller.CreateCall<object>(new object[] { documentDate, list });
+			return getLastProductCostsByStoresCaller.CreateCall<Dictionary<Store, Dictionary<Product, EvaluableDecimalValue>>>(new object[] { documentDate, list });
 		}
 
-		public IServiceMethodCall<StoresProductsBalance> GetStoresBalanceExceptDocumentForProducts(DateTime documentDate, Guid? id, object stores, object products)
+		public IServiceMethodCall<StoresProductsBalance> GetStoresBalanceExceptDocumentForProducts(DateTime documentDate, Guid? id, List<Store> stores, List<Product> products)
 		{
 			return getStoresBalanceExceptDocumentForProductsCaller.CreateCall<StoresProductsBalance>(new object[] { documentDate, id, stores, products });
 		}
@@ -134,19 +134,19 @@ namespace Brarovo.Data
 			return getCostPricesByDateForPairsCaller.CreateCall<object>(new object[] { keys, date, flag });
 		}
 
-		public IServiceMethodCall<object> GetNonEstimatedSlidingProductCosts(DateTime dt, object storeList)
+		public IServiceMethodCall<Dictionary<Product, decimal>> GetNonEstimatedSlidingProductCosts(DateTime dt, List<Store> storeList)
 		{
-			return getNonEstimatedSlidingProductCostsCaller.CreateCall<object>(new object[] { dt, storeList });
+			return getNonEstimatedSlidingProductCostsCaller.CreateCall<Dictionary<Product, decimal>>(new object[] { dt, storeList });
 		}
 
-		public IServiceMethodCall<object> GetNonEstimatedProductsCost(DateTime date)
+		public IServiceMethodCall<Dictionary<DepartmentEntity, Dictionary<Product, EvaluableDecimalValue>>> GetNonEstimatedProductsCost(DateTime date)
 		{
-			return getNonEstimatedProductsCostCaller.CreateCall<object>(new object[] { date });
+			return getNonEstimatedProductsCostCaller.CreateCall<Dictionary<DepartmentEntity, Dictionary<Product, EvaluableDecimalValue>>>(new object[] { date });
 		}
 
-		public IServiceMethodCall<object> GetProductUsages(DateTime today, object list, object arg2)
+		public IServiceMethodCall<ICollection<Product>> GetProductUsages(DateTime today, List<Product> list, object arg2)
 		{
-			return getProductUsagesCaller.CreateCall<object>(new object[] { today, list, arg2 });
+			return getProductUsagesCaller.CreateCall<ICollection<Product>>(new object[] { today, list, arg2 });
 		}
 
 		public IServiceMethodCall<object> GetStoresBalanceExceptDocument(DateTime storeRemainsCalculatedAt, Guid? documentId)
@@ -154,49 +154,49 @@ namespace Brarovo.Data
 			return getStoresBalanceExceptDocumentCaller.CreateCall<object>(new object[] { storeRemainsCalculatedAt, documentId });
 		}
 
-		public IServiceMethodCall<object> ComputeProductCostPricesByDepartment(object department, bool flag)
+		public IServiceMethodCall<Dictionary<Product, ProductCostAndOutput>> ComputeProductCostPricesByDepartment(DepartmentEntity department, bool flag)
 		{
-			return computeProductCostPricesByDepartmentCaller.CreateCall<object>(new object[] { department, flag });
+			return computeProductCostPricesByDepartmentCaller.CreateCall<Dictionary<Product, ProductCostAndOutput>>(new object[] { department, flag });
 		}
 
-		public IServiceMethodCall<StoresProductsBalance> GetStoresProductsBalanceForStoresProducts(DateTime dt, object stores, object products)
+		public IServiceMethodCall<StoresProductsBalance> GetStoresProductsBalanceForStoresProducts(DateTime dt, ICollection<Store> stores, ICollection<Product> products)
 		{
 			return getStoresProductsBalanceForStoresProductsCaller.CreateCall<StoresProductsBalance>(new object[] { dt, stores, products });
 		}
 
-		public IServiceMethodCall<object> GetStoreBalance(DateTime dt, object store)
+		public IServiceMethodCall<object> GetStoreBalance(DateTime dt, Store store)
 		{
 			return getStoreBalanceCaller.CreateCall<object>(new object[] { dt, store });
 		}
 
-		public IServiceMethodCall<object> CreateInternalTransfersForStores(object goodRecords, object deparment, object arg2)
+		public IServiceMethodCall<Dictionary<Store, InternalTransfer>> CreateInternalTransfersForStores(object goodRecords, DepartmentEntity deparment, Store store)
 		{
-			return createInternalTransfersForStoresCaller.CreateCall<object>(new object[] { goodRecords, deparment, arg2 });
+			return createInternalTransfersForStoresCaller.CreateCall<Dictionary<Store, InternalTransfer>>(new object[] { goodRecords, deparment, store });
 		}
 
-		public IServiceMethodCall<object> GetNonEstimatedSlidingProductCostsForProducts(DateTime date, object stores, object products)
+		public IServiceMethodCall<Dictionary<Product, decimal>> GetNonEstimatedSlidingProductCostsForProducts(DateTime date, List<Store> stores, ICollection<Product> products)
 		{
-			return getNonEstimatedSlidingProductCostsForProductsCaller.CreateCall<object>(new object[] { date, stores, products });
+			return getNonEstimatedSlidingProductCostsForProductsCaller.CreateCall<Dictionary<Product, decimal>>(new object[] { date, stores, products });
 		}
 
-		public IServiceMethodCall<object> GetIngredientWiseProductCostsForProducts(DateTime date, object store, object products, bool flag)
+		public IServiceMethodCall<Dictionary<Product, EvaluableDecimalValue>> GetIngredientWiseProductCostsForProducts(DateTime date, Store store, ICollection<Product> products, bool flag)
 		{
-			return getIngredientWiseProductCostsForProductsCaller.CreateCall<object>(new object[] { date, store, products, flag });
+			return getIngredientWiseProductCostsForProductsCaller.CreateCall<Dictionary<Product, EvaluableDecimalValue>>(new object[] { date, store, products, flag });
 		}
 
-		public IServiceMethodCall<object> GetCostPricesByDateForProducts(DateTime date, object store, object products, bool flag)
+		public IServiceMethodCall<Dictionary<Product, EvaluableDecimalValue>> GetCostPricesByDateForProducts(DateTime date, Store store, ICollection<Product> products, bool flag)
 		{
-			return getCostPricesByDateForProductsCaller.CreateCall<object>(new object[] { date, store, products, flag });
+			return getCostPricesByDateForProductsCaller.CreateCall<Dictionary<Product, EvaluableDecimalValue>>(new object[] { date, store, products, flag });
 		}
 
-		public IServiceMethodCall<object> GetProductCostPricesByAssemblyChartsAndDate(object department, object assemblyChart, DateTime dt, bool flag)
+		public IServiceMethodCall<Dictionary<Product, ProductCostAndOutput>> GetProductCostPricesByAssemblyChartsAndDate(DepartmentEntity department, AssemblyChart assemblyChart, DateTime dt, bool flag)
 		{
-			return getProductCostPricesByAssemblyChartsAndDateCaller.CreateCall<object>(new object[] { department, assemblyChart, dt, flag });
+			return getProductCostPricesByAssemblyChartsAndDateCaller.CreateCall<Dictionary<Product, ProductCostAndOutput>>(new object[] { department, assemblyChart, dt, flag });
 		}
 
-		public IServiceMethodCall<object> GetProductUsagesByProduct(object arg0, object reportProduct, object reportDepartments)
+		public IServiceMethodCall<ProductEntryReport> GetProductUsagesByProduct(DateInfo dateInfo, Product reportProduct, HashSet<DepartmentEntity> reportDepartments)
 		{
-			return getProductUsagesByProductCaller.CreateCall<object>(new object[] { arg0, reportProduct, reportDepartments });
+			return getProductUsagesByProductCaller.CreateCall<ProductEntryReport>(new object[] { dateInfo, reportProduct, reportDepartments });
 		}
 	}
 }

@@ -28,11 +28,11 @@ namespace Brarovo.Data
 			getAllUnpaidDocumentsCaller.AddArg("dateFrom", typeof(DateTime));
 			getAllUnpaidDocumentsCaller.AddArg("dateTo", typeof(DateTime));
 			getAllUnpaidDocumentsCaller.AddArg("arg2", typeof(object));
-			getAllUnpaidDocumentsCaller.AddArg("departmentSet", typeof(object));
+			getAllUnpaidDocumentsCaller.AddArg("departmentSet", typeof(HashSet<DepartmentEntity>));
 			getAllUnpaidDocumentsCaller.AddArg("flag", typeof(bool));
 			getAvailableUnpaidDocumentsCaller = new RemoteMethodCaller("unpaidDocuments", "getAvailableUnpaidDocuments");
-			getAvailableUnpaidDocumentsCaller.AddArg("hashSet", typeof(object));
-			getAvailableUnpaidDocumentsCaller.AddArg("hashSet2", typeof(object));
+			getAvailableUnpaidDocumentsCaller.AddArg("hashSet", typeof(HashSet<User>));
+			getAvailableUnpaidDocumentsCaller.AddArg("hashSet2", typeof(HashSet<DepartmentEntity>));
 			getAvailableUnpaidDocumentsCaller.AddArg("dateFrom", typeof(DateTime?));
 			getAvailableUnpaidDocumentsCaller.AddArg("dateTime", typeof(object));
 			getPaymentTransactionsFilterCaller = new RemoteMethodCaller("unpaidDocuments", "getPaymentTransactionsFilter");
@@ -45,37 +45,37 @@ namespace Brarovo.Data
 			setPaymentsForInvoicesCaller.AddArg("list", typeof(List<InvoicePaymentItem>));
 			setPaymentsForInvoicesCaller.AddArg("printConsolidatedReport", typeof(bool));
 			getUnpaidSumForAGivenInvoiceCaller = new RemoteMethodCaller("unpaidDocuments", "getUnpaidSumForAGivenInvoice");
-			getUnpaidSumForAGivenInvoiceCaller.AddArg("user", typeof(object));
+			getUnpaidSumForAGivenInvoiceCaller.AddArg("user", typeof(User));
 			getUnpaidSumForAGivenInvoiceCaller.AddArg("documentInvoiceId", typeof(Guid));
 			getUnpaidSumForAGivenInvoiceCaller.AddArg("documentType", typeof(DocumentType));
 		}
 
-		public IServiceMethodCall<object> GetAllUnpaidDocuments(DateTime dateFrom, DateTime dateTo, object arg2, object departmentSet, bool flag)
+		public IServiceMethodCall<Dictionary<AbstractInvoiceDocument, DocumentPaymentInfo>> GetAllUnpaidDocuments(DateTime dateFrom, DateTime dateTo, object arg2, HashSet<DepartmentEntity> departmentSet, bool flag)
 		{
-			return getAllUnpaidDocumentsCaller.CreateCall<object>(new object[] { dateFrom, dateTo, arg2, departmentSet, flag });
+			return getAllUnpaidDocumentsCaller.CreateCall<Dictionary<AbstractInvoiceDocument, DocumentPaymentInfo>>(new object[] { dateFrom, dateTo, arg2, departmentSet, flag });
 		}
 
-		public IServiceMethodCall<object> GetAvailableUnpaidDocuments(object hashSet, object hashSet2, DateTime? dateFrom, object dateTime)
+		public IServiceMethodCall<Dictionary<User, Dictionary<AbstractInvoiceDocument, DocumentPaymentInfo>>> GetAvailableUnpaidDocuments(HashSet<User> hashSet, HashSet<DepartmentEntity> hashSet2, DateTime? dateFrom, object dateTime)
 		{
-			return getAvailableUnpaidDocumentsCaller.CreateCall<object>(new object[] { hashSet, hashSet2, dateFrom, dateTime });
+			return getAvailableUnpaidDocumentsCaller.CreateCall<Dictionary<User, Dictionary<AbstractInvoiceDocument, DocumentPaymentInfo>>>(new object[] { hashSet, hashSet2, dateFrom, dateTime });
 		}
 
-		public IServiceMethodCall<object> GetPaymentTransactionsFilter(Guid documentId, DocumentType documentType)
+		public IServiceMethodCall<Dictionary<Account, DateInterval>> GetPaymentTransactionsFilter(Guid documentId, DocumentType documentType)
 		{
-			return getPaymentTransactionsFilterCaller.CreateCall<object>(new object[] { documentId, documentType });
+			return getPaymentTransactionsFilterCaller.CreateCall<Dictionary<Account, DateInterval>>(new object[] { documentId, documentType });
 		}
 
-		public IServiceMethodCall<object> SetPaymentsForOutgoingDocuments(List<OutgoingDocumentPaymentItem> list, bool printConsolidatedReport)
+		public IServiceMethodCall<List<AccountingTransaction>> SetPaymentsForOutgoingDocuments(List<OutgoingDocumentPaymentItem> list, bool printConsolidatedReport)
 		{
-			return setPaymentsForOutgoingDocumentsCaller.CreateCall<object>(new object[] { list, printConsolidatedReport });
+			return setPaymentsForOutgoingDocumentsCaller.CreateCall<List<AccountingTransaction>>(new object[] { list, printConsolidatedReport });
 		}
 
-		public IServiceMethodCall<object> SetPaymentsForInvoices(List<InvoicePaymentItem> list, bool printConsolidatedReport)
+		public IServiceMethodCall<List<AccountingTransaction>> SetPaymentsForInvoices(List<InvoicePaymentItem> list, bool printConsolidatedReport)
 		{
-			return setPaymentsForInvoicesCaller.CreateCall<object>(new object[] { list, printConsolidatedReport });
+			return setPaymentsForInvoicesCaller.CreateCall<List<AccountingTransaction>>(new object[] { list, printConsolidatedReport });
 		}
 
-		public IServiceMethodCall<DocumentPaymentInfo> GetUnpaidSumForAGivenInvoice(object user, Guid documentInvoiceId, DocumentType documentType)
+		public IServiceMethodCall<DocumentPaymentInfo> GetUnpaidSumForAGivenInvoice(User user, Guid documentInvoiceId, DocumentType documentType)
 		{
 			return getUnpaidSumForAGivenInvoiceCaller.CreateCall<DocumentPaymentInfo>(new object[] { user, documentInvoiceId, documentType });
 		}

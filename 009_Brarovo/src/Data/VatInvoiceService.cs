@@ -29,7 +29,7 @@ namespace Brarovo.Data
 			createInvoicesReportCaller.AddArg("dateFrom", typeof(DateTime));
 			createInvoicesReportCaller.AddArg("dateTo", typeof(DateTime));
 			createInvoicesReportCaller.AddArg("arg2", typeof(object));
-			createInvoicesReportCaller.AddArg("departments", typeof(object));
+			createInvoicesReportCaller.AddArg("departments", typeof(List<DepartmentEntity>));
 			createInvoicesReportCaller.AddArg("arg4", typeof(object));
 			printInvoiceDuplicateCaller = new RemoteMethodCaller("vatInvoice", "printInvoiceDuplicate");
 			printInvoiceDuplicateCaller.AddArg("guids", typeof(Guid[]));
@@ -45,7 +45,7 @@ namespace Brarovo.Data
 			return createAndPrintInvoiceCaller.CreateCall<object>(new object[] { ordersWithCustomers, arg1 });
 		}
 
-		public IServiceMethodCall<object> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, object arg2, object departments, object arg4)
+		public IServiceMethodCall<object> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, object arg2, List<DepartmentEntity> departments, object arg4)
 		{
 			return createInvoicesReportCaller.CreateCall<object>(new object[] { dateFrom, dateTo, arg2, departments, arg4 });
 		}
