@@ -174,7 +174,7 @@ for (fac,svc,meth),sites in methods.items():
     res=[]
     for x in sites: res+=result_candidates(x)
     rc=collections.Counter(t for _,t in res)
-    rtype=ov.get('result') or pick_result(res) or 'object'
+    rtype=(norm(ov['result']) or 'object') if ov.get('result') else (pick_result(res) or 'object')
     if len(rc)>1: report.append('RESULT CONFLICT %s.%s %s -> %s'%(svc,meth,dict(rc),rtype))
     used=[x for x in sites if not all(e['how'] in ('other:ExpressionStatement',) for e in x['expected']) and x['usage'] not in ('BackgroundCallNoQuery',)]
     if not rc and not ov.get('result') and used: report.append('RESULT UNKNOWN %s.%s %s'%(svc,meth,[(x['file'],x['line'],x['usage'],[(e['how'],e['syn']) for e in x['expected']][:3]) for x in sites][:2]))
@@ -185,7 +185,7 @@ for (fac,svc,meth),sites in methods.items():
     forms=[]
     for n,xs in sorted(overloads.items()):
         if '%d'%n in ov.get('params',{}):
-            ptypes=ov['params']['%d'%n]
+            ptypes=[norm(t) or 'object' for t in ov['params']['%d'%n]]
         else:
             ptypes=[]
             for i in range(n):
@@ -209,7 +209,7 @@ for (fac,svc,meth),sites in methods.items():
         names=[argname(x['args'][i],i,ptypes[i]) or fallback_name(i,ptypes[i]) for i in range(n)]
         if not any(f[0]=='task' and len(f[1])==n for f in forms): forms.append(('task',ptypes,names))
     for spec in ov.get('extra',[]):
-        forms.append(tuple(spec))
+        forms.append((spec[0],[norm(t) or 'object' for t in spec[1]],spec[2]))
     if not forms:
         report.append('NO FORM %s.%s'%(svc,meth)); continue
     services.setdefault((fac,svc),[]).append((meth,rtype,forms))

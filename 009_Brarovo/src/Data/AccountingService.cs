@@ -280,7 +280,7 @@ namespace Brarovo.Data
 			return updateAccountCaller.CreateCall<object>(new object[] { account, startBalance, newStartBalanceDate, startBalanceHasChanged });
 		}
 
-		public void UpdateAccount(ByValue<Account> account, decimal? startBalance, DateTime? startBalanceDate, bool startBalanceChanged, AsyncErrorHandler errorHandler, Action resultHandler = null)
+		public void UpdateAccount(object account, decimal? startBalance, DateTime? startBalanceDate, bool startBalanceChanged, AsyncErrorHandler errorHandler, Action resultHandler = null)
 		{
 			updateAccountCaller.CallAsync(new object[] { account, startBalance, startBalanceDate, startBalanceChanged }, resultHandler, errorHandler, (IDeserializationContext)null);
 		}

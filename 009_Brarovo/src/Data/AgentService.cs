@@ -135,14 +135,14 @@ namespace Brarovo.Data
 			return createAgentAndTerminalCaller.CreateCall<bool>(new object[] { newGuid, computerName, newGuid2, computerName2, computerName3 });
 		}
 
-		public IServiceMethodCall<List<AgentInfo>> GetAgentInfo(HashSet<Guid> agentIds)
+		public IServiceMethodCall<object> GetAgentInfo(HashSet<Guid> agentIds)
 		{
-			return getAgentInfoCaller.CreateCall<List<AgentInfo>>(new object[] { agentIds });
+			return getAgentInfoCaller.CreateCall<object>(new object[] { agentIds });
 		}
 
-		public Task<List<AgentInfo>> GetAgentInfo(HashSet<Guid> agentIds, object asyncState, TimeSpan? requestTimeout = null)
+		public Task<object> GetAgentInfo(HashSet<Guid> agentIds, object asyncState, TimeSpan? requestTimeout = null)
 		{
-			return getAgentInfoCaller.Call<List<AgentInfo>>(new object[] { agentIds }, asyncState, requestTimeout);
+			return getAgentInfoCaller.Call<object>(new object[] { agentIds }, asyncState, requestTimeout);
 		}
 
 		public Task<Dictionary<Guid, bool>> RemoveDevices(HashSet<Guid> guids, object asyncState, TimeSpan? requestTimeout = null)

@@ -40,7 +40,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> UpdateAccount(object account, decimal startBalance, DateTime newStartBalanceDate, bool startBalanceHasChanged);
 
-		void UpdateAccount(ByValue<Account> account, decimal? startBalance, DateTime? startBalanceDate, bool startBalanceChanged, AsyncErrorHandler errorHandler, Action resultHandler = null);
+		void UpdateAccount(object account, decimal? startBalance, DateTime? startBalanceDate, bool startBalanceChanged, AsyncErrorHandler errorHandler, Action resultHandler = null);
 
 		IServiceMethodCall<object> SetAccountDeleted(Account account, bool isDelete, bool skipWarning);
 

@@ -18,9 +18,9 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<bool> CreateAgentAndTerminal(Guid newGuid, string computerName, Guid newGuid2, string computerName2, string computerName3);
 
-		IServiceMethodCall<List<AgentInfo>> GetAgentInfo(HashSet<Guid> agentIds);
+		IServiceMethodCall<object> GetAgentInfo(HashSet<Guid> agentIds);
 
-		Task<List<AgentInfo>> GetAgentInfo(HashSet<Guid> agentIds, object asyncState, TimeSpan? requestTimeout = null);
+		Task<object> GetAgentInfo(HashSet<Guid> agentIds, object asyncState, TimeSpan? requestTimeout = null);
 
 		Task<Dictionary<Guid, bool>> RemoveDevices(HashSet<Guid> guids, object asyncState, TimeSpan? requestTimeout = null);
 

@@ -14,7 +14,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<Guid?> GetCurrentLicenseId();
 
-		IServiceMethodCall<LicensingState> GetLicensingState();
+		IServiceMethodCall<object> GetLicensingState();
 
 		IServiceMethodCall<string> GetProductId();
 

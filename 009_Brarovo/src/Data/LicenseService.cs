@@ -44,9 +44,9 @@ namespace Brarovo.Data
 			return getCurrentLicenseIdCaller.CreateCall<Guid?>(new object[0]);
 		}
 
-		public IServiceMethodCall<LicensingState> GetLicensingState()
+		public IServiceMethodCall<object> GetLicensingState()
 		{
-			return getLicensingStateCaller.CreateCall<LicensingState>(new object[0]);
+			return getLicensingStateCaller.CreateCall<object>(new object[0]);
 		}
 
 		public IServiceMethodCall<string> GetProductId()

@@ -24,9 +24,7 @@ namespace Brarovo.Data
 				{
 					if (settings == null)
 					{
-						// The wire names come from the registries; registering again does no harm.
-						EntitiesRegistry.RegisterClasses();
-						TransferEntitiesRegistry.RegisterClasses();
+						RegisterClasses();
 						settings = new JsonSerializerSettings
 						{
 							TypeNameHandling = TypeNameHandling.Objects,
@@ -39,6 +37,31 @@ namespace Brarovo.Data
 						};
 					}
 					return settings;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The wire names come from the registries; registering again does no harm. A class whose
+		/// field types cannot be loaded on this machine (WPF types under Mono) fails the first scan
+		/// of the assembly, and is passed over by the next.
+		/// </summary>
+		private static void RegisterClasses()
+		{
+			for (var attempt = 1; ; attempt++)
+			{
+				try
+				{
+					EntitiesRegistry.RegisterClasses();
+					TransferEntitiesRegistry.RegisterClasses();
+					return;
+				}
+				catch (TypeLoadException)
+				{
+					if (attempt == 3)
+					{
+						throw;
+					}
 				}
 			}
 		}
