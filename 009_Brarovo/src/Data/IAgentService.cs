@@ -12,15 +12,15 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<AgentPostResult> ExecuteDeviceTask(Guid valueOrFakeDefault, object task);
 
-		IServiceMethodCall<object> SetupDevice(object agentDevice);
+		IServiceMethodCall<AgentPostResult> SetupDevice(object agentDevice);
 
 		IServiceMethodCall<object> CreateOrUpdateTerminalToken(Terminal terminal, string connectionCode);
 
 		IServiceMethodCall<bool> CreateAgentAndTerminal(Guid newGuid, string computerName, Guid newGuid2, string computerName2, string computerName3);
 
-		IServiceMethodCall<List<AgentInfo>> GetAgentInfo(HashSet<Guid> agentIds);
+		IServiceMethodCall<object> GetAgentInfo(HashSet<Guid> agentIds);
 
-		Task<List<AgentInfo>> GetAgentInfo(HashSet<Guid> agentIds, object asyncState, TimeSpan? requestTimeout = null);
+		Task<object> GetAgentInfo(HashSet<Guid> agentIds, object asyncState, TimeSpan? requestTimeout = null);
 
 		Task<Dictionary<Guid, bool>> RemoveDevices(HashSet<Guid> guids, object asyncState, TimeSpan? requestTimeout = null);
 
@@ -36,19 +36,19 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> RevokeTerminalTokens(ICollection<Terminal> terminals);
 
-		IServiceMethodCall<object> StartDeviceAgent(Guid agentId, Guid deviceId);
+		IServiceMethodCall<AgentPostResult> StartDeviceAgent(Guid agentId, Guid deviceId);
 
-		IServiceMethodCall<object> StopDeviceAgent(Guid agentId, Guid deviceId);
+		IServiceMethodCall<AgentPostResult> StopDeviceAgent(Guid agentId, Guid deviceId);
 
-		IServiceMethodCall<object> ExecuteDeviceTest(Guid deviceId, object testKind);
+		IServiceMethodCall<AgentPostResult> ExecuteDeviceTest(Guid deviceId, object testKind);
 
-		IServiceMethodCall<object> ExecutePowerDeviceTest(int channel, bool enable, Guid deviceId);
+		IServiceMethodCall<AgentPostResult> ExecutePowerDeviceTest(int channel, bool enable, Guid deviceId);
 
-		IServiceMethodCall<object> GetPrinterList(Guid agentId, object arg1);
+		IServiceMethodCall<AgentPostResult> GetPrinterList(Guid agentId, object arg1);
 
-		IServiceMethodCall<object> GetFontNamesForPrinting(Guid agentId);
+		IServiceMethodCall<AgentPostResult> GetFontNamesForPrinting(Guid agentId);
 
-		IServiceMethodCall<object> GetTokens(object cashRegisters);
+		IServiceMethodCall<object> GetTokens(List<CashRegister> cashRegisters);
 
 		IServiceMethodCall<object> RefreshCashRegisterToken(object cashRegister);
 
