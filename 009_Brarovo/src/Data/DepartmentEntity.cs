@@ -19,8 +19,6 @@ namespace Brarovo.Data
 
         private DateTime? periodCloseDate;
 
-        private object parent;
-
         private OperationalDaySettings operationalDaySettings;
 
         private EgaisConnectionsSettings isАvailableEgaisConnectionsSettings;
@@ -140,11 +138,6 @@ namespace Brarovo.Data
             set { conceptions = value; }
         }
 
-        public object CorporatedType()
-        {
-            return default(object);
-        }
-
         public string CrmId
         {
             get { return crmId; }
@@ -200,12 +193,6 @@ namespace Brarovo.Data
         {
             get { return operationalDaySettings; }
             set { operationalDaySettings = value; }
-        }
-
-        public object Parent
-        {
-            get { return parent; }
-            set { parent = value; }
         }
 
         public DateTime? PeriodCloseDate

@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private string __Value;
 
+        private Guid id;
+
         public static readonly ExternalDocumentType CASH_FLOW = new ExternalDocumentType("CASH_FLOW");
         public static readonly ExternalDocumentType DISASSEMBLE_DOCUMENT = new ExternalDocumentType("DISASSEMBLE_DOCUMENT");
         public static readonly ExternalDocumentType EMPLOYEE_TIME_ACCOUNTING = new ExternalDocumentType("EMPLOYEE_TIME_ACCOUNTING");
@@ -41,15 +43,27 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static ExternalDocumentType Parse(object arg0)
+        /// <summary>The instance with the given name; an unknown name throws ArgumentException.</summary>
+        public static ExternalDocumentType Parse(string name)
         {
-            throw new NotSupportedException();
+            var field = typeof(ExternalDocumentType).GetField(name ?? "", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+            if (field == null || field.FieldType != typeof(ExternalDocumentType))
+            {
+                throw new ArgumentException("Unknown ExternalDocumentType: " + name);
+            }
+            return (ExternalDocumentType)field.GetValue(null);
         }
 
 
         public string GetLocalName()
         {
             return default(string);
+        }
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public string _Value

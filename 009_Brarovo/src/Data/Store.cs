@@ -37,20 +37,10 @@ namespace Brarovo.Data
         {
         }
 
-        public IEnumerable<Store> AsSequence()
-        {
-            return default(IEnumerable<Store>);
-        }
-
         public string Code
         {
             get { return code; }
             set { code = value; }
-        }
-
-        public object CorporatedParent(object arg0)
-        {
-            return default(object);
         }
 
         public DepartmentEntity DepartmentEntity
@@ -67,11 +57,6 @@ namespace Brarovo.Data
         public DepartmentEntity GetDepartmentEntity()
         {
             return default(DepartmentEntity);
-        }
-
-        public JurPerson GetJurPerson()
-        {
-            return default(JurPerson);
         }
 
         public bool IsLocalStore()

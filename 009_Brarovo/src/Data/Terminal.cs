@@ -13,8 +13,6 @@ namespace Brarovo.Data
 
         private object notNullPbxAuthorizationSettings;
 
-        private string nameLocal;
-
         private string launcherId;
 
         private object kdsUser;
@@ -31,8 +29,6 @@ namespace Brarovo.Data
 
         private bool allowAccess;
 
-        private Guid agentId;
-
         // Защищенный конструктор только для ORM.
         protected Terminal()
         {
@@ -47,12 +43,6 @@ namespace Brarovo.Data
         {
         }
 
-        public Guid AgentId
-        {
-            get { return agentId; }
-            set { agentId = value; }
-        }
-
         public bool AllowAccess
         {
             get { return allowAccess; }
@@ -63,6 +53,11 @@ namespace Brarovo.Data
         {
             get { return anonymous; }
             set { anonymous = value; }
+        }
+
+        public object CallSync()
+        {
+            return default(object);
         }
 
         public string ComputerName
@@ -99,12 +94,6 @@ namespace Brarovo.Data
         {
             get { return launcherId; }
             set { launcherId = value; }
-        }
-
-        public string NameLocal
-        {
-            get { return nameLocal; }
-            set { nameLocal = value; }
         }
 
         public object NotNullPbxAuthorizationSettings
