@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "compositeUpdate" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class CompositeUpdateService : ICompositeUpdateService
+	{
+		private readonly RemoteMethodCaller getBackOfficeNomenclatureUpdateForcedCaller;
+
+		private readonly RemoteMethodCaller getBackOfficeNomenclatureUpdateCachedCaller;
+
+		internal CompositeUpdateService()
+		{
+			getBackOfficeNomenclatureUpdateForcedCaller = new RemoteMethodCaller("compositeUpdate", "getBackOfficeNomenclatureUpdateForced");
+			getBackOfficeNomenclatureUpdateForcedCaller.AddArg("knownRevision", typeof(int));
+			getBackOfficeNomenclatureUpdateForcedCaller.AddArg("department", typeof(object));
+			getBackOfficeNomenclatureUpdateCachedCaller = new RemoteMethodCaller("compositeUpdate", "getBackOfficeNomenclatureUpdateCached");
+			getBackOfficeNomenclatureUpdateCachedCaller.AddArg("knownRevision", typeof(int));
+			getBackOfficeNomenclatureUpdateCachedCaller.AddArg("department", typeof(object));
+		}
+
+		public IServiceMethodCall<object> GetBackOfficeNomenclatureUpdateForced(int knownRevision, object department)
+		{
+			return getBackOfficeNomenclatureUpdateForcedCaller.CreateCall<object>(new object[] { knownRevision, department });
+		}
+
+		public IServiceMethodCall<object> GetBackOfficeNomenclatureUpdateCached(int knownRevision, object department)
+		{
+			return getBackOfficeNomenclatureUpdateCachedCaller.CreateCall<object>(new object[] { knownRevision, department });
+		}
+	}
+}

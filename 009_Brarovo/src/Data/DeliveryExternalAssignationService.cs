@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// Calls the server's "deliveryExternalAssignation" service; one RemoteMethodCaller per method and argument count.
+	/// </summary>
+	internal class DeliveryExternalAssignationService : IDeliveryExternalAssignationService
+	{
+		private readonly RemoteMethodCaller isEnabledCaller;
+
+		private readonly RemoteMethodCaller assignDeliveryToTerminalCaller;
+
+		internal DeliveryExternalAssignationService()
+		{
+			isEnabledCaller = new RemoteMethodCaller("deliveryExternalAssignation", "isEnabled");
+			assignDeliveryToTerminalCaller = new RemoteMethodCaller("deliveryExternalAssignation", "assignDeliveryToTerminal");
+			assignDeliveryToTerminalCaller.AddArg("arg0", typeof(object));
+		}
+
+		public IServiceMethodCall<bool> IsEnabled()
+		{
+			return isEnabledCaller.CreateCall<bool>(new object[0]);
+		}
+
+		public IServiceMethodCall<AssignationResponse> AssignDeliveryToTerminal(object arg0)
+		{
+			return assignDeliveryToTerminalCaller.CreateCall<AssignationResponse>(new object[] { arg0 });
+		}
+	}
+}

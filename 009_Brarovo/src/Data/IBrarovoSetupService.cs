@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "brarovoSetup" service as the client calls it.
+	/// </summary>
+	public interface IBrarovoSetupService
+	{
+		IServiceMethodCall<string> GetServerProperty(string propertyName);
+
+		IServiceMethodCall<object> UpdateMidaRex1Settings(object midaRex1Settings);
+
+		IServiceMethodCall<object> UpdateConception(object conception);
+
+		IServiceMethodCall<object> CreateAutoAdditionSettings(object autoAdditionSettings, object item);
+
+		IServiceMethodCall<object> EditAutoAdditionSettings(object autoAdditionSettings, object item);
+
+		IServiceMethodCall<object> DeleteAutoAdditionSettings(object autoAdditionSettings, object item);
+
+		IServiceMethodCall<object> UpdateCafeSetup(object cafeSetup);
+
+		IServiceMethodCall<object> UpdateDeliverySmsSendingSettings(object deliverySmsSendingSettings);
+
+		IServiceMethodCall<GroupServiceMode> GetMajorServiceMode();
+
+		IServiceMethodCall<bool> RefreshGroupProperties(object group, object deletedCookingPlaceTypes, object changedCookingPlaceTypes, object newCookingPlaceTypes, object deletedPointsOfSale, object changedPointsOfSale, object newPointsOfSale, object restoredPointsOfSale);
+
+		IServiceMethodCall<bool> RefreshSectionProperties(object restaurantSection, object changedCookingPlaceTypes, object tablesToDelete, object tablesToChange, object tablesToAdd, object tablesToUndelete, bool waiterCanOpenOthersOrders, bool roundTablesInSectionSchema);
+
+		IServiceMethodCall<string> GetBrarovoImage(Guid? id);
+
+		IServiceMethodCall<Guid?> SetBrarovoImage(object savedImageRequest);
+
+		IServiceMethodCall<object> ClearBrarovoImage();
+
+		IServiceMethodCall<object> UpdateFrontSessionsProperties(object frontSessionsProperties);
+
+		IServiceMethodCall<object> AddGroup(object group);
+
+		IServiceMethodCall<object> AddRestorauntSection(Guid newGroupId, object restaurantSection);
+
+		IServiceMethodCall<object> DeleteSection(object section);
+
+		IServiceMethodCall<object> DeleteGroup(object group);
+
+		IServiceMethodCall<object> RestoreRestaurantSection(object section);
+
+		IServiceMethodCall<object> RestoreGroup(object group);
+
+		IServiceMethodCall<object> UpdateGroupLocation(object updatedGroupLocations);
+
+		IServiceMethodCall<object> UpdateErrorNotificationConfiguration(object notificationConfiguration);
+
+		IServiceMethodCall<object> UpdateDeliverySettings(object deliverySettings);
+
+		IServiceMethodCall<bool> IsEnableToCreateDeliveryWithoutCustomer();
+
+		IServiceMethodCall<object> UpdateLogisticsSettings(object logisticsSettings);
+
+		IServiceMethodCall<object> UpdateDeliveryRestrictions(object deliveryRestrictions, object autoAssignDeliveryTerminalSettings);
+
+		IServiceMethodCall<bool> IsEnableManualDeliveryZones();
+
+		IServiceMethodCall<object> UpdateDeliveryAppearanceSettings(object deliveryAppearanceSettings);
+
+		IServiceMethodCall<object> UpdateDeliveryConfirmationSettings(object deliveryConfirmationSettings);
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+
+namespace Brarovo.Data
+{
+	/// <summary>
+	/// The server's "replicationMasterServer" service as the client calls it.
+	/// </summary>
+	public interface IReplicationMasterServerService
+	{
+		IServiceMethodCall<object> AddReplicationConfig(object replicationConfig);
+
+		IServiceMethodCall<object> UpdateReplicationConfig(object replicationConfig);
+
+		IServiceMethodCall<bool> RemoveReplicationConfig(Guid replicationConfigId);
+
+		IServiceMethodCall<bool> RestoreReplicationConfig(Guid replicationConfigId);
+
+		IServiceMethodCall<object> ForcedUnregistedDepartment(object arg0);
+
+		IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(object department);
+
+		IServiceMethodCall<object> UpdateRMSInstanceToForceReplication(object list, bool isForcedReplication);
+
+		IServiceMethodCall<object> UpdateAllowReplicationSchedules(bool newState);
+	}
+}
