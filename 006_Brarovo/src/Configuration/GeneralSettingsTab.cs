@@ -209,7 +209,7 @@ namespace Brarovo.Configuration
         private CheckEdit checkShouldPrintServiceChequeOnPayInPayOut;
         private LayoutControlItem layoutControlItemCheckShouldPrintServiceChequeOnOrderChangeTableOrItems;
         private LayoutControlItem layoutControlItem6;
-        private CustomerSettingsCtrl customerSettingsCtrl;
+        private Restaurant.CustomerSettingsCtrl customerSettingsCtrl;
         private LayoutControlItem layoutControlItem7;
         private CheckEdit checkEditPrintVatInvoice;
         private LayoutControlItem layoutControlItemPrintVatInvoice;
