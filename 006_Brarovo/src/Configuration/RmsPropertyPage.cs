@@ -31,8 +31,13 @@ namespace Brarovo.Configuration
             get { return this; }
         }
 
+        /// <summary>
+        /// Fills the page from its model; the corporation site also calls it before any model is set.
+        /// </summary>
         public void Initialize()
         {
+            if (model == null)
+                return;
             isUpdatingUi = true;
             try
             {

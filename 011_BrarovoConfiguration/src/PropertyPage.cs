@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraVerticalGrid;
+using DevExpress.XtraVerticalGrid.Rows;
+
+namespace Brarovo.Configuration
+{
+    /// <summary>
+    /// Base of the corporation structure pages: a group box with a property grid whose rows come
+    /// from CreateRows. Initialize builds the rows once; setting Model refreshes them.
+    /// </summary>
+    internal class PropertyPage : XtraUserControl, IPropertyPage
+    {
+        protected GroupControl groupControlProps;
+        protected PropertyGridControl propertyGrid;
+
+        private readonly List<BaseRow> rowList = new List<BaseRow>();
+        private IPropertyPageModel model;
+        private PropertyPageRows rows;
+
+        public PropertyPage()
+        {
+            groupControlProps = new GroupControl { Dock = DockStyle.Fill };
+            propertyGrid = new PropertyGridControl { Dock = DockStyle.Fill };
+            groupControlProps.Controls.Add(propertyGrid);
+            Controls.Add(groupControlProps);
+        }
+
+        public IPropertyPageModel Model
+        {
+            get { return model; }
+            set
+            {
+                model = value;
+                if (model != null)
+                    UpdateUiByModel();
+            }
+        }
+
+        public Control Control
+        {
+            get { return this; }
+        }
+
+        public void Initialize()
+        {
+            DoInitialize();
+        }
+
+        protected virtual void DoInitialize()
+        {
+            rows = CreateRows();
+            rowList.Clear();
+            rows.GetRows(rowList);
+        }
+
+        protected virtual PropertyPageRows CreateRows()
+        {
+            return new PropertyPageRows(() => Model, propertyGrid);
+        }
+
+        protected virtual void UpdateUiByModel()
+        {
+            if (rows == null)
+                DoInitialize();
+            rows.Update();
+        }
+    }
+}
