@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
-using Brarovo.UI.Common.Controls.WizardControl;
+using static Brarovo.UI.Common.Controls.WizardControl;
 using Brarovo.UI.Common.Helpers;
 using DateTime = System.DateTime;
 using ListBox = DevExpress.XtraEditors.ListBoxControl;

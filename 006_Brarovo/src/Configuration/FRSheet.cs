@@ -16,7 +16,7 @@ namespace Brarovo.Configuration {
     using Resources = Brarovo.Configuration.Properties.Resources;
     using Brarovo.Framework.Common.Plugins;
     using Brarovo.Framework.Data;
-    using Brarovo.Licensing.Core.License;
+    using static Brarovo.Licensing.Core.License;
     using Brarovo.Licensing.Client;
     using Brarovo.Localization;
     using Brarovo.UI;

@@ -1,7 +1,7 @@
 using Brarovo.Configuration.Properties;
 using Brarovo.Configuration.src.Devices;
 using Brarovo.Data;
-using Brarovo.UI.Common.Controls.WizardControl;
+using static Brarovo.UI.Common.Controls.WizardControl;
 using System;
 using System.Collections.Generic;
 

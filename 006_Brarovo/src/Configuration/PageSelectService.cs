@@ -16,7 +16,7 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.GuiCommon.Properties;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
-using Brarovo.UI.Common.Controls.WizardControl;
+using static Brarovo.UI.Common.Controls.WizardControl;
 
 namespace Brarovo.Configuration
 {

@@ -265,15 +265,4 @@ namespace Brarovo.UI
 		#endregion
 	}
 
-	/// <summary>
-	/// The numbers are fixed explicitly. COLOR = 0 is what an unset mode means.
-	/// </summary>
-	public enum EditorMode
-	{
-		COLOR = 0,
-		TEXT = 1,
-		IMAGE = 2,
-		FONT = 3,
-		TABLE = 4
-	}
 }
