@@ -181,10 +181,10 @@ namespace Brarovo.Configuration
 
 							var code = value.ToString().Trim();
 							var result = FranceSettingsHelper.ValidateFranceSiretCode(code);
-							// "Configurable" results are accepted as well as Success, so the
+							// InvalidEmpty results are accepted as well as Valid, so the
 							// helper can relax the check.
-							return result == CountrySettingsValidationResult.ValidationIsConfigurable
-								|| result == CountrySettingsValidationResult.Success;
+							return result == CountrySettingsValidationResult.InvalidEmpty
+								|| result == CountrySettingsValidationResult.Valid;
 						});
 			}
 
@@ -238,8 +238,8 @@ namespace Brarovo.Configuration
 
             var result = ItalySettingHelper.ValidateItalyAccountingReasonCode(value.ToString().Trim());
 
-            return result == CountrySettingsValidationResult.ValidationIsConfigurable
-                || result == CountrySettingsValidationResult.Success;
+            return result == CountrySettingsValidationResult.InvalidEmpty
+                || result == CountrySettingsValidationResult.Valid;
         }
 
         private static bool ValidateFranceNafApeCode(object value)
@@ -251,8 +251,8 @@ namespace Brarovo.Configuration
 
 			var nafApeCode = value.ToString().Trim();
 			var result = FranceSettingsHelper.ValidateFranceNafApeCode(nafApeCode);
-			return result == CountrySettingsValidationResult.ValidationIsConfigurable
-				   || result == CountrySettingsValidationResult.Success;
+			return result == CountrySettingsValidationResult.InvalidEmpty
+				   || result == CountrySettingsValidationResult.Valid;
 		}
 	}
 }

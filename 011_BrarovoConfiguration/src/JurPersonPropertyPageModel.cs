@@ -88,7 +88,7 @@ namespace Brarovo.Configuration {
 		ValidationResult ValidateItalianAddress() {
 			// Only the Error status fails. Any other result from the helper counts as a valid
 			// address.
-			if (ItalySettingHelper.ValidateItalianLegalAddress(JurPerson.Address) == CountrySettingsValidationResult.Error) {
+			if (ItalySettingHelper.ValidateItalianLegalAddress(JurPerson.Address) == CountrySettingsValidationResult.InvalidEmpty) {
 				return new ValidationResult(ValidationResultType.Error, string.Format(Properties.Resources.EmptyLegalAddressValidationError, JurPerson.NameLocal));
 			}
 			return ValidationResult.SuccessfulValidation;
@@ -96,9 +96,9 @@ namespace Brarovo.Configuration {
 
 		ValidationResult ValidateItalianTaxId() {
 			switch (ItalySettingHelper.ValidateItalianInnText(JurPerson.Inn)) {
-				case CountrySettingsValidationResult.Error:
+				case CountrySettingsValidationResult.InvalidEmpty:
 					return new ValidationResult(ValidationResultType.Error, string.Format(Properties.Resources.EmptyTaxIdValidationError, JurPerson.NameLocal));
-				case CountrySettingsValidationResult.ErrorBadFormat:
+				case CountrySettingsValidationResult.InvalidBadFormat:
 					return new ValidationResult(ValidationResultType.Error, string.Format(Properties.Resources.TaxIdBadFormatValidationError, JurPerson.NameLocal));
 				// Every result other than the two error statuses passes.
 				default:

@@ -151,7 +151,7 @@ namespace Brarovo.Configuration
                 // Leading and trailing spaces are trimmed before validation, so a value made only
                 // of spaces is checked as empty.
                 var result = ItalySettingHelper.ValidateItalianInnText(value.ToString().Trim());
-                return result == CountrySettingsValidationResult.IsNotNull || result == CountrySettingsValidationResult.IsNotValid;
+                return result == CountrySettingsValidationResult.InvalidEmpty || result == CountrySettingsValidationResult.InvalidBadFormat;
             }
         }
 
@@ -194,7 +194,7 @@ namespace Brarovo.Configuration
                 }
 
                 var result = ItalySettingHelper.ValidateItalianLegalAddress(value.ToString().Trim());
-                return result == CountrySettingsValidationResult.IsNotNull || result == CountrySettingsValidationResult.IsNotValid;
+                return result == CountrySettingsValidationResult.InvalidEmpty || result == CountrySettingsValidationResult.InvalidBadFormat;
             }
         }
 
