@@ -655,6 +655,18 @@ namespace Brarovo.Configuration.Properties {
             }
         }
         
+        internal static string DeliveryRestrictions {
+            get {
+                return ResourceManager.GetString("DeliveryRestrictions", resourceCulture);
+            }
+        }
+        
+        internal static string TerminalWorkloadReport {
+            get {
+                return ResourceManager.GetString("TerminalWorkloadReport", resourceCulture);
+            }
+        }
+        
         internal static string DeliverySettings {
             get {
                 return ResourceManager.GetString("DeliverySettings", resourceCulture);
