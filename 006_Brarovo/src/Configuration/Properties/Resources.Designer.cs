@@ -667,6 +667,12 @@ namespace Brarovo.Configuration.Properties {
             }
         }
         
+        internal static string LogisticsSettings {
+            get {
+                return ResourceManager.GetString("LogisticsSettings", resourceCulture);
+            }
+        }
+        
         internal static string DeliverySettings {
             get {
                 return ResourceManager.GetString("DeliverySettings", resourceCulture);
