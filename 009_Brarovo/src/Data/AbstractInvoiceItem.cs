@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Brarovo.Common.Interfaces;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -13,7 +14,7 @@ namespace Brarovo.Data
 
         private decimal sumWithoutDiscount;
 
-        private int sum;
+        private decimal sum;
 
         private Store store;
 
@@ -41,21 +42,21 @@ namespace Brarovo.Data
 
         private string code;
 
-        private object amountUnit;
+        private decimal amountUnit;
 
-        private object amount;
+        private decimal amount;
 
         public AbstractInvoiceItem()
         {
         }
 
-        public object Amount
+        public decimal Amount
         {
             get { return amount; }
             set { amount = value; }
         }
 
-        public object AmountUnit
+        public decimal AmountUnit
         {
             get { return amountUnit; }
             set { amountUnit = value; }
@@ -139,7 +140,7 @@ namespace Brarovo.Data
             set { store = value; }
         }
 
-        public int Sum
+        public decimal Sum
         {
             get { return sum; }
             set { sum = value; }

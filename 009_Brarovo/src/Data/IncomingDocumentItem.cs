@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Brarovo.Common.Interfaces;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -11,7 +12,7 @@ namespace Brarovo.Data
 
         private Guid id;
 
-        private int amount;
+        private decimal amount;
 
         public IncomingDocumentItem()
         {
@@ -21,7 +22,7 @@ namespace Brarovo.Data
         {
         }
 
-        public int Amount
+        public decimal Amount
         {
             get { return amount; }
             set { amount = value; }
