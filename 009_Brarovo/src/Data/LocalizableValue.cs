@@ -11,8 +11,16 @@ namespace Brarovo.Data
         {
         }
 
-        public LocalizableValue(object arg0)
+        private readonly string value;
+
+        public LocalizableValue(string value)
         {
+            this.value = value;
+        }
+
+        public override string ToString()
+        {
+            return value;
         }
     }
 }

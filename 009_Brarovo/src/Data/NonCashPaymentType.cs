@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private bool showSignatureConfirmation;
 
-        private object revenueAccount;
+        private Account revenueAccount;
 
         private DiscountCardType replaceDiscount;
 
@@ -17,13 +17,13 @@ namespace Brarovo.Data
 
         private bool printErrorMessages;
 
-        private object paymentSystem;
+        private PaymentSystem paymentSystem;
 
         private object nominal;
 
         private string hoistCanEditRoomNumber;
 
-        private object fiscalizeZeroBill;
+        private bool fiscalizeZeroBill;
 
         private bool fiscalizeAsDiscount;
 
@@ -53,8 +53,16 @@ namespace Brarovo.Data
         {
         }
 
-        public NonCashPaymentType(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7)
+        public NonCashPaymentType(Guid id, LocalizableValue name, bool printCheque, string comment, bool combinable, PaymentGroup paymentGroup, PaymentProcessingType paymentProcessingType, PaymentSystem paymentSystem)
+            : base(id)
         {
+            Name = name == null ? null : name.ToString();
+            PrintCheque = printCheque;
+            Comment = comment;
+            Combinable = combinable;
+            PaymentGroup = paymentGroup;
+            PaymentProcessingType = paymentProcessingType;
+            this.paymentSystem = paymentSystem;
         }
 
         public bool CanDisplayChange
@@ -111,7 +119,7 @@ namespace Brarovo.Data
             set { fiscalizeAsDiscount = value; }
         }
 
-        public object FiscalizeZeroBill
+        public bool FiscalizeZeroBill
         {
             get { return fiscalizeZeroBill; }
             set { fiscalizeZeroBill = value; }
@@ -134,7 +142,7 @@ namespace Brarovo.Data
             set { nominal = value; }
         }
 
-        public object PaymentSystem
+        public PaymentSystem PaymentSystem
         {
             get { return paymentSystem; }
             set { paymentSystem = value; }
@@ -158,7 +166,7 @@ namespace Brarovo.Data
             set { replaceDiscount = value; }
         }
 
-        public object RevenueAccount
+        public Account RevenueAccount
         {
             get { return revenueAccount; }
             set { revenueAccount = value; }

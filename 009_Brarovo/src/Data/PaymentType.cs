@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         private bool printCheque;
 
-        private object paymentProcessingType;
+        private PaymentProcessingType paymentProcessingType;
 
         private PaymentMethod paymentMethod;
 
@@ -115,7 +115,7 @@ namespace Brarovo.Data
             set { paymentMethod = value; }
         }
 
-        public object PaymentProcessingType
+        public PaymentProcessingType PaymentProcessingType
         {
             get { return paymentProcessingType; }
             set { paymentProcessingType = value; }
