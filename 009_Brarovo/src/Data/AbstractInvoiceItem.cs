@@ -10,11 +10,11 @@ namespace Brarovo.Data
     {
         private Product supplierProduct;
 
-        private decimal sumWithoutNds;
+        private decimal? sumWithoutNds;
 
         private decimal sumWithoutDiscount;
 
-        private decimal sum;
+        private decimal? sum;
 
         private Store store;
 
@@ -22,11 +22,11 @@ namespace Brarovo.Data
 
         private decimal priceWithoutNds;
 
-        private decimal price;
+        private decimal? price;
 
         private string num;
 
-        private decimal ndsPercent;
+        private decimal? ndsPercent;
 
         private bool isEmptyItem;
 
@@ -34,15 +34,15 @@ namespace Brarovo.Data
 
         private Guid id;
 
-        private decimal discountSum;
+        private decimal? discountSum;
 
         private string customsDeclarationNumber;
 
-        private Guid containerId;
+        private Guid? containerId;
 
         private string code;
 
-        private decimal amountUnit;
+        private MeasureUnit amountUnit;
 
         private decimal amount;
 
@@ -56,7 +56,7 @@ namespace Brarovo.Data
             set { amount = value; }
         }
 
-        public decimal AmountUnit
+        public MeasureUnit AmountUnit
         {
             get { return amountUnit; }
             set { amountUnit = value; }
@@ -68,7 +68,7 @@ namespace Brarovo.Data
             set { code = value; }
         }
 
-        public Guid ContainerId
+        public Guid? ContainerId
         {
             get { return containerId; }
             set { containerId = value; }
@@ -80,7 +80,7 @@ namespace Brarovo.Data
             set { customsDeclarationNumber = value; }
         }
 
-        public decimal DiscountSum
+        public decimal? DiscountSum
         {
             get { return discountSum; }
             set { discountSum = value; }
@@ -104,7 +104,7 @@ namespace Brarovo.Data
             set { isEmptyItem = value; }
         }
 
-        public decimal NdsPercent
+        public decimal? NdsPercent
         {
             get { return ndsPercent; }
             set { ndsPercent = value; }
@@ -116,7 +116,7 @@ namespace Brarovo.Data
             set { num = value; }
         }
 
-        public decimal Price
+        public decimal? Price
         {
             get { return price; }
             set { price = value; }
@@ -140,7 +140,7 @@ namespace Brarovo.Data
             set { store = value; }
         }
 
-        public decimal Sum
+        public decimal? Sum
         {
             get { return sum; }
             set { sum = value; }
@@ -152,7 +152,7 @@ namespace Brarovo.Data
             set { sumWithoutDiscount = value; }
         }
 
-        public decimal SumWithoutNds
+        public decimal? SumWithoutNds
         {
             get { return sumWithoutNds; }
             set { sumWithoutNds = value; }
