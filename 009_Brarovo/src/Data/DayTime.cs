@@ -13,8 +13,9 @@ namespace Brarovo.Data
         {
         }
 
-        public DayTime(object arg0)
+        public DayTime(int minutes)
         {
+            this.minutes = minutes;
         }
 
         public int Minutes
@@ -23,9 +24,9 @@ namespace Brarovo.Data
             set { minutes = value; }
         }
 
-        public object ToTimeSpan()
+        public TimeSpan ToTimeSpan()
         {
-            return default(object);
+            return TimeSpan.FromMinutes(minutes);
         }
     }
 }

@@ -11,13 +11,13 @@ namespace Brarovo.Data
 
         private object skipFirstInventoryStep;
 
-        private object defaultDocumentTimes;
+        private Dictionary<DocumentType, DefaultDocumentTime> defaultDocumentTimes = new Dictionary<DocumentType, DefaultDocumentTime>();
 
         public DocumentSettings()
         {
         }
 
-        public object DefaultDocumentTimes
+        public Dictionary<DocumentType, DefaultDocumentTime> DefaultDocumentTimes
         {
             get { return defaultDocumentTimes; }
             set { defaultDocumentTimes = value; }
