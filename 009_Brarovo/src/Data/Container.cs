@@ -132,11 +132,6 @@ namespace Brarovo.Data
             set { num = value; }
         }
 
-        public Container ToModelContainer()
-        {
-            return default(Container);
-        }
-
         public bool UseInFront
         {
             get { return useInFront; }

@@ -835,11 +835,6 @@ namespace Brarovo.Data
             set { timePayProductDurationStepMinutes = value; }
         }
 
-        public Product ToModelProduct(object arg0, object arg1)
-        {
-            return default(Product);
-        }
-
         public ProductTransferType TransferType
         {
             get { return transferType; }

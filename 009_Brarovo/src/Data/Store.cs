@@ -99,10 +99,5 @@ namespace Brarovo.Data
             get { return storeForAutoTransfer; }
             set { storeForAutoTransfer = value; }
         }
-
-        public Store ToModelStore()
-        {
-            return default(Store);
-        }
     }
 }

@@ -422,11 +422,6 @@ namespace Brarovo.Data
             set { taxpayerIdNumber = value; }
         }
 
-        public User ToModelUser()
-        {
-            return default(User);
-        }
-
         public bool TryGetRepresentedStore(object arg0)
         {
             return default(bool);

@@ -1,55 +1,24 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [DataClass("VersionInfo")]
-    public class VersionInfo
+    public static class VersionInfo
     {
-        private string @string;
+        private static readonly Version version = typeof(VersionInfo).Assembly.GetName().Version;
 
-        private string shortDescription;
+        public static readonly string String = version.ToString();
 
-        private DateTime buildTime;
+        public static readonly string INTERNAL_VERSION = String;
 
-        public static readonly VersionInfo INTERNAL_VERSION = new VersionInfo("INTERNAL_VERSION");
-        public static readonly VersionInfo OFFICIAL_VERSION = new VersionInfo("OFFICIAL_VERSION");
-        public static readonly VersionInfo CurrentVersion = new VersionInfo("CurrentVersion");
+        public static readonly string OFFICIAL_VERSION = version.ToString(2);
 
-        private readonly string name;
+        public static readonly string CurrentVersion = OFFICIAL_VERSION;
 
-        private VersionInfo(string name)
-        {
-            this.name = name;
-        }
+        public static readonly string ShortDescription = OFFICIAL_VERSION;
 
-        public override string ToString()
-        {
-            return name;
-        }
-
-        public DateTime BuildTime
-        {
-            get { return buildTime; }
-            set { buildTime = value; }
-        }
-
-        public string ShortDescription
-        {
-            get { return shortDescription; }
-            set { shortDescription = value; }
-        }
-
-        public string String
-        {
-            get { return @string; }
-            set { @string = value; }
-        }
-
-        public object Trim()
-        {
-            return default(object);
-        }
+        public static readonly DateTime BuildTime = File.GetLastWriteTime(typeof(VersionInfo).Assembly.Location);
     }
 }

@@ -39,9 +39,22 @@ namespace Brarovo.Framework.Data
             }
             lock (target)
             {
-                foreach (var type in types.Where(which))
+                foreach (var type in types)
                 {
-                    var attribute = type.GetCustomAttribute<DataClassAttribute>(false);
+                    DataClassAttribute attribute;
+                    try
+                    {
+                        if (!which(type))
+                        {
+                            continue;
+                        }
+                        attribute = type.GetCustomAttribute<DataClassAttribute>(false);
+                    }
+                    catch (TypeLoadException)
+                    {
+                        // Under Mono a class with fields of WPF types cannot be loaded; it is no entity.
+                        continue;
+                    }
                     if (attribute != null)
                     {
                         target[attribute.Name] = type;
