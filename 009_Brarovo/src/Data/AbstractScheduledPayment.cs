@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("AbstractScheduledPayment")]
-    public class AbstractScheduledPayment : CachedEntity
+    public class AbstractScheduledPayment : CachedEntity, IDeletable
     {
         private Account writeoffAccount;
 
@@ -14,6 +14,8 @@ namespace Brarovo.Data
         private ScheduledPaymentType paymentType;
 
         private bool paid;
+
+        private bool deleted;
 
         private string number;
 
@@ -97,6 +99,12 @@ namespace Brarovo.Data
         {
             get { return number; }
             set { number = value; }
+        }
+
+        public bool Deleted
+        {
+            get { return deleted; }
+            set { deleted = value; }
         }
 
         public bool Paid

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("AbstractScheduledPaymentRequest")]
-    public class AbstractScheduledPaymentRequest
+    public class AbstractScheduledPaymentRequest : IDeletable
     {
         private Account writeoffAccount;
 
