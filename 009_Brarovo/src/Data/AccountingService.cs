@@ -98,7 +98,7 @@ namespace Brarovo.Data
 			getRegisterRecordsByDepartmentsCaller.AddArg("user", typeof(User));
 			getRegisterRecordsByDepartmentsCaller.AddArg("departmentEntitys", typeof(HashSet<DepartmentEntity>));
 			getRegisterRecordsByPayrollCaller = new RemoteMethodCaller("accounting", "getRegisterRecordsByPayroll");
-			getRegisterRecordsByPayrollCaller.AddArg("payrollId", typeof(object));
+			getRegisterRecordsByPayrollCaller.AddArg("payrollId", typeof(Guid));
 			getRegisterRecordsByPayrollCaller.AddArg("arg1", typeof(object));
 			getAccountBalanceForDepartmentAndCounteragentCaller = new RemoteMethodCaller("accounting", "getAccountBalanceForDepartmentAndCounteragent");
 			getAccountBalanceForDepartmentAndCounteragentCaller.AddArg("date", typeof(DateTime));
@@ -194,7 +194,7 @@ namespace Brarovo.Data
 			getTransactionsByIdCaller = new RemoteMethodCaller("accounting", "getTransactionsById");
 			getTransactionsByIdCaller.AddArg("transactionIds", typeof(List<Guid>));
 			importBankStatementsCaller = new RemoteMethodCaller("accounting", "importBankStatements");
-			importBankStatementsCaller.AddArg("bankStatementList", typeof(object));
+			importBankStatementsCaller.AddArg("bankStatementList", typeof(List<BankStatementTransaction>));
 			undeleteOrderTypeCaller = new RemoteMethodCaller("accounting", "undeleteOrderType");
 			undeleteOrderTypeCaller.AddArg("orderType", typeof(OrderType));
 			deleteOrderTypeCaller = new RemoteMethodCaller("accounting", "deleteOrderType");
@@ -225,7 +225,7 @@ namespace Brarovo.Data
 			return getRegisterRecordsByDepartmentsCaller.CreateCall<AccountRecordList>(new object[] { account, date, date2, user, departmentEntitys });
 		}
 
-		public IServiceMethodCall<AccountRecordList> GetRegisterRecordsByPayroll(object payrollId, object arg1)
+		public IServiceMethodCall<AccountRecordList> GetRegisterRecordsByPayroll(Guid payrollId, object arg1)
 		{
 			return getRegisterRecordsByPayrollCaller.CreateCall<AccountRecordList>(new object[] { payrollId, arg1 });
 		}
@@ -355,7 +355,7 @@ namespace Brarovo.Data
 			return getTransactionsByIdCaller.CreateCall<ICollection<AccountingTransaction>>(new object[] { transactionIds });
 		}
 
-		public IServiceMethodCall<object> ImportBankStatements(object bankStatementList)
+		public IServiceMethodCall<object> ImportBankStatements(List<BankStatementTransaction> bankStatementList)
 		{
 			return importBankStatementsCaller.CreateCall<object>(new object[] { bankStatementList });
 		}

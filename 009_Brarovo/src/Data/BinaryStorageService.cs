@@ -21,19 +21,19 @@ namespace Brarovo.Data
 		internal BinaryStorageService()
 		{
 			loadCaller = new RemoteMethodCaller("binaryStorage", "load");
-			loadCaller.AddArg("text", typeof(string));
+			loadCaller.AddArg("key", typeof(string));
 			loadInfoCaller = new RemoteMethodCaller("binaryStorage", "loadInfo");
 			loadInfoCaller.AddArg("text", typeof(string));
 			saveCaller = new RemoteMethodCaller("binaryStorage", "save");
-			saveCaller.AddArg("text", typeof(string));
-			saveCaller.AddArg("templateData", typeof(object));
+			saveCaller.AddArg("key", typeof(string));
+			saveCaller.AddArg("templateData", typeof(string));
 			deleteCaller = new RemoteMethodCaller("binaryStorage", "delete");
 			deleteCaller.AddArg("text", typeof(string));
 		}
 
-		public IServiceMethodCall<object> Load(string text)
+		public IServiceMethodCall<object> Load(string key)
 		{
-			return loadCaller.CreateCall<object>(new object[] { text });
+			return loadCaller.CreateCall<object>(new object[] { key });
 		}
 
 		public IServiceMethodCall<object> LoadInfo(string text)
@@ -41,9 +41,9 @@ namespace Brarovo.Data
 			return loadInfoCaller.CreateCall<object>(new object[] { text });
 		}
 
-		public IServiceMethodCall<object> Save(string text, object templateData)
+		public IServiceMethodCall<object> Save(string key, string templateData)
 		{
-			return saveCaller.CreateCall<object>(new object[] { text, templateData });
+			return saveCaller.CreateCall<object>(new object[] { key, templateData });
 		}
 
 		public IServiceMethodCall<object> Delete(string text)

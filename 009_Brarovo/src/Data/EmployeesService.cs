@@ -33,7 +33,7 @@ namespace Brarovo.Data
 			getAllAttendanceEntriesCaller.AddArg("to", typeof(DateTime?));
 			getAllAttendanceEntriesCaller.AddArg("flag", typeof(bool));
 			getPaymentStrategiesForDepartmentCaller = new RemoteMethodCaller("employees", "getPaymentStrategiesForDepartment");
-			getPaymentStrategiesForDepartmentCaller.AddArg("dateTo", typeof(object));
+			getPaymentStrategiesForDepartmentCaller.AddArg("dateTo", typeof(DateTime));
 			getPaymentStrategiesForDepartmentCaller.AddArg("department", typeof(DepartmentEntity));
 			getPaymentStrategiesCaller = new RemoteMethodCaller("employees", "getPaymentStrategies");
 			getPaymentStrategiesCaller.AddArg("date", typeof(DateTime));
@@ -69,7 +69,7 @@ namespace Brarovo.Data
 			return getAllAttendanceEntriesCaller.CreateCall<object>(new object[] { from, to, flag });
 		}
 
-		public IServiceMethodCall<object> GetPaymentStrategiesForDepartment(object dateTo, DepartmentEntity department)
+		public IServiceMethodCall<object> GetPaymentStrategiesForDepartment(DateTime dateTo, DepartmentEntity department)
 		{
 			return getPaymentStrategiesForDepartmentCaller.CreateCall<object>(new object[] { dateTo, department });
 		}

@@ -18,7 +18,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<AccountRecordList> GetRegisterRecordsByDepartments(Account account, DateTime date, DateTime date2, User user, HashSet<DepartmentEntity> departmentEntitys);
 
-		IServiceMethodCall<AccountRecordList> GetRegisterRecordsByPayroll(object payrollId, object arg1);
+		IServiceMethodCall<AccountRecordList> GetRegisterRecordsByPayroll(Guid payrollId, object arg1);
 
 		IServiceMethodCall<decimal?> GetAccountBalanceForDepartmentAndCounteragent(DateTime date, Account account, DepartmentEntity department, User counteragent);
 
@@ -70,7 +70,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<ICollection<AccountingTransaction>> GetTransactionsById(List<Guid> transactionIds);
 
-		IServiceMethodCall<object> ImportBankStatements(object bankStatementList);
+		IServiceMethodCall<object> ImportBankStatements(List<BankStatementTransaction> bankStatementList);
 
 		IServiceMethodCall<object> UndeleteOrderType(OrderType orderType);
 

@@ -10,11 +10,11 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IBinaryStorageService
 	{
-		IServiceMethodCall<object> Load(string text);
+		IServiceMethodCall<object> Load(string key);
 
 		IServiceMethodCall<object> LoadInfo(string text);
 
-		IServiceMethodCall<object> Save(string text, object templateData);
+		IServiceMethodCall<object> Save(string key, string templateData);
 
 		IServiceMethodCall<object> Delete(string text);
 	}

@@ -12,7 +12,7 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> GetAllAttendanceEntries(DateTime? from, DateTime? to, bool flag);
 
-		IServiceMethodCall<object> GetPaymentStrategiesForDepartment(object dateTo, DepartmentEntity department);
+		IServiceMethodCall<object> GetPaymentStrategiesForDepartment(DateTime dateTo, DepartmentEntity department);
 
 		IServiceMethodCall<object> GetPaymentStrategies(DateTime date, ICollection<User> users);
 

@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IPayrollService
 	{
-		IServiceMethodCall<object> GetPayrollItems(object documentId);
+		IServiceMethodCall<object> GetPayrollItems(Guid documentId);
 
 		IServiceMethodCall<object> GetPayrollItemsForPeriod(DateInterval period, DepartmentEntity department);
 	}

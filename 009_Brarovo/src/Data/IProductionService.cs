@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IProductionService
 	{
-		IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, Dictionary<Product, decimal> productsAndAmounts, object recordsByStore);
+		IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, Dictionary<Product, decimal> productsAndAmounts, Store recordsByStore);
 
 		IServiceMethodCall<object> GetGoodsList(DateTime dt, Dictionary<Product, decimal> orderMap, Store store);
 	}

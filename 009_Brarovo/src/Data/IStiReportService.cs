@@ -10,10 +10,10 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IStiReportService
 	{
-		IServiceMethodCall<object> TryGetStiReportTemplate(object reportType);
+		IServiceMethodCall<StiReportTemplate> TryGetStiReportTemplate(StiReportType reportType);
 
 		IServiceMethodCall<object> SaveOrUpdateTemplate(object stiReportTemplate);
 
-		IServiceMethodCall<object> DeleteTemplate(object customTemplate);
+		IServiceMethodCall<object> DeleteTemplate(StiReportTemplate customTemplate);
 	}
 }

@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ISystemService
 	{
-		IServiceMethodCall<object> GetWatchdogCheckResults();
+		IServiceMethodCall<ICollection<CheckResult>> GetWatchdogCheckResults();
 	}
 }

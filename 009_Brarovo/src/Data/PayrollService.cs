@@ -17,13 +17,13 @@ namespace Brarovo.Data
 		internal PayrollService()
 		{
 			getPayrollItemsCaller = new RemoteMethodCaller("payroll", "getPayrollItems");
-			getPayrollItemsCaller.AddArg("documentId", typeof(object));
+			getPayrollItemsCaller.AddArg("documentId", typeof(Guid));
 			getPayrollItemsForPeriodCaller = new RemoteMethodCaller("payroll", "getPayrollItemsForPeriod");
 			getPayrollItemsForPeriodCaller.AddArg("period", typeof(DateInterval));
 			getPayrollItemsForPeriodCaller.AddArg("department", typeof(DepartmentEntity));
 		}
 
-		public IServiceMethodCall<object> GetPayrollItems(object documentId)
+		public IServiceMethodCall<object> GetPayrollItems(Guid documentId)
 		{
 			return getPayrollItemsCaller.CreateCall<object>(new object[] { documentId });
 		}

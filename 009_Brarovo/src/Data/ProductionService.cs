@@ -19,14 +19,14 @@ namespace Brarovo.Data
 			getGoodsListConsideringWriteoffStrategyCaller = new RemoteMethodCaller("production", "getGoodsListConsideringWriteoffStrategy");
 			getGoodsListConsideringWriteoffStrategyCaller.AddArg("date", typeof(DateTime));
 			getGoodsListConsideringWriteoffStrategyCaller.AddArg("productsAndAmounts", typeof(Dictionary<Product, decimal>));
-			getGoodsListConsideringWriteoffStrategyCaller.AddArg("recordsByStore", typeof(object));
+			getGoodsListConsideringWriteoffStrategyCaller.AddArg("recordsByStore", typeof(Store));
 			getGoodsListCaller = new RemoteMethodCaller("production", "getGoodsList");
 			getGoodsListCaller.AddArg("dt", typeof(DateTime));
 			getGoodsListCaller.AddArg("orderMap", typeof(Dictionary<Product, decimal>));
 			getGoodsListCaller.AddArg("store", typeof(Store));
 		}
 
-		public IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, Dictionary<Product, decimal> productsAndAmounts, object recordsByStore)
+		public IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, Dictionary<Product, decimal> productsAndAmounts, Store recordsByStore)
 		{
 			return getGoodsListConsideringWriteoffStrategyCaller.CreateCall<object>(new object[] { date, productsAndAmounts, recordsByStore });
 		}

@@ -19,16 +19,16 @@ namespace Brarovo.Data
 		internal StiReportService()
 		{
 			tryGetStiReportTemplateCaller = new RemoteMethodCaller("stiReport", "tryGetStiReportTemplate");
-			tryGetStiReportTemplateCaller.AddArg("reportType", typeof(object));
+			tryGetStiReportTemplateCaller.AddArg("reportType", typeof(StiReportType));
 			saveOrUpdateTemplateCaller = new RemoteMethodCaller("stiReport", "saveOrUpdateTemplate");
 			saveOrUpdateTemplateCaller.AddArg("stiReportTemplate", typeof(object));
 			deleteTemplateCaller = new RemoteMethodCaller("stiReport", "deleteTemplate");
-			deleteTemplateCaller.AddArg("customTemplate", typeof(object));
+			deleteTemplateCaller.AddArg("customTemplate", typeof(StiReportTemplate));
 		}
 
-		public IServiceMethodCall<object> TryGetStiReportTemplate(object reportType)
+		public IServiceMethodCall<StiReportTemplate> TryGetStiReportTemplate(StiReportType reportType)
 		{
-			return tryGetStiReportTemplateCaller.CreateCall<object>(new object[] { reportType });
+			return tryGetStiReportTemplateCaller.CreateCall<StiReportTemplate>(new object[] { reportType });
 		}
 
 		public IServiceMethodCall<object> SaveOrUpdateTemplate(object stiReportTemplate)
@@ -36,7 +36,7 @@ namespace Brarovo.Data
 			return saveOrUpdateTemplateCaller.CreateCall<object>(new object[] { stiReportTemplate });
 		}
 
-		public IServiceMethodCall<object> DeleteTemplate(object customTemplate)
+		public IServiceMethodCall<object> DeleteTemplate(StiReportTemplate customTemplate)
 		{
 			return deleteTemplateCaller.CreateCall<object>(new object[] { customTemplate });
 		}

@@ -17,9 +17,9 @@ namespace Brarovo.Data
 			getWatchdogCheckResultsCaller = new RemoteMethodCaller("system", "getWatchdogCheckResults");
 		}
 
-		public IServiceMethodCall<object> GetWatchdogCheckResults()
+		public IServiceMethodCall<ICollection<CheckResult>> GetWatchdogCheckResults()
 		{
-			return getWatchdogCheckResultsCaller.CreateCall<object>(new object[0]);
+			return getWatchdogCheckResultsCaller.CreateCall<ICollection<CheckResult>>(new object[0]);
 		}
 	}
 }
