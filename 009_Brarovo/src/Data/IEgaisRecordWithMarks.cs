@@ -6,8 +6,8 @@ namespace Brarovo.Data
 {
     public interface IEgaisRecordWithMarks
     {
-        int MarkCount { get; set; }
-        IList<EgaisMark> Marks { get; set; }
-        int Num { get; set; }
+        int MarkCount { get; }
+        List<EgaisMark> Marks { get; }
+        int Num { get; }
     }
 }

@@ -6,7 +6,7 @@ namespace Brarovo.Data
 {
     public interface IEgaisRecordWithTransactionBRegId
     {
-        Guid BRegId { get; set; }
+        string BRegId { get; set; }
         EgaisTransactionPart TransactionBRegId { get; set; }
     }
 }
