@@ -6,5 +6,12 @@ namespace Brarovo.Data
 {
     public interface IRecordWithCost<T>
     {
+        T Item { get; }
+
+        Product Product { get; }
+
+        decimal Amount { get; }
+
+        Store Store { get; }
     }
 }

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("IncomingDocumentRecord")]
-    public class IncomingDocumentRecord
+    public class IncomingDocumentRecord : IRecordWithCost<IncomingDocumentItem>
     {
         private object unit;
 
@@ -25,7 +25,9 @@ namespace Brarovo.Data
 
         private decimal mainProductAmountPercent;
 
-        private object item;
+        private IncomingDocumentItem item;
+
+        private Store store;
 
         private bool isEmptyRecord;
 
@@ -37,21 +39,26 @@ namespace Brarovo.Data
 
         private Container container;
 
-        private int amount;
+        private decimal amount;
 
         public IncomingDocumentRecord()
         {
         }
 
-        public IncomingDocumentRecord(object arg0)
+        public IncomingDocumentRecord(IncomingDocumentItem item)
         {
+            this.item = item;
+            product = item.Product;
+            amount = item.Amount;
         }
 
-        public IncomingDocumentRecord(object arg0, object arg1)
+        public IncomingDocumentRecord(IncomingDocumentItem item, int number)
+            : this(item)
         {
+            this.number = number;
         }
 
-        public int Amount
+        public decimal Amount
         {
             get { return amount; }
             set { amount = value; }
@@ -97,7 +104,7 @@ namespace Brarovo.Data
             set { isEmptyRecord = value; }
         }
 
-        public object Item
+        public IncomingDocumentItem Item
         {
             get { return item; }
             set { item = value; }
@@ -125,6 +132,12 @@ namespace Brarovo.Data
         {
             get { return producer; }
             set { producer = value; }
+        }
+
+        public Store Store
+        {
+            get { return store; }
+            set { store = value; }
         }
 
         public Product Product
