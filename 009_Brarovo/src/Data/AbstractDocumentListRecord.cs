@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
+using Brarovo.Common.Interfaces;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
     [DataClass("AbstractDocumentListRecord")]
-    public class AbstractDocumentListRecord
+    public class AbstractDocumentListRecord : IGroupProcessableDocument
     {
         private DocumentType type;
 
@@ -21,7 +22,7 @@ namespace Brarovo.Data
 
         private object documentShortCaption;
 
-        private object documentID;
+        private Guid? documentID;
 
         private object documentFullCaption;
 
@@ -72,7 +73,12 @@ namespace Brarovo.Data
             set { documentFullCaption = value; }
         }
 
-        public object DocumentID
+        DateTime? IGroupProcessableDocument.Date
+        {
+            get { return Date; }
+        }
+
+        public Guid? DocumentID
         {
             get { return documentID; }
             set { documentID = value; }
