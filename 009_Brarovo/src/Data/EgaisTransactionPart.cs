@@ -15,7 +15,7 @@ namespace Brarovo.Data
 
         private object productCapacity;
 
-        private string key;
+        private EgaisTransactionPartKey key;
 
         private DateTime dateIncoming;
 
@@ -35,7 +35,7 @@ namespace Brarovo.Data
             set { dateIncoming = value; }
         }
 
-        public string Key
+        public EgaisTransactionPartKey Key
         {
             get { return key; }
             set { key = value; }
