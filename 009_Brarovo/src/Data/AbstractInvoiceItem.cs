@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Brarovo.Common.Interfaces;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -9,11 +10,11 @@ namespace Brarovo.Data
     {
         private Product supplierProduct;
 
-        private decimal sumWithoutNds;
+        private decimal? sumWithoutNds;
 
         private decimal sumWithoutDiscount;
 
-        private int sum;
+        private decimal? sum;
 
         private Store store;
 
@@ -21,11 +22,11 @@ namespace Brarovo.Data
 
         private decimal priceWithoutNds;
 
-        private decimal price;
+        private decimal? price;
 
         private string num;
 
-        private decimal ndsPercent;
+        private decimal? ndsPercent;
 
         private bool isEmptyItem;
 
@@ -33,29 +34,29 @@ namespace Brarovo.Data
 
         private Guid id;
 
-        private decimal discountSum;
+        private decimal? discountSum;
 
         private string customsDeclarationNumber;
 
-        private Guid containerId;
+        private Guid? containerId;
 
         private string code;
 
-        private object amountUnit;
+        private MeasureUnit amountUnit;
 
-        private object amount;
+        private decimal amount;
 
         public AbstractInvoiceItem()
         {
         }
 
-        public object Amount
+        public decimal Amount
         {
             get { return amount; }
             set { amount = value; }
         }
 
-        public object AmountUnit
+        public MeasureUnit AmountUnit
         {
             get { return amountUnit; }
             set { amountUnit = value; }
@@ -67,7 +68,7 @@ namespace Brarovo.Data
             set { code = value; }
         }
 
-        public Guid ContainerId
+        public Guid? ContainerId
         {
             get { return containerId; }
             set { containerId = value; }
@@ -79,7 +80,7 @@ namespace Brarovo.Data
             set { customsDeclarationNumber = value; }
         }
 
-        public decimal DiscountSum
+        public decimal? DiscountSum
         {
             get { return discountSum; }
             set { discountSum = value; }
@@ -103,7 +104,7 @@ namespace Brarovo.Data
             set { isEmptyItem = value; }
         }
 
-        public decimal NdsPercent
+        public decimal? NdsPercent
         {
             get { return ndsPercent; }
             set { ndsPercent = value; }
@@ -115,7 +116,7 @@ namespace Brarovo.Data
             set { num = value; }
         }
 
-        public decimal Price
+        public decimal? Price
         {
             get { return price; }
             set { price = value; }
@@ -139,7 +140,7 @@ namespace Brarovo.Data
             set { store = value; }
         }
 
-        public int Sum
+        public decimal? Sum
         {
             get { return sum; }
             set { sum = value; }
@@ -151,7 +152,7 @@ namespace Brarovo.Data
             set { sumWithoutDiscount = value; }
         }
 
-        public decimal SumWithoutNds
+        public decimal? SumWithoutNds
         {
             get { return sumWithoutNds; }
             set { sumWithoutNds = value; }
