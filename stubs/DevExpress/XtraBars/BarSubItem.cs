@@ -6,7 +6,7 @@ namespace DevExpress.XtraBars
         public void AddItem(global::DevExpress.XtraBars.BarButtonItem buttonItem) { }
         private global::DevExpress.XtraBars.LinksInfo linksPersistInfoValue;
         public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get => linksPersistInfoValue ?? (linksPersistInfoValue = new global::DevExpress.XtraBars.LinksInfo()); set => linksPersistInfoValue = value; }
-        public object Manager { get; set; }
+        public global::DevExpress.XtraBars.BarManager Manager { get; set; }
         private global::DevExpress.XtraBars.BarItemLinkCollection itemLinksValue;
         public global::DevExpress.XtraBars.BarItemLinkCollection ItemLinks { get => itemLinksValue ?? (itemLinksValue = new global::DevExpress.XtraBars.BarItemLinkCollection()); set => itemLinksValue = value; }
         public void ClearLinks() { }

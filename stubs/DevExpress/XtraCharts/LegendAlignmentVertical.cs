@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraCharts
 {
-    public class LegendAlignmentVertical
+    public enum LegendAlignmentVertical
     {
+        TopOutside, Top, Center, Bottom, BottomOutside
     }
 }

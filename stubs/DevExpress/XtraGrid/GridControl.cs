@@ -5,7 +5,9 @@ namespace DevExpress.XtraGrid
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public object AvailableViews { get; set; }
+        private readonly global::DevExpress.XtraGrid.Registrator.InfoCollection availableViews = new global::DevExpress.XtraGrid.Registrator.InfoCollection();
+        /// <summary>The view registrators this grid knows (the same collection on every read).</summary>
+        public virtual global::DevExpress.XtraGrid.Registrator.InfoCollection AvailableViews => availableViews;
         public void EndUpdate() { }
         public void BeginUpdate() { }
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }

@@ -7,7 +7,8 @@ namespace DevExpress.XtraTreeList
         public global::DevExpress.Utils.AppearanceObject VertLine { get => vertLineValue ?? (vertLineValue = new global::DevExpress.Utils.AppearanceObject()); set => vertLineValue = value; }
         private global::DevExpress.Utils.AppearanceObject selectedRowValue;
         public global::DevExpress.Utils.AppearanceObject SelectedRow { get => selectedRowValue ?? (selectedRowValue = new global::DevExpress.Utils.AppearanceObject()); set => selectedRowValue = value; }
-        public object Row { get; set; }
+        private global::DevExpress.Utils.AppearanceObject rowValue;
+        public global::DevExpress.Utils.AppearanceObject Row { get => rowValue ?? (rowValue = new global::DevExpress.Utils.AppearanceObject()); set => rowValue = value; }
         private global::DevExpress.Utils.AppearanceObject previewValue;
         public global::DevExpress.Utils.AppearanceObject Preview { get => previewValue ?? (previewValue = new global::DevExpress.Utils.AppearanceObject()); set => previewValue = value; }
         private global::DevExpress.Utils.AppearanceObject horzLineValue;

@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraBars.Docking2010
 {
-    public class HorizontalImageLocation
+    public enum HorizontalImageLocation
     {
+        Default, BeforeText, AfterText
     }
 }

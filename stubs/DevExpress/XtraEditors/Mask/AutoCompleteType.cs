@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors.Mask
 {
-    public class AutoCompleteType
+    public enum AutoCompleteType
     {
+        Default, None, Strong, Optimistic
     }
 }

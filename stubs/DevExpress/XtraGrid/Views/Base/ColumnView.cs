@@ -32,7 +32,17 @@ namespace DevExpress.XtraGrid.Views.Base
         public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanged;
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler CustomUnboundColumnData;
 
-        public global::DevExpress.XtraGrid.Columns.GridColumnCollection Columns { get; } = new global::DevExpress.XtraGrid.Columns.GridColumnCollection();
+        private global::DevExpress.XtraGrid.Columns.GridColumnCollection columns;
+        public global::DevExpress.XtraGrid.Columns.GridColumnCollection Columns => columns ?? (columns = CreateColumnCollection());
+
+        /// <summary>Makes the collection that holds this view's columns.</summary>
+        protected virtual global::DevExpress.XtraGrid.Columns.GridColumnCollection CreateColumnCollection() { return new global::DevExpress.XtraGrid.Columns.GridColumnCollection(this); }
+
+        /// <summary>The name the grid's registrators know this kind of view by.</summary>
+        protected virtual string ViewName => GetType().Name;
+
+        /// <summary>Binds the view to the grid that shows it.</summary>
+        public void SetGridControl(global::DevExpress.XtraGrid.GridControl gridControl) { GridControl = gridControl; }
 
         /// <summary>The grid that shows this view (set when the view becomes its main view).</summary>
         public global::DevExpress.XtraGrid.GridControl GridControl { get; set; }
