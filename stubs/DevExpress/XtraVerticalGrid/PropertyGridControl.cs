@@ -5,6 +5,12 @@ namespace DevExpress.XtraVerticalGrid
     {
         public object FocusedRow { get; set; }
         public void PostEditor() { }
+        /// <summary>The value in the active in-place editor.</summary>
+        public object EditingValue { get; set; }
+        private global::DevExpress.XtraVerticalGrid.VGridControlRows rowsValue;
+        public global::DevExpress.XtraVerticalGrid.VGridControlRows Rows { get => rowsValue ?? (rowsValue = new global::DevExpress.XtraVerticalGrid.VGridControlRows()); set => rowsValue = value; }
+        public event global::DevExpress.XtraVerticalGrid.Events.CellValueChangedEventHandler CellValueChanged;
+        public event global::DevExpress.XtraVerticalGrid.Events.CellValueChangedEventHandler CellValueChanging;
         public global::DevExpress.XtraVerticalGrid.VGridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
     }
 }

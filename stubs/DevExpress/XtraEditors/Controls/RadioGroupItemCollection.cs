@@ -1,9 +1,24 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors.Controls
 {
-    public class RadioGroupItemCollection : System.Collections.Generic.List<DevExpress.XtraEditors.Controls.RadioGroupItem>
+    public class RadioGroupItemCollection : System.Collections.CollectionBase, System.Collections.Generic.IEnumerable<DevExpress.XtraEditors.Controls.RadioGroupItem>
     {
+        public DevExpress.XtraEditors.Controls.RadioGroupItem this[int index] { get => (DevExpress.XtraEditors.Controls.RadioGroupItem)List[index]; set => List[index] = value; }
+        public int Add(DevExpress.XtraEditors.Controls.RadioGroupItem item) { return List.Add(item); }
+        public void AddRange(System.Collections.Generic.IEnumerable<DevExpress.XtraEditors.Controls.RadioGroupItem> items) { foreach (var item in items) List.Add(item); }
+        public void Insert(int index, DevExpress.XtraEditors.Controls.RadioGroupItem item) { List.Insert(index, item); }
+        public void Remove(DevExpress.XtraEditors.Controls.RadioGroupItem item) { List.Remove(item); }
+        public bool Contains(DevExpress.XtraEditors.Controls.RadioGroupItem item) { return List.Contains(item); }
+        public int IndexOf(DevExpress.XtraEditors.Controls.RadioGroupItem item) { return List.IndexOf(item); }
+        public void ForEach(System.Action<DevExpress.XtraEditors.Controls.RadioGroupItem> action) { foreach (DevExpress.XtraEditors.Controls.RadioGroupItem item in List) action(item); }
         public void EndUpdate() { }
         public void BeginUpdate() { }
+
+        public new System.Collections.Generic.IEnumerator<DevExpress.XtraEditors.Controls.RadioGroupItem> GetEnumerator()
+        {
+            foreach (DevExpress.XtraEditors.Controls.RadioGroupItem item in List) yield return item;
+        }
+
+        System.Collections.Generic.IEnumerator<DevExpress.XtraEditors.Controls.RadioGroupItem> System.Collections.Generic.IEnumerable<DevExpress.XtraEditors.Controls.RadioGroupItem>.GetEnumerator() { return GetEnumerator(); }
     }
 }
