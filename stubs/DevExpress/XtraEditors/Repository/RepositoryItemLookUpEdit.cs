@@ -16,5 +16,9 @@ namespace DevExpress.XtraEditors.Repository
         protected virtual void RaiseCustomDrawCell(global::DevExpress.XtraEditors.Controls.LookUpCustomDrawCellArgs e) { }
         public bool PopupSizeable { get; set; }
         public int PopupWidth { get; set; }
+        private global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter dataAdapter;
+        /// <summary>The adapter that feeds the drop-down list (made on first use).</summary>
+        public global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter DataAdapter => dataAdapter ?? (dataAdapter = CreateDataAdapter());
+        protected virtual global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter CreateDataAdapter() { return new global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter(this); }
     }
 }

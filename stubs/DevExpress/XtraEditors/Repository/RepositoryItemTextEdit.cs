@@ -7,10 +7,10 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public event global::DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
         public event global::DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler ParseEditValue;
-        public object GetBrick(global::DevExpress.XtraEditors.PrintCellHelperInfo info) { return default; }
+        public virtual global::DevExpress.XtraPrinting.IVisualBrick GetBrick(global::DevExpress.XtraEditors.PrintCellHelperInfo info) { return default; }
         public global::DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
         public event System.ComponentModel.CancelEventHandler Validating;
-        public void RaiseEditValueChanging(global::DevExpress.XtraEditors.Controls.ChangingEventArgs args) { }
+        protected internal virtual void RaiseEditValueChanging(global::DevExpress.XtraEditors.Controls.ChangingEventArgs args) { }
         public bool ValidateOnEnterKey { get; set; }
         private global::DevExpress.XtraEditors.Mask.MaskProperties maskValue;
         public global::DevExpress.XtraEditors.Mask.MaskProperties Mask { get => maskValue ?? (maskValue = new global::DevExpress.XtraEditors.Mask.MaskProperties()); set => maskValue = value; }
