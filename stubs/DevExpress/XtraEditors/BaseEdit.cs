@@ -9,7 +9,23 @@ namespace DevExpress.XtraEditors
         private object editValue;
         private global::DevExpress.XtraEditors.Repository.RepositoryItem properties;
 
-        public global::DevExpress.XtraEditors.Repository.RepositoryItem Properties => properties ?? (properties = CreateRepositoryItem());
+        public global::DevExpress.XtraEditors.Repository.RepositoryItem Properties
+        {
+            get
+            {
+                if (properties == null)
+                {
+                    properties = CreateRepositoryItem();
+                    properties.OwnerEdit = this;
+                }
+                return properties;
+            }
+        }
+
+        public bool IsDesignMode => DesignMode;
+
+        /// <summary>Handles a key press as if typed into the editor.</summary>
+        public void SendKey(object message, System.Windows.Forms.KeyPressEventArgs e) { OnKeyPress(e); }
 
         protected virtual global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItem();
         private bool updatingInner;

@@ -8,6 +8,12 @@ namespace DevExpress.XtraGrid
         private readonly global::DevExpress.XtraGrid.Registrator.InfoCollection availableViews = new global::DevExpress.XtraGrid.Registrator.InfoCollection();
         /// <summary>The view registrators this grid knows (the same collection on every read).</summary>
         public virtual global::DevExpress.XtraGrid.Registrator.InfoCollection AvailableViews => availableViews;
+        /// <summary>Raised when a view is added to the grid.</summary>
+        public event global::DevExpress.XtraGrid.Views.Base.ViewOperationEventHandler ViewRegistered;
+        public event global::DevExpress.XtraGrid.Views.Base.ViewFocusEventHandler FocusedViewChanged;
+        /// <summary>All views the grid holds.</summary>
+        public global::DevExpress.XtraGrid.ViewRepositoryCollection ViewRepository { get; } = new global::DevExpress.XtraGrid.ViewRepositoryCollection();
+        public global::DevExpress.XtraGrid.ViewRepositoryCollection Views => ViewRepository;
         public void EndUpdate() { }
         public void BeginUpdate() { }
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }

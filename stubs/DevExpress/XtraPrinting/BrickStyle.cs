@@ -4,5 +4,6 @@ namespace DevExpress.XtraPrinting
     public class BrickStyle
     {
         public global::DevExpress.XtraPrinting.PaddingInfo Padding { get; set; }
+        public object Clone() { return MemberwiseClone(); }
     }
 }

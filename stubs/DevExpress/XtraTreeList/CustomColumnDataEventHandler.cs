@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraTreeList
 {
-    public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
+    public delegate void CustomColumnDataEventHandler(object sender, TreeListCustomColumnDataEventArgs e);
 }

@@ -13,5 +13,6 @@ namespace DevExpress.XtraTreeList
         Row,
         Column,
         Cell,
+        PreviewCell,
     }
 }

@@ -4,7 +4,7 @@ namespace DevExpress.XtraTreeList
     public class TreeListHitInfo
     {
         public global::DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; }
-        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.HitInfoType HitInfoType { get; set; }
+        public global::DevExpress.XtraTreeList.HitInfoType HitInfoType { get; set; }
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode Node { get; set; }
     }
 }

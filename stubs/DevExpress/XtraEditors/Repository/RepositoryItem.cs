@@ -22,6 +22,13 @@ namespace DevExpress.XtraEditors.Repository
         private DevExpress.Utils.AppearanceObject appearanceDisabledValue;
         public DevExpress.Utils.AppearanceObject AppearanceDisabled { get => appearanceDisabledValue ?? (appearanceDisabledValue = new DevExpress.Utils.AppearanceObject()); set => appearanceDisabledValue = value; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        /// <summary>The editor this item belongs to, or null for an item held by a repository.</summary>
+        public global::DevExpress.XtraEditors.BaseEdit OwnerEdit { get; internal set; }
+        public bool Enabled { get; set; } = true;
+        public event System.Windows.Forms.KeyPressEventHandler KeyPress;
+        private int updateCount;
+        public void BeginUpdate() { updateCount++; }
+        public void EndUpdate() { if (updateCount > 0) updateCount--; }
         private DevExpress.Utils.AppearanceObject appearanceReadOnlyValue;
         public DevExpress.Utils.AppearanceObject AppearanceReadOnly { get => appearanceReadOnlyValue ?? (appearanceReadOnlyValue = new DevExpress.Utils.AppearanceObject()); set => appearanceReadOnlyValue = value; }
     }

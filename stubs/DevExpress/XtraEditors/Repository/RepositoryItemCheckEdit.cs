@@ -6,7 +6,8 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public event global::DevExpress.XtraEditors.Controls.QueryCheckStateByValueEventHandler QueryCheckStateByValue;
-        public bool Enabled { get; set; }
+        public object DisplayValueChecked { get; set; }
+        public object DisplayValueUnchecked { get; set; }
         public bool AutoWidth { get; set; }
         public event global::DevExpress.XtraEditors.Controls.QueryValueByCheckStateEventHandler QueryValueByCheckState;
         public int RadioGroupIndex { get; set; }

@@ -12,5 +12,11 @@ namespace DevExpress.XtraEditors.Repository
         private global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditVistaTimeProperties vistaTimePropertiesValue;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditVistaTimeProperties VistaTimeProperties { get => vistaTimePropertiesValue ?? (vistaTimePropertiesValue = new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEditVistaTimeProperties()); set => vistaTimePropertiesValue = value; }
         public global::System.DateTime MinValue { get; set; }
+        private global::System.DateTime maxValue;
+        public global::System.DateTime MaxValue { get => maxValue; set { maxValue = value; OnMinMaxChanged(); } }
+        public new global::DevExpress.XtraEditors.DateEdit OwnerEdit => (global::DevExpress.XtraEditors.DateEdit)base.OwnerEdit;
+        public global::System.DayOfWeek FirstDayOfWeek { get; set; }
+        public bool ShowClear { get; set; }
+        public event global::DevExpress.XtraEditors.Calendar.CustomDrawDayNumberCellEventHandler DrawItem;
     }
 }

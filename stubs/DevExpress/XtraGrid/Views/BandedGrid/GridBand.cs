@@ -17,7 +17,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public int VisibleIndex { get; set; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand optionsBandValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand OptionsBand { get => optionsBandValue ?? (optionsBandValue = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand()); set => optionsBandValue = value; }
-        public System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> Columns { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn>();
+        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnCollection Columns { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnCollection();
         private global::DevExpress.Utils.AppearanceObject appearanceHeaderValue;
         public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get => appearanceHeaderValue ?? (appearanceHeaderValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceHeaderValue = value; }
         public global::DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }

@@ -18,7 +18,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event System.EventHandler HiddenEditor;
         public string GroupPanelText { get; set; }
         public void GetParentRowHandle(int prevRowHandle) { }
-        public object GroupedColumns { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> GroupedColumns => System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(Columns, c => c.GroupIndex >= 0), c => c.GroupIndex));
         public event global::DevExpress.XtraGrid.Views.Grid.RowClickEventHandler RowClick;
         public global::System.Collections.Generic.IEnumerable<global::DevExpress.XtraGrid.Views.Grid.GridView> AsSequence() { return default; }
         public int RowHeight { get; set; }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
 {
-    public class BandedGridHitInfo
+    public class BandedGridHitInfo : global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo
     {
         public bool InRow { get; set; }
         public bool InColumnPanel { get; set; }
@@ -12,6 +12,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
         public bool InRowCell { get; set; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.GridBand bandValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand Band { get => bandValue ?? (bandValue = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBand()); set => bandValue = value; }
-        public object HitTest { get; set; }
+        public new global::DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitTest HitTest { get; set; }
     }
 }

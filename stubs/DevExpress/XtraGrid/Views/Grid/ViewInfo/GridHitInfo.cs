@@ -10,7 +10,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InRow { get; set; }
         public int RowHandle { get; set; }
         public bool InRowCell { get; set; }
-        public object HitTest { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest HitTest { get; set; }
         public bool InColumn { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
         public bool IsValid { get; set; }

@@ -1,12 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum HitInfoType
+    public enum GridHitTest
     {
-        PreviewCell,
-        Cell,
-        Column,
-        RowIndicator,
-        Row,
+        None, Column, ColumnEdge, RowCell, EmptyRow
     }
 }
