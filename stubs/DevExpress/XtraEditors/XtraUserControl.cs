@@ -4,6 +4,5 @@ namespace DevExpress.XtraEditors
     public class XtraUserControl : System.Windows.Forms.UserControl
     {
         protected virtual bool IsInvoiceVersionSupportsMarks { get; set; }
-        protected virtual object GetParamsContainer() { return default; }
     }
 }

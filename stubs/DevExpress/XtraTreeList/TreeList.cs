@@ -3,6 +3,9 @@ namespace DevExpress.XtraTreeList
 {
     public class TreeList : System.Windows.Forms.UserControl, System.ComponentModel.ISupportInitialize, global::DevExpress.XtraPrinting.IPrintable
     {
+        /// <summary>Layout persistence is not kept by the stand-in: saving writes nothing and restoring leaves the layout as it is.</summary>
+        public void SaveLayoutToStream(System.IO.Stream stream) { }
+        public void RestoreLayoutFromStream(System.IO.Stream stream) { }
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public event DevExpress.XtraTreeList.CellValueChangedEventHandler CellValueChanging;

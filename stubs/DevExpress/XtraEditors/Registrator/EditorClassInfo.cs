@@ -3,8 +3,8 @@ namespace DevExpress.XtraEditors.Registrator
 {
     public class EditorClassInfo
     {
-        public EditorClassInfo(string customEditName, global::System.Type type, global::System.Type type2, global::System.Type type3, global::DevExpress.XtraEditors.Drawing.ButtonEditPainter buttonEditPainter, bool @bool, global::System.Drawing.Image image, global::System.Type type4) { }
+        public EditorClassInfo(string customEditName, global::System.Type type, global::System.Type type2, global::System.Type type3, global::DevExpress.XtraEditors.Drawing.TextEditPainter painter, bool @bool, global::System.Drawing.Image image, global::System.Type type4) { }
         public EditorClassInfo() { }
-        public EditorClassInfo(string experimentalRepositoryItemDateEditName, global::System.Type type, global::System.Type type2, global::System.Type type3, global::DevExpress.XtraEditors.Drawing.ButtonEditPainter buttonEditPainter, bool @bool, object @object, global::System.Type type4) { }
+        public EditorClassInfo(string experimentalRepositoryItemDateEditName, global::System.Type type, global::System.Type type2, global::System.Type type3, global::DevExpress.XtraEditors.Drawing.TextEditPainter painter, bool @bool, object @object, global::System.Type type4) { }
     }
 }

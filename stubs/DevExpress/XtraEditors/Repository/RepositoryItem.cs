@@ -25,6 +25,7 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>The editor this item belongs to, or null for an item held by a repository.</summary>
         public global::DevExpress.XtraEditors.BaseEdit OwnerEdit { get; internal set; }
         public bool Enabled { get; set; } = true;
+        public bool IsDesignMode => OwnerEdit != null && OwnerEdit.IsDesignMode;
         public event System.Windows.Forms.KeyPressEventHandler KeyPress;
         private int updateCount;
         public void BeginUpdate() { updateCount++; }
