@@ -10,7 +10,19 @@ namespace DevExpress.XtraEditors
         public bool In(global::DevExpress.XtraEditors.ComboBoxEdit comboBoxChangeOwnership, global::DevExpress.XtraEditors.ComboBoxEdit comboBoxEditTransportType) { return default; }
         public void ClosePopup() { }
         public bool IsEditorActive { get; set; }
-        public void DoValidate() { }
+        /// <summary>Validates the editor; the stand-in accepts every value.</summary>
+        public virtual bool DoValidate() { return true; }
+        public int SelectionStart
+        {
+            get => Inner is System.Windows.Forms.TextBox box ? box.SelectionStart : 0;
+            set { if (Inner is System.Windows.Forms.TextBox box) box.SelectionStart = value; }
+        }
+        public int SelectionLength
+        {
+            get => Inner is System.Windows.Forms.TextBox box ? box.SelectionLength : 0;
+            set { if (Inner is System.Windows.Forms.TextBox box) box.SelectionLength = value; }
+        }
+        protected void UpdateDisplayText() { }
         public bool ShowToolTips { get; set; }
         public void SelectAll() { }
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)base.Properties;

@@ -27,6 +27,9 @@ namespace DevExpress.XtraEditors.Repository
         public bool Enabled { get; set; } = true;
         public bool IsDesignMode => OwnerEdit != null && OwnerEdit.IsDesignMode;
         public event System.Windows.Forms.KeyPressEventHandler KeyPress;
+        public event System.Windows.Forms.KeyEventHandler KeyDown;
+        public event System.EventHandler Enter;
+        public event System.Windows.Forms.MouseEventHandler MouseUp;
         private int updateCount;
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (updateCount > 0) updateCount--; }

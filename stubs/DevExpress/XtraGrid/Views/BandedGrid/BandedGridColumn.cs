@@ -11,7 +11,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool AutoFillDown { get; set; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn optionsColumnValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn OptionsColumn { get => optionsColumnValue ?? (optionsColumnValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn()); set => optionsColumnValue = value; }
-        private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOwnerBand ownerBandValue;
-        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOwnerBand OwnerBand { get => ownerBandValue ?? (ownerBandValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOwnerBand()); set => ownerBandValue = value; }
+        /// <summary>The band that holds the column, or null.</summary>
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand OwnerBand { get; set; }
     }
 }

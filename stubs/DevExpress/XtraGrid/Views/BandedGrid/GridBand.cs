@@ -8,6 +8,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool NotIn(global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandPriceWithVat, global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandPriceWithoutVat) { return default; }
         public int Index { get; set; }
         public bool Visible { get; set; }
+        public int ImageIndex { get; set; }
         public string Caption { get; set; }
         public void ChangeBandsVisibility(global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandPriceWithoutVat) { }
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand ParentBand { get; set; }

@@ -3,7 +3,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class ColumnHeaderCustomDrawEventArgsInfo
     {
-        public global::DevExpress.XtraGrid.Drawing.GridColumnInfoType Type { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridColumnInfoType Type { get; set; }
         public System.Collections.Generic.List<global::DevExpress.Utils.Drawing.DrawElementInfo> InnerElements { get; set; } = new System.Collections.Generic.List<global::DevExpress.Utils.Drawing.DrawElementInfo>();
     }
 }

@@ -4,7 +4,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     public class GridCellInfo
     {
         public object State { get; set; }
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit Editor { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItem Editor { get; set; }
         public object ViewInfo { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
     }

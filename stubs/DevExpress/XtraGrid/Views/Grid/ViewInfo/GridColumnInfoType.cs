@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
-namespace DevExpress.XtraGrid.Drawing
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     public enum GridColumnInfoType
     {

@@ -1,8 +1,0 @@
-// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
-namespace DevExpress.XtraGrid.Views.BandedGrid
-{
-    public class BandedGridColumnOwnerBand
-    {
-        public int ImageIndex { get; set; }
-    }
-}
