@@ -4,7 +4,7 @@ namespace DevExpress.XtraPrinting
     public interface IPanelBrick
     {
         global::DevExpress.XtraPrinting.BorderSide Sides { get; set; }
-        object Bricks { get; set; }
+        System.Collections.IList Bricks { get; set; }
         bool SeparableHorz { get; set; }
     }
 }

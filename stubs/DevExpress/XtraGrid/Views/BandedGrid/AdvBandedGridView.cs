@@ -29,7 +29,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public int ColumnPanelRowHeight { get; set; }
         public void ClearGrouping() { }
         public void ExpandGroupRow(int parent_handle) { }
-        public int GetParentRowHandle(int focused) { return default; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsCustomization optionsCustomizationValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsCustomization()); set => optionsCustomizationValue = value; }
         public void ExpandAllGroups() { }

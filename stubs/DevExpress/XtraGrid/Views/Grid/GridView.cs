@@ -17,7 +17,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int GetVisibleRowHandle(int i) { return default; }
         public event System.EventHandler HiddenEditor;
         public string GroupPanelText { get; set; }
-        public void GetParentRowHandle(int prevRowHandle) { }
+        public int GetParentRowHandle(int rowHandle) { return global::DevExpress.XtraGrid.GridControl.InvalidRowHandle; }
         public System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> GroupedColumns => System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(Columns, c => c.GroupIndex >= 0), c => c.GroupIndex));
         public event global::DevExpress.XtraGrid.Views.Grid.RowClickEventHandler RowClick;
         public global::System.Collections.Generic.IEnumerable<global::DevExpress.XtraGrid.Views.Grid.GridView> AsSequence() { return default; }
