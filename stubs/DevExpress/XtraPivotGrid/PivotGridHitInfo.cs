@@ -5,6 +5,6 @@ namespace DevExpress.XtraPivotGrid
     {
         private global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo valueInfoValue;
         public global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo ValueInfo { get => valueInfoValue ?? (valueInfoValue = new global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo()); set => valueInfoValue = value; }
-        public object HitTest { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridHitTest HitTest { get; set; }
     }
 }
