@@ -12,9 +12,15 @@ namespace DevExpress.XtraEditors.Repository
         private global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection columnsValue;
         public global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection Columns { get => columnsValue ?? (columnsValue = new global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection()); set => columnsValue = value; }
         public bool ShowHeader { get; set; }
+        public bool ImmediatePopup { get; set; }
+        public int SortColumnIndex { get; set; }
         public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
         protected virtual void RaiseCustomDrawCell(global::DevExpress.XtraEditors.Controls.LookUpCustomDrawCellArgs e) { }
         public bool PopupSizeable { get; set; }
         public int PopupWidth { get; set; }
+        private global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter dataAdapter;
+        /// <summary>The adapter that feeds the drop-down list (made on first use).</summary>
+        public global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter DataAdapter => dataAdapter ?? (dataAdapter = CreateDataAdapter());
+        protected virtual global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter CreateDataAdapter() { return new global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter(this); }
     }
 }

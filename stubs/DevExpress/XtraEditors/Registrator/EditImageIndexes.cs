@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
-namespace DevExpress.XtraTreeList
+namespace DevExpress.XtraEditors.Registrator
 {
-    public class CustomColumnDataEventArgs : System.EventArgs
+    public enum EditImageIndexes
     {
+        TextEdit
     }
 }
