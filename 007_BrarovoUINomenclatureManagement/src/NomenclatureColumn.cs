@@ -6,6 +6,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList.Columns;
+using FixedStyle = DevExpress.XtraTreeList.Columns.FixedStyle;
 using Brarovo.Common;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.Currency;
