@@ -13,6 +13,7 @@ using Brarovo.Framework.Common.Office;
 using Brarovo.Framework.Common.Office.Config;
 using Brarovo.Common.Properties;
 using Brarovo.Framework.Data;
+using ServerFingerPrintsInfo = Brarovo.Framework.Common.Office.Config.ServerFingerPrintsInfo;
 
 namespace Brarovo.Common
 {

@@ -1,6 +1,7 @@
 using System;
 using Brarovo.Common.Services.DeliveryServices.DeliveryDelayPrediction;
 using Brarovo.Data;
+using DeliveryDelayPredictionServiceMode = Brarovo.Common.Services.DeliveryServices.DeliveryDelayPrediction.DeliveryDelayPredictionServiceMode;
 using Brarovo.Framework.Common;
 
 namespace Brarovo.Common {
