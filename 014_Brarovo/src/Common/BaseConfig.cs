@@ -127,7 +127,7 @@ namespace Brarovo.Common
         /// </summary>
         public static event Action<string> ConfigChanged;
 
-        protected static void OnPropertyChanged(string propertyName)
+        protected static void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             if (ConfigChanged != null)
                 ConfigChanged.Invoke(propertyName);

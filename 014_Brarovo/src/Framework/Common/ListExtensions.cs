@@ -1,9 +1,26 @@
+using System;
+using System.Collections.Generic;
+
 namespace Brarovo.Framework.Common
 {
     /// <summary>
-    /// Helpers for lists. The client imports the class but calls none of them.
+    /// Helpers for lists.
     /// </summary>
     public static class ListExtensions
     {
+        /// <summary>
+        /// Disposes every item of the list (null items are skipped) and empties it.
+        /// </summary>
+        public static void DisposeItems<T>(this IList<T> list) where T : IDisposable
+        {
+            foreach (var item in list)
+            {
+                if (item != null)
+                {
+                    item.Dispose();
+                }
+            }
+            list.Clear();
+        }
     }
 }

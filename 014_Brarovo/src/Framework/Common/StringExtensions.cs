@@ -53,5 +53,22 @@ namespace Brarovo.Framework.Common
         {
             return value == null ? null : value.Trim();
         }
+
+        /// <summary>
+        /// The SHA-1 hash of the text's UTF-8 bytes as lower-case hex digits.
+        /// </summary>
+        public static string HexSHA1(this string value)
+        {
+            using (var sha1 = System.Security.Cryptography.SHA1.Create())
+            {
+                var hash = sha1.ComputeHash(System.Text.Encoding.UTF8.GetBytes(value ?? string.Empty));
+                var builder = new System.Text.StringBuilder(hash.Length * 2);
+                foreach (var b in hash)
+                {
+                    builder.Append(b.ToString("x2"));
+                }
+                return builder.ToString();
+            }
+        }
     }
 }

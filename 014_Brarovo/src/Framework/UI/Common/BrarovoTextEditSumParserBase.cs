@@ -24,9 +24,17 @@ namespace Brarovo.Framework.UI.Common
             }
         }
 
+        /// <summary>
+        /// The standard numeric format letter the value is shown with ("n" for a plain number).
+        /// </summary>
+        protected virtual string FormatLetter
+        {
+            get { return "n"; }
+        }
+
         private string Format
         {
-            get { return "n" + DecimalDigits.ToString(CultureInfo.InvariantCulture); }
+            get { return FormatLetter + DecimalDigits.ToString(CultureInfo.InvariantCulture); }
         }
 
         public override object TextToValue(string text)

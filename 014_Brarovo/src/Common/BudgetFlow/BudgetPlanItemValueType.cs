@@ -1,0 +1,22 @@
+namespace Brarovo.Common.BudgetFlow
+{
+    /// <summary>
+    /// How a budget plan item gets its value (entered, averaged, as a percent, calculated) and
+    /// which cell of the budget grid was edited.
+    /// </summary>
+    public enum BudgetPlanItemValueType
+    {
+        ABSOLUTE,
+        CALCULATED,
+        Forecast,
+        MANUAL_VALUE,
+        PERCENT,
+        Plan,
+        PlanManual,
+        PlanPercent,
+        UI_PERCENT_TYPE,
+        VALUE,
+        АVERAGE_VALUE,
+        МANUAL_PERCENT
+    }
+}
