@@ -40,10 +40,6 @@ namespace Brarovo.Framework.Attributes.Localization
 {
 }
 
-namespace Brarovo.Framework.Attributes.UI
-{
-}
-
 namespace Brarovo.Framework.Base.Data
 {
 }

@@ -680,10 +680,6 @@ namespace Brarovo.UI.Common.Tabs.Interfaces
 {
 }
 
-namespace Brarovo.UI.Common.Tabs.TabFactories
-{
-}
-
 namespace Brarovo.UI.Common.TemplatesEditing
 {
 }
@@ -717,10 +713,6 @@ namespace Brarovo.UI.Common.Utils
 }
 
 namespace Brarovo.UI.Common.Utils.Excel
-{
-}
-
-namespace Brarovo.UI.Common.Utils.Time
 {
 }
 

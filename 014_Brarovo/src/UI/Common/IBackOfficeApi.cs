@@ -20,7 +20,22 @@ namespace Brarovo.UI.Common
         /// <summary>
         /// Неопределённый
         /// </summary>
-        Custom
+        Custom,
+
+        /// <summary>
+        /// День
+        /// </summary>
+        Day,
+
+        /// <summary>
+        /// Произвольный период
+        /// </summary>
+        Period,
+
+        /// <summary>
+        /// Текущий месяц
+        /// </summary>
+        CurrentMonth
     };
 
     /// <summary>
