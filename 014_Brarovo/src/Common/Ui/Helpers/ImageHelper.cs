@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 
 namespace Brarovo.Common.Ui.Helpers
@@ -22,6 +23,32 @@ namespace Brarovo.Common.Ui.Helpers
             using (var stream = new MemoryStream(Convert.FromBase64String(base64)))
             {
                 return new Bitmap(Image.FromStream(stream));
+            }
+        }
+
+        /// <summary>
+        /// The image as base64 text in its own format (PNG when it has none); null for no image.
+        /// </summary>
+        public static string ToBase64String(this Image image)
+        {
+            return image == null ? null : image.ToBase64String(image.RawFormat);
+        }
+
+        /// <summary>
+        /// The image saved in the given format, as base64 text; null for no image.
+        /// </summary>
+        public static string ToBase64String(this Image image, ImageFormat format)
+        {
+            if (image == null)
+            {
+                return null;
+            }
+
+            using (var stream = new MemoryStream())
+            {
+                var target = format == null || format.Guid == ImageFormat.MemoryBmp.Guid ? ImageFormat.Png : format;
+                image.Save(stream, target);
+                return Convert.ToBase64String(stream.ToArray());
             }
         }
     }

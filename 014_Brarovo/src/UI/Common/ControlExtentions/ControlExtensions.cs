@@ -17,7 +17,7 @@ namespace Brarovo.UI.Common.ControlExtentions
         /// The close handler of a tab: a control that can refuse closing is asked, any other may
         /// close.
         /// </summary>
-        public static bool CheckForClose(UserControl control)
+        public static bool CheckForClose(this UserControl control)
         {
             var checkForClose = control as ICheckForClose;
             return checkForClose == null || checkForClose.CheckForClose();
@@ -27,7 +27,7 @@ namespace Brarovo.UI.Common.ControlExtentions
         /// Ctrl+Tab shows the next tab page and Ctrl+Shift+Tab the previous one of the tab that
         /// holds the control.
         /// </summary>
-        public static void ProcessSwitchShortcut(Control control, PreviewKeyDownEventArgs e)
+        public static void ProcessSwitchShortcut(this Control control, PreviewKeyDownEventArgs e)
         {
             if (e.KeyCode != Keys.Tab || !e.Control)
                 return;

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace Brarovo.Framework.Common
+{
+    /// <summary>
+    /// Helpers for dictionaries.
+    /// </summary>
+    public static class DictionaryExtensions
+    {
+        /// <summary>
+        /// The value under the key, or <paramref name="defaultValue"/> when the key is absent.
+        /// </summary>
+        public static TValue GetOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue defaultValue = default(TValue))
+        {
+            TValue value;
+            return dictionary.TryGetValue(key, out value) ? value : defaultValue;
+        }
+    }
+}
