@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Brarovo.Framework.Common
@@ -14,6 +15,19 @@ namespace Brarovo.Framework.Common
         {
             TValue value;
             return dictionary.TryGetValue(key, out value) ? value : defaultValue;
+        }
+
+        /// <summary>
+        /// Replaces the content of the dictionary with the items, each under its key (a later item
+        /// with the same key wins).
+        /// </summary>
+        public static void Set<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, IEnumerable<TValue> items, Func<TValue, TKey> keySelector)
+        {
+            dictionary.Clear();
+            foreach (var item in items)
+            {
+                dictionary[keySelector(item)] = item;
+            }
         }
     }
 }
