@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+
+namespace Brarovo.Framework.Common
+{
+    /// <summary>
+    /// Helpers for dictionaries.
+    /// </summary>
+    public static class DictionaryExtensions
+    {
+        /// <summary>
+        /// The value under the key, or <paramref name="defaultValue"/> when the key is absent.
+        /// </summary>
+        public static TValue GetOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue defaultValue = default(TValue))
+        {
+            TValue value;
+            return dictionary.TryGetValue(key, out value) ? value : defaultValue;
+        }
+
+        /// <summary>
+        /// Replaces the content of the dictionary with the items, each under its key (a later item
+        /// with the same key wins).
+        /// </summary>
+        public static void Set<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, IEnumerable<TValue> items, Func<TValue, TKey> keySelector)
+        {
+            dictionary.Clear();
+            foreach (var item in items)
+            {
+                dictionary[keySelector(item)] = item;
+            }
+        }
+    }
+}
