@@ -17,7 +17,7 @@ namespace Brarovo.Common.Models
 
         int TreeLevel { get; }
 
-        string Product { get; }
+        Product Product { get; }
 
         string MeasureUnit { get; }
 
