@@ -7,13 +7,15 @@ namespace Brarovo.Data
     [DataClass("ChoiceBindingRedefinition")]
     public class ChoiceBindingRedefinition
     {
-        private decimal minimumAmount;
+        private int? minimumAmount;
 
-        private decimal maximumAmount;
+        private int? maximumAmount;
 
-        private decimal freeOfChargeAmount;
+        private int freeOfChargeAmount;
 
-        private decimal defaultAmount;
+        private int defaultAmount;
+
+        private ProductTreeEntity modifier;
 
         private List<ChoiceBindingRedefinition> childModifiers;
 
@@ -21,8 +23,26 @@ namespace Brarovo.Data
         {
         }
 
-        public ChoiceBindingRedefinition(object arg0)
+        public ChoiceBindingRedefinition(ProductTreeEntity modifier)
         {
+            this.modifier = modifier;
+        }
+
+        public ProductTreeEntity Modifier
+        {
+            get { return modifier; }
+            set { modifier = value; }
+        }
+
+        /// <summary>Writes the redefined amounts onto the binding; null limits keep the binding's own.</summary>
+        public void ApplyTo(ChoiceBinding binding)
+        {
+            binding.DefaultAmount = defaultAmount;
+            binding.FreeOfChargeAmount = freeOfChargeAmount;
+            if (minimumAmount.HasValue)
+                binding.MinimumAmount = minimumAmount.Value;
+            if (maximumAmount.HasValue)
+                binding.MaximumAmount = maximumAmount.Value;
         }
 
         public List<ChoiceBindingRedefinition> ChildModifiers
@@ -31,25 +51,25 @@ namespace Brarovo.Data
             set { childModifiers = value; }
         }
 
-        public decimal DefaultAmount
+        public int DefaultAmount
         {
             get { return defaultAmount; }
             set { defaultAmount = value; }
         }
 
-        public decimal FreeOfChargeAmount
+        public int FreeOfChargeAmount
         {
             get { return freeOfChargeAmount; }
             set { freeOfChargeAmount = value; }
         }
 
-        public decimal MaximumAmount
+        public int? MaximumAmount
         {
             get { return maximumAmount; }
             set { maximumAmount = value; }
         }
 
-        public decimal MinimumAmount
+        public int? MinimumAmount
         {
             get { return minimumAmount; }
             set { minimumAmount = value; }
