@@ -11,28 +11,26 @@ namespace Brarovo.Data
 
         private DateTime? from;
 
-        private DateTime dateTo;
-
-        private DateTime dateFrom;
-
         public DateInterval()
         {
         }
 
-        public DateInterval(object arg0, object arg1)
+        public DateInterval(DateTime? from, DateTime? to)
         {
+            this.from = from;
+            this.to = to;
         }
 
         public DateTime DateFrom
         {
-            get { return dateFrom; }
-            set { dateFrom = value; }
+            get { return from ?? DateTime.MinValue; }
+            set { from = value; }
         }
 
         public DateTime DateTo
         {
-            get { return dateTo; }
-            set { dateTo = value; }
+            get { return to ?? DateTime.MaxValue; }
+            set { to = value; }
         }
 
         public DateTime? From
@@ -41,15 +39,27 @@ namespace Brarovo.Data
             set { from = value; }
         }
 
-        public bool InInterval(object arg0)
+        /// <summary>True when the date lies within the bounds, both ends included; a missing bound is open.</summary>
+        public bool InInterval(DateTime date)
         {
-            return default(bool);
+            return (!from.HasValue || date >= from.Value) && (!to.HasValue || date <= to.Value);
         }
 
         public DateTime? To
         {
             get { return to; }
             set { to = value; }
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as DateInterval;
+            return other != null && from == other.from && to == other.to;
+        }
+
+        public override int GetHashCode()
+        {
+            return from.GetHashCode() * 397 ^ to.GetHashCode();
         }
     }
 }
