@@ -15,8 +15,10 @@ namespace Brarovo.Data
         {
         }
 
-        public RoundRule(object arg0, object arg1)
+        public RoundRule(RoundMode roundMode, object precision)
         {
+            this.roundMode = roundMode;
+            this.precision = precision;
         }
 
         public object Precision
