@@ -7,7 +7,7 @@ namespace Brarovo.Framework.Data
     /// class and have the same id, so a copy and a newer instance from the server match the cached one.
     /// </summary>
     [DataClass("Entity")]
-    public abstract class Entity : IEntity
+    public abstract class Entity : IEntity, IWithId<System.Guid>
     {
         private Guid id;
 
