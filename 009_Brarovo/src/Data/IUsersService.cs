@@ -18,7 +18,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> DeleteDiscountCard(object arg0);
 
-		IServiceMethodCall<object> UpdateUser(object user);
+		IServiceMethodCall<UserWithValidationInfo> UpdateUser(object user);
 
 		IServiceMethodCall<object> UpdateUsers(object records);
 	}

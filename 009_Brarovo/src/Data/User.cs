@@ -113,6 +113,11 @@ namespace Brarovo.Data
         {
         }
 
+        public string LoginName { get; set; }
+
+        /// <summary>Hex SHA-1 of the password, compared and replaced by the change-password form.</summary>
+        public string PasswordHash { get; set; }
+
         public string AccountingReasonCode
         {
             get { return accountingReasonCode; }

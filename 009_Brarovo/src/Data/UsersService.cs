@@ -58,9 +58,9 @@ namespace Brarovo.Data
 			return deleteDiscountCardCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<object> UpdateUser(object user)
+		public IServiceMethodCall<UserWithValidationInfo> UpdateUser(object user)
 		{
-			return updateUserCaller.CreateCall<object>(new object[] { user });
+			return updateUserCaller.CreateCall<UserWithValidationInfo>(new object[] { user });
 		}
 
 		public IServiceMethodCall<object> UpdateUsers(object records)
