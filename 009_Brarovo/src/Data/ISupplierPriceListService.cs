@@ -14,6 +14,6 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> DeletePriceList(Guid? id);
 
-		IServiceMethodCall<object> UpdatePriceLists(ICollection<SupplierPriceList> prices, bool flag, bool saveWithErrors);
+		IServiceMethodCall<PriceListSaveResult> UpdatePriceLists(ICollection<SupplierPriceList> prices, bool flag, bool saveWithErrors);
 	}
 }

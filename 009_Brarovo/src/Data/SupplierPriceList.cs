@@ -7,7 +7,13 @@ namespace Brarovo.Data
     [DataClass("SupplierPriceList")]
     public class SupplierPriceList
     {
-        private object supplier;
+        private User supplier;
+
+        private DateTime dateFrom;
+
+        private DateTime dateTo;
+
+        private readonly List<SupplierPriceListItem> items = new List<SupplierPriceListItem>();
 
         private Guid id;
 
@@ -15,22 +21,41 @@ namespace Brarovo.Data
         {
         }
 
-        public SupplierPriceList(object arg0, object arg1, object arg2, object arg3)
+        public SupplierPriceList(Guid id, DateTime dateFrom, DateTime dateTo, User supplier)
         {
+            this.id = id;
+            this.dateFrom = dateFrom;
+            this.dateTo = dateTo;
+            this.supplier = supplier;
         }
 
-        public void AddPriceItem(object arg0)
+        public void AddPriceItem(SupplierPriceListItem item)
         {
+            items.Add(item);
         }
 
-        public object AllNotDeletedItems()
+        /// <summary>The list's items; items carry no deleted mark here, so all of them.</summary>
+        public List<SupplierPriceListItem> AllNotDeletedItems()
         {
-            return default(object);
+            return new List<SupplierPriceListItem>(items);
         }
 
-        public bool ContainsDate(object arg0)
+        /// <summary>True when the date lies within the list's period, both ends included (dates compared without time).</summary>
+        public bool ContainsDate(DateTime date)
         {
-            return default(bool);
+            return date.Date >= dateFrom.Date && date.Date <= dateTo.Date;
+        }
+
+        public DateTime DateFrom
+        {
+            get { return dateFrom; }
+            set { dateFrom = value; }
+        }
+
+        public DateTime DateTo
+        {
+            get { return dateTo; }
+            set { dateTo = value; }
         }
 
         public Guid Id
@@ -39,7 +64,7 @@ namespace Brarovo.Data
             set { id = value; }
         }
 
-        public object Supplier
+        public User Supplier
         {
             get { return supplier; }
             set { supplier = value; }

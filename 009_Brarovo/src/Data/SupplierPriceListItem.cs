@@ -19,9 +19,15 @@ namespace Brarovo.Data
         {
         }
 
-        public SupplierPriceListItem(object arg0, object arg1, object arg2, object arg3)
+        public SupplierPriceListItem(Guid id, Product nativeProduct, Guid containerId, Product supplierProduct)
         {
+            Id = id;
+            this.nativeProduct = nativeProduct;
+            this.containerId = containerId;
+            this.supplierProduct = supplierProduct;
         }
+
+        public Guid Id { get; set; }
 
         public Guid ContainerId
         {

@@ -39,9 +39,9 @@ namespace Brarovo.Data
 			return deletePriceListCaller.CreateCall<object>(new object[] { id });
 		}
 
-		public IServiceMethodCall<object> UpdatePriceLists(ICollection<SupplierPriceList> prices, bool flag, bool saveWithErrors)
+		public IServiceMethodCall<PriceListSaveResult> UpdatePriceLists(ICollection<SupplierPriceList> prices, bool flag, bool saveWithErrors)
 		{
-			return updatePriceListsCaller.CreateCall<object>(new object[] { prices, flag, saveWithErrors });
+			return updatePriceListsCaller.CreateCall<PriceListSaveResult>(new object[] { prices, flag, saveWithErrors });
 		}
 	}
 }
