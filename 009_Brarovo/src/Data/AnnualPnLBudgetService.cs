@@ -59,14 +59,14 @@ namespace Brarovo.Data
 			setDeletedStatusCaller.AddArg("status", typeof(bool));
 		}
 
-		public IServiceMethodCall<object> GetBudgetPlan(Guid documentId, List<DepartmentEntity> list)
+		public IServiceMethodCall<BudgetPlanDocumentListRecord> GetBudgetPlan(Guid documentId, List<DepartmentEntity> list)
 		{
-			return getBudgetPlanCaller.CreateCall<object>(new object[] { documentId, list });
+			return getBudgetPlanCaller.CreateCall<BudgetPlanDocumentListRecord>(new object[] { documentId, list });
 		}
 
-		public IServiceMethodCall<object> FillBudgetPlanWithFacts(object budget, List<DepartmentEntity> list, bool factLastYear)
+		public IServiceMethodCall<BudgetPlanDocumentListRecord> FillBudgetPlanWithFacts(object budget, List<DepartmentEntity> list, bool factLastYear)
 		{
-			return fillBudgetPlanWithFactsCaller.CreateCall<object>(new object[] { budget, list, factLastYear });
+			return fillBudgetPlanWithFactsCaller.CreateCall<BudgetPlanDocumentListRecord>(new object[] { budget, list, factLastYear });
 		}
 
 		public IServiceMethodCall<object> SaveBudgetPlan(object plan)
@@ -74,14 +74,14 @@ namespace Brarovo.Data
 			return saveBudgetPlanCaller.CreateCall<object>(new object[] { plan });
 		}
 
-		public IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, List<DepartmentEntity> list)
+		public IServiceMethodCall<BudgetPlanDocumentListRecord> CopyOfBudgetPlan(Guid budgetId, List<DepartmentEntity> list)
 		{
-			return copyOfBudgetPlanCaller.CreateCall<object>(new object[] { budgetId, list });
+			return copyOfBudgetPlanCaller.CreateCall<BudgetPlanDocumentListRecord>(new object[] { budgetId, list });
 		}
 
-		public IServiceMethodCall<object> CreateBudgetPlan(int year, List<DepartmentEntity> list)
+		public IServiceMethodCall<BudgetPlanDocumentListRecord> CreateBudgetPlan(int year, List<DepartmentEntity> list)
 		{
-			return createBudgetPlanCaller.CreateCall<object>(new object[] { year, list });
+			return createBudgetPlanCaller.CreateCall<BudgetPlanDocumentListRecord>(new object[] { year, list });
 		}
 
 		public IServiceMethodCall<BudgetPlanAccountHierarchy> GetHierarchy()

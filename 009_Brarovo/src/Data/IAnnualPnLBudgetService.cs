@@ -10,15 +10,15 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IAnnualPnLBudgetService
 	{
-		IServiceMethodCall<object> GetBudgetPlan(Guid documentId, List<DepartmentEntity> list);
+		IServiceMethodCall<BudgetPlanDocumentListRecord> GetBudgetPlan(Guid documentId, List<DepartmentEntity> list);
 
-		IServiceMethodCall<object> FillBudgetPlanWithFacts(object budget, List<DepartmentEntity> list, bool factLastYear);
+		IServiceMethodCall<BudgetPlanDocumentListRecord> FillBudgetPlanWithFacts(object budget, List<DepartmentEntity> list, bool factLastYear);
 
 		IServiceMethodCall<object> SaveBudgetPlan(object plan);
 
-		IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, List<DepartmentEntity> list);
+		IServiceMethodCall<BudgetPlanDocumentListRecord> CopyOfBudgetPlan(Guid budgetId, List<DepartmentEntity> list);
 
-		IServiceMethodCall<object> CreateBudgetPlan(int year, List<DepartmentEntity> list);
+		IServiceMethodCall<BudgetPlanDocumentListRecord> CreateBudgetPlan(int year, List<DepartmentEntity> list);
 
 		IServiceMethodCall<BudgetPlanAccountHierarchy> GetHierarchy();
 

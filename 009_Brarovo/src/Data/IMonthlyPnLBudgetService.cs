@@ -10,15 +10,15 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IMonthlyPnLBudgetService
 	{
-		IServiceMethodCall<object> GetBudgetPlan(Guid documentId, List<DepartmentEntity> list);
+		IServiceMethodCall<BudgetPlanDocumentListRecord> GetBudgetPlan(Guid documentId, List<DepartmentEntity> list);
 
-		IServiceMethodCall<object> FillBudgetPlanWithFactsNew(object budget, List<DepartmentEntity> list, bool factLastYear);
+		IServiceMethodCall<BudgetPlanDocumentListRecord> FillBudgetPlanWithFactsNew(object budget, List<DepartmentEntity> list, bool factLastYear);
 
 		IServiceMethodCall<object> SaveBudgetPlan(object plan);
 
-		IServiceMethodCall<object> CreateBudgetPlan(DateTime date, List<DepartmentEntity> list);
+		IServiceMethodCall<BudgetPlanDocumentListRecord> CreateBudgetPlan(DateTime date, List<DepartmentEntity> list);
 
-		IServiceMethodCall<object> CopyOfBudgetPlan(Guid budgetId, List<DepartmentEntity> list);
+		IServiceMethodCall<BudgetPlanDocumentListRecord> CopyOfBudgetPlan(Guid budgetId, List<DepartmentEntity> list);
 
 		IServiceMethodCall<object> SetDeletedStatus(object budgetPlan, bool status);
 	}
