@@ -1,8 +1,19 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors
 {
-    public class SimpleButton : System.Windows.Forms.Button
+    public class SimpleButton : System.Windows.Forms.Button, global::DevExpress.Utils.Controls.IXtraResizableControl
     {
+        /// <summary>The caption's measured size plus padding, never below <see cref="System.Windows.Forms.Control.MinimumSize"/>.</summary>
+        global::System.Drawing.Size global::DevExpress.Utils.Controls.IXtraResizableControl.MinSize
+        {
+            get
+            {
+                var text = System.Windows.Forms.TextRenderer.MeasureText(Text ?? string.Empty, Font);
+                var width = System.Math.Max(MinimumSize.Width, text.Width + Padding.Horizontal + 16);
+                var height = System.Math.Max(MinimumSize.Height, text.Height + Padding.Vertical + 6);
+                return new global::System.Drawing.Size(width, height);
+            }
+        }
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public bool ShowToolTips { get; set; }
         private global::DevExpress.Utils.AppearanceObject appearanceValue;

@@ -50,6 +50,7 @@ namespace DevExpress.XtraTab
         public int FirstVisiblePageIndex { get; set; }
         public global::DevExpress.XtraTab.ViewInfo.XtraTabHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
         public event DevExpress.XtraTab.ViewInfo.CustomHeaderButtonEventHandler CustomHeaderButtonClick;
+        public event System.EventHandler CloseButtonClick;
         protected virtual global::DevExpress.Accessibility.BaseAccessible CreateAccessibleInstance() { return default; }
         public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }

@@ -9,5 +9,6 @@ namespace DevExpress.XtraTab
         public global::System.Drawing.Bitmap Image { get; set; }
         public string Tooltip { get; set; }
         public bool PageVisible { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean ShowCloseButton { get; set; }
     }
 }

@@ -18,6 +18,5 @@ namespace DevExpress.XtraEditors.Repository
         public global::DevExpress.XtraEditors.Controls.TextEditStyles TextEditStyle { get; set; }
         public bool ShowPopupShadow { get; set; }
         public string EditMask { get; set; }
-        public DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
     }
 }

@@ -26,5 +26,7 @@ namespace DevExpress.XtraEditors.Repository
         public object AccessibleName { get; set; }
         public object AccessibleDescription { get; set; }
         public bool HideSelection { get; set; }
+        public virtual global::DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+        public virtual char PasswordChar { get; set; }
     }
 }
