@@ -48,7 +48,26 @@ namespace DevExpress.XtraTab
         }
         public global::DevExpress.Utils.DefaultBoolean ShowTabHeader { get; set; }
         public int FirstVisiblePageIndex { get; set; }
-        public global::DevExpress.XtraTab.ViewInfo.XtraTabHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
+        /// <summary>Finds the page whose header contains <paramref name="location"/>, or reports the page area or nothing.</summary>
+        public global::DevExpress.XtraTab.ViewInfo.XtraTabHitInfo CalcHitInfo(global::System.Drawing.Point location)
+        {
+            var info = new global::DevExpress.XtraTab.ViewInfo.XtraTabHitInfo();
+            for (var i = 0; i < TabPages.Count; i++)
+            {
+                if (GetTabRect(i).Contains(location))
+                {
+                    info.HitTest = global::DevExpress.XtraTab.ViewInfo.XtraTabHitTest.PageHeader;
+                    info.Page = TabPages[i] as global::DevExpress.XtraTab.XtraTabPage;
+                    return info;
+                }
+            }
+            if (DisplayRectangle.Contains(location))
+            {
+                info.HitTest = global::DevExpress.XtraTab.ViewInfo.XtraTabHitTest.PageClient;
+                info.Page = SelectedTabPage;
+            }
+            return info;
+        }
         public event DevExpress.XtraTab.ViewInfo.CustomHeaderButtonEventHandler CustomHeaderButtonClick;
         public event System.EventHandler CloseButtonClick;
         protected virtual global::DevExpress.Accessibility.BaseAccessible CreateAccessibleInstance() { return default; }

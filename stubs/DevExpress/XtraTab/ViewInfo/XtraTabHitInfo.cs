@@ -4,6 +4,6 @@ namespace DevExpress.XtraTab.ViewInfo
     public class XtraTabHitInfo
     {
         public global::DevExpress.XtraTab.XtraTabPage Page { get; set; }
-        public object HitTest { get; set; }
+        public global::DevExpress.XtraTab.ViewInfo.XtraTabHitTest HitTest { get; set; }
     }
 }
