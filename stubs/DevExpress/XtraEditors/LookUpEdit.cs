@@ -3,7 +3,25 @@ namespace DevExpress.XtraEditors
 {
     public class LookUpEdit : DevExpress.XtraEditors.LookUpEditBase
     {
-        public int FindItem(string text, bool @bool, int startIndex) { return default; }
+        /// <summary>Index of the first data source row from <paramref name="startIndex"/> whose display text equals the text (or starts with it, for a partial search), ignoring case; -1 if none.</summary>
+        protected virtual int FindItem(string text, bool partialSearch, int startIndex)
+        {
+            var item = Properties;
+            var rows = item.DataSource is System.ComponentModel.IListSource source ? source.GetList() : item.DataSource as System.Collections.IEnumerable;
+            if (rows == null || text == null) return -1;
+            var index = 0;
+            foreach (var row in rows)
+            {
+                if (index >= System.Math.Max(startIndex, 0))
+                {
+                    var value = string.IsNullOrEmpty(item.DisplayMember) ? row : System.ComponentModel.TypeDescriptor.GetProperties(row).Find(item.DisplayMember, false)?.GetValue(row);
+                    var display = System.Convert.ToString(value) ?? string.Empty;
+                    if (partialSearch ? display.StartsWith(text, System.StringComparison.CurrentCultureIgnoreCase) : string.Equals(display, text, System.StringComparison.CurrentCultureIgnoreCase)) return index;
+                }
+                index++;
+            }
+            return -1;
+        }
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         protected virtual void ScrollEditValue(int delta) { }

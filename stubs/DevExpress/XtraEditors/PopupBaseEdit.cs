@@ -5,5 +5,6 @@ namespace DevExpress.XtraEditors
     {
         public void ShowPopup() { }
         public bool IsPopupOpen { get; set; }
+        public event global::System.ComponentModel.CancelEventHandler QueryCloseUp;
     }
 }

@@ -9,7 +9,6 @@ namespace DevExpress.XtraEditors
         public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         public event global::System.EventHandler Popup;
         public event global::System.ComponentModel.CancelEventHandler QueryPopUp;
-        public event global::System.ComponentModel.CancelEventHandler QueryCloseUp;
         public event global::DevExpress.XtraEditors.Controls.QueryResultValueEventHandler QueryResultValue;
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
