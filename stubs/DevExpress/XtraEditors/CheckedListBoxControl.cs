@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public class CheckedListBoxControl : System.Windows.Forms.CheckedListBox, System.ComponentModel.ISupportInitialize
     {
+        public new virtual object DataSource { get => base.DataSource; set => base.DataSource = value; }
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public void CheckAll() { }

@@ -3,6 +3,8 @@ namespace DevExpress.XtraEditors
 {
     public class ListBoxControl : System.Windows.Forms.ListBox, System.ComponentModel.ISupportInitialize
     {
+        /// <summary>The list's layout, used to hit-test items.</summary>
+        protected global::DevExpress.XtraEditors.ViewInfo.BaseListBoxViewInfo GetViewInfo() => new global::DevExpress.XtraEditors.ViewInfo.BaseListBoxViewInfo(this);
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
