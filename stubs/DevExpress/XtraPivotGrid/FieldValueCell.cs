@@ -1,13 +1,14 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraPivotGrid
 {
+    /// <summary>A header cell of the pivot grid: its field, value, kind, parent cell and the range of indexes it spans.</summary>
     public class FieldValueCell
     {
-        public object MaxIndex { get; set; }
+        public int MaxIndex { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; }
-        public object MinIndex { get; set; }
-        public object StartLevel { get; set; }
-        public object ValueType { get; set; }
+        public int MinIndex { get; set; }
+        public int StartLevel { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridValueType ValueType { get; set; }
         public global::DevExpress.XtraPivotGrid.FieldValueCell Parent { get; set; }
         public object Value { get; set; }
     }

@@ -3,6 +3,10 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotGridControl : System.Windows.Forms.UserControl, global::DevExpress.XtraPrinting.IPrintable
     {
+        public event global::DevExpress.XtraPivotGrid.PivotCustomFieldValueCellsEventHandler CustomFieldValueCells;
+
+        /// <summary>Raises <see cref="CustomFieldValueCells"/>.</summary>
+        protected virtual void OnCustomFieldValueCells(global::DevExpress.XtraPivotGrid.PivotCustomFieldValueCellsEventArgs e) => CustomFieldValueCells?.Invoke(this, e);
         private global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView optionsViewValue;
         public global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView OptionsView { get => optionsViewValue ?? (optionsViewValue = new global::DevExpress.XtraPivotGrid.PivotGridControlOptionsView()); set => optionsViewValue = value; }
         private global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization optionsCustomizationValue;
