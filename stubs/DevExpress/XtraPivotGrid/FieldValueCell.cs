@@ -6,6 +6,7 @@ namespace DevExpress.XtraPivotGrid
     {
         public int MaxIndex { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridField DataField { get; set; }
         public int MinIndex { get; set; }
         public int StartLevel { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridValueType ValueType { get; set; }

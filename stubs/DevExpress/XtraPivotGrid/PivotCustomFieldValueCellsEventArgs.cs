@@ -10,8 +10,11 @@ namespace DevExpress.XtraPivotGrid
         public PivotCustomFieldValueCellsEventArgs()
             : this(null, null) { }
 
-        public PivotCustomFieldValueCellsEventArgs(System.Collections.Generic.IEnumerable<global::DevExpress.XtraPivotGrid.FieldValueCell> columnCells, System.Collections.Generic.IEnumerable<global::DevExpress.XtraPivotGrid.FieldValueCell> rowCells)
+        private readonly System.Func<int, int, object> cellValues;
+
+        public PivotCustomFieldValueCellsEventArgs(System.Collections.Generic.IEnumerable<global::DevExpress.XtraPivotGrid.FieldValueCell> columnCells, System.Collections.Generic.IEnumerable<global::DevExpress.XtraPivotGrid.FieldValueCell> rowCells, System.Func<int, int, object> cellValues = null)
         {
+            this.cellValues = cellValues;
             this.columnCells = new System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.FieldValueCell>(columnCells ?? new global::DevExpress.XtraPivotGrid.FieldValueCell[0]);
             this.rowCells = new System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.FieldValueCell>(rowCells ?? new global::DevExpress.XtraPivotGrid.FieldValueCell[0]);
         }
@@ -24,6 +27,9 @@ namespace DevExpress.XtraPivotGrid
             var cells = Cells(isColumn);
             return index >= 0 && index < cells.Count ? cells[index] : null;
         }
+
+        /// <summary>The data cell value at the given column and row indexes, as supplied by the grid; null when none.</summary>
+        public object GetCellValue(int columnIndex, int rowIndex) => cellValues?.Invoke(columnIndex, rowIndex);
 
         public int GetCellCount(bool isColumn) => Cells(isColumn).Count;
 
