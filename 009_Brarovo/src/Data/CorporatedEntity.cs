@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -23,14 +24,36 @@ namespace Brarovo.Data
         {
         }
 
-        public object GetAllChildren()
+        /// <summary>
+        /// Every corporate unit below this one in the cached hierarchy (children, their children
+        /// and so on), deleted ones included.
+        /// </summary>
+        public IEnumerable<CorporatedEntity> GetAllChildren()
         {
-            return default(object);
+            return EntityManager.INSTANCE.GetAll<CorporatedEntity>().Where(entity => entity.IsChildOf(this)).ToList();
         }
 
+        /// <summary>
+        /// True when the given unit stands above this one (as parent, grandparent and so on).
+        /// </summary>
         public bool IsChildOf(object arg0)
         {
-            return default(bool);
+            var ancestor = arg0 as CorporatedEntity;
+            if (ancestor == null)
+            {
+                return false;
+            }
+
+            var visited = new HashSet<Guid>();
+            for (var current = Parent; current != null && visited.Add(current.Id); current = current.Parent)
+            {
+                if (current.Id == ancestor.Id)
+                {
+                    return true;
+                }
+            }
+
+            return false;
         }
 
         public CorporatedEntity Parent

@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private bool penaltyOrBonus;
 
-        private object nameLocal;
+        private string nameLocal;
 
         // Защищенный конструктор только для ORM.
         protected PenaltyOrBonusType()
@@ -23,7 +23,7 @@ namespace Brarovo.Data
         {
         }
 
-        public object NameLocal
+        public string NameLocal
         {
             get { return nameLocal; }
             set { nameLocal = value; }

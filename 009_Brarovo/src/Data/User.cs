@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private bool usePriceList;
 
-        private object type;
+        private string type;
 
         private string taxpayerIdNumber;
 
@@ -432,7 +432,7 @@ namespace Brarovo.Data
             return default(bool);
         }
 
-        public object Type
+        public string Type
         {
             get { return type; }
             set { type = value; }

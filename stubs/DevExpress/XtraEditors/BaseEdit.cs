@@ -26,6 +26,14 @@ namespace DevExpress.XtraEditors
 
         /// <summary>Handles a key press as if typed into the editor.</summary>
         public void SendKey(object message, System.Windows.Forms.KeyPressEventArgs e) { OnKeyPress(e); }
+        /// <summary>Handles a key as if pressed in the editor.</summary>
+        public void SendKey(System.Windows.Forms.KeyEventArgs e) { OnKeyDown(e); }
+        /// <summary>The selected part of the shown text.</summary>
+        /// <summary>The text shown in the editor; setting it sets the value.</summary>
+        public string EditText { get => Inner != null ? Inner.Text : System.Convert.ToString(EditValue) ?? string.Empty; set => EditValue = value; }
+        /// <summary>Selects part of the shown text.</summary>
+        public void Select(int start, int length) { (Inner as System.Windows.Forms.TextBoxBase)?.Select(start, length); }
+        public string SelectedText => (Inner as System.Windows.Forms.TextBoxBase)?.SelectedText ?? string.Empty;
 
         protected virtual global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItem();
         private bool updatingInner;

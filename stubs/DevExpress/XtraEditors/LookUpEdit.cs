@@ -26,7 +26,24 @@ namespace DevExpress.XtraEditors
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         protected virtual void ScrollEditValue(int delta) { }
         protected virtual void OnPopupShown() { }
-        public virtual void ShowPopup() { }
+        private global::DevExpress.XtraEditors.Popup.PopupLookUpEditForm popupForm;
+        /// <summary>The open drop-down list; null while the popup is closed.</summary>
+        protected global::DevExpress.XtraEditors.Popup.PopupLookUpEditForm PopupForm => IsPopupOpen ? (popupForm ?? (popupForm = new global::DevExpress.XtraEditors.Popup.PopupLookUpEditForm(this))) : null;
+        /// <summary>Opens the drop-down list unless a QueryPopUp handler cancels it.</summary>
+        public virtual void ShowPopup()
+        {
+            if (IsPopupOpen || !RaiseQueryPopUp()) return;
+            IsPopupOpen = true;
+            OnPopupShown();
+        }
+        /// <summary>Closes the drop-down list.</summary>
+        public new virtual void ClosePopup()
+        {
+            if (!IsPopupOpen) return;
+            IsPopupOpen = false;
+            popupForm = null;
+            OnPopupClosed(global::DevExpress.XtraEditors.PopupCloseMode.Normal);
+        }
         protected virtual void OnClickButton(global::DevExpress.XtraEditors.Drawing.EditorButtonObjectInfoArgs e) { }
         protected virtual void OnPopupClosed(global::DevExpress.XtraEditors.PopupCloseMode closeMode) { }
         protected virtual bool NeedUpdateDisplayText(global::DevExpress.XtraEditors.PopupCloseMode closeMode) { return default; }

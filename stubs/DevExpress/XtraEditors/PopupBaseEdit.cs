@@ -6,5 +6,13 @@ namespace DevExpress.XtraEditors
         public void ShowPopup() { }
         public bool IsPopupOpen { get; set; }
         public event global::System.ComponentModel.CancelEventHandler QueryCloseUp;
+        public event global::System.ComponentModel.CancelEventHandler QueryPopUp;
+        /// <summary>Raises QueryPopUp; true when no handler cancels the popup.</summary>
+        protected bool RaiseQueryPopUp()
+        {
+            var e = new global::System.ComponentModel.CancelEventArgs();
+            QueryPopUp?.Invoke(this, e);
+            return !e.Cancel;
+        }
     }
 }

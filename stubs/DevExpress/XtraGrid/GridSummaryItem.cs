@@ -4,7 +4,8 @@ namespace DevExpress.XtraGrid
     public class GridSummaryItem
     {
         public object SummaryValue { get; set; }
-        public object GetDisplayText(object summaryValue, bool @bool) { return default; }
+        /// <summary>The value formatted with DisplayFormat (a composite format such as "{0:n2}"); the value's own text without one.</summary>
+        public string GetDisplayText(object summaryValue, bool @bool) { if (summaryValue == null) return string.Empty; return string.IsNullOrEmpty(DisplayFormat) ? System.Convert.ToString(summaryValue) : string.Format(DisplayFormat, summaryValue); }
         public string DisplayFormat { get; set; }
         public global::DevExpress.Data.SummaryItemType SummaryType { get; set; }
     }

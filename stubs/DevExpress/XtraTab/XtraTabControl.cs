@@ -70,6 +70,11 @@ namespace DevExpress.XtraTab
         }
         public event DevExpress.XtraTab.ViewInfo.CustomHeaderButtonEventHandler CustomHeaderButtonClick;
         public event System.EventHandler CloseButtonClick;
+        /// <summary>Raises CloseButtonClick for the page, as a click on its close button does.</summary>
+        public void PerformCloseButtonClick(global::DevExpress.XtraTab.XtraTabPage page)
+        {
+            CloseButtonClick?.Invoke(this, new global::DevExpress.XtraTab.ViewInfo.ClosePageButtonEventArgs(page));
+        }
         protected virtual global::DevExpress.Accessibility.BaseAccessible CreateAccessibleInstance() { return default; }
         public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }

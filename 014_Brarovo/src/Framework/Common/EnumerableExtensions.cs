@@ -67,5 +67,13 @@ namespace Brarovo.Framework.Common
         {
             return Array.IndexOf(array, item);
         }
+
+        /// <summary>
+        /// The items' texts joined with the separator.
+        /// </summary>
+        public static string Join<T>(this IEnumerable<T> items, string separator)
+        {
+            return string.Join(separator, items);
+        }
     }
 }

@@ -22,5 +22,16 @@ namespace Brarovo.Framework.Common
             }
             list.Clear();
         }
+
+        /// <summary>
+        /// Adds the items to the collection, in order.
+        /// </summary>
+        public static void AddRange<T>(this ICollection<T> collection, IEnumerable<T> items)
+        {
+            foreach (var item in items)
+            {
+                collection.Add(item);
+            }
+        }
     }
 }

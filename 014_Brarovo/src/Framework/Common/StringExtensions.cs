@@ -70,5 +70,21 @@ namespace Brarovo.Framework.Common
                 return builder.ToString();
             }
         }
+
+        /// <summary>
+        /// The text cut to at most maxLength characters; a cut text ends with "...".
+        /// </summary>
+        public static string TrimWithEllipsis(this string value, int maxLength)
+        {
+            if (value == null || value.Length <= maxLength)
+            {
+                return value;
+            }
+
+            const string ellipsis = "...";
+            return maxLength <= ellipsis.Length
+                ? value.Substring(0, maxLength)
+                : value.Substring(0, maxLength - ellipsis.Length) + ellipsis;
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Brarovo.Framework.Data;
+using Brarovo.Data;
 
 namespace Brarovo.UI.Common
 {

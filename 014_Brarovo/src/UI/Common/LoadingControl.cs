@@ -63,7 +63,7 @@ namespace Brarovo.UI.Common {
 			set {
 				progressBarType = value;
 				switch (value) {
-					case ProgressBarType.OFF:
+					case ProgressBarType.NONE:
 						progressBar.Visible = false;
 						progressBarMarquee.Visible = false;
 						break;

@@ -21,8 +21,7 @@ namespace DevExpress.XtraEditors.Controls
         }
         public EditorButton() { }
         public int Index { get; set; }
-        private global::DevExpress.XtraEditors.Controls.EditorButtonToolTip toolTipValue;
-        public global::DevExpress.XtraEditors.Controls.EditorButtonToolTip ToolTip { get => toolTipValue ?? (toolTipValue = new global::DevExpress.XtraEditors.Controls.EditorButtonToolTip()); set => toolTipValue = value; }
+                public string ToolTip { get; set; } = string.Empty;
         private global::DevExpress.Utils.AppearanceObject appearanceValue;
         public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
     }

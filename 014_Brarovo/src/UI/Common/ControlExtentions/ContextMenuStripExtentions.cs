@@ -16,5 +16,20 @@ namespace Brarovo.UI.Common.ControlExtentions
             var location = owner.PointToClient(button.Parent.PointToScreen(new Point(button.Left, button.Bottom)));
             menu.Show(owner, location);
         }
+
+        /// <summary>
+        /// Shows the menu at the point of the owner, moved left so that it does not reach past
+        /// rightLimit (in the owner's coordinates).
+        /// </summary>
+        public static void ShowWithRightLimit(this ContextMenuStrip menu, Control owner, Point location, int rightLimit)
+        {
+            var overflow = location.X + menu.Width - rightLimit;
+            if (overflow > 0)
+            {
+                location = new Point(System.Math.Max(0, location.X - overflow), location.Y);
+            }
+
+            menu.Show(owner, location);
+        }
     }
 }

@@ -18,6 +18,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public event System.EventHandler DoubleClick;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public int GroupCount { get; set; }
+        /// <summary>The filter criteria text of the view; kept as set (the stand-in shows every row).</summary>
+        public string ActiveFilterString { get; set; } = string.Empty;
         private global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection sortInfoValue;
         public global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection SortInfo { get => sortInfoValue ?? (sortInfoValue = new global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection()); set => sortInfoValue = value; }
         public void LayoutChanged() { }

@@ -114,7 +114,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get; set; }
         public global::System.Collections.DictionaryEntry GetRowSummaryItem(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
-        public object GetRowFooterCellText(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
+        public string GetRowFooterCellText(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return string.Empty; }
         public bool IsShowRowFooterCell(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
     }
 }

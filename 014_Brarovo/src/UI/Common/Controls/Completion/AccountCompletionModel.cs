@@ -20,8 +20,8 @@ namespace Brarovo.UI.Common.Controls.Completion
             // An account with no type shows an empty string in this column.
             AddColumn("AccountCompletionModelTypeColumnName", Resources.AccountCompletionModelTypeColumnName, account => account.Type != null ? account.Type.GetLocalName() : string.Empty);
             // Sorted by type first, then by display string.
-            AddSorting("AccountCompletionModelTypeColumnName");
-            AddSorting(StringHandler);
+            AddSorting("AccountCompletionModelTypeColumnName", CompletionSortOrder.ASC);
+            AddSorting(StringHandler, CompletionSortOrder.ASC);
 
             SetShowAddPermission(Permission.CAN_ACCESS_FINANCES);
             SetShowEditPermission(Permission.CAN_ACCESS_FINANCES);
