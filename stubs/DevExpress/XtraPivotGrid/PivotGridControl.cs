@@ -1,8 +1,18 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraPivotGrid
 {
-    public class PivotGridControl : System.Windows.Forms.UserControl, global::DevExpress.XtraPrinting.IPrintable
+    public class PivotGridControl : System.Windows.Forms.UserControl, global::DevExpress.XtraPrinting.IPrintable, global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwner
     {
+        /// <summary>The laid-out size of the data cells: the data-area fields side by side.</summary>
+        private sealed class CellsLayout : global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwnerDataViewInfo, global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwnerDataViewInfoViewInfo, global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwnerDataViewInfoViewInfoCellsArea
+        {
+            private readonly PivotGridControl owner;
+            public CellsLayout(PivotGridControl owner) { this.owner = owner; }
+            public global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwnerDataViewInfoViewInfo ViewInfo { get => this; set { } }
+            public global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwnerDataViewInfoViewInfoCellsArea CellsArea { get => this; set { } }
+            public int TotalWidth { get => System.Linq.Enumerable.Sum(System.Linq.Enumerable.Where(owner.Fields, f => f.Area == global::DevExpress.XtraPivotGrid.PivotArea.DataArea), f => f.Width); set { } }
+        }
+        global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwnerDataViewInfo global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwner.DataViewInfo { get => new CellsLayout(this); set { } }
         public event global::DevExpress.XtraPivotGrid.PivotCustomFieldValueCellsEventHandler CustomFieldValueCells;
 
         /// <summary>Raises <see cref="CustomFieldValueCells"/>.</summary>

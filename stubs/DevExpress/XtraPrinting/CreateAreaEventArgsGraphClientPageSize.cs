@@ -3,6 +3,6 @@ namespace DevExpress.XtraPrinting
 {
     public class CreateAreaEventArgsGraphClientPageSize
     {
-        public object Width { get; set; }
+        public float Width { get; set; }
     }
 }

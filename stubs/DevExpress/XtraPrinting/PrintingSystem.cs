@@ -10,5 +10,7 @@ namespace DevExpress.XtraPrinting
         public void Begin() { }
         public object Graph { get; set; }
         public event DevExpress.XtraPrinting.XlSheetCreatedEventHandler XlSheetCreated;
+        /// <summary>Lets the handlers name a sheet being written.</summary>
+        internal void RaiseXlSheetCreated(global::DevExpress.XtraPrinting.XlSheetCreatedEventArgs e) { XlSheetCreated?.Invoke(this, e); }
     }
 }

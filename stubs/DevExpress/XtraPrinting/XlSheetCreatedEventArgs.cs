@@ -3,7 +3,7 @@ namespace DevExpress.XtraPrinting
 {
     public class XlSheetCreatedEventArgs : System.EventArgs
     {
-        public object Index { get; set; }
+        public int Index { get; set; }
         public string SheetName { get; set; }
     }
 }

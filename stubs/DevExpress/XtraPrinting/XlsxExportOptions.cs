@@ -6,5 +6,7 @@ namespace DevExpress.XtraPrinting
         public string SheetName { get; set; }
         public bool FitToPrintedPageWidth { get; set; }
         public bool ShowGridLines { get; set; }
+        public global::DevExpress.XtraPrinting.TextExportMode TextExportMode { get; set; }
+        public global::DevExpress.XtraPrinting.XlsxExportMode ExportMode { get; set; }
     }
 }

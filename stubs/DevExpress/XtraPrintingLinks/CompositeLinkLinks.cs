@@ -1,10 +1,11 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraPrintingLinks
 {
-    public class CompositeLinkLinks
+    /// <summary>The links of a composite link, in the order they are laid out.</summary>
+    public class CompositeLinkLinks : System.Collections.Generic.List<object>
     {
-        public void Add(global::DevExpress.XtraPrinting.PrintableComponentLink topLevel) { }
-        public void Add(global::DevExpress.XtraPrintingLinks.CompositeLink document) { }
-        public void Add(object @object) { }
+        public void Add(global::DevExpress.XtraPrinting.PrintableComponentLink topLevel) { base.Add(topLevel); }
+        public void Add(global::DevExpress.XtraPrintingLinks.CompositeLink document) { base.Add(document); }
+        public new void Add(object @object) { base.Add(@object); }
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraPrintingLinks
 {
     public class CompositeLinkPrintingSystemPageSettings
     {
-        public object UsablePageSizeInPixels { get; set; }
+        /// <summary>A4 portrait at 96 dpi less half-inch margins.</summary>
+        public global::System.Drawing.SizeF UsablePageSizeInPixels { get; set; } = new global::System.Drawing.SizeF(698, 1027);
     }
 }

@@ -75,5 +75,14 @@ namespace Brarovo.Framework.Common
         {
             return string.Join(separator, items);
         }
+
+        /// <summary>
+        /// True when some item stands in the sequence more than once.
+        /// </summary>
+        public static bool HasDuplicates<T>(this IEnumerable<T> items)
+        {
+            var seen = new HashSet<T>();
+            return items.Any(item => !seen.Add(item));
+        }
     }
 }

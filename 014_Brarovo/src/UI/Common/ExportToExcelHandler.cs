@@ -21,6 +21,10 @@ namespace Brarovo.UI.Common
         /// <summary>
         /// Дата
         /// </summary>
-        Date
+        Date,
+        /// <summary>
+        /// Логическое значение
+        /// </summary>
+        Boolean
     }
 }
