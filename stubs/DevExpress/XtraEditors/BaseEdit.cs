@@ -15,7 +15,11 @@ namespace DevExpress.XtraEditors
             {
                 if (properties == null)
                 {
-                    properties = CreateRepositoryItem();
+                    // An editor registered under its EditorTypeName gets the registered repository item.
+                    var registered = this is global::DevExpress.XtraEditors.TextEdit textEdit ? global::DevExpress.XtraEditors.Registrator.EditorRegistrationInfo.Default.Editors[textEdit.EditorTypeName] : null;
+                    properties = registered?.PropertiesType != null && registered.EditorType != null && registered.EditorType.IsInstanceOfType(this)
+                        ? (global::DevExpress.XtraEditors.Repository.RepositoryItem)global::System.Activator.CreateInstance(registered.PropertiesType)
+                        : CreateRepositoryItem();
                     properties.OwnerEdit = this;
                 }
                 return properties;

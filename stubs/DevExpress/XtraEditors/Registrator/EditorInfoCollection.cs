@@ -5,5 +5,7 @@ namespace DevExpress.XtraEditors.Registrator
     public class EditorInfoCollection : System.Collections.CollectionBase
     {
         public void Add(EditorClassInfo info) { List.Add(info); }
+        /// <summary>The editor class registered under the name; null when none is.</summary>
+        public EditorClassInfo this[string name] { get { foreach (EditorClassInfo info in List) if (info.Name == name) return info; return null; } }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Brarovo.Input.Processors;
 
 namespace Brarovo.Framework.Common.CardProcessor
 {
@@ -29,5 +31,70 @@ namespace Brarovo.Framework.Common.CardProcessor
         /// swipes.
         /// </summary>
         public abstract IDisposable CreateProcessorPriorityThresholdHolder(int priorityThreshold);
+
+        private IList<IInputProcessor> inputProcessors = new List<IInputProcessor>();
+        private ICardReaderConfig cardReaderConfig;
+        private IReaderDevicesConfig readerDevicesConfig;
+
+        /// <summary>
+        /// True between Attach and Detach: only then are swiped cards handed on.
+        /// </summary>
+        public bool IsAttached { get; private set; }
+
+        /// <summary>
+        /// The input processors (readers) the swipes come from, as set by CreateKeyProcessor.
+        /// </summary>
+        public IList<IInputProcessor> InputProcessors
+        {
+            get { return inputProcessors; }
+        }
+
+        public ICardReaderConfig CardReaderConfig
+        {
+            get { return cardReaderConfig; }
+        }
+
+        public IReaderDevicesConfig ReaderDevicesConfig
+        {
+            get { return readerDevicesConfig; }
+        }
+
+        /// <summary>
+        /// Sets up the reading of cards from the given input processors with the reader settings.
+        /// </summary>
+        public void CreateKeyProcessor(IList<IInputProcessor> processors, ICardReaderConfig cardReaderConfig, IReaderDevicesConfig readerDevicesConfig)
+        {
+            inputProcessors = processors ?? new List<IInputProcessor>();
+            this.cardReaderConfig = cardReaderConfig;
+            this.readerDevicesConfig = readerDevicesConfig;
+        }
+
+        /// <summary>
+        /// Starts handing swiped cards to the handlers.
+        /// </summary>
+        public void Attach()
+        {
+            IsAttached = true;
+        }
+
+        /// <summary>
+        /// Stops handing swiped cards on (the program is closing).
+        /// </summary>
+        public void Detach()
+        {
+            IsAttached = false;
+        }
+
+        /// <summary>
+        /// A card read by one of the input processors: its tracks go to the handlers while the
+        /// processor is attached; otherwise the swipe is dropped.
+        /// </summary>
+        public void ProcessCardTracks(MagnetTrackData tracks)
+        {
+            if (IsAttached)
+            {
+                CardRolledHandler(this, new EventArgs<MagnetTrackData>(tracks));
+            }
+        }
     }
 }

@@ -39,8 +39,9 @@ namespace Brarovo.UI.Common.CardProcessing
         {
             LOG.Info("Card slided " + arg.Value);
             // Every handler of every type is called, not only the top of each stack; error
-            // handlers stored beside them are never invoked here.
-            foreach(var h in handlers.SelectMany(handler => handler.Value))
+            // handlers stored beside them are never invoked here. The handlers are taken as they
+            // stand before the first call, since a screen that closes on the swipe removes its own.
+            foreach(var h in handlers.SelectMany(handler => handler.Value).ToList())
             {
                 // Only Track2 is passed on, wrapped in a new SimpleCardInfo for each handler.
                 h.First(this, new CardRolledEventArgs(new SimpleCardInfo { Track = arg.Value.Track2 }));

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -131,13 +132,21 @@ namespace Brarovo.UI.Common.Helpers
         }
 
         /// <summary>
-        /// Tells the user why a file could not be opened and opens the folder that holds it.
+        /// Tells the user why a file could not be opened and opens the folder that holds it where
+        /// the system can open folders.
         /// </summary>
         public static void OpenTempFolderBrarovo(IWin32Window owner, string message, string path)
         {
             GuiUtil.ShowErrorMessage(owner, message);
             var folder = Path.GetDirectoryName(path);
-            Process.Start(string.IsNullOrEmpty(folder) ? TEMP_FOLDER_BRAROVO : folder);
+            try
+            {
+                Process.Start(string.IsNullOrEmpty(folder) ? TEMP_FOLDER_BRAROVO : folder);
+            }
+            catch (Win32Exception)
+            {
+                // No program opens folders here; the message has already named the file.
+            }
         }
     }
 }

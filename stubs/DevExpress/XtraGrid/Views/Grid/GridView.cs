@@ -32,7 +32,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void CloseEditor() { }
         public void PostEditor() { }
         public void UpdateCurrentRow() { }
-        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsPrint OptionsPrint { get; set; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridOptionsPrint optionsPrintValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsPrint OptionsPrint { get => optionsPrintValue ?? (optionsPrintValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsPrint()); set => optionsPrintValue = value; }
         public event System.EventHandler StartSorting;
         public event System.EventHandler EndSorting;
         public event System.Windows.Forms.MouseEventHandler MouseUp;
@@ -75,7 +76,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BestFitColumns() { }
         public event DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler CustomDrawCell;
         public event global::DevExpress.XtraGrid.Views.Base.DragObjectOverEventHandler DragObjectOver;
-        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsSelection OptionsSelection { get; set; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridOptionsSelection optionsSelectionLazyValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsSelection OptionsSelection { get => optionsSelectionLazyValue ?? (optionsSelectionLazyValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsSelection()); set => optionsSelectionLazyValue = value; }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsNavigation optionsNavigationValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsNavigation OptionsNavigation { get => optionsNavigationValue ?? (optionsNavigationValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsNavigation()); set => optionsNavigationValue = value; }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFilter optionsFilterValue;
@@ -91,12 +93,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization()); set => optionsCustomizationValue = value; }
         public event DevExpress.XtraGrid.Views.Grid.CellMergeEventHandler CellMerge;
         public event global::DevExpress.Data.CustomSummaryEventHandler CustomSummaryCalculate;
-        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsView OptionsView { get; set; }
-        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsMenu OptionsMenu { get; set; }
-        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsBehavior OptionsBehavior { get; set; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridOptionsView optionsViewLazyValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsView OptionsView { get => optionsViewLazyValue ?? (optionsViewLazyValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsView()); set => optionsViewLazyValue = value; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridOptionsMenu optionsMenuLazyValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsMenu OptionsMenu { get => optionsMenuLazyValue ?? (optionsMenuLazyValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsMenu()); set => optionsMenuLazyValue = value; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridOptionsBehavior optionsBehaviorLazyValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsBehavior OptionsBehavior { get => optionsBehaviorLazyValue ?? (optionsBehaviorLazyValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsBehavior()); set => optionsBehaviorLazyValue = value; }
         private global::DevExpress.XtraGrid.GridGroupSummaryItemCollection groupSummaryValue;
         public global::DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get => groupSummaryValue ?? (groupSummaryValue = new global::DevExpress.XtraGrid.GridGroupSummaryItemCollection()); set => groupSummaryValue = value; }
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; set; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances appearanceLazyValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get => appearanceLazyValue ?? (appearanceLazyValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances()); set => appearanceLazyValue = value; }
         public void ApplyFocusedCellCustomColor() { }
         public void ExpandAllGroups() { }
         public void EndDataUpdate() { }
