@@ -23,8 +23,11 @@ namespace Brarovo.Data
         {
         }
 
-        public DocumentNumberingSettings(object arg0, object arg1, object arg2)
+        public DocumentNumberingSettings(Guid id, CorporatedEntity corporatedEntity, DocumentType documentType)
+            : base(id)
         {
+            this.corporatedEntity = corporatedEntity;
+            this.documentType = documentType;
         }
 
         public CorporatedEntity CorporatedEntity
