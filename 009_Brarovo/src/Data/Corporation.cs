@@ -33,7 +33,7 @@ namespace Brarovo.Data
 
         private DistributionAlgorithmType defaultDistributionAlgorithm;
 
-        private object dateFormatSettings;
+        private DateFormatSettings dateFormatSettings = new DateFormatSettings();
 
         private object currency;
 
@@ -77,7 +77,7 @@ namespace Brarovo.Data
             set { currency = value; }
         }
 
-        public object DateFormatSettings
+        public DateFormatSettings DateFormatSettings
         {
             get { return dateFormatSettings; }
             set { dateFormatSettings = value; }

@@ -13,8 +13,12 @@ namespace Brarovo.Data
         public static readonly WeekDays SUNDAY = new WeekDays("SUNDAY");
         public static readonly WeekDays THURSDAY = new WeekDays("THURSDAY");
         public static readonly WeekDays TUESDAY = new WeekDays("TUESDAY");
-        public static readonly WeekDays VALUES = new WeekDays("VALUES");
         public static readonly WeekDays WEDNESDAY = new WeekDays("WEDNESDAY");
+
+        /// <summary>
+        /// All the days, Monday first.
+        /// </summary>
+        public static readonly IList<WeekDays> VALUES = new[] { MONDAY, TUESDAY, WEDNESDAY, THURSDAY, FRIDAY, SATURDAY, SUNDAY };
 
         private readonly string name;
 
@@ -26,6 +30,14 @@ namespace Brarovo.Data
         public override string ToString()
         {
             return name;
+        }
+
+        /// <summary>
+        /// The same day as the framework names it.
+        /// </summary>
+        public DayOfWeek ToDayOfWeek()
+        {
+            return (DayOfWeek)Enum.Parse(typeof(DayOfWeek), name, true);
         }
     }
 }

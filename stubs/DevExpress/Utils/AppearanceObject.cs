@@ -3,6 +3,9 @@ namespace DevExpress.Utils
 {
     public class AppearanceObject
     {
+        /// <summary>Raised when a value of the appearance is set (the stand-in raises it from Changed callers only).</summary>
+        public event System.EventHandler Changed;
+        protected void OnChanged() { Changed?.Invoke(this, System.EventArgs.Empty); }
         public global::System.Drawing.Color ForeColor { get; set; }
         public global::System.Drawing.Color BackColor { get; set; }
         public global::System.Drawing.Font Font { get; set; }

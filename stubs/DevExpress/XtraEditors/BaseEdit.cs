@@ -27,6 +27,8 @@ namespace DevExpress.XtraEditors
         }
 
         public bool IsDesignMode => DesignMode;
+        /// <summary>Enter moves the focus to the next control.</summary>
+        public bool EnterMoveNextControl { get; set; }
 
         /// <summary>Handles a key press as if typed into the editor.</summary>
         public void SendKey(object message, System.Windows.Forms.KeyPressEventArgs e) { OnKeyPress(e); }

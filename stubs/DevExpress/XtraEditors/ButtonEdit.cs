@@ -17,7 +17,6 @@ namespace DevExpress.XtraEditors
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
         public event System.EventHandler Modified;
         public event System.EventHandler PropertiesChanged;
-        public bool EnterMoveNextControl { get; set; }
         public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonPressed;
     }
 }

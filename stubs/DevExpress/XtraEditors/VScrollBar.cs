@@ -3,9 +3,9 @@ namespace DevExpress.XtraEditors
 {
     public class VScrollBar
     {
-        public object Maximum { get; set; }
-        public object LargeChange { get; set; }
-        public object Value { get; set; }
+        public int Maximum { get; set; } = 100;
+        public int LargeChange { get; set; } = 10;
+        public int Value { get; set; }
         public event System.EventHandler ValueChanged;
     }
 }

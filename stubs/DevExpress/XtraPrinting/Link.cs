@@ -6,6 +6,9 @@ namespace DevExpress.XtraPrinting
     {
         public event DevExpress.XtraPrinting.CreateAreaEventHandler CreateDetailArea;
         protected virtual void CreateDetail(global::DevExpress.XtraPrinting.BrickGraphics graph) { }
+        /// <summary>Lays the link out; the stand-in lays links out when they are exported.</summary>
+        public virtual void CreateDocument() { }
+        public virtual void CreateDocument(global::DevExpress.XtraPrinting.PrintingSystem printingSystem) { }
 
         /// <summary>The texts the detail area draws, as one row (bricks ordered left to right).</summary>
         internal void CollectRows(System.Collections.Generic.List<string[]> rows)

@@ -28,7 +28,7 @@ namespace DevExpress.XtraTreeList
         public event global::DevExpress.XtraTreeList.CompareNodeValuesEventHandler CompareNodeValues;
         public void LayoutChanged() { }
         private global::DevExpress.XtraTreeList.TreeListNodesIterator nodesIteratorValue;
-        public global::DevExpress.XtraTreeList.TreeListNodesIterator NodesIterator { get => nodesIteratorValue ?? (nodesIteratorValue = new global::DevExpress.XtraTreeList.TreeListNodesIterator()); set => nodesIteratorValue = value; }
+        public global::DevExpress.XtraTreeList.TreeListNodesIterator NodesIterator { get => nodesIteratorValue ?? (nodesIteratorValue = new global::DevExpress.XtraTreeList.TreeListNodesIterator(this)); set => nodesIteratorValue = value; }
         public global::DevExpress.XtraTreeList.TreeListHitInfo CalcHitInfo(global::System.Drawing.Point pointClient) { return default; }
         public event DevExpress.XtraTreeList.GetStateImageEventHandler GetStateImage;
         public object StateImageList { get; set; }

@@ -4,6 +4,8 @@ namespace DevExpress.XtraEditors.ViewInfo
     public class PopupLookUpEditFormViewInfo
     {
         public PopupLookUpEditFormViewInfo() { }
+        /// <summary>Whether the hot item is drawn highlighted; the stand-in draws no hot item.</summary>
+        protected virtual bool IsHighlightedItemStyleEnabled() { return false; }
         public PopupLookUpEditFormViewInfo(global::DevExpress.XtraEditors.Popup.PopupLookUpEditForm form) { }
     }
 }

@@ -215,7 +215,7 @@ namespace Brarovo.UI.Common.Helpers {
             return dialog;
         }
 
-        public static DialogResult ShowMessageBox(IWin32Window owner, string text, string caption, DialogResult[] buttons, Icon icon, int defaultButton = 0) {
+        public static DialogResult ShowMessageBox(IWin32Window owner, string text, string caption, DialogResult[] buttons, Icon icon = null, int defaultButton = 0) {
             if (MainFormInstance.MainForm.InvokeRequired) {
                 return MainFormInstance.MainForm.InvokeAction(() => ShowMessageBox(owner, text, caption, buttons, icon, defaultButton));
             }

@@ -29,7 +29,7 @@ namespace Brarovo.UI.Common.src.Controls.BrarovoDataView
             // Hidden nodes never count as matches, so filtered-out rows are skipped.
             if (!node.Visible) return false;
 
-            if (searchType == BrarovoDataSearchType.OneField)
+            if (searchType == BrarovoDataSearchType.ByName)
             {
                 // OneField searches only the "Name" field. A null value there throws.
                 return node["Name"].ToString().ToUpper().Contains(searchValue.ToUpper());
