@@ -17,8 +17,8 @@ namespace DevExpress.XtraGrid.Columns
         public string Tag { get; set; }
         public int AbsoluteIndex { get; set; }
         public void ClearFilter() { }
-        private global::DevExpress.XtraGrid.Columns.GridColumnFilterInfo filterInfoValue;
-        public global::DevExpress.XtraGrid.Columns.GridColumnFilterInfo FilterInfo { get => filterInfoValue ?? (filterInfoValue = new global::DevExpress.XtraGrid.Columns.GridColumnFilterInfo()); set => filterInfoValue = value; }
+        private global::DevExpress.XtraGrid.Columns.ColumnFilterInfo filterInfoValue;
+        public global::DevExpress.XtraGrid.Columns.ColumnFilterInfo FilterInfo { get => filterInfoValue ?? (filterInfoValue = new global::DevExpress.XtraGrid.Columns.ColumnFilterInfo()); set => filterInfoValue = value; }
         public int SortIndex { get; set; }
         public int MaxWidth { get; set; }
         private global::DevExpress.XtraGrid.Columns.GridColumnGroupFormat groupFormatValue;

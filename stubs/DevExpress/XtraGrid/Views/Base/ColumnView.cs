@@ -13,13 +13,17 @@ namespace DevExpress.XtraGrid.Views.Base
         public event System.Windows.Forms.MouseEventHandler MouseDown;
         public event System.EventHandler Click;
         public void Focus() { }
-        public bool IsDataRow(int rowHandle) { return default; }
+        /// <summary>The stand-in has no group rows: every valid row is a data row.</summary>
+        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public event System.Windows.Forms.KeyPressEventHandler KeyPress;
         public event System.EventHandler DoubleClick;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public int GroupCount { get; set; }
         /// <summary>The filter criteria text of the view; kept as set (the stand-in shows every row).</summary>
         public string ActiveFilterString { get; set; } = string.Empty;
+        private global::DevExpress.XtraGrid.Views.Base.ViewFilter activeFilter;
+        /// <summary>The view's filter by columns; kept (the stand-in shows every row).</summary>
+        public global::DevExpress.XtraGrid.Views.Base.ViewFilter ActiveFilter => activeFilter ?? (activeFilter = new global::DevExpress.XtraGrid.Views.Base.ViewFilter());
         private global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection sortInfoValue;
         public global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection SortInfo { get => sortInfoValue ?? (sortInfoValue = new global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection()); set => sortInfoValue = value; }
         public void LayoutChanged() { }

@@ -40,7 +40,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(int x, int y) { return default; }
         public bool IsEditorFocused { get; set; }
-        public bool IsDataRow(int rowHandle) { return default; }
+        public new bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public global::DevExpress.Utils.ImageCollection Images { get; set; }
         public void AddElementVisibleFilter() { }
         public global::System.Windows.Forms.BorderStyle BorderStyle { get; set; }

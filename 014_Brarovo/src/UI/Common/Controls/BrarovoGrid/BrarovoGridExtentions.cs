@@ -74,5 +74,19 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     public static void SetInvisibleSupplier (AppearanceObject appearance) {
       appearance.ForeColor = ColorNotInPeriod;
     }
+
+    /// <summary>
+    /// The focused row as T; null when no row is focused or it is of another type.
+    /// </summary>
+    public static T GetFocusedRow<T> (this ColumnView view) where T : class {
+      return view.GetFocusedRow() as T;
+    }
+
+    /// <summary>
+    /// True when a data row (not a group row or the new-item row) has the focus.
+    /// </summary>
+    public static bool IsValidFocusedDataRow (this ColumnView view) {
+      return view.IsValidRowHandle(view.FocusedRowHandle) && view.IsDataRow(view.FocusedRowHandle);
+    }
   }
 }

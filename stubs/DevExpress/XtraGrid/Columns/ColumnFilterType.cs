@@ -1,8 +1,11 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraGrid.Columns
 {
-    public class GridColumnFilterInfo
+    public enum ColumnFilterType
     {
-        public string FilterString { get; set; }
+        None,
+        Value,
+        Custom,
+        AutoFilter
     }
 }
