@@ -9,7 +9,7 @@ namespace DevExpress.XtraGrid.Menu
         }
 
         public global::DevExpress.XtraGrid.Views.Grid.GridView View { get; }
-        public object MenuType { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridMenuType MenuType { get; set; }
         public void AddMenuItem(string printTemplateCreate, object record, System.Delegate createMenuItem_Click, bool @bool) { }
         public void AddMenuItem(string reportTemplateRestoreDefault, object record, System.Delegate restoreDefaultMenuItem_Click, bool @bool, bool @bool2) { }
         public void AddMenuItem(string reportTemplateSaveToFile, object record, System.Delegate saveToFileMenuItem_Click) { }

@@ -3,7 +3,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridMenuEventArgs : System.EventArgs
     {
-        public object MenuType { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridMenuType MenuType { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo HitInfo { get; set; }
         public bool Allow { get; set; }
         public global::DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; set; }

@@ -14,6 +14,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Allow { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo HitInfo { get; set; }
         public global::DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; set; }
-        public object MenuType { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridMenuType MenuType { get; set; }
     }
 }
