@@ -9,25 +9,28 @@ namespace Brarovo.Data
     {
         private TimeSpan end;
 
-        private object daysOfWeek;
+        private ICollection<WeekDays> daysOfWeek = new HashSet<WeekDays>();
 
-        private object begin;
+        private TimeSpan begin;
 
         public PeriodScheduleItem()
         {
         }
 
-        public PeriodScheduleItem(object arg0, object arg1, object arg2)
+        public PeriodScheduleItem(TimeSpan begin, TimeSpan end, ICollection<WeekDays> daysOfWeek)
         {
+            this.begin = begin;
+            this.end = end;
+            this.daysOfWeek = daysOfWeek;
         }
 
-        public object Begin
+        public TimeSpan Begin
         {
             get { return begin; }
             set { begin = value; }
         }
 
-        public object DaysOfWeek
+        public ICollection<WeekDays> DaysOfWeek
         {
             get { return daysOfWeek; }
             set { daysOfWeek = value; }
