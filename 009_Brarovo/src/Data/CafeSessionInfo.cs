@@ -9,12 +9,34 @@ namespace Brarovo.Data
     {
         private Guid sessionId;
 
-        private object operationDay;
+        private DateTime? operationDay;
+
+        private int number;
+
+        private User manager;
 
         private int cashNumber;
 
         public CafeSessionInfo()
         {
+        }
+
+        /// <summary>
+        /// The session's number on its cash register.
+        /// </summary>
+        public int Number
+        {
+            get { return number; }
+            set { number = value; }
+        }
+
+        /// <summary>
+        /// The user who opened the session.
+        /// </summary>
+        public User Manager
+        {
+            get { return manager; }
+            set { manager = value; }
         }
 
         public int CashNumber
@@ -23,7 +45,7 @@ namespace Brarovo.Data
             set { cashNumber = value; }
         }
 
-        public object OperationDay
+        public DateTime? OperationDay
         {
             get { return operationDay; }
             set { operationDay = value; }

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private string shortName;
 
-        private decimal percent;
+        private decimal? percent;
 
         private string name;
 
@@ -133,7 +133,7 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
-        public decimal Percent
+        public decimal? Percent
         {
             get { return percent; }
             set { percent = value; }

@@ -131,8 +131,6 @@ namespace Brarovo.Data
 
         private string groupsHierarchyWithRootGroupPath;
 
-        private object groupsHierarchy;
-
         private string fullNameEnglish;
 
         private string fullName;
@@ -520,10 +518,21 @@ namespace Brarovo.Data
             return default(NutritionValue);
         }
 
-        public object GroupsHierarchy
+        /// <summary>
+        /// The groups above the product, from the root group down to its own group.
+        /// </summary>
+        public IList<ProductGroup> GroupsHierarchy
         {
-            get { return groupsHierarchy; }
-            set { groupsHierarchy = value; }
+            get
+            {
+                var groups = new List<ProductGroup>();
+                for (var group = Parent as ProductGroup; group != null && !groups.Contains(group); group = group.Parent as ProductGroup)
+                {
+                    groups.Insert(0, group);
+                }
+
+                return groups;
+            }
         }
 
         public string GroupsHierarchyWithRootGroupPath
