@@ -7,45 +7,45 @@ namespace Brarovo.Data
     [DataClass("AssignationAddress")]
     public class AssignationAddress
     {
-        private Street street;
+        private string building;
 
-        private object raw;
+        private string city;
 
-        private object house;
+        private string house;
 
-        private City city;
+        private string raw;
 
-        private object building;
+        private string street;
 
         public AssignationAddress()
         {
         }
 
-        public object Building
+        public string Building
         {
             get { return building; }
             set { building = value; }
         }
 
-        public City City
+        public string City
         {
             get { return city; }
             set { city = value; }
         }
 
-        public object House
+        public string House
         {
             get { return house; }
             set { house = value; }
         }
 
-        public object Raw
+        public string Raw
         {
             get { return raw; }
             set { raw = value; }
         }
 
-        public Street Street
+        public string Street
         {
             get { return street; }
             set { street = value; }

@@ -7,37 +7,37 @@ namespace Brarovo.Data
     [DataClass("AssignationResponse")]
     public class AssignationResponse
     {
-        private object rejectCause;
+        private string addressId;
 
-        private object longitude;
+        private long deliveryDurationInMinutes;
 
-        private object latitude;
+        private Guid? deliveryTerminalId;
 
         private bool isAllowed;
 
-        private Guid deliveryTerminalId;
+        private decimal? latitude;
 
-        private int deliveryDurationInMinutes;
+        private decimal? longitude;
 
-        private Guid addressId;
+        private string rejectCause;
 
         public AssignationResponse()
         {
         }
 
-        public Guid AddressId
+        public string AddressId
         {
             get { return addressId; }
             set { addressId = value; }
         }
 
-        public int DeliveryDurationInMinutes
+        public long DeliveryDurationInMinutes
         {
             get { return deliveryDurationInMinutes; }
             set { deliveryDurationInMinutes = value; }
         }
 
-        public Guid DeliveryTerminalId
+        public Guid? DeliveryTerminalId
         {
             get { return deliveryTerminalId; }
             set { deliveryTerminalId = value; }
@@ -49,19 +49,19 @@ namespace Brarovo.Data
             set { isAllowed = value; }
         }
 
-        public object Latitude
+        public decimal? Latitude
         {
             get { return latitude; }
             set { latitude = value; }
         }
 
-        public object Longitude
+        public decimal? Longitude
         {
             get { return longitude; }
             set { longitude = value; }
         }
 
-        public object RejectCause
+        public string RejectCause
         {
             get { return rejectCause; }
             set { rejectCause = value; }

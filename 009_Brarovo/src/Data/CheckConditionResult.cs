@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Brarovo.Common.Services.DeliveryServices.Restrictions;
+using Brarovo.Delivery.Services.Geocoding;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -7,100 +9,111 @@ namespace Brarovo.Data
     [DataClass("CheckConditionResult")]
     public class CheckConditionResult
     {
-        private object location;
+        private string addressExternalId;
 
-        private object error;
+        private bool allow;
 
-        private Guid deliveryTerminalId;
+        private IDeliveryRestrictionItem allowedItem;
 
-        private object deliveryRestrictionsRequestHash;
+        private string attention;
 
-        private int deliveryDurationInMinutes;
+        private long defaultTerminalDeliveryDurationInMinutes;
 
-        private int defaultTerminalDeliveryDurationInMinutes;
+        private long deliveryDurationInMinutes;
 
-        private object attention;
+        private string deliveryRestrictionsRequestHash;
 
-        private object allowedItem;
+        private Guid? deliveryTerminalId;
 
-        private object allow;
+        private string error;
 
-        private Guid addressExternalId;
-
-        public static CheckConditionResult CreateAllow()
-        {
-            return default(CheckConditionResult);
-        }
-
-        public static CheckConditionResult Reject(object arg0, object arg1)
-        {
-            return default(CheckConditionResult);
-        }
-
+        private OrderLocation location;
 
         public CheckConditionResult()
         {
         }
 
-        public CheckConditionResult(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8)
+        public CheckConditionResult(bool allow, string error, string attention, long deliveryDurationInMinutes, OrderLocation location,
+            IDeliveryRestrictionItem allowedItem, Guid? deliveryTerminalId, string deliveryRestrictionsRequestHash, long defaultTerminalDeliveryDurationInMinutes = 0,
+            string addressExternalId = null)
         {
+            this.allow = allow;
+            this.error = error;
+            this.attention = attention;
+            this.deliveryDurationInMinutes = deliveryDurationInMinutes;
+            this.location = location;
+            this.allowedItem = allowedItem;
+            this.deliveryTerminalId = deliveryTerminalId;
+            this.deliveryRestrictionsRequestHash = deliveryRestrictionsRequestHash;
+            this.defaultTerminalDeliveryDurationInMinutes = defaultTerminalDeliveryDurationInMinutes;
+            this.addressExternalId = addressExternalId;
         }
 
-        public Guid AddressExternalId
+        public static CheckConditionResult CreateAllow()
+        {
+            return new CheckConditionResult { allow = true };
+        }
+
+        public static CheckConditionResult Reject(string error, long deliveryDurationInMinutes)
+        {
+            return new CheckConditionResult { allow = false, error = error, deliveryDurationInMinutes = deliveryDurationInMinutes };
+        }
+
+        public string AddressExternalId
         {
             get { return addressExternalId; }
             set { addressExternalId = value; }
         }
 
-        public object Allow
+        public bool Allow
         {
             get { return allow; }
             set { allow = value; }
         }
 
-        public object AllowedItem
+        public IDeliveryRestrictionItem AllowedItem
         {
             get { return allowedItem; }
             set { allowedItem = value; }
         }
 
-        public object Attention
+        public string Attention
         {
             get { return attention; }
             set { attention = value; }
         }
 
-        public int DefaultTerminalDeliveryDurationInMinutes
+        public long DefaultTerminalDeliveryDurationInMinutes
         {
             get { return defaultTerminalDeliveryDurationInMinutes; }
             set { defaultTerminalDeliveryDurationInMinutes = value; }
         }
 
-        public int DeliveryDurationInMinutes
+        public long DeliveryDurationInMinutes
         {
             get { return deliveryDurationInMinutes; }
             set { deliveryDurationInMinutes = value; }
         }
 
-        public object DeliveryRestrictionsRequestHash
+        public string DeliveryRestrictionsRequestHash
         {
             get { return deliveryRestrictionsRequestHash; }
             set { deliveryRestrictionsRequestHash = value; }
         }
 
-        public Guid DeliveryTerminalId
+        public Guid? DeliveryTerminalId
         {
             get { return deliveryTerminalId; }
             set { deliveryTerminalId = value; }
         }
 
-        public object Error
+        public string Error
         {
             get { return error; }
             set { error = value; }
         }
 
-        public object Location
+        public OrderLocation Location
         {
             get { return location; }
             set { location = value; }

@@ -7,29 +7,29 @@ namespace Brarovo.Data
     [DataClass("DeliveryGeocodeResponse")]
     public class DeliveryGeocodeResponse
     {
-        private object zones;
+        private decimal? latitude;
 
-        private object longitude;
+        private decimal? longitude;
 
-        private object latitude;
+        private List<string> zones;
 
         public DeliveryGeocodeResponse()
         {
         }
 
-        public object Latitude
+        public decimal? Latitude
         {
             get { return latitude; }
             set { latitude = value; }
         }
 
-        public object Longitude
+        public decimal? Longitude
         {
             get { return longitude; }
             set { longitude = value; }
         }
 
-        public object Zones
+        public List<string> Zones
         {
             get { return zones; }
             set { zones = value; }

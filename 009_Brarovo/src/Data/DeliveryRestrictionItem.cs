@@ -1,46 +1,70 @@
 using System;
 using System.Collections.Generic;
+using Brarovo.Delivery.Services.Geocoding;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
     [DataClass("DeliveryRestrictionItem")]
-    public class DeliveryRestrictionItem
+    public class DeliveryRestrictionItem : IDeliveryRestrictionItem
     {
-        private object zone;
-
-        private int weekMap;
-
-        private DateTime to;
-
-        private int priority;
-
-        private decimal minSum;
-
-        private DateTime from;
-
-        private Guid departmentId;
-
-        private Guid deliveryTerminalId;
-
-        private Guid deliveryServiceProductId;
+        private long deliveryDurationInMinutes;
 
         private Product deliveryServiceProduct;
 
-        private int deliveryDurationInMinutes;
+        private Guid? deliveryServiceProductId;
+
+        private Guid? deliveryTerminalId;
+
+        private Guid? departmentId;
+
+        private DayTime from;
+
+        private decimal? minSum;
+
+        private int priority;
+
+        private DayTime to;
+
+        private int weekMap;
+
+        private string zone;
 
         public DeliveryRestrictionItem()
         {
         }
 
-        public DeliveryRestrictionItem(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        public DeliveryRestrictionItem(decimal? minSum, Guid? deliveryTerminalId, Guid? departmentId, string zone, int weekMap, DayTime from, DayTime to)
         {
+            this.minSum = minSum;
+            this.deliveryTerminalId = deliveryTerminalId;
+            this.departmentId = departmentId;
+            this.zone = zone;
+            this.weekMap = weekMap;
+            this.from = from;
+            this.to = to;
         }
 
-        public int DeliveryDurationInMinutes
+        public long DeliveryDurationInMinutes
         {
             get { return deliveryDurationInMinutes; }
             set { deliveryDurationInMinutes = value; }
+        }
+
+        /// <summary>
+        /// The id of DeliveryServiceProduct; setting an id that differs from the product's drops the product.
+        /// </summary>
+        public Guid? DeliveryServiceProductId
+        {
+            get { return deliveryServiceProduct != null ? deliveryServiceProduct.Id : deliveryServiceProductId; }
+            set
+            {
+                if (deliveryServiceProduct != null && deliveryServiceProduct.Id != value)
+                {
+                    deliveryServiceProduct = null;
+                }
+                deliveryServiceProductId = value;
+            }
         }
 
         public Product DeliveryServiceProduct
@@ -49,31 +73,25 @@ namespace Brarovo.Data
             set { deliveryServiceProduct = value; }
         }
 
-        public Guid DeliveryServiceProductId
-        {
-            get { return deliveryServiceProductId; }
-            set { deliveryServiceProductId = value; }
-        }
-
-        public Guid DeliveryTerminalId
+        public Guid? DeliveryTerminalId
         {
             get { return deliveryTerminalId; }
             set { deliveryTerminalId = value; }
         }
 
-        public Guid DepartmentId
+        public Guid? DepartmentId
         {
             get { return departmentId; }
             set { departmentId = value; }
         }
 
-        public DateTime From
+        public DayTime From
         {
             get { return from; }
             set { from = value; }
         }
 
-        public decimal MinSum
+        public decimal? MinSum
         {
             get { return minSum; }
             set { minSum = value; }
@@ -85,7 +103,7 @@ namespace Brarovo.Data
             set { priority = value; }
         }
 
-        public DateTime To
+        public DayTime To
         {
             get { return to; }
             set { to = value; }
@@ -97,7 +115,7 @@ namespace Brarovo.Data
             set { weekMap = value; }
         }
 
-        public object Zone
+        public string Zone
         {
             get { return zone; }
             set { zone = value; }

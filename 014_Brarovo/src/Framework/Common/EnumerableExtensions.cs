@@ -67,5 +67,26 @@ namespace Brarovo.Framework.Common
         {
             return Array.IndexOf(array, item);
         }
+
+        /// <summary>
+        /// The items as one line for logs: "[a, b, c]"; null items are written as "null".
+        /// </summary>
+        public static string AsText<T>(this IEnumerable<T> items)
+        {
+            return "[" + string.Join(", ", items.Select(item => item == null ? "null" : item.ToString())) + "]";
+        }
+
+        /// <summary>
+        /// Replaces the contents of the collection with the items.
+        /// </summary>
+        public static void Set<T>(this ICollection<T> collection, IEnumerable<T> items)
+        {
+            var copy = items.ToList();
+            collection.Clear();
+            foreach (var item in copy)
+            {
+                collection.Add(item);
+            }
+        }
     }
 }

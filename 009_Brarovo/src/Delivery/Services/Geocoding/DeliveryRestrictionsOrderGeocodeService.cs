@@ -10,6 +10,7 @@ using ILog = Brarovo.Common.DeliveryRestrictions.ILog;
 using IDeliveryOrderGeocodeService = Brarovo.Common.DeliveryRestrictions.IDeliveryOrderGeocodeService;
 using DeliveryZonePoint = Brarovo.Common.DeliveryRestrictions.Models.DeliveryZonePoint;
 using DeliveryGeocodeResponse = Brarovo.Common.DeliveryRestrictions.Models.Geocode.DeliveryGeocodeResponse;
+using DeliveryRestrictions = Brarovo.Common.DeliveryRestrictions.Models.DeliveryRestrictions;
 
 namespace Brarovo.Delivery.Services.Geocoding {
     public sealed class DeliveryRestrictionsOrderGeocodeService : IDeliveryOrderGeocodeService {

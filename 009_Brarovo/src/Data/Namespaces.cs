@@ -1,0 +1,5 @@
+// Namespaces that the client's files import but in which they use no type: declared
+// here so that those using directives resolve.
+namespace Brarovo.Data.Common
+{
+}

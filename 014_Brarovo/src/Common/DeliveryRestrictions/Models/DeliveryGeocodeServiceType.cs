@@ -1,0 +1,11 @@
+// Stand-in for a model of the shared delivery-restrictions library (not in this repository).
+namespace Brarovo.Common.DeliveryRestrictions.Models
+{
+    public enum DeliveryGeocodeServiceType
+    {
+        YANDEX,
+        GOOGLE,
+        OPENSTREETMAP,
+        TWOGIS
+    }
+}

@@ -1,0 +1,21 @@
+// Stand-in for a model of the shared delivery-restrictions library (not in this repository).
+using System;
+
+namespace Brarovo.Common.DeliveryRestrictions.Models
+{
+    public sealed class RestrictionsOrderItemModifier
+    {
+        public RestrictionsOrderItemModifier(Guid id, string product, decimal amount)
+        {
+            Id = id;
+            Product = product;
+            Amount = amount;
+        }
+
+        public Guid Id { get; }
+
+        public string Product { get; }
+
+        public decimal Amount { get; }
+    }
+}
