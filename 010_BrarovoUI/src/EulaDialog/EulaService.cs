@@ -7,6 +7,7 @@ using Brarovo.Common;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
+using BrarovoLocale = Brarovo.Common.BrarovoLocale;
 
 namespace Brarovo.UI.EulaDialog
 {

@@ -44,5 +44,15 @@ namespace Brarovo.UI
         {
             get { return BackVisualizationMode == BackVisualizationMode.SuperNettop; }
         }
+
+        /// <summary>
+        /// The brand the product belongs to (about box).
+        /// </summary>
+        public const string PART_OF_BRAND = "Braratro";
+
+        /// <summary>
+        /// The copyright line of the splash and the about box.
+        /// </summary>
+        public const string COPYRIGHT = "© Braratro";
     }
 }

@@ -3,5 +3,8 @@ namespace DevExpress.XtraEditors
 {
     public class XtraForm : System.Windows.Forms.Form
     {
+        private global::DevExpress.Utils.AppearanceObject appearance;
+        /// <summary>The form's look; kept, not drawn.</summary>
+        public global::DevExpress.Utils.AppearanceObject Appearance => appearance ?? (appearance = new global::DevExpress.Utils.AppearanceObject());
     }
 }

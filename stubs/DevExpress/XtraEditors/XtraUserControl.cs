@@ -3,6 +3,9 @@ namespace DevExpress.XtraEditors
 {
     public class XtraUserControl : System.Windows.Forms.UserControl
     {
+        private global::DevExpress.Utils.AppearanceObject appearance;
+        /// <summary>The control's look; kept, not drawn.</summary>
+        public global::DevExpress.Utils.AppearanceObject Appearance => appearance ?? (appearance = new global::DevExpress.Utils.AppearanceObject());
         protected virtual bool IsInvoiceVersionSupportsMarks { get; set; }
     }
 }

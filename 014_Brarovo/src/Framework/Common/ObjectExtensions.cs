@@ -16,5 +16,14 @@ namespace Brarovo.Framework.Common
         {
             return !values.Contains(value);
         }
+
+        /// <summary>
+        /// The value of the named property, read late-bound (also from a COM object such as an HTML
+        /// DOM element).
+        /// </summary>
+        public static object GetProperty(this object value, string propertyName)
+        {
+            return value.GetType().InvokeMember(propertyName, System.Reflection.BindingFlags.GetProperty, null, value, null);
+        }
     }
 }
