@@ -14,11 +14,11 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<Guid?> GetCurrentLicenseId();
 
-		IServiceMethodCall<object> GetLicensingState();
+		IServiceMethodCall<LicensingState> GetLicensingState();
 
 		IServiceMethodCall<string> GetProductId();
 
-		IServiceMethodCall<object> FetchAndInstallLicense(string crmId);
+		IServiceMethodCall<LicensingState> FetchAndInstallLicense(string crmId);
 
 		IServiceMethodCall<bool> GetForceDeveloperSandboxModeInfo();
 	}

@@ -44,9 +44,9 @@ namespace Brarovo.Data
 			return getCurrentLicenseIdCaller.CreateCall<Guid?>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> GetLicensingState()
+		public IServiceMethodCall<LicensingState> GetLicensingState()
 		{
-			return getLicensingStateCaller.CreateCall<object>(new object[0]);
+			return getLicensingStateCaller.CreateCall<LicensingState>(new object[0]);
 		}
 
 		public IServiceMethodCall<string> GetProductId()
@@ -54,9 +54,9 @@ namespace Brarovo.Data
 			return getProductIdCaller.CreateCall<string>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> FetchAndInstallLicense(string crmId)
+		public IServiceMethodCall<LicensingState> FetchAndInstallLicense(string crmId)
 		{
-			return fetchAndInstallLicenseCaller.CreateCall<object>(new object[] { crmId });
+			return fetchAndInstallLicenseCaller.CreateCall<LicensingState>(new object[] { crmId });
 		}
 
 		public IServiceMethodCall<bool> GetForceDeveloperSandboxModeInfo()

@@ -21,6 +21,8 @@ namespace Brarovo.Licensing.Core
 
 		private Dictionary<int, List<string>> moduleTags = new Dictionary<int, List<string>>();
 
+		private Dictionary<int, Dictionary<RestrictionId, LicenseRestriction>> moduleRestrictions = new Dictionary<int, Dictionary<RestrictionId, LicenseRestriction>>();
+
 		public string SerialNumber
 		{
 			get { return serialNumber; }
@@ -41,7 +43,9 @@ namespace Brarovo.Licensing.Core
 
 		public IEnumerable<int> GetModuleIds()
 		{
-			return moduleTags == null ? Enumerable.Empty<int>() : moduleTags.Keys.ToList();
+			return (moduleTags == null ? Enumerable.Empty<int>() : moduleTags.Keys)
+				.Union(moduleRestrictions == null ? Enumerable.Empty<int>() : moduleRestrictions.Keys)
+				.ToList();
 		}
 
 		public List<string> GetModuleTagsAllowed(int moduleId)
@@ -53,6 +57,34 @@ namespace Brarovo.Licensing.Core
 		public bool IsModuleTagAllowed(int moduleId, string tag)
 		{
 			return GetModuleTagsAllowed(moduleId).Contains(tag);
+		}
+
+		/// <summary>
+		/// The name of the module for display (its number when no name is known).
+		/// </summary>
+		public string GetOrDefaultModuleName(int moduleId)
+		{
+			return ModuleId.GetName(moduleId);
+		}
+
+		/// <summary>
+		/// The restrictions the licence puts on the module (none when it puts none).
+		/// </summary>
+		public IDictionary<RestrictionId, LicenseRestriction> GetModuleRestrictions(int moduleId)
+		{
+			Dictionary<RestrictionId, LicenseRestriction> restrictions;
+			return moduleRestrictions != null && moduleRestrictions.TryGetValue(moduleId, out restrictions) && restrictions != null
+				? new Dictionary<RestrictionId, LicenseRestriction>(restrictions)
+				: new Dictionary<RestrictionId, LicenseRestriction>();
+		}
+
+		/// <summary>
+		/// The module's restriction of that kind, or null.
+		/// </summary>
+		public LicenseRestriction TryGetRestriction(int moduleId, RestrictionId restrictionId)
+		{
+			LicenseRestriction restriction;
+			return GetModuleRestrictions(moduleId).TryGetValue(restrictionId, out restriction) ? restriction : null;
 		}
 
 		public override string ToString()
