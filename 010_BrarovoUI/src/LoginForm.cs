@@ -26,6 +26,7 @@ using Brarovo.UI.Common.LookAndFeel;
 using Brarovo.UI.EulaDialog;
 using Brarovo.UI.Properties;
 using Resources = Brarovo.GuiCommon.Properties.Resources;
+using ErrorIconAlignment = DevExpress.XtraEditors.DXErrorProvider.ErrorIconAlignment;
 
 namespace Brarovo.UI
 {

@@ -90,5 +90,17 @@ namespace DevExpress.XtraEditors
         public DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public string ToolTip { get; set; }
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+        /// <summary>Where the error icon is shown; kept, not drawn.</summary>
+        public global::DevExpress.XtraEditors.DXErrorProvider.ErrorIconAlignment ErrorIconAlignment { get; set; }
+        /// <summary>The error shown beside the editor.</summary>
+        public string ErrorText { get; set; }
+        /// <summary>Raised when validation refuses the value; the handler may set the error text.</summary>
+        public event global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValue;
+        /// <summary>Raises InvalidValue and shows the error text it gives.</summary>
+        protected void RaiseInvalidValue(global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e)
+        {
+            InvalidValue?.Invoke(this, e);
+            ErrorText = e.ErrorText;
+        }
     }
 }

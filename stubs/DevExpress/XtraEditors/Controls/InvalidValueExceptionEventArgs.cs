@@ -4,5 +4,6 @@ namespace DevExpress.XtraEditors.Controls
     public class InvalidValueExceptionEventArgs : System.EventArgs
     {
         public global::DevExpress.XtraEditors.Controls.ExceptionMode ExceptionMode { get; set; }
+        public string ErrorText { get; set; }
     }
 }

@@ -3,5 +3,11 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public enum ErrorIconAlignment
     {
+        BottomLeft,
+        BottomRight,
+        MiddleLeft,
+        MiddleRight,
+        TopLeft,
+        TopRight
     }
 }
