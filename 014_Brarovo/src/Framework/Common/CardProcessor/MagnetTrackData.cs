@@ -18,6 +18,11 @@ namespace Brarovo.Framework.Common.CardProcessor
 
         public string Track3 { get; private set; }
 
+        /// <summary>
+        /// The reader the card was rolled on, when it is known.
+        /// </summary>
+        public ReaderDevice ReaderDevice { get; set; }
+
         public override string ToString()
         {
             return string.Format("[{0}|{1}|{2}]", Track1, Track2, Track3);

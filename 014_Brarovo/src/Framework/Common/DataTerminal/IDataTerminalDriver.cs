@@ -11,19 +11,19 @@ namespace Brarovo.Framework.Common.DataTerminal
         /// <summary>
         /// Folder where the files that come from the terminal appear.
         /// </summary>
-        string InputPath { get; }
+        string InputPath { get; set; }
 
         /// <summary>
         /// Folder where the files for the terminal are put.
         /// </summary>
-        string OutputPath { get; }
+        string OutputPath { get; set; }
 
         /// <summary>
         /// The vendor's exchange program; empty when the files are moved otherwise.
         /// </summary>
-        string ExePath { get; }
+        string ExePath { get; set; }
 
-        bool IsActive { get; }
+        bool IsActive { get; set; }
 
         /// <summary>
         /// Takes the settings of the given driver.
