@@ -39,9 +39,17 @@ namespace Brarovo.Deployment.Update
         /// </summary>
         public async Task<string[]> DownloadAsync(DeploymentUpdateContext context, ReleaseInfo release, IProgress<DownloadProgressInfo> progress, CancellationToken token)
         {
+            var content = release.Content.ToList();
             var batch = await new DownloadManager(downloadFolder, context.Credential)
-                .QueueBatchAsync(release.Version.ToString(), release.Content.Select(file => (file.Key, file.Value)));
-            return (await batch.Run(progress, token)).ToArray();
+                .QueueBatchAsync(release.Version.ToString(), content.Select(file => (file.Key, file.Value)));
+            var files = (await batch.Run(progress, token)).ToArray();
+            // The release's validator checks each file against its checksum and deletes a bad one.
+            for (var i = 0; i < files.Length; i++)
+            {
+                if (!release.EntryValidator(content[i].Key, files[i]))
+                    throw new InvalidDataException("The downloaded file " + files[i] + " does not match the checksum of " + content[i].Key);
+            }
+            return files;
         }
 
         /// <summary>

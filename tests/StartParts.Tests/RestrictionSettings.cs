@@ -4,7 +4,7 @@ using System.Linq;
 using Brarovo.Data;
 using Brarovo.Delivery.Services.Geocoding;
 
-namespace Delivery.Tests
+namespace StartParts.Tests
 {
     /// <summary>
     /// Delivery restriction settings as the client reads them (IDeliveryRestrictions and its parts),

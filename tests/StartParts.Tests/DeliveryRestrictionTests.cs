@@ -3,9 +3,9 @@ using System.Linq;
 using Brarovo.Data;
 using Brarovo.Delivery.Services.Geocoding;
 using Xunit;
-using Street = Delivery.Tests.Street;
+using Street = StartParts.Tests.Street;
 
-namespace Delivery.Tests
+namespace StartParts.Tests
 {
     /// <summary>
     /// The delivery check of 009 (Brarovo.Delivery.Services.Geocoding.CommonDeliveryRestrictionService)
