@@ -1,11 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors
 {
-    public class VScrollBar
+    /// <summary>A vertical scroll bar (Value, Maximum, LargeChange, ValueChanged of the Windows Forms one).</summary>
+    public class VScrollBar : System.Windows.Forms.VScrollBar
     {
-        public object Maximum { get; set; }
-        public object LargeChange { get; set; }
-        public object Value { get; set; }
-        public event System.EventHandler ValueChanged;
     }
 }

@@ -6,5 +6,8 @@ namespace DevExpress.XtraEditors
         private global::DevExpress.Utils.AppearanceObject appearance;
         /// <summary>The form's look; kept, not drawn.</summary>
         public global::DevExpress.Utils.AppearanceObject Appearance => appearance ?? (appearance = new global::DevExpress.Utils.AppearanceObject());
+        private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel;
+        /// <summary>The form's skin; kept, not drawn.</summary>
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel => lookAndFeel ?? (lookAndFeel = new global::DevExpress.LookAndFeel.UserLookAndFeel());
     }
 }
