@@ -69,6 +69,24 @@ namespace Brarovo.Framework.Common
         }
 
         /// <summary>
+        /// The position of the item in the sequence (compared with Equals), -1 when it is not there.
+        /// </summary>
+        public static int IndexOf<T>(this IEnumerable<T> items, T item)
+        {
+            var index = 0;
+            var comparer = EqualityComparer<T>.Default;
+            foreach (var current in items)
+            {
+                if (comparer.Equals(current, item))
+                {
+                    return index;
+                }
+                index++;
+            }
+            return -1;
+        }
+
+        /// <summary>
         /// The items as one line for logs: "[a, b, c]"; null items are written as "null".
         /// </summary>
         public static string AsText<T>(this IEnumerable<T> items)
