@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors
 {
-    public class VScrollBar
+    /// <summary>A vertical scroll bar (Value, Maximum, LargeChange, ValueChanged of the Windows Forms one).</summary>
+    public class VScrollBar : System.Windows.Forms.VScrollBar
     {
         public int Maximum { get; set; } = 100;
         public int LargeChange { get; set; } = 10;
