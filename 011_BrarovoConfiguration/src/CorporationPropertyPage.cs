@@ -7,7 +7,7 @@ using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using Brarovo.Common;
 using Brarovo.Data;
-using Brarovo.Data.Auditing;
+// using Brarovo.Data.Auditing; -- names no namespace of the client
 using Brarovo.Framework.Common;
 using Brarovo.UI.Common.Controls.Corporation;
 using Brarovo.UI.Common.Controls.Corporation.DateFormatSettings;
@@ -18,7 +18,7 @@ using Brarovo.GuiCommon.Properties;
 using Brarovo.Common.Extensions;
 using Brarovo.Configuration.Restaurant.CoursesNamesSettings;
 using Brarovo.Configuration.Restaurant.StoreAccountingSettings;
-using Brarovo.Data.Dto.Corporation;
+// using Brarovo.Data.Dto.Corporation; -- names no namespace of the client
 using Brarovo.Framework.Data;
 using Brarovo.Common.Ui.Helpers;
 using Brarovo.UI.Common.Controls.Validation;

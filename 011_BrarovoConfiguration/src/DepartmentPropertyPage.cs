@@ -7,13 +7,13 @@ using System.Windows.Forms;
 using DevExpress.XtraTab.ViewInfo;
 using Brarovo.Common;
 using Brarovo.Common.Licensing;
-using Brarovo.Configuration.Accounting;
-using Brarovo.Configuration.Common;
+// using Brarovo.Configuration.Accounting; -- names no namespace of the client
+// using Brarovo.Configuration.Common; -- names no namespace of the client
 using Brarovo.Configuration.Properties;
 using Brarovo.Configuration.Restaurant.CountrySettings;
-using Brarovo.Configuration.SalesDataExport;
+// using Brarovo.Configuration.SalesDataExport; -- names no namespace of the client
 using Brarovo.Data;
-using Brarovo.Data.Entities;
+// using Brarovo.Data.Entities; -- names no namespace of the client
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Validation;

@@ -7,7 +7,7 @@ using Brarovo.Common;
 using Brarovo.Common.Licensing;
 using Brarovo.Configuration.Restaurant.CountrySettings;
 using Brarovo.Data;
-using Brarovo.Data.Entities;
+// using Brarovo.Data.Entities; -- names no namespace of the client
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Validation;

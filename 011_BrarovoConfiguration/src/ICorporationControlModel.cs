@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Configuration.Rms;
+// using Configuration.Rms; -- names no namespace of the client
 
 namespace Brarovo.Configuration
 {

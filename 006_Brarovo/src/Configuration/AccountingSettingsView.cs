@@ -8,7 +8,7 @@ using Brarovo.Framework.Data;
 using Brarovo.Framework.Security;
 using Brarovo.Framework.UI.Common;
 using Brarovo.GuiCommon.Properties;
-using Brarovo.Store;
+// using Brarovo.Store; -- names no namespace of the client
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Security;

@@ -10,7 +10,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using Brarovo.Configuration.Properties;
 using Brarovo.Data;
-using Brarovo.Data.Rms;
+// using Brarovo.Data.Rms; -- names no namespace of the client
 using ColumnView=DevExpress.XtraGrid.Views.Base.ColumnView;
 using BaseView=DevExpress.XtraGrid.Views.Base.BaseView;
 using GridView=DevExpress.XtraGrid.Views.Grid.GridView;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Brarovo.Common.Licensing;
 using Brarovo.Configuration.Restaurant;
-using Brarovo.Configuration.Users;
+// using Brarovo.Configuration.Users; -- names no namespace of the client
 using Brarovo.Data;
 using Brarovo.Framework.Attributes.Localization;
 using Brarovo.Framework.Common;

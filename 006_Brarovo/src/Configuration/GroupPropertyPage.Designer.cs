@@ -1,5 +1,5 @@
 using System;
-using Brarovo.Configuration.Controls;
+// using Brarovo.Configuration.Controls; -- names no namespace of the client
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 

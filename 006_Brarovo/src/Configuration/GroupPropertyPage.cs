@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using Brarovo.Common;
-using Brarovo.Configuration.Restaurant.Print;
+// using Brarovo.Configuration.Restaurant.Print; -- names no namespace of the client
 using Brarovo.Configuration.Restaurant.ProductCookingPlaceOverride;
 using Brarovo.Data;
 using Brarovo.Framework.Common;

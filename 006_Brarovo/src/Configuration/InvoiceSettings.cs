@@ -3,8 +3,8 @@ using Brarovo.Data;
 using Brarovo.Data.Printing.SystemDocuments;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
-using Brarovo.Front.PrintTemplates.Internals;
-using Brarovo.Front.PrintTemplates.Printables;
+// using Brarovo.Front.PrintTemplates.Internals; -- names no namespace of the client
+// using Brarovo.Front.PrintTemplates.Printables; -- names no namespace of the client
 
 namespace Brarovo.Configuration {
     /// <summary>

@@ -14,7 +14,7 @@ using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Common.Helpers;
-using Brarovo.Initializers;
+// using Brarovo.Initializers; -- names no namespace of the client
 
 namespace Brarovo.Configuration
 {

@@ -5,12 +5,12 @@ using System.Windows.Forms;
 using Brarovo.Configuration.Properties;
 using Brarovo.Framework.Attributes;
 using Brarovo.Common.Collections;
-using Brarovo.GuiControls.Tree;
+// using Brarovo.GuiControls.Tree; -- names no namespace of the client
 using Brarovo.UI.Common.Helpers;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
-using Brarovo.GuiControls;
+// using Brarovo.GuiControls; -- names no namespace of the client
 
 using Brarovo.Common.Extensions;
 using Brarovo.GuiCommon;

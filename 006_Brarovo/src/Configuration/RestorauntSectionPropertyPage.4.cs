@@ -21,8 +21,8 @@ using Brarovo.Common;
 using Brarovo.Configuration.Properties;
 using Brarovo.Data;
 using Brarovo.Framework;
-using Brarovo.GuiControls;
-using Brarovo.GuiControls.DialogsTempAddress;
+// using Brarovo.GuiControls; -- names no namespace of the client
+// using Brarovo.GuiControls.DialogsTempAddress; -- names no namespace of the client
 using UserManager;
 
 namespace Brarovo.Configuration {

@@ -13,8 +13,8 @@ using Brarovo.Common;
 using Brarovo.Common.Licensing;
 using Brarovo.Configuration.Restaurant;
 using Brarovo.Configuration.Restaurant.ProductCookingPlaceOverride;
-using Brarovo.Configuration.SpecialControls;
-using Brarovo.Configuration.Utils;
+// using Brarovo.Configuration.SpecialControls; -- names no namespace of the client
+// using Brarovo.Configuration.Utils; -- names no namespace of the client
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.Currency;
@@ -30,7 +30,7 @@ using DevExpress.XtraGrid.Columns;
 using System.Reactive.Disposables;
 using Brarovo.Common.Utils;
 using Brarovo.UI.Gui_common;
-using Brarovo.Master;
+// using Brarovo.Master; -- names no namespace of the client
 
 namespace Brarovo.Configuration
 {

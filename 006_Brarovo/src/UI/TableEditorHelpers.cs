@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 using Brarovo.Common;
 using Brarovo.Common.Extensions;
 using Brarovo.Common.XmlModel;
-using Brarovo.Delivery.DeliveryRestrictions;
+// using Brarovo.Delivery.DeliveryRestrictions; -- names no namespace of the client
 using Brarovo.Common.DeliveryRestrictions;
 
 namespace Brarovo.UI

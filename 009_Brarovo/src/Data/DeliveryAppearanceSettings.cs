@@ -5,11 +5,11 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("DeliveryAppearanceSettings")]
-    public class DeliveryAppearanceSettings : CachedEntity
+    public class DeliveryAppearanceSettings : PersistedEntity
     {
         private bool enableSettings;
 
-        private object appearanceSettings;
+        private Dictionary<DeliveryAppearanceStatus, DeliveryAppearanceSetting> appearanceSettings = new Dictionary<DeliveryAppearanceStatus, DeliveryAppearanceSetting>();
 
         // Защищенный конструктор только для ORM.
         protected DeliveryAppearanceSettings()
@@ -21,15 +21,10 @@ namespace Brarovo.Data
         {
         }
 
-        public object AppearanceSettings
+        public Dictionary<DeliveryAppearanceStatus, DeliveryAppearanceSetting> AppearanceSettings
         {
             get { return appearanceSettings; }
             set { appearanceSettings = value; }
-        }
-
-        public object AsSequence()
-        {
-            return default(object);
         }
 
         public bool EnableSettings

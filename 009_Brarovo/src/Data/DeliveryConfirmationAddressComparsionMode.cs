@@ -4,21 +4,12 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    // A plain enum: the confirmation model names DISABLED in a DefaultValue attribute, which needs a constant.
     [DataClass("DeliveryConfirmationAddressComparsionMode")]
-    public class DeliveryConfirmationAddressComparsionMode
+    public enum DeliveryConfirmationAddressComparsionMode
     {
-        public static readonly DeliveryConfirmationAddressComparsionMode DISABLED = new DeliveryConfirmationAddressComparsionMode("DISABLED");
-
-        private readonly string name;
-
-        private DeliveryConfirmationAddressComparsionMode(string name)
-        {
-            this.name = name;
-        }
-
-        public override string ToString()
-        {
-            return name;
-        }
+        DISABLED,
+        STREET,
+        FULL_ADDRESS
     }
 }

@@ -15,7 +15,7 @@ namespace Brarovo.Data
 
         private bool showAlertTimerInMobile;
 
-        private object serviceType;
+        private DeliverySettingsServiceType serviceType;
 
         private int rangeAroundAddressForCompleteDelivery;
 
@@ -27,19 +27,19 @@ namespace Brarovo.Data
 
         private bool isValidateCourierLocationOnCompleteDelivery;
 
-        private object deliveryStickerPrintTimeOption;
+        private DeliveryStickerPrintTimeOption deliveryStickerPrintTimeOption;
 
-        private object deliveryServicePrintTimeOption;
+        private DeliveryServicePrintTimeOption deliveryServicePrintTimeOption;
 
-        private object deliveryPaymentTimeOption;
+        private DeliveryPaymentTimeOption deliveryPaymentTimeOption;
 
-        private object deliveryNumberGenerationOption;
+        private DeliveryNumberGenerationOption deliveryNumberGenerationOption;
 
-        private object deliveryInvoiceFormat;
+        private DeliveryInvoiceFormat deliveryInvoiceFormat;
 
         private object deliveryCities;
 
-        private object deliveryBillPrintTimeOption;
+        private DeliveryBillPrintTimeOption deliveryBillPrintTimeOption;
 
         private int deliveryBillCount;
 
@@ -107,7 +107,7 @@ namespace Brarovo.Data
             set { deliveryBillCount = value; }
         }
 
-        public object DeliveryBillPrintTimeOption
+        public DeliveryBillPrintTimeOption DeliveryBillPrintTimeOption
         {
             get { return deliveryBillPrintTimeOption; }
             set { deliveryBillPrintTimeOption = value; }
@@ -119,31 +119,31 @@ namespace Brarovo.Data
             set { deliveryCities = value; }
         }
 
-        public object DeliveryInvoiceFormat
+        public DeliveryInvoiceFormat DeliveryInvoiceFormat
         {
             get { return deliveryInvoiceFormat; }
             set { deliveryInvoiceFormat = value; }
         }
 
-        public object DeliveryNumberGenerationOption
+        public DeliveryNumberGenerationOption DeliveryNumberGenerationOption
         {
             get { return deliveryNumberGenerationOption; }
             set { deliveryNumberGenerationOption = value; }
         }
 
-        public object DeliveryPaymentTimeOption
+        public DeliveryPaymentTimeOption DeliveryPaymentTimeOption
         {
             get { return deliveryPaymentTimeOption; }
             set { deliveryPaymentTimeOption = value; }
         }
 
-        public object DeliveryServicePrintTimeOption
+        public DeliveryServicePrintTimeOption DeliveryServicePrintTimeOption
         {
             get { return deliveryServicePrintTimeOption; }
             set { deliveryServicePrintTimeOption = value; }
         }
 
-        public object DeliveryStickerPrintTimeOption
+        public DeliveryStickerPrintTimeOption DeliveryStickerPrintTimeOption
         {
             get { return deliveryStickerPrintTimeOption; }
             set { deliveryStickerPrintTimeOption = value; }
@@ -179,7 +179,7 @@ namespace Brarovo.Data
             set { rangeAroundAddressForCompleteDelivery = value; }
         }
 
-        public object ServiceType
+        public DeliverySettingsServiceType ServiceType
         {
             get { return serviceType; }
             set { serviceType = value; }

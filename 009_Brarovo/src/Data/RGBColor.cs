@@ -4,6 +4,9 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// A colour as the server keeps it: red, green and blue parts (0..255).
+    /// </summary>
     [DataClass("RGBColor")]
     public class RGBColor
     {
@@ -11,9 +14,17 @@ namespace Brarovo.Data
         {
         }
 
-        public object ToWindowsColor()
+        public RGBColor(int red, int green, int blue)
         {
-            return default(object);
+            Red = red;
+            Green = green;
+            Blue = blue;
         }
+
+        public int Red { get; set; }
+
+        public int Green { get; set; }
+
+        public int Blue { get; set; }
     }
 }

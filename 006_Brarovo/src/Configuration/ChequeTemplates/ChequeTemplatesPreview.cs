@@ -10,8 +10,8 @@ using Brarovo.Framework.Common.Print.Tags;
 using Brarovo.Framework.Common.Print.VirtualTape;
 using Brarovo.Framework.Common.Print.VirtualTape.Fonts;
 using Brarovo.Common.Ui.Print.VirtualTape.Encoders;
-using Brarovo.Front.PrintTemplates.CommonModels;
-using Brarovo.Front.PrintTemplates.Exceptions;
+// using Brarovo.Front.PrintTemplates.CommonModels; -- names no namespace of the client
+// using Brarovo.Front.PrintTemplates.Exceptions; -- names no namespace of the client
 
 namespace Brarovo.Configuration.ChequeTemplates
 {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 
 using Brarovo.Data;
 using Brarovo.Framework.Attributes.DataContract;

@@ -7,7 +7,7 @@ using Brarovo.Framework.Services;
 using Brarovo.Framework.UI.Common;
 using Brarovo.GuiCommon.Data;
 using Brarovo.Licensing.Client;
-using Brarovo.Licensing.Client.External.Models;
+// using Brarovo.Licensing.Client.External.Models; -- names no namespace of the client
 using Brarovo.UI.BRDCustomers.Cities;
 using Brarovo.UI.Common.Helpers;
 

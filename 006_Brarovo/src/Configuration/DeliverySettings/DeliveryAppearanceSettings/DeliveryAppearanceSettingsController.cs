@@ -16,17 +16,17 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryAppearanceSettings
         /// </summary>
         public static readonly List<DeliveryAppearanceStatus> DeliveryAppearanceStatusItems = new List<DeliveryAppearanceStatus>
             {
-                DeliveryAppearanceStatus.NotManaged,
-                DeliveryAppearanceStatus.DiscussingPossibility,
-                DeliveryAppearanceStatus.Overdue,
-                DeliveryAppearanceStatus.CreningToCooking,
-                DeliveryAppearanceStatus.PreparingForShipment,
-                DeliveryAppearanceStatus.CancellationStarted,
-                DeliveryAppearanceStatus.ReadyForShipment,
+                DeliveryAppearanceStatus.UNPROCESSED,
+                DeliveryAppearanceStatus.UNCONFIRMED,
+                DeliveryAppearanceStatus.WAIT_COOKING,
+                DeliveryAppearanceStatus.READY_FOR_COOKING,
+                DeliveryAppearanceStatus.COOKING_STARTED,
+                DeliveryAppearanceStatus.COOKING_COMPLETED,
+                DeliveryAppearanceStatus.WAITING,
                 DeliveryAppearanceStatus.CANCELLED,
                 DeliveryAppearanceStatus.CLOSED,
-                DeliveryAppearanceStatus.EnRoute,
-                DeliveryAppearanceStatus.GotIt
+                DeliveryAppearanceStatus.ON_WAY,
+                DeliveryAppearanceStatus.DELIVERED
             };
 
         private readonly CachedEntityRepository<Data.DeliveryAppearanceSettings> repository;

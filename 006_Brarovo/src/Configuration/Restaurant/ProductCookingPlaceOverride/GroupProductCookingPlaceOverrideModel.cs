@@ -1,9 +1,9 @@
-using Brarovo.Configuration.GroupViewModel;
+// using Brarovo.Configuration.GroupViewModel; -- names no namespace of the client
 using Brarovo.Data;
 using Brarovo.Framework.Attributes;
 using Brarovo.Framework.Attributes.JetBrains;
 using Brarovo.Framework.Common;
-using Brarovo.UI.Data;
+// using Brarovo.UI.Data; -- names no namespace of the client
 
 namespace Brarovo.Configuration.Restaurant.ProductCookingPlaceOverride
 {

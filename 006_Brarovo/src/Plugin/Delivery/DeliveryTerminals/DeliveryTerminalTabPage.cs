@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using Brarovo.Common.Licensing;
 using Brarovo.Configuration.Properties;
-using Brarovo.Configuration.Tenzo.Delivery;
+// using Brarovo.Configuration.Tenzo.Delivery; -- names no namespace of the client
 using Brarovo.Framework.UI.Common;
 
 namespace Brarovo.Plugin.Delivery.DeliveryTerminals
