@@ -294,7 +294,7 @@ namespace Brarovo.Configuration
 
         private void ValidateOfd()
         {
-            ofdValid = settings.ValidateOfd(visitor, ref ofdValidInfo);
+            ofdValid = settings.ValidateOfd(visitor, out ofdValidInfo);
             // Validate re-reads Valid, which calls ValidateAll with the updated ofdValid flag.
             Validate();
         }

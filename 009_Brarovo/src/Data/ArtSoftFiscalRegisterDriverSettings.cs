@@ -17,7 +17,7 @@ namespace Brarovo.Data
 
         private object customerDisplaySettings;
 
-        private object connectionInterface;
+        private ConnectionInterface connectionInterface;
 
         private int baudRate;
 
@@ -31,7 +31,7 @@ namespace Brarovo.Data
             set { baudRate = value; }
         }
 
-        public object ConnectionInterface
+        public ConnectionInterface ConnectionInterface
         {
             get { return connectionInterface; }
             set { connectionInterface = value; }
@@ -75,6 +75,21 @@ namespace Brarovo.Data
         {
             get { return protocolType; }
             set { protocolType = value; }
+        }
+
+        public override void Load(DeviceSettingsVisitor visitor)
+        {
+            visitor.Load(this);
+        }
+
+        public override void Store(DeviceSettingsVisitor visitor)
+        {
+            visitor.Store(this);
+        }
+
+        public override Brarovo.Configuration.IValidator CreateConfigPage(Brarovo.Configuration.IConfigPageCreator creator, Brarovo.Common.PreviousDeviceSettings previousDeviceSettings)
+        {
+            return creator.Create(this, previousDeviceSettings);
         }
     }
 }

@@ -14,5 +14,20 @@ namespace Brarovo.Data
         public CashServerDriverSettings(object arg0)
         {
         }
+
+        public override void Load(DeviceSettingsVisitor visitor)
+        {
+            visitor.Load(this);
+        }
+
+        public override void Store(DeviceSettingsVisitor visitor)
+        {
+            visitor.Store(this);
+        }
+
+        public override Brarovo.Configuration.IValidator CreateConfigPage(Brarovo.Configuration.IConfigPageCreator creator, Brarovo.Common.PreviousDeviceSettings previousDeviceSettings)
+        {
+            return creator.Create(this, previousDeviceSettings);
+        }
     }
 }

@@ -25,7 +25,10 @@ namespace Brarovo.Data
             set { autorun = value; }
         }
 
-        public void FillPreviousSettings(object arg0)
+        /// <summary>
+        /// Takes over what the device's earlier settings kept; plain settings keep nothing.
+        /// </summary>
+        public virtual void FillPreviousSettings(Brarovo.Common.PreviousDeviceSettings previousSettings)
         {
         }
 
@@ -47,22 +50,43 @@ namespace Brarovo.Data
             set { javaDriver = value; }
         }
 
-        public void Load(object arg0)
+        /// <summary>
+        /// Copies what the visitor holds into these settings (see DeviceSettingsVisitor).
+        /// </summary>
+        public virtual void Load(DeviceSettingsVisitor visitor)
         {
         }
 
-        public void Store(object arg0)
+        /// <summary>
+        /// Hands these settings to the visitor (see DeviceSettingsVisitor).
+        /// </summary>
+        public virtual void Store(DeviceSettingsVisitor visitor)
         {
         }
 
-        public bool ValidateOfd(object arg0, object arg1)
+        /// <summary>
+        /// Builds the settings sheet for these settings through the creator's overload for their type.
+        /// </summary>
+        public virtual Brarovo.Configuration.IValidator CreateConfigPage(Brarovo.Configuration.IConfigPageCreator creator, Brarovo.Common.PreviousDeviceSettings previousDeviceSettings)
         {
-            return default(bool);
+            return null;
         }
 
-        public bool ValidatePassword(object arg0)
+        /// <summary>
+        /// Checks the OFD data-transfer settings; settings without OFD data are always valid.
+        /// </summary>
+        public virtual bool ValidateOfd(DeviceSettingsVisitor visitor, out string info)
         {
-            return default(bool);
+            info = null;
+            return true;
+        }
+
+        /// <summary>
+        /// Checks the device password; settings without password rules take any password.
+        /// </summary>
+        public virtual bool ValidatePassword(string password)
+        {
+            return true;
         }
     }
 }

@@ -34,5 +34,20 @@ namespace Brarovo.Data
             get { return portNumber; }
             set { portNumber = value; }
         }
+
+        public override void Load(DeviceSettingsVisitor visitor)
+        {
+            visitor.Load(this);
+        }
+
+        public override void Store(DeviceSettingsVisitor visitor)
+        {
+            visitor.Store(this);
+        }
+
+        public override Brarovo.Configuration.IValidator CreateConfigPage(Brarovo.Configuration.IConfigPageCreator creator, Brarovo.Common.PreviousDeviceSettings previousDeviceSettings)
+        {
+            return creator.Create(this, previousDeviceSettings);
+        }
     }
 }

@@ -23,7 +23,7 @@ namespace Brarovo.Data
 
         private int drawerOptions;
 
-        private object connectionInterface;
+        private ConnectionInterface connectionInterface;
 
         private int baudRate;
 
@@ -37,7 +37,7 @@ namespace Brarovo.Data
             set { baudRate = value; }
         }
 
-        public object ConnectionInterface
+        public ConnectionInterface ConnectionInterface
         {
             get { return connectionInterface; }
             set { connectionInterface = value; }
@@ -89,6 +89,21 @@ namespace Brarovo.Data
         {
             get { return useSlipDoc; }
             set { useSlipDoc = value; }
+        }
+
+        public override void Load(DeviceSettingsVisitor visitor)
+        {
+            visitor.Load(this);
+        }
+
+        public override void Store(DeviceSettingsVisitor visitor)
+        {
+            visitor.Store(this);
+        }
+
+        public override Brarovo.Configuration.IValidator CreateConfigPage(Brarovo.Configuration.IConfigPageCreator creator, Brarovo.Common.PreviousDeviceSettings previousDeviceSettings)
+        {
+            return creator.Create(this, previousDeviceSettings);
         }
     }
 }

@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("IksSpsDriverSettings")]
+    public class IksSpsDriverSettings : DeviceSettings
+    {
+        private int portNumber;
+
+        private int baudRate;
+
+        private int cashierPin;
+
+        private InternalCustomerDisplaySettings customerDisplaySettings;
+
+        public int PortNumber
+        {
+            get { return portNumber; }
+            set { portNumber = value; }
+        }
+
+        public int BaudRate
+        {
+            get { return baudRate; }
+            set { baudRate = value; }
+        }
+
+        public int CashierPin
+        {
+            get { return cashierPin; }
+            set { cashierPin = value; }
+        }
+
+        public InternalCustomerDisplaySettings CustomerDisplaySettings
+        {
+            get { return customerDisplaySettings; }
+            set { customerDisplaySettings = value; }
+        }
+
+        public override void Load(DeviceSettingsVisitor visitor)
+        {
+            visitor.Load(this);
+        }
+
+        public override void Store(DeviceSettingsVisitor visitor)
+        {
+            visitor.Store(this);
+        }
+
+        public override Brarovo.Configuration.IValidator CreateConfigPage(Brarovo.Configuration.IConfigPageCreator creator, Brarovo.Common.PreviousDeviceSettings previousDeviceSettings)
+        {
+            return creator.Create(this, previousDeviceSettings);
+        }
+    }
+}
