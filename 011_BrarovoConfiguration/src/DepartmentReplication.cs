@@ -69,7 +69,7 @@ namespace Brarovo.Configuration
             replicationProp.ReplicationConfig = null;
             splitContainer.Panel2.Controls.Add(replicationProp);
             replicationProp.ReadOnly = true;
-            if (controlMode == ReplicationMode.Out)
+            if (controlMode == ReplicationMode.OUTCOMING)
             {
                 Text += Properties.Resources.DepartmentReplicationOutbox;
             }

@@ -437,7 +437,7 @@ namespace Brarovo.Configuration
 			// значения конфигов загрузки 
 			foreach (var replicationConfig in
 				EntityManager.INSTANCE.GetAll<ReplicationConfig>(
-					config => config.DepartmentSpecific.Count > 0 && config.ReplicationMode == ReplicationMode.DOWNLOAD && config.Id != this.replicationConfig.Id))
+					config => config.DepartmentSpecific.Count > 0 && config.ReplicationMode == ReplicationMode.INCOMING && config.Id != this.replicationConfig.Id))
 			{
 				GenerateDailyValues(values, ChartType.DownloadConfig, replicationConfig.ReplicationSchedule.RunAtSpecifiedTime ? replicationConfig.ReplicationSchedule.RunAtSpecifiedTimeList : null, replicationConfig.ReplicationSchedule.SpreadInterval, replicationConfig.DepartmentSpecific.Count);
 				GeneratePeriodValues(values, ChartType.DownloadConfig, replicationConfig.ReplicationSchedule.RunPeriodically ? replicationConfig.ReplicationSchedule.RunPeriodInterval : null, replicationConfig.ReplicationSchedule.RunPeriodStart, replicationConfig.ReplicationSchedule.SpreadInterval, replicationConfig.DepartmentSpecific.Count);
@@ -446,7 +446,7 @@ namespace Brarovo.Configuration
 			// значения конфигов выгрузки
 			foreach (var replicationConfig in
 				EntityManager.INSTANCE.GetAll<ReplicationConfig>(
-					config => config.DepartmentSpecific.Count > 0 && config.ReplicationMode == ReplicationMode.UPLOAD && config.Id != this.replicationConfig.Id))
+					config => config.DepartmentSpecific.Count > 0 && config.ReplicationMode == ReplicationMode.OUTCOMING && config.Id != this.replicationConfig.Id))
 			{
 				GenerateDailyValues(values, ChartType.UploadConfig, replicationConfig.ReplicationSchedule.RunAtSpecifiedTime ? replicationConfig.ReplicationSchedule.RunAtSpecifiedTimeList : null, replicationConfig.ReplicationSchedule.SpreadInterval, replicationConfig.DepartmentSpecific.Count);
 				GeneratePeriodValues(values, ChartType.UploadConfig, replicationConfig.ReplicationSchedule.RunPeriodically ? replicationConfig.ReplicationSchedule.RunPeriodInterval : null, replicationConfig.ReplicationSchedule.RunPeriodStart, replicationConfig.ReplicationSchedule.SpreadInterval, replicationConfig.DepartmentSpecific.Count);

@@ -33,7 +33,7 @@ namespace Brarovo.Data
 
         private string economicActivityClassificationCode;
 
-        private string detailedAddress;
+        private LegalAddress detailedAddress;
 
         private string correspondentAccount;
 
@@ -145,7 +145,7 @@ namespace Brarovo.Data
             set { correspondentAccount = value; }
         }
 
-        public string DetailedAddress
+        public LegalAddress DetailedAddress
         {
             get { return detailedAddress; }
             set { detailedAddress = value; }

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private object replicationSchedule;
 
-        private object replicationMode;
+        private ReplicationMode replicationMode;
 
         private string nameLocal;
 
@@ -49,7 +49,7 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
-        public object ReplicationMode
+        public ReplicationMode ReplicationMode
         {
             get { return replicationMode; }
             set { replicationMode = value; }
