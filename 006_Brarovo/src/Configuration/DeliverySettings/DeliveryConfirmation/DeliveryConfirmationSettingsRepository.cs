@@ -37,12 +37,12 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryConfirmation
         {
             // There is no query by revision: the result is always the one local singleton, wrapped
             // as a single-item list.
-            return Data.DeliveryConfirmationSettings.Instance.AsSequence().ToList();
+            return Brarovo.Data.DeliveryConfirmationSettings.Instance.AsSequence().ToList();
         }
 
         public override Data.DeliveryConfirmationSettings Load(Guid entityId)
         {
-            return Data.DeliveryConfirmationSettings.Instance;
+            return Brarovo.Data.DeliveryConfirmationSettings.Instance;
         }
     }
 }
