@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [RootEntity, DataClass("OrderType")]
     public class OrderType : PersistedEntity
     {
-        private object orderServiceType;
+        private OrderServiceType orderServiceType;
 
         private string nameLocal;
 
-        private string name;
+        private LocalizableValue name;
 
-        private object defaultForServiceType;
+        private bool? defaultForServiceType;
 
         // Защищенный конструктор только для ORM.
         protected OrderType()
@@ -25,17 +25,20 @@ namespace Brarovo.Data
         {
         }
 
-        public OrderType(object arg0, object arg1, object arg2)
+        public OrderType(Guid id, LocalizableValue name, OrderServiceType orderServiceType)
+            : base(id)
         {
+            this.name = name;
+            this.orderServiceType = orderServiceType;
         }
 
-        public object DefaultForServiceType
+        public bool? DefaultForServiceType
         {
             get { return defaultForServiceType; }
             set { defaultForServiceType = value; }
         }
 
-        public string Name
+        public LocalizableValue Name
         {
             get { return name; }
             set { name = value; }
@@ -43,11 +46,11 @@ namespace Brarovo.Data
 
         public string NameLocal
         {
-            get { return nameLocal; }
+            get { return name == null ? nameLocal : name.ToString(); }
             set { nameLocal = value; }
         }
 
-        public object OrderServiceType
+        public OrderServiceType OrderServiceType
         {
             get { return orderServiceType; }
             set { orderServiceType = value; }
