@@ -10,5 +10,10 @@ namespace Brarovo.Data
         public CardProcessingDeviceType()
         {
         }
+
+        public override void SubscribeEntityListener(IEntityListenerSubscriber subscriber)
+        {
+            subscriber.Subscribe(this);
+        }
     }
 }

@@ -26,5 +26,10 @@ namespace Brarovo.Data
             get { return prompt; }
             set { prompt = value; }
         }
+
+        public override void SubscribeEntityListener(IEntityListenerSubscriber subscriber)
+        {
+            subscriber.Subscribe(this);
+        }
     }
 }

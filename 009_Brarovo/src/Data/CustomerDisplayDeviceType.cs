@@ -10,5 +10,10 @@ namespace Brarovo.Data
         public CustomerDisplayDeviceType()
         {
         }
+
+        public override void SubscribeEntityListener(IEntityListenerSubscriber subscriber)
+        {
+            subscriber.Subscribe(this);
+        }
     }
 }

@@ -49,7 +49,10 @@ namespace Brarovo.Data
             set { javaDevice = value; }
         }
 
-        public void SubscribeEntityListener(object arg0)
+        /// <summary>
+        /// Lets the subscriber listen to the entities of this device type.
+        /// </summary>
+        public virtual void SubscribeEntityListener(IEntityListenerSubscriber subscriber)
         {
         }
     }

@@ -10,5 +10,10 @@ namespace Brarovo.Data
         public PrinterDeviceType()
         {
         }
+
+        public override void SubscribeEntityListener(IEntityListenerSubscriber subscriber)
+        {
+            subscriber.Subscribe(this);
+        }
     }
 }
