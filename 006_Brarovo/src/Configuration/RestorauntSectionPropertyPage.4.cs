@@ -23,7 +23,7 @@ using Brarovo.Data;
 using Brarovo.Framework;
 // using Brarovo.GuiControls; -- names no namespace of the client
 // using Brarovo.GuiControls.DialogsTempAddress; -- names no namespace of the client
-using UserManager;
+// using UserManager; -- names no namespace of the client
 
 namespace Brarovo.Configuration {
   #region Restoraunt section

@@ -51,7 +51,7 @@ namespace Brarovo.Data
 
         private bool mixEnabled;
 
-        private object kitchenProductCookingScenario;
+        private KitchenProductCookingScenario kitchenProductCookingScenario = new KitchenProductCookingScenario();
 
         private object kitchenColor;
 
@@ -251,7 +251,7 @@ namespace Brarovo.Data
             set { kitchenColor = value; }
         }
 
-        public object KitchenProductCookingScenario
+        public KitchenProductCookingScenario KitchenProductCookingScenario
         {
             get { return kitchenProductCookingScenario; }
             set { kitchenProductCookingScenario = value; }

@@ -62,5 +62,21 @@ namespace Brarovo.Common
         {
             return DateTime.MinValue.AddMinutes(minutes);
         }
+
+        /// <summary>
+        /// A time interval of the given seconds kept in a DateTime (as time after DateTime.MinValue).
+        /// </summary>
+        public static DateTime FromSeconds(this int seconds)
+        {
+            return DateTime.MinValue.AddSeconds(seconds);
+        }
+
+        /// <summary>
+        /// The whole seconds of a time interval kept in a DateTime (time after DateTime.MinValue).
+        /// </summary>
+        public static int ToSeconds(this DateTime interval)
+        {
+            return (int)(interval - DateTime.MinValue).TotalSeconds;
+        }
     }
 }

@@ -1,6 +1,6 @@
 using Brarovo.Common.Licensing;
 using Brarovo.UI;
-using UserManager.BusinessLogic;
+// using UserManager.BusinessLogic; -- names no namespace of the client
 using IMenuItemVisibleCondition = Brarovo.UI.Common.IMenuItemVisibleCondition;
 
 namespace Brarovo.Configuration.DeliverySettings
