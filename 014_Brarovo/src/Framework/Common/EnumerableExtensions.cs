@@ -67,5 +67,22 @@ namespace Brarovo.Framework.Common
         {
             return Array.IndexOf(array, item);
         }
+
+        /// <summary>
+        /// The items' texts joined with the separator.
+        /// </summary>
+        public static string Join<T>(this IEnumerable<T> items, string separator)
+        {
+            return string.Join(separator, items);
+        }
+
+        /// <summary>
+        /// True when some item stands in the sequence more than once.
+        /// </summary>
+        public static bool HasDuplicates<T>(this IEnumerable<T> items)
+        {
+            var seen = new HashSet<T>();
+            return items.Any(item => !seen.Add(item));
+        }
     }
 }
