@@ -72,12 +72,13 @@ namespace Brarovo.Data
 			return result;
 		}
 
+		/// <summary>Runs the call and waits for it; a null context (callers without a background task) waits without cancelling.</summary>
 		public AsyncResult<T> BackgroundCall(IBackgroundTaskContext context, bool showErrors = true)
 		{
 			var task = Task.Factory.StartNew(() => CallSync());
 			try
 			{
-				task.Wait(context.GetCancelToken());
+				task.Wait(context == null ? System.Threading.CancellationToken.None : context.GetCancelToken());
 			}
 			catch (OperationCanceledException)
 			{

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Configuration.DeliverySettings;
+using Brarovo.Configuration.DeliverySettings.DeliveryAppearanceSettings;
+using Brarovo.Configuration.DeliverySettings.DeliveryConfirmation;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using Server.Tests;
+using Xunit;
+
+namespace Configuration.Tests
+{
+    // The delivery confirmation and appearance tabs against the server stand-in: the settings are
+    // stored on the server, come into the entity cache, the tab shows them and saving sends them back.
+    public class DeliverySettingsTabsTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        public DeliverySettingsTabsTests()
+        {
+            var connected = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
+            Assert.Equal(ConnectionResult.NoError, connected);
+            UpdateManager.INSTANCE.BeginListen();
+        }
+
+        public void Dispose()
+        {
+            UpdateManager.INSTANCE.StopListen();
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(20))
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(condition());
+        }
+
+        private static IEnumerable<T> Descendants<T>(Control control) where T : Control
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is T found)
+                {
+                    yield return found;
+                }
+                foreach (var inner in Descendants<T>(child))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
+        [Fact]
+        public void ConfirmationTabShowsTheStoredRulesInHoursAndSavesThemBackInMinutes()
+        {
+            var stored = new DeliveryConfirmationSettings(Guid.NewGuid())
+            {
+                IsConfirmationEnabled = true,
+                ConfirmAllowedIntervalInMinutes = 100,
+                SumLimitation = true,
+                SumLimit = 500m
+            };
+            ServiceClientFactory.BrarovoSetupService.UpdateDeliveryConfirmationSettings(new ByValue<DeliveryConfirmationSettings>(stored)).CallSync();
+            WaitFor(() => DeliveryConfirmationSettings.Instance != null && DeliveryConfirmationSettings.Instance.ConfirmAllowedIntervalInMinutes == 100);
+
+            var page = new DeliveryConfirmationSettingsTabPage();
+            var control = page.CreateControl();
+            Assert.True(page.LoadData(control));
+            var spins = Descendants<SpinEdit>(control).ToList();
+            Assert.Equal(1.67m, spins[0].Value);
+            Assert.Contains(500m, spins.Select(s => s.Value));
+            Assert.True(Descendants<CheckEdit>(control).First().Checked);
+
+            var controller = new DeliveryConfirmationSettingsController(DeliveryConfirmationSettingsRepository.Instance);
+            var model = controller.CreateDeliveryConfirmationSettingsModel();
+            Assert.False(model.IsChanged);
+            model.AllowedInterval = 2.5m;
+            var updated = new ManualResetEventSlim();
+            EntityEventListener<DeliveryConfirmationSettings> listener = (entity, type) => updated.Set();
+            EntityManager.INSTANCE.AddListener(listener);
+            try
+            {
+                Assert.True(controller.Save(model).Succeed);
+                Assert.True(updated.Wait(TimeSpan.FromSeconds(20)));
+                WaitFor(() => DeliveryConfirmationSettings.Instance.ConfirmAllowedIntervalInMinutes == 150);
+            }
+            finally
+            {
+                EntityManager.INSTANCE.RemoveListener(listener);
+            }
+        }
+
+        [Fact]
+        public void AppearanceTabShowsOneRowPerDeliveryStatusWithItsColours()
+        {
+            var stored = new Brarovo.Data.DeliveryAppearanceSettings(Guid.NewGuid()) { EnableSettings = true };
+            ServiceClientFactory.BrarovoSetupService.UpdateDeliveryAppearanceSettings(new ByValue<Brarovo.Data.DeliveryAppearanceSettings>(stored)).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<Brarovo.Data.DeliveryAppearanceSettings>() != null);
+            var settings = EntityManager.INSTANCE.GetSingleton<Brarovo.Data.DeliveryAppearanceSettings>();
+            settings.AppearanceSettings[DeliveryAppearanceStatus.ON_WAY] = new DeliveryAppearanceSetting { BackColorStatus = new RGBColor(0, 128, 0) };
+
+            var page = new DeliveryAppearanceSettingsTabPage();
+            var control = page.CreateControl();
+            Assert.True(page.LoadData(control));
+
+            var view = (ColumnView)Descendants<GridControl>(control).Single().MainView;
+            Assert.Equal(DeliveryAppearanceSettingsController.DeliveryAppearanceStatusItems.Count, view.RowCount);
+            var rows = Enumerable.Range(0, view.RowCount).Select(i => (DeliveryAppearanceSettingsListRecord)view.GetRow(i)).ToList();
+            var onWay = rows.Single(r => r.Status == DeliveryAppearanceStatus.ON_WAY);
+            Assert.Equal(128, onWay.BackColor.G);
+            Assert.True(rows.Where(r => r != onWay).All(r => r.BackColor.IsEmpty));
+            Assert.True(Descendants<CheckEdit>(control).Single().Checked);
+        }
+    }
+}
