@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private List<Terminal> terminals;
 
-        private object tables;
+        private List<Table> tables = new List<Table>();
 
         private bool summaryServiceCheque;
 
@@ -47,7 +47,6 @@ namespace Brarovo.Data
 
         private object orderAlertSettings;
 
-        private object notDeletedTables;
 
         private bool mixEnabled;
 
@@ -263,10 +262,12 @@ namespace Brarovo.Data
             set { mixEnabled = value; }
         }
 
-        public object NotDeletedTables
+        /// <summary>
+        /// The section's tables that are not deleted.
+        /// </summary>
+        public List<Table> NotDeletedTables
         {
-            get { return notDeletedTables; }
-            set { notDeletedTables = value; }
+            get { return tables.FindAll(table => table != null && !table.Deleted); }
         }
 
         public object OrderAlertSettings
@@ -371,7 +372,7 @@ namespace Brarovo.Data
             set { summaryServiceCheque = value; }
         }
 
-        public object Tables
+        public List<Table> Tables
         {
             get { return tables; }
             set { tables = value; }
