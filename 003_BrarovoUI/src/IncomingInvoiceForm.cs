@@ -385,7 +385,7 @@ namespace Brarovo.UI
                 panelRefreshOkCancelApplyPanel.ButtonOK.Enabled = okButtonEnabled;
                 checkEditProcessed.Enabled = checkProcessedEnabled;
 
-                var isMainFieldsEditable = (GetOpenModeFromDocumentData() & InvoiceEditMode.EDIT) == InvoiceEditMode.EDIT;
+                var isMainFieldsEditable = (GetOpenModeFromDocumentData() & DocumentOpenMode.Edit) == DocumentOpenMode.Edit;
                 textEditInvoice.Enabled = isMainFieldsEditable;
                 completionConception.Enabled = isMainFieldsEditable;
                 dateEditIncomingDate.Enabled = isMainFieldsEditable;

@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Brarovo.Common;
 using Brarovo.Data;
-using Brarovo.Data.Services;
+// absent namespace (its types are elsewhere): using Brarovo.Data.Services;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.DataTerminal;
 using Brarovo.Framework.Plugin;

@@ -28,7 +28,7 @@ using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 using Brarovo.UI.Common.src.Controls.ProductTypeFilterControl;
-using Brarovo.UI.Common.Windows;
+// absent namespace (its types are elsewhere): using Brarovo.UI.Common.Windows;
 using Brarovo.UI.Extensions;
 using Brarovo.UI.Finances.Documents;
 using Brarovo.UI.Properties;

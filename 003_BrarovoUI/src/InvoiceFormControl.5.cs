@@ -27,10 +27,10 @@ using Brarovo.Common.Licensing;
 using Brarovo.Common.UI.Validation;
 using Brarovo.Common.Wpf.Helpers;
 using Brarovo.Data;
-using Brarovo.Data.Accounting.Invoices;
-using Brarovo.Data.Core;
-using Brarovo.Data.Report.Environment;
-using Brarovo.Data.ValueLists;
+// absent namespace (its types are elsewhere): using Brarovo.Data.Accounting.Invoices;
+// absent namespace (its types are elsewhere): using Brarovo.Data.Core;
+// absent namespace (its types are elsewhere): using Brarovo.Data.Report.Environment;
+// absent namespace (its types are elsewhere): using Brarovo.Data.ValueLists;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.Currency;
 using Brarovo.Framework.Common.Parsing;
@@ -93,7 +93,7 @@ namespace Brarovo.UI
 		{
 			// A new document has no saved state yet, so the grid, OK/Cancel panel and processing
 			// checkboxes stay off and no rights are checked.
-			if (OpenMode == DocumentOpenMode.New)
+			if (OpenMode == DocumentOpenMode.None)
 			{
 				gridInvoice.Visible = false;
 				panelRefreshOkCancelApplyPanel.Enabled = false;

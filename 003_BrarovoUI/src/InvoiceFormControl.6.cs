@@ -39,7 +39,7 @@ namespace Brarovo.UI
 	using Brarovo.UI.Helpers;
 	using Brarovo.UI.Invoices.Pricing;
 	using Brarovo.UI.Properties;
-	using Brarovo.UI.Report.Builders;
+	// absent namespace (its types are elsewhere): using Brarovo.UI.Report.Builders;
 	using static Framework.Common.Chains.ChainUtils;
 	using static Framework.Common.EnumerableExtensions;
 	using static Framework.Common.ListExtensions;

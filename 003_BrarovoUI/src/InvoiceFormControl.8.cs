@@ -505,7 +505,7 @@ namespace Brarovo.UI
             // PROCESSED_ONLY invoices always open read-only, whatever the base class decides.
             if (invoiceEditMode == InvoiceEditMode.PROCESSED_ONLY)
             {
-                return DocumentOpenMode.ReadOnly;
+                return DocumentOpenMode.View;
             }
             return base.GetOpenModeFromDocumentData();
         }

@@ -255,7 +255,7 @@ namespace Brarovo.UI
             DialogResult dlg;
             using (var form = new PaymentTypeForm())
 		    {
-                form.SetData(null);
+                form.SetData((Brarovo.Data.PaymentType)null);
                 dlg = form.ShowDialog(MainFormInstance.MainForm);
             }
 

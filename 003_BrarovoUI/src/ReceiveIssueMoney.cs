@@ -23,7 +23,7 @@ using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Helpers;
-using Brarovo.UI.DiscountSystem.BaseDiscountCurrency;
+// absent namespace (its types are elsewhere): using Brarovo.UI.DiscountSystem.BaseDiscountCurrency;
 using Brarovo.UI.src.CashOrder.Decorators;
 
 using Brarovo.Common.Licensing;

@@ -11,7 +11,7 @@ using Brarovo.Data;
 using Brarovo.Framework;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.UI.Common;
-using Brarovo.Printing;
+// absent namespace (its types are elsewhere): using Brarovo.Printing;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Completion;
 using Brarovo.UI.Common.Controls.Completion;

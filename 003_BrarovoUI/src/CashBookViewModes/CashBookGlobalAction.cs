@@ -1,6 +1,6 @@
 using Brarovo.UI.Common;
 using Brarovo.Data;
-using Brarovo.Data.Accounting;
+// absent namespace (its types are elsewhere): using Brarovo.Data.Accounting;
 using static Brarovo.Data.Store;
 using Brarovo.UI.Properties;
 using Brarovo.Common.Extensions;

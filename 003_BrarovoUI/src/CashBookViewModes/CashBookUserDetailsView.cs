@@ -2,11 +2,11 @@ using Brarovo.Common;
 using Brarovo.Common.Extensions;
 using Brarovo.UI.Common;
 using Brarovo.Data;
-using Brarovo.Data.Accounting;
+// absent namespace (its types are elsewhere): using Brarovo.Data.Accounting;
 using static Brarovo.Data.Store;
 using System;
 using Brarovo.UI.Properties;
-using Brarovo.Data.Hr;
+// absent namespace (its types are elsewhere): using Brarovo.Data.Hr;
 using Brarovo.UI.Common.Controls.Completion;
 
 namespace Brarovo.UI.CashBookViewModes

@@ -1,5 +1,5 @@
 using Brarovo.Data;
-using Brarovo.Data.DateTimeProxies;
+// absent namespace (its types are elsewhere): using Brarovo.Data.DateTimeProxies;
 using Brarovo.Framework.Common;
 
 namespace Brarovo.UI.Foodcost

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Brarovo.Common.Extensions;
 using Brarovo.Data;
-using Brarovo.Data.OrderTemplates;
+// absent namespace (its types are elsewhere): using Brarovo.Data.OrderTemplates;
 using Brarovo.UI.Common.Helpers;
 
 namespace Brarovo.UI.Foodcost

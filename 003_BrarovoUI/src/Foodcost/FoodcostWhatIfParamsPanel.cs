@@ -1,6 +1,6 @@
 using Brarovo.Data;
-using Brarovo.Data.DateTimeProxies;
-using Brarovo.Data.Suppliers;
+// absent namespace (its types are elsewhere): using Brarovo.Data.DateTimeProxies;
+// absent namespace (its types are elsewhere): using Brarovo.Data.Suppliers;
 using Brarovo.Framework.Common;
 using Brarovo.UI.Invoices;
 using Brarovo.Framework.Data.LazyLoaders;

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using Brarovo.Common.Models;
 using Brarovo.Data;
-using Brarovo.Data.View;
+// absent namespace (its types are elsewhere): using Brarovo.Data.View;
 using Brarovo.Framework.Humanizer;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;

@@ -15,7 +15,7 @@ using Brarovo.UI.Invoices.ViewRecordCreator;
 using Brarovo.UI.Invoices.Views;
 using Brarovo.UI.PrintTemplates.Models.Common;
 using Brarovo.UI.PrintTemplates.Core.Providers;
-using Brarovo.Data.Projections;
+// absent namespace (its types are elsewhere): using Brarovo.Data.Projections;
 using Brarovo.Common.Models;
 using Brarovo.Framework.Common.XmlSerialization;
 

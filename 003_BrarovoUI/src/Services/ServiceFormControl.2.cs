@@ -14,7 +14,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Brarovo.Common;
 using Brarovo.Data;
-using Brarovo.Data.Products;
+// absent namespace (its types are elsewhere): using Brarovo.Data.Products;
 using Brarovo.Framework.Common.Currency;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
@@ -238,7 +238,7 @@ namespace Brarovo.UI.Services
 		{
 			// With no open mode the grid and buttons are disabled and the rights checks below are
 			// skipped.
-			if (OpenMode == DocumentOpenMode.Nothing) {
+			if (OpenMode == DocumentOpenMode.None) {
 				gridService.Visible = false;
 				panelRefreshOkCancelApplyPanel.Enabled = false;
 				checkEditProcessed.Enabled = false;

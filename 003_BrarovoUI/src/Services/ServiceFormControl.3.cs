@@ -57,7 +57,7 @@ namespace Brarovo.UI.Services
 		protected override DocumentOpenMode GetOpenModeFromDocumentData()
 		{
 			// In storage mode the document opens view-only, whatever the document data says.
-			return invoiceEditMode == InvoiceEditMode.STORAGE ? DocumentOpenMode.VIEW_ONLY : base.GetOpenModeFromDocumentData();
+			return invoiceEditMode == InvoiceEditMode.STORAGE ? DocumentOpenMode.View : base.GetOpenModeFromDocumentData();
 		}
 
 		protected override void ApplyOpenMode()

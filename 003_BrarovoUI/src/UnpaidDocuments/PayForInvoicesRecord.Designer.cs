@@ -1,5 +1,5 @@
 using Brarovo.Data;
-using Brarovo.Data.Print;
+// absent namespace (its types are elsewhere): using Brarovo.Data.Print;
 using Brarovo.UI.Common;
 
 namespace Brarovo.UI.UnpaidDocuments

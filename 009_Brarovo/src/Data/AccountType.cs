@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private int length;
 
-        private Group group;
+        private AccountTypeGroup group;
 
         private CounteragentType counteragentType;
 
@@ -49,7 +49,7 @@ namespace Brarovo.Data
             return default(string);
         }
 
-        public Group Group
+        public AccountTypeGroup Group
         {
             get { return group; }
             set { group = value; }

@@ -1,4 +1,5 @@
 using System;
+using Brarovo.Framework.Data;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
@@ -75,7 +76,7 @@ namespace Brarovo.Data
 			getServerPropertyCaller = new RemoteMethodCaller("brarovoSetup", "getServerProperty");
 			getServerPropertyCaller.AddArg("propertyName", typeof(string));
 			updateMidaRex1SettingsCaller = new RemoteMethodCaller("brarovoSetup", "updateMidaRex1Settings");
-			updateMidaRex1SettingsCaller.AddArg("midaRex1Settings", typeof(object));
+			updateMidaRex1SettingsCaller.AddArg("midaRex1Settings", typeof(ByValue<MidaRex1Settings>));
 			updateConceptionCaller = new RemoteMethodCaller("brarovoSetup", "updateConception");
 			updateConceptionCaller.AddArg("conception", typeof(object));
 			createAutoAdditionSettingsCaller = new RemoteMethodCaller("brarovoSetup", "createAutoAdditionSettings");
@@ -154,7 +155,7 @@ namespace Brarovo.Data
 			return getServerPropertyCaller.CreateCall<string>(new object[] { propertyName });
 		}
 
-		public IServiceMethodCall<object> UpdateMidaRex1Settings(object midaRex1Settings)
+		public IServiceMethodCall<object> UpdateMidaRex1Settings(ByValue<MidaRex1Settings> midaRex1Settings)
 		{
 			return updateMidaRex1SettingsCaller.CreateCall<object>(new object[] { midaRex1Settings });
 		}

@@ -19,31 +19,31 @@ namespace Brarovo.Data
 		internal CounteragentSummaryReportsService()
 		{
 			selectClientSummaryReportCaller = new RemoteMethodCaller("counteragentSummaryReports", "selectClientSummaryReport");
-			selectClientSummaryReportCaller.AddArg("dateTime", typeof(object));
+			selectClientSummaryReportCaller.AddArg("dateTime", typeof(DateTime));
 			selectClientSummaryReportCaller.AddArg("checkedDepartments", typeof(List<DepartmentEntity>));
 			selectSupplierSummaryReportCaller = new RemoteMethodCaller("counteragentSummaryReports", "selectSupplierSummaryReport");
-			selectSupplierSummaryReportCaller.AddArg("dateTime", typeof(object));
+			selectSupplierSummaryReportCaller.AddArg("dateTime", typeof(DateTime));
 			selectSupplierSummaryReportCaller.AddArg("checkedDepartments", typeof(List<DepartmentEntity>));
 			selectEmployeeSummaryReportCaller = new RemoteMethodCaller("counteragentSummaryReports", "selectEmployeeSummaryReport");
-			selectEmployeeSummaryReportCaller.AddArg("dateTime", typeof(object));
+			selectEmployeeSummaryReportCaller.AddArg("dateTime", typeof(DateTime));
 			selectEmployeeSummaryReportCaller.AddArg("callRoles", typeof(HashSet<Role>));
-			selectEmployeeSummaryReportCaller.AddArg("arg2", typeof(object));
+			selectEmployeeSummaryReportCaller.AddArg("arg2", typeof(bool));
 			selectEmployeeSummaryReportCaller.AddArg("checkedDepartments", typeof(List<DepartmentEntity>));
 		}
 
-		public IServiceMethodCall<object> SelectClientSummaryReport(object dateTime, List<DepartmentEntity> checkedDepartments)
+		public IServiceMethodCall<CounteragentSummaryReport> SelectClientSummaryReport(DateTime dateTime, List<DepartmentEntity> checkedDepartments)
 		{
-			return selectClientSummaryReportCaller.CreateCall<object>(new object[] { dateTime, checkedDepartments });
+			return selectClientSummaryReportCaller.CreateCall<CounteragentSummaryReport>(new object[] { dateTime, checkedDepartments });
 		}
 
-		public IServiceMethodCall<object> SelectSupplierSummaryReport(object dateTime, List<DepartmentEntity> checkedDepartments)
+		public IServiceMethodCall<CounteragentSummaryReport> SelectSupplierSummaryReport(DateTime dateTime, List<DepartmentEntity> checkedDepartments)
 		{
-			return selectSupplierSummaryReportCaller.CreateCall<object>(new object[] { dateTime, checkedDepartments });
+			return selectSupplierSummaryReportCaller.CreateCall<CounteragentSummaryReport>(new object[] { dateTime, checkedDepartments });
 		}
 
-		public IServiceMethodCall<object> SelectEmployeeSummaryReport(object dateTime, HashSet<Role> callRoles, object arg2, List<DepartmentEntity> checkedDepartments)
+		public IServiceMethodCall<CounteragentSummaryReport> SelectEmployeeSummaryReport(DateTime dateTime, HashSet<Role> callRoles, bool arg2, List<DepartmentEntity> checkedDepartments)
 		{
-			return selectEmployeeSummaryReportCaller.CreateCall<object>(new object[] { dateTime, callRoles, arg2, checkedDepartments });
+			return selectEmployeeSummaryReportCaller.CreateCall<CounteragentSummaryReport>(new object[] { dateTime, callRoles, arg2, checkedDepartments });
 		}
 	}
 }

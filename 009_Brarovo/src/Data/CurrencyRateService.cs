@@ -21,17 +21,17 @@ namespace Brarovo.Data
 			getRatesCaller.AddArg("dateTo", typeof(DateTime?));
 			getRatesCaller.AddArg("currency", typeof(CurrencyEntity));
 			applyChangesCaller = new RemoteMethodCaller("currencyRate", "applyChanges");
-			applyChangesCaller.AddArg("toInsert", typeof(object));
-			applyChangesCaller.AddArg("toUpdate", typeof(object));
-			applyChangesCaller.AddArg("toDelete", typeof(object));
+			applyChangesCaller.AddArg("toInsert", typeof(ICollection<CurrencyRate>));
+			applyChangesCaller.AddArg("toUpdate", typeof(ICollection<CurrencyRate>));
+			applyChangesCaller.AddArg("toDelete", typeof(ICollection<CurrencyRate>));
 		}
 
-		public IServiceMethodCall<object> GetRates(DateTime? dateFrom, DateTime? dateTo, CurrencyEntity currency)
+		public IServiceMethodCall<ICollection<CurrencyRate>> GetRates(DateTime? dateFrom, DateTime? dateTo, CurrencyEntity currency)
 		{
-			return getRatesCaller.CreateCall<object>(new object[] { dateFrom, dateTo, currency });
+			return getRatesCaller.CreateCall<ICollection<CurrencyRate>>(new object[] { dateFrom, dateTo, currency });
 		}
 
-		public IServiceMethodCall<object> ApplyChanges(object toInsert, object toUpdate, object toDelete)
+		public IServiceMethodCall<object> ApplyChanges(ICollection<CurrencyRate> toInsert, ICollection<CurrencyRate> toUpdate, ICollection<CurrencyRate> toDelete)
 		{
 			return applyChangesCaller.CreateCall<object>(new object[] { toInsert, toUpdate, toDelete });
 		}

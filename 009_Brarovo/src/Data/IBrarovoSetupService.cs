@@ -1,4 +1,5 @@
 using System;
+using Brarovo.Framework.Data;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
@@ -12,7 +13,7 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<string> GetServerProperty(string propertyName);
 
-		IServiceMethodCall<object> UpdateMidaRex1Settings(object midaRex1Settings);
+		IServiceMethodCall<object> UpdateMidaRex1Settings(ByValue<MidaRex1Settings> midaRex1Settings);
 
 		IServiceMethodCall<object> UpdateConception(object conception);
 

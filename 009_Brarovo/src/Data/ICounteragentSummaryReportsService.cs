@@ -10,10 +10,10 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICounteragentSummaryReportsService
 	{
-		IServiceMethodCall<object> SelectClientSummaryReport(object dateTime, List<DepartmentEntity> checkedDepartments);
+		IServiceMethodCall<CounteragentSummaryReport> SelectClientSummaryReport(DateTime dateTime, List<DepartmentEntity> checkedDepartments);
 
-		IServiceMethodCall<object> SelectSupplierSummaryReport(object dateTime, List<DepartmentEntity> checkedDepartments);
+		IServiceMethodCall<CounteragentSummaryReport> SelectSupplierSummaryReport(DateTime dateTime, List<DepartmentEntity> checkedDepartments);
 
-		IServiceMethodCall<object> SelectEmployeeSummaryReport(object dateTime, HashSet<Role> callRoles, object arg2, List<DepartmentEntity> checkedDepartments);
+		IServiceMethodCall<CounteragentSummaryReport> SelectEmployeeSummaryReport(DateTime dateTime, HashSet<Role> callRoles, bool arg2, List<DepartmentEntity> checkedDepartments);
 	}
 }

@@ -10,8 +10,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ICurrencyRateService
 	{
-		IServiceMethodCall<object> GetRates(DateTime? dateFrom, DateTime? dateTo, CurrencyEntity currency);
+		IServiceMethodCall<ICollection<CurrencyRate>> GetRates(DateTime? dateFrom, DateTime? dateTo, CurrencyEntity currency);
 
-		IServiceMethodCall<object> ApplyChanges(object toInsert, object toUpdate, object toDelete);
+		IServiceMethodCall<object> ApplyChanges(ICollection<CurrencyRate> toInsert, ICollection<CurrencyRate> toUpdate, ICollection<CurrencyRate> toDelete);
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using Brarovo.Framework.Data;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
@@ -10,6 +11,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IMidaRexSettingsService
 	{
-		IServiceMethodCall<object> UpdateOrCreateMidaRexSettings(object midaRexSettings);
+		IServiceMethodCall<object> UpdateOrCreateMidaRexSettings(ByValue<MidaRexSettings> midaRexSettings);
 	}
 }

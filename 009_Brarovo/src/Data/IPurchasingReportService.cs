@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IPurchasingReportService
 	{
-		IServiceMethodCall<object> BuildReport(DateTime date, DateTime date2, HashSet<User> selectedSuppliers, HashSet<Store> selectedStores);
+		IServiceMethodCall<ICollection<PurchasingReportRecord>> BuildReport(DateTime date, DateTime date2, HashSet<User> selectedSuppliers, HashSet<Store> selectedStores);
 	}
 }

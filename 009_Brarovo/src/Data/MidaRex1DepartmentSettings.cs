@@ -19,8 +19,11 @@ namespace Brarovo.Data
         {
         }
 
-        public MidaRex1DepartmentSettings(object arg0, object arg1, object arg2)
+        public MidaRex1DepartmentSettings(MidaRex1PosServerLocation posServerLocation, string posServerAddress, string password)
         {
+            this.posServerLocation = posServerLocation;
+            this.posServerAddress = posServerAddress;
+            this.password = password;
         }
 
         public string Password

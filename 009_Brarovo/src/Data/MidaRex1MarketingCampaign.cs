@@ -21,8 +21,22 @@ namespace Brarovo.Data
         {
         }
 
-        public MidaRex1MarketingCampaign(object arg0, object arg1, object arg2, object arg3, object arg4)
+        public MidaRex1MarketingCampaign(Guid id, string name, string programName, bool isApplicable, bool isCertificate)
         {
+            this.id = id;
+            this.name = name;
+            this.programName = programName;
+            this.isApplicable = isApplicable;
+            this.isCertificate = isCertificate;
+            displayName = string.IsNullOrEmpty(programName) ? name : name + " (" + programName + ")";
+        }
+
+        private string programName;
+
+        public string ProgramName
+        {
+            get { return programName; }
+            set { programName = value; }
         }
 
         public string DisplayName

@@ -1,4 +1,5 @@
 using System;
+using Brarovo.Framework.Data;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
@@ -15,10 +16,10 @@ namespace Brarovo.Data
 		internal MidaRexSettingsService()
 		{
 			updateOrCreateMidaRexSettingsCaller = new RemoteMethodCaller("midaRexSettings", "updateOrCreateMidaRexSettings");
-			updateOrCreateMidaRexSettingsCaller.AddArg("midaRexSettings", typeof(object));
+			updateOrCreateMidaRexSettingsCaller.AddArg("midaRexSettings", typeof(ByValue<MidaRexSettings>));
 		}
 
-		public IServiceMethodCall<object> UpdateOrCreateMidaRexSettings(object midaRexSettings)
+		public IServiceMethodCall<object> UpdateOrCreateMidaRexSettings(ByValue<MidaRexSettings> midaRexSettings)
 		{
 			return updateOrCreateMidaRexSettingsCaller.CreateCall<object>(new object[] { midaRexSettings });
 		}

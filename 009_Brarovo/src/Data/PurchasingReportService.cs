@@ -21,9 +21,9 @@ namespace Brarovo.Data
 			buildReportCaller.AddArg("selectedStores", typeof(HashSet<Store>));
 		}
 
-		public IServiceMethodCall<object> BuildReport(DateTime date, DateTime date2, HashSet<User> selectedSuppliers, HashSet<Store> selectedStores)
+		public IServiceMethodCall<ICollection<PurchasingReportRecord>> BuildReport(DateTime date, DateTime date2, HashSet<User> selectedSuppliers, HashSet<Store> selectedStores)
 		{
-			return buildReportCaller.CreateCall<object>(new object[] { date, date2, selectedSuppliers, selectedStores });
+			return buildReportCaller.CreateCall<ICollection<PurchasingReportRecord>>(new object[] { date, date2, selectedSuppliers, selectedStores });
 		}
 	}
 }

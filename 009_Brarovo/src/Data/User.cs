@@ -85,7 +85,7 @@ namespace Brarovo.Data
 
         private string bank;
 
-        private object assignedToDepartments;
+        private HashSet<DepartmentEntity> assignedToDepartments;
 
         private bool allowInvoiceIncomeNotInPriceList;
 
@@ -158,7 +158,7 @@ namespace Brarovo.Data
             return default(object);
         }
 
-        public object AssignedToDepartments
+        public HashSet<DepartmentEntity> AssignedToDepartments
         {
             get { return assignedToDepartments; }
             set { assignedToDepartments = value; }
@@ -448,6 +448,14 @@ namespace Brarovo.Data
         {
             get { return userType; }
             set { userType = value; }
+        }
+    
+        /// <summary>
+        /// The departments the employee is assigned to; empty when none are set.
+        /// </summary>
+        public ICollection<DepartmentEntity> GetEmployeeDepartments()
+        {
+            return assignedToDepartments ?? new HashSet<DepartmentEntity>();
         }
     }
 }

@@ -10,7 +10,7 @@ using Brarovo.UI.Invoices.Validation;
 using Brarovo.UI.Invoices.Validation.GridRowValidation;
 using Brarovo.UI.Products;
 using Brarovo.UI.Properties;
-using Brarovo.UI.User;
+// absent namespace (its types are elsewhere): using Brarovo.UI.User;
 
 namespace Brarovo.UI.Invoices.Pricing
 {

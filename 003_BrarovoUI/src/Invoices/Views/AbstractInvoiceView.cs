@@ -20,7 +20,7 @@ using DevExpress.XtraTreeList.Nodes;
 using Brarovo.Common;
 using Brarovo.Controls.Groups.Hierarchy;
 using Brarovo.Data;
-using Brarovo.Data.Type;
+// absent namespace (its types are elsewhere): using Brarovo.Data.Type;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.Nomenclature;
 using Brarovo.Framework.UI.Common;

@@ -1,0 +1,61 @@
+// Namespaces that files of part 003 import and that no file declares: declared here so that
+// those using directives resolve.
+namespace Brarovo.Controls.Groups.Hierarchy
+{
+}
+
+namespace Brarovo.DiscountSystem
+{
+}
+
+namespace Brarovo.Framework.Data.LazyLoaders
+{
+}
+
+namespace Brarovo.Front.Api.UI
+{
+}
+
+namespace Brarovo.PluginInterfaces.PrintTemplate
+{
+}
+
+namespace Brarovo.Positions
+{
+}
+
+namespace Brarovo.UI.Controls
+{
+}
+
+namespace Brarovo.UI.Core.Common
+{
+}
+
+namespace Brarovo.UI.Documents.Invoices.Expanders
+{
+}
+
+namespace Brarovo.UI.Finances.Controllers
+{
+}
+
+namespace Brarovo.UI.Finances.Documents
+{
+}
+
+namespace Brarovo.UI.Finances.ServicePointSupply
+{
+}
+
+namespace Brarovo.UI.Products.Dialogs
+{
+}
+
+namespace Brarovo.UI.Reports.Spoilage
+{
+}
+
+namespace Brarovo.Ui.Core.Events
+{
+}
