@@ -10,7 +10,7 @@ using Brarovo.UI.Common;
 using Brarovo.UI.Properties;
 using Brarovo.UI.SalesAnalysis;
 using Brarovo.UI.Validation;
-using EventArgs = Brarovo.Framework.Common.EventArgs;
+// no non-generic Brarovo.Framework.Common.EventArgs exists (only EventArgs<T>): using EventArgs = Brarovo.Framework.Common.EventArgs;
 
 namespace Brarovo.UI.Foodcost
 {

@@ -11,13 +11,13 @@ namespace Brarovo.Data
 
         private User supplier;
 
-        private DateTime manualPaymentDate;
+        private DateTime? manualPaymentDate;
 
-        private List<object> items;
+        private List<AbstractInvoiceItem> items;
 
         private string invoice;
 
-        private DateTime dueDate;
+        private DateTime? dueDate;
 
         private string documentShortCaption;
 
@@ -53,7 +53,7 @@ namespace Brarovo.Data
             set { documentShortCaption = value; }
         }
 
-        public DateTime DueDate
+        public DateTime? DueDate
         {
             get { return dueDate; }
             set { dueDate = value; }
@@ -65,13 +65,13 @@ namespace Brarovo.Data
             set { invoice = value; }
         }
 
-        public List<object> Items
+        public List<AbstractInvoiceItem> Items
         {
             get { return items; }
             set { items = value; }
         }
 
-        public DateTime ManualPaymentDate
+        public DateTime? ManualPaymentDate
         {
             get { return manualPaymentDate; }
             set { manualPaymentDate = value; }
@@ -87,6 +87,36 @@ namespace Brarovo.Data
         {
             get { return suppressedWarnings; }
             set { suppressedWarnings = value; }
+        }
+
+        /// <summary>The sum of the document: the sums of its items.</summary>
+        public decimal Sum
+        {
+            get
+            {
+                var result = 0m;
+                if (items != null)
+                {
+                    foreach (var item in items)
+                        result += item.Sum ?? 0m;
+                }
+                return result;
+            }
+        }
+
+        /// <summary>The VAT of the document: item sums less their sums without VAT.</summary>
+        public decimal NdsSum
+        {
+            get
+            {
+                var result = 0m;
+                if (items != null)
+                {
+                    foreach (var item in items)
+                        result += (item.Sum ?? 0m) - (item.SumWithoutNds ?? item.Sum ?? 0m);
+                }
+                return result;
+            }
         }
     }
 }

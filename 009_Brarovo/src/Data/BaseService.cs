@@ -27,6 +27,11 @@ namespace Brarovo.Data
         {
         }
 
+        public BaseService(Guid id)
+            : base(id)
+        {
+        }
+
         public DateTime? ContractDate
         {
             get { return contractDate; }

@@ -5,23 +5,19 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("IncomingInvoice")]
-    public class IncomingInvoice : AbstractDocument
+    public class IncomingInvoice : AbstractInvoiceDocument
     {
         private string transportInvoiceNumber;
 
-        private User supplier;
 
         private bool? matchesToTheOrder;
 
-        private DateTime? manualPaymentDate;
 
         private bool manualDueDate;
 
-        private List<object> items;
 
         private bool isAdditionalExpensesBySum;
 
-        private string invoice;
 
         private string incomingDocumentNumber;
 
@@ -31,11 +27,9 @@ namespace Brarovo.Data
 
         private User employeePassToAccount;
 
-        private DateTime? dueDate;
 
         private bool? deliveryOnTime;
 
-        private Store defaultStore;
 
         // Защищенный конструктор только для ORM.
         protected IncomingInvoice()
@@ -47,11 +41,6 @@ namespace Brarovo.Data
         {
         }
 
-        public Store DefaultStore
-        {
-            get { return defaultStore; }
-            set { defaultStore = value; }
-        }
 
         public bool? DeliveryOnTime
         {
@@ -59,11 +48,6 @@ namespace Brarovo.Data
             set { deliveryOnTime = value; }
         }
 
-        public DateTime? DueDate
-        {
-            get { return dueDate; }
-            set { dueDate = value; }
-        }
 
         public User EmployeePassToAccount
         {
@@ -89,11 +73,6 @@ namespace Brarovo.Data
             set { incomingDocumentNumber = value; }
         }
 
-        public string Invoice
-        {
-            get { return invoice; }
-            set { invoice = value; }
-        }
 
         public bool IsAdditionalExpensesBySum
         {
@@ -101,11 +80,6 @@ namespace Brarovo.Data
             set { isAdditionalExpensesBySum = value; }
         }
 
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
-        }
 
         public bool ManualDueDate
         {
@@ -113,11 +87,6 @@ namespace Brarovo.Data
             set { manualDueDate = value; }
         }
 
-        public DateTime? ManualPaymentDate
-        {
-            get { return manualPaymentDate; }
-            set { manualPaymentDate = value; }
-        }
 
         public bool? MatchesToTheOrder
         {
@@ -125,11 +94,6 @@ namespace Brarovo.Data
             set { matchesToTheOrder = value; }
         }
 
-        public User Supplier
-        {
-            get { return supplier; }
-            set { supplier = value; }
-        }
 
         public string TransportInvoiceNumber
         {

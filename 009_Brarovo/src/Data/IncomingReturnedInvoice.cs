@@ -5,9 +5,8 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("IncomingReturnedInvoice")]
-    public class IncomingReturnedInvoice : AbstractDocument
+    public class IncomingReturnedInvoice : AbstractInvoiceDocument
     {
-        private object supplier;
 
         private Account revenueDebitAccount;
 
@@ -17,11 +16,9 @@ namespace Brarovo.Data
 
         private Guid outgoingInvoiceId;
 
-        private IEnumerable<AbstractInvoiceItem> items;
 
         private bool isAutomatic;
 
-        private Store defaultStore;
 
         private Account accountTo;
 
@@ -45,11 +42,6 @@ namespace Brarovo.Data
             set { accountTo = value; }
         }
 
-        public Store DefaultStore
-        {
-            get { return defaultStore; }
-            set { defaultStore = value; }
-        }
 
         public bool IsAutomatic
         {
@@ -57,11 +49,6 @@ namespace Brarovo.Data
             set { isAutomatic = value; }
         }
 
-        public IEnumerable<AbstractInvoiceItem> Items
-        {
-            get { return items; }
-            set { items = value; }
-        }
 
         public Guid OutgoingInvoiceId
         {
@@ -87,10 +74,5 @@ namespace Brarovo.Data
             set { revenueDebitAccount = value; }
         }
 
-        public object Supplier
-        {
-            get { return supplier; }
-            set { supplier = value; }
-        }
     }
 }

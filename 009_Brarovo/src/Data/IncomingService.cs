@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("IncomingService")]
-    public class IncomingService : AbstractDocument
+    public class IncomingService : BaseService
     {
         // Защищенный конструктор только для ORM.
         protected IncomingService()
@@ -14,10 +14,6 @@ namespace Brarovo.Data
 
         public IncomingService(Guid id)
             : base(id)
-        {
-        }
-
-        public void Do(object arg0)
         {
         }
     }

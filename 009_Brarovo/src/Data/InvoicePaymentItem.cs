@@ -5,13 +5,14 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("InvoicePaymentItem")]
-    public class InvoicePaymentItem
+    public class InvoicePaymentItem : AbstractDocumentPaymentItem
     {
         public InvoicePaymentItem()
         {
         }
 
-        public InvoicePaymentItem(object arg0, object arg1, object arg2, object arg3, object arg4)
+        public InvoicePaymentItem(AbstractInvoiceDocument document, decimal sum, DateTime? date, Account account, CashFlowCategory cashFlowCategory)
+            : base(document, sum, date, account, cashFlowCategory)
         {
         }
     }

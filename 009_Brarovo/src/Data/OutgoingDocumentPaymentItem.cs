@@ -5,13 +5,14 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("OutgoingDocumentPaymentItem")]
-    public class OutgoingDocumentPaymentItem
+    public class OutgoingDocumentPaymentItem : AbstractDocumentPaymentItem
     {
         public OutgoingDocumentPaymentItem()
         {
         }
 
-        public OutgoingDocumentPaymentItem(object arg0, object arg1, object arg2, object arg3, object arg4)
+        public OutgoingDocumentPaymentItem(AbstractInvoiceDocument document, decimal sum, DateTime? date, Account account, CashFlowCategory cashFlowCategory)
+            : base(document, sum, date, account, cashFlowCategory)
         {
         }
     }

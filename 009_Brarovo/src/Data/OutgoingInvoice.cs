@@ -5,9 +5,8 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("OutgoingInvoice")]
-    public class OutgoingInvoice : AbstractDocument
+    public class OutgoingInvoice : AbstractInvoiceDocument
     {
-        private object supplier;
 
         private Account revenueDebitAccount;
 
@@ -15,17 +14,13 @@ namespace Brarovo.Data
 
         private decimal recalculateSumByCost;
 
-        private DateTime? manualPaymentDate;
 
         private bool manualDueDate;
 
-        private List<object> items;
 
         private Guid internalIncomingInvoiceId;
 
-        private DateTime? dueDate;
 
-        private Store defaultStore;
 
         private Account accountTo;
 
@@ -45,17 +40,7 @@ namespace Brarovo.Data
             set { accountTo = value; }
         }
 
-        public Store DefaultStore
-        {
-            get { return defaultStore; }
-            set { defaultStore = value; }
-        }
 
-        public DateTime? DueDate
-        {
-            get { return dueDate; }
-            set { dueDate = value; }
-        }
 
         public string GetDeliveryAddress()
         {
@@ -68,11 +53,6 @@ namespace Brarovo.Data
             set { internalIncomingInvoiceId = value; }
         }
 
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
-        }
 
         public bool ManualDueDate
         {
@@ -80,11 +60,6 @@ namespace Brarovo.Data
             set { manualDueDate = value; }
         }
 
-        public DateTime? ManualPaymentDate
-        {
-            get { return manualPaymentDate; }
-            set { manualPaymentDate = value; }
-        }
 
         public decimal RecalculateSumByCost
         {
@@ -104,10 +79,5 @@ namespace Brarovo.Data
             set { revenueDebitAccount = value; }
         }
 
-        public object Supplier
-        {
-            get { return supplier; }
-            set { supplier = value; }
-        }
     }
 }

@@ -5,11 +5,10 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("OutgoingService")]
-    public class OutgoingService : AbstractDocument
+    public class OutgoingService : BaseService
     {
         private Account revenueDebitAccount;
 
-        private DepartmentEntity department;
 
         // Защищенный конструктор только для ORM.
         protected OutgoingService()
@@ -21,15 +20,6 @@ namespace Brarovo.Data
         {
         }
 
-        public DepartmentEntity Department
-        {
-            get { return department; }
-            set { department = value; }
-        }
-
-        public void Do(object arg0)
-        {
-        }
 
         public Account RevenueDebitAccount
         {

@@ -451,6 +451,11 @@ namespace Brarovo.Data
         }
     
         /// <summary>
+        /// The cash flow category that payments of a bank statement with this counteragent get.
+        /// </summary>
+        public CashFlowCategory BankStatementCashFlowCategory { get; set; }
+
+        /// <summary>
         /// The departments the employee is assigned to; empty when none are set.
         /// </summary>
         public ICollection<DepartmentEntity> GetEmployeeDepartments()

@@ -1,0 +1,16 @@
+using System;
+
+namespace Brarovo.Framework.Common
+{
+    /// <summary>
+    /// Runs an action on a value only when the value is there (not null).
+    /// </summary>
+    public static class MaybeExtensions
+    {
+        public static void Do<T>(this T value, Action<T> action) where T : class
+        {
+            if (value != null)
+                action(value);
+        }
+    }
+}
