@@ -3,7 +3,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public class ErrorInfo
     {
-        public bool HasError() { return default; }
+        public bool HasError() { return !string.IsNullOrEmpty(ErrorText) && ErrorType != global::DevExpress.XtraEditors.DXErrorProvider.ErrorType.None; }
         public string ErrorText { get; set; }
         public global::DevExpress.XtraEditors.DXErrorProvider.ErrorType ErrorType { get; set; }
     }
