@@ -28,11 +28,11 @@ namespace Brarovo.Data
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("arg3", typeof(object));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("departmentsFilter", typeof(HashSet<DepartmentEntity>));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("conceptions", typeof(List<Conception>));
-			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("arg6", typeof(object));
-			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("arg7", typeof(object));
+			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("arg6", typeof(bool));
+			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("arg7", typeof(bool));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("deletedConceptionInIndeal", typeof(bool));
 			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("flag", typeof(bool));
-			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("neededLevels", typeof(object));
+			selectProfitAndLossByDateDepartmentConceptionCaller.AddArg("neededLevels", typeof(List<PnLSelectionType>));
 		}
 
 		public IServiceMethodCall<BalanceReport> SelectBalance(DateInfo dateTo, ISet<DepartmentEntity> curReportDepartments, DateDetalization detalization, DateInfo dateFrom)
@@ -40,9 +40,9 @@ namespace Brarovo.Data
 			return selectBalanceCaller.CreateCall<BalanceReport>(new object[] { dateTo, curReportDepartments, detalization, dateFrom });
 		}
 
-		public IServiceMethodCall<object> SelectProfitAndLossByDateDepartmentConception(DateInfo from, DateInfo to, DateDetalization dateDetalization, object arg3, HashSet<DepartmentEntity> departmentsFilter, List<Conception> conceptions, object arg6, object arg7, bool deletedConceptionInIndeal, bool flag, object neededLevels)
+		public IServiceMethodCall<ProfitAndLossReport> SelectProfitAndLossByDateDepartmentConception(DateInfo from, DateInfo to, DateDetalization dateDetalization, object arg3, HashSet<DepartmentEntity> departmentsFilter, List<Conception> conceptions, bool arg6, bool arg7, bool deletedConceptionInIndeal, bool flag, List<PnLSelectionType> neededLevels)
 		{
-			return selectProfitAndLossByDateDepartmentConceptionCaller.CreateCall<object>(new object[] { from, to, dateDetalization, arg3, departmentsFilter, conceptions, arg6, arg7, deletedConceptionInIndeal, flag, neededLevels });
+			return selectProfitAndLossByDateDepartmentConceptionCaller.CreateCall<ProfitAndLossReport>(new object[] { from, to, dateDetalization, arg3, departmentsFilter, conceptions, arg6, arg7, deletedConceptionInIndeal, flag, neededLevels });
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, User user);
 
-		IServiceMethodCall<object> GetChequeReport(DateInterval dateInterval, object detalizationType, object typeOrderType, HashSet<Group> groups);
+		IServiceMethodCall<ChequeReport> GetChequeReport(DateInterval dateInterval, ChequeReportDetalizationType detalizationType, ChequeReportOrderType typeOrderType, HashSet<Group> groups);
 
 		IServiceMethodCall<List<OP1ReportData>> GetCalculationCardReports(DepartmentEntity department, List<Product> printedProducts, DateTime dateFrom, DateTime dateTo);
 

@@ -5,15 +5,14 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("ReportColumn")]
-    public class ReportColumn
+    public class ReportColumn : DataSetColumn
     {
-        private object type;
 
         private bool summaryCustom;
 
         private bool sortable;
 
-        private int sortOrder;
+        private ReportColumnOrder sortOrder;
 
         private int sortIndex;
 
@@ -23,21 +22,20 @@ namespace Brarovo.Data
 
         private bool showGroupSum;
 
-        private string name;
 
         private int groupIndex;
 
-        private object displayable;
+        private bool displayable;
 
         private bool autoWidth;
 
-        private object aligment;
+        private TextAligment aligment;
 
         public ReportColumn()
         {
         }
 
-        public object Aligment
+        public TextAligment Aligment
         {
             get { return aligment; }
             set { aligment = value; }
@@ -49,7 +47,7 @@ namespace Brarovo.Data
             set { autoWidth = value; }
         }
 
-        public object Displayable
+        public bool Displayable
         {
             get { return displayable; }
             set { displayable = value; }
@@ -61,11 +59,6 @@ namespace Brarovo.Data
             set { groupIndex = value; }
         }
 
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
 
         public bool ShowGroupSum
         {
@@ -91,7 +84,7 @@ namespace Brarovo.Data
             set { sortIndex = value; }
         }
 
-        public int SortOrder
+        public ReportColumnOrder SortOrder
         {
             get { return sortOrder; }
             set { sortOrder = value; }
@@ -109,10 +102,5 @@ namespace Brarovo.Data
             set { summaryCustom = value; }
         }
 
-        public object Type
-        {
-            get { return type; }
-            set { type = value; }
-        }
     }
 }

@@ -4,16 +4,19 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// A row of a report; total rows carry ReportRowType.TOTAL.
+    /// </summary>
     [DataClass("ReportRow")]
-    public class ReportRow
+    public class ReportRow : DataSetRow
     {
-        private object type;
+        private ReportRowType type;
 
         public ReportRow()
         {
         }
 
-        public object Type
+        public ReportRowType Type
         {
             get { return type; }
             set { type = value; }

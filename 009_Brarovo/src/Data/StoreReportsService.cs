@@ -28,8 +28,8 @@ namespace Brarovo.Data
 			getCounteragentReportCaller.AddArg("user", typeof(User));
 			getChequeReportCaller = new RemoteMethodCaller("storeReports", "getChequeReport");
 			getChequeReportCaller.AddArg("dateInterval", typeof(DateInterval));
-			getChequeReportCaller.AddArg("detalizationType", typeof(object));
-			getChequeReportCaller.AddArg("typeOrderType", typeof(object));
+			getChequeReportCaller.AddArg("detalizationType", typeof(ChequeReportDetalizationType));
+			getChequeReportCaller.AddArg("typeOrderType", typeof(ChequeReportOrderType));
 			getChequeReportCaller.AddArg("groups", typeof(HashSet<Group>));
 			getCalculationCardReportsCaller = new RemoteMethodCaller("storeReports", "getCalculationCardReports");
 			getCalculationCardReportsCaller.AddArg("department", typeof(DepartmentEntity));
@@ -52,9 +52,9 @@ namespace Brarovo.Data
 			return getCounteragentReportCaller.CreateCall<object>(new object[] { dateFrom, dateTo, user });
 		}
 
-		public IServiceMethodCall<object> GetChequeReport(DateInterval dateInterval, object detalizationType, object typeOrderType, HashSet<Group> groups)
+		public IServiceMethodCall<ChequeReport> GetChequeReport(DateInterval dateInterval, ChequeReportDetalizationType detalizationType, ChequeReportOrderType typeOrderType, HashSet<Group> groups)
 		{
-			return getChequeReportCaller.CreateCall<object>(new object[] { dateInterval, detalizationType, typeOrderType, groups });
+			return getChequeReportCaller.CreateCall<ChequeReport>(new object[] { dateInterval, detalizationType, typeOrderType, groups });
 		}
 
 		public IServiceMethodCall<List<OP1ReportData>> GetCalculationCardReports(DepartmentEntity department, List<Product> printedProducts, DateTime dateFrom, DateTime dateTo)

@@ -4,21 +4,19 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// A report whose rows form a tree; the id column holds the id of each row's entity.
+    /// </summary>
     [DataClass("TreeReport")]
-    public class TreeReport
+    public class TreeReport : BrarovoReport
     {
-        private object idColumn;
+        private DataSetColumn idColumn;
 
         public TreeReport()
         {
         }
 
-        public Guid? GetGuid(object arg0, object arg1)
-        {
-            return default(Guid?);
-        }
-
-        public object IdColumn
+        public DataSetColumn IdColumn
         {
             get { return idColumn; }
             set { idColumn = value; }

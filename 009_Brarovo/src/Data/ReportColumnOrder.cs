@@ -1,0 +1,12 @@
+namespace Brarovo.Data
+{
+    /// <summary>
+    /// Initial sort order of a report column.
+    /// </summary>
+    public enum ReportColumnOrder
+    {
+        NONE,
+        ASCENDING,
+        DESCENDING
+    }
+}

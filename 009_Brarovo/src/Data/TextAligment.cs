@@ -1,0 +1,12 @@
+namespace Brarovo.Data
+{
+    /// <summary>
+    /// Horizontal alignment of a report column or band header.
+    /// </summary>
+    public enum TextAligment
+    {
+        LEFT,
+        CENTER,
+        RIGHT
+    }
+}
