@@ -59,3 +59,51 @@ namespace Brarovo.UI.Reports.Spoilage
 namespace Brarovo.Ui.Core.Events
 {
 }
+
+namespace Common.Extensions
+{
+}
+
+namespace Common.I8n
+{
+}
+
+namespace DocumentManager.Common
+{
+}
+
+namespace GuiCommon.CommonDialogs
+{
+}
+
+namespace GuiCommon.Events
+{
+}
+
+namespace ConsolidatedAccounting.Expanders
+{
+}
+
+namespace Diagnostic.Tracer
+{
+}
+
+namespace KitchenPrintersManagement
+{
+}
+
+namespace PluginInterfaces.DocumentManager.IncomingInvoice
+{
+}
+
+namespace Reports.Builders
+{
+}
+
+namespace VisualConfigurations
+{
+}
+
+namespace Replication
+{
+}

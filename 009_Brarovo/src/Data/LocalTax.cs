@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private TaxCategory taxCategory;
 
-        private Department percentByCategoryByDepartment;
+        private Dictionary<DepartmentProductCategoryKey, decimal> percentByCategoryByDepartment = new Dictionary<DepartmentProductCategoryKey, decimal>();
 
         private IEnumerable<OrderType> orderTypes;
 
@@ -102,7 +102,7 @@ namespace Brarovo.Data
             set { orderTypes = value; }
         }
 
-        public Department PercentByCategoryByDepartment
+        public Dictionary<DepartmentProductCategoryKey, decimal> PercentByCategoryByDepartment
         {
             get { return percentByCategoryByDepartment; }
             set { percentByCategoryByDepartment = value; }
