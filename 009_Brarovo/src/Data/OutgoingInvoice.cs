@@ -5,14 +5,12 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("OutgoingInvoice")]
-    public class OutgoingInvoice : AbstractInvoiceDocument
+    public class OutgoingInvoice : AbstractAssemblyWriteoffOutgoingDocument
     {
 
         private Account revenueDebitAccount;
 
-        private Account revenueAccount;
 
-        private decimal recalculateSumByCost;
 
 
         private bool manualDueDate;
@@ -22,7 +20,6 @@ namespace Brarovo.Data
 
 
 
-        private Account accountTo;
 
         // Защищенный конструктор только для ORM.
         protected OutgoingInvoice()
@@ -34,11 +31,6 @@ namespace Brarovo.Data
         {
         }
 
-        public Account AccountTo
-        {
-            get { return accountTo; }
-            set { accountTo = value; }
-        }
 
 
 
@@ -61,17 +53,7 @@ namespace Brarovo.Data
         }
 
 
-        public decimal RecalculateSumByCost
-        {
-            get { return recalculateSumByCost; }
-            set { recalculateSumByCost = value; }
-        }
 
-        public Account RevenueAccount
-        {
-            get { return revenueAccount; }
-            set { revenueAccount = value; }
-        }
 
         public Account RevenueDebitAccount
         {

@@ -5,23 +5,18 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("SalesDocument")]
-    public class SalesDocument : AbstractDocument
+    public class SalesDocument : AbstractAssemblyWriteoffOutgoingDocument
     {
-        private object supplier;
 
         private Guid sessionId;
 
         private Account revenueDebitAccount;
 
-        private Account revenueAccount;
 
-        private List<object> items;
 
         private bool isAutomatic;
 
-        private Store defaultStore;
 
-        private Account accountTo;
 
         // Защищенный конструктор только для ORM.
         protected SalesDocument()
@@ -33,17 +28,7 @@ namespace Brarovo.Data
         {
         }
 
-        public Account AccountTo
-        {
-            get { return accountTo; }
-            set { accountTo = value; }
-        }
 
-        public Store DefaultStore
-        {
-            get { return defaultStore; }
-            set { defaultStore = value; }
-        }
 
         public bool IsAutomatic
         {
@@ -51,17 +36,7 @@ namespace Brarovo.Data
             set { isAutomatic = value; }
         }
 
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
-        }
 
-        public Account RevenueAccount
-        {
-            get { return revenueAccount; }
-            set { revenueAccount = value; }
-        }
 
         public Account RevenueDebitAccount
         {
@@ -75,10 +50,5 @@ namespace Brarovo.Data
             set { sessionId = value; }
         }
 
-        public object Supplier
-        {
-            get { return supplier; }
-            set { supplier = value; }
-        }
     }
 }
