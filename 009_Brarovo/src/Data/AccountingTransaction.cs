@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private TransactionType type;
 
-        private DateTime to;
+        private AccountingTransactionSide to;
 
         private decimal sum;
 
@@ -17,7 +17,7 @@ namespace Brarovo.Data
 
         private Guid id;
 
-        private DateTime from;
+        private AccountingTransactionSide from;
 
         private Guid documentId;
 
@@ -63,7 +63,7 @@ namespace Brarovo.Data
             set { documentId = value; }
         }
 
-        public DateTime From
+        public AccountingTransactionSide From
         {
             get { return from; }
             set { from = value; }
@@ -87,7 +87,7 @@ namespace Brarovo.Data
             set { sum = value; }
         }
 
-        public DateTime To
+        public AccountingTransactionSide To
         {
             get { return to; }
             set { to = value; }
