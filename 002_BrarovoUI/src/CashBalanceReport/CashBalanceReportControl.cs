@@ -6,7 +6,7 @@ using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Brarovo.Data;
-using Brarovo.Data.Jobs;
+// using Brarovo.Data.Jobs; -- names no namespace of the client, and nothing of it is used
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 using Brarovo.Framework.UI.Common;

@@ -46,7 +46,7 @@ namespace Brarovo.UI.EGAIS
         protected abstract bool ShowDeleted { get; set; }
 
 
-        protected abstract BrarovoGridView GridView { get; set; }
+        protected abstract BrarovoGridView GridView { get; }
 
         protected abstract BrarovoCorporativeObjectsChooser CorporativeObjectsChooser { get; }
 

@@ -21,8 +21,8 @@ using Brarovo.UI.Egais.InvoiceConfirm;
 using Brarovo.UI.Egais.Marks;
 using Brarovo.UI.Egais.Marks.ApiEvents;
 using Brarovo.UI.Egais.ShopRequests;
-using Brarovo.UI.Egais.ShopWriteoff;
-using Brarovo.UI.Egais.ShopWriteoff.ApiEvents;
+// using Brarovo.UI.Egais.ShopWriteoff; -- names no namespace of the client, and nothing of it is used
+// using Brarovo.UI.Egais.ShopWriteoff.ApiEvents; -- names no namespace of the client, and nothing of it is used
 using Brarovo.UI.Egais.Transfers;
 using Brarovo.UI.Egais.Transfers.CreateOutgoingInvoice;
 using Brarovo.UI.Egais.Transfers.CreateOutgoingInvoice.ApiEvents;

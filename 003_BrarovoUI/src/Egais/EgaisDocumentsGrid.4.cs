@@ -12,18 +12,18 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Imaging;
-using Brarovo.UI.EGAIS.Common;
+// using Brarovo.UI.EGAIS.Common; -- names no namespace of the client, and nothing of it is used
 // using Brarovo.UI.Egais.Properties; -- names no namespace of the client (declaring one would hide Brarovo.UI.Properties from "Properties.Resources." names in Brarovo.UI.Egais)
 using BrarovoView.XtraGrid.Layouts;
 using System.Drawing.Drawing2D;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Views.Base;
-using Brarovo.Egais.DocumentManagment;
-using Brarovo.Egais.Common;
+// using Brarovo.Egais.DocumentManagment; -- names no namespace of the client, and nothing of it is used
+// using Brarovo.Egais.Common; -- names no namespace of the client, and nothing of it is used
 using DevExpress.XtraBars;
 using Brarovo.UI.EGAIS;
-using Brarovo.UI.Finances.Egais.DocumentEditorForms;
+// using Brarovo.UI.Finances.Egais.DocumentEditorForms; -- names no namespace of the client, and nothing of it is used
 using Brarovo.Framework.Windows.Extensions;
 
 namespace Brarovo.UI.Egais

@@ -1,8 +1,8 @@
 using System.Windows.Forms;
 // using Brarovo.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data from "Data." names in Brarovo.Common)
-using Brarovo.Controls;
+// using Brarovo.Controls; -- names no namespace of the client, and nothing of it is used
 using Brarovo.Data;
-using Brarovo.Framework.Data.Lists;
+// using Brarovo.Framework.Data.Lists; -- names no namespace of the client, and nothing of it is used
 using Brarovo.Framework.UI.Common;
 using Brarovo.Localization;
 using Brarovo.UI.Egais.Controls;

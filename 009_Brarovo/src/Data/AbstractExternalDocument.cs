@@ -4,17 +4,26 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>A document kept by an external register (EGAIS) with its rows.</summary>
     [DataClass("AbstractExternalDocument")]
     public class AbstractExternalDocument
     {
         private Guid? id;
 
+        private DateTime dateCreated;
+
         private DateTime dateModified;
 
-        private DateTime dateCreated;
+        private List<AbstractExternalDocumentItem> items = new List<AbstractExternalDocumentItem>();
 
         public AbstractExternalDocument()
         {
+        }
+
+        public Guid? Id
+        {
+            get { return id; }
+            set { id = value; }
         }
 
         public DateTime DateCreated
@@ -29,10 +38,10 @@ namespace Brarovo.Data
             set { dateModified = value; }
         }
 
-        public Guid? Id
+        public List<AbstractExternalDocumentItem> Items
         {
-            get { return id; }
-            set { id = value; }
+            get { return items; }
+            set { items = value; }
         }
     }
 }

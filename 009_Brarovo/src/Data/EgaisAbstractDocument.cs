@@ -4,57 +4,61 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Common part of every EGAIS document.</summary>
     [DataClass("EgaisAbstractDocument")]
-    public class EgaisAbstractDocument
+    public class EgaisAbstractDocument : AbstractExternalDocument
     {
-        private EgaisApiVersion versionInvoice;
+        private string comment;
 
-        private User userModified;
-
-        private User userCreated;
-
-        private EgaisDocumentTypes type;
-
-        private string sentErrorMessage;
-
-        private bool? packed;
-
-        private DateTime? nullableDateModified;
-
-        private DateTime? nullableDateCreated;
-
-        private List<object> items;
-
-        private bool isEditable;
-
-        private bool isAutomatic;
-
-        private Guid id;
-
-        private decimal documentSum;
-
-        private string documentStatusStr;
-
-        private Guid documentRegId;
-
-        private string documentNumber;
-
-        private object documentFullCaption;
-
-        private Guid departmentId;
-
-        private Department department;
-
-        private bool deleted;
+        private DateTime? dateIncoming;
 
         private DateTime? dateProcessedByEgais;
 
-        private DateTime dateIncoming;
+        private bool deleted;
 
-        private string comment;
+        private Department department;
+
+        private Guid? departmentId;
+
+        private string documentFullCaption;
+
+        private string documentNumber;
+
+        private string documentRegId;
+
+        private string documentStatusStr;
+
+        private decimal documentSum;
+
+        private bool isAutomatic;
+
+        private bool isEditable = true;
+
+        private DateTime? nullableDateCreated;
+
+        private DateTime? nullableDateModified;
+
+        private bool? packed;
+
+        private string sentErrorMessage;
+
+        private EgaisDocumentTypes type;
+
+        private User userCreated;
+
+        private User userModified;
+
+        private EgaisApiVersion versionInvoice;
 
         public EgaisAbstractDocument()
         {
+        }
+
+        protected EgaisAbstractDocument(Guid id, Guid? departmentId, string documentNumber)
+        {
+            Id = id;
+            this.departmentId = departmentId;
+            this.documentNumber = documentNumber;
         }
 
         public string Comment
@@ -63,7 +67,7 @@ namespace Brarovo.Data
             set { comment = value; }
         }
 
-        public DateTime DateIncoming
+        public DateTime? DateIncoming
         {
             get { return dateIncoming; }
             set { dateIncoming = value; }
@@ -87,13 +91,13 @@ namespace Brarovo.Data
             set { department = value; }
         }
 
-        public Guid DepartmentId
+        public Guid? DepartmentId
         {
             get { return departmentId; }
             set { departmentId = value; }
         }
 
-        public object DocumentFullCaption
+        public string DocumentFullCaption
         {
             get { return documentFullCaption; }
             set { documentFullCaption = value; }
@@ -105,7 +109,7 @@ namespace Brarovo.Data
             set { documentNumber = value; }
         }
 
-        public Guid DocumentRegId
+        public string DocumentRegId
         {
             get { return documentRegId; }
             set { documentRegId = value; }
@@ -123,12 +127,6 @@ namespace Brarovo.Data
             set { documentSum = value; }
         }
 
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
-        }
-
         public bool IsAutomatic
         {
             get { return isAutomatic; }
@@ -139,12 +137,6 @@ namespace Brarovo.Data
         {
             get { return isEditable; }
             set { isEditable = value; }
-        }
-
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
         }
 
         public DateTime? NullableDateCreated
@@ -193,6 +185,13 @@ namespace Brarovo.Data
         {
             get { return versionInvoice; }
             set { versionInvoice = value; }
+        }
+
+        /// <summary>The document's id; a new document has an empty one until it gets its own.</summary>
+        public new Guid Id
+        {
+            get { return base.Id.GetValueOrDefault(); }
+            set { base.Id = value; }
         }
     }
 }

@@ -4,42 +4,45 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>A row of an internal EGAIS document: an EGAIS product and its amount.</summary>
     [DataClass("EgaisAbstractDocumentItem")]
-    public class EgaisAbstractDocumentItem
+    public class EgaisAbstractDocumentItem : AbstractExternalDocumentItem
     {
-        private object productInfo;
+        private AlcoholClass alcoholClass;
 
-        private Product product;
-
-        private object producer;
-
-        private object packed;
-
-        private object nullableProductInfo;
-
-        private bool isProductABeer;
-
-        private bool isProducerNotAssignedForProduct;
-
-        private bool isProducerInfoNotFullOrEmppty;
-
-        private bool isNativeProducerNotExist;
-
-        private bool isNativeImporterNotExist;
-
-        private bool isImporterNotAssignedForProduct;
-
-        private bool isImporterInfoNotFullOrEmpty;
-
-        private bool isCorrect;
-
-        private string egaisAlcCode;
+        private decimal? amount;
 
         private decimal capacity;
 
-        private decimal amount;
+        private string egaisAlcCode;
 
-        private AlcoholClass alcoholClass;
+        private bool isCorrect = true;
+
+        private bool isImporterInfoNotFullOrEmpty;
+
+        private bool isImporterNotAssignedForProduct;
+
+        private bool isNativeImporterNotExist;
+
+        private bool isNativeProducerNotExist;
+
+        private bool isProducerInfoNotFullOrEmppty;
+
+        private bool isProducerNotAssignedForProduct;
+
+        private bool isProductABeer;
+
+        private bool? packed;
+
+        private EgaisOrganizationInfo producer;
+
+        private EgaisOrganizationInfo importer;
+
+        private Product product;
+
+        private EgaisProductInfo productInfo;
+
+        private int num;
 
         public EgaisAbstractDocumentItem()
         {
@@ -51,7 +54,7 @@ namespace Brarovo.Data
             set { alcoholClass = value; }
         }
 
-        public decimal Amount
+        public decimal? Amount
         {
             get { return amount; }
             set { amount = value; }
@@ -117,22 +120,22 @@ namespace Brarovo.Data
             set { isProductABeer = value; }
         }
 
-        public object NullableProductInfo
-        {
-            get { return nullableProductInfo; }
-            set { nullableProductInfo = value; }
-        }
-
-        public object Packed
+        public bool? Packed
         {
             get { return packed; }
             set { packed = value; }
         }
 
-        public object Producer
+        public EgaisOrganizationInfo Producer
         {
             get { return producer; }
             set { producer = value; }
+        }
+
+        public EgaisOrganizationInfo Importer
+        {
+            get { return importer; }
+            set { importer = value; }
         }
 
         public Product Product
@@ -141,10 +144,42 @@ namespace Brarovo.Data
             set { product = value; }
         }
 
-        public object ProductInfo
+        public EgaisProductInfo ProductInfo
         {
             get { return productInfo; }
             set { productInfo = value; }
+        }
+
+        public int Num
+        {
+            get { return num; }
+            set { num = value; }
+        }
+
+        /// <summary>The product info, or an empty one when the row has none yet.</summary>
+        public EgaisProductInfo NullableProductInfo
+        {
+            get { return productInfo ?? new EgaisProductInfo(); }
+        }
+
+        public EgaisOrganizationInfo GetImporterSafe()
+        {
+            return importer ?? new EgaisOrganizationInfo();
+        }
+
+        protected void CopyFrom(EgaisAbstractDocumentItem item)
+        {
+            Id = Guid.NewGuid();
+            num = item.Num;
+            product = item.Product;
+            productInfo = item.ProductInfo;
+            egaisAlcCode = item.EgaisAlcCode;
+            alcoholClass = item.AlcoholClass;
+            amount = item.Amount;
+            capacity = item.Capacity;
+            packed = item.Packed;
+            producer = item.Producer;
+            importer = item.Importer;
         }
     }
 }

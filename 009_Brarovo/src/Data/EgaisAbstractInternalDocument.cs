@@ -4,27 +4,32 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>An EGAIS document the client writes itself (queries, transfers, writeoffs...): it is editable until it is sent.</summary>
     [DataClass("EgaisAbstractInternalDocument")]
     public class EgaisAbstractInternalDocument : EgaisAbstractDocument
     {
-        private object ticketReceiveData;
-
-        private object ticketProcessData;
-
-        private object status;
+        private EgaisInternalDocumentStatus status = EgaisInternalDocumentStatus.NO_ACK;
 
         private string sourceRarId;
 
-        private bool readyToSend;
+        private EgaisTicketData ticketProcessData;
+
+        private EgaisTicketData ticketReceiveData;
 
         public EgaisAbstractInternalDocument()
         {
         }
 
-        public bool ReadyToSend
+        protected EgaisAbstractInternalDocument(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
+            : base(id, departmentId, documentNumber)
         {
-            get { return readyToSend; }
-            set { readyToSend = value; }
+            this.status = status;
+        }
+
+        public EgaisInternalDocumentStatus Status
+        {
+            get { return status; }
+            set { status = value; }
         }
 
         public string SourceRarId
@@ -33,22 +38,22 @@ namespace Brarovo.Data
             set { sourceRarId = value; }
         }
 
-        public object Status
-        {
-            get { return status; }
-            set { status = value; }
-        }
-
-        public object TicketProcessData
+        public EgaisTicketData TicketProcessData
         {
             get { return ticketProcessData; }
             set { ticketProcessData = value; }
         }
 
-        public object TicketReceiveData
+        public EgaisTicketData TicketReceiveData
         {
             get { return ticketReceiveData; }
             set { ticketReceiveData = value; }
+        }
+
+        /// <summary>A document is sent while it is still editable (not sent yet or sending failed).</summary>
+        public bool ReadyToSend
+        {
+            get { return status != null && status.Editable && !Deleted; }
         }
     }
 }

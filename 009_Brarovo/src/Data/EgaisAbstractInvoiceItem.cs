@@ -4,26 +4,55 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>A row of an EGAIS waybill.</summary>
     [DataClass("EgaisAbstractInvoiceItem")]
-    public class EgaisAbstractInvoiceItem
+    public class EgaisAbstractInvoiceItem : AbstractExternalDocumentItem
     {
+        private int num;
+
+        private Product product;
+
         private Product supplierProduct;
 
         private EgaisProductInfo productInfo;
 
-        private Product product;
+        private MeasureUnit amountUnit;
 
-        private decimal price;
+        private Guid? containerId;
 
-        private int num;
+        private decimal? amount;
+
+        private decimal? actualAmount;
+
+        private decimal? incomingAmount;
+
+        private decimal? amountInPrimaryUnit;
+
+        private decimal? price;
+
+        private string aRegId;
+
+        private string bRegId;
+
+        private string packId;
+
+        private string party;
+
+        private string productNum;
+
+        private EgaisOrganizationInfo originalClient;
+
+        private string egaisAlcCode;
+
+        private AlcoholClass alcoholClass;
+
+        private string alcoholClassText;
+
+        private List<EgaisMark> marks = new List<EgaisMark>();
+
+        private List<EgaisMarkBox> marksByBox = new List<EgaisMarkBox>();
 
         private List<EgaisMark> marksNotConfirmed;
-
-        private List<EgaisMarkBox> marksByBox;
-
-        private List<EgaisMark> marks;
-
-        private int markCount;
 
         private bool isProductABeer;
 
@@ -35,30 +64,81 @@ namespace Brarovo.Data
 
         private bool isImporterNotAssignedForProduct;
 
-        private decimal incomingAmount;
-
-        private string egaisAlcCode;
-
-        private Guid containerId;
-
-        private string bRegId;
-
-        private decimal apropriateAmountByStatus;
-
-        private object amountUnit;
-
-        private decimal amount;
-
-        private string alcoholClassText;
-
-        private AlcoholClass alcoholClass;
-
-        private decimal actualAmount;
-
-        private string aRegId;
-
         public EgaisAbstractInvoiceItem()
         {
+        }
+
+        protected EgaisAbstractInvoiceItem(Guid id, EgaisProductInfo productInfo)
+        {
+            Id = id;
+            this.productInfo = productInfo;
+            egaisAlcCode = productInfo == null ? null : productInfo.AlcCode;
+        }
+
+        public int Num
+        {
+            get { return num; }
+            set { num = value; }
+        }
+
+        public Product Product
+        {
+            get { return product; }
+            set { product = value; }
+        }
+
+        public Product SupplierProduct
+        {
+            get { return supplierProduct; }
+            set { supplierProduct = value; }
+        }
+
+        public EgaisProductInfo ProductInfo
+        {
+            get { return productInfo; }
+            set { productInfo = value; }
+        }
+
+        public MeasureUnit AmountUnit
+        {
+            get { return amountUnit; }
+            set { amountUnit = value; }
+        }
+
+        public Guid? ContainerId
+        {
+            get { return containerId; }
+            set { containerId = value; }
+        }
+
+        public decimal? Amount
+        {
+            get { return amount; }
+            set { amount = value; }
+        }
+
+        public decimal? ActualAmount
+        {
+            get { return actualAmount; }
+            set { actualAmount = value; }
+        }
+
+        public decimal? IncomingAmount
+        {
+            get { return incomingAmount; }
+            set { incomingAmount = value; }
+        }
+
+        public decimal? AmountInPrimaryUnit
+        {
+            get { return amountInPrimaryUnit; }
+            set { amountInPrimaryUnit = value; }
+        }
+
+        public decimal? Price
+        {
+            get { return price; }
+            set { price = value; }
         }
 
         public string ARegId
@@ -67,10 +147,40 @@ namespace Brarovo.Data
             set { aRegId = value; }
         }
 
-        public decimal ActualAmount
+        public string BRegId
         {
-            get { return actualAmount; }
-            set { actualAmount = value; }
+            get { return bRegId; }
+            set { bRegId = value; }
+        }
+
+        public string PackId
+        {
+            get { return packId; }
+            set { packId = value; }
+        }
+
+        public string Party
+        {
+            get { return party; }
+            set { party = value; }
+        }
+
+        public string ProductNum
+        {
+            get { return productNum; }
+            set { productNum = value; }
+        }
+
+        public EgaisOrganizationInfo OriginalClient
+        {
+            get { return originalClient; }
+            set { originalClient = value; }
+        }
+
+        public string EgaisAlcCode
+        {
+            get { return egaisAlcCode; }
+            set { egaisAlcCode = value; }
         }
 
         public AlcoholClass AlcoholClass
@@ -83,84 +193,6 @@ namespace Brarovo.Data
         {
             get { return alcoholClassText; }
             set { alcoholClassText = value; }
-        }
-
-        public decimal Amount
-        {
-            get { return amount; }
-            set { amount = value; }
-        }
-
-        public object AmountUnit
-        {
-            get { return amountUnit; }
-            set { amountUnit = value; }
-        }
-
-        public decimal ApropriateAmountByStatus
-        {
-            get { return apropriateAmountByStatus; }
-            set { apropriateAmountByStatus = value; }
-        }
-
-        public string BRegId
-        {
-            get { return bRegId; }
-            set { bRegId = value; }
-        }
-
-        public Guid ContainerId
-        {
-            get { return containerId; }
-            set { containerId = value; }
-        }
-
-        public string EgaisAlcCode
-        {
-            get { return egaisAlcCode; }
-            set { egaisAlcCode = value; }
-        }
-
-        public decimal IncomingAmount
-        {
-            get { return incomingAmount; }
-            set { incomingAmount = value; }
-        }
-
-        public bool IsImporterNotAssignedForProduct
-        {
-            get { return isImporterNotAssignedForProduct; }
-            set { isImporterNotAssignedForProduct = value; }
-        }
-
-        public bool IsNativeImporterNotExist
-        {
-            get { return isNativeImporterNotExist; }
-            set { isNativeImporterNotExist = value; }
-        }
-
-        public bool IsNativeProducerNotExist
-        {
-            get { return isNativeProducerNotExist; }
-            set { isNativeProducerNotExist = value; }
-        }
-
-        public bool IsProducerNotAssignedForProduct
-        {
-            get { return isProducerNotAssignedForProduct; }
-            set { isProducerNotAssignedForProduct = value; }
-        }
-
-        public bool IsProductABeer
-        {
-            get { return isProductABeer; }
-            set { isProductABeer = value; }
-        }
-
-        public int MarkCount
-        {
-            get { return markCount; }
-            set { markCount = value; }
         }
 
         public List<EgaisMark> Marks
@@ -181,34 +213,57 @@ namespace Brarovo.Data
             set { marksNotConfirmed = value; }
         }
 
-        public int Num
+        public bool IsProductABeer
         {
-            get { return num; }
-            set { num = value; }
+            get { return isProductABeer; }
+            set { isProductABeer = value; }
         }
 
-        public decimal Price
+        public bool IsProducerNotAssignedForProduct
         {
-            get { return price; }
-            set { price = value; }
+            get { return isProducerNotAssignedForProduct; }
+            set { isProducerNotAssignedForProduct = value; }
         }
 
-        public Product Product
+        public bool IsNativeProducerNotExist
         {
-            get { return product; }
-            set { product = value; }
+            get { return isNativeProducerNotExist; }
+            set { isNativeProducerNotExist = value; }
         }
 
-        public EgaisProductInfo ProductInfo
+        public bool IsNativeImporterNotExist
         {
-            get { return productInfo; }
-            set { productInfo = value; }
+            get { return isNativeImporterNotExist; }
+            set { isNativeImporterNotExist = value; }
         }
 
-        public Product SupplierProduct
+        public bool IsImporterNotAssignedForProduct
         {
-            get { return supplierProduct; }
-            set { supplierProduct = value; }
+            get { return isImporterNotAssignedForProduct; }
+            set { isImporterNotAssignedForProduct = value; }
+        }
+
+        /// <summary>Number of marks of the row, in boxes and loose.</summary>
+        public int MarkCount
+        {
+            get
+            {
+                var count = marks == null ? 0 : marks.Count;
+                if (marksByBox != null)
+                {
+                    foreach (var box in marksByBox)
+                    {
+                        count += box.Marks == null ? 0 : box.Marks.Count;
+                    }
+                }
+                return count;
+            }
+        }
+
+        /// <summary>The amount that counts for the row: the actual amount once known, else the amount.</summary>
+        public decimal ApropriateAmountByStatus
+        {
+            get { return (actualAmount ?? amount).GetValueOrDefault(); }
         }
     }
 }

@@ -4,23 +4,39 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Versions of the EGAIS waybill format; EgaisCode is the document name of the version.</summary>
     [DataClass("EgaisApiVersion")]
     public class EgaisApiVersion
     {
-        private string egaisCode;
+        public static readonly EgaisApiVersion V1 = new EgaisApiVersion("V1", "WayBill");
+        public static readonly EgaisApiVersion V2 = new EgaisApiVersion("V2", "WayBill_v2");
+        public static readonly EgaisApiVersion V3 = new EgaisApiVersion("V3", "WayBill_v3");
+        public static readonly EgaisApiVersion V4 = new EgaisApiVersion("V4", "WayBill_v4");
 
-        public static readonly EgaisApiVersion V1 = new EgaisApiVersion("V1");
-        public static readonly EgaisApiVersion V2 = new EgaisApiVersion("V2");
-        public static readonly EgaisApiVersion V3 = new EgaisApiVersion("V3");
-        public static readonly EgaisApiVersion V4 = new EgaisApiVersion("V4");
-        public static readonly EgaisApiVersion VALUES = new EgaisApiVersion("VALUES");
-        public static readonly EgaisApiVersion LatestVersion = new EgaisApiVersion("LatestVersion");
+        public static readonly EgaisApiVersion[] VALUES = { V1, V2, V3, V4 };
 
         private readonly string name;
 
-        private EgaisApiVersion(string name)
+        private readonly string egaisCode;
+
+        private EgaisApiVersion()
+        {
+        }
+
+        private EgaisApiVersion(string name, string egaisCode)
         {
             this.name = name;
+            this.egaisCode = egaisCode;
+        }
+
+        public string EgaisCode
+        {
+            get { return egaisCode; }
+        }
+
+        public string Name
+        {
+            get { return name; }
         }
 
         public override string ToString()
@@ -28,31 +44,63 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static EgaisApiVersion ParseNullable(object arg0)
+        public override bool Equals(object obj)
         {
-            return default(EgaisApiVersion);
+            var other = obj as EgaisApiVersion;
+            return other != null && other.name == name;
         }
 
-        public static bool TryParse(object arg0, object arg1)
+        public override int GetHashCode()
         {
-            return default(bool);
+            return name == null ? 0 : name.GetHashCode();
         }
 
-
-        public string EgaisCode
+        public static bool operator ==(EgaisApiVersion left, EgaisApiVersion right)
         {
-            get { return egaisCode; }
-            set { egaisCode = value; }
+            return ReferenceEquals(left, null) ? ReferenceEquals(right, null) : left.Equals(right);
         }
 
-        public bool In(object arg0, object arg1)
+        public static bool operator !=(EgaisApiVersion left, EgaisApiVersion right)
         {
-            return default(bool);
+            return !(left == right);
         }
 
-        public bool NotIn(object arg0, object arg1)
+        public static EgaisApiVersion LatestVersion
         {
-            return default(bool);
+            get { return V4; }
+        }
+
+        /// <summary>Finds a version by its name or its EGAIS code; null when none matches.</summary>
+        public static EgaisApiVersion ParseNullable(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return null;
+            }
+            foreach (var version in VALUES)
+            {
+                if (string.Equals(version.name, text, StringComparison.OrdinalIgnoreCase) || string.Equals(version.egaisCode, text, StringComparison.OrdinalIgnoreCase))
+                {
+                    return version;
+                }
+            }
+            return null;
+        }
+
+        public static bool TryParse(string text, out EgaisApiVersion version)
+        {
+            version = ParseNullable(text);
+            return version != null;
+        }
+
+        public bool In(params EgaisApiVersion[] versions)
+        {
+            return Array.IndexOf(versions, this) >= 0;
+        }
+
+        public bool NotIn(params EgaisApiVersion[] versions)
+        {
+            return !In(versions);
         }
     }
 }

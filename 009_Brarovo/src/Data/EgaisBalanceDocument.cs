@@ -4,27 +4,50 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Request of the balances of the store or shop register, with the balances received.</summary>
     [DataClass("EgaisBalanceDocument")]
     public class EgaisBalanceDocument : EgaisAbstractDocument
     {
-        private object ticketRejectData;
+        private EgaisBalanceDocumentType balanceType = EgaisBalanceDocumentType.STORE;
+
+        private EgaisBalanceDocumentStatus balanceStatus = EgaisBalanceDocumentStatus.NO_ACK;
 
         private string sourceRarId;
 
-        private bool readyToSend;
-
-        private object balanceType;
-
-        private object balanceStatus;
-
-        private bool allowCreateWriteoffFromShop;
-
-        private bool allowCreateTransferToShop;
+        private EgaisTicketData ticketRejectData;
 
         private bool allowCreateTransferFromShop;
 
+        private bool allowCreateTransferToShop;
+
+        private bool allowCreateWriteoffFromShop;
+
         public EgaisBalanceDocument()
         {
+        }
+
+        public EgaisBalanceDocumentType BalanceType
+        {
+            get { return balanceType; }
+            set { balanceType = value; }
+        }
+
+        public EgaisBalanceDocumentStatus BalanceStatus
+        {
+            get { return balanceStatus; }
+            set { balanceStatus = value; }
+        }
+
+        public string SourceRarId
+        {
+            get { return sourceRarId; }
+            set { sourceRarId = value; }
+        }
+
+        public EgaisTicketData TicketRejectData
+        {
+            get { return ticketRejectData; }
+            set { ticketRejectData = value; }
         }
 
         public bool AllowCreateTransferFromShop
@@ -45,34 +68,9 @@ namespace Brarovo.Data
             set { allowCreateWriteoffFromShop = value; }
         }
 
-        public object BalanceStatus
-        {
-            get { return balanceStatus; }
-            set { balanceStatus = value; }
-        }
-
-        public object BalanceType
-        {
-            get { return balanceType; }
-            set { balanceType = value; }
-        }
-
         public bool ReadyToSend
         {
-            get { return readyToSend; }
-            set { readyToSend = value; }
-        }
-
-        public string SourceRarId
-        {
-            get { return sourceRarId; }
-            set { sourceRarId = value; }
-        }
-
-        public object TicketRejectData
-        {
-            get { return ticketRejectData; }
-            set { ticketRejectData = value; }
+            get { return balanceStatus != null && balanceStatus.Editable && !Deleted; }
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Brarovo.Data
 
         private int markKeepDays;
 
-        private List<object> connections;
+        private List<EgaisConnectionSettings> connections;
 
         private bool autoSendToday;
 
@@ -45,7 +45,7 @@ namespace Brarovo.Data
             set { autoSendToday = value; }
         }
 
-        public List<object> Connections
+        public List<EgaisConnectionSettings> Connections
         {
             get { return connections; }
             set { connections = value; }

@@ -53,9 +53,9 @@ namespace Brarovo.Data
 			return unDeleteEgaisOrganizationEntitiesCaller.CreateCall<int>(new object[] { egaisOrganizationIds });
 		}
 
-		public IServiceMethodCall<object> GetEgaisEntitiesUpdate(int number, object arg1)
+		public IServiceMethodCall<EgaisEntitiesUpdate> GetEgaisEntitiesUpdate(int number, object arg1)
 		{
-			return getEgaisEntitiesUpdateCaller.CreateCall<object>(new object[] { number, arg1 });
+			return getEgaisEntitiesUpdateCaller.CreateCall<EgaisEntitiesUpdate>(new object[] { number, arg1 });
 		}
 
 		public IServiceMethodCall<object> UpdateEgaisOrganizationEntity(object egaisOrganizationEntity)

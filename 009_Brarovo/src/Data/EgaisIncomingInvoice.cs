@@ -4,59 +4,76 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>A waybill received from a supplier through EGAIS.</summary>
     [DataClass("EgaisIncomingInvoice")]
-    public class EgaisIncomingInvoice : EgaisAbstractDocument
+    public class EgaisIncomingInvoice : EgaisAbstractInvoice
     {
-        private object wbRegId;
-
-        private string wbNumber;
-
-        private DateTime wbDate;
+        private EgaisIncomingInvoiceStatus status = EgaisIncomingInvoiceStatus.NO_ACK;
 
         private string utmName;
 
         private bool useMarkConfirm;
 
-        private object transportInfo;
+        private EgaisTicketData ticketActReceiveData;
 
-        private object ticketActReceiveData;
+        private EgaisTicketData ticketActProcessData;
 
-        private object ticketActProcessData;
-
-        private EgaisOrganizationInfo supplierInfo;
-
-        private object supplierConfirmData;
-
-        private User supplier;
-
-        private object status;
-
-        private DateTime shippingDate;
-
-        private EgaisOrganizationInfo shipperInfo;
-
-        private EgaisOrganizationInfo recipientInfo;
-
-        private bool readyToReject;
-
-        private bool readyToConfirm;
+        private EgaisConfirmData supplierConfirmData;
 
         private bool isRepealable;
 
-        private object egaisConfirmData;
-
-        private string confirmedComment;
-
-        private bool allowCreateWriteoffFromShop;
-
-        private bool allowCreateTransferToShop;
+        private bool allowCreateInvoice;
 
         private bool allowCreateReturnedInvoice;
 
-        private bool allowCreateInvoice;
+        private bool allowCreateTransferToShop;
+
+        private bool allowCreateWriteoffFromShop;
 
         public EgaisIncomingInvoice()
         {
+        }
+
+        public EgaisIncomingInvoiceStatus Status
+        {
+            get { return status; }
+            set { status = value; }
+        }
+
+        public string UtmName
+        {
+            get { return utmName; }
+            set { utmName = value; }
+        }
+
+        public bool UseMarkConfirm
+        {
+            get { return useMarkConfirm; }
+            set { useMarkConfirm = value; }
+        }
+
+        public EgaisTicketData TicketActReceiveData
+        {
+            get { return ticketActReceiveData; }
+            set { ticketActReceiveData = value; }
+        }
+
+        public EgaisTicketData TicketActProcessData
+        {
+            get { return ticketActProcessData; }
+            set { ticketActProcessData = value; }
+        }
+
+        public EgaisConfirmData SupplierConfirmData
+        {
+            get { return supplierConfirmData; }
+            set { supplierConfirmData = value; }
+        }
+
+        public bool IsRepealable
+        {
+            get { return isRepealable; }
+            set { isRepealable = value; }
         }
 
         public bool AllowCreateInvoice
@@ -83,134 +100,27 @@ namespace Brarovo.Data
             set { allowCreateWriteoffFromShop = value; }
         }
 
-        public string ConfirmedComment
-        {
-            get { return confirmedComment; }
-            set { confirmedComment = value; }
-        }
-
-        public object EgaisConfirmData
-        {
-            get { return egaisConfirmData; }
-            set { egaisConfirmData = value; }
-        }
-
-        public bool IsReadyToConfirmInvoice(object arg0)
-        {
-            return default(bool);
-        }
-
-        public bool IsReadyToRejectInvoice(object arg0)
-        {
-            return default(bool);
-        }
-
-        public bool IsRepealable
-        {
-            get { return isRepealable; }
-            set { isRepealable = value; }
-        }
-
+        /// <summary>An answer (act) can be sent while the status is editable and no act was sent yet.</summary>
         public bool ReadyToConfirm
         {
-            get { return readyToConfirm; }
-            set { readyToConfirm = value; }
+            get { return Status != null && Status.Editable && !Deleted; }
         }
 
         public bool ReadyToReject
         {
-            get { return readyToReject; }
-            set { readyToReject = value; }
+            get { return ReadyToConfirm; }
         }
 
-        public EgaisOrganizationInfo RecipientInfo
+        public bool IsReadyToConfirmInvoice(out string message)
         {
-            get { return recipientInfo; }
-            set { recipientInfo = value; }
+            message = ReadyToConfirm ? null : DocumentStatusStr;
+            return ReadyToConfirm;
         }
 
-        public EgaisOrganizationInfo ShipperInfo
+        public bool IsReadyToRejectInvoice(out string message)
         {
-            get { return shipperInfo; }
-            set { shipperInfo = value; }
-        }
-
-        public DateTime ShippingDate
-        {
-            get { return shippingDate; }
-            set { shippingDate = value; }
-        }
-
-        public object Status
-        {
-            get { return status; }
-            set { status = value; }
-        }
-
-        public User Supplier
-        {
-            get { return supplier; }
-            set { supplier = value; }
-        }
-
-        public object SupplierConfirmData
-        {
-            get { return supplierConfirmData; }
-            set { supplierConfirmData = value; }
-        }
-
-        public EgaisOrganizationInfo SupplierInfo
-        {
-            get { return supplierInfo; }
-            set { supplierInfo = value; }
-        }
-
-        public object TicketActProcessData
-        {
-            get { return ticketActProcessData; }
-            set { ticketActProcessData = value; }
-        }
-
-        public object TicketActReceiveData
-        {
-            get { return ticketActReceiveData; }
-            set { ticketActReceiveData = value; }
-        }
-
-        public object TransportInfo
-        {
-            get { return transportInfo; }
-            set { transportInfo = value; }
-        }
-
-        public bool UseMarkConfirm
-        {
-            get { return useMarkConfirm; }
-            set { useMarkConfirm = value; }
-        }
-
-        public string UtmName
-        {
-            get { return utmName; }
-            set { utmName = value; }
-        }
-
-        public DateTime WbDate
-        {
-            get { return wbDate; }
-            set { wbDate = value; }
-        }
-
-        public string WbNumber
-        {
-            get { return wbNumber; }
-            set { wbNumber = value; }
-        }
-
-        public object WbRegId
-        {
-            get { return wbRegId; }
-            set { wbRegId = value; }
+            message = ReadyToReject ? null : DocumentStatusStr;
+            return ReadyToReject;
         }
     }
 }

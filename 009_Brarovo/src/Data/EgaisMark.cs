@@ -7,22 +7,23 @@ namespace Brarovo.Data
     [DataClass("EgaisMark")]
     public class EgaisMark
     {
-        private string mark;
+        /// <summary>Marks are written in printable ASCII without spaces.</summary>
+        public static readonly System.Text.RegularExpressions.Regex validSymbolsRegex = new System.Text.RegularExpressions.Regex(@"^[\x21-\x7E]*$");
 
-        private bool hasInvalidSymbols;
+        private string mark;
 
         public EgaisMark()
         {
         }
 
-        public EgaisMark(object arg0)
+        public EgaisMark(string mark)
         {
+            this.mark = mark;
         }
 
         public bool HasInvalidSymbols
         {
-            get { return hasInvalidSymbols; }
-            set { hasInvalidSymbols = value; }
+            get { return mark != null && !validSymbolsRegex.IsMatch(mark); }
         }
 
         public string Mark

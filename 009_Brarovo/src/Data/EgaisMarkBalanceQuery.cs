@@ -4,36 +4,31 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Query of the marks left on a form B.</summary>
     [DataClass("EgaisMarkBalanceQuery")]
-    public class EgaisMarkBalanceQuery : EgaisAbstractDocument
+    public class EgaisMarkBalanceQuery : EgaisAbstractInternalDocument
     {
-        private bool readyToSend;
-
-        private object parameters;
+        private Dictionary<string, string> parameters = new Dictionary<string, string>();
 
         public EgaisMarkBalanceQuery()
         {
         }
 
-        public EgaisMarkBalanceQuery(object arg0, object arg1, object arg2, object arg3)
+        public EgaisMarkBalanceQuery(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
+            : base(id, departmentId, documentNumber, status)
         {
         }
 
-        public string GetBRegId()
-        {
-            return default(string);
-        }
-
-        public object Parameters
+        public Dictionary<string, string> Parameters
         {
             get { return parameters; }
             set { parameters = value; }
         }
 
-        public bool ReadyToSend
+        public string GetBRegId()
         {
-            get { return readyToSend; }
-            set { readyToSend = value; }
+            string value;
+            return parameters.TryGetValue(EgaisQueryParameter.BY_FORM2.Code, out value) ? value : null;
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("EgaisMarkBox")]
     public class EgaisMarkBox
     {
-        private List<object> marks;
+        private List<EgaisMark> marks;
 
         private string boxNumber;
 
@@ -15,8 +15,9 @@ namespace Brarovo.Data
         {
         }
 
-        public EgaisMarkBox(object arg0)
+        public EgaisMarkBox(string boxNumber)
         {
+            this.boxNumber = boxNumber;
         }
 
         public string BoxNumber
@@ -25,7 +26,7 @@ namespace Brarovo.Data
             set { boxNumber = value; }
         }
 
-        public List<object> Marks
+        public List<EgaisMark> Marks
         {
             get { return marks; }
             set { marks = value; }

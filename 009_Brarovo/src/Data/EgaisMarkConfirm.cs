@@ -4,25 +4,18 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Confirmation of the excise marks received with an incoming waybill.</summary>
     [DataClass("EgaisMarkConfirm")]
     public class EgaisMarkConfirm : EgaisAbstractDocument
     {
-        private object markStatus;
+        private Guid egaisInvoiceId;
 
         private Terminal lockedByTerminal;
 
-        private Guid egaisInvoiceId;
-
-        private DateTime dateCreated;
+        private EgaisMarkConfirmStatus markStatus = EgaisMarkConfirmStatus.PENDING;
 
         public EgaisMarkConfirm()
         {
-        }
-
-        public DateTime DateCreated
-        {
-            get { return dateCreated; }
-            set { dateCreated = value; }
         }
 
         public Guid EgaisInvoiceId
@@ -37,7 +30,7 @@ namespace Brarovo.Data
             set { lockedByTerminal = value; }
         }
 
-        public object MarkStatus
+        public EgaisMarkConfirmStatus MarkStatus
         {
             get { return markStatus; }
             set { markStatus = value; }

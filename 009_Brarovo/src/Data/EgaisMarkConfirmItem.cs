@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("EgaisMarkConfirmItem")]
     public class EgaisMarkConfirmItem
     {
-        private object productInfo;
+        private EgaisProductInfo productInfo;
 
         private int num;
 
@@ -23,21 +23,21 @@ namespace Brarovo.Data
 
         private string bRegId;
 
-        private decimal amount;
+        private decimal? amount;
 
-        private decimal actualAmount;
+        private decimal? actualAmount;
 
         public EgaisMarkConfirmItem()
         {
         }
 
-        public decimal ActualAmount
+        public decimal? ActualAmount
         {
             get { return actualAmount; }
             set { actualAmount = value; }
         }
 
-        public decimal Amount
+        public decimal? Amount
         {
             get { return amount; }
             set { amount = value; }
@@ -85,7 +85,7 @@ namespace Brarovo.Data
             set { num = value; }
         }
 
-        public object ProductInfo
+        public EgaisProductInfo ProductInfo
         {
             get { return productInfo; }
             set { productInfo = value; }

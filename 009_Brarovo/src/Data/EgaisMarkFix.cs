@@ -4,23 +4,17 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Fixes excise marks to the form B they belong to.</summary>
     [DataClass("EgaisMarkFix")]
-    public class EgaisMarkFix : EgaisAbstractDocument
+    public class EgaisMarkFix : EgaisAbstractMarkDocument
     {
-        private object readyToSend;
-
         public EgaisMarkFix()
         {
         }
 
-        public EgaisMarkFix(object arg0, object arg1, object arg2, object arg3)
+        public EgaisMarkFix(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
+            : base(id, departmentId, documentNumber, status)
         {
-        }
-
-        public object ReadyToSend
-        {
-            get { return readyToSend; }
-            set { readyToSend = value; }
         }
     }
 }

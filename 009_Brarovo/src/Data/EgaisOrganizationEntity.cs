@@ -11,9 +11,9 @@ namespace Brarovo.Data
 
         private string shortName;
 
-        private object orgInfoV2;
+        private EgaisOrganizationInfo orgInfoV2;
 
-        private object orgInfoV1;
+        private EgaisOrganizationInfo orgInfoV1;
 
         private string licenseNumberPrintText;
 
@@ -83,13 +83,13 @@ namespace Brarovo.Data
             set { licenseNumberPrintText = value; }
         }
 
-        public object OrgInfoV1
+        public EgaisOrganizationInfo OrgInfoV1
         {
             get { return orgInfoV1; }
             set { orgInfoV1 = value; }
         }
 
-        public object OrgInfoV2
+        public EgaisOrganizationInfo OrgInfoV2
         {
             get { return orgInfoV2; }
             set { orgInfoV2 = value; }

@@ -9,29 +9,30 @@ namespace Brarovo.Data
     {
         private IDeletable сounteragent;
 
-        private object unp;
+        private string unp;
 
         private string shortName;
 
-        private object rnn;
+        private string rnn;
 
         private string kpp;
 
-        private bool isRetail;
+        private bool? isRetail;
 
         private string inn;
 
         private string fullName;
 
-        private object egaisOrganizationType;
+        private EgaisOrganizationType egaisOrganizationType;
 
-        private Guid clientRegId;
+        private string clientRegId;
 
-        private string address;
+        private EgaisAddress address;
 
-        public static bool IsCorrectClientRegId(object arg0)
+        /// <summary>An FSRAR id (client registration id) is 12 digits.</summary>
+        public static bool IsCorrectClientRegId(string clientRegId)
         {
-            return default(bool);
+            return clientRegId != null && System.Text.RegularExpressions.Regex.IsMatch(clientRegId, @"^\d{12}$");
         }
 
 
@@ -39,19 +40,29 @@ namespace Brarovo.Data
         {
         }
 
-        public string Address
+        public EgaisOrganizationInfo Clone()
+        {
+            var clone = (EgaisOrganizationInfo)MemberwiseClone();
+            if (address != null)
+            {
+                clone.address = new EgaisAddress { Country = address.Country, RegionCode = address.RegionCode, Description = address.Description };
+            }
+            return clone;
+        }
+
+        public EgaisAddress Address
         {
             get { return address; }
             set { address = value; }
         }
 
-        public Guid ClientRegId
+        public string ClientRegId
         {
             get { return clientRegId; }
             set { clientRegId = value; }
         }
 
-        public object EgaisOrganizationType
+        public EgaisOrganizationType EgaisOrganizationType
         {
             get { return egaisOrganizationType; }
             set { egaisOrganizationType = value; }
@@ -69,7 +80,7 @@ namespace Brarovo.Data
             set { inn = value; }
         }
 
-        public bool IsRetail
+        public bool? IsRetail
         {
             get { return isRetail; }
             set { isRetail = value; }
@@ -81,7 +92,7 @@ namespace Brarovo.Data
             set { kpp = value; }
         }
 
-        public object Rnn
+        public string Rnn
         {
             get { return rnn; }
             set { rnn = value; }
@@ -93,7 +104,7 @@ namespace Brarovo.Data
             set { shortName = value; }
         }
 
-        public object Unp
+        public string Unp
         {
             get { return unp; }
             set { unp = value; }

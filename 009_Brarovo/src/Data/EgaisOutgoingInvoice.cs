@@ -4,165 +4,71 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>A waybill we send through EGAIS (a sale or a return to the supplier).</summary>
     [DataClass("EgaisOutgoingInvoice")]
-    public class EgaisOutgoingInvoice : EgaisAbstractDocument
+    public class EgaisOutgoingInvoice : EgaisAbstractInvoice
     {
-        private bool _isCreatedFromDocument;
+        private EgaisOutgoingInvoiceType outgoingInvoiceType;
 
-        private string wbRegId;
+        private EgaisOutgoingInvoiceStatus status = EgaisOutgoingInvoiceStatus.NO_ACK;
 
-        private string wbNumber;
-
-        private DateTime? wbDate;
-
-        private object transportInfo;
-
-        private object ticketSentReceiveData;
-
-        private object ticketSentProcessData;
-
-        private object ticketChangedReceiveData;
-
-        private object ticketChangedProcessData;
-
-        private EgaisOrganizationInfo supplierInfo;
-
-        private User supplier;
-
-        private object status;
-
-        private DateTime? shippingDate;
-
-        private EgaisOrganizationInfo shipperInfo;
+        private EgaisOutgoingInvoiceConfirmStatus confirmStatus = EgaisOutgoingInvoiceConfirmStatus.NOT_CONFIRMED;
 
         private string senderRarId;
 
-        private Guid recipientRegId;
+        private string recipientRegId;
 
-        private EgaisOrganizationInfo recipientInfo;
+        private string destinationRarId;
 
-        private object recipientConfirmData;
+        private EgaisConfirmData recipientConfirmData;
 
-        private bool readyToSend;
+        private EgaisTicketData ticketSentReceiveData;
 
-        private bool readyToConfirmOrReject;
+        private EgaisTicketData ticketSentProcessData;
 
-        private object outgoingInvoiceType;
+        private EgaisTicketData ticketChangedReceiveData;
 
-        private bool isReturnedInvoice;
+        private EgaisTicketData ticketChangedProcessData;
 
-        private bool isInvoiceFromMe;
-
-        private object egaisConfirmData;
-
-        private Guid destinationRarId;
-
-        private string confirmedComment;
-
-        private object confirmStatus;
+        private bool _isCreatedFromDocument;
 
         public EgaisOutgoingInvoice()
         {
         }
 
-        public EgaisOutgoingInvoice(object arg0, object arg1)
+        public EgaisOutgoingInvoice(Guid id, Guid? departmentId)
+            : base(id, departmentId, null)
         {
         }
 
-        public EgaisOutgoingInvoice(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8)
+        public EgaisOutgoingInvoice(Guid id, Guid? departmentId, string documentNumber, string wbRegId, EgaisOutgoingInvoiceType outgoingInvoiceType,
+            EgaisOutgoingInvoiceStatus status, EgaisOutgoingInvoiceConfirmStatus confirmStatus, string senderRarId, string recipientRegId)
+            : base(id, departmentId, documentNumber)
         {
+            WbRegId = wbRegId;
+            this.outgoingInvoiceType = outgoingInvoiceType;
+            this.status = status;
+            this.confirmStatus = confirmStatus;
+            this.senderRarId = senderRarId;
+            this.recipientRegId = recipientRegId;
         }
 
-        public object ConfirmStatus
-        {
-            get { return confirmStatus; }
-            set { confirmStatus = value; }
-        }
-
-        public string ConfirmedComment
-        {
-            get { return confirmedComment; }
-            set { confirmedComment = value; }
-        }
-
-        public Guid DestinationRarId
-        {
-            get { return destinationRarId; }
-            set { destinationRarId = value; }
-        }
-
-        public object EgaisConfirmData
-        {
-            get { return egaisConfirmData; }
-            set { egaisConfirmData = value; }
-        }
-
-        public decimal GetActualAmountForItemByStatus(object arg0)
-        {
-            return default(decimal);
-        }
-
-        public decimal GetSumForItemByStatus(object arg0)
-        {
-            return default(decimal);
-        }
-
-        public bool IsInvoiceFromMe
-        {
-            get { return isInvoiceFromMe; }
-            set { isInvoiceFromMe = value; }
-        }
-
-        public bool IsReadyToConfirmOrReject(object arg0)
-        {
-            return default(bool);
-        }
-
-        public bool IsReadyToSend(object arg0)
-        {
-            return default(bool);
-        }
-
-        public bool IsReturnedInvoice
-        {
-            get { return isReturnedInvoice; }
-            set { isReturnedInvoice = value; }
-        }
-
-        public object OutgoingInvoiceType
+        public EgaisOutgoingInvoiceType OutgoingInvoiceType
         {
             get { return outgoingInvoiceType; }
             set { outgoingInvoiceType = value; }
         }
 
-        public bool ReadyToConfirmOrReject
+        public EgaisOutgoingInvoiceStatus Status
         {
-            get { return readyToConfirmOrReject; }
-            set { readyToConfirmOrReject = value; }
+            get { return status; }
+            set { status = value; }
         }
 
-        public bool ReadyToSend
+        public EgaisOutgoingInvoiceConfirmStatus ConfirmStatus
         {
-            get { return readyToSend; }
-            set { readyToSend = value; }
-        }
-
-        public object RecipientConfirmData
-        {
-            get { return recipientConfirmData; }
-            set { recipientConfirmData = value; }
-        }
-
-        public EgaisOrganizationInfo RecipientInfo
-        {
-            get { return recipientInfo; }
-            set { recipientInfo = value; }
-        }
-
-        public Guid RecipientRegId
-        {
-            get { return recipientRegId; }
-            set { recipientRegId = value; }
+            get { return confirmStatus; }
+            set { confirmStatus = value; }
         }
 
         public string SenderRarId
@@ -171,88 +77,108 @@ namespace Brarovo.Data
             set { senderRarId = value; }
         }
 
-        public EgaisOrganizationInfo ShipperInfo
+        public string RecipientRegId
         {
-            get { return shipperInfo; }
-            set { shipperInfo = value; }
+            get { return recipientRegId; }
+            set { recipientRegId = value; }
         }
 
-        public DateTime? ShippingDate
+        public string DestinationRarId
         {
-            get { return shippingDate; }
-            set { shippingDate = value; }
+            get { return destinationRarId; }
+            set { destinationRarId = value; }
         }
 
-        public object Status
+        public EgaisConfirmData RecipientConfirmData
         {
-            get { return status; }
-            set { status = value; }
+            get { return recipientConfirmData; }
+            set { recipientConfirmData = value; }
         }
 
-        public User Supplier
-        {
-            get { return supplier; }
-            set { supplier = value; }
-        }
-
-        public EgaisOrganizationInfo SupplierInfo
-        {
-            get { return supplierInfo; }
-            set { supplierInfo = value; }
-        }
-
-        public object TicketChangedProcessData
-        {
-            get { return ticketChangedProcessData; }
-            set { ticketChangedProcessData = value; }
-        }
-
-        public object TicketChangedReceiveData
-        {
-            get { return ticketChangedReceiveData; }
-            set { ticketChangedReceiveData = value; }
-        }
-
-        public object TicketSentProcessData
-        {
-            get { return ticketSentProcessData; }
-            set { ticketSentProcessData = value; }
-        }
-
-        public object TicketSentReceiveData
+        public EgaisTicketData TicketSentReceiveData
         {
             get { return ticketSentReceiveData; }
             set { ticketSentReceiveData = value; }
         }
 
-        public object TransportInfo
+        public EgaisTicketData TicketSentProcessData
         {
-            get { return transportInfo; }
-            set { transportInfo = value; }
+            get { return ticketSentProcessData; }
+            set { ticketSentProcessData = value; }
         }
 
-        public DateTime? WbDate
+        public EgaisTicketData TicketChangedReceiveData
         {
-            get { return wbDate; }
-            set { wbDate = value; }
+            get { return ticketChangedReceiveData; }
+            set { ticketChangedReceiveData = value; }
         }
 
-        public string WbNumber
+        public EgaisTicketData TicketChangedProcessData
         {
-            get { return wbNumber; }
-            set { wbNumber = value; }
-        }
-
-        public string WbRegId
-        {
-            get { return wbRegId; }
-            set { wbRegId = value; }
+            get { return ticketChangedProcessData; }
+            set { ticketChangedProcessData = value; }
         }
 
         public bool isCreatedFromDocument
         {
             get { return _isCreatedFromDocument; }
             set { _isCreatedFromDocument = value; }
+        }
+
+        /// <summary>Sent by us (not a return to the supplier).</summary>
+        public bool IsInvoiceFromMe
+        {
+            get { return outgoingInvoiceType != EgaisOutgoingInvoiceType.RETURNED; }
+        }
+
+        public bool IsReturnedInvoice
+        {
+            get { return outgoingInvoiceType == EgaisOutgoingInvoiceType.RETURNED; }
+        }
+
+        public bool ReadyToSend
+        {
+            get { return status != null && status.Editable && !Deleted; }
+        }
+
+        /// <summary>The recipient changed the waybill: its act of changes waits for our answer.</summary>
+        public bool ReadyToConfirmOrReject
+        {
+            get { return confirmStatus == EgaisOutgoingInvoiceConfirmStatus.CHANGED_BY_RECIPIENT && !Deleted; }
+        }
+
+        public bool IsReadyToSend(out string message)
+        {
+            message = ReadyToSend ? null : DocumentStatusStr;
+            return ReadyToSend;
+        }
+
+        public bool IsReadyToConfirmOrReject(out string message)
+        {
+            message = ReadyToConfirmOrReject ? null : DocumentStatusStr;
+            return ReadyToConfirmOrReject;
+        }
+
+        /// <summary>
+        /// The amount that counts for a row: what the recipient accepted once it changed the waybill and the
+        /// change was confirmed, else the amount sent.
+        /// </summary>
+        public decimal GetActualAmountForItemByStatus(EgaisAbstractInvoiceItem item)
+        {
+            if (item == null)
+            {
+                return 0m;
+            }
+            if (confirmStatus == EgaisOutgoingInvoiceConfirmStatus.CONFIRMED_CHANGES_ACT && item.ActualAmount.HasValue)
+            {
+                return item.ActualAmount.Value;
+            }
+            return item.Amount.GetValueOrDefault();
+        }
+
+        public decimal GetSumForItemByStatus(EgaisAbstractInvoiceItem item)
+        {
+            return item == null ? 0m : GetActualAmountForItemByStatus(item) * item.Price.GetValueOrDefault();
         }
     }
 }

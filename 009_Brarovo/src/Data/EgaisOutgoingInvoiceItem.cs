@@ -4,43 +4,42 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>A row of an outgoing waybill; PrevBRegId is the form B the goods came with.</summary>
     [DataClass("EgaisOutgoingInvoiceItem")]
     public class EgaisOutgoingInvoiceItem : EgaisAbstractInvoiceItem
     {
-        private string productNum;
-
         private string prevBRegId;
-
-        private object amountInPrimaryUnit;
 
         public EgaisOutgoingInvoiceItem()
         {
         }
 
-        public EgaisOutgoingInvoiceItem(object arg0, object arg1, object arg2, object arg3)
+        public EgaisOutgoingInvoiceItem(Guid id, EgaisProductInfo productInfo, string aRegId, string bRegId)
+            : base(id, productInfo)
         {
+            ARegId = aRegId;
+            BRegId = bRegId;
         }
 
-        public EgaisOutgoingInvoiceItem(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9)
+        public EgaisOutgoingInvoiceItem(Guid id, int num, MeasureUnit amountUnit, Guid? containerId, EgaisProductInfo productInfo, string packId, string party,
+            string aRegId, string bRegId, EgaisOrganizationInfo originalClient)
+            : base(id, productInfo)
         {
-        }
-
-        public object AmountInPrimaryUnit
-        {
-            get { return amountInPrimaryUnit; }
-            set { amountInPrimaryUnit = value; }
+            Num = num;
+            AmountUnit = amountUnit;
+            ContainerId = containerId;
+            PackId = packId;
+            Party = party;
+            ARegId = aRegId;
+            BRegId = bRegId;
+            PrevBRegId = bRegId;
+            OriginalClient = originalClient;
         }
 
         public string PrevBRegId
         {
             get { return prevBRegId; }
             set { prevBRegId = value; }
-        }
-
-        public string ProductNum
-        {
-            get { return productNum; }
-            set { productNum = value; }
         }
     }
 }

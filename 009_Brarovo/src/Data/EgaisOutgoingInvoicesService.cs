@@ -34,9 +34,9 @@ namespace Brarovo.Data
 			saveEgaisOutgoingInvoiceCaller.AddArg("invoice", typeof(EgaisOutgoingInvoice));
 		}
 
-		public IServiceMethodCall<object> CreateReturnedOutgoingInvoice(Guid invoiceId)
+		public IServiceMethodCall<EgaisInvoiceCreateResult> CreateReturnedOutgoingInvoice(Guid invoiceId)
 		{
-			return createReturnedOutgoingInvoiceCaller.CreateCall<object>(new object[] { invoiceId });
+			return createReturnedOutgoingInvoiceCaller.CreateCall<EgaisInvoiceCreateResult>(new object[] { invoiceId });
 		}
 
 		public IServiceMethodCall<object> SendEgaisOutgoingInvoice(Guid outgoingInvoiceId)

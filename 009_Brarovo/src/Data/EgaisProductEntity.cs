@@ -9,9 +9,9 @@ namespace Brarovo.Data
     {
         private EgaisProductInfo productInfoV2;
 
-        private object productInfoV1;
+        private EgaisProductInfo productInfoV1;
 
-        private DateTime modified;
+        private ModificationStamp modified;
 
         private decimal? minimumRetailPrice;
 
@@ -57,13 +57,13 @@ namespace Brarovo.Data
             set { minimumRetailPrice = value; }
         }
 
-        public DateTime Modified
+        public ModificationStamp Modified
         {
             get { return modified; }
             set { modified = value; }
         }
 
-        public object ProductInfoV1
+        public EgaisProductInfo ProductInfoV1
         {
             get { return productInfoV1; }
             set { productInfoV1 = value; }

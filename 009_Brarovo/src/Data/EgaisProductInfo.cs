@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private string productVCode;
 
-        private object producer;
+        private EgaisOrganizationInfo producer;
 
         private bool? packed;
 
@@ -43,9 +43,11 @@ namespace Brarovo.Data
             set { capacity = value; }
         }
 
-        public object DeepClone()
+        public EgaisProductInfo DeepClone()
         {
-            return default(object);
+            var clone = (EgaisProductInfo)MemberwiseClone();
+            clone.producer = producer == null ? null : (EgaisOrganizationInfo)producer.Clone();
+            return clone;
         }
 
         public string FullName
@@ -60,7 +62,7 @@ namespace Brarovo.Data
             set { packed = value; }
         }
 
-        public object Producer
+        public EgaisOrganizationInfo Producer
         {
             get { return producer; }
             set { producer = value; }
@@ -70,6 +72,18 @@ namespace Brarovo.Data
         {
             get { return productVCode; }
             set { productVCode = value; }
+        }
+
+        /// <summary>The capacity to show: none for products sold unpacked (on draught).</summary>
+        public decimal? DisplayCapacity
+        {
+            get { return packed == false ? null : capacity; }
+        }
+
+        /// <summary>Packed as the product says; when it does not say, a product with a capacity counts as packed.</summary>
+        public bool PackedWithCheck
+        {
+            get { return packed ?? (capacity.HasValue && capacity.Value > 0); }
         }
     }
 }

@@ -4,41 +4,29 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Query of a form A (form 1) by its registration id.</summary>
     [DataClass("EgaisQueryFormA")]
-    public class EgaisQueryFormA : EgaisAbstractDocument
+    public class EgaisQueryFormA : EgaisAbstractInternalDocument
     {
-        private EgaisApiVersion versionQuery;
-
-        private object status;
-
-        private bool readyToSend;
-
         private string aRegId;
+
+        private EgaisApiVersion versionQuery;
 
         public EgaisQueryFormA()
         {
         }
 
-        public EgaisQueryFormA(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5)
+        public EgaisQueryFormA(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status, EgaisTicketData ticketReceiveData, string aRegId)
+            : base(id, departmentId, documentNumber, status)
         {
+            this.TicketReceiveData = ticketReceiveData;
+            this.aRegId = aRegId;
         }
 
         public string ARegId
         {
             get { return aRegId; }
             set { aRegId = value; }
-        }
-
-        public bool ReadyToSend
-        {
-            get { return readyToSend; }
-            set { readyToSend = value; }
-        }
-
-        public object Status
-        {
-            get { return status; }
-            set { status = value; }
         }
 
         public EgaisApiVersion VersionQuery

@@ -4,35 +4,25 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Query of the waybills we have not answered.</summary>
     [DataClass("EgaisQueryNotAnsweredInvoices")]
-    public class EgaisQueryNotAnsweredInvoices : EgaisAbstractDocument
+    public class EgaisQueryNotAnsweredInvoices : EgaisAbstractInternalDocument
     {
-        private object status;
-
-        private bool readyToSend;
-
-        private object consignee;
+        private string consignee;
 
         public EgaisQueryNotAnsweredInvoices()
         {
         }
 
-        public object Consignee
+        public EgaisQueryNotAnsweredInvoices(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
+            : base(id, departmentId, documentNumber, status)
+        {
+        }
+
+        public string Consignee
         {
             get { return consignee; }
             set { consignee = value; }
-        }
-
-        public bool ReadyToSend
-        {
-            get { return readyToSend; }
-            set { readyToSend = value; }
-        }
-
-        public object Status
-        {
-            get { return status; }
-            set { status = value; }
         }
     }
 }

@@ -4,65 +4,55 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Query of organisations by taxpayer number or FSRAR id.</summary>
     [DataClass("EgaisQueryOrganization")]
-    public class EgaisQueryOrganization : EgaisAbstractDocument
+    public class EgaisQueryOrganization : EgaisAbstractInternalDocument
     {
+        private Dictionary<string, string> parameters = new Dictionary<string, string>();
+
+        private EgaisQueryOrganizationType queryOrganizationType;
+
         private EgaisApiVersion versionQuery;
-
-        private object status;
-
-        private bool readyToSend;
-
-        private object queryOrganizationType;
-
-        private object parameters;
 
         public EgaisQueryOrganization()
         {
         }
 
-        public EgaisQueryOrganization(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5)
+        public EgaisQueryOrganization(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status, EgaisTicketData ticketReceiveData, EgaisQueryOrganizationType queryOrganizationType)
+            : base(id, departmentId, documentNumber, status)
         {
+            this.TicketReceiveData = ticketReceiveData;
+            this.queryOrganizationType = queryOrganizationType;
         }
 
-        public string GetFsRarId()
-        {
-            return default(string);
-        }
-
-        public string GetInn()
-        {
-            return default(string);
-        }
-
-        public object Parameters
+        public Dictionary<string, string> Parameters
         {
             get { return parameters; }
             set { parameters = value; }
         }
 
-        public object QueryOrganizationType
+        public EgaisQueryOrganizationType QueryOrganizationType
         {
             get { return queryOrganizationType; }
             set { queryOrganizationType = value; }
-        }
-
-        public bool ReadyToSend
-        {
-            get { return readyToSend; }
-            set { readyToSend = value; }
-        }
-
-        public object Status
-        {
-            get { return status; }
-            set { status = value; }
         }
 
         public EgaisApiVersion VersionQuery
         {
             get { return versionQuery; }
             set { versionQuery = value; }
+        }
+
+        public string GetFsRarId()
+        {
+            string value;
+            return parameters.TryGetValue(EgaisQueryParameter.BY_FSRAR_ID.Code, out value) ? value : null;
+        }
+
+        public string GetInn()
+        {
+            string value;
+            return parameters.TryGetValue(EgaisQueryParameter.BY_INN.Code, out value) ? value : null;
         }
     }
 }

@@ -4,37 +4,27 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Query of EGAIS products by producer or code.</summary>
     [DataClass("EgaisQueryProduct")]
-    public class EgaisQueryProduct : EgaisAbstractDocument
+    public class EgaisQueryProduct : EgaisAbstractInternalDocument
     {
+        private Dictionary<string, string> parameters = new Dictionary<string, string>();
+
         private EgaisApiVersion versionQuery;
-
-        private object status;
-
-        private bool readyToSend;
-
-        private List<object> parameters;
 
         public EgaisQueryProduct()
         {
         }
 
-        public List<object> Parameters
+        public EgaisQueryProduct(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
+            : base(id, departmentId, documentNumber, status)
+        {
+        }
+
+        public Dictionary<string, string> Parameters
         {
             get { return parameters; }
             set { parameters = value; }
-        }
-
-        public bool ReadyToSend
-        {
-            get { return readyToSend; }
-            set { readyToSend = value; }
-        }
-
-        public object Status
-        {
-            get { return status; }
-            set { status = value; }
         }
 
         public EgaisApiVersion VersionQuery

@@ -4,29 +4,19 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Asks EGAIS to send a waybill again.</summary>
     [DataClass("EgaisQueryResendInvoice")]
-    public class EgaisQueryResendInvoice : EgaisAbstractDocument
+    public class EgaisQueryResendInvoice : EgaisAbstractInternalDocument
     {
         private string wbRegId;
-
-        private object status;
-
-        private bool readyToSend;
 
         public EgaisQueryResendInvoice()
         {
         }
 
-        public bool ReadyToSend
+        public EgaisQueryResendInvoice(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
+            : base(id, departmentId, documentNumber, status)
         {
-            get { return readyToSend; }
-            set { readyToSend = value; }
-        }
-
-        public object Status
-        {
-            get { return status; }
-            set { status = value; }
         }
 
         public string WbRegId

@@ -4,45 +4,30 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Request to repeal a document registered in EGAIS.</summary>
     [DataClass("EgaisRequestRepeal")]
     public class EgaisRequestRepeal : EgaisAbstractInternalDocument
     {
+        private EgaisDocumentTypes repealedDocumentType;
+
+        private EgaisRequestRepealStatus repealStatus;
+
         private string repealedRegId;
 
         private string repealedIncomingRequestNumber;
-
-        private EgaisDocumentTypes repealedDocumentType;
-
-        private object repealStatus;
-
-        private bool isSendable;
-
-        private bool isConfirmable;
 
         public EgaisRequestRepeal()
         {
         }
 
-        public EgaisRequestRepeal(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8)
+        public EgaisRequestRepeal(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status, EgaisDocumentTypes repealedDocumentType, EgaisRequestRepealStatus repealStatus, EgaisTicketData ticketReceiveData, EgaisTicketData ticketProcessData, string repealedRegId)
+            : base(id, departmentId, documentNumber, status)
         {
-        }
-
-        public bool IsConfirmable
-        {
-            get { return isConfirmable; }
-            set { isConfirmable = value; }
-        }
-
-        public bool IsSendable
-        {
-            get { return isSendable; }
-            set { isSendable = value; }
-        }
-
-        public object RepealStatus
-        {
-            get { return repealStatus; }
-            set { repealStatus = value; }
+            this.repealedDocumentType = repealedDocumentType;
+            this.repealStatus = repealStatus;
+            this.TicketReceiveData = ticketReceiveData;
+            this.TicketProcessData = ticketProcessData;
+            this.repealedRegId = repealedRegId;
         }
 
         public EgaisDocumentTypes RepealedDocumentType
@@ -51,16 +36,39 @@ namespace Brarovo.Data
             set { repealedDocumentType = value; }
         }
 
-        public string RepealedIncomingRequestNumber
+        public EgaisRequestRepealStatus RepealStatus
         {
-            get { return repealedIncomingRequestNumber; }
-            set { repealedIncomingRequestNumber = value; }
+            get { return repealStatus; }
+            set { repealStatus = value; }
         }
 
         public string RepealedRegId
         {
             get { return repealedRegId; }
             set { repealedRegId = value; }
+        }
+
+        public string RepealedIncomingRequestNumber
+        {
+            get { return repealedIncomingRequestNumber; }
+            set { repealedIncomingRequestNumber = value; }
+        }
+
+        /// <summary>A request we send: it goes out while it is editable.</summary>
+        public bool IsSendable
+        {
+            get { return !IsIncomingRequest && ReadyToSend; }
+        }
+
+        /// <summary>A request our partner sent: we answer it while it is still requested.</summary>
+        public bool IsConfirmable
+        {
+            get { return IsIncomingRequest && repealStatus == EgaisRequestRepealStatus.REQUESTED && !Deleted; }
+        }
+
+        public bool IsIncomingRequest
+        {
+            get { return !string.IsNullOrEmpty(repealedIncomingRequestNumber); }
         }
     }
 }

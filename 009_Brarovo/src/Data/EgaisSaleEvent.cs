@@ -7,11 +7,11 @@ namespace Brarovo.Data
     [DataClass("EgaisSaleEvent")]
     public class EgaisSaleEvent
     {
-        private object status;
+        private EgaisSaleEventStatus status;
 
-        private object shift;
+        private string shift;
 
-        private object processingError;
+        private string processingError;
 
         private string number;
 
@@ -27,21 +27,21 @@ namespace Brarovo.Data
 
         private DateTime date;
 
-        private object cashRegister;
+        private string cashRegister;
 
-        private object barman;
+        private User barman;
 
         public EgaisSaleEvent()
         {
         }
 
-        public object Barman
+        public User Barman
         {
             get { return barman; }
             set { barman = value; }
         }
 
-        public object CashRegister
+        public string CashRegister
         {
             get { return cashRegister; }
             set { cashRegister = value; }
@@ -89,19 +89,19 @@ namespace Brarovo.Data
             set { number = value; }
         }
 
-        public object ProcessingError
+        public string ProcessingError
         {
             get { return processingError; }
             set { processingError = value; }
         }
 
-        public object Shift
+        public string Shift
         {
             get { return shift; }
             set { shift = value; }
         }
 
-        public object Status
+        public EgaisSaleEventStatus Status
         {
             get { return status; }
             set { status = value; }

@@ -7,11 +7,11 @@ namespace Brarovo.Data
     [DataClass("EgaisSaleEventItem")]
     public class EgaisSaleEventItem
     {
-        private object status;
+        private EgaisSaleEventStatus status;
 
         private Guid? saleEventId;
 
-        private object processingError;
+        private string processingError;
 
         private Guid id;
 
@@ -33,7 +33,7 @@ namespace Brarovo.Data
             set { id = value; }
         }
 
-        public object ProcessingError
+        public string ProcessingError
         {
             get { return processingError; }
             set { processingError = value; }
@@ -45,10 +45,58 @@ namespace Brarovo.Data
             set { saleEventId = value; }
         }
 
-        public object Status
+        public EgaisSaleEventStatus Status
         {
             get { return status; }
             set { status = value; }
+        }
+
+        private int? volume;
+
+        public int? Volume
+        {
+            get { return volume; }
+            set { volume = value; }
+        }
+
+        private string egaisMarkCode;
+
+        public string EgaisMarkCode
+        {
+            get { return egaisMarkCode; }
+            set { egaisMarkCode = value; }
+        }
+
+        private DateTime? date;
+
+        public DateTime? Date
+        {
+            get { return date; }
+            set { date = value; }
+        }
+
+        private Product product;
+
+        public Product Product
+        {
+            get { return product; }
+            set { product = value; }
+        }
+
+        private string ean;
+
+        public string Ean
+        {
+            get { return ean; }
+            set { ean = value; }
+        }
+
+        private decimal? price;
+
+        public decimal? Price
+        {
+            get { return price; }
+            set { price = value; }
         }
     }
 }

@@ -4,19 +4,35 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Incoming of alcohol to the shop register (surplus, production, re-grading).</summary>
     [DataClass("EgaisShopIncoming")]
     public class EgaisShopIncoming : EgaisAbstractInternalDocument
     {
-        private object nullableEgaisIncomingType;
+        private EgaisShopIncomingType egaisIncomingType;
 
-        private Guid mixedWriteoffRegId;
-
-        private object egaisIncomingType;
+        private string mixedWriteoffRegId;
 
         private bool allowOpenLinkedWriteoff;
 
         public EgaisShopIncoming()
         {
+        }
+
+        public EgaisShopIncoming(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
+            : base(id, departmentId, documentNumber, status)
+        {
+        }
+
+        public EgaisShopIncomingType EgaisIncomingType
+        {
+            get { return egaisIncomingType; }
+            set { egaisIncomingType = value; }
+        }
+
+        public string MixedWriteoffRegId
+        {
+            get { return mixedWriteoffRegId; }
+            set { mixedWriteoffRegId = value; }
         }
 
         public bool AllowOpenLinkedWriteoff
@@ -25,22 +41,9 @@ namespace Brarovo.Data
             set { allowOpenLinkedWriteoff = value; }
         }
 
-        public object EgaisIncomingType
+        public EgaisShopIncomingType NullableEgaisIncomingType
         {
             get { return egaisIncomingType; }
-            set { egaisIncomingType = value; }
-        }
-
-        public Guid MixedWriteoffRegId
-        {
-            get { return mixedWriteoffRegId; }
-            set { mixedWriteoffRegId = value; }
-        }
-
-        public object NullableEgaisIncomingType
-        {
-            get { return nullableEgaisIncomingType; }
-            set { nullableEgaisIncomingType = value; }
         }
     }
 }

@@ -4,43 +4,25 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Transfer between the store register and the shop register.</summary>
     [DataClass("EgaisShopTransfer")]
-    public class EgaisShopTransfer : EgaisAbstractDocument
+    public class EgaisShopTransfer : EgaisAbstractInternalDocument
     {
-        private object status;
-
-        private string sourceRarId;
-
-        private bool readyToSend;
-
-        private object direction;
+        private EgaisShopTransferDirection direction = EgaisShopTransferDirection.TO_SHOP;
 
         public EgaisShopTransfer()
         {
         }
 
-        public object Direction
+        public EgaisShopTransfer(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
+            : base(id, departmentId, documentNumber, status)
+        {
+        }
+
+        public EgaisShopTransferDirection Direction
         {
             get { return direction; }
             set { direction = value; }
-        }
-
-        public bool ReadyToSend
-        {
-            get { return readyToSend; }
-            set { readyToSend = value; }
-        }
-
-        public string SourceRarId
-        {
-            get { return sourceRarId; }
-            set { sourceRarId = value; }
-        }
-
-        public object Status
-        {
-            get { return status; }
-            set { status = value; }
         }
     }
 }

@@ -4,24 +4,17 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Writeoff of alcohol from the shop or store register.</summary>
     [DataClass("EgaisShopWriteoff")]
-    public class EgaisShopWriteoff : EgaisAbstractDocument
+    public class EgaisShopWriteoff : EgaisAbstractInternalDocument
     {
-        private object status;
-
-        private string sourceRarId;
-
-        private bool readyToSend;
-
-        private object nullableEgaisWriteoffType;
-
-        private object internalDocuments;
-
         private EgaisShopWriteoffType egaisWriteoffType;
 
-        private object egaisRegister;
+        private EgaisRegister egaisRegister = EgaisRegister.SHOP;
 
-        private object dateLastAutomaticUpdate;
+        private List<EgaisShopWriteoffLink> internalDocuments = new List<EgaisShopWriteoffLink>();
+
+        private DateTime? dateLastAutomaticUpdate;
 
         private bool allowCreateShopIncomingByWriteoff;
 
@@ -29,22 +22,9 @@ namespace Brarovo.Data
         {
         }
 
-        public bool AllowCreateShopIncomingByWriteoff
+        public EgaisShopWriteoff(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
+            : base(id, departmentId, documentNumber, status)
         {
-            get { return allowCreateShopIncomingByWriteoff; }
-            set { allowCreateShopIncomingByWriteoff = value; }
-        }
-
-        public object DateLastAutomaticUpdate
-        {
-            get { return dateLastAutomaticUpdate; }
-            set { dateLastAutomaticUpdate = value; }
-        }
-
-        public object EgaisRegister
-        {
-            get { return egaisRegister; }
-            set { egaisRegister = value; }
         }
 
         public EgaisShopWriteoffType EgaisWriteoffType
@@ -53,34 +33,33 @@ namespace Brarovo.Data
             set { egaisWriteoffType = value; }
         }
 
-        public object InternalDocuments
+        public EgaisRegister EgaisRegister
+        {
+            get { return egaisRegister; }
+            set { egaisRegister = value; }
+        }
+
+        public List<EgaisShopWriteoffLink> InternalDocuments
         {
             get { return internalDocuments; }
             set { internalDocuments = value; }
         }
 
-        public object NullableEgaisWriteoffType
+        public DateTime? DateLastAutomaticUpdate
         {
-            get { return nullableEgaisWriteoffType; }
-            set { nullableEgaisWriteoffType = value; }
+            get { return dateLastAutomaticUpdate; }
+            set { dateLastAutomaticUpdate = value; }
         }
 
-        public bool ReadyToSend
+        public bool AllowCreateShopIncomingByWriteoff
         {
-            get { return readyToSend; }
-            set { readyToSend = value; }
+            get { return allowCreateShopIncomingByWriteoff; }
+            set { allowCreateShopIncomingByWriteoff = value; }
         }
 
-        public string SourceRarId
+        public EgaisShopWriteoffType NullableEgaisWriteoffType
         {
-            get { return sourceRarId; }
-            set { sourceRarId = value; }
-        }
-
-        public object Status
-        {
-            get { return status; }
-            set { status = value; }
+            get { return egaisWriteoffType; }
         }
     }
 }

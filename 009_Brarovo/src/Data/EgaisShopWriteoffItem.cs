@@ -4,68 +4,95 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>A row of a writeoff: a form B (BRegId) and the marks written off.</summary>
     [DataClass("EgaisShopWriteoffItem")]
-    public class EgaisShopWriteoffItem : EgaisAbstractDocumentItem
+    public class EgaisShopWriteoffItem : EgaisAbstractDocumentItem, IEgaisRecordWithMarks
     {
-        private int volume;
+        private string bRegId;
 
-        private bool sumSaleWasManualyChanged;
+        private string prevBRegId;
 
-        private object sumSale;
+        private Product supplierProduct;
 
-        private Guid prevBRegId;
+        private MeasureUnit amountUnit;
 
-        private int num;
+        private Guid? containerId;
 
         private decimal minimumRetailPrice;
 
-        private List<EgaisMark> marks;
+        private List<EgaisMark> marks = new List<EgaisMark>();
 
         private bool isShopWriteofFromStore;
 
-        private object internalWriteoffLiters;
+        private decimal? internalWriteoffLiters;
 
-        private Guid bRegId;
+        private decimal? sumSale;
+
+        private bool sumSaleWasManualyChanged;
+
+        private int? volume;
 
         public EgaisShopWriteoffItem()
         {
         }
 
-        public EgaisShopWriteoffItem(object arg0, object arg1, object arg2)
+        public EgaisShopWriteoffItem(EgaisAbstractInvoiceItem item, bool? packed, List<EgaisMark> marks)
         {
+            Id = Guid.NewGuid();
+            Num = item.Num;
+            Product = item.Product;
+            supplierProduct = item.SupplierProduct;
+            ProductInfo = item.ProductInfo;
+            EgaisAlcCode = item.EgaisAlcCode;
+            AlcoholClass = item.AlcoholClass;
+            amountUnit = item.AmountUnit;
+            containerId = item.ContainerId;
+            Amount = item.ApropriateAmountByStatus;
+            Packed = packed;
+            bRegId = item.BRegId;
+            this.marks = marks ?? new List<EgaisMark>();
         }
 
-        public EgaisShopWriteoffItem(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        public EgaisShopWriteoffItem(Guid id, int num, Product supplierProduct, MeasureUnit amountUnit, Guid? containerId, EgaisProductInfo productInfo, string bRegId)
         {
+            Id = id;
+            Num = num;
+            this.supplierProduct = supplierProduct;
+            this.amountUnit = amountUnit;
+            this.containerId = containerId;
+            ProductInfo = productInfo;
+            EgaisAlcCode = productInfo == null ? null : productInfo.AlcCode;
+            this.bRegId = bRegId;
         }
 
-        public Guid BRegId
+        public string BRegId
         {
             get { return bRegId; }
             set { bRegId = value; }
         }
 
-        public object CalculateSumSale()
+        public string PrevBRegId
         {
-            return default(object);
+            get { return prevBRegId; }
+            set { prevBRegId = value; }
         }
 
-        public object InternalWriteoffLiters
+        public Product SupplierProduct
         {
-            get { return internalWriteoffLiters; }
-            set { internalWriteoffLiters = value; }
+            get { return supplierProduct; }
+            set { supplierProduct = value; }
         }
 
-        public bool IsShopWriteofFromStore
+        public MeasureUnit AmountUnit
         {
-            get { return isShopWriteofFromStore; }
-            set { isShopWriteofFromStore = value; }
+            get { return amountUnit; }
+            set { amountUnit = value; }
         }
 
-        public List<EgaisMark> Marks
+        public Guid? ContainerId
         {
-            get { return marks; }
-            set { marks = value; }
+            get { return containerId; }
+            set { containerId = value; }
         }
 
         public decimal MinimumRetailPrice
@@ -74,19 +101,25 @@ namespace Brarovo.Data
             set { minimumRetailPrice = value; }
         }
 
-        public int Num
+        public List<EgaisMark> Marks
         {
-            get { return num; }
-            set { num = value; }
+            get { return marks; }
+            set { marks = value; }
         }
 
-        public Guid PrevBRegId
+        public bool IsShopWriteofFromStore
         {
-            get { return prevBRegId; }
-            set { prevBRegId = value; }
+            get { return isShopWriteofFromStore; }
+            set { isShopWriteofFromStore = value; }
         }
 
-        public object SumSale
+        public decimal? InternalWriteoffLiters
+        {
+            get { return internalWriteoffLiters; }
+            set { internalWriteoffLiters = value; }
+        }
+
+        public decimal? SumSale
         {
             get { return sumSale; }
             set { sumSale = value; }
@@ -98,10 +131,22 @@ namespace Brarovo.Data
             set { sumSaleWasManualyChanged = value; }
         }
 
-        public int Volume
+        public int? Volume
         {
             get { return volume; }
             set { volume = value; }
+        }
+
+        /// <summary>Number of marks of the row.</summary>
+        public int MarkCount
+        {
+            get { return marks == null ? 0 : marks.Count; }
+        }
+
+        /// <summary>Sale sum at the minimum retail price: the price times the amount written off.</summary>
+        public decimal? CalculateSumSale()
+        {
+            return minimumRetailPrice * Amount;
         }
     }
 }

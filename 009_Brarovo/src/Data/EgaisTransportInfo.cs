@@ -7,85 +7,85 @@ namespace Brarovo.Data
     [DataClass("EgaisTransportInfo")]
     public class EgaisTransportInfo
     {
-        private object unloadPoint;
+        private string unloadPoint;
 
-        private object type;
+        private string type;
 
         private string transportType;
 
         private string transportRegNumber;
 
-        private object trailer;
+        private string trailer;
 
-        private object redirect;
+        private string redirect;
 
-        private object loadPoint;
+        private string loadPoint;
 
-        private object forwarder;
+        private string forwarder;
 
-        private object driver;
+        private string driver;
 
-        private Customer customer;
+        private string customer;
 
-        private object company;
+        private string company;
 
-        private object changeOwnership;
+        private string changeOwnership;
 
-        private object car;
+        private string car;
 
         public EgaisTransportInfo()
         {
         }
 
-        public object Car
+        public string Car
         {
             get { return car; }
             set { car = value; }
         }
 
-        public object ChangeOwnership
+        public string ChangeOwnership
         {
             get { return changeOwnership; }
             set { changeOwnership = value; }
         }
 
-        public object Company
+        public string Company
         {
             get { return company; }
             set { company = value; }
         }
 
-        public Customer Customer
+        public string Customer
         {
             get { return customer; }
             set { customer = value; }
         }
 
-        public object Driver
+        public string Driver
         {
             get { return driver; }
             set { driver = value; }
         }
 
-        public object Forwarder
+        public string Forwarder
         {
             get { return forwarder; }
             set { forwarder = value; }
         }
 
-        public object LoadPoint
+        public string LoadPoint
         {
             get { return loadPoint; }
             set { loadPoint = value; }
         }
 
-        public object Redirect
+        public string Redirect
         {
             get { return redirect; }
             set { redirect = value; }
         }
 
-        public object Trailer
+        public string Trailer
         {
             get { return trailer; }
             set { trailer = value; }
@@ -103,13 +103,13 @@ namespace Brarovo.Data
             set { transportType = value; }
         }
 
-        public object Type
+        public string Type
         {
             get { return type; }
             set { type = value; }
         }
 
-        public object UnloadPoint
+        public string UnloadPoint
         {
             get { return unloadPoint; }
             set { unloadPoint = value; }

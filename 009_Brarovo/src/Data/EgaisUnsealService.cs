@@ -37,9 +37,9 @@ namespace Brarovo.Data
 			unDeleteUnsealEventsCaller.AddArg("guids", typeof(List<Guid>));
 		}
 
-		public IServiceMethodCall<object> GetEgaisMarkStateUpdate(int number, string[] strings)
+		public IServiceMethodCall<EgaisMarkStateUpdate> GetEgaisMarkStateUpdate(int number, string[] strings)
 		{
-			return getEgaisMarkStateUpdateCaller.CreateCall<object>(new object[] { number, strings });
+			return getEgaisMarkStateUpdateCaller.CreateCall<EgaisMarkStateUpdate>(new object[] { number, strings });
 		}
 
 		public IServiceMethodCall<List<EgaisUnsealEvent>> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo)

@@ -14,7 +14,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<int> UnDeleteEgaisOrganizationEntities(ICollection<Guid> egaisOrganizationIds);
 
-		IServiceMethodCall<object> GetEgaisEntitiesUpdate(int number, object arg1);
+		IServiceMethodCall<EgaisEntitiesUpdate> GetEgaisEntitiesUpdate(int number, object arg1);
 
 		IServiceMethodCall<object> UpdateEgaisOrganizationEntity(object egaisOrganizationEntity);
 

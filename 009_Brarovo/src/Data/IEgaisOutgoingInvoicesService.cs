@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisOutgoingInvoicesService
 	{
-		IServiceMethodCall<object> CreateReturnedOutgoingInvoice(Guid invoiceId);
+		IServiceMethodCall<EgaisInvoiceCreateResult> CreateReturnedOutgoingInvoice(Guid invoiceId);
 
 		IServiceMethodCall<object> SendEgaisOutgoingInvoice(Guid outgoingInvoiceId);
 

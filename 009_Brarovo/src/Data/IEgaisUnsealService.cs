@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisUnsealService
 	{
-		IServiceMethodCall<object> GetEgaisMarkStateUpdate(int number, string[] strings);
+		IServiceMethodCall<EgaisMarkStateUpdate> GetEgaisMarkStateUpdate(int number, string[] strings);
 
 		IServiceMethodCall<List<EgaisUnsealEvent>> GetUnsealEvents(List<string> strings, DateTime dateFrom, DateTime dateTo);
 

@@ -9,6 +9,7 @@ using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
+using Brarovo.UI.Common.Controls.Buttons;
 using Brarovo.UI.Common.Controls.EGAIS;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Printing;

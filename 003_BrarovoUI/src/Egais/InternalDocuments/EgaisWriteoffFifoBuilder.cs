@@ -5,7 +5,7 @@ using JetBrains.Annotations;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.UI.Annotations;
-using Brarovo.UI.Data.Providers;
+// using Brarovo.UI.Data.Providers; -- names no namespace of the client, and nothing of it is used
 
 namespace Brarovo.UI.Egais.InternalDocuments
 {

@@ -21,7 +21,7 @@ using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.DocumentManager;
-using Brarovo.Validation;
+// using Brarovo.Validation; -- names no namespace of the client, and nothing of it is used
 
 using Brarovo.UI.Egais.Marks;
 

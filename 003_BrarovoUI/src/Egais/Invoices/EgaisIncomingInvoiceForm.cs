@@ -33,7 +33,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Customization.Controls;
-using Brarovo.UI.Egais.ProductInfo;
+// using Brarovo.UI.Egais.ProductInfo; -- names no namespace of the client, and nothing of it is used
 
 namespace Brarovo.UI.Egais.Invoices {
     /// <summary>

@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Repository;
 using JetBrains.Annotations;
 using Brarovo.Framework.Data;
-using Brarovo.UI.Common.Windows;
+// using Brarovo.UI.Common.Windows; -- names no namespace of the client, and nothing of it is used
 
 namespace Brarovo.UI.Egais.Marks
 {

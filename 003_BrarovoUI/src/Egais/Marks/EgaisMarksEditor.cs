@@ -22,7 +22,7 @@ using Brarovo.Framework.Attributes.JetBrains;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.CardProcessor;
 using Brarovo.Input.Processors.Services.Keyboard;
-using Brarovo.Front.UI;
+// using Brarovo.Front.UI; -- names no namespace of the client, and nothing of it is used
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.CardProcessing;
 using Brarovo.UI.Common.Controls.BrarovoGrid;

@@ -2,7 +2,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Repository;
 using Brarovo.Common.Egais;
 using Brarovo.Data;
-using Brarovo.UI.Common.Windows;
+// using Brarovo.UI.Common.Windows; -- names no namespace of the client, and nothing of it is used
 using Brarovo.UI.Properties;
 using System;
 using System.Linq;

@@ -5,12 +5,12 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using log4net;
 using Brarovo.Data;
-using Brarovo.Data.BackService;
+// using Brarovo.Data.BackService; -- names no namespace of the client, and nothing of it is used
 using Brarovo.Framework;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.UI;
 using Brarovo.Localization;
-using Brarovo.Modules.Api.Extensions.Framework.Common;
+// using Brarovo.Modules.Api.Extensions.Framework.Common; -- names no namespace of the client, and nothing of it is used
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Localization;
 using Brarovo.UI.Egais.InternalDocuments;

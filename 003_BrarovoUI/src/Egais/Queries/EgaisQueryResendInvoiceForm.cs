@@ -21,7 +21,7 @@ using Brarovo.UI.Common.Tabs.Interfaces;
 using Brarovo.UI.Common.Tabs.TabFactories;
 using Brarovo.UI.Egais.Controls;
 using Brarovo.UI.Egais.Queries.Provider;
-using Brarovo.UI.Events;
+// using Brarovo.UI.Events; -- names no namespace of the client, and nothing of it is used
 using Brarovo.UI.Properties;
 using Brarovo.UI.Validation;
 

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    /// <summary>The marks left on a form B.</summary>
+    [DataClass("EgaisMarkBalanceQueryItem")]
+    public class EgaisMarkBalanceQueryItem : AbstractExternalDocumentItem
+    {
+        private string bRegId;
+
+        private List<EgaisMark> marks = new List<EgaisMark>();
+
+        public EgaisMarkBalanceQueryItem()
+        {
+        }
+
+        public string BRegId
+        {
+            get { return bRegId; }
+            set { bRegId = value; }
+        }
+
+        public List<EgaisMark> Marks
+        {
+            get { return marks; }
+            set { marks = value; }
+        }
+    }
+}

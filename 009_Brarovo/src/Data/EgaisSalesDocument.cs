@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    /// <summary>Retail sales of alcohol reported to EGAIS.</summary>
+    [DataClass("EgaisSalesDocument")]
+    public class EgaisSalesDocument : EgaisAbstractInternalDocument
+    {
+        public EgaisSalesDocument()
+        {
+        }
+
+        public EgaisSalesDocument(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
+            : base(id, departmentId, documentNumber, status)
+        {
+        }
+    }
+}
