@@ -174,7 +174,7 @@ namespace Brarovo.UI.Egais
 			return helper.Call(call);
 		}
 
-		public static bool SendQueryResendInvoice(string sourceRarId, ICollection<string> wbRegIds, Guid? documentId)
+		public static bool SendQueryResendInvoice(string sourceRarId, ICollection<string> wbRegIds, Guid? documentId = null)
 		{
 			// Without a document id a fresh query is created from sourceRarId and wbRegIds; with
 			// an id the existing query document is resent. The first pass always runs with

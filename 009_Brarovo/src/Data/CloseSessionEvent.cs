@@ -9,11 +9,11 @@ namespace Brarovo.Data
     {
         private User user;
 
-        private object sumWriteoffOrders;
+        private decimal? sumWriteoffOrders;
 
         private ClosedSessionStatus sessionStatus;
 
-        private object sessionStartCash;
+        private decimal? sessionStartCash;
 
         private string sessionNumber;
 
@@ -23,21 +23,21 @@ namespace Brarovo.Data
 
         private PointOfSale pointOfSale;
 
-        private object payOut;
+        private decimal? payOut;
 
-        private object payOrders;
+        private decimal? payOrders;
 
-        private object payIncome;
+        private decimal? payIncome;
 
-        private object payIn;
+        private decimal? payIn;
 
-        private DateTime openDate;
+        private DateTime? openDate;
 
-        private object manager;
+        private User manager;
 
         private Guid id;
 
-        private string fiscalNumber;
+        private int? fiscalNumber;
 
         private Department department;
 
@@ -45,13 +45,13 @@ namespace Brarovo.Data
 
         private Conception conception;
 
-        private DateTime closeDate;
+        private DateTime? closeDate;
 
-        private object cashRemain;
+        private decimal? cashRemain;
 
         private int cashRegNumber;
 
-        private object cashDiff;
+        private decimal? cashDiff;
 
         private DateTime acceptDate;
 
@@ -65,7 +65,7 @@ namespace Brarovo.Data
             set { acceptDate = value; }
         }
 
-        public object CashDiff
+        public decimal? CashDiff
         {
             get { return cashDiff; }
             set { cashDiff = value; }
@@ -77,13 +77,13 @@ namespace Brarovo.Data
             set { cashRegNumber = value; }
         }
 
-        public object CashRemain
+        public decimal? CashRemain
         {
             get { return cashRemain; }
             set { cashRemain = value; }
         }
 
-        public DateTime CloseDate
+        public DateTime? CloseDate
         {
             get { return closeDate; }
             set { closeDate = value; }
@@ -107,7 +107,7 @@ namespace Brarovo.Data
             set { department = value; }
         }
 
-        public string FiscalNumber
+        public int? FiscalNumber
         {
             get { return fiscalNumber; }
             set { fiscalNumber = value; }
@@ -119,37 +119,37 @@ namespace Brarovo.Data
             set { id = value; }
         }
 
-        public object Manager
+        public User Manager
         {
             get { return manager; }
             set { manager = value; }
         }
 
-        public DateTime OpenDate
+        public DateTime? OpenDate
         {
             get { return openDate; }
             set { openDate = value; }
         }
 
-        public object PayIn
+        public decimal? PayIn
         {
             get { return payIn; }
             set { payIn = value; }
         }
 
-        public object PayIncome
+        public decimal? PayIncome
         {
             get { return payIncome; }
             set { payIncome = value; }
         }
 
-        public object PayOrders
+        public decimal? PayOrders
         {
             get { return payOrders; }
             set { payOrders = value; }
         }
 
-        public object PayOut
+        public decimal? PayOut
         {
             get { return payOut; }
             set { payOut = value; }
@@ -179,7 +179,7 @@ namespace Brarovo.Data
             set { sessionNumber = value; }
         }
 
-        public object SessionStartCash
+        public decimal? SessionStartCash
         {
             get { return sessionStartCash; }
             set { sessionStartCash = value; }
@@ -191,7 +191,7 @@ namespace Brarovo.Data
             set { sessionStatus = value; }
         }
 
-        public object SumWriteoffOrders
+        public decimal? SumWriteoffOrders
         {
             get { return sumWriteoffOrders; }
             set { sumWriteoffOrders = value; }

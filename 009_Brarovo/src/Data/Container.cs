@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("Container")]
-    public class Container
+    public class Container : IDeletable
     {
         private bool useInFront;
 

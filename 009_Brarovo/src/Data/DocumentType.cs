@@ -7,8 +7,6 @@ namespace Brarovo.Data
     [DataClass("DocumentType")]
     public class DocumentType
     {
-        private decimal __Value;
-
         private bool obsolete;
 
         private object manualPaymentTransactionsType;
@@ -153,10 +151,10 @@ namespace Brarovo.Data
             set { obsolete = value; }
         }
 
-        public decimal _Value
+        /// <summary>The name the value is kept under (in settings and on the server).</summary>
+        public string _Value
         {
-            get { return __Value; }
-            set { __Value = value; }
+            get { return name; }
         }
     }
 }

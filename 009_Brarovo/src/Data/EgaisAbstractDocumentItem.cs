@@ -160,6 +160,7 @@ namespace Brarovo.Data
         public EgaisProductInfo NullableProductInfo
         {
             get { return productInfo ?? new EgaisProductInfo(); }
+            set { productInfo = value; }
         }
 
         public EgaisOrganizationInfo GetImporterSafe()

@@ -64,6 +64,8 @@ namespace Brarovo.Data
 
         private bool isImporterNotAssignedForProduct;
 
+        private string identityId;
+
         public EgaisAbstractInvoiceItem()
         {
         }
@@ -241,6 +243,12 @@ namespace Brarovo.Data
         {
             get { return isImporterNotAssignedForProduct; }
             set { isImporterNotAssignedForProduct = value; }
+        }
+
+        public string IdentityId
+        {
+            get { return identityId; }
+            set { identityId = value; }
         }
 
         /// <summary>Number of marks of the row, in boxes and loose.</summary>

@@ -10,7 +10,7 @@ namespace Brarovo.Data
     {
         private string actNumber;
 
-        private DateTime? date;
+        private DateTime? actDate;
 
         private string notes;
 
@@ -28,10 +28,10 @@ namespace Brarovo.Data
             set { actNumber = value; }
         }
 
-        public DateTime? Date
+        public DateTime? ActDate
         {
-            get { return date; }
-            set { date = value; }
+            get { return actDate; }
+            set { actDate = value; }
         }
 
         public string Notes

@@ -76,7 +76,7 @@ namespace Brarovo.Data
 			createMarkBalanceRequestsForBRegIdsCaller.AddArg("strings", typeof(HashSet<string>));
 			getEgaisDocumentByRegIdCaller = new RemoteMethodCaller("egaisDocuments", "getEgaisDocumentByRegId");
 			getEgaisDocumentByRegIdCaller.AddArg("egaisDocumentTypes", typeof(EgaisDocumentTypes));
-			getEgaisDocumentByRegIdCaller.AddArg("mixedWriteoffRegId", typeof(Guid));
+			getEgaisDocumentByRegIdCaller.AddArg("mixedWriteoffRegId", typeof(string));
 			startDocumentUpdatesCaller = new RemoteMethodCaller("egaisDocuments", "startDocumentUpdates");
 			startDocumentUpdatesCaller.AddArg("openedDocumentId", typeof(Guid));
 			startDocumentUpdatesCaller.AddArg("flag", typeof(bool));
@@ -143,7 +143,7 @@ namespace Brarovo.Data
 			return createMarkBalanceRequestsForBRegIdsCaller.CreateCall<int>(new object[] { fsRarId, department, strings });
 		}
 
-		public IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocumentByRegId(EgaisDocumentTypes egaisDocumentTypes, Guid mixedWriteoffRegId)
+		public IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocumentByRegId(EgaisDocumentTypes egaisDocumentTypes, string mixedWriteoffRegId)
 		{
 			return getEgaisDocumentByRegIdCaller.CreateCall<EgaisAbstractDocument>(new object[] { egaisDocumentTypes, mixedWriteoffRegId });
 		}

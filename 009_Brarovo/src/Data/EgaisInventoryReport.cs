@@ -4,37 +4,44 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Alcohol balances: what EGAIS registers hold per FSRAR id and form B, and what the stores hold and wrote off.</summary>
     [DataClass("EgaisInventoryReport")]
     public class EgaisInventoryReport
     {
-        private string productByAlcCode;
+        private Dictionary<Guid, HashSet<string>> alcCodeByProduct = new Dictionary<Guid, HashSet<string>>();
 
-        private IEnumerable<KeyValuePair<Store, List<EgaisInventoryReportInternalItem>>> internalWriteoffs;
+        private Dictionary<string, Guid> productByAlcCode = new Dictionary<string, Guid>();
 
-        private object internalStartBalanceInMeasureUnits;
+        private IDictionary<string, User> bRegIdSupplier = new Dictionary<string, User>();
 
-        private IEnumerable<KeyValuePair<Store, Dictionary<Product, decimal>>> internalStartBalanceInLiters;
+        private Dictionary<string, List<EgaisTransactionPart>> egaisIncomesShopRemain = new Dictionary<string, List<EgaisTransactionPart>>();
 
-        private object egaisLastBalanceStore;
+        private Dictionary<string, List<EgaisTransactionPart>> egaisIncomesStoreRemain = new Dictionary<string, List<EgaisTransactionPart>>();
 
-        private object egaisLastBalanceShop;
+        private Dictionary<string, Dictionary<EgaisTransactionPartKey, decimal>> egaisLastBalanceShop = new Dictionary<string, Dictionary<EgaisTransactionPartKey, decimal>>();
 
-        private IDictionary<string, List<EgaisTransactionPart>> egaisIncomesStoreRemain;
+        private Dictionary<string, Dictionary<EgaisTransactionPartKey, decimal>> egaisLastBalanceStore = new Dictionary<string, Dictionary<EgaisTransactionPartKey, decimal>>();
 
-        private IDictionary<string, List<EgaisTransactionPart>> egaisIncomesShopRemain;
+        private Dictionary<Store, Dictionary<Product, decimal>> internalStartBalanceInLiters = new Dictionary<Store, Dictionary<Product, decimal>>();
 
-        private IDictionary<string, User> bRegIdSupplier;
+        private Dictionary<Store, Dictionary<Product, decimal>> internalStartBalanceInMeasureUnits = new Dictionary<Store, Dictionary<Product, decimal>>();
 
-        private List<object> alcCodeByProduct;
+        private Dictionary<Store, List<EgaisInventoryReportInternalItem>> internalWriteoffs = new Dictionary<Store, List<EgaisInventoryReportInternalItem>>();
 
         public EgaisInventoryReport()
         {
         }
 
-        public List<object> AlcCodeByProduct
+        public Dictionary<Guid, HashSet<string>> AlcCodeByProduct
         {
             get { return alcCodeByProduct; }
             set { alcCodeByProduct = value; }
+        }
+
+        public Dictionary<string, Guid> ProductByAlcCode
+        {
+            get { return productByAlcCode; }
+            set { productByAlcCode = value; }
         }
 
         public IDictionary<string, User> BRegIdSupplier
@@ -43,52 +50,46 @@ namespace Brarovo.Data
             set { bRegIdSupplier = value; }
         }
 
-        public IDictionary<string, List<EgaisTransactionPart>> EgaisIncomesShopRemain
+        public Dictionary<string, List<EgaisTransactionPart>> EgaisIncomesShopRemain
         {
             get { return egaisIncomesShopRemain; }
             set { egaisIncomesShopRemain = value; }
         }
 
-        public IDictionary<string, List<EgaisTransactionPart>> EgaisIncomesStoreRemain
+        public Dictionary<string, List<EgaisTransactionPart>> EgaisIncomesStoreRemain
         {
             get { return egaisIncomesStoreRemain; }
             set { egaisIncomesStoreRemain = value; }
         }
 
-        public object EgaisLastBalanceShop
+        public Dictionary<string, Dictionary<EgaisTransactionPartKey, decimal>> EgaisLastBalanceShop
         {
             get { return egaisLastBalanceShop; }
             set { egaisLastBalanceShop = value; }
         }
 
-        public object EgaisLastBalanceStore
+        public Dictionary<string, Dictionary<EgaisTransactionPartKey, decimal>> EgaisLastBalanceStore
         {
             get { return egaisLastBalanceStore; }
             set { egaisLastBalanceStore = value; }
         }
 
-        public IEnumerable<KeyValuePair<Store, Dictionary<Product, decimal>>> InternalStartBalanceInLiters
+        public Dictionary<Store, Dictionary<Product, decimal>> InternalStartBalanceInLiters
         {
             get { return internalStartBalanceInLiters; }
             set { internalStartBalanceInLiters = value; }
         }
 
-        public object InternalStartBalanceInMeasureUnits
+        public Dictionary<Store, Dictionary<Product, decimal>> InternalStartBalanceInMeasureUnits
         {
             get { return internalStartBalanceInMeasureUnits; }
             set { internalStartBalanceInMeasureUnits = value; }
         }
 
-        public IEnumerable<KeyValuePair<Store, List<EgaisInventoryReportInternalItem>>> InternalWriteoffs
+        public Dictionary<Store, List<EgaisInventoryReportInternalItem>> InternalWriteoffs
         {
             get { return internalWriteoffs; }
             set { internalWriteoffs = value; }
-        }
-
-        public string ProductByAlcCode
-        {
-            get { return productByAlcCode; }
-            set { productByAlcCode = value; }
         }
     }
 }

@@ -10,6 +10,8 @@ namespace Brarovo.Data
     {
         private string bRegId;
 
+        private int? volume;
+
         private List<EgaisMark> marks = new List<EgaisMark>();
 
         public EgaisMarkBalanceQueryItem()
@@ -20,6 +22,12 @@ namespace Brarovo.Data
         {
             get { return bRegId; }
             set { bRegId = value; }
+        }
+
+        public int? Volume
+        {
+            get { return volume; }
+            set { volume = value; }
         }
 
         public List<EgaisMark> Marks

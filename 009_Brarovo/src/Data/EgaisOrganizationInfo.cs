@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("EgaisOrganizationInfo")]
     public class EgaisOrganizationInfo
     {
-        private IDeletable сounteragent;
+        private User сounteragent;
 
         private string unp;
 
@@ -110,7 +110,7 @@ namespace Brarovo.Data
             set { unp = value; }
         }
 
-        public IDeletable Сounteragent
+        public User Сounteragent
         {
             get { return сounteragent; }
             set { сounteragent = value; }

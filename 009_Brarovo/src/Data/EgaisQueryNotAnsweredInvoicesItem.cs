@@ -12,7 +12,9 @@ namespace Brarovo.Data
 
         private string wbNumber;
 
-        private DateTime? wbDate;
+        private DateTime wbDate;
+
+        private string senderRarId;
 
         public EgaisQueryNotAnsweredInvoicesItem()
         {
@@ -30,10 +32,16 @@ namespace Brarovo.Data
             set { wbNumber = value; }
         }
 
-        public DateTime? WbDate
+        public DateTime WbDate
         {
             get { return wbDate; }
             set { wbDate = value; }
+        }
+
+        public string SenderRarId
+        {
+            get { return senderRarId; }
+            set { senderRarId = value; }
         }
     }
 }

@@ -8,16 +8,16 @@ namespace Brarovo.Data
     [DataClass("EgaisQueryOrganizationItem")]
     public class EgaisQueryOrganizationItem : AbstractExternalDocumentItem
     {
-        private EgaisOrganizationInfo organizationInfo;
+        private EgaisOrganizationInfo orgInfo;
 
         public EgaisQueryOrganizationItem()
         {
         }
 
-        public EgaisOrganizationInfo OrganizationInfo
+        public EgaisOrganizationInfo OrgInfo
         {
-            get { return organizationInfo; }
-            set { organizationInfo = value; }
+            get { return orgInfo; }
+            set { orgInfo = value; }
         }
     }
 }

@@ -4,35 +4,24 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>What remains on one form B (a part of an incoming) in an EGAIS register.</summary>
     [DataClass("EgaisTransactionPart")]
     public class EgaisTransactionPart
     {
-        private decimal quantityRemain;
-
-        private string productName;
-
-        private object productIsPacked;
-
-        private object productCapacity;
-
         private EgaisTransactionPartKey key;
 
         private DateTime dateIncoming;
 
-        public static EgaisTransactionPart CreateFakeTransaction(object arg0)
-        {
-            return default(EgaisTransactionPart);
-        }
+        private string productName;
 
+        private decimal productCapacity;
+
+        private bool productIsPacked;
+
+        private decimal quantityRemain;
 
         public EgaisTransactionPart()
         {
-        }
-
-        public DateTime DateIncoming
-        {
-            get { return dateIncoming; }
-            set { dateIncoming = value; }
         }
 
         public EgaisTransactionPartKey Key
@@ -41,16 +30,10 @@ namespace Brarovo.Data
             set { key = value; }
         }
 
-        public object ProductCapacity
+        public DateTime DateIncoming
         {
-            get { return productCapacity; }
-            set { productCapacity = value; }
-        }
-
-        public object ProductIsPacked
-        {
-            get { return productIsPacked; }
-            set { productIsPacked = value; }
+            get { return dateIncoming; }
+            set { dateIncoming = value; }
         }
 
         public string ProductName
@@ -59,10 +42,28 @@ namespace Brarovo.Data
             set { productName = value; }
         }
 
+        public decimal ProductCapacity
+        {
+            get { return productCapacity; }
+            set { productCapacity = value; }
+        }
+
+        public bool ProductIsPacked
+        {
+            get { return productIsPacked; }
+            set { productIsPacked = value; }
+        }
+
         public decimal QuantityRemain
         {
             get { return quantityRemain; }
             set { quantityRemain = value; }
+        }
+
+        /// <summary>A form B that is not in the registers yet (typed in by hand): nothing remains on it.</summary>
+        public static EgaisTransactionPart CreateFakeTransaction(EgaisTransactionPartKey key)
+        {
+            return new EgaisTransactionPart { Key = key, DateIncoming = DateTime.Today };
         }
     }
 }

@@ -30,7 +30,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<int> CreateMarkBalanceRequestsForBRegIds(string fsRarId, object department, HashSet<string> strings);
 
-		IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocumentByRegId(EgaisDocumentTypes egaisDocumentTypes, Guid mixedWriteoffRegId);
+		IServiceMethodCall<EgaisAbstractDocument> GetEgaisDocumentByRegId(EgaisDocumentTypes egaisDocumentTypes, string mixedWriteoffRegId);
 
 		IServiceMethodCall<bool> StartDocumentUpdates(Guid openedDocumentId, bool flag);
 

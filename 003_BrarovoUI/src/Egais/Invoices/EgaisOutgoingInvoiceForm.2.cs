@@ -314,12 +314,12 @@ namespace Brarovo.UI.Egais.Invoices
 		{
 			switch (type)
 			{
-				case EgaisOutgoingInvoiceType.InvoiceFromMe:
+				case EgaisOutgoingInvoiceType.OUTGOING: case EgaisOutgoingInvoiceType.SIMPLE: case EgaisOutgoingInvoiceType.SIMPLE_45:
 					PrepareFormForInvoiceFromMe();
 
 					break;
 		
-				case EgaisOutgoingInvoiceType.ReturnFromMe:
+				case EgaisOutgoingInvoiceType.RETURNED:
 					PrepareFormForReturnFromMe();
 					break;
 			}

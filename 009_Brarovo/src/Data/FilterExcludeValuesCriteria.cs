@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    /// <summary>A filter that lets through every value except the ones given.</summary>
+    [DataClass("FilterExcludeValuesCriteria")]
+    public class FilterExcludeValuesCriteria : FilterValuesSetCriteria
+    {
+        public FilterExcludeValuesCriteria()
+        {
+        }
+
+        public FilterExcludeValuesCriteria(params object[] values)
+        {
+            Values = new List<object>(values);
+        }
+
+        public FilterExcludeValuesCriteria(IEnumerable<object> values)
+        {
+            Values = new List<object>(values);
+        }
+    }
+}
