@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private string code;
 
-        private Group alcoholClassGroup;
+        private AlcoholClassGroup alcoholClassGroup;
 
         // Защищенный конструктор только для ORM.
         protected AlcoholClass()
@@ -23,7 +23,7 @@ namespace Brarovo.Data
         {
         }
 
-        public Group AlcoholClassGroup
+        public AlcoholClassGroup AlcoholClassGroup
         {
             get { return alcoholClassGroup; }
             set { alcoholClassGroup = value; }

@@ -9,13 +9,13 @@ namespace Brarovo.Data
     {
         private Product product;
 
-        private object amountInLiters;
+        private decimal amountInLiters;
 
         public EgaisInventoryReportInternalItem()
         {
         }
 
-        public object AmountInLiters
+        public decimal AmountInLiters
         {
             get { return amountInLiters; }
             set { amountInLiters = value; }

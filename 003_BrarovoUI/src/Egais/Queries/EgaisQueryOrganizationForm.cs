@@ -290,13 +290,13 @@ namespace Brarovo.UI.Egais.Queries
 
 		private void buttonsPanelControl_ClickSave(object sender, EventArgs e)
 		{
-			// Save keeps the form open without a prompt, while Save and Close asks first.
-			SaveDocument(showPrompt:false);
+			// Save keeps the form open, while Save and Close closes it after saving.
+			SaveDocument(closeAfter: false);
 		}
 
 		private void buttonsPanelControl_ClickSaveAndClose(object sender, EventArgs e)
 		{
-			SaveDocument(showPrompt: true);
+			SaveDocument(closeAfter: true);
 		}
 		#endregion
 

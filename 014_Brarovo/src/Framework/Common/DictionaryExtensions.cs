@@ -29,5 +29,17 @@ namespace Brarovo.Framework.Common
                 dictionary[keySelector(item)] = item;
             }
         }
+
+        /// <summary>The value under the key; when there is none, the factory makes one and it is added.</summary>
+        public static TValue GetOrAdd<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, Func<TKey, TValue> factory)
+        {
+            TValue value;
+            if (!dictionary.TryGetValue(key, out value))
+            {
+                value = factory(key);
+                dictionary.Add(key, value);
+            }
+            return value;
+        }
     }
 }
