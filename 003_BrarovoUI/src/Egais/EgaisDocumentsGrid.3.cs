@@ -121,7 +121,7 @@ namespace Brarovo.UI.Egais
                 return;
 
             var invoice = EgaisDocumentCreator.CreateEgaisInvoiceFromMeFromDocument(row.Document);
-            EgaisDocumentHelper.OpenDocument(invoice, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(invoice, notSavedDocument: true);
         }
 
         private void barButtonItemCreateReturnedInvoice_ItemClick(object sender, ItemClickEventArgs e)
@@ -154,7 +154,7 @@ namespace Brarovo.UI.Egais
             // A result with no queries and no invoice is treated as a failure.
             if (callResult.Invoice != null)
             {
-                EgaisDocumentHelper.OpenDocument(callResult.Invoice, isDefaultStoreChecked: true);
+                EgaisDocumentHelper.OpenDocument(callResult.Invoice, notSavedDocument: true);
             }
             else
             {
@@ -213,7 +213,7 @@ namespace Brarovo.UI.Egais
             // A new balance document starts unacknowledged and of store type; it is only opened in
             // an editor, not saved here.
             var balance = new EgaisBalanceDocument { Id = Guid.NewGuid(), BalanceStatus = EgaisBalanceDocumentStatus.NO_ACK, BalanceType = EgaisBalanceDocumentType.STORE };
-            EgaisDocumentHelper.OpenDocument(balance, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(balance, notSavedDocument: true);
         }
 
         #endregion Balance
@@ -223,13 +223,13 @@ namespace Brarovo.UI.Egais
         private void barButtonItemNewTransferToShop_ItemClick(object sender, ItemClickEventArgs e)
         {
             var docToShop = CreateShopTransfer(EgaisShopTransferDirection.TO_SHOP);
-            EgaisDocumentHelper.OpenDocument(docToShop, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(docToShop, notSavedDocument: true);
         }
 
         private void barButtonItemNewTransferFromShop_ItemClick(object sender, ItemClickEventArgs e)
         {
             var docFromShop = CreateShopTransfer(EgaisShopTransferDirection.FROM_SHOP);
-            EgaisDocumentHelper.OpenDocument(docFromShop, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(docFromShop, notSavedDocument: true);
         }
 
         #endregion ShopMove
@@ -246,7 +246,7 @@ namespace Brarovo.UI.Egais
                     DateIncoming = DateTime.Today,
                     EgaisRegister = EgaisRegister.STORE,
                 };
-            EgaisDocumentHelper.OpenDocument(writeoff, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(writeoff, notSavedDocument: true);
         }
 
         private void barButtonItemNewShopIncoming_ItemClick(object sender, ItemClickEventArgs e)
@@ -257,7 +257,7 @@ namespace Brarovo.UI.Egais
                     Status = EgaisInternalDocumentStatus.NO_ACK,
                     DateIncoming = DateTime.Today,
                 };
-            EgaisDocumentHelper.OpenDocument(incoming, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(incoming, notSavedDocument: true);
         }
 
         private void gridView_CustomColumnSort(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnSortEventArgs e)
@@ -327,7 +327,7 @@ namespace Brarovo.UI.Egais
                 Status = EgaisInternalDocumentStatus.NO_ACK,
             };
 
-            EgaisDocumentHelper.OpenDocument(queryProduct, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(queryProduct, notSavedDocument: true);
         }
 
         private void barButtonItemNewQueryNotAnsweredInvoices_ItemClick(object sender, ItemClickEventArgs e)
@@ -338,7 +338,7 @@ namespace Brarovo.UI.Egais
                 Status = EgaisInternalDocumentStatus.NO_ACK,
             };
 
-            EgaisDocumentHelper.OpenDocument(queryNotAnswered, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(queryNotAnswered, notSavedDocument: true);
         }
 
         private void barButtonItemNewQueryResendInvoice_ItemClick(object sender, ItemClickEventArgs e)
@@ -349,7 +349,7 @@ namespace Brarovo.UI.Egais
                 Status = EgaisInternalDocumentStatus.NO_ACK,
             };
 
-            EgaisDocumentHelper.OpenDocument(queryResend, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(queryResend, notSavedDocument: true);
         }
 
         #endregion QueryProduct
@@ -459,7 +459,7 @@ namespace Brarovo.UI.Egais
                                                                       EgaisInternalDocumentStatus.NO_ACK,
                                                                       null,
                                                                       string.Empty);
-            EgaisDocumentHelper.OpenDocument(query, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(query, notSavedDocument: true);
         }
 
         private void barButtonItemNewQueryMarkBalance_ItemClick(object sender, ItemClickEventArgs e)
@@ -474,7 +474,7 @@ namespace Brarovo.UI.Egais
                             };
             // Mark balance queries created here are always flagged for catering.
             query.Parameters.Add(EgaisQueryParameter.BY_CATERING.Code, "true");
-            EgaisDocumentHelper.OpenDocument(query, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(query, notSavedDocument: true);
         }
 
         private void barButtonItemNewActFixMark_ItemClick(object sender, ItemClickEventArgs e)
@@ -487,7 +487,7 @@ namespace Brarovo.UI.Egais
                                 DateIncoming = DateTime
                                                    .Today
                             };
-            EgaisDocumentHelper.OpenDocument(query, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(query, notSavedDocument: true);
         }
 
         private void barButtonItemNewUnFixMark_ItemClick(object sender, ItemClickEventArgs e)
@@ -499,7 +499,7 @@ namespace Brarovo.UI.Egais
                             {
                                 DateIncoming = DateTime.Today
                             };
-            EgaisDocumentHelper.OpenDocument(query, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(query, notSavedDocument: true);
         }
 
         private void barButtonItemNewRequestRepeal_ItemClick(object sender, ItemClickEventArgs e)

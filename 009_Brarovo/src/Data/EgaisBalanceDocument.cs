@@ -24,6 +24,7 @@ namespace Brarovo.Data
 
         public EgaisBalanceDocument()
         {
+            Type = EgaisDocumentTypes.EGAIS_BALANCE;
         }
 
         public EgaisBalanceDocumentType BalanceType

@@ -32,6 +32,7 @@ namespace Brarovo.Data
 
         public EgaisIncomingInvoice()
         {
+            Type = EgaisDocumentTypes.EGAIS_INCOMING_INVOICE;
         }
 
         public EgaisIncomingInvoiceStatus Status

@@ -12,11 +12,13 @@ namespace Brarovo.Data
 
         public EgaisMarkBalanceQuery()
         {
+            Type = EgaisDocumentTypes.EGAIS_MARK_BALANCE_QUERY;
         }
 
         public EgaisMarkBalanceQuery(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
             : base(id, departmentId, documentNumber, status)
         {
+            Type = EgaisDocumentTypes.EGAIS_MARK_BALANCE_QUERY;
         }
 
         public Dictionary<string, string> Parameters

@@ -16,6 +16,7 @@ namespace Brarovo.Data
 
         public EgaisMarkConfirm()
         {
+            Type = EgaisDocumentTypes.EGAIS_MARK_CONFIRM;
         }
 
         public Guid EgaisInvoiceId

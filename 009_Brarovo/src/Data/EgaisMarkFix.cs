@@ -10,11 +10,13 @@ namespace Brarovo.Data
     {
         public EgaisMarkFix()
         {
+            Type = EgaisDocumentTypes.EGAIS_MARK_FIX;
         }
 
         public EgaisMarkFix(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
             : base(id, departmentId, documentNumber, status)
         {
+            Type = EgaisDocumentTypes.EGAIS_MARK_FIX;
         }
     }
 }

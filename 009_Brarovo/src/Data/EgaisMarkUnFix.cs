@@ -10,11 +10,13 @@ namespace Brarovo.Data
     {
         public EgaisMarkUnFix()
         {
+            Type = EgaisDocumentTypes.EGAIS_MARK_UNFIX;
         }
 
         public EgaisMarkUnFix(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
             : base(id, departmentId, documentNumber, status)
         {
+            Type = EgaisDocumentTypes.EGAIS_MARK_UNFIX;
         }
     }
 }

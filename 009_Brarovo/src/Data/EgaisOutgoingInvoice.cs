@@ -34,17 +34,20 @@ namespace Brarovo.Data
 
         public EgaisOutgoingInvoice()
         {
+            Type = EgaisDocumentTypes.EGAIS_OUTGOING_INVOICE;
         }
 
         public EgaisOutgoingInvoice(Guid id, Guid? departmentId)
             : base(id, departmentId, null)
         {
+            Type = EgaisDocumentTypes.EGAIS_OUTGOING_INVOICE;
         }
 
         public EgaisOutgoingInvoice(Guid id, Guid? departmentId, string documentNumber, string wbRegId, EgaisOutgoingInvoiceType outgoingInvoiceType,
             EgaisOutgoingInvoiceStatus status, EgaisOutgoingInvoiceConfirmStatus confirmStatus, string senderRarId, string recipientRegId)
             : base(id, departmentId, documentNumber)
         {
+            Type = EgaisDocumentTypes.EGAIS_OUTGOING_INVOICE;
             WbRegId = wbRegId;
             this.outgoingInvoiceType = outgoingInvoiceType;
             this.status = status;

@@ -14,11 +14,13 @@ namespace Brarovo.Data
 
         public EgaisQueryFormA()
         {
+            Type = EgaisDocumentTypes.EGAIS_QUERY_FORM_A;
         }
 
         public EgaisQueryFormA(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status, EgaisTicketData ticketReceiveData, string aRegId)
             : base(id, departmentId, documentNumber, status)
         {
+            Type = EgaisDocumentTypes.EGAIS_QUERY_FORM_A;
             this.TicketReceiveData = ticketReceiveData;
             this.aRegId = aRegId;
         }

@@ -12,11 +12,13 @@ namespace Brarovo.Data
 
         public EgaisQueryNotAnsweredInvoices()
         {
+            Type = EgaisDocumentTypes.EGAIS_QUERY_NOT_ANSWERED_INVOICES;
         }
 
         public EgaisQueryNotAnsweredInvoices(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
             : base(id, departmentId, documentNumber, status)
         {
+            Type = EgaisDocumentTypes.EGAIS_QUERY_NOT_ANSWERED_INVOICES;
         }
 
         public string Consignee

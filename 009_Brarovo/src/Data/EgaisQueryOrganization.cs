@@ -16,11 +16,13 @@ namespace Brarovo.Data
 
         public EgaisQueryOrganization()
         {
+            Type = EgaisDocumentTypes.EGAIS_QUERY_ORGANIZATION;
         }
 
         public EgaisQueryOrganization(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status, EgaisTicketData ticketReceiveData, EgaisQueryOrganizationType queryOrganizationType)
             : base(id, departmentId, documentNumber, status)
         {
+            Type = EgaisDocumentTypes.EGAIS_QUERY_ORGANIZATION;
             this.TicketReceiveData = ticketReceiveData;
             this.queryOrganizationType = queryOrganizationType;
         }

@@ -14,11 +14,13 @@ namespace Brarovo.Data
 
         public EgaisQueryProduct()
         {
+            Type = EgaisDocumentTypes.EGAIS_QUERY_PRODUCT;
         }
 
         public EgaisQueryProduct(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
             : base(id, departmentId, documentNumber, status)
         {
+            Type = EgaisDocumentTypes.EGAIS_QUERY_PRODUCT;
         }
 
         public Dictionary<string, string> Parameters

@@ -12,11 +12,13 @@ namespace Brarovo.Data
 
         public EgaisQueryResendInvoice()
         {
+            Type = EgaisDocumentTypes.EGAIS_QUERY_RESEND_INVOICE;
         }
 
         public EgaisQueryResendInvoice(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
             : base(id, departmentId, documentNumber, status)
         {
+            Type = EgaisDocumentTypes.EGAIS_QUERY_RESEND_INVOICE;
         }
 
         public string WbRegId

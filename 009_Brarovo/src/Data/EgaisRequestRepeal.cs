@@ -18,11 +18,13 @@ namespace Brarovo.Data
 
         public EgaisRequestRepeal()
         {
+            Type = EgaisDocumentTypes.EGAIS_REQUEST_REPEAL;
         }
 
         public EgaisRequestRepeal(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status, EgaisDocumentTypes repealedDocumentType, EgaisRequestRepealStatus repealStatus, EgaisTicketData ticketReceiveData, EgaisTicketData ticketProcessData, string repealedRegId)
             : base(id, departmentId, documentNumber, status)
         {
+            Type = EgaisDocumentTypes.EGAIS_REQUEST_REPEAL;
             this.repealedDocumentType = repealedDocumentType;
             this.repealStatus = repealStatus;
             this.TicketReceiveData = ticketReceiveData;

@@ -10,11 +10,13 @@ namespace Brarovo.Data
     {
         public EgaisSalesDocument()
         {
+            Type = EgaisDocumentTypes.EGAIS_SALES_DOCUMENT;
         }
 
         public EgaisSalesDocument(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
             : base(id, departmentId, documentNumber, status)
         {
+            Type = EgaisDocumentTypes.EGAIS_SALES_DOCUMENT;
         }
     }
 }

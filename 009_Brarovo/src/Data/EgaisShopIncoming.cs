@@ -16,11 +16,13 @@ namespace Brarovo.Data
 
         public EgaisShopIncoming()
         {
+            Type = EgaisDocumentTypes.EGAIS_SHOP_INCOMING;
         }
 
         public EgaisShopIncoming(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
             : base(id, departmentId, documentNumber, status)
         {
+            Type = EgaisDocumentTypes.EGAIS_SHOP_INCOMING;
         }
 
         public EgaisShopIncomingType EgaisIncomingType

@@ -12,11 +12,13 @@ namespace Brarovo.Data
 
         public EgaisShopTransfer()
         {
+            Type = EgaisDocumentTypes.EGAIS_SHOP_TRANSFER;
         }
 
         public EgaisShopTransfer(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
             : base(id, departmentId, documentNumber, status)
         {
+            Type = EgaisDocumentTypes.EGAIS_SHOP_TRANSFER;
         }
 
         public EgaisShopTransferDirection Direction

@@ -20,11 +20,13 @@ namespace Brarovo.Data
 
         public EgaisShopWriteoff()
         {
+            Type = EgaisDocumentTypes.EGAIS_SHOP_WRITEOFF;
         }
 
         public EgaisShopWriteoff(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
             : base(id, departmentId, documentNumber, status)
         {
+            Type = EgaisDocumentTypes.EGAIS_SHOP_WRITEOFF;
         }
 
         public EgaisShopWriteoffType EgaisWriteoffType
