@@ -16,6 +16,7 @@ namespace DevExpress.Utils
         public void SetSuperTip(global::DevExpress.XtraEditors.SplitContainerControl splitContainerOuter, object @object) { }
         public event global::DevExpress.Utils.ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
         public ToolTipController(global::System.ComponentModel.IContainer components) { }
+        public ToolTipController() { }
         public void HideHint() { }
         public void SetSuperTip(object @object, object @object2) { }
         public void ShowHint(object errorText, global::DevExpress.XtraEditors.CheckEdit checkInfoCostHelper, global::DevExpress.Utils.ToolTipLocation rightTop) { }

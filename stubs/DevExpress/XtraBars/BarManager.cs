@@ -34,6 +34,7 @@ namespace DevExpress.XtraBars
         private global::DevExpress.XtraBars.BarManagerDockControls dockControlsValue;
         public global::DevExpress.XtraBars.BarManagerDockControls DockControls { get => dockControlsValue ?? (dockControlsValue = new global::DevExpress.XtraBars.BarManagerDockControls()); set => dockControlsValue = value; }
         public BarManager(global::System.ComponentModel.IContainer components) { }
+        public BarManager() { }
         public event global::DevExpress.XtraBars.ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(global::DevExpress.XtraBars.ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
     }

@@ -27,5 +27,6 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.Utils.ToolTipIconType ToolTipIconType { get; set; }
         protected virtual global::DevExpress.XtraEditors.ViewInfo.BaseStyleControlViewInfo CreateViewInfo() { return default; }
         public global::DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
+        public bool AutoWidthInLayoutControl { get; set; }
     }
 }

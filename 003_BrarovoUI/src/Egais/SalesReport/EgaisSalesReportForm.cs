@@ -12,7 +12,7 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.EGAIS;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
-// using Brarovo.UI.Common.Controls.Tree; -- names no namespace of the client, and nothing of it is used
+using Brarovo.UI.Common.Controls.Tree;
 using Brarovo.Framework.ComponentModel;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common.Theme;

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraGrid.Columns
 {
-    public class GridColumnOptionsColumn
+    public class GridColumnOptionsColumn : global::DevExpress.XtraGrid.Columns.OptionsColumn
     {
         public bool ShowInExpressionEditor { get; set; }
         public bool AllowShowHide { get; set; }
@@ -16,7 +16,5 @@ namespace DevExpress.XtraGrid.Columns
         public global::DevExpress.Utils.DefaultBoolean AllowSort { get; set; }
         public bool AllowFocus { get; set; }
         public global::DevExpress.Utils.DefaultBoolean AllowGroup { get; set; }
-        public bool ReadOnly { get; set; }
-        public bool AllowEdit { get; set; }
     }
 }

@@ -1,9 +1,10 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraGrid.Columns
 {
-    public enum OptionsColumn
+    /// <summary>The column options every kind of grid column has.</summary>
+    public class OptionsColumn
     {
-        ReadOnly,
-        AllowEdit,
+        public bool ReadOnly { get; set; }
+        public bool AllowEdit { get; set; }
     }
 }

@@ -1,10 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
-    public class BandedGridColumnOptionsFilter
+    public class BandedGridColumnOptionsFilter : global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter
     {
-        public bool ImmediateUpdateAutoFilter { get; set; }
-        public bool AllowFilter { get; set; }
-        public bool AllowAutoFilter { get; set; }
     }
 }

@@ -1,11 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
-    public class BandedGridViewOptionsView
+    public class BandedGridViewOptionsView : global::DevExpress.XtraGrid.Views.Grid.GridOptionsView
     {
-        public bool ShowColumnHeaders { get; set; }
-        public bool ShowGroupPanel { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public global::DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
 }

@@ -116,5 +116,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::System.Collections.DictionaryEntry GetRowSummaryItem(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
         public object GetRowFooterCellText(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
         public bool IsShowRowFooterCell(int prevRowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { return default; }
+        public int ColumnPanelRowHeight { get; set; }
+        public void CollapseAllGroups() { }
+        public bool IsNewItemRow(int rowHandle) => rowHandle == global::DevExpress.XtraGrid.GridControl.NewItemRowHandle;
     }
 }
