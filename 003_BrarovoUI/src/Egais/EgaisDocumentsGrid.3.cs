@@ -11,10 +11,12 @@ using Brarovo.Framework.Common;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 // using Brarovo.UI.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data from "Data." names in Brarovo.UI.Common)
+using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.EGAIS;
 using Brarovo.UI.EGAIS.RequestMarkBalances;
 using Brarovo.UI.EGAIS.Utils;
+using Brarovo.UI.Egais.Marks;
 // using Brarovo.UI.EgaisManagement.Properties; -- names no namespace of the client, and nothing of it is used
 using Brarovo.UI.Properties;
 using Environment = System.Environment;

@@ -34,6 +34,8 @@ namespace Brarovo.Data
 
         private bool isEditable = true;
 
+        private bool isDeleteable = true;
+
         private DateTime? nullableDateCreated;
 
         private DateTime? nullableDateModified;
@@ -137,6 +139,12 @@ namespace Brarovo.Data
         {
             get { return isEditable; }
             set { isEditable = value; }
+        }
+
+        public bool IsDeleteable
+        {
+            get { return isDeleteable; }
+            set { isDeleteable = value; }
         }
 
         public DateTime? NullableDateCreated

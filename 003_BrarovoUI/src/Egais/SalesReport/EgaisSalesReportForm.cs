@@ -10,6 +10,7 @@ using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
+using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Controls.EGAIS;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Controls.Tree;

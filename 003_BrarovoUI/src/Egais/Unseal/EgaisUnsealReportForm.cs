@@ -7,6 +7,7 @@ using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
+using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Controls.EGAIS;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 // using Brarovo.UI.Common.DocumentManager; -- names no namespace of the client (declaring one would hide Brarovo.UI.DocumentManager from "DocumentManager." names in Brarovo.UI.Common)
