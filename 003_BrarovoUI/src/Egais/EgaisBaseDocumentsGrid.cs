@@ -161,7 +161,7 @@ namespace Brarovo.UI.EGAIS
             return SetData();
         }
 
-        protected void NewEgaisQueryOrganization(string parentTabPageId)
+        protected void NewEgaisQueryOrganization(string parentTabPageId = "EgaisDocuments")
         {
             var emptyFormB = new EgaisQueryOrganization(Guid.NewGuid(), default(Guid?), string.Empty,
                 EgaisInternalDocumentStatus.NO_ACK, null, EgaisQueryOrganizationType.INDIVIDUAL);

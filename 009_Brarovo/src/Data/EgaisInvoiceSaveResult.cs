@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("EgaisInvoiceSaveResult")]
     public class EgaisInvoiceSaveResult
     {
-        private List<object> productsWithAlcCodeToRemove;
+        private Dictionary<Product, string> productsWithAlcCodeToRemove = new Dictionary<Product, string>();
 
-        private List<object> productsWithAlcCodeToAdd;
+        private Dictionary<Product, string> productsWithAlcCodeToAdd = new Dictionary<Product, string>();
 
-        private List<object> priceItemsToRemove;
+        private Dictionary<Guid, SupplierPriceListItem> priceItemsToRemove = new Dictionary<Guid, SupplierPriceListItem>();
 
-        private List<object> priceItemsToAdd;
+        private Dictionary<Guid, SupplierPriceListItem> priceItemsToAdd = new Dictionary<Guid, SupplierPriceListItem>();
 
         private string otherSuggestedNumber;
 
@@ -51,25 +51,25 @@ namespace Brarovo.Data
             set { otherSuggestedNumber = value; }
         }
 
-        public List<object> PriceItemsToAdd
+        public Dictionary<Guid, SupplierPriceListItem> PriceItemsToAdd
         {
             get { return priceItemsToAdd; }
             set { priceItemsToAdd = value; }
         }
 
-        public List<object> PriceItemsToRemove
+        public Dictionary<Guid, SupplierPriceListItem> PriceItemsToRemove
         {
             get { return priceItemsToRemove; }
             set { priceItemsToRemove = value; }
         }
 
-        public List<object> ProductsWithAlcCodeToAdd
+        public Dictionary<Product, string> ProductsWithAlcCodeToAdd
         {
             get { return productsWithAlcCodeToAdd; }
             set { productsWithAlcCodeToAdd = value; }
         }
 
-        public List<object> ProductsWithAlcCodeToRemove
+        public Dictionary<Product, string> ProductsWithAlcCodeToRemove
         {
             get { return productsWithAlcCodeToRemove; }
             set { productsWithAlcCodeToRemove = value; }

@@ -9,13 +9,13 @@ namespace Brarovo.Data
     {
         private int requestsCount;
 
-        private List<object> invoicesToConfirm;
+        private List<EgaisIncomingInvoice> invoicesToConfirm = new List<EgaisIncomingInvoice>();
 
         public EgaisResendInvoiceSendResult()
         {
         }
 
-        public List<object> InvoicesToConfirm
+        public List<EgaisIncomingInvoice> InvoicesToConfirm
         {
             get { return invoicesToConfirm; }
             set { invoicesToConfirm = value; }
