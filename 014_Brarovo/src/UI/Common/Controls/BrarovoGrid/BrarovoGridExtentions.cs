@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
@@ -75,22 +73,6 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     /// </summary>
     public static void SetInvisibleSupplier (AppearanceObject appearance) {
       appearance.ForeColor = ColorNotInPeriod;
-    }
-
-    /// <summary>
-    /// The data record of the focused row, or null when no row is focused or the record is of
-    /// another type.
-    /// </summary>
-    public static T GetFocusedRow<T> (this ColumnView view) where T : class {
-      return view.GetFocusedRow() as T;
-    }
-
-    /// <summary>
-    /// The data records of the selected rows, in selection order; group rows and records of other
-    /// types are left out.
-    /// </summary>
-    public static List<T> GetSelectedRecords<T> (this ColumnView view) where T : class {
-      return view.GetSelectedRows().Select(rowHandle => view.GetRow(rowHandle) as T).Where(record => record != null).ToList();
     }
   }
 }
