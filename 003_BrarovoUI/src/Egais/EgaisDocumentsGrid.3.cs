@@ -11,10 +11,12 @@ using Brarovo.Framework.Common;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 // using Brarovo.UI.Common.Data; -- names no namespace of the client (declaring one would hide Brarovo.Data from "Data." names in Brarovo.UI.Common)
+using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.EGAIS;
 using Brarovo.UI.EGAIS.RequestMarkBalances;
 using Brarovo.UI.EGAIS.Utils;
+using Brarovo.UI.Egais.Marks;
 // using Brarovo.UI.EgaisManagement.Properties; -- names no namespace of the client, and nothing of it is used
 using Brarovo.UI.Properties;
 using Environment = System.Environment;
@@ -121,7 +123,7 @@ namespace Brarovo.UI.Egais
                 return;
 
             var invoice = EgaisDocumentCreator.CreateEgaisInvoiceFromMeFromDocument(row.Document);
-            EgaisDocumentHelper.OpenDocument(invoice, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(invoice, notSavedDocument: true);
         }
 
         private void barButtonItemCreateReturnedInvoice_ItemClick(object sender, ItemClickEventArgs e)
@@ -154,7 +156,7 @@ namespace Brarovo.UI.Egais
             // A result with no queries and no invoice is treated as a failure.
             if (callResult.Invoice != null)
             {
-                EgaisDocumentHelper.OpenDocument(callResult.Invoice, isDefaultStoreChecked: true);
+                EgaisDocumentHelper.OpenDocument(callResult.Invoice, notSavedDocument: true);
             }
             else
             {
@@ -213,7 +215,7 @@ namespace Brarovo.UI.Egais
             // A new balance document starts unacknowledged and of store type; it is only opened in
             // an editor, not saved here.
             var balance = new EgaisBalanceDocument { Id = Guid.NewGuid(), BalanceStatus = EgaisBalanceDocumentStatus.NO_ACK, BalanceType = EgaisBalanceDocumentType.STORE };
-            EgaisDocumentHelper.OpenDocument(balance, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(balance, notSavedDocument: true);
         }
 
         #endregion Balance
@@ -223,13 +225,13 @@ namespace Brarovo.UI.Egais
         private void barButtonItemNewTransferToShop_ItemClick(object sender, ItemClickEventArgs e)
         {
             var docToShop = CreateShopTransfer(EgaisShopTransferDirection.TO_SHOP);
-            EgaisDocumentHelper.OpenDocument(docToShop, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(docToShop, notSavedDocument: true);
         }
 
         private void barButtonItemNewTransferFromShop_ItemClick(object sender, ItemClickEventArgs e)
         {
             var docFromShop = CreateShopTransfer(EgaisShopTransferDirection.FROM_SHOP);
-            EgaisDocumentHelper.OpenDocument(docFromShop, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(docFromShop, notSavedDocument: true);
         }
 
         #endregion ShopMove
@@ -246,7 +248,7 @@ namespace Brarovo.UI.Egais
                     DateIncoming = DateTime.Today,
                     EgaisRegister = EgaisRegister.STORE,
                 };
-            EgaisDocumentHelper.OpenDocument(writeoff, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(writeoff, notSavedDocument: true);
         }
 
         private void barButtonItemNewShopIncoming_ItemClick(object sender, ItemClickEventArgs e)
@@ -257,7 +259,7 @@ namespace Brarovo.UI.Egais
                     Status = EgaisInternalDocumentStatus.NO_ACK,
                     DateIncoming = DateTime.Today,
                 };
-            EgaisDocumentHelper.OpenDocument(incoming, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(incoming, notSavedDocument: true);
         }
 
         private void gridView_CustomColumnSort(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnSortEventArgs e)
@@ -327,7 +329,7 @@ namespace Brarovo.UI.Egais
                 Status = EgaisInternalDocumentStatus.NO_ACK,
             };
 
-            EgaisDocumentHelper.OpenDocument(queryProduct, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(queryProduct, notSavedDocument: true);
         }
 
         private void barButtonItemNewQueryNotAnsweredInvoices_ItemClick(object sender, ItemClickEventArgs e)
@@ -338,7 +340,7 @@ namespace Brarovo.UI.Egais
                 Status = EgaisInternalDocumentStatus.NO_ACK,
             };
 
-            EgaisDocumentHelper.OpenDocument(queryNotAnswered, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(queryNotAnswered, notSavedDocument: true);
         }
 
         private void barButtonItemNewQueryResendInvoice_ItemClick(object sender, ItemClickEventArgs e)
@@ -349,7 +351,7 @@ namespace Brarovo.UI.Egais
                 Status = EgaisInternalDocumentStatus.NO_ACK,
             };
 
-            EgaisDocumentHelper.OpenDocument(queryResend, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(queryResend, notSavedDocument: true);
         }
 
         #endregion QueryProduct
@@ -459,7 +461,7 @@ namespace Brarovo.UI.Egais
                                                                       EgaisInternalDocumentStatus.NO_ACK,
                                                                       null,
                                                                       string.Empty);
-            EgaisDocumentHelper.OpenDocument(query, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(query, notSavedDocument: true);
         }
 
         private void barButtonItemNewQueryMarkBalance_ItemClick(object sender, ItemClickEventArgs e)
@@ -474,7 +476,7 @@ namespace Brarovo.UI.Egais
                             };
             // Mark balance queries created here are always flagged for catering.
             query.Parameters.Add(EgaisQueryParameter.BY_CATERING.Code, "true");
-            EgaisDocumentHelper.OpenDocument(query, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(query, notSavedDocument: true);
         }
 
         private void barButtonItemNewActFixMark_ItemClick(object sender, ItemClickEventArgs e)
@@ -487,7 +489,7 @@ namespace Brarovo.UI.Egais
                                 DateIncoming = DateTime
                                                    .Today
                             };
-            EgaisDocumentHelper.OpenDocument(query, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(query, notSavedDocument: true);
         }
 
         private void barButtonItemNewUnFixMark_ItemClick(object sender, ItemClickEventArgs e)
@@ -499,7 +501,7 @@ namespace Brarovo.UI.Egais
                             {
                                 DateIncoming = DateTime.Today
                             };
-            EgaisDocumentHelper.OpenDocument(query, isDefaultStoreChecked: true);
+            EgaisDocumentHelper.OpenDocument(query, notSavedDocument: true);
         }
 
         private void barButtonItemNewRequestRepeal_ItemClick(object sender, ItemClickEventArgs e)

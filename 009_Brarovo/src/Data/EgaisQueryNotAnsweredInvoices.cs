@@ -4,35 +4,27 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Query of the waybills we have not answered.</summary>
     [DataClass("EgaisQueryNotAnsweredInvoices")]
-    public class EgaisQueryNotAnsweredInvoices : EgaisAbstractDocument
+    public class EgaisQueryNotAnsweredInvoices : EgaisAbstractInternalDocument
     {
-        private object status;
-
-        private bool readyToSend;
-
-        private object consignee;
+        private string consignee;
 
         public EgaisQueryNotAnsweredInvoices()
         {
+            Type = EgaisDocumentTypes.EGAIS_QUERY_NOT_ANSWERED_INVOICES;
         }
 
-        public object Consignee
+        public EgaisQueryNotAnsweredInvoices(Guid id, Guid? departmentId, string documentNumber, EgaisInternalDocumentStatus status)
+            : base(id, departmentId, documentNumber, status)
+        {
+            Type = EgaisDocumentTypes.EGAIS_QUERY_NOT_ANSWERED_INVOICES;
+        }
+
+        public string Consignee
         {
             get { return consignee; }
             set { consignee = value; }
-        }
-
-        public bool ReadyToSend
-        {
-            get { return readyToSend; }
-            set { readyToSend = value; }
-        }
-
-        public object Status
-        {
-            get { return status; }
-            set { status = value; }
         }
     }
 }
