@@ -5,7 +5,7 @@ namespace Brarovo.StoreHouseInterface
 	/// <summary>
 	/// Реализует запись <see cref="DbiRecord"/> для таблице платежей "APcheck" - <see cref="DefaultPaymentRecordCreator.TableName"/>
 	/// </summary>
-	sealed internal class DefaultPaymentRecord : DbiRecordWrapper, IPaymentRecord
+	sealed internal class DefaultPaymentExportRecord : DbiRecordWrapper, IPaymentRecord
 	{
 
 		/// <summary>
@@ -29,7 +29,7 @@ namespace Brarovo.StoreHouseInterface
 			Discount
 		}
 
-		public DefaultPaymentRecord(DbiRecord record) : base(record)
+		public DefaultPaymentExportRecord(DbiRecord record) : base(record)
 		{
 		}
 
@@ -38,9 +38,9 @@ namespace Brarovo.StoreHouseInterface
 		/// </summary>
 		/// <param name="record">Запись из BDE.</param>
 		/// <returns>Запись оплаты.</returns>
-		public static implicit operator DefaultPaymentRecord(DbiRecord record)
+		public static implicit operator DefaultPaymentExportRecord(DbiRecord record)
 		{
-			return new DefaultPaymentRecord(record);
+			return new DefaultPaymentExportRecord(record);
 		}
 
 		#region IReceiptPaymentRecord Members

@@ -12,7 +12,7 @@ namespace Brarovo.StoreHouseInterface
 		public override void InitRecord(DbiCursor cursor)
 		{
 			// Must be called before CreateRecord, because GetRecord uses the wrapper stored here.
-			PaymentRecord = (DefaultPaymentRecord)cursor.CreateRecord();
+			PaymentRecord = (DefaultPaymentExportRecord)cursor.CreateRecord();
 		}
 		/// <param name="paymentId">Идентификатор в таблице платежей.</param>
 		/// <param name="tableIndex">Идентификатор в таблице заказов.</param>
@@ -27,7 +27,7 @@ namespace Brarovo.StoreHouseInterface
 		/// <returns></returns>
 		public DbiRecord CreateRecord(int paymentId, int tableIndex, int paymentNumber, int currency, decimal baseCurrencySum, decimal sum, decimal exchangeRate, decimal baseSumR, decimal sumR, short tax)
 		{
-			var rec = (DefaultPaymentRecord)GetRecord(paymentNumber, currency, baseCurrencySum, sum, exchangeRate, baseSumR, sumR, tax);
+			var rec = (DefaultPaymentExportRecord)GetRecord(paymentNumber, currency, baseCurrencySum, sum, exchangeRate, baseSumR, sumR, tax);
 			// The unique id comes from paymentId, and the Cc link comes from tableIndex. Swapping
 			// these arguments would silently mis-link the rows.
 			rec.SetUniqueId(paymentId);

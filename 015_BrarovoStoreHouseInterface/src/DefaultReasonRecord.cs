@@ -1,4 +1,3 @@
-using Brarovo.Data.Exceptions;
 using Brarovo.Framework.Common;
 using Brarovo.Transfer.BDE;
 

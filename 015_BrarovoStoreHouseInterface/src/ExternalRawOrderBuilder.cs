@@ -5,7 +5,6 @@ using Brarovo.Common.Extensions;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Transfer.BDE;
-using Brarovo.Transfer.Extensions;
 
 namespace Brarovo.StoreHouseInterface
 {

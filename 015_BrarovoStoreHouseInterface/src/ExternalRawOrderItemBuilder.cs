@@ -4,7 +4,6 @@ using Brarovo.Common.Extensions;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Transfer.BDE;
-using Brarovo.Transfer.Extensions;
 using Dbi = Brarovo.Transfer.BDE.Dbi;
 
 namespace Brarovo.StoreHouseInterface

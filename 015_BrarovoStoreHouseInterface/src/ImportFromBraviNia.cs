@@ -6,7 +6,6 @@ using System.Text;
 
 using Brarovo.Data;
 using Brarovo.Framework.Common;
-using Brarovo.FrameworkClient;
 using Brarovo.UI.Common.BackgroundTask;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common.Messages;

@@ -8,8 +8,6 @@ using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 using Brarovo.Framework.Attributes.JetBrains;
-using Brarovo.StoreHouseInterface.ProductionSchema;
-using BrarovoProductionSchemaClientUtils;
 
 namespace Brarovo.StoreHouseInterface
 {

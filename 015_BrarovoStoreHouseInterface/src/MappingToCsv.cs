@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
-using Brarovo.Transfer.Extensions;
 using System.Linq;
 using Brarovo.Framework.Common;
 

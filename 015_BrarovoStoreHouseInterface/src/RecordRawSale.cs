@@ -2,7 +2,6 @@ using System;
 using Brarovo.Common.Extensions;
 using Brarovo.Framework.Data;
 using Brarovo.Transfer.BDE;
-using Brarovo.Transfer.Extensions;
 
 namespace Brarovo.StoreHouseInterface
 {

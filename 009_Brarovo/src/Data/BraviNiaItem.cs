@@ -34,7 +34,7 @@ namespace Brarovo.Data
         private string altName;
 
         // Защищенный конструктор только для ORM.
-        protected BraviNiaItem()
+        public BraviNiaItem()
         {
         }
 

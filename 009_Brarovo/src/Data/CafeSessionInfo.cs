@@ -7,9 +7,9 @@ namespace Brarovo.Data
     [DataClass("CafeSessionInfo")]
     public class CafeSessionInfo
     {
-        private Guid sessionId;
+        private Guid? sessionId;
 
-        private object operationDay;
+        private DateTime? operationDay;
 
         private int cashNumber;
 
@@ -23,13 +23,13 @@ namespace Brarovo.Data
             set { cashNumber = value; }
         }
 
-        public object OperationDay
+        public DateTime? OperationDay
         {
             get { return operationDay; }
             set { operationDay = value; }
         }
 
-        public Guid SessionId
+        public Guid? SessionId
         {
             get { return sessionId; }
             set { sessionId = value; }

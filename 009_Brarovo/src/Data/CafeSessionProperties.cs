@@ -7,9 +7,9 @@ namespace Brarovo.Data
     [DataClass("CafeSessionProperties")]
     public class CafeSessionProperties
     {
-        private string number;
+        private int? number;
 
-        private Guid id;
+        private Guid? id;
 
         private Group group;
 
@@ -23,13 +23,13 @@ namespace Brarovo.Data
             set { group = value; }
         }
 
-        public Guid Id
+        public Guid? Id
         {
             get { return id; }
             set { id = value; }
         }
 
-        public string Number
+        public int? Number
         {
             get { return number; }
             set { number = value; }

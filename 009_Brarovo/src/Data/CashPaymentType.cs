@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("CashPaymentType")]
     public class CashPaymentType : PaymentType
     {
-        private decimal currencyRate;
+        private decimal? currencyRate;
 
         // Защищенный конструктор только для ORM.
         protected CashPaymentType()
@@ -23,7 +23,7 @@ namespace Brarovo.Data
         {
         }
 
-        public decimal CurrencyRate
+        public decimal? CurrencyRate
         {
             get { return currencyRate; }
             set { currencyRate = value; }

@@ -64,9 +64,9 @@ namespace Brarovo.Data
 			updateSalarySettingsCaller.AddArg("salarySettings", typeof(object));
 		}
 
-		public IServiceMethodCall<object> GetAllAttendanceEntries(DateTime? from, DateTime? to, bool flag)
+		public IServiceMethodCall<List<AttendanceEntry>> GetAllAttendanceEntries(DateTime? from, DateTime? to, bool flag)
 		{
-			return getAllAttendanceEntriesCaller.CreateCall<object>(new object[] { from, to, flag });
+			return getAllAttendanceEntriesCaller.CreateCall<List<AttendanceEntry>>(new object[] { from, to, flag });
 		}
 
 		public IServiceMethodCall<object> GetPaymentStrategiesForDepartment(DateTime dateTo, DepartmentEntity department)

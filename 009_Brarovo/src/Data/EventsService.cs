@@ -111,9 +111,9 @@ namespace Brarovo.Data
 			return getOrderPaymentEventsCaller.CreateCall<IEnumerable<OrderPaymentEvent>>(new object[] { sessionBundle });
 		}
 
-		public IServiceMethodCall<object> GetOrderPaymentTransactions(List<Guid> sessionBundle)
+		public IServiceMethodCall<Dictionary<Guid, List<OrderPaymentTransaction>>> GetOrderPaymentTransactions(List<Guid> sessionBundle)
 		{
-			return getOrderPaymentTransactionsCaller.CreateCall<object>(new object[] { sessionBundle });
+			return getOrderPaymentTransactionsCaller.CreateCall<Dictionary<Guid, List<OrderPaymentTransaction>>>(new object[] { sessionBundle });
 		}
 
 		public IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsBySessions(List<Guid> sessionBundle)

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private int type;
 
-        private int parentId;
+        private int? parentId;
 
         private string name;
 
@@ -17,7 +17,7 @@ namespace Brarovo.Data
 
         private string fastCode;
 
-        private bool deleted;
+        private bool? deleted;
 
         private string article;
 
@@ -31,7 +31,7 @@ namespace Brarovo.Data
             set { article = value; }
         }
 
-        public bool Deleted
+        public bool? Deleted
         {
             get { return deleted; }
             set { deleted = value; }
@@ -55,7 +55,7 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
-        public int ParentId
+        public int? ParentId
         {
             get { return parentId; }
             set { parentId = value; }

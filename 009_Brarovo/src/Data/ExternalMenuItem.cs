@@ -11,27 +11,29 @@ namespace Brarovo.Data
 
         private int type;
 
-        private decimal price;
+        private decimal? price;
 
         private string name;
 
-        private object modifiers;
+        private List<ExternalModifier> modifiers = new List<ExternalModifier>();
 
-        private bool includedInMenu;
+        private bool? includedInMenu;
 
         private int id;
 
-        private int groupId;
+        private int? groupId;
 
         private string fastCode;
 
-        private bool deleted;
+        private bool? deleted;
 
-        private int cookingPlaceTypeId;
+        private int? cookingPlaceTypeId;
 
-        private int categoryId;
+        private int? categoryId;
 
         private string article;
+
+        private string defaultBarcode;
 
         public ExternalMenuItem()
         {
@@ -43,19 +45,19 @@ namespace Brarovo.Data
             set { article = value; }
         }
 
-        public int CategoryId
+        public int? CategoryId
         {
             get { return categoryId; }
             set { categoryId = value; }
         }
 
-        public int CookingPlaceTypeId
+        public int? CookingPlaceTypeId
         {
             get { return cookingPlaceTypeId; }
             set { cookingPlaceTypeId = value; }
         }
 
-        public bool Deleted
+        public bool? Deleted
         {
             get { return deleted; }
             set { deleted = value; }
@@ -67,7 +69,7 @@ namespace Brarovo.Data
             set { fastCode = value; }
         }
 
-        public int GroupId
+        public int? GroupId
         {
             get { return groupId; }
             set { groupId = value; }
@@ -79,13 +81,13 @@ namespace Brarovo.Data
             set { id = value; }
         }
 
-        public bool IncludedInMenu
+        public bool? IncludedInMenu
         {
             get { return includedInMenu; }
             set { includedInMenu = value; }
         }
 
-        public object Modifiers
+        public List<ExternalModifier> Modifiers
         {
             get { return modifiers; }
             set { modifiers = value; }
@@ -97,7 +99,7 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
-        public decimal Price
+        public decimal? Price
         {
             get { return price; }
             set { price = value; }
@@ -113,6 +115,12 @@ namespace Brarovo.Data
         {
             get { return valueAddedTax; }
             set { valueAddedTax = value; }
+        }
+
+        public string DefaultBarcode
+        {
+            get { return defaultBarcode; }
+            set { defaultBarcode = value; }
         }
     }
 }

@@ -9,21 +9,21 @@ namespace Brarovo.Data
     {
         private string name;
 
-        private Guid id;
+        private int id;
 
-        private bool deleted;
+        private bool? deleted;
 
         public ExternalProductCategory()
         {
         }
 
-        public bool Deleted
+        public bool? Deleted
         {
             get { return deleted; }
             set { deleted = value; }
         }
 
-        public Guid Id
+        public int Id
         {
             get { return id; }
             set { id = value; }

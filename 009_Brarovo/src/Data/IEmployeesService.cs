@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEmployeesService
 	{
-		IServiceMethodCall<object> GetAllAttendanceEntries(DateTime? from, DateTime? to, bool flag);
+		IServiceMethodCall<List<AttendanceEntry>> GetAllAttendanceEntries(DateTime? from, DateTime? to, bool flag);
 
 		IServiceMethodCall<object> GetPaymentStrategiesForDepartment(DateTime dateTo, DepartmentEntity department);
 

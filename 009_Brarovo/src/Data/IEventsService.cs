@@ -12,7 +12,7 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<IEnumerable<OrderPaymentEvent>> GetOrderPaymentEvents(List<Guid> sessionBundle);
 
-		IServiceMethodCall<object> GetOrderPaymentTransactions(List<Guid> sessionBundle);
+		IServiceMethodCall<Dictionary<Guid, List<OrderPaymentTransaction>>> GetOrderPaymentTransactions(List<Guid> sessionBundle);
 
 		IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsBySessions(List<Guid> sessionBundle);
 

@@ -13,11 +13,11 @@ namespace Brarovo.Data
 
         private string tableNum;
 
-        private object soldWithItem;
+        private Guid? soldWithItem;
 
-        private object soldWithDish;
+        private Product soldWithDish;
 
-        private object session;
+        private CafeSessionProperties session;
 
         private RestaurantSection restaurantSection;
 
@@ -31,27 +31,27 @@ namespace Brarovo.Data
 
         private Guid orderId;
 
-        private DateTime openTime;
+        private DateTime? openTime;
 
         private decimal ndsSum;
 
-        private object increase;
+        private decimal? increase;
 
         private decimal dishSum;
 
-        private decimal dishPrice;
+        private decimal? dishPrice;
 
-        private object dishInfo;
+        private Product dishInfo;
 
-        private decimal dishDiscountSum;
+        private decimal? dishDiscountSum;
 
-        private int dishAmount;
+        private decimal? dishAmount;
 
-        private decimal discount;
+        private decimal? discount;
 
         private DateTime deliverTime;
 
-        private object deletedWithWriteoff;
+        private DishDeletionStatus deletedWithWriteoff;
 
         private object cookingPlace;
 
@@ -81,7 +81,7 @@ namespace Brarovo.Data
             set { cookingPlace = value; }
         }
 
-        public object DeletedWithWriteoff
+        public DishDeletionStatus DeletedWithWriteoff
         {
             get { return deletedWithWriteoff; }
             set { deletedWithWriteoff = value; }
@@ -93,31 +93,31 @@ namespace Brarovo.Data
             set { deliverTime = value; }
         }
 
-        public decimal Discount
+        public decimal? Discount
         {
             get { return discount; }
             set { discount = value; }
         }
 
-        public int DishAmount
+        public decimal? DishAmount
         {
             get { return dishAmount; }
             set { dishAmount = value; }
         }
 
-        public decimal DishDiscountSum
+        public decimal? DishDiscountSum
         {
             get { return dishDiscountSum; }
             set { dishDiscountSum = value; }
         }
 
-        public object DishInfo
+        public Product DishInfo
         {
             get { return dishInfo; }
             set { dishInfo = value; }
         }
 
-        public decimal DishPrice
+        public decimal? DishPrice
         {
             get { return dishPrice; }
             set { dishPrice = value; }
@@ -129,7 +129,7 @@ namespace Brarovo.Data
             set { dishSum = value; }
         }
 
-        public object Increase
+        public decimal? Increase
         {
             get { return increase; }
             set { increase = value; }
@@ -141,7 +141,7 @@ namespace Brarovo.Data
             set { ndsSum = value; }
         }
 
-        public DateTime OpenTime
+        public DateTime? OpenTime
         {
             get { return openTime; }
             set { openTime = value; }
@@ -183,19 +183,19 @@ namespace Brarovo.Data
             set { restaurantSection = value; }
         }
 
-        public object Session
+        public CafeSessionProperties Session
         {
             get { return session; }
             set { session = value; }
         }
 
-        public object SoldWithDish
+        public Product SoldWithDish
         {
             get { return soldWithDish; }
             set { soldWithDish = value; }
         }
 
-        public object SoldWithItem
+        public Guid? SoldWithItem
         {
             get { return soldWithItem; }
             set { soldWithItem = value; }

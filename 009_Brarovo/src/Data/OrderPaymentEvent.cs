@@ -27,7 +27,7 @@ namespace Brarovo.Data
 
         private bool storned;
 
-        private object session;
+        private CafeSessionProperties session;
 
         private object problemType;
 
@@ -39,15 +39,15 @@ namespace Brarovo.Data
 
         private DateTime prechequeTime;
 
-        private decimal orderSumAfterDiscount;
+        private decimal? orderSumAfterDiscount;
 
-        private decimal orderSum;
+        private decimal? orderSum;
 
         private int orderNum;
 
         private Guid orderId;
 
-        private DateTime openTime;
+        private DateTime? openTime;
 
         private int numGuests;
 
@@ -59,29 +59,29 @@ namespace Brarovo.Data
 
         private object fiscalChequeNumbers;
 
-        private decimal discount;
+        private OrderDiscount discount;
 
-        private DateTime closeTime;
+        private DateTime? closeTime;
 
         private int changeSum;
 
         private User cashier;
 
-        private object cashRegister;
+        private CashRegister cashRegister;
 
-        private object auth;
+        private AuthData auth;
 
         public OrderPaymentEvent()
         {
         }
 
-        public object Auth
+        public AuthData Auth
         {
             get { return auth; }
             set { auth = value; }
         }
 
-        public object CashRegister
+        public CashRegister CashRegister
         {
             get { return cashRegister; }
             set { cashRegister = value; }
@@ -99,13 +99,13 @@ namespace Brarovo.Data
             set { changeSum = value; }
         }
 
-        public DateTime CloseTime
+        public DateTime? CloseTime
         {
             get { return closeTime; }
             set { closeTime = value; }
         }
 
-        public decimal Discount
+        public OrderDiscount Discount
         {
             get { return discount; }
             set { discount = value; }
@@ -141,7 +141,7 @@ namespace Brarovo.Data
             set { numGuests = value; }
         }
 
-        public DateTime OpenTime
+        public DateTime? OpenTime
         {
             get { return openTime; }
             set { openTime = value; }
@@ -159,13 +159,13 @@ namespace Brarovo.Data
             set { orderNum = value; }
         }
 
-        public decimal OrderSum
+        public decimal? OrderSum
         {
             get { return orderSum; }
             set { orderSum = value; }
         }
 
-        public decimal OrderSumAfterDiscount
+        public decimal? OrderSumAfterDiscount
         {
             get { return orderSumAfterDiscount; }
             set { orderSumAfterDiscount = value; }
@@ -201,7 +201,7 @@ namespace Brarovo.Data
             set { problemType = value; }
         }
 
-        public object Session
+        public CafeSessionProperties Session
         {
             get { return session; }
             set { session = value; }

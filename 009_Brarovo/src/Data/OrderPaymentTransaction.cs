@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private TransactionType type;
 
-        private decimal sum;
+        private decimal? sum;
 
         private PaymentType paymentType;
 
@@ -44,7 +44,7 @@ namespace Brarovo.Data
             set { paymentType = value; }
         }
 
-        public decimal Sum
+        public decimal? Sum
         {
             get { return sum; }
             set { sum = value; }

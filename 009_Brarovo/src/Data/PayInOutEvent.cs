@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private decimal sum;
 
-        private object session;
+        private CafeSessionProperties session;
 
         private object cashier;
 
@@ -47,7 +47,7 @@ namespace Brarovo.Data
             set { cashier = value; }
         }
 
-        public object Session
+        public CafeSessionProperties Session
         {
             get { return session; }
             set { session = value; }

@@ -195,7 +195,7 @@ namespace Brarovo.Data
 
         private bool canBuyFromCashdesk;
 
-        private object barcodes;
+        private Dictionary<string, BarcodeContainer> barcodes;
 
         private bool amountIndependentOfParentAmount;
 
@@ -298,7 +298,7 @@ namespace Brarovo.Data
             return default(IEnumerable<Product>);
         }
 
-        public object Barcodes
+        public Dictionary<string, BarcodeContainer> Barcodes
         {
             get { return barcodes; }
             set { barcodes = value; }
@@ -916,6 +916,17 @@ namespace Brarovo.Data
         public object WithSizes()
         {
             return default(object);
+        }
+
+        private Product originalProduct;
+
+        /// <summary>
+        /// The product a sold dish was taken from (the sale keeps its own copy of the product).
+        /// </summary>
+        public Product OriginalProduct
+        {
+            get { return originalProduct; }
+            set { originalProduct = value; }
         }
     }
 }

@@ -228,5 +228,14 @@ namespace Brarovo.Data
             get { return _rootGroupName; }
             set { _rootGroupName = value; }
         }
+
+        private bool isSavedEntity;
+
+        /// <summary>Whether the group was stored on the server (false for a group made here).</summary>
+        public bool IsSavedEntity
+        {
+            get { return isSavedEntity; }
+            set { isSavedEntity = value; }
+        }
     }
 }

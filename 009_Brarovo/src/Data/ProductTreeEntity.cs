@@ -13,13 +13,11 @@ namespace Brarovo.Data
 
         private Guid parentId;
 
-        private ProductTreeEntity parent;
+        private ProductGroup parent;
 
         private string num;
 
-        private object notNullableModifiers;
-
-        private object modifiers;
+        private List<ChoiceBinding> modifiers;
 
         private object modifierSchemaRedefinitions;
 
@@ -118,16 +116,17 @@ namespace Brarovo.Data
             set { modifierSchemaRedefinitions = value; }
         }
 
-        public object Modifiers
+        public List<ChoiceBinding> Modifiers
         {
             get { return modifiers; }
             set { modifiers = value; }
         }
 
-        public object NotNullableModifiers
+        /// <summary>The modifier bindings; an empty list when none are set.</summary>
+        public List<ChoiceBinding> NotNullableModifiers
         {
-            get { return notNullableModifiers; }
-            set { notNullableModifiers = value; }
+            get { return modifiers ?? (modifiers = new List<ChoiceBinding>()); }
+            set { modifiers = value; }
         }
 
         public string Num
@@ -136,7 +135,7 @@ namespace Brarovo.Data
             set { num = value; }
         }
 
-        public ProductTreeEntity Parent
+        public ProductGroup Parent
         {
             get { return parent; }
             set { parent = value; }
@@ -168,6 +167,15 @@ namespace Brarovo.Data
         public int SetMinimalStoreBalanceLevel(object arg0, object arg1)
         {
             return default(int);
+        }
+
+        /// <summary>
+        /// Whether the entity is shown in the department; the model keeps no per-department
+        /// hiding, so every entity that is not deleted is visible.
+        /// </summary>
+        public bool IsVisibleFor(DepartmentEntity department)
+        {
+            return !Deleted;
         }
     }
 }

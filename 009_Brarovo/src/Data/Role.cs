@@ -32,5 +32,13 @@ namespace Brarovo.Data
             get { return nameLocal; }
             set { nameLocal = value; }
         }
+
+        private string code;
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
+        }
     }
 }

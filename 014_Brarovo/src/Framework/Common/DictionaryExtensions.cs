@@ -29,5 +29,16 @@ namespace Brarovo.Framework.Common
                 dictionary[keySelector(item)] = item;
             }
         }
+
+        /// <summary>
+        /// Adds every pair to the dictionary; a key that is already there throws, as Add does.
+        /// </summary>
+        public static void AddRange<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, IEnumerable<KeyValuePair<TKey, TValue>> pairs)
+        {
+            foreach (var pair in pairs)
+            {
+                dictionary.Add(pair.Key, pair.Value);
+            }
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace Brarovo.Framework.Data
     {
         private bool deleted;
 
-        private int? localId;
+        private long localId;
 
         // Защищенный конструктор только для ORM.
         protected PersistedEntity()
@@ -30,9 +30,9 @@ namespace Brarovo.Framework.Data
         }
 
         /// <summary>
-        /// The short number users see and type for this entity; null until the server gives one.
+        /// The short number users see and type for this entity; 0 until the server gives one.
         /// </summary>
-        public int? LocalId
+        public long LocalId
         {
             get { return localId; }
             set { localId = value; }

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("BraviNiaMenu")]
+    public class BraviNiaMenu
+    {
+        private Dictionary<int, BraviNiaItem> categories;
+
+        private Dictionary<int, BraviNiaItem> modifiers;
+
+        private Dictionary<int, BraviNiaItem> menuItemsDeleted;
+
+        private Dictionary<int, BraviNiaItem> menuItems;
+
+        private Dictionary<int, BraviNiaItem> streams;
+
+        private bool loadCookingPlaceFromMenu;
+
+        private string defaultCookingPlaceTypeName;
+
+        private bool loadDeleted;
+
+        private string conception;
+
+        public BraviNiaMenu()
+        {
+        }
+
+        public Dictionary<int, BraviNiaItem> Categories
+        {
+            get { return categories; }
+            set { categories = value; }
+        }
+
+        public Dictionary<int, BraviNiaItem> Modifiers
+        {
+            get { return modifiers; }
+            set { modifiers = value; }
+        }
+
+        public Dictionary<int, BraviNiaItem> MenuItemsDeleted
+        {
+            get { return menuItemsDeleted; }
+            set { menuItemsDeleted = value; }
+        }
+
+        public Dictionary<int, BraviNiaItem> MenuItems
+        {
+            get { return menuItems; }
+            set { menuItems = value; }
+        }
+
+        public Dictionary<int, BraviNiaItem> Streams
+        {
+            get { return streams; }
+            set { streams = value; }
+        }
+
+        public bool LoadCookingPlaceFromMenu
+        {
+            get { return loadCookingPlaceFromMenu; }
+            set { loadCookingPlaceFromMenu = value; }
+        }
+
+        public string DefaultCookingPlaceTypeName
+        {
+            get { return defaultCookingPlaceTypeName; }
+            set { defaultCookingPlaceTypeName = value; }
+        }
+
+        public bool LoadDeleted
+        {
+            get { return loadDeleted; }
+            set { loadDeleted = value; }
+        }
+
+        public string Conception
+        {
+            get { return conception; }
+            set { conception = value; }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Brarovo.Framework.Common.Barcodes
+{
+    /// <summary>
+    /// The kind of a product barcode: an unchecked code, a GTIN, an NTIN, or a code that only
+    /// matches the product (no check digit rules).
+    /// </summary>
+    public enum BarcodeKind
+    {
+        Unknown,
+        Gtin,
+        Ntin,
+        MATCH_PRODUCT
+    }
+}
