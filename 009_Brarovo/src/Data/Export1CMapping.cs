@@ -7,9 +7,9 @@ namespace Brarovo.Data
     [RootEntity, DataClass("Export1CMapping")]
     public class Export1CMapping : PersistedEntity
     {
-        private object mapping;
+        private Dictionary<Export1COperationType, Export1COperationMapping> mapping = new Dictionary<Export1COperationType, Export1COperationMapping>();
 
-        private object includedOperations;
+        private List<Export1COperationType> includedOperations = new List<Export1COperationType>();
 
         // Защищенный конструктор только для ORM.
         protected Export1CMapping()
@@ -21,13 +21,13 @@ namespace Brarovo.Data
         {
         }
 
-        public object IncludedOperations
+        public List<Export1COperationType> IncludedOperations
         {
             get { return includedOperations; }
             set { includedOperations = value; }
         }
 
-        public object Mapping
+        public Dictionary<Export1COperationType, Export1COperationMapping> Mapping
         {
             get { return mapping; }
             set { mapping = value; }

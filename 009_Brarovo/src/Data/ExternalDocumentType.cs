@@ -36,6 +36,7 @@ namespace Brarovo.Data
         private ExternalDocumentType(string name)
         {
             this.name = name;
+            __Value = name;
         }
 
         public override string ToString()
@@ -55,9 +56,10 @@ namespace Brarovo.Data
         }
 
 
+        /// <summary>The name shown to the user; the type's own name, as no localized texts are kept.</summary>
         public string GetLocalName()
         {
-            return default(string);
+            return name;
         }
 
         public Guid Id
