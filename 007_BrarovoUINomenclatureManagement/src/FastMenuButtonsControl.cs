@@ -19,7 +19,6 @@ namespace Brarovo.UI.NomenclatureManagement
     using Brarovo.UI.Common;
     using Brarovo.UI.Common.Helpers;
     using Brarovo.UI.NomenclatureManagement.Properties;
-    using Brarovo.Win32;
 
     using Color = Brarovo.Data.RGBColor;
     using MouseEventArgs = System.Windows.Forms.MouseEventArgs;

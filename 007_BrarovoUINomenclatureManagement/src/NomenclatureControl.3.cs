@@ -26,7 +26,6 @@ using Brarovo.Framework.Common;
 using Brarovo.Framework.Printing.PrintTemplates;
 using Brarovo.Framework.UI.Common;
 using Brarovo.Framework.UI.Common.Print;
-using Brarovo.Front.Api.UI;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Reporting;

@@ -775,7 +775,7 @@ namespace Brarovo.UI.NomenclatureManagement
             }
         }
 
-        public SourceNature SourceNature
+        public Brarovo.Data.SourceNature SourceNature
         {
             get { return product.SourceNature; }
             set

@@ -631,7 +631,7 @@ namespace Brarovo.UI.NomenclatureManagement
             }
         }
 
-        private void TuneByProductType(List<User> producers, AlcoholClass alcoholClass, SourceNature sourceNature,
+        private void TuneByProductType(List<User> producers, AlcoholClass alcoholClass, Brarovo.Data.SourceNature sourceNature,
             Guid containerId, long expirationDate, ProductItemCategory category)
         {
             var productType = Data.ProductData.Type;
@@ -679,7 +679,7 @@ namespace Brarovo.UI.NomenclatureManagement
             layoutControlTransferType.Visibility = productType == ProductType.DISH ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
 
-        private void TuneByProductTypeSetFieldValues(List<User> producers, AlcoholClass alcoholClass, SourceNature sourceNature,
+        private void TuneByProductTypeSetFieldValues(List<User> producers, AlcoholClass alcoholClass, Brarovo.Data.SourceNature sourceNature,
             Guid containerId, long? expirationDate, ProductItemCategory category)
         {
             // During the first load the values are set inside the suppressor, so filling the
@@ -694,7 +694,7 @@ namespace Brarovo.UI.NomenclatureManagement
             supressor.Exec(() => TuneByProductTypeSetFieldValuesCore(producers, alcoholClass, sourceNature, containerId, expirationDate, category));
         }
 
-        private void TuneByProductTypeSetFieldValuesCore(List<User> producers, AlcoholClass alcoholClass, SourceNature sourceNature,
+        private void TuneByProductTypeSetFieldValuesCore(List<User> producers, AlcoholClass alcoholClass, Brarovo.Data.SourceNature sourceNature,
             Guid containerId, long? expirationDate, ProductItemCategory category)
         {
             completionSourceNature.EditValue = sourceNature;

@@ -10,6 +10,7 @@ using Brarovo.Framework.Data;
 using Brarovo.Localization;
 using System.Windows.Forms;
 using Brarovo.Common.Models;
+using Container = Brarovo.Data.Container;
 
 namespace Brarovo.UI.NomenclatureManagement
 {

@@ -8,7 +8,6 @@ using Brarovo.Framework.Data;
 using Brarovo.UI.NomenclatureManagement.Properties;
 using Brarovo.UI.Validation;
 
-using EventArgs = Brarovo.Framework.Common.EventArgs;
 
 namespace Brarovo.UI.NomenclatureManagement
 {

@@ -1,4 +1,3 @@
-using Brarovo.UI.NomenclatureManagement.Controls;
 
 namespace Brarovo.UI.NomenclatureManagement
 {

@@ -6,6 +6,7 @@ using Brarovo.Common.Models;
 using Brarovo.Data;
 using Brarovo.UI.NomenclatureManagement;
 using Brarovo.UI.Common.Helpers;
+using Container = Brarovo.Data.Container;
 
 namespace Brarovo.UI.NomenclatureManagement {
     /// <summary>

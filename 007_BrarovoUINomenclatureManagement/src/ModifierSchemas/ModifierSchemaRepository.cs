@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Brarovo.Data;
 using Brarovo.UI.Common;
-using Brarovo.Data.Special;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 

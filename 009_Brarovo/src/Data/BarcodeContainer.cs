@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Brarovo.Framework.Common.Barcodes;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data

@@ -1,5 +1,4 @@
 using System;
-using Brarovo.Front.Api.PrintTemplates.Models.Common;
 
 
 namespace Brarovo.UI.NomenclatureManagement.ModifiersList.MultipleProducts

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Brarovo.Front.Api.PrintTemplates.Models.Common;
 
 namespace Brarovo.UI.NomenclatureManagement.ModifiersList.MultipleProducts
 {

@@ -4,13 +4,16 @@ using Brarovo.Data;
 
 namespace Brarovo.UI.Common {
   /// <summary>
-  /// Tabs of the product editor that the overloads taking a tab open on.
+  /// Tabs of the product editor that the overloads taking a tab open on; Base leaves the tab the
+  /// editor opens with.
   /// </summary>
   public enum ProductEditorTabs {
-    MAIN,
-    MEASURE_UNITS,
-    ADDITIONAL_INFO,
-    ASSEMBLY_CHARTS
+    Base,
+    Main,
+    MeasureUnits,
+    Additional,
+    AssemblyCharts,
+    Modifiers
   }
 
   /// <summary>

@@ -3,5 +3,8 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public interface IDXDataErrorInfo
     {
+        void GetPropertyError(string propertyName, ErrorInfo info);
+
+        void GetError(ErrorInfo info);
     }
 }

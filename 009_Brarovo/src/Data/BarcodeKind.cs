@@ -1,9 +1,13 @@
-namespace Brarovo.Framework.Common.Barcodes
+using System;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
 {
     /// <summary>
     /// The kind of a product barcode: an unchecked code, a GTIN, an NTIN, or a code that only
     /// matches the product (no check digit rules).
     /// </summary>
+    [DataClass("BarcodeKind")]
     public enum BarcodeKind
     {
         Unknown,
