@@ -10,12 +10,12 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IReplicationSlaveServerService
 	{
-		IServiceMethodCall<object> GetRemoteServerSettings();
+		IServiceMethodCall<RemoteServerStatus> GetRemoteServerSettings();
 
-		IServiceMethodCall<object> ConnectToMasterServer(object arg0, string brarovoTextDepartmentId);
+		IServiceMethodCall<SlaveServerRegistrationResult> ConnectToMasterServer(RemoteServerSettings arg0, string brarovoTextDepartmentId);
 
-		IServiceMethodCall<object> DisconnectFromMasterServer();
+		IServiceMethodCall<SlaveServerRegistrationResult> DisconnectFromMasterServer();
 
-		IServiceMethodCall<object> RunForcedReplication();
+		IServiceMethodCall<BackRegistrationResult> RunForcedReplication();
 	}
 }

@@ -22,30 +22,30 @@ namespace Brarovo.Data
 		{
 			getRemoteServerSettingsCaller = new RemoteMethodCaller("replicationSlaveServer", "getRemoteServerSettings");
 			connectToMasterServerCaller = new RemoteMethodCaller("replicationSlaveServer", "connectToMasterServer");
-			connectToMasterServerCaller.AddArg("arg0", typeof(object));
+			connectToMasterServerCaller.AddArg("arg0", typeof(RemoteServerSettings));
 			connectToMasterServerCaller.AddArg("brarovoTextDepartmentId", typeof(string));
 			disconnectFromMasterServerCaller = new RemoteMethodCaller("replicationSlaveServer", "disconnectFromMasterServer");
 			runForcedReplicationCaller = new RemoteMethodCaller("replicationSlaveServer", "runForcedReplication");
 		}
 
-		public IServiceMethodCall<object> GetRemoteServerSettings()
+		public IServiceMethodCall<RemoteServerStatus> GetRemoteServerSettings()
 		{
-			return getRemoteServerSettingsCaller.CreateCall<object>(new object[0]);
+			return getRemoteServerSettingsCaller.CreateCall<RemoteServerStatus>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> ConnectToMasterServer(object arg0, string brarovoTextDepartmentId)
+		public IServiceMethodCall<SlaveServerRegistrationResult> ConnectToMasterServer(RemoteServerSettings arg0, string brarovoTextDepartmentId)
 		{
-			return connectToMasterServerCaller.CreateCall<object>(new object[] { arg0, brarovoTextDepartmentId });
+			return connectToMasterServerCaller.CreateCall<SlaveServerRegistrationResult>(new object[] { arg0, brarovoTextDepartmentId });
 		}
 
-		public IServiceMethodCall<object> DisconnectFromMasterServer()
+		public IServiceMethodCall<SlaveServerRegistrationResult> DisconnectFromMasterServer()
 		{
-			return disconnectFromMasterServerCaller.CreateCall<object>(new object[0]);
+			return disconnectFromMasterServerCaller.CreateCall<SlaveServerRegistrationResult>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> RunForcedReplication()
+		public IServiceMethodCall<BackRegistrationResult> RunForcedReplication()
 		{
-			return runForcedReplicationCaller.CreateCall<object>(new object[0]);
+			return runForcedReplicationCaller.CreateCall<BackRegistrationResult>(new object[0]);
 		}
 	}
 }
