@@ -10,7 +10,6 @@ using Brarovo.Framework.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Common;
-using Brarovo.Data.ServiceObjects.Filter;
 using System.Diagnostics;
 
 namespace TelteBex

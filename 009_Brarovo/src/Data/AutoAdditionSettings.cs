@@ -7,9 +7,7 @@ namespace Brarovo.Data
     [RootEntity, DataClass("AutoAdditionSettings")]
     public class AutoAdditionSettings : PersistedEntity
     {
-        private List<object> items;
-
-        private object instance;
+        private List<AutoAdditionSettingsItem> items = new List<AutoAdditionSettingsItem>();
 
         // Защищенный конструктор только для ORM.
         protected AutoAdditionSettings()
@@ -21,13 +19,13 @@ namespace Brarovo.Data
         {
         }
 
-        public object Instance
+        /// <summary>The settings of the company: the single entity of its kind in the cache.</summary>
+        public static AutoAdditionSettings Instance
         {
-            get { return instance; }
-            set { instance = value; }
+            get { return EntityManager.INSTANCE.GetSingleton<AutoAdditionSettings>(); }
         }
 
-        public List<object> Items
+        public List<AutoAdditionSettingsItem> Items
         {
             get { return items; }
             set { items = value; }

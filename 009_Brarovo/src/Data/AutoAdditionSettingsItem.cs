@@ -11,17 +11,17 @@ namespace Brarovo.Data
 
         private Product product;
 
-        private object initiatorProducts;
+        private List<Product> initiatorProducts = new List<Product>();
 
         private bool deleted;
 
-        private bool autoAdditionType;
+        private AutoAdditionType autoAdditionType;
 
         public AutoAdditionSettingsItem()
         {
         }
 
-        public bool AutoAdditionType
+        public AutoAdditionType AutoAdditionType
         {
             get { return autoAdditionType; }
             set { autoAdditionType = value; }
@@ -33,7 +33,7 @@ namespace Brarovo.Data
             set { deleted = value; }
         }
 
-        public object InitiatorProducts
+        public List<Product> InitiatorProducts
         {
             get { return initiatorProducts; }
             set { initiatorProducts = value; }

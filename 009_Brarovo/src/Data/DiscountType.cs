@@ -32,5 +32,11 @@ namespace Brarovo.Data
             get { return nameLocal; }
             set { nameLocal = value; }
         }
+
+        /// <summary>The name of the discount's kind; the class name unless a subclass names it.</summary>
+        public virtual string TypeName
+        {
+            get { return GetType().Name; }
+        }
     }
 }

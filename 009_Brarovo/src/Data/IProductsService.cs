@@ -72,7 +72,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> UpdateOuterEconomicActivityNomenclatureCodes(object arg0);
 
-		IServiceMethodCall<object> FillProductGroupChildrenRecursive(ProductGroup selectedGroup, object fieldsForFill, object arg2);
+		IServiceMethodCall<object> FillProductGroupChildrenRecursive(ProductGroup selectedGroup, HashSet<ProductGroupChildrenFillInfo> fieldsForFill, bool replace);
 
 		IServiceMethodCall<object> CreateOrUpdateProductScale(object productScale, object arg1);
 

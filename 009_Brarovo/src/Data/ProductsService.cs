@@ -196,8 +196,8 @@ namespace Brarovo.Data
 			updateOuterEconomicActivityNomenclatureCodesCaller.AddArg("arg0", typeof(object));
 			fillProductGroupChildrenRecursiveCaller = new RemoteMethodCaller("products", "fillProductGroupChildrenRecursive");
 			fillProductGroupChildrenRecursiveCaller.AddArg("selectedGroup", typeof(ProductGroup));
-			fillProductGroupChildrenRecursiveCaller.AddArg("fieldsForFill", typeof(object));
-			fillProductGroupChildrenRecursiveCaller.AddArg("arg2", typeof(object));
+			fillProductGroupChildrenRecursiveCaller.AddArg("fieldsForFill", typeof(HashSet<ProductGroupChildrenFillInfo>));
+			fillProductGroupChildrenRecursiveCaller.AddArg("replace", typeof(bool));
 			createOrUpdateProductScaleCaller = new RemoteMethodCaller("products", "createOrUpdateProductScale");
 			createOrUpdateProductScaleCaller.AddArg("productScale", typeof(object));
 			createOrUpdateProductScaleCaller.AddArg("arg1", typeof(object));
@@ -389,9 +389,9 @@ namespace Brarovo.Data
 			return updateOuterEconomicActivityNomenclatureCodesCaller.CreateCall<object>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<object> FillProductGroupChildrenRecursive(ProductGroup selectedGroup, object fieldsForFill, object arg2)
+		public IServiceMethodCall<object> FillProductGroupChildrenRecursive(ProductGroup selectedGroup, HashSet<ProductGroupChildrenFillInfo> fieldsForFill, bool replace)
 		{
-			return fillProductGroupChildrenRecursiveCaller.CreateCall<object>(new object[] { selectedGroup, fieldsForFill, arg2 });
+			return fillProductGroupChildrenRecursiveCaller.CreateCall<object>(new object[] { selectedGroup, fieldsForFill, replace });
 		}
 
 		public IServiceMethodCall<object> CreateOrUpdateProductScale(object productScale, object arg1)

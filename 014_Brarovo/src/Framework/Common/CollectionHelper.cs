@@ -10,7 +10,7 @@ namespace Brarovo.Framework.Common
         /// <summary>
         /// Replaces the content of the collection by the given items.
         /// </summary>
-        public static void Set<T>(ICollection<T> collection, IEnumerable<T> items)
+        public static void Set<T>(this ICollection<T> collection, IEnumerable<T> items)
         {
             collection.Clear();
             AddRange(collection, items);
