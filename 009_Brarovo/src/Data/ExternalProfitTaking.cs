@@ -29,9 +29,18 @@ namespace Brarovo.Data
             set { conceptionCode = value; }
         }
 
-        public Guid GetDepartmentId()
+        private string departmentId;
+
+        /// <summary>The department (its id as text) whose session the profit taking closes.</summary>
+        public string DepartmentId
         {
-            return default(Guid);
+            get { return departmentId; }
+            set { departmentId = value; }
+        }
+
+        public string GetDepartmentId()
+        {
+            return departmentId;
         }
 
         public int SessionNumber

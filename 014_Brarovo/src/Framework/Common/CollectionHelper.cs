@@ -23,5 +23,14 @@ namespace Brarovo.Framework.Common
                 collection.Add(item);
             }
         }
+
+        /// <summary>Removes each of the items from the collection (items not in it are skipped).</summary>
+        public static void RemoveAll<T>(this ICollection<T> collection, IEnumerable<T> items)
+        {
+            foreach (var item in items)
+            {
+                collection.Remove(item);
+            }
+        }
     }
 }
