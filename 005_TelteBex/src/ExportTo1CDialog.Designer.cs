@@ -123,7 +123,7 @@ namespace TelteBex
         
         private DevExpress.XtraEditors.SimpleButton buttonUpload;
         private DevExpress.XtraEditors.SimpleButton buttonCancel;
-        private Framework.UI.Common.BrarovoTextEdit textEditFolderPath;
+        private Brarovo.Framework.UI.Common.BrarovoTextEdit textEditFolderPath;
         private DevExpress.XtraEditors.SimpleButton buttonBrowse;
         private DevExpress.XtraEditors.LabelControl labelChooseFolder;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;

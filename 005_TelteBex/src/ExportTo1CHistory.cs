@@ -10,7 +10,6 @@ using Brarovo.Framework.Common;
 using TelteBex.Core;
 using Brarovo.Common;
 using Brarovo.Common.Localization;
-using Common;
 using Brarovo.Transfer;
 
 namespace TelteBex

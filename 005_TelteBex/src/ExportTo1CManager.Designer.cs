@@ -18,8 +18,8 @@ namespace TelteBex
         private Brarovo.Framework.UI.Common.ActiveButton buttonUpdate;
         private DevExpress.XtraEditors.SimpleButton buttonExport;
         private DevExpress.XtraTab.XtraTabPage tabPageProtocol;
-        private UI.Common.Controls.BrarovoGrid.BrarovoGrid brarovoDocsGrid;
-        private UI.Common.Controls.BrarovoGrid.BrarovoGridView gridView;
+        private Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid brarovoDocsGrid;
+        private Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridView gridView;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnDocumentType;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnEditable;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
@@ -68,7 +68,7 @@ namespace TelteBex
         private DevExpress.XtraEditors.LabelControl labelControlMaskExample;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel;
         private DevExpress.XtraEditors.LabelControl labelControlResultViewText;
-        private UI.Common.Controls.ComboBox.BrarovoComboBox brarovoComboBoxEncoding;
+        private Brarovo.UI.Common.Controls.ComboBox.BrarovoComboBox brarovoComboBoxEncoding;
         private DevExpress.XtraEditors.LabelControl labelEncoding;
 
         /// <summary> 
@@ -126,7 +126,7 @@ namespace TelteBex
             historyEdit = new DevExpress.XtraEditors.MemoEdit();
             tabPageSettings = new DevExpress.XtraTab.XtraTabPage();
             labelEncoding = new DevExpress.XtraEditors.LabelControl();
-            brarovoComboBoxEncoding = new UI.Common.Controls.ComboBox.BrarovoComboBox();
+            brarovoComboBoxEncoding = new Brarovo.UI.Common.Controls.ComboBox.BrarovoComboBox();
             barManager1 = new DevExpress.XtraBars.BarManager(components);
             barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
@@ -149,7 +149,7 @@ namespace TelteBex
             labelExportPath = new DevExpress.XtraEditors.LabelControl();
             buttonUpdate = new Framework.UI.Common.ActiveButton();
             buttonExport = new DevExpress.XtraEditors.SimpleButton();
-            excelExportControl = new UI.Common.ExcelExportControl();
+            excelExportControl = new Brarovo.UI.Common.ExcelExportControl();
             checkEditObras = new DevExpress.XtraEditors.CheckEdit();
             checkEditProcessed = new DevExpress.XtraEditors.CheckEdit();
             storeSelectionControl = new UI.StoreSelectionControl();

@@ -179,9 +179,9 @@ namespace TelteBex
 
         #endregion
 
-        private UI.Common.ReportControl reportControl;
+        private Brarovo.UI.Common.ReportControl reportControl;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel;
-        private UI.Common.PeriodControl periodControl;
+        private Brarovo.UI.Common.PeriodControl periodControl;
         private Brarovo.Framework.UI.Common.ActiveButton activeButtonRefresh;
         private DevExpress.XtraEditors.SimpleButton buttonSettings;
         private DevExpress.XtraEditors.SimpleButton buttonExport;

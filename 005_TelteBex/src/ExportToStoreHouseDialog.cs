@@ -27,7 +27,7 @@ namespace TelteBex
   using Brarovo.UI.Common.Controls;
   using Brarovo.UI.Common.Helpers;
 
-  using Settings = Common.SharedConfig;
+  using Settings = Brarovo.Common.SharedConfig;
 
   using Properties;
 

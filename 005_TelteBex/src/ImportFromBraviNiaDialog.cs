@@ -20,8 +20,8 @@ using Brarovo.Framework.Data;
 using Brarovo.Framework.UI.Common;
 
 using TelteBex.Mapping;
-using TelteBex.Menu;
-using TelteBex.Sales;
+using Brarovo.StoreHouseInterface.Menu;
+using Brarovo.StoreHouseInterface.Sales;
 
 using Brarovo.StoreHouseInterface;
 using Brarovo.StoreHouseInterface.Menu;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Brarovo.Common;
 using Brarovo.Data;
-using Brarovo.Data.MarkupSettings;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;

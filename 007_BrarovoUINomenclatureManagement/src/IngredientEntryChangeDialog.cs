@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Brarovo.Common;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
-using Brarovo.ServiceClient;
 using Brarovo.UI.Common;
 
 namespace Brarovo.UI.NomenclatureManagement

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using Brarovo.Data;
-using Brarovo.Data.EmployeeRights;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.NomenclatureManagement.Properties;

@@ -1,6 +1,5 @@
 using System;
 using Brarovo.Data;
-using Brarovo.Data.Modifier;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.UI.NomenclatureManagement.ModifiersList.MultipleProducts {

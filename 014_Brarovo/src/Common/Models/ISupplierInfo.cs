@@ -35,5 +35,8 @@ namespace Brarovo.Common.Models
         MeasureUnit MainUnit { get; }
 
         Container Container { get; }
+
+        /// <summary>The supplier's product of the row (for a supplier row, its product if any).</summary>
+        Product Product { get; }
     }
 }
