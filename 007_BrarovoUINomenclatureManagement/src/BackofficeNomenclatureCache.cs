@@ -23,6 +23,18 @@ namespace Brarovo.UI.NomenclatureManagement
             get { return CacheFactory<BackofficeNomenclatureCache>.instance; }
         }
 
+        public BackofficeNomenclatureCache()
+        {
+            AllergenGroups = new Dictionary<Product, HashSet<AllergenGroup>>();
+            ProductCostPricesByDepartment = new Dictionary<Product, ProductCostAndOutput>();
+            LastInventoryDates = new Dictionary<Product, DateTime>();
+            CurrentWriteoffStrategyForProducts = new Dictionary<Product, ProductWriteoffStrategy>();
+            ProductUsagesSummary = new Dictionary<Guid, string>();
+            ProductTreeWarnings = new Dictionary<ProductTreeEntity, ProductTreeWarning>();
+            ProductsBalanceForDate = new Dictionary<Product, decimal>();
+            Updated += OnUpdated;
+        }
+
         /// <summary>
         /// Получает филиал для работы кеша концепции. (Всегда null для филиального объекта).
         /// </summary>
