@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Brarovo.Common.Localization;
 using Brarovo.Data;
-using Brarovo.Data.Attributes;
 using Brarovo.Framework.Attributes.JetBrains;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
