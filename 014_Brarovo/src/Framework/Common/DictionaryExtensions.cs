@@ -40,6 +40,15 @@ namespace Brarovo.Framework.Common
                 dictionary.Add(key, value);
             }
             return value;
+        /// <summary>
+        /// Adds every pair to the dictionary; a key that is already there throws, as Add does.
+        /// </summary>
+        public static void AddRange<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, IEnumerable<KeyValuePair<TKey, TValue>> pairs)
+        {
+            foreach (var pair in pairs)
+            {
+                dictionary.Add(pair.Key, pair.Value);
+            }
         }
     }
 }
