@@ -23,3 +23,35 @@ namespace Brarovo.UI.PrintTemplates.Manager.Helpers
 namespace BRAROVO.Utils.LinqUtils
 {
 }
+
+namespace Brarovo.UI.PrintTemplates.Documents.OP9
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Documents.Output.OP8
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Documents.Output.Torg15
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Documents.Output.WriteoffProduct
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Documents.WriteoffProduct
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Documents.UniversalTransferDocumentForm
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Data.Figures
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Data.OfficialDocuments
+{
+}

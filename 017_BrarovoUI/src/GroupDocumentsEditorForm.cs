@@ -15,7 +15,7 @@ namespace Brarovo.UI
     /// <summary>
     /// Форма редактора группы документов.
     /// </summary>
-    public class GroupDocumentsEditorForm : XtraForm
+    public partial class GroupDocumentsEditorForm : XtraForm
     {
         /// <summary>
         /// Supplies both the editing control hosted in the dialog and the edited documents read

@@ -1348,7 +1348,7 @@ namespace Brarovo.UI
 		protected override void ApplyOpenMode()
 		{
 			// In process-only mode the grid is hidden and the panel and check box are locked.
-			if( OpenMode == Brarovo.Common.Contracts.DialogOpenMode.ProcessDocument )
+			if( OpenMode == DocumentOpenMode.Process )
 			{
 				gridStoreForm.Visible = false;
 				panelRefreshOkCancelApply.Enabled = false;

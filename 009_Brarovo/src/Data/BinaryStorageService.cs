@@ -31,14 +31,14 @@ namespace Brarovo.Data
 			deleteCaller.AddArg("text", typeof(string));
 		}
 
-		public IServiceMethodCall<object> Load(string key)
+		public IServiceMethodCall<DataItemDTO> Load(string key)
 		{
-			return loadCaller.CreateCall<object>(new object[] { key });
+			return loadCaller.CreateCall<DataItemDTO>(new object[] { key });
 		}
 
-		public IServiceMethodCall<object> LoadInfo(string text)
+		public IServiceMethodCall<DataItemDTO> LoadInfo(string text)
 		{
-			return loadInfoCaller.CreateCall<object>(new object[] { text });
+			return loadInfoCaller.CreateCall<DataItemDTO>(new object[] { text });
 		}
 
 		public IServiceMethodCall<object> Save(string key, string templateData)

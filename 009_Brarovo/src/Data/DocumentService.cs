@@ -201,7 +201,7 @@ namespace Brarovo.Data
 			return getAbstractDocumentsCaller.CreateCall<ICollection<AbstractDocument>>(new object[] { documentIds });
 		}
 
-		public IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(AbstractInvoiceDocument invoiceDocument, object suppressedWarnings)
+		public IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(AbstractDocument invoiceDocument, object suppressedWarnings)
 		{
 			return saveOrUpdateDocumentCaller.CreateCall<DocumentValidationResult>(new object[] { invoiceDocument, suppressedWarnings });
 		}

@@ -10,9 +10,9 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IBinaryStorageService
 	{
-		IServiceMethodCall<object> Load(string key);
+		IServiceMethodCall<DataItemDTO> Load(string key);
 
-		IServiceMethodCall<object> LoadInfo(string text);
+		IServiceMethodCall<DataItemDTO> LoadInfo(string text);
 
 		IServiceMethodCall<object> Save(string key, string templateData);
 

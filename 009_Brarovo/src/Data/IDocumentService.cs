@@ -28,7 +28,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<ICollection<AbstractDocument>> GetAbstractDocuments(List<Guid> documentIds);
 
-		IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(AbstractInvoiceDocument invoiceDocument, object suppressedWarnings);
+		IServiceMethodCall<DocumentValidationResult> SaveOrUpdateDocument(AbstractDocument invoiceDocument, object suppressedWarnings);
 
 		IServiceMethodCall<DocumentValidationResult> ValidateDocumentNumber(AbstractInvoiceDocument invoice);
 

@@ -14,12 +14,35 @@ namespace Brarovo.Data
 
         private decimal amount;
 
+        private int number;
+
+        private ProductSize productSize;
+
+        private decimal amountFactor;
+
+        private MeasureUnit unit;
+
+        private Guid? containerId;
+
+        private object producer;
+
+        private decimal sum;
+
         public IncomingDocumentItem()
         {
         }
 
-        public IncomingDocumentItem(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8)
+        public IncomingDocumentItem(Guid id, int number, Product product, ProductSize productSize, decimal amountFactor, decimal amount, MeasureUnit unit, Guid? containerId, object producer)
         {
+            this.id = id;
+            this.number = number;
+            this.product = product;
+            this.productSize = productSize;
+            this.amountFactor = amountFactor;
+            this.amount = amount;
+            this.unit = unit;
+            this.containerId = containerId;
+            this.producer = producer;
         }
 
         public decimal Amount
@@ -38,6 +61,51 @@ namespace Brarovo.Data
         {
             get { return product; }
             set { product = value; }
+        }
+
+        /// <summary>Position of the row in the document, from 1.</summary>
+        public int Number
+        {
+            get { return number; }
+            set { number = value; }
+        }
+
+        public ProductSize ProductSize
+        {
+            get { return productSize; }
+            set { productSize = value; }
+        }
+
+        public decimal AmountFactor
+        {
+            get { return amountFactor; }
+            set { amountFactor = value; }
+        }
+
+        public MeasureUnit Unit
+        {
+            get { return unit; }
+            set { unit = value; }
+        }
+
+        /// <summary>The product's container (package) the amount was entered in; null for the main unit.</summary>
+        public Guid? ContainerId
+        {
+            get { return containerId; }
+            set { containerId = value; }
+        }
+
+        public object Producer
+        {
+            get { return producer; }
+            set { producer = value; }
+        }
+
+        /// <summary>The row's cost.</summary>
+        public decimal Sum
+        {
+            get { return sum; }
+            set { sum = value; }
         }
     }
 }

@@ -41,5 +41,21 @@ namespace Brarovo.Data
             get { return template; }
             set { template = value; }
         }
+
+        private ChangeInfo createdInfo;
+
+        private ChangeInfo modifiedInfo;
+
+        public ChangeInfo CreatedInfo
+        {
+            get { return createdInfo; }
+            set { createdInfo = value; }
+        }
+
+        public ChangeInfo ModifiedInfo
+        {
+            get { return modifiedInfo; }
+            set { modifiedInfo = value; }
+        }
     }
 }

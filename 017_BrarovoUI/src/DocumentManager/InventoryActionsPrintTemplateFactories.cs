@@ -93,10 +93,6 @@ namespace Brarovo.UI.DocumentManager {
         }
     }
 
-     public enum WriteOffReportFactoryType {
-         WRITEOFF,
-         TORG16,
-     }
 
     
 

@@ -41,7 +41,7 @@ namespace Brarovo.UI.PrintTemplates.Documents.Torg16
         /// Builds the write-off act from its header and rows. The designer constructor runs first,
         /// so the binding sources start out typed and are then pointed at this data.
         /// </summary>
-        public Torg16TemplateContainer(WriteOffTemplateProperties properties, IEnumerable<WriteOffTemplateItem> items, bool isNotSavedDocument)
+        public Torg16TemplateContainer(WriteOffTemplateProperties properties, IEnumerable<WriteOffTemplateItem> items, bool isNotSavedDocument = false)
             : this()
         {
             this.IsNotSavedDocument = isNotSavedDocument;

@@ -1,17 +1,20 @@
 using System;
 using System.Collections.Generic;
-using Brarovo.Framework.Data;
+using System.Linq;
+using Brarovo.Data;
 
-namespace Brarovo.Data
+namespace Brarovo.Common.Models
 {
-    [DataClass("IncomingDocumentRecord")]
+    /// <summary>
+    /// A row of a store document (write-off, transfer, production, ...) as its editor shows it:
+    /// the item's product, amount and package, with the costs computed for it. The item is the
+    /// document's own row; <see cref="CreateDocumentItem"/> makes the row to save.
+    /// </summary>
     public class IncomingDocumentRecord : IRecordWithCost<IncomingDocumentItem>
     {
-        private object unit;
+        private decimal restInStoreToBefore;
 
-        private int restInStoreToBefore;
-
-        private int restInStoreFromBefore;
+        private decimal restInStoreFromBefore;
 
         private ProductSize productSize;
 
@@ -33,23 +36,46 @@ namespace Brarovo.Data
 
         private decimal costWhole;
 
-        private int costForOne;
+        private decimal costForOne;
 
-        private int containerAmount;
+        private decimal containerAmount;
 
         private Container container;
 
         private decimal amount;
 
+        private MeasureUnit unit;
+
         public IncomingDocumentRecord()
         {
         }
 
+        public IncomingDocumentRecord(Product product)
+        {
+            this.product = product;
+            if (product != null)
+            {
+                unit = product.MainUnit;
+            }
+        }
+
+        /// <summary>The record of a saved row: its product, amount, size, unit and package.</summary>
         public IncomingDocumentRecord(IncomingDocumentItem item)
         {
             this.item = item;
             product = item.Product;
             amount = item.Amount;
+            number = item.Number;
+            productSize = item.ProductSize;
+            unit = item.Unit ?? (product != null ? product.MainUnit : null);
+            producer = item.Producer;
+            costWhole = item.Sum;
+            costForOne = item.Amount != 0 ? item.Sum / item.Amount : 0;
+            if (item.ContainerId != null && product != null && product.Containers != null)
+            {
+                container = product.Containers.FirstOrDefault(c => c.Id == item.ContainerId.Value);
+            }
+            containerAmount = container != null && container.Count != 0 ? amount / container.Count : amount;
         }
 
         public IncomingDocumentRecord(IncomingDocumentItem item, int number)
@@ -64,24 +90,20 @@ namespace Brarovo.Data
             set { amount = value; }
         }
 
-        public object AsSequence()
-        {
-            return default(object);
-        }
-
         public Container Container
         {
             get { return container; }
             set { container = value; }
         }
 
-        public int ContainerAmount
+        /// <summary>The amount in packages (the amount itself without a package).</summary>
+        public decimal ContainerAmount
         {
             get { return containerAmount; }
             set { containerAmount = value; }
         }
 
-        public int CostForOne
+        public decimal CostForOne
         {
             get { return costForOne; }
             set { costForOne = value; }
@@ -93,9 +115,24 @@ namespace Brarovo.Data
             set { costWhole = value; }
         }
 
-        public object CreateDocumentItem()
+        /// <summary>
+        /// The row to save: the record's item id (a new id for a new row), number, product, size,
+        /// unit, package, amount and cost.
+        /// </summary>
+        public IncomingDocumentItem CreateDocumentItem()
         {
-            return default(object);
+            var created = new IncomingDocumentItem(
+                item != null && item.Id != Guid.Empty ? item.Id : Guid.NewGuid(),
+                number,
+                product,
+                productSize,
+                item != null ? item.AmountFactor : 1m,
+                amount,
+                unit,
+                container != null ? container.Id : (Guid?)null,
+                producer);
+            created.Sum = costWhole;
+            return created;
         }
 
         public bool IsEmptyRecord
@@ -152,30 +189,40 @@ namespace Brarovo.Data
             set { productSize = value; }
         }
 
-        public int RestInStoreFromBefore
+        public decimal RestInStoreFromBefore
         {
             get { return restInStoreFromBefore; }
             set { restInStoreFromBefore = value; }
         }
 
-        public int RestInStoreToBefore
+        public decimal RestInStoreToBefore
         {
             get { return restInStoreToBefore; }
             set { restInStoreToBefore = value; }
         }
 
+        /// <summary>
+        /// Takes the default size: the item's size when the record has none (no size is the
+        /// default of a product without sizes).
+        /// </summary>
         public void SetDefaultProductSize()
         {
+            if (productSize == null && item != null)
+            {
+                productSize = item.ProductSize;
+            }
         }
 
-        public object Unit
+        public MeasureUnit Unit
         {
             get { return unit; }
             set { unit = value; }
         }
 
+        /// <summary>Recomputes the amount from the package amount (one package is the package's count).</summary>
         public void UpdateAmountFactor()
         {
+            amount = container != null && container.Count != 0 ? containerAmount * container.Count : containerAmount;
         }
     }
 }
