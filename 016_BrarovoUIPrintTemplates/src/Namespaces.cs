@@ -55,3 +55,23 @@ namespace Brarovo.UI.PrintTemplates.Data.Figures
 namespace Brarovo.UI.PrintTemplates.Data.OfficialDocuments
 {
 }
+
+namespace Brarovo.UI.PrintTemplates.Core.Factories
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Core.Converter
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Models.Factories
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Models.Models
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Providers
+{
+}

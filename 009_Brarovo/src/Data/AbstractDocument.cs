@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("AbstractDocument")]
-    public class AbstractDocument : PersistedEntity
+    public class AbstractDocument : PersistedEntity, Brarovo.Common.Interfaces.IGroupProcessableDocument
     {
         private DocumentStatus status;
 
@@ -25,7 +25,7 @@ namespace Brarovo.Data
 
         private Store docStore;
 
-        private object docItems;
+        private List<IncomingDocumentItem> docItems;
 
         private DepartmentEntity docDepartmentTo;
 
@@ -51,6 +51,17 @@ namespace Brarovo.Data
         public AbstractDocument(Guid id)
             : base(id)
         {
+        }
+
+        /// <summary>A new document's header: id, date, number, status and its store and target store.</summary>
+        protected AbstractDocument(Guid id, DateTime dateIncoming, string documentNumber, DocumentStatus status, Store store, Store storeTo)
+            : base(id)
+        {
+            this.dateIncoming = dateIncoming;
+            this.documentNumber = documentNumber;
+            this.status = status;
+            docStore = store;
+            docStoreTo = storeTo;
         }
 
         public string Comment
@@ -106,10 +117,11 @@ namespace Brarovo.Data
             set { docDepartmentTo = value; }
         }
 
-        public object DocItems
+        /// <summary>The rows of a store document (kept as a list of the rows given).</summary>
+        public IEnumerable<IncomingDocumentItem> DocItems
         {
-            get { return docItems; }
-            set { docItems = value; }
+            get { return docItems ?? (docItems = new List<IncomingDocumentItem>()); }
+            set { docItems = value == null ? null : new List<IncomingDocumentItem>(value); }
         }
 
         public Store DocStore
@@ -164,6 +176,16 @@ namespace Brarovo.Data
         {
             get { return status; }
             set { status = value; }
+        }
+
+        Guid? Brarovo.Common.Interfaces.IGroupProcessableDocument.DocumentID
+        {
+            get { return Id; }
+        }
+
+        DateTime? Brarovo.Common.Interfaces.IGroupProcessableDocument.Date
+        {
+            get { return DateIncoming; }
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Brarovo.Data
 
         private string number;
 
-        private DocumentType editableDocumentType;
+        private EditableDocumentType editableDocumentType;
 
         private object documentShortCaption;
 
@@ -90,7 +90,7 @@ namespace Brarovo.Data
             set { documentShortCaption = value; }
         }
 
-        public DocumentType EditableDocumentType
+        public EditableDocumentType EditableDocumentType
         {
             get { return editableDocumentType; }
             set { editableDocumentType = value; }

@@ -12,6 +12,6 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, Dictionary<Product, decimal> productsAndAmounts, Store recordsByStore);
 
-		IServiceMethodCall<object> GetGoodsList(DateTime dt, Dictionary<Product, decimal> orderMap, Store store);
+		IServiceMethodCall<List<GoodRecord>> GetGoodsList(DateTime dt, Dictionary<Product, decimal> orderMap, Store store);
 	}
 }

@@ -30,7 +30,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<StoresProductsBalance> GetStoresProductsBalanceForStoresProducts(DateTime dt, ICollection<Store> stores, ICollection<Product> products);
 
-		IServiceMethodCall<object> GetStoreBalance(DateTime dt, Store store);
+		IServiceMethodCall<StoreBalance> GetStoreBalance(DateTime dt, Store store);
 
 		IServiceMethodCall<Dictionary<Store, InternalTransfer>> CreateInternalTransfersForStores(object goodRecords, DepartmentEntity deparment, Store store);
 

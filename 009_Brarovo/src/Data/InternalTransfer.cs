@@ -21,11 +21,13 @@ namespace Brarovo.Data
         {
         }
 
-        public InternalTransfer(object arg0, object arg1, object arg2)
+        public InternalTransfer(Guid id, DateTime dateIncoming, string documentNumber)
+            : this(id, dateIncoming, documentNumber, DocumentStatus.NEW, null, null)
         {
         }
 
-        public InternalTransfer(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5)
+        public InternalTransfer(Guid id, DateTime dateIncoming, string documentNumber, DocumentStatus status, Store store, Store storeTo)
+            : base(id, dateIncoming, documentNumber, status, store, storeTo)
         {
         }
 

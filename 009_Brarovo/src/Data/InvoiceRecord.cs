@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("InvoiceRecord")]
-    public class InvoiceRecord
+    public class InvoiceRecord : IRecordProductStoreGetter
     {
         private Product supplierProduct;
 
@@ -244,12 +244,12 @@ namespace Brarovo.Data
 
         public Product GetProduct()
         {
-            return default(Product);
+            return Product;
         }
 
         public Store GetStore()
         {
-            return default(Store);
+            return Store;
         }
 
         public bool HasIndependentPriceListItem

@@ -31,9 +31,9 @@ namespace Brarovo.Data
 			return getGoodsListConsideringWriteoffStrategyCaller.CreateCall<object>(new object[] { date, productsAndAmounts, recordsByStore });
 		}
 
-		public IServiceMethodCall<object> GetGoodsList(DateTime dt, Dictionary<Product, decimal> orderMap, Store store)
+		public IServiceMethodCall<List<GoodRecord>> GetGoodsList(DateTime dt, Dictionary<Product, decimal> orderMap, Store store)
 		{
-			return getGoodsListCaller.CreateCall<object>(new object[] { dt, orderMap, store });
+			return getGoodsListCaller.CreateCall<List<GoodRecord>>(new object[] { dt, orderMap, store });
 		}
 	}
 }

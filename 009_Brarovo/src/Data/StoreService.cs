@@ -164,9 +164,9 @@ namespace Brarovo.Data
 			return getStoresProductsBalanceForStoresProductsCaller.CreateCall<StoresProductsBalance>(new object[] { dt, stores, products });
 		}
 
-		public IServiceMethodCall<object> GetStoreBalance(DateTime dt, Store store)
+		public IServiceMethodCall<StoreBalance> GetStoreBalance(DateTime dt, Store store)
 		{
-			return getStoreBalanceCaller.CreateCall<object>(new object[] { dt, store });
+			return getStoreBalanceCaller.CreateCall<StoreBalance>(new object[] { dt, store });
 		}
 
 		public IServiceMethodCall<Dictionary<Store, InternalTransfer>> CreateInternalTransfersForStores(object goodRecords, DepartmentEntity deparment, Store store)

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("TransformationDocument")]
-    public class TransformationDocument : AbstractDocument
+    public class TransformationDocument : AbstractSingleProductProcessingDocument
     {
         private object producer;
 
@@ -19,7 +19,9 @@ namespace Brarovo.Data
         {
         }
 
-        public TransformationDocument(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9)
+        public TransformationDocument(Guid id, DateTime dateIncoming, string documentNumber, DocumentStatus status,
+            Store store, Store storeTo, Product productGood, Guid? teleOrderId, decimal amount, MeasureUnit measureUnit)
+            : base(id, dateIncoming, documentNumber, status, store, storeTo, productGood, teleOrderId, amount, measureUnit)
         {
         }
 

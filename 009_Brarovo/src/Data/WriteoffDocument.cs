@@ -21,8 +21,10 @@ namespace Brarovo.Data
         {
         }
 
-        public WriteoffDocument(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5)
+        public WriteoffDocument(Guid id, DateTime dateIncoming, string documentNumber, DocumentStatus status, Store store, Account account)
+            : base(id, dateIncoming, documentNumber, status, store, null)
         {
+            DocAccount = account;
         }
 
         public List<object> Items
