@@ -28,6 +28,8 @@ namespace BrarovoServer
 
 		private readonly ServiceHandler services;
 
+		private readonly BinaryStorageHandler binaryStorage = new BinaryStorageHandler();
+
 		private readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
 
 		public Server(int port, UserStore users, string version)
@@ -149,6 +151,10 @@ namespace BrarovoServer
 			if (service == "license")
 			{
 				return LicenseHandler.Answer(method);
+			}
+			if (service == "binaryStorage")
+			{
+				return binaryStorage.Answer(method, args, headers["X-Result-Types"]);
 			}
 			return new JObject { ["result"] = services.Answer(method, args, headers["X-Result-Kind"], headers["X-Result-Types"], headers["X-Result-Entity"] == "true") };
 		}
