@@ -66,9 +66,27 @@ namespace Brarovo.Data
         {
         }
 
-        public static DocumentType MapDocumentType()
+        private static readonly Dictionary<Type, DocumentType> TypesByDocumentClass = new Dictionary<Type, DocumentType>
         {
-            return default(DocumentType);
+            { typeof(WriteoffDocument), WRITEOFF_DOCUMENT },
+            { typeof(InternalTransfer), INTERNAL_TRANSFER },
+            { typeof(ProductionDocument), PRODUCTION_DOCUMENT },
+            { typeof(TransformationDocument), TRANSFORMATION_DOCUMENT },
+            { typeof(DisassembleDocument), DISASSEMBLE_DOCUMENT },
+            { typeof(IncomingInvoice), INCOMING_INVOICE },
+            { typeof(OutgoingInvoice), OUTGOING_INVOICE },
+            { typeof(SalesDocument), SALES_DOCUMENT },
+        };
+
+        /// <summary>The document type of a document class; an unmapped class throws ArgumentException.</summary>
+        public static DocumentType MapDocumentType<TDocument>() where TDocument : AbstractDocument
+        {
+            DocumentType type;
+            if (!TypesByDocumentClass.TryGetValue(typeof(TDocument), out type))
+            {
+                throw new ArgumentException("No document type for " + typeof(TDocument).Name);
+            }
+            return type;
         }
 
         /// <summary>The instance with the given name; an unknown name throws ArgumentException.</summary>
