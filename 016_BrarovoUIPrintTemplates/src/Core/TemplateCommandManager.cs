@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Brarovo.UI.PrintTemplates.Core.Interfaces;
+using Brarovo.UI.PrintTemplates.Core.Providers;
 using Brarovo.UI.PrintTemplates.Models.Common;
 
 namespace Brarovo.UI.PrintTemplates.Core

@@ -1,4 +1,5 @@
 using Brarovo.UI.PrintTemplates.Core.Interfaces;
+using Brarovo.UI.PrintTemplates.Core.Providers;
 using Stimulsoft.Report;
 
 namespace Brarovo.UI.PrintTemplates.Core

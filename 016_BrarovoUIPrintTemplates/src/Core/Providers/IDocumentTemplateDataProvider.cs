@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Brarovo.Data;
-using Brarovo.UI.PrintTemplates.Core.Interfaces;
 
 namespace Brarovo.UI.PrintTemplates.Core.Providers
 {

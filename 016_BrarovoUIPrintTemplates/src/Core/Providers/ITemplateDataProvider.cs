@@ -1,6 +1,6 @@
 using Stimulsoft.Report;
 
-namespace Brarovo.UI.PrintTemplates.Core.Interfaces
+namespace Brarovo.UI.PrintTemplates.Core.Providers
 {
     /// <summary>
     /// Supplies a screen's data to a custom template.
