@@ -254,7 +254,7 @@ namespace Brarovo.UI
         }
 
         /// <summary>
-        /// The index is incremented before it is passed, so a caller passing 0 gets row number 1.
+        /// The row number is taken as given (callers number their rows from 1).
         /// </summary>
         public static Brarovo.UI.PrintTemplates.Documents.M11.M11TemplateItem ToM11TemplateItem(this Brarovo.Common.Models.IncomingDocumentRecord rec, int i)
         {
@@ -267,7 +267,7 @@ namespace Brarovo.UI
                 ? CurrencyHelper.MoneyPrecisionMoneyRound(rec.CostWhole / rec.ContainerAmount)
                 : 0,
                 rec.CostWhole,
-                ++i);
+                i);
         }
     }
 }

@@ -49,8 +49,10 @@ namespace Brarovo.Data
         {
         }
 
-        public Container(object arg0)
+        /// <summary>A container with this name only (e.g. an empty one for printing).</summary>
+        public Container(string name)
         {
+            this.name = name;
         }
 
         public Container(object arg0, object arg1, object arg2, object arg3, object arg4)
