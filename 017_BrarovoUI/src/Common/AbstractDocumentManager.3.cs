@@ -240,6 +240,14 @@ namespace Brarovo.UI.Common {
       return false;
     }
 
+    /// <summary>
+    /// The editor of the attributes that group editing changes; a manager that allows group
+    /// editing (<see cref="AllowGroupDocumentEdit"/>) gives the one of its document type.
+    /// </summary>
+    protected virtual IDocumentsParamsContainer GetParamsContainer() {
+      return null;
+    }
+
     protected virtual void NewButtonClicked(EventArgs e) {
     }
 
