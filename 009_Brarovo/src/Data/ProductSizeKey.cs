@@ -15,27 +15,44 @@ namespace Brarovo.Data
         {
         }
 
-        public ProductSizeKey(object arg0)
+        public ProductSizeKey(Product product)
         {
+            this.product = product;
         }
 
-        public ProductSizeKey(object arg0, object arg1)
+        public ProductSizeKey(Product product, ProductSize productSize)
         {
+            this.product = product;
+            this.productSize = productSize;
         }
 
-        public object AsSequence()
+        /// <summary>This key as a sequence of one.</summary>
+        public IEnumerable<ProductSizeKey> AsSequence()
         {
-            return default(object);
+            return new[] { this };
         }
 
         public ProductSizeKey Copy()
         {
-            return default(ProductSizeKey);
+            return new ProductSizeKey(product, productSize);
         }
 
+        /// <summary>True when the key names no product.</summary>
         public bool IsEmpty()
         {
-            return default(bool);
+            return product == null;
+        }
+
+        /// <summary>Keys are equal when they name the same product and the same size (or both no size).</summary>
+        public override bool Equals(object obj)
+        {
+            var other = obj as ProductSizeKey;
+            return other != null && Equals(product, other.product) && Equals(productSize, other.productSize);
+        }
+
+        public override int GetHashCode()
+        {
+            return ((product != null ? product.GetHashCode() : 0) * 397) ^ (productSize != null ? productSize.GetHashCode() : 0);
         }
 
         public Product Product
@@ -50,9 +67,10 @@ namespace Brarovo.Data
             set { productSize = value; }
         }
 
+        /// <summary>The size's name; empty without a size.</summary>
         public string SizeName()
         {
-            return default(string);
+            return productSize != null ? productSize.NameLocal : string.Empty;
         }
     }
 }
