@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.UI;
+
+namespace StoreCommon
+{
+    /// <summary>
+    /// The stores of the entity cache.
+    /// </summary>
+    public class StoreListTab : EntityListTab<Store>
+    {
+        public StoreListTab(string tabName)
+            : base(tabName)
+        {
+        }
+
+        protected override IEnumerable<Store> LoadRecords()
+        {
+            return EntityManager.INSTANCE.GetAllNotDeleted<Store>();
+        }
+
+        protected override string[] Fields
+        {
+            get { return new[] { "Name", "Code" }; }
+        }
+    }
+}
