@@ -1,0 +1,35 @@
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI
+{
+    /// <summary>
+    /// The menu change documents in the document list of their type.
+    /// </summary>
+    public class MenuChangesDocumentTab : BaseTabPage
+    {
+        public static string Id = "menuChangesGrid";
+
+        public MenuChangesDocumentTab()
+            : base(Properties.Resources.MenuChangesDocumentTabCaption)
+        {
+        }
+
+        public override UserControl CreateControl()
+        {
+            return new AbstractDocumentManager(DocumentType.MENU_CHANGE);
+        }
+
+        public override string GetTabPageId()
+        {
+            return Id;
+        }
+
+        public override bool LoadData(UserControl control)
+        {
+            return ((AbstractDocumentManager)control).RefreshGrid();
+        }
+    }
+}

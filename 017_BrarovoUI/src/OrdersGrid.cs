@@ -1,0 +1,24 @@
+using Brarovo.Data;
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI
+{
+    /// <summary>
+    /// The production orders in the document list of their type.
+    /// </summary>
+    public class OrdersGrid : AbstractDocumentManager
+    {
+        public OrdersGrid()
+            : base(DocumentType.PRODUCTION_ORDER)
+        {
+        }
+
+        /// <summary>
+        /// Loads the orders again (an electronic invoice saved elsewhere may have changed them).
+        /// </summary>
+        public void RefreshExternalOrderGrid()
+        {
+            RefreshGrid(true);
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.Linq;
+using Brarovo.Data;
+using Brarovo.UI.BrdCustomers;
+using Brarovo.UI.Certificates;
+using Brarovo.UI.MenuManagement.PriceCategories;
+using Brarovo.UI.Users;
+using StoreCommon;
+using Xunit;
+
+namespace Screens.Tests
+{
+	/// <summary>
+	/// The list screens of the menu, built as the navigation panel builds them and opened against
+	/// the server stand-in: each shows what the server holds.
+	/// </summary>
+	public class EntityListScreensTests : IClassFixture<ConnectedClient>
+	{
+		private readonly ConnectedClient client;
+
+		public EntityListScreensTests(ConnectedClient client)
+		{
+			this.client = client;
+		}
+
+		private User SaveUser(string name, bool employee = false, bool client = false, bool supplier = false)
+		{
+			var user = new User(Guid.NewGuid()) { Name = name, Employee = employee, Client = client, Supplier = supplier };
+			return this.client.Save(user);
+		}
+
+		[Fact]
+		public void EmployeesShowOnlyEmployees()
+		{
+			var cook = SaveUser("Cook", employee: true);
+			var guest = SaveUser("Guest of employees test", client: true);
+
+			var records = ConnectedClient.Open(new UserListGridTab("Employees")).Records;
+
+			Assert.Contains(records, u => u.Id == cook.Id);
+			Assert.DoesNotContain(records, u => u.Id == guest.Id);
+		}
+
+		[Fact]
+		public void CounteragentsShowSuppliersOrGuestsByUserType()
+		{
+			var supplier = SaveUser("Supplier", supplier: true);
+			var guest = SaveUser("Guest", client: true);
+
+			var suppliers = ConnectedClient.Open(new PartnerManagerTab("Suppliers", UserType.PARTNER)).Records;
+			var guests = ConnectedClient.Open(new PartnerManagerTab("Guests", UserType.CUSTOMER)).Records;
+			var brdGuests = ConnectedClient.Open(BrdCustomersTabPage.CreateBrdGuestsUsersTabPage()).Records;
+
+			Assert.Contains(suppliers, u => u.Id == supplier.Id);
+			Assert.DoesNotContain(suppliers, u => u.Id == guest.Id);
+			Assert.Contains(guests, u => u.Id == guest.Id);
+			Assert.DoesNotContain(guests, u => u.Id == supplier.Id);
+			Assert.Contains(brdGuests, u => u.Id == guest.Id);
+		}
+
+		[Fact]
+		public void RolesShowTheSavedRole()
+		{
+			var role = client.Save(new Role(Guid.NewGuid()) { NameLocal = "Waiter" });
+
+			var records = ConnectedClient.Open(new RoleGridTab("Roles")).Records;
+
+			Assert.Contains(records, r => r.Id == role.Id && r.NameLocal == "Waiter");
+		}
+
+		[Fact]
+		public void PenaltyAndBonusTypesAreSplitByKind()
+		{
+			var penalty = client.Save(new PenaltyOrBonusType(Guid.NewGuid()) { PenaltyOrBonus = true });
+			var bonus = client.Save(new PenaltyOrBonusType(Guid.NewGuid()) { PenaltyOrBonus = false });
+
+			var penalties = ConnectedClient.Open(new PenaltyGridTab("Penalties")).Records;
+			var bonuses = ConnectedClient.Open(new BonusGridTab("Bonuses")).Records;
+
+			Assert.Contains(penalties, t => t.Id == penalty.Id);
+			Assert.DoesNotContain(penalties, t => t.Id == bonus.Id);
+			Assert.Contains(bonuses, t => t.Id == bonus.Id);
+			Assert.DoesNotContain(bonuses, t => t.Id == penalty.Id);
+		}
+
+		[Fact]
+		public void StoresShowTheSavedStore()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { Code = "S1" });
+
+			var records = ConnectedClient.Open(new StoreListTab("Stores")).Records;
+
+			Assert.Contains(records, s => s.Id == store.Id && s.Code == "S1");
+		}
+
+		[Fact]
+		public void PriceCategoriesShowTheSavedCategory()
+		{
+			var category = client.Save(new ClientPriceCategory(Guid.NewGuid()) { NameLocal = "Staff prices" });
+
+			var records = ConnectedClient.Open(new PriceCategoriesManagerTab()).Records;
+
+			Assert.Contains(records, c => c.Id == category.Id);
+		}
+
+		[Fact]
+		public void CertificatesAreTheCertificateImagesOfTheProducts()
+		{
+			var product = new Product(Guid.NewGuid());
+			product.Images = new System.Collections.Generic.List<ProductImage> { new CertificateOfQuality { Number = "C-17" }, new ProductImage() };
+			client.Save(product);
+
+			var records = ConnectedClient.Open(new CertificatesGridTab("Certificates")).Records;
+
+			Assert.Single(records.Where(c => c.Number == "C-17"));
+		}
+	}
+}
