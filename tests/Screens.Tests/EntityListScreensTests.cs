@@ -4,6 +4,7 @@ using Brarovo.Data;
 using Brarovo.UI.BrdCustomers;
 using Brarovo.UI.Certificates;
 using Brarovo.UI.MenuManagement.PriceCategories;
+using Brarovo.UI.Sales;
 using Brarovo.UI.Users;
 using StoreCommon;
 using Xunit;
@@ -113,6 +114,19 @@ namespace Screens.Tests
 			var records = ConnectedClient.Open(new CertificatesGridTab("Certificates")).Records;
 
 			Assert.Single(records.Where(c => c.Number == "C-17"));
+		}
+	
+		[Fact]
+		public void CashSessionsShowTheSessionsTheServerLists()
+		{
+			var save = new RemoteMethodCaller("screensTest", "saveSessionInfo");
+			save.AddArg("session", typeof(CafeSessionInfo));
+			var session = new CafeSessionInfo { CashNumber = 7, SessionId = Guid.NewGuid() };
+			save.CreateCall<object>(session).CallSync();
+
+			var records = ConnectedClient.Open(new CashSessionsControlTab("Cash sessions")).Records;
+
+			Assert.Contains(records, s => s.CashNumber == 7 && s.SessionId == session.SessionId);
 		}
 	}
 }

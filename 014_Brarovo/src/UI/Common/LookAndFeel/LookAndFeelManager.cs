@@ -76,5 +76,10 @@ namespace Brarovo.UI.Common.LookAndFeel
 			if (changed && handler != null)
 				handler(this, new UiThemeChangedEventArgs(theme));
 		}
+
+		public IEnumerable<UiTheme> AvailableThemes
+		{
+			get { return Themes; }
+		}
 	}
 }
