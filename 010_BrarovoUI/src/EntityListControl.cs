@@ -19,6 +19,9 @@ namespace Brarovo.UI
         private readonly List<T> records = new List<T>();
         private readonly GridControl grid = new GridControl();
         private readonly GridView view = new GridView();
+        private FlowLayoutPanel toolbar;
+        private DateEdit dateFrom;
+        private DateEdit dateTo;
 
         public EntityListControl(Func<IEnumerable<T>> load, Action<T> open, params string[] fields)
         {
@@ -60,6 +63,54 @@ namespace Brarovo.UI
             records.AddRange(loaded.Where(r => r != null));
             grid.RefreshDataSource();
             return true;
+        }
+
+        /// <summary>
+        /// A button above the list that runs the action.
+        /// </summary>
+        public SimpleButton AddButton(string text, Action action)
+        {
+            var button = new SimpleButton { Text = text, AutoSize = true };
+            button.Click += (sender, e) => action();
+            Toolbar.Controls.Add(button);
+            return button;
+        }
+
+        /// <summary>
+        /// Shows a period above the list; the loader reads it through <see cref="DateFrom"/> and
+        /// <see cref="DateTo"/>.
+        /// </summary>
+        public void AddPeriod(DateTime from, DateTime to)
+        {
+            dateFrom = new DateEdit { DateTime = from };
+            dateTo = new DateEdit { DateTime = to };
+            Toolbar.Controls.Add(dateFrom);
+            Toolbar.Controls.Add(dateTo);
+        }
+
+        public DateTime DateFrom
+        {
+            get { return dateFrom != null ? dateFrom.DateTime : DateTime.MinValue; }
+            set { dateFrom.DateTime = value; }
+        }
+
+        public DateTime DateTo
+        {
+            get { return dateTo != null ? dateTo.DateTime : DateTime.MaxValue; }
+            set { dateTo.DateTime = value; }
+        }
+
+        private FlowLayoutPanel Toolbar
+        {
+            get
+            {
+                if (toolbar == null)
+                {
+                    toolbar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+                    Controls.Add(toolbar);
+                }
+                return toolbar;
+            }
         }
 
         public T FocusedRecord

@@ -10,6 +10,8 @@ namespace Brarovo.UI
     /// </summary>
     public abstract class EntityListTab<T> : BaseTabPage where T : class
     {
+        private EntityListControl<T> listControl;
+
         protected EntityListTab(string tabName) : base(tabName)
         {
         }
@@ -28,9 +30,22 @@ namespace Brarovo.UI
         {
         }
 
+        /// <summary>The control last created for this tab.</summary>
+        protected EntityListControl<T> ListControl
+        {
+            get { return listControl; }
+        }
+
+        /// <summary>Adds a screen's own period or buttons to its new control.</summary>
+        protected virtual void Setup(EntityListControl<T> control)
+        {
+        }
+
         public override UserControl CreateControl()
         {
-            return new EntityListControl<T>(LoadRecords, Open, Fields);
+            listControl = new EntityListControl<T>(LoadRecords, Open, Fields);
+            Setup(listControl);
+            return listControl;
         }
 
         public override string GetTabPageId()

@@ -3,6 +3,8 @@ using System.Linq;
 using Brarovo.Data;
 using Brarovo.UI.BrdCustomers;
 using Brarovo.UI.Certificates;
+using Brarovo.UI.DiscountCards;
+using Brarovo.Framework.Data;
 using Brarovo.UI.MenuManagement.PriceCategories;
 using Brarovo.UI.Sales;
 using Brarovo.UI.Users;
@@ -127,6 +129,23 @@ namespace Screens.Tests
 			var records = ConnectedClient.Open(new CashSessionsControlTab("Cash sessions")).Records;
 
 			Assert.Contains(records, s => s.CashNumber == 7 && s.SessionId == session.SessionId);
+		}
+	
+		[Fact]
+		public void DiscountCardsShowTheCardsCreatedThroughTheUsersService()
+		{
+			var card = new DiscountCard(Guid.NewGuid(), new LocalizableValue("Holder"), new Card("slip-42"), null, null);
+			ServiceClientFactory.UsersService.CreateDiscountCard(new ByValue<DiscountCard>(card)).CallSync();
+
+			var records = ConnectedClient.Open(new DiscountCardListTab("Discount cards"));
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (!records.Records.Any(c => c.Id == card.Id) && DateTime.UtcNow < deadline)
+			{
+				System.Threading.Thread.Sleep(100);
+				records.Reload();
+			}
+
+			Assert.Equal("slip-42", records.Records.Single(c => c.Id == card.Id).Card.Slip);
 		}
 	}
 }
