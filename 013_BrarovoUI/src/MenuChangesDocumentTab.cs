@@ -13,7 +13,7 @@ namespace Brarovo.UI
         public static string Id = "menuChangesGrid";
 
         public MenuChangesDocumentTab()
-            : base(Properties.Resources.MenuChangesDocumentTabCaption)
+            : base(Properties.CommonBackOfficeResources.NavigationPanelMenuItemMenuChanges)
         {
         }
 

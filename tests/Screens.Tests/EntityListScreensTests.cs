@@ -4,6 +4,7 @@ using Brarovo.Data;
 using Brarovo.UI.BrdCustomers;
 using Brarovo.UI.Certificates;
 using Brarovo.UI.DiscountCards;
+using Brarovo.UI.MarketingSource;
 using Brarovo.Framework.Data;
 using Brarovo.UI.MenuManagement.PriceCategories;
 using Brarovo.UI.Sales;
@@ -146,6 +147,16 @@ namespace Screens.Tests
 			}
 
 			Assert.Equal("slip-42", records.Records.Single(c => c.Id == card.Id).Card.Slip);
+		}
+	
+		[Fact]
+		public void MarketingSourcesShowTheSavedSource()
+		{
+			var source = client.Save(new Brarovo.Data.MarketingSource(Guid.NewGuid()) { Name = "Radio" });
+
+			var records = ConnectedClient.Open(new MarketingSourceTabPage()).Records;
+
+			Assert.Contains(records, m => m.Id == source.Id && m.NameLocal == "Radio");
 		}
 	}
 }

@@ -2112,5 +2112,23 @@ namespace Brarovo.UI.Properties {
                 return ResourceManager.GetString("NavigationPanelMenuItemLiveVideo", resourceCulture);
             }
         }
+        
+        internal static string NavigationPanelMenuItemMarketingSource {
+            get {
+                return ResourceManager.GetString("NavigationPanelMenuItemMarketingSource", resourceCulture);
+            }
+        }
+        
+        internal static string NavigationPanelMenuItemMenuChanges {
+            get {
+                return ResourceManager.GetString("NavigationPanelMenuItemMenuChanges", resourceCulture);
+            }
+        }
+        
+        internal static string NavigationPanelMenuItemPriceCategories {
+            get {
+                return ResourceManager.GetString("NavigationPanelMenuItemPriceCategories", resourceCulture);
+            }
+        }
     }
 }

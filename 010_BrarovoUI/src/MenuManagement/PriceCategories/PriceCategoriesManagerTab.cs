@@ -10,7 +10,7 @@ namespace Brarovo.UI.MenuManagement.PriceCategories
     public class PriceCategoriesManagerTab : EntityListTab<ClientPriceCategory>
     {
         public PriceCategoriesManagerTab()
-            : base(Brarovo.Common.Properties.Resources.PriceCategoryModelAllPriceCategories)
+            : base(Properties.CommonBackOfficeResources.NavigationPanelMenuItemPriceCategories)
         {
         }
 
