@@ -5,6 +5,7 @@ using Brarovo.UI.BrdCustomers;
 using Brarovo.UI.Certificates;
 using Brarovo.UI.DiscountCards;
 using Brarovo.UI.MarketingSource;
+using Brarovo.UI.Reports.Purchase;
 using Brarovo.Framework.Data;
 using Brarovo.UI.MenuManagement.PriceCategories;
 using Brarovo.UI.Sales;
@@ -157,6 +158,22 @@ namespace Screens.Tests
 			var records = ConnectedClient.Open(new MarketingSourceTabPage()).Records;
 
 			Assert.Contains(records, m => m.Id == source.Id && m.NameLocal == "Radio");
+		}
+	
+		[Fact]
+		public void SuppliersPriceListsShowTheItemsValidOnTheDay()
+		{
+			var supplier = SaveUser("Dairy", supplier: true);
+			var current = new SupplierPriceList(Guid.NewGuid(), DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), supplier);
+			current.AddPriceItem(new SupplierPriceListItem(Guid.NewGuid(), null, Guid.Empty, null) { CostPrice = 12.5m });
+			var expired = new SupplierPriceList(Guid.NewGuid(), DateTime.Today.AddDays(-9), DateTime.Today.AddDays(-2), supplier);
+			expired.AddPriceItem(new SupplierPriceListItem(Guid.NewGuid(), null, Guid.Empty, null) { CostPrice = 99m });
+			ServiceClientFactory.SupplierPriceListService.UpdatePriceLists(new[] { current, expired }, false, false).CallSync();
+
+			var records = ConnectedClient.Open(new SuppliersPriceListReportTab("Suppliers' price lists")).Records;
+
+			Assert.Contains(records, r => r.CostPrice == 12.5m && r.Supplier.Id == supplier.Id);
+			Assert.DoesNotContain(records, r => r.CostPrice == 99m);
 		}
 	}
 }
