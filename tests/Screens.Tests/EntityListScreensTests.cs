@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Brarovo.Data;
+using Brarovo.DiscountSystem;
 using Brarovo.UI.BrdCustomers;
 using Brarovo.UI.Certificates;
 using Brarovo.UI.DiscountCards;
@@ -174,6 +175,16 @@ namespace Screens.Tests
 
 			Assert.Contains(records, r => r.CostPrice == 12.5m && r.Supplier.Id == supplier.Id);
 			Assert.DoesNotContain(records, r => r.CostPrice == 99m);
+		}
+	
+		[Fact]
+		public void DiscountTypesShowTheSavedType()
+		{
+			var type = client.Save(new DiscountCardType(Guid.NewGuid()) { Name = "Staff", Percent = 10m });
+
+			var records = ConnectedClient.Open(new DiscountSystemControlTab("Discounts")).Records;
+
+			Assert.Contains(records, t => t.Id == type.Id && t.Percent == 10m);
 		}
 	}
 }
