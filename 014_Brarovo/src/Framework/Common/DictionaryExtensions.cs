@@ -40,6 +40,8 @@ namespace Brarovo.Framework.Common
                 dictionary.Add(key, value);
             }
             return value;
+        }
+
         /// <summary>
         /// Adds every pair to the dictionary; a key that is already there throws, as Add does.
         /// </summary>

@@ -83,6 +83,9 @@ namespace Brarovo.Framework.Common
         {
             var seen = new HashSet<T>();
             return items.Any(item => !seen.Add(item));
+        }
+
+        /// <summary>
         /// The position of the item in the sequence (compared with Equals), -1 when it is not there.
         /// </summary>
         public static int IndexOf<T>(this IEnumerable<T> items, T item)
@@ -108,17 +111,5 @@ namespace Brarovo.Framework.Common
             return "[" + string.Join(", ", items.Select(item => item == null ? "null" : item.ToString())) + "]";
         }
 
-        /// <summary>
-        /// Replaces the contents of the collection with the items.
-        /// </summary>
-        public static void Set<T>(this ICollection<T> collection, IEnumerable<T> items)
-        {
-            var copy = items.ToList();
-            collection.Clear();
-            foreach (var item in copy)
-            {
-                collection.Add(item);
-            }
-        }
     }
 }
