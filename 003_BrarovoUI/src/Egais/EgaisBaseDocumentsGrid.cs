@@ -46,7 +46,7 @@ namespace Brarovo.UI.EGAIS
         protected abstract bool ShowDeleted { get; set; }
 
 
-        protected abstract BrarovoGridView GridView { get; set; }
+        protected abstract BrarovoGridView GridView { get; }
 
         protected abstract BrarovoCorporativeObjectsChooser CorporativeObjectsChooser { get; }
 
@@ -161,7 +161,7 @@ namespace Brarovo.UI.EGAIS
             return SetData();
         }
 
-        protected void NewEgaisQueryOrganization(string parentTabPageId)
+        protected void NewEgaisQueryOrganization(string parentTabPageId = "EgaisDocuments")
         {
             var emptyFormB = new EgaisQueryOrganization(Guid.NewGuid(), default(Guid?), string.Empty,
                 EgaisInternalDocumentStatus.NO_ACK, null, EgaisQueryOrganizationType.INDIVIDUAL);

@@ -21,9 +21,9 @@ using Brarovo.Common;
 using Brarovo.Configuration.Properties;
 using Brarovo.Data;
 using Brarovo.Framework;
-using Brarovo.GuiControls;
-using Brarovo.GuiControls.DialogsTempAddress;
-using UserManager;
+// using Brarovo.GuiControls; -- names no namespace of the client
+// using Brarovo.GuiControls.DialogsTempAddress; -- names no namespace of the client
+// using UserManager; -- names no namespace of the client
 
 namespace Brarovo.Configuration {
   #region Restoraunt section

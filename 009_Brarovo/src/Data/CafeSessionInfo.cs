@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("CafeSessionInfo")]
     public class CafeSessionInfo
     {
-        private Guid sessionId;
+        private Guid? sessionId;
 
         private DateTime? operationDay;
 
@@ -51,7 +51,7 @@ namespace Brarovo.Data
             set { operationDay = value; }
         }
 
-        public Guid SessionId
+        public Guid? SessionId
         {
             get { return sessionId; }
             set { sessionId = value; }

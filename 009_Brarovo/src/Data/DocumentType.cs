@@ -7,8 +7,6 @@ namespace Brarovo.Data
     [DataClass("DocumentType")]
     public class DocumentType
     {
-        private decimal __Value;
-
         private bool obsolete;
 
         private object manualPaymentTransactionsType;
@@ -66,9 +64,27 @@ namespace Brarovo.Data
         {
         }
 
-        public static DocumentType MapDocumentType()
+        private static readonly Dictionary<Type, DocumentType> TypesByDocumentClass = new Dictionary<Type, DocumentType>
         {
-            return default(DocumentType);
+            { typeof(WriteoffDocument), WRITEOFF_DOCUMENT },
+            { typeof(InternalTransfer), INTERNAL_TRANSFER },
+            { typeof(ProductionDocument), PRODUCTION_DOCUMENT },
+            { typeof(TransformationDocument), TRANSFORMATION_DOCUMENT },
+            { typeof(DisassembleDocument), DISASSEMBLE_DOCUMENT },
+            { typeof(IncomingInvoice), INCOMING_INVOICE },
+            { typeof(OutgoingInvoice), OUTGOING_INVOICE },
+            { typeof(SalesDocument), SALES_DOCUMENT },
+        };
+
+        /// <summary>The document type of a document class; an unmapped class throws ArgumentException.</summary>
+        public static DocumentType MapDocumentType<TDocument>() where TDocument : AbstractDocument
+        {
+            DocumentType type;
+            if (!TypesByDocumentClass.TryGetValue(typeof(TDocument), out type))
+            {
+                throw new ArgumentException("No document type for " + typeof(TDocument).Name);
+            }
+            return type;
         }
 
         /// <summary>The instance with the given name; an unknown name throws ArgumentException.</summary>
@@ -153,10 +169,10 @@ namespace Brarovo.Data
             set { obsolete = value; }
         }
 
-        public decimal _Value
+        /// <summary>The name the value is kept under (in settings and on the server).</summary>
+        public string _Value
         {
-            get { return __Value; }
-            set { __Value = value; }
+            get { return name; }
         }
     }
 }

@@ -5,29 +5,21 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("OutgoingInvoice")]
-    public class OutgoingInvoice : AbstractDocument
+    public class OutgoingInvoice : AbstractAssemblyWriteoffOutgoingDocument
     {
-        private object supplier;
 
         private Account revenueDebitAccount;
 
-        private Account revenueAccount;
 
-        private decimal recalculateSumByCost;
 
-        private DateTime? manualPaymentDate;
 
         private bool manualDueDate;
 
-        private List<object> items;
 
         private Guid internalIncomingInvoiceId;
 
-        private DateTime? dueDate;
 
-        private Store defaultStore;
 
-        private Account accountTo;
 
         // Защищенный конструктор только для ORM.
         protected OutgoingInvoice()
@@ -39,23 +31,8 @@ namespace Brarovo.Data
         {
         }
 
-        public Account AccountTo
-        {
-            get { return accountTo; }
-            set { accountTo = value; }
-        }
 
-        public Store DefaultStore
-        {
-            get { return defaultStore; }
-            set { defaultStore = value; }
-        }
 
-        public DateTime? DueDate
-        {
-            get { return dueDate; }
-            set { dueDate = value; }
-        }
 
         public string GetDeliveryAddress()
         {
@@ -68,11 +45,6 @@ namespace Brarovo.Data
             set { internalIncomingInvoiceId = value; }
         }
 
-        public List<object> Items
-        {
-            get { return items; }
-            set { items = value; }
-        }
 
         public bool ManualDueDate
         {
@@ -80,23 +52,8 @@ namespace Brarovo.Data
             set { manualDueDate = value; }
         }
 
-        public DateTime? ManualPaymentDate
-        {
-            get { return manualPaymentDate; }
-            set { manualPaymentDate = value; }
-        }
 
-        public decimal RecalculateSumByCost
-        {
-            get { return recalculateSumByCost; }
-            set { recalculateSumByCost = value; }
-        }
 
-        public Account RevenueAccount
-        {
-            get { return revenueAccount; }
-            set { revenueAccount = value; }
-        }
 
         public Account RevenueDebitAccount
         {
@@ -104,10 +61,5 @@ namespace Brarovo.Data
             set { revenueDebitAccount = value; }
         }
 
-        public object Supplier
-        {
-            get { return supplier; }
-            set { supplier = value; }
-        }
     }
 }

@@ -10,17 +10,26 @@ namespace Brarovo.Framework.Common
         /// <summary>
         /// Replaces the content of the collection by the given items.
         /// </summary>
-        public static void Set<T>(ICollection<T> collection, IEnumerable<T> items)
+        public static void Set<T>(this ICollection<T> collection, IEnumerable<T> items)
         {
             collection.Clear();
             AddRange(collection, items);
         }
 
-        public static void AddRange<T>(ICollection<T> collection, IEnumerable<T> items)
+        public static void AddRange<T>(this ICollection<T> collection, IEnumerable<T> items)
         {
             foreach (var item in items)
             {
                 collection.Add(item);
+            }
+        }
+
+        /// <summary>Removes each of the items from the collection (items not in it are skipped).</summary>
+        public static void RemoveAll<T>(this ICollection<T> collection, IEnumerable<T> items)
+        {
+            foreach (var item in items)
+            {
+                collection.Remove(item);
             }
         }
     }

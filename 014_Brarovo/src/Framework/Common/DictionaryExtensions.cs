@@ -29,5 +29,28 @@ namespace Brarovo.Framework.Common
                 dictionary[keySelector(item)] = item;
             }
         }
+
+        /// <summary>The value under the key; when there is none, the factory makes one and it is added.</summary>
+        public static TValue GetOrAdd<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, Func<TKey, TValue> factory)
+        {
+            TValue value;
+            if (!dictionary.TryGetValue(key, out value))
+            {
+                value = factory(key);
+                dictionary.Add(key, value);
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// Adds every pair to the dictionary; a key that is already there throws, as Add does.
+        /// </summary>
+        public static void AddRange<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, IEnumerable<KeyValuePair<TKey, TValue>> pairs)
+        {
+            foreach (var pair in pairs)
+            {
+                dictionary.Add(pair.Key, pair.Value);
+            }
+        }
     }
 }

@@ -84,5 +84,32 @@ namespace Brarovo.Framework.Common
             var seen = new HashSet<T>();
             return items.Any(item => !seen.Add(item));
         }
+
+        /// <summary>
+        /// The position of the item in the sequence (compared with Equals), -1 when it is not there.
+        /// </summary>
+        public static int IndexOf<T>(this IEnumerable<T> items, T item)
+        {
+            var index = 0;
+            var comparer = EqualityComparer<T>.Default;
+            foreach (var current in items)
+            {
+                if (comparer.Equals(current, item))
+                {
+                    return index;
+                }
+                index++;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// The items as one line for logs: "[a, b, c]"; null items are written as "null".
+        /// </summary>
+        public static string AsText<T>(this IEnumerable<T> items)
+        {
+            return "[" + string.Join(", ", items.Select(item => item == null ? "null" : item.ToString())) + "]";
+        }
+
     }
 }
