@@ -5,5 +5,6 @@ namespace DevExpress.XtraEditors.Calendar
     {
         public void DrawString(string @string, global::System.Drawing.Font font, global::System.Drawing.Brush brush, object bounds, global::System.Drawing.StringFormat sf) { }
         public void FillRectangle(global::System.Drawing.Brush activeCaption, object bounds) { }
+        public void FillRectangle(global::System.Drawing.Color color, object bounds) { }
     }
 }

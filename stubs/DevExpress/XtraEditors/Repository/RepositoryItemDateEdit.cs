@@ -3,6 +3,18 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemDateEdit : DevExpress.XtraEditors.Repository.RepositoryItemPopupBase, System.ComponentModel.ISupportInitialize
     {
+        /// <summary>The date shown as empty.</summary>
+        public object NullDate { get; set; }
+        /// <summary>Whether the calendar opens while the editor is read-only.</summary>
+        public global::DevExpress.Utils.DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
+        /// <summary>The event's value as a date: a date text is parsed, other values converted; today when it is no date.</summary>
+        protected System.DateTime ConvertToDateTime(global::DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs e)
+        {
+            if (e.Value is System.DateTime date) return date;
+            if (e.Value is string text && System.DateTime.TryParse(text, out var parsed)) return parsed;
+            try { return System.Convert.ToDateTime(e.Value); }
+            catch (System.Exception ex) when (ex is System.InvalidCastException || ex is System.FormatException) { return System.DateTime.Today; }
+        }
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public bool ShowToday { get; set; }
