@@ -111,5 +111,13 @@ namespace Brarovo.Framework.Common
             return "[" + string.Join(", ", items.Select(item => item == null ? "null" : item.ToString())) + "]";
         }
 
+
+        /// <summary>
+        /// The items from the given index on.
+        /// </summary>
+        public static IEnumerable<T> TakeFrom<T>(this IEnumerable<T> items, int index)
+        {
+            return items.Skip(index);
+        }
     }
 }
