@@ -27,6 +27,7 @@ using Brarovo.UI.EulaDialog;
 using Brarovo.UI.Properties;
 using Resources = Brarovo.GuiCommon.Properties.Resources;
 using ErrorIconAlignment = DevExpress.XtraEditors.DXErrorProvider.ErrorIconAlignment;
+using Office = Brarovo.Framework.Common.Office;
 
 namespace Brarovo.UI
 {

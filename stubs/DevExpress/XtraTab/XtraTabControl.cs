@@ -13,6 +13,9 @@ namespace DevExpress.XtraTab
         public void BeginInit() { }
         private global::DevExpress.Utils.AppearanceObject appearancePageValue;
         public global::DevExpress.Utils.AppearanceObject AppearancePage { get => appearancePageValue ?? (appearancePageValue = new global::DevExpress.Utils.AppearanceObject()); set => appearancePageValue = value; }
+        private global::DevExpress.Utils.AppearanceObject appearanceValue;
+        /// <summary>The control's look; kept, not drawn (hides the Windows Forms tab style).</summary>
+        public new global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public void EndUpdate() { }
         public void BeginUpdate() { }
         public event DevExpress.XtraTab.TabPageChangedEventHandler SelectedPageChanged;
