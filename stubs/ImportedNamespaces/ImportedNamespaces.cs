@@ -7,6 +7,7 @@
 //   BrarovoV3: 003 InvoiceFormControl.13.cs
 //   BrarovoApp.Customer.MainWindow: 003 PandLReport.cs
 //   BrarovoView.XtraGrid.Layouts: 003 Egais/EgaisDocumentsGrid.4.cs
+//   Brarovo.CefGlue (an embedded browser host): 010 MainControl.cs
 namespace midaRex.Pos.Contracts
 {
     internal static class Placeholder
@@ -57,6 +58,13 @@ namespace BrarovoApp.Customer.MainWindow
 }
 
 namespace BrarovoView.XtraGrid.Layouts
+{
+    internal static class Placeholder
+    {
+    }
+}
+
+namespace Brarovo.CefGlue
 {
     internal static class Placeholder
     {

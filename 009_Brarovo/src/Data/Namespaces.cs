@@ -3,3 +3,7 @@
 namespace Brarovo.Data.Common
 {
 }
+
+namespace Brarovo.Data.Versions
+{
+}
