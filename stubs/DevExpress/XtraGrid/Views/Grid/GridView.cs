@@ -68,7 +68,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var e = new global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs(new global::DevExpress.XtraGrid.Menu.GridViewMenu(this), point);
             PopupMenuShowing?.Invoke(this, e);
-            if (e.Allow && e.Menu != null) e.Menu.ShowAt(control, point);
+            var row = control is System.Windows.Forms.DataGridView table ? table.HitTest(point.X, point.Y).RowIndex : FocusedRowHandle;
+            var gridMenu = new global::DevExpress.XtraGrid.Views.Grid.GridMenuEventArgs { Menu = e.Menu, Allow = e.Allow, HitInfo = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { RowHandle = row } };
+            ShowGridMenu?.Invoke(this, gridMenu);
+            if (e.Allow && gridMenu.Allow && e.Menu != null) e.Menu.ShowAt(control, point);
         }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind optionsFindValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind OptionsFind { get => optionsFindValue ?? (optionsFindValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind()); set => optionsFindValue = value; }
@@ -125,5 +128,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int ColumnPanelRowHeight { get; set; }
         public void CollapseAllGroups() { }
         public bool IsNewItemRow(int rowHandle) => rowHandle == global::DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+
+        /// <summary>The older form of PopupMenuShowing, raised right after it with the row under the mouse.</summary>
+        public event global::DevExpress.XtraGrid.Views.Grid.GridMenuEventHandler ShowGridMenu;
     }
 }

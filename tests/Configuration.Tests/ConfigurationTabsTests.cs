@@ -9,6 +9,7 @@ using Brarovo.Configuration.DeliverySettings.DeliveryAppearanceSettings;
 using Brarovo.Configuration.DeliverySettings.DeliveryConfirmation;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
+using Brarovo.UI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
@@ -17,13 +18,13 @@ using Xunit;
 
 namespace Configuration.Tests
 {
-    // The delivery confirmation and appearance tabs against the server stand-in: the settings are
-    // stored on the server, come into the entity cache, the tab shows them and saving sends them back.
-    public class DeliverySettingsTabsTests : IDisposable
+    // Configuration tabs against the server stand-in: what is stored on the server comes into the
+    // entity cache, the tab shows it and saving sends it back.
+    public class ConfigurationTabsTests : IDisposable
     {
         private readonly ServerStandIn server = new ServerStandIn();
 
-        public DeliverySettingsTabsTests()
+        public ConfigurationTabsTests()
         {
             var connected = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
             Assert.Equal(ConnectionResult.NoError, connected);
@@ -122,6 +123,20 @@ namespace Configuration.Tests
             Assert.Equal(128, onWay.BackColor.G);
             Assert.True(rows.Where(r => r != onWay).All(r => r.BackColor.IsEmpty));
             Assert.True(Descendants<CheckEdit>(control).Single().Checked);
+        }
+
+        [Fact]
+        public void OrderTypesTabListsTheServersOrderTypes()
+        {
+            var dinner = new OrderType(Guid.NewGuid(), new LocalizableValue("Dinner"), OrderServiceType.COMMON);
+            ServiceClientFactory.AccountingService.AddOrderType(new ByValue<OrderType>(dinner)).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<OrderType>(dinner.Id) != null);
+
+            var control = new OrderTypeManagerTab("Order types").CreateControl();
+
+            var view = (ColumnView)Descendants<GridControl>(control).Single().MainView;
+            var names = Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "Name")).ToList();
+            Assert.Contains("Dinner", names);
         }
     }
 }
