@@ -34,7 +34,8 @@ namespace DevExpress.XtraGrid.Columns
         public int MinWidth { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public bool Visible { get; set; }
-        public global::DevExpress.Utils.FormatInfo DisplayFormat { get; set; }
+        private global::DevExpress.Utils.FormatInfo displayFormatValue;
+        public global::DevExpress.Utils.FormatInfo DisplayFormat { get => displayFormatValue ?? (displayFormatValue = new global::DevExpress.Utils.FormatInfo()); set => displayFormatValue = value; }
         private global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter optionsFilterValue;
         public global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter()); set => optionsFilterValue = value; }
         public string Name { get; set; }
