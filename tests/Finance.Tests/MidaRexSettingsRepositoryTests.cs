@@ -1,0 +1,39 @@
+using System;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.UI.MidaRex;
+using Xunit;
+
+namespace Finance.Tests
+{
+    /// <summary>
+    /// The MidaRex settings are one record: the repository finds the live one in the entity
+    /// cache, ignores deleted copies, and reports the integration on only while that record says so.
+    /// </summary>
+    public class MidaRexSettingsRepositoryTests
+    {
+        [Fact]
+        public void TheLiveSettingsRecordIsTheSingletonAndTellsWhetherTheIntegrationIsOn()
+        {
+            var manager = (IRMSEntityManager)EntityManager.INSTANCE;
+            var repository = MidaRex1SettingsRepository.Instance;
+            Assert.False(repository.SingletonExists);
+            Assert.Null(repository.TryGetSingleton);
+            Assert.False(repository.IsEnabled);
+
+            var old = new MidaRex1Settings(Guid.NewGuid()) { Deleted = true, Enabled = true };
+            var live = new MidaRex1Settings(Guid.NewGuid()) { Enabled = true, MainServerAddress = "http://localhost:7001" };
+            manager.ApplyUpdate(new PersistedEntity[] { old, live });
+
+            Assert.True(repository.SingletonExists);
+            Assert.Same(live, repository.Singleton);
+            Assert.True(repository.IsEnabled);
+
+            manager.ApplyUpdate(new PersistedEntity[] { new MidaRex1Settings(live.Id) { Enabled = false } });
+            Assert.False(repository.IsEnabled);
+
+            manager.ApplyUpdate(new PersistedEntity[] { new MidaRex1Settings(live.Id) { Deleted = true } });
+            Assert.False(repository.SingletonExists);
+        }
+    }
+}
