@@ -31,7 +31,7 @@ namespace Brarovo.Data
 
         private bool isCreatedOrModified;
 
-        private Guid id;
+        private Guid? id;
 
         private decimal filteredBalance;
 
@@ -198,7 +198,7 @@ namespace Brarovo.Data
             set { filteredBalance = value; }
         }
 
-        public Guid Id
+        public Guid? Id
         {
             get { return id; }
             set { id = value; }

@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private AccountingTransactionSide to;
 
-        private decimal sum;
+        private decimal? sum;
 
         private string num;
 
@@ -81,7 +81,7 @@ namespace Brarovo.Data
             set { num = value; }
         }
 
-        public decimal Sum
+        public decimal? Sum
         {
             get { return sum; }
             set { sum = value; }

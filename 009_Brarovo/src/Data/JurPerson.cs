@@ -49,7 +49,7 @@ namespace Brarovo.Data
 
         private Account bankStatementAccountIn;
 
-        private object bankCity;
+        private string bankCity;
 
         private string bank;
 
@@ -97,7 +97,7 @@ namespace Brarovo.Data
             set { bank = value; }
         }
 
-        public object BankCity
+        public string BankCity
         {
             get { return bankCity; }
             set { bankCity = value; }

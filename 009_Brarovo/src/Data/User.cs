@@ -81,7 +81,7 @@ namespace Brarovo.Data
 
         private Account bankStatementCorrespondentAccount;
 
-        private object bankCity;
+        private string bankCity;
 
         private string bank;
 
@@ -170,7 +170,7 @@ namespace Brarovo.Data
             set { bank = value; }
         }
 
-        public object BankCity
+        public string BankCity
         {
             get { return bankCity; }
             set { bankCity = value; }
