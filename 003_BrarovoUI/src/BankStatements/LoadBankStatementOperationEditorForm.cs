@@ -86,7 +86,7 @@ namespace Brarovo.UI.BankStatements
 	      // the main load form so that both lists order alike.
 	      counteragentDataModel.AddSorting( 
           counteragentDataModel.Columns[0].Name, 
-          CompletionSortOrder.Descending,
+          CompletionSortOrder.DESC,
           LoadBankStatementsForm.CompareCounterparts );
 	      completionInternalCounterpart.Properties.DataModel = counteragentDataModel;
 

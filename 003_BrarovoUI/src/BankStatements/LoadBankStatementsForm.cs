@@ -116,7 +116,7 @@ namespace Brarovo.UI.BankStatements
             // and null sorts first.
             var antrCompletion = BrarovoCompletionModels.INSTANCE.CreateAnyCounteragent(true);
             antrCompletion.InitCustomString(string.Empty);
-            antrCompletion.AddSorting(antrCompletion.Columns[0].Name, CompletionSortOrder.Ascending, CompareCounterparts);
+            antrCompletion.AddSorting(antrCompletion.Columns[0].Name, CompletionSortOrder.ASC, CompareCounterparts);
             completionInternalCounterparts.DataModel = antrCompletion;
 
             completionAccounts.DataModel = BrarovoCompletionModels.INSTANCE.CreateCustomTransactionAccount();

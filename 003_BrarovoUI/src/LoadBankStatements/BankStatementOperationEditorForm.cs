@@ -67,7 +67,7 @@ namespace Brarovo.UI.LoadBankStatements
 			userCompletionModel.InitCustomString(string.Empty);
 			userCompletionModel.AddSorting(
 				userCompletionModel.Columns[0].Name,
-				CompletionSortOrder.Ascending,
+				CompletionSortOrder.ASC,
 				LoadBankStatements.CompareCounterparts);
 			completionBraratroCounterpart.Properties.DataModel = userCompletionModel;
 

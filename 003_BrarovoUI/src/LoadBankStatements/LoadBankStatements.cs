@@ -129,7 +129,7 @@ namespace Brarovo.UI.LoadBankStatements
 
 			var completionModel = BrarovoCompletionModels.INSTANCE.CreateAnyCounteragent(true);
 			completionModel.InitCustomString(string.Empty);
-			completionModel.AddSorting(completionModel.Columns[0].Name, CompletionSortOrder.Ascending, CompareCounterparts);
+			completionModel.AddSorting(completionModel.Columns[0].Name, CompletionSortOrder.ASC, CompareCounterparts);
 			completionBraratroCounterparts.DataModel = completionModel;
 
 			completionAccounts.DataModel = BrarovoCompletionModels.INSTANCE.CreateCustomTransactionAccount();
