@@ -13,13 +13,13 @@ namespace Brarovo.Data
 
         private Guid id;
 
-        private object counteragentInfo;
+        private CounteragentInfo counteragentInfo;
 
         public Customer()
         {
         }
 
-        public object CounteragentInfo
+        public CounteragentInfo CounteragentInfo
         {
             get { return counteragentInfo; }
             set { counteragentInfo = value; }

@@ -13,27 +13,27 @@ namespace Brarovo.Data
 
         private Guid vatInvoiceCustomerId;
 
-        private decimal sumWithVat;
+        private decimal? sumWithVat;
 
-        private decimal sum;
+        private decimal? sum;
 
-        private string sessionNumber;
+        private int? sessionNumber;
 
-        private Guid orderPaymentEventId;
+        private Guid? orderPaymentEventId;
 
         private int orderNum;
 
-        private Guid orderId;
+        private Guid? orderId;
 
         private List<Guid> orderCustomerIds;
 
-        private DateTime date;
+        private DateTime? date;
 
         public OrderVatInvoiceData()
         {
         }
 
-        public DateTime Date
+        public DateTime? Date
         {
             get { return date; }
             set { date = value; }
@@ -45,7 +45,7 @@ namespace Brarovo.Data
             set { orderCustomerIds = value; }
         }
 
-        public Guid OrderId
+        public Guid? OrderId
         {
             get { return orderId; }
             set { orderId = value; }
@@ -57,25 +57,25 @@ namespace Brarovo.Data
             set { orderNum = value; }
         }
 
-        public Guid OrderPaymentEventId
+        public Guid? OrderPaymentEventId
         {
             get { return orderPaymentEventId; }
             set { orderPaymentEventId = value; }
         }
 
-        public string SessionNumber
+        public int? SessionNumber
         {
             get { return sessionNumber; }
             set { sessionNumber = value; }
         }
 
-        public decimal Sum
+        public decimal? Sum
         {
             get { return sum; }
             set { sum = value; }
         }
 
-        public decimal SumWithVat
+        public decimal? SumWithVat
         {
             get { return sumWithVat; }
             set { sumWithVat = value; }

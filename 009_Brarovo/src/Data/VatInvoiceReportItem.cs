@@ -7,19 +7,19 @@ namespace Brarovo.Data
     [DataClass("VatInvoiceReportItem")]
     public class VatInvoiceReportItem
     {
-        private decimal vatSum;
+        private decimal? vatSum;
 
         private string vatPercentages;
 
-        private decimal sumWithVat;
+        private decimal? sumWithVat;
 
-        private Guid invoiceId;
+        private Guid? invoiceId;
 
         private string documentNumber;
 
         private DepartmentEntity department;
 
-        private DateTime date;
+        private DateTime? date;
 
         private Customer customer;
 
@@ -33,7 +33,7 @@ namespace Brarovo.Data
             set { customer = value; }
         }
 
-        public DateTime Date
+        public DateTime? Date
         {
             get { return date; }
             set { date = value; }
@@ -51,13 +51,13 @@ namespace Brarovo.Data
             set { documentNumber = value; }
         }
 
-        public Guid InvoiceId
+        public Guid? InvoiceId
         {
             get { return invoiceId; }
             set { invoiceId = value; }
         }
 
-        public decimal SumWithVat
+        public decimal? SumWithVat
         {
             get { return sumWithVat; }
             set { sumWithVat = value; }
@@ -69,7 +69,7 @@ namespace Brarovo.Data
             set { vatPercentages = value; }
         }
 
-        public decimal VatSum
+        public decimal? VatSum
         {
             get { return vatSum; }
             set { vatSum = value; }

@@ -20,7 +20,7 @@ namespace DevExpress.XtraLayout
         private global::DevExpress.XtraLayout.LayoutControlGroupItems itemsValue;
         public global::DevExpress.XtraLayout.LayoutControlGroupItems Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraLayout.LayoutControlGroupItems()); set => itemsValue = value; }
         public bool GroupBordersVisible { get; set; }
-        public object Width { get; set; }
+        public int Width { get; set; }
         public global::DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public global::DevExpress.XtraLayout.Utils.LayoutMode LayoutMode { get; set; }
         public void Remove(global::DevExpress.XtraLayout.BaseLayoutItem item) { }

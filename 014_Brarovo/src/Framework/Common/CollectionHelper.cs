@@ -16,7 +16,7 @@ namespace Brarovo.Framework.Common
             AddRange(collection, items);
         }
 
-        public static void AddRange<T>(this ICollection<T> collection, IEnumerable<T> items)
+        public static void AddRange<T>(ICollection<T> collection, IEnumerable<T> items)
         {
             foreach (var item in items)
             {
