@@ -1,0 +1,79 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+using Brarovo.Data;
+using Brarovo.Framework.Common.DependencyInjection;
+using Brarovo.Framework.Data;
+using Brarovo.UI.Common;
+using Brarovo.UI.NomenclatureManagement;
+using Unity;
+using Xunit;
+
+namespace Nomenclature.Tests
+{
+    /// <summary>
+    /// The allergen groups screen of the navigation panel against the server stand-in: behind the
+    /// licence gate the test connects with the shipped user, saves groups through the products
+    /// service and opens the tab as the panel does.
+    /// </summary>
+    public class AllergenGroupsTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        public AllergenGroupsTests()
+        {
+            Assert.Equal(ConnectionResult.NoError,
+                ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+            // As the program's start registers it.
+            DiHelper.Container.RegisterType<IAllergenGroupsRepository, AllergenGroupsRepository>();
+            UpdateManager.INSTANCE.BeginListen();
+        }
+
+        public void Dispose()
+        {
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        private static AllergenGroup Save(string name, bool deleted)
+        {
+            var group = new AllergenGroup(Guid.NewGuid()) { NameLocal = name, Code = name.Substring(0, 2), Deleted = deleted };
+            var arrived = new ManualResetEventSlim();
+            EntityEventListener<AllergenGroup> listener = (entity, type) =>
+            {
+                if (entity.Id == group.Id && entity.Deleted == deleted)
+                    arrived.Set();
+            };
+            EntityManager.INSTANCE.AddListener(listener);
+            ServiceClientFactory.ProductsService.CreateOrUpdateAllergen(new ByValue<AllergenGroup>(group)).CallSync();
+            Assert.True(arrived.Wait(TimeSpan.FromSeconds(20)));
+            EntityManager.INSTANCE.RemoveListener(listener);
+            return group;
+        }
+
+        [Fact]
+        public void TabShowsTheServersAllergenGroups()
+        {
+            var milk = Save("Молоко", false);
+
+            var tab = new AllergenGroupsTab("Allergens");
+            var control = (AllergenGroupsControl)tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+
+            Assert.Contains(control.Model.Items, g => g.Id == milk.Id && g.NameLocal == "Молоко");
+        }
+
+        [Fact]
+        public void DeletedGroupsShowOnlyWhenAsked()
+        {
+            var nuts = Save("Орехи", true);
+            var model = new AllergenGroupsControlModel();
+
+            Assert.DoesNotContain(model.Items, g => g.Id == nuts.Id);
+            model.ShowDeleted = true;
+            Assert.Contains(model.Items, g => g.Id == nuts.Id);
+        }
+    }
+}
