@@ -48,7 +48,7 @@ namespace TelteBex
         private System.Windows.Forms.CheckBox checkBoxUseFilterOnExport;
         private BrarovoGridColumn gridColumnProcessed;
         private DevExpress.XtraEditors.CheckEdit checkEditProcessed;
-        private UI.StoreSelectionControl storeSelectionControl;
+        private Brarovo.UI.StoreSelectionControl storeSelectionControl;
         private System.Windows.Forms.CheckBox checkBoxUseBusinessSettings;
         private System.Windows.Forms.TextBox textBoxExportFileMask;
         private System.Windows.Forms.GroupBox groupExportFileMask;
@@ -152,7 +152,7 @@ namespace TelteBex
             excelExportControl = new Brarovo.UI.Common.ExcelExportControl();
             checkEditObras = new DevExpress.XtraEditors.CheckEdit();
             checkEditProcessed = new DevExpress.XtraEditors.CheckEdit();
-            storeSelectionControl = new UI.StoreSelectionControl();
+            storeSelectionControl = new Brarovo.UI.StoreSelectionControl();
             buttonLoadFromCsv = new DevExpress.XtraEditors.SimpleButton();
             popupMenuListDoc = new DevExpress.XtraBars.PopupMenu(components);
             ((System.ComponentModel.ISupportInitialize)(listBoxDocTypes)).BeginInit();
