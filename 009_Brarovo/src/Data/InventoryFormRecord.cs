@@ -7,15 +7,15 @@ namespace Brarovo.Data
     [DataClass("InventoryFormRecord")]
     public class InventoryFormRecord
     {
-        private object sumBefore;
+        private EvaluableDecimalValue sumBefore;
 
-        private object sumAfter;
+        private EvaluableDecimalValue sumAfter;
 
         private Product product;
 
         private decimal currentAmountWithAdditions;
 
-        private decimal costPrice;
+        private EvaluableDecimalValue costPrice;
 
         private decimal bookCount;
 
@@ -29,7 +29,7 @@ namespace Brarovo.Data
             set { bookCount = value; }
         }
 
-        public decimal CostPrice
+        public EvaluableDecimalValue CostPrice
         {
             get { return costPrice; }
             set { costPrice = value; }
@@ -47,13 +47,13 @@ namespace Brarovo.Data
             set { product = value; }
         }
 
-        public object SumAfter
+        public EvaluableDecimalValue SumAfter
         {
             get { return sumAfter; }
             set { sumAfter = value; }
         }
 
-        public object SumBefore
+        public EvaluableDecimalValue SumBefore
         {
             get { return sumBefore; }
             set { sumBefore = value; }

@@ -60,7 +60,7 @@ namespace Brarovo.Data
         private string accountantName;
 
         // Защищенный конструктор только для ORM.
-        protected JurPerson()
+        public JurPerson()
         {
         }
 

@@ -137,7 +137,7 @@ namespace Brarovo.Data
 
         private string fullName;
 
-        private long expirationDate;
+        private long? expirationDate;
 
         private HashSet<RestaurantSection> excludedSections;
 
@@ -487,7 +487,7 @@ namespace Brarovo.Data
             set { excludedSections = value; }
         }
 
-        public long ExpirationDate
+        public long? ExpirationDate
         {
             get { return expirationDate; }
             set { expirationDate = value; }
