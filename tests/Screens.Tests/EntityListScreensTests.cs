@@ -120,7 +120,7 @@ namespace Screens.Tests
 
 			Assert.Single(records.Where(c => c.Number == "C-17"));
 		}
-	
+
 		[Fact]
 		public void CashSessionsShowTheSessionsTheServerLists()
 		{
@@ -133,7 +133,7 @@ namespace Screens.Tests
 
 			Assert.Contains(records, s => s.CashNumber == 7 && s.SessionId == session.SessionId);
 		}
-	
+
 		[Fact]
 		public void DiscountCardsShowTheCardsCreatedThroughTheUsersService()
 		{
@@ -150,7 +150,7 @@ namespace Screens.Tests
 
 			Assert.Equal("slip-42", records.Records.Single(c => c.Id == card.Id).Card.Slip);
 		}
-	
+
 		[Fact]
 		public void MarketingSourcesShowTheSavedSource()
 		{
@@ -160,7 +160,7 @@ namespace Screens.Tests
 
 			Assert.Contains(records, m => m.Id == source.Id && m.NameLocal == "Radio");
 		}
-	
+
 		[Fact]
 		public void SuppliersPriceListsShowTheItemsValidOnTheDay()
 		{
@@ -176,7 +176,7 @@ namespace Screens.Tests
 			Assert.Contains(records, r => r.CostPrice == 12.5m && r.Supplier.Id == supplier.Id);
 			Assert.DoesNotContain(records, r => r.CostPrice == 99m);
 		}
-	
+
 		[Fact]
 		public void DiscountTypesShowTheSavedType()
 		{
@@ -185,6 +185,19 @@ namespace Screens.Tests
 			var records = ConnectedClient.Open(new DiscountSystemControlTab("Discounts")).Records;
 
 			Assert.Contains(records, t => t.Id == type.Id && t.Percent == 10m);
+		}
+
+		[Fact]
+		public void AttendanceShowsTheEntriesTheServerLists()
+		{
+			var cook = SaveUser("Attending cook", employee: true);
+			var save = new RemoteMethodCaller("screensTest", "saveAttendance");
+			save.AddArg("entry", typeof(AttendanceEntry));
+			save.CreateCall<object>(new AttendanceEntry { Employee = cook }).CallSync();
+
+			var records = ConnectedClient.Open(new AttendanceGridTab("Attendance")).Records;
+
+			Assert.Contains(records, a => a.Employee != null && a.Employee.Id == cook.Id);
 		}
 	}
 }
