@@ -80,7 +80,5 @@ namespace DevExpress.XtraTab
         }
         protected virtual global::DevExpress.Accessibility.BaseAccessible CreateAccessibleInstance() { return default; }
         public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        private global::DevExpress.Utils.AppearanceObject appearanceValue;
-        public new global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
     }
 }
