@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
 # Builds everything and runs all tests: bash run-tests.sh
+# A test program that hangs on exit is stopped after 5 minutes; its results count if it wrote them.
 # Prints the closing line "N passed, N failed" and exits non-zero when a test fails.
 set -eo pipefail
 cd "$(dirname "$0")"
@@ -12,7 +13,7 @@ for proj in tests/*/*.csproj; do
   dll=$(ls "$(dirname "$proj")"/bin/Debug/net48/"$name".dll 2>/dev/null || true)
   [ -n "$dll" ] || continue
   echo "== $name"
-  xvfb-run -a mono "$runner" "$dll" -noshadow -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] || echo "$name" >> TestResults/crashed
+  xvfb-run -a timeout -k 10 300 mono "$runner" "$dll" -noshadow -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] || echo "$name" >> TestResults/crashed
 done
 python3 - <<'PY'
 import glob, sys, xml.etree.ElementTree as ET
