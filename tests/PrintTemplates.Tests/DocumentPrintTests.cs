@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Brarovo.UI.PrintTemplates;
-using Brarovo.UI.PrintTemplates.Data.WriteOff;
 using Brarovo.UI.PrintTemplates.Documents.Torg16;
 using System.Threading;
 using Brarovo.Data;
 using Brarovo.UI.PrintTemplates.Documents.WriteOff;
+using Brarovo.UI.DocumentManager;
 using Brarovo.UI.PrintTemplates.Manager;
 using Server.Tests;
 using Xunit;
@@ -18,24 +18,27 @@ namespace PrintTemplates.Tests
     /// </summary>
     public class DocumentPrintTests
     {
-        private static readonly PrintTemplateHeaderSettings Header = new PrintTemplateHeaderSettings("Restaurant Ltd", "Kitchen", "Main store");
-
         [Fact]
-        public void WriteOffActPrintsItsHeaderAndRowsThroughItsTemplate()
+        public void WriteOffDocumentPrintsThroughTheDocumentManagersFactoryAndOtherDocumentsAreRefused()
         {
-            var properties = new WriteOffTemplateProperties(Header, "42.00", "Spoilage", "5.01", "17", new DateTime(2026, 12, 1),
-                new[] { "Main store" }, "spoiled in transit", string.Empty);
-            var rows = new List<WriteOffTemplateItem>
+            var unit = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
+            var flour = new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit };
+            var document = new WriteoffDocument(Guid.NewGuid(), new DateTime(2026, 12, 1), "17", DocumentStatus.NEW,
+                new Store(Guid.NewGuid()) { Name = "Main store" }, new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
+            document.DocItems = new[]
             {
-                new WriteOffTemplateItem(1, "0001", "Flour", "kg", 2.5m, 12m, 30m),
-                new WriteOffTemplateItem(2, "0002", "Sugar", "kg", 1m, 12m, 12m)
+                new IncomingDocumentItem(Guid.NewGuid(), 1, flour, null, 1m, 2.5m, unit, null, null) { Sum = 30m },
+                new IncomingDocumentItem(Guid.NewGuid(), 2, null, null, 1m, 1m, null, null, null)
             };
 
-            var html = TestContainer.ToHtml(new Torg16TemplateContainer(properties, rows));
+            var container = new WriteOffReportFactory(WriteOffReportFactoryType.TORG16).CreateReportPrinter(document);
+            var html = TestContainer.ToHtml(container);
 
+            Assert.IsType<Torg16TemplateContainer>(container);
             Assert.Contains("<td>Flour</td>", html);
-            Assert.Contains("<td>Sugar</td>", html);
             Assert.Contains("Spoilage", html);
+            Assert.Throws<NotSupportedException>(() => new WriteOffReportFactory(WriteOffReportFactoryType.WRITEOFF)
+                .CreateReportPrinter(new InternalTransfer(Guid.NewGuid(), DateTime.Today, "1")));
         }
 
         [Fact]
