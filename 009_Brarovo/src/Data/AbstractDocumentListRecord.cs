@@ -12,7 +12,7 @@ namespace Brarovo.Data
 
         private decimal sumToShow;
 
-        private object storesList;
+        private List<Store> storesList;
 
         private bool processed;
 
@@ -108,7 +108,7 @@ namespace Brarovo.Data
             set { processed = value; }
         }
 
-        public object StoresList
+        public List<Store> StoresList
         {
             get { return storesList; }
             set { storesList = value; }
