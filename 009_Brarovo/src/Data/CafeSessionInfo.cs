@@ -11,10 +11,32 @@ namespace Brarovo.Data
 
         private DateTime? operationDay;
 
+        private int number;
+
+        private User manager;
+
         private int cashNumber;
 
         public CafeSessionInfo()
         {
+        }
+
+        /// <summary>
+        /// The session's number on its cash register.
+        /// </summary>
+        public int Number
+        {
+            get { return number; }
+            set { number = value; }
+        }
+
+        /// <summary>
+        /// The user who opened the session.
+        /// </summary>
+        public User Manager
+        {
+            get { return manager; }
+            set { manager = value; }
         }
 
         public int CashNumber
