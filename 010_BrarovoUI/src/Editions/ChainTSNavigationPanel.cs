@@ -4,7 +4,6 @@ using Brarovo.DiscountSystem;
 using Brarovo.Framework.Common;
 using Brarovo.GuiCommon.Properties;
 using Brarovo.UI.Common;
-using Brarovo.Data.OlapReports;
 using Brarovo.BackApi.Core;
 using Brarovo.Data.RboReports;
 using Brarovo.Data.RboReports.Reports.HeatMap;
@@ -329,7 +328,7 @@ namespace Brarovo.UI.Editions
 						NavigationPanelFullHelper.CounteragentPersonnelSummaryReport,
 						NavigationPanelFullHelper.CounteragentSuppliersSummaryReport,
 						NavigationPanelFullHelper.CounteragentGuestsSummaryReport,
-						new MenuPermSubGroupLabel(CommonBackOfficeResources.Delivery, OlapReportHelpers.DELIVERIES.Permission),
+						new MenuPermSubGroupLabel(CommonBackOfficeResources.Delivery, OlapReports.DELIVERIES.Permission),
 						NavigationPanelFullHelper.DeliveryReportsMenuItem
 					},
 					"Reports"),
@@ -413,7 +412,7 @@ namespace Brarovo.UI.Editions
 						NavigationPanelFullHelper.DeliveryMarketing,
 						NavigationPanelFullHelper.DeliverySurvey,
 						NavigationPanelFullHelper.DeliveryAutoAddition,
-						new MenuPermSubGroupLabel(CommonBackOfficeResources.NavigationPanelSubGroupDeliveryReports, OlapReportHelpers.DELIVERIES.Permission),
+						new MenuPermSubGroupLabel(CommonBackOfficeResources.NavigationPanelSubGroupDeliveryReports, OlapReports.DELIVERIES.Permission),
 						NavigationPanelFullHelper.DeliveryReportsMenuItem,
 						NavigationPanelFullHelper.DeliveryHeatMap
 					},

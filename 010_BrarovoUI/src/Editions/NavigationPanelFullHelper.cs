@@ -1876,6 +1876,14 @@ namespace Brarovo.UI.Editions
 		/// </summary>
 		private static BraratroBizConnectionTab braratroBizConnectionTab = new BraratroBizConnectionTab(Properties.CommonBackOfficeResources.BraratroBizConnectionStatusTabName);
 
+		public static MenuPermItem RmsToBraratroBizConnectionStatus
+		{
+			get
+			{
+				return new MenuBraratroLiteExcludedPermItem(braratroBizConnectionTab, EnumerableExtensions.AsSequence(Permission.CAN_ACCESS_ADMINISTRATION));
+			}
+		}
+
 		public static MenuPermItem About
 		{
 			get

@@ -6,6 +6,7 @@ namespace Brarovo.Deployment
     public enum RmsComponentId
     {
         BackOffice,
-        Front
+        Front,
+        BraratroDJ
     }
 }

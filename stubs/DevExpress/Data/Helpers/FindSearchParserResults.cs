@@ -4,6 +4,7 @@ namespace DevExpress.Data.Helpers
     public class FindSearchParserResults
     {
         public FindSearchParserResults() { }
-        public FindSearchParserResults(string text, string[] @string, object @object) { }
+        public FindSearchParserResults(string text, string[] @string, object @object) { SourceText = text; }
+        public string SourceText { get; private set; }
     }
 }
