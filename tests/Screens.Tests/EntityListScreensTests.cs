@@ -11,6 +11,7 @@ using Brarovo.Framework.Data;
 using Brarovo.UI.MenuManagement.PriceCategories;
 using Brarovo.UI.Sales;
 using Brarovo.UI.Users;
+using Finances.Sertificates;
 using StoreCommon;
 using Xunit;
 
@@ -198,6 +199,23 @@ namespace Screens.Tests
 			var records = ConnectedClient.Open(new AttendanceGridTab("Attendance")).Records;
 
 			Assert.Contains(records, a => a.Employee != null && a.Employee.Id == cook.Id);
+		}
+	
+		[Fact]
+		public void CertificateReportShowsTheCertificatesValidInThePeriod()
+		{
+			var product = new Product(Guid.NewGuid()) { Name = "Milk" };
+			product.Images = new System.Collections.Generic.List<ProductImage>
+			{
+				new CertificateOfQuality { Number = "R-1", DateStart = DateTime.Today.AddDays(-3), DateEnd = DateTime.Today.AddDays(3) },
+				new CertificateOfQuality { Number = "R-old", DateStart = DateTime.Today.AddYears(-2), DateEnd = DateTime.Today.AddYears(-1) }
+			};
+			client.Save(product);
+
+			var records = ConnectedClient.Open(new SertificateReportTabPage("Certificates report")).Records;
+
+			Assert.Contains(records, r => r.Sertificate == "R-1" && r.Product == "Milk");
+			Assert.DoesNotContain(records, r => r.Sertificate == "R-old");
 		}
 	}
 }
