@@ -8,6 +8,7 @@ using Brarovo.Framework.Common.DependencyInjection;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.UI.NomenclatureManagement;
+using Server.Tests;
 using Unity;
 using Xunit;
 
