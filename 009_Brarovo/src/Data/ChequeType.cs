@@ -14,7 +14,6 @@ namespace Brarovo.Data
         public static readonly ChequeType CASH_MEMO = new ChequeType("CASH_MEMO");
         public static readonly ChequeType DELIVERY_BILL = new ChequeType("DELIVERY_BILL");
         public static readonly ChequeType DELIVERY_STICKER = new ChequeType("DELIVERY_STICKER");
-        public static readonly ChequeType IIKOCARD = new ChequeType("IIKOCARD");
         public static readonly ChequeType PRICE_TICKET = new ChequeType("PRICE_TICKET");
         public static readonly ChequeType RAZOR_BANQUET_PRELIMINARY_CHEQUE = new ChequeType("RAZOR_BANQUET_PRELIMINARY_CHEQUE");
         public static readonly ChequeType RAZOR_BILL_CHEQUE = new ChequeType("RAZOR_BILL_CHEQUE");

@@ -8,7 +8,6 @@ namespace Brarovo.UI.Common.BraratroWeb
         MobileInventory,
         SalesForecast,
         CookingPlan,
-        OneOfficeIikowebMy,
         Reports,
         BraratroTransport
     }
