@@ -33,7 +33,8 @@ namespace Brarovo.Data
 							ConstructorHandling = ConstructorHandling.AllowNonPublicDefaultConstructor,
 							ReferenceLoopHandling = ReferenceLoopHandling.Ignore,
 							NullValueHandling = NullValueHandling.Include,
-							DateTimeZoneHandling = DateTimeZoneHandling.RoundtripKind
+							DateTimeZoneHandling = DateTimeZoneHandling.RoundtripKind,
+							Converters = { new EntityKeyDictionaryConverter(), new NamedInstanceConverter() }
 						};
 					}
 					return settings;
