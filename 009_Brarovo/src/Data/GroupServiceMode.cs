@@ -15,6 +15,10 @@ namespace Brarovo.Data
 
         private readonly string name;
 
+        private GroupServiceMode()
+        {
+        }
+
         private GroupServiceMode(string name)
         {
             this.name = name;

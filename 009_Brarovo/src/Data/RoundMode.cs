@@ -13,6 +13,10 @@ namespace Brarovo.Data
 
         private readonly string name;
 
+        private RoundMode()
+        {
+        }
+
         private RoundMode(string name)
         {
             this.name = name;

@@ -1465,6 +1465,18 @@ namespace Brarovo.Common
 		#region Функции
 
 		/// <summary>
+		/// Новая конфигурация с сервером по умолчанию и пустым списком серверов.
+		/// </summary>
+		public Config()
+		{
+			savedServerProtocol = serverProtocol = DefaultServerProtocol;
+			savedServerAddr = serverAddr = DefaultServerAddr;
+			savedServerPort = serverPort = DefaultServerPort;
+			savedServerSubUrl = serverSubUrl = DefaultSubUrl;
+			serversList = new SynchronizedCollection<ServerInfo>();
+		}
+
+		/// <summary>
 		/// Static initialisation order matters: HomePath must be set before ConfigFile is combined
 		/// from it, and ConfigFile before Load runs, because Load and InstanceLoad read ConfigFile.
 		/// Any static member access triggers this constructor, so a failure here surfaces as a
