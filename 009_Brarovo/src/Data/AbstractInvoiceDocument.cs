@@ -25,6 +25,8 @@ namespace Brarovo.Data
 
         private Store defaultStore;
 
+        private decimal? sum;
+
         // Защищенный конструктор только для ORM.
         protected AbstractInvoiceDocument()
         {
@@ -89,11 +91,14 @@ namespace Brarovo.Data
             set { suppressedWarnings = value; }
         }
 
-        /// <summary>The sum of the document: the sums of its items.</summary>
+        /// <summary>The sum of the document: the sum set, else the sums of its items.</summary>
         public decimal Sum
         {
+            set { sum = value; }
             get
             {
+                if (sum.HasValue)
+                    return sum.Value;
                 var result = 0m;
                 if (items != null)
                 {

@@ -1,4 +1,6 @@
 using System;
+using System.Threading;
+using System.Threading.Tasks;
 using Brarovo.BackApi.Core.BackgroundTask;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
 using Brarovo.UI.Common;
@@ -40,5 +42,8 @@ namespace Brarovo.Data
 
 		/// <summary>As BackgroundCall for a call whose result is not needed: true when it succeeded.</summary>
 		bool BackgroundCallNoQuery(IBackgroundTaskContext context);
+
+		/// <summary>Starts the call on a task and runs the continuation with that task when it ends.</summary>
+		Task<TResult> ContinueWith<TResult>(Func<Task<T>, TResult> continuation, CancellationToken cancellationToken);
 	}
 }

@@ -115,6 +115,22 @@ namespace Brarovo.Data
 
         public InvoiceRecord(object arg0, object arg1, object arg2)
         {
+            var item = arg0 as AbstractInvoiceItem;
+            if (item != null)
+            {
+                itemId = item.Id;
+                int itemNum;
+                num = int.TryParse(item.Num, out itemNum) ? itemNum : 0;
+                product = item.Product;
+                supplierProduct = item.SupplierProduct;
+                measureUnit = item.AmountUnit;
+                store = item.Store;
+                inCount = (int) item.Amount;
+                var serviceItem = item as IncomingServiceItem;
+                if (serviceItem != null)
+                    account = serviceItem.Account;
+            }
+            supplier = arg1 as User;
         }
 
         public InvoiceRecord(object arg0, object arg1, object arg2, object arg3, object arg4)

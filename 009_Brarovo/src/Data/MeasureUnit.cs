@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -18,8 +19,6 @@ namespace Brarovo.Data
         private string fullName;
 
         private object defaultPortionUnit;
-
-        private object defaultPieceUnit;
 
         private object defaultLitreUnit;
 
@@ -70,10 +69,14 @@ namespace Brarovo.Data
             set { defaultLitreUnit = value; }
         }
 
-        public object DefaultPieceUnit
+        /// <summary>The system piece unit (code "pcs") of the entity cache, or null when the cache has none.</summary>
+        public static MeasureUnit DefaultPieceUnit
         {
-            get { return defaultPieceUnit; }
-            set { defaultPieceUnit = value; }
+            get
+            {
+                return EntityManager.INSTANCE.GetAllNotDeleted<MeasureUnit>()
+                    .FirstOrDefault(u => u.System && string.Equals(u.Code, "pcs", StringComparison.OrdinalIgnoreCase));
+            }
         }
 
         public object DefaultPortionUnit

@@ -99,6 +99,11 @@ namespace Brarovo.Data
 			return result;
 		}
 
+		public Task<TResult> ContinueWith<TResult>(Func<Task<T>, TResult> continuation, CancellationToken cancellationToken)
+		{
+			return Task.Factory.StartNew(() => CallSync(), cancellationToken).ContinueWith(continuation, cancellationToken);
+		}
+
 		public bool BackgroundCallNoQuery(IBackgroundTaskContext context)
 		{
 			return BackgroundCall(context) != null;

@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private UserType userType;
 
+        private string code;
+
         private bool usePriceList;
 
         private string type;
@@ -37,7 +39,7 @@ namespace Brarovo.Data
 
         private string phone;
 
-        private object paymentDelay;
+        private int? paymentDelay;
 
         private object passportData;
 
@@ -349,7 +351,7 @@ namespace Brarovo.Data
             set { passportData = value; }
         }
 
-        public object PaymentDelay
+        public int? PaymentDelay
         {
             get { return paymentDelay; }
             set { paymentDelay = value; }
@@ -461,6 +463,12 @@ namespace Brarovo.Data
         public ICollection<DepartmentEntity> GetEmployeeDepartments()
         {
             return assignedToDepartments ?? new HashSet<DepartmentEntity>();
+        }
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
         }
     }
 }

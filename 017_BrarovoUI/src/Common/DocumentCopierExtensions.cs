@@ -115,6 +115,11 @@ namespace Brarovo.UI.Common
             {
                 return BackgroundCall(context) != null;
             }
+
+            public System.Threading.Tasks.Task<TResult> ContinueWith<TResult>(Func<System.Threading.Tasks.Task<TDocumentDest>, TResult> continuation, System.Threading.CancellationToken cancellationToken)
+            {
+                return System.Threading.Tasks.Task.Factory.StartNew(() => CallSync(), cancellationToken).ContinueWith(continuation, cancellationToken);
+            }
         }
     }
 }
