@@ -1,0 +1,91 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrightIdeasSoftware;
+using Brarovo.Common;
+using Brarovo.Data;
+using Brarovo.Framework.Common.Office;
+using FitekinImport;
+using FitekinImport.Dto;
+using FitekinImport.Import;
+using Screens.Tests;
+using Xunit;
+
+namespace Fitekin.Tests
+{
+	/// <summary>
+	/// The plug-in as the client's PluginManager loads it, with a connected client whose setup
+	/// starts the period on 2026-03-01.
+	/// </summary>
+	public class PluginTests
+	{
+		private static void SaveSetup(ConnectedClient client)
+		{
+#pragma warning disable 618 // the server's setup object, as the server sends it
+			client.Save(new CafeSetup { Id = Guid.NewGuid(), PeriodStartDate = new DateTime(2026, 3, 1) });
+#pragma warning restore 618
+		}
+
+		private static object Field(FitekinUserControl control, string name)
+		{
+			return typeof(FitekinUserControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+		}
+
+		[Fact]
+		public void MenuGroupListsTheImportAndSettingsPages()
+		{
+			using (var client = new ConnectedClient())
+			{
+				SaveSetup(client);
+
+				var group = new FitekinPlugin().MenuGroup;
+
+				Assert.Equal(FitekinPlugin.PluginGroupDisplayName, group.Name);
+				Assert.Equal(FitekinPlugin.PluginGroupName, group.Id);
+				Assert.Equal(new[] { FitekinPlugin.PluginName, FitekinPlugin.PluginSettingsName }, group.Items.Select(i => i.Id));
+			}
+		}
+
+		[Fact]
+		public void LoadingADateMatchesSuppliersByCodeAndDisablesRowsBeforeThePeriodStart()
+		{
+			using (var client = new ConnectedClient())
+			using (new InvoiceService())
+			{
+				SaveSetup(client);
+				Edition.CurrentEdition = BackVisualizationMode.BACK_OFFICE;
+				CompanySetup.INSTANCE.Department = new DepartmentEntity(Guid.NewGuid()) { DepartmentId = "D1" };
+				client.Save(new User(Guid.NewGuid()) { NameLocal = "Window Service", Code = "S002", UserType = UserType.SUPPLIER });
+
+				using (var control = new FitekinUserControl())
+				{
+					control.CreateControl();
+					var controller = new FitekinController(control);
+					var list = (DataListView)Field(control, "dlvData");
+					var import = (Button)Field(control, "btnImport");
+
+					controller.OnLoadData();
+					controller.LoadData(new DateTime(2026, 3, 6));
+					var deadline = DateTime.UtcNow.AddSeconds(30);
+					// The list is filled, then the import button enabled, once the rows are in.
+					while (!import.Enabled && DateTime.UtcNow < deadline)
+					{
+						Application.DoEvents();
+					}
+
+					// 1002 (supplier S002) is listed; 1003's supplier S999 is not known, so it is skipped.
+					var rows = (List<ServiceInvoice>)((BindingSource)list.DataSource).DataSource;
+					var row = Assert.Single(rows);
+					Assert.Equal("WS-88", row.InvoiceNumber);
+					Assert.Equal("S002", row.Supplier.Code);
+					// Its accounting date 2025-12-30 is before the period start.
+					Assert.False(row.Export);
+					Assert.Equal(new[] { row }, list.DisabledObjects.Cast<ServiceInvoice>());
+				}
+			}
+		}
+	}
+}
