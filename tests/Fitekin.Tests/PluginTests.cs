@@ -24,9 +24,33 @@ namespace Fitekin.Tests
 	{
 		private static void SaveSetup(ConnectedClient client)
 		{
+			var suppliersAccount = client.Save(new Account(Guid.NewGuid()) { Code = "5410", NameLocal = "5410 Suppliers" });
 #pragma warning disable 618 // the server's setup object, as the server sends it
-			client.Save(new CafeSetup { Id = Guid.NewGuid(), PeriodStartDate = new DateTime(2026, 3, 1) });
+			client.Save(new CafeSetup
+			{
+				Id = Guid.NewGuid(),
+				PeriodStartDate = new DateTime(2026, 3, 1),
+				ChartOfAccounts = new ChartOfAccounts { SuppliersAccount = suppliersAccount }
+			});
 #pragma warning restore 618
+			Edition.CurrentEdition = BackVisualizationMode.BACK_OFFICE;
+			CompanySetup.INSTANCE.Department = new DepartmentEntity(Guid.NewGuid()) { DepartmentId = "D1", Conceptions = new List<Conception>() };
+		}
+
+		/// <summary>Opens the import page's control and loads the invoices of the date, waiting until they are listed.</summary>
+		private static List<ServiceInvoice> Load(FitekinUserControl control, FitekinController controller, DateTime date)
+		{
+			var list = (DataListView)Field(control, "dlvData");
+			var import = (Button)Field(control, "btnImport");
+			import.Enabled = false;
+			controller.LoadData(date);
+			var deadline = DateTime.UtcNow.AddSeconds(30);
+			// The list is filled, then the import button enabled, once the rows are in.
+			while (!import.Enabled && DateTime.UtcNow < deadline)
+			{
+				Application.DoEvents();
+			}
+			return (List<ServiceInvoice>)((BindingSource)list.DataSource).DataSource;
 		}
 
 		private static object Field(FitekinUserControl control, string name)
@@ -56,28 +80,18 @@ namespace Fitekin.Tests
 			using (new InvoiceService())
 			{
 				SaveSetup(client);
-				Edition.CurrentEdition = BackVisualizationMode.BACK_OFFICE;
-				CompanySetup.INSTANCE.Department = new DepartmentEntity(Guid.NewGuid()) { DepartmentId = "D1" };
 				client.Save(new User(Guid.NewGuid()) { NameLocal = "Window Service", Code = "S002", UserType = UserType.SUPPLIER });
 
 				using (var control = new FitekinUserControl())
 				{
 					control.CreateControl();
 					var controller = new FitekinController(control);
-					var list = (DataListView)Field(control, "dlvData");
-					var import = (Button)Field(control, "btnImport");
-
 					controller.OnLoadData();
-					controller.LoadData(new DateTime(2026, 3, 6));
-					var deadline = DateTime.UtcNow.AddSeconds(30);
-					// The list is filled, then the import button enabled, once the rows are in.
-					while (!import.Enabled && DateTime.UtcNow < deadline)
-					{
-						Application.DoEvents();
-					}
+					var list = (DataListView)Field(control, "dlvData");
+
+					var rows = Load(control, controller, new DateTime(2026, 3, 6));
 
 					// 1002 (supplier S002) is listed; 1003's supplier S999 is not known, so it is skipped.
-					var rows = (List<ServiceInvoice>)((BindingSource)list.DataSource).DataSource;
 					var row = Assert.Single(rows);
 					Assert.Equal("WS-88", row.InvoiceNumber);
 					Assert.Equal("S002", row.Supplier.Code);
