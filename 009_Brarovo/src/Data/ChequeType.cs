@@ -10,6 +10,7 @@ namespace Brarovo.Data
         private decimal __Value;
 
         public static readonly ChequeType BILL = new ChequeType("BILL");
+        public static readonly ChequeType BRARATROCARD = new ChequeType("BRARATROCARD");
         public static readonly ChequeType CASH = new ChequeType("CASH");
         public static readonly ChequeType CASH_MEMO = new ChequeType("CASH_MEMO");
         public static readonly ChequeType DELIVERY_BILL = new ChequeType("DELIVERY_BILL");

@@ -1473,7 +1473,7 @@ namespace Brarovo.UI.Editions
 		{
 			get
 			{
-				return new MenuPermItem(Properties.CommonBackOfficeResources.NavigationPanelMenuItemElectronicOrder, () => SafeBrowserOpener.OpenBraratroWeb(BraratroWebLinkType.OneOfficeIikowebMy), EnumerableExtensions.AsSequence(Permission.CAN_CREATE_EXTERNAL_ORDERS));
+				return new MenuPermItem(Properties.CommonBackOfficeResources.NavigationPanelMenuItemElectronicOrder, () => SafeBrowserOpener.OpenBraratroWeb(BraratroWebLinkType.OneOfficeBraratrowebMy), EnumerableExtensions.AsSequence(Permission.CAN_CREATE_EXTERNAL_ORDERS));
 			}
 		}
 

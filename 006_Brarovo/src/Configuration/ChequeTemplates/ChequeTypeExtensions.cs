@@ -45,7 +45,7 @@ namespace Brarovo.Configuration.ChequeTemplates
 				return Templates.DeliveryBillCheque;
 			if (chequeType == ChequeType.DELIVERY_STICKER)
 				return Templates.DeliverySticker;
-			if (chequeType == ChequeType.IIKOCARD)
+			if (chequeType == ChequeType.BRARATROCARD)
 				return Templates.BraratroCard;
 			if (chequeType == ChequeType.PRICE_TICKET)
 				return Templates.PriceTicket;
@@ -126,9 +126,8 @@ namespace Brarovo.Configuration.ChequeTemplates
 				case "PriceTicket":
 					return ChequeType.PRICE_TICKET;
 
-				// "BraratroCard" maps to IIKOCARD; the names differ on purpose here.
 				case "BraratroCard":
-					return ChequeType.IIKOCARD;
+					return ChequeType.BRARATROCARD;
 
 				case "TablesReserve":
 					return ChequeType.TABLES_RESERVE;
@@ -239,7 +238,7 @@ namespace Brarovo.Configuration.ChequeTemplates
 			ChequeType.CASH_MEMO,
 			ChequeType.DELIVERY_BILL,
 			ChequeType.DELIVERY_STICKER,
-			ChequeType.IIKOCARD,
+			ChequeType.BRARATROCARD,
 			ChequeType.PRICE_TICKET,
 			ChequeType.SERVICE,
 			ChequeType.TABLES_RESERVE

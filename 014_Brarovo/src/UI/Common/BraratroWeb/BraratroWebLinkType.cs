@@ -9,6 +9,7 @@ namespace Brarovo.UI.Common.BraratroWeb
         SalesForecast,
         CookingPlan,
         Reports,
-        BraratroTransport
+        BraratroTransport,
+        OneOfficeBraratrowebMy
     }
 }
