@@ -11,6 +11,7 @@ using Brarovo.UI.Common.Helpers;
 
 namespace TelteBex
 {
+    using GuiCommon = Brarovo.GuiCommon;
     public partial class MasterServerConnection : XtraForm
     {
         private const string DEFAULT_CHAIN_URL = "http://localhost:9080/brarovo";

@@ -401,7 +401,7 @@ namespace Brarovo.UI
                 // When the main form itself is active, the controls to search come from the
                 // current tab rather than from the form, because the tabs live inside the main
                 // form.
-                var activeForm = Form.ActiveForm != MainFormInstance.MainForm ? Form.ActiveForm : TabManager.INSTANCE.GetCurrentControl();
+                Control activeForm = Form.ActiveForm != MainFormInstance.MainForm ? Form.ActiveForm : TabManager.INSTANCE.GetCurrentControl();
                 if (activeForm == null)
                     return false;
 

@@ -12,14 +12,23 @@ namespace Brarovo.Data
 	{
 		private readonly RemoteMethodCaller getAnnouncementsOfficeCaller;
 
+		private readonly RemoteMethodCaller saveAnnouncementsCaller;
+
 		internal AnnouncementService()
 		{
 			getAnnouncementsOfficeCaller = new RemoteMethodCaller("announcement", "getAnnouncementsOffice");
+			saveAnnouncementsCaller = new RemoteMethodCaller("announcement", "saveAnnouncements");
+			saveAnnouncementsCaller.AddArg("announcements", typeof(List<Announcement>));
 		}
 
-		public IServiceMethodCall<object> GetAnnouncementsOffice()
+		public IServiceMethodCall<List<Announcement>> GetAnnouncementsOffice()
 		{
-			return getAnnouncementsOfficeCaller.CreateCall<object>(new object[0]);
+			return getAnnouncementsOfficeCaller.CreateCall<List<Announcement>>(new object[0]);
+		}
+	
+		public IServiceMethodCall<object> SaveAnnouncements(List<Announcement> announcements)
+		{
+			return saveAnnouncementsCaller.CreateCall<object>(new object[] { announcements });
 		}
 	}
 }

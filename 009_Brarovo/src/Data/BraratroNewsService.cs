@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Brarovo.Framework.Data;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
 
 namespace Brarovo.Data
@@ -15,10 +16,10 @@ namespace Brarovo.Data
 		internal BraratroNewsService()
 		{
 			saveNewsCaller = new RemoteMethodCaller("braratroNews", "saveNews");
-			saveNewsCaller.AddArg("arg0", typeof(object));
+			saveNewsCaller.AddArg("arg0", typeof(List<ByValue<BraratroNewsItem>>));
 		}
 
-		public IServiceMethodCall<object> SaveNews(object arg0)
+		public IServiceMethodCall<object> SaveNews(List<ByValue<BraratroNewsItem>> arg0)
 		{
 			return saveNewsCaller.CreateCall<object>(new object[] { arg0 });
 		}

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
+using Brarovo.Framework.Common.Currency;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("Corporation")]
-    public class Corporation : CorporatedEntity
+    public class Corporation : CorporatedEntity, ICurrencyProvider
     {
         private VatAccounting vatAccounting;
 
@@ -35,11 +36,11 @@ namespace Brarovo.Data
 
         private DateFormatSettings dateFormatSettings = new DateFormatSettings();
 
-        private object currency;
+        private ICurrency currency;
 
         private object courseCustomNames;
 
-        private object backgroundImage;
+        private SavedImageInfo backgroundImage;
 
         private object addressShowTypeSettings;
 
@@ -59,7 +60,7 @@ namespace Brarovo.Data
             set { addressShowTypeSettings = value; }
         }
 
-        public object BackgroundImage
+        public SavedImageInfo BackgroundImage
         {
             get { return backgroundImage; }
             set { backgroundImage = value; }
@@ -71,7 +72,7 @@ namespace Brarovo.Data
             set { courseCustomNames = value; }
         }
 
-        public object Currency
+        public ICurrency Currency
         {
             get { return currency; }
             set { currency = value; }

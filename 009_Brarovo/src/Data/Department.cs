@@ -17,8 +17,6 @@ namespace Brarovo.Data
 
         private bool isCallCenter;
 
-        private SavedImageInfo background;
-
         // Защищенный конструктор только для ORM.
         protected Department()
         {
@@ -31,12 +29,6 @@ namespace Brarovo.Data
 
         public Department(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11, object arg12, object arg13, object arg14, object arg15, object arg16, object arg17, object arg18, object arg19, object arg20)
         {
-        }
-
-        public SavedImageInfo Background
-        {
-            get { return background; }
-            set { background = value; }
         }
 
         public bool ContainsKey(object arg0)

@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private Account vatAccumulator;
 
+        private SavedImageInfo background;
+
         private bool usePeriodClosingDate;
 
         private object scheduleInternal;
@@ -55,7 +57,8 @@ namespace Brarovo.Data
 
         private object accountingMethod;
 
-        public static readonly DepartmentEntity ALL_DEPARTMENT_ENTITIES = new DepartmentEntity();
+        /// <summary>The caption that stands for every department of the chain.</summary>
+        public const string ALL_DEPARTMENT_ENTITIES = "All departments";
 
         // Защищенный конструктор только для ORM.
         protected DepartmentEntity()
@@ -229,6 +232,13 @@ namespace Brarovo.Data
         {
             get { return vatAccumulator; }
             set { vatAccumulator = value; }
+        }
+
+        /// <summary>The back office's background picture of the department, kept in the server's image store.</summary>
+        public SavedImageInfo Background
+        {
+            get { return background; }
+            set { background = value; }
         }
     }
 }

@@ -10,6 +10,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IAnnouncementService
 	{
-		IServiceMethodCall<object> GetAnnouncementsOffice();
+		IServiceMethodCall<List<Announcement>> GetAnnouncementsOffice();
+
+		IServiceMethodCall<object> SaveAnnouncements(List<Announcement> announcements);
 	}
 }

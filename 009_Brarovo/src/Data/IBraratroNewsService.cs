@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Brarovo.Framework.Data;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
 
 namespace Brarovo.Data
@@ -10,6 +11,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IBraratroNewsService
 	{
-		IServiceMethodCall<object> SaveNews(object arg0);
+		IServiceMethodCall<object> SaveNews(List<ByValue<BraratroNewsItem>> arg0);
 	}
 }

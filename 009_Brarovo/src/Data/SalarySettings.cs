@@ -4,16 +4,15 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [DataClass("SalarySettings")]
-    public class SalarySettings
+    [RootEntity, DataClass("SalarySettings")]
+    public class SalarySettings : PersistedEntity
     {
         private object workingHoursPerMonth;
 
         private object strictScheduleCheck;
 
-        private object strictDepartmentCheck;
+        private bool strictDepartmentCheck;
 
-        private object settings;
 
         private DateTime? salaryPeriodClosingDate;
 
@@ -55,13 +54,13 @@ namespace Brarovo.Data
             set { salaryPeriodClosingDate = value; }
         }
 
-        public object Settings
+        /// <summary>The company's salary settings as the entity cache holds them; new (empty) ones before they are loaded.</summary>
+        public static SalarySettings Settings
         {
-            get { return settings; }
-            set { settings = value; }
+            get { return EntityManager.INSTANCE.GetSingleton<SalarySettings>() ?? new SalarySettings(); }
         }
 
-        public object StrictDepartmentCheck
+        public bool StrictDepartmentCheck
         {
             get { return strictDepartmentCheck; }
             set { strictDepartmentCheck = value; }

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("SystemDiagnosticsResult")]
     public class SystemDiagnosticsResult
     {
-        private object watchdogErrorsAndWarnings;
+        private ICollection<CheckResult> watchdogErrorsAndWarnings;
 
         private bool warnWriteOffDocuments;
 
@@ -101,7 +101,7 @@ namespace Brarovo.Data
             set { warnWriteOffDocuments = value; }
         }
 
-        public object WatchdogErrorsAndWarnings
+        public ICollection<CheckResult> WatchdogErrorsAndWarnings
         {
             get { return watchdogErrorsAndWarnings; }
             set { watchdogErrorsAndWarnings = value; }

@@ -16,7 +16,9 @@ namespace Brarovo.Data
 	{
 		private static readonly log4net.ILog Log = log4net.LogManager.GetLogger(typeof(UpdateManager));
 
-		public static readonly UpdateManager INSTANCE = new UpdateManager();
+		private static UpdateManager instance = new UpdateManager();
+
+		public static UpdateManager INSTANCE => instance;
 
 		private static readonly TimeSpan Period = TimeSpan.FromSeconds(1);
 
@@ -42,6 +44,14 @@ namespace Brarovo.Data
 
 		/// <summary>(true, reason) when the server stopped answering, (false, null) when it answers again.</summary>
 		public event AsyncErrorHandler ConnectionStatusChanged;
+
+		/// <summary>Stops the current manager and puts a new one in its place (after a logout); handlers of the old one no longer fire.</summary>
+		public static void ResetInstance()
+		{
+			var old = instance;
+			instance = new UpdateManager();
+			old.StopListen();
+		}
 
 		/// <summary>Starts asking the server for changes, every second until StopListen.</summary>
 		public void BeginListen()

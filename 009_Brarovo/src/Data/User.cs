@@ -160,6 +160,9 @@ namespace Brarovo.Data
             return default(object);
         }
 
+        /// <summary>The departments the user answers for (with the assigned ones they pass the strict department check).</summary>
+        public HashSet<DepartmentEntity> ResponsibilityDepartments { get; set; }
+
         public HashSet<DepartmentEntity> AssignedToDepartments
         {
             get { return assignedToDepartments; }

@@ -30,13 +30,13 @@ using Brarovo.Licensing.Core;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Dialogs;
-using Brarovo.UI.Managers;
 using Brarovo.UI.StartPage;
 using Settings = Brarovo.Common.Properties.Settings;
 using MenuItem = Brarovo.BackApi.Core.MenuItem;
 using CommonBackOfficeResources = Brarovo.UI.Properties.CommonBackOfficeResources;
 using TabManager = Brarovo.Framework.UI.Common.TabManager;
 using Brarovo.UI.Editions;
+using Container = System.ComponentModel.Container;
 
 #pragma warning disable 110
 namespace Brarovo.UI.Editions {

@@ -20,6 +20,7 @@ using Brarovo.UI.Properties;
 using ParagraphAlignment = DevExpress.XtraRichEdit.API.Native.ParagraphAlignment;
 using ParagraphLineSpacing = DevExpress.XtraRichEdit.API.Native.ParagraphLineSpacing;
 using Document = DevExpress.XtraRichEdit.API.Native.Document;
+using Table = DevExpress.XtraRichEdit.API.Native.Table;
 
 namespace Brarovo.UI.StartPage {
 

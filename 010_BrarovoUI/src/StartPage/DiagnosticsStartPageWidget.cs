@@ -16,6 +16,7 @@ using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Properties;
 using Resources = Brarovo.GuiCommon.Properties.Resources;
 using Brarovo.UI.StartupDiagnostics;
+using Table = DevExpress.XtraRichEdit.API.Native.Table;
 
 namespace Brarovo.UI.StartPage
 {

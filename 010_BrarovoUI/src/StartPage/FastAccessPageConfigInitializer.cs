@@ -9,6 +9,7 @@ using Brarovo.Common;
 using Brarovo.Data;
 using Brarovo.UI.Editions;
 using Brarovo.Framework.Common;
+using BrarovoLocale = Brarovo.Common.BrarovoLocale;
 
 namespace Brarovo.UI.StartPage
 {

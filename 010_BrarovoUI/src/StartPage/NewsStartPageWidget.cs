@@ -22,6 +22,7 @@ using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Properties;
+using Table = DevExpress.XtraRichEdit.API.Native.Table;
 #pragma warning disable 618
 
 namespace Brarovo.UI.StartPage

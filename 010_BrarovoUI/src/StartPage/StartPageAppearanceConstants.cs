@@ -198,5 +198,13 @@ namespace Brarovo.UI.StartPage
 
             public const int Thick = 12;
         }
+
+        public static class ReleaseNotes
+        {
+            /// <summary>The message shown in place of missing release notes.</summary>
+            public static readonly Color ErrorColor = Color.Gray;
+
+            public static readonly Font ErrorFont = new Font("Calibri", 14f);
+        }
     }
 }

@@ -180,7 +180,7 @@ namespace Brarovo.UI.StartPage {
         public void SetRichEditToMaximum() {
             richEditControl.BeginUpdate();
             try {
-                richEditControl.AutoSizeMode = AutoSizeMode.None;
+                richEditControl.AutoSizeMode = DevExpress.XtraRichEdit.AutoSizeMode.None;
                 richEditControl.Height = Height - richEditControl.Top;
                 richEditControl.Anchor = (AnchorStyles.Left | AnchorStyles.Right) | AnchorStyles.Top | AnchorStyles.Bottom;
             } finally {

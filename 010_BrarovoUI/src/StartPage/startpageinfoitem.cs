@@ -41,6 +41,13 @@ namespace Brarovo.UI.StartPage
             : this(header, details, new ItemLink(linkText, linkAction), headerColor, picture, date)
         { }
 
+        /// <summary>
+        /// A news item: the link button carries its own label; no url gives no link.
+        /// </summary>
+        public StartPageInfoItem(string header, string details, string link, Image picture, DateTime? date, int priority, string buttonLabel)
+            : this(header, details, buttonLabel, link, null, picture, date, priority)
+        { }
+
         public IList<ItemLink> Links
         {
             get { return links; }
@@ -103,10 +110,10 @@ namespace Brarovo.UI.StartPage
                 Text = linkText;
             }
 
-            public ItemLink(string linkText, Action linkAction)
+            public ItemLink(string linkText, Action action)
             {
                 Text = linkText;
-                Action = linkAction;
+                Action = action;
             }
 
             public string Url

@@ -14,7 +14,6 @@ using Brarovo.UI.Common;
 using Brarovo.UI.MedicalBook;
 using Brarovo.Common.Ui;
 using Brarovo.UI.StartupDiagnostics;
-using D = Brarovo.UI.BackDialogs;
 
 namespace Brarovo.UI.StartupDiagnostics
 {

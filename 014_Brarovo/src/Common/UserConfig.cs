@@ -24,6 +24,9 @@ namespace Brarovo.Common
 		[XmlElement("ShowStartPageAfterLogin")]
 		public bool showStartPageAfterLogin = true;
 
+		[XmlElement("ShowReleaseNotesAfterLaunch")]
+		public bool showReleaseNotesAfterLaunch = true;
+
 		[XmlArray("StartPageFavouriteMenuItems")]
 		public SynchronizedCollection<UserStartPageTileMenuItem> favouriteMenuItems;
 
@@ -110,6 +113,13 @@ namespace Brarovo.Common
 		public IList<UserStartPageMenuUsageStatsItem> MostUsedMenuItems
 		{
 			get { return mostUsedMenuItems; }
+		}
+
+		[XmlIgnore]
+		public bool ShowReleaseNotesAfterLaunch
+		{
+			get { return showReleaseNotesAfterLaunch; }
+			set { showReleaseNotesAfterLaunch = value; }
 		}
 
 		[XmlIgnore]

@@ -4,5 +4,8 @@ namespace DevExpress.Utils
     public interface ISearchControlClient
     {
         global::DevExpress.Utils.SearchControlProviderBase CreateSearchProvider();
+        void ApplyFindFilter(global::DevExpress.Utils.SearchInfoBase searchInfo);
+        void SetSearchControl(global::DevExpress.Utils.ISearchControl searchControl);
+        bool IsAttachedToSearchControl { get; }
     }
 }

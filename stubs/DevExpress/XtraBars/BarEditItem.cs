@@ -4,7 +4,7 @@ namespace DevExpress.XtraBars
     public class BarEditItem : DevExpress.XtraBars.BarItem
     {
         public event global::System.EventHandler EditValueChanged;
-        public global::DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit Edit { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
         public global::System.Drawing.Color? EditValue { get; set; }
     }
 }

@@ -3,10 +3,26 @@ namespace DevExpress.XtraEditors
 {
     public class TileGroup
     {
+        private bool visible = true;
+
+        public TileGroup()
+        {
+            Items = new TileGroupItems(this);
+        }
+
+        public TileControl Control { get; internal set; }
         public string Name { get; set; }
-        public bool Visible { get; set; }
-        private global::DevExpress.XtraEditors.TileGroupItems itemsValue;
-        public global::DevExpress.XtraEditors.TileGroupItems Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraEditors.TileGroupItems()); set => itemsValue = value; }
         public string Text { get; set; }
+        public TileGroupItems Items { get; }
+
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                visible = value;
+                Control?.OnContentChanged();
+            }
+        }
     }
 }

@@ -3,8 +3,8 @@ namespace DevExpress.XtraEditors
 {
     public class TileItemElement
     {
-        private global::DevExpress.Utils.AppearanceObject appearanceValue;
-        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
-        public global::DevExpress.XtraEditors.TileItemContentAlignment TextAlignment { get; set; }
+        public string Text { get; set; }
+        public AppearanceObjectSet Appearance { get; } = new AppearanceObjectSet();
+        public TileItemContentAlignment TextAlignment { get; set; }
     }
 }

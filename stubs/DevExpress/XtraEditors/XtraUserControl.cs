@@ -6,6 +6,9 @@ namespace DevExpress.XtraEditors
         private global::DevExpress.Utils.AppearanceObject appearance;
         /// <summary>The control's look; kept, not drawn.</summary>
         public global::DevExpress.Utils.AppearanceObject Appearance => appearance ?? (appearance = new global::DevExpress.Utils.AppearanceObject());
+        private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel;
+        /// <summary>The control's skin settings; kept, not drawn.</summary>
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel => lookAndFeel ?? (lookAndFeel = new global::DevExpress.LookAndFeel.UserLookAndFeel());
         protected virtual bool IsInvoiceVersionSupportsMarks { get; set; }
     }
 }

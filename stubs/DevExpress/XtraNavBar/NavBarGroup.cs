@@ -1,16 +1,51 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+using System.Collections.Generic;
+using System.Linq;
+
 namespace DevExpress.XtraNavBar
 {
     public class NavBarGroup
     {
-        public bool Expanded { get; set; }
-        public string Hint { get; set; }
+        private bool expanded;
+        private bool visible = true;
+
+        public NavBarGroup()
+        {
+            ItemLinks = new NavBarItemLinkCollection(this);
+        }
+
+        public NavBarControl NavBar { get; internal set; }
+        public string Name { get; set; }
         public string Caption { get; set; }
+        public string Hint { get; set; }
         public object Tag { get; set; }
-        private global::DevExpress.XtraBars.BarItemLinkCollection itemLinksValue;
-        public global::DevExpress.XtraBars.BarItemLinkCollection ItemLinks { get => itemLinksValue ?? (itemLinksValue = new global::DevExpress.XtraBars.BarItemLinkCollection()); set => itemLinksValue = value; }
-        public bool Visible { get; set; }
-        private global::DevExpress.XtraNavBar.NavBarGroupVisibleItemLinks visibleItemLinksValue;
-        public global::DevExpress.XtraNavBar.NavBarGroupVisibleItemLinks VisibleItemLinks { get => visibleItemLinksValue ?? (visibleItemLinksValue = new global::DevExpress.XtraNavBar.NavBarGroupVisibleItemLinks()); set => visibleItemLinksValue = value; }
+        public System.Drawing.Image SmallImage { get; set; }
+        public NavBarGroupStyle GroupStyle { get; set; }
+        public NavBarItemLinkCollection ItemLinks { get; }
+
+        /// <summary>The links whose item is visible.</summary>
+        public IList<NavBarItemLink> VisibleItemLinks => ItemLinks.Where(l => l.Visible).ToList();
+
+        public bool Expanded
+        {
+            get { return expanded; }
+            set
+            {
+                if (expanded == value)
+                    return;
+                expanded = value;
+                NavBar?.OnGroupExpandedChanged(this);
+            }
+        }
+
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                visible = value;
+                NavBar?.OnContentChanged();
+            }
+        }
     }
 }

@@ -3,6 +3,11 @@ namespace DevExpress.XtraNavBar
 {
     public class NavBarGroupEventArgs : System.EventArgs
     {
-        public global::DevExpress.XtraNavBar.NavBarGroup Group { get; set; }
+        public NavBarGroupEventArgs(NavBarGroup group)
+        {
+            Group = group;
+        }
+
+        public NavBarGroup Group { get; }
     }
 }

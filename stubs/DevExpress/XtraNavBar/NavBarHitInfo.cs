@@ -3,11 +3,11 @@ namespace DevExpress.XtraNavBar
 {
     public class NavBarHitInfo
     {
-        public global::DevExpress.XtraNavBar.NavBarGroup Group { get; set; }
+        public NavBarGroup Group { get; set; }
         public bool InGroupButton { get; set; }
         public bool InGroupCaption { get; set; }
-        public object HitTest { get; set; }
-        public global::DevExpress.XtraNavBar.NavBarItemLink Link { get; set; }
+        public NavBarHitTest HitTest { get; set; }
+        public NavBarItemLink Link { get; set; }
         public bool InLink { get; set; }
     }
 }

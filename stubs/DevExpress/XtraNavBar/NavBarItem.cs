@@ -1,12 +1,28 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+using System.Collections.Generic;
+
 namespace DevExpress.XtraNavBar
 {
     public class NavBarItem
     {
-        public bool Enabled { get; set; }
-        private global::DevExpress.XtraNavBar.NavBarItemCaption captionValue;
-        public global::DevExpress.XtraNavBar.NavBarItemCaption Caption { get => captionValue ?? (captionValue = new global::DevExpress.XtraNavBar.NavBarItemCaption()); set => captionValue = value; }
+        private bool visible = true;
+
+        public string Name { get; set; }
+        public string Caption { get; set; }
         public object Tag { get; set; }
-        public bool Visible { get; set; }
+        public bool Enabled { get; set; } = true;
+        public System.Drawing.Image SmallImage { get; set; }
+        public List<NavBarItemLink> Links { get; } = new List<NavBarItemLink>();
+
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                visible = value;
+                foreach (var link in Links)
+                    link.Group.NavBar?.OnContentChanged();
+            }
+        }
     }
 }

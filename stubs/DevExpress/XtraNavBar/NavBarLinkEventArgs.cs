@@ -3,7 +3,11 @@ namespace DevExpress.XtraNavBar
 {
     public class NavBarLinkEventArgs : System.EventArgs
     {
-        private global::DevExpress.XtraNavBar.NavBarLinkEventArgsLink linkValue;
-        public global::DevExpress.XtraNavBar.NavBarLinkEventArgsLink Link { get => linkValue ?? (linkValue = new global::DevExpress.XtraNavBar.NavBarLinkEventArgsLink()); set => linkValue = value; }
+        public NavBarLinkEventArgs(NavBarItemLink link)
+        {
+            Link = link;
+        }
+
+        public NavBarItemLink Link { get; }
     }
 }

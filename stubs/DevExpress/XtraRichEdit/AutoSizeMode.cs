@@ -3,6 +3,7 @@ namespace DevExpress.XtraRichEdit
 {
     public enum AutoSizeMode
     {
+        None,
         Vertical,
     }
 }

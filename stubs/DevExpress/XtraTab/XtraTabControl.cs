@@ -72,6 +72,8 @@ namespace DevExpress.XtraTab
             return info;
         }
         public event DevExpress.XtraTab.ViewInfo.CustomHeaderButtonEventHandler CustomHeaderButtonClick;
+        /// <summary>Buttons of the tab header (close and the like); kept, not drawn.</summary>
+        public System.Collections.Generic.List<global::DevExpress.XtraEditors.ButtonPanel.BaseButton> CustomHeaderButtons { get; } = new System.Collections.Generic.List<global::DevExpress.XtraEditors.ButtonPanel.BaseButton>();
         public event System.EventHandler CloseButtonClick;
         /// <summary>Raises CloseButtonClick for the page, as a click on its close button does.</summary>
         public void PerformCloseButtonClick(global::DevExpress.XtraTab.XtraTabPage page)

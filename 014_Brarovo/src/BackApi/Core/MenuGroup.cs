@@ -24,5 +24,8 @@ namespace Brarovo.BackApi.Core
         public BaseMenuItem[] Items { get; set; }
 
         public Image Icon { get; set; }
+
+        /// <summary>The colour of this group's tiles on the fast access page, unless a tile has its own.</summary>
+        public Color? DefaultStartPageTileItemsColor { get; set; }
     }
 }

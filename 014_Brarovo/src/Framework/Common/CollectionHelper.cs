@@ -32,5 +32,25 @@ namespace Brarovo.Framework.Common
                 collection.Remove(item);
             }
         }
+    
+        /// <summary>Removes every item that matches the condition; returns how many went.</summary>
+        public static int RemoveAll<T>(this ICollection<T> collection, System.Func<T, bool> match)
+        {
+            var matched = new List<T>();
+            foreach (var item in collection)
+            {
+                if (match(item))
+                    matched.Add(item);
+            }
+            RemoveAll(collection, matched);
+            return matched.Count;
+        }
+
+        /// <summary>Sorts the list in place by the key, in ascending order (equal keys keep no particular order).</summary>
+        public static void Sort<T, TKey>(this List<T> list, System.Func<T, TKey> keySelector)
+        {
+            var comparer = Comparer<TKey>.Default;
+            list.Sort((x, y) => comparer.Compare(keySelector(x), keySelector(y)));
+        }
     }
 }

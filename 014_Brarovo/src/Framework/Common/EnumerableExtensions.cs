@@ -119,5 +119,20 @@ namespace Brarovo.Framework.Common
         {
             return items.Skip(index);
         }
+
+        /// <summary>The position of the first item that matches, -1 when none does.</summary>
+        public static int IndexOf<T>(this IEnumerable<T> items, Func<T, bool> match)
+        {
+            var index = 0;
+            foreach (var current in items)
+            {
+                if (match(current))
+                {
+                    return index;
+                }
+                index++;
+            }
+            return -1;
+        }
     }
 }

@@ -86,5 +86,12 @@ namespace Brarovo.Framework.Common
                 ? value.Substring(0, maxLength)
                 : value.Substring(0, maxLength - ellipsis.Length) + ellipsis;
         }
+
+        /// <summary>Adds the given number of spaces around the text, half before it (rounded down) and the rest after it.</summary>
+        public static string PadBoth(this string text, int padding)
+        {
+            var left = padding / 2;
+            return new string(' ', left) + text + new string(' ', padding - left);
+        }
     }
 }

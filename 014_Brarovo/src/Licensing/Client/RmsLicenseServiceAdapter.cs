@@ -7,7 +7,7 @@ namespace Brarovo.Licensing.Client
 	/// Joins the licence client to the server's licence service: hands over newer licence
 	/// information and gives seats back.
 	/// </summary>
-	public abstract class RmsLicenseServiceAdapter
+	public abstract class RmsLicenseServiceAdapter : IDisposable
 	{
 		private readonly ILicenseServiceClient client;
 
@@ -41,5 +41,17 @@ namespace Brarovo.Licensing.Client
 		}
 
 		public abstract bool GetDeveloperSandboxModeInfo();
+
+		/// <summary>Gives the held seats back when the program ends; a server that no longer answers keeps them until they time out.</summary>
+		public virtual void Dispose()
+		{
+			try
+			{
+				ReleaseConnections(TimeSpan.FromSeconds(5));
+			}
+			catch (Exception)
+			{
+			}
+		}
 	}
 }

@@ -19,7 +19,8 @@ namespace DevExpress.XtraBars.Docking
         public global::DevExpress.XtraBars.Docking.DockManagerTopZIndexControls TopZIndexControls { get => topZIndexControlsValue ?? (topZIndexControlsValue = new global::DevExpress.XtraBars.Docking.DockManagerTopZIndexControls()); set => topZIndexControlsValue = value; }
         private global::DevExpress.XtraBars.Docking.DockManagerRootPanels rootPanelsValue;
         public global::DevExpress.XtraBars.Docking.DockManagerRootPanels RootPanels { get => rootPanelsValue ?? (rootPanelsValue = new global::DevExpress.XtraBars.Docking.DockManagerRootPanels()); set => rootPanelsValue = value; }
-        public object Form { get; set; }
-        public DockManager(global::System.ComponentModel.IContainer components) { }
+        public System.Windows.Forms.Control Form { get; set; }
+        public DockManager() { }
+        public DockManager(global::System.ComponentModel.IContainer components) { components?.Add(this); }
     }
 }

@@ -1,8 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraBars.Docking
 {
-    public class DockPanelCustomHeaderButtons
+    public class DockPanelCustomHeaderButtons : System.Collections.Generic.List<global::DevExpress.XtraBars.Docking2010.IButton>
     {
-        public void AddRange(global::DevExpress.XtraBars.Docking2010.IButton[] iButton) { }
     }
 }

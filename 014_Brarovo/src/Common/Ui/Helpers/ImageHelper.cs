@@ -51,5 +51,22 @@ namespace Brarovo.Common.Ui.Helpers
                 return Convert.ToBase64String(stream.ToArray());
             }
         }
+
+        /// <summary>
+        /// The image saved in the given format; null for no image.
+        /// </summary>
+        public static byte[] ToBytes(this Image image, ImageFormat format)
+        {
+            if (image == null)
+            {
+                return null;
+            }
+
+            using (var stream = new MemoryStream())
+            {
+                image.Save(stream, format);
+                return stream.ToArray();
+            }
+        }
     }
 }

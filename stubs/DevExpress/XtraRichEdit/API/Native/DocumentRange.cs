@@ -3,6 +3,15 @@ namespace DevExpress.XtraRichEdit.API.Native
 {
     public class DocumentRange
     {
-        public global::DevExpress.XtraRichEdit.API.Native.DocumentPosition End { get; set; }
+        internal DocumentRange(DocumentPosition start, DocumentPosition end)
+        {
+            Start = start;
+            End = end;
+        }
+
+        public DocumentPosition Start { get; }
+        public DocumentPosition End { get; }
+        public int Length => End.ToInt() - Start.ToInt();
+        internal bool Contains(int offset) => offset >= Start.ToInt() && offset < End.ToInt();
     }
 }

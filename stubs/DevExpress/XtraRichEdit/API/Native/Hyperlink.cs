@@ -3,6 +3,12 @@ namespace DevExpress.XtraRichEdit.API.Native
 {
     public class Hyperlink
     {
+        internal Hyperlink(DocumentRange range)
+        {
+            Range = range;
+        }
+
+        public DocumentRange Range { get; }
         public string NavigateUri { get; set; }
     }
 }

@@ -1,7 +1,10 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    public class DocumentRangeEnd
+    public enum TableCellVerticalAlignment
     {
+        Top,
+        Center,
+        Bottom
     }
 }

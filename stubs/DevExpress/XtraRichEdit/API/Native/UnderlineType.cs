@@ -1,7 +1,9 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
-namespace DevExpress.XtraNavBar
+namespace DevExpress.XtraRichEdit.API.Native
 {
-    public class NavBarItemLinkCaption
+    public enum UnderlineType
     {
+        None,
+        Single
     }
 }

@@ -1,8 +1,10 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraNavBar
 {
-    public class NavBarGroupVisibleItemLinks
+    public enum NavBarHitTest
     {
-        public int Count { get; set; }
+        None,
+        GroupCaption,
+        Link,
     }
 }

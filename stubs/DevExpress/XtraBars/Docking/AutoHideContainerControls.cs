@@ -1,8 +1,0 @@
-// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
-namespace DevExpress.XtraBars.Docking
-{
-    public class AutoHideContainerControls
-    {
-        public void Add(global::DevExpress.XtraBars.Docking.DockPanel navPanel) { }
-    }
-}

@@ -1,7 +1,0 @@
-// Stand-in for the DevExpress WinForms library (not served by NuGet): this namespace is named by the client's using directives only.
-namespace DevExpress.XtraSplashScreen
-{
-    internal static class NamespaceAnchor
-    {
-    }
-}
