@@ -70,3 +70,39 @@ namespace Brarovo.CefGlue
     {
     }
 }
+
+// The front plug-in API and the front/office common libraries: 014 BrarovoCompletionModels.cs
+namespace Brarovo.Front.Api.Data.Common
+{
+    internal static class Placeholder
+    {
+    }
+}
+
+namespace Brarovo.Front.Api.Por.Data.Common
+{
+    internal static class Placeholder
+    {
+    }
+}
+
+namespace Brarovo.FrontCommon.WebAPI.BrarovoApi
+{
+    internal static class Placeholder
+    {
+    }
+}
+
+namespace Brarovo.OfficeCommon
+{
+    internal static class Placeholder
+    {
+    }
+}
+
+namespace Brarovo.OfficeCommon.DataWrappers
+{
+    internal static class Placeholder
+    {
+    }
+}

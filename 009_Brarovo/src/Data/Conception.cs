@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private List<ProductGroup> productGroups;
 
-        private object noConception;
+        private static readonly Conception noConception = new Conception(Guid.Empty) { Name = "No conception", NameLocal = "No conception", IsNoConception = true };
 
         private string nameLocal;
 
@@ -57,10 +57,9 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
-        public object NoConception
+        public static Conception NoConception
         {
             get { return noConception; }
-            set { noConception = value; }
         }
 
         public List<ProductGroup> ProductGroups

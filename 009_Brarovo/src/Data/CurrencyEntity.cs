@@ -5,8 +5,28 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("CurrencyEntity")]
-    public class CurrencyEntity : PersistedEntity
+    public class CurrencyEntity : PersistedEntity, Brarovo.Framework.Common.Currency.ICurrency
     {
+        public string IsoName { get; set; }
+
+        public string ShortNameForGui { get; set; }
+
+        public string ShortName { get; set; }
+
+        public string CentName { get; set; }
+
+        public bool ShowFractionalPart { get; set; }
+
+        public bool ShowCurrency { get; set; }
+
+        public bool ShowCurrencyAfterSum { get; set; }
+
+        public List<int> Denominations { get; set; }
+
+        public decimal MinimumDenomination { get; set; }
+
+        public string Code { get; set; }
+
         // Защищенный конструктор только для ORM.
         protected CurrencyEntity()
         {

@@ -9,13 +9,13 @@ namespace Brarovo.Data
     {
         private bool system;
 
-        private int periodFilterOffset;
+        private int? periodFilterOffset;
 
         private EventsJournalPresetTimeFilter periodFilter;
 
         private string nameLocal;
 
-        private string name;
+        private LocalizableValue name;
 
         private bool isEventsSavingEnabled;
 
@@ -37,8 +37,11 @@ namespace Brarovo.Data
         {
         }
 
-        public EventsJournalPreset(object arg0, object arg1, object arg2)
+        public EventsJournalPreset(Guid id, LocalizableValue name, bool system)
+            : base(id)
         {
+            this.name = name;
+            this.system = system;
         }
 
         public HashSet<DepartmentEntity> Departments
@@ -71,7 +74,7 @@ namespace Brarovo.Data
             set { isEventsSavingEnabled = value; }
         }
 
-        public string Name
+        public LocalizableValue Name
         {
             get { return name; }
             set { name = value; }
@@ -79,7 +82,7 @@ namespace Brarovo.Data
 
         public string NameLocal
         {
-            get { return nameLocal; }
+            get { return nameLocal ?? (name == null ? null : name.ToString()); }
             set { nameLocal = value; }
         }
 
@@ -89,7 +92,7 @@ namespace Brarovo.Data
             set { periodFilter = value; }
         }
 
-        public int PeriodFilterOffset
+        public int? PeriodFilterOffset
         {
             get { return periodFilterOffset; }
             set { periodFilterOffset = value; }

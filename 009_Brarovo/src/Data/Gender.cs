@@ -7,7 +7,11 @@ namespace Brarovo.Data
     [DataClass("Gender")]
     public class Gender
     {
-        public static readonly Gender VALUES = new Gender("VALUES");
+        public static readonly Gender MALE = new Gender("MALE");
+        public static readonly Gender FEMALE = new Gender("FEMALE");
+        public static readonly Gender NOT_SPECIFIED = new Gender("NOT_SPECIFIED");
+
+        public static readonly Gender[] VALUES = { MALE, FEMALE, NOT_SPECIFIED };
 
         private readonly string name;
 

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [RootEntity, DataClass("ProductGroup")]
     public class ProductGroup : ProductTreeEntity
     {
-        private string _rootGroupName;
+        private static string _rootGroupName = "Root group";
 
         private object visibilityFilter;
 
@@ -223,7 +223,7 @@ namespace Brarovo.Data
             set { visibilityFilter = value; }
         }
 
-        public string rootGroupName
+        public static string rootGroupName
         {
             get { return _rootGroupName; }
             set { _rootGroupName = value; }

@@ -37,9 +37,22 @@ namespace Brarovo.Data
             set { defaultProductSize = value; }
         }
 
-        public object GetSizes(object arg0)
+        /// <summary>
+        /// The not deleted sizes of this scale by priority; with a product, without the sizes the
+        /// product has disabled.
+        /// </summary>
+        public IEnumerable<ProductSize> GetSizes(Product product)
         {
-            return default(object);
+            var disabled = product == null ? null : product.DisabledProductSizes;
+            var sizes = new List<ProductSize>();
+            foreach (var size in EntityManager.INSTANCE.GetAllNotDeleted<ProductSize>())
+            {
+                var sizeScale = size.Scale ?? size.ProductScale;
+                if (sizeScale != null && sizeScale.Id == Id && (disabled == null || !disabled.Contains(size.Id)))
+                    sizes.Add(size);
+            }
+            sizes.Sort((a, b) => a.Priority.CompareTo(b.Priority));
+            return sizes;
         }
 
         public bool IsParentDeleted

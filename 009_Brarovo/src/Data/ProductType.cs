@@ -93,11 +93,6 @@ namespace Brarovo.Data
             set { mayHaveModifiers = value; }
         }
 
-        public object NotIn(object arg0, object arg1)
-        {
-            return default(object);
-        }
-
         public AssemblyChart TypesWithAssemblyChart
         {
             get { return typesWithAssemblyChart; }

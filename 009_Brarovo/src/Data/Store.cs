@@ -37,6 +37,9 @@ namespace Brarovo.Data
         {
         }
 
+        /// <summary>The supplier that stands for this store in internal transfers.</summary>
+        public User RepresentativeSupplier { get; set; }
+
         public string Code
         {
             get { return code; }
@@ -51,12 +54,12 @@ namespace Brarovo.Data
 
         public PersistedEntity GetDepartment()
         {
-            return default(PersistedEntity);
+            return departmentEntity;
         }
 
         public DepartmentEntity GetDepartmentEntity()
         {
-            return default(DepartmentEntity);
+            return departmentEntity;
         }
 
         public bool IsLocalStore()

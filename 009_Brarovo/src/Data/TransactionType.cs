@@ -45,9 +45,9 @@ namespace Brarovo.Data
             set { localShortName = value; }
         }
 
-        public object NotIn(object arg0, object arg1)
+        public string GetLocalName()
         {
-            return default(object);
+            return name;
         }
     }
 }

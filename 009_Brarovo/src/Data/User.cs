@@ -19,7 +19,7 @@ namespace Brarovo.Data
 
         private bool system;
 
-        private object supplierType;
+        private SupplierType? supplierType;
 
         private bool supplier;
 
@@ -411,7 +411,7 @@ namespace Brarovo.Data
             set { supplier = value; }
         }
 
-        public object SupplierType
+        public SupplierType? SupplierType
         {
             get { return supplierType; }
             set { supplierType = value; }

@@ -4,6 +4,8 @@ namespace DevExpress.XtraEditors
     public class DateEdit : DevExpress.XtraEditors.PopupBaseEdit
     {
         public void AssertDate() { }
+        public event global::System.EventHandler Popup;
+        public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         public global::System.DateTime DateTime
         {
             get => EditValue is global::System.DateTime date ? date : global::System.DateTime.MinValue;
@@ -15,6 +17,8 @@ namespace DevExpress.XtraEditors
         {
             var picker = new System.Windows.Forms.DateTimePicker { Format = System.Windows.Forms.DateTimePickerFormat.Short };
             picker.ValueChanged += (s, e) => TakeValue(picker.Value);
+            picker.DropDown += (s, e) => Popup?.Invoke(this, global::System.EventArgs.Empty);
+            picker.CloseUp += (s, e) => Closed?.Invoke(this, new global::DevExpress.XtraEditors.Controls.ClosedEventArgs());
             return picker;
         }
 

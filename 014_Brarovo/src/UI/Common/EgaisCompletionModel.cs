@@ -138,6 +138,11 @@ namespace Brarovo.UI.Common
 		/// <summary>
 		/// Items that are not of type T, and nulls, are shown as an empty string.
 		/// </summary>
+		public EgaisCompletionModel(IEnumerable<T> data, ToStringHandler<T> stringHandler) : this(stringHandler)
+		{
+			Data = data.Cast<object>().ToList();
+		}
+
 		public EgaisCompletionModel(ToStringHandler<T> stringHandler) : base(obj =>
 		{
 			var v = obj as T;

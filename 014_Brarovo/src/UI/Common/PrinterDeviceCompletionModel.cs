@@ -6,6 +6,7 @@ using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 using Brarovo.GuiCommon.Properties;
+using Brarovo.UI.Common.Controls.Completion;
 
 namespace Brarovo.UI.Common
 {

@@ -23,7 +23,7 @@ namespace Brarovo.UI.Common
 		private readonly Func<Product> productGetter;
 		private readonly Func<Product, ProductSize, bool> additionalFilter;
 
-		public ProductSizeCompletionModel(bool includeAllSizes, Func<Product> productGetter, Func<Product, ProductSize, bool> additionalFilter)
+		public ProductSizeCompletionModel(bool includeAllSizes, Func<Product> productGetter, Func<Product, ProductSize, bool> additionalFilter = null)
 			: base(size => size != null ? size.NameLocal : string.Empty, true)
 		{
 			this.includeAllSizes = includeAllSizes;

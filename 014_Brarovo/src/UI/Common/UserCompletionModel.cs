@@ -20,7 +20,7 @@ namespace Brarovo.UI.Common
             ICollection<User> employeesInCurrentSalaryDepartment = null) :
                 base(
                     user => asCompany ? user.CompanyOrName : user.NameLocal,
-                    withCategories: true)
+                    true)
         {
             AddColumn(
                 "User.MainRole",

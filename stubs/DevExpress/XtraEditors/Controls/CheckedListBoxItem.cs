@@ -20,5 +20,13 @@ namespace DevExpress.XtraEditors.Controls
             Value = cashItem;
             CheckState = checkState;
         }
+        public string Description { get; set; }
+        public CheckedListBoxItem(object value, string description, global::System.Windows.Forms.CheckState checkState)
+        {
+            Value = value;
+            Description = description;
+            CheckState = checkState;
+        }
+        public override string ToString() { return Description ?? (Value == null ? string.Empty : Value.ToString()); }
     }
 }

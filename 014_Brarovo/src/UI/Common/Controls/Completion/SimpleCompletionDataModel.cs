@@ -23,6 +23,10 @@ namespace Brarovo.UI.Common.Controls.Completion
         {
         }
 
+        protected SimpleCompletionDataModel(ToStringHandler stringHandler) : this(new List<object>(), stringHandler)
+        {
+        }
+
         public SimpleCompletionDataModel(IList data, ToStringHandler stringHandler)
         {
             this.data = data;
@@ -65,9 +69,9 @@ namespace Brarovo.UI.Common.Controls.Completion
             softFilters.Add(new CompletionDataFilter(filterText, (data => predicate(data))));
         }
 
-        public void AddHardFilter(bool strict, string filterText, Predicate<object> predicate)
+        public void AddHardFilter(bool notUseLikeSearch, string columnNameForLikeSearchThatContainsSearchingString, Predicate<object> hardFilter)
         {
-            AddHardFilter(strict, data => filterText, predicate);
+            AddHardFilter(notUseLikeSearch, data => columnNameForLikeSearchThatContainsSearchingString, hardFilter);
         }
 
         /// <summary>
