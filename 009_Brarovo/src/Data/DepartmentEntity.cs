@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private bool usePeriodClosingDate;
 
-        private object scheduleInternal;
+        private CustomSchedule scheduleInternal;
 
         private string registrationNumber;
 
@@ -213,7 +213,7 @@ namespace Brarovo.Data
             set { registrationNumber = value; }
         }
 
-        public object ScheduleInternal
+        public CustomSchedule ScheduleInternal
         {
             get { return scheduleInternal; }
             set { scheduleInternal = value; }

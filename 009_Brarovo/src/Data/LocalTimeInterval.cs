@@ -15,8 +15,10 @@ namespace Brarovo.Data
         {
         }
 
-        public LocalTimeInterval(object arg0, object arg1)
+        public LocalTimeInterval(TimeSpan begin, TimeSpan end)
         {
+            this.begin = begin;
+            this.end = end;
         }
 
         public TimeSpan Begin

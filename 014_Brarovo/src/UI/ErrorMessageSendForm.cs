@@ -1,6 +1,7 @@
 namespace Brarovo.UI
 {
     using System;
+    using License = Brarovo.Licensing.Core.License;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
