@@ -4,16 +4,50 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// A price list kept independent of the suppliers: the prices of products valid from a day
+    /// (to a day, where one is set).
+    /// </summary>
     [DataClass("IndependentPriceList")]
     public class IndependentPriceList
     {
+        private Guid id;
+        private DateTime dateFrom;
+        private DateTime? dateTo;
+        private Dictionary<Product, decimal> prices = new Dictionary<Product, decimal>();
+
         public IndependentPriceList()
         {
         }
 
-        public bool ContainsDate(object arg0)
+        public Guid Id
         {
-            return default(bool);
+            get { return id; }
+            set { id = value; }
+        }
+
+        public DateTime DateFrom
+        {
+            get { return dateFrom; }
+            set { dateFrom = value; }
+        }
+
+        public DateTime? DateTo
+        {
+            get { return dateTo; }
+            set { dateTo = value; }
+        }
+
+        public Dictionary<Product, decimal> Prices
+        {
+            get { return prices; }
+            set { prices = value; }
+        }
+
+        /// <summary>Whether the list is valid on the day.</summary>
+        public bool ContainsDate(DateTime date)
+        {
+            return date.Date >= dateFrom.Date && (dateTo == null || date.Date <= dateTo.Value.Date);
         }
     }
 }
