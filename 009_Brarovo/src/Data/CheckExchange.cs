@@ -4,27 +4,31 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// How the server exchanges with the Braratro Biz service (its "braratroBiz" service answers
+    /// with one of these).
+    /// </summary>
     [DataClass("CheckExchange")]
     public class CheckExchange
     {
-        private object unknown;
+        public static readonly CheckExchange Unknown = new CheckExchange("Unknown");
+        public static readonly CheckExchange Smartphone = new CheckExchange("Smartphone");
 
-        private object smartphone;
+        private readonly string name;
 
-        public CheckExchange()
+        private CheckExchange(string name)
         {
+            this.name = name;
         }
 
-        public object Smartphone
+        public string Name
         {
-            get { return smartphone; }
-            set { smartphone = value; }
+            get { return name; }
         }
 
-        public object Unknown
+        public override string ToString()
         {
-            get { return unknown; }
-            set { unknown = value; }
+            return name;
         }
     }
 }
