@@ -21,7 +21,8 @@ namespace Screens.Tests
 	/// The list screens of the menu, built as the navigation panel builds them and opened against
 	/// the server stand-in: each shows what the server holds.
 	/// </summary>
-	public class EntityListScreensTests : IClassFixture<ConnectedClient>
+	[Collection("Connected client")]
+	public class EntityListScreensTests
 	{
 		private readonly ConnectedClient client;
 
