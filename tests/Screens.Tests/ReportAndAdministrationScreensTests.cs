@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using Brarovo.Configuration.DeliveryHeatMap;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 using Brarovo.UI;
 using Brarovo.UI.BraratroBizConnection;
 using Brarovo.UI.ConsolidatedPriceList;
 using Brarovo.UI.DbMaintenance;
+using Brarovo.UI.EDI.EdiSystems;
 using Brarovo.UI.Franchise;
 using Brarovo.UI.Reports;
 using Brarovo.UI.Torg29Report;
@@ -209,6 +212,34 @@ namespace Screens.Tests
 
 			var today = control.Records.Single(list => list.ContainsDate(DateTime.Today));
 			Assert.Equal(199m, today.Prices.Single(p => p.Key.Id == dish.Id).Value);
+		}
+			[Fact]
+		public void DeliveryHeatMapShowsThePlacesOfTheDeliveriesReport()
+		{
+			Keep(new Report { Data = new List<Dictionary<string, object>> { new Dictionary<string, object> { { "City", "Tver" }, { "Street", "Sovetskaya" } } } });
+
+			var records = ConnectedClient.Open(new DeliveryHeatMapTabPage()).Records;
+
+			Assert.Contains(records, r => r.City == "Tver" && r.Street == "Sovetskaya");
+		}
+
+		[Fact]
+		public void EdiConnectionDialogShowsTheEdiSystems()
+		{
+			var system = client.Save(new EdiSystem(Guid.NewGuid()) { Name = "Connected EDI" });
+			bool shown = false;
+
+			using (var form = new KonturConnectionSettings())
+			{
+				form.Shown += (sender, e) =>
+				{
+					shown = form.Systems.Records.Any(s => s.Id == system.Id);
+					form.Close();
+				};
+				form.ShowDialog();
+			}
+
+			Assert.True(shown);
 		}
 	}
 }

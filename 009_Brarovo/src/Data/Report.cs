@@ -9,13 +9,13 @@ namespace Brarovo.Data
     {
         private object summary;
 
-        private List<object> data;
+        private List<Dictionary<string, object>> data;
 
         public Report()
         {
         }
 
-        public List<object> Data
+        public List<Dictionary<string, object>> Data
         {
             get { return data; }
             set { data = value; }
