@@ -40,11 +40,6 @@ namespace Brarovo.UI
             return user.NameLocal + " (" + string.Join(", ", kinds) + ")";
         }
 
-        public bool IsPenalty
-        {
-            get { return isPenalty; }
-        }
-
         protected override void Setup(EntityListControl<User> control)
         {
             control.AddPeriod(DateTime.Today.AddMonths(-1), DateTime.Today);
@@ -66,6 +61,12 @@ namespace Brarovo.UI
         protected override void Open(User record)
         {
             FinanceCommonInstance.INSTANCE.OpenPenaltyOrBonusForUser(record, ListControl.DateFrom, ListControl.DateTo, isPenalty);
+        }
+
+        /// <summary>The penalties and the bonuses are two tabs.</summary>
+        public override string GetTabPageId()
+        {
+            return GetType().Name + (isPenalty ? "_penalty" : "_bonus");
         }
 
         protected override string[] Fields
