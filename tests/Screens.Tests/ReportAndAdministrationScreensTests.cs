@@ -69,6 +69,19 @@ namespace Screens.Tests
 		}
 
 		[Fact]
+		public void SalesReportOfChosenSessionsShowsTheirSales()
+		{
+			var sessionId = Guid.NewGuid();
+			var pie = client.Save(new Product(Guid.NewGuid()) { Name = "Session pie", Type = ProductType.DISH });
+			Keep(new ItemSaleEvent { Id = Guid.NewGuid(), DishInfo = pie, DishSum = 90m, Session = new CafeSessionProperties { Id = sessionId } });
+			var closed = new CloseSessionEvent { Session = new CafeSessionProperties { Id = sessionId } };
+
+			var records = ConnectedClient.Open(SalesReportTab.CreateSpecifyingSessions(new List<CloseSessionEvent> { closed })).Records;
+
+			Assert.Contains(records, sale => sale.DishInfo != null && sale.DishInfo.Id == pie.Id);
+		}
+
+		[Fact]
 		public void NotSoldItemsAreTheDishesNoSessionSold()
 		{
 			var sold = SoldToday("Popular dish");
