@@ -15,6 +15,7 @@ namespace Brarovo.UI
         public IndependentPriceListControl()
             : base(LoadPriceLists, null, "DateFrom", "DateTo")
         {
+            AddButton("buttonDelete", DeleteFocused);
             Reload();
         }
 
@@ -22,6 +23,16 @@ namespace Brarovo.UI
         {
             var lists = ServiceClientFactory.IndependentPriceListService.GetIndependentPriceListsAll().CallSync();
             return lists != null ? lists.OrderBy(list => list.DateFrom) : null;
+        }
+
+        /// <summary>Deletes the focused price list on the server and shows the lists left.</summary>
+        public void DeleteFocused()
+        {
+            var list = FocusedRecord;
+            if (list == null)
+                return;
+            ServiceClientFactory.IndependentPriceListService.DeletePriceList(list.Id).CallSync();
+            Reload();
         }
 
         /// <summary>

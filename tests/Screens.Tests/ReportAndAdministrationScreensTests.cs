@@ -216,7 +216,7 @@ namespace Screens.Tests
 		}
 
 		[Fact]
-		public void WhatIfPricesGoIntoTheIndependentPriceListOfToday()
+		public void WhatIfPricesGoIntoTheIndependentPriceListOfTodayWhichCanBeDeleted()
 		{
 			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "What-if dish", Type = ProductType.DISH });
 			var control = new IndependentPriceListControl();
@@ -225,6 +225,11 @@ namespace Screens.Tests
 
 			var today = control.Records.Single(list => list.ContainsDate(DateTime.Today));
 			Assert.Equal(199m, today.Prices.Single(p => p.Key.Id == dish.Id).Value);
+
+			control.View.FocusedRowHandle = control.Records.IndexOf(today);
+			control.DeleteFocused();
+
+			Assert.DoesNotContain(control.Records, list => list.Id == today.Id);
 		}
 			[Fact]
 		public void DeliveryHeatMapShowsThePlacesOfTheDeliveriesReport()
