@@ -4,36 +4,19 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [DataClass("City")]
-    public class City
+    /// <summary>A city of the delivery addresses.</summary>
+    [RootEntity, DataClass("City")]
+    public class City : LocalizableNamePersistedEntity
     {
-        private object id;
-
-        private bool deleted;
-
-        public City()
+        // Защищенный конструктор только для ORM.
+        protected City()
         {
         }
 
-        public City(object arg0, object arg1)
+        public City(Guid id, string name)
+            : base(id)
         {
-        }
-
-        public object AsSequence()
-        {
-            return default(object);
-        }
-
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
-        }
-
-        public object Id
-        {
-            get { return id; }
-            set { id = value; }
+            Name = name;
         }
     }
 }

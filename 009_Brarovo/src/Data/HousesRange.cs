@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("HousesRange")]
-    public class HousesRange
+    public class HousesRange : Brarovo.Delivery.Services.Geocoding.IHousesRange
     {
         private HousesRangeType type;
 
@@ -21,8 +21,12 @@ namespace Brarovo.Data
         {
         }
 
-        public HousesRange(object arg0, object arg1, object arg2, object arg3)
+        public HousesRange(HousesRangeType type, int startingNumber, int maxNumber, bool isUnlimitedRange)
         {
+            this.type = type;
+            this.startingNumber = startingNumber;
+            this.maxNumber = maxNumber;
+            this.isUnlimitedRange = isUnlimitedRange;
         }
 
         public bool IsUnlimitedRange
@@ -53,6 +57,11 @@ namespace Brarovo.Data
         {
             get { return type; }
             set { type = value; }
+        }
+
+        IReadOnlyList<string> Brarovo.Delivery.Services.Geocoding.IHousesRange.SpecificNumbers
+        {
+            get { return specificNumbers ?? new List<string>(); }
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Brarovo.Data
 
         private bool forbidAutoServicePrintIfNoFreeCouriers;
 
-        private object exceedingStrategy;
+        private Strategy exceedingStrategy;
 
         // Защищенный конструктор только для ORM.
         protected LogisticsSettings()
@@ -40,7 +40,7 @@ namespace Brarovo.Data
             return default(object);
         }
 
-        public object ExceedingStrategy
+        public Strategy ExceedingStrategy
         {
             get { return exceedingStrategy; }
             set { exceedingStrategy = value; }

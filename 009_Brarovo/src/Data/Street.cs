@@ -4,39 +4,28 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
-    [DataClass("Street")]
-    public class Street
+    /// <summary>A street of a delivery city.</summary>
+    [RootEntity, DataClass("Street")]
+    public class Street : LocalizableNamePersistedEntity
     {
-        private Guid id;
-
-        private bool deleted;
-
         private City city;
 
-        public Street()
+        // Защищенный конструктор только для ORM.
+        protected Street()
         {
         }
 
-        public Street(object arg0, object arg1, object arg2)
+        public Street(Guid id, string name, City city)
+            : base(id)
         {
+            Name = name;
+            this.city = city;
         }
 
         public City City
         {
             get { return city; }
             set { city = value; }
-        }
-
-        public bool Deleted
-        {
-            get { return deleted; }
-            set { deleted = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
     }
 }

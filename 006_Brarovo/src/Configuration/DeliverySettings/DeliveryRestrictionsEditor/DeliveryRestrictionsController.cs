@@ -30,6 +30,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
     using Brarovo.UI.Common.Controllers;
     using Brarovo.UI.Common.Helpers;
     using Brarovo.UI.Common.Repository;
+    using ILog = log4net.ILog;
 
     /// <summary>
     /// Контроллер для сущности с ограничениями доставки
