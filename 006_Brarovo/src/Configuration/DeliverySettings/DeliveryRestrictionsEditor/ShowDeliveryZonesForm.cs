@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using log4net;
 using Newtonsoft.Json;
-// using Brarovo.CefGlue; -- names no namespace of the client
+using Brarovo.CefGlue;
 using Brarovo.Framework.Common;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;

@@ -45,6 +45,20 @@ namespace Brarovo.UI.Common.Repository {
         }
 
         /// <summary>
+        /// Marks the cached entity deleted (or restores it) and saves it; false when the id is unknown,
+        /// the entity has no deleted mark, or the save fails. Repositories with their own service call override it.
+        /// </summary>
+        public virtual bool SetDeleted(Guid entityId, bool deleted) {
+            T entity = Load(entityId);
+            PersistedEntity persisted = entity as PersistedEntity;
+            if (persisted == null) {
+                return false;
+            }
+            persisted.Deleted = deleted;
+            return Save(entity, null).Succeed;
+        }
+
+        /// <summary>
         /// TU must be T or a base of T, else this throws. Repositories without
         /// IDependentRepository&lt;TU&gt; skip resolving silently.
         /// </summary>

@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.UI.BrdCustomers
+{
+    /// <summary>
+    /// The delivery customer-base entities shared by the screens: the streets come from the entity cache,
+    /// which the server keeps current, so updating only re-reads the cache.
+    /// </summary>
+    public sealed class BrdCommonEntitiesManager
+    {
+        private static readonly BrdCommonEntitiesManager instance = new BrdCommonEntitiesManager();
+
+        private Dictionary<Guid, Street> streets = new Dictionary<Guid, Street>();
+
+        private BrdCommonEntitiesManager()
+        {
+        }
+
+        public static BrdCommonEntitiesManager Instance
+        {
+            get { return instance; }
+        }
+
+        public void UpdateStreets()
+        {
+            streets = EntityManager.INSTANCE.GetAll<Street>().ToDictionary(s => s.Id);
+        }
+
+        /// <summary>Every known street, deleted ones included.</summary>
+        public IEnumerable<Street> GetAllStreets()
+        {
+            return streets.Values.ToList();
+        }
+
+        /// <summary>The street with this id, or null when it is unknown.</summary>
+        public Street GetStreetById(Guid streetId)
+        {
+            Street street;
+            if (!streets.TryGetValue(streetId, out street))
+            {
+                street = EntityManager.INSTANCE.Get<Street>(streetId);
+                if (street != null)
+                    streets[streetId] = street;
+            }
+            return street;
+        }
+    }
+}
