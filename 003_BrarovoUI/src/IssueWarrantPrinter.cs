@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Brarovo.UI.PrintTemplates;
 using Brarovo.UI.PrintTemplates.Documents.KO2;
-using Brarovo.UI.PrintTemplates.src.Documents.KO2;
+using Brarovo.UI.PrintTemplates.Documents.KO2;
 
 namespace Brarovo.UI
 {

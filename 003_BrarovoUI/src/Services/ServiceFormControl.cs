@@ -31,6 +31,7 @@ namespace Brarovo.UI.Services
 	using Brarovo.Data;
     using Brarovo.Framework;
 	using Brarovo.Framework.Attributes.JetBrains;
+	using JetBrainsPure = Brarovo.Framework.Attributes.JetBrains.PureAttribute;
 	using Brarovo.Framework.Common;
 	using Brarovo.Framework.Common.CardProcessor;
 	using Brarovo.Framework.Data;

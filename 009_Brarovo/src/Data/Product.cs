@@ -207,9 +207,10 @@ namespace Brarovo.Data
 
         private AccountingCategory accountingCategory;
 
+        /// <summary>Every product of the entity cache, deleted ones included.</summary>
         public static System.Collections.ObjectModel.ReadOnlyCollection<Product> GetAllNativeProducts()
         {
-            return default(System.Collections.ObjectModel.ReadOnlyCollection<Product>);
+            return EntityManager.INSTANCE.GetAll<Product>().AsReadOnly();
         }
 
         public static object GetAllNotDeletedAndVisibleNativeProductsFor(object arg0)
@@ -217,9 +218,10 @@ namespace Brarovo.Data
             return default(object);
         }
 
-        public static ICollection<Product> GetAllNotDeletedNativeProducts(object arg0, object arg1)
+        /// <summary>The products of the entity cache that are not deleted.</summary>
+        public static ICollection<Product> GetAllNotDeletedNativeProducts()
         {
-            return default(ICollection<Product>);
+            return EntityManager.INSTANCE.GetAllNotDeleted<Product>();
         }
 
         public static object GetAllNotDeletedNativeProductsWithSizes()
