@@ -6,6 +6,6 @@ namespace Brarovo.UI.PrintTemplates {
     /// every read.
     /// </summary>
     public class GoscomstatPrintTemplate : ConditionalPrintTemplateAttribute {
-        public override bool IsVisible => Common.Licensing.RegionalFeatureIdExtensions.IsFeatureAllowed(Data.RegionalFeatureId.GOSCOMSTAT_PRINT_FORMS);
+        public override bool IsVisible => global::Brarovo.Common.Licensing.RegionalFeatureIdExtensions.IsFeatureAllowed(global::Brarovo.Data.RegionalFeatureId.GOSCOMSTAT_PRINT_FORMS);
     }
 }

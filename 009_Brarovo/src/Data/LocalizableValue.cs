@@ -22,5 +22,11 @@ namespace Brarovo.Data
         {
             return value;
         }
+
+        /// <summary>Entities keep their names as text; a localizable value given as a name is its text.</summary>
+        public static implicit operator string(LocalizableValue localizable)
+        {
+            return localizable?.ToString();
+        }
     }
 }

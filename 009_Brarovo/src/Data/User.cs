@@ -105,8 +105,7 @@ namespace Brarovo.Data
         }
 
 
-        // Защищенный конструктор только для ORM.
-        protected User()
+        public User()
         {
         }
 

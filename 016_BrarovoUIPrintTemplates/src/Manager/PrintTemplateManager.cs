@@ -555,7 +555,7 @@ namespace Brarovo.UI.PrintTemplates.Manager
                 return;
             }
 
-            var newName = InputBoxDialog.Show(Resources.PrintTemplateEnterName, Resources.PrintTemplateRenameInputBox, name: package.Name) as string;
+            var newName = InputBoxDialog.Show(Resources.PrintTemplateEnterName, Resources.PrintTemplateRenameInputBox, defaultValue: package.Name) as string;
             if (newName.IsNullOrEmpty())
             {
                 return;
