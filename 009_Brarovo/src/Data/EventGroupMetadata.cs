@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("EventGroupMetadata")]
     public class EventGroupMetadata
     {
-        private object parent;
+        private EventGroupMetadata parent;
 
         private string name;
 
@@ -15,13 +15,13 @@ namespace Brarovo.Data
 
         private List<EventTypeMetadata> eventTypes;
 
-        private List<object> commonAttributes;
+        private List<EventAttributeMetadata> commonAttributes;
 
         public EventGroupMetadata()
         {
         }
 
-        public List<object> CommonAttributes
+        public List<EventAttributeMetadata> CommonAttributes
         {
             get { return commonAttributes; }
             set { commonAttributes = value; }
@@ -45,7 +45,7 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
-        public object Parent
+        public EventGroupMetadata Parent
         {
             get { return parent; }
             set { parent = value; }

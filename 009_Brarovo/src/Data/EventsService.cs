@@ -191,9 +191,9 @@ namespace Brarovo.Data
 			return getUserEventGroupsCaller.CreateCall<List<EventGroupMetadata>>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> GetUserEventAttributes()
+		public IServiceMethodCall<List<EventAttributeMetadata>> GetUserEventAttributes()
 		{
-			return getUserEventAttributesCaller.CreateCall<object>(new object[0]);
+			return getUserEventAttributesCaller.CreateCall<List<EventAttributeMetadata>>(new object[0]);
 		}
 
 		public IServiceMethodCall<object> UpdateEventsJournalPresets(object presetsForService)

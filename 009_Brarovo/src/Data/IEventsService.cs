@@ -44,7 +44,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<List<EventGroupMetadata>> GetUserEventGroups();
 
-		IServiceMethodCall<object> GetUserEventAttributes();
+		IServiceMethodCall<List<EventAttributeMetadata>> GetUserEventAttributes();
 
 		IServiceMethodCall<object> UpdateEventsJournalPresets(object presetsForService);
 

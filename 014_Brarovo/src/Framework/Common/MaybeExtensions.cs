@@ -12,5 +12,11 @@ namespace Brarovo.Framework.Common
             if (value != null)
                 action(value);
         }
+
+        /// <summary>The value's text, or null when there is no value.</summary>
+        public static string NullSafeToString(this object value)
+        {
+            return value == null ? null : value.ToString();
+        }
     }
 }
