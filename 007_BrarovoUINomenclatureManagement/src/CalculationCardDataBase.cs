@@ -1,7 +1,6 @@
 using System;
 using Brarovo.Common;
 using Brarovo.Data;
-using Brarovo.UI.PrintTemplates.Documents.OP1Base;
 
 namespace Brarovo.UI.NomenclatureManagement
 {

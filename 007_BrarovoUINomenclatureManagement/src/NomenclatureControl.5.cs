@@ -3,6 +3,7 @@ using log4net;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
+using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
 using Brarovo.UI.PrintTemplates.MultiPrintDialog;
 using System;

@@ -16,7 +16,6 @@ using Brarovo.Common;
 using Brarovo.Common.Extensions;
 using Brarovo.Common.Localization;
 using Brarovo.Data;
-using Brarovo.Data.Audit;
 using Brarovo.Framework.Common;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.AllergenHighlighting;
@@ -27,7 +26,6 @@ using Brarovo.UI.Common.Helpers.DepartmentsHelpers;
 using Brarovo.UI.PrintTemplates;
 using Brarovo.UI.PrintTemplates.Documents.CostPriceCard;
 using Brarovo.UI.PrintTemplates.Reports.ACHierarcicalReport;
-using Brarovo.UI.PrintTemplates.Reports.AssemblyChart;
 using Brarovo.UI.Common.Controls;
 
 namespace Brarovo.UI.NomenclatureManagement

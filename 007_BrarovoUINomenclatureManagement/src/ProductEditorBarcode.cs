@@ -19,6 +19,7 @@ using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.NomenclatureManagement.Properties;
 using Container = Brarovo.Data.Container;
+using BaseContainerValidateEditorEventArgs = DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs;
 using FocusedDataRecordChangedEventArgs = Brarovo.UI.Common.Controls.BrarovoGrid.FocusedDataRecordChangedEventArgs;
 using BrarovoGridColumn = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn;
 

@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("RateSchedule")]
     public class RateSchedule
     {
-        private object rates;
+        private ICollection<Rate> rates;
 
         public RateSchedule()
         {
         }
 
-        public object Rates
+        public ICollection<Rate> Rates
         {
             get { return rates; }
             set { rates = value; }

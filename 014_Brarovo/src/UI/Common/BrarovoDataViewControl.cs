@@ -86,7 +86,7 @@ namespace Brarovo.UI.Common
             {
                 if (DataViewState == BrarovoDataViewState.GridView && MainGridView.FocusedRowHandle > -1)
                     return (IDataViewData)MainGridView.GetRow(MainGridView.FocusedRowHandle);
-                if (DataViewState == BrarovoDataViewState.TreeView && treeList.FocusedNode != null)
+                if (DataViewState == BrarovoDataViewState.TreeList && treeList.FocusedNode != null)
                 {
                     return (IDataViewData)treeList.GetDataRecordByNode(treeList.FocusedNode);
                 }
@@ -123,7 +123,7 @@ namespace Brarovo.UI.Common
                 {
                     bool init = false;
 
-                    if (value == BrarovoDataViewState.TreeView)
+                    if (value == BrarovoDataViewState.TreeList)
                     {
                         var grid = (GridView) MainView;
 
@@ -323,7 +323,7 @@ namespace Brarovo.UI.Common
                 case BrarovoDataViewState.GridView :
                     MainGridView.BestFitColumns();
                     break;
-                case BrarovoDataViewState.TreeView :
+                case BrarovoDataViewState.TreeList :
                     treeList.BestFitColumns();
                     break;
                 default:
@@ -372,7 +372,7 @@ namespace Brarovo.UI.Common
                             }
                     }
                     break;
-                case BrarovoDataViewState.TreeView:
+                case BrarovoDataViewState.TreeList:
                     treeList.Selection.Clear();
                     foreach (Guid id in selectedRowsId)
                     {
@@ -401,7 +401,7 @@ namespace Brarovo.UI.Common
                     if (index >= dataSource.Count || index == int.MinValue)
                         return Guid.Empty;
                     return ((IDataViewData)dataSource[index]).Id;
-                case BrarovoDataViewState.TreeView :
+                case BrarovoDataViewState.TreeList :
                     if (treeList.FocusedNode != null)
                     {
                         // The tree reads its key from the column named "Id", and that name matches
@@ -429,7 +429,7 @@ namespace Brarovo.UI.Common
                         if (((IDataViewData)o).Id == rowId)
                             view.FocusedRowHandle = view.GetRowHandle(dataSource.IndexOf(o));
                     break;
-                case BrarovoDataViewState.TreeView :
+                case BrarovoDataViewState.TreeList :
                     TreeListNode node = treeList.FindNodeByKeyID(rowId);
                     if (node != null)
                         treeList.FocusedNode = node;
@@ -458,7 +458,7 @@ namespace Brarovo.UI.Common
                         }
                     }
                     break;
-                case BrarovoDataViewState.TreeView :
+                case BrarovoDataViewState.TreeList :
                     foreach (TreeListNode node in treeList.Selection)
                     {
                         var idValue = node.GetValue("Id");
@@ -544,7 +544,7 @@ namespace Brarovo.UI.Common
         
         private void BrarovoDataViewControl_MouseWheel(object sender, MouseEventArgs e)
         {
-            if(DataViewState == BrarovoDataViewState.TreeView)
+            if(DataViewState == BrarovoDataViewState.TreeList)
                 OnTreeListMouseWheel(sender, e);
         }
 

@@ -46,7 +46,7 @@ namespace Brarovo.UI.Common
                 {
                     SetNavigationButtonsEnable(false);
                 }
-                else if (state == BrarovoDataViewState.TreeView)
+                else if (state == BrarovoDataViewState.TreeList)
                 {
                     SetNavigationButtonsEnable(true);
                 }

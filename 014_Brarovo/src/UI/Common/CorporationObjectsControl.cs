@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
+using CellValueChangedEventHandler = DevExpress.XtraTreeList.CellValueChangedEventHandler;
 using Brarovo.Common;
 using Brarovo.Common.Extensions;
 using Brarovo.Data;

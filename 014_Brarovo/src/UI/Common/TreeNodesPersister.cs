@@ -4,7 +4,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Brarovo.Framework.Data;
 
-namespace Brarovo.UI.Common.Controls.Tree
+namespace Brarovo.UI.Common
 {
     /// <summary>
     /// Remembers which nodes of a tree list are expanded, by the id of their record
