@@ -23,6 +23,7 @@ using Brarovo.UI.DocumentManager;
 using Brarovo.UI.DocumentManager.Properties;
 using Brarovo.UI.PrintTemplates;
 using Brarovo.UI.PrintTemplates.Attributes;
+using ConditionalPrintTemplateAttributes = Brarovo.UI.PrintTemplates.Attributes.ConditionalPrintTemplateAttributes;
 using Brarovo.UI.PrintTemplates.Core.Providers;
 using Brarovo.UI.PrintTemplates.Documents.CertificateOfQuality;
 using Brarovo.UI.PrintTemplates.Documents.InternalTransfer;

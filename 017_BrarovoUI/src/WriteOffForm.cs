@@ -203,9 +203,9 @@ namespace Brarovo.UI
                 );
 
             // Reverse-ordered comparator: OTHER_EXPENSES always compares greater, and EXPENSES
-            // compares greater than anything except OTHER_EXPENSES. With BACKWARD order this lists
+            // compares greater than anything except OTHER_EXPENSES. With DESC order this lists
             // other expenses first, then expenses, then cost of goods sold.
-            model.AddSorting(Resources.WriteOffFormType, CompletionSortOrder.BACKWARD, (acc1, acc2) =>
+            model.AddSorting(Resources.WriteOffFormType, CompletionSortOrder.DESC, (acc1, acc2) =>
             {
                 if (acc1.Type != AccountType.OTHER_EXPENSES)
                     return acc1.Type == AccountType.EXPENSES && acc2.Type != AccountType.OTHER_EXPENSES ? 1 : 0;

@@ -20,42 +20,38 @@ namespace Brarovo.Data
 
         private EditableDocumentType editableDocumentType;
 
-        private object documentShortCaption;
+        private string documentShortCaption;
 
         private Guid? documentID;
 
-        private object documentFullCaption;
+        private string documentFullCaption;
 
         private bool deleted;
 
-        private DateTime dateModified;
+        private DateTime? dateModified;
 
-        private DateTime dateCreated;
+        private DateTime? dateCreated;
 
-        private DateTime date;
+        private DateTime? date;
 
         public AbstractDocumentListRecord()
         {
         }
 
-        public object AsSequence()
-        {
-            return default(object);
-        }
 
-        public DateTime Date
+        public DateTime? Date
         {
             get { return date; }
             set { date = value; }
         }
 
-        public DateTime DateCreated
+        public DateTime? DateCreated
         {
             get { return dateCreated; }
             set { dateCreated = value; }
         }
 
-        public DateTime DateModified
+        public DateTime? DateModified
         {
             get { return dateModified; }
             set { dateModified = value; }
@@ -67,7 +63,7 @@ namespace Brarovo.Data
             set { deleted = value; }
         }
 
-        public object DocumentFullCaption
+        public string DocumentFullCaption
         {
             get { return documentFullCaption; }
             set { documentFullCaption = value; }
@@ -84,7 +80,7 @@ namespace Brarovo.Data
             set { documentID = value; }
         }
 
-        public object DocumentShortCaption
+        public string DocumentShortCaption
         {
             get { return documentShortCaption; }
             set { documentShortCaption = value; }

@@ -39,8 +39,7 @@ namespace Brarovo.Data
 
         private string code;
 
-        // Защищенный конструктор только для ORM.
-        protected Account()
+        public Account()
         {
         }
 

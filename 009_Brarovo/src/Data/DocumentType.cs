@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -60,8 +61,13 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static void HasPermissionsForAny(object arg0, object arg1, object arg2, object arg3)
+        /// <summary>What the current user may do with at least one of the given document types.</summary>
+        public static void HasPermissionsForAny(IEnumerable<DocumentType> types, out bool canEdit, out bool canViewOnly, out bool canOpen)
         {
+            var list = types.ToList();
+            canEdit = list.Any(t => t.HasEditPermission());
+            canViewOnly = list.Any(t => t.HasViewPermission());
+            canOpen = canEdit || canViewOnly;
         }
 
         private static readonly Dictionary<Type, DocumentType> TypesByDocumentClass = new Dictionary<Type, DocumentType>
@@ -113,6 +119,12 @@ namespace Brarovo.Data
         public bool HasEditPermission()
         {
             return default(bool);
+        }
+
+        /// <summary>Edit rights for documents in the given status; the rights do not differ by status.</summary>
+        public bool HasEditPermission(DocumentStatus status)
+        {
+            return HasEditPermission();
         }
 
         public bool HasProcessPermission()

@@ -32,8 +32,7 @@ namespace Brarovo.Data
         }
 
 
-        // Защищенный конструктор только для ORM.
-        protected MeasureUnit()
+        public MeasureUnit()
         {
         }
 

@@ -23,8 +23,7 @@ namespace Brarovo.Data
 
         private string code;
 
-        // Защищенный конструктор только для ORM.
-        protected Store()
+        public Store()
         {
         }
 

@@ -232,7 +232,7 @@ namespace Brarovo.UI.Common
             var tabSettings = new TabSettingsPersister<TabSettings>(UniqueLayoutName, null);
             var settings = new TabSettings
             {
-                DatePeriod = periodControl.DatePeriod ?? Brarovo.Data.DatePeriod.Custom,
+                DatePeriod = periodControl.DatePeriod ?? Brarovo.Data.DatePeriod.CUSTOM,
                 AutoRefresh = checkEditAutoRefresh.Checked
             };
             tabSettings.SaveSettings(settings);

@@ -21,18 +21,12 @@ namespace Brarovo.UI.Common
         {
             if (disposing)
             {
-                Timer.Pop();
-
                 UnsubscribeGridControlEvents();
                 UnsubscribeGridViewControlEvents();
 
                 if( gridViewControl != null )
                 {
                     gridViewControl.FocusedDataRecordChanged -= gridViewControl_FocusedDataRecordChanged;
-                }
-                if( repositoryItemDateEdit != null )
-                {
-                    repositoryItemDateEdit.ButtonClick -= repositoryItemDateEdit_ButtonClick;
                 }
             }
             base.Dispose( disposing );

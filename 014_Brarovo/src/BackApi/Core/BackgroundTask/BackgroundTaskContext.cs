@@ -66,5 +66,7 @@ namespace Brarovo.BackApi.Core.BackgroundTask
         {
             return new Task(() => action(this), cancellation.Token);
         }
+    
+        public bool IsCancellationRequested => GetCancelToken().IsCancellationRequested;
     }
 }

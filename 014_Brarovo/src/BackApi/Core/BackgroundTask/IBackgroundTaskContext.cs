@@ -24,5 +24,10 @@ namespace Brarovo.BackApi.Core.BackgroundTask
         /// leaves nothing to show).
         /// </summary>
         bool CloseTabAfterCancellation { get; set; }
+    
+        /// <summary>
+        /// Whether the user has cancelled the task.
+        /// </summary>
+        bool IsCancellationRequested { get; }
     }
 }

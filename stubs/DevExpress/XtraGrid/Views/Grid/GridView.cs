@@ -53,7 +53,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler RowStyle;
         public void MakeColumnVisible(global::DevExpress.XtraGrid.Columns.GridColumn lastVisibleColumn) { }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns visibleColumnsValue;
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns VisibleColumns { get => visibleColumnsValue ?? (visibleColumnsValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns()); set => visibleColumnsValue = value; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns VisibleColumns { get => visibleColumnsValue ?? (visibleColumnsValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns(this)); set => visibleColumnsValue = value; }
         public event global::System.Windows.Forms.MouseEventHandler MouseMove;
         public event global::DevExpress.XtraGrid.Views.Base.CustomDrawEventHandler CustomDrawEmptyForeground;
         public event global::DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler ValidateRow;
@@ -131,5 +131,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>The older form of PopupMenuShowing, raised right after it with the row under the mouse.</summary>
         public event global::DevExpress.XtraGrid.Views.Grid.GridMenuEventHandler ShowGridMenu;
+        public System.Drawing.Rectangle CustomizationFormBounds { get; set; }
     }
 }

@@ -114,5 +114,24 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
       if (handler != null)
         handler(this, new FocusedDataRecordChangedEventArgs(GetRow(e.FocusedRowHandle), GetRow(e.PrevFocusedRowHandle), e.FocusedRowHandle, e.PrevFocusedRowHandle));
     }
+  
+    private List<GridColumnSortInfo> idColumns = new List<GridColumnSortInfo>();
+
+    /// <summary>
+    /// Asked, with a record shown before the rows were replaced, for the record of the new rows
+    /// that stands for it.
+    /// </summary>
+    public event GetActualObjectDelegate OnGetActualObject;
+
+    /// <summary>
+    /// The columns whose values identify a row when the rows are replaced.
+    /// </summary>
+    public IList<GridColumnSortInfo> IdColumns {
+      get { return idColumns; }
+    }
+
+    public void SetIdColumns (IEnumerable<GridColumnSortInfo> columns) {
+      idColumns = columns.ToList();
+    }
   }
 }

@@ -1,0 +1,100 @@
+using System;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.UI.DocumentManager.Properties;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+
+namespace Brarovo.UI.DocumentManager
+{
+    /// <summary>
+    /// Checks and saves shared by the document editors: the default time of a new document, the
+    /// date-in-the-future confirmation, saving with the server's number check.
+    /// </summary>
+    public static class DocumentHelper
+    {
+        /// <summary>Whether the document editors show the barcode column (document settings).</summary>
+        public static bool UseBarcodesInDocuments
+        {
+            get
+            {
+                var setup = CafeSetup.INSTANCE;
+                return setup != null && setup.DocSettings != null && setup.DocSettings.UseBarcodesInDocuments;
+            }
+        }
+
+        public static string DocumentDateInFutureWarningText => Resources.DocumentDateInFutureWarning;
+
+        /// <summary>The date and time a new document of the type starts with.</summary>
+        public static DateTime GetDocumentDefaultTime(DocumentType type)
+        {
+            var setup = CafeSetup.INSTANCE;
+            return setup != null ? setup.GetDocumentDefaultTime(type) : DateTime.Now;
+        }
+
+        /// <summary>A document date is correct when it is not in the future.</summary>
+        public static bool IsCorrectDocumentDate(DateTime date)
+        {
+            return date <= DateTime.Now;
+        }
+
+        /// <summary>
+        /// True when the date is not in the future or the user has confirmed it; otherwise asks the
+        /// user and keeps the answer.
+        /// </summary>
+        public static bool CheckDocumentDate(IWin32Window owner, IConfirmableDocumentDateContainer container)
+        {
+            if (container.IsDocumentDateConfirmed || IsCorrectDocumentDate(container.DocumentDate))
+                return true;
+            var answer = MessageBox.Show(owner, DocumentDateInFutureWarningText, string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            if (answer != DialogResult.Yes)
+            {
+                container.DiscardDate();
+                return false;
+            }
+            container.ConfirmDate();
+            return true;
+        }
+
+        /// <summary>
+        /// Before a save: a document that is to be processed needs a checked document date; one that
+        /// is not processed passes.
+        /// </summary>
+        public static bool CheckIfProcess(IWin32Window owner, CheckEdit checkEditProcessed, GridColumn checkedColumn, GridControl grid, GridColumn productColumn, IConfirmableDocumentDateContainer container)
+        {
+            if (checkEditProcessed == null || !checkEditProcessed.Checked)
+                return true;
+            return CheckDocumentDate(owner, container);
+        }
+
+        /// <summary>
+        /// Saves the document; a number the server refuses is reported and the number field gets
+        /// the focus. A failed call is shown.
+        /// </summary>
+        public static bool SaveOrUpdateDocumentWithNumberValidation(IWin32Window owner, AbstractDocument document, BaseEdit numberEditor)
+        {
+            DocumentValidationResult result;
+            try
+            {
+                result = ServiceClientFactory.DocumentService.SaveOrUpdateDocument(document, null).CallSync();
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(owner, e.Message, Brarovo.GuiCommon.Properties.Resources.ErrorMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            return Accept(owner, result, numberEditor);
+        }
+
+        private static bool Accept(IWin32Window owner, DocumentValidationResult result, BaseEdit numberEditor)
+        {
+            if (result == null || result.Valid)
+                return true;
+            MessageBox.Show(owner, result.ErrorMessage ?? result.StatusText, Brarovo.GuiCommon.Properties.Resources.ErrorMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            if (numberEditor != null)
+                numberEditor.Focus();
+            return false;
+        }
+    }
+}
