@@ -11,7 +11,7 @@ using Brarovo.UI.ImportFromPds;
 using Brarovo.UI.ImportFromRk;
 using Brarovo.UI.Integrations.HostEvents;
 using Brarovo.UI.IntegrationTools;
-using Brarovo.UI.NomenclatureManagement.Conceptions;
+// using Brarovo.UI.NomenclatureManagement.Conceptions; -- names the class Conceptions, not a namespace
 using Brarovo.UI.NomenclatureManagement.Dishes;
 using Brarovo.UI.NomenclatureManagement.Dishes.Core;
 using Brarovo.UI.NomenclatureManagement.Goods;

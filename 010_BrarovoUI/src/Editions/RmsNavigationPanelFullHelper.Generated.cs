@@ -1,6 +1,6 @@
 using Brarovo.Configuration;
 using Brarovo.Configuration.ChequeTemplates;
-using Brarovo.Configuration.DeviceControl;
+// using Brarovo.Configuration.DeviceControl; -- names the class DeviceControl of Brarovo.Configuration, not a namespace
 using Brarovo.Configuration.FrontReports;
 using Brarovo.Data;
 using Brarovo.Framework.Common;

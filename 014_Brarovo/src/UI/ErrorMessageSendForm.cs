@@ -31,7 +31,6 @@ namespace Brarovo.UI
     using Brarovo.Framework.Common.Office;
     using Brarovo.Framework.UI.Common;
     using Brarovo.Licensing.Core;
-    using License = Brarovo.Licensing.Core.License;
     using Brarovo.UI.Common.Controls;
     using Brarovo.UI.Common.Helpers;
     using Brarovo.UI.Common.SelfUpdate;

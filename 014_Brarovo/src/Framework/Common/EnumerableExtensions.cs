@@ -17,6 +17,12 @@ namespace Brarovo.Framework.Common
             yield return item;
         }
 
+        /// <summary>The items as a sequence, in the order given.</summary>
+        public static IEnumerable<T> AsSequence<T>(params T[] items)
+        {
+            return items;
+        }
+
         /// <summary>
         /// The items' texts separated by ", ".
         /// </summary>

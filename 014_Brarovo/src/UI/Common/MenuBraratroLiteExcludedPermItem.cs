@@ -18,16 +18,16 @@ namespace Brarovo.UI.Common
         /// The Lite-excluded visibility condition is appended to the caller's conditions, so it
         /// applies alongside them.
         /// </summary>
-        public MenuBraratroLiteExcludedPermItem(BaseTabPage tabPage, IEnumerable<Permission> permissionList,
-            ItemShowMode showMode, IEnumerable<IMenuItemVisibleCondition> conditionList, string qualifyingId)
-            : base(tabPage, permissionList, conditionList.Concat(new BackOfficeLiteExcludedItemVisible().AsSequence()),
+        public MenuBraratroLiteExcludedPermItem(BaseTabPage tabPage, IEnumerable<Permission> permissions,
+            ItemShowMode showMode, IEnumerable<IMenuItemVisibleCondition> conditions, string qualifyingId = null)
+            : base(tabPage, permissions, conditions.Concat(new BackOfficeLiteExcludedItemVisible().AsSequence()),
                 showMode, qualifyingId)
         {
         }
 
-        public MenuBraratroLiteExcludedPermItem(BaseTabPage tabPage, IEnumerable<Permission> permissionList = null,
+        public MenuBraratroLiteExcludedPermItem(BaseTabPage tabPage, IEnumerable<Permission> permissions = null,
             ItemShowMode showMode = ItemShowMode.MustSeeAny, string qualifyingId = null)
-            : base(tabPage, permissionList, new BackOfficeLiteExcludedItemVisible().AsSequence(), showMode, qualifyingId)
+            : base(tabPage, permissions, new BackOfficeLiteExcludedItemVisible().AsSequence(), showMode, qualifyingId)
         {
         }
 
@@ -35,10 +35,10 @@ namespace Brarovo.UI.Common
         /// Passing conditions forces MustSeeAll, so every permission must be held.
         /// </summary>
         public MenuBraratroLiteExcludedPermItem(string itemName, LinkClickDelegate action,
-            IEnumerable<Permission> permissionList,
-            IEnumerable<IMenuItemVisibleCondition> conditionList, string qualifyingId = null)
-            : base(itemName, action, permissionList,
-                conditionList.Concat(new BackOfficeLiteExcludedItemVisible().AsSequence()), ItemShowMode.MustSeeAll,
+            IEnumerable<Permission> permissions,
+            IEnumerable<IMenuItemVisibleCondition> conditions, string qualifyingId = null)
+            : base(itemName, action, permissions,
+                conditions.Concat(new BackOfficeLiteExcludedItemVisible().AsSequence()), ItemShowMode.MustSeeAll,
                 qualifyingId)
         {
         }
@@ -54,13 +54,13 @@ namespace Brarovo.UI.Common
         /// stay available in Lite.
         /// </summary>
         public MenuBraratroLiteExcludedPermItem(string itemName, LinkClickDelegate action,
-            IEnumerable<IMenuItemVisibleCondition> conditionList)
-            : base(itemName, action, null, conditionList)
+            IEnumerable<IMenuItemVisibleCondition> conditions)
+            : base(itemName, action, null, conditions)
         {
         }
 
-        public MenuBraratroLiteExcludedPermItem(BaseTabPage tabPage, IEnumerable<Permission> permissionList,
-            IEnumerable<IMenuItemVisibleCondition> conditionList) : base(tabPage, permissionList, conditionList)
+        public MenuBraratroLiteExcludedPermItem(BaseTabPage tabPage, IEnumerable<Permission> permissions,
+            IEnumerable<IMenuItemVisibleCondition> conditions) : base(tabPage, permissions, conditions)
         {
         }
     }

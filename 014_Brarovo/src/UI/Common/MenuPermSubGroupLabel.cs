@@ -15,6 +15,17 @@ namespace Brarovo.UI.Common {
             Permission = permission;
         }
 
+        /// <summary>A label shown only while the conditions hold (and the permission, if any, is granted).</summary>
+        public MenuPermSubGroupLabel(string name, IEnumerable<IMenuItemVisibleCondition> conditions, Permission permission = null)
+            : this(name, permission) {
+            ItemVisibleConditions = conditions;
+        }
+
+        /// <summary>A label shown only while the condition holds.</summary>
+        public MenuPermSubGroupLabel(string name, IMenuItemVisibleCondition condition)
+            : this(name, new[] { condition }) {
+        }
+
         public Permission Permission { get; private set; }
 
         /// <summary>
