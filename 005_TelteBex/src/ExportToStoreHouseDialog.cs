@@ -458,7 +458,7 @@ namespace TelteBex
         // because both exports share the same prepared mapping state.
         if (checkMenu.Checked || checkSales.Checked)
         {
-          shExport.InitExport(ShExportWarningsMode.AutomaticallyDontShowAndDontSaveInStatistic);
+          shExport.InitExport(ShExportWarningsMode.LightSilent);
           shExport.TestBeforeExport(isCanceled, checkTreatModifierAsDish.Checked, checkMenu.Checked,
             MappingConst.R_KEEPER_TRANSFER_TYPE.Name,
             MappingSettings.Instance.AutoAssigneExternalId, MappingSettings.Instance.EnableDublicateKeysImport,

@@ -7,6 +7,7 @@ using Brarovo.UI.Common.Controls.Forms;
 using Brarovo.UI.Common.Helpers;
 namespace TelteBex
 {
+    using GuiCommon = Brarovo.GuiCommon;
     /// <summary>
     /// Entry point for a manual push of this branch's data to the head-office server, started only
     /// after the user confirms.

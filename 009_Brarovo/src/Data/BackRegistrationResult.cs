@@ -26,5 +26,8 @@ namespace Brarovo.Data
             get { return message; }
             set { message = value; }
         }
+
+        /// <summary>The server's error text when the transfer failed.</summary>
+        public string ErrorMsg { get; set; }
     }
 }

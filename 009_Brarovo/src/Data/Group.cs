@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -29,9 +30,8 @@ namespace Brarovo.Data
 
         private Group preliminaryCookedProductsMasterGroup;
 
-        private object pointsOfSale;
+        private List<PointOfSale> pointsOfSale;
 
-        private List<object> notDeletedPointsOfSales;
 
         private Terminal mainTerminal;
 
@@ -63,7 +63,7 @@ namespace Brarovo.Data
 
         private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride;
 
-        private object cashRegister;
+        private CashRegister cashRegister;
 
         private object askCashierForMultiCashRegisterPayment;
 
@@ -95,7 +95,7 @@ namespace Brarovo.Data
             set { askCashierForMultiCashRegisterPayment = value; }
         }
 
-        public object CashRegister
+        public CashRegister CashRegister
         {
             get { return cashRegister; }
             set { cashRegister = value; }
@@ -196,13 +196,13 @@ namespace Brarovo.Data
             set { mainTerminal = value; }
         }
 
-        public List<object> NotDeletedPointsOfSales
+        /// <summary>The group's points of sale that are not deleted.</summary>
+        public List<PointOfSale> NotDeletedPointsOfSales
         {
-            get { return notDeletedPointsOfSales; }
-            set { notDeletedPointsOfSales = value; }
+            get { return pointsOfSale == null ? new List<PointOfSale>() : pointsOfSale.Where(p => !p.Deleted).ToList(); }
         }
 
-        public object PointsOfSale
+        public List<PointOfSale> PointsOfSale
         {
             get { return pointsOfSale; }
             set { pointsOfSale = value; }

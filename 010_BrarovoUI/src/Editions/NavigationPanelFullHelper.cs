@@ -1876,6 +1876,17 @@ namespace Brarovo.UI.Editions
 		/// </summary>
 		private static BraratroBizConnectionTab braratroBizConnectionTab = new BraratroBizConnectionTab(Properties.CommonBackOfficeResources.BraratroBizConnectionStatusTabName);
 
+		/// <summary>
+		/// The departments as external systems address them ("Legacy API" exchange).
+		/// </summary>
+		public static MenuPermItem ExternalHierarchyItem
+		{
+			get
+			{
+				return new MenuBraratroLiteExcludedPermItem(new ExternalHierarchyTab(Properties.CommonBackOfficeResources.ExternalHierachyTabName), EnumerableExtensions.AsSequence(Permission.CAN_ACCESS_ADMINISTRATION));
+			}
+		}
+
 		public static MenuPermItem RmsToBraratroBizConnectionStatus
 		{
 			get

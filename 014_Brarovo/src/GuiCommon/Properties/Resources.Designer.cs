@@ -2351,5 +2351,17 @@ namespace Brarovo.GuiCommon.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static string InvalidUrlFormat {
+            get {
+                return ResourceManager.GetString("InvalidUrlFormat", resourceCulture);
+            }
+        }
+        
+        internal static string UseNumbersAndEnglishLettersTip {
+            get {
+                return ResourceManager.GetString("UseNumbersAndEnglishLettersTip", resourceCulture);
+            }
+        }
     }
 }
