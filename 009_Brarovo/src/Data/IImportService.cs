@@ -28,6 +28,6 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> ImportBraviNiaMenuAndSales(object menu, object arg1, bool flag);
 
-		IServiceMethodCall<object> GetMappingElements(string iMPORT_TRANSFER_TYPE, object arg1);
+		IServiceMethodCall<List<MappingElement>> GetMappingElements(string iMPORT_TRANSFER_TYPE, object arg1);
 	}
 }

@@ -110,9 +110,9 @@ namespace Brarovo.Data
 			return importBraviNiaMenuAndSalesCaller.CreateCall<object>(new object[] { menu, arg1, flag });
 		}
 
-		public IServiceMethodCall<object> GetMappingElements(string iMPORT_TRANSFER_TYPE, object arg1)
+		public IServiceMethodCall<List<MappingElement>> GetMappingElements(string iMPORT_TRANSFER_TYPE, object arg1)
 		{
-			return getMappingElementsCaller.CreateCall<object>(new object[] { iMPORT_TRANSFER_TYPE, arg1 });
+			return getMappingElementsCaller.CreateCall<List<MappingElement>>(new object[] { iMPORT_TRANSFER_TYPE, arg1 });
 		}
 	}
 }

@@ -23,8 +23,17 @@ namespace Brarovo.Data
         {
         }
 
-        public MappingElement(object arg0, object arg1, object arg2, object arg3, object arg4)
+        /// <summary>
+        /// A mapping of a native entity to an element of an outside system. Callers pass the
+        /// transfer (outside system) type second and the kind of element third.
+        /// </summary>
+        public MappingElement(Guid id, string elementType, string externalElement, Guid nativeElementId, string externalElementId)
         {
+            this.id = id;
+            this.transferType = elementType;
+            this.elementType = externalElement;
+            this.nativeElementId = nativeElementId;
+            this.externalElementId = externalElementId;
         }
 
         public Conception Conception
