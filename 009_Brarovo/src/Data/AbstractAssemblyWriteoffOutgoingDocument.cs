@@ -10,11 +10,9 @@ namespace Brarovo.Data
     /// whether the sum is recalculated from the cost and the pricing parameters.
     /// </summary>
     [DataClass("AbstractAssemblyWriteoffOutgoingDocument")]
-    public class AbstractAssemblyWriteoffOutgoingDocument : AbstractInvoiceDocument
+    public class AbstractAssemblyWriteoffOutgoingDocument : AbstractOutgoingDocument
     {
         private Account accountTo;
-
-        private Account revenueAccount;
 
         private bool recalculateSumByCost;
 
@@ -34,12 +32,6 @@ namespace Brarovo.Data
         {
             get { return accountTo; }
             set { accountTo = value; }
-        }
-
-        public Account RevenueAccount
-        {
-            get { return revenueAccount; }
-            set { revenueAccount = value; }
         }
 
         public bool RecalculateSumByCost

@@ -26,7 +26,7 @@ namespace Brarovo.Data
 
         public AbstractInvoiceDocument Document { get; set; }
 
-        public decimal Sum { get; set; }
+        public decimal? Sum { get; set; }
 
         public DateTime? Date { get; set; }
 

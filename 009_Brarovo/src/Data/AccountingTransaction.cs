@@ -19,7 +19,7 @@ namespace Brarovo.Data
 
         private AccountingTransactionSide from;
 
-        private Guid documentId;
+        private Guid? documentId;
 
         private Department department;
 
@@ -57,7 +57,7 @@ namespace Brarovo.Data
             set { department = value; }
         }
 
-        public Guid DocumentId
+        public Guid? DocumentId
         {
             get { return documentId; }
             set { documentId = value; }

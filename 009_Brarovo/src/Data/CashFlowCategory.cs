@@ -13,10 +13,6 @@ namespace Brarovo.Data
 
         private string nameLocal;
 
-        private Guid idCashFlowCategoryInvoices;
-
-        private Guid idCashFlowCategoryGain;
-
         private string code;
 
         // Защищенный конструктор только для ORM.
@@ -35,17 +31,11 @@ namespace Brarovo.Data
             set { code = value; }
         }
 
-        public Guid IdCashFlowCategoryGain
-        {
-            get { return idCashFlowCategoryGain; }
-            set { idCashFlowCategoryGain = value; }
-        }
+        /// <summary>The predefined category of incoming payments (id generated from its name, the real value is not in the repository).</summary>
+        public static readonly Guid IdCashFlowCategoryGain = PredefinedGuid.FromSystemName("CASH_FLOW_CATEGORY_GAIN").Id;
 
-        public Guid IdCashFlowCategoryInvoices
-        {
-            get { return idCashFlowCategoryInvoices; }
-            set { idCashFlowCategoryInvoices = value; }
-        }
+        /// <summary>The predefined category of payments for invoices.</summary>
+        public static readonly Guid IdCashFlowCategoryInvoices = PredefinedGuid.FromSystemName("CASH_FLOW_CATEGORY_INVOICES").Id;
 
         public string NameLocal
         {

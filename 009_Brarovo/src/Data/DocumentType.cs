@@ -10,13 +10,13 @@ namespace Brarovo.Data
     {
         private bool obsolete;
 
-        private object manualPaymentTransactionsType;
+        private TransactionType manualPaymentTransactionsType;
 
         private bool isOpenedAutoDocument;
 
         private bool isAllowedByLicense;
 
-        private bool autoPaymentTransactionsType;
+        private TransactionType autoPaymentTransactionsType;
 
         public static readonly DocumentType DISASSEMBLE_DOCUMENT = new DocumentType("DISASSEMBLE_DOCUMENT");
         public static readonly DocumentType EGAIS_BALANCE_QUERY = new DocumentType("EGAIS_BALANCE_QUERY");
@@ -105,7 +105,7 @@ namespace Brarovo.Data
         }
 
 
-        public bool AutoPaymentTransactionsType
+        public TransactionType AutoPaymentTransactionsType
         {
             get { return autoPaymentTransactionsType; }
             set { autoPaymentTransactionsType = value; }
@@ -164,7 +164,7 @@ namespace Brarovo.Data
             return default(bool);
         }
 
-        public object ManualPaymentTransactionsType
+        public TransactionType ManualPaymentTransactionsType
         {
             get { return manualPaymentTransactionsType; }
             set { manualPaymentTransactionsType = value; }

@@ -41,7 +41,7 @@ namespace Brarovo.Data
 
         private int? paymentDelay;
 
-        private object passportData;
+        private string passportData;
 
         private object notNullableDeviationAction;
 
@@ -261,9 +261,10 @@ namespace Brarovo.Data
             set { eulaLastAcceptedVersion = value; }
         }
 
-        public object GetFullNameOrDefault()
+        /// <summary>The user's name, or the login name when the user has no name.</summary>
+        public string GetFullNameOrDefault()
         {
-            return default(object);
+            return string.IsNullOrEmpty(NameLocal) ? LoginName ?? string.Empty : NameLocal;
         }
 
         public DateTime GetPaymentDate(object arg0)
@@ -344,7 +345,7 @@ namespace Brarovo.Data
             set { notNullableDeviationAction = value; }
         }
 
-        public object PassportData
+        public string PassportData
         {
             get { return passportData; }
             set { passportData = value; }

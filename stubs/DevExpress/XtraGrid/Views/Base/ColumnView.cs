@@ -194,5 +194,9 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public string Name { get; set; }
         public DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }
+        public event global::DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public void UpdateTotalSummary() => GridControl?.ShowRows();
+        public bool IsEditing { get; set; }
+        public string GetFocusedRowCellDisplayText(global::DevExpress.XtraGrid.Columns.GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
     }
 }
