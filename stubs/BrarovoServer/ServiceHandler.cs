@@ -70,7 +70,7 @@ namespace BrarovoServer
 					}
 					return result != null ? (JToken)result : types.Count == 0 || entity ? JValue.CreateNull() : new JObject();
 				case "dictionary":
-					return new JObject();
+					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : (JToken)new JObject();
 				case "bool":
 					return false;
 				case "number":
@@ -82,6 +82,54 @@ namespace BrarovoServer
 				default:
 					return JValue.CreateNull();
 			}
+		}
+
+		private static readonly string[] IncomingDocumentTypes = { "INCOMING_INVOICE", "INCOMING_SERVICE" };
+
+		private static readonly string[] OutgoingDocumentTypes = { "OUTGOING_INVOICE", "OUTGOING_SERVICE" };
+
+		/// <summary>
+		/// getAllUnpaidDocuments(dateFrom, dateTo, supplier, departments, incoming): the stored
+		/// incoming (or outgoing) invoices and services dated in the period, not deleted, each with
+		/// its whole sum to pay, because the stand-in keeps no payments. The dictionary travels as a
+		/// list of key/value pairs.
+		/// </summary>
+		private JToken UnpaidDocuments(JArray args)
+		{
+			var from = args.Count > 0 && args[0].Type == JTokenType.Date ? (DateTime?)args[0] : null;
+			var to = args.Count > 1 && args[1].Type == JTokenType.Date ? (DateTime?)args[1] : null;
+			var incoming = args.Count < 5 || args[4].Type != JTokenType.Boolean || (bool)args[4];
+			var kinds = incoming ? IncomingDocumentTypes : OutgoingDocumentTypes;
+			var result = new JArray();
+			foreach (var item in store.All())
+			{
+				var document = item.Value;
+				if (document["deleted"] != null && document["deleted"].Type == JTokenType.Boolean && (bool)document["deleted"])
+				{
+					continue;
+				}
+				var type = document["documentType"];
+				var typeName = type == null ? null : type.Type == JTokenType.String ? (string)type
+					: type.Type == JTokenType.Object ? ((JObject)type).Properties().Where(p => p.Value.Type == JTokenType.String).Select(p => (string)p.Value).FirstOrDefault(kinds.Contains) : null;
+				if (typeName == null || !kinds.Contains(typeName))
+				{
+					continue;
+				}
+				var date = document["dateIncoming"] != null && document["dateIncoming"].Type == JTokenType.Date ? (DateTime?)document["dateIncoming"] : null;
+				if (date.HasValue && (from.HasValue && date.Value < from.Value.Date || to.HasValue && date.Value.Date > to.Value))
+				{
+					continue;
+				}
+				var sum = document["sum"] != null && document["sum"].Type != JTokenType.Null ? (decimal)document["sum"]
+					: (document["items"] as JArray ?? new JArray()).OfType<JObject>()
+						.Where(i => i["sum"] != null && i["sum"].Type != JTokenType.Null).Sum(i => (decimal)i["sum"]);
+				result.Add(new JObject
+				{
+					["key"] = document,
+					["value"] = new JObject { ["$type"] = "DocumentPaymentInfo", ["sumToPay"] = sum, ["lastTransactionDate"] = null }
+				});
+			}
+			return result;
 		}
 
 		private static bool Starts(string method, params string[] prefixes)

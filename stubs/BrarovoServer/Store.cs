@@ -104,6 +104,15 @@ namespace BrarovoServer
 			}
 		}
 
+		/// <summary>Every saved value, in the order they were saved.</summary>
+		public List<Item> All()
+		{
+			lock (sync)
+			{
+				return items.Values.OrderBy(i => i.Revision).ToList();
+			}
+		}
+
 		private static string Key(string type, Guid id)
 		{
 			return type + "|" + id;

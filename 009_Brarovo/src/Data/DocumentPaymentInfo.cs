@@ -15,8 +15,10 @@ namespace Brarovo.Data
         {
         }
 
-        public DocumentPaymentInfo(object arg0, object arg1)
+        public DocumentPaymentInfo(decimal sumToPay, DateTime? lastTransactionDate)
         {
+            this.sumToPay = sumToPay;
+            this.lastTransactionDate = lastTransactionDate;
         }
 
         public DateTime? LastTransactionDate

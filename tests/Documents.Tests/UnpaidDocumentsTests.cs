@@ -1,0 +1,64 @@
+using System;
+using System.Linq;
+using Brarovo.Data;
+using Brarovo.UI.UnpaidDocuments;
+using Xunit;
+
+namespace Documents.Tests
+{
+	/// <summary>
+	/// The unpaid documents tabs of the menu, opened as the tab manager opens them, list what the
+	/// server holds unpaid.
+	/// </summary>
+	public class UnpaidDocumentsTests : IClassFixture<ConnectedClient>
+	{
+		private readonly ConnectedClient client;
+
+		public UnpaidDocumentsTests(ConnectedClient client)
+		{
+			this.client = client;
+		}
+
+		private AbstractInvoiceDocument Save(AbstractInvoiceDocument document, DocumentType type, string number, decimal sum)
+		{
+			document.DocumentType = type;
+			document.DocumentNumber = number;
+			document.DateIncoming = DateTime.Today;
+			document.Sum = sum;
+			client.SaveDocument(document);
+			return document;
+		}
+
+		[Fact]
+		public void UnpaidInvoicesShowAStoredIncomingInvoiceWithItsSumToPay()
+		{
+			Save(new IncomingInvoice(Guid.NewGuid()), DocumentType.INCOMING_INVOICE, "IN-UNPAID-1", 150m);
+			Save(new OutgoingInvoice(Guid.NewGuid()), DocumentType.OUTGOING_INVOICE, "OUT-UNPAID-1", 90m);
+
+			var tab = new UnpaidInvoicesTab("Unpaid invoices");
+			var control = tab.CreateControl();
+			Assert.True(tab.LoadData(control));
+
+			var view = ConnectedClient.GridViewOf(control);
+			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			Assert.Contains("IN-UNPAID-1", numbers);
+			Assert.DoesNotContain("OUT-UNPAID-1", numbers);
+			var row = numbers.IndexOf("IN-UNPAID-1");
+			Assert.Equal(150m, view.GetRowCellValue(row, "SumToPay"));
+		}
+
+		[Fact]
+		public void UnpaidOutgoingDocumentsShowTheStoredOutgoingInvoice()
+		{
+			Save(new OutgoingInvoice(Guid.NewGuid()), DocumentType.OUTGOING_INVOICE, "OUT-UNPAID-2", 70m);
+
+			var tab = new UnpaidOutgoingDocumentsTab("Unpaid outgoing documents");
+			var control = tab.CreateControl();
+			Assert.True(tab.LoadData(control));
+
+			var view = ConnectedClient.GridViewOf(control);
+			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			Assert.Contains("OUT-UNPAID-2", numbers);
+		}
+	}
+}
