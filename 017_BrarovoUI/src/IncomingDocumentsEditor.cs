@@ -694,7 +694,7 @@ namespace Brarovo.UI
 					comboPackageType.Items.Clear();
 					// The main-unit package is always the first entry; SetContainer depends on
 					// that order.
-					comboPackageType.Items.Add( Container.GetMeasureUnitContainer( record.Product.MainUnit ) );
+					comboPackageType.Items.Add( Brarovo.Data.Container.GetMeasureUnitContainer( record.Product.MainUnit ) );
 					foreach( var cont in record.Product.NonDeletedContainers )
 						comboPackageType.Items.Add( cont );
 				}
@@ -980,7 +980,7 @@ namespace Brarovo.UI
 		private void SetPackage(Product product) {
 			if (product != null) {
 				comboPackageType.Items.Clear();
-				comboPackageType.Items.Add(Container.GetMeasureUnitContainer(product.MainUnit));
+				comboPackageType.Items.Add(Brarovo.Data.Container.GetMeasureUnitContainer(product.MainUnit));
 				comboPackageType.Items.AddRange(product.NonDeletedContainers);
 			}
 		}

@@ -34,9 +34,10 @@ namespace Brarovo.Data
             return default(Container);
         }
 
-        public static Container GetMeasureUnitContainer(object arg0)
+        /// <summary>The package that is the measure unit itself: one unit, named after the unit.</summary>
+        public static Container GetMeasureUnitContainer(MeasureUnit unit)
         {
-            return default(Container);
+            return new Container(unit == null ? null : unit.NameLocal) { Count = 1 };
         }
 
         public static string GetName(object arg0, object arg1)

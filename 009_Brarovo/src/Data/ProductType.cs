@@ -28,8 +28,10 @@ namespace Brarovo.Data
         public static readonly ProductType PREPARED = new ProductType("PREPARED");
         public static readonly ProductType RATE = new ProductType("RATE");
         public static readonly ProductType SERVICE = new ProductType("SERVICE");
-        public static readonly ProductType VALUES = new ProductType("VALUES");
-        public static readonly ProductType VALUES_NATIV = new ProductType("VALUES_NATIV");
+        /// <summary>Every product type.</summary>
+        public static readonly IList<ProductType> VALUES = new[] { GOODS, DISH, PREPARED, SERVICE, MODIFIER, OUTER, RATE };
+        /// <summary>The types of the own nomenclature: every type but outer (external) products.</summary>
+        public static readonly IList<ProductType> VALUES_NATIV = new[] { GOODS, DISH, PREPARED, SERVICE, MODIFIER, RATE };
 
         private readonly string name;
 

@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("StoresProductsBalance")]
     public class StoresProductsBalance
     {
-        private object balances;
+        private Dictionary<Store, StoreBalance> balances = new Dictionary<Store, StoreBalance>();
 
         public StoresProductsBalance()
         {
         }
 
-        public object Balances
+        public Dictionary<Store, StoreBalance> Balances
         {
             get { return balances; }
             set { balances = value; }

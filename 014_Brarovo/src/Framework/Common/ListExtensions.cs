@@ -33,5 +33,38 @@ namespace Brarovo.Framework.Common
                 collection.Add(item);
             }
         }
+    
+        /// <summary>
+        /// Whether the index points into the list.
+        /// </summary>
+        public static bool CheckIndex<T>(this IList<T> list, int index)
+        {
+            return list != null && index >= 0 && index < list.Count;
+        }
+
+        /// <summary>
+        /// Removes every item that matches.
+        /// </summary>
+        public static void RemoveAll<T>(this IList<T> list, Predicate<T> match)
+        {
+            for (var i = list.Count - 1; i >= 0; i--)
+            {
+                if (match(list[i]))
+                {
+                    list.RemoveAt(i);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Removes each of the items from the collection (items not in it are skipped).
+        /// </summary>
+        public static void Remove<T>(this ICollection<T> collection, IEnumerable<T> items)
+        {
+            foreach (var item in new List<T>(items))
+            {
+                collection.Remove(item);
+            }
+        }
     }
 }

@@ -61,15 +61,6 @@ namespace Brarovo.UI.Common.ControlExtentions
             return visible ? LayoutVisibility.Always : LayoutVisibility.Never;
         }
 
-        /// <summary>
-        /// True when the focused row of the view is a row of data (not a group, filter or new-item
-        /// row).
-        /// </summary>
-        public static bool IsValidFocusedDataRow(this ColumnView view)
-        {
-            return view.IsValidRowHandle(view.FocusedRowHandle) && view.IsDataRow(view.FocusedRowHandle);
-        }
-
         private sealed class LayoutResumer : IDisposable
         {
             private readonly Control control;

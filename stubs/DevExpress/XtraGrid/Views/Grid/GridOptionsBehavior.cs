@@ -13,5 +13,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AutoPopulateColumns { get; set; }
         public bool AllowIncrementalSearch { get; set; }
         public global::DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }
+        public bool AutoUpdateTotalSummary { get; set; } = true;
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
     }
 }

@@ -57,10 +57,11 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     }
 
     /// <summary>
-    /// True for the cell of the given column when the entity shown in it is deleted.
+    /// True for the cell of the given column (any cell when no column is given) when the item
+    /// shown in it is deleted.
     /// </summary>
-    public static bool NeedStrikeOut (RowCellStyleEventArgs e, PersistedEntity entity, GridColumn column) {
-      return e.Column == column && entity != null && entity.Deleted;
+    public static bool NeedStrikeOut (this RowCellStyleEventArgs e, IDeletable entity, GridColumn column = null) {
+      return (column == null || e.Column == column) && entity != null && entity.Deleted;
     }
 
     public static void StrikeOutIf (this RowCellStyleEventArgs e, bool strikeOut) {

@@ -133,5 +133,21 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     public void SetIdColumns (IEnumerable<GridColumnSortInfo> columns) {
       idColumns = columns.ToList();
     }
+  
+    /// <summary>
+    /// The default comparison of the two values of a custom column sort: text by the current
+    /// culture, other comparable values by their own order; empty values come first.
+    /// </summary>
+    public int CustomCompareValues (CustomColumnSortEventArgs e) {
+      var a = e.Value1;
+      var b = e.Value2;
+      if (a == null || a is DBNull) return b == null || b is DBNull ? 0 : -1;
+      if (b == null || b is DBNull) return 1;
+      if (a is string || b is string)
+        return string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCulture);
+      var comparable = a as IComparable;
+      if (comparable != null && a.GetType() == b.GetType()) return comparable.CompareTo(b);
+      return string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCulture);
+    }
   }
 }
