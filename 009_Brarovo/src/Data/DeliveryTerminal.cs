@@ -25,7 +25,7 @@ namespace Brarovo.Data
 
         private string displayName;
 
-        private Guid departmentEntityId;
+        private Guid? departmentEntityId;
 
         private string customName;
 
@@ -69,7 +69,7 @@ namespace Brarovo.Data
             set { customName = value; }
         }
 
-        public Guid DepartmentEntityId
+        public Guid? DepartmentEntityId
         {
             get { return departmentEntityId; }
             set { departmentEntityId = value; }

@@ -35,11 +35,6 @@ namespace Brarovo.Data
         {
         }
 
-        public object AsSequence()
-        {
-            return default(object);
-        }
-
         public Strategy ExceedingStrategy
         {
             get { return exceedingStrategy; }

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private bool isEnabled;
 
-        private DeliveryTerminal deliveryTerminal;
+        private Terminal deliveryTerminal;
 
         private string address;
 
@@ -23,7 +23,7 @@ namespace Brarovo.Data
             set { address = value; }
         }
 
-        public DeliveryTerminal DeliveryTerminal
+        public Terminal DeliveryTerminal
         {
             get { return deliveryTerminal; }
             set { deliveryTerminal = value; }

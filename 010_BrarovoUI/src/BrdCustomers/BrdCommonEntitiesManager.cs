@@ -25,9 +25,11 @@ namespace Brarovo.UI.BrdCustomers
             get { return instance; }
         }
 
-        public void UpdateStreets()
+        /// <summary>Re-reads the streets from the entity cache; true when it was read.</summary>
+        public bool UpdateStreets()
         {
             streets = EntityManager.INSTANCE.GetAll<Street>().ToDictionary(s => s.Id);
+            return true;
         }
 
         /// <summary>Every known street, deleted ones included.</summary>

@@ -773,5 +773,11 @@ namespace Brarovo.UI.Common
             get { return base.Properties as RepositoryItemBrarovoCompletion; }
         }
 
+        /// <summary>Clears the chosen value.</summary>
+        public void Reset()
+        {
+            EditValue = null;
+        }
+
     }
 }

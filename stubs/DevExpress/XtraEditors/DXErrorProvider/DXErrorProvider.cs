@@ -6,6 +6,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public bool HasErrors { get; set; }
         public void ClearErrors() { }
         public DXErrorProvider(global::System.ComponentModel.IContainer components) { }
+        public DXErrorProvider() { }
         public void SetErrorType(global::DevExpress.XtraEditors.RadioGroup rgMenuSection, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType information) { }
         public void SetErrorType(global::DevExpress.XtraEditors.TextEdit textAccountingReasonCode, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType none) { }
         public void SetErrorType(global::DevExpress.XtraEditors.ButtonEdit textLegalAddress, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType none) { }

@@ -368,7 +368,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
                 DisableControls();
             }
 
-            if (!Common.DeliveryRestrictions.Restrictions.CommonDeliveryRestrictionService.IsExternalAssignationEnabled())
+            if (!Brarovo.Delivery.Services.Geocoding.CommonDeliveryRestrictionService.IsExternalAssignationEnabled())
             {
                 groupControlExternalAssignation.Visible = false;
             }

@@ -31,6 +31,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
     using Brarovo.UI.Common.Helpers;
     using Brarovo.UI.Common.Repository;
     using ILog = log4net.ILog;
+    using CommonDeliveryRestrictionService = Brarovo.Delivery.Services.Geocoding.CommonDeliveryRestrictionService;
 
     /// <summary>
     /// Контроллер для сущности с ограничениями доставки
