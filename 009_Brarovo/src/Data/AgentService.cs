@@ -210,14 +210,14 @@ namespace Brarovo.Data
 			return getFontNamesForPrintingCaller.CreateCall<AgentPostResult>(new object[] { agentId });
 		}
 
-		public IServiceMethodCall<object> GetTokens(List<CashRegister> cashRegisters)
+		public IServiceMethodCall<Dictionary<CashRegister, Pair>> GetTokens(List<CashRegister> cashRegisters)
 		{
-			return getTokensCaller.CreateCall<object>(new object[] { cashRegisters });
+			return getTokensCaller.CreateCall<Dictionary<CashRegister, Pair>>(new object[] { cashRegisters });
 		}
 
-		public IServiceMethodCall<object> RefreshCashRegisterToken(object cashRegister)
+		public IServiceMethodCall<Pair> RefreshCashRegisterToken(CashRegister cashRegister)
 		{
-			return refreshCashRegisterTokenCaller.CreateCall<object>(new object[] { cashRegister });
+			return refreshCashRegisterTokenCaller.CreateCall<Pair>(new object[] { cashRegister });
 		}
 
 		public IServiceMethodCall<object> DeleteCashRegisterToken(object cashRegister)

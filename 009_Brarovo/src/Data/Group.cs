@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -29,9 +30,7 @@ namespace Brarovo.Data
 
         private Group preliminaryCookedProductsMasterGroup;
 
-        private object pointsOfSale;
-
-        private List<object> notDeletedPointsOfSales;
+        private List<PointOfSale> pointsOfSale;
 
         private Terminal mainTerminal;
 
@@ -196,13 +195,13 @@ namespace Brarovo.Data
             set { mainTerminal = value; }
         }
 
-        public List<object> NotDeletedPointsOfSales
+        /// <summary>The points of sale of the group that are not deleted.</summary>
+        public List<PointOfSale> NotDeletedPointsOfSales
         {
-            get { return notDeletedPointsOfSales; }
-            set { notDeletedPointsOfSales = value; }
+            get { return (pointsOfSale ?? new List<PointOfSale>()).Where(pos => !pos.Deleted).ToList(); }
         }
 
-        public object PointsOfSale
+        public List<PointOfSale> PointsOfSale
         {
             get { return pointsOfSale; }
             set { pointsOfSale = value; }

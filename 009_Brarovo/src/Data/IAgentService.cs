@@ -48,9 +48,9 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<AgentPostResult> GetFontNamesForPrinting(Guid agentId);
 
-		IServiceMethodCall<object> GetTokens(List<CashRegister> cashRegisters);
+		IServiceMethodCall<Dictionary<CashRegister, Pair>> GetTokens(List<CashRegister> cashRegisters);
 
-		IServiceMethodCall<object> RefreshCashRegisterToken(object cashRegister);
+		IServiceMethodCall<Pair> RefreshCashRegisterToken(CashRegister cashRegister);
 
 		IServiceMethodCall<object> DeleteCashRegisterToken(object cashRegister);
 

@@ -15,7 +15,7 @@ namespace Brarovo.Data
 
         private Conception conception;
 
-        private object cashRegister;
+        private CashRegister cashRegister;
 
         // Защищенный конструктор только для ORM.
         protected PointOfSale()
@@ -31,7 +31,7 @@ namespace Brarovo.Data
         {
         }
 
-        public object CashRegister
+        public CashRegister CashRegister
         {
             get { return cashRegister; }
             set { cashRegister = value; }

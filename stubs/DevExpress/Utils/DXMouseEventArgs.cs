@@ -3,7 +3,8 @@ namespace DevExpress.Utils
 {
     public class DXMouseEventArgs : System.EventArgs
     {
-        public static object GetMouseArgs(global::System.Windows.Forms.MouseEventArgs e) { return default; }
+        public bool Handled { get; set; }
+        public static DXMouseEventArgs GetMouseArgs(global::System.Windows.Forms.MouseEventArgs e) { return new DXMouseEventArgs { Location = e.Location }; }
         public global::System.Drawing.Point Location { get; set; }
     }
 }

@@ -113,6 +113,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ShowEditor() { }
         public void HideEditor() { }
         public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
+        public bool IsValidDataRow(int rowHandle) => IsValidRowHandle(rowHandle) && !IsGroupRow(rowHandle);
+        public string GetFocusedDisplayText() => FocusedColumn != null ? GetRowCellDisplayText(FocusedRowHandle, FocusedColumn) : string.Empty;
+        private global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard optionsClipboardValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard OptionsClipboard { get => optionsClipboardValue ?? (optionsClipboardValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard()); set => optionsClipboardValue = value; }
         public void InvalidateRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
         public void RefreshRow(int focusedRowHandle) { }
         public int GetVisibleIndex(int focusedRowHandle) { return default; }
