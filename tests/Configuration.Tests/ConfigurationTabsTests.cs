@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Brarovo.Configuration.DeliverySettings;
 using Brarovo.Configuration.DeliverySettings.DeliveryAppearanceSettings;
 using Brarovo.Configuration.DeliverySettings.DeliveryConfirmation;
+using Brarovo.Configuration.Evotor;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 using Brarovo.UI;
@@ -123,6 +124,17 @@ namespace Configuration.Tests
             Assert.Equal(128, onWay.BackColor.G);
             Assert.True(rows.Where(r => r != onWay).All(r => r.BackColor.IsEmpty));
             Assert.True(Descendants<CheckEdit>(control).Single().Checked);
+        }
+
+        [Fact]
+        public void ExternalCashRegistersTabAsksTheServerForTheTokensOfItsRegisters()
+        {
+            var page = new ExternalCashRegisterTab("External cash registers");
+            var control = page.CreateControl();
+
+            Assert.True(page.LoadData(control));
+            var view = (ColumnView)Descendants<GridControl>(control).Single().MainView;
+            Assert.Equal(0, view.RowCount);
         }
 
         [Fact]
