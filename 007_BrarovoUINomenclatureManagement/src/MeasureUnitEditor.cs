@@ -81,7 +81,7 @@ namespace Brarovo.UI.NomenclatureManagement
 			measureUnit.FullName = new LocalizableValue(textName.Text.Trim());
 			measureUnit.Name = new LocalizableValue(textShortName.Text.Trim());
 			measureUnit.Code = textCode.Text.Trim();
-		    DialogResult = DialogResult.OK;
+		    DialogResult = System.Windows.Forms.DialogResult.OK;
 		    Close();
 	    }
 

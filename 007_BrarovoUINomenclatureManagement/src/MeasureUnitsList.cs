@@ -44,7 +44,7 @@ namespace Brarovo.UI.NomenclatureManagement
 			// resets focus; it is re-selected below by Id.
 			var selectedMeasureUnitId = GetSelectedMeasureUnit();
 
-			measureUnits = EntityManager.INSTANCE.GetAll<MeasureUnit>();
+			measureUnits = EntityManager.INSTANCE.GetAll<MeasureUnit>().AsReadOnly();
 
 			gridViewMeasureUnits.BeginDataUpdate();
 			gridControlMeasureUnits.DataSource = measureUnits;

@@ -33,9 +33,9 @@ namespace Brarovo.Data
 
         private StoreSpecification directWriteoffStoreSpecification;
 
-        private DateTime dateTo;
+        private DateTime? dateTo;
 
-        private DateTime dateFrom;
+        private DateTime? dateFrom;
 
         private object createdInfo;
 
@@ -82,13 +82,13 @@ namespace Brarovo.Data
             set { createdInfo = value; }
         }
 
-        public DateTime DateFrom
+        public DateTime? DateFrom
         {
             get { return dateFrom; }
             set { dateFrom = value; }
         }
 
-        public DateTime DateTo
+        public DateTime? DateTo
         {
             get { return dateTo; }
             set { dateTo = value; }

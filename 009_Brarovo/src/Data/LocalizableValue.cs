@@ -22,5 +22,17 @@ namespace Brarovo.Data
         {
             return value;
         }
+
+        /// <summary>Entities keep their names as text; a localizable value given as a name is its text.</summary>
+        public static implicit operator string(LocalizableValue localizable)
+        {
+            return localizable?.ToString();
+        }
+
+        /// <summary>The text in the user's language; the stand-in keeps one text.</summary>
+        public string Local
+        {
+            get { return value; }
+        }
     }
 }

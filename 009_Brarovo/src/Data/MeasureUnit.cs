@@ -42,8 +42,13 @@ namespace Brarovo.Data
         {
         }
 
-        public MeasureUnit(object arg0, object arg1, object arg2, object arg3, object arg4)
+        public MeasureUnit(Guid id, LocalizableValue fullName, LocalizableValue name, bool system, bool mainUnit)
+            : base(id)
         {
+            this.fullName = fullName;
+            this.name = name;
+            this.system = system;
+            this.mainUnit = mainUnit;
         }
 
         public string Code
@@ -85,9 +90,9 @@ namespace Brarovo.Data
             set { defaultPortionUnit = value; }
         }
 
-        public string FullName
+        public LocalizableValue FullName
         {
-            get { return fullName; }
+            get { return fullName == null ? null : new LocalizableValue(fullName); }
             set { fullName = value; }
         }
 
@@ -105,7 +110,7 @@ namespace Brarovo.Data
 
         public string NameLocal
         {
-            get { return nameLocal; }
+            get { return string.IsNullOrEmpty(nameLocal) ? name : nameLocal; }
             set { nameLocal = value; }
         }
 

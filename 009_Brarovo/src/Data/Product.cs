@@ -139,7 +139,7 @@ namespace Brarovo.Data
 
         private HashSet<RestaurantSection> excludedSections;
 
-        private decimal estimatedPurchasePrice;
+        private decimal? estimatedPurchasePrice;
 
         private string egaisAlcCode;
 
@@ -155,21 +155,21 @@ namespace Brarovo.Data
 
         private ProductSize defaultSize;
 
-        private decimal defaultSalePrice;
+        private decimal? defaultSalePrice;
 
         private bool defaultIncludedInMenu;
 
         private int? defaultCourse;
 
-        private Guid defaultContainerId;
+        private Guid? defaultContainerId;
 
         private DateTime created;
 
         private CookingType cookingType;
 
-        private int cookingTimePeak;
+        private long? cookingTimePeak;
 
-        private int cookingTimeNormal;
+        private long? cookingTimeNormal;
 
         private bool cookWithMainDish;
 
@@ -207,9 +207,10 @@ namespace Brarovo.Data
 
         private AccountingCategory accountingCategory;
 
+        /// <summary>The products of the entity cache that are not outer (foreign economic activity) products.</summary>
         public static System.Collections.ObjectModel.ReadOnlyCollection<Product> GetAllNativeProducts()
         {
-            return default(System.Collections.ObjectModel.ReadOnlyCollection<Product>);
+            return EntityManager.INSTANCE.GetAll<Product>(p => !p.IsOuter).AsReadOnly();
         }
 
         public static object GetAllNotDeletedAndVisibleNativeProductsFor(object arg0)
@@ -217,9 +218,11 @@ namespace Brarovo.Data
             return default(object);
         }
 
-        public static ICollection<Product> GetAllNotDeletedNativeProducts(object arg0, object arg1)
+        /// <summary>The native products not deleted, of the given types (of every type when none is given).</summary>
+        public static ICollection<Product> GetAllNotDeletedNativeProducts(params ProductType[] types)
         {
-            return default(ICollection<Product>);
+            return EntityManager.INSTANCE.GetAllNotDeleted<Product>(
+                p => !p.IsOuter && (types.Length == 0 || Array.IndexOf(types, p.Type) >= 0));
         }
 
         public static object GetAllNotDeletedNativeProductsWithSizes()
@@ -373,13 +376,13 @@ namespace Brarovo.Data
             set { cookWithMainDish = value; }
         }
 
-        public int CookingTimeNormal
+        public long? CookingTimeNormal
         {
             get { return cookingTimeNormal; }
             set { cookingTimeNormal = value; }
         }
 
-        public int CookingTimePeak
+        public long? CookingTimePeak
         {
             get { return cookingTimePeak; }
             set { cookingTimePeak = value; }
@@ -407,7 +410,7 @@ namespace Brarovo.Data
             set { created = value; }
         }
 
-        public Guid DefaultContainerId
+        public Guid? DefaultContainerId
         {
             get { return defaultContainerId; }
             set { defaultContainerId = value; }
@@ -425,7 +428,7 @@ namespace Brarovo.Data
             set { defaultIncludedInMenu = value; }
         }
 
-        public decimal DefaultSalePrice
+        public decimal? DefaultSalePrice
         {
             get { return defaultSalePrice; }
             set { defaultSalePrice = value; }
@@ -473,7 +476,7 @@ namespace Brarovo.Data
             set { egaisAlcCode = value; }
         }
 
-        public decimal EstimatedPurchasePrice
+        public decimal? EstimatedPurchasePrice
         {
             get { return estimatedPurchasePrice; }
             set { estimatedPurchasePrice = value; }

@@ -21,8 +21,11 @@ namespace Brarovo.Data
         {
         }
 
-        public ProductTag(object arg0, object arg1, object arg2)
+        public ProductTag(Guid id, LocalizableValue name, ProductTagGroup productTagGroup)
+            : base(id)
         {
+            nameLocal = name;
+            this.productTagGroup = productTagGroup;
         }
 
         public string NameLocal

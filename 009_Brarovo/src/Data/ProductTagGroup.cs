@@ -21,8 +21,10 @@ namespace Brarovo.Data
         {
         }
 
-        public ProductTagGroup(object arg0, object arg1)
+        public ProductTagGroup(Guid id, LocalizableValue name)
+            : base(id)
         {
+            nameLocal = name;
         }
 
         public bool CanSelectMultipleTags
@@ -31,9 +33,16 @@ namespace Brarovo.Data
             set { canSelectMultipleTags = value; }
         }
 
+        /// <summary>The tags of the entity cache that belong to this group, deleted ones included.</summary>
         public List<ProductTag> GetTags()
         {
-            return default(List<ProductTag>);
+            return EntityManager.INSTANCE.GetAll<ProductTag>(tag => Equals(tag.ProductTagGroup, this));
+        }
+
+        /// <summary>The tags of this group that are not deleted.</summary>
+        public List<ProductTag> GetNotDeletedTags()
+        {
+            return EntityManager.INSTANCE.GetAllNotDeleted<ProductTag>(tag => Equals(tag.ProductTagGroup, this));
         }
 
         public string NameLocal

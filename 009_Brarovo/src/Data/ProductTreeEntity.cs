@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private Group rootGroup;
 
-        private int position;
+        private int? position;
 
         private Guid parentId;
 
@@ -147,7 +147,7 @@ namespace Brarovo.Data
             set { parentId = value; }
         }
 
-        public int Position
+        public int? Position
         {
             get { return position; }
             set { position = value; }

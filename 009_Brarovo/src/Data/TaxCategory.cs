@@ -33,11 +33,6 @@ namespace Brarovo.Data
         {
         }
 
-        public object AsSequence()
-        {
-            return default(object);
-        }
-
         public bool Enabled
         {
             get { return enabled; }

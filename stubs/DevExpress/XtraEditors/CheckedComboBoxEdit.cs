@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public class CheckedComboBoxEdit : DevExpress.XtraEditors.PopupContainerEdit
     {
+        public event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawListBoxItem;
         public void SetEditValue(string empty) { }
         public void RefreshEditValue() { }
         public void CheckAll() { }

@@ -14,11 +14,11 @@ namespace DevExpress.XtraLayout
         public global::System.Drawing.ContentAlignment ControlAlignment { get; set; }
         private global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem optionsTableLayoutItemValue;
         public global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem OptionsTableLayoutItem { get => optionsTableLayoutItemValue ?? (optionsTableLayoutItemValue = new global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem()); set => optionsTableLayoutItemValue = value; }
-        public string Tag { get; set; }
+        public object Tag { get; set; }
         public string Text { get; set; }
         public bool FillControlToClientArea { get; set; }
         public int TextToControlDistance { get; set; }
-        public object Control { get; set; }
+        public System.Windows.Forms.Control Control { get; set; }
         public global::DevExpress.Utils.Locations TextLocation { get; set; }
         public global::DevExpress.XtraLayout.Utils.LayoutVisibility Visibility { get; set; }
     }

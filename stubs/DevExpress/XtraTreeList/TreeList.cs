@@ -74,9 +74,7 @@ namespace DevExpress.XtraTreeList
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public void PostEditor() { }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumn FocusedColumn { get; set; }
-        public object GetSelectedRecords<T0>() { return default; }
         public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> Selection { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode>();
-        public void UpdateSettings(string @string) { }
         public void EndInit() { }
         public event System.EventHandler NodesReloaded;
         public global::DevExpress.XtraTreeList.TreeListOptionsView OptionsView { get; set; }

@@ -119,5 +119,20 @@ namespace Brarovo.Framework.Common
         {
             return items.Skip(index);
         }
+
+        /// <summary>
+        /// The items ordered by the name shown to the user (their NameLocal), ignoring case; items
+        /// without a NameLocal keep their order at the start.
+        /// </summary>
+        public static List<T> OrderByNameLocal<T>(this IEnumerable<T> items)
+        {
+            return items.OrderBy(item => NameLocalOf(item), StringComparer.CurrentCultureIgnoreCase).ToList();
+        }
+
+        private static string NameLocalOf(object item)
+        {
+            var property = item == null ? null : item.GetType().GetProperty("NameLocal");
+            return property == null ? string.Empty : Convert.ToString(property.GetValue(item, null)) ?? string.Empty;
+        }
     }
 }

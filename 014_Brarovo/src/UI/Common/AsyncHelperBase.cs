@@ -99,6 +99,18 @@ namespace Brarovo.UI.Common
         protected static extern bool EnableWindow(IntPtr window, bool enable);
 
         /// <summary>
+        /// EnableWindow of Windows; Mono's Windows Forms has no such entry point, there the
+        /// control itself is enabled or disabled.
+        /// </summary>
+        private static void EnableWindow(Control control, bool enable)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+                EnableWindow(control.Handle, enable);
+            else
+                control.Enabled = enable;
+        }
+
+        /// <summary>
         /// Приостанавливает обработку событий
         /// </summary>
         protected void BlockEvents()
@@ -114,7 +126,7 @@ namespace Brarovo.UI.Common
                 var handle = parentControl.Handle;
                 parentControl.InvokeIfNeeded(() =>
                 {
-                    EnableWindow(parentControl.Handle, false);
+                    EnableWindow(parentControl, false);
                     parentControl.UseWaitCursor = true;
                 });
             }
@@ -131,7 +143,7 @@ namespace Brarovo.UI.Common
             if(parentControl != null && !parentControl.IsDisposed)
             {
                 var handle = parentControl.Handle;
-                parentControl.InvokeIfNeeded(() => EnableWindow(parentControl.Handle, true));
+                parentControl.InvokeIfNeeded(() => EnableWindow(parentControl, true));
             }
         }
 

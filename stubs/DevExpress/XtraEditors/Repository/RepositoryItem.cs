@@ -35,5 +35,7 @@ namespace DevExpress.XtraEditors.Repository
         public void EndUpdate() { if (updateCount > 0) updateCount--; }
         private DevExpress.Utils.AppearanceObject appearanceReadOnlyValue;
         public DevExpress.Utils.AppearanceObject AppearanceReadOnly { get => appearanceReadOnlyValue ?? (appearanceReadOnlyValue = new DevExpress.Utils.AppearanceObject()); set => appearanceReadOnlyValue = value; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }

@@ -63,6 +63,16 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
       return e.Column == column && entity != null && entity.Deleted;
     }
 
+    /// <summary>
+    /// Strikes the text out when the item is a deleted entity.
+    /// </summary>
+    public static void StrikeOutDeletable (this AppearanceObject appearance, object item) {
+      var deletable = item as Brarovo.Framework.Data.IDeletable;
+      var entity = item as PersistedEntity;
+      if ((deletable != null && deletable.Deleted) || (entity != null && entity.Deleted))
+        appearance.Font = new Font(appearance.Font ?? System.Windows.Forms.Control.DefaultFont, (appearance.Font ?? System.Windows.Forms.Control.DefaultFont).Style | FontStyle.Strikeout);
+    }
+
     public static void StrikeOutIf (this RowCellStyleEventArgs e, bool strikeOut) {
       if (strikeOut)
         e.Appearance.Font = new Font(e.Appearance.Font, e.Appearance.Font.Style | FontStyle.Strikeout);

@@ -184,5 +184,29 @@ namespace Brarovo.UI.Common.Controls.Tree
                 }
             }
         }
+
+        /// <summary>The records of the selected nodes that are of type T, in selection order.</summary>
+        public static List<T> GetSelectedRecords<T>(this TreeList treeList) where T : class
+        {
+            var records = new List<T>();
+            foreach (TreeListNode node in treeList.Selection)
+            {
+                var record = treeList.GetDataRecordByNode(node) as T;
+                if (record != null)
+                    records.Add(record);
+            }
+            return records;
+        }
+
+        /// <summary>
+        /// Keeps the tree's layout under the given name through the layout helper factory and
+        /// restores a saved one; null when no factory is set.
+        /// </summary>
+        public static Brarovo.UI.Common.Helpers.BaseLayoutSaveHelper UpdateSettings(this TreeList treeList, string uniqueLayoutName)
+        {
+            if (Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory == null)
+                return null;
+            return Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.CreateLayoutSaveHelper(treeList, null, true, uniqueLayoutName);
+        }
     }
 }
