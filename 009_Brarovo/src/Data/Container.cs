@@ -29,9 +29,12 @@ namespace Brarovo.Data
 
         private decimal containerWeight;
 
+        private static readonly Container EmptyContainer = new Container { id = Guid.Empty, isEmptyContainer = true, count = 1 };
+
+        /// <summary>The container of a product counted in its own unit (no packaging).</summary>
         public static Container GetEmptyContainer()
         {
-            return default(Container);
+            return EmptyContainer;
         }
 
         public static Container GetMeasureUnitContainer(object arg0)

@@ -7,28 +7,36 @@ namespace Brarovo.Data
     [DataClass("CsvDataTerminalItem")]
     public class CsvDataTerminalItem
     {
-        private object itemAsDocumentList;
+        private List<string> itemAsDocumentList = new List<string>();
 
-        private decimal currentAmount;
+        private string currentAmount;
 
         public CsvDataTerminalItem()
         {
         }
 
-        public CsvDataTerminalItem(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        /// <summary>A line the terminal gave for a product the document does not know: its fields in document order.</summary>
+        public CsvDataTerminalItem(IEnumerable<string> barcodes, string container, string num, string name, string measureUnit, string planAmount, string price)
         {
+            itemAsDocumentList.Add(string.Join(",", barcodes ?? new string[0]));
+            itemAsDocumentList.AddRange(new[] { num, name, container, measureUnit, planAmount, price });
         }
 
-        public decimal CurrentAmount
+        public string CurrentAmount
         {
             get { return currentAmount; }
             set { currentAmount = value; }
         }
 
-        public object ItemAsDocumentList
+        /// <summary>The line's non-empty fields, the counted amount last.</summary>
+        public IEnumerable<string> ItemAsDocumentList
         {
-            get { return itemAsDocumentList; }
-            set { itemAsDocumentList = value; }
+            get
+            {
+                var fields = new List<string>(itemAsDocumentList);
+                fields.Add(currentAmount);
+                return fields.FindAll(f => !string.IsNullOrEmpty(f));
+            }
         }
     }
 }

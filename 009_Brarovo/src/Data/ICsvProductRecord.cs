@@ -8,5 +8,7 @@ namespace Brarovo.Data
     {
         Container CsvContainer { get; set; }
         decimal CsvCurrentAmount { get; set; }
+        Product CsvProduct { get; set; }
+        decimal CsvPlanAmount { get; set; }
     }
 }

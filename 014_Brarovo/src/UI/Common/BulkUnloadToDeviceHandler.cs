@@ -8,6 +8,7 @@ using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.DataTerminal;
 using Brarovo.GuiCommon.Properties;
 using Brarovo.UI.Common.Helpers;
+using Container = Brarovo.Data.Container;
 
 namespace Brarovo.UI.Common
 {

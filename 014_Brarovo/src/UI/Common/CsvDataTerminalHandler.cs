@@ -12,6 +12,7 @@ using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Common.Helpers;
 using System.IO;
+using Container = Brarovo.Data.Container;
 
 namespace Brarovo.UI.Common {
 	public class CsvDataTerminalHandler {
