@@ -8,7 +8,8 @@ namespace Brarovo.Data
     {
         bool Deleted { get; set; }
         bool IsParentDeleted { get; set; }
-        Guid ParentId { get; set; }
+        Guid Id { get; }
+        Guid? ParentId { get; set; }
         ProductScale Scale { get; set; }
     }
 }

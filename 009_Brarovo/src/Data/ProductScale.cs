@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private ProductScale scale;
 
-        private Guid parentId;
+        private Guid? parentId;
 
         private string nameLocal;
 
@@ -17,8 +17,7 @@ namespace Brarovo.Data
 
         private ProductSize defaultProductSize;
 
-        // Защищенный конструктор только для ORM.
-        protected ProductScale()
+        public ProductScale()
         {
         }
 
@@ -27,8 +26,11 @@ namespace Brarovo.Data
         {
         }
 
-        public ProductScale(object arg0, object arg1, object arg2)
+        public ProductScale(Guid id, LocalizableValue name, ProductSize defaultProductSize)
+            : base(id)
         {
+            nameLocal = name;
+            this.defaultProductSize = defaultProductSize;
         }
 
         public ProductSize DefaultProductSize
@@ -54,15 +56,17 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
-        public Guid ParentId
+        /// <summary>A scale is a root of the scales tree: no parent unless one is set.</summary>
+        public Guid? ParentId
         {
             get { return parentId; }
             set { parentId = value; }
         }
 
+        /// <summary>The scale a tree item belongs to: a scale is its own.</summary>
         public ProductScale Scale
         {
-            get { return scale; }
+            get { return scale ?? this; }
             set { scale = value; }
         }
     }

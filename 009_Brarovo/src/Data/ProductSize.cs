@@ -15,7 +15,7 @@ namespace Brarovo.Data
 
         private int priority;
 
-        private Guid parentId;
+        private Guid? parentId;
 
         private string nameLocal;
 
@@ -31,8 +31,13 @@ namespace Brarovo.Data
         {
         }
 
-        public ProductSize(object arg0, object arg1, object arg2, object arg3, object arg4)
+        public ProductSize(Guid id, LocalizableValue name, ProductScale productScale, int priority, LocalizableValue shortName)
+            : base(id)
         {
+            nameLocal = name;
+            this.productScale = productScale;
+            this.priority = priority;
+            this.shortName = shortName;
         }
 
         public bool IsParentDeleted
@@ -47,9 +52,10 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
-        public Guid ParentId
+        /// <summary>In the scales tree a size hangs under its scale.</summary>
+        public Guid? ParentId
         {
-            get { return parentId; }
+            get { return parentId ?? (productScale == null ? (Guid?)null : productScale.Id); }
             set { parentId = value; }
         }
 
@@ -67,13 +73,13 @@ namespace Brarovo.Data
 
         public ProductScale Scale
         {
-            get { return scale; }
+            get { return scale ?? productScale; }
             set { scale = value; }
         }
 
-        public string ShortName
+        public LocalizableValue ShortName
         {
-            get { return shortName; }
+            get { return shortName == null ? null : new LocalizableValue(shortName); }
             set { shortName = value; }
         }
     }

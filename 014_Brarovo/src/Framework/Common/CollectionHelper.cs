@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Collections.Generic;
 
 namespace Brarovo.Framework.Common
@@ -28,6 +30,24 @@ namespace Brarovo.Framework.Common
         public static void RemoveAll<T>(this ICollection<T> collection, IEnumerable<T> items)
         {
             foreach (var item in items)
+            {
+                collection.Remove(item);
+            }
+        }
+
+        /// <summary>Removes each of the items from the collection (items not in it are skipped).</summary>
+        public static void Remove<T>(this ICollection<T> collection, IEnumerable<T> items)
+        {
+            foreach (var item in items.ToList())
+            {
+                collection.Remove(item);
+            }
+        }
+
+        /// <summary>Removes every item that matches.</summary>
+        public static void RemoveAll<T>(this ICollection<T> collection, Func<T, bool> match)
+        {
+            foreach (var item in collection.Where(match).ToList())
             {
                 collection.Remove(item);
             }

@@ -134,5 +134,18 @@ namespace Brarovo.Framework.Common
             var property = item == null ? null : item.GetType().GetProperty("NameLocal");
             return property == null ? string.Empty : Convert.ToString(property.GetValue(item, null)) ?? string.Empty;
         }
+
+        /// <summary>The position of the first item that matches, or -1.</summary>
+        public static int IndexOf<T>(this IEnumerable<T> items, Func<T, bool> match)
+        {
+            var index = 0;
+            foreach (var item in items)
+            {
+                if (match(item))
+                    return index;
+                index++;
+            }
+            return -1;
+        }
     }
 }

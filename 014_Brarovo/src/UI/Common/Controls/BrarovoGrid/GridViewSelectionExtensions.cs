@@ -17,5 +17,18 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid
         {
             return view.GetSelectedRows().Select(rowHandle => view.GetRow(rowHandle) as T).Where(record => record != null).ToList();
         }
+
+        /// <summary>Selects the row that shows the record (nothing when the view does not show it).</summary>
+        public static void SelectRow<T>(this ColumnView view, T record) where T : class
+        {
+            for (var rowHandle = 0; rowHandle < view.RowCount; rowHandle++)
+            {
+                if (Equals(view.GetRow(rowHandle), record))
+                {
+                    view.SelectRow(rowHandle);
+                    return;
+                }
+            }
+        }
     }
 }
