@@ -136,6 +136,29 @@ namespace Brarovo.Framework.Common
                 {
                     return index;
                 }
+        /// <summary>
+        /// The items ordered by the name shown to the user (their NameLocal), ignoring case; items
+        /// without a NameLocal keep their order at the start.
+        /// </summary>
+        public static List<T> OrderByNameLocal<T>(this IEnumerable<T> items)
+        {
+            return items.OrderBy(item => NameLocalOf(item), StringComparer.CurrentCultureIgnoreCase).ToList();
+        }
+
+        private static string NameLocalOf(object item)
+        {
+            var property = item == null ? null : item.GetType().GetProperty("NameLocal");
+            return property == null ? string.Empty : Convert.ToString(property.GetValue(item, null)) ?? string.Empty;
+        }
+
+        /// <summary>The position of the first item that matches, or -1.</summary>
+        public static int IndexOf<T>(this IEnumerable<T> items, Func<T, bool> match)
+        {
+            var index = 0;
+            foreach (var item in items)
+            {
+                if (match(item))
+                    return index;
                 index++;
             }
             return -1;
