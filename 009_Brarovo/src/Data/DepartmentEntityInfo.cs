@@ -11,8 +11,14 @@ namespace Brarovo.Data
         {
         }
 
-        public DepartmentEntityInfo(object arg0, object arg1)
+        public DepartmentEntityInfo(Guid id, string name)
         {
+            Id = id;
+            Name = name;
         }
+
+        public Guid Id { get; set; }
+
+        public string Name { get; set; }
     }
 }

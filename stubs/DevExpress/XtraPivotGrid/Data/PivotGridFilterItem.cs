@@ -4,6 +4,15 @@ namespace DevExpress.XtraPivotGrid.Data
     public class PivotGridFilterItem
     {
         public PivotGridFilterItem() { }
-        public PivotGridFilterItem(object @value, string @string, bool isChecked) { }
+        public PivotGridFilterItem(object @value, string @string, bool isChecked)
+        {
+            Value = @value;
+            Text = @string;
+            IsChecked = isChecked;
+        }
+        public object Value { get; set; }
+        public string Text { get; set; }
+        public bool IsChecked { get; set; }
+        public override string ToString() { return Text; }
     }
 }
