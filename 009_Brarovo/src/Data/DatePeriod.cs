@@ -52,10 +52,38 @@ namespace Brarovo.Data
             set { custom = value; }
         }
 
+        /// <summary>
+        /// The days of the period counted from today, both ends included (the end is the last
+        /// day); an open or custom period has no bounds.
+        /// </summary>
         public DateInterval Interval
         {
-            get { return interval; }
+            get { return interval ?? ComputeInterval(DateTime.Today); }
             set { interval = value; }
+        }
+
+        private DateInterval ComputeInterval(DateTime today)
+        {
+            var weekStart = today.AddDays(-(((int)today.DayOfWeek - (int)System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek + 7) % 7));
+            var monthStart = new DateTime(today.Year, today.Month, 1);
+            var yearStart = new DateTime(today.Year, 1, 1);
+            if (this == TODAY || this == CurrentDay || this == CurrentPeriod)
+                return new DateInterval(today, today);
+            if (this == YESTERDAY || this == LastDay)
+                return new DateInterval(today.AddDays(-1), today.AddDays(-1));
+            if (this == CURRENT_WEEK)
+                return new DateInterval(weekStart, weekStart.AddDays(6));
+            if (this == LAST_WEEK)
+                return new DateInterval(weekStart.AddDays(-7), weekStart.AddDays(-1));
+            if (this == CURRENT_MONTH)
+                return new DateInterval(monthStart, monthStart.AddMonths(1).AddDays(-1));
+            if (this == LAST_MONTH)
+                return new DateInterval(monthStart.AddMonths(-1), monthStart.AddDays(-1));
+            if (this == CURRENT_YEAR)
+                return new DateInterval(yearStart, yearStart.AddYears(1).AddDays(-1));
+            if (this == LAST_YEAR)
+                return new DateInterval(yearStart.AddYears(-1), yearStart.AddDays(-1));
+            return new DateInterval(null, null);
         }
     }
 }

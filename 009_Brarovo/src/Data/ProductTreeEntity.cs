@@ -89,9 +89,17 @@ namespace Brarovo.Data
             set { isChainRoot = value; }
         }
 
-        public bool IsVisibleForAnyDepartment(object arg0)
+        /// <summary>Whether the entity is shown in one of the departments; null means no department limit.</summary>
+        public bool IsVisibleForAnyDepartment(IEnumerable<DepartmentEntity> departments)
         {
-            return default(bool);
+            if (departments == null)
+                return true;
+            foreach (var department in departments)
+            {
+                if (IsVisibleFor(department))
+                    return true;
+            }
+            return false;
         }
 
         public Store MaximumValueForStore(object arg0)

@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brarovo.Common;
+using Brarovo.Data;
+using Brarovo.Framework.Common.DependencyInjection;
+using Brarovo.Framework.Data;
+using Brarovo.UI;
+using Brarovo.UI.Common;
+using Brarovo.UI.Common.DepartmentSchedule;
+using Brarovo.UI.GroupSummaryAccumulator;
+using Xunit;
+
+namespace UiCommon.Tests
+{
+    /// <summary>
+    /// The shared controls the editors of the other parts are built from: period, completion
+    /// models, store selection, department schedule, group summaries.
+    /// </summary>
+    public class SharedControlsTests : IDisposable
+    {
+        private sealed class ListProvider : IEntitiesProvider
+        {
+            public readonly List<PersistedEntity> Entities = new List<PersistedEntity>();
+
+            public IEnumerable<PersistedEntity> LoadAll() => Entities;
+
+            public IEnumerable<PersistedEntity> Load(IEnumerable<Guid> ids) => Entities.Where(e => ids.Contains(e.Id)).ToList();
+
+            public void Save(IEnumerable<PersistedEntity> entities)
+            {
+            }
+        }
+
+        /// <summary>The models as the program registers them (its subclass adds nothing here).</summary>
+        private sealed class Models : BrarovoCompletionModels
+        {
+        }
+
+        private readonly ListProvider provider = new ListProvider();
+
+        public SharedControlsTests()
+        {
+            CommonEntitiesProviderFactory.Provider = provider;
+            EntityManager.EntitiesProviderFactory = new CommonEntitiesProviderFactory();
+            EntityManager.ResetInstance();
+            DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new Models());
+        }
+
+        public void Dispose()
+        {
+            CommonEntitiesProviderFactory.Provider = null;
+            EntityManager.ResetInstance();
+        }
+
+        private void Load(params PersistedEntity[] entities)
+        {
+            provider.Entities.AddRange(entities);
+            EntityManager.ResetInstance();
+        }
+
+        [Fact]
+        public void PeriodControlGivesTheChosenPeriodAsAnEndExclusiveFilter()
+        {
+            var control = new PeriodControl();
+            control.SetPeriod(DatePeriod.CUSTOM);
+            control.DateFrom = new DateTime(2026, 1, 1);
+            control.DateTo = new DateTime(2026, 1, 31);
+
+            var criteria = control.GetOlapFilterCriteria();
+
+            Assert.Same(DatePeriod.CUSTOM, control.DatePeriod);
+            Assert.Equal(new DateTime(2026, 1, 1), criteria.DateFrom);
+            Assert.Equal(new DateTime(2026, 2, 1), criteria.DateTo);
+        }
+
+        [Fact]
+        public void ProductModelWithoutDishesFindsAStoredGoodButNotADish()
+        {
+            var milk = new Product(Guid.NewGuid()) { NameLocal = "Milk", Type = ProductType.GOODS };
+            var soup = new Product(Guid.NewGuid()) { NameLocal = "Soup", Type = ProductType.DISH };
+            Load(milk, soup);
+
+            var model = BrarovoCompletionModels.INSTANCE.CreateProductWithoutDish();
+
+            Assert.Equal("Milk", model.StringHandler(milk));
+            Assert.True(model.Contains(milk));
+            Assert.False(model.Contains(soup));
+        }
+
+        [Fact]
+        public void OuterSameProductsAreMatchedByNameWithinTheEditDistance()
+        {
+            var native = new Product(Guid.NewGuid()) { NameLocal = "Milk 3.2%" };
+            var close = new Product(Guid.NewGuid()) { NameLocal = "Milk 3,2%" };
+            var same = new Product(Guid.NewGuid()) { NameLocal = "MILK 3.2%" };
+            var other = new Product(Guid.NewGuid()) { NameLocal = "Bread" };
+
+            var model = BrarovoCompletionModels.INSTANCE.CreateOuterSameProducts(native, new List<Product> { close, same, other }, 1);
+
+            Assert.True(model.Contains(close));
+            Assert.True(model.Contains(same));
+            Assert.False(model.Contains(other));
+        }
+
+        [Fact]
+        public void StoreSelectionListsTheCachedStoresAndGivesTheirDepartmentsOnce()
+        {
+            var department = new Department(Guid.NewGuid()) { NameLocal = "Centre" };
+            var bar = new Store(Guid.NewGuid()) { NameLocal = "Bar", DepartmentEntity = department };
+            var kitchen = new Store(Guid.NewGuid()) { NameLocal = "Kitchen", DepartmentEntity = department };
+            var old = new Store(Guid.NewGuid()) { NameLocal = "Old", Deleted = true };
+            Load(department, bar, kitchen, old);
+
+            var control = new StoreSelectionControl();
+            control.InitData(true);
+            var wrapper = new StoreSelectionControlWrapper(control);
+
+            Assert.Equal(new[] { bar, kitchen }, control.Items);
+            Assert.True(control.IsSelectedAll);
+            Assert.Equal(new DepartmentEntity[] { department }, wrapper.SelectedDepartments);
+
+            control.SelectedItems = new[] { kitchen };
+            Assert.Equal(new[] { kitchen }, wrapper.SelectedStores);
+            Assert.False(wrapper.IsSelectedAll);
+        }
+
+        [Fact]
+        public void DepartmentScheduleReadsBackTheWeekDaysOfEachInterval()
+        {
+            var nineToSix = new LocalTimeInterval(TimeSpan.FromHours(9), TimeSpan.FromHours(18));
+            var department = new Department(Guid.NewGuid())
+            {
+                ScheduleInternal = new CustomSchedule(CustomScheduleType.WEEK_SCHEDULE)
+                {
+                    LocalTimeInterval = new LocalTimeInterval(TimeSpan.Zero, TimeSpan.Zero),
+                    WeekScheduleInfo = new WeekScheduleInfo
+                    {
+                        Days = new Dictionary<WeekDays, List<LocalTimeInterval>>
+                        {
+                            { WeekDays.MONDAY, new List<LocalTimeInterval> { nineToSix } },
+                            { WeekDays.TUESDAY, new List<LocalTimeInterval> { new LocalTimeInterval(TimeSpan.FromHours(9), TimeSpan.FromHours(18)) } },
+                        }
+                    }
+                }
+            };
+            var control = new DepartmentScheduleControl();
+            control.SetDepartmentEntity(department);
+
+            var schedule = control.GetScheduleInternal();
+
+            Assert.Equal(CustomScheduleType.WEEK_SCHEDULE, schedule.CustomScheduleType);
+            Assert.Equal(new[] { WeekDays.MONDAY, WeekDays.TUESDAY }, schedule.WeekScheduleInfo.Days.Keys.ToArray());
+            var monday = Assert.Single(schedule.WeekScheduleInfo.Days[WeekDays.MONDAY]);
+            Assert.Equal(TimeSpan.FromHours(9), monday.Begin);
+            Assert.Equal(TimeSpan.FromHours(18), monday.End);
+        }
+
+        private sealed class MoveRow
+        {
+            public decimal Amount;
+            public decimal Sum;
+        }
+
+        [Fact]
+        public void AverageCostIsTheSumOverTheAmountAndZeroWithoutAmount()
+        {
+            var accumulator = new AverageCostGroupAccumulator<MoveRow>(r => r.Amount, r => r.Sum);
+
+            Assert.Equal(37.5m, accumulator.CalculateAverageCost(new[] { new MoveRow { Amount = 1, Sum = 50 }, new MoveRow { Amount = 3, Sum = 100 } }));
+            Assert.Equal(0m, accumulator.CalculateAverageCost(new[] { new MoveRow { Amount = 0, Sum = 10 } }));
+        }
+    }
+}
