@@ -167,9 +167,10 @@ namespace Brarovo.Data
             return default(List<Store>);
         }
 
+        /// <summary>The legal person the department belongs to: the nearest one above it.</summary>
         public JurPerson GetJurPerson()
         {
-            return default(JurPerson);
+            return this.CorporatedParent(parent => parent is JurPerson) as JurPerson;
         }
 
         public bool IsAssignedToCurrentUser

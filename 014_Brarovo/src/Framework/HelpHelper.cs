@@ -5,27 +5,31 @@ using Brarovo.UI.Common;
 namespace Brarovo.Framework
 {
     /// <summary>
-    /// Opens the help: the topic's page of the online documentation in the browser. Without a
-    /// documentation address in the client's language there is nothing to open.
+    /// Opens the help window for a topic; it offers the topic's page of the online documentation
+    /// when the client has a documentation address in its language.
     /// </summary>
     public static class HelpHelper
     {
         /// <summary>
-        /// The help of the open tab (or the start of the documentation when the tab has no topic).
+        /// The help of the open tab (or the start of the help when the tab has no topic).
         /// </summary>
         public static void ShowHelp()
         {
             var topic = TabManager.INSTANCE.GetTabHelpIndex(TabManager.INSTANCE.GetCurrentTabId());
-            if (topic.HasValue)
-                ShowHelp(topic.Value);
-            else if (LocalizationHelper.HasUrlToDocumentation)
-                SafeBrowserOpener.SafeOpen(LocalizationHelper.UrlToDocumentation);
+            Show(topic);
         }
 
         public static void ShowHelp(int topic)
         {
+            Show(topic);
+        }
+
+        private static void Show(int? topic)
+        {
+            string url = null;
             if (LocalizationHelper.HasUrlToDocumentation)
-                SafeBrowserOpener.SafeOpen(LocalizationHelper.UrlToDocumentation + "#" + topic);
+                url = topic.HasValue ? LocalizationHelper.UrlToDocumentation + "#" + topic.Value : LocalizationHelper.UrlToDocumentation;
+            new HelpForm(topic, url).Show();
         }
     }
 }

@@ -46,7 +46,7 @@ namespace Brarovo.UI
         /// </summary>
         private const int MinCommentSize = 20;
 
-        private const string UriCrash = "https://report-bug.example/crash.php";
+        private static readonly string UriCrash = System.Configuration.ConfigurationManager.AppSettings["CrashReportUrl"] ?? "http://localhost/crash.php";
 
         private static readonly ILog Log = LogFactory.Instance.GetLogger(typeof(ErrorMessageSendForm));
 

@@ -116,5 +116,6 @@ namespace DevExpress.XtraGrid
         public virtual void RefreshDataSource() => ShowRows();
         protected virtual void CreateMainView() { }
         public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public void BeginInit() { }
     }
 }

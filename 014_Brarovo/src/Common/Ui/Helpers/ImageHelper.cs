@@ -51,5 +51,14 @@ namespace Brarovo.Common.Ui.Helpers
                 return Convert.ToBase64String(stream.ToArray());
             }
         }
+
+        /// <summary>
+        /// The image saved in the given format, as bytes; null for no image.
+        /// </summary>
+        public static byte[] ToBytes(this Image image, ImageFormat format)
+        {
+            var base64 = image.ToBase64String(format);
+            return base64 == null ? null : Convert.FromBase64String(base64);
+        }
     }
 }

@@ -131,5 +131,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>The older form of PopupMenuShowing, raised right after it with the row under the mouse.</summary>
         public event global::DevExpress.XtraGrid.Views.Grid.GridMenuEventHandler ShowGridMenu;
+        public void BeginInit() { }
+        public void EndInit() { }
+        /// <summary>The row shown at the top of the view.</summary>
+        public int TopRowIndex { get; set; }
+        /// <summary>A data row of the view counts as visible; any other handle as hidden.</summary>
+        public global::DevExpress.XtraGrid.Views.Grid.RowVisibleState IsRowVisible(int rowHandle)
+        {
+            return rowHandle >= 0 && rowHandle < RowCount ? global::DevExpress.XtraGrid.Views.Grid.RowVisibleState.Visible : global::DevExpress.XtraGrid.Views.Grid.RowVisibleState.Hidden;
+        }
     }
 }
