@@ -552,3 +552,7 @@ namespace Brarovo.Framework.Xml
 {
 }
 
+
+namespace Brarovo.Framework.Data.Generic
+{
+}
