@@ -117,5 +117,6 @@ namespace DevExpress.XtraGrid
         protected virtual void CreateMainView() { }
         public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public global::DevExpress.XtraEditors.ControlNavigator EmbeddedNavigator { get; } = new global::DevExpress.XtraEditors.ControlNavigator();
+        public void BeginInit() { }
     }
 }
