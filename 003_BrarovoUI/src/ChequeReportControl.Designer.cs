@@ -120,7 +120,7 @@ namespace Brarovo.UI
 			// reportCheque
 			// 
 			resources.ApplyResources(this.reportCheque, "reportCheque");
-			this.reportCheque.FixMode = Brarovo.UI.Common.ReportColumnsFixMode.None;
+			this.reportCheque.FixMode = Brarovo.UI.Common.ReportColumnsFixMode.NO;
 			this.reportCheque.MoneyFormat = null;
 			this.reportCheque.Name = "reportCheque";
 			this.reportCheque.SameWidth = false;

@@ -129,7 +129,7 @@ namespace Brarovo.UI
 
 			this.reportCheque.MoneyFormat = CurrencyHelper.GetFormat();
 			this.reportCheque.SameWidth = false;
-			this.reportCheque.FixMode = ReportColumnsFixMode.InnerShiftFix;
+			this.reportCheque.FixMode = ReportColumnsFixMode.NO;
 
 			// Check states are keyed by column name and saved before the list is rebuilt, so a
 			// refresh keeps the user's series choice; columns seen for the first time fall back to

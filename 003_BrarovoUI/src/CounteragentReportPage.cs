@@ -130,7 +130,7 @@ namespace Brarovo.UI
             // reportConrtol1
             // 
             resources.ApplyResources(this.reportConrtol1, "reportConrtol1");
-            this.reportConrtol1.FixMode = ReportColumnsFixMode.Both;
+            this.reportConrtol1.FixMode = ReportColumnsFixMode.FIRST_AND_LAST;
             this.reportConrtol1.Name = "reportConrtol1";
             this.reportConrtol1.SameWidth = true;
             this.reportConrtol1.ShowArrows = true;

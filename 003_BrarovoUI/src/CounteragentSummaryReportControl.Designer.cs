@@ -152,7 +152,7 @@ namespace Brarovo.UI
             this.reportControl.BestFit = false;
             this.reportControl.ColumnsRemovingAvailable = true;
             resources.ApplyResources(this.reportControl, "reportControl");
-            this.reportControl.FixMode = Brarovo.UI.Common.ReportColumnsFixMode.Left;
+            this.reportControl.FixMode = Brarovo.UI.Common.ReportColumnsFixMode.FIRST;
             this.reportControl.Name = "reportControl";
             this.reportControl.SameWidth = true;
             this.reportControl.ShowArrows = true;

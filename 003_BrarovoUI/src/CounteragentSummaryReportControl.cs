@@ -92,7 +92,7 @@ namespace Brarovo.UI
             }
         }
 
-        private void reportControl_FocusedDataRecordChanged(object sender, BrarovoGrid.FocusedDataRecordChangedEventArgs e)
+        private void reportControl_FocusedDataRecordChanged(object sender, Brarovo.UI.Common.Controls.BrarovoGrid.FocusedDataRecordChangedEventArgs e)
         {
             // The reconciliation button needs a focused row that resolves to a real counteragent;
             // total rows without a user id leave it disabled.

@@ -181,7 +181,7 @@ namespace Brarovo.UI
             // 
             resources.ApplyResources(this.reportControl, "reportControl");
             this.reportControl.ColumnsRemovingAvailable = true;
-            this.reportControl.FixMode = Brarovo.UI.Common.ReportColumnsFixMode.All;
+            this.reportControl.FixMode = Brarovo.UI.Common.ReportColumnsFixMode.FIRST_AND_LAST;
             this.reportControl.Name = "reportControl";
             this.reportControl.SameWidth = false;
             this.reportControl.ShowArrows = true;

@@ -730,7 +730,7 @@ namespace Brarovo.UI {
             this.reportSalary.BestFit = false;
             this.reportSalary.ColumnsRemovingAvailable = false;
             resources.ApplyResources(this.reportSalary, "reportSalary");
-            this.reportSalary.FixMode = Brarovo.UI.Common.ReportColumnsFixMode.Both;
+            this.reportSalary.FixMode = Brarovo.UI.Common.ReportColumnsFixMode.FIRST_AND_LAST;
             this.reportSalary.Name = "reportSalary";
             this.reportSalary.SameWidth = false;
             this.reportSalary.ShowArrows = true;

@@ -804,7 +804,7 @@ namespace Brarovo.UI
             resources.ApplyResources(this.reportPersonal, "reportPersonal");
             this.reportPersonal.BestFit = false;
             this.reportPersonal.ColumnsRemovingAvailable = true;
-            this.reportPersonal.FixMode = Brarovo.UI.Common.ReportColumnsFixMode.LEFT | Brarovo.UI.Common.ReportColumnsFixMode.RIGHT;
+            this.reportPersonal.FixMode = Brarovo.UI.Common.ReportColumnsFixMode.FIRST_AND_LAST;
             this.reportPersonal.Name = "reportPersonal";
             this.reportPersonal.SameWidth = false;
             this.reportPersonal.ShowArrows = true;

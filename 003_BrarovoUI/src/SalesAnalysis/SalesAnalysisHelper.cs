@@ -6,6 +6,7 @@ using Brarovo.Common;
 using Brarovo.Data;
 using Brarovo.Framework.AsyncServiceClient.AsyncCallsManager;
 using Brarovo.Framework.Common;
+using Brarovo.Framework.Data;
 using Brarovo.Framework.UI.Common;
 using Brarovo.Framework.WindowsControls.Extensions;
 using Brarovo.UI.AlcoDeclaration;

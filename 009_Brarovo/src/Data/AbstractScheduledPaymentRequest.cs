@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         private DateTime start;
 
-        private object period;
+        private ScheduledPeriod period;
 
         private ScheduledPaymentType paymentType;
 
@@ -112,7 +112,7 @@ namespace Brarovo.Data
             set { paymentType = value; }
         }
 
-        public object Period
+        public ScheduledPeriod Period
         {
             get { return period; }
             set { period = value; }

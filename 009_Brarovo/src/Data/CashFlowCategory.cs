@@ -7,9 +7,9 @@ namespace Brarovo.Data
     [RootEntity, DataClass("CashFlowCategory")]
     public class CashFlowCategory : PersistedEntity
     {
-        private object type;
+        private CashFlowType type;
 
-        private object parentCategory;
+        private CashFlowCategory parentCategory;
 
         private string nameLocal;
 
@@ -19,8 +19,7 @@ namespace Brarovo.Data
 
         private string code;
 
-        // Защищенный конструктор только для ORM.
-        protected CashFlowCategory()
+        public CashFlowCategory()
         {
         }
 
@@ -53,13 +52,13 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
-        public object ParentCategory
+        public CashFlowCategory ParentCategory
         {
             get { return parentCategory; }
             set { parentCategory = value; }
         }
 
-        public object Type
+        public CashFlowType Type
         {
             get { return type; }
             set { type = value; }

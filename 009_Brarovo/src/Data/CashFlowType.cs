@@ -4,13 +4,19 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// The section of the cash flow statement a category belongs to: operating, investing or
+    /// financing activity; NONE marks money moved without a cash flow category.
+    /// </summary>
     [DataClass("CashFlowType")]
     public class CashFlowType
     {
-        private decimal __Value;
-
+        public static readonly CashFlowType OPERATING = new CashFlowType("OPERATING");
+        public static readonly CashFlowType INVESTING = new CashFlowType("INVESTING");
+        public static readonly CashFlowType FINANCING = new CashFlowType("FINANCING");
         public static readonly CashFlowType NONE = new CashFlowType("NONE");
-        public static readonly CashFlowType VALUES = new CashFlowType("VALUES");
+
+        public static readonly List<CashFlowType> VALUES = new List<CashFlowType> { OPERATING, INVESTING, FINANCING };
 
         private readonly string name;
 
@@ -26,13 +32,13 @@ namespace Brarovo.Data
 
         public string GetLocalName()
         {
-            return default(string);
+            return name;
         }
 
-        public decimal _Value
+        /// <summary>The stored name of the value.</summary>
+        public string _Value
         {
-            get { return __Value; }
-            set { __Value = value; }
+            get { return name; }
         }
     }
 }

@@ -26,14 +26,14 @@ namespace Brarovo.Data
 			selectPersonalReportCaller.AddArg("chainOrRmsDepartmentsNullableSet", typeof(HashSet<DepartmentEntity>));
 		}
 
-		public IServiceMethodCall<object> SelectSalaryReportByDepartments(DateInterval dateInterval, HashSet<DepartmentEntity> selectedDepartment, bool flag)
+		public IServiceMethodCall<SalaryReport> SelectSalaryReportByDepartments(DateInterval dateInterval, HashSet<DepartmentEntity> selectedDepartment, bool flag)
 		{
-			return selectSalaryReportByDepartmentsCaller.CreateCall<object>(new object[] { dateInterval, selectedDepartment, flag });
+			return selectSalaryReportByDepartmentsCaller.CreateCall<SalaryReport>(new object[] { dateInterval, selectedDepartment, flag });
 		}
 
-		public IServiceMethodCall<object> SelectPersonalReport(User currentUser, DateInterval dateInterval, HashSet<DepartmentEntity> chainOrRmsDepartmentsNullableSet)
+		public IServiceMethodCall<PersonalReport> SelectPersonalReport(User currentUser, DateInterval dateInterval, HashSet<DepartmentEntity> chainOrRmsDepartmentsNullableSet)
 		{
-			return selectPersonalReportCaller.CreateCall<object>(new object[] { currentUser, dateInterval, chainOrRmsDepartmentsNullableSet });
+			return selectPersonalReportCaller.CreateCall<PersonalReport>(new object[] { currentUser, dateInterval, chainOrRmsDepartmentsNullableSet });
 		}
 	}
 }

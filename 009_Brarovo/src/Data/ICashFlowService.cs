@@ -11,5 +11,7 @@ namespace Brarovo.Data
 	public interface ICashFlowService
 	{
 		IServiceMethodCall<object> SetCashFlowCategoriesDeleted(List<CashFlowCategory> categories, bool deleted);
+
+		IServiceMethodCall<object> SaveCashFlowCategory(CashFlowCategory category);
 	}
 }

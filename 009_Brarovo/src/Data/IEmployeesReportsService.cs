@@ -10,8 +10,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEmployeesReportsService
 	{
-		IServiceMethodCall<object> SelectSalaryReportByDepartments(DateInterval dateInterval, HashSet<DepartmentEntity> selectedDepartment, bool flag);
+		IServiceMethodCall<SalaryReport> SelectSalaryReportByDepartments(DateInterval dateInterval, HashSet<DepartmentEntity> selectedDepartment, bool flag);
 
-		IServiceMethodCall<object> SelectPersonalReport(User currentUser, DateInterval dateInterval, HashSet<DepartmentEntity> chainOrRmsDepartmentsNullableSet);
+		IServiceMethodCall<PersonalReport> SelectPersonalReport(User currentUser, DateInterval dateInterval, HashSet<DepartmentEntity> chainOrRmsDepartmentsNullableSet);
 	}
 }

@@ -9,29 +9,26 @@ namespace Brarovo.Data
     {
         private TransactionType type;
 
-        private string nameLocal;
-
         private string name;
 
-        private string mandatoryFrontComment;
+        private bool? mandatoryFrontComment;
 
-        private decimal limit;
+        private decimal? limit;
 
-        private object hideInFront;
+        private bool hideInFront;
 
         private CounteragentType counteragentType;
 
-        private object conception;
+        private Conception conception;
 
         private string comment;
 
-        private object chiefAccount;
+        private Account chiefAccount;
 
-        private object cashFlowCategory;
+        private CashFlowCategory cashFlowCategory;
 
-        private object account;
+        private Account account;
 
-        // Защищенный конструктор только для ORM.
         protected PayInOutType()
         {
         }
@@ -41,23 +38,30 @@ namespace Brarovo.Data
         {
         }
 
-        public PayInOutType(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        public PayInOutType(Guid id, LocalizableValue name, Account account, CounteragentType counteragentType, TransactionType type, decimal limit, bool mandatoryFrontComment)
+            : base(id)
         {
+            Name = name;
+            this.account = account;
+            this.counteragentType = counteragentType;
+            this.type = type;
+            this.limit = limit;
+            this.mandatoryFrontComment = mandatoryFrontComment;
         }
 
-        public object Account
+        public Account Account
         {
             get { return account; }
             set { account = value; }
         }
 
-        public object CashFlowCategory
+        public CashFlowCategory CashFlowCategory
         {
             get { return cashFlowCategory; }
             set { cashFlowCategory = value; }
         }
 
-        public object ChiefAccount
+        public Account ChiefAccount
         {
             get { return chiefAccount; }
             set { chiefAccount = value; }
@@ -69,7 +73,7 @@ namespace Brarovo.Data
             set { comment = value; }
         }
 
-        public object Conception
+        public Conception Conception
         {
             get { return conception; }
             set { conception = value; }
@@ -81,34 +85,34 @@ namespace Brarovo.Data
             set { counteragentType = value; }
         }
 
-        public object HideInFront
+        public bool HideInFront
         {
             get { return hideInFront; }
             set { hideInFront = value; }
         }
 
-        public decimal Limit
+        public decimal? Limit
         {
             get { return limit; }
             set { limit = value; }
         }
 
-        public string MandatoryFrontComment
+        public bool? MandatoryFrontComment
         {
             get { return mandatoryFrontComment; }
             set { mandatoryFrontComment = value; }
         }
 
-        public string Name
+        public LocalizableValue Name
         {
-            get { return name; }
-            set { name = value; }
+            get { return name == null ? null : new LocalizableValue(name); }
+            set { name = value == null ? null : value.ToString(); }
         }
 
         public string NameLocal
         {
-            get { return nameLocal; }
-            set { nameLocal = value; }
+            get { return name; }
+            set { name = value; }
         }
 
         public TransactionType Type

@@ -21,5 +21,8 @@ namespace Brarovo.Data
             get { return type; }
             set { type = value; }
         }
+
+        /// <summary>The depth of the row in a tree report; 0 for top-level rows.</summary>
+        public int Level { get; set; }
     }
 }

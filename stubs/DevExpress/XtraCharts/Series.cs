@@ -9,14 +9,17 @@ namespace DevExpress.XtraCharts
         public string CrosshairLabelPattern { get; set; }
         public string ToolTipSeriesPattern { get; set; }
         public bool ShowInLegend { get; set; }
-        public global::DevExpress.XtraCharts.SideBySideBarSeriesLabel Label { get; set; }
+        private global::DevExpress.XtraCharts.SideBySideBarSeriesLabel labelValue;
+        public global::DevExpress.XtraCharts.SideBySideBarSeriesLabel Label { get => labelValue ?? (labelValue = new global::DevExpress.XtraCharts.SideBySideBarSeriesLabel()); set => labelValue = value; }
         public object View { get; set; }
         private global::DevExpress.XtraCharts.SeriesPoints pointsValue;
         public global::DevExpress.XtraCharts.SeriesPoints Points { get => pointsValue ?? (pointsValue = new global::DevExpress.XtraCharts.SeriesPoints()); set => pointsValue = value; }
         public global::DevExpress.Utils.DefaultBoolean ToolTipEnabled { get; set; }
         public global::DevExpress.Utils.DefaultBoolean LabelsVisibility { get; set; }
         public Series() { }
-        public Series(string name, global::DevExpress.XtraCharts.ViewType line) { }
+        public Series(string name, global::DevExpress.XtraCharts.ViewType line) { Name = name; ViewType = line; }
+        public string Name { get; set; }
+        public global::DevExpress.XtraCharts.ViewType ViewType { get; set; }
         public global::DevExpress.XtraCharts.ScaleType ArgumentScaleType { get; set; }
     }
 }

@@ -4,10 +4,13 @@ namespace DevExpress.XtraCharts
     public class SeriesPoint
     {
         public object Tag { get; set; }
-        public SeriesPoint(string groups, decimal percent) { }
-        public SeriesPoint(global::System.DateTime date, double[] @double) { }
+        public SeriesPoint(string groups, decimal percent) : this((object)groups, (double)percent) { }
+        public SeriesPoint(global::System.DateTime date, double[] @double) : this((object)date, @double) { }
         public string ToolTipHint { get; set; }
         public SeriesPoint() { }
-        public SeriesPoint(decimal valueX, decimal valueY) { }
+        public SeriesPoint(decimal valueX, decimal valueY) : this((object)valueX, (double)valueY) { }
+        public SeriesPoint(object argument, params double[] values) { Argument = argument; Values = values; }
+        public object Argument { get; set; }
+        public double[] Values { get; set; }
     }
 }

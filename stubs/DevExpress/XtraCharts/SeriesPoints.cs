@@ -1,12 +1,9 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraCharts
 {
-    public class SeriesPoints
+    public class SeriesPoints : System.Collections.Generic.List<global::DevExpress.XtraCharts.SeriesPoint>
     {
         public void EndUpdate() { }
         public void BeginUpdate() { }
-        public int Count { get; set; }
-        public void Add(global::DevExpress.XtraCharts.SeriesPoint seriesPoint) { }
-        public void Clear() { }
     }
 }

@@ -8,5 +8,6 @@ namespace DevExpress.XtraCharts
         public string TextPattern { get; set; }
         public global::DevExpress.Utils.DefaultBoolean LineVisibility { get; set; }
         public global::DevExpress.XtraCharts.BarSeriesLabelPosition Position { get; set; }
+        public global::DevExpress.XtraCharts.ResolveOverlappingMode ResolveOverlappingMode { get; set; }
     }
 }

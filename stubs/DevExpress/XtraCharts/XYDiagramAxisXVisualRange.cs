@@ -4,5 +4,8 @@ namespace DevExpress.XtraCharts
     public class XYDiagramAxisXVisualRange
     {
         public bool Auto { get; set; }
+        public object MinValue { get; set; }
+        public object MaxValue { get; set; }
+        public void SetMinMaxValues(object minValue, object maxValue) { MinValue = minValue; MaxValue = maxValue; Auto = false; }
     }
 }

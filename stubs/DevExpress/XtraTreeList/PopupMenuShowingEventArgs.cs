@@ -3,6 +3,6 @@ namespace DevExpress.XtraTreeList
 {
     public class PopupMenuShowingEventArgs : System.EventArgs
     {
-        public global::DevExpress.XtraBars.BarManager Point { get; set; }
+        public global::System.Drawing.Point Point { get; set; }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Brarovo.Framework.Common
 {
@@ -28,6 +30,15 @@ namespace Brarovo.Framework.Common
         public static void RemoveAll<T>(this ICollection<T> collection, IEnumerable<T> items)
         {
             foreach (var item in items)
+            {
+                collection.Remove(item);
+            }
+        }
+
+        /// <summary>Removes every item of the collection that matches the predicate.</summary>
+        public static void RemoveAll<T>(this ICollection<T> collection, Func<T, bool> predicate)
+        {
+            foreach (var item in collection.Where(predicate).ToList())
             {
                 collection.Remove(item);
             }

@@ -1,5 +1,6 @@
 using Brarovo.Data;
 using Brarovo.UI.Common;
+using Brarovo.UI.Common.Controls.Completion;
 
 namespace Brarovo.UI.Common {
   /// <summary>

@@ -1,0 +1,48 @@
+using System;
+using System.Threading;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Server.Tests;
+
+namespace Finance.Tests
+{
+    /// <summary>
+    /// The client connected to the server stand-in with the shipped user (behind the licence
+    /// gate, as after login), listening for the entities the server sends back.
+    /// </summary>
+    public sealed class FinanceServer : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        public FinanceServer()
+        {
+            var result = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
+            if (result != ConnectionResult.NoError)
+            {
+                throw new InvalidOperationException("Connect: " + result);
+            }
+            UpdateManager.INSTANCE.BeginListen();
+        }
+
+        /// <summary>Waits until the entity with the id is in the cache (sent back by the server).</summary>
+        public static T WaitFor<T>(Guid id) where T : PersistedEntity
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (EntityManager.INSTANCE.Get<T>(id) == null)
+            {
+                if (DateTime.UtcNow > deadline)
+                {
+                    throw new TimeoutException(typeof(T).Name + " did not reach the entity cache");
+                }
+                Thread.Sleep(100);
+            }
+            return EntityManager.INSTANCE.Get<T>(id);
+        }
+
+        public void Dispose()
+        {
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+    }
+}
