@@ -24,5 +24,11 @@ namespace Brarovo.Data
 
         /// <summary>The depth of the row in a tree report; 0 for top-level rows.</summary>
         public int Level { get; set; }
+
+        /// <summary>LAST keeps the row at the end when the report is sorted.</summary>
+        public RowAnchor Anchor { get; set; }
+
+        /// <summary>The line drawn under the row.</summary>
+        public Divider Divider { get; set; }
     }
 }

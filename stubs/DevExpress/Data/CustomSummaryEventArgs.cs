@@ -6,10 +6,10 @@ namespace DevExpress.Data
         public bool IsGroupSummary { get; set; }
         public bool IsTotalSummary { get; set; }
         public bool TotalValueReady { get; set; }
-        public global::System.DateTime FieldValue { get; set; }
-        public string TotalValue { get; set; }
+        public object FieldValue { get; set; }
+        public object TotalValue { get; set; }
         public object Item { get; set; }
         public int RowHandle { get; set; }
-        public object SummaryProcess { get; set; }
+        public global::DevExpress.Data.CustomSummaryProcess SummaryProcess { get; set; }
     }
 }

@@ -11,7 +11,7 @@ namespace DevExpress.Utils
         public global::System.Drawing.Font Font { get; set; }
         public void DrawString(object graphicsCache, string displayText, global::System.Drawing.Rectangle mergedCellRect, global::System.Drawing.StringFormat emptyStringFormat) { }
         public void DrawString(global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache cache, string displayText, global::System.Drawing.Rectangle textBounds) { }
-        public object CalcTextSize(global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache cache, string displayText, int @int) { return default; }
+        public global::System.Drawing.SizeF CalcTextSize(global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache cache, string displayText, int @int) { return global::System.Windows.Forms.TextRenderer.MeasureText(displayText ?? string.Empty, global::System.Windows.Forms.Control.DefaultFont); }
         private global::DevExpress.Utils.AppearanceObject groupHeaderHotTrackedValue;
         public global::DevExpress.Utils.AppearanceObject GroupHeaderHotTracked { get => groupHeaderHotTrackedValue ?? (groupHeaderHotTrackedValue = new global::DevExpress.Utils.AppearanceObject()); set => groupHeaderHotTrackedValue = value; }
         public object GroupHeader { get; set; }
@@ -80,5 +80,6 @@ namespace DevExpress.Utils
         public global::DevExpress.Utils.HKeyPrefix HotkeyPrefix { get; set; }
         public global::DevExpress.Utils.Trimming Trimming { get; set; }
         public global::DevExpress.Utils.WordWrap WordWrap { get; set; }
+        public bool HighPriority { get; set; }
     }
 }

@@ -23,5 +23,6 @@ namespace DevExpress.XtraGrid
             DisplayFormat = @string2;
         }
         public GridColumnSummaryItem() { }
+        public void SetSummary(global::DevExpress.Data.SummaryItemType summaryType, string displayFormat) { SummaryType = summaryType; DisplayFormat = displayFormat; }
     }
 }

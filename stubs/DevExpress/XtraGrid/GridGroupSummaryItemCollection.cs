@@ -3,5 +3,7 @@ namespace DevExpress.XtraGrid
 {
     public class GridGroupSummaryItemCollection : System.Collections.Generic.List<DevExpress.XtraGrid.GridSummaryItem>
     {
+        public global::DevExpress.XtraGrid.GridGroupSummaryItem Add(global::DevExpress.Data.SummaryItemType summaryType, string fieldName, global::DevExpress.XtraGrid.Columns.GridColumn showInGroupColumnFooter) { return Add(summaryType, fieldName, showInGroupColumnFooter, null); }
+        public global::DevExpress.XtraGrid.GridGroupSummaryItem Add(global::DevExpress.Data.SummaryItemType summaryType, string fieldName, global::DevExpress.XtraGrid.Columns.GridColumn showInGroupColumnFooter, string displayFormat) { var item = new global::DevExpress.XtraGrid.GridGroupSummaryItem(summaryType, fieldName, showInGroupColumnFooter, displayFormat); Add(item); return item; }
     }
 }

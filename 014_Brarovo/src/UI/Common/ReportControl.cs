@@ -1226,7 +1226,7 @@ namespace Brarovo.UI.Common
 
     private void InitializeComponent()
     {
-      components = new Container();
+      components = new System.ComponentModel.Container();
       ComponentResourceManager resources = new ComponentResourceManager(typeof(ReportControl));
       DefaultMenuItemsFactory defaultMenuItemsFactory = new DefaultMenuItemsFactory();
       gridControl = new BrarovoGrid();

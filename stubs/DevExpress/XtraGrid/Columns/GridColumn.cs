@@ -14,7 +14,7 @@ namespace DevExpress.XtraGrid.Columns
         public int Width { get; set; }
         private global::DevExpress.XtraGrid.GridColumnSummaryItem summaryItemValue;
         public global::DevExpress.XtraGrid.GridColumnSummaryItem SummaryItem { get => summaryItemValue ?? (summaryItemValue = new global::DevExpress.XtraGrid.GridColumnSummaryItem()); set => summaryItemValue = value; }
-        public string Tag { get; set; }
+        public object Tag { get; set; }
         public int AbsoluteIndex { get; set; }
         public void ClearFilter() { }
         private global::DevExpress.XtraGrid.Columns.ColumnFilterInfo filterInfoValue;
@@ -51,5 +51,7 @@ namespace DevExpress.XtraGrid.Columns
         public global::DevExpress.XtraGrid.ColumnGroupInterval GroupInterval { get; set; }
         public global::DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
         public void Group() { }
+        public void BestFit() { }
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand OwnerBand { get; set; }
     }
 }

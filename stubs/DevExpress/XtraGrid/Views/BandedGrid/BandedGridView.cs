@@ -4,7 +4,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandedGridView : DevExpress.XtraGrid.Views.Grid.GridView
     {
         public void BestFitColumns() { }
-        public System.Collections.Generic.List<global::DevExpress.XtraGrid.GridGroupSummaryItem> GroupSummary { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraGrid.GridGroupSummaryItem>();
+        public global::DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; set; } = new global::DevExpress.XtraGrid.GridGroupSummaryItemCollection();
         public void Focus() { }
         private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsSelection optionsSelectionValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsSelection OptionsSelection { get => optionsSelectionValue ?? (optionsSelectionValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsSelection()); set => optionsSelectionValue = value; }
@@ -24,5 +24,11 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection Bands { get => bandsValue ?? (bandsValue = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection()); set => bandsValue = value; }
         private global::DevExpress.Utils.AppearanceObject appearanceValue;
         public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
+        public int CalcColumnBestWidth(global::DevExpress.XtraGrid.Columns.GridColumn column) { return column.Width; }
+        public bool IsValidDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }
+        public new global::DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo CalcHitInfo(global::System.Drawing.Point point) { return new global::DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo(); }
+        public int FixedLineWidth { get; set; }
+        public bool SupportSorting { get; set; }
+        public event global::System.EventHandler StartGrouping;
     }
 }

@@ -4,5 +4,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandedGridViewOptionsBehavior
     {
         public bool Editable { get; set; }
+        public bool AutoPopulateColumns { get; set; }
+        public global::DevExpress.Data.CacheRowValuesMode CacheValuesOnRowUpdating { get; set; }
     }
 }

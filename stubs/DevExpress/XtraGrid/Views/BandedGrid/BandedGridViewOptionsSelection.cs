@@ -4,5 +4,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandedGridViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; }
+        public bool EnableAppearanceHideSelection { get; set; }
     }
 }

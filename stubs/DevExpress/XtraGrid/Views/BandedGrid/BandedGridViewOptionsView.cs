@@ -3,5 +3,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     public class BandedGridViewOptionsView : global::DevExpress.XtraGrid.Views.Grid.GridOptionsView
     {
+        public bool ShowBands { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean ShowPreviewRowLines { get; set; }
     }
 }

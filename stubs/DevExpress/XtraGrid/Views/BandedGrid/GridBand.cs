@@ -13,12 +13,12 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public void ChangeBandsVisibility(global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandPriceWithoutVat) { }
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand ParentBand { get; set; }
         public global::System.Drawing.StringAlignment ImageAlignment { get; set; }
-        public System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.BandedGrid.GridBand> Children { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.BandedGrid.GridBand>();
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection Children { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection();
         public string ToolTip { get; set; }
         public int VisibleIndex { get; set; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand optionsBandValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand OptionsBand { get => optionsBandValue ?? (optionsBandValue = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand()); set => optionsBandValue = value; }
-        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnCollection Columns { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnCollection();
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandColumnCollection Columns { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandColumnCollection();
         private global::DevExpress.Utils.AppearanceObject appearanceHeaderValue;
         public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get => appearanceHeaderValue ?? (appearanceHeaderValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceHeaderValue = value; }
         public global::DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }

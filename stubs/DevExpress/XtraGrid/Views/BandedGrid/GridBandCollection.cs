@@ -3,5 +3,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     public class GridBandCollection : System.Collections.Generic.List<DevExpress.XtraGrid.Views.BandedGrid.GridBand>
     {
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand AddBand(string caption) { var band = Add(); band.Caption = caption; return band; }
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand Add() { var band = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBand(); Add(band); return band; }
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand Insert(int index) { var band = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBand(); Insert(index, band); return band; }
     }
 }

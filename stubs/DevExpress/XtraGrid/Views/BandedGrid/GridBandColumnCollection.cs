@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
-    public class GridBandColumnCollection : System.Collections.Generic.List<DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn>
+    public class GridBandColumnCollection : global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnCollection
     {
     }
 }

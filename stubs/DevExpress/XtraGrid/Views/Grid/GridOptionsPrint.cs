@@ -9,5 +9,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ExpandAllGroups { get; set; }
         public bool PrintFooter { get; set; }
         public bool UsePrintStyles { get; set; }
+        public bool PrintBandHeader { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool AutoFocusNewRow { get; set; }
         public bool EnterMoveNextColumn { get; set; }
+        public bool AutoMoveRowFocus { get; set; }
     }
 }
