@@ -33,7 +33,7 @@ namespace Brarovo.UI
 
 			FillCbDetail();
 
-			periodControl.SetPeriod(Data.DatePeriod.CurrentMonth);
+			periodControl.SetPeriod(Data.DatePeriod.CURRENT_MONTH);
 			excelExportControl.DataSource = reportControl.GridControl;
 			cbDepartmentsFilter.OnlyWorkingDepartments = true;
 			cbDepartmentsFilter.AvailableTypes = new List<System.Type>

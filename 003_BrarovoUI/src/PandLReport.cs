@@ -15,7 +15,9 @@ using Brarovo.Common;
 using Brarovo.Common.Extensions;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
+using Brarovo.Framework.Data;
 using Brarovo.Framework.UI.Common;
+using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using BrarovoApp.Customer.MainWindow;
 

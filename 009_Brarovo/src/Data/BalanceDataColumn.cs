@@ -7,21 +7,21 @@ namespace Brarovo.Data
     [DataClass("BalanceDataColumn")]
     public class BalanceDataColumn : DataSetColumn
     {
-        private DateTime dateTo;
+        private DateTime? dateTo;
 
-        private DateTime dateFrom;
+        private DateTime? dateFrom;
 
         public BalanceDataColumn()
         {
         }
 
-        public DateTime DateFrom
+        public DateTime? DateFrom
         {
             get { return dateFrom; }
             set { dateFrom = value; }
         }
 
-        public DateTime DateTo
+        public DateTime? DateTo
         {
             get { return dateTo; }
             set { dateTo = value; }

@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("BalanceReport")]
     public class BalanceReport : TreeReport
     {
-        private Guid netIncomeRowId;
+        private Guid? netIncomeRowId;
 
         public BalanceReport()
         {
         }
 
-        public Guid NetIncomeRowId
+        public Guid? NetIncomeRowId
         {
             get { return netIncomeRowId; }
             set { netIncomeRowId = value; }
