@@ -7,16 +7,15 @@ namespace Brarovo.Data
     [RootEntity, DataClass("CashFlowCategory")]
     public class CashFlowCategory : PersistedEntity
     {
-        private object type;
+        private CashFlowType type;
 
-        private object parentCategory;
+        private CashFlowCategory parentCategory;
 
         private string nameLocal;
 
         private string code;
 
-        // Защищенный конструктор только для ORM.
-        protected CashFlowCategory()
+        public CashFlowCategory()
         {
         }
 
@@ -43,13 +42,13 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
-        public object ParentCategory
+        public CashFlowCategory ParentCategory
         {
             get { return parentCategory; }
             set { parentCategory = value; }
         }
 
-        public object Type
+        public CashFlowType Type
         {
             get { return type; }
             set { type = value; }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Brarovo.Framework.Common
 {
@@ -67,6 +68,11 @@ namespace Brarovo.Framework.Common
         public static void RemoveAll<T>(this ICollection<T> collection, Func<T, bool> match)
         {
             foreach (var item in collection.Where(match).ToList())
+
+        /// <summary>Removes every item of the collection that matches the predicate.</summary>
+        public static void RemoveAll<T>(this ICollection<T> collection, Func<T, bool> predicate)
+        {
+            foreach (var item in collection.Where(predicate).ToList())
             {
                 collection.Remove(item);
             }
