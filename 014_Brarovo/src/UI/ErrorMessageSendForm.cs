@@ -231,7 +231,7 @@ namespace Brarovo.UI
             catch (Exception ex)
             {
                 Log.Error("Error fill report", ex);
-                return "Error fill report. See the log file for details";
+                return "Error fill report. See the log file for details" + ex;
             }
         }
 
