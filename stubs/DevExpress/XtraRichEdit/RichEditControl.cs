@@ -25,8 +25,8 @@ namespace DevExpress.XtraRichEdit
         public global::DevExpress.XtraRichEdit.RichEditControlOptions Options { get => optionsValue ?? (optionsValue = new global::DevExpress.XtraRichEdit.RichEditControlOptions()); set => optionsValue = value; }
         public void EndUpdate() { }
         public void BeginUpdate() { }
-        public float DpiY => DeviceDpi > 0 ? DeviceDpi : 96f;
-        public float DpiX => DeviceDpi > 0 ? DeviceDpi : 96f;
+        public float DpiY => 96f;
+        public float DpiX => 96f;
         private global::DevExpress.XtraRichEdit.RichEditControlActiveView activeViewValue;
         public global::DevExpress.XtraRichEdit.RichEditControlActiveView ActiveView { get => activeViewValue ?? (activeViewValue = new global::DevExpress.XtraRichEdit.RichEditControlActiveView()); set => activeViewValue = value; }
         public global::DevExpress.XtraRichEdit.API.Native.Document Document { get; }

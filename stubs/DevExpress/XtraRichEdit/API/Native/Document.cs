@@ -86,10 +86,10 @@ namespace DevExpress.XtraRichEdit.API.Native
             var plain = rtf ?? string.Empty;
             if (plain.TrimStart().StartsWith(@"{\rtf", StringComparison.Ordinal))
             {
-                plain = Regex.Replace(plain, @"\{\\*[^{}]*\}|\{\(fonttbl|colortbl|stylesheet)[^{}]*(\{[^{}]*\}[^{}]*)*\}", string.Empty);
-                plain = Regex.Replace(plain, @"\par[d]?\b ?", m => m.Value.StartsWith(@"\pard") ? string.Empty : "\n");
-                plain = Regex.Replace(plain, @"\'([0-9a-fA-F]{2})", m => ((char)Convert.ToInt32(m.Groups[1].Value, 16)).ToString());
-                plain = Regex.Replace(plain, @"\[a-zA-Z]+-?\d* ?|[{}\r\n]", string.Empty).Trim();
+                plain = Regex.Replace(plain, @"\{\\\*[^{}]*\}|\{\\(fonttbl|colortbl|stylesheet)[^{}]*(\{[^{}]*\}[^{}]*)*\}", string.Empty);
+                plain = Regex.Replace(plain, @"\\pard?\b ?", m => m.Value.StartsWith(@"\pard") ? string.Empty : "\n");
+                plain = Regex.Replace(plain, @"\\'([0-9a-fA-F]{2})", m => ((char)Convert.ToInt32(m.Groups[1].Value, 16)).ToString());
+                plain = Regex.Replace(plain, @"\\[a-zA-Z]+-?\d* ?|[{}\r\n]", string.Empty).Trim();
             }
             return InsertText(position, plain);
         }
