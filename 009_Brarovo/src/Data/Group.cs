@@ -200,6 +200,10 @@ namespace Brarovo.Data
         public List<PointOfSale> NotDeletedPointsOfSales
         {
             get { return pointsOfSale == null ? new List<PointOfSale>() : pointsOfSale.Where(p => !p.Deleted).ToList(); }
+        /// <summary>The points of sale of the group that are not deleted.</summary>
+        public List<PointOfSale> NotDeletedPointsOfSales
+        {
+            get { return (pointsOfSale ?? new List<PointOfSale>()).Where(pos => !pos.Deleted).ToList(); }
         }
 
         public List<PointOfSale> PointsOfSale

@@ -113,6 +113,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ShowEditor() { }
         public void HideEditor() { }
         public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
+        public bool IsValidDataRow(int rowHandle) => IsValidRowHandle(rowHandle) && !IsGroupRow(rowHandle);
+        public string GetFocusedDisplayText() => FocusedColumn != null ? GetRowCellDisplayText(FocusedRowHandle, FocusedColumn) : string.Empty;
+        private global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard optionsClipboardValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard OptionsClipboard { get => optionsClipboardValue ?? (optionsClipboardValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard()); set => optionsClipboardValue = value; }
         public void InvalidateRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
         public void RefreshRow(int focusedRowHandle) { }
         public int GetVisibleIndex(int focusedRowHandle) { return default; }
@@ -132,5 +136,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The older form of PopupMenuShowing, raised right after it with the row under the mouse.</summary>
         public event global::DevExpress.XtraGrid.Views.Grid.GridMenuEventHandler ShowGridMenu;
         public System.Drawing.Rectangle CustomizationFormBounds { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+        /// <summary>The row shown at the top of the view.</summary>
+        public int TopRowIndex { get; set; }
+        /// <summary>A data row of the view counts as visible; any other handle as hidden.</summary>
+        public global::DevExpress.XtraGrid.Views.Grid.RowVisibleState IsRowVisible(int rowHandle)
+        {
+            return rowHandle >= 0 && rowHandle < RowCount ? global::DevExpress.XtraGrid.Views.Grid.RowVisibleState.Visible : global::DevExpress.XtraGrid.Views.Grid.RowVisibleState.Hidden;
+        }
     }
 }
