@@ -31,5 +31,13 @@ namespace Brarovo.UI.Common.ControlExtentions
 
             menu.Show(owner, location);
         }
+    
+        /// <summary>
+        /// Shows the popup menu just below the button's lower left corner (screen coordinates).
+        /// </summary>
+        public static void PopupUnder(DevExpress.XtraBars.PopupMenu menu, Control owner, Control button)
+        {
+            menu.ShowPopup(button.Parent.PointToScreen(new Point(button.Left, button.Bottom)));
+        }
     }
 }
