@@ -11,9 +11,9 @@ namespace Brarovo.Data
 
         private bool shouldBeUsedForInternalTransfers;
 
-        private object responsibleUsers;
+        private List<User> responsibleUsers = new List<User>();
 
-        private object responsibleRoles;
+        private List<Role> responsibleRoles = new List<Role>();
 
         private object npeParent;
 
@@ -79,13 +79,13 @@ namespace Brarovo.Data
             set { npeParent = value; }
         }
 
-        public object ResponsibleRoles
+        public List<Role> ResponsibleRoles
         {
             get { return responsibleRoles; }
             set { responsibleRoles = value; }
         }
 
-        public object ResponsibleUsers
+        public List<User> ResponsibleUsers
         {
             get { return responsibleUsers; }
             set { responsibleUsers = value; }
