@@ -156,6 +156,27 @@ namespace UiCommon.Tests
             Assert.Equal(TimeSpan.FromHours(18), monday.End);
         }
 
+        [Fact]
+        public void StorePanelRemovesTheSelectedResponsibleUserFromTheStore()
+        {
+            var anna = new User(Guid.NewGuid()) { NameLocal = "Anna" };
+            var boris = new User(Guid.NewGuid()) { NameLocal = "Boris" };
+            var store = new Store(Guid.NewGuid()) { NameLocal = "Bar" };
+            store.ResponsibleUsers.AddRange(new[] { anna, boris });
+            var panel = new Brarovo.UI.Common.Stores.StoreCommonPanel();
+            var changed = 0;
+            panel.EditValueChanged += (sender, args) => changed++;
+            panel.SetData(store);
+
+            var list = (System.Windows.Forms.ListBox)panel.Controls.Find("listOfResponsibleUsers", true).Single();
+            list.SelectedItem = boris;
+            var remove = (System.Windows.Forms.Button)panel.Controls.Find("btnRemoveResponsibleUser", true).Single();
+            typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(remove, new object[] { EventArgs.Empty });
+
+            Assert.Equal(new[] { anna }, store.ResponsibleUsers);
+            Assert.Equal(1, changed);
+        }
+
         private sealed class MoveRow
         {
             public decimal Amount;
