@@ -6,5 +6,6 @@ namespace DevExpress.Data
         Start,
         Calculate,
         Finalize
+        Finalize,
     }
 }
