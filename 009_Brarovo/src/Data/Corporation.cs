@@ -15,7 +15,7 @@ namespace Brarovo.Data
 
         private bool roundCostForGuests;
 
-        private object personalDataProcessingSettings;
+        private PersonalDataProcessingSettings personalDataProcessingSettings = new PersonalDataProcessingSettings();
 
         private object newCustomersReceiveNotificationsByDefault;
 
@@ -37,11 +37,11 @@ namespace Brarovo.Data
 
         private object currency;
 
-        private object courseCustomNames;
+        private Dictionary<int, string> courseCustomNames = new Dictionary<int, string>();
 
         private object backgroundImage;
 
-        private object addressShowTypeSettings;
+        private AddressShowTypeSettings addressShowTypeSettings = new AddressShowTypeSettings();
 
         // Защищенный конструктор только для ORM.
         protected Corporation()
@@ -53,7 +53,7 @@ namespace Brarovo.Data
         {
         }
 
-        public object AddressShowTypeSettings
+        public AddressShowTypeSettings AddressShowTypeSettings
         {
             get { return addressShowTypeSettings; }
             set { addressShowTypeSettings = value; }
@@ -65,7 +65,7 @@ namespace Brarovo.Data
             set { backgroundImage = value; }
         }
 
-        public object CourseCustomNames
+        public Dictionary<int, string> CourseCustomNames
         {
             get { return courseCustomNames; }
             set { courseCustomNames = value; }
@@ -131,7 +131,7 @@ namespace Brarovo.Data
             set { newCustomersReceiveNotificationsByDefault = value; }
         }
 
-        public object PersonalDataProcessingSettings
+        public PersonalDataProcessingSettings PersonalDataProcessingSettings
         {
             get { return personalDataProcessingSettings; }
             set { personalDataProcessingSettings = value; }

@@ -10,7 +10,7 @@ namespace Brarovo.Data
         public static readonly CustomerDataTransferType NOT_SEND = new CustomerDataTransferType("NOT_SEND");
         public static readonly CustomerDataTransferType SEND = new CustomerDataTransferType("SEND");
         public static readonly CustomerDataTransferType SEND_N_REQUEST = new CustomerDataTransferType("SEND_N_REQUEST");
-        public static readonly CustomerDataTransferType VALUES = new CustomerDataTransferType("VALUES");
+        public static readonly CustomerDataTransferType[] VALUES = { NOT_SEND, SEND, SEND_N_REQUEST };
 
         private readonly string name;
 

@@ -1,0 +1,18 @@
+using System;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    /// <summary>The company's rules for customers' consent to the processing of their personal data.</summary>
+    [DataClass("PersonalDataProcessingSettings")]
+    public class PersonalDataProcessingSettings
+    {
+        public bool IsPdpConsentRequired { get; set; }
+
+        public int ConsentPeriodDays { get; set; }
+
+        public bool NewCustomersConsentToAllByDefault { get; set; }
+
+        public CustomerDataTransferType CustomerDataTransferType { get; set; }
+    }
+}
