@@ -7,20 +7,15 @@ namespace Brarovo.Data
     [RootEntity, DataClass("CashFlowCategory")]
     public class CashFlowCategory : PersistedEntity
     {
-        private object type;
+        private CashFlowType type;
 
-        private object parentCategory;
+        private CashFlowCategory parentCategory;
 
         private string nameLocal;
 
-        private Guid idCashFlowCategoryInvoices;
-
-        private Guid idCashFlowCategoryGain;
-
         private string code;
 
-        // Защищенный конструктор только для ORM.
-        protected CashFlowCategory()
+        public CashFlowCategory()
         {
         }
 
@@ -35,17 +30,11 @@ namespace Brarovo.Data
             set { code = value; }
         }
 
-        public Guid IdCashFlowCategoryGain
-        {
-            get { return idCashFlowCategoryGain; }
-            set { idCashFlowCategoryGain = value; }
-        }
+        /// <summary>The predefined category of incoming payments (id generated from its name, the real value is not in the repository).</summary>
+        public static readonly Guid IdCashFlowCategoryGain = PredefinedGuid.FromSystemName("CASH_FLOW_CATEGORY_GAIN").Id;
 
-        public Guid IdCashFlowCategoryInvoices
-        {
-            get { return idCashFlowCategoryInvoices; }
-            set { idCashFlowCategoryInvoices = value; }
-        }
+        /// <summary>The predefined category of payments for invoices.</summary>
+        public static readonly Guid IdCashFlowCategoryInvoices = PredefinedGuid.FromSystemName("CASH_FLOW_CATEGORY_INVOICES").Id;
 
         public string NameLocal
         {
@@ -53,13 +42,13 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
-        public object ParentCategory
+        public CashFlowCategory ParentCategory
         {
             get { return parentCategory; }
             set { parentCategory = value; }
         }
 
-        public object Type
+        public CashFlowType Type
         {
             get { return type; }
             set { type = value; }

@@ -32,6 +32,7 @@ namespace Brarovo.Data
 
         private List<PointOfSale> pointsOfSale;
 
+
         private Terminal mainTerminal;
 
         private Guid locationId;
@@ -62,7 +63,7 @@ namespace Brarovo.Data
 
         private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride;
 
-        private object cashRegister;
+        private CashRegister cashRegister;
 
         private object askCashierForMultiCashRegisterPayment;
 
@@ -94,7 +95,7 @@ namespace Brarovo.Data
             set { askCashierForMultiCashRegisterPayment = value; }
         }
 
-        public object CashRegister
+        public CashRegister CashRegister
         {
             get { return cashRegister; }
             set { cashRegister = value; }
@@ -195,6 +196,10 @@ namespace Brarovo.Data
             set { mainTerminal = value; }
         }
 
+        /// <summary>The group's points of sale that are not deleted.</summary>
+        public List<PointOfSale> NotDeletedPointsOfSales
+        {
+            get { return pointsOfSale == null ? new List<PointOfSale>() : pointsOfSale.Where(p => !p.Deleted).ToList(); }
         /// <summary>The points of sale of the group that are not deleted.</summary>
         public List<PointOfSale> NotDeletedPointsOfSales
         {

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private ProductScale scale;
 
-        private Guid parentId;
+        private Guid? parentId;
 
         private string nameLocal;
 
@@ -17,8 +17,7 @@ namespace Brarovo.Data
 
         private ProductSize defaultProductSize;
 
-        // Защищенный конструктор только для ORM.
-        protected ProductScale()
+        public ProductScale()
         {
         }
 
@@ -27,8 +26,11 @@ namespace Brarovo.Data
         {
         }
 
-        public ProductScale(object arg0, object arg1, object arg2)
+        public ProductScale(Guid id, LocalizableValue name, ProductSize defaultProductSize)
+            : base(id)
         {
+            nameLocal = name;
+            this.defaultProductSize = defaultProductSize;
         }
 
         public ProductSize DefaultProductSize
@@ -37,9 +39,22 @@ namespace Brarovo.Data
             set { defaultProductSize = value; }
         }
 
-        public object GetSizes(object arg0)
+        /// <summary>
+        /// The not deleted sizes of this scale by priority; with a product, without the sizes the
+        /// product has disabled.
+        /// </summary>
+        public IEnumerable<ProductSize> GetSizes(Product product)
         {
-            return default(object);
+            var disabled = product == null ? null : product.DisabledProductSizes;
+            var sizes = new List<ProductSize>();
+            foreach (var size in EntityManager.INSTANCE.GetAllNotDeleted<ProductSize>())
+            {
+                var sizeScale = size.Scale ?? size.ProductScale;
+                if (sizeScale != null && sizeScale.Id == Id && (disabled == null || !disabled.Contains(size.Id)))
+                    sizes.Add(size);
+            }
+            sizes.Sort((a, b) => a.Priority.CompareTo(b.Priority));
+            return sizes;
         }
 
         public bool IsParentDeleted
@@ -54,15 +69,17 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
-        public Guid ParentId
+        /// <summary>A scale is a root of the scales tree: no parent unless one is set.</summary>
+        public Guid? ParentId
         {
             get { return parentId; }
             set { parentId = value; }
         }
 
+        /// <summary>The scale a tree item belongs to: a scale is its own.</summary>
         public ProductScale Scale
         {
-            get { return scale; }
+            get { return scale ?? this; }
             set { scale = value; }
         }
     }

@@ -23,8 +23,7 @@ namespace Brarovo.Data
 
         private string code;
 
-        // Защищенный конструктор только для ORM.
-        protected Store()
+        public Store()
         {
         }
 
@@ -36,6 +35,9 @@ namespace Brarovo.Data
         public Store(object arg0, object arg1, object arg2, object arg3, object arg4)
         {
         }
+
+        /// <summary>The supplier that stands for this store in internal transfers.</summary>
+        public User RepresentativeSupplier { get; set; }
 
         public string Code
         {
@@ -51,12 +53,12 @@ namespace Brarovo.Data
 
         public PersistedEntity GetDepartment()
         {
-            return default(PersistedEntity);
+            return departmentEntity;
         }
 
         public DepartmentEntity GetDepartmentEntity()
         {
-            return default(DepartmentEntity);
+            return departmentEntity;
         }
 
         public bool IsLocalStore()

@@ -19,7 +19,7 @@ namespace Brarovo.Data
 
         private bool system;
 
-        private object supplierType;
+        private SupplierType? supplierType;
 
         private bool supplier;
 
@@ -41,7 +41,7 @@ namespace Brarovo.Data
 
         private int? paymentDelay;
 
-        private object passportData;
+        private string passportData;
 
         private object notNullableDeviationAction;
 
@@ -105,8 +105,7 @@ namespace Brarovo.Data
         }
 
 
-        // Защищенный конструктор только для ORM.
-        protected User()
+        public User()
         {
         }
 
@@ -159,6 +158,9 @@ namespace Brarovo.Data
         {
             return default(object);
         }
+
+        /// <summary>The departments the user answers for (with the assigned ones they pass the strict department check).</summary>
+        public HashSet<DepartmentEntity> ResponsibilityDepartments { get; set; }
 
         public HashSet<DepartmentEntity> AssignedToDepartments
         {
@@ -262,9 +264,10 @@ namespace Brarovo.Data
             set { eulaLastAcceptedVersion = value; }
         }
 
-        public object GetFullNameOrDefault()
+        /// <summary>The user's name, or the login name when the user has no name.</summary>
+        public string GetFullNameOrDefault()
         {
-            return default(object);
+            return string.IsNullOrEmpty(NameLocal) ? LoginName ?? string.Empty : NameLocal;
         }
 
         public DateTime GetPaymentDate(object arg0)
@@ -345,7 +348,7 @@ namespace Brarovo.Data
             set { notNullableDeviationAction = value; }
         }
 
-        public object PassportData
+        public string PassportData
         {
             get { return passportData; }
             set { passportData = value; }
@@ -411,7 +414,7 @@ namespace Brarovo.Data
             set { supplier = value; }
         }
 
-        public object SupplierType
+        public SupplierType? SupplierType
         {
             get { return supplierType; }
             set { supplierType = value; }

@@ -1,6 +1,7 @@
 namespace Brarovo.UI
 {
     using System;
+    using License = Brarovo.Licensing.Core.License;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
@@ -45,7 +46,7 @@ namespace Brarovo.UI
         /// </summary>
         private const int MinCommentSize = 20;
 
-        private const string UriCrash = "https://report-bug.example/crash.php";
+        private static readonly string UriCrash = System.Configuration.ConfigurationManager.AppSettings["CrashReportUrl"] ?? "http://localhost/crash.php";
 
         private static readonly ILog Log = LogFactory.Instance.GetLogger(typeof(ErrorMessageSendForm));
 

@@ -17,6 +17,12 @@ namespace Brarovo.Framework.Common
             yield return item;
         }
 
+        /// <summary>The items as a sequence, in the order given.</summary>
+        public static IEnumerable<T> AsSequence<T>(params T[] items)
+        {
+            return items;
+        }
+
         /// <summary>
         /// The items' texts separated by ", ".
         /// </summary>
@@ -118,6 +124,44 @@ namespace Brarovo.Framework.Common
         public static IEnumerable<T> TakeFrom<T>(this IEnumerable<T> items, int index)
         {
             return items.Skip(index);
+        }
+
+        /// <summary>The position of the first item that matches, -1 when none does.</summary>
+        public static int IndexOf<T>(this IEnumerable<T> items, Func<T, bool> match)
+        {
+            var index = 0;
+            foreach (var current in items)
+            {
+                if (match(current))
+                {
+                    return index;
+                }
+        /// <summary>
+        /// The items ordered by the name shown to the user (their NameLocal), ignoring case; items
+        /// without a NameLocal keep their order at the start.
+        /// </summary>
+        public static List<T> OrderByNameLocal<T>(this IEnumerable<T> items)
+        {
+            return items.OrderBy(item => NameLocalOf(item), StringComparer.CurrentCultureIgnoreCase).ToList();
+        }
+
+        private static string NameLocalOf(object item)
+        {
+            var property = item == null ? null : item.GetType().GetProperty("NameLocal");
+            return property == null ? string.Empty : Convert.ToString(property.GetValue(item, null)) ?? string.Empty;
+        }
+
+        /// <summary>The position of the first item that matches, or -1.</summary>
+        public static int IndexOf<T>(this IEnumerable<T> items, Func<T, bool> match)
+        {
+            var index = 0;
+            foreach (var item in items)
+            {
+                if (match(item))
+                    return index;
+                index++;
+            }
+            return -1;
         }
     }
 }
