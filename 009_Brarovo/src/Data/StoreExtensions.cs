@@ -20,5 +20,16 @@ namespace Brarovo.Data
                 .Distinct()
                 .ToList();
         }
+
+        /// <summary>The names of the stores, in their order, separated by commas; empty for none.</summary>
+        public static string AsString(this IEnumerable<Store> stores)
+        {
+            if (stores == null)
+            {
+                return string.Empty;
+            }
+
+            return string.Join(", ", stores.Where(store => store != null).Select(store => store.NameLocal));
+        }
     }
 }
