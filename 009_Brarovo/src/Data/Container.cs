@@ -29,14 +29,18 @@ namespace Brarovo.Data
 
         private decimal containerWeight;
 
+        private static readonly Container EmptyContainer = new Container { id = Guid.Empty, isEmptyContainer = true, count = 1 };
+
+        /// <summary>The container of a product counted in its own unit (no packaging).</summary>
         public static Container GetEmptyContainer()
         {
-            return default(Container);
+            return EmptyContainer;
         }
 
-        public static Container GetMeasureUnitContainer(object arg0)
+        /// <summary>The package that is the measure unit itself: one unit, named after the unit.</summary>
+        public static Container GetMeasureUnitContainer(MeasureUnit unit)
         {
-            return default(Container);
+            return new Container(unit == null ? null : unit.NameLocal) { Count = 1 };
         }
 
         public static string GetName(object arg0, object arg1)

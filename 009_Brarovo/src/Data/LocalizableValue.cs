@@ -28,5 +28,11 @@ namespace Brarovo.Data
         {
             return localizable?.ToString();
         }
+
+        /// <summary>The text in the user's language; the stand-in keeps one text.</summary>
+        public string Local
+        {
+            get { return value; }
+        }
     }
 }

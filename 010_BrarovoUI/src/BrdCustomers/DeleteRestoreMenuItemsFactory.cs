@@ -1,36 +1,34 @@
 using System.Windows.Forms;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
-using GuiResources = Brarovo.GuiCommon.Properties.Resources;
 
 namespace Brarovo.UI.BrdCustomers
 {
     /// <summary>
-    /// Menu factory of grids whose rows can be deleted and restored: the delete item reads
-    /// "Restore" while the focused row is deleted (its action stays REMOVE, the screen toggles).
+    /// Grid menu items where the delete item turns into a restore item while the focused row is deleted.
     /// </summary>
     public class DeleteRestoreMenuItemsFactory : DefaultMenuItemsFactory
     {
-        private bool itemDeleted;
         private ToolStripMenuItem deleteItem;
+        private bool itemDeleted;
 
         public override ToolStripMenuItem CreateDeleteItem()
         {
             deleteItem = base.CreateDeleteItem();
-            deleteItem.Text = ItemText;
+            UpdateDeleteItemText();
             return deleteItem;
         }
 
-        /// <summary>Tells whether the focused row is deleted; the delete item changes its text.</summary>
+        /// <summary>Whether the row the menu acts on is deleted (the item then reads Restore).</summary>
         public void SetItemDeleted(bool deleted)
         {
             itemDeleted = deleted;
-            if (deleteItem != null)
-                deleteItem.Text = ItemText;
+            UpdateDeleteItemText();
         }
 
-        private string ItemText
+        private void UpdateDeleteItemText()
         {
-            get { return itemDeleted ? GuiResources.Restore : GuiResources.Delete; }
+            if (deleteItem != null)
+                deleteItem.Text = itemDeleted ? GuiCommon.Properties.Resources.Restore : GuiCommon.Properties.Resources.Delete;
         }
     }
 }

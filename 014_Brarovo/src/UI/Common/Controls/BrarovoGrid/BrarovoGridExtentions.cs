@@ -57,10 +57,21 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     }
 
     /// <summary>
-    /// True for the cell of the given column when the entity shown in it is deleted.
+    /// True for the cell of the given column (any cell when no column is given) when the item
+    /// shown in it is deleted.
     /// </summary>
-    public static bool NeedStrikeOut (RowCellStyleEventArgs e, PersistedEntity entity, GridColumn column) {
-      return e.Column == column && entity != null && entity.Deleted;
+    public static bool NeedStrikeOut (this RowCellStyleEventArgs e, IDeletable entity, GridColumn column = null) {
+      return (column == null || e.Column == column) && entity != null && entity.Deleted;
+    }
+
+    /// <summary>
+    /// Strikes the text out when the item is a deleted entity.
+    /// </summary>
+    public static void StrikeOutDeletable (this AppearanceObject appearance, object item) {
+      var deletable = item as Brarovo.Framework.Data.IDeletable;
+      var entity = item as PersistedEntity;
+      if ((deletable != null && deletable.Deleted) || (entity != null && entity.Deleted))
+        appearance.Font = new Font(appearance.Font ?? System.Windows.Forms.Control.DefaultFont, (appearance.Font ?? System.Windows.Forms.Control.DefaultFont).Style | FontStyle.Strikeout);
     }
 
     public static void StrikeOutIf (this RowCellStyleEventArgs e, bool strikeOut) {
