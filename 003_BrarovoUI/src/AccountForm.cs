@@ -289,7 +289,7 @@ namespace Brarovo.UI {
                 account = new Account(GuidGenerator.Next(), new LocalizableValue(name), accountType, description) {
                     Parent = parentAccount,
                     Code = code,
-                    StartBalanceDate = newStartBalanceDate.AddMinutes(DaySettingsHolder.BusinessDateSettings.DayStartTime.Minutes),
+                    StartBalanceDate = newStartBalanceDate.AddMinutes(CafeSetup.INSTANCE.BusinessDateSettings.DayStartTime.Minutes),
                     StartBalanceSum = startBalance
                 };
 

@@ -14,7 +14,8 @@ namespace Finance.Tests
     /// The cash flow categories screen: the tree of the entity cache's categories under their
     /// cash flow types, and the editor that saves a category on the server.
     /// </summary>
-    public class CashFlowCategoriesTests : IClassFixture<FinanceServer>
+    [Collection(FinanceServerCollection.Name)]
+    public class CashFlowCategoriesTests
     {
         private static T Find<T>(Control parent) where T : Control
         {

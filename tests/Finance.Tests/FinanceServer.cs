@@ -10,6 +10,12 @@ namespace Finance.Tests
     /// The client connected to the server stand-in with the shipped user (behind the licence
     /// gate, as after login), listening for the entities the server sends back.
     /// </summary>
+    [Xunit.CollectionDefinition(Name)]
+    public sealed class FinanceServerCollection : Xunit.ICollectionFixture<FinanceServer>
+    {
+        public const string Name = "Finance server";
+    }
+
     public sealed class FinanceServer : IDisposable
     {
         private readonly ServerStandIn server = new ServerStandIn();
@@ -37,6 +43,17 @@ namespace Finance.Tests
                 Thread.Sleep(100);
             }
             return EntityManager.INSTANCE.Get<T>(id);
+        }
+
+        /// <summary>
+        /// Keeps a value on the server (a value without an id is the one value of its class there),
+        /// as the server's own data would be.
+        /// </summary>
+        public static void Store<T>(T value)
+        {
+            var update = new RemoteMethodCaller("financeTest", "update" + typeof(T).Name);
+            update.AddArg("value", typeof(T));
+            update.CreateCall<object>(value).CallSync();
         }
 
         public void Dispose()

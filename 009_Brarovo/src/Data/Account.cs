@@ -15,11 +15,11 @@ namespace Brarovo.Data
 
         private Guid syntheticId;
 
-        private decimal startBalanceSum;
+        private decimal? startBalanceSum;
 
-        private DateTime startBalanceDate;
+        private DateTime? startBalanceDate;
 
-        private IEnumerable<User> responsibleUsers;
+        private List<User> responsibleUsers = new List<User>();
 
         private Account parent;
 
@@ -49,12 +49,17 @@ namespace Brarovo.Data
         {
         }
 
-        public Account(object arg0, object arg1, object arg2)
+        public Account(Guid id, LocalizableValue name, AccountType type)
+            : base(id)
         {
+            Name = name;
+            this.type = type;
         }
 
-        public Account(object arg0, object arg1, object arg2, object arg3)
+        public Account(Guid id, LocalizableValue name, AccountType type, string description)
+            : this(id, name, type)
         {
+            this.description = description;
         }
 
         public string Code
@@ -103,10 +108,14 @@ namespace Brarovo.Data
             set { isEditableCashBook = value; }
         }
 
-        public string Name
+        public LocalizableValue Name
         {
-            get { return name; }
-            set { name = value; }
+            get { return name == null ? null : new LocalizableValue(name); }
+            set
+            {
+                name = value == null ? null : value.ToString();
+                nameLocal = name;
+            }
         }
 
         public string NameLocal
@@ -121,19 +130,19 @@ namespace Brarovo.Data
             set { parent = value; }
         }
 
-        public IEnumerable<User> ResponsibleUsers
+        public List<User> ResponsibleUsers
         {
             get { return responsibleUsers; }
-            set { responsibleUsers = value; }
+            set { responsibleUsers = value ?? new List<User>(); }
         }
 
-        public DateTime StartBalanceDate
+        public DateTime? StartBalanceDate
         {
             get { return startBalanceDate; }
             set { startBalanceDate = value; }
         }
 
-        public decimal StartBalanceSum
+        public decimal? StartBalanceSum
         {
             get { return startBalanceSum; }
             set { startBalanceSum = value; }

@@ -22,9 +22,11 @@ namespace Brarovo.Data
         public static readonly AccountType INVENTORY_ASSETS = new AccountType("INVENTORY_ASSETS");
         public static readonly AccountType OTHER_EXPENSES = new AccountType("OTHER_EXPENSES");
         public static readonly AccountType OTHER_INCOME = new AccountType("OTHER_INCOME");
-        public static readonly AccountType VALUES = new AccountType("VALUES");
         public static readonly AccountType EMPLOYEES_LIABILITY = new AccountType("EMPLOYEES_LIABILITY");
         public static readonly AccountType OTHER_CURRENT_LIABILITY = new AccountType("OTHER_CURRENT_LIABILITY");
+
+        /// <summary>Every account type, in the order of the chart of accounts.</summary>
+        public static readonly AccountType[] VALUES = { CASH, INVENTORY_ASSETS, EMPLOYEES_LIABILITY, OTHER_CURRENT_LIABILITY, INCOME, OTHER_INCOME, COST_OF_GOODS_SOLD, EXPENSES, OTHER_EXPENSES };
 
         private readonly string name;
 
@@ -46,7 +48,7 @@ namespace Brarovo.Data
 
         public string GetLocalName()
         {
-            return default(string);
+            return name;
         }
 
         public AccountTypeGroup Group

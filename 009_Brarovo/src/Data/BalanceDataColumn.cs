@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("BalanceDataColumn")]
-    public class BalanceDataColumn : DataSetColumn
+    public class BalanceDataColumn : ReportColumn
     {
         private DateTime? dateTo;
 

@@ -3,7 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public class DateEdit : DevExpress.XtraEditors.PopupBaseEdit
     {
-        public void AssertDate() { }
+        public bool AssertDate() { return DateTime != global::System.DateTime.MinValue; }
         public global::System.DateTime DateTime
         {
             get => EditValue is global::System.DateTime date ? date : global::System.DateTime.MinValue;

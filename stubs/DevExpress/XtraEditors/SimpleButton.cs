@@ -28,5 +28,6 @@ namespace DevExpress.XtraEditors
         protected virtual global::DevExpress.XtraEditors.ViewInfo.BaseStyleControlViewInfo CreateViewInfo() { return default; }
         public global::DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
+        public bool AllowFocus { get => GetStyle(System.Windows.Forms.ControlStyles.Selectable); set => SetStyle(System.Windows.Forms.ControlStyles.Selectable, value); }
     }
 }

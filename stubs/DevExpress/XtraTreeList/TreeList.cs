@@ -216,6 +216,8 @@ namespace DevExpress.XtraTreeList
         }
 
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode FindNodeByKeyID(object keyId) => GetNodeList().Find(n => Equals(n[KeyFieldName ?? string.Empty], keyId));
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode FindNodeByFieldValue(string fieldName, object value) => GetNodeList().Find(n => Equals(n[fieldName], value));
+        public int GetVisibleIndexByNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) => GetNodeList().FindAll(n => n.Visible).IndexOf(node);
 
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode GetNodeByVisibleIndex(int index)
         {

@@ -88,5 +88,13 @@ namespace Brarovo.UI.Common
                 e.Handled = true;
             }
         }
+
+        /// <summary>
+        /// Shows whether the search text matches anything: red text when it does not.
+        /// </summary>
+        protected void SetTextColor(bool found)
+        {
+            textEditSearch.ForeColor = found ? System.Drawing.SystemColors.WindowText : System.Drawing.Color.Red;
+        }
     }
 }

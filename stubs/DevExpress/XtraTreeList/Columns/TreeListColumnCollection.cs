@@ -4,6 +4,6 @@ namespace DevExpress.XtraTreeList.Columns
     public class TreeListColumnCollection : System.Collections.Generic.List<DevExpress.XtraTreeList.Columns.TreeListColumn>
     {
         public object ColumnByFieldName(string @string) { return default; }
-        public object AddField(string @string) { return default; }
+        public DevExpress.XtraTreeList.Columns.TreeListColumn AddField(string @string) { var column = new DevExpress.XtraTreeList.Columns.TreeListColumn { FieldName = @string }; Add(column); return column; }
     }
 }
