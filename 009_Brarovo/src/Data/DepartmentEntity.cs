@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private bool usePeriodClosingDate;
 
-        private object scheduleInternal;
+        private CustomSchedule scheduleInternal;
 
         private string registrationNumber;
 
@@ -167,9 +167,10 @@ namespace Brarovo.Data
             return default(List<Store>);
         }
 
+        /// <summary>The legal person the department belongs to: the nearest one above it.</summary>
         public JurPerson GetJurPerson()
         {
-            return default(JurPerson);
+            return this.CorporatedParent(parent => parent is JurPerson) as JurPerson;
         }
 
         public bool IsAssignedToCurrentUser
@@ -213,7 +214,7 @@ namespace Brarovo.Data
             set { registrationNumber = value; }
         }
 
-        public object ScheduleInternal
+        public CustomSchedule ScheduleInternal
         {
             get { return scheduleInternal; }
             set { scheduleInternal = value; }
