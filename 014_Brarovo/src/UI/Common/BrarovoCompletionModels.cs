@@ -358,7 +358,7 @@ namespace Brarovo.UI.Common
         private static readonly ToStringHandler<User> userFilterText = 
             user => user.Employee ? Resources.BrarovoCompletionModelsEmployee : user.Supplier ? Resources.BrarovoCompletionModelsSupplier : user.Client ? Resources.BrarovoCompletionModelsClient : Resources.BrarovoCompletionModelsCounteragent;
 
-        public virtual UserCompletionModel CreateEmployee(string allEmploees) {
+        public virtual UserCompletionModel CreateEmployee(string allEmploees = null) {
             var userCompletionModel = new UserCompletionModel();
             // The soft filter only limits the default list to employees allowed for RMS use. The
             // hard filter below removes system users and employees of other departments in any

@@ -83,7 +83,7 @@ namespace Brarovo.UI.Common {
     /// Users for which the predicate returns true are left out of the model.
     /// </summary>
     UserCompletionModel CreateAllUsersWithoutExcluded(Predicate<User> isExcludedUser);
-    UserCompletionModel CreateEmployee(string allEmploees);
+    UserCompletionModel CreateEmployee(string allEmploees = null);
     TerminalCompletionModel CreateAllTerminals(string allTerminals);
     CounteragentTypeCompletionModel CreateCounteragentType();
     UserCompletionModel CreateSupplier();
