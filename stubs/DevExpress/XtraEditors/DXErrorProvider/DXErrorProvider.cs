@@ -5,6 +5,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     {
         public bool HasErrors { get; set; }
         public void ClearErrors() { }
+        public DXErrorProvider() { }
         public DXErrorProvider(global::System.ComponentModel.IContainer components) { }
         public void SetErrorType(global::DevExpress.XtraEditors.RadioGroup rgMenuSection, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType information) { }
         public void SetErrorType(global::DevExpress.XtraEditors.TextEdit textAccountingReasonCode, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType none) { }

@@ -46,10 +46,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::System.Windows.Forms.BorderStyle BorderStyle { get; set; }
         public global::DevExpress.XtraEditors.CheckEdit ActiveEditor { get; set; }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewDataController dataControllerValue;
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController()); set => dataControllerValue = value; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController { View = this }); set => dataControllerValue = value; }
         public void EndSelection() { }
         public void BeginSelection() { }
-        public object GetSelectedRecords<T0>() { return default; }
         public event global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler RowStyle;
         public void MakeColumnVisible(global::DevExpress.XtraGrid.Columns.GridColumn lastVisibleColumn) { }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns visibleColumnsValue;

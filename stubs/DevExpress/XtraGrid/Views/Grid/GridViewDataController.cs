@@ -6,6 +6,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         private global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper helperValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper Helper { get => helperValue ?? (helperValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper()); set => helperValue = value; }
         public int ListSourceRowCount { get; set; }
-        public object FindRowByRowValue(object @object, int @int) { return default; }
+        /// <summary>The view whose rows this controller holds.</summary>
+        public global::DevExpress.XtraGrid.Views.Grid.GridView View { get; set; }
+        /// <summary>The handle of the row showing the value, or InvalidRowHandle.</summary>
+        public int FindRowByRowValue(object @object, int @int)
+        {
+            if (View != null)
+                for (var handle = 0; handle < View.RowCount; handle++)
+                    if (Equals(View.GetRow(handle), @object))
+                        return handle;
+            return global::DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+        }
     }
 }

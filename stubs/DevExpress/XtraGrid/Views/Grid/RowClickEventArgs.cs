@@ -4,6 +4,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class RowClickEventArgs : System.EventArgs
     {
         public object RowHandle { get; set; }
-        public object HitInfo { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo HitInfo { get; set; }
     }
 }
