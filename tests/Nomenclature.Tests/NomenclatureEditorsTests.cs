@@ -54,9 +54,11 @@ namespace Nomenclature.Tests
             throw new TimeoutException(typeof(T).Name + " did not arrive");
         }
 
+        /// <summary>The dialog's control of that name (its field, where the designer gave it no name).</summary>
         private static Control Find(Form form, string name)
         {
-            return form.Controls.Find(name, true).Single();
+            return form.Controls.Find(name, true).SingleOrDefault()
+                ?? (Control)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>Shows the dialog modally; once shown, fills it and presses the named button.</summary>
@@ -65,7 +67,9 @@ namespace Nomenclature.Tests
             dialog.Shown += (sender, e) =>
             {
                 fill();
-                ((Button)Find(dialog, button)).PerformClick();
+                var pressed = Find(dialog, button);
+                var panel = pressed as Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl;
+                ((Button)(panel != null ? panel.ButtonOk.button : pressed)).PerformClick();
                 // A refused OK leaves the dialog open: it is then closed as Cancel does.
                 if (dialog.Visible)
                     dialog.Close();
@@ -153,6 +157,38 @@ namespace Nomenclature.Tests
             Assert.NotEqual(DialogResult.OK, RunTagEditor(new ProductTagsEditorDialog(null), "Двойные", "Тег", "Тег"));
 
             Assert.Empty(EntityManager.INSTANCE.GetAll<ProductTagGroup>(g => g.NameLocal == "Без тегов" || g.NameLocal == "Двойные"));
+        }
+
+        private static DialogResult RunSourceNatureEditor(Brarovo.Data.SourceNature nature, string name, string two, string three, string code)
+        {
+            var editor = new Brarovo.UI.NomenclatureManagement.SourceNature.SourceNatureEditor();
+            editor.LoadData(nature);
+            return Run(editor, () =>
+            {
+                Find(editor, "textEditName").Text = name;
+                Find(editor, "textEditTwoLettersCode").Text = two;
+                Find(editor, "textEditThreeLettersCode").Text = three;
+                Find(editor, "textEditCode").Text = code;
+            }, "buttonsPanelControl1");
+        }
+
+        [Fact]
+        public void SourceNatureEditorSavesTheCountryAndRefusesTakenCodes()
+        {
+            var russia = new Brarovo.Data.SourceNature(Guid.NewGuid());
+            RunSourceNatureEditor(russia, "Россия", "RU", "RUS", "643");
+            var stored = WaitFor<Brarovo.Data.SourceNature>(n => n.Id == russia.Id);
+            Assert.Equal(new[] { "Россия", "RU", "RUS", "643" }, new[] { stored.Name, stored.TwoLettersCode, stored.ThreeLettersCode, stored.Code });
+
+            // Another country with a code already taken, or with a field left empty, is not saved.
+            var taken = new Brarovo.Data.SourceNature(Guid.NewGuid());
+            RunSourceNatureEditor(taken, "Беларусь", "BY", "BLR", "643");
+            var blank = new Brarovo.Data.SourceNature(Guid.NewGuid());
+            RunSourceNatureEditor(blank, "Казахстан", "", "KAZ", "398");
+            Thread.Sleep(1500);
+            Assert.Null(EntityManager.INSTANCE.Get<Brarovo.Data.SourceNature>(taken.Id));
+            Assert.Null(EntityManager.INSTANCE.Get<Brarovo.Data.SourceNature>(blank.Id));
+            Assert.Null(taken.Name);
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Threading;
 
 using Brarovo.Data;
+using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.UI.NomenclatureManagement;
@@ -26,6 +27,7 @@ namespace Nomenclature.Tests
         {
             Assert.Equal(ConnectionResult.NoError,
                 ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+            MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
             UpdateManager.INSTANCE.BeginListen();
         }
 

@@ -3,8 +3,26 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public class DXErrorProvider : System.Windows.Forms.ErrorProvider
     {
-        public bool HasErrors { get; set; }
-        public void ClearErrors() { }
+        private readonly System.Collections.Generic.Dictionary<System.Windows.Forms.Control, string> errors = new System.Collections.Generic.Dictionary<System.Windows.Forms.Control, string>();
+        private bool hasErrors;
+        /// <summary>True while a control has an error text (or when set so).</summary>
+        public bool HasErrors
+        {
+            get { return hasErrors || System.Linq.Enumerable.Any(errors.Values, e => !string.IsNullOrEmpty(e)); }
+            set { hasErrors = value; }
+        }
+        public new void SetError(System.Windows.Forms.Control control, string value)
+        {
+            base.SetError(control, value);
+            errors[control] = value;
+        }
+        public void ClearErrors()
+        {
+            foreach (var control in System.Linq.Enumerable.ToList(errors.Keys))
+                base.SetError(control, string.Empty);
+            errors.Clear();
+            hasErrors = false;
+        }
         public DXErrorProvider() { }
         public DXErrorProvider(global::System.ComponentModel.IContainer components) { }
         public void SetErrorType(global::DevExpress.XtraEditors.RadioGroup rgMenuSection, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType information) { }
