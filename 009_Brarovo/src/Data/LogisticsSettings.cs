@@ -23,7 +23,7 @@ namespace Brarovo.Data
 
         private bool forbidAutoServicePrintIfNoFreeCouriers;
 
-        private object exceedingStrategy;
+        private Strategy exceedingStrategy;
 
         // Защищенный конструктор только для ORM.
         protected LogisticsSettings()
@@ -35,12 +35,7 @@ namespace Brarovo.Data
         {
         }
 
-        public object AsSequence()
-        {
-            return default(object);
-        }
-
-        public object ExceedingStrategy
+        public Strategy ExceedingStrategy
         {
             get { return exceedingStrategy; }
             set { exceedingStrategy = value; }
