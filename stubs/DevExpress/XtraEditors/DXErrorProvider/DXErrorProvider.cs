@@ -25,12 +25,10 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         }
         public DXErrorProvider() { }
         public DXErrorProvider(global::System.ComponentModel.IContainer components) { }
-        public DXErrorProvider() { }
         public void SetErrorType(global::DevExpress.XtraEditors.RadioGroup rgMenuSection, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType information) { }
         public void SetErrorType(global::DevExpress.XtraEditors.TextEdit textAccountingReasonCode, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType none) { }
         public void SetErrorType(global::DevExpress.XtraEditors.ButtonEdit textLegalAddress, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType none) { }
         public void SetErrorType(global::DevExpress.XtraEditors.CheckEdit checkStoreInfoLabel, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType information) { }
         public void SetErrorType(object txtCity, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType critical) { }
-        public DXErrorProvider() { }
     }
 }
