@@ -138,6 +138,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
       return IsDataRow(rowHandle);
     }
   
+
     /// <summary>
     /// The default comparison of the two values of a custom column sort: text by the current
     /// culture, other comparable values by their own order; empty values come first.
