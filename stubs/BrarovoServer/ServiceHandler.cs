@@ -12,7 +12,8 @@ namespace BrarovoServer
 	/// the one value of its class; a generic wrapper is looked into); Delete/Remove and Restore/Undelete set the "deleted" mark of
 	/// the ids given. The result then is: the stored values of the result class (those with the
 	/// ids given, else all of them) for a list; the value just saved, the one with an id given, or
-	/// the only one stored, for a single value; otherwise the empty value of the result's kind.
+	/// the only one stored, for a single value; otherwise the empty value of the result's kind
+	/// (nothing for a try... method, which may find nothing).
 	/// The client names the result's kind and classes in the X-Result-* headers.
 	/// </summary>
 	public class ServiceHandler
@@ -68,7 +69,7 @@ namespace BrarovoServer
 							?? stored.Where(i => i.Id == Guid.Empty).Select(i => i.Value).LastOrDefault()
 							?? (stored.Count == 1 ? stored[0].Value : null);
 					}
-					return result != null ? (JToken)result : types.Count == 0 || entity ? JValue.CreateNull() : new JObject();
+					return result != null ? (JToken)result : types.Count == 0 || entity || Starts(method, "try") ? JValue.CreateNull() : new JObject();
 				case "dictionary":
 					return new JObject();
 				case "bool":

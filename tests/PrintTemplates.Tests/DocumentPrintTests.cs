@@ -16,6 +16,7 @@ namespace PrintTemplates.Tests
     /// Store documents printed through their templates as the document manager fills them
     /// (write-off act as TORG-16, M-11 requisition).
     /// </summary>
+    [Collection("Server stand-in")]
     public class DocumentPrintTests
     {
         [Fact]

@@ -21,6 +21,7 @@ namespace Brarovo.UI.Common
         private string errorMessage = Resources.AsyncCallHelperErrorMessageDefaultValue;
         private string cancelMessage = Resources.AsyncCallHelperCancelMessageDefaultValue;
         private bool asyncError;
+        private bool dialogShown;
 
         public AsyncCallHelper()
             : this(MainFormInstance.MainForm)
@@ -151,11 +152,13 @@ namespace Brarovo.UI.Common
             {
                 try
                 {
-                    if (completed)
+                    if (dialogShown)
                     {
-                        // Each helper serves one call; a completed instance cannot be reused.
+                        // Each helper serves one call; an instance whose call was already waited
+                        // for cannot be reused. A result that arrived before this point is fine.
                         throw new BrarovoException(Resources.AsyncCallHelperShowDialogReuseError);
                     }
+                    dialogShown = true;
 
                     try
                     {
