@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("AssemblyChartsTree")]
     public class AssemblyChartsTree
     {
-        private object root;
+        private AssemblyChartsTreeNode root;
 
         private ProductSize productSize;
 
@@ -15,14 +15,27 @@ namespace Brarovo.Data
         {
         }
 
-        public AssemblyChartsTree CreateCopyWithSize(object arg0)
+        /// <summary>The same charts, seen for the given product size.</summary>
+        public AssemblyChartsTree CreateCopyWithSize(ProductSize productSize)
         {
-            return default(AssemblyChartsTree);
+            return new AssemblyChartsTree { Root = root, ProductSize = productSize };
         }
 
-        public Product FindNodeByProduct(object arg0)
+        /// <summary>The node of the product's chart, searched from the root down; null when the tree has none.</summary>
+        public AssemblyChartsTreeNode FindNodeByProduct(Product product)
         {
-            return default(Product);
+            var pending = new Stack<AssemblyChartsTreeNode>();
+            if (root != null)
+                pending.Push(root);
+            while (pending.Count > 0)
+            {
+                var node = pending.Pop();
+                if (node.Chart != null && Equals(node.Chart.Product, product))
+                    return node;
+                foreach (var child in node.Children)
+                    pending.Push(child);
+            }
+            return null;
         }
 
         public ProductSize ProductSize
@@ -31,7 +44,7 @@ namespace Brarovo.Data
             set { productSize = value; }
         }
 
-        public object Root
+        public AssemblyChartsTreeNode Root
         {
             get { return root; }
             set { root = value; }

@@ -55,7 +55,8 @@ namespace Brarovo.Data
 
         private object accountingMethod;
 
-        public static readonly DepartmentEntity ALL_DEPARTMENT_ENTITIES = new DepartmentEntity();
+        /// <summary>The text that stands for every department (the texts of this build are their names).</summary>
+        public static readonly string ALL_DEPARTMENT_ENTITIES = "ALL_DEPARTMENT_ENTITIES";
 
         // Защищенный конструктор только для ORM.
         protected DepartmentEntity()

@@ -3,6 +3,6 @@ namespace DevExpress.Skins
 {
     public class CommonSkins
     {
-        public static global::DevExpress.Skins.Skin GetSkin(global::DevExpress.LookAndFeel.UserLookAndFeel activeLookAndFeel) { return default; }
+        public static global::DevExpress.Skins.Skin GetSkin(global::DevExpress.LookAndFeel.UserLookAndFeel activeLookAndFeel) { return new global::DevExpress.Skins.Skin(); }
     }
 }

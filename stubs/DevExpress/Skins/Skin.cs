@@ -5,5 +5,7 @@ namespace DevExpress.Skins
     {
         private global::DevExpress.Skins.SkinColors colorsValue;
         public global::DevExpress.Skins.SkinColors Colors { get => colorsValue ?? (colorsValue = new global::DevExpress.Skins.SkinColors()); set => colorsValue = value; }
+        /// <summary>Skins draw nothing here: a colour stays as it is.</summary>
+        public System.Drawing.Color TranslateColor(System.Drawing.Color color) { return color; }
     }
 }

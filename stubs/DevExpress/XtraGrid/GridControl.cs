@@ -117,5 +117,7 @@ namespace DevExpress.XtraGrid
         protected virtual void CreateMainView() { }
         public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public global::DevExpress.XtraEditors.ControlNavigator EmbeddedNavigator { get; } = new global::DevExpress.XtraEditors.ControlNavigator();
+        private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel());
     }
 }
