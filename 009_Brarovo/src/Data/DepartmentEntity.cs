@@ -57,8 +57,6 @@ namespace Brarovo.Data
 
         private object accountingMethod;
 
-        /// <summary>The caption that stands for every department of the chain.</summary>
-        public const string ALL_DEPARTMENT_ENTITIES = "All departments";
         /// <summary>The text that stands for every department (the texts of this build are their names).</summary>
         public static readonly string ALL_DEPARTMENT_ENTITIES = "ALL_DEPARTMENT_ENTITIES";
 
