@@ -52,7 +52,11 @@ namespace Brarovo.UI.NomenclatureManagement.AccountingCategory
 {
 }
 
-namespace Brarovo.UI.NomenclatureManagement.Supplier
+namespace Brarovo.UI.NomenclatureManagement.Products.Production
+{
+}
+
+namespace Brarovo.UI.NomenclatureManagement.Supplier.ProductPricelist
 {
 }
 
