@@ -389,7 +389,7 @@ namespace Brarovo.UI.Editions
         // first department only, even when several departments are selected.
         var menuItem =
           new MenuMDItem(new CorporationControlTab(ChainBackOfficeResources.NavPanelMICorporationControl),
-            new[] { Permission.CAN_ACCESS_ADMINISTRATION, Permission.CAN_EDIT_CONFIGURATION }.AsSequence(),
+            new[] { Permission.CAN_ACCESS_ADMINISTRATION, Permission.CAN_EDIT_CONFIGURATION },
             new LimitUserSettingsAccessVisibileCondition().AsSequence(),
             MenuMDItem.MultiDepartmentShowMode.OnlyFirstDepartment) { IsWinOfficeSettingsItem = true };
         return menuItem;

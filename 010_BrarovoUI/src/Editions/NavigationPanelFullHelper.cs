@@ -989,7 +989,7 @@ namespace Brarovo.UI.Editions
 			get
 			{
 				// MustSeeAll needs both general report access and sales report access.
-				return new MenuPermItem(new TypedTabPage<SalesAnalysisControl>(Properties.CommonBackOfficeResources.NavigationPanelMenuItemFinancesAbcXyzAnalysis, (int)PredefinedImages.DiagramAbcxyz, SalesAnalysisControlMode.Analysis.ToString()),
+				return new MenuPermItem(new TypedTabPage<SalesAnalysisControl>(Properties.CommonBackOfficeResources.NavigationPanelMenuItemFinancesAbcXyzAnalysis, (int)PredefinedImages.DiagramAbcxyz, SalesAnalysisControlMode.DishAnalysis.ToString()),
 					EnumerableExtensions.AsSequence(Permission.CAN_ACCESS_REPORTS, Permission.CAN_ACCESS_SALES_REPORTS),
 					withCondition: MenuPermItem.ItemShowMode.MustSeeAll);
 			}
@@ -1074,7 +1074,7 @@ namespace Brarovo.UI.Editions
 		{
 			get
 			{
-				return new MenuBraratroLiteExcludedPermItem(new CounteragentSummaryReportTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemCounteragentSuppliersSummaryReport, CounteragentSummaryReportMode.Suppliers),
+				return new MenuBraratroLiteExcludedPermItem(new CounteragentSummaryReportTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemCounteragentSuppliersSummaryReport, CounteragentSummaryReportMode.SUPPLIER),
 					EnumerableExtensions.AsSequence(Permission.CAN_ACCESS_SUPPLIER));
 			}
 		}
@@ -1101,7 +1101,7 @@ namespace Brarovo.UI.Editions
 		{
 			get
 			{
-				return new MenuBraratroLiteExcludedPermItem(new CounteragentSummaryReportTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemCounteragentGuestsSummaryReport, CounteragentSummaryReportMode.Guests),
+				return new MenuBraratroLiteExcludedPermItem(new CounteragentSummaryReportTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemCounteragentGuestsSummaryReport, CounteragentSummaryReportMode.CLIENT),
 					EnumerableExtensions.AsSequence(Permission.CAN_ACCESS_GUEST));
 			}
 		}
@@ -1127,7 +1127,7 @@ namespace Brarovo.UI.Editions
 		{
 			get
 			{
-				return new MenuBraratroLiteExcludedPermItem(new CounteragentSummaryReportTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemCounteragentPersonnelSummaryReport, CounteragentSummaryReportMode.Personnel),
+				return new MenuBraratroLiteExcludedPermItem(new CounteragentSummaryReportTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemCounteragentPersonnelSummaryReport, CounteragentSummaryReportMode.EMPLOYEE),
 					EnumerableExtensions.AsSequence(Permission.CAN_READ_EMPLOYEES_PAYMENT));
 			}
 		}

@@ -63,5 +63,10 @@ namespace Brarovo.UI.Common
             IEnumerable<IMenuItemVisibleCondition> conditions) : base(tabPage, permissions, conditions)
         {
         }
+
+        public MenuBraratroLiteExcludedPermItem(BaseTabPage tabPage, IEnumerable<IMenuItemVisibleCondition> conditions)
+            : base(tabPage, null, conditions)
+        {
+        }
     }
 }
