@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("ExternalCafeSession")]
     public class ExternalCafeSession
     {
-        private string sessionNumber;
+        private int sessionNumber;
 
         private object payOuts;
 
@@ -97,7 +97,7 @@ namespace Brarovo.Data
             set { payOuts = value; }
         }
 
-        public string SessionNumber
+        public int SessionNumber
         {
             get { return sessionNumber; }
             set { sessionNumber = value; }

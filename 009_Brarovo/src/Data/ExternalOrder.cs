@@ -15,13 +15,13 @@ namespace Brarovo.Data
 
         private Guid restaurantSectionId;
 
-        private List<object> payments;
+        private List<ExternalOrderPayment> payments = new List<ExternalOrderPayment>();
 
         private int number;
 
         private int numGuests;
 
-        private List<object> items;
+        private List<ExternalOrderItem> items = new List<ExternalOrderItem>();
 
         private object dateTimeOpened;
 
@@ -55,7 +55,7 @@ namespace Brarovo.Data
             set { dateTimeOpened = value; }
         }
 
-        public List<object> Items
+        public List<ExternalOrderItem> Items
         {
             get { return items; }
             set { items = value; }
@@ -73,7 +73,7 @@ namespace Brarovo.Data
             set { number = value; }
         }
 
-        public List<object> Payments
+        public List<ExternalOrderPayment> Payments
         {
             get { return payments; }
             set { payments = value; }

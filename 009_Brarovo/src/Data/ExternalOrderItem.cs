@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("ExternalOrderItem")]
     public class ExternalOrderItem
     {
-        private decimal sumWithDiscount;
+        private decimal? sumWithDiscount;
 
         private object storno;
 
@@ -23,9 +23,9 @@ namespace Brarovo.Data
 
         private AccountingCategory productAccountingCategory;
 
-        private decimal priceSum;
+        private decimal? priceSum;
 
-        private decimal price;
+        private decimal? price;
 
         private object ndsSumFiscal;
 
@@ -33,7 +33,7 @@ namespace Brarovo.Data
 
         private object ndsNet;
 
-        private string itemNumber;
+        private int itemNumber;
 
         private bool isModifier;
 
@@ -41,13 +41,13 @@ namespace Brarovo.Data
 
         private string cookingPlaceTypeName;
 
-        private decimal amount;
+        private decimal? amount;
 
         public ExternalOrderItem()
         {
         }
 
-        public decimal Amount
+        public decimal? Amount
         {
             get { return amount; }
             set { amount = value; }
@@ -71,7 +71,7 @@ namespace Brarovo.Data
             set { isModifier = value; }
         }
 
-        public string ItemNumber
+        public int ItemNumber
         {
             get { return itemNumber; }
             set { itemNumber = value; }
@@ -95,13 +95,13 @@ namespace Brarovo.Data
             set { ndsSumFiscal = value; }
         }
 
-        public decimal Price
+        public decimal? Price
         {
             get { return price; }
             set { price = value; }
         }
 
-        public decimal PriceSum
+        public decimal? PriceSum
         {
             get { return priceSum; }
             set { priceSum = value; }
@@ -149,7 +149,7 @@ namespace Brarovo.Data
             set { storno = value; }
         }
 
-        public decimal SumWithDiscount
+        public decimal? SumWithDiscount
         {
             get { return sumWithDiscount; }
             set { sumWithDiscount = value; }

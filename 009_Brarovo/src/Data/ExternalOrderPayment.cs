@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("ExternalOrderPayment")]
     public class ExternalOrderPayment
     {
-        private decimal sum;
+        private decimal? sum;
 
         private string reason;
 
@@ -37,10 +37,13 @@ namespace Brarovo.Data
             set { reason = value; }
         }
 
-        public decimal Sum
+        public decimal? Sum
         {
             get { return sum; }
             set { sum = value; }
         }
+
+        /// <summary>True for the payment of a returned cheque.</summary>
+        public bool IsRefund { get; set; }
     }
 }
