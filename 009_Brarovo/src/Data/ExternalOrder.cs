@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("ExternalOrder")]
     public class ExternalOrder
     {
-        private object waiterId;
+        private string waiterId;
 
         private string tableNumberStr;
 
@@ -23,33 +23,41 @@ namespace Brarovo.Data
 
         private List<ExternalOrderItem> items = new List<ExternalOrderItem>();
 
-        private object dateTimeOpened;
+        private DateTime? dateTimeOpened;
 
-        private object dateTimeClosed;
+        private DateTime? dateTimeClosed;
 
-        private object cashierId;
+        private string cashierId;
 
         public ExternalOrder()
         {
         }
 
-        public ExternalOrder(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        /// <summary>An order (cheque) of an outside cash system: its number, table, guests, waiter and cashier, opening and closing time.</summary>
+        public ExternalOrder(int number, int tableNumber, int numGuests, string waiterId, string cashierId, DateTime? dateTimeOpened, DateTime? dateTimeClosed)
         {
+            this.number = number;
+            this.tableNumber = tableNumber.ToString();
+            this.numGuests = numGuests;
+            this.waiterId = waiterId;
+            this.cashierId = cashierId;
+            this.dateTimeOpened = dateTimeOpened;
+            this.dateTimeClosed = dateTimeClosed;
         }
 
-        public object CashierId
+        public string CashierId
         {
             get { return cashierId; }
             set { cashierId = value; }
         }
 
-        public object DateTimeClosed
+        public DateTime? DateTimeClosed
         {
             get { return dateTimeClosed; }
             set { dateTimeClosed = value; }
         }
 
-        public object DateTimeOpened
+        public DateTime? DateTimeOpened
         {
             get { return dateTimeOpened; }
             set { dateTimeOpened = value; }
@@ -97,7 +105,7 @@ namespace Brarovo.Data
             set { tableNumberStr = value; }
         }
 
-        public object WaiterId
+        public string WaiterId
         {
             get { return waiterId; }
             set { waiterId = value; }
