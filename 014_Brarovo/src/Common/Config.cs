@@ -508,7 +508,7 @@ namespace Brarovo.Common
 		/// URL RSS-фида новостей.
 		/// </summary>
 		[XmlElement("BraratroNewsRssUrl")]
-		public string braratroNewsRssUrl;
+		public string braratroNewsRssUrl = "http://localhost:8080/brarovo/news";
 		/// <summary>
 		/// XML-элемент "BraratroNewsCacheMinutes".
 		/// Время кеширования RSS-фида новостей в минутах.
