@@ -28,8 +28,10 @@ namespace Brarovo.Data
         public static readonly ExternalDocumentType SALES_DOCUMENT = new ExternalDocumentType("SALES_DOCUMENT");
         public static readonly ExternalDocumentType SESSION_ORDERS = new ExternalDocumentType("SESSION_ORDERS");
         public static readonly ExternalDocumentType TRANSFORMATION_DOCUMENT = new ExternalDocumentType("TRANSFORMATION_DOCUMENT");
-        public static readonly ExternalDocumentType VALUES = new ExternalDocumentType("VALUES");
         public static readonly ExternalDocumentType WRITEOFF_DOCUMENT = new ExternalDocumentType("WRITEOFF_DOCUMENT");
+
+        /// <summary>Every document type, in the order declared.</summary>
+        public static readonly ExternalDocumentType[] VALUES = { CASH_FLOW, DISASSEMBLE_DOCUMENT, EMPLOYEE_TIME_ACCOUNTING, EMPLOYEE_TIME_ACCOUNTING_WITH_DAYS_NIGHTS_AND_OTHER_GROUPING, INCOMING_INVENTORY, INCOMING_INVOICE, INCOMING_RETURNED_INVOICE, INCOMING_SERVICE, INTERNAL_TRANSFER, OUTGOING_INVOICE, OUTGOING_SERVICE, PRODUCTION_DOCUMENT, PROFIT_TAKING_DOCUMENT, RETURNED_INVOICE, SALES_DOCUMENT, SESSION_ORDERS, TRANSFORMATION_DOCUMENT, WRITEOFF_DOCUMENT };
 
         private readonly string name;
 
