@@ -3,7 +3,7 @@ namespace DevExpress.XtraEditors
 {
     public class DateEdit : DevExpress.XtraEditors.PopupBaseEdit
     {
-        public void AssertDate() { }
+        public bool AssertDate() { return DateTime != global::System.DateTime.MinValue; }
         public event global::System.EventHandler Popup;
         public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         public global::System.DateTime DateTime

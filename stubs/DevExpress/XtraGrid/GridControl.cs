@@ -118,5 +118,7 @@ namespace DevExpress.XtraGrid
         public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public global::DevExpress.XtraEditors.ControlNavigator EmbeddedNavigator { get; } = new global::DevExpress.XtraEditors.ControlNavigator();
         public void BeginInit() { }
+        private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
+        public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel());
     }
 }
