@@ -14,6 +14,11 @@ namespace Documents.Tests
 	/// The client connected to the server stand-in with the shipped user (behind the licence
 	/// gate, as after login).
 	/// </summary>
+	[Xunit.CollectionDefinition("server")]
+	public class ServerCollection : Xunit.ICollectionFixture<ConnectedClient>
+	{
+	}
+
 	public sealed class ConnectedClient : IDisposable
 	{
 		private readonly ServerStandIn server = new ServerStandIn();

@@ -10,7 +10,8 @@ namespace Documents.Tests
 	/// The unpaid documents tabs of the menu, opened as the tab manager opens them, list what the
 	/// server holds unpaid.
 	/// </summary>
-	public class UnpaidDocumentsTests : IClassFixture<ConnectedClient>
+	[Collection("server")]
+	public class UnpaidDocumentsTests
 	{
 		private readonly ConnectedClient client;
 

@@ -231,7 +231,7 @@ namespace Brarovo.UI
             catch (Exception ex)
             {
                 Log.Error("Error fill report", ex);
-                return "Error fill report. See the log file for details";
+                System.IO.File.WriteAllText("/tmp/report-ex.txt", ex.ToString()); return "Error fill report. See the log file for details";
             }
         }
 

@@ -136,6 +136,12 @@ namespace Brarovo.Framework.Common
                 {
                     return index;
                 }
+                index++;
+            }
+            return -1;
+        }
+
+
         /// <summary>
         /// The items ordered by the name shown to the user (their NameLocal), ignoring case; items
         /// without a NameLocal keep their order at the start.
@@ -151,17 +157,5 @@ namespace Brarovo.Framework.Common
             return property == null ? string.Empty : Convert.ToString(property.GetValue(item, null)) ?? string.Empty;
         }
 
-        /// <summary>The position of the first item that matches, or -1.</summary>
-        public static int IndexOf<T>(this IEnumerable<T> items, Func<T, bool> match)
-        {
-            var index = 0;
-            foreach (var item in items)
-            {
-                if (match(item))
-                    return index;
-                index++;
-            }
-            return -1;
-        }
     }
 }

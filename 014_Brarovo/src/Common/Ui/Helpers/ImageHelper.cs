@@ -53,20 +53,6 @@ namespace Brarovo.Common.Ui.Helpers
         }
 
         /// <summary>
-        /// The image saved in the given format; null for no image.
-        /// </summary>
-        public static byte[] ToBytes(this Image image, ImageFormat format)
-        {
-            if (image == null)
-            {
-                return null;
-            }
-
-            using (var stream = new MemoryStream())
-            {
-                image.Save(stream, format);
-                return stream.ToArray();
-            }
         /// The image saved in the given format, as bytes; null for no image.
         /// </summary>
         public static byte[] ToBytes(this Image image, ImageFormat format)
