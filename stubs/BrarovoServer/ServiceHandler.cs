@@ -91,8 +91,9 @@ namespace BrarovoServer
 		/// <summary>
 		/// getAllUnpaidDocuments(dateFrom, dateTo, supplier, departments, incoming): the stored
 		/// incoming (or outgoing) invoices and services dated in the period, not deleted, each with
-		/// its whole sum to pay, because the stand-in keeps no payments. The dictionary travels as a
-		/// list of key/value pairs.
+		/// its whole sum to pay, because the stand-in keeps no payments; what buyers owe (outgoing)
+		/// comes negative, as the client turns it round. The dictionary travels as a list of
+		/// key/value pairs.
 		/// </summary>
 		private JToken UnpaidDocuments(JArray args)
 		{
@@ -126,7 +127,7 @@ namespace BrarovoServer
 				result.Add(new JObject
 				{
 					["key"] = document,
-					["value"] = new JObject { ["$type"] = "DocumentPaymentInfo", ["sumToPay"] = sum, ["lastTransactionDate"] = null }
+					["value"] = new JObject { ["$type"] = "DocumentPaymentInfo", ["sumToPay"] = incoming ? sum : -sum, ["lastTransactionDate"] = null }
 				});
 			}
 			return result;

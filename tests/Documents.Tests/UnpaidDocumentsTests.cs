@@ -49,8 +49,9 @@ namespace Documents.Tests
 		}
 
 		[Fact]
-		public void UnpaidOutgoingDocumentsShowTheStoredOutgoingInvoice()
+		public void UnpaidOutgoingDocumentsShowWhatTheBuyerOwes()
 		{
+			Save(new IncomingInvoice(Guid.NewGuid()), DocumentType.INCOMING_INVOICE, "IN-UNPAID-1", 150m);
 			Save(new OutgoingInvoice(Guid.NewGuid()), DocumentType.OUTGOING_INVOICE, "OUT-UNPAID-2", 70m);
 
 			var tab = new UnpaidOutgoingDocumentsTab("Unpaid outgoing documents");
@@ -60,6 +61,8 @@ namespace Documents.Tests
 			var view = ConnectedClient.GridViewOf(control);
 			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
 			Assert.Contains("OUT-UNPAID-2", numbers);
+			Assert.DoesNotContain("IN-UNPAID-1", numbers);
+			Assert.Equal(70m, view.GetRowCellValue(numbers.IndexOf("OUT-UNPAID-2"), "SumToPay"));
 		}
 	}
 }
