@@ -4,7 +4,10 @@ using System.Threading;
 using System.Windows.Forms;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
+using Brarovo.Framework.Common.DependencyInjection;
+using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using Unity;
 using DevExpress.XtraGrid.Views.Base;
 using Server.Tests;
 
@@ -23,14 +26,40 @@ namespace Documents.Tests
 	{
 		private readonly ServerStandIn server = new ServerStandIn();
 
+		/// <summary>The completion models the program registers (its own subclass is part of the start chain).</summary>
+		private sealed class CompletionModels : BrarovoCompletionModels
+		{
+		}
+
 		public ConnectedClient()
 		{
+			DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
 			var result = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
 			if (result != ConnectionResult.NoError)
 			{
 				throw new InvalidOperationException("Connect: " + result);
 			}
 			UpdateManager.INSTANCE.BeginListen();
+		}
+
+		/// <summary>
+		/// Saves the entity on the server through a service call and waits until the cache has it.
+		/// </summary>
+		public T Save<T>(T entity) where T : PersistedEntity
+		{
+			var update = new RemoteMethodCaller("documentsTest", "update" + typeof(T).Name);
+			update.AddArg("entity", typeof(T));
+			update.CreateCall<object>(entity).CallSync();
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (EntityManager.INSTANCE.Get<T>(entity.Id) == null)
+			{
+				if (DateTime.UtcNow > deadline)
+				{
+					throw new TimeoutException(typeof(T).Name + " did not reach the entity cache");
+				}
+				Thread.Sleep(100);
+			}
+			return EntityManager.INSTANCE.Get<T>(entity.Id);
 		}
 
 		/// <summary>Saves the document through the document service, as an editor's OK does.</summary>

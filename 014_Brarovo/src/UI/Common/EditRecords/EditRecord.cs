@@ -48,5 +48,21 @@ namespace Brarovo.UI.Common.EditRecords
         public virtual void GetError(ErrorInfo info)
         {
         }
+
+        /// <summary>
+        /// The errors of the public properties that have one, by property; empty when all are valid.
+        /// </summary>
+        public System.Collections.Generic.IDictionary<System.Reflection.PropertyInfo, ErrorInfo> GetAllPropertyErrors()
+        {
+            var errors = new System.Collections.Generic.Dictionary<System.Reflection.PropertyInfo, ErrorInfo>();
+            foreach (var property in GetType().GetProperties())
+            {
+                var info = new ErrorInfo { ErrorType = ErrorType.None };
+                GetPropertyError(property.Name, info);
+                if (info.HasError())
+                    errors[property] = info;
+            }
+            return errors;
+        }
     }
 }
