@@ -27,8 +27,8 @@ namespace Brarovo.Data
 
         public string Code { get; set; }
 
-        // Защищенный конструктор только для ORM.
-        protected CurrencyEntity()
+        // Without an id: for the ORM and for a new currency made in the currency editor.
+        public CurrencyEntity()
         {
         }
 

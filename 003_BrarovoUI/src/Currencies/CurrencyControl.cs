@@ -1,0 +1,87 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace Brarovo.UI.Currencies
+{
+    /// <summary>
+    /// Editor of one currency in the currency dialog: its ISO, short and cent names, the name shown
+    /// beside sums, its code, how sums are shown and the smallest note or coin. Values are read
+    /// from the record by SetCurrency and written back by UpdateCurrency.
+    /// </summary>
+    internal class CurrencyControl : XtraUserControl
+    {
+        private readonly TextEdit textIsoName = new TextEdit { Name = "textIsoName" };
+        private readonly TextEdit textShortName = new TextEdit { Name = "textShortName" };
+        private readonly TextEdit textShortNameForGui = new TextEdit { Name = "textShortNameForGui" };
+        private readonly TextEdit textCentName = new TextEdit { Name = "textCentName" };
+        private readonly TextEdit textCode = new TextEdit { Name = "textCode" };
+        private readonly SpinEdit spinMinimumDenomination = new SpinEdit { Name = "spinMinimumDenomination" };
+        private readonly CheckEdit checkShowFractionalPart = new CheckEdit { Name = "checkShowFractionalPart", Text = "checkShowFractionalPart" };
+        private readonly CheckEdit checkShowCurrency = new CheckEdit { Name = "checkShowCurrency", Text = "checkShowCurrency" };
+        private readonly CheckEdit checkShowCurrencyAfterSum = new CheckEdit { Name = "checkShowCurrencyAfterSum", Text = "checkShowCurrencyAfterSum" };
+
+        private ICurrencyRecord currency;
+
+        public CurrencyControl()
+        {
+            var layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoSize = true };
+            AddRow(layout, "IsoName", textIsoName);
+            AddRow(layout, "ShortName", textShortName);
+            AddRow(layout, "ShortNameForGui", textShortNameForGui);
+            AddRow(layout, "CentName", textCentName);
+            AddRow(layout, "Code", textCode);
+            AddRow(layout, "MinimumDenomination", spinMinimumDenomination);
+            AddRow(layout, string.Empty, checkShowFractionalPart);
+            AddRow(layout, string.Empty, checkShowCurrency);
+            AddRow(layout, string.Empty, checkShowCurrencyAfterSum);
+            Controls.Add(layout);
+        }
+
+        private static void AddRow(TableLayoutPanel layout, string caption, Control editor)
+        {
+            layout.Controls.Add(new Label { Text = caption, AutoSize = true });
+            layout.Controls.Add(editor);
+        }
+
+        /// <summary>Shows the record's values.</summary>
+        public void SetCurrency(ICurrencyRecord record)
+        {
+            currency = record;
+            textIsoName.EditValue = record.IsoName;
+            textShortName.EditValue = record.ShortName;
+            textShortNameForGui.EditValue = record.ShortNameForGui;
+            textCentName.EditValue = record.CentName;
+            textCode.EditValue = record.Code;
+            spinMinimumDenomination.EditValue = record.MinimumDenomination;
+            checkShowFractionalPart.Checked = record.ShowFractionalPart;
+            checkShowCurrency.Checked = record.ShowCurrency;
+            checkShowCurrencyAfterSum.Checked = record.ShowCurrencyAfterSum;
+        }
+
+        /// <summary>The first input error (ISO name and the name shown beside sums are required), else null.</summary>
+        public string ValidateContols()
+        {
+            if (string.IsNullOrWhiteSpace(Convert.ToString(textIsoName.EditValue)))
+                return "IsoName";
+            if (string.IsNullOrWhiteSpace(Convert.ToString(textShortNameForGui.EditValue)))
+                return "ShortNameForGui";
+            return null;
+        }
+
+        /// <summary>Writes the shown values back into the record.</summary>
+        public void UpdateCurrency()
+        {
+            currency.IsoName = Convert.ToString(textIsoName.EditValue);
+            currency.ShortName = Convert.ToString(textShortName.EditValue);
+            currency.ShortNameForGui = Convert.ToString(textShortNameForGui.EditValue);
+            currency.CentName = Convert.ToString(textCentName.EditValue);
+            currency.Code = Convert.ToString(textCode.EditValue);
+            currency.MinimumDenomination = Convert.ToDecimal(spinMinimumDenomination.EditValue ?? 0m);
+            currency.ShowFractionalPart = checkShowFractionalPart.Checked;
+            currency.ShowCurrency = checkShowCurrency.Checked;
+            currency.ShowCurrencyAfterSum = checkShowCurrencyAfterSum.Checked;
+        }
+    }
+}
