@@ -145,5 +145,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             return rowHandle >= 0 && rowHandle < RowCount ? global::DevExpress.XtraGrid.Views.Grid.RowVisibleState.Visible : global::DevExpress.XtraGrid.Views.Grid.RowVisibleState.Hidden;
         }
+        public int FixedLineWidth { get; set; }
+        public void RefreshRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => GridControl?.ShowRows();
     }
 }

@@ -8,5 +8,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowFilterEditor { get; set; }
         public bool AllowMRUFilterList { get; set; }
         public bool AllowColumnMRUFilterList { get; set; }
+        public global::DevExpress.XtraEditors.FilterEditorViewMode DefaultFilterEditorView { get; set; }
     }
 }
