@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using Brarovo.Common;
 using Brarovo.Framework.Data;
+using Brarovo.Framework.Common;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.ControlExtentions;
 using Brarovo.UI.Common.Controls.BrarovoGrid;

@@ -17,9 +17,9 @@ namespace Brarovo.Data
 
         private DateTime modified;
 
-        private bool isActiveByDepartment;
+        private Dictionary<Department, bool> isActiveByDepartment = new Dictionary<Department, bool>();
 
-        private List<KeyValuePair<LocalTax, bool>> includedLocalTaxes;
+        private Dictionary<LocalTax, bool> includedLocalTaxes = new Dictionary<LocalTax, bool>();
 
         private bool includedInPrice;
 
@@ -72,13 +72,13 @@ namespace Brarovo.Data
             set { includedInPrice = value; }
         }
 
-        public List<KeyValuePair<LocalTax, bool>> IncludedLocalTaxes
+        public Dictionary<LocalTax, bool> IncludedLocalTaxes
         {
             get { return includedLocalTaxes; }
             set { includedLocalTaxes = value; }
         }
 
-        public bool IsActiveByDepartment
+        public Dictionary<Department, bool> IsActiveByDepartment
         {
             get { return isActiveByDepartment; }
             set { isActiveByDepartment = value; }

@@ -42,5 +42,17 @@ namespace Brarovo.UI.Common.Controls
                 item.CheckState = item.Value is T && toCheck.Contains((T)item.Value) ? CheckState.Checked : CheckState.Unchecked;
             RefreshEditValue();
         }
+
+        /// <summary>
+        /// Fills the items with the not-deleted entities of type T of the entity cache, by name,
+        /// all checked or all unchecked.
+        /// </summary>
+        public void Fill<T>(bool checkAll) where T : Brarovo.Framework.Data.PersistedEntity
+        {
+            Properties.Items.Clear();
+            foreach (var entity in Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<T>().OrderBy(e => e.ToString()))
+                Properties.Items.Add(new CheckedListBoxItem(entity, checkAll ? CheckState.Checked : CheckState.Unchecked));
+            RefreshEditValue();
+        }
     }
 }

@@ -49,7 +49,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController()); set => dataControllerValue = value; }
         public void EndSelection() { }
         public void BeginSelection() { }
-        public object GetSelectedRecords<T0>() { return default; }
+        public System.Collections.Generic.IEnumerable<T0> GetSelectedRecords<T0>() => System.Linq.Enumerable.OfType<T0>(System.Linq.Enumerable.Select(GetSelectedRows(), GetRow));
         public event global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler RowStyle;
         public void MakeColumnVisible(global::DevExpress.XtraGrid.Columns.GridColumn lastVisibleColumn) { }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns visibleColumnsValue;
