@@ -71,7 +71,7 @@ namespace Documents.Tests
 		/// <summary>The first grid view inside the control, with its rows.</summary>
 		public static ColumnView GridViewOf(Control control)
 		{
-			var grid = Descendants(control).OfType<BrarovoGrid>().First();
+			var grid = Descendants(control).OfType<DevExpress.XtraGrid.GridControl>().First();
 			return (ColumnView)grid.MainView;
 		}
 
