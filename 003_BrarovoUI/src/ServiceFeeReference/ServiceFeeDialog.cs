@@ -341,7 +341,7 @@ namespace Brarovo.UI.ServiceFeeReference
 			gridView.BeginDataUpdate();
 			try
 			{
-				records.Remove(toRemove);
+				CollectionHelper.Remove(records, toRemove);
 			}
 			finally
 			{

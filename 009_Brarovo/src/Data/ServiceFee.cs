@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private ServiceFeeStrategy strategy;
 
-        private List<object> serviceByDiscountType;
+        private Dictionary<DiscountType, Product> serviceByDiscountType = new Dictionary<DiscountType, Product>();
 
         private string nameLocal;
 
@@ -73,13 +73,14 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
+        /// <summary>The name shown to the user; the name when no local name is set.</summary>
         public string NameLocal
         {
-            get { return nameLocal; }
+            get { return nameLocal ?? name; }
             set { nameLocal = value; }
         }
 
-        public List<object> ServiceByDiscountType
+        public Dictionary<DiscountType, Product> ServiceByDiscountType
         {
             get { return serviceByDiscountType; }
             set { serviceByDiscountType = value; }
