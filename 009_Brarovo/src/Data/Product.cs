@@ -506,9 +506,20 @@ namespace Brarovo.Data
             set { fullNameEnglish = value; }
         }
 
-        public Container GetContainerById(object arg0)
+        /// <summary>The product's container with this id; for any other id (Guid.Empty too) the main unit's own container.</summary>
+        public Container GetContainerById(object id)
         {
-            return default(Container);
+            if (id is Guid && Containers != null)
+            {
+                foreach (var container in Containers)
+                {
+                    if (container != null && container.Id == (Guid)id)
+                    {
+                        return container;
+                    }
+                }
+            }
+            return Container.GetMeasureUnitContainer(MainUnit);
         }
 
         public decimal? GetMarkupForDepartment(object arg0)

@@ -232,6 +232,7 @@ namespace Brarovo.UI
             {
                 Log.Error("Error fill report", ex);
                 return "Error fill report. See the log file for details" + ex;
+                System.IO.File.WriteAllText("/tmp/report-ex.txt", ex.ToString()); return "Error fill report. See the log file for details";
             }
         }
 

@@ -49,6 +49,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController { View = this }); set => dataControllerValue = value; }
         public void EndSelection() { }
         public void BeginSelection() { }
+        public System.Collections.Generic.IEnumerable<T0> GetSelectedRecords<T0>() => System.Linq.Enumerable.OfType<T0>(System.Linq.Enumerable.Select(GetSelectedRows(), GetRow));
         public event global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler RowStyle;
         public void MakeColumnVisible(global::DevExpress.XtraGrid.Columns.GridColumn lastVisibleColumn) { }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns visibleColumnsValue;
@@ -144,5 +145,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             return rowHandle >= 0 && rowHandle < RowCount ? global::DevExpress.XtraGrid.Views.Grid.RowVisibleState.Visible : global::DevExpress.XtraGrid.Views.Grid.RowVisibleState.Hidden;
         }
+        public int FixedLineWidth { get; set; }
+        public void RefreshRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => GridControl?.ShowRows();
     }
 }
