@@ -262,5 +262,7 @@ namespace DevExpress.XtraTreeList
             }
             finally { showing = false; }
         }
+        public int ColumnPanelRowHeight { get; set; }
+        public int HorzScrollStep { get; set; }
     }
 }

@@ -18,5 +18,6 @@ namespace DevExpress.XtraTreeList
         public bool ResizeNodes { get; set; }
         public bool KeepSelectedOnClick { get; set; }
         public bool Editable { get; set; }
+        public bool AutoSelectAllInEditor { get; set; }
     }
 }

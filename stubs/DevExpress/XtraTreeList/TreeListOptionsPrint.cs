@@ -8,5 +8,6 @@ namespace DevExpress.XtraTreeList
         public bool AutoWidth { get; set; }
         public bool PrintVertLines { get; set; }
         public bool PrintHorzLines { get; set; }
+        public bool PrintPreview { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace DevExpress.XtraTreeList
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; }
         public bool EnableAppearanceFocusedRow { get; set; }
+        public bool InvertSelection { get; set; }
+        public bool UseIndicatorForSelection { get; set; }
     }
 }

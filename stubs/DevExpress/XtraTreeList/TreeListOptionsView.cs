@@ -15,5 +15,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowIndicator { get; set; }
         public bool ShowColumns { get; set; }
         public bool ShowSummaryFooter { get; set; }
+        public bool AutoCalcPreviewLineCount { get; set; }
+        public bool ShowPreview { get; set; }
     }
 }

@@ -88,5 +88,10 @@ namespace Brarovo.UI.Common
                 e.Handled = true;
             }
         }
+        /// <summary>The search text shows in the usual colour when something was found, in red when not.</summary>
+        protected void SetTextColor(bool found)
+        {
+            textEditSearch.ForeColor = found ? System.Drawing.SystemColors.WindowText : System.Drawing.Color.Red;
+        }
     }
 }

@@ -51,5 +51,9 @@ namespace DevExpress.XtraGrid.Columns
         public global::DevExpress.XtraGrid.ColumnGroupInterval GroupInterval { get; set; }
         public global::DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
         public void Group() { }
+        public string CustomizationCaption { get; set; }
+        public string ColumnEditName { get; set; }
+        public System.Drawing.StringAlignment ImageAlignment { get; set; }
+        public int ImageIndex { get; set; }
     }
 }

@@ -18,5 +18,7 @@ namespace DevExpress.XtraGrid.Columns
         }
         protected virtual global::DevExpress.XtraGrid.Columns.GridColumn CreateColumn() { return default; }
         public void AddVisible(string @string, string @string2) { }
+        /// <summary>Adds a new, empty column and gives it back.</summary>
+        public DevExpress.XtraGrid.Columns.GridColumn Add() { var column = new DevExpress.XtraGrid.Columns.GridColumn(); Add(column); return column; }
     }
 }

@@ -11,7 +11,7 @@ namespace DevExpress.XtraTreeList.Columns
         public string Caption { get; set; }
         public int Width { get; set; }
         public bool Visible { get; set; }
-        public global::DevExpress.Data.SummaryItemType SummaryFooter { get; set; }
+        public global::DevExpress.XtraTreeList.SummaryItemType SummaryFooter { get; set; }
         public global::System.Windows.Forms.SortOrder SortOrder { get; set; }
         private global::DevExpress.XtraTreeList.Columns.TreeListColumnFormat formatValue;
         public global::DevExpress.XtraTreeList.Columns.TreeListColumnFormat Format { get => formatValue ?? (formatValue = new global::DevExpress.XtraTreeList.Columns.TreeListColumnFormat()); set => formatValue = value; }
@@ -32,5 +32,9 @@ namespace DevExpress.XtraTreeList.Columns
         public bool NotIn(global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnShouldMerge, global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnSelected, global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnPaymentDate, global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnOrderOfPayment) { return default; }
         public global::DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
         public global::DevExpress.XtraTreeList.Data.UnboundColumnType UnboundType { get; set; }
+        public string ColumnEditName { get; set; }
+        public string CustomizationCaption { get; set; }
+        public System.Drawing.StringAlignment ImageAlignment { get; set; }
+        public int ImageIndex { get; set; }
     }
 }

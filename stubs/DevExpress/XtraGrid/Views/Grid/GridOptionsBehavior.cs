@@ -15,5 +15,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }
         public bool AutoUpdateTotalSummary { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
+        public bool AutoSelectAllInEditor { get; set; }
     }
 }

@@ -3,11 +3,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridOptionsPrint
     {
-        public bool? AutoWidth { get; set; }
+        public bool AutoWidth { get; set; } = true;
         public bool PrintVertLines { get; set; }
         public bool PrintHorzLines { get; set; }
         public bool ExpandAllGroups { get; set; }
         public bool PrintFooter { get; set; }
         public bool UsePrintStyles { get; set; }
+        public bool PrintPreview { get; set; }
     }
 }

@@ -9,5 +9,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
+        public bool InvertSelection { get; set; }
+        public bool UseIndicatorForSelection { get; set; }
     }
 }

@@ -43,7 +43,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public new bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public global::DevExpress.Utils.ImageCollection Images { get; set; }
         public void AddElementVisibleFilter() { }
-        public global::System.Windows.Forms.BorderStyle BorderStyle { get; set; }
+        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public global::DevExpress.XtraEditors.CheckEdit ActiveEditor { get; set; }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewDataController dataControllerValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController()); set => dataControllerValue = value; }
@@ -132,5 +132,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The older form of PopupMenuShowing, raised right after it with the row under the mouse.</summary>
         public event global::DevExpress.XtraGrid.Views.Grid.GridMenuEventHandler ShowGridMenu;
         public System.Drawing.Rectangle CustomizationFormBounds { get; set; }
+        public int HorzScrollStep { get; set; }
     }
 }
