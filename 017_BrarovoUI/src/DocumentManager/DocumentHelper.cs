@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Brarovo.Data;
+using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.DocumentManager.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -47,7 +48,7 @@ namespace Brarovo.UI.DocumentManager
         {
             if (container.IsDocumentDateConfirmed || IsCorrectDocumentDate(container.DocumentDate))
                 return true;
-            var answer = MessageBox.Show(owner, DocumentDateInFutureWarningText, string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            var answer = GuiUtil.ShowYesNoMessageBox(owner, DocumentDateInFutureWarningText);
             if (answer != DialogResult.Yes)
             {
                 container.DiscardDate();
@@ -81,7 +82,7 @@ namespace Brarovo.UI.DocumentManager
             }
             catch (Exception e)
             {
-                MessageBox.Show(owner, e.Message, Brarovo.GuiCommon.Properties.Resources.ErrorMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                GuiUtil.ShowErrorMessage(owner, e.Message);
                 return false;
             }
             return Accept(owner, result, numberEditor);
@@ -91,7 +92,7 @@ namespace Brarovo.UI.DocumentManager
         {
             if (result == null || result.Valid)
                 return true;
-            MessageBox.Show(owner, result.ErrorMessage ?? result.StatusText, Brarovo.GuiCommon.Properties.Resources.ErrorMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            GuiUtil.ShowErrorMessage(owner, result.ErrorMessage ?? result.StatusText);
             if (numberEditor != null)
                 numberEditor.Focus();
             return false;

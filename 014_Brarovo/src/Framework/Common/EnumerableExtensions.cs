@@ -119,5 +119,18 @@ namespace Brarovo.Framework.Common
         {
             return items.Skip(index);
         }
+    
+        /// <summary>
+        /// The items and, depth first, every item below them (children given by the function).
+        /// </summary>
+        public static IEnumerable<T> GetAllRecursively<T>(this IEnumerable<T> items, Func<T, IEnumerable<T>> children)
+        {
+            foreach (var item in items)
+            {
+                yield return item;
+                foreach (var below in GetAllRecursively(children(item), children))
+                    yield return below;
+            }
+        }
     }
 }

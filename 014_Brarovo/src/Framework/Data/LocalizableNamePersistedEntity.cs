@@ -7,7 +7,7 @@ namespace Brarovo.Framework.Data
     /// when no local name is set.
     /// </summary>
     [DataClass("LocalizableNamePersistedEntity")]
-    public abstract class LocalizableNamePersistedEntity : PersistedEntity
+    public abstract class LocalizableNamePersistedEntity : PersistedEntity, INamed
     {
         private string name;
 
