@@ -36,7 +36,7 @@ namespace DevExpress.XtraTreeList
         public global::DevExpress.XtraTreeList.TreeListOptionsPrint OptionsPrint { get; set; }
         public void ExpandToLevel(int @int) { }
         public void SetTabSwitchable() { }
-        public global::System.Windows.Forms.ImageList SelectImageList { get; set; }
+        public object SelectImageList { get; set; }
         private global::DevExpress.XtraTreeList.TreeListFormatConditions formatConditionsValue;
         public global::DevExpress.XtraTreeList.TreeListFormatConditions FormatConditions { get => formatConditionsValue ?? (formatConditionsValue = new global::DevExpress.XtraTreeList.TreeListFormatConditions()); set => formatConditionsValue = value; }
         public event DevExpress.XtraTreeList.NodeEventHandler AfterCheckNode;
