@@ -92,6 +92,7 @@ namespace Brarovo.UI.Common
         /// <summary>
         /// Shows whether the search text matches anything: red text when it does not.
         /// </summary>
+        /// <summary>The search text shows in the usual colour when something was found, in red when not.</summary>
         protected void SetTextColor(bool found)
         {
             textEditSearch.ForeColor = found ? System.Drawing.SystemColors.WindowText : System.Drawing.Color.Red;

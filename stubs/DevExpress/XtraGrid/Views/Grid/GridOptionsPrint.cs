@@ -3,12 +3,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridOptionsPrint
     {
-        public bool? AutoWidth { get; set; }
+        public bool AutoWidth { get; set; } = true;
         public bool PrintVertLines { get; set; }
         public bool PrintHorzLines { get; set; }
         public bool ExpandAllGroups { get; set; }
         public bool PrintFooter { get; set; }
         public bool UsePrintStyles { get; set; }
         public bool PrintBandHeader { get; set; }
+        public bool PrintPreview { get; set; }
     }
 }

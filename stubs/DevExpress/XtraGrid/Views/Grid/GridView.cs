@@ -43,7 +43,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public new bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public global::DevExpress.Utils.ImageCollection Images { get; set; }
         public void AddElementVisibleFilter() { }
-        public global::System.Windows.Forms.BorderStyle BorderStyle { get; set; }
+        public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public global::DevExpress.XtraEditors.CheckEdit ActiveEditor { get; set; }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewDataController dataControllerValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController { View = this }); set => dataControllerValue = value; }
@@ -147,5 +147,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public int FixedLineWidth { get; set; }
         public void RefreshRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => GridControl?.ShowRows();
+        public int HorzScrollStep { get; set; }
     }
 }
