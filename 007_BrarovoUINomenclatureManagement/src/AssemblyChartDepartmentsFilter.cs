@@ -20,12 +20,12 @@ namespace Brarovo.UI.NomenclatureManagement
         /// Guid.Empty and ALL_DEPARTMENT_ENTITIES mark this entry, and IsAll compares against this
         /// exact instance.
         /// </summary>
-        public static readonly Department AllDepartmentsItem = new Department(Guid.Empty, string.Empty, DepartmentEntity.ALL_DEPARTMENT_ENTITIES, null, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, DistributionAlgorithmType.DISTRIBUTION_NOT_SPECIFIED, new VerificationActAccountsFilter(), AccountingMethod.SLIDING_AVERAGE, CafeSetup.INSTANCE.BusinessDateSettings, CafeSetup.INSTANCE.OperationalDaySettings, string.Empty, CashSystem.IIKORMS, DateTime.Today, DateTime.Today);
+        public static readonly Department AllDepartmentsItem = new Department(Guid.Empty, string.Empty, DepartmentEntity.ALL_DEPARTMENT_ENTITIES, null, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, DistributionAlgorithmType.DISTRIBUTION_NOT_SPECIFIED, new VerificationActAccountsFilter(), AccountingMethod.SLIDING_AVERAGE, CafeSetup.INSTANCE.BusinessDateSettings, CafeSetup.INSTANCE.OperationalDaySettings, string.Empty, CashSystem.BRARATRORMS, DateTime.Today, DateTime.Today);
         /// <summary>
         /// Gets a fresh id each run, so it only matches this static instance and never a stored
         /// department.
         /// </summary>
-        public static readonly Department MainDepartmentItem = new Department(GuidGenerator.Next(), string.Empty, Properties.Resources.ProductEditorAssemblyChartsMainDepartmentName, null, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, DistributionAlgorithmType.DISTRIBUTION_NOT_SPECIFIED, new VerificationActAccountsFilter(), AccountingMethod.SLIDING_AVERAGE, CafeSetup.INSTANCE.BusinessDateSettings, CafeSetup.INSTANCE.OperationalDaySettings, string.Empty, CashSystem.IIKORMS, DateTime.Today, DateTime.Today);
+        public static readonly Department MainDepartmentItem = new Department(GuidGenerator.Next(), string.Empty, Properties.Resources.ProductEditorAssemblyChartsMainDepartmentName, null, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, DistributionAlgorithmType.DISTRIBUTION_NOT_SPECIFIED, new VerificationActAccountsFilter(), AccountingMethod.SLIDING_AVERAGE, CafeSetup.INSTANCE.BusinessDateSettings, CafeSetup.INSTANCE.OperationalDaySettings, string.Empty, CashSystem.BRARATRORMS, DateTime.Today, DateTime.Today);
 
         private readonly ComboBoxEdit comboBox;
 

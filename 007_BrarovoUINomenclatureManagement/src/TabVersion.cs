@@ -318,7 +318,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.departmentEntities.Add(new Department(GuidGenerator.Next(), string.Empty, Properties.Resources.TabVersionBasic,
                         null, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
                         DistributionAlgorithmType.DISTRIBUTION_NOT_SPECIFIED, new VerificationActAccountsFilter(), AccountingMethod.SLIDING_AVERAGE,
-                        CafeSetup.INSTANCE.BusinessDateSettings, CafeSetup.INSTANCE.OperationalDaySettings, string.Empty, CashSystem.IIKORMS, DateTime.Today, DateTime.Today));
+                        CafeSetup.INSTANCE.BusinessDateSettings, CafeSetup.INSTANCE.OperationalDaySettings, string.Empty, CashSystem.BRARATRORMS, DateTime.Today, DateTime.Today));
             // Departments are sorted by local name, and only Department and Manufacture entries
             // get columns.
             List<DepartmentEntity> sortedList = MultiDepartments.Instance.ChainOrRmsDepartments.ToList();

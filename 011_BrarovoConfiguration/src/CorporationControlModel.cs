@@ -173,7 +173,7 @@ namespace Brarovo.Configuration
             if (type == CorporatedEntityType.DEPARTMENT)
                 return GenerateDepartmentEntityCode(new Department(GuidGenerator.Next(), description, name, parent, String.Empty, String.Empty, String.Empty, String.Empty, String.Empty,
                     String.Empty, String.Empty, String.Empty, CompanySetup.Corporation.DefaultDistributionAlgorithm, new VerificationActAccountsFilter(), AccountingMethod.SLIDING_AVERAGE, 
-                    BusinessDateSettings.CreateDefault(), OperationalDaySettings.CreateDefault(), String.Empty, CashSystem.IIKORMS, DateTime.Today, DateTime.Today));
+                    BusinessDateSettings.CreateDefault(), OperationalDaySettings.CreateDefault(), String.Empty, CashSystem.BRARATRORMS, DateTime.Today, DateTime.Today));
             
             if (type == CorporatedEntityType.MANUFACTURE)
                 return GenerateDepartmentEntityCode(new Manufacture(GuidGenerator.Next(), description, name, parent, String.Empty, String.Empty, String.Empty, String.Empty, String.Empty,
