@@ -7,14 +7,18 @@ using System.Windows.Forms;
 using Brarovo.Configuration.DeliverySettings;
 using Brarovo.Configuration.DeliverySettings.DeliveryAppearanceSettings;
 using Brarovo.Configuration.DeliverySettings.DeliveryConfirmation;
+using Brarovo.Configuration.DeliveryLogisticsSettings;
 using Brarovo.Configuration.Evotor;
 using Brarovo.Data;
+using Brarovo.Framework.Common.DependencyInjection;
 using Brarovo.Framework.Data;
 using Brarovo.UI;
+using Brarovo.UI.Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using Server.Tests;
+using Unity;
 using Xunit;
 
 namespace Configuration.Tests
@@ -124,6 +128,42 @@ namespace Configuration.Tests
             Assert.Equal(128, onWay.BackColor.G);
             Assert.True(rows.Where(r => r != onWay).All(r => r.BackColor.IsEmpty));
             Assert.True(Descendants<CheckEdit>(control).Single().Checked);
+        }
+
+        /// <summary>The completion models as the program registers them (its subclass adds nothing here).</summary>
+        private sealed class CompletionModels : BrarovoCompletionModels
+        {
+        }
+
+        [Fact]
+        public void LogisticsTabShowsTheStoredSettingsAndSavesAnEdit()
+        {
+            DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+            var stored = new LogisticsSettings(Guid.NewGuid())
+            {
+                MaxCourierWeight = 15,
+                OrderUnloadingTimeInMinute = 10,
+                PrintCourierRouteList = true,
+                LogisticsSettingsItems = new List<LogisticsSettingsItem>(),
+                UsersExcludedFromDistribution = new List<User>()
+            };
+            ServiceClientFactory.BrarovoSetupService.UpdateLogisticsSettings(new ByValue<LogisticsSettings>(stored)).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<LogisticsSettings>() != null);
+
+            var page = new LogisticsSettingsTabPage();
+            var control = page.CreateControl();
+            Assert.True(page.LoadData(control));
+
+            using (var form = new Form())
+            {
+                form.Controls.Add(control);
+                form.Show();
+                Assert.Contains(15m, Descendants<SpinEdit>(control).Select(s => s.Value));
+                Descendants<CheckEdit>(control).Single(c => c.Name == "checkEditForbitSentOrderToCookingIfNoFreeCouriers").Checked = true;
+                Descendants<SimpleButton>(control).Single(b => b.Name == "btnSave").PerformClick();
+                WaitFor(() => EntityManager.INSTANCE.GetSingleton<LogisticsSettings>().ForbidAutoServicePrintIfNoFreeCouriers);
+                Assert.Equal(15, EntityManager.INSTANCE.GetSingleton<LogisticsSettings>().MaxCourierWeight);
+            }
         }
 
         [Fact]
