@@ -56,7 +56,7 @@ namespace Brarovo.UI.NomenclatureManagement
             // points into the old list.
             var lastSelectedCategory = GetSelectedAccountCategory();
 
-            records = EntityManager.INSTANCE.GetAll<AccountingCategory>();
+            records = EntityManager.INSTANCE.GetAll<AccountingCategory>().AsReadOnly();
 
             // Begin/EndDataUpdate wrap the rebind so the view repaints only once.
             gridViewAccGroup.BeginDataUpdate();

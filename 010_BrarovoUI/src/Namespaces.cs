@@ -48,10 +48,6 @@ namespace Brarovo.Transfer.PaymentSchedule
 {
 }
 
-namespace Brarovo.UI.NomenclatureManagement.AccountingCategory
-{
-}
-
 namespace Brarovo.UI.NomenclatureManagement.Supplier
 {
 }

@@ -190,5 +190,31 @@ namespace Nomenclature.Tests
             Assert.Null(EntityManager.INSTANCE.Get<Brarovo.Data.SourceNature>(blank.Id));
             Assert.Null(taken.Name);
         }
+
+        private static DialogResult RunAccountingCategoryEditor(AccountingCategoryControl dialog, string name, string code)
+        {
+            return Run(dialog, () =>
+            {
+                Find(dialog, "textName").Text = name;
+                Find(dialog, "textCode").Text = code;
+            }, "buttonOK");
+        }
+
+        [Fact]
+        public void AccountingCategoryDialogSavesTheCategoryAndRefusesTakenNamesAndCodes()
+        {
+            var food = new AccountingCategoryControl();
+            Assert.Equal(DialogResult.OK, RunAccountingCategoryEditor(food, " Кухня ", "K1"));
+            // As the accounting categories screen saves what its dialog returns.
+            ServiceClientFactory.ProductsService.CreateOrUpdateAccountingCategory(new ByValue<AccountingCategory>(food.AccountingCategory), false).CallSync();
+            var stored = WaitFor<AccountingCategory>(c => c.Id == food.AccountingCategory.Id);
+            Assert.Equal("Кухня", stored.Name);
+            Assert.Equal("K1", stored.Code);
+
+            Assert.NotEqual(DialogResult.OK, RunAccountingCategoryEditor(new AccountingCategoryControl(), "кухня", "K2"));
+            Assert.NotEqual(DialogResult.OK, RunAccountingCategoryEditor(new AccountingCategoryControl(), "Бар", "k1"));
+            Assert.NotEqual(DialogResult.OK, RunAccountingCategoryEditor(new AccountingCategoryControl(), "Бар", ""));
+            Assert.Equal(DialogResult.OK, RunAccountingCategoryEditor(new AccountingCategoryControl((AccountingCategory)stored.CreateCopy()), "Кухня", "K1"));
+        }
     }
 }

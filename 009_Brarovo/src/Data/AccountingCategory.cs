@@ -9,6 +9,10 @@ namespace Brarovo.Data
     {
         private bool system;
 
+        private string name;
+
+        private string code;
+
         // Защищенный конструктор только для ORM.
         protected AccountingCategory()
         {
@@ -23,6 +27,24 @@ namespace Brarovo.Data
         {
             get { return system; }
             set { system = value; }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        /// <summary>The name shown to the user.</summary>
+        public string NameLocal
+        {
+            get { return name; }
+        }
+
+        public string Code
+        {
+            get { return code; }
+            set { code = value; }
         }
     }
 }

@@ -151,7 +151,6 @@ using Brarovo.UI.IncentiveProgram;
 using Brarovo.UI.InventoryManager;
 using Brarovo.UI.MenuManagement.PriceCategories;
 using Brarovo.UI.MenuTemplates;
-using Brarovo.UI.NomenclatureManagement.AccountingCategory;
 using Brarovo.UI.NomenclatureManagement.ProductTags;
 using Brarovo.UI.NomenclatureManagement.SourceNature;
 using Brarovo.Common.DataTransfer.CentralDataTransfer;

@@ -118,5 +118,6 @@ namespace DevExpress.XtraGrid
         public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public global::DevExpress.XtraEditors.ControlNavigator EmbeddedNavigator { get; } = new global::DevExpress.XtraEditors.ControlNavigator();
         public void BeginInit() { }
+        public global::DevExpress.XtraGrid.GridLevelNode LevelTree { get; } = new global::DevExpress.XtraGrid.GridLevelNode();
     }
 }
