@@ -1,6 +1,6 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace Brarovo.Framework.Common
 {
@@ -54,5 +54,6 @@ namespace Brarovo.Framework.Common
             var comparer = Comparer<TKey>.Default;
             list.Sort((x, y) => comparer.Compare(keySelector(x), keySelector(y)));
         }
+
     }
 }
