@@ -216,5 +216,28 @@ namespace Nomenclature.Tests
             Assert.NotEqual(DialogResult.OK, RunAccountingCategoryEditor(new AccountingCategoryControl(), "Бар", ""));
             Assert.Equal(DialogResult.OK, RunAccountingCategoryEditor(new AccountingCategoryControl((AccountingCategory)stored.CreateCopy()), "Кухня", "K1"));
         }
+
+        private static DialogResult RunTaxCategoryForm(TaxCategory category, string name, string percent)
+        {
+            var form = new Brarovo.UI.TaxCategoryForm();
+            form.SetData(category);
+            return Run(form, () =>
+            {
+                Find(form, "textEditName").Text = name;
+                ((DevExpress.XtraEditors.BaseEdit)Find(form, "textEditPercent")).EditValue = percent;
+            }, "buttonSave");
+        }
+
+        [Fact]
+        public void TaxCategoryFormSavesTheCategoryAndRefusesATakenNameOrAPercentOutOfRange()
+        {
+            Assert.Equal(DialogResult.OK, RunTaxCategoryForm(null, "НДС 20", "20"));
+            var stored = WaitFor<TaxCategory>(c => c.NameLocal == "НДС 20");
+            Assert.Equal(20m, stored.VatPercent);
+
+            Assert.NotEqual(DialogResult.OK, RunTaxCategoryForm(null, "НДС 20", "10"));
+            Assert.NotEqual(DialogResult.OK, RunTaxCategoryForm(null, "НДС 120", "120"));
+            Assert.Single(EntityManager.INSTANCE.GetAll<TaxCategory>(c => c.NameLocal.StartsWith("НДС")));
+        }
     }
 }

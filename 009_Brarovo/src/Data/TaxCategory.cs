@@ -29,8 +29,10 @@ namespace Brarovo.Data
         {
         }
 
-        public TaxCategory(object arg0, object arg1)
+        public TaxCategory(Guid id, LocalizableValue name)
+            : base(id)
         {
+            this.name = name;
         }
 
         public bool Enabled
@@ -53,7 +55,7 @@ namespace Brarovo.Data
 
         public string NameLocal
         {
-            get { return nameLocal; }
+            get { return string.IsNullOrEmpty(nameLocal) ? name : nameLocal; }
             set { nameLocal = value; }
         }
 
