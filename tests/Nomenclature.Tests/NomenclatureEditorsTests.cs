@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading;
@@ -147,6 +148,14 @@ namespace Nomenclature.Tests
 
             Assert.Equal(new[] { "Неострое", "Острое" }, group.GetTags().Select(t => t.NameLocal).OrderBy(n => n));
             Assert.True(group.GetTags().All(t => Equals(t.ProductTagGroup, group)));
+
+            // The tags screen of the menu lists the group with its tags under it.
+            var screen = new Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsTab("Tags").CreateControl();
+            var tree = (DevExpress.XtraTreeList.TreeList)screen.GetType()
+                .GetField("treeList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
+            var rows = ((IEnumerable<Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsManager.ProductTagsManagerRecord>)tree.DataSource).ToList();
+            var groupRow = rows.Single(r => r.Tag == null && r.TagGroup.Id == group.Id);
+            Assert.Equal(new[] { "Неострое", "Острое" }, rows.Where(r => r.ParentID == groupRow.ID).Select(r => r.Name).OrderBy(n => n));
         }
 
         [Fact]

@@ -33,7 +33,7 @@ namespace DevExpress.XtraTreeList
         public event DevExpress.XtraTreeList.GetStateImageEventHandler GetStateImage;
         public object StateImageList { get; set; }
         public event global::DevExpress.XtraTreeList.CustomColumnDataEventHandler CustomUnboundColumnData;
-        public global::DevExpress.XtraTreeList.TreeListOptionsPrint OptionsPrint { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsPrint OptionsPrint { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsPrint();
         public void ExpandToLevel(int @int) { }
         public void SetTabSwitchable() { }
         public global::System.Windows.Forms.ImageList SelectImageList { get; set; }
@@ -66,18 +66,18 @@ namespace DevExpress.XtraTreeList
         public event DevExpress.XtraTreeList.BeforeCollapseEventHandler BeforeCollapse;
         public event DevExpress.XtraTreeList.GetCustomNodeCellStyleEventHandler NodeCellStyle;
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
-        public global::DevExpress.XtraTreeList.TreeListOptionsSelection OptionsSelection { get; set; }
-        public global::DevExpress.XtraTreeList.TreeListOptionsMenu OptionsMenu { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsSelection OptionsSelection { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsSelection();
+        public global::DevExpress.XtraTreeList.TreeListOptionsMenu OptionsMenu { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsMenu();
         private global::DevExpress.XtraTreeList.TreeListOptionsCustomization optionsCustomizationValue;
         public global::DevExpress.XtraTreeList.TreeListOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraTreeList.TreeListOptionsCustomization()); set => optionsCustomizationValue = value; }
-        public global::DevExpress.XtraTreeList.TreeListOptionsBehavior OptionsBehavior { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsBehavior OptionsBehavior { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsBehavior();
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public void PostEditor() { }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumn FocusedColumn { get; set; }
         public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> Selection { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode>();
         public void EndInit() { }
         public event System.EventHandler NodesReloaded;
-        public global::DevExpress.XtraTreeList.TreeListOptionsView OptionsView { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsView OptionsView { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsView();
         public void BeginInit() { }
         public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
         public event global::DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler CustomDrawNodeCell;
