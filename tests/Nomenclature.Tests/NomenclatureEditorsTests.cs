@@ -106,6 +106,12 @@ namespace Nomenclature.Tests
             Assert.Equal("Коробка", stored.FullName.Local);
             Assert.Equal("кор", stored.NameLocal);
             Assert.Equal("BOX", stored.Code);
+
+            // The measure units screen of the menu lists it.
+            var screen = new MeasureUnitsListTab("Units").CreateControl();
+            var grid = (DevExpress.XtraGrid.GridControl)screen.GetType()
+                .GetField("gridControlMeasureUnits", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
+            Assert.Contains(((IEnumerable<MeasureUnit>)grid.DataSource), u => u.Id == stored.Id);
         }
 
         [Fact]
