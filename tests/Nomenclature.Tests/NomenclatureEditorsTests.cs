@@ -194,6 +194,11 @@ namespace Nomenclature.Tests
             RunSourceNatureEditor(russia, "Россия", "RU", "RUS", "643");
             var stored = WaitFor<Brarovo.Data.SourceNature>(n => n.Id == russia.Id);
             Assert.Equal(new[] { "Россия", "RU", "RUS", "643" }, new[] { stored.Name, stored.TwoLettersCode, stored.ThreeLettersCode, stored.Code });
+            // The source natures screen of the menu lists it.
+            var screen = new Brarovo.UI.NomenclatureManagement.SourceNature.SourceNaturesListTab("Countries").CreateControl();
+            var grid = (DevExpress.XtraGrid.GridControl)screen.GetType()
+                .GetField("gridSourceNatures", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
+            Assert.Contains(((System.Collections.IEnumerable)grid.DataSource).Cast<Brarovo.UI.NomenclatureManagement.SourceNature.SourceNatureItem>(), n => n.Id == russia.Id && n.TwoLetterCode == "RU");
 
             // Another country with a code already taken, or with a field left empty, is not saved.
             var taken = new Brarovo.Data.SourceNature(Guid.NewGuid());
