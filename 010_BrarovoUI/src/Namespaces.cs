@@ -60,6 +60,10 @@ namespace Brarovo.UI.NomenclatureManagement.Supplier.ProductPricelist
 {
 }
 
+namespace Brarovo.UI.NomenclatureManagement.Supplier
+{
+}
+
 namespace Brarovo.UI.Reports.Olap
 {
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading;
@@ -105,6 +106,12 @@ namespace Nomenclature.Tests
             Assert.Equal("Коробка", stored.FullName.Local);
             Assert.Equal("кор", stored.NameLocal);
             Assert.Equal("BOX", stored.Code);
+
+            // The measure units screen of the menu lists it.
+            var screen = new MeasureUnitsListTab("Units").CreateControl();
+            var grid = (DevExpress.XtraGrid.GridControl)screen.GetType()
+                .GetField("gridControlMeasureUnits", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
+            Assert.Contains(((IEnumerable<MeasureUnit>)grid.DataSource), u => u.Id == stored.Id);
         }
 
         [Fact]
@@ -147,6 +154,14 @@ namespace Nomenclature.Tests
 
             Assert.Equal(new[] { "Неострое", "Острое" }, group.GetTags().Select(t => t.NameLocal).OrderBy(n => n));
             Assert.True(group.GetTags().All(t => Equals(t.ProductTagGroup, group)));
+
+            // The tags screen of the menu lists the group with its tags under it.
+            var screen = new Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsTab("Tags").CreateControl();
+            var tree = (DevExpress.XtraTreeList.TreeList)screen.GetType()
+                .GetField("treeList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
+            var rows = ((IEnumerable<Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsManager.ProductTagsManagerRecord>)tree.DataSource).ToList();
+            var groupRow = rows.Single(r => r.Tag == null && r.TagGroup.Id == group.Id);
+            Assert.Equal(new[] { "Неострое", "Острое" }, rows.Where(r => r.ParentID == groupRow.ID).Select(r => r.Name).OrderBy(n => n));
         }
 
         [Fact]
@@ -179,6 +194,11 @@ namespace Nomenclature.Tests
             RunSourceNatureEditor(russia, "Россия", "RU", "RUS", "643");
             var stored = WaitFor<Brarovo.Data.SourceNature>(n => n.Id == russia.Id);
             Assert.Equal(new[] { "Россия", "RU", "RUS", "643" }, new[] { stored.Name, stored.TwoLettersCode, stored.ThreeLettersCode, stored.Code });
+            // The source natures screen of the menu lists it.
+            var screen = new Brarovo.UI.NomenclatureManagement.SourceNature.SourceNaturesListTab("Countries").CreateControl();
+            var grid = (DevExpress.XtraGrid.GridControl)screen.GetType()
+                .GetField("gridSourceNatures", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
+            Assert.Contains(((System.Collections.IEnumerable)grid.DataSource).Cast<Brarovo.UI.NomenclatureManagement.SourceNature.SourceNatureItem>(), n => n.Id == russia.Id && n.TwoLetterCode == "RU");
 
             // Another country with a code already taken, or with a field left empty, is not saved.
             var taken = new Brarovo.Data.SourceNature(Guid.NewGuid());
@@ -189,6 +209,55 @@ namespace Nomenclature.Tests
             Assert.Null(EntityManager.INSTANCE.Get<Brarovo.Data.SourceNature>(taken.Id));
             Assert.Null(EntityManager.INSTANCE.Get<Brarovo.Data.SourceNature>(blank.Id));
             Assert.Null(taken.Name);
+        }
+
+        private static DialogResult RunAccountingCategoryEditor(AccountingCategoryControl dialog, string name, string code)
+        {
+            return Run(dialog, () =>
+            {
+                Find(dialog, "textName").Text = name;
+                Find(dialog, "textCode").Text = code;
+            }, "buttonOK");
+        }
+
+        [Fact]
+        public void AccountingCategoryDialogSavesTheCategoryAndRefusesTakenNamesAndCodes()
+        {
+            var food = new AccountingCategoryControl();
+            Assert.Equal(DialogResult.OK, RunAccountingCategoryEditor(food, " Кухня ", "K1"));
+            // As the accounting categories screen saves what its dialog returns.
+            ServiceClientFactory.ProductsService.CreateOrUpdateAccountingCategory(new ByValue<AccountingCategory>(food.AccountingCategory), false).CallSync();
+            var stored = WaitFor<AccountingCategory>(c => c.Id == food.AccountingCategory.Id);
+            Assert.Equal("Кухня", stored.Name);
+            Assert.Equal("K1", stored.Code);
+
+            Assert.NotEqual(DialogResult.OK, RunAccountingCategoryEditor(new AccountingCategoryControl(), "кухня", "K2"));
+            Assert.NotEqual(DialogResult.OK, RunAccountingCategoryEditor(new AccountingCategoryControl(), "Бар", "k1"));
+            Assert.NotEqual(DialogResult.OK, RunAccountingCategoryEditor(new AccountingCategoryControl(), "Бар", ""));
+            Assert.Equal(DialogResult.OK, RunAccountingCategoryEditor(new AccountingCategoryControl((AccountingCategory)stored.CreateCopy()), "Кухня", "K1"));
+        }
+
+        private static DialogResult RunTaxCategoryForm(TaxCategory category, string name, string percent)
+        {
+            var form = new Brarovo.UI.TaxCategoryForm();
+            form.SetData(category);
+            return Run(form, () =>
+            {
+                Find(form, "textEditName").Text = name;
+                ((DevExpress.XtraEditors.BaseEdit)Find(form, "textEditPercent")).EditValue = percent;
+            }, "buttonSave");
+        }
+
+        [Fact]
+        public void TaxCategoryFormSavesTheCategoryAndRefusesATakenNameOrAPercentOutOfRange()
+        {
+            Assert.Equal(DialogResult.OK, RunTaxCategoryForm(null, "НДС 20", "20"));
+            var stored = WaitFor<TaxCategory>(c => c.NameLocal == "НДС 20");
+            Assert.Equal(20m, stored.VatPercent);
+
+            Assert.NotEqual(DialogResult.OK, RunTaxCategoryForm(null, "НДС 20", "10"));
+            Assert.NotEqual(DialogResult.OK, RunTaxCategoryForm(null, "НДС 120", "120"));
+            Assert.Single(EntityManager.INSTANCE.GetAll<TaxCategory>(c => c.NameLocal.StartsWith("НДС")));
         }
     }
 }

@@ -120,5 +120,6 @@ namespace DevExpress.XtraGrid
         public void BeginInit() { }
         private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
         public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel());
+        public global::DevExpress.XtraGrid.GridLevelNode LevelTree { get; } = new global::DevExpress.XtraGrid.GridLevelNode();
     }
 }
