@@ -196,10 +196,6 @@ namespace Brarovo.Data
             set { mainTerminal = value; }
         }
 
-        /// <summary>The group's points of sale that are not deleted.</summary>
-        public List<PointOfSale> NotDeletedPointsOfSales
-        {
-            get { return pointsOfSale == null ? new List<PointOfSale>() : pointsOfSale.Where(p => !p.Deleted).ToList(); }
         /// <summary>The points of sale of the group that are not deleted.</summary>
         public List<PointOfSale> NotDeletedPointsOfSales
         {

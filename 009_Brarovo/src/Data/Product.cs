@@ -207,10 +207,6 @@ namespace Brarovo.Data
 
         private AccountingCategory accountingCategory;
 
-        /// <summary>Every product of the entity cache, deleted ones included.</summary>
-        public static System.Collections.ObjectModel.ReadOnlyCollection<Product> GetAllNativeProducts()
-        {
-            return EntityManager.INSTANCE.GetAll<Product>().AsReadOnly();
         /// <summary>The products of the entity cache that are not outer (foreign economic activity) products.</summary>
         public static System.Collections.ObjectModel.ReadOnlyCollection<Product> GetAllNativeProducts()
         {
@@ -222,10 +218,6 @@ namespace Brarovo.Data
             return default(object);
         }
 
-        /// <summary>The products of the entity cache that are not deleted.</summary>
-        public static ICollection<Product> GetAllNotDeletedNativeProducts()
-        {
-            return EntityManager.INSTANCE.GetAllNotDeleted<Product>();
         /// <summary>The native products not deleted, of the given types (of every type when none is given).</summary>
         public static ICollection<Product> GetAllNotDeletedNativeProducts(params ProductType[] types)
         {

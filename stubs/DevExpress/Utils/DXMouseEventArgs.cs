@@ -10,8 +10,5 @@ namespace DevExpress.Utils
             return e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
         }
         public bool Handled { get; set; }
-        public bool Handled { get; set; }
-        public static DXMouseEventArgs GetMouseArgs(global::System.Windows.Forms.MouseEventArgs e) { return new DXMouseEventArgs { Location = e.Location }; }
-        public global::System.Drawing.Point Location { get; set; }
     }
 }

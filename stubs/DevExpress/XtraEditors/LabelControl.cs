@@ -15,7 +15,6 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.XtraEditors.ImageAlignToText ImageAlignToText { get; set; }
         public global::DevExpress.XtraEditors.LineLocation LineLocation { get; set; }
         public global::DevExpress.XtraEditors.LabelAutoSizeMode AutoSizeMode { get; set; }
-            public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

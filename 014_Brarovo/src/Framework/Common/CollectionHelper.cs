@@ -54,6 +54,7 @@ namespace Brarovo.Framework.Common
         {
             var comparer = Comparer<TKey>.Default;
             list.Sort((x, y) => comparer.Compare(keySelector(x), keySelector(y)));
+        }
 
         /// <summary>Removes each of the items from the collection (items not in it are skipped).</summary>
         public static void Remove<T>(this ICollection<T> collection, IEnumerable<T> items)
@@ -64,18 +65,5 @@ namespace Brarovo.Framework.Common
             }
         }
 
-        /// <summary>Removes every item that matches.</summary>
-        public static void RemoveAll<T>(this ICollection<T> collection, Func<T, bool> match)
-        {
-            foreach (var item in collection.Where(match).ToList())
-
-        /// <summary>Removes every item of the collection that matches the predicate.</summary>
-        public static void RemoveAll<T>(this ICollection<T> collection, Func<T, bool> predicate)
-        {
-            foreach (var item in collection.Where(predicate).ToList())
-            {
-                collection.Remove(item);
-            }
-        }
     }
 }

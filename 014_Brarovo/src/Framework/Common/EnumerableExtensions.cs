@@ -126,16 +126,6 @@ namespace Brarovo.Framework.Common
             return items.Skip(index);
         }
 
-        /// <summary>The position of the first item that matches, -1 when none does.</summary>
-        public static int IndexOf<T>(this IEnumerable<T> items, Func<T, bool> match)
-        {
-            var index = 0;
-            foreach (var current in items)
-            {
-                if (match(current))
-                {
-                    return index;
-                }
         /// <summary>
         /// The items ordered by the name shown to the user (their NameLocal), ignoring case; items
         /// without a NameLocal keep their order at the start.

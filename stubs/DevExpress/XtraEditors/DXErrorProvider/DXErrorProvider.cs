@@ -12,6 +12,5 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public void SetErrorType(global::DevExpress.XtraEditors.ButtonEdit textLegalAddress, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType none) { }
         public void SetErrorType(global::DevExpress.XtraEditors.CheckEdit checkStoreInfoLabel, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType information) { }
         public void SetErrorType(object txtCity, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType critical) { }
-        public DXErrorProvider() { }
     }
 }

@@ -67,12 +67,6 @@ namespace Brarovo.Common.Ui.Helpers
                 image.Save(stream, format);
                 return stream.ToArray();
             }
-        /// The image saved in the given format, as bytes; null for no image.
-        /// </summary>
-        public static byte[] ToBytes(this Image image, ImageFormat format)
-        {
-            var base64 = image.ToBase64String(format);
-            return base64 == null ? null : Convert.FromBase64String(base64);
         }
     }
 }

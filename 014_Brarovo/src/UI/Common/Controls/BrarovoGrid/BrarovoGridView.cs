@@ -137,6 +137,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     /// <summary>True for the handle of a row of data (not a group row, not the new-item row).</summary>
     public bool IsValidDataRow (int rowHandle) {
       return IsDataRow(rowHandle);
+    }
   
     /// <summary>
     /// The default comparison of the two values of a custom column sort: text by the current
