@@ -21,8 +21,25 @@ namespace Brarovo.UI
             public ulong AvailableExtendedVirtual;
         }
 
-        [DllImport("kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]
+        [DllImport("kernel32.dll", EntryPoint = "GlobalMemoryStatusEx", CharSet = CharSet.Auto, SetLastError = true)]
         [return: MarshalAs(UnmanagedType.Bool)]
-        internal static extern bool GlobalMemoryStatusEx([In, Out] MemoryStatusEx buffer);
+        private static extern bool GlobalMemoryStatusExNative([In, Out] MemoryStatusEx buffer);
+
+        /// <summary>Fills the memory status; where the Windows library is absent it stays zero.</summary>
+        internal static bool GlobalMemoryStatusEx(MemoryStatusEx buffer)
+        {
+            try
+            {
+                return GlobalMemoryStatusExNative(buffer);
+            }
+            catch (System.DllNotFoundException)
+            {
+                return false;
+            }
+            catch (System.EntryPointNotFoundException)
+            {
+                return false;
+            }
+        }
     }
 }
