@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Brarovo.Data;
-using Brarovo.UI.Common.Controls.DropDownTreeControl;
+using TreeNode = Brarovo.UI.Common.Controls.DropDownTreeControl.TreeNode;
 
 namespace Brarovo.UI.Common
 {
