@@ -177,6 +177,25 @@ namespace UiCommon.Tests
             Assert.Equal(1, changed);
         }
 
+        [Fact]
+        public void JournalPresetFiltersReadBackTheCachedEmployeeAndDropAnUnknownOne()
+        {
+            var anna = new User(Guid.NewGuid()) { NameLocal = "Anna" };
+            Load(anna);
+            var persister = new EventsJournalPresetPersister { Employee = anna };
+
+            var filters = persister.GetCurrentFilters();
+            var restored = new EventsJournalPresetPersister();
+            restored.SetValuesByFilters(filters);
+
+            Assert.Same(anna, restored.Employee);
+            Assert.Null(restored.Terminal);
+
+            filters[typeof(User).Name] = Guid.NewGuid().ToString();
+            restored.SetValuesByFilters(filters);
+            Assert.Null(restored.Employee);
+        }
+
         private sealed class MoveRow
         {
             public decimal Amount;
