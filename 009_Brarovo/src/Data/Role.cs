@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private string nameLocal;
 
-        private object administrator;
+        private bool administrator;
 
         // Защищенный конструктор только для ORM.
         protected Role()
@@ -21,7 +21,7 @@ namespace Brarovo.Data
         {
         }
 
-        public object Administrator
+        public bool Administrator
         {
             get { return administrator; }
             set { administrator = value; }

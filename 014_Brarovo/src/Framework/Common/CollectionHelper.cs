@@ -56,14 +56,6 @@ namespace Brarovo.Framework.Common
             list.Sort((x, y) => comparer.Compare(keySelector(x), keySelector(y)));
         }
 
-        /// <summary>Removes each of the items from the collection (items not in it are skipped).</summary>
-        public static void Remove<T>(this ICollection<T> collection, IEnumerable<T> items)
-        {
-            foreach (var item in items.ToList())
-            {
-                collection.Remove(item);
-            }
-        }
 
     }
 }

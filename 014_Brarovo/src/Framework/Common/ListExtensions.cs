@@ -66,5 +66,11 @@ namespace Brarovo.Framework.Common
                 collection.Remove(item);
             }
         }
+    
+        /// <summary>True when the index points at an item of the list.</summary>
+        public static bool IsValidIndex<T>(this IList<T> list, int index)
+        {
+            return index >= 0 && index < list.Count;
+        }
     }
 }

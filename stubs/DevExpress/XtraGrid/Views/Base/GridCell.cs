@@ -3,6 +3,13 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class GridCell
     {
+        public GridCell() { }
+        public GridCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+        }
         public int RowHandle { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
     }
 }

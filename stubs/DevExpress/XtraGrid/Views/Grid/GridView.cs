@@ -22,8 +22,22 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraGrid.Views.Grid.RowClickEventHandler RowClick;
         public global::System.Collections.Generic.IEnumerable<global::DevExpress.XtraGrid.Views.Grid.GridView> AsSequence() { return default; }
         public int RowHeight { get; set; }
-        public void SelectCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
-        public object GetSelectedCells() { return default; }
+        private readonly System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.Base.GridCell> selectedCells = new System.Collections.Generic.List<global::DevExpress.XtraGrid.Views.Base.GridCell>();
+        /// <summary>Adds the cell to the cell selection (its row counts as selected).</summary>
+        public void SelectCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            if (!selectedCells.Exists(c => c.RowHandle == rowHandle && c.Column == column))
+                selectedCells.Add(new global::DevExpress.XtraGrid.Views.Base.GridCell(rowHandle, column));
+            SelectRow(rowHandle);
+        }
+        /// <summary>Clears the row and cell selection.</summary>
+        public new void ClearSelection()
+        {
+            selectedCells.Clear();
+            base.ClearSelection();
+        }
+        /// <summary>The cells selected with SelectCell, in selection order.</summary>
+        public global::DevExpress.XtraGrid.Views.Base.GridCell[] GetSelectedCells() { return selectedCells.ToArray(); }
         public void EndSort() { }
         public void BeginSort() { }
         public event global::DevExpress.XtraGrid.Views.Base.RowObjectEventHandler RowUpdated;
@@ -46,10 +60,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::System.Windows.Forms.BorderStyle BorderStyle { get; set; }
         public global::DevExpress.XtraEditors.CheckEdit ActiveEditor { get; set; }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewDataController dataControllerValue;
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController()); set => dataControllerValue = value; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController { View = this }); set => dataControllerValue = value; }
         public void EndSelection() { }
         public void BeginSelection() { }
-        public object GetSelectedRecords<T0>() { return default; }
+        /// <summary>The records of the selected rows that are of the type, in selection order.</summary>
+        public global::System.Collections.Generic.List<T0> GetSelectedRecords<T0>()
+        {
+            var records = new global::System.Collections.Generic.List<T0>();
+            foreach (var rowHandle in GetSelectedRows())
+                if (GetRow(rowHandle) is T0 record) records.Add(record);
+            return records;
+        }
         public event global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler RowStyle;
         public void MakeColumnVisible(global::DevExpress.XtraGrid.Columns.GridColumn lastVisibleColumn) { }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns visibleColumnsValue;

@@ -6,6 +6,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         private global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper helperValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper Helper { get => helperValue ?? (helperValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper()); set => helperValue = value; }
         public int ListSourceRowCount { get; set; }
-        public object FindRowByRowValue(object @object, int @int) { return default; }
+        /// <summary>The view whose rows the controller searches.</summary>
+        internal global::DevExpress.XtraGrid.Views.Base.ColumnView View { get; set; }
+        /// <summary>The handle of the first row (after startRowHandle) whose record equals the value; the invalid handle when none does.</summary>
+        public int FindRowByRowValue(object value, int startRowHandle)
+        {
+            if (View != null)
+                for (var rowHandle = System.Math.Max(0, startRowHandle + 1); rowHandle < View.RowCount; rowHandle++)
+                    if (Equals(View.GetRow(rowHandle), value)) return rowHandle;
+            return global::DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+        }
     }
 }
