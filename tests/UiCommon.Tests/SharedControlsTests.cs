@@ -196,6 +196,27 @@ namespace UiCommon.Tests
             Assert.Null(restored.Employee);
         }
 
+        [Fact]
+        public void UserAvailabilityRebuildsTheDayIntervalsFromTheSelectedQuarterHours()
+        {
+            var control = new Brarovo.UI.Common.Controls.UserAvailabilityControl.UserAvailabilityControl();
+            ((DevExpress.XtraEditors.CheckEdit)control.Controls.Find("checkEditMultiplicity", true).Single()).Checked = true;
+            control.SetInterval(TimeSpan.FromHours(9), TimeSpan.FromHours(12));
+            var days = new List<List<LocalTimeInterval>>
+            {
+                new List<LocalTimeInterval> { new LocalTimeInterval(TimeSpan.FromHours(9), TimeSpan.FromHours(10)) }
+            };
+            control.SetShiftScheduleInfo(new ShiftScheduleInfo { Days = days });
+
+            // Without a schedule the layout is read back from the selected cells.
+            control.SetShiftScheduleInfo(null);
+
+            var monday = control.GetShiftScheduleInfo().Days[0];
+            var interval = Assert.Single(monday);
+            Assert.Equal(TimeSpan.FromHours(9), interval.Begin);
+            Assert.Equal(TimeSpan.FromHours(10), interval.End);
+        }
+
         private sealed class MoveRow
         {
             public decimal Amount;
