@@ -63,10 +63,6 @@ namespace Brarovo.Data
         {
         }
 
-        public object AsSequence()
-        {
-            return default(object);
-        }
 
         public decimal ContainerWeight
         {
