@@ -55,5 +55,6 @@ namespace Brarovo.Framework.Common
             list.Sort((x, y) => comparer.Compare(keySelector(x), keySelector(y)));
         }
 
+
     }
 }
