@@ -28,6 +28,9 @@ namespace Finance.Tests
                 throw new InvalidOperationException("Connect: " + result);
             }
             UpdateManager.INSTANCE.BeginListen();
+            // The main window's tab control, as the program sets it up before screens open.
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
         }
 
         /// <summary>Waits until the entity with the id is in the cache (sent back by the server).</summary>

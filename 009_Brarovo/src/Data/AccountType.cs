@@ -15,15 +15,15 @@ namespace Brarovo.Data
 
         private CounteragentType counteragentType;
 
-        public static readonly AccountType CASH = new AccountType("CASH");
-        public static readonly AccountType COST_OF_GOODS_SOLD = new AccountType("COST_OF_GOODS_SOLD");
-        public static readonly AccountType EXPENSES = new AccountType("EXPENSES");
-        public static readonly AccountType INCOME = new AccountType("INCOME");
-        public static readonly AccountType INVENTORY_ASSETS = new AccountType("INVENTORY_ASSETS");
-        public static readonly AccountType OTHER_EXPENSES = new AccountType("OTHER_EXPENSES");
-        public static readonly AccountType OTHER_INCOME = new AccountType("OTHER_INCOME");
-        public static readonly AccountType EMPLOYEES_LIABILITY = new AccountType("EMPLOYEES_LIABILITY");
-        public static readonly AccountType OTHER_CURRENT_LIABILITY = new AccountType("OTHER_CURRENT_LIABILITY");
+        public static readonly AccountType CASH = new AccountType("CASH") { Group = AccountTypeGroup.ASSETS };
+        public static readonly AccountType COST_OF_GOODS_SOLD = new AccountType("COST_OF_GOODS_SOLD") { Group = AccountTypeGroup.INCOME_EXPENSES };
+        public static readonly AccountType EXPENSES = new AccountType("EXPENSES") { Group = AccountTypeGroup.INCOME_EXPENSES };
+        public static readonly AccountType INCOME = new AccountType("INCOME") { Group = AccountTypeGroup.INCOME_EXPENSES };
+        public static readonly AccountType INVENTORY_ASSETS = new AccountType("INVENTORY_ASSETS") { Group = AccountTypeGroup.ASSETS };
+        public static readonly AccountType OTHER_EXPENSES = new AccountType("OTHER_EXPENSES") { Group = AccountTypeGroup.INCOME_EXPENSES };
+        public static readonly AccountType OTHER_INCOME = new AccountType("OTHER_INCOME") { Group = AccountTypeGroup.INCOME_EXPENSES };
+        public static readonly AccountType EMPLOYEES_LIABILITY = new AccountType("EMPLOYEES_LIABILITY") { Group = AccountTypeGroup.LIABILITIES };
+        public static readonly AccountType OTHER_CURRENT_LIABILITY = new AccountType("OTHER_CURRENT_LIABILITY") { Group = AccountTypeGroup.LIABILITIES };
 
         /// <summary>Every account type, in the order of the chart of accounts.</summary>
         public static readonly AccountType[] VALUES = { CASH, INVENTORY_ASSETS, EMPLOYEES_LIABILITY, OTHER_CURRENT_LIABILITY, INCOME, OTHER_INCOME, COST_OF_GOODS_SOLD, EXPENSES, OTHER_EXPENSES };

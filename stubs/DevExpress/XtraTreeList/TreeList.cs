@@ -33,7 +33,8 @@ namespace DevExpress.XtraTreeList
         public event DevExpress.XtraTreeList.GetStateImageEventHandler GetStateImage;
         public object StateImageList { get; set; }
         public event global::DevExpress.XtraTreeList.CustomColumnDataEventHandler CustomUnboundColumnData;
-        public global::DevExpress.XtraTreeList.TreeListOptionsPrint OptionsPrint { get; set; }
+        private global::DevExpress.XtraTreeList.TreeListOptionsPrint optionsPrintLazy;
+        public global::DevExpress.XtraTreeList.TreeListOptionsPrint OptionsPrint { get => optionsPrintLazy ?? (optionsPrintLazy = new global::DevExpress.XtraTreeList.TreeListOptionsPrint()); set => optionsPrintLazy = value; }
         public void ExpandToLevel(int @int) { }
         public void SetTabSwitchable() { }
         public global::System.Windows.Forms.ImageList SelectImageList { get; set; }
@@ -56,7 +57,8 @@ namespace DevExpress.XtraTreeList
         public global::DevExpress.XtraTreeList.TreeListOptionsFind OptionsFind { get => optionsFindValue ?? (optionsFindValue = new global::DevExpress.XtraTreeList.TreeListOptionsFind()); set => optionsFindValue = value; }
         private global::DevExpress.XtraTreeList.TreeListOptionsFilter optionsFilterValue;
         public global::DevExpress.XtraTreeList.TreeListOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraTreeList.TreeListOptionsFilter()); set => optionsFilterValue = value; }
-        public global::DevExpress.XtraTreeList.TreeListAppearanceCollection Appearance { get; set; }
+        private global::DevExpress.XtraTreeList.TreeListAppearanceCollection appearanceLazy;
+        public global::DevExpress.XtraTreeList.TreeListAppearanceCollection Appearance { get => appearanceLazy ?? (appearanceLazy = new global::DevExpress.XtraTreeList.TreeListAppearanceCollection()); set => appearanceLazy = value; }
         private global::DevExpress.XtraTreeList.TreeListFindFilterText findFilterTextValue;
         public global::DevExpress.XtraTreeList.TreeListFindFilterText FindFilterText { get => findFilterTextValue ?? (findFilterTextValue = new global::DevExpress.XtraTreeList.TreeListFindFilterText()); set => findFilterTextValue = value; }
         public void CollapseAll() { }
@@ -66,11 +68,14 @@ namespace DevExpress.XtraTreeList
         public event DevExpress.XtraTreeList.BeforeCollapseEventHandler BeforeCollapse;
         public event DevExpress.XtraTreeList.GetCustomNodeCellStyleEventHandler NodeCellStyle;
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
-        public global::DevExpress.XtraTreeList.TreeListOptionsSelection OptionsSelection { get; set; }
-        public global::DevExpress.XtraTreeList.TreeListOptionsMenu OptionsMenu { get; set; }
+        private global::DevExpress.XtraTreeList.TreeListOptionsSelection optionsSelectionLazy;
+        public global::DevExpress.XtraTreeList.TreeListOptionsSelection OptionsSelection { get => optionsSelectionLazy ?? (optionsSelectionLazy = new global::DevExpress.XtraTreeList.TreeListOptionsSelection()); set => optionsSelectionLazy = value; }
+        private global::DevExpress.XtraTreeList.TreeListOptionsMenu optionsMenuLazy;
+        public global::DevExpress.XtraTreeList.TreeListOptionsMenu OptionsMenu { get => optionsMenuLazy ?? (optionsMenuLazy = new global::DevExpress.XtraTreeList.TreeListOptionsMenu()); set => optionsMenuLazy = value; }
         private global::DevExpress.XtraTreeList.TreeListOptionsCustomization optionsCustomizationValue;
         public global::DevExpress.XtraTreeList.TreeListOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraTreeList.TreeListOptionsCustomization()); set => optionsCustomizationValue = value; }
-        public global::DevExpress.XtraTreeList.TreeListOptionsBehavior OptionsBehavior { get; set; }
+        private global::DevExpress.XtraTreeList.TreeListOptionsBehavior optionsBehaviorLazy;
+        public global::DevExpress.XtraTreeList.TreeListOptionsBehavior OptionsBehavior { get => optionsBehaviorLazy ?? (optionsBehaviorLazy = new global::DevExpress.XtraTreeList.TreeListOptionsBehavior()); set => optionsBehaviorLazy = value; }
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public void PostEditor() { }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumn FocusedColumn { get; set; }
@@ -79,7 +84,8 @@ namespace DevExpress.XtraTreeList
         public void UpdateSettings(string @string) { }
         public void EndInit() { }
         public event System.EventHandler NodesReloaded;
-        public global::DevExpress.XtraTreeList.TreeListOptionsView OptionsView { get; set; }
+        private global::DevExpress.XtraTreeList.TreeListOptionsView optionsViewLazy;
+        public global::DevExpress.XtraTreeList.TreeListOptionsView OptionsView { get => optionsViewLazy ?? (optionsViewLazy = new global::DevExpress.XtraTreeList.TreeListOptionsView()); set => optionsViewLazy = value; }
         public void BeginInit() { }
         public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
         public event global::DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler CustomDrawNodeCell;
@@ -91,7 +97,8 @@ namespace DevExpress.XtraTreeList
         public void BeginUpdate() { }
         public bool IsCellSelected(object node, global::DevExpress.XtraTreeList.Columns.TreeListColumn columnStatus) { return default; }
         public event global::DevExpress.XtraTreeList.NodeChangedEventHandler NodeChanged;
-        public global::DevExpress.XtraTreeList.TreeListPrintAppearanceCollection AppearancePrint { get; set; }
+        private global::DevExpress.XtraTreeList.TreeListPrintAppearanceCollection appearancePrintLazy;
+        public global::DevExpress.XtraTreeList.TreeListPrintAppearanceCollection AppearancePrint { get => appearancePrintLazy ?? (appearancePrintLazy = new global::DevExpress.XtraTreeList.TreeListPrintAppearanceCollection()); set => appearancePrintLazy = value; }
         public event DevExpress.XtraTreeList.GetNodeDisplayValueEventHandler GetNodeDisplayValue;
         public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         private readonly System.Windows.Forms.TreeView view = new System.Windows.Forms.TreeView { Dock = System.Windows.Forms.DockStyle.Fill, HideSelection = false };
