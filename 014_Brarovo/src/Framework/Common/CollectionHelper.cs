@@ -1,6 +1,6 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace Brarovo.Framework.Common
 {
@@ -34,14 +34,36 @@ namespace Brarovo.Framework.Common
                 collection.Remove(item);
             }
         }
-
-        /// <summary>Removes every item of the collection that matches the predicate.</summary>
-        public static void RemoveAll<T>(this ICollection<T> collection, Func<T, bool> predicate)
+    
+        /// <summary>Removes every item that matches the condition; returns how many went.</summary>
+        public static int RemoveAll<T>(this ICollection<T> collection, System.Func<T, bool> match)
         {
-            foreach (var item in collection.Where(predicate).ToList())
+            var matched = new List<T>();
+            foreach (var item in collection)
+            {
+                if (match(item))
+                    matched.Add(item);
+            }
+            RemoveAll(collection, matched);
+            return matched.Count;
+        }
+
+        /// <summary>Sorts the list in place by the key, in ascending order (equal keys keep no particular order).</summary>
+        public static void Sort<T, TKey>(this List<T> list, System.Func<T, TKey> keySelector)
+        {
+            var comparer = Comparer<TKey>.Default;
+            list.Sort((x, y) => comparer.Compare(keySelector(x), keySelector(y)));
+        }
+
+
+        /// <summary>Removes each of the items from the collection (items not in it are skipped).</summary>
+        public static void Remove<T>(this ICollection<T> collection, IEnumerable<T> items)
+        {
+            foreach (var item in items.ToList())
             {
                 collection.Remove(item);
             }
         }
+
     }
 }

@@ -53,7 +53,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler RowStyle;
         public void MakeColumnVisible(global::DevExpress.XtraGrid.Columns.GridColumn lastVisibleColumn) { }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns visibleColumnsValue;
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns VisibleColumns { get => visibleColumnsValue ?? (visibleColumnsValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns()); set => visibleColumnsValue = value; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns VisibleColumns { get => visibleColumnsValue ?? (visibleColumnsValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns(this)); set => visibleColumnsValue = value; }
         public event global::System.Windows.Forms.MouseEventHandler MouseMove;
         public event global::DevExpress.XtraGrid.Views.Base.CustomDrawEventHandler CustomDrawEmptyForeground;
         public event global::DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler ValidateRow;
@@ -113,6 +113,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ShowEditor() { }
         public void HideEditor() { }
         public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
+        public bool IsValidDataRow(int rowHandle) => IsValidRowHandle(rowHandle) && !IsGroupRow(rowHandle);
+        public string GetFocusedDisplayText() => FocusedColumn != null ? GetRowCellDisplayText(FocusedRowHandle, FocusedColumn) : string.Empty;
+        private global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard optionsClipboardValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard OptionsClipboard { get => optionsClipboardValue ?? (optionsClipboardValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard()); set => optionsClipboardValue = value; }
         public void InvalidateRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
         public void RefreshRow(int focusedRowHandle) { }
         public int GetVisibleIndex(int focusedRowHandle) { return default; }
@@ -131,6 +135,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>The older form of PopupMenuShowing, raised right after it with the row under the mouse.</summary>
         public event global::DevExpress.XtraGrid.Views.Grid.GridMenuEventHandler ShowGridMenu;
+        public System.Drawing.Rectangle CustomizationFormBounds { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
         /// <summary>The row shown at the top of the view.</summary>
