@@ -48,19 +48,11 @@ namespace Brarovo.Transfer.PaymentSchedule
 {
 }
 
-namespace Brarovo.UI.NomenclatureManagement.AccountingCategory
-{
-}
-
 namespace Brarovo.UI.NomenclatureManagement.Products.Production
 {
 }
 
 namespace Brarovo.UI.NomenclatureManagement.Supplier.ProductPricelist
-{
-}
-
-namespace Brarovo.UI.NomenclatureManagement.Supplier
 {
 }
 

@@ -56,5 +56,13 @@ namespace Brarovo.Framework.Common
         }
 
 
+        /// <summary>Removes each of the items from the collection (items not in it are skipped).</summary>
+        public static void Remove<T>(this ICollection<T> collection, IEnumerable<T> items)
+        {
+            foreach (var item in items.ToList())
+            {
+                collection.Remove(item);
+            }
+        }
     }
 }

@@ -56,16 +56,6 @@ namespace Brarovo.Framework.Common
             }
         }
 
-        /// <summary>
-        /// Removes each of the items from the collection (items not in it are skipped).
-        /// </summary>
-        public static void Remove<T>(this ICollection<T> collection, IEnumerable<T> items)
-        {
-            foreach (var item in new List<T>(items))
-            {
-                collection.Remove(item);
-            }
-        }
     
         /// <summary>True when the index points at an item of the list.</summary>
         public static bool IsValidIndex<T>(this IList<T> list, int index)

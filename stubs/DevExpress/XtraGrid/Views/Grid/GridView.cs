@@ -63,7 +63,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController { View = this }); set => dataControllerValue = value; }
         public void EndSelection() { }
         public void BeginSelection() { }
-        public System.Collections.Generic.IEnumerable<T0> GetSelectedRecords<T0>() => System.Linq.Enumerable.OfType<T0>(System.Linq.Enumerable.Select(GetSelectedRows(), GetRow));
         /// <summary>The records of the selected rows that are of the type, in selection order.</summary>
         public global::System.Collections.Generic.List<T0> GetSelectedRecords<T0>()
         {

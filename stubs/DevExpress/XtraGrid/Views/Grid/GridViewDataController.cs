@@ -6,15 +6,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         private global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper helperValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper Helper { get => helperValue ?? (helperValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataControllerHelper()); set => helperValue = value; }
         public int ListSourceRowCount { get; set; }
-        /// <summary>The view whose rows this controller holds.</summary>
-        public global::DevExpress.XtraGrid.Views.Grid.GridView View { get; set; }
-        /// <summary>The handle of the row showing the value, or InvalidRowHandle.</summary>
-        public int FindRowByRowValue(object @object, int @int)
-        {
-            if (View != null)
-                for (var handle = 0; handle < View.RowCount; handle++)
-                    if (Equals(View.GetRow(handle), @object))
-                        return handle;
         /// <summary>The view whose rows the controller searches.</summary>
         internal global::DevExpress.XtraGrid.Views.Base.ColumnView View { get; set; }
         /// <summary>The handle of the first row (after startRowHandle) whose record equals the value; the invalid handle when none does.</summary>
