@@ -754,7 +754,7 @@ namespace Brarovo.UI.Editions
 			{
 				// MustSeeAny means either payment or bonus/penalty access is enough. Because the
 				// mode also covers conditions, the employee-journal condition must pass as well.
-				return new MenuBraratroLiteExcludedPermItem(new PenaltyOrBonusTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemPersonnelPenalty, canEdit: true, isPenalty: false), new List<Permission>
+				return new MenuBraratroLiteExcludedPermItem(new PenaltyOrBonusTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemPersonnelPenalty, canEdit: true, isPenalty: true), new List<Permission>
 				{
 					Permission.CAN_PAY_TO_EMPLOYEES,
 					Permission.CAN_ACCESS_BONUSES_AND_PENALTIES
@@ -768,7 +768,7 @@ namespace Brarovo.UI.Editions
 			{
 				// Same rule as PersonnelPenalty: either permission, plus the employee-journal
 				// condition.
-				return new MenuBraratroLiteExcludedPermItem(new PenaltyOrBonusTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemPersonnelBonus, canEdit: false, isPenalty: true),
+				return new MenuBraratroLiteExcludedPermItem(new PenaltyOrBonusTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemPersonnelBonus, canEdit: false, isPenalty: false),
 					new List<Permission>
 					{
 						Permission.CAN_PAY_TO_EMPLOYEES,
