@@ -5,7 +5,6 @@ namespace DevExpress.Data
     {
         Start,
         Calculate,
-        Finalize,
         Finalize
     }
 }

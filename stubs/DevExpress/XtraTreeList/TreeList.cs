@@ -34,8 +34,6 @@ namespace DevExpress.XtraTreeList
         public object StateImageList { get; set; }
         public event global::DevExpress.XtraTreeList.CustomColumnDataEventHandler CustomUnboundColumnData;
         public global::DevExpress.XtraTreeList.TreeListOptionsPrint OptionsPrint { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsPrint();
-        private global::DevExpress.XtraTreeList.TreeListOptionsPrint optionsPrintLazy;
-        public global::DevExpress.XtraTreeList.TreeListOptionsPrint OptionsPrint { get => optionsPrintLazy ?? (optionsPrintLazy = new global::DevExpress.XtraTreeList.TreeListOptionsPrint()); set => optionsPrintLazy = value; }
         public void ExpandToLevel(int @int) { }
         public void SetTabSwitchable() { }
         public object SelectImageList { get; set; }
@@ -74,14 +72,6 @@ namespace DevExpress.XtraTreeList
         private global::DevExpress.XtraTreeList.TreeListOptionsCustomization optionsCustomizationValue;
         public global::DevExpress.XtraTreeList.TreeListOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraTreeList.TreeListOptionsCustomization()); set => optionsCustomizationValue = value; }
         public global::DevExpress.XtraTreeList.TreeListOptionsBehavior OptionsBehavior { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsBehavior();
-        private global::DevExpress.XtraTreeList.TreeListOptionsSelection optionsSelectionLazy;
-        public global::DevExpress.XtraTreeList.TreeListOptionsSelection OptionsSelection { get => optionsSelectionLazy ?? (optionsSelectionLazy = new global::DevExpress.XtraTreeList.TreeListOptionsSelection()); set => optionsSelectionLazy = value; }
-        private global::DevExpress.XtraTreeList.TreeListOptionsMenu optionsMenuLazy;
-        public global::DevExpress.XtraTreeList.TreeListOptionsMenu OptionsMenu { get => optionsMenuLazy ?? (optionsMenuLazy = new global::DevExpress.XtraTreeList.TreeListOptionsMenu()); set => optionsMenuLazy = value; }
-        private global::DevExpress.XtraTreeList.TreeListOptionsCustomization optionsCustomizationValue;
-        public global::DevExpress.XtraTreeList.TreeListOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraTreeList.TreeListOptionsCustomization()); set => optionsCustomizationValue = value; }
-        private global::DevExpress.XtraTreeList.TreeListOptionsBehavior optionsBehaviorLazy;
-        public global::DevExpress.XtraTreeList.TreeListOptionsBehavior OptionsBehavior { get => optionsBehaviorLazy ?? (optionsBehaviorLazy = new global::DevExpress.XtraTreeList.TreeListOptionsBehavior()); set => optionsBehaviorLazy = value; }
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public void PostEditor() { }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumn FocusedColumn { get; set; }
@@ -89,8 +79,6 @@ namespace DevExpress.XtraTreeList
         public void EndInit() { }
         public event System.EventHandler NodesReloaded;
         public global::DevExpress.XtraTreeList.TreeListOptionsView OptionsView { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsView();
-        private global::DevExpress.XtraTreeList.TreeListOptionsView optionsViewLazy;
-        public global::DevExpress.XtraTreeList.TreeListOptionsView OptionsView { get => optionsViewLazy ?? (optionsViewLazy = new global::DevExpress.XtraTreeList.TreeListOptionsView()); set => optionsViewLazy = value; }
         public void BeginInit() { }
         public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
         public event global::DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler CustomDrawNodeCell;

@@ -5,7 +5,6 @@ namespace DevExpress.XtraTreeList.Columns
     {
         public object ColumnByFieldName(string @string) { return default; }
         public DevExpress.XtraTreeList.Columns.TreeListColumn AddField(string @string) { var column = new DevExpress.XtraTreeList.Columns.TreeListColumn { FieldName = @string }; Add(column); return column; }
-        public object AddField(string @string) { return default; }
         /// <summary>Adds a new, empty column and gives it back.</summary>
         public DevExpress.XtraTreeList.Columns.TreeListColumn Add() { var column = new DevExpress.XtraTreeList.Columns.TreeListColumn(); Add(column); return column; }
     }

@@ -53,12 +53,6 @@ namespace Brarovo.Common.Ui.Helpers
         }
 
         /// <summary>
-        /// The image saved in the given format, as bytes; null for no image.
-        /// </summary>
-        public static byte[] ToBytes(this Image image, ImageFormat format)
-        {
-            var base64 = image.ToBase64String(format);
-            return base64 == null ? null : Convert.FromBase64String(base64);
         /// The image saved in the given format; null for no image.
         /// </summary>
         public static byte[] ToBytes(this Image image, ImageFormat format)

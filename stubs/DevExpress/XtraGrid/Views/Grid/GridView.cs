@@ -64,14 +64,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void EndSelection() { }
         public void BeginSelection() { }
         public System.Collections.Generic.IEnumerable<T0> GetSelectedRecords<T0>() => System.Linq.Enumerable.OfType<T0>(System.Linq.Enumerable.Select(GetSelectedRows(), GetRow));
-        /// <summary>The records of the selected rows that are of the type, in selection order.</summary>
-        public global::System.Collections.Generic.List<T0> GetSelectedRecords<T0>()
-        {
-            var records = new global::System.Collections.Generic.List<T0>();
-            foreach (var rowHandle in GetSelectedRows())
-                if (GetRow(rowHandle) is T0 record) records.Add(record);
-            return records;
-        }
         public event global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler RowStyle;
         public void MakeColumnVisible(global::DevExpress.XtraGrid.Columns.GridColumn lastVisibleColumn) { }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns visibleColumnsValue;

@@ -15,14 +15,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 for (var handle = 0; handle < View.RowCount; handle++)
                     if (Equals(View.GetRow(handle), @object))
                         return handle;
-        /// <summary>The view whose rows the controller searches.</summary>
-        internal global::DevExpress.XtraGrid.Views.Base.ColumnView View { get; set; }
-        /// <summary>The handle of the first row (after startRowHandle) whose record equals the value; the invalid handle when none does.</summary>
-        public int FindRowByRowValue(object value, int startRowHandle)
-        {
-            if (View != null)
-                for (var rowHandle = System.Math.Max(0, startRowHandle + 1); rowHandle < View.RowCount; rowHandle++)
-                    if (Equals(View.GetRow(rowHandle), value)) return rowHandle;
             return global::DevExpress.XtraGrid.GridControl.InvalidRowHandle;
         }
     }
