@@ -48,11 +48,11 @@ namespace Brarovo.Transfer.PaymentSchedule
 {
 }
 
-namespace Brarovo.UI.NomenclatureManagement.AccountingCategory
+namespace Brarovo.UI.NomenclatureManagement.Products.Production
 {
 }
 
-namespace Brarovo.UI.NomenclatureManagement.Supplier
+namespace Brarovo.UI.NomenclatureManagement.Supplier.ProductPricelist
 {
 }
 

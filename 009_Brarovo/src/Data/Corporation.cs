@@ -16,7 +16,7 @@ namespace Brarovo.Data
 
         private bool roundCostForGuests;
 
-        private object personalDataProcessingSettings;
+        private PersonalDataProcessingSettings personalDataProcessingSettings = new PersonalDataProcessingSettings();
 
         private object newCustomersReceiveNotificationsByDefault;
 
@@ -38,11 +38,11 @@ namespace Brarovo.Data
 
         private ICurrency currency;
 
-        private object courseCustomNames;
+        private Dictionary<int, string> courseCustomNames = new Dictionary<int, string>();
 
         private SavedImageInfo backgroundImage;
 
-        private object addressShowTypeSettings;
+        private AddressShowTypeSettings addressShowTypeSettings = new AddressShowTypeSettings();
 
         // Защищенный конструктор только для ORM.
         protected Corporation()
@@ -54,7 +54,7 @@ namespace Brarovo.Data
         {
         }
 
-        public object AddressShowTypeSettings
+        public AddressShowTypeSettings AddressShowTypeSettings
         {
             get { return addressShowTypeSettings; }
             set { addressShowTypeSettings = value; }
@@ -66,7 +66,7 @@ namespace Brarovo.Data
             set { backgroundImage = value; }
         }
 
-        public object CourseCustomNames
+        public Dictionary<int, string> CourseCustomNames
         {
             get { return courseCustomNames; }
             set { courseCustomNames = value; }
@@ -132,7 +132,7 @@ namespace Brarovo.Data
             set { newCustomersReceiveNotificationsByDefault = value; }
         }
 
-        public object PersonalDataProcessingSettings
+        public PersonalDataProcessingSettings PersonalDataProcessingSettings
         {
             get { return personalDataProcessingSettings; }
             set { personalDataProcessingSettings = value; }

@@ -33,10 +33,10 @@ namespace DevExpress.XtraTreeList
         public event DevExpress.XtraTreeList.GetStateImageEventHandler GetStateImage;
         public object StateImageList { get; set; }
         public event global::DevExpress.XtraTreeList.CustomColumnDataEventHandler CustomUnboundColumnData;
-        public global::DevExpress.XtraTreeList.TreeListOptionsPrint OptionsPrint { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsPrint OptionsPrint { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsPrint();
         public void ExpandToLevel(int @int) { }
         public void SetTabSwitchable() { }
-        public global::System.Windows.Forms.ImageList SelectImageList { get; set; }
+        public object SelectImageList { get; set; }
         private global::DevExpress.XtraTreeList.TreeListFormatConditions formatConditionsValue;
         public global::DevExpress.XtraTreeList.TreeListFormatConditions FormatConditions { get => formatConditionsValue ?? (formatConditionsValue = new global::DevExpress.XtraTreeList.TreeListFormatConditions()); set => formatConditionsValue = value; }
         public event DevExpress.XtraTreeList.NodeEventHandler AfterCheckNode;
@@ -56,7 +56,8 @@ namespace DevExpress.XtraTreeList
         public global::DevExpress.XtraTreeList.TreeListOptionsFind OptionsFind { get => optionsFindValue ?? (optionsFindValue = new global::DevExpress.XtraTreeList.TreeListOptionsFind()); set => optionsFindValue = value; }
         private global::DevExpress.XtraTreeList.TreeListOptionsFilter optionsFilterValue;
         public global::DevExpress.XtraTreeList.TreeListOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraTreeList.TreeListOptionsFilter()); set => optionsFilterValue = value; }
-        public global::DevExpress.XtraTreeList.TreeListAppearanceCollection Appearance { get; set; }
+        private global::DevExpress.XtraTreeList.TreeListAppearanceCollection appearanceLazy;
+        public global::DevExpress.XtraTreeList.TreeListAppearanceCollection Appearance { get => appearanceLazy ?? (appearanceLazy = new global::DevExpress.XtraTreeList.TreeListAppearanceCollection()); set => appearanceLazy = value; }
         private global::DevExpress.XtraTreeList.TreeListFindFilterText findFilterTextValue;
         public global::DevExpress.XtraTreeList.TreeListFindFilterText FindFilterText { get => findFilterTextValue ?? (findFilterTextValue = new global::DevExpress.XtraTreeList.TreeListFindFilterText()); set => findFilterTextValue = value; }
         public void CollapseAll() { }
@@ -66,18 +67,18 @@ namespace DevExpress.XtraTreeList
         public event DevExpress.XtraTreeList.BeforeCollapseEventHandler BeforeCollapse;
         public event DevExpress.XtraTreeList.GetCustomNodeCellStyleEventHandler NodeCellStyle;
         public global::DevExpress.Utils.ToolTipController ToolTipController { get; set; }
-        public global::DevExpress.XtraTreeList.TreeListOptionsSelection OptionsSelection { get; set; }
-        public global::DevExpress.XtraTreeList.TreeListOptionsMenu OptionsMenu { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsSelection OptionsSelection { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsSelection();
+        public global::DevExpress.XtraTreeList.TreeListOptionsMenu OptionsMenu { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsMenu();
         private global::DevExpress.XtraTreeList.TreeListOptionsCustomization optionsCustomizationValue;
         public global::DevExpress.XtraTreeList.TreeListOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraTreeList.TreeListOptionsCustomization()); set => optionsCustomizationValue = value; }
-        public global::DevExpress.XtraTreeList.TreeListOptionsBehavior OptionsBehavior { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsBehavior OptionsBehavior { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsBehavior();
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public void PostEditor() { }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumn FocusedColumn { get; set; }
         public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> Selection { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode>();
         public void EndInit() { }
         public event System.EventHandler NodesReloaded;
-        public global::DevExpress.XtraTreeList.TreeListOptionsView OptionsView { get; set; }
+        public global::DevExpress.XtraTreeList.TreeListOptionsView OptionsView { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsView();
         public void BeginInit() { }
         public event global::System.ComponentModel.CancelEventHandler ShowingEditor;
         public event global::DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler CustomDrawNodeCell;
@@ -89,7 +90,8 @@ namespace DevExpress.XtraTreeList
         public void BeginUpdate() { }
         public bool IsCellSelected(object node, global::DevExpress.XtraTreeList.Columns.TreeListColumn columnStatus) { return default; }
         public event global::DevExpress.XtraTreeList.NodeChangedEventHandler NodeChanged;
-        public global::DevExpress.XtraTreeList.TreeListPrintAppearanceCollection AppearancePrint { get; set; }
+        private global::DevExpress.XtraTreeList.TreeListPrintAppearanceCollection appearancePrintLazy;
+        public global::DevExpress.XtraTreeList.TreeListPrintAppearanceCollection AppearancePrint { get => appearancePrintLazy ?? (appearancePrintLazy = new global::DevExpress.XtraTreeList.TreeListPrintAppearanceCollection()); set => appearancePrintLazy = value; }
         public event DevExpress.XtraTreeList.GetNodeDisplayValueEventHandler GetNodeDisplayValue;
         public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         private readonly System.Windows.Forms.TreeView view = new System.Windows.Forms.TreeView { Dock = System.Windows.Forms.DockStyle.Fill, HideSelection = false };
@@ -214,6 +216,8 @@ namespace DevExpress.XtraTreeList
         }
 
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode FindNodeByKeyID(object keyId) => GetNodeList().Find(n => Equals(n[KeyFieldName ?? string.Empty], keyId));
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode FindNodeByFieldValue(string fieldName, object value) => GetNodeList().Find(n => Equals(n[fieldName], value));
+        public int GetVisibleIndexByNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) => GetNodeList().FindAll(n => n.Visible).IndexOf(node);
 
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode GetNodeByVisibleIndex(int index)
         {
@@ -260,5 +264,7 @@ namespace DevExpress.XtraTreeList
             }
             finally { showing = false; }
         }
+        public int ColumnPanelRowHeight { get; set; }
+        public int HorzScrollStep { get; set; }
     }
 }

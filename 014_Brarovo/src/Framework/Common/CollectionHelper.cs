@@ -64,6 +64,5 @@ namespace Brarovo.Framework.Common
                 collection.Remove(item);
             }
         }
-
     }
 }

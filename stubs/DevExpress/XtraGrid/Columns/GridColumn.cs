@@ -53,5 +53,9 @@ namespace DevExpress.XtraGrid.Columns
         public void Group() { }
         public void BestFit() { }
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand OwnerBand { get; set; }
+        public string CustomizationCaption { get; set; }
+        public string ColumnEditName { get; set; }
+        public System.Drawing.StringAlignment ImageAlignment { get; set; }
+        public int ImageIndex { get; set; }
     }
 }

@@ -4,6 +4,8 @@ namespace DevExpress.XtraTreeList.Columns
     public class TreeListColumnCollection : System.Collections.Generic.List<DevExpress.XtraTreeList.Columns.TreeListColumn>
     {
         public object ColumnByFieldName(string @string) { return default; }
-        public object AddField(string @string) { return default; }
+        public DevExpress.XtraTreeList.Columns.TreeListColumn AddField(string @string) { var column = new DevExpress.XtraTreeList.Columns.TreeListColumn { FieldName = @string }; Add(column); return column; }
+        /// <summary>Adds a new, empty column and gives it back.</summary>
+        public DevExpress.XtraTreeList.Columns.TreeListColumn Add() { var column = new DevExpress.XtraTreeList.Columns.TreeListColumn(); Add(column); return column; }
     }
 }

@@ -16,5 +16,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AutoUpdateTotalSummary { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public global::DevExpress.Data.CacheRowValuesMode CacheValuesOnRowUpdating { get; set; }
+        public bool AutoSelectAllInEditor { get; set; }
     }
 }
