@@ -6,6 +6,5 @@ namespace DevExpress.Data
         Start,
         Calculate,
         Finalize,
-        Finalize
     }
 }

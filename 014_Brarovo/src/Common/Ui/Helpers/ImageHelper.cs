@@ -59,20 +59,6 @@ namespace Brarovo.Common.Ui.Helpers
         {
             var base64 = image.ToBase64String(format);
             return base64 == null ? null : Convert.FromBase64String(base64);
-        /// The image saved in the given format; null for no image.
-        /// </summary>
-        public static byte[] ToBytes(this Image image, ImageFormat format)
-        {
-            if (image == null)
-            {
-                return null;
-            }
-
-            using (var stream = new MemoryStream())
-            {
-                image.Save(stream, format);
-                return stream.ToArray();
-            }
         }
     }
 }

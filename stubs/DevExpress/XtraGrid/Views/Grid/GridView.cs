@@ -71,7 +71,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (GetRow(rowHandle) is T0 record) records.Add(record);
             return records;
         }
-        public System.Collections.Generic.IEnumerable<T0> GetSelectedRecords<T0>() => System.Linq.Enumerable.OfType<T0>(System.Linq.Enumerable.Select(GetSelectedRows(), GetRow));
         public event global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler RowStyle;
         public void MakeColumnVisible(global::DevExpress.XtraGrid.Columns.GridColumn lastVisibleColumn) { }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewVisibleColumns visibleColumnsValue;

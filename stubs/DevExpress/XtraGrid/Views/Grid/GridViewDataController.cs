@@ -14,15 +14,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (View != null)
                 for (var rowHandle = System.Math.Max(0, startRowHandle + 1); rowHandle < View.RowCount; rowHandle++)
                     if (Equals(View.GetRow(rowHandle), value)) return rowHandle;
-        /// <summary>The view whose rows this controller holds.</summary>
-        public global::DevExpress.XtraGrid.Views.Grid.GridView View { get; set; }
-        /// <summary>The handle of the row showing the value, or InvalidRowHandle.</summary>
-        public int FindRowByRowValue(object @object, int @int)
-        {
-            if (View != null)
-                for (var handle = 0; handle < View.RowCount; handle++)
-                    if (Equals(View.GetRow(handle), @object))
-                        return handle;
             return global::DevExpress.XtraGrid.GridControl.InvalidRowHandle;
         }
     }
