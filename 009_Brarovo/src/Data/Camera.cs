@@ -7,11 +7,11 @@ namespace Brarovo.Data
     [RootEntity, DataClass("Camera")]
     public class Camera : PersistedEntity
     {
-        private object spyDevices;
+        private List<Terminal> spyDevices = new List<Terminal>();
 
         private string nameLocal;
 
-        private Guid agentId;
+        private Guid? agentId;
 
         // Защищенный конструктор только для ORM.
         protected Camera()
@@ -23,7 +23,7 @@ namespace Brarovo.Data
         {
         }
 
-        public Guid AgentId
+        public Guid? AgentId
         {
             get { return agentId; }
             set { agentId = value; }
@@ -35,7 +35,7 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
-        public object SpyDevices
+        public List<Terminal> SpyDevices
         {
             get { return spyDevices; }
             set { spyDevices = value; }

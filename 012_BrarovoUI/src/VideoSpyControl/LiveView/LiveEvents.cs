@@ -13,7 +13,7 @@ using Brarovo.Data;
 using Brarovo.Framework;
 using Brarovo.Framework.Data;
 using Brarovo.UI.VideoSpyControl.Common;
-using Brarovo.UI.Common.Controls.DropDownTreeControl;
+using static Brarovo.UI.Common.Controls.DropDownTreeControl;
 using Brarovo.Framework.Common;
 
 namespace Brarovo.UI.VideoSpyControl.LiveView
