@@ -24,7 +24,7 @@ using Brarovo.Framework.Common.Currency;
 using Brarovo.Framework.Data;
 using Brarovo.UI.BrdCustomers;
 using Brarovo.UI.Common;
-using Brarovo.UI.Common.Controls.DropDownTreeControl;
+using static Brarovo.UI.Common.Controls.DropDownTreeControl;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.VideoSpyControl.Common;
