@@ -29,13 +29,10 @@ using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.StateSaving;
 using Brarovo.UI.MenuManagement;
 using Brarovo.UI.NomenclatureManagement;
-using Brarovo.UI.Settings;
 
 using Brarovo.UI.Properties;
 using Brarovo.UI.DepartmentPriceTree;
 using IDeletable = Brarovo.Framework.Data.IDeletable;
-using Brarovo.Print.Core.Extensions;
-using Brarovo.UI.Document;
 
 namespace Brarovo.UI
 {

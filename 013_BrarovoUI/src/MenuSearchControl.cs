@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Brarovo.Data;
-using Brarovo.Data.Views;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.ListViews;
 

@@ -4,6 +4,7 @@ using System.Linq;
 using Brarovo.Common;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
+using Brarovo.UI.Common;
 
 namespace Brarovo.UI
 {

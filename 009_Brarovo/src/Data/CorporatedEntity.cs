@@ -61,5 +61,20 @@ namespace Brarovo.Data
             get { return parent; }
             set { parent = value; }
         }
+
+        /// <summary>
+        /// The corporate units above this one: parent, grandparent and so on up to the top.
+        /// </summary>
+        public IEnumerable<CorporatedEntity> GetAllParents()
+        {
+            var parents = new List<CorporatedEntity>();
+            var visited = new HashSet<Guid>();
+            for (var current = Parent; current != null && visited.Add(current.Id); current = current.Parent)
+            {
+                parents.Add(current);
+            }
+
+            return parents;
+        }
     }
 }

@@ -9,11 +9,11 @@ namespace Brarovo.Data
     {
         private TaxCategory taxCategory;
 
-        private object pricesForCategories;
+        private Dictionary<Guid, decimal> pricesForCategories;
 
         private decimal? price;
 
-        private List<object> includedForCategories;
+        private Dictionary<Guid, bool> includedForCategories;
 
         private bool included;
 
@@ -43,7 +43,7 @@ namespace Brarovo.Data
             set { included = value; }
         }
 
-        public List<object> IncludedForCategories
+        public Dictionary<Guid, bool> IncludedForCategories
         {
             get { return includedForCategories; }
             set { includedForCategories = value; }
@@ -55,7 +55,7 @@ namespace Brarovo.Data
             set { price = value; }
         }
 
-        public object PricesForCategories
+        public Dictionary<Guid, decimal> PricesForCategories
         {
             get { return pricesForCategories; }
             set { pricesForCategories = value; }

@@ -13,23 +13,23 @@ namespace Brarovo.Data
 
         private Product product;
 
-        private object pricesForCategories;
+        private Dictionary<ClientPriceCategory, decimal> pricesForCategories;
 
         private int num;
 
         private decimal? newPrice;
 
-        private bool isFlyerProgram;
+        private bool? isFlyerProgram;
 
-        private bool isDishOfDay;
+        private bool? isDishOfDay;
 
         private bool including;
 
-        private bool includeForCategories;
+        private Dictionary<ClientPriceCategory, bool> includeForCategories;
 
         private TreeMenuChangeDocument document;
 
-        private List<object> departments;
+        private HashSet<DepartmentEntity> departments;
 
         private Guid containerId;
 
@@ -52,7 +52,7 @@ namespace Brarovo.Data
             return default(object);
         }
 
-        public List<object> Departments
+        public HashSet<DepartmentEntity> Departments
         {
             get { return departments; }
             set { departments = value; }
@@ -64,7 +64,7 @@ namespace Brarovo.Data
             set { document = value; }
         }
 
-        public bool IncludeForCategories
+        public Dictionary<ClientPriceCategory, bool> IncludeForCategories
         {
             get { return includeForCategories; }
             set { includeForCategories = value; }
@@ -76,13 +76,13 @@ namespace Brarovo.Data
             set { including = value; }
         }
 
-        public bool IsDishOfDay
+        public bool? IsDishOfDay
         {
             get { return isDishOfDay; }
             set { isDishOfDay = value; }
         }
 
-        public bool IsFlyerProgram
+        public bool? IsFlyerProgram
         {
             get { return isFlyerProgram; }
             set { isFlyerProgram = value; }
@@ -100,7 +100,7 @@ namespace Brarovo.Data
             set { num = value; }
         }
 
-        public object PricesForCategories
+        public Dictionary<ClientPriceCategory, decimal> PricesForCategories
         {
             get { return pricesForCategories; }
             set { pricesForCategories = value; }

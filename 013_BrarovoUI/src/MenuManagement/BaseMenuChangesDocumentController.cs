@@ -11,6 +11,7 @@ using Brarovo.UI.Pricing;
 using Brarovo.UI.Properties;
 using Brarovo.UI.DocumentManager;
 using System;
+using DevExpress.XtraEditors;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using Brarovo.Data;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.Framework.Common.Currency;
-using Brarovo.Framework.Data.Utils;
 using Brarovo.UI.Properties;
 
 namespace Brarovo.UI.MenuManagement

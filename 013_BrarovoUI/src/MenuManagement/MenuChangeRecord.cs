@@ -4,6 +4,7 @@ using System.Linq;
 using System.Diagnostics;
 
 using Brarovo.Data;
+using Brarovo.UI.Common.Controls.Completion;
 
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
@@ -428,8 +429,8 @@ namespace Brarovo.UI.MenuManagement
         private void Invariant()
         {
       	    Debug.Assert(InvariantNestedItemsProductCorrect());
-      	    // Exactly one of the two concrete kinds must be this record.
-      	    Debug.Assert((this is ProductMenuChange) ^ (this is ModifierChange));
+      	    // The chain of department rows is the one concrete kind of this record.
+      	    Debug.Assert(this is MenuChangeRecordChain);
         }
 
         /// <summary>
