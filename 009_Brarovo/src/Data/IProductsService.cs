@@ -18,7 +18,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<HashSet<Product>> GetTopIngredients(HashSet<Product> hashSet, DateTime dateFrom, DateTime dateTo);
 
-		IServiceMethodCall<object> GetPriceListItems(DateTime minValue, DateTime date, List<DepartmentEntity> departments, bool flag);
+		IServiceMethodCall<Dictionary<PriceListItemKey, List<PriceListItem>>> GetPriceListItems(DateTime minValue, DateTime date, List<DepartmentEntity> departments, bool flag);
 
 		IServiceMethodCall<Dictionary<ProductSizeKey, PriceListItem>> GetPriceListItemsByDepartment(DateTime time, DepartmentEntity department);
 

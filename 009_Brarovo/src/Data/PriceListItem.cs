@@ -17,13 +17,13 @@ namespace Brarovo.Data
 
         private Department department;
 
-        private DateTime dateFrom;
+        private DateTime? dateFrom;
 
         public PriceListItem()
         {
         }
 
-        public DateTime DateFrom
+        public DateTime? DateFrom
         {
             get { return dateFrom; }
             set { dateFrom = value; }

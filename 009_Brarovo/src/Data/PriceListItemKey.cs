@@ -73,5 +73,11 @@ namespace Brarovo.Data
                 return hash * 31 + (priceCategory != null ? priceCategory.GetHashCode() : 0);
             }
         }
+
+        /// <summary>The dish size this key names, without department and category.</summary>
+        public ProductSizeKey ProductSizeKey
+        {
+            get { return new ProductSizeKey(product, productSize); }
+        }
     }
 }

@@ -7,21 +7,21 @@ namespace Brarovo.Data
     [DataClass("PriceListUpdateDto")]
     public class PriceListUpdateDto
     {
-        private object nextPrices;
+        private Dictionary<PriceListItemKey, PriceListItemDto> nextPrices;
 
-        private object currentPrices;
+        private Dictionary<PriceListItemKey, PriceListItemDto> currentPrices;
 
         public PriceListUpdateDto()
         {
         }
 
-        public object CurrentPrices
+        public Dictionary<PriceListItemKey, PriceListItemDto> CurrentPrices
         {
             get { return currentPrices; }
             set { currentPrices = value; }
         }
 
-        public object NextPrices
+        public Dictionary<PriceListItemKey, PriceListItemDto> NextPrices
         {
             get { return nextPrices; }
             set { nextPrices = value; }

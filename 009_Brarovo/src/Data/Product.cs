@@ -225,9 +225,22 @@ namespace Brarovo.Data
                 p => !p.IsOuter && (types.Length == 0 || Array.IndexOf(types, p.Type) >= 0));
         }
 
-        public static object GetAllNotDeletedNativeProductsWithSizes()
+        /// <summary>
+        /// Every not deleted native product with each of its enabled sizes; a product without a
+        /// scale gives one key with no size.
+        /// </summary>
+        public static ICollection<ProductSizeKey> GetAllNotDeletedNativeProductsWithSizes()
         {
-            return default(object);
+            var keys = new List<ProductSizeKey>();
+            foreach (var product in GetAllNotDeletedNativeProducts())
+            {
+                if (product.ProductScale == null)
+                    keys.Add(new ProductSizeKey(product, null));
+                else
+                    foreach (var size in product.ProductScale.GetSizes(product))
+                        keys.Add(new ProductSizeKey(product, size));
+            }
+            return keys;
         }
 
         public static string GetProductContainerByBarcode(object arg0)

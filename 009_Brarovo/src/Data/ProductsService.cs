@@ -254,9 +254,9 @@ namespace Brarovo.Data
 			return getTopIngredientsCaller.CreateCall<HashSet<Product>>(new object[] { hashSet, dateFrom, dateTo });
 		}
 
-		public IServiceMethodCall<object> GetPriceListItems(DateTime minValue, DateTime date, List<DepartmentEntity> departments, bool flag)
+		public IServiceMethodCall<Dictionary<PriceListItemKey, List<PriceListItem>>> GetPriceListItems(DateTime minValue, DateTime date, List<DepartmentEntity> departments, bool flag)
 		{
-			return getPriceListItemsCaller.CreateCall<object>(new object[] { minValue, date, departments, flag });
+			return getPriceListItemsCaller.CreateCall<Dictionary<PriceListItemKey, List<PriceListItem>>>(new object[] { minValue, date, departments, flag });
 		}
 
 		public IServiceMethodCall<Dictionary<ProductSizeKey, PriceListItem>> GetPriceListItemsByDepartment(DateTime time, DepartmentEntity department)
