@@ -52,9 +52,10 @@ namespace Brarovo.Data
             return default(object);
         }
 
-        public static object GetAllNotDeletedAndVisibleForDepartments(object arg0)
+        /// <summary>The groups of the entity cache not deleted and shown in one of the departments (null: every department).</summary>
+        public static ICollection<ProductGroup> GetAllNotDeletedAndVisibleForDepartments(IEnumerable<DepartmentEntity> departments)
         {
-            return default(object);
+            return EntityManager.INSTANCE.GetAllNotDeleted<ProductGroup>(g => g.IsVisibleForAnyDepartment(departments));
         }
 
 

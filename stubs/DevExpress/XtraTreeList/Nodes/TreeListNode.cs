@@ -8,7 +8,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public object Tag { get; set; }
         public global::System.Windows.Forms.CheckState CheckState { get; set; }
         public bool Selected { get; set; }
-        public object GetDisplayText(string searchColumnId) { return default; }
+        public string GetDisplayText(string searchColumnId) { return (searchColumnId == null ? Tag : this[searchColumnId])?.ToString() ?? string.Empty; }
         public bool Expanded { get; set; }
         public int Id { get; set; }
         public TreeListNode()
