@@ -18,6 +18,7 @@ using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.DocumentManager.Properties;
+using AbstractStoreDocument = Brarovo.Data.AbstractDocument;
 
 using GuiResources = Brarovo.GuiCommon.Properties.Resources;
 

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private Product product;
 
-        private Guid containerId;
+        private Guid? containerId;
 
         private decimal amount;
 
@@ -23,7 +23,7 @@ namespace Brarovo.Data
             set { amount = value; }
         }
 
-        public Guid ContainerId
+        public Guid? ContainerId
         {
             get { return containerId; }
             set { containerId = value; }
@@ -33,6 +33,14 @@ namespace Brarovo.Data
         {
             get { return product; }
             set { product = value; }
+        }
+
+        private int num;
+
+        public int Num
+        {
+            get { return num; }
+            set { num = value; }
         }
     }
 }

@@ -13,13 +13,13 @@ namespace Brarovo.Data
 
         private User counteragent;
 
-        private decimal amount;
+        private decimal? amount;
 
         public AccountingDocumentListRecord()
         {
         }
 
-        public decimal Amount
+        public decimal? Amount
         {
             get { return amount; }
             set { amount = value; }

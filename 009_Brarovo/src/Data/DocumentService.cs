@@ -231,9 +231,9 @@ namespace Brarovo.Data
 			return unDeleteIncomingDocumentCaller.CreateCall<object>(new object[] { documentId, type });
 		}
 
-		public IServiceMethodCall<object> GetDocumentsByIds(object arg0)
+		public IServiceMethodCall<ICollection<AbstractDocument>> GetDocumentsByIds(Guid[] arg0)
 		{
-			return getDocumentsByIdsCaller.CreateCall<object>(new object[] { arg0 });
+			return getDocumentsByIdsCaller.CreateCall<ICollection<AbstractDocument>>(new object[] { arg0 });
 		}
 
 		public IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, Dictionary<Store, Store> storeMap)

@@ -40,7 +40,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> UnDeleteIncomingDocument(Guid documentId, DocumentType type);
 
-		IServiceMethodCall<object> GetDocumentsByIds(object arg0);
+		IServiceMethodCall<ICollection<AbstractDocument>> GetDocumentsByIds(Guid[] arg0);
 
 		IServiceMethodCall<object> DuplicateAndProcessNontypedDocumentsByIds(object arg0, Dictionary<Store, Store> storeMap);
 

@@ -107,5 +107,11 @@ namespace Brarovo.Data
             get { return sum; }
             set { sum = value; }
         }
+
+        /// <summary>Id of the item's container (same value as ContainerId).</summary>
+        public Guid? Container
+        {
+            get { return containerId; }
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private DateTime storeFrom;
 
-        private List<object> items;
+        private List<AbstractProductWithUnitDocumentItem> items;
 
         // Защищенный конструктор только для ORM.
         protected ProductionDocument()
@@ -29,7 +29,7 @@ namespace Brarovo.Data
             DocAccount = account;
         }
 
-        public List<object> Items
+        public List<AbstractProductWithUnitDocumentItem> Items
         {
             get { return items; }
             set { items = value; }

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("TreeMenuChangeDocumentItem")]
     public class TreeMenuChangeDocumentItem
     {
-        private TaxCategory taxCategory;
+        private CachedSwitchable<TaxCategory> taxCategory;
 
         private ProductSizeKey productSizeKey;
 
@@ -118,10 +118,19 @@ namespace Brarovo.Data
             set { productSizeKey = value; }
         }
 
-        public TaxCategory TaxCategory
+        public CachedSwitchable<TaxCategory> TaxCategory
         {
             get { return taxCategory; }
             set { taxCategory = value; }
         }
+
+        private Guid id;
+
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
     }
+
 }

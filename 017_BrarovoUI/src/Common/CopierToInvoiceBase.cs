@@ -27,7 +27,7 @@ namespace Brarovo.UI.Common
             destination.Conception = sourceDocument.Conception;
             destination.Comment = sourceDocument.Comment;
             destination.DefaultStore = GetDefaultStore(sourceDocument);
-            destination.Items = ConvertItems(sourceDocument).Cast<object>().ToList();
+            destination.Items = ConvertItems(sourceDocument).Select(r => new AbstractInvoiceItem { Id = Guid.NewGuid(), Num = r.Num.ToString(), Product = r.Product, Store = r.Store, AmountUnit = r.MeasureUnit, Amount = r.InCount, Invoice = destination }).ToList();
             return destination;
         }
     }

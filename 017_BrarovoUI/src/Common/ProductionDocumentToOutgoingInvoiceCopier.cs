@@ -29,7 +29,7 @@ namespace Brarovo.UI.Common {
                                        : null;
 #pragma warning restore 618
                 // Produced amount becomes the incoming count of the invoice record.
-                record.InCount = item.Amount;
+                record.InCount = (int) item.Amount;
                 result.Add(record);
             }
             return result;

@@ -60,8 +60,8 @@ namespace Brarovo.UI.Common {
             // 
             resources.ApplyResources(this.departmentsToChooser, "departmentsToChooser");
             this.departmentsToChooser.ColumnsRemovingAvailable = true;
-            this.departmentsToChooser.DataViewState = BrarovoDataViewState.Normal;
-            this.departmentsToChooser.ImageDirection = BrarovoDataViewImageDirection.Horizontal;
+            this.departmentsToChooser.DataViewState = BrarovoDataViewState.GridView;
+            this.departmentsToChooser.ImageDirection = BrarovoDataViewImageDirection.Independent;
             this.departmentsToChooser.MenuItemsFactory = defaultMenuItemsFactory1;
             this.departmentsToChooser.Name = "departmentsToChooser";
             this.departmentsToChooser.NeedContextMenuBuild = true;

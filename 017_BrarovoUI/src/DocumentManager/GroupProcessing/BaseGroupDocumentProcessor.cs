@@ -83,7 +83,7 @@ namespace Brarovo.UI.DocumentManager.GroupProcessing
 				    // instead.
 				    var validValidationResults = validationResults
 				        .Where(r => !r.Valid && !r.Warning)
-				        .ToArray();
+				        .ToList();
 
                     var validationResultsToProcess = validValidationResults.Any() ? validValidationResults : validationResults;
 

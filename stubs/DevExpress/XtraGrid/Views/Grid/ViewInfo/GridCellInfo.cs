@@ -7,5 +7,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public global::DevExpress.XtraEditors.Repository.RepositoryItem Editor { get; set; }
         public object ViewInfo { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
+        public global::System.Drawing.Rectangle Bounds { get; set; }
     }
 }

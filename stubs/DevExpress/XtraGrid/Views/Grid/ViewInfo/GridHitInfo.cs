@@ -6,7 +6,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         private global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfoHitPoint hitPointValue;
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfoHitPoint HitPoint { get => hitPointValue ?? (hitPointValue = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfoHitPoint()); set => hitPointValue = value; }
         public bool InColumnPanel { get; set; }
-        public object RowInfo { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridRowInfo RowInfo { get; set; }
         public bool InRow { get; set; }
         public int RowHandle { get; set; }
         public bool InRowCell { get; set; }
