@@ -8,6 +8,7 @@ using BrightIdeasSoftware;
 using Brarovo.Common;
 using Brarovo.Data;
 using Brarovo.Framework.Common.Office;
+using Brarovo.Framework.Data;
 using FitekinImport;
 using FitekinImport.Dto;
 using FitekinImport.Import;
@@ -98,6 +99,46 @@ namespace Fitekin.Tests
 					// Its accounting date 2025-12-30 is before the period start.
 					Assert.False(row.Export);
 					Assert.Equal(new[] { row }, list.DisabledObjects.Cast<ServiceInvoice>());
+				}
+			}
+		}
+
+		[Fact]
+		public void ImportingTheLoadedRowsCreatesIncomingServiceDocumentsAndAcknowledgesThem()
+		{
+			using (var client = new ConnectedClient())
+			using (var service = new InvoiceService())
+			{
+				SaveSetup(client);
+				client.Save(new Account(Guid.NewGuid()) { Code = "6010", NameLocal = "6010 Cleaning" });
+				var supplier = client.Save(new User(Guid.NewGuid()) { NameLocal = "Clean Rooms Ltd", Code = "S001", UserType = UserType.SUPPLIER });
+				client.Save(new Product(Guid.NewGuid()) { NameLocal = "Cleaning", Num = "6010", Type = ProductType.SERVICE });
+
+				using (var control = new FitekinUserControl())
+				{
+					control.CreateControl();
+					var controller = new FitekinController(control);
+					controller.OnLoadData();
+					var log = (RichTextBox)Field(control, "rtbWarning");
+
+					// 1001 (supplier S001, accounting date 2026-03-06) is marked for export.
+					Assert.True(Assert.Single(Load(control, controller, new DateTime(2026, 3, 5))).Export);
+
+					((Button)Field(control, "btnImport")).PerformClick();
+					var deadline = DateTime.UtcNow.AddSeconds(30);
+					// The save, the acknowledgement, then its line in the log.
+					while (!log.Text.Contains("CR-2026-17 has been uploaded") && DateTime.UtcNow < deadline)
+					{
+						Application.DoEvents();
+					}
+
+					Assert.Equal(new[] { "1001" }, service.Server.Acknowledged);
+					var documents = System.Threading.Tasks.Task.Run(() => ServiceClientFactory.DocumentService.GetDocuments(DocumentType.INCOMING_SERVICE, new List<Guid>()).CallSync()).Result;
+					var document = (IncomingService)Assert.Single(documents);
+					Assert.Equal(supplier.Id, document.Supplier.Id);
+					Assert.Equal("CR-2026-17", document.DocumentNumber);
+					Assert.Equal(new DateTime(2026, 3, 6), document.DateIncoming.Date);
+					Assert.Equal(120m, document.Sum);
 				}
 			}
 		}
