@@ -227,8 +227,8 @@ namespace Brarovo.UI
             resources.ApplyResources(this.checkedCorporationObjectControl, "checkedCorporationObjectControl");
             this.checkedCorporationObjectControl.ColumnsRemovingAvailable = true;
             this.checkedCorporationObjectControl.Cursor = System.Windows.Forms.Cursors.Default;
-            this.checkedCorporationObjectControl.DataViewState = Brarovo.UI.Common.BrarovoDataViewState.Normal;
-            this.checkedCorporationObjectControl.ImageDirection = Brarovo.UI.Common.BrarovoDataViewImageDirection.Right;
+            this.checkedCorporationObjectControl.DataViewState = Brarovo.UI.Common.BrarovoDataViewState.GridView;
+            this.checkedCorporationObjectControl.ImageDirection = Brarovo.UI.Common.BrarovoDataViewImageDirection.Independent;
             this.checkedCorporationObjectControl.MenuItemsFactory = defaultMenuItemsFactory1;
             this.checkedCorporationObjectControl.Name = "checkedCorporationObjectControl";
             this.checkedCorporationObjectControl.NeedContextMenuBuild = true;

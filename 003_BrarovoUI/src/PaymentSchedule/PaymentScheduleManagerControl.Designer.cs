@@ -19,7 +19,7 @@ namespace Brarovo.UI.PaymentSchedule
         {
             InitializeComponent();
 
-            if (Common.VsHelper.IsDesigntime)
+            if (Brarovo.Common.VsHelper.IsDesigntime)
                 return;
 
             InitScheduleControls();

@@ -48,7 +48,7 @@ namespace Brarovo.UI.PaymentSchedule
             // is shown. The permission has to match the tab that DoShowPayments will select.
             bool allowedForCurrentUser =
                 displayMode == PaymentSchdeduleDisplayMode.OnlyPayments && Permission.CAN_VIEW_SCHEDULED_PAYMENTS.IsAllowedForCurrentUser ||
-                displayMode == PaymentSchdeduleDisplayMode.OnlyIncomings && Permission.CAN_VIEW_SCHEDULED_INCOMINGS.IsAllowedForCurrentUser;
+                displayMode == PaymentSchdeduleDisplayMode.OnlyIncomes && Permission.CAN_VIEW_SCHEDULED_INCOMINGS.IsAllowedForCurrentUser;
 
             if (!allowedForCurrentUser) return;
 
@@ -108,7 +108,7 @@ namespace Brarovo.UI.PaymentSchedule
         private void DoShowPayments(DateTime dateFrom, DateTime dateTo, PaymentAggregationKey aggregation, PaymentSchdeduleDisplayMode displayMode)
         {
             // Any mode other than OnlyIncomings falls back to the outgoing payments control.
-            var controlToShow = displayMode == PaymentSchdeduleDisplayMode.OnlyIncomings ? incomesControl : paymentsControl;
+            var controlToShow = displayMode == PaymentSchdeduleDisplayMode.OnlyIncomes ? incomesControl : paymentsControl;
             // The control is null when the user lacks permission for that tab. The request is then
             // ignored silently and the tab selection is left as it was.
             if (controlToShow == null)
@@ -116,7 +116,7 @@ namespace Brarovo.UI.PaymentSchedule
                 return;
             }
 
-            tabControl.SelectedTabPage = displayMode == PaymentSchdeduleDisplayMode.OnlyIncomings ? tabIncomes : tabPayments;
+            tabControl.SelectedTabPage = displayMode == PaymentSchdeduleDisplayMode.OnlyIncomes ? tabIncomes : tabPayments;
             controlToShow.ShowPayments(dateFrom, dateTo, aggregation);
         }
 

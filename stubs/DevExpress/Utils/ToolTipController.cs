@@ -21,5 +21,8 @@ namespace DevExpress.Utils
         public void SetSuperTip(object @object, object @object2) { }
         public void ShowHint(object errorText, global::DevExpress.XtraEditors.CheckEdit checkInfoCostHelper, global::DevExpress.Utils.ToolTipLocation rightTop) { }
         public void ShowHint(string message, global::System.Windows.Forms.Control owner, global::DevExpress.Utils.ToolTipLocation topLeft) { }
+        private readonly System.Collections.Generic.Dictionary<object, string> titles = new System.Collections.Generic.Dictionary<object, string>();
+        public void SetTitle(object control, string title) { titles[control] = title; }
+        public string GetTitle(object control) { return control != null && titles.TryGetValue(control, out var title) ? title : null; }
     }
 }

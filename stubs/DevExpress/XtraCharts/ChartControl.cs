@@ -38,5 +38,7 @@ namespace DevExpress.XtraCharts
         public global::DevExpress.XtraCharts.ChartControlCrosshairOptions CrosshairOptions { get => crosshairOptionsValue ?? (crosshairOptionsValue = new global::DevExpress.XtraCharts.ChartControlCrosshairOptions()); set => crosshairOptionsValue = value; }
         public global::DevExpress.XtraCharts.SortingMode SeriesSorting { get; set; }
         public global::DevExpress.XtraCharts.ElementSelectionMode SelectionMode { get; set; }
+        // The designer clears the chart's bindings; the stand-in keeps the control's own collection.
+        public new System.Windows.Forms.ControlBindingsCollection DataBindings { get => base.DataBindings; set { } }
     }
 }

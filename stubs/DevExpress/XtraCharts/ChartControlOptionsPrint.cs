@@ -3,6 +3,6 @@ namespace DevExpress.XtraCharts
 {
     public class ChartControlOptionsPrint
     {
-        public global::DevExpress.XtraCharts.Printing SizeMode { get; set; }
+        public global::DevExpress.XtraCharts.Printing.PrintSizeMode SizeMode { get; set; }
     }
 }

@@ -48,5 +48,6 @@ namespace DevExpress.XtraEditors
             CheckedChanged?.Invoke(this, System.EventArgs.Empty);
             CheckStateChanged?.Invoke(this, System.EventArgs.Empty);
         }
+        public bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
     }
 }

@@ -7,5 +7,6 @@ namespace DevExpress.XtraGrid
         public GridGroupSummaryItem(global::DevExpress.Data.SummaryItemType summaryItemType, string @string, global::DevExpress.XtraGrid.Columns.GridColumn colFinalBalance, string @string2) { }
         public object FieldName { get; set; }
         public GridGroupSummaryItem() { }
+        public global::DevExpress.XtraGrid.Columns.GridColumn ShowInGroupColumnFooter { get; set; }
     }
 }

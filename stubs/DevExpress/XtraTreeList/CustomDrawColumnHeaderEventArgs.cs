@@ -3,7 +3,7 @@ namespace DevExpress.XtraTreeList
 {
     public class CustomDrawColumnHeaderEventArgs : System.EventArgs
     {
-        public float CaptionRect { get; set; }
+        public global::System.Drawing.Rectangle CaptionRect { get; set; }
         private global::DevExpress.Utils.AppearanceObject appearanceValue;
         public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public bool Handled { get; set; }

@@ -528,7 +528,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
             // buttonsPanelControl.ButtonOk
             // 
             this.buttonsPanelControl.ButtonOk.Enabled = false;
-            this.buttonsPanelControl.ButtonOk.Type = Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl.ButtonType.OK;
+            this.buttonsPanelControl.ButtonOk.Type = Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl.ButtonType.Ok;
             this.buttonsPanelControl.ButtonOk.Visible = false;
             // 
             // buttonsPanelControl.ButtonRefresh

@@ -24,7 +24,6 @@ using Brarovo.UI.PrintTemplates.Documents.T1;
 using Brarovo.UI.PrintTemplates.Documents.Torg12;
 using Brarovo.UI.PrintTemplates.Documents.Torg13;
 using Brarovo.UI.PrintTemplates.src;
-using Brarovo.UI.PrintTemplates.StiPageSetup;
 using Brarovo.UI.PrintTemplates.StiSubreports;
 using Brarovo.UI.PrintTemplates.Utils;
 using Brarovo.UI.Properties;

@@ -12,5 +12,13 @@ namespace Brarovo.Common.Extensions
         {
             return value ?? default(T);
         }
+
+        /// <summary>
+        /// The value as a nullable that holds it.
+        /// </summary>
+        public static T? ToNullable<T>(this T value) where T : struct
+        {
+            return value;
+        }
     }
 }

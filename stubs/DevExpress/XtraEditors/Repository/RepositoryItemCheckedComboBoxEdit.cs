@@ -19,5 +19,6 @@ namespace DevExpress.XtraEditors.Repository
         public System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.CheckedListBoxItem> GetItems() { return default; }
         public string SelectAllItemCaption { get; set; }
         public global::DevExpress.XtraEditors.Repository.EditValueTypeCollection EditValueType { get; set; }
+        public bool SynchronizeEditValueWithCheckedItems { get; set; } = true;
     }
 }

@@ -30,5 +30,6 @@ namespace DevExpress.XtraEditors.Repository
         public global::System.DayOfWeek FirstDayOfWeek { get; set; }
         public bool ShowClear { get; set; }
         public event global::DevExpress.XtraEditors.Calendar.CustomDrawDayNumberCellEventHandler DrawItem;
+        public global::DevExpress.Utils.DefaultBoolean CalendarTimeEditing { get; set; }
     }
 }

@@ -29,5 +29,8 @@ namespace DevExpress.XtraEditors.Repository
             var text = string.IsNullOrEmpty(DisplayMember) ? row : System.ComponentModel.TypeDescriptor.GetProperties(row).Find(DisplayMember, false)?.GetValue(row);
             return System.Convert.ToString(text);
         }
+        /// <summary>Raised when the user enters a value that is not in the list.</summary>
+        public event global::DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler ProcessNewValue;
+        public void RaiseProcessNewValue(global::DevExpress.XtraEditors.Controls.ProcessNewValueEventArgs e) { ProcessNewValue?.Invoke(this, e); }
     }
 }

@@ -13,5 +13,10 @@ namespace Brarovo.Framework.Common.CardProcessor
         }
 
         public ICardInfo CardInfo { get; private set; }
+
+        /// <summary>
+        /// Set by the handler that used the card, so that later handlers leave it alone.
+        /// </summary>
+        public bool Handled { get; set; }
     }
 }

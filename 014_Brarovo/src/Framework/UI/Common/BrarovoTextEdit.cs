@@ -405,5 +405,13 @@ namespace Brarovo.Framework.UI.Common
             OnValidated(EventArgs.Empty);
             return true;
         }
+
+        /// <summary>
+        /// Marks the field as wrongly filled (a light red background) or restores the normal window background.
+        /// </summary>
+        public void SetTextBackColor(bool isError)
+        {
+            BackColor = isError ? System.Drawing.Color.FromArgb(255, 205, 210) : System.Drawing.SystemColors.Window;
+        }
     }
 }

@@ -13,5 +13,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn OptionsColumn { get => optionsColumnValue ?? (optionsColumnValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn()); set => optionsColumnValue = value; }
         /// <summary>The band that holds the column, or null.</summary>
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand OwnerBand { get; set; }
+        public string FieldNameSortGroup { get; set; }
     }
 }

@@ -30,5 +30,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public int FixedLineWidth { get; set; }
         public bool SupportSorting { get; set; }
         public event global::System.EventHandler StartGrouping;
+        public event global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventHandler CustomDrawBandHeader;
     }
 }

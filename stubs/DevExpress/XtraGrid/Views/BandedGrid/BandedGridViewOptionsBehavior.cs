@@ -6,5 +6,9 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool Editable { get; set; }
         public bool AutoPopulateColumns { get; set; }
         public global::DevExpress.Data.CacheRowValuesMode CacheValuesOnRowUpdating { get; set; }
+        public global::DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }
+        public bool FocusLeaveOnTab { get; set; }
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
+        public bool ReadOnly { get; set; }
     }
 }

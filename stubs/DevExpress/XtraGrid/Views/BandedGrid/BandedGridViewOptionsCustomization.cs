@@ -8,5 +8,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool AllowColumnResizing { get; set; }
         public bool AllowColumnMoving { get; set; }
         public bool AllowSort { get; set; }
+        public bool AllowBandMoving { get; set; } = true;
+        public bool AllowChangeColumnParent { get; set; }
+        public bool AllowQuickHideColumns { get; set; } = true;
     }
 }

@@ -4,5 +4,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsClipboard
     {
         public global::DevExpress.Utils.DefaultBoolean CopyColumnHeaders { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean AllowCopy { get; set; }
     }
 }

@@ -169,5 +169,41 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FixedLineWidth { get; set; }
         public void RefreshRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => GridControl?.ShowRows();
         public int HorzScrollStep { get; set; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridOptionsLayout gridOptionsLayoutValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsLayout OptionsLayout { get => gridOptionsLayoutValue ?? (gridOptionsLayoutValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsLayout()); set => gridOptionsLayoutValue = value; }
+        public event System.EventHandler EndGrouping;
+        protected void RaiseEndGrouping() { EndGrouping?.Invoke(this, System.EventArgs.Empty); }
+        public event System.EventHandler RowCountChanged;
+        protected void RaiseRowCountChanged() { RowCountChanged?.Invoke(this, System.EventArgs.Empty); }
+        /// <summary>Horizontal scroll position in pixels.</summary>
+        public int LeftCoord { get; set; }
+        /// <summary>The window that holds the grid, for message boxes.</summary>
+        public System.Windows.Forms.IWin32Window GetOwnerWindow() { return GridControl?.FindForm(); }
+        /// <summary>Focuses the given row.</summary>
+        public void SetFocusedRow(int rowHandle) { FocusedRowHandle = rowHandle; }
+        /// <summary>Adds a new row to the bound list (a new item of the list's element type) and focuses it.</summary>
+        public void AddNewRow()
+        {
+            if (GridControl?.DataSource is System.ComponentModel.IBindingList bindingList && bindingList.AllowNew)
+            {
+                bindingList.AddNew();
+                FocusedRowHandle = bindingList.Count - 1;
+                RaiseRowCountChanged();
+            }
+        }
+        /// <summary>Removes the selected rows from the bound list.</summary>
+        public void DeleteSelectedRows()
+        {
+            var rows = GetSelectedRows();
+            if (rows == null || !(GridControl?.DataSource is System.Collections.IList list)) return;
+            foreach (var row in System.Linq.Enumerable.OrderByDescending(rows, r => r))
+                if (row >= 0 && row < list.Count) list.RemoveAt(row);
+            RaiseRowCountChanged();
+        }
+        /// <summary>The text editor of the find panel.</summary>
+        private global::DevExpress.XtraEditors.TextEdit findTextEditorValue;
+        public global::DevExpress.XtraEditors.TextEdit FindTextEditor => findTextEditorValue ?? (findTextEditorValue = new global::DevExpress.XtraEditors.TextEdit());
+        /// <summary>The text the column shows for the value.</summary>
+        public string GetDisplayTextByColumnValue(global::DevExpress.XtraGrid.Columns.GridColumn column, object value) { return value == null ? string.Empty : System.Convert.ToString(value); }
     }
 }

@@ -80,6 +80,19 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     }
 
     /// <summary>
+    /// True for the drawn cell of the given column (any cell when no column is given) when the
+    /// item shown in it is deleted.
+    /// </summary>
+    public static bool NeedStrikeOut (this RowCellCustomDrawEventArgs e, IDeletable entity, GridColumn column = null) {
+      return (column == null || e.Column == column) && entity != null && entity.Deleted;
+    }
+
+    public static void StrikeOutIf (this RowCellCustomDrawEventArgs e, bool strikeOut) {
+      if (strikeOut)
+        e.Appearance.Font = new Font(e.Appearance.Font ?? System.Windows.Forms.Control.DefaultFont, (e.Appearance.Font ?? System.Windows.Forms.Control.DefaultFont).Style | FontStyle.Strikeout);
+    }
+
+    /// <summary>
     /// The look of a supplier the current user may not see.
     /// </summary>
     public static void SetInvisibleSupplier (AppearanceObject appearance) {

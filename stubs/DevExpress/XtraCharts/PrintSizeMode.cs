@@ -1,9 +1,10 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
-namespace DevExpress.XtraCharts
+namespace DevExpress.XtraCharts.Printing
 {
-    public enum Printing
+    public enum PrintSizeMode
     {
-        PrintSizeMode,
+        None,
         Stretch,
+        Zoom,
     }
 }
