@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
 using Brarovo.Common.Collections;
 using Brarovo.Data;
 using Brarovo.Framework.Common;

@@ -42,12 +42,12 @@ namespace Brarovo.UI.PaymentSchedule
 
             completionCounteragent.Properties.DataModel = BrarovoCompletionModels.INSTANCE.CreateAnyCounteragent(false, null);
             comboDepartment.AvailableTypes = new List<Type> { typeof(DepartmentEntity) };
-            comboDepartment.SetOneDepartmentReadOnlyMode(readOnly: true);
+            comboDepartment.SetOneDepartmentReadOnlyMode(true);
             comboDepartment.MultiCheck = false;
             completionWriteoffAccount.Properties.DataModel =
-                PaymentDialogsHelper.CreateAccountCompletionModel(isOutgoingPayment: true);
+                PaymentDialogsHelper.CreateAccountCompletionModel(true);
             completionExpenseAccount.Properties.DataModel =
-                PaymentDialogsHelper.CreateAccountCompletionModel(isOutgoingPayment: false);
+                PaymentDialogsHelper.CreateAccountCompletionModel(false);
             completionCashFlowCategory.Properties.DataModel =
                 BrarovoCompletionModels.INSTANCE.CreateCashFlowCategoriesIncludingBlank();
             completionConception.Properties.DataModel = BrarovoCompletionModels.INSTANCE.CreateAllConceptions();

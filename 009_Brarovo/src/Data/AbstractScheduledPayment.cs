@@ -55,9 +55,11 @@ namespace Brarovo.Data
             set { conception = value; }
         }
 
-        public object Copy()
+        public AbstractScheduledPayment Copy()
         {
-            return default(object);
+            var copy = (AbstractScheduledPayment)MemberwiseClone();
+            copy.invalidFields = new HashSet<string>(invalidFields);
+            return copy;
         }
 
         public User Counteragent
@@ -84,9 +86,39 @@ namespace Brarovo.Data
             set { expenseAccount = value; }
         }
 
+        /// <summary>
+        /// Names of the properties the last <see cref="Validate"/> found unfilled.
+        /// </summary>
+        private HashSet<string> invalidFields = new HashSet<string>();
+
+        /// <summary>
+        /// True when the last <see cref="Validate"/> found a field that a payment needs before it
+        /// can be paid: both accounts, the department, the due date and a positive sum.
+        /// </summary>
         public bool IsInvalid()
         {
-            return default(bool);
+            return invalidFields.Count > 0;
+        }
+
+        /// <summary>
+        /// True when the last <see cref="Validate"/> found this property unfilled.
+        /// </summary>
+        public bool IsInvalid(string fieldName)
+        {
+            return fieldName != null && invalidFields.Contains(fieldName);
+        }
+
+        /// <summary>
+        /// Checks the fields a payment needs before it is paid and remembers the unfilled ones.
+        /// </summary>
+        public void Validate()
+        {
+            invalidFields.Clear();
+            if (writeoffAccount == null) invalidFields.Add("WriteoffAccount");
+            if (expenseAccount == null) invalidFields.Add("ExpenseAccount");
+            if (department == null) invalidFields.Add("Department");
+            if (dueDate == DateTime.MinValue) invalidFields.Add("DueDate");
+            if (sum <= 0) invalidFields.Add("Sum");
         }
 
         public string Name

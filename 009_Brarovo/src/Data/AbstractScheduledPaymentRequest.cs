@@ -55,7 +55,9 @@ namespace Brarovo.Data
 
         public AbstractScheduledPaymentRequest Copy()
         {
-            return default(AbstractScheduledPaymentRequest);
+            var copy = (AbstractScheduledPaymentRequest)MemberwiseClone();
+            copy.departments = departments == null ? null : new HashSet<DepartmentEntity>(departments);
+            return copy;
         }
 
         public User Counteragent

@@ -21,7 +21,7 @@ namespace Brarovo.Data
 
         private Guid? documentId;
 
-        private Department department;
+        private DepartmentEntity department;
 
         private DateTime date;
 
@@ -51,7 +51,7 @@ namespace Brarovo.Data
             set { date = value; }
         }
 
-        public Department Department
+        public DepartmentEntity Department
         {
             get { return department; }
             set { department = value; }

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("ChangePaymentStatusResult")]
-    public class ChangePaymentStatusResult
+    public class ChangePaymentStatusResult : OperationResult
     {
         public ChangePaymentStatusResult()
         {

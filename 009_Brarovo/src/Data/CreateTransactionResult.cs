@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("CreateTransactionResult")]
-    public class CreateTransactionResult
+    public class CreateTransactionResult : OperationResult
     {
         public CreateTransactionResult()
         {

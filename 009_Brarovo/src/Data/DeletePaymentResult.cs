@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("DeletePaymentResult")]
-    public class DeletePaymentResult
+    public class DeletePaymentResult : OperationResult
     {
         public DeletePaymentResult()
         {

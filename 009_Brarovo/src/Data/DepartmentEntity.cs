@@ -23,8 +23,6 @@ namespace Brarovo.Data
 
         private OperationalDaySettings operationalDaySettings;
 
-        private EgaisConnectionsSettings isАvailableEgaisConnectionsSettings;
-
         private bool isAssignedToCurrentUser;
 
         private EgaisConnectionsSettings egaisConnectionsSettings;
@@ -187,10 +185,12 @@ namespace Brarovo.Data
             return default(bool);
         }
 
-        public EgaisConnectionsSettings IsАvailableEgaisConnectionsSettings
+        /// <summary>
+        /// True when the department has its EGAIS terminal connection settings.
+        /// </summary>
+        public bool IsАvailableEgaisConnectionsSettings
         {
-            get { return isАvailableEgaisConnectionsSettings; }
-            set { isАvailableEgaisConnectionsSettings = value; }
+            get { return egaisConnectionsSettings != null; }
         }
 
         public OperationalDaySettings OperationalDaySettings

@@ -5,18 +5,10 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("GeneratePaymentsResult")]
-    public class GeneratePaymentsResult
+    public class GeneratePaymentsResult : OperationResult
     {
-        private object errors;
-
         public GeneratePaymentsResult()
         {
-        }
-
-        public object Errors
-        {
-            get { return errors; }
-            set { errors = value; }
         }
     }
 }

@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("OperationResult")]
     public class OperationResult
     {
-        private object errors;
+        private List<string> errors = new List<string>();
 
         public OperationResult()
         {
         }
 
-        public object Errors
+        public List<string> Errors
         {
             get { return errors; }
             set { errors = value; }

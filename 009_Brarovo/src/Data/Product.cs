@@ -249,8 +249,8 @@ namespace Brarovo.Data
         }
 
 
-        // Защищенный конструктор только для ORM.
-        protected Product()
+        // An empty product; the caller sets the id and the rest (the ORM and the product editors).
+        public Product()
         {
         }
 

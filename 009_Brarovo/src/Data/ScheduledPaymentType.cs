@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         public static readonly ScheduledPaymentType SCHEDULED_INCOMING_PAYMENT = new ScheduledPaymentType("SCHEDULED_INCOMING_PAYMENT");
         public static readonly ScheduledPaymentType SCHEDULED_OUTGOING_PAYMENT = new ScheduledPaymentType("SCHEDULED_OUTGOING_PAYMENT");
-        public static readonly ScheduledPaymentType VALUES = new ScheduledPaymentType("VALUES");
+        public static readonly IList<ScheduledPaymentType> VALUES = new[] { SCHEDULED_INCOMING_PAYMENT, SCHEDULED_OUTGOING_PAYMENT };
 
         private readonly string name;
 

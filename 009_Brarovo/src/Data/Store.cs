@@ -51,9 +51,10 @@ namespace Brarovo.Data
             set { departmentEntity = value; }
         }
 
-        public PersistedEntity GetDepartment()
+        /// <summary>The department the store belongs to (null when it hangs on another corporation object).</summary>
+        public Department GetDepartment()
         {
-            return departmentEntity;
+            return departmentEntity as Department;
         }
 
         public DepartmentEntity GetDepartmentEntity()

@@ -213,7 +213,7 @@ namespace Brarovo.UI.Egais.Balances
 				// organisation checks. A false return therefore leaves an empty grid.
 				this.records.Clear();
 				EgaisDocumentHelper.UpdateEgaisEntities();
-				CollectionHelper.Set<EgaisProductInfo, EgaisProductInfo>(this.egaisProducts, EgaisDocumentHelper.GetEgaisNomenclature());
+				CollectionHelper.Set(this.egaisProducts, EgaisDocumentHelper.GetEgaisNomenclature());
 				DateTime? dateTime = this.dateEditFrom.EditValue as DateTime?;
 				string fsRarId = this.egaisFsRarIdComboBox.FsRarId;
 				if (!dateTime.HasValue)
@@ -258,7 +258,7 @@ namespace Brarovo.UI.Egais.Balances
 			AsyncCallHelper<EgaisMarkStateUpdate> asyncCallHelper = new AsyncCallHelper<EgaisMarkStateUpdate>();
 			if (asyncCallHelper.Call(egaisMarkStateUpdate))
 			{
-				CollectionHelper.Set<EgaisMarkState, EgaisMarkState>(this.markStates, asyncCallHelper.Value.MarkStates);
+				CollectionHelper.Set(this.markStates, asyncCallHelper.Value.MarkStates);
 			}
 			else
 			{

@@ -4,7 +4,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
-
+    using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
 

@@ -321,7 +321,7 @@ namespace Brarovo.UI.Egais.Invoices
 			{
 				// The measure-unit container always comes first, ahead of the product's
 				// non-deleted containers.
-				containers.Add(Container.GetMeasureUnitContainer(record.Product.MainUnit));
+				containers.Add(Brarovo.Data.Container.GetMeasureUnitContainer(record.Product.MainUnit));
 				containers.AddRange(record.Product.NonDeletedContainers);
 			}
 
@@ -338,7 +338,7 @@ namespace Brarovo.UI.Egais.Invoices
 			// Prefers a container whose count equals the EGAIS capacity. If none matches, or the
 			// capacity is null, it falls back to the main measure unit.
 			var suitableContainer = record.Product.NonDeletedContainers.FirstOrDefault(c => c.Count == egaisCapacity);
-			return suitableContainer ?? Container.GetMeasureUnitContainer(record.Product.MainUnit);
+			return suitableContainer ?? Brarovo.Data.Container.GetMeasureUnitContainer(record.Product.MainUnit);
 		}
 
 		/// <summary>

@@ -259,7 +259,7 @@ namespace Brarovo.UI.Egais.Invoices
                 // The empty new-item row gets a stub editor for capacity, so capacity cannot be
                 // typed before a product is chosen; every other row uses the normal capacity
                 // editor.
-                var isNewRow = e.RowHandle == GridControl.NewItemRowHandle;
+                var isNewRow = e.RowHandle == DevExpress.XtraGrid.GridControl.NewItemRowHandle;
                 e.RepositoryItem = isNewRow && IsEmptyRow(e.RowHandle) ? repositoryItemStub : repositoryItemEditCapacity;
             }
         }

@@ -736,7 +736,7 @@ namespace Brarovo.UI.Egais.Invoices
             buttonsPanelControl.ButtonExitWithoutSave.Type = Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl.ButtonType.ExitWithoutSave;
             buttonsPanelControl.ButtonExitWithoutSave.Visible = true;
             buttonsPanelControl.ButtonOk.Enabled = false;
-            buttonsPanelControl.ButtonOk.Type = Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl.ButtonType.OK;
+            buttonsPanelControl.ButtonOk.Type = Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl.ButtonType.Ok;
             buttonsPanelControl.ButtonOk.Visible = false;
             buttonsPanelControl.ButtonRefresh.Enabled = true;
             buttonsPanelControl.ButtonRefresh.Type = Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl.ButtonType.Refresh;

@@ -55,7 +55,7 @@ namespace Brarovo.UI.Egais.Queries
 		{
 			InitializeComponent();
 
-			if (VsHelper.IsDesigntime)
+			if (Brarovo.Common.VsHelper.IsDesigntime)
 			{
 			    return;
 			}

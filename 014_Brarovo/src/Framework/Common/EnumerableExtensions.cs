@@ -151,6 +151,14 @@ namespace Brarovo.Framework.Common
             return items.OrderBy(item => NameLocalOf(item), StringComparer.CurrentCultureIgnoreCase).ToList();
         }
 
+        /// <summary>
+        /// Items sorted by their local name only, whatever conception they belong to.
+        /// </summary>
+        public static List<T> OrderByNameLocalNoConceptionAware<T>(this IEnumerable<T> items)
+        {
+            return items.OrderByNameLocal();
+        }
+
         private static string NameLocalOf(object item)
         {
             var property = item == null ? null : item.GetType().GetProperty("NameLocal");

@@ -7,6 +7,14 @@ namespace Brarovo.Framework.Common
     /// </summary>
     public static class ObjectExtensions
     {
+        /// <summary>
+        /// True when the value equals the first value or one of the others.
+        /// </summary>
+        public static bool In<T>(this T value, T first, T[] others)
+        {
+            return Equals(value, first) || (others != null && System.Array.IndexOf(others, value) >= 0);
+        }
+
         public static bool In<T>(this T value, params T[] values)
         {
             return values.Contains(value);

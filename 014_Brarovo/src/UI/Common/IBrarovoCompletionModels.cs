@@ -132,7 +132,7 @@ namespace Brarovo.UI.Common {
     /// <summary>
     /// includeDeleted controls whether deleted payment types are listed.
     /// </summary>
-    PaymentTypeCompletionModel CreatePaymentTypes(PaymentGroup group, bool includeDeleted);
+    PaymentTypeCompletionModel CreatePaymentTypes(PaymentGroup group = null, bool includeDeleted = false);
     ProductGroupCompletionModel CreateProductGroup();
     ProductGroupCompletionModel CreateProductGroupWithNull();
     /// <summary>

@@ -15,6 +15,10 @@ namespace DevExpress.XtraEditors.Controls
         public object Value { get; set; }
         public global::System.Windows.Forms.CheckState CheckState { get; set; }
         public CheckedListBoxItem() { }
+        public CheckedListBoxItem(object value, bool isChecked)
+            : this(value, isChecked ? global::System.Windows.Forms.CheckState.Checked : global::System.Windows.Forms.CheckState.Unchecked)
+        {
+        }
         public CheckedListBoxItem(object cashItem, global::System.Windows.Forms.CheckState checkState)
         {
             Value = cashItem;

@@ -3,6 +3,21 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class CheckedListBoxItemCollection : System.Collections.Generic.List<DevExpress.XtraEditors.Controls.CheckedListBoxItem>
     {
-        public object GetCheckedValues() { return default; }
+        /// <summary>The values of the checked items, in list order.</summary>
+        public System.Collections.Generic.List<object> GetCheckedValues()
+        {
+            return ConvertAll(item => item).FindAll(item => item.CheckState == System.Windows.Forms.CheckState.Checked).ConvertAll(item => item.Value);
+        }
+
+        /// <summary>Adds a value as an unchecked item (an item itself is added as it is).</summary>
+        public void Add(object value)
+        {
+            base.Add(value as DevExpress.XtraEditors.Controls.CheckedListBoxItem ?? new DevExpress.XtraEditors.Controls.CheckedListBoxItem(value));
+        }
+
+        public void Add(object value, bool isChecked)
+        {
+            base.Add(new DevExpress.XtraEditors.Controls.CheckedListBoxItem(value, isChecked));
+        }
     }
 }

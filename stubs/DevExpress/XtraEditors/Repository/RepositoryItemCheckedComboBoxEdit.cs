@@ -16,7 +16,7 @@ namespace DevExpress.XtraEditors.Repository
         public int DropDownRows { get; set; }
         public bool IncrementalSearch { get; set; }
         public bool ShowButtons { get; set; }
-        public System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.CheckedListBoxItem> GetItems() { return default; }
+        public global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection GetItems() => Items;
         public string SelectAllItemCaption { get; set; }
         public global::DevExpress.XtraEditors.Repository.EditValueTypeCollection EditValueType { get; set; }
         public bool SynchronizeEditValueWithCheckedItems { get; set; } = true;

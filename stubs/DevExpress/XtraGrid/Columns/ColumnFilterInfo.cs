@@ -45,5 +45,14 @@ namespace DevExpress.XtraGrid.Columns
             if (value is string || value is System.Enum || !(value is System.IConvertible)) return "'" + System.Convert.ToString(value).Replace("'", "''") + "'";
             return System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
+
+        /// <summary>A filter given as a criteria operator.</summary>
+        public ColumnFilterInfo(global::DevExpress.Data.Filtering.CriteriaOperator filterCriteria)
+            : this(filterCriteria == null ? string.Empty : filterCriteria.ToString())
+        {
+            FilterCriteria = filterCriteria;
+        }
+
+        public global::DevExpress.Data.Filtering.CriteriaOperator FilterCriteria { get; private set; }
     }
 }

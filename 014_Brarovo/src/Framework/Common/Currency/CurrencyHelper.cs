@@ -188,7 +188,7 @@ namespace Brarovo.Framework.Common.Currency
         /// The text of a sum for printed documents: the number followed by the currency names of
         /// its whole and fractional parts ("1 234 р. 50 коп.").
         /// </summary>
-        public static string CreateCurrencyStr(decimal sum)
+        public static string CreateCurrencyStr(this decimal sum)
         {
             var currency = Currency;
             var rounded = MoneyPrecisionMoneyRound(sum);

@@ -9,6 +9,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public object Bounds { get; set; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfo infoValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfo Info { get => infoValue ?? (infoValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandHeaderCustomDrawEventArgsInfo()); set => infoValue = value; }
-        public object Band { get; set; }
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand Band { get; set; }
     }
 }

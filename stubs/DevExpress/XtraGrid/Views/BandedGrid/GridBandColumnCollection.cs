@@ -3,5 +3,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     public class GridBandColumnCollection : global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnCollection
     {
+        public new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn this[int index] { get => (global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn)base[index]; set => base[index] = value; }
     }
 }

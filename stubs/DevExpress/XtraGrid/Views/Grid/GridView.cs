@@ -9,12 +9,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool IsGroupRow(int rowHandle) { return default; }
         public void Focus() { }
         public object DataSource { get; set; }
-        public object GetNextVisibleRow(int curRowHandle) { return default; }
+        public new int GetNextVisibleRow(int visibleIndex) => visibleIndex + 1 < RowCount ? visibleIndex + 1 : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point point) { return default; }
         public System.Collections.Generic.List<object> GetChildRowsInGroup<T0>(int visibleRowHandle) { return default; }
         public bool GetRowExpanded(int visibleRowHandle) { return default; }
-        public int GetVisibleRowHandle(int i) { return default; }
+        public int GetVisibleRowHandle(int i) => i >= 0 && i < RowCount ? i : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
         public event System.EventHandler HiddenEditor;
         public string GroupPanelText { get; set; }
         public int GetParentRowHandle(int rowHandle) { return global::DevExpress.XtraGrid.GridControl.InvalidRowHandle; }
@@ -58,7 +58,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.Utils.ImageCollection Images { get; set; }
         public void AddElementVisibleFilter() { }
         public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public global::DevExpress.XtraEditors.CheckEdit ActiveEditor { get; set; }
+        public global::DevExpress.XtraEditors.BaseEdit ActiveEditor { get; set; }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewDataController dataControllerValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController { View = this }); set => dataControllerValue = value; }
         public void EndSelection() { }
@@ -140,7 +140,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard OptionsClipboard { get => optionsClipboardValue ?? (optionsClipboardValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard()); set => optionsClipboardValue = value; }
         public void InvalidateRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
         public void RefreshRow(int focusedRowHandle) { }
-        public int GetVisibleIndex(int focusedRowHandle) { return default; }
+        public int GetVisibleIndex(int focusedRowHandle) => focusedRowHandle >= 0 && focusedRowHandle < RowCount ? focusedRowHandle : -1;
         public event DevExpress.XtraGrid.Views.Base.LayoutAllowEventHandler BeforeLoadLayout;
         public event DevExpress.XtraGrid.Views.Base.ColumnEventHandler ColumnWidthChanged;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get; set; }
@@ -205,5 +205,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraEditors.TextEdit FindTextEditor => findTextEditorValue ?? (findTextEditorValue = new global::DevExpress.XtraEditors.TextEdit());
         /// <summary>The text the column shows for the value.</summary>
         public string GetDisplayTextByColumnValue(global::DevExpress.XtraGrid.Columns.GridColumn column, object value) { return value == null ? string.Empty : System.Convert.ToString(value); }
+        /// <summary>The text of the find panel.</summary>
+        public string FindFilterText { get; set; }
+        /// <summary>Sets the find panel text that filters the rows.</summary>
+        public void ApplyFindFilter(string text) { FindFilterText = text; }
     }
 }
