@@ -9,9 +9,9 @@ namespace Brarovo.Data
     {
         private Account suppliersAccount;
 
-        private object salaryExpense;
+        private Account salaryExpense;
 
-        private object revenuesWithoutDiscountsAccount;
+        private Account revenuesWithoutDiscountsAccount;
 
         private Account revenuesAccount;
 
@@ -19,7 +19,7 @@ namespace Brarovo.Data
 
         private Account otherIncome;
 
-        private object employeesFreeFood;
+        private Account employeesFreeFood;
 
         private Account employeeCurrentLiabilities;
 
@@ -65,7 +65,7 @@ namespace Brarovo.Data
             set { employeeCurrentLiabilities = value; }
         }
 
-        public object EmployeesFreeFood
+        public Account EmployeesFreeFood
         {
             get { return employeesFreeFood; }
             set { employeesFreeFood = value; }
@@ -89,13 +89,13 @@ namespace Brarovo.Data
             set { revenuesAccount = value; }
         }
 
-        public object RevenuesWithoutDiscountsAccount
+        public Account RevenuesWithoutDiscountsAccount
         {
             get { return revenuesWithoutDiscountsAccount; }
             set { revenuesWithoutDiscountsAccount = value; }
         }
 
-        public object SalaryExpense
+        public Account SalaryExpense
         {
             get { return salaryExpense; }
             set { salaryExpense = value; }

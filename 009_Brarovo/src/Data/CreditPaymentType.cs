@@ -15,9 +15,9 @@ namespace Brarovo.Data
 
         private bool deliveryNumberIsSuffix;
 
-        private object authByEmployee;
+        private bool authByEmployee;
 
-        private object authByCounteragent;
+        private bool authByCounteragent;
 
         // Защищенный конструктор только для ORM.
         protected CreditPaymentType()
@@ -33,13 +33,13 @@ namespace Brarovo.Data
         {
         }
 
-        public object AuthByCounteragent
+        public bool AuthByCounteragent
         {
             get { return authByCounteragent; }
             set { authByCounteragent = value; }
         }
 
-        public object AuthByEmployee
+        public bool AuthByEmployee
         {
             get { return authByEmployee; }
             set { authByEmployee = value; }

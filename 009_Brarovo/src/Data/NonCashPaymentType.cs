@@ -19,15 +19,15 @@ namespace Brarovo.Data
 
         private PaymentSystem paymentSystem;
 
-        private object nominal;
+        private decimal? nominal;
 
-        private string hoistCanEditRoomNumber;
+        private bool hoistCanEditRoomNumber;
 
         private bool fiscalizeZeroBill;
 
         private bool fiscalizeAsDiscount;
 
-        private object epitomePrepaidOnly;
+        private bool epitomePrepaidOnly;
 
         private int epitomeOutletNumber;
 
@@ -107,7 +107,7 @@ namespace Brarovo.Data
             set { epitomeOutletNumber = value; }
         }
 
-        public object EpitomePrepaidOnly
+        public bool EpitomePrepaidOnly
         {
             get { return epitomePrepaidOnly; }
             set { epitomePrepaidOnly = value; }
@@ -130,13 +130,13 @@ namespace Brarovo.Data
             return default(string);
         }
 
-        public string HoistCanEditRoomNumber
+        public bool HoistCanEditRoomNumber
         {
             get { return hoistCanEditRoomNumber; }
             set { hoistCanEditRoomNumber = value; }
         }
 
-        public object Nominal
+        public decimal? Nominal
         {
             get { return nominal; }
             set { nominal = value; }

@@ -8,7 +8,7 @@ namespace Brarovo.Data
     public class PaymentAuthorizationType
     {
         public static readonly PaymentAuthorizationType EMPLOYEE = new PaymentAuthorizationType("EMPLOYEE");
-        public static readonly PaymentAuthorizationType VALUES = new PaymentAuthorizationType("VALUES");
+        public static readonly IList<PaymentAuthorizationType> VALUES = new[] { EMPLOYEE };
 
         private readonly string name;
 
@@ -24,7 +24,7 @@ namespace Brarovo.Data
 
         public string GetLocalName()
         {
-            return default(string);
+            return name;
         }
     }
 }

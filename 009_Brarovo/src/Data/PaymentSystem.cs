@@ -48,5 +48,42 @@ namespace Brarovo.Data
             get { return replenishProduct; }
             set { replenishProduct = value; }
         }
+    
+        private LocalizableValue friendlyName;
+
+        private decimal? ndsPercent;
+
+        private Account account;
+
+        /// <summary>The name of the system shown to the user.</summary>
+        public LocalizableValue FriendlyName
+        {
+            get { return friendlyName ?? new LocalizableValue(NameLocal); }
+            set { friendlyName = value; }
+        }
+
+        /// <summary>The VAT percent of the payments through the system; null when it is not set.</summary>
+        public decimal? NdsPercent
+        {
+            get { return ndsPercent; }
+            set { ndsPercent = value; }
+        }
+
+        /// <summary>The account the payments through the system go to.</summary>
+        public Account Account
+        {
+            get { return account; }
+            set { account = value; }
+        }
+
+        public bool IsBraratroNet
+        {
+            get { return NameLocal == PaymentSystemNames.BraratroNet; }
+        }
+
+        public bool IsMidaRex1
+        {
+            get { return NameLocal == PaymentSystemNames.MidaRex1; }
+        }
     }
 }

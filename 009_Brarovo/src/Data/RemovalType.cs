@@ -107,9 +107,10 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
+        /// <summary>The name in the user's language; the name itself when no translation is kept.</summary>
         public string NameLocal
         {
-            get { return nameLocal; }
+            get { return nameLocal ?? name; }
             set { nameLocal = value; }
         }
 

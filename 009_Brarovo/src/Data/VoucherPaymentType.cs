@@ -4,31 +4,21 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// A voucher: a non-cash payment of a fixed nominal, optionally valid only for chosen
+    /// products and product groups.
+    /// </summary>
     [DataClass("VoucherPaymentType")]
-    public class VoucherPaymentType : PaymentType
+    public class VoucherPaymentType : NonCashPaymentType
     {
-        private object revenueAccount;
-
-        private object replaceDiscount;
-
-        private object productsAndGroups;
-
-        private bool proccessAsDiscount;
-
-        private decimal nominal;
+        private List<ProductTreeEntity> productsAndGroups = new List<ProductTreeEntity>();
 
         private bool isAmountNominal;
 
-        private object fiscalizeZeroBill;
+        private bool applyToSelectedProductsAndGroupsOnly;
 
-        private bool fiscalizeAsDiscount;
-
-        private bool canDisplayChange;
-
-        private object applyToSelectedProductsAndGroupsOnly;
-
-        // Защищенный конструктор только для ORM.
-        protected VoucherPaymentType()
+        // An empty voucher; the caller sets the id and the rest (the ORM and the reference loaders).
+        public VoucherPaymentType()
         {
         }
 
@@ -37,32 +27,19 @@ namespace Brarovo.Data
         {
         }
 
-        public VoucherPaymentType(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7)
+        /// <summary>
+        /// The flags, text, group, processing and system are those of a non-cash payment type, in
+        /// the same order.
+        /// </summary>
+        public VoucherPaymentType(Guid id, LocalizableValue name, bool allowOverpayment, string cashDrawerName, bool allowWithdraw, PaymentGroup paymentGroup, PaymentProcessingType paymentProcessingType, PaymentSystem paymentSystem)
+            : base(id, name, allowOverpayment, cashDrawerName, allowWithdraw, paymentGroup, paymentProcessingType, paymentSystem)
         {
         }
 
-        public object ApplyToSelectedProductsAndGroupsOnly
+        public bool ApplyToSelectedProductsAndGroupsOnly
         {
             get { return applyToSelectedProductsAndGroupsOnly; }
             set { applyToSelectedProductsAndGroupsOnly = value; }
-        }
-
-        public bool CanDisplayChange
-        {
-            get { return canDisplayChange; }
-            set { canDisplayChange = value; }
-        }
-
-        public bool FiscalizeAsDiscount
-        {
-            get { return fiscalizeAsDiscount; }
-            set { fiscalizeAsDiscount = value; }
-        }
-
-        public object FiscalizeZeroBill
-        {
-            get { return fiscalizeZeroBill; }
-            set { fiscalizeZeroBill = value; }
         }
 
         public bool IsAmountNominal
@@ -71,34 +48,13 @@ namespace Brarovo.Data
             set { isAmountNominal = value; }
         }
 
-        public decimal Nominal
-        {
-            get { return nominal; }
-            set { nominal = value; }
-        }
-
-        public bool ProccessAsDiscount
-        {
-            get { return proccessAsDiscount; }
-            set { proccessAsDiscount = value; }
-        }
-
-        public object ProductsAndGroups
+        /// <summary>
+        /// The products and product groups the voucher pays for.
+        /// </summary>
+        public List<ProductTreeEntity> ProductsAndGroups
         {
             get { return productsAndGroups; }
             set { productsAndGroups = value; }
-        }
-
-        public object ReplaceDiscount
-        {
-            get { return replaceDiscount; }
-            set { replaceDiscount = value; }
-        }
-
-        public object RevenueAccount
-        {
-            get { return revenueAccount; }
-            set { revenueAccount = value; }
         }
     }
 }

@@ -7,11 +7,11 @@ namespace Brarovo.Data
     [DataClass("WriteoffPaymentType")]
     public class WriteoffPaymentType : PaymentType
     {
-        private int limit;
+        private int? limit;
 
-        private bool isReasonRequired;
+        private bool? isReasonRequired;
 
-        private bool isAuthRequired;
+        private bool? isAuthRequired;
 
         private DocumentType documentType;
 
@@ -59,19 +59,19 @@ namespace Brarovo.Data
             set { documentType = value; }
         }
 
-        public bool IsAuthRequired
+        public bool? IsAuthRequired
         {
             get { return isAuthRequired; }
             set { isAuthRequired = value; }
         }
 
-        public bool IsReasonRequired
+        public bool? IsReasonRequired
         {
             get { return isReasonRequired; }
             set { isReasonRequired = value; }
         }
 
-        public int Limit
+        public int? Limit
         {
             get { return limit; }
             set { limit = value; }
