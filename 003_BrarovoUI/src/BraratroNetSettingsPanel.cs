@@ -15,6 +15,7 @@ using Brarovo.UI.Properties;
 using braratroNet.Service.Contracts.Front;
 using braratroNet.Service.Contracts.Front.Data;
 using Brarovo.Framework.Src.WcfCommon;
+using IBraratroNetService = braratroNet.Service.Contracts.Front.IBraratroNetService;
 
 namespace Brarovo.UI
 {

@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 
 using Brarovo.BackApi.Core.BackgroundTask.Extensions;
 using Brarovo.UI.Common.Helpers;
-
+using Brarovo.UI.Common;
 namespace Brarovo.UI.MidaRex
 {
     public partial class MidaRex1DiagnosticsControl : XtraUserControl

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Front.Common.Sorting;
-
+using Brarovo.Common;
 using Brarovo.UI.Common.EditRecords;
 using Brarovo.UI.Common.Instruments;
 

@@ -41,9 +41,9 @@ namespace Brarovo.Data
 			return createMidaRexDiscountCaller.CreateCall<DiscountCardType>(new object[] { discountName, textInCheque, applyBeforeExcludedVat });
 		}
 
-		public IServiceMethodCall<object> UpdateDiscountType(object discountType)
+		public IServiceMethodCall<DiscountServiceResult> UpdateDiscountType(object discountType)
 		{
-			return updateDiscountTypeCaller.CreateCall<object>(new object[] { discountType });
+			return updateDiscountTypeCaller.CreateCall<DiscountServiceResult>(new object[] { discountType });
 		}
 
 		public IServiceMethodCall<object> CreateOrUpdateDiscountPeriod(object discountPeriod)

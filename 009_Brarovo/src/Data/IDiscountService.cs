@@ -12,7 +12,7 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<DiscountCardType> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat);
 
-		IServiceMethodCall<object> UpdateDiscountType(object discountType);
+		IServiceMethodCall<DiscountServiceResult> UpdateDiscountType(object discountType);
 
 		IServiceMethodCall<object> CreateOrUpdateDiscountPeriod(object discountPeriod);
 

@@ -178,5 +178,40 @@ namespace Brarovo.Framework.Common
                     yield return below;
             }
         }
+    
+        /// <summary>
+        /// Pairs the items of both sequences by key: a pair for each matching key (the first
+        /// match on the second side), and a one-sided pair for each item without a match on the
+        /// other side; first-side items come first, in their order.
+        /// </summary>
+        public static IEnumerable<OuterJoinPair<TFirst, TSecond>> FullOuterJoin<TFirst, TSecond, TKey>(this IEnumerable<TFirst> first, IEnumerable<TSecond> second,
+                                                                                                         Func<TFirst, TKey> firstKey, Func<TSecond, TKey> secondKey)
+        {
+            var secondItems = second.ToList();
+            var matched = new HashSet<int>();
+            var result = new List<OuterJoinPair<TFirst, TSecond>>();
+            foreach (var item in first)
+            {
+                var key = firstKey(item);
+                var index = secondItems.FindIndex(other => Equals(secondKey(other), key));
+                if (index >= 0)
+                {
+                    matched.Add(index);
+                    result.Add(new OuterJoinPair<TFirst, TSecond>(new Optional<TFirst>(item), new Optional<TSecond>(secondItems[index])));
+                }
+                else
+                {
+                    result.Add(new OuterJoinPair<TFirst, TSecond>(new Optional<TFirst>(item), new Optional<TSecond>()));
+                }
+            }
+            for (var i = 0; i < secondItems.Count; i++)
+            {
+                if (!matched.Contains(i))
+                {
+                    result.Add(new OuterJoinPair<TFirst, TSecond>(new Optional<TFirst>(), new Optional<TSecond>(secondItems[i])));
+                }
+            }
+            return result;
+        }
     }
 }

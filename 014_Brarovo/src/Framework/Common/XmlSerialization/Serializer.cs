@@ -92,7 +92,7 @@ namespace Brarovo.Framework.Common.XmlSerialization
         /// <summary>
         /// A copy of the whole object graph: no object of the copy is shared with the original.
         /// </summary>
-        public static T DeepClone<T>(T obj)
+        public static T DeepClone<T>(this T obj)
         {
             if (obj == null)
             {
