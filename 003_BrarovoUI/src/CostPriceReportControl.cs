@@ -174,7 +174,7 @@ namespace Brarovo.UI
             {
                 return;
             }
-            StoreCommonInstance.INSTANCE.OpenDetailMoveReport(row.Product, null, periodControlPeriod.DateFrom, periodControlPeriod.DateTo);
+            StoreCommonInstance.INSTANCE.OpenDetailMoveReport(row.Product, (Store) null, periodControlPeriod.DateFrom, periodControlPeriod.DateTo);
         }
 
         private void barButtonExcel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -7,29 +7,29 @@ namespace Brarovo.Data
     [DataClass("CostPriceChangeItem")]
     public class CostPriceChangeItem
     {
-        private object salePriceOnDateTwo;
+        private decimal? salePriceOnDateTwo;
 
-        private object salePriceOnDateOne;
+        private decimal? salePriceOnDateOne;
 
         private Product product;
 
         private Department department;
 
-        private object costPriceOnDateTwo;
+        private EvaluableDecimalValue costPriceOnDateTwo;
 
-        private object costPriceOnDateOne;
+        private EvaluableDecimalValue costPriceOnDateOne;
 
         public CostPriceChangeItem()
         {
         }
 
-        public object CostPriceOnDateOne
+        public EvaluableDecimalValue CostPriceOnDateOne
         {
             get { return costPriceOnDateOne; }
             set { costPriceOnDateOne = value; }
         }
 
-        public object CostPriceOnDateTwo
+        public EvaluableDecimalValue CostPriceOnDateTwo
         {
             get { return costPriceOnDateTwo; }
             set { costPriceOnDateTwo = value; }
@@ -47,13 +47,13 @@ namespace Brarovo.Data
             set { product = value; }
         }
 
-        public object SalePriceOnDateOne
+        public decimal? SalePriceOnDateOne
         {
             get { return salePriceOnDateOne; }
             set { salePriceOnDateOne = value; }
         }
 
-        public object SalePriceOnDateTwo
+        public decimal? SalePriceOnDateTwo
         {
             get { return salePriceOnDateTwo; }
             set { salePriceOnDateTwo = value; }

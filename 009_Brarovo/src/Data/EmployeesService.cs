@@ -69,14 +69,14 @@ namespace Brarovo.Data
 			return getAllAttendanceEntriesCaller.CreateCall<List<AttendanceEntry>>(new object[] { from, to, flag });
 		}
 
-		public IServiceMethodCall<object> GetPaymentStrategiesForDepartment(DateTime dateTo, DepartmentEntity department)
+		public IServiceMethodCall<Dictionary<User, PaymentStrategy>> GetPaymentStrategiesForDepartment(DateTime dateTo, DepartmentEntity department)
 		{
-			return getPaymentStrategiesForDepartmentCaller.CreateCall<object>(new object[] { dateTo, department });
+			return getPaymentStrategiesForDepartmentCaller.CreateCall<Dictionary<User, PaymentStrategy>>(new object[] { dateTo, department });
 		}
 
-		public IServiceMethodCall<object> GetPaymentStrategies(DateTime date, ICollection<User> users)
+		public IServiceMethodCall<ICollection<PaymentStrategy>> GetPaymentStrategies(DateTime date, ICollection<User> users)
 		{
-			return getPaymentStrategiesCaller.CreateCall<object>(new object[] { date, users });
+			return getPaymentStrategiesCaller.CreateCall<ICollection<PaymentStrategy>>(new object[] { date, users });
 		}
 
 		public IServiceMethodCall<object> PostSalaryForListEmployees(Dictionary<User, decimal> userPays, DateTime payDate, DepartmentEntity departmentEntity)

@@ -12,9 +12,9 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<List<AttendanceEntry>> GetAllAttendanceEntries(DateTime? from, DateTime? to, bool flag);
 
-		IServiceMethodCall<object> GetPaymentStrategiesForDepartment(DateTime dateTo, DepartmentEntity department);
+		IServiceMethodCall<Dictionary<User, PaymentStrategy>> GetPaymentStrategiesForDepartment(DateTime dateTo, DepartmentEntity department);
 
-		IServiceMethodCall<object> GetPaymentStrategies(DateTime date, ICollection<User> users);
+		IServiceMethodCall<ICollection<PaymentStrategy>> GetPaymentStrategies(DateTime date, ICollection<User> users);
 
 		IServiceMethodCall<object> PostSalaryForListEmployees(Dictionary<User, decimal> userPays, DateTime payDate, DepartmentEntity departmentEntity);
 

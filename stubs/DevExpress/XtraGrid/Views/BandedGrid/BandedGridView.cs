@@ -22,8 +22,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsBehavior OptionsBehavior { get => optionsBehaviorValue ?? (optionsBehaviorValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsBehavior()); set => optionsBehaviorValue = value; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection bandsValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection Bands { get => bandsValue ?? (bandsValue = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection()); set => bandsValue = value; }
-        private global::DevExpress.Utils.AppearanceObject appearanceValue;
-        public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public int CalcColumnBestWidth(global::DevExpress.XtraGrid.Columns.GridColumn column) { return column.Width; }
         public bool IsValidDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }
         public new global::DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo CalcHitInfo(global::System.Drawing.Point point) { return new global::DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo(); }

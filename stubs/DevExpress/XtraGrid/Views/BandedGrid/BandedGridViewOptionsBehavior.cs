@@ -1,10 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
-    public class BandedGridViewOptionsBehavior
+    public class BandedGridViewOptionsBehavior : global::DevExpress.XtraGrid.Views.Grid.GridOptionsBehavior
     {
-        public bool Editable { get; set; }
-        public bool AutoPopulateColumns { get; set; }
-        public global::DevExpress.Data.CacheRowValuesMode CacheValuesOnRowUpdating { get; set; }
     }
 }

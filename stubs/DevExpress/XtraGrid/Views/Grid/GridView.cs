@@ -133,7 +133,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BeginDataUpdate() { }
         public void ShowEditor() { }
         public void HideEditor() { }
-        public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
         public bool IsValidDataRow(int rowHandle) => IsValidRowHandle(rowHandle) && !IsGroupRow(rowHandle);
         public string GetFocusedDisplayText() => FocusedColumn != null ? GetRowCellDisplayText(FocusedRowHandle, FocusedColumn) : string.Empty;
         private global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard optionsClipboardValue;
@@ -169,5 +168,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FixedLineWidth { get; set; }
         public void RefreshRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => GridControl?.ShowRows();
         public int HorzScrollStep { get; set; }
-    }
+            public string GroupFormat { get; set; }
+        public event global::DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler CustomColumnGroup;
+}
 }

@@ -99,5 +99,12 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     public static bool IsValidFocusedDataRow (this ColumnView view) {
       return view.IsValidRowHandle(view.FocusedRowHandle) && view.IsDataRow(view.FocusedRowHandle);
     }
+  
+    /// <summary>
+    /// Rewrites the group panel caption with the list of grouped columns.
+    /// </summary>
+    public static void UpdateGroupPanelText (this GridView view) {
+      BrarovoGrid.UpdateGroupPanelText(view);
+    }
   }
 }
