@@ -207,7 +207,7 @@ namespace Brarovo.UI
         private void SaveSelectedRoles()
         {
             selectedRoles = new List<object>();
-            selectedRoles.AddRange(listSelectorRole.SelectedData);
+            selectedRoles.AddRange(listSelectorRole.SelectedData.Cast<object>());
         }
 
         /// <summary>

@@ -28,6 +28,7 @@ using Brarovo.UI.Common.Controls.BrarovoGrid;
 using BrarovoGridExtentions = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridExtentions;
 using Brarovo.UI.Properties;
 using DevExpress.XtraGrid.Views.BandedGrid;
+using SummaryItemType = DevExpress.Data.SummaryItemType;
 
 namespace Brarovo.UI.PurchasesDeviationsReport
 {

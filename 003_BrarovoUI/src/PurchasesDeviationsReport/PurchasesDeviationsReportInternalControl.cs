@@ -203,7 +203,7 @@ namespace Brarovo.UI.PurchasesDeviationsReport
 			this.comboBoxDeviationFilter.Properties.Items.Clear();
 			OrderDeviationTypeNode orderDeviationTypeNode = new OrderDeviationTypeNode(Resources.OrderDeviationFilterAll);
 			this.comboBoxDeviationFilter.Properties.Items.Add(orderDeviationTypeNode);
-			OrderDeviationTypeNode orderDeviationTypeNode2 = new OrderDeviationTypeNode(Resources.OrderDeviationFilterDeviationsByAmount, new OrderDeviationType?(OrderDeviationType.ActualPositionChanged));
+			OrderDeviationTypeNode orderDeviationTypeNode2 = new OrderDeviationTypeNode(Resources.OrderDeviationFilterDeviationsByAmount, OrderDeviationType.ActualPositionChanged);
 			this.comboBoxDeviationFilter.Properties.Items.Add(orderDeviationTypeNode2);
 			this.comboBoxDeviationFilter.SelectedItem = orderDeviationTypeNode2;
 		}

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("AccountRegisterRecord")]
-    public class AccountRegisterRecord
+    public class AccountRegisterRecord : TransactionInfo
     {
         private object userModified;
 
@@ -15,11 +15,10 @@ namespace Brarovo.Data
 
         private object terminal;
 
-        private decimal sum;
+        private decimal? sum;
 
         private object session;
 
-        private object secondCounterAgent;
 
         private PenaltyOrBonusType penaltyOrBonusType;
 
@@ -31,7 +30,6 @@ namespace Brarovo.Data
 
         private bool isCreatedOrModified;
 
-        private Guid? id;
 
         private decimal filteredBalance;
 
@@ -39,7 +37,6 @@ namespace Brarovo.Data
 
         private DocumentType documentType;
 
-        private Guid documentId;
 
         private DepartmentEntity department;
 
@@ -49,13 +46,11 @@ namespace Brarovo.Data
 
         private DateTime dateCreated;
 
-        private DateTime date;
+        private DateTime? date;
 
         private bool created;
 
-        private User counterAgent;
 
-        private object conception;
 
         private string comment;
 
@@ -63,31 +58,30 @@ namespace Brarovo.Data
 
         private object cashOrderDirection;
 
-        private object cashFlowCategory;
 
-        private decimal balance;
+        private decimal? balance;
 
         private object authStr;
 
-        private Account account;
 
         public AccountRegisterRecord()
         {
         }
 
-        public AccountRegisterRecord(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5)
+        public AccountRegisterRecord(Guid? id, DateTime? date, string number, TransactionType type, Account account, decimal? sum)
         {
+            Id = id;
+            this.date = date;
+            this.number = number;
+            this.type = type;
+            Account = account;
+            this.sum = sum;
         }
 
-        public Account Account
-        {
-            get { return account; }
-            set { account = value; }
-        }
 
         public IEnumerable<AccountRegisterRecord> AsSequence()
         {
-            return default(IEnumerable<AccountRegisterRecord>);
+            yield return this;
         }
 
         public object AuthStr
@@ -96,17 +90,12 @@ namespace Brarovo.Data
             set { authStr = value; }
         }
 
-        public decimal Balance
+        public decimal? Balance
         {
             get { return balance; }
             set { balance = value; }
         }
 
-        public object CashFlowCategory
-        {
-            get { return cashFlowCategory; }
-            set { cashFlowCategory = value; }
-        }
 
         public object CashOrderDirection
         {
@@ -126,17 +115,7 @@ namespace Brarovo.Data
             set { comment = value; }
         }
 
-        public object Conception
-        {
-            get { return conception; }
-            set { conception = value; }
-        }
 
-        public User CounterAgent
-        {
-            get { return counterAgent; }
-            set { counterAgent = value; }
-        }
 
         public bool Created
         {
@@ -144,7 +123,7 @@ namespace Brarovo.Data
             set { created = value; }
         }
 
-        public DateTime Date
+        public DateTime? Date
         {
             get { return date; }
             set { date = value; }
@@ -174,11 +153,6 @@ namespace Brarovo.Data
             set { department = value; }
         }
 
-        public Guid DocumentId
-        {
-            get { return documentId; }
-            set { documentId = value; }
-        }
 
         public DocumentType DocumentType
         {
@@ -198,11 +172,6 @@ namespace Brarovo.Data
             set { filteredBalance = value; }
         }
 
-        public Guid? Id
-        {
-            get { return id; }
-            set { id = value; }
-        }
 
         public bool IsCreatedOrModified
         {
@@ -239,11 +208,6 @@ namespace Brarovo.Data
             set { penaltyOrBonusType = value; }
         }
 
-        public object SecondCounterAgent
-        {
-            get { return secondCounterAgent; }
-            set { secondCounterAgent = value; }
-        }
 
         public object Session
         {
@@ -251,7 +215,7 @@ namespace Brarovo.Data
             set { session = value; }
         }
 
-        public decimal Sum
+        public decimal? Sum
         {
             get { return sum; }
             set { sum = value; }

@@ -9,13 +9,13 @@ namespace Brarovo.Data
     {
         private Product product;
 
-        private Guid containerId;
+        private Guid? containerId;
 
         public ProductContainerKey()
         {
         }
 
-        public Guid ContainerId
+        public Guid? ContainerId
         {
             get { return containerId; }
             set { containerId = value; }

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("PurchasesDeviationsReportInternalItem")]
     public class PurchasesDeviationsReportInternalItem
     {
-        private object supplier;
+        private User supplier;
 
         private Store store;
 
@@ -15,9 +15,9 @@ namespace Brarovo.Data
 
         private string outgoingInvoiceNum;
 
-        private Guid outgoingInvoiceId;
+        private Guid? outgoingInvoiceId;
 
-        private decimal outgoingAmount;
+        private decimal? outgoingAmount;
 
         private string orderNum;
 
@@ -25,63 +25,63 @@ namespace Brarovo.Data
 
         private DateTime orderDate;
 
-        private decimal orderAmount;
+        private decimal? orderAmount;
 
         private string internalTransferNum;
 
-        private Guid internalTransferId;
+        private Guid? internalTransferId;
 
-        private decimal internalTransferAmount;
+        private decimal? internalTransferAmount;
 
         private string incomingInvoiceNum;
 
-        private Guid incomingInvoiceId;
+        private Guid? incomingInvoiceId;
 
-        private decimal incomingAmount;
+        private decimal? incomingAmount;
 
-        private decimal deviationPercent;
+        private decimal? deviationPercent;
 
-        private decimal deviationAmount;
+        private decimal? deviationAmount;
 
-        private DateTime departmentTo;
+        private DepartmentEntity departmentTo;
 
-        private Guid containerId;
+        private Guid? containerId;
 
         public PurchasesDeviationsReportInternalItem()
         {
         }
 
-        public Guid ContainerId
+        public Guid? ContainerId
         {
             get { return containerId; }
             set { containerId = value; }
         }
 
-        public DateTime DepartmentTo
+        public DepartmentEntity DepartmentTo
         {
             get { return departmentTo; }
             set { departmentTo = value; }
         }
 
-        public decimal DeviationAmount
+        public decimal? DeviationAmount
         {
             get { return deviationAmount; }
             set { deviationAmount = value; }
         }
 
-        public decimal DeviationPercent
+        public decimal? DeviationPercent
         {
             get { return deviationPercent; }
             set { deviationPercent = value; }
         }
 
-        public decimal IncomingAmount
+        public decimal? IncomingAmount
         {
             get { return incomingAmount; }
             set { incomingAmount = value; }
         }
 
-        public Guid IncomingInvoiceId
+        public Guid? IncomingInvoiceId
         {
             get { return incomingInvoiceId; }
             set { incomingInvoiceId = value; }
@@ -93,13 +93,13 @@ namespace Brarovo.Data
             set { incomingInvoiceNum = value; }
         }
 
-        public decimal InternalTransferAmount
+        public decimal? InternalTransferAmount
         {
             get { return internalTransferAmount; }
             set { internalTransferAmount = value; }
         }
 
-        public Guid InternalTransferId
+        public Guid? InternalTransferId
         {
             get { return internalTransferId; }
             set { internalTransferId = value; }
@@ -111,7 +111,7 @@ namespace Brarovo.Data
             set { internalTransferNum = value; }
         }
 
-        public decimal OrderAmount
+        public decimal? OrderAmount
         {
             get { return orderAmount; }
             set { orderAmount = value; }
@@ -135,13 +135,13 @@ namespace Brarovo.Data
             set { orderNum = value; }
         }
 
-        public decimal OutgoingAmount
+        public decimal? OutgoingAmount
         {
             get { return outgoingAmount; }
             set { outgoingAmount = value; }
         }
 
-        public Guid OutgoingInvoiceId
+        public Guid? OutgoingInvoiceId
         {
             get { return outgoingInvoiceId; }
             set { outgoingInvoiceId = value; }
@@ -165,7 +165,7 @@ namespace Brarovo.Data
             set { store = value; }
         }
 
-        public object Supplier
+        public User Supplier
         {
             get { return supplier; }
             set { supplier = value; }

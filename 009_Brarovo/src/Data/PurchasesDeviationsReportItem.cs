@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("PurchasesDeviationsReportItem")]
     public class PurchasesDeviationsReportItem
     {
-        private object receivedPurchases;
+        private List<PurchasesDeviationsReportReceivedItem> receivedPurchases;
 
         private ProductContainerKey productContainerKey;
 
@@ -61,7 +61,7 @@ namespace Brarovo.Data
             set { productContainerKey = value; }
         }
 
-        public object ReceivedPurchases
+        public List<PurchasesDeviationsReportReceivedItem> ReceivedPurchases
         {
             get { return receivedPurchases; }
             set { receivedPurchases = value; }

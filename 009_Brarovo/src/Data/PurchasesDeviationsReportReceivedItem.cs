@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private decimal price;
 
-        private object invoiceNums;
+        private List<string> invoiceNums;
 
         private IEnumerable<Guid> invoiceIds;
 
@@ -41,7 +41,7 @@ namespace Brarovo.Data
             set { invoiceIds = value; }
         }
 
-        public object InvoiceNums
+        public List<string> InvoiceNums
         {
             get { return invoiceNums; }
             set { invoiceNums = value; }

@@ -1,10 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraCharts
 {
-    public class PieSeriesLabel : System.ComponentModel.ISupportInitialize
+    public class PieSeriesLabel : global::DevExpress.XtraCharts.SeriesLabelBase
     {
-        void System.ComponentModel.ISupportInitialize.BeginInit() { }
-        void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public string TextPattern { get; set; }
     }
 }

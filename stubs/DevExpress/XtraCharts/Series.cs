@@ -9,8 +9,8 @@ namespace DevExpress.XtraCharts
         public string CrosshairLabelPattern { get; set; }
         public string ToolTipSeriesPattern { get; set; }
         public bool ShowInLegend { get; set; }
-        private global::DevExpress.XtraCharts.SideBySideBarSeriesLabel labelValue;
-        public global::DevExpress.XtraCharts.SideBySideBarSeriesLabel Label { get => labelValue ?? (labelValue = new global::DevExpress.XtraCharts.SideBySideBarSeriesLabel()); set => labelValue = value; }
+        private global::DevExpress.XtraCharts.SeriesLabelBase labelValue;
+        public global::DevExpress.XtraCharts.SeriesLabelBase Label { get => labelValue ?? (labelValue = new global::DevExpress.XtraCharts.SideBySideBarSeriesLabel()); set => labelValue = value; }
         public object View { get; set; }
         private global::DevExpress.XtraCharts.SeriesPoints pointsValue;
         public global::DevExpress.XtraCharts.SeriesPoints Points { get => pointsValue ?? (pointsValue = new global::DevExpress.XtraCharts.SeriesPoints()); set => pointsValue = value; }

@@ -27,5 +27,7 @@ namespace DevExpress.XtraCharts
         public string VisibleInPanesSerializable { get; set; }
         private global::DevExpress.XtraCharts.XYDiagramAxisXTitle titleValue;
         public global::DevExpress.XtraCharts.XYDiagramAxisXTitle Title { get => titleValue ?? (titleValue = new global::DevExpress.XtraCharts.XYDiagramAxisXTitle()); set => titleValue = value; }
+        private readonly System.Collections.Generic.Dictionary<global::DevExpress.XtraCharts.XYDiagramPane, bool> visibilityInPanes = new System.Collections.Generic.Dictionary<global::DevExpress.XtraCharts.XYDiagramPane, bool>();
+        public void SetVisibilityInPane(bool visible, global::DevExpress.XtraCharts.XYDiagramPane pane) { visibilityInPanes[pane] = visible; }
     }
 }

@@ -4,5 +4,6 @@ namespace DevExpress.XtraCharts
     public class XYDiagramAxisXCrosshairAxisLabelOptions
     {
         public global::DevExpress.Utils.DefaultBoolean Visibility { get; set; }
+        public string Pattern { get; set; }
     }
 }

@@ -40,7 +40,20 @@ namespace DevExpress.XtraTreeList
         private global::DevExpress.XtraTreeList.TreeListFormatConditions formatConditionsValue;
         public global::DevExpress.XtraTreeList.TreeListFormatConditions FormatConditions { get => formatConditionsValue ?? (formatConditionsValue = new global::DevExpress.XtraTreeList.TreeListFormatConditions()); set => formatConditionsValue = value; }
         public event DevExpress.XtraTreeList.NodeEventHandler AfterCheckNode;
-        public object GetAllCheckedNodes() { return default; }
+        public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> GetAllCheckedNodes()
+        {
+            var result = new System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode>();
+            void Walk(global::DevExpress.XtraTreeList.Nodes.TreeListNodes nodes)
+            {
+                foreach (var node in nodes)
+                {
+                    if (node.CheckState == global::System.Windows.Forms.CheckState.Checked) result.Add(node);
+                    Walk(node.Nodes);
+                }
+            }
+            Walk(Nodes);
+            return result;
+        }
         public event global::DevExpress.XtraTreeList.CellValueChangedEventHandler CellValueChanged;
         private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
         public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel()); set => lookAndFeelValue = value; }
@@ -198,7 +211,13 @@ namespace DevExpress.XtraTreeList
 
         public void SetFocusedNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) => FocusedNode = node;
 
-        public object GetDataRecordByNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) => node?.Row;
+        public object GetDataRecordByNode(global::DevExpress.XtraTreeList.Nodes.TreeListNode node)
+        {
+            if (node == null || node.Row != null) return node?.Row;
+            var values = new System.Collections.ArrayList();
+            foreach (var column in Columns) values.Add(node[column]);
+            return values;
+        }
 
         public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> GetNodeList()
         {

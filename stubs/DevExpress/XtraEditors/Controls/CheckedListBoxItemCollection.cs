@@ -4,5 +4,6 @@ namespace DevExpress.XtraEditors.Controls
     public class CheckedListBoxItemCollection : System.Collections.Generic.List<DevExpress.XtraEditors.Controls.CheckedListBoxItem>
     {
         public object GetCheckedValues() { return default; }
+        public void Add(object value) { Add(new global::DevExpress.XtraEditors.Controls.CheckedListBoxItem(value)); }
     }
 }

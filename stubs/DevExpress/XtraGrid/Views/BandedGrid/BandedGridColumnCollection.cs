@@ -5,10 +5,10 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandedGridColumnCollection : System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn>
     {
         public int VisibleColumnCount => System.Linq.Enumerable.Count(this, c => c.Visible);
-            public void MoveTo(int newIndex, global::DevExpress.XtraGrid.Columns.GridColumn column)
+        public void MoveTo(int newIndex, global::DevExpress.XtraGrid.Columns.GridColumn column)
         {
             Remove(column);
             Insert(System.Math.Min(System.Math.Max(newIndex, 0), Count), column);
         }
-}
+    }
 }

@@ -6,10 +6,10 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand AddBand(string caption) { var band = Add(); band.Caption = caption; return band; }
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand Add() { var band = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBand(); Add(band); return band; }
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand Insert(int index) { var band = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBand(); Insert(index, band); return band; }
-            public void MoveTo(int newIndex, global::DevExpress.XtraGrid.Views.BandedGrid.GridBand band)
+        public void MoveTo(int newIndex, global::DevExpress.XtraGrid.Views.BandedGrid.GridBand band)
         {
             Remove(band);
             Insert(System.Math.Min(System.Math.Max(newIndex, 0), Count), band);
         }
-}
+    }
 }

@@ -198,8 +198,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void UpdateTotalSummary() => GridControl?.ShowRows();
         public bool IsEditing { get; set; }
         public string GetFocusedRowCellDisplayText(global::DevExpress.XtraGrid.Columns.GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
-            public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
+        public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
         public bool IsValidFocusedDataRow() => IsValidRowHandle(FocusedRowHandle) && IsDataRow(FocusedRowHandle);
-}
+    }
 }

@@ -17,6 +17,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public global::DevExpress.Data.CacheRowValuesMode CacheValuesOnRowUpdating { get; set; }
         public bool AutoSelectAllInEditor { get; set; }
-            public bool KeepGroupExpandedOnSorting { get; set; }
-}
+        public bool KeepGroupExpandedOnSorting { get; set; }
+    }
 }

@@ -168,7 +168,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FixedLineWidth { get; set; }
         public void RefreshRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => GridControl?.ShowRows();
         public int HorzScrollStep { get; set; }
-            public string GroupFormat { get; set; }
+        public string GroupFormat { get; set; }
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler CustomColumnGroup;
-}
+    }
 }

@@ -9,5 +9,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowFindButton { get; set; }
         public bool AlwaysVisible { get; set; }
         public global::DevExpress.XtraEditors.FindMode FindMode { get; set; }
+        public string FindNullPrompt { get; set; }
     }
 }

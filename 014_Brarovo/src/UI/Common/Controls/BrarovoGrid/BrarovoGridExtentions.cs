@@ -40,7 +40,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     /// <summary>
     /// Builds the field chooser of a grid whose layout is kept under the given name.
     /// </summary>
-    public static FieldChooser CreateFieldChooser (GridView view, BrarovoGrid grid, string uniqueLayoutName, EventHandler columnCountChanged) {
+    public static FieldChooser CreateFieldChooser (this GridView view, BrarovoGrid grid, string uniqueLayoutName, EventHandler columnCountChanged) {
       var chooser = new FieldChooser(grid, true, uniqueLayoutName);
       chooser.ColumnCountChanged += columnCountChanged;
       return chooser;
@@ -99,7 +99,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     public static bool IsValidFocusedDataRow (this ColumnView view) {
       return view.IsValidRowHandle(view.FocusedRowHandle) && view.IsDataRow(view.FocusedRowHandle);
     }
-  
+
     /// <summary>
     /// Rewrites the group panel caption with the list of grouped columns.
     /// </summary>
