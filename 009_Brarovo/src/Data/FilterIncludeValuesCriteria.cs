@@ -5,14 +5,20 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("FilterIncludeValuesCriteria")]
-    public class FilterIncludeValuesCriteria : FilterCriteria
+    public class FilterIncludeValuesCriteria : FilterValuesSetCriteria
     {
         public FilterIncludeValuesCriteria()
         {
         }
 
-        public FilterIncludeValuesCriteria(object arg0)
+        public FilterIncludeValuesCriteria(params object[] values)
         {
+            Values = new List<object>(values);
+        }
+
+        public FilterIncludeValuesCriteria(IEnumerable<object> values)
+        {
+            Values = new List<object>(values);
         }
     }
 }

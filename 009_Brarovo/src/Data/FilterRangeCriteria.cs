@@ -9,9 +9,9 @@ namespace Brarovo.Data
     {
         private object to;
 
-        private bool includeLow;
+        private bool? includeLow;
 
-        private bool includeHigh;
+        private bool? includeHigh;
 
         private object from;
 
@@ -25,13 +25,13 @@ namespace Brarovo.Data
             set { from = value; }
         }
 
-        public bool IncludeHigh
+        public bool? IncludeHigh
         {
             get { return includeHigh; }
             set { includeHigh = value; }
         }
 
-        public bool IncludeLow
+        public bool? IncludeLow
         {
             get { return includeLow; }
             set { includeLow = value; }

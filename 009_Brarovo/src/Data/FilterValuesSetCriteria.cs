@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("FilterValuesSetCriteria")]
     public class FilterValuesSetCriteria : FilterCriteria
     {
-        private object values;
+        private ICollection<object> values = new List<object>();
 
         public FilterValuesSetCriteria()
         {
         }
 
-        public object Values
+        public ICollection<object> Values
         {
             get { return values; }
             set { values = value; }

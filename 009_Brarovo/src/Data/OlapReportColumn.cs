@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private ColumnType type;
 
-        private object tags;
+        private List<string> tags = new List<string>();
 
         private string name;
 
@@ -55,7 +55,7 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
-        public object Tags
+        public List<string> Tags
         {
             get { return tags; }
             set { tags = value; }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -7,9 +8,9 @@ namespace Brarovo.Data
     [RootEntity, DataClass("OlapReportSetting")]
     public class OlapReportSetting : PersistedEntity
     {
-        private object reportType;
+        private OlapReports reportType;
 
-        private object owner;
+        private User owner;
 
         private string nameLocal;
 
@@ -21,17 +22,22 @@ namespace Brarovo.Data
 
         private bool isDefault;
 
-        private ICollection<string> groupByRowFields;
+        private ICollection<string> groupByRowFields = new List<string>();
 
-        private object groupByColFields;
+        private ICollection<string> groupByColFields = new List<string>();
 
-        private object filters;
+        private IDictionary<string, FilterCriteria> filters = new Dictionary<string, FilterCriteria>();
 
-        private ICollection<string> aggregateFields;
+        private ICollection<string> aggregateFields = new List<string>();
 
-        public static IEnumerable<OlapReportSetting> GetAllAvailablePresets(object arg0)
+        /// <summary>The stored presets of the report: the shared ones and the current user's own.</summary>
+        public static IEnumerable<OlapReportSetting> GetAllAvailablePresets(OlapReports reportType)
         {
-            return default(IEnumerable<OlapReportSetting>);
+            var currentUser = ServerSession.CurrentSession == null ? null : ServerSession.CurrentSession.GetCurrentUser();
+            return EntityManager.INSTANCE.GetAllNotDeleted<OlapReportSetting>()
+                .Where(setting => Equals(setting.ReportType, reportType)
+                                  && (setting.IsShared || setting.Owner == null || Equals(setting.Owner, currentUser)))
+                .ToList();
         }
 
 
@@ -45,8 +51,20 @@ namespace Brarovo.Data
         {
         }
 
-        public OlapReportSetting(object arg0, object arg1, object arg2)
+        public OlapReportSetting(Guid id, LocalizableValue name, OlapReports reportType)
+            : this(id)
         {
+            this.name = name;
+            nameLocal = name;
+            this.reportType = reportType;
+        }
+
+        /// <summary>A new preset with the given name.</summary>
+        public OlapReportSetting(string name)
+            : this(Guid.NewGuid())
+        {
+            this.name = name;
+            nameLocal = name;
         }
 
         public ICollection<string> AggregateFields
@@ -57,16 +75,16 @@ namespace Brarovo.Data
 
         public IEnumerable<OlapReportSetting> AsSequence()
         {
-            return default(IEnumerable<OlapReportSetting>);
+            return new[] { this };
         }
 
-        public object Filters
+        public IDictionary<string, FilterCriteria> Filters
         {
             get { return filters; }
             set { filters = value; }
         }
 
-        public object GroupByColFields
+        public ICollection<string> GroupByColFields
         {
             get { return groupByColFields; }
             set { groupByColFields = value; }
@@ -108,13 +126,13 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
-        public object Owner
+        public User Owner
         {
             get { return owner; }
             set { owner = value; }
         }
 
-        public object ReportType
+        public OlapReports ReportType
         {
             get { return reportType; }
             set { reportType = value; }

@@ -11,11 +11,11 @@ namespace Brarovo.Data
 
         private Permission permission;
 
-        private object orderDeletedOlapField;
+        private string orderDeletedOlapField;
 
-        private object deletedWithWriteoffOlapField;
+        private string deletedWithWriteoffOlapField;
 
-        private object dateOlapField;
+        private string dateOlapField;
 
         public static readonly OlapReports DELIVERIES = new OlapReports("DELIVERIES");
         public static readonly OlapReports SALES = new OlapReports("SALES");
@@ -34,19 +34,19 @@ namespace Brarovo.Data
             return name;
         }
 
-        public object DateOlapField
+        public string DateOlapField
         {
             get { return dateOlapField; }
             set { dateOlapField = value; }
         }
 
-        public object DeletedWithWriteoffOlapField
+        public string DeletedWithWriteoffOlapField
         {
             get { return deletedWithWriteoffOlapField; }
             set { deletedWithWriteoffOlapField = value; }
         }
 
-        public object OrderDeletedOlapField
+        public string OrderDeletedOlapField
         {
             get { return orderDeletedOlapField; }
             set { orderDeletedOlapField = value; }

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("Report")]
     public class Report
     {
-        private object summary;
+        private Dictionary<Dictionary<string, object>, Dictionary<string, object>> summary;
 
         private List<Dictionary<string, object>> data;
 
@@ -21,7 +21,7 @@ namespace Brarovo.Data
             set { data = value; }
         }
 
-        public object Summary
+        public Dictionary<Dictionary<string, object>, Dictionary<string, object>> Summary
         {
             get { return summary; }
             set { summary = value; }

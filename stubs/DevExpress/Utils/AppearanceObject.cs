@@ -81,5 +81,7 @@ namespace DevExpress.Utils
         public global::DevExpress.Utils.Trimming Trimming { get; set; }
         public global::DevExpress.Utils.WordWrap WordWrap { get; set; }
         public bool HighPriority { get; set; }
+        public void DrawString(global::DevExpress.Utils.Drawing.GraphicsCache cache, string displayText, global::System.Drawing.Rectangle bounds) { }
+        public void DrawString(global::DevExpress.Utils.Drawing.GraphicsCache cache, string displayText, global::System.Drawing.Rectangle bounds, global::System.Drawing.Font font, global::System.Drawing.StringFormat format) { }
     }
 }

@@ -1,9 +1,17 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors
 {
+    /// <summary>An editor with a popup form.</summary>
     public class BlobBaseEdit
     {
-        protected virtual void ClosePopup(global::DevExpress.XtraEditors.PopupCloseMode closeMode) { }
+        public global::DevExpress.XtraEditors.Popup.PopupBaseForm PopupForm { get; private set; }
+        public void ShowPopup()
+        {
+            PopupForm = CreatePopupForm();
+            PopupForm?.Show();
+        }
+        protected virtual void ClosePopup(global::DevExpress.XtraEditors.PopupCloseMode closeMode) { PopupForm?.Close(); }
         protected virtual global::DevExpress.XtraEditors.Popup.PopupBaseForm CreatePopupForm() { return default; }
+        public global::DevExpress.XtraEditors.ViewInfo.BlobBaseEditViewInfo GetViewInfo() => new global::DevExpress.XtraEditors.ViewInfo.BlobBaseEditViewInfo { ContentRect = PopupForm == null ? global::System.Drawing.Rectangle.Empty : PopupForm.ClientRectangle };
     }
 }

@@ -12,5 +12,8 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public object GetItemValue(int selectedIndex) { return default; }
         public new event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawItem;
+        protected override System.Windows.Forms.ListBox.ObjectCollection CreateItemCollection() => new global::DevExpress.XtraEditors.Controls.ListBoxItemCollection(this);
+        /// <summary>The list's items; updates between BeginUpdate and EndUpdate are shown once.</summary>
+        public new global::DevExpress.XtraEditors.Controls.ListBoxItemCollection Items => (global::DevExpress.XtraEditors.Controls.ListBoxItemCollection)base.Items;
     }
 }

@@ -4,6 +4,9 @@ namespace DevExpress.XtraPivotGrid
     public class PivotCustomDrawFieldHeaderEventArgsInfoInnerElements
     {
         public void DrawObjects(global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldHeaderEventArgsInfo info, object graphicsCache, global::System.Drawing.Point empty) { }
-        public object Find(global::System.Type type) { return default; }
+        private readonly System.Collections.Generic.List<global::DevExpress.Utils.Drawing.DrawElementInfo> items = new System.Collections.Generic.List<global::DevExpress.Utils.Drawing.DrawElementInfo>();
+        /// <summary>The first inner element whose info is of the given type, or null.</summary>
+        public global::DevExpress.Utils.Drawing.DrawElementInfo Find(global::System.Type type) { return items.Find(i => type.IsInstanceOfType(i.ElementInfo)); }
+        public void Add(global::DevExpress.Utils.Drawing.DrawElementInfo info) { items.Add(info); }
     }
 }

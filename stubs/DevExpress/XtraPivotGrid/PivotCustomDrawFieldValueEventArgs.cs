@@ -3,12 +3,11 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotCustomDrawFieldValueEventArgs : System.EventArgs
     {
-        public object GraphicsCache { get; set; }
+        public global::DevExpress.Utils.Drawing.GraphicsCache GraphicsCache { get; set; }
         public global::System.Drawing.Graphics Graphics { get; set; }
         public int FieldIndex { get; set; }
         public global::System.Drawing.Rectangle Bounds { get; set; }
-        private global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsValueType valueTypeValue;
-        public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsValueType ValueType { get => valueTypeValue ?? (valueTypeValue = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsValueType()); set => valueTypeValue = value; }
+        public global::DevExpress.XtraPivotGrid.PivotGridValueType ValueType { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotArea Area { get; set; }
         public bool Handled { get; set; }
         private global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsPainter painterValue;
@@ -16,10 +15,12 @@ namespace DevExpress.XtraPivotGrid
         public string DisplayText { get; set; }
         private global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsInfo infoValue;
         public global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsInfo Info { get => infoValue ?? (infoValue = new global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventArgsInfo()); set => infoValue = value; }
-        public object MinIndex { get; set; }
+        public int MinIndex { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; }
         public object Value { get; set; }
         public global::DevExpress.Utils.AppearanceObject Appearance { get; set; }
-        public object GetFieldValue(global::DevExpress.XtraPivotGrid.PivotGridField field, object minIndex) { return default; }
+        /// <summary>The value of the field in the row the cell starts at (asked of the grid that raised the event).</summary>
+        public object GetFieldValue(global::DevExpress.XtraPivotGrid.PivotGridField field, int minIndex) => Grid?.GetFieldValue(field, minIndex);
+        public global::DevExpress.XtraPivotGrid.PivotGridControl Grid { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotFieldEventArgs : System.EventArgs
     {
-        public PivotFieldEventArgs(object @object) { }
+        public PivotFieldEventArgs(object @object) { fieldValue = @object as global::DevExpress.XtraPivotGrid.PivotGridField; }
         private global::DevExpress.XtraPivotGrid.PivotGridField fieldValue;
         public global::DevExpress.XtraPivotGrid.PivotGridField Field { get => fieldValue ?? (fieldValue = new global::DevExpress.XtraPivotGrid.PivotGridField()); set => fieldValue = value; }
     }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraPivotGrid
 {
-    public class PivotGridControl : System.Windows.Forms.UserControl, global::DevExpress.XtraPrinting.IPrintable, global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwner
+    public class PivotGridControl : System.Windows.Forms.UserControl, global::DevExpress.XtraPrinting.IPrintable, global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwner, global::DevExpress.XtraPivotGrid.ViewInfo.IViewInfoControl
     {
         /// <summary>The laid-out size of the data cells: the data-area fields side by side.</summary>
         private sealed class CellsLayout : global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwnerDataViewInfo, global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwnerDataViewInfoViewInfo, global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwnerDataViewInfoViewInfoCellsArea
@@ -26,8 +26,8 @@ namespace DevExpress.XtraPivotGrid
         public System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField> Fields { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField>();
         public event DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventHandler CustomSummary;
         protected virtual void OnEndInit() { }
-        protected virtual void RaiseFieldAreaChanged(global::DevExpress.XtraPivotGrid.PivotGridField field) { }
-        protected virtual global::DevExpress.XtraPivotGrid.Data.PivotGridViewInfoData CreateData() { return default; }
+        protected virtual void RaiseFieldAreaChanged(global::DevExpress.XtraPivotGrid.PivotGridField field) { FieldAreaChanged?.Invoke(this, new global::DevExpress.XtraPivotGrid.PivotFieldEventArgs(field)); }
+        protected virtual global::DevExpress.XtraPivotGrid.Data.PivotGridViewInfoData CreateData() { return new global::DevExpress.XtraPivotGrid.Data.PivotGridViewInfoData(this); }
         private readonly System.Windows.Forms.DataGridView table = new System.Windows.Forms.DataGridView
         {
             Dock = System.Windows.Forms.DockStyle.Fill,
@@ -61,11 +61,128 @@ namespace DevExpress.XtraPivotGrid
             if (rows == null) return;
             var fields = Fields.FindAll(f => !string.IsNullOrEmpty(f.FieldName));
             foreach (var field in fields) table.Columns.Add(field.FieldName, string.IsNullOrEmpty(field.Caption) ? field.FieldName : field.Caption);
+            shownRows.Clear();
             foreach (var row in rows)
             {
                 var properties = System.ComponentModel.TypeDescriptor.GetProperties(row);
-                table.Rows.Add(fields.ConvertAll(f => properties.Find(f.FieldName, false)?.GetValue(row)).ToArray());
+                var listIndex = shownRows.Count;
+                var values = fields.ConvertAll(f => f.UnboundType != global::DevExpress.Data.UnboundColumnType.Bound ? UnboundValue(f, listIndex) : properties.Find(f.FieldName, false)?.GetValue(row));
+                shownRows.Add(values);
+                table.Rows.Add(values.ToArray());
             }
+            shownFields = fields;
+        }
+
+        private readonly System.Collections.Generic.List<System.Collections.Generic.List<object>> shownRows = new System.Collections.Generic.List<System.Collections.Generic.List<object>>();
+        private System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField> shownFields = new System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField>();
+
+        /// <summary>Asks <see cref="CustomUnboundFieldData"/> for the value of an unbound field in a row.</summary>
+        private object UnboundValue(global::DevExpress.XtraPivotGrid.PivotGridField field, int listIndex)
+        {
+            var e = new global::DevExpress.XtraPivotGrid.CustomFieldDataEventArgs { Field = field, ListSourceRowIndex = listIndex };
+            CustomUnboundFieldData?.Invoke(this, e);
+            return e.Value;
+        }
+
+        public event global::DevExpress.XtraPivotGrid.CustomFieldDataEventHandler CustomUnboundFieldData;
+        public event global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventHandler CustomDrawFieldValue;
+        public event global::DevExpress.XtraPivotGrid.PivotFieldEventHandler FieldAreaChanged;
+        public event global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldHeaderEventHandler CustomDrawFieldHeader;
+        public event global::DevExpress.XtraPivotGrid.PivotCustomDrawHeaderAreaEventHandler CustomDrawFieldHeaderArea;
+
+        private global::DevExpress.XtraPivotGrid.PivotGridAppearances appearance;
+        public new global::DevExpress.XtraPivotGrid.PivotGridAppearances Appearance => appearance ?? (appearance = new global::DevExpress.XtraPivotGrid.PivotGridAppearances());
+        public global::DevExpress.XtraPivotGrid.PivotGridAppearances PaintAppearance => Appearance;
+        private global::DevExpress.XtraPivotGrid.PivotGridControlOptionsBehavior optionsBehavior;
+        public global::DevExpress.XtraPivotGrid.PivotGridControlOptionsBehavior OptionsBehavior => optionsBehavior ?? (optionsBehavior = new global::DevExpress.XtraPivotGrid.PivotGridControlOptionsBehavior());
+
+        private global::DevExpress.XtraPivotGrid.Data.PivotGridViewInfoData data;
+        public global::DevExpress.XtraPivotGrid.Data.PivotGridViewInfoData Data => data ?? (data = CreateData());
+        public global::DevExpress.XtraPivotGrid.ViewInfo.PivotGridViewInfo ViewInfo => Data.ViewInfo;
+
+        /// <summary>The shown table's size and focused cell.</summary>
+        public global::DevExpress.XtraPivotGrid.PivotVisualItems VisualItems
+        {
+            get
+            {
+                var items = ViewInfo.VisualItems;
+                items.ColumnCount = table.ColumnCount;
+                items.RowCount = table.RowCount;
+                items.FocusedCell = FocusedCell;
+                return items;
+            }
+        }
+
+        public System.Drawing.Point FocusedCell
+        {
+            get => table.CurrentCell == null ? System.Drawing.Point.Empty : new System.Drawing.Point(table.CurrentCell.ColumnIndex, table.CurrentCell.RowIndex);
+            set
+            {
+                if (value.Y >= 0 && value.Y < table.RowCount && value.X >= 0 && value.X < table.ColumnCount)
+                    table.CurrentCell = table.Rows[value.Y].Cells[value.X];
+            }
+        }
+
+        /// <summary>No asynchronous work runs in the stand-in.</summary>
+        public bool IsAsyncInProgress => false;
+
+        /// <summary>The stand-in shows every row expanded.</summary>
+        public bool IsObjectCollapsed(global::DevExpress.XtraPivotGrid.PivotGridField field, int rowIndex) => false;
+
+        /// <summary>The value of the field in the shown row.</summary>
+        public object GetFieldValue(global::DevExpress.XtraPivotGrid.PivotGridField field, int rowIndex)
+        {
+            var column = shownFields.IndexOf(field);
+            return column < 0 || rowIndex < 0 || rowIndex >= shownRows.Count ? null : shownRows[rowIndex][column];
+        }
+
+        /// <summary>The distinct values of the field in the shown rows.</summary>
+        public System.Collections.Generic.List<object> GetUniqueValues(global::DevExpress.XtraPivotGrid.PivotGridField field)
+        {
+            var column = shownFields.IndexOf(field);
+            var values = new System.Collections.Generic.List<object>();
+            if (column < 0) return values;
+            foreach (var row in shownRows)
+                if (row[column] != null && !values.Contains(row[column])) values.Add(row[column]);
+            return values;
+        }
+
+        /// <summary>The fields of an area in their order.</summary>
+        public System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField> GetFieldsByArea(global::DevExpress.XtraPivotGrid.PivotArea area)
+        {
+            var fields = Fields.FindAll(f => f.Area == area && f.Visible);
+            fields.Sort((a, b) => a.AreaIndex.CompareTo(b.AreaIndex));
+            return fields;
+        }
+
+        public global::DevExpress.XtraPivotGrid.PivotGridField GetFieldByArea(global::DevExpress.XtraPivotGrid.PivotArea area, int areaIndex)
+        {
+            var fields = GetFieldsByArea(area);
+            return areaIndex >= 0 && areaIndex < fields.Count ? fields[areaIndex] : null;
+        }
+
+        /// <summary>The stand-in lays nothing out, so no point hits a header.</summary>
+        public global::DevExpress.XtraPivotGrid.PivotGridHitInfo CalcHitInfo(System.Drawing.Point point) => new global::DevExpress.XtraPivotGrid.PivotGridHitInfo { HitTest = global::DevExpress.XtraPivotGrid.PivotGridHitTest.None };
+
+        public void BestFit() { table.AutoResizeColumns(); }
+        public void BestFitRowArea() { table.AutoResizeColumns(); }
+        public void BestFitColumnArea() { table.AutoResizeColumns(); }
+
+        private int updateCount;
+        public void BeginUpdate() { updateCount++; }
+
+        /// <summary>The last matching call shows the data again.</summary>
+        public void EndUpdate()
+        {
+            if (updateCount > 0) updateCount--;
+            if (updateCount == 0) RefreshData();
+        }
+
+        /// <summary>Ends the update at once and reports the result.</summary>
+        public void EndUpdateAsync(System.Action<global::DevExpress.XtraPivotGrid.AsyncOperationResult> completed)
+        {
+            EndUpdate();
+            completed?.Invoke(new global::DevExpress.XtraPivotGrid.AsyncOperationResult());
         }
     }
 }

@@ -3,13 +3,13 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotGridCustomSummaryEventArgs : System.EventArgs
     {
-        public object SummaryValue { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotSummaryValue SummaryValue { get; set; }
         public string FieldName { get; set; }
-        private global::DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventArgsColumnField columnFieldValue;
-        public global::DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventArgsColumnField ColumnField { get => columnFieldValue ?? (columnFieldValue = new global::DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventArgsColumnField()); set => columnFieldValue = value; }
+        public global::DevExpress.XtraPivotGrid.PivotGridField ColumnField { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridField RowField { get; set; }
-        public double CustomValue { get; set; }
+        public object CustomValue { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridField DataField { get; set; }
-        public object CreateDrillDownDataSource() { return default; }
+        public global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource DrillDownDataSource { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource CreateDrillDownDataSource() { return DrillDownDataSource ?? new global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource(); }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraPivotGrid
 {
-    public class PivotGridField
+    public class PivotGridField : global::DevExpress.XtraPivotGrid.PivotGridFieldBase
     {
         public bool CanFilter { get; set; }
         public global::DevExpress.Data.UnboundColumnType UnboundType { get; set; }
@@ -35,7 +35,7 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.XtraPivotGrid.PivotGridFieldOptions Options { get => optionsValue ?? (optionsValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldOptions()); set => optionsValue = value; }
         public string Name { get; set; }
         public string Caption { get; set; }
-        public bool Visible { get; set; }
+        public bool Visible { get; set; } = true;
         public string FieldName { get; set; }
         public object DataControllerColumnName { get; set; }
         public bool NotIn(global::DevExpress.XtraPivotGrid.PivotGridField fieldProduct, global::DevExpress.XtraPivotGrid.PivotGridField fieldProductNum) { return default; }
@@ -50,5 +50,13 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.Data.PivotGrid.PivotSummaryDisplayType SummaryDisplayType { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotTotalsVisibility TotalsVisibility { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotSortMode SortMode { get; set; }
+            /// <summary>The value as the field shows it: its value format when set, else the plain text.</summary>
+        public string GetDisplayText(object value)
+        {
+            if (value == null) return string.Empty;
+            return ValueFormat != null && !string.IsNullOrEmpty(ValueFormat.FormatString) && value is System.IFormattable formattable
+                ? formattable.ToString(ValueFormat.FormatString, null) : value.ToString();
+        }
+            public global::DevExpress.Utils.DefaultBoolean UseNativeFormat { get; set; }
     }
 }

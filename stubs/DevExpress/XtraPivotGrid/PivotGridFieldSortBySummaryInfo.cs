@@ -7,6 +7,6 @@ namespace DevExpress.XtraPivotGrid
         private global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfoConditions conditionsValue;
         public global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfoConditions Conditions { get => conditionsValue ?? (conditionsValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfoConditions()); set => conditionsValue = value; }
         public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; }
-        public void Reset() { }
+        public void Reset() { Field = null; Conditions = null; SummaryType = default(global::DevExpress.Data.PivotGrid.PivotSummaryType); }
     }
 }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotGridFieldSortBySummaryInfoConditions
     {
-        public void AddRange(global::System.Collections.Generic.IList<global::DevExpress.XtraPivotGrid.PivotGridFieldSortCondition> additionalSortConditions) { }
+        public System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridFieldSortCondition> Items { get; } = new System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridFieldSortCondition>();
+        public void AddRange(global::System.Collections.Generic.IList<global::DevExpress.XtraPivotGrid.PivotGridFieldSortCondition> additionalSortConditions) { Items.AddRange(additionalSortConditions); }
     }
 }

@@ -3,8 +3,8 @@ namespace DevExpress.XtraPivotGrid
 {
     public class PivotGridHitInfo
     {
-        private global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo valueInfoValue;
-        public global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo ValueInfo { get => valueInfoValue ?? (valueInfoValue = new global::DevExpress.XtraPivotGrid.PivotGridHitInfoValueInfo()); set => valueInfoValue = value; }
+        private global::DevExpress.XtraPivotGrid.PivotFieldValueHitInfo valueInfoValue;
+        public global::DevExpress.XtraPivotGrid.PivotFieldValueHitInfo ValueInfo { get => valueInfoValue ?? (valueInfoValue = new global::DevExpress.XtraPivotGrid.PivotFieldValueHitInfo()); set => valueInfoValue = value; }
         public global::DevExpress.XtraPivotGrid.PivotGridHitTest HitTest { get; set; }
     }
 }

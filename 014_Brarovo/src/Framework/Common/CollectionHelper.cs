@@ -64,5 +64,11 @@ namespace Brarovo.Framework.Common
                 collection.Remove(item);
             }
         }
+    
+        /// <summary>True for a missing or empty collection.</summary>
+        public static bool IsNullOrEmpty<T>(this ICollection<T> collection)
+        {
+            return collection == null || collection.Count == 0;
+        }
     }
 }

@@ -3,11 +3,10 @@ namespace DevExpress.Utils.Drawing
 {
     public class DrawElementInfo
     {
-        private global::DevExpress.Utils.Drawing.DrawElementInfoElementInfo elementInfoValue;
-        public global::DevExpress.Utils.Drawing.DrawElementInfoElementInfo ElementInfo { get => elementInfoValue ?? (elementInfoValue = new global::DevExpress.Utils.Drawing.DrawElementInfoElementInfo()); set => elementInfoValue = value; }
+        public global::DevExpress.Utils.Drawing.DrawElementInfoElementInfo ElementInfo { get; set; } = new global::DevExpress.Utils.Drawing.DrawElementInfoElementInfo();
         public global::DevExpress.Utils.Drawing.SortedShapeObjectPainter ElementPainter { get; set; }
         public bool Visible { get; set; }
         public DrawElementInfo() { }
-        public DrawElementInfo(global::DevExpress.Utils.Drawing.ObjectPainter painter, global::DevExpress.Utils.Drawing.SortedShapeObjectInfoArgs info) { }
+        public DrawElementInfo(global::DevExpress.Utils.Drawing.ObjectPainter painter, global::DevExpress.Utils.Drawing.SortedShapeObjectInfoArgs info) { ElementInfo = info; }
     }
 }

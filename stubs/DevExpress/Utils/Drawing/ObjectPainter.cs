@@ -3,5 +3,7 @@ namespace DevExpress.Utils.Drawing
 {
     public class ObjectPainter
     {
+            public virtual void DrawObject(global::DevExpress.Utils.Drawing.ObjectInfoArgs info) { }
+        public virtual void DrawObject(global::DevExpress.Utils.Drawing.DrawElementInfoElementInfo info) { }
     }
 }

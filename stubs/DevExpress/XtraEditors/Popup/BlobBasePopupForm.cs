@@ -1,10 +1,13 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors.Popup
 {
-    public class BlobBasePopupForm
+    /// <summary>The popup of a <see cref="global::DevExpress.XtraEditors.BlobBaseEdit"/>, with its OK button.</summary>
+    public class BlobBasePopupForm : global::DevExpress.XtraEditors.Popup.PopupBaseForm
     {
         public BlobBasePopupForm() { }
-        public BlobBasePopupForm(global::DevExpress.XtraEditors.BlobBaseEdit ownerEdit) { }
+        public BlobBasePopupForm(global::DevExpress.XtraEditors.BlobBaseEdit ownerEdit) { OwnerEdit = ownerEdit; }
+        public global::DevExpress.XtraEditors.BlobBaseEdit OwnerEdit { get; private set; }
+        public global::DevExpress.XtraEditors.SimpleButton OkButton { get; } = new global::DevExpress.XtraEditors.SimpleButton();
         protected virtual global::System.Drawing.Size MinFormSize { get; set; }
         protected virtual global::System.Windows.Forms.Control EmbeddedControl { get; set; }
     }

@@ -33,7 +33,7 @@ namespace Brarovo.UI.Common.Helpers
 				LoadLayout();
 		}
 
-		public string LayoutName { get; private set; }
+		public string LayoutName { get; set; }
 
 		/// <summary>
 		/// False keeps SaveLayout from writing.

@@ -74,7 +74,7 @@ namespace Brarovo.UI.Common.OLAP
                 pivotFields = value ?? new NullPivotFields();
                 // Existing field controls get the new instance too, so they all share the panel's
                 // PivotFields.
-                fields.ForEach(field => field.PivotFields = pivotFields);
+                fields.ForEach(@field => @field.PivotFields = pivotFields);
             }
         }
 

@@ -49,7 +49,7 @@ namespace Brarovo.UI.Common.OLAP
             ICollection<string> groupRowFields,
             ICollection<string> groupColumnFields,
             IDictionary<string, FilterCriteria> filters,
-            bool? buildSummary)
+            bool? buildSummary = null)
             : this(compact, reportType)
         {
             this.filters = filters;

@@ -17,6 +17,7 @@ using Brarovo.Common;
 using Brarovo.Common.Filter;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.Currency;
 using Brarovo.Framework.Common.DispatcherTask.Extensions;
 using Brarovo.Framework.Common.Localization.Utilities;
 using Brarovo.Framework.UI.Common;

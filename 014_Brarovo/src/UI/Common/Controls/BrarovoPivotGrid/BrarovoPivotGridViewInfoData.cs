@@ -52,7 +52,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoPivotGrid {
         /// </summary>
         public override void ChangeFieldExpanded(PivotGridFieldBase field, bool expanded) {
             base.ChangeFieldExpanded(field, expanded);
-            var brarovoPivotGrid = GridControl as Framework.UI.Controls.Grids.BrarovoPivotGrid;
+            var brarovoPivotGrid = GridControl as BrarovoPivotGrid;
             if(brarovoPivotGrid != null) {
                 brarovoPivotGrid.RaiseFieldExpandedAll(field, expanded);
             }

@@ -1,0 +1,12 @@
+using System;
+using Brarovo.Framework.Data;
+
+namespace Brarovo.Data
+{
+    [DataClass("OrderDeletionStatus")]
+    public enum OrderDeletionStatus
+    {
+        NOT_DELETED,
+        DELETED
+    }
+}
