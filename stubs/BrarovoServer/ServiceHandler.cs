@@ -61,6 +61,10 @@ namespace BrarovoServer
 					return new JArray(withIds.Count > 0 ? withIds : ofType);
 				case "object":
 				case "value":
+					// An OLAP report is computed by the real server from its cubes; the stand-in
+					// answers an empty one: no rows, no totals.
+					if (method == "buildReport" && types.Contains("Report"))
+						return new JObject { ["$type"] = "Report", ["data"] = new JArray(), ["summary"] = new JArray() };
 					var result = saved.LastOrDefault(v => types.Contains(Store.TypeOf(v)));
 					if (result == null && types.Count > 0)
 					{

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraPivotGrid
 {
-    public class PivotGridControl : System.Windows.Forms.UserControl, global::DevExpress.XtraPrinting.IPrintable, global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwner, global::DevExpress.XtraPivotGrid.ViewInfo.IViewInfoControl
+    public class PivotGridControl : System.Windows.Forms.UserControl, global::DevExpress.XtraPrinting.IPrintable, global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwner, global::DevExpress.XtraPivotGrid.ViewInfo.IViewInfoControl, System.ComponentModel.ISupportInitialize
     {
         /// <summary>The laid-out size of the data cells: the data-area fields side by side.</summary>
         private sealed class CellsLayout : global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwnerDataViewInfo, global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwnerDataViewInfoViewInfo, global::DevExpress.XtraPivotGrid.IPivotGridViewInfoDataOwnerDataViewInfoViewInfoCellsArea
@@ -26,6 +26,8 @@ namespace DevExpress.XtraPivotGrid
         public System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField> Fields { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField>();
         public event DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventHandler CustomSummary;
         protected virtual void OnEndInit() { }
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { OnEndInit(); }
         protected virtual void RaiseFieldAreaChanged(global::DevExpress.XtraPivotGrid.PivotGridField field) { FieldAreaChanged?.Invoke(this, new global::DevExpress.XtraPivotGrid.PivotFieldEventArgs(field)); }
         protected virtual global::DevExpress.XtraPivotGrid.Data.PivotGridViewInfoData CreateData() { return new global::DevExpress.XtraPivotGrid.Data.PivotGridViewInfoData(this); }
         private readonly System.Windows.Forms.DataGridView table = new System.Windows.Forms.DataGridView

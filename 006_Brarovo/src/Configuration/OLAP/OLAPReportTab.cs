@@ -42,7 +42,8 @@ namespace Configuration.OLAP
 
         public override bool LoadData(UserControl control)
         {
-            ((OlapReportControl)control).Initialize(new OlapReportControlParams(reportType) { IsSetupMode = isSetupMode });
+            // The report opens on its default layout, named after the tab; the stored presets follow it.
+            ((OlapReportControl)control).Initialize(new OlapReportControlParams(reportType) { IsSetupMode = isSetupMode, DefaultSettingName = TabBaseName });
             return true;
         }
     }

@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Data;
+using Brarovo.UI.Common.Controls.BrarovoPivotGrid;
+using Brarovo.UI.Common.OLAP;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI.Common.Managers;
+using Configuration.OLAP;
+using DevExpress.XtraTab;
+using DevExpress.XtraPivotGrid;
+using Server.Tests;
+using Xunit;
+
+namespace UiCommon.Tests
+{
+    /// <summary>
+    /// The OLAP report tab over the server stand-in, the request the report sends, and the rules of
+    /// the pivot grid it rests on.
+    /// </summary>
+    public class OlapReportTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        private readonly Form mainForm = MainFormInstance.MainForm;
+
+        public OlapReportTests()
+        {
+            MainFormInstance.MainForm = null;
+            Assert.Equal(ConnectionResult.NoError,
+                ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+        }
+
+        public void Dispose()
+        {
+            ServerSession.Disconnect();
+            server.Dispose();
+            MainFormInstance.MainForm = mainForm;
+        }
+
+        [Fact]
+        public void TheSalesReportTabOpensAndItsRequestIsAnsweredByTheServer()
+        {
+            TabManager.TabManagerFactory = new RMSTabManagerFactory();
+            TabManager.SetInstance(new XtraTabControl());
+            var tab = new OLAPReportTab("Sales", OlapReports.SALES);
+
+            TabManager.INSTANCE.AddOrSelectPage(tab);
+
+            Assert.True(TabManager.INSTANCE.ContainsTab("OLAPReportTab" + OlapReports.SALES));
+            Assert.Equal("OLAPReportTab" + OlapReports.SALES, TabManager.INSTANCE.GetCurrentTabId());
+
+            var filters = new Dictionary<string, FilterCriteria> { { "SessionID", new FilterIncludeValuesCriteria(Guid.NewGuid()) } };
+            var report = OlapMethods.BuildReport(OlapReports.SALES, true, new List<string> { "DishName" }, new List<string>(),
+                new List<string> { "DishAmount" }, filters, new Dictionary<string, OlapReportColumn>(), null).CallSync();
+
+            Assert.NotNull(report);
+            Assert.Empty(report.Data);
+        }
+    }
+
+    public class BrarovoPivotGridTests
+    {
+        [Fact]
+        public void TreeModeNarrowsTaggedRowFieldsAndTheLastOneTakesTheRest()
+        {
+            using (var grid = new BrarovoPivotGrid())
+            {
+                var outer = new PivotGridField("Group", PivotArea.RowArea) { AreaIndex = 0, Width = 100, Tag = "tree" };
+                var middle = new PivotGridField("Subgroup", PivotArea.RowArea) { AreaIndex = 1, Width = 80, Tag = "tree" };
+                var inner = new PivotGridField("Dish", PivotArea.RowArea) { AreaIndex = 3, Width = 120, Tag = "tree" };
+                var plain = new PivotGridField("Code", PivotArea.RowArea) { AreaIndex = 2, Width = 60 };
+                grid.Fields.AddRange(new[] { outer, middle, plain, inner });
+
+                grid.EnableTreeMode(true);
+
+                // The widest right edge is the inner field's: (3 - 1) * 30 + 120 = 180; three tagged
+                // fields take 3 * 30 = 90, so the last tagged field grows by 90 and then by 10.
+                Assert.Equal(30, outer.Width);
+                Assert.Equal(30, middle.Width);
+                Assert.Equal(130, inner.Width);
+                Assert.Equal(60, plain.Width);
+                Assert.True(grid.TreeMode);
+                Assert.False(grid.OptionsCustomization.AllowResizing);
+            }
+        }
+
+        [Fact]
+        public void ACustomTotalWhoseGroupGotNoValueCellsIsReportedForRemoval()
+        {
+            var filter = new TotalCountCellFilter { Enable = true };
+            var barTotal = new FieldValueCell { Value = "Bar", StartLevel = 1, ValueType = PivotGridValueType.CustomTotal };
+            var kitchenTotal = new FieldValueCell { Value = "Kitchen", StartLevel = 1, ValueType = PivotGridValueType.CustomTotal };
+            var kitchen = new FieldValueCell { Value = "Kitchen", StartLevel = 1, ValueType = PivotGridValueType.Value };
+            var soup = new FieldValueCell { Value = "Soup", StartLevel = 2, ValueType = PivotGridValueType.Value, Parent = kitchen };
+            var bar = new FieldValueCell { Value = "Bar", StartLevel = 1, ValueType = PivotGridValueType.Value };
+            filter.Prepare(new PivotCustomFieldValueCellsEventArgs());
+
+            Assert.Empty(filter.GetUnnecessaryCell(barTotal));
+            Assert.Empty(filter.GetUnnecessaryCell(kitchenTotal));
+            Assert.Empty(filter.GetUnnecessaryCell(soup));
+            Assert.Empty(filter.GetUnnecessaryCell(kitchen));
+            Assert.Equal(new[] { barTotal }, filter.GetUnnecessaryCell(bar));
+            Assert.Null(new TotalCountCellFilter().GetUnnecessaryCell(barTotal));
+        }
+    }
+}
