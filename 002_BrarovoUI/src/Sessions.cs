@@ -1,5 +1,6 @@
 using System;
 using Brarovo.Common;
+using Brarovo.Framework.Data;
 using Brarovo.Common.Extensions;
 using Brarovo.Data;
 using Brarovo.Framework.Common.Currency;

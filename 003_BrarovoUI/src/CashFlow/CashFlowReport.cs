@@ -17,6 +17,7 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls;
 using Brarovo.UI.Common.Controls.BrarovoPivotGrid;
+using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Properties;
 
 namespace Brarovo.UI.CashFlow {
@@ -350,7 +351,7 @@ namespace Brarovo.UI.CashFlow {
 			return new HashSet<CashFlowCategory>(categories);
 		}
 
-		private IEnumerable<PivotGridField> FilterableFields => pivotReport.PivotGridFields.Where(field => field.CanFilter);
+		private IEnumerable<PivotGridField> FilterableFields => pivotReport.PivotGridFields.Where(@field => @field.CanFilter);
 		#endregion
 		#region Работа с настройками вкладки
 		private void LoadTabSettings() {

@@ -99,9 +99,9 @@ namespace Brarovo.Data
 			return updateHierarchyUsageCaller.CreateCall<object>(new object[] { list });
 		}
 
-		public IServiceMethodCall<object> GetBudgetPlanList(int fromYear, int toYear)
+		public IServiceMethodCall<ICollection<BudgetPlanDocumentListRecord>> GetBudgetPlanList(int fromYear, int toYear)
 		{
-			return getBudgetPlanListCaller.CreateCall<object>(new object[] { fromYear, toYear });
+			return getBudgetPlanListCaller.CreateCall<ICollection<BudgetPlanDocumentListRecord>>(new object[] { fromYear, toYear });
 		}
 
 		public IServiceMethodCall<object> SetDeletedStatus(object budgetPlan, bool status)

@@ -10,11 +10,13 @@ namespace Brarovo.Data
         public static readonly DateDetalization DAY = new DateDetalization("DAY");
         public static readonly DateDetalization HALF_MONTH = new DateDetalization("HALF_MONTH");
         public static readonly DateDetalization MONTH = new DateDetalization("MONTH");
-        public static readonly DateDetalization VALUES = new DateDetalization("VALUES");
         public static readonly DateDetalization WEEK = new DateDetalization("WEEK");
         public static readonly DateDetalization YEAR = new DateDetalization("YEAR");
         public static readonly DateDetalization TOTAL_ONLY = new DateDetalization("TOTAL_ONLY");
         public static readonly DateDetalization QUARTER = new DateDetalization("QUARTER");
+
+        /// <summary>Every detalization, from the finest to the coarsest; the report's choice list.</summary>
+        public static readonly DateDetalization[] VALUES = { DAY, WEEK, HALF_MONTH, MONTH, QUARTER, YEAR, TOTAL_ONLY };
 
         private readonly string name;
 

@@ -276,9 +276,9 @@ namespace Brarovo.Data
 			return getDocumentsStoresByIdsCaller.CreateCall<ICollection<Store>>(new object[] { arg0 });
 		}
 
-		public IServiceMethodCall<object> GenerateDocumentsForSessions(ICollection<Guid> sessions)
+		public IServiceMethodCall<ICollection<PartiallyProcessableDocument>> GenerateDocumentsForSessions(ICollection<Guid> sessions)
 		{
-			return generateDocumentsForSessionsCaller.CreateCall<object>(new object[] { sessions });
+			return generateDocumentsForSessionsCaller.CreateCall<ICollection<PartiallyProcessableDocument>>(new object[] { sessions });
 		}
 
 		public IServiceMethodCall<object> SaveOrUpdateNumberingSettings(object arg0)

@@ -141,9 +141,9 @@ namespace Brarovo.Data
 			return getItemSaleEventsCaller.CreateCall<List<ItemSaleEvent>>(new object[] { listOrderIds });
 		}
 
-		public IServiceMethodCall<object> GetSessionFullReport(object valueOrFakeDefault)
+		public IServiceMethodCall<SessionFullReport> GetSessionFullReport(Guid sessionId)
 		{
-			return getSessionFullReportCaller.CreateCall<object>(new object[] { valueOrFakeDefault });
+			return getSessionFullReportCaller.CreateCall<SessionFullReport>(new object[] { sessionId });
 		}
 
 		public IServiceMethodCall<List<CloseSessionEvent>> GetCloseSessionEvents(DateTime dateFrom, DateTime dateTo, object arg2, List<DepartmentEntity> departmentList)

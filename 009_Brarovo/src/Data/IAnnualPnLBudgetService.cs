@@ -26,7 +26,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> UpdateHierarchyUsage(List<Guid> list);
 
-		IServiceMethodCall<object> GetBudgetPlanList(int fromYear, int toYear);
+		IServiceMethodCall<ICollection<BudgetPlanDocumentListRecord>> GetBudgetPlanList(int fromYear, int toYear);
 
 		IServiceMethodCall<object> SetDeletedStatus(object budgetPlan, bool status);
 	}

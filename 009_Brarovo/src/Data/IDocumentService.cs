@@ -58,7 +58,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<ICollection<Store>> GetDocumentsStoresByIds(object arg0);
 
-		IServiceMethodCall<object> GenerateDocumentsForSessions(ICollection<Guid> sessions);
+		IServiceMethodCall<ICollection<PartiallyProcessableDocument>> GenerateDocumentsForSessions(ICollection<Guid> sessions);
 
 		IServiceMethodCall<object> SaveOrUpdateNumberingSettings(object arg0);
 

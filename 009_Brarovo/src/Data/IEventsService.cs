@@ -24,7 +24,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEvents(List<Guid> listOrderIds);
 
-		IServiceMethodCall<object> GetSessionFullReport(object valueOrFakeDefault);
+		IServiceMethodCall<SessionFullReport> GetSessionFullReport(Guid sessionId);
 
 		IServiceMethodCall<List<CloseSessionEvent>> GetCloseSessionEvents(DateTime dateFrom, DateTime dateTo, object arg2, List<DepartmentEntity> departmentList);
 

@@ -23,7 +23,7 @@ namespace Brarovo.Data
 
         private RemovalType removalType;
 
-        private bool printTime;
+        private DateTime? printTime;
 
         private int prechequeGuestNum;
 
@@ -33,11 +33,11 @@ namespace Brarovo.Data
 
         private DateTime? openTime;
 
-        private decimal ndsSum;
+        private decimal? ndsSum;
 
         private decimal? increase;
 
-        private decimal dishSum;
+        private decimal? dishSum;
 
         private decimal? dishPrice;
 
@@ -49,11 +49,11 @@ namespace Brarovo.Data
 
         private decimal? discount;
 
-        private DateTime deliverTime;
+        private DateTime? deliverTime;
 
         private DishDeletionStatus deletedWithWriteoff;
 
-        private object cookingPlace;
+        private RestaurantSection cookingPlace;
 
         private string comment;
 
@@ -75,7 +75,7 @@ namespace Brarovo.Data
             set { comment = value; }
         }
 
-        public object CookingPlace
+        public RestaurantSection CookingPlace
         {
             get { return cookingPlace; }
             set { cookingPlace = value; }
@@ -87,7 +87,7 @@ namespace Brarovo.Data
             set { deletedWithWriteoff = value; }
         }
 
-        public DateTime DeliverTime
+        public DateTime? DeliverTime
         {
             get { return deliverTime; }
             set { deliverTime = value; }
@@ -123,7 +123,7 @@ namespace Brarovo.Data
             set { dishPrice = value; }
         }
 
-        public decimal DishSum
+        public decimal? DishSum
         {
             get { return dishSum; }
             set { dishSum = value; }
@@ -135,7 +135,7 @@ namespace Brarovo.Data
             set { increase = value; }
         }
 
-        public decimal NdsSum
+        public decimal? NdsSum
         {
             get { return ndsSum; }
             set { ndsSum = value; }
@@ -165,7 +165,7 @@ namespace Brarovo.Data
             set { prechequeGuestNum = value; }
         }
 
-        public bool PrintTime
+        public DateTime? PrintTime
         {
             get { return printTime; }
             set { printTime = value; }

@@ -55,7 +55,7 @@ namespace Brarovo.Data
 
         private bool isBanquet;
 
-        private object increase;
+        private OrderDiscount increase;
 
         private object fiscalChequeNumbers;
 
@@ -117,7 +117,7 @@ namespace Brarovo.Data
             set { fiscalChequeNumbers = value; }
         }
 
-        public object Increase
+        public OrderDiscount Increase
         {
             get { return increase; }
             set { increase = value; }

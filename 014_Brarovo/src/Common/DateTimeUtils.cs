@@ -29,7 +29,7 @@ namespace Brarovo.Common
         /// The start of the business day that the moment belongs to: the date at the configured
         /// start time of the business day, or the day before when the moment is earlier.
         /// </summary>
-        public static DateTime BusinessStartDateTime(DateTime dateTime)
+        public static DateTime BusinessStartDateTime(this DateTime dateTime)
         {
             var start = dateTime.Date.AddMinutes(CafeSetup.INSTANCE.BusinessDateSettings.DayStartTime.Minutes);
             return start > dateTime ? start.AddDays(-1) : start;
@@ -70,7 +70,7 @@ namespace Brarovo.Common
             return (to.Date - from.Date).Days;
         }
 
-        public static string FormatDate(DateTime date)
+        public static string FormatDate(this DateTime date)
         {
             return date.ToString("d", CultureInfo.CurrentCulture);
         }

@@ -16,5 +16,7 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public global::DevExpress.XtraEditors.HotTrackSelectMode HotTrackSelectMode { get; set; }
         public new event global::DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
+            public System.Windows.Forms.SortOrder SortOrder { get => Sorted ? System.Windows.Forms.SortOrder.Ascending : System.Windows.Forms.SortOrder.None; set => Sorted = value != System.Windows.Forms.SortOrder.None; }
+        public new event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawItem;
     }
 }

@@ -1,10 +1,12 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraPivotGrid
 {
+    /// <summary>One data source row under a pivot cell: its index in the list and its field values.</summary>
     public class PivotDrillDownDataRow
     {
         public int ListSourceRowIndex { get; set; }
-        public object this[string fieldName] => null;
-        public object this[global::DevExpress.XtraPivotGrid.PivotGridField field] => null;
+        public System.Collections.Generic.Dictionary<string, object> Values { get; } = new System.Collections.Generic.Dictionary<string, object>();
+        public object this[string fieldName] { get { object value; return fieldName != null && Values.TryGetValue(fieldName, out value) ? value : null; } }
+        public object this[global::DevExpress.XtraPivotGrid.PivotGridField field] => field == null ? null : this[field.FieldName];
     }
 }

@@ -87,6 +87,10 @@ namespace DevExpress.XtraPivotGrid
         }
 
         public event global::DevExpress.XtraPivotGrid.CustomFieldDataEventHandler CustomUnboundFieldData;
+        public event global::DevExpress.XtraPivotGrid.PivotCellEventHandler CellDoubleClick;
+        public event global::DevExpress.XtraPivotGrid.PivotGridCustomFieldSortEventHandler CustomFieldSort;
+        /// <summary>Raises <see cref="CellDoubleClick"/> for a cell.</summary>
+        protected virtual void OnCellDoubleClick(global::DevExpress.XtraPivotGrid.PivotCellEventArgs e) => CellDoubleClick?.Invoke(this, e);
         public event global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldValueEventHandler CustomDrawFieldValue;
         public event global::DevExpress.XtraPivotGrid.PivotFieldEventHandler FieldAreaChanged;
         public event global::DevExpress.XtraPivotGrid.PivotCustomDrawFieldHeaderEventHandler CustomDrawFieldHeader;

@@ -9,6 +9,6 @@ namespace DevExpress.XtraPivotGrid
         public bool ShowBlanks { get; set; }
         public void Clear() { }
         public void InvertFilterType() { }
-        public object ValuesIncluded { get; set; }
+        public object[] ValuesIncluded { get; set; } = new object[0];
     }
 }

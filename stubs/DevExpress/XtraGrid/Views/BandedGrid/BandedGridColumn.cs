@@ -3,7 +3,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     public class BandedGridColumn : DevExpress.XtraGrid.Columns.GridColumn
     {
-        public object Caption { get; set; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter optionsFilterValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter()); set => optionsFilterValue = value; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnSummary summaryValue;

@@ -30,5 +30,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public int FixedLineWidth { get; set; }
         public bool SupportSorting { get; set; }
         public event global::System.EventHandler StartGrouping;
+            protected override global::DevExpress.XtraGrid.Columns.GridColumnCollection CreateColumnCollection() { return new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewColumnCollection(this); }
+        /// <summary>The view's columns, banded.</summary>
+        public new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewColumnCollection Columns => (global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewColumnCollection)base.Columns;
     }
 }

@@ -11,5 +11,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool UsePrintStyles { get; set; }
         public bool PrintBandHeader { get; set; }
         public bool PrintPreview { get; set; }
+            public bool PrintHeader { get; set; } = true;
     }
 }
