@@ -4,7 +4,7 @@ namespace DevExpress.XtraPivotGrid
     public class PivotFieldDisplayTextEventArgs : System.EventArgs
     {
         public object Value { get; set; }
-        public object ValueType { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridValueType ValueType { get; set; }
         public string DisplayText { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridField Field { get; set; }
     }

@@ -11,5 +11,7 @@ namespace DevExpress.XtraPivotGrid
         public System.Collections.Generic.Dictionary<global::DevExpress.XtraPivotGrid.PivotGridField, object> HigherLevels { get; } = new System.Collections.Generic.Dictionary<global::DevExpress.XtraPivotGrid.PivotGridField, object>();
         public object GetHigherLevelFieldValue(global::DevExpress.XtraPivotGrid.PivotGridField field) { object value; return HigherLevels.TryGetValue(field, out value) ? value : null; }
         public global::DevExpress.XtraPivotGrid.PivotGridField[] GetHigherLevelFields() { return System.Linq.Enumerable.ToArray(HigherLevels.Keys); }
+        public global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource DrillDownDataSource { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource CreateDrillDownDataSource() { return DrillDownDataSource ?? new global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource(); }
     }
 }

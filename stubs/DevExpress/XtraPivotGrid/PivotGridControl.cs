@@ -190,5 +190,8 @@ namespace DevExpress.XtraPivotGrid
             EndUpdate();
             completed?.Invoke(new global::DevExpress.XtraPivotGrid.AsyncOperationResult());
         }
+        public event global::DevExpress.XtraPivotGrid.PivotFieldDisplayTextEventHandler FieldValueDisplayText;
+        public event global::DevExpress.XtraPivotGrid.PivotCustomAppearanceEventHandler CustomAppearance;
+        public event System.EventHandler<global::DevExpress.XtraPivotGrid.CustomExportFieldValueEventArgs> CustomExportFieldValue;
     }
 }

@@ -5,5 +5,6 @@ namespace DevExpress.XtraPivotGrid
     {
         public string FormatString { get; set; }
         public global::DevExpress.Utils.FormatType FormatType { get; set; }
+        public System.IFormatProvider Format { get; set; }
     }
 }

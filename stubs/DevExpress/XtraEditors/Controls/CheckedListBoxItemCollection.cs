@@ -5,5 +5,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public object GetCheckedValues() { return default; }
         public void Add(object value) { Add(new global::DevExpress.XtraEditors.Controls.CheckedListBoxItem(value)); }
+        public int IndexOf(object value) { return FindIndex(item => Equals(item.Value, value)); }
+        public void AddRange(object[] values) { foreach (var value in values) Add(value); }
     }
 }

@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraPivotGrid.Localization
+{
+    public enum PivotGridStringId
+    {
+        Total,
+    }
+}
