@@ -133,7 +133,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BeginDataUpdate() { }
         public void ShowEditor() { }
         public void HideEditor() { }
-        public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
         public bool IsValidDataRow(int rowHandle) => IsValidRowHandle(rowHandle) && !IsGroupRow(rowHandle);
         public string GetFocusedDisplayText() => FocusedColumn != null ? GetRowCellDisplayText(FocusedRowHandle, FocusedColumn) : string.Empty;
         private global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard optionsClipboardValue;
@@ -210,5 +209,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public string FindFilterText { get; set; }
         /// <summary>Sets the find panel text that filters the rows.</summary>
         public void ApplyFindFilter(string text) { FindFilterText = text; }
+        public string GroupFormat { get; set; }
+        public event global::DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler CustomColumnGroup;
     }
 }
