@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Brarovo.Common;
+using DevExpress.XtraGrid;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;

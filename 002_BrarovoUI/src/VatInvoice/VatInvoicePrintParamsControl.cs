@@ -107,7 +107,7 @@ namespace Brarovo.UI.VatInvoice
         {
             // Focus and selection are restored after reloading by matching OrderPaymentEventId,
             // because the rows are rebuilt as new objects.
-            using (new Brarovo.UI.Common.Helpers.GridSelectionSaver<OrderRecord>(this.gridViewMain, (OrderRecord rec1, OrderRecord rec2) => rec1.OrderPaymentEventId == rec2.OrderPaymentEventId))
+            using (new Brarovo.UI.Common.Controls.BrarovoGrid.GridSelectionSaver<OrderRecord>(this.gridViewMain, (OrderRecord rec1, OrderRecord rec2) => rec1.OrderPaymentEventId == rec2.OrderPaymentEventId))
             {
                 IServiceMethodCall<ICollection<OrderVatInvoiceData>> call = ServiceClientFactory.VatInvoiceService.GetOrdersWithVatInvoiceData(this.sessionIds);
                 Brarovo.UI.Common.AsyncCallHelper<ICollection<OrderVatInvoiceData>> helper = new Brarovo.UI.Common.AsyncCallHelper<ICollection<OrderVatInvoiceData>>(this);

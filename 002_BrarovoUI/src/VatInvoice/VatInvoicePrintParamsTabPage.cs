@@ -1,6 +1,7 @@
 namespace Brarovo.UI.VatInvoice
 {
 	using System.Collections.Generic;
+	using System.Linq;
 	using System.Windows.Forms;
 
 	using Brarovo.Framework.UI.Common;

@@ -12,10 +12,10 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<ICollection<OrderVatInvoiceData>> GetOrdersWithVatInvoiceData(List<Guid> sessionIds);
 
-		IServiceMethodCall<object> CreateAndPrintInvoice(Dictionary<Guid, Customer> ordersWithCustomers, object arg1);
+		IServiceMethodCall<VatInvoicePrintData> CreateAndPrintInvoice(Dictionary<Guid, Customer> ordersWithCustomers, bool perOrder);
 
-		IServiceMethodCall<object> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, object arg2, List<DepartmentEntity> departments, object arg4);
+		IServiceMethodCall<VatInvoiceReportData> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, Customer customer, List<DepartmentEntity> departments, bool groupByCustomer);
 
-		IServiceMethodCall<object> PrintInvoiceDuplicate(Guid[] guids);
+		IServiceMethodCall<VatInvoicePrintData> PrintInvoiceDuplicate(Guid[] guids);
 	}
 }

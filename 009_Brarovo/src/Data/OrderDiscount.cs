@@ -35,5 +35,8 @@ namespace Brarovo.Data
             get { return guestCard; }
             set { guestCard = value; }
         }
+    
+        /// <summary>The discount card the discount was given by; null without a card.</summary>
+        public DiscountCard DiscountCard { get; set; }
     }
 }

@@ -11,33 +11,33 @@ namespace Brarovo.Data
 
         private object writeoffReason;
 
-        private PersistedEntity writeoffPaymentType;
+        private WriteoffPaymentType writeoffPaymentType;
 
         private User waiter;
 
         private string tableNum;
 
-        private object sumPrepay;
+        private decimal? sumPrepay;
 
-        private int sumCredit;
+        private decimal? sumCredit;
 
-        private int sumCash;
+        private decimal? sumCash;
 
-        private int sumCard;
+        private decimal? sumCard;
 
-        private bool storned;
+        private bool? storned;
 
         private CafeSessionProperties session;
 
-        private object problemType;
+        private ProblemOpType problemType;
 
         private int problemPriority;
 
         private string problemOpName;
 
-        private object priceCategory;
+        private ClientPriceCategory priceCategory;
 
-        private DateTime prechequeTime;
+        private DateTime? prechequeTime;
 
         private decimal? orderSumAfterDiscount;
 
@@ -57,7 +57,7 @@ namespace Brarovo.Data
 
         private OrderDiscount increase;
 
-        private object fiscalChequeNumbers;
+        private List<string> fiscalChequeNumbers;
 
         private OrderDiscount discount;
 
@@ -111,7 +111,7 @@ namespace Brarovo.Data
             set { discount = value; }
         }
 
-        public object FiscalChequeNumbers
+        public List<string> FiscalChequeNumbers
         {
             get { return fiscalChequeNumbers; }
             set { fiscalChequeNumbers = value; }
@@ -171,13 +171,13 @@ namespace Brarovo.Data
             set { orderSumAfterDiscount = value; }
         }
 
-        public DateTime PrechequeTime
+        public DateTime? PrechequeTime
         {
             get { return prechequeTime; }
             set { prechequeTime = value; }
         }
 
-        public object PriceCategory
+        public ClientPriceCategory PriceCategory
         {
             get { return priceCategory; }
             set { priceCategory = value; }
@@ -195,7 +195,7 @@ namespace Brarovo.Data
             set { problemPriority = value; }
         }
 
-        public object ProblemType
+        public ProblemOpType ProblemType
         {
             get { return problemType; }
             set { problemType = value; }
@@ -207,31 +207,31 @@ namespace Brarovo.Data
             set { session = value; }
         }
 
-        public bool Storned
+        public bool? Storned
         {
             get { return storned; }
             set { storned = value; }
         }
 
-        public int SumCard
+        public decimal? SumCard
         {
             get { return sumCard; }
             set { sumCard = value; }
         }
 
-        public int SumCash
+        public decimal? SumCash
         {
             get { return sumCash; }
             set { sumCash = value; }
         }
 
-        public int SumCredit
+        public decimal? SumCredit
         {
             get { return sumCredit; }
             set { sumCredit = value; }
         }
 
-        public object SumPrepay
+        public decimal? SumPrepay
         {
             get { return sumPrepay; }
             set { sumPrepay = value; }
@@ -249,7 +249,7 @@ namespace Brarovo.Data
             set { waiter = value; }
         }
 
-        public PersistedEntity WriteoffPaymentType
+        public WriteoffPaymentType WriteoffPaymentType
         {
             get { return writeoffPaymentType; }
             set { writeoffPaymentType = value; }

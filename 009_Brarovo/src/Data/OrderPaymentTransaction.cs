@@ -27,10 +27,14 @@ namespace Brarovo.Data
             set { comment = value; }
         }
 
-        public object DeepClone()
+        /// <summary>A copy of the transaction with the same values.</summary>
+        public OrderPaymentTransaction DeepClone()
         {
-            return default(object);
+            return (OrderPaymentTransaction)MemberwiseClone();
         }
+
+        /// <summary>Where the money of the transaction goes: the counteragent's analytics.</summary>
+        public AccountingTransactionAnalytics To { get; set; }
 
         public Guid OrderId
         {

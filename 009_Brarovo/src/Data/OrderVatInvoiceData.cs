@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private Guid? vatInvoiceId;
 
-        private Guid vatInvoiceCustomerId;
+        private Guid? vatInvoiceCustomerId;
 
         private decimal? sumWithVat;
 
@@ -81,7 +81,7 @@ namespace Brarovo.Data
             set { sumWithVat = value; }
         }
 
-        public Guid VatInvoiceCustomerId
+        public Guid? VatInvoiceCustomerId
         {
             get { return vatInvoiceCustomerId; }
             set { vatInvoiceCustomerId = value; }

@@ -7,41 +7,41 @@ namespace Brarovo.Data
     [DataClass("PayInOutEvent")]
     public class PayInOutEvent : BrarovoEvent
     {
-        private decimal sum;
+        private decimal? sum;
 
         private CafeSessionProperties session;
 
-        private object cashier;
+        private User cashier;
 
-        private object cashRegister;
+        private CashRegister cashRegister;
 
-        private object auth;
+        private AuthData auth;
 
-        private DateTime actualDate;
+        private DateTime? actualDate;
 
         public PayInOutEvent()
         {
         }
 
-        public DateTime ActualDate
+        public DateTime? ActualDate
         {
             get { return actualDate; }
             set { actualDate = value; }
         }
 
-        public object Auth
+        public AuthData Auth
         {
             get { return auth; }
             set { auth = value; }
         }
 
-        public object CashRegister
+        public CashRegister CashRegister
         {
             get { return cashRegister; }
             set { cashRegister = value; }
         }
 
-        public object Cashier
+        public User Cashier
         {
             get { return cashier; }
             set { cashier = value; }
@@ -53,7 +53,7 @@ namespace Brarovo.Data
             set { session = value; }
         }
 
-        public decimal Sum
+        public decimal? Sum
         {
             get { return sum; }
             set { sum = value; }

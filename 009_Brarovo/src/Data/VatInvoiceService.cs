@@ -24,13 +24,13 @@ namespace Brarovo.Data
 			getOrdersWithVatInvoiceDataCaller.AddArg("sessionIds", typeof(List<Guid>));
 			createAndPrintInvoiceCaller = new RemoteMethodCaller("vatInvoice", "createAndPrintInvoice");
 			createAndPrintInvoiceCaller.AddArg("ordersWithCustomers", typeof(Dictionary<Guid, Customer>));
-			createAndPrintInvoiceCaller.AddArg("arg1", typeof(object));
+			createAndPrintInvoiceCaller.AddArg("perOrder", typeof(bool));
 			createInvoicesReportCaller = new RemoteMethodCaller("vatInvoice", "createInvoicesReport");
 			createInvoicesReportCaller.AddArg("dateFrom", typeof(DateTime));
 			createInvoicesReportCaller.AddArg("dateTo", typeof(DateTime));
-			createInvoicesReportCaller.AddArg("arg2", typeof(object));
+			createInvoicesReportCaller.AddArg("customer", typeof(Customer));
 			createInvoicesReportCaller.AddArg("departments", typeof(List<DepartmentEntity>));
-			createInvoicesReportCaller.AddArg("arg4", typeof(object));
+			createInvoicesReportCaller.AddArg("groupByCustomer", typeof(bool));
 			printInvoiceDuplicateCaller = new RemoteMethodCaller("vatInvoice", "printInvoiceDuplicate");
 			printInvoiceDuplicateCaller.AddArg("guids", typeof(Guid[]));
 		}
@@ -40,19 +40,19 @@ namespace Brarovo.Data
 			return getOrdersWithVatInvoiceDataCaller.CreateCall<ICollection<OrderVatInvoiceData>>(new object[] { sessionIds });
 		}
 
-		public IServiceMethodCall<object> CreateAndPrintInvoice(Dictionary<Guid, Customer> ordersWithCustomers, object arg1)
+		public IServiceMethodCall<VatInvoicePrintData> CreateAndPrintInvoice(Dictionary<Guid, Customer> ordersWithCustomers, bool perOrder)
 		{
-			return createAndPrintInvoiceCaller.CreateCall<object>(new object[] { ordersWithCustomers, arg1 });
+			return createAndPrintInvoiceCaller.CreateCall<VatInvoicePrintData>(new object[] { ordersWithCustomers, perOrder });
 		}
 
-		public IServiceMethodCall<object> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, object arg2, List<DepartmentEntity> departments, object arg4)
+		public IServiceMethodCall<VatInvoiceReportData> CreateInvoicesReport(DateTime dateFrom, DateTime dateTo, Customer customer, List<DepartmentEntity> departments, bool groupByCustomer)
 		{
-			return createInvoicesReportCaller.CreateCall<object>(new object[] { dateFrom, dateTo, arg2, departments, arg4 });
+			return createInvoicesReportCaller.CreateCall<VatInvoiceReportData>(new object[] { dateFrom, dateTo, customer, departments, groupByCustomer });
 		}
 
-		public IServiceMethodCall<object> PrintInvoiceDuplicate(Guid[] guids)
+		public IServiceMethodCall<VatInvoicePrintData> PrintInvoiceDuplicate(Guid[] guids)
 		{
-			return printInvoiceDuplicateCaller.CreateCall<object>(new object[] { guids });
+			return printInvoiceDuplicateCaller.CreateCall<VatInvoicePrintData>(new object[] { guids });
 		}
 	}
 }

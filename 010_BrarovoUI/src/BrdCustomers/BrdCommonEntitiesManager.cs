@@ -50,5 +50,44 @@ namespace Brarovo.UI.BrdCustomers
             }
             return street;
         }
+    
+        private readonly Dictionary<Guid, Customer> customers = new Dictionary<Guid, Customer>();
+
+        /// <summary>Reads the customers from the server again; true when they were read.</summary>
+        public bool UpdateCustomers()
+        {
+            var list = ServiceClientFactory.CustomerService.GetCustomers(new List<Guid>()).CallSync();
+            if (list == null)
+                return false;
+            customers.Clear();
+            foreach (var customer in list.Where(c => c != null))
+                customers[customer.Id] = customer;
+            return true;
+        }
+
+        /// <summary>Every customer read so far.</summary>
+        public IEnumerable<Customer> GetAllCustomers()
+        {
+            return customers.Values.ToList();
+        }
+
+        /// <summary>The customer with this id, asked of the server when not read yet; null when unknown.</summary>
+        public Customer TryGetCustomerById(Guid customerId)
+        {
+            Customer customer;
+            if (!customers.TryGetValue(customerId, out customer))
+            {
+                var list = ServiceClientFactory.CustomerService.GetCustomers(new List<Guid> { customerId }).CallSync();
+                customer = list == null ? null : list.FirstOrDefault(c => c != null && c.Id == customerId);
+                if (customer != null)
+                    customers[customerId] = customer;
+            }
+            return customer;
+        }
+
+        public Customer GetCustomerById(Guid customerId)
+        {
+            return TryGetCustomerById(customerId);
+        }
     }
 }

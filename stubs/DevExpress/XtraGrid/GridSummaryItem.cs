@@ -8,5 +8,6 @@ namespace DevExpress.XtraGrid
         public string GetDisplayText(object summaryValue, bool @bool) { if (summaryValue == null) return string.Empty; return string.IsNullOrEmpty(DisplayFormat) ? System.Convert.ToString(summaryValue) : string.Format(DisplayFormat, summaryValue); }
         public string DisplayFormat { get; set; }
         public global::DevExpress.Data.SummaryItemType SummaryType { get; set; }
+            public string FieldName { get; set; }
     }
 }
