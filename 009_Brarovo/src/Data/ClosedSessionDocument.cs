@@ -7,9 +7,9 @@ namespace Brarovo.Data
     [DataClass("ClosedSessionDocument")]
     public class ClosedSessionDocument
     {
-        private object session;
+        private CafeSessionProperties session;
 
-        private List<object> items;
+        private List<ClosedSessionDocumentItem> items = new List<ClosedSessionDocumentItem>();
 
         private User counteragentSurplus;
 
@@ -55,13 +55,13 @@ namespace Brarovo.Data
             set { counteragentSurplus = value; }
         }
 
-        public List<object> Items
+        public List<ClosedSessionDocumentItem> Items
         {
             get { return items; }
             set { items = value; }
         }
 
-        public object Session
+        public CafeSessionProperties Session
         {
             get { return session; }
             set { session = value; }

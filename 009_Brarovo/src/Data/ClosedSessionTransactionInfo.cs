@@ -9,27 +9,27 @@ namespace Brarovo.Data
     {
         private TransactionType type;
 
-        private decimal sum;
+        private decimal? sum;
 
         private PaymentType paymentType;
 
-        private Guid id;
+        private Guid? id;
 
-        private Group group;
+        private ClosedSessionTransactionGroup group;
 
-        private DateTime date;
+        private DateTime? date;
 
-        private DateTime creationDate;
+        private DateTime? creationDate;
 
         private User counteragent;
 
         private string comment;
 
-        private object cashier;
+        private User cashier;
 
         private CashFlowCategory cashFlowCategory;
 
-        private object auth;
+        private AuthData auth;
 
         private Account account;
 
@@ -43,7 +43,7 @@ namespace Brarovo.Data
             set { account = value; }
         }
 
-        public object Auth
+        public AuthData Auth
         {
             get { return auth; }
             set { auth = value; }
@@ -55,7 +55,7 @@ namespace Brarovo.Data
             set { cashFlowCategory = value; }
         }
 
-        public object Cashier
+        public User Cashier
         {
             get { return cashier; }
             set { cashier = value; }
@@ -73,25 +73,25 @@ namespace Brarovo.Data
             set { counteragent = value; }
         }
 
-        public DateTime CreationDate
+        public DateTime? CreationDate
         {
             get { return creationDate; }
             set { creationDate = value; }
         }
 
-        public DateTime Date
+        public DateTime? Date
         {
             get { return date; }
             set { date = value; }
         }
 
-        public Group Group
+        public ClosedSessionTransactionGroup Group
         {
             get { return group; }
             set { group = value; }
         }
 
-        public Guid Id
+        public Guid? Id
         {
             get { return id; }
             set { id = value; }
@@ -103,7 +103,7 @@ namespace Brarovo.Data
             set { paymentType = value; }
         }
 
-        public decimal Sum
+        public decimal? Sum
         {
             get { return sum; }
             set { sum = value; }

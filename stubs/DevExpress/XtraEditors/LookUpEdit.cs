@@ -39,11 +39,27 @@ namespace DevExpress.XtraEditors
         /// <summary>Closes the drop-down list.</summary>
         public new virtual void ClosePopup()
         {
+            ClosePopup(global::DevExpress.XtraEditors.PopupCloseMode.Normal);
+        }
+        /// <summary>Closes the drop-down list without accepting its value.</summary>
+        public void CancelPopup()
+        {
+            ClosePopup(global::DevExpress.XtraEditors.PopupCloseMode.Cancel);
+        }
+        private void ClosePopup(global::DevExpress.XtraEditors.PopupCloseMode closeMode)
+        {
             if (!IsPopupOpen) return;
             IsPopupOpen = false;
             popupForm = null;
-            OnPopupClosed(global::DevExpress.XtraEditors.PopupCloseMode.Normal);
+            OnPopupClosed(closeMode);
+            var e = new global::DevExpress.XtraEditors.Controls.ClosedEventArgs { CloseMode = closeMode };
+            Closed?.Invoke(this, e);
+            Properties.RaiseClosed(this, e);
         }
+        /// <summary>Raised after the drop-down list closes, with how it closed.</summary>
+        public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
+        /// <summary>The editor or a part of it has the focus.</summary>
+        public bool EditorContainsFocus => ContainsFocus;
         protected virtual void OnClickButton(global::DevExpress.XtraEditors.Drawing.EditorButtonObjectInfoArgs e) { }
         protected virtual void OnPopupClosed(global::DevExpress.XtraEditors.PopupCloseMode closeMode) { }
         protected virtual bool NeedUpdateDisplayText(global::DevExpress.XtraEditors.PopupCloseMode closeMode) { return default; }

@@ -4,5 +4,6 @@ namespace DevExpress.XtraEditors
     public enum PopupCloseMode
     {
         Normal,
+        Cancel,
     }
 }

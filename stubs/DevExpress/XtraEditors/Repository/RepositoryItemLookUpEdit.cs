@@ -22,5 +22,8 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>The adapter that feeds the drop-down list (made on first use).</summary>
         public global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter DataAdapter => dataAdapter ?? (dataAdapter = CreateDataAdapter());
         protected virtual global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter CreateDataAdapter() { return new global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter(this); }
+            /// <summary>Raised after the drop-down list of an editor of this item closes.</summary>
+        public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
+        public void RaiseClosed(object sender, global::DevExpress.XtraEditors.Controls.ClosedEventArgs e) { Closed?.Invoke(sender, e); }
     }
 }

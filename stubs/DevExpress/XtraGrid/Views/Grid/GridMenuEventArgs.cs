@@ -1,11 +1,12 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public class GridMenuEventArgs : System.EventArgs
+    /// <summary>The grid menu about to be shown; the same data as a popup menu showing.</summary>
+    public class GridMenuEventArgs : global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs
     {
-        public global::DevExpress.XtraGrid.Views.Grid.GridMenuType MenuType { get; set; }
-        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo HitInfo { get; set; }
-        public bool Allow { get; set; }
-        public global::DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; set; }
+        public GridMenuEventArgs()
+            : base(null, global::System.Drawing.Point.Empty)
+        {
+        }
     }
 }
