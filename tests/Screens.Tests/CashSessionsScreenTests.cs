@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Brarovo.Common.Licensing;
+using Brarovo.Data;
+using Brarovo.Licensing.Client;
+using Brarovo.Framework.Data;
+using Brarovo.UI;
+using Brarovo.Framework.Common.Office;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace Screens.Tests
+{
+    /// <summary>The cash sessions screen (closing of cash shifts) over the server stand-in.</summary>
+    [Collection("Connected client")]
+    public class CashSessionsScreenTests
+    {
+        private readonly ConnectedClient client;
+
+        public CashSessionsScreenTests(ConnectedClient client)
+        {
+            this.client = client;
+        }
+
+        private static void Keep<T>(T value)
+        {
+            var save = new RemoteMethodCaller("screensTest", "save" + typeof(T).Name);
+            save.AddArg("value", typeof(T));
+            save.CreateCall<object>(value).CallSync();
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                var found = child as T ?? Find<T>(child);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void TheScreenListsTheClosedSessionsOfTheRestaurantsCashRegisters()
+        {
+            var mode = VisualConfiguration.INSTANCE.BackVisualizationMode;
+            VisualConfiguration.INSTANCE.BackVisualizationMode = BackVisualizationMode.BACK_OFFICE;
+            // The licence client as the program sets it up: the stand-in refuses every module, so the
+            // OP-6 print items stay hidden.
+            LicenseServiceInstance.Instance = LicenseServiceClient.CreateCustomCached(new NonCachedLicenseInformationAccessor());
+            try
+            {
+                var group = client.Save(new Group(Guid.NewGuid()) { Name = "Hall", NameLocal = "Hall" });
+                Keep(new CloseSessionEvent
+                {
+                    Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 3, SessionNumber = "17",
+                    Session = new CafeSessionProperties { Id = Guid.NewGuid(), Group = group }
+                });
+
+                var tab = new CashOperationControl.CashOperationControlTab("Cash sessions");
+                var control = (CashOperationControl)tab.CreateControl();
+
+                Assert.True(tab.LoadData(control));
+                var view = (GridView)Find<GridControl>(control).MainView;
+                var sessions = Enumerable.Range(0, view.DataRowCount).Select(i => (SessionItem)view.GetRow(i)).ToList();
+                var session = Assert.Single(sessions, s => s.SessionNumber == "17");
+                Assert.Equal("Hall", session.GroupName);
+                Assert.Equal(3, session.CashRegNumber);
+            }
+            finally
+            {
+                VisualConfiguration.INSTANCE.BackVisualizationMode = mode;
+            }
+        }
+    }
+}
