@@ -61,10 +61,6 @@ namespace BrarovoServer
 					return new JArray(withIds.Count > 0 ? withIds : ofType);
 				case "object":
 				case "value":
-					// An OLAP report is computed by the real server from its cubes; the stand-in
-					// answers an empty one: no rows, no totals.
-					if (method == "buildReport" && types.Contains("Report"))
-						return new JObject { ["$type"] = "Report", ["data"] = new JArray(), ["summary"] = new JArray() };
 					var result = saved.LastOrDefault(v => types.Contains(Store.TypeOf(v)));
 					if (result == null && types.Count > 0)
 					{
@@ -73,6 +69,10 @@ namespace BrarovoServer
 							?? stored.Where(i => i.Id == Guid.Empty).Select(i => i.Value).LastOrDefault()
 							?? (stored.Count == 1 ? stored[0].Value : null);
 					}
+					// An OLAP or cash flow report is computed by the real server from its cubes; without
+					// a stored one the stand-in answers an empty report: no rows, no totals.
+					if (result == null && Starts(method, "build") && types.Contains("Report"))
+						return new JObject { ["$type"] = "Report", ["data"] = new JArray(), ["summary"] = new JArray() };
 					return result != null ? (JToken)result : types.Count == 0 || entity || Starts(method, "try") ? JValue.CreateNull() : new JObject();
 				case "dictionary":
 					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : (JToken)new JObject();

@@ -9,8 +9,8 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfo SortBySummaryInfo { get => sortBySummaryInfoValue ?? (sortBySummaryInfoValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfo()); set => sortBySummaryInfoValue = value; }
         public global::System.Collections.Generic.IEnumerable<global::DevExpress.XtraPivotGrid.PivotGridField> AsSequence() { return default; }
         public int Width { get; set; }
-        public global::DevExpress.Utils.FormatInfo TotalValueFormat { get; set; }
-        public global::DevExpress.Utils.FormatInfo TotalCellFormat { get; set; }
+        public global::DevExpress.Utils.FormatInfo TotalValueFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
+        public global::DevExpress.Utils.FormatInfo TotalCellFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
         private global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat grandTotalCellFormatValue;
         public global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat GrandTotalCellFormat { get => grandTotalCellFormatValue ?? (grandTotalCellFormatValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat()); set => grandTotalCellFormatValue = value; }
         public void CollapseAll() { }
@@ -18,14 +18,14 @@ namespace DevExpress.XtraPivotGrid
         private global::DevExpress.XtraPivotGrid.PivotGridFieldToolTips toolTipsValue;
         public global::DevExpress.XtraPivotGrid.PivotGridFieldToolTips ToolTips { get => toolTipsValue ?? (toolTipsValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldToolTips()); set => toolTipsValue = value; }
         public object FieldEdit { get; set; }
-        public global::DevExpress.Utils.FormatInfo CellFormat { get; set; }
+        public global::DevExpress.Utils.FormatInfo CellFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
         public global::DevExpress.XtraPivotGrid.PivotGridAllowedAreas AllowedAreas { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotArea Area { get; set; }
         private global::DevExpress.Utils.AppearanceObject appearanceValue;
         public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public global::DevExpress.XtraPivotGrid.PivotGroupInterval GroupInterval { get; set; }
-        public global::DevExpress.Utils.FormatInfo ValueFormat { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotGridFieldFilterValues FilterValues { get; set; }
+        public global::DevExpress.Utils.FormatInfo ValueFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
+        public global::DevExpress.XtraPivotGrid.PivotGridFieldFilterValues FilterValues { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridFieldFilterValues();
         private global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals customTotalsValue;
         public global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals CustomTotals { get => customTotalsValue ?? (customTotalsValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals()); set => customTotalsValue = value; }
         public int AreaIndex { get; set; }

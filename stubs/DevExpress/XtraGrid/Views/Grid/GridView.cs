@@ -143,7 +143,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int GetVisibleIndex(int focusedRowHandle) { return default; }
         public event DevExpress.XtraGrid.Views.Base.LayoutAllowEventHandler BeforeLoadLayout;
         public event DevExpress.XtraGrid.Views.Base.ColumnEventHandler ColumnWidthChanged;
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances();
         public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get; set; }
