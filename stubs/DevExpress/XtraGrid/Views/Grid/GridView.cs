@@ -144,6 +144,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event DevExpress.XtraGrid.Views.Base.ColumnEventHandler ColumnWidthChanged;
         private global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances appearancePrintValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get => appearancePrintValue ?? (appearancePrintValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances()); set => appearancePrintValue = value; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances();
         public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get; set; }
