@@ -64,9 +64,9 @@ namespace Brarovo.Data
 			return updateDepartmentCategoryCaller.CreateCall<object>(new object[] { departmentCategory });
 		}
 
-		public IServiceMethodCall<object> GetScheduledPeriodChanges()
+		public IServiceMethodCall<List<DepartmentPeriodCloseTask>> GetScheduledPeriodChanges()
 		{
-			return getScheduledPeriodChangesCaller.CreateCall<object>(new object[0]);
+			return getScheduledPeriodChangesCaller.CreateCall<List<DepartmentPeriodCloseTask>>(new object[0]);
 		}
 
 		public IServiceMethodCall<string> GetDepartmentUnCode(List<string> strings)

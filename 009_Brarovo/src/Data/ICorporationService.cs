@@ -14,7 +14,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> UpdateDepartmentCategory(object departmentCategory);
 
-		IServiceMethodCall<object> GetScheduledPeriodChanges();
+		IServiceMethodCall<List<DepartmentPeriodCloseTask>> GetScheduledPeriodChanges();
 
 		IServiceMethodCall<string> GetDepartmentUnCode(List<string> strings);
 
