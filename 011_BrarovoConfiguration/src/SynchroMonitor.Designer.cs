@@ -92,9 +92,9 @@ namespace Brarovo.Configuration
             // gridSynchroMonitor
             // 
             this.gridSynchroMonitor.ColumnsRemovingAvailable = false;
-            this.gridSynchroMonitor.DataViewState = Brarovo.UI.Common.BrarovoDataViewState.DisplayForm;
+            this.gridSynchroMonitor.DataViewState = Brarovo.UI.Common.BrarovoDataViewState.GridView;
             resources.ApplyResources(this.gridSynchroMonitor, "gridSynchroMonitor");
-            this.gridSynchroMonitor.ImageDirection = Brarovo.UI.Common.BrarovoDataViewImageDirection.Vertical;
+            this.gridSynchroMonitor.ImageDirection = Brarovo.UI.Common.BrarovoDataViewImageDirection.Independent;
             this.gridSynchroMonitor.MainView = this.gridViewSynchroMonitor;
             this.gridSynchroMonitor.MenuItemsFactory = defaultMenuItemsFactory;
             this.gridSynchroMonitor.Name = "gridSynchroMonitor";

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private bool autoAssignExternalDeliveries;
 
-        private object actionOnValidationRejection;
+        private ActionOnValidationRejection actionOnValidationRejection;
 
         // Защищенный конструктор только для ORM.
         protected AutoAssignDeliveryTerminalSettings()
@@ -21,7 +21,7 @@ namespace Brarovo.Data
         {
         }
 
-        public object ActionOnValidationRejection
+        public ActionOnValidationRejection ActionOnValidationRejection
         {
             get { return actionOnValidationRejection; }
             set { actionOnValidationRejection = value; }

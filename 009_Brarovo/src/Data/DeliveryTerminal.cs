@@ -17,7 +17,7 @@ namespace Brarovo.Data
 
         private bool registered;
 
-        private object protocolVersion;
+        private int? protocolVersion;
 
         private string name;
 
@@ -87,9 +87,10 @@ namespace Brarovo.Data
             set { fullRMSVersion = value; }
         }
 
-        public bool IsProtocolSupported(object arg0)
+        /// <summary>True when the terminal's protocol version has the feature.</summary>
+        public bool IsProtocolSupported(DeliveryPluginProtocol protocol)
         {
-            return default(bool);
+            return protocol != null && protocolVersion != null && protocolVersion.Value >= protocol.Version;
         }
 
         public string Name
@@ -98,7 +99,7 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
-        public object ProtocolVersion
+        public int? ProtocolVersion
         {
             get { return protocolVersion; }
             set { protocolVersion = value; }

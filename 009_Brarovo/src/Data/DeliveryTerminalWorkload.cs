@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("DeliveryTerminalWorkload")]
     public class DeliveryTerminalWorkload
     {
-        private object kitchenWorkload;
+        private List<KitchenWorkload> kitchenWorkload = new List<KitchenWorkload>();
 
         private int couriersCount;
 
@@ -21,7 +21,7 @@ namespace Brarovo.Data
             set { couriersCount = value; }
         }
 
-        public object KitchenWorkload
+        public List<KitchenWorkload> KitchenWorkload
         {
             get { return kitchenWorkload; }
             set { kitchenWorkload = value; }

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [RootEntity, DataClass("Department")]
     public class Department : DepartmentEntity
     {
-        private object version;
+        private string version;
 
         private Dictionary<Role, DateInterval> timeCorrectionMap;
 
@@ -64,7 +64,7 @@ namespace Brarovo.Data
             set { timeCorrectionMap = value; }
         }
 
-        public object Version
+        public string Version
         {
             get { return version; }
             set { version = value; }

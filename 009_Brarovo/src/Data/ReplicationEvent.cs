@@ -9,27 +9,27 @@ namespace Brarovo.Data
     {
         private bool success;
 
-        private object source;
+        private ReplicationEventSource source;
 
         private int revisionTo;
 
         private int revisionFrom;
 
-        private DateTime exchangeTime;
+        private long? exchangeTime;
 
-        private object error;
+        private string error;
 
-        private int entitiesCount;
+        private int? entitiesCount;
 
         private DateTime date;
 
-        private object config;
+        private ReplicationConfig config;
 
         public ReplicationEvent()
         {
         }
 
-        public object Config
+        public ReplicationConfig Config
         {
             get { return config; }
             set { config = value; }
@@ -41,19 +41,19 @@ namespace Brarovo.Data
             set { date = value; }
         }
 
-        public int EntitiesCount
+        public int? EntitiesCount
         {
             get { return entitiesCount; }
             set { entitiesCount = value; }
         }
 
-        public object Error
+        public string Error
         {
             get { return error; }
             set { error = value; }
         }
 
-        public DateTime ExchangeTime
+        public long? ExchangeTime
         {
             get { return exchangeTime; }
             set { exchangeTime = value; }
@@ -71,7 +71,7 @@ namespace Brarovo.Data
             set { revisionTo = value; }
         }
 
-        public object Source
+        public ReplicationEventSource Source
         {
             get { return source; }
             set { source = value; }

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private int width;
 
-        private object section;
+        private RestaurantSection section;
 
         private List<object> objects;
 
@@ -19,7 +19,7 @@ namespace Brarovo.Data
 
         private User modifier;
 
-        private DateTime modificationDate;
+        private DateTime? modificationDate;
 
         private int height;
 
@@ -63,7 +63,7 @@ namespace Brarovo.Data
             set { height = value; }
         }
 
-        public DateTime ModificationDate
+        public DateTime? ModificationDate
         {
             get { return modificationDate; }
             set { modificationDate = value; }
@@ -93,7 +93,7 @@ namespace Brarovo.Data
             set { objects = value; }
         }
 
-        public object Section
+        public RestaurantSection Section
         {
             get { return section; }
             set { section = value; }

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [RootEntity, DataClass("SynchroEntity")]
     public class SynchroEntity : PersistedEntity
     {
-        private object status;
+        private SynchroEntityStatus status;
 
         private DateTime revisionTo;
 
@@ -79,7 +79,7 @@ namespace Brarovo.Data
             set { revisionTo = value; }
         }
 
-        public object Status
+        public SynchroEntityStatus Status
         {
             get { return status; }
             set { status = value; }

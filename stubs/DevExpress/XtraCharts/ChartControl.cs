@@ -26,7 +26,7 @@ namespace DevExpress.XtraCharts
         public global::DevExpress.XtraCharts.ChartControlSmallChartText SmallChartText { get => smallChartTextValue ?? (smallChartTextValue = new global::DevExpress.XtraCharts.ChartControlSmallChartText()); set => smallChartTextValue = value; }
         private global::DevExpress.XtraCharts.ChartControlSeriesTemplate seriesTemplateValue;
         public global::DevExpress.XtraCharts.ChartControlSeriesTemplate SeriesTemplate { get => seriesTemplateValue ?? (seriesTemplateValue = new global::DevExpress.XtraCharts.ChartControlSeriesTemplate()); set => seriesTemplateValue = value; }
-        public global::DevExpress.XtraCharts.Series[] SeriesSerializable { get; set; }
+        public global::DevExpress.XtraCharts.Series[] SeriesSerializable { get => Series.ToArray(); set { Series.Clear(); if (value != null) Series.AddRange(value); } }
         public string SeriesDataMember { get; set; }
         private global::DevExpress.XtraCharts.ChartControlLegend legendValue;
         public global::DevExpress.XtraCharts.ChartControlLegend Legend { get => legendValue ?? (legendValue = new global::DevExpress.XtraCharts.ChartControlLegend()); set => legendValue = value; }

@@ -12,5 +12,6 @@ namespace DevExpress.XtraCharts
         public SeriesPoint(object argument, params double[] values) { Argument = argument; Values = values; }
         public object Argument { get; set; }
         public double[] Values { get; set; }
+        public double[] UserValues => Values;
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraCharts
 {
-    public class XYDiagramAxisX
+    public class XYDiagramAxisX : global::DevExpress.XtraCharts.Axis
     {
         public global::DevExpress.Utils.DefaultBoolean Visibility { get; set; }
         private global::DevExpress.XtraCharts.XYDiagramAxisXGridLines gridLinesValue;
@@ -23,9 +23,10 @@ namespace DevExpress.XtraCharts
         private global::DevExpress.XtraCharts.XYDiagramAxisXRange rangeValue;
         public global::DevExpress.XtraCharts.XYDiagramAxisXRange Range { get => rangeValue ?? (rangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisXRange()); set => rangeValue = value; }
         private global::DevExpress.XtraCharts.XYDiagramAxisXWholeRange wholeRangeValue;
-        public global::DevExpress.XtraCharts.XYDiagramAxisXWholeRange WholeRange { get => wholeRangeValue ?? (wholeRangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisXWholeRange()); set => wholeRangeValue = value; }
+        public new global::DevExpress.XtraCharts.XYDiagramAxisXWholeRange WholeRange { get => wholeRangeValue ?? (wholeRangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisXWholeRange()); set => wholeRangeValue = value; }
         public string VisibleInPanesSerializable { get; set; }
         private global::DevExpress.XtraCharts.XYDiagramAxisXTitle titleValue;
         public global::DevExpress.XtraCharts.XYDiagramAxisXTitle Title { get => titleValue ?? (titleValue = new global::DevExpress.XtraCharts.XYDiagramAxisXTitle()); set => titleValue = value; }
+        protected override global::DevExpress.XtraCharts.WholeAxisRange GetWholeRange() => WholeRange;
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraCharts
 {
-    public class XYDiagramAxisY
+    public class XYDiagramAxisY : global::DevExpress.XtraCharts.Axis
     {
         public object CustomLabels { get; set; }
         public global::DevExpress.Utils.DefaultBoolean Visibility { get; set; }
@@ -15,11 +15,12 @@ namespace DevExpress.XtraCharts
         private global::DevExpress.XtraCharts.XYDiagramAxisYRange rangeValue;
         public global::DevExpress.XtraCharts.XYDiagramAxisYRange Range { get => rangeValue ?? (rangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisYRange()); set => rangeValue = value; }
         private global::DevExpress.XtraCharts.XYDiagramAxisYWholeRange wholeRangeValue;
-        public global::DevExpress.XtraCharts.XYDiagramAxisYWholeRange WholeRange { get => wholeRangeValue ?? (wholeRangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisYWholeRange()); set => wholeRangeValue = value; }
+        public new global::DevExpress.XtraCharts.XYDiagramAxisYWholeRange WholeRange { get => wholeRangeValue ?? (wholeRangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisYWholeRange()); set => wholeRangeValue = value; }
         public string VisibleInPanesSerializable { get; set; }
         private global::DevExpress.XtraCharts.XYDiagramAxisYTitle titleValue;
         public global::DevExpress.XtraCharts.XYDiagramAxisYTitle Title { get => titleValue ?? (titleValue = new global::DevExpress.XtraCharts.XYDiagramAxisYTitle()); set => titleValue = value; }
         private global::DevExpress.XtraCharts.XYDiagramAxisYLabel labelValue;
         public global::DevExpress.XtraCharts.XYDiagramAxisYLabel Label { get => labelValue ?? (labelValue = new global::DevExpress.XtraCharts.XYDiagramAxisYLabel()); set => labelValue = value; }
+        protected override global::DevExpress.XtraCharts.WholeAxisRange GetWholeRange() => WholeRange;
     }
 }

@@ -1,9 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraCharts
 {
-    public class XYDiagramAxisYWholeRange
+    public class XYDiagramAxisYWholeRange : global::DevExpress.XtraCharts.WholeAxisRange
     {
-        public double SideMarginsValue { get; set; }
         public string MinValueSerializable { get; set; }
         public string MaxValueSerializable { get; set; }
         public bool AutoSideMargins { get; set; }

@@ -170,5 +170,11 @@ namespace Brarovo.Framework.Common
                     yield return below;
             }
         }
+
+        /// <summary>The entities of the sequence that are not marked deleted.</summary>
+        public static IEnumerable<T> WhereNotDeleted<T>(this IEnumerable<T> source) where T : Brarovo.Framework.Data.PersistedEntity
+        {
+            return source.Where(entity => !entity.Deleted);
+        }
     }
 }

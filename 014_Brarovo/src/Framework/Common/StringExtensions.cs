@@ -93,5 +93,11 @@ namespace Brarovo.Framework.Common
             var left = padding / 2;
             return new string(' ', left) + text + new string(' ', padding - left);
         }
+
+        /// <summary>The text, or <paramref name="defaultValue"/> when it is null or empty.</summary>
+        public static string DefaultIfEmpty(this string value, string defaultValue)
+        {
+            return string.IsNullOrEmpty(value) ? defaultValue : value;
+        }
     }
 }

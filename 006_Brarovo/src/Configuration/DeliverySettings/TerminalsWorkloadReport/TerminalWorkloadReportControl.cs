@@ -238,7 +238,7 @@ namespace Brarovo.Configuration.DeliverySettings.TerminalsWorkloadReport
         //устанавливает областью видимости под все диаграммы
         private static void SetRange(ChartControl chart, bool isXAxis, int offset = 1)
         {
-            var axis = isXAxis ? ((XYDiagram) chart.Diagram).AxisX : ((XYDiagram)chart.Diagram).AxisY;
+            Axis axis = isXAxis ? ((XYDiagram) chart.Diagram).AxisX : ((XYDiagram)chart.Diagram).AxisY;
             // Scales to the largest first value of series 0. With no points the range becomes 0 to
             // offset.
             var max = chart.Series[0].Points.Any() ? chart.Series[0].Points.Max(p => p.UserValues[0]) : 0;

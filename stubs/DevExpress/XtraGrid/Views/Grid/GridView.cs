@@ -5,7 +5,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public object GetChildHandlesInGroup(int rowHandle) { return default; }
+        /// <summary>The data rows under a group row; the stand-in shows no group rows, so none.</summary>
+        public System.Collections.Generic.List<int> GetChildHandlesInGroup(int rowHandle) { return new System.Collections.Generic.List<int>(); }
         public bool IsGroupRow(int rowHandle) { return default; }
         public void Focus() { }
         public object DataSource { get; set; }

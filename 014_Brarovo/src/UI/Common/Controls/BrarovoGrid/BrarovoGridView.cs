@@ -128,6 +128,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     /// </summary>
     public IList<GridColumnSortInfo> IdColumns {
       get { return idColumns; }
+      set { idColumns = value.ToList(); }
     }
 
     public void SetIdColumns (IEnumerable<GridColumnSortInfo> columns) {
