@@ -5,13 +5,13 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("DeliverySmsSendingSettings")]
-    public class DeliverySmsSendingSettings : CachedEntity
+    public class DeliverySmsSendingSettings : PersistedEntity
     {
         private string pushUrl;
 
-        private object mode;
+        private DeliverySmsSendingMode mode;
 
-        private object eventSettings;
+        private Dictionary<DeliverySmsSendingEventType, DeliverySmsSendingSetting> eventSettings = new Dictionary<DeliverySmsSendingEventType, DeliverySmsSendingSetting>();
 
         // Защищенный конструктор только для ORM.
         protected DeliverySmsSendingSettings()
@@ -23,18 +23,18 @@ namespace Brarovo.Data
         {
         }
 
-        public object AsSequence()
+        public IEnumerable<DeliverySmsSendingSettings> AsSequence()
         {
-            return default(object);
+            return new[] { this };
         }
 
-        public object EventSettings
+        public Dictionary<DeliverySmsSendingEventType, DeliverySmsSendingSetting> EventSettings
         {
             get { return eventSettings; }
             set { eventSettings = value; }
         }
 
-        public object Mode
+        public DeliverySmsSendingMode Mode
         {
             get { return mode; }
             set { mode = value; }

@@ -556,3 +556,7 @@ namespace Brarovo.Framework.Xml
 namespace Brarovo.Framework.Data.Generic
 {
 }
+
+namespace Brarovo.Framework.Data.DataControllerImpl
+{
+}

@@ -16,6 +16,11 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             base.SetError(control, value);
             errors[control] = value;
         }
+        /// <summary>Sets the error text of the control; the kind of message is only shown by the real library.</summary>
+        public void SetError(System.Windows.Forms.Control control, string value, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType errorType)
+        {
+            SetError(control, value);
+        }
         public void ClearErrors()
         {
             foreach (var control in System.Linq.Enumerable.ToList(errors.Keys))

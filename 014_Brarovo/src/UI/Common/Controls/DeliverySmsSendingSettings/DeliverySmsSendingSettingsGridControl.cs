@@ -18,6 +18,7 @@ using Brarovo.Framework.Attributes.EntryPoints;
 
 namespace Brarovo.UI.Common.Controls.DeliverySmsSendingSettings
 {
+    using TabManager = Brarovo.Framework.UI.Common.TabManager;
 	/// <summary>
     /// Delivery sms grid.
     /// </summary>

@@ -2,6 +2,7 @@ using RazorEngine;
 using RazorEngine.Configuration;
 using RazorEngine.Templating;
 using Brarovo.Common.Services;
+using Brarovo.Common;
 using Brarovo.Framework.Common.Helpers;
 
 using System;

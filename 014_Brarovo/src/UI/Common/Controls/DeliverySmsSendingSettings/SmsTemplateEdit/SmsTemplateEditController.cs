@@ -7,6 +7,7 @@ using Brarovo.UI.Common.Controls.DeliverySmsSendingSettings.SmsTemplateEdit.Temp
 
 namespace Brarovo.UI.Common.Controls.DeliverySmsSendingSettings.SmsTemplateEdit
 {
+    using Delivery = TemplateModel.Delivery;
     /// <summary>
     /// Drives the template editor: builds a sample order for the event type and renders previews
     /// into the view model.

@@ -21,6 +21,7 @@ using log4net;
 
 namespace Brarovo.UI.Common.Controls.DeliverySmsSendingSettings.SmsTemplateEdit
 {
+    using Delivery = TemplateModel.Delivery;
     /// <summary>
     /// Builds sample delivery orders from embedded XML resources and renders SMS templates against
     /// them for preview.
