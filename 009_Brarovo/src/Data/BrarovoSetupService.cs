@@ -15,6 +15,8 @@ namespace Brarovo.Data
 
 		private readonly RemoteMethodCaller updateMidaRex1SettingsCaller;
 
+		private readonly RemoteMethodCaller updateDeliveryCancelCausesCaller;
+
 		private readonly RemoteMethodCaller updateConceptionCaller;
 
 		private readonly RemoteMethodCaller createAutoAdditionSettingsCaller;
@@ -75,6 +77,8 @@ namespace Brarovo.Data
 		{
 			getServerPropertyCaller = new RemoteMethodCaller("brarovoSetup", "getServerProperty");
 			getServerPropertyCaller.AddArg("propertyName", typeof(string));
+			updateDeliveryCancelCausesCaller = new RemoteMethodCaller("brarovoSetup", "updateDeliveryCancelCauses");
+			updateDeliveryCancelCausesCaller.AddArg("cancelCauses", typeof(List<ByValue<DeliveryCancelCause>>));
 			updateMidaRex1SettingsCaller = new RemoteMethodCaller("brarovoSetup", "updateMidaRex1Settings");
 			updateMidaRex1SettingsCaller.AddArg("midaRex1Settings", typeof(ByValue<MidaRex1Settings>));
 			updateConceptionCaller = new RemoteMethodCaller("brarovoSetup", "updateConception");
@@ -298,6 +302,11 @@ namespace Brarovo.Data
 		public IServiceMethodCall<object> UpdateDeliveryConfirmationSettings(object deliveryConfirmationSettings)
 		{
 			return updateDeliveryConfirmationSettingsCaller.CreateCall<object>(new object[] { deliveryConfirmationSettings });
+		}
+
+		public IServiceMethodCall<bool> UpdateDeliveryCancelCauses(List<ByValue<DeliveryCancelCause>> cancelCauses)
+		{
+			return updateDeliveryCancelCausesCaller.CreateCall<bool>(new object[] { cancelCauses });
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private int timeLifeOfCourierRoutes;
 
-        private object sourceKeysAllowedToCreateUnknownStreets;
+        private List<string> sourceKeysAllowedToCreateUnknownStreets = new List<string>();
 
         private bool showTimeToCookNotification;
 
@@ -37,7 +37,7 @@ namespace Brarovo.Data
 
         private DeliveryInvoiceFormat deliveryInvoiceFormat;
 
-        private object deliveryCities;
+        private HashSet<Guid> deliveryCities = new HashSet<Guid>();
 
         private DeliveryBillPrintTimeOption deliveryBillPrintTimeOption;
 
@@ -47,7 +47,7 @@ namespace Brarovo.Data
 
         private Guid defaultPaymentTypeId;
 
-        private object defaultCity;
+        private Guid? defaultCity;
 
         private bool createSelfServiceDeliveryWithoutCustomer;
 
@@ -83,7 +83,7 @@ namespace Brarovo.Data
             set { createSelfServiceDeliveryWithoutCustomer = value; }
         }
 
-        public object DefaultCity
+        public Guid? DefaultCity
         {
             get { return defaultCity; }
             set { defaultCity = value; }
@@ -113,7 +113,7 @@ namespace Brarovo.Data
             set { deliveryBillPrintTimeOption = value; }
         }
 
-        public object DeliveryCities
+        public HashSet<Guid> DeliveryCities
         {
             get { return deliveryCities; }
             set { deliveryCities = value; }
@@ -197,7 +197,7 @@ namespace Brarovo.Data
             set { showTimeToCookNotification = value; }
         }
 
-        public object SourceKeysAllowedToCreateUnknownStreets
+        public List<string> SourceKeysAllowedToCreateUnknownStreets
         {
             get { return sourceKeysAllowedToCreateUnknownStreets; }
             set { sourceKeysAllowedToCreateUnknownStreets = value; }

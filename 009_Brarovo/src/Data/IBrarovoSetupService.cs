@@ -70,5 +70,7 @@ namespace Brarovo.Data
 		IServiceMethodCall<object> UpdateDeliveryAppearanceSettings(object deliveryAppearanceSettings);
 
 		IServiceMethodCall<object> UpdateDeliveryConfirmationSettings(object deliveryConfirmationSettings);
+	
+		IServiceMethodCall<bool> UpdateDeliveryCancelCauses(List<ByValue<DeliveryCancelCause>> cancelCauses);
 	}
 }
