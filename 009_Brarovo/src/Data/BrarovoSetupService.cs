@@ -304,9 +304,9 @@ namespace Brarovo.Data
 			return updateDeliveryConfirmationSettingsCaller.CreateCall<object>(new object[] { deliveryConfirmationSettings });
 		}
 
-		public IServiceMethodCall<bool> UpdateDeliveryCancelCauses(List<ByValue<DeliveryCancelCause>> cancelCauses)
+		public IServiceMethodCall<object> UpdateDeliveryCancelCauses(List<ByValue<DeliveryCancelCause>> cancelCauses)
 		{
-			return updateDeliveryCancelCausesCaller.CreateCall<bool>(new object[] { cancelCauses });
+			return updateDeliveryCancelCausesCaller.CreateCall<object>(new object[] { cancelCauses });
 		}
 	}
 }

@@ -9,23 +9,23 @@ namespace Brarovo.Data
     {
         private string template;
 
-        private object reportType;
+        private ReportType reportType;
 
         private ReportSource reportSource;
 
-        private object reportRequirements;
+        private ReportRequirements reportRequirements;
 
         private bool printOnCafeSessionClose;
 
-        private object pages;
+        private List<ReportParametersPage> pages;
 
         private string nameLocal;
 
-        private string name;
+        private LocalizableValue name;
 
         private int engineVersion;
 
-        private string categoryName;
+        private LocalizableValue categoryName;
 
         // Защищенный конструктор только для ORM.
         protected FrontReport()
@@ -37,19 +37,22 @@ namespace Brarovo.Data
         {
         }
 
-        public FrontReport(object arg0, object arg1)
+        public FrontReport(Guid id, LocalizableValue name)
+            : base(id)
         {
+            this.name = name;
         }
 
-        public string CategoryName
+        public LocalizableValue CategoryName
         {
             get { return categoryName; }
             set { categoryName = value; }
         }
 
-        public object DeepClone()
+        /// <summary>A copy of the report sharing no object with it (pages and parameters included).</summary>
+        public FrontReport DeepClone()
         {
-            return default(object);
+            return Brarovo.Framework.Common.XmlSerialization.Serializer.DeepClone(this);
         }
 
         public int EngineVersion
@@ -58,12 +61,13 @@ namespace Brarovo.Data
             set { engineVersion = value; }
         }
 
-        public object GetPagesNullSafe()
+        /// <summary>The parameter pages, or an empty list when there are none.</summary>
+        public List<ReportParametersPage> GetPagesNullSafe()
         {
-            return default(object);
+            return pages ?? new List<ReportParametersPage>();
         }
 
-        public string Name
+        public LocalizableValue Name
         {
             get { return name; }
             set { name = value; }
@@ -71,11 +75,11 @@ namespace Brarovo.Data
 
         public string NameLocal
         {
-            get { return nameLocal; }
+            get { return name == null ? nameLocal : name.ToString(); }
             set { nameLocal = value; }
         }
 
-        public object Pages
+        public List<ReportParametersPage> Pages
         {
             get { return pages; }
             set { pages = value; }
@@ -87,7 +91,7 @@ namespace Brarovo.Data
             set { printOnCafeSessionClose = value; }
         }
 
-        public object ReportRequirements
+        public ReportRequirements ReportRequirements
         {
             get { return reportRequirements; }
             set { reportRequirements = value; }
@@ -99,7 +103,7 @@ namespace Brarovo.Data
             set { reportSource = value; }
         }
 
-        public object ReportType
+        public ReportType ReportType
         {
             get { return reportType; }
             set { reportType = value; }

@@ -71,6 +71,6 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> UpdateDeliveryConfirmationSettings(object deliveryConfirmationSettings);
 	
-		IServiceMethodCall<bool> UpdateDeliveryCancelCauses(List<ByValue<DeliveryCancelCause>> cancelCauses);
+		IServiceMethodCall<object> UpdateDeliveryCancelCauses(List<ByValue<DeliveryCancelCause>> cancelCauses);
 	}
 }

@@ -40,8 +40,8 @@ namespace Brarovo.Configuration.DeliverySettings
         /// <summary>Sends the causes to the server (with a wait message on the main form).</summary>
         public SaveDataResult UpdateCancelCauses(List<ByValue<DeliveryCancelCause>> causes)
         {
-            var helper = new AsyncCallHelper<bool>(MainFormInstance.MainForm);
-            return new SaveDataResult(helper.Call(ServiceClientFactory.BrarovoSetupService.UpdateDeliveryCancelCauses(causes)) && helper.Value);
+            var helper = new AsyncCallHelper(MainFormInstance.MainForm);
+            return new SaveDataResult(helper.Call(ServiceClientFactory.BrarovoSetupService.UpdateDeliveryCancelCauses(causes)));
         }
     }
 }
