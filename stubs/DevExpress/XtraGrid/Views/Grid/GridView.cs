@@ -144,7 +144,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int GetVisibleIndex(int focusedRowHandle) { return default; }
         public event DevExpress.XtraGrid.Views.Base.LayoutAllowEventHandler BeforeLoadLayout;
         public event DevExpress.XtraGrid.Views.Base.ColumnEventHandler ColumnWidthChanged;
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get; set; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances appearancePrintValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get => appearancePrintValue ?? (appearancePrintValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances()); set => appearancePrintValue = value; }
         public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get; set; }

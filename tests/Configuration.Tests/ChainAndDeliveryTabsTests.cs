@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Common.Licensing;
+using Brarovo.Configuration;
+using Brarovo.Configuration.DeliverySettings;
+using Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor;
+using Brarovo.Configuration.DeliverySettings.TerminalsWorkloadReport;
+using Brarovo.Data;
+using Brarovo.Framework.Common.DependencyInjection;
+using Brarovo.Framework.Data;
+using Brarovo.Licensing.Client;
+using Brarovo.UI.Common;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using Server.Tests;
+using Unity;
+using Xunit;
+
+namespace Configuration.Tests
+{
+    // The chain screens (period close report, replication monitor) and the delivery screens the
+    // navigation panel opens, against the server stand-in.
+    public class ChainAndDeliveryTabsTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        public ChainAndDeliveryTabsTests()
+        {
+            var connected = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
+            Assert.Equal(ConnectionResult.NoError, connected);
+            UpdateManager.INSTANCE.BeginListen();
+            LicenseServiceInstance.Instance = LicenseServiceClient.CreateCustomCached(new NonCachedLicenseInformationAccessor());
+        }
+
+        public void Dispose()
+        {
+            UpdateManager.INSTANCE.StopListen();
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(20))
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(condition());
+        }
+
+        private static IEnumerable<T> Descendants<T>(Control control) where T : Control
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is T found)
+                {
+                    yield return found;
+                }
+                foreach (var inner in Descendants<T>(child))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
+        private static List<object> Rows(Control control, string gridName = null)
+        {
+            var view = (ColumnView)Descendants<GridControl>(control).First(g => gridName == null || g.Name == gridName).MainView;
+            return Enumerable.Range(0, view.RowCount).Select(view.GetRow).ToList();
+        }
+
+        private static object Property(object row, string name)
+        {
+            return row.GetType().GetProperty(name).GetValue(row);
+        }
+
+        private static Department StoreDepartment(string name)
+        {
+            var department = new Department(Guid.NewGuid()) { NameLocal = name };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<Department>(department.Id) != null);
+            return EntityManager.INSTANCE.Get<Department>(department.Id);
+        }
+
+        [Fact]
+        public void ClosePeriodReportShowsEachDepartmentWithItsScheduledClose()
+        {
+            var department = StoreDepartment("North");
+            var planned = new DateTime(2026, 12, 31);
+            var task = new DepartmentPeriodCloseTask { Department = department, PlannedDate = planned, PeriodClosingDate = new DateTime(2026, 12, 1) };
+            ServiceClientFactory.CorporationService.SchedulePeriodChanges(new List<DepartmentPeriodCloseTask> { task }).CallSync();
+
+            var page = new ClosePeriodReportTab("Period close");
+            var control = page.CreateControl();
+            Assert.True(page.LoadData(control));
+
+            var rows = Rows(control);
+            var north = rows.Single(r => Equals(Property(r, "Department"), department));
+            Assert.Equal(planned.ToShortDateString(), Property(north, "ShedulerNextTentativeDate").ToString());
+            Assert.Equal(new DateTime(2026, 12, 1).ToShortDateString(), Property(north, "ShedulerTentativeDate").ToString());
+        }
+
+        [Fact]
+        public void DeliverySettingsTabListsTheStoredCancelCauses()
+        {
+            var cause = new DeliveryCancelCause(Guid.NewGuid(), new LocalizableValue("Customer left"));
+            Assert.True(CancelCauseRepository.Instance.UpdateCancelCauses(new List<ByValue<DeliveryCancelCause>> { new ByValue<DeliveryCancelCause>(cause) }).Succeed);
+            WaitFor(() => CancelCauseRepository.Instance.Data.ContainsKey(cause.Id));
+            var city = new City(Guid.NewGuid(), "Riverside");
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, city).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<City>(city.Id) != null);
+            var settings = (Brarovo.Data.DeliverySettings)Activator.CreateInstance(typeof(Brarovo.Data.DeliverySettings), Guid.NewGuid());
+            settings.DefaultCity = city.Id;
+#pragma warning disable 618 // the server's setup object, as the server sends it
+            var setup = new CafeSetup { Id = Guid.NewGuid(), DeliverySettings = settings };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, setup).CallSync();
+#pragma warning restore 618
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null);
+
+            var controller = new DeliverySettingsController(DeliverySettingsRepository.Instance, Brarovo.UI.BRDCustomers.Cities.CitiesRepository.Instance, CancelCauseRepository.Instance);
+            var model = controller.CreateDeliverySettingsModel();
+            Assert.Contains(model.CancelCauses, c => c.Name == "Customer left");
+            Assert.Equal("Riverside", model.DefaultCity.Name);
+        }
+
+        [Fact]
+        public void CancelCauseDialogKeepsTheCauseUnchangedWhileItsNameClashes()
+        {
+            var settings = new DeliverySettingsModel();
+            var stored = new CancelCauseModel(settings, new DeliveryCancelCause(Guid.NewGuid(), new LocalizableValue("Late")));
+            var other = new CancelCauseModel(settings, new DeliveryCancelCause(Guid.NewGuid(), new LocalizableValue("Rude")));
+            settings.CancelCauses.Add(stored);
+            settings.CancelCauses.Add(other);
+            var controller = new CancelCauseEditController(CancelCauseRepository.Instance);
+
+            var record = new CancelCauseEditRecord(settings, other) { Name = " Late " };
+            Assert.False(controller.Save(record).Succeed);
+            Assert.Equal("Rude", other.Name);
+
+            record.Deleted = true;
+            Assert.True(controller.Save(record).Succeed);
+            Assert.Equal(" Late ", other.Name);
+            Assert.True(other.Deleted);
+            Assert.True(other.IsChanged);
+        }
+
+        /// <summary>The completion models as the program registers them (its subclass adds nothing here).</summary>
+        private sealed class CompletionModels : BrarovoCompletionModels
+        {
+        }
+
+        [Fact]
+        public void DeliveryRestrictionsAndTerminalWorkloadTabsOpenWithNothingStored()
+        {
+            DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+            var restrictions = new DeliveryRestrictionsTabPage();
+            Assert.True(restrictions.LoadData(restrictions.CreateControl()));
+
+            var workload = new TerminalWorkloadReportTabPage();
+            Assert.True(workload.LoadData(workload.CreateControl()));
+        }
+
+        [Fact]
+        public void DeliveryMenuItemsStayHiddenWhileTheLicenceRefusesTheModules()
+        {
+            Assert.False(DeliveryMenuItemVisibleConditions.CallCenterItemsVisibleCondition.IsVisible());
+            Assert.False(DeliveryMenuItemVisibleConditions.DeliveryItemsVisibleCondition.IsVisible());
+            Assert.False(DeliveryMenuItemVisibleConditions.LogisticsItemsVisibleCondition.IsVisible());
+        }
+    }
+}
