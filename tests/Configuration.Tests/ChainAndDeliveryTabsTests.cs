@@ -20,6 +20,9 @@ using Server.Tests;
 using Unity;
 using Xunit;
 
+// The tab tests share the client's one server session, so the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Configuration.Tests
 {
     // The chain screens (period close report, replication monitor) and the delivery screens the
