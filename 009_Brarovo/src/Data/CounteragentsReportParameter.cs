@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("CounteragentsReportParameter")]
     public class CounteragentsReportParameter : ReportParameter
     {
-        private CounteragentType counteragentType;
+        private CounteragentsReportParameterKind counteragentType;
 
         public CounteragentsReportParameter()
         {
         }
 
-        public CounteragentType CounteragentType
+        public CounteragentsReportParameterKind CounteragentType
         {
             get { return counteragentType; }
             set { counteragentType = value; }

@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("CustomEnumReportParameter")]
     public class CustomEnumReportParameter : ReportParameter
     {
-        private object values;
+        private List<CustomEnumReportParameterValue> values;
 
         public CustomEnumReportParameter()
         {
         }
 
-        public object Values
+        public List<CustomEnumReportParameterValue> Values
         {
             get { return values; }
             set { values = value; }

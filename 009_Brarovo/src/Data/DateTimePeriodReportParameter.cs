@@ -9,13 +9,13 @@ namespace Brarovo.Data
     {
         private bool showTimeEditor;
 
-        private decimal defaultValue;
+        private DateTimePeriodReportParameterValue defaultValue;
 
         public DateTimePeriodReportParameter()
         {
         }
 
-        public decimal DefaultValue
+        public DateTimePeriodReportParameterValue DefaultValue
         {
             get { return defaultValue; }
             set { defaultValue = value; }

@@ -28,7 +28,7 @@ namespace Brarovo.Data
         private LocalizableValue categoryName;
 
         // Защищенный конструктор только для ORM.
-        protected FrontReport()
+        public FrontReport()
         {
         }
 

@@ -7,37 +7,37 @@ namespace Brarovo.Data
     [DataClass("NumberReportParameter")]
     public class NumberReportParameter : ReportParameter
     {
-        private object parameterKind;
+        private NumberReportParameterKind parameterKind;
 
-        private decimal minValue;
+        private decimal? minValue;
 
-        private decimal maxValue;
+        private decimal? maxValue;
 
-        private decimal defaultValue;
+        private decimal? defaultValue;
 
         public NumberReportParameter()
         {
         }
 
-        public decimal DefaultValue
+        public decimal? DefaultValue
         {
             get { return defaultValue; }
             set { defaultValue = value; }
         }
 
-        public decimal MaxValue
+        public decimal? MaxValue
         {
             get { return maxValue; }
             set { maxValue = value; }
         }
 
-        public decimal MinValue
+        public decimal? MinValue
         {
             get { return minValue; }
             set { minValue = value; }
         }
 
-        public object ParameterKind
+        public NumberReportParameterKind ParameterKind
         {
             get { return parameterKind; }
             set { parameterKind = value; }

@@ -22,6 +22,11 @@ namespace Brarovo.Data
             this.name = name;
         }
 
+        public string GetLocalName()
+        {
+            return name;
+        }
+
         public override string ToString()
         {
             return name;

@@ -9,13 +9,13 @@ namespace Brarovo.Data
     {
         private int maxLength;
 
-        private decimal defaultValue;
+        private string defaultValue;
 
         public StringReportParameter()
         {
         }
 
-        public decimal DefaultValue
+        public string DefaultValue
         {
             get { return defaultValue; }
             set { defaultValue = value; }

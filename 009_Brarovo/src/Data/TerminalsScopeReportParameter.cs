@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("TerminalsScopeReportParameter")]
     public class TerminalsScopeReportParameter : ReportParameter
     {
-        private decimal defaultValue;
+        private TerminalsScopeReportParameterValue defaultValue;
 
         public TerminalsScopeReportParameter()
         {
         }
 
-        public decimal DefaultValue
+        public TerminalsScopeReportParameterValue DefaultValue
         {
             get { return defaultValue; }
             set { defaultValue = value; }

@@ -3,6 +3,7 @@ namespace DevExpress.XtraTreeList
 {
     public class TreeListOptionsView
     {
+        public global::DevExpress.XtraTreeList.DrawFocusRectStyle FocusRectStyle { get; set; }
         public bool ShowFocusedFrame { get; set; }
         public bool ShowVertLines { get; set; }
         public bool ShowCheckBoxes { get; set; }

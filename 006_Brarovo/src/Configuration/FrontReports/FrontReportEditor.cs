@@ -11,15 +11,15 @@ using Brarovo.Common;
 using Brarovo.Common.Extensions;
 using Brarovo.Common.Localization;
 using Brarovo.Configuration.Properties;
-// using Brarovo.CashServer.Reports; -- names no namespace of the client
+using Brarovo.CashServer.Reports;
 using Brarovo.Data;
 using static Brarovo.Data.DeliveryRestrictions;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.XmlSerialization;
 using Brarovo.Framework.Data;
 using Brarovo.Framework.UI.Common;
-// using Brarovo.Front.PrintTemplates.Exceptions; -- names no namespace of the client
-// using Brarovo.Front.PrintTemplates.Reports; -- names no namespace of the client
+using Brarovo.Front.PrintTemplates.Exceptions;
+using Brarovo.Front.PrintTemplates.Reports;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 

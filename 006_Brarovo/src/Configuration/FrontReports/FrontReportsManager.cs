@@ -60,7 +60,7 @@ namespace Brarovo.Configuration.FrontReports
          records.Clear();
          // Each load fetches every report, deleted ones included; hiding deleted rows is left to
          // the grid filter.
-         ReadOnlyCollection<FrontReport> reports = EntityManager.INSTANCE.GetAll<FrontReport>();
+         ReadOnlyCollection<FrontReport> reports = EntityManager.INSTANCE.GetAll<FrontReport>().AsReadOnly();
          records.Capacity = reports.Count;
          records.AddRange(reports.Select((report) => new Record(report)));
          // The filter is reapplied on every reload so deleted rows stay hidden unless the checkbox

@@ -176,5 +176,23 @@ namespace Brarovo.Framework.Common
         {
             return source.Where(entity => !entity.Deleted);
         }
+
+        /// <summary>True when the sequence has at least <paramref name="count"/> items (it is read only that far).</summary>
+        public static bool AtLeast<T>(this IEnumerable<T> source, int count)
+        {
+            return count <= 0 || source.Skip(count - 1).Any();
+        }
+
+        /// <summary>True when the sequence has at most <paramref name="count"/> items (it is read only that far).</summary>
+        public static bool AtMost<T>(this IEnumerable<T> source, int count)
+        {
+            return count >= 0 && !source.Skip(count).Any();
+        }
+
+        /// <summary>The sequence followed by the items.</summary>
+        public static IEnumerable<T> ContinueWith<T>(this IEnumerable<T> source, params T[] items)
+        {
+            return source.Concat(items);
+        }
     }
 }

@@ -18,5 +18,11 @@ namespace Brarovo.Framework.Common
         {
             return value == null ? null : value.ToString();
         }
+
+        /// <summary>The result of the function applied to the value.</summary>
+        public static TResult Let<T, TResult>(this T value, Func<T, TResult> func)
+        {
+            return func(value);
+        }
     }
 }

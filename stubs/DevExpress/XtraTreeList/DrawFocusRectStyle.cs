@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
+namespace DevExpress.XtraTreeList
+{
+    public enum DrawFocusRectStyle
+    {
+        None,
+        CellFocus,
+        RowFocus,
+        RowFullFocus,
+    }
+}
