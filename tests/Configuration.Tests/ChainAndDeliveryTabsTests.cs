@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Brarovo.Common.Licensing;
 using Brarovo.Configuration;
 using Brarovo.Configuration.DeliverySettings;
+using Brarovo.Configuration.FrontReports;
 using Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor;
 using Brarovo.Configuration.DeliverySettings.TerminalsWorkloadReport;
 using Brarovo.Data;
@@ -166,6 +167,27 @@ namespace Configuration.Tests
 
             var workload = new TerminalWorkloadReportTabPage();
             Assert.True(workload.LoadData(workload.CreateControl()));
+        }
+
+        [Fact]
+        public void FrontReportsTabListsTheStoredReports()
+        {
+            var report = new FrontReport(Guid.NewGuid(), new LocalizableValue("Shift sales"))
+            {
+                CategoryName = new LocalizableValue("Sales"),
+                ReportType = ReportType.REGULAR,
+                ReportSource = ReportSource.CUSTOM_TEMPLATE_REPORT,
+                Template = "Total: @Model.Total",
+                Pages = new List<ReportParametersPage> { new ReportParametersPage("Period", "Choose the period") }
+            };
+            ServiceClientFactory.FrontReportsService.AddFrontReport(new ByValue<FrontReport>(report)).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<FrontReport>(report.Id) != null);
+
+            var control = new FrontReportsTab().CreateControl();
+
+            var row = Rows(control).Single(r => (string)Property(r, "Name") == "Shift sales");
+            Assert.Equal("Sales", Property(row, "CategoryName"));
+            Assert.Equal("Period", EntityManager.INSTANCE.Get<FrontReport>(report.Id).GetPagesNullSafe().Single().Name);
         }
 
         [Fact]
