@@ -8,7 +8,11 @@ namespace Brarovo.Data
     public class ClosePeriodSchedulerPeriods
     {
         public static readonly ClosePeriodSchedulerPeriods NONE = new ClosePeriodSchedulerPeriods("NONE");
-        public static readonly ClosePeriodSchedulerPeriods VALUES = new ClosePeriodSchedulerPeriods("VALUES");
+        public static readonly ClosePeriodSchedulerPeriods DAY = new ClosePeriodSchedulerPeriods("DAY");
+        public static readonly ClosePeriodSchedulerPeriods WEEK = new ClosePeriodSchedulerPeriods("WEEK");
+        public static readonly ClosePeriodSchedulerPeriods MONTH = new ClosePeriodSchedulerPeriods("MONTH");
+
+        public static readonly ClosePeriodSchedulerPeriods[] VALUES = { NONE, DAY, WEEK, MONTH };
 
         private readonly string name;
 

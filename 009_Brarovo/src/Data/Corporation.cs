@@ -10,7 +10,7 @@ namespace Brarovo.Data
     {
         private VatAccounting vatAccounting;
 
-        private object storeAccountingSettings;
+        private StoreAccountingSettings storeAccountingSettings = new StoreAccountingSettings();
 
         private bool roundPricePerUnitForGuests;
 
@@ -22,7 +22,7 @@ namespace Brarovo.Data
 
         private int moneyPrecision;
 
-        private object localTaxSettings;
+        private LocalTaxSettings localTaxSettings;
 
         private bool isPersonalDataProcessingConsentRequired;
 
@@ -114,7 +114,7 @@ namespace Brarovo.Data
             set { isPersonalDataProcessingConsentRequired = value; }
         }
 
-        public object LocalTaxSettings
+        public LocalTaxSettings LocalTaxSettings
         {
             get { return localTaxSettings; }
             set { localTaxSettings = value; }
@@ -150,7 +150,7 @@ namespace Brarovo.Data
             set { roundPricePerUnitForGuests = value; }
         }
 
-        public object StoreAccountingSettings
+        public StoreAccountingSettings StoreAccountingSettings
         {
             get { return storeAccountingSettings; }
             set { storeAccountingSettings = value; }

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("DepartmentEntity")]
-    public class DepartmentEntity : CorporatedEntity
+    public class DepartmentEntity : CorporatedEntity, IWithBusinessDaySettings
     {
         private Account vatAccumulator;
 
@@ -55,7 +55,7 @@ namespace Brarovo.Data
 
         private string accountingReasonCode;
 
-        private object accountingMethod;
+        private AccountingMethod accountingMethod;
 
         /// <summary>The text that stands for every department (the texts of this build are their names).</summary>
         public static readonly string ALL_DEPARTMENT_ENTITIES = "ALL_DEPARTMENT_ENTITIES";
@@ -70,7 +70,7 @@ namespace Brarovo.Data
         {
         }
 
-        public object AccountingMethod
+        public AccountingMethod AccountingMethod
         {
             get { return accountingMethod; }
             set { accountingMethod = value; }
@@ -240,6 +240,15 @@ namespace Brarovo.Data
         {
             get { return background; }
             set { background = value; }
+        }
+
+        private VerificationActAccountsFilter verificationActAccountsFilter;
+
+        /// <summary>The accounts the department's reconciliation acts cover.</summary>
+        public VerificationActAccountsFilter VerificationActAccountsFilter
+        {
+            get { return verificationActAccountsFilter; }
+            set { verificationActAccountsFilter = value; }
         }
     }
 }

@@ -9,7 +9,8 @@ namespace Brarovo.Data
     {
         public static readonly DistributionAlgorithmType DISTRIBUTION_BY_SUM = new DistributionAlgorithmType("DISTRIBUTION_BY_SUM");
         public static readonly DistributionAlgorithmType DISTRIBUTION_NOT_SPECIFIED = new DistributionAlgorithmType("DISTRIBUTION_NOT_SPECIFIED");
-        public static readonly DistributionAlgorithmType VALUES = new DistributionAlgorithmType("VALUES");
+
+        public static readonly DistributionAlgorithmType[] VALUES = { DISTRIBUTION_BY_SUM, DISTRIBUTION_NOT_SPECIFIED };
 
         private readonly string name;
 

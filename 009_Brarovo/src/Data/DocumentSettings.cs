@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private bool useBarcodesInDocuments;
 
-        private object skipFirstInventoryStep;
+        private bool skipFirstInventoryStep;
 
         private Dictionary<DocumentType, DefaultDocumentTime> defaultDocumentTimes = new Dictionary<DocumentType, DefaultDocumentTime>();
 
@@ -23,7 +23,7 @@ namespace Brarovo.Data
             set { defaultDocumentTimes = value; }
         }
 
-        public object SkipFirstInventoryStep
+        public bool SkipFirstInventoryStep
         {
             get { return skipFirstInventoryStep; }
             set { skipFirstInventoryStep = value; }

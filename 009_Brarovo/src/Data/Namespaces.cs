@@ -7,3 +7,7 @@ namespace Brarovo.Data.Common
 namespace Brarovo.Data.Versions
 {
 }
+
+namespace Brarovo.Data.Printing.SystemDocuments
+{
+}

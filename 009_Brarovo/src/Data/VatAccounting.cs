@@ -7,9 +7,10 @@ namespace Brarovo.Data
     [DataClass("VatAccounting")]
     public class VatAccounting
     {
-        public static readonly VatAccounting VALUES = new VatAccounting("VALUES");
         public static readonly VatAccounting VAT_INCLUDED_IN_PRICE = new VatAccounting("VAT_INCLUDED_IN_PRICE");
         public static readonly VatAccounting VAT_NOT_INCLUDED_IN_PRICE = new VatAccounting("VAT_NOT_INCLUDED_IN_PRICE");
+
+        public static readonly VatAccounting[] VALUES = { VAT_INCLUDED_IN_PRICE, VAT_NOT_INCLUDED_IN_PRICE };
 
         private readonly string name;
 

@@ -25,7 +25,7 @@ namespace Brarovo.Data
 
         private bool isCourierDebtAllowed;
 
-        private object checkSumDebtForCourier;
+        private bool checkSumDebtForCourier;
 
         private object blockingThresholdOfDebtSumForCourier;
 
@@ -39,7 +39,7 @@ namespace Brarovo.Data
             set { blockingThresholdOfDebtSumForCourier = value; }
         }
 
-        public object CheckSumDebtForCourier
+        public bool CheckSumDebtForCourier
         {
             get { return checkSumDebtForCourier; }
             set { checkSumDebtForCourier = value; }

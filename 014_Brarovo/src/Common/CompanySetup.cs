@@ -207,5 +207,22 @@ namespace Brarovo.Common
         {
             INSTANCE.department = null;
         }
+
+        /// <summary>
+        /// Where the times of the business day are kept: the current department.
+        /// </summary>
+        public static IWithBusinessDaySettings DaySettingsHolder
+        {
+            get { return INSTANCE.Department; }
+        }
+
+        /// <summary>
+        /// The account VAT is kept apart on: the current department's VAT accumulator (null when
+        /// VAT is not kept apart).
+        /// </summary>
+        public Account NdsAccount
+        {
+            get { return Department == null ? null : Department.VatAccumulator; }
+        }
     }
 }

@@ -58,7 +58,7 @@ namespace Brarovo.Common
         /// <summary>
         /// A time interval kept in a DateTime (as time after DateTime.MinValue).
         /// </summary>
-        public static DateTime FromMinutes(int minutes)
+        public static DateTime FromMinutes(this int minutes)
         {
             return DateTime.MinValue.AddMinutes(minutes);
         }
@@ -77,6 +77,12 @@ namespace Brarovo.Common
         public static int ToSeconds(this DateTime interval)
         {
             return (int)(interval - DateTime.MinValue).TotalSeconds;
+        }
+
+        /// <summary>The time of day of the value in whole minutes (the inverse of FromMinutes within a day).</summary>
+        public static int ToMinutes(this DateTime value)
+        {
+            return (int)value.TimeOfDay.TotalMinutes;
         }
     }
 }

@@ -12,7 +12,6 @@ namespace DevExpress.XtraEditors.Repository
         private global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection columnsValue;
         public global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection Columns { get => columnsValue ?? (columnsValue = new global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection()); set => columnsValue = value; }
         public bool ShowHeader { get; set; }
-        public bool ImmediatePopup { get; set; }
         public int SortColumnIndex { get; set; }
         public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
         protected virtual void RaiseCustomDrawCell(global::DevExpress.XtraEditors.Controls.LookUpCustomDrawCellArgs e) { }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItemLookUpEditBase : DevExpress.XtraEditors.Repository.RepositoryItemPopupBase
+    public class RepositoryItemLookUpEditBase : DevExpress.XtraEditors.Repository.RepositoryItemPopupBaseAutoSearchEdit
     {
         public object DataSource { get; set; }
         public bool ShowFooter { get; set; }

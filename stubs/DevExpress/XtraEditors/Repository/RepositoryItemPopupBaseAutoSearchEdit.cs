@@ -3,5 +3,6 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemPopupBaseAutoSearchEdit : DevExpress.XtraEditors.Repository.RepositoryItemPopupBase
     {
+        public bool ImmediatePopup { get; set; }
     }
 }
