@@ -85,7 +85,12 @@ namespace Configuration.Tests
 
         private static Department StoreDepartment(string name)
         {
-            var department = new Department(Guid.NewGuid()) { NameLocal = name };
+            var department = new Department(Guid.NewGuid())
+            {
+                NameLocal = name,
+                BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) },
+                OperationalDaySettings = new OperationalDaySettings { DayCloseTime = new DayTime(23 * 60) }
+            };
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
             WaitFor(() => EntityManager.INSTANCE.Get<Department>(department.Id) != null);
             return EntityManager.INSTANCE.Get<Department>(department.Id);
@@ -188,6 +193,40 @@ namespace Configuration.Tests
             var row = Rows(control).Single(r => (string)Property(r, "Name") == "Shift sales");
             Assert.Equal("Sales", Property(row, "CategoryName"));
             Assert.Equal("Period", EntityManager.INSTANCE.Get<FrontReport>(report.Id).GetPagesNullSafe().Single().Name);
+        }
+
+        [Fact]
+        public void AccountingSettingsTabShowsTheCorporationsLocalTaxes()
+        {
+            DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+            var tax = new LocalTax(Guid.NewGuid()) { NameLocal = "City tax" };
+            var corporation = new Corporation(Guid.NewGuid()) { LocalTaxSettings = new LocalTaxSettings { LocalTax2 = tax } };
+            StoreDepartment("Centre");
+            // The server always holds the predefined income category.
+            var gain = new CashFlowCategory(CashFlowCategory.IdCashFlowCategoryGain);
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, tax, gain).CallSync();
+#pragma warning disable 618 // the server's setup object, as the server sends it
+            var setup = new CafeSetup { Id = Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings() };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, setup).CallSync();
+#pragma warning restore 618
+            WaitFor(() => Brarovo.Common.CompanySetup.Corporation != null && EntityManager.INSTANCE.Get<CashFlowCategory>(gain.Id) != null && EntityManager.INSTANCE.Get<LocalTax>(tax.Id) != null && EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null);
+
+            // The user's own settings are taken after login, as the main window does.
+            Brarovo.Common.UserConfig.SetInstance("admin");
+            var page = new AccountingSettingsTab("Accounting");
+            var control = page.CreateControl();
+            try
+            {
+                Assert.True(page.LoadData(control));
+            }
+            finally
+            {
+                Brarovo.Common.UserConfig.ClearInstance();
+            }
+
+            var taxes = Descendants<Brarovo.UI.Common.Controls.Corporation.LocalTaxesSettingsControl>(control).Single().SelectedTaxes;
+            Assert.Null(taxes[0]);
+            Assert.Equal(tax.Id, taxes[1].Id);
         }
 
         [Fact]
