@@ -7,20 +7,20 @@ namespace Brarovo.Data
     [RootEntity, DataClass("SalarySettings")]
     public class SalarySettings : PersistedEntity
     {
-        private object workingHoursPerMonth;
+        private decimal workingHoursPerMonth;
 
-        private object strictScheduleCheck;
+        private bool strictScheduleCheck;
 
         private bool strictDepartmentCheck;
 
 
         private DateTime? salaryPeriodClosingDate;
 
-        private decimal evaluateSteadySalaryByHoursAndRate;
+        private bool evaluateSteadySalaryByHoursAndRate;
 
-        private object daysAutomaticCloseAttendance;
+        private int? daysAutomaticCloseAttendance;
 
-        private object creationScheduleType;
+        private CreationScheduleType creationScheduleType;
 
         public SalarySettings()
         {
@@ -30,19 +30,19 @@ namespace Brarovo.Data
         {
         }
 
-        public object CreationScheduleType
+        public CreationScheduleType CreationScheduleType
         {
             get { return creationScheduleType; }
             set { creationScheduleType = value; }
         }
 
-        public object DaysAutomaticCloseAttendance
+        public int? DaysAutomaticCloseAttendance
         {
             get { return daysAutomaticCloseAttendance; }
             set { daysAutomaticCloseAttendance = value; }
         }
 
-        public decimal EvaluateSteadySalaryByHoursAndRate
+        public bool EvaluateSteadySalaryByHoursAndRate
         {
             get { return evaluateSteadySalaryByHoursAndRate; }
             set { evaluateSteadySalaryByHoursAndRate = value; }
@@ -66,13 +66,13 @@ namespace Brarovo.Data
             set { strictDepartmentCheck = value; }
         }
 
-        public object StrictScheduleCheck
+        public bool StrictScheduleCheck
         {
             get { return strictScheduleCheck; }
             set { strictScheduleCheck = value; }
         }
 
-        public object WorkingHoursPerMonth
+        public decimal WorkingHoursPerMonth
         {
             get { return workingHoursPerMonth; }
             set { workingHoursPerMonth = value; }
