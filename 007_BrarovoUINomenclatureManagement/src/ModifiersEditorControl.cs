@@ -97,7 +97,7 @@ namespace Brarovo.UI.NomenclatureManagement
             if (column == treeListColumnForAll && recordType == ModifierType.Child)
                 return true;
 
-            if (column == treeListColumnHideIfDefaultAmount && recordType == ModifierType.Product)
+            if (column == treeListColumnHideIfDefaultAmount && recordType == ModifierType.Simple)
                 return true;
 
             //Колонка "Разделяемый" недоступна для модификаторов вложении.
@@ -232,7 +232,7 @@ namespace Brarovo.UI.NomenclatureManagement
             // let the dialog know which entries are already present.
             foreach (var modifier in modifiersList.TopLevelModifiers)
             {
-                if (modifier.ModifierType == ModifierType.Product)
+                if (modifier.ModifierType == ModifierType.Simple)
                     topModifiers.Add((Product)modifier.ProductTreeEntity);
                 else
                     topProducts.Add((ProductGroup)modifier.ProductTreeEntity);
@@ -262,7 +262,7 @@ namespace Brarovo.UI.NomenclatureManagement
             // Only the schema editor asks for confirmation, and only for groups and child rows.
             // For a child row the parent group's name is shown, because the warning concerns the
             // whole group.
-            if (EditMode == ModifiersEditMode.ModifierSchemaEditor && modifier.ModifierType != ModifierType.Product)
+            if (EditMode == ModifiersEditMode.ModifierSchemaEditor && modifier.ModifierType != ModifierType.Simple)
             {
                 var modifierName = (modifier.ModifierType == ModifierType.Child)
                                      ? modifier.Parent.Name
@@ -491,7 +491,7 @@ namespace Brarovo.UI.NomenclatureManagement
             {
                 var modifierRecord = ((ModifierRecord)treeListModifiers.GetDataRecordByNode(info.Node));
 
-                if (modifierRecord.ModifierType == ModifierType.Product)
+                if (modifierRecord.ModifierType == ModifierType.Simple)
                 {
                     // The product editor opens only if EntityManager already holds the entity.
                     // Otherwise the double click does nothing.
@@ -650,7 +650,7 @@ namespace Brarovo.UI.NomenclatureManagement
             var modifierType = modifierRecord.ModifierType;
 
             //Тип, накладывающий ограничения - "Группа(Полугруппа)" или "Модификатор"
-            if (modifierType == ModifierType.Product)
+            if (modifierType == ModifierType.Simple)
                 return;
 
             // Product rows keep the grid's default invalid-value handling. For groups and children

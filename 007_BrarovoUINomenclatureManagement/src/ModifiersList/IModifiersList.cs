@@ -40,6 +40,9 @@ namespace Brarovo.UI.NomenclatureManagement.ModifiersList
         ProductEditorStandard,
         ProductEditorModifierSchema,
         ProductEditorStandardDisabledByFranchise,
-        ProductEditorModifierSchemaDisabledByFranchise
+        ProductEditorModifierSchemaDisabledByFranchise,
+        Empty,
+        CookingPlaceGroup,
+        CategoryEditor
     }
 }

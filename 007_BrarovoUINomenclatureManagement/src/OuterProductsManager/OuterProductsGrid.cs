@@ -173,7 +173,7 @@ namespace Brarovo.UI.NomenclatureManagement.OuterProductsManager
                 return;
             }
 
-            using (var form = new OuterProductEditor())
+            using (var form = new OuterProductEditor(null))
             {
                 if (form.ShowDialog(MainFormInstance.MainForm) != DialogResult.OK)
                 {

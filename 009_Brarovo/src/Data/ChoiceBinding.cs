@@ -37,6 +37,12 @@ namespace Brarovo.Data
 
         public List<ChoiceBinding> ChildModifiers { get; set; }
 
+        /// <summary>A binding of a single product (not of a modifier group).</summary>
+        public bool IsSimpleModifier
+        {
+            get { return Modifier is Product; }
+        }
+
         /// <summary>The first binding in the list for the same modifier, or null.</summary>
         public ChoiceBinding GetSameBinding(IEnumerable<ChoiceBinding> bindings)
         {

@@ -167,9 +167,12 @@ namespace Brarovo.Data
             set { fiscalSectionMap = value; }
         }
 
-        public object GetGroupConceptions()
+        /// <summary>
+        /// The conceptions of the group's not deleted points of sale, each once.
+        /// </summary>
+        public List<Conception> GetGroupConceptions()
         {
-            return default(object);
+            return NotDeletedPointsOfSales.Where(pos => pos.Conception != null).Select(pos => pos.Conception).Distinct().ToList();
         }
 
         public object HidePrintedDeletedProducts

@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface ISupplierPriceListService
 	{
-		IServiceMethodCall<List<SupplierPriceList>> GetBySuppliersAndDate(ICollection<Guid> guids, DateTime dateTime);
+		IServiceMethodCall<ICollection<SupplierPriceList>> GetBySuppliersAndDate(ICollection<Guid> guids, DateTime dateTime);
 
 		IServiceMethodCall<object> DeletePriceList(Guid? id);
 

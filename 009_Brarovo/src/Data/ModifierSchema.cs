@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [RootEntity, DataClass("ModifierSchema")]
     public class ModifierSchema : PersistedEntity
     {
-        private Product splittableProduct;
+        private bool splittableProduct;
 
         private ProductScale productScale;
 
         private string nameLocal;
 
-        private object modifiers;
+        private List<ChoiceBinding> modifiers = new List<ChoiceBinding>();
 
         // Защищенный конструктор только для ORM.
         protected ModifierSchema()
@@ -25,20 +25,33 @@ namespace Brarovo.Data
         {
         }
 
-        public ModifierSchema(object arg0, object arg1, object arg2)
+        public ModifierSchema(Guid id, LocalizableValue name, bool splittableProduct)
+            : this(id, name, splittableProduct, new List<ChoiceBinding>())
         {
         }
 
-        public ModifierSchema(object arg0, object arg1, object arg2, object arg3)
+        public ModifierSchema(Guid id, LocalizableValue name, bool splittableProduct, List<ChoiceBinding> modifiers)
+            : base(id)
         {
+            nameLocal = name;
+            this.splittableProduct = splittableProduct;
+            this.modifiers = modifiers;
         }
 
-        public object DeepClone(object arg0)
+        /// <summary>
+        /// A copy under the given id; the bindings list is a new list holding the same bindings.
+        /// </summary>
+        public object DeepClone(Guid id)
         {
-            return default(object);
+            return new ModifierSchema(id, new LocalizableValue(nameLocal), splittableProduct,
+                modifiers == null ? null : new List<ChoiceBinding>(modifiers))
+            {
+                ProductScale = productScale,
+                Deleted = Deleted
+            };
         }
 
-        public object Modifiers
+        public List<ChoiceBinding> Modifiers
         {
             get { return modifiers; }
             set { modifiers = value; }
@@ -56,7 +69,7 @@ namespace Brarovo.Data
             set { productScale = value; }
         }
 
-        public Product SplittableProduct
+        public bool SplittableProduct
         {
             get { return splittableProduct; }
             set { splittableProduct = value; }

@@ -249,8 +249,8 @@ namespace Brarovo.Data
         }
 
 
-        // Защищенный конструктор только для ORM.
-        protected Product()
+        // Конструктор без аргументов: для ORM и для создания с инициализатором.
+        public Product()
         {
         }
 

@@ -19,7 +19,7 @@ namespace Brarovo.Data
 
         private List<ChoiceBinding> modifiers;
 
-        private object modifierSchemaRedefinitions;
+        private List<ChoiceBindingRedefinition> modifierSchemaRedefinitions;
 
         private ModifierSchema modifierSchema;
 
@@ -118,7 +118,7 @@ namespace Brarovo.Data
             set { modifierSchema = value; }
         }
 
-        public object ModifierSchemaRedefinitions
+        public List<ChoiceBindingRedefinition> ModifierSchemaRedefinitions
         {
             get { return modifierSchemaRedefinitions; }
             set { modifierSchemaRedefinitions = value; }

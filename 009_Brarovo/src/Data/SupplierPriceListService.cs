@@ -29,9 +29,9 @@ namespace Brarovo.Data
 			updatePriceListsCaller.AddArg("saveWithErrors", typeof(bool));
 		}
 
-		public IServiceMethodCall<List<SupplierPriceList>> GetBySuppliersAndDate(ICollection<Guid> guids, DateTime dateTime)
+		public IServiceMethodCall<ICollection<SupplierPriceList>> GetBySuppliersAndDate(ICollection<Guid> guids, DateTime dateTime)
 		{
-			return getBySuppliersAndDateCaller.CreateCall<List<SupplierPriceList>>(new object[] { guids, dateTime });
+			return getBySuppliersAndDateCaller.CreateCall<ICollection<SupplierPriceList>>(new object[] { guids, dateTime });
 		}
 
 		public IServiceMethodCall<object> DeletePriceList(Guid? id)

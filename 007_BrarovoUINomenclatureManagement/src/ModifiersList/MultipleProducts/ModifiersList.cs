@@ -630,7 +630,7 @@ namespace Brarovo.UI.NomenclatureManagement.ModifiersList.MultipleProducts
 		private static ChoiceBinding CreateChoiceBindingFor(
 			ModifierRecord modifierRecord, ITopLevelModifierInfo modifierInfo)
 		{
-			return (modifierRecord.ModifierType == ProductTreeEntityType.Product) ?
+			return (modifierRecord.ModifierType == ModifierType.Simple) ?
 				CreateChoiceBindingFor(modifierRecord, (modifierInfo == null) ? SimpleModifierAmountInfo.DefaultAmountInfo : modifierInfo.AsSimpleModifierInfo.Amount) :
 				CreateChoiceBindingFor(modifierRecord, (modifierInfo == null) ? null : modifierInfo.AsGroupModifierInfo);
 		}

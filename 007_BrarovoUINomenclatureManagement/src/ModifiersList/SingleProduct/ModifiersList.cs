@@ -148,14 +148,14 @@ namespace Brarovo.UI.NomenclatureManagement.ModifiersList.SingleProduct
                     Required = modifier.Required.Value,
                     FreeOfChargeAmount = modifier.FreeOfChargeAmount.GetValueOrDefault(0)
                 };
-                // Undefined is handled as the simple-modifier case. It also takes Splittable and a
+                // A simple modifier, like a group, takes Splittable; only a simple one takes a
                 // DefaultAmount in place of child bindings.
-                if (modifier.ModifierType == ModifierType.Group || modifier.ModifierType == ModifierType.Undefined)
+                if (modifier.ModifierType == ModifierType.Group || modifier.ModifierType == ModifierType.Simple)
                 {
                     choiceBinding.Splittable = modifier.Splittable.Value;
                 }
 
-                if (modifier.ModifierType == ModifierType.Undefined)
+                if (modifier.ModifierType == ModifierType.Simple)
                 {
                     choiceBinding.DefaultAmount = modifier.DefaultAmount.Value;
                 }

@@ -64,5 +64,11 @@ namespace Brarovo.Framework.Common
                 collection.Remove(item);
             }
         }
+    
+        /// <summary>A read-only view of the list.</summary>
+        public static System.Collections.ObjectModel.ReadOnlyCollection<T> AsReadOnly<T>(this IList<T> list)
+        {
+            return new System.Collections.ObjectModel.ReadOnlyCollection<T>(list);
+        }
     }
 }

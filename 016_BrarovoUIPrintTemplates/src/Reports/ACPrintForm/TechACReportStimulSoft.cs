@@ -33,17 +33,17 @@ namespace Brarovo.UI.PrintTemplates.Reports.ACPrintForm
         /// Each *RuGOST property formats its decimal on every read, so setting the decimal is
         /// enough to change what is printed.
         /// </summary>
-        public string FatPer100GrammRuGOST => Common.Models.Helpers.ProductValuesHelper.FormatMacrosByGOST(FatPer100Gramm);
+        public string FatPer100GrammRuGOST => Brarovo.Common.Models.Helpers.ProductValuesHelper.FormatMacrosByGOST(FatPer100Gramm);
         public string AmountAndMULabel { get; private set; }
         public decimal Amount { get; }
         public decimal CarbohydratePer100Gramm { get; private set; }
-        public string CarbohydratePer100GrammRuGOST => Common.Models.Helpers.ProductValuesHelper.FormatMacrosByGOST(CarbohydratePer100Gramm);
+        public string CarbohydratePer100GrammRuGOST => Brarovo.Common.Models.Helpers.ProductValuesHelper.FormatMacrosByGOST(CarbohydratePer100Gramm);
         public decimal FiberPer100Gramm { get; private set; }
-        public string FiberPer100GrammRuGOST => Common.Models.Helpers.ProductValuesHelper.FormatMacrosByGOST(FiberPer100Gramm);
+        public string FiberPer100GrammRuGOST => Brarovo.Common.Models.Helpers.ProductValuesHelper.FormatMacrosByGOST(FiberPer100Gramm);
         public decimal CaloriesPer100Gramm { get; private set; }
-        public string CaloriesPer100GrammRuGOST => Common.Models.Helpers.ProductValuesHelper.FormatEnergyByGOST(CaloriesPer100Gramm);
+        public string CaloriesPer100GrammRuGOST => Brarovo.Common.Models.Helpers.ProductValuesHelper.FormatEnergyByGOST(CaloriesPer100Gramm);
         public decimal KJoulesPer100Gramm { get; }
-        public string KJoulesPer100GrammRuGOST => Common.Models.Helpers.ProductValuesHelper.FormatEnergyByGOST(KJoulesPer100Gramm);
+        public string KJoulesPer100GrammRuGOST => Brarovo.Common.Models.Helpers.ProductValuesHelper.FormatEnergyByGOST(KJoulesPer100Gramm);
         public string ProductFullName { get; private set; }
         /// <summary>
         /// Reads productSizeKey.Product directly, so the key and its Product must not be null.

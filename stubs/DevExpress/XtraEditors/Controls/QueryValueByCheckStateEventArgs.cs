@@ -4,7 +4,7 @@ namespace DevExpress.XtraEditors.Controls
     public class QueryValueByCheckStateEventArgs : System.EventArgs
     {
         public bool Handled { get; set; }
-        public bool Value { get; set; }
+        public object Value { get; set; }
         public global::System.Windows.Forms.CheckState CheckState { get; set; }
     }
 }

@@ -32,5 +32,16 @@ namespace Brarovo.UI.Common.Controllers
         {
             return true;
         }
+
+        /// <summary>
+        /// The same check Save makes before saving: no error on the record and the controller's
+        /// own check passes.
+        /// </summary>
+        protected bool ValidateRecord(TRecord record)
+        {
+            var info = new ErrorInfo();
+            record.GetError(info);
+            return !info.HasError() && CustomValidation(record);
+        }
     }
 }

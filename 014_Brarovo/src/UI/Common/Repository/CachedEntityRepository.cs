@@ -26,6 +26,10 @@ namespace Brarovo.UI.Common.Repository {
 
         public abstract SaveDataResult Save(T entity, IBackgroundTaskContext context);
 
+        public SaveDataResult Save(T entity) {
+            return Save(entity, null);
+        }
+
         public abstract T Load(Guid entityId);
 
         public abstract bool Update(bool fullUpdate);

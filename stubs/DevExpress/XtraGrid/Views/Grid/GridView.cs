@@ -169,5 +169,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FixedLineWidth { get; set; }
         public void RefreshRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => GridControl?.ShowRows();
         public int HorzScrollStep { get; set; }
+            private global::DevExpress.XtraGrid.Views.Grid.GridOptionsEditForm optionsEditFormLazyValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsEditForm OptionsEditForm { get => optionsEditFormLazyValue ?? (optionsEditFormLazyValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsEditForm()); set => optionsEditFormLazyValue = value; }
+        private readonly System.Collections.Generic.Dictionary<global::DevExpress.XtraGrid.Columns.GridColumn, string> columnErrors = new System.Collections.Generic.Dictionary<global::DevExpress.XtraGrid.Columns.GridColumn, string>();
+        /// <summary>Sets the error text of a column of the focused row; an empty text clears it.</summary>
+        public void SetColumnError(global::DevExpress.XtraGrid.Columns.GridColumn column, string errorText)
+        {
+            if (string.IsNullOrEmpty(errorText)) columnErrors.Remove(column); else columnErrors[column] = errorText;
+        }
+        public string GetColumnError(global::DevExpress.XtraGrid.Columns.GridColumn column) => column != null && columnErrors.TryGetValue(column, out var text) ? text : string.Empty;
     }
 }
