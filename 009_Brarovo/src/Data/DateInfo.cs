@@ -13,6 +13,11 @@ namespace Brarovo.Data
 
         public DateInfo(object arg0)
         {
+            if (arg0 is DateTime date)
+                DateTime = date;
         }
+
+        /// <summary>The date the argument carries.</summary>
+        public DateTime DateTime { get; set; }
     }
 }

@@ -1,0 +1,125 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.DependencyInjection;
+using Brarovo.Framework.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+using Brarovo.UI.Common;
+using Brarovo.UI.Common.Controls.BrarovoGrid;
+using Brarovo.UI.NomenclatureManagement;
+using Server.Tests;
+using Unity;
+using Xunit;
+
+namespace Nomenclature.Tests
+{
+    /// <summary>
+    /// The item categories, conceptions and foreign-trade codes tabs of the navigation panel
+    /// against the server stand-in: behind the licence gate the test connects with the shipped
+    /// user, stores entries through the services the screens use and opens each tab as the panel
+    /// does.
+    /// </summary>
+    public class NomenclatureListTabsTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        public NomenclatureListTabsTests()
+        {
+            Assert.Equal(ConnectionResult.NoError,
+                ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+            MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
+            // As the program's start registers it.
+            DiHelper.Container.RegisterType<Brarovo.UI.Common.IOuterEconomicActivityNomenclatureRepository, OuterEconomicActivityNomenclatureRepository>();
+            UpdateManager.INSTANCE.BeginListen();
+        }
+
+        public void Dispose()
+        {
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        private static T Save<T>(T entity, Func<T, IServiceMethodCall<object>> call) where T : PersistedEntity
+        {
+            call(entity).CallSync();
+            var deadline = DateTime.Now.AddSeconds(20);
+            while (DateTime.Now < deadline)
+            {
+                if (EntityManager.INSTANCE.GetAll<T>(e => e.Id == entity.Id).Any())
+                    return entity;
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException(typeof(T).Name + " did not arrive");
+        }
+
+        private static UserControl Open(BaseTabPage tab)
+        {
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+            return control;
+        }
+
+        /// <summary>The rows the screen's grid shows.</summary>
+        private static T[] Rows<T>(Control control)
+        {
+            var grid = All(control).OfType<BrarovoGrid>().First();
+            return ((IEnumerable)grid.DataSource).Cast<T>().ToArray();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (var inner in All(child))
+                    yield return inner;
+            }
+        }
+
+        [Fact]
+        public void ItemCategoriesTabShowsTheServersCategoriesByCodeNumber()
+        {
+            var ten = Save(new ProductItemCategory(Guid.NewGuid()) { Code = "10", Name = "Десятая" },
+                c => ServiceClientFactory.ProductsService.CreateOrUpdateItemCategory(new ByValue<ProductItemCategory>(c)));
+            var two = Save(new ProductItemCategory(Guid.NewGuid()) { Code = "2", Name = "Вторая" },
+                c => ServiceClientFactory.ProductsService.CreateOrUpdateItemCategory(new ByValue<ProductItemCategory>(c)));
+
+            var rows = Rows<ProductItemCategory>(Open(new ProductItemCategoryManagerTab("Categories", null)));
+
+            // Codes compare by their numbers: "2" comes before "10".
+            Assert.True(Array.FindIndex(rows, c => c.Id == two.Id) < Array.FindIndex(rows, c => c.Id == ten.Id));
+        }
+
+        [Fact]
+        public void ConceptionsTabShowsTheServersConceptions()
+        {
+            var grill = Save(new Conception(Guid.NewGuid()) { Name = "Гриль", NameLocal = "Гриль", Code = "G" },
+                c => ServiceClientFactory.BrarovoSetupService.UpdateConception(new ByValue<Conception>(c)));
+
+            var rows = Rows<Conception>(Open(new Conceptions.ConceptionsTab("Conceptions")));
+
+            Assert.Contains(rows, c => c.Id == grill.Id && c.NameLocal == "Гриль");
+        }
+
+        [Fact]
+        public void ForeignTradeCodesTabShowsTheServersCodesAndHidesDeletedOnes()
+        {
+            var shown = Save(new OuterEconomicActivityNomenclatureCode(Guid.NewGuid()) { OuterEanCode = "2202", NameLocal = "Воды" },
+                c => ServiceClientFactory.ProductsService.CreateOrUpdateOuterEconomicActivityNomenclatureCode(new ByValue<OuterEconomicActivityNomenclatureCode>(c)));
+            var deleted = Save(new OuterEconomicActivityNomenclatureCode(Guid.NewGuid()) { OuterEanCode = "2203", NameLocal = "Пиво", Deleted = true },
+                c => ServiceClientFactory.ProductsService.CreateOrUpdateOuterEconomicActivityNomenclatureCode(new ByValue<OuterEconomicActivityNomenclatureCode>(c)));
+
+            var control = (OuterEconomicActivityNomenclatureControl)Open(new OuterEconomicActivityNomenclatureTab("Codes"));
+
+            Assert.Contains(control.Model.Items, c => c.Id == shown.Id && c.OuterEanCode == "2202");
+            Assert.DoesNotContain(control.Model.Items, c => c.Id == deleted.Id);
+        }
+    }
+}
