@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         private string technologyDescription;
 
-        private object productSizeAssemblyStrategy;
+        private ProductSizeAssemblyStrategy productSizeAssemblyStrategy;
 
         private Product product;
 
@@ -148,7 +148,7 @@ namespace Brarovo.Data
             set { product = value; }
         }
 
-        public object ProductSizeAssemblyStrategy
+        public ProductSizeAssemblyStrategy ProductSizeAssemblyStrategy
         {
             get { return productSizeAssemblyStrategy; }
             set { productSizeAssemblyStrategy = value; }

@@ -24,7 +24,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAllAssemblyChartsForProducts(DateTime now, List<Product> products);
 
-		IServiceMethodCall<object> SaveAssemblyChart(AssemblyChart achart, bool overwrite);
+		IServiceMethodCall<AssemblyChartSaveResult> SaveAssemblyChart(AssemblyChart achart, bool overwrite);
 
 		IServiceMethodCall<object> DeleteAssemblyChart(Guid chartId);
 

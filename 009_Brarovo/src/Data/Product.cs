@@ -147,7 +147,7 @@ namespace Brarovo.Data
 
         private HashSet<Guid> disabledProductSizes;
 
-        private object disabledFields;
+        private List<ProductDisabledField> disabledFields;
 
         private string descriptionEnglish;
 
@@ -465,7 +465,7 @@ namespace Brarovo.Data
             set { descriptionEnglish = value; }
         }
 
-        public object DisabledFields
+        public List<ProductDisabledField> DisabledFields
         {
             get { return disabledFields; }
             set { disabledFields = value; }

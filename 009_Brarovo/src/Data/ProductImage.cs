@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("ProductImage")]
     public class ProductImage
     {
-        private object type;
+        private ProductImageType type;
 
         private SavedImageInfo image;
 
@@ -41,7 +41,7 @@ namespace Brarovo.Data
             set { image = value; }
         }
 
-        public object Type
+        public ProductImageType Type
         {
             get { return type; }
             set { type = value; }

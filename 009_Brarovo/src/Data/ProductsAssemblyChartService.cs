@@ -99,9 +99,9 @@ namespace Brarovo.Data
 			return getAllAssemblyChartsForProductsCaller.CreateCall<Dictionary<Product, ICollection<AssemblyChart>>>(new object[] { now, products });
 		}
 
-		public IServiceMethodCall<object> SaveAssemblyChart(AssemblyChart achart, bool overwrite)
+		public IServiceMethodCall<AssemblyChartSaveResult> SaveAssemblyChart(AssemblyChart achart, bool overwrite)
 		{
-			return saveAssemblyChartCaller.CreateCall<object>(new object[] { achart, overwrite });
+			return saveAssemblyChartCaller.CreateCall<AssemblyChartSaveResult>(new object[] { achart, overwrite });
 		}
 
 		public IServiceMethodCall<object> DeleteAssemblyChart(Guid chartId)
