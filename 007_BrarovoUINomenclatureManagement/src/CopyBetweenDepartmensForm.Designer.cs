@@ -80,9 +80,9 @@ namespace Brarovo.UI.NomenclatureManagement
             this.tableLayoutPanel.SetColumnSpan(this.fastMenuCorporationTree, 5);
             this.fastMenuCorporationTree.ColumnsRemovingAvailable = true;
             this.fastMenuCorporationTree.Cursor = System.Windows.Forms.Cursors.SizeWE;
-            this.fastMenuCorporationTree.DataViewState = Brarovo.UI.Common.BrarovoDataViewState.Default;
+            this.fastMenuCorporationTree.DataViewState = Brarovo.UI.Common.BrarovoDataViewState.TreeList;
             resources.ApplyResources(this.fastMenuCorporationTree, "fastMenuCorporationTree");
-            this.fastMenuCorporationTree.ImageDirection = Brarovo.UI.Common.BrarovoDataViewImageDirection.Right;
+            this.fastMenuCorporationTree.ImageDirection = Brarovo.UI.Common.BrarovoDataViewImageDirection.Independent;
             this.fastMenuCorporationTree.IsCheckBoxMode = true;
             this.fastMenuCorporationTree.MenuItemsFactory = defaultMenuItemsFactory1;
             this.fastMenuCorporationTree.Name = "fastMenuCorporationTree";

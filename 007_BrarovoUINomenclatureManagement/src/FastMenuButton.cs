@@ -11,6 +11,12 @@ namespace Brarovo.UI.NomenclatureManagement
     /// </summary>
     public class FastMenuButton : Button
     {
+        /// <summary>A button outside the grid (the drag preview): no column and no row.</summary>
+        public FastMenuButton()
+            : this(-1, -1)
+        {
+        }
+
         public FastMenuButton(int column, int row)
         {
             Column = column;

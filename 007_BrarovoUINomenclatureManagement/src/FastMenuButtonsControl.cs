@@ -708,7 +708,7 @@ namespace Brarovo.UI.NomenclatureManagement
                 && DialogResult.Yes
                 == GuiUtil.ShowYesNoMessageBox(
                                                MainFormInstance.MainForm,
-                                               Resources.FastMenuButtonsControlExpandGroupQuestionText))
+                                               Properties.Resources.FastMenuButtonsControlExpandGroupQuestionText))
             {
                 // Candidates are all non-deleted groups plus products that are in the department
                 // menu, or every product when all is true. The direct children of the chosen group
@@ -940,7 +940,7 @@ namespace Brarovo.UI.NomenclatureManagement
                 var invalidProducts = this.CheckProducts(quickLabels, currentDepartment);
                 if (!invalidProducts.IsNullOrWhiteSpace())
                 {
-                    var message = string.Format(Resources.FastMenuProductsNotInMenu, currentDepartment, invalidProducts);
+                    var message = string.Format(Properties.Resources.FastMenuProductsNotInMenu, currentDepartment, invalidProducts);
                     if (DialogResult.Yes != GuiUtil.ShowYesCancelMessageBox(null, message))
                     {
                         return;
@@ -1004,7 +1004,7 @@ namespace Brarovo.UI.NomenclatureManagement
 
                         if (!invalidProducts.IsNullOrWhiteSpace())
                         {
-                            var message = string.Format(Resources.FastMenuProductsNotInMenu, currentDepartment, invalidProducts);
+                            var message = string.Format(Properties.Resources.FastMenuProductsNotInMenu, currentDepartment, invalidProducts);
                             // Once the user cancels, breakRequest stays true. The remaining
                             // records are skipped, but records already collected are still saved
                             // below.

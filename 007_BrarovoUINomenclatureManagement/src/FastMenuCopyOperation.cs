@@ -7,5 +7,7 @@ namespace Brarovo.UI.NomenclatureManagement
     {
         CopyTo,
         CopyFrom,
+        CopyToDays,
+        CopyFromDays,
     }
 }

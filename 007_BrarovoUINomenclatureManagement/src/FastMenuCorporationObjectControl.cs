@@ -171,7 +171,7 @@ namespace Brarovo.UI.NomenclatureManagement {
         /// </summary>
         private void Setup() {
             // таблица ведет себя как в окне выбора объекта корпорации
-            SetMode(BrarovoDataViewState.Default);
+            SetMode(BrarovoDataViewState.TreeList);
 
             TreeList.StateImageList = imageCollectionButtons;
             TreeList.OptionsBehavior.Editable = false;

@@ -172,7 +172,7 @@ namespace Brarovo.UI.NomenclatureManagement
             corporationTree.TreeList.EndSort();
 
             corporationTree.TreeList.Columns[corporationTree.ColumnType.FieldName].Visible = false;
-            corporationTree.SetMode(BrarovoDataViewState.View);
+            corporationTree.SetMode(BrarovoDataViewState.TreeList);
 
             corporationTree.FocusedNodeChanged += CorporationTreeFocusedNodeChanged;
             corporationTree.TreeList.GetStateImage += TreeList_GetStateImage;
@@ -279,11 +279,11 @@ namespace Brarovo.UI.NomenclatureManagement
                 product.FontColor = (fntColor == Color.Transparent) ? null : fntColor.ToRGBColor();
                 // Anything that is not a Product is sent as a ProductGroup; the cast throws for
                 // any other type.
-                var serviceCall = !(product is Product) ? 
-                    ServiceClientFactory.ProductsService.UpdateProductGroup(new ByValue<ProductGroup>((ProductGroup)product)) :
-                    ServiceClientFactory.ProductsService.UpdateProduct(new ByValue<Product>(product as Product), false, false);
+                var saved = !(product is Product) ? 
+                    new AsyncCallHelper(this).Call(ServiceClientFactory.ProductsService.UpdateProductGroup(new ByValue<ProductGroup>((ProductGroup)product))) :
+                    new AsyncCallHelper(this).Call(ServiceClientFactory.ProductsService.UpdateProduct(new ByValue<Product>(product as Product), false, false));
 
-                if (new AsyncCallHelper(this).Call(serviceCall))
+                if (saved)
                     updated = true;
             }
             if (updated) 
@@ -865,7 +865,7 @@ namespace Brarovo.UI.NomenclatureManagement
 
         private void InitializeComponent()
         {
-            components = new Container();
+            components = new System.ComponentModel.Container();
             var resources = new ComponentResourceManager(typeof(FastMenuEditor));
             var defaultMenuItemsFactory = new DefaultMenuItemsFactory();
             splitContainerControl = new SplitContainerControl();
@@ -940,9 +940,9 @@ namespace Brarovo.UI.NomenclatureManagement
             corporationTree.AvailableTypes = null;
             corporationTree.ColumnsRemovingAvailable = true;
             corporationTree.Cursor = Cursors.SizeWE;
-            corporationTree.DataViewState = BrarovoDataViewState.View;
+            corporationTree.DataViewState = BrarovoDataViewState.TreeList;
             resources.ApplyResources(corporationTree, "corporationTree");
-            corporationTree.ImageDirection = BrarovoDataViewImageDirection.Right;
+            corporationTree.ImageDirection = BrarovoDataViewImageDirection.Independent;
             corporationTree.MenuItemsFactory = defaultMenuItemsFactory;
             corporationTree.MenuManager = barManagerActions;
             corporationTree.Name = "corporationTree";

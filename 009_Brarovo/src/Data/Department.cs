@@ -17,8 +17,8 @@ namespace Brarovo.Data
 
         private bool isCallCenter;
 
-        // Защищенный конструктор только для ORM.
-        protected Department()
+        // Конструктор без аргументов: для ORM и для пустого подразделения.
+        public Department()
         {
         }
 

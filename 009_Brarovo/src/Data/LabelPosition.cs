@@ -4,14 +4,18 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// A button position of the quick menu: day of the week (null when the menu does not depend
+    /// on it), page, column and row. Two positions with the same values are the same position.
+    /// </summary>
     [DataClass("LabelPosition")]
     public class LabelPosition
     {
         private int y;
 
-        private object x;
+        private int x;
 
-        private object page;
+        private int page;
 
         private int? day;
 
@@ -19,8 +23,12 @@ namespace Brarovo.Data
         {
         }
 
-        public LabelPosition(object arg0, object arg1, object arg2, object arg3)
+        public LabelPosition(int? day, int page, int x, int y)
         {
+            this.day = day;
+            this.page = page;
+            this.x = x;
+            this.y = y;
         }
 
         public int? Day
@@ -29,13 +37,13 @@ namespace Brarovo.Data
             set { day = value; }
         }
 
-        public object Page
+        public int Page
         {
             get { return page; }
             set { page = value; }
         }
 
-        public object X
+        public int X
         {
             get { return x; }
             set { x = value; }
@@ -45,6 +53,17 @@ namespace Brarovo.Data
         {
             get { return y; }
             set { y = value; }
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as LabelPosition;
+            return other != null && other.day == day && other.page == page && other.x == x && other.y == y;
+        }
+
+        public override int GetHashCode()
+        {
+            return ((day ?? -1) * 397 ^ page * 31 ^ x * 17) ^ y;
         }
     }
 }

@@ -213,9 +213,10 @@ namespace Brarovo.Data
             return EntityManager.INSTANCE.GetAll<Product>(p => !p.IsOuter).AsReadOnly();
         }
 
-        public static object GetAllNotDeletedAndVisibleNativeProductsFor(object arg0)
+        /// <summary>The not deleted products of the native types (not suppliers' products) shown in the department.</summary>
+        public static List<Product> GetAllNotDeletedAndVisibleNativeProductsFor(DepartmentEntity department)
         {
-            return default(object);
+            return EntityManager.INSTANCE.GetAllNotDeleted<Product>(p => ProductType.VALUES_NATIV.Contains(p.Type) && ((ProductTreeEntity)p).IsVisibleFor(department));
         }
 
         /// <summary>The native products not deleted, of the given types (of every type when none is given).</summary>

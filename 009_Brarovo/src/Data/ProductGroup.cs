@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -47,9 +48,20 @@ namespace Brarovo.Data
 
         private AccountingCategory accountingCategory;
 
-        public static object GetAllNonEmptyGroups(object arg0, object arg1)
+        /// <summary>
+        /// The not deleted groups shown in one of the departments that hold, directly or in a
+        /// subgroup, a not deleted product (of the given type; null: of any type).
+        /// </summary>
+        public static IEnumerable<ProductGroup> GetAllNonEmptyGroups(ProductType productType, DepartmentEntity[] departments)
         {
-            return default(object);
+            var nonEmpty = new HashSet<Guid>();
+            foreach (var product in EntityManager.INSTANCE.GetAllNotDeleted<Product>(p => productType == null || Equals(p.Type, productType)))
+            {
+                for (var group = product.Parent; group != null && nonEmpty.Add(group.Id); group = group.Parent)
+                {
+                }
+            }
+            return GetAllNotDeletedAndVisibleForDepartments(departments).Where(g => nonEmpty.Contains(g.Id)).ToList();
         }
 
         /// <summary>The groups of the entity cache not deleted and shown in one of the departments (null: every department).</summary>
@@ -126,9 +138,10 @@ namespace Brarovo.Data
             set { description = value; }
         }
 
-        public object GetNotDeletedChilds()
+        /// <summary>The not deleted products placed directly in this group.</summary>
+        public List<Product> GetNotDeletedChilds()
         {
-            return default(object);
+            return EntityManager.INSTANCE.GetAllNotDeleted<Product>(p => p.Parent != null && p.Parent.Id == Id);
         }
 
         public bool IncludeInReport

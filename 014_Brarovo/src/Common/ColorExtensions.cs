@@ -18,5 +18,11 @@ namespace Brarovo.Common
         {
             return color.IsEmpty ? null : new RGBColor(color.R, color.G, color.B);
         }
+
+        /// <summary>The same colour for a WPF brush.</summary>
+        public static System.Windows.Media.Color ToWPFColor(this Color color)
+        {
+            return System.Windows.Media.Color.FromArgb(color.A, color.R, color.G, color.B);
+        }
     }
 }

@@ -78,7 +78,7 @@ namespace Brarovo.Common
         /// <summary>
         /// The number of the day in the week starting on Monday (Monday 0, Sunday 6).
         /// </summary>
-        public static int GetDayOfWeekNumber(DayOfWeek day)
+        public static int GetDayOfWeekNumber(this DayOfWeek day)
         {
             return ((int)day + 6) % 7;
         }
@@ -125,6 +125,12 @@ namespace Brarovo.Common
         {
             int value;
             return parts.Length > index && int.TryParse(parts[index].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : 0;
+        }
+    
+        /// <summary>The day as the server numbers the days of a quick menu: GetDayOfWeekNumber.</summary>
+        public static int? ToJavaDate(this DayOfWeek day)
+        {
+            return GetDayOfWeekNumber(day);
         }
     }
 }

@@ -6,8 +6,8 @@ namespace DevExpress.XtraEditors
         public new virtual object DataSource { get => base.DataSource; set => base.DataSource = value; }
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public void CheckAll() { }
-        public void UnCheckAll() { }
+        public void CheckAll() { for (var i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
+        public void UnCheckAll() { for (var i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
         public bool IsAllSelectedItemsChecked() { return default; }
         public int CheckedItemsCount { get; set; }
         public int ItemCount { get; set; }
@@ -16,5 +16,11 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public global::DevExpress.XtraEditors.HotTrackSelectMode HotTrackSelectMode { get; set; }
         public new event global::DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
+        /// <summary>Raises the item check event with the item's new state.</summary>
+        protected override void OnItemCheck(global::System.Windows.Forms.ItemCheckEventArgs ice)
+        {
+            base.OnItemCheck(ice);
+            ItemCheck?.Invoke(this, new global::DevExpress.XtraEditors.Controls.ItemCheckEventArgs { Index = ice.Index, State = ice.NewValue });
+        }
     }
 }

@@ -58,8 +58,8 @@ namespace DevExpress.XtraTreeList
         public global::DevExpress.XtraTreeList.TreeListOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraTreeList.TreeListOptionsFilter()); set => optionsFilterValue = value; }
         private global::DevExpress.XtraTreeList.TreeListAppearanceCollection appearanceLazy;
         public global::DevExpress.XtraTreeList.TreeListAppearanceCollection Appearance { get => appearanceLazy ?? (appearanceLazy = new global::DevExpress.XtraTreeList.TreeListAppearanceCollection()); set => appearanceLazy = value; }
-        private global::DevExpress.XtraTreeList.TreeListFindFilterText findFilterTextValue;
-        public global::DevExpress.XtraTreeList.TreeListFindFilterText FindFilterText { get => findFilterTextValue ?? (findFilterTextValue = new global::DevExpress.XtraTreeList.TreeListFindFilterText()); set => findFilterTextValue = value; }
+        /// <summary>The text typed in the find panel; empty when nothing is searched.</summary>
+        public string FindFilterText { get; set; } = string.Empty;
         public void CollapseAll() { }
         public event DevExpress.XtraTreeList.PopupMenuShowingEventHandler PopupMenuShowing;
         public event DevExpress.XtraTreeList.CustomDrawColumnHeaderEventHandler CustomDrawColumnHeader;

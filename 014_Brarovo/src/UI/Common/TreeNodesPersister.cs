@@ -17,10 +17,12 @@ namespace Brarovo.UI.Common
 
         private readonly TreeList treeList;
         private readonly HashSet<Guid> openedNodes;
+        private readonly Type ownerType;
 
         public TreeNodesPersister(Type ownerType, TreeList treeList)
         {
             this.treeList = treeList;
+            this.ownerType = ownerType;
             lock (OpenedNodesByOwner)
             {
                 if (!OpenedNodesByOwner.TryGetValue(ownerType, out openedNodes))
@@ -59,6 +61,84 @@ namespace Brarovo.UI.Common
                 openedNodes.Add(id);
             else
                 openedNodes.Remove(id);
+        }
+
+        private static readonly Dictionary<Tuple<Type, object>, HashSet<Guid>> OpenedNodesByKey = new Dictionary<Tuple<Type, object>, HashSet<Guid>>();
+        private static readonly Dictionary<Type, Guid> LastFocusedByOwner = new Dictionary<Type, Guid>();
+
+        /// <summary>
+        /// As SaveExpandedNodes, kept apart for each key (e.g. a filter of the screen); a null key
+        /// is the screen's own set.
+        /// </summary>
+        public void SaveExpandedNodes(object key)
+        {
+            var nodes = NodesFor(key);
+            Visit(treeList.Nodes, (node, id) =>
+            {
+                if (node.Expanded)
+                    nodes.Add(id);
+                else
+                    nodes.Remove(id);
+            });
+        }
+
+        /// <summary>As LoadExpandedNodes, from the set kept for the key.</summary>
+        public void LoadExpandedNodes(object key)
+        {
+            var nodes = NodesFor(key);
+            Visit(treeList.Nodes, (node, id) =>
+            {
+                if (nodes.Contains(id))
+                    node.Expanded = true;
+            });
+        }
+
+        /// <summary>Remembers the record of the focused node for every screen of the same type.</summary>
+        public void SaveLastFocusedNode()
+        {
+            var record = treeList.FocusedNode == null ? null : treeList.GetDataRecordByNode(treeList.FocusedNode) as IWithId<Guid>;
+            lock (LastFocusedByOwner)
+            {
+                if (record == null)
+                    LastFocusedByOwner.Remove(ownerType);
+                else
+                    LastFocusedByOwner[ownerType] = record.Id;
+            }
+        }
+
+        /// <summary>The node of the record focused last, or null.</summary>
+        public TreeListNode LoadLastFocusedNode()
+        {
+            Guid id;
+            lock (LastFocusedByOwner)
+            {
+                if (!LastFocusedByOwner.TryGetValue(ownerType, out id))
+                    return null;
+            }
+            TreeListNode found = null;
+            Visit(treeList.Nodes, (node, recordId) =>
+            {
+                if (found == null && recordId == id)
+                    found = node;
+            });
+            return found;
+        }
+
+        private HashSet<Guid> NodesFor(object key)
+        {
+            if (key == null)
+                return openedNodes;
+            lock (OpenedNodesByKey)
+            {
+                var dictionaryKey = Tuple.Create(ownerType, key);
+                HashSet<Guid> nodes;
+                if (!OpenedNodesByKey.TryGetValue(dictionaryKey, out nodes))
+                {
+                    nodes = new HashSet<Guid>();
+                    OpenedNodesByKey.Add(dictionaryKey, nodes);
+                }
+                return nodes;
+            }
         }
 
         private void Visit(TreeListNodes nodes, Action<TreeListNode, Guid> action)
