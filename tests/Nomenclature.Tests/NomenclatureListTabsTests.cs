@@ -13,6 +13,7 @@ using Brarovo.UI;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.NomenclatureManagement;
+using Brarovo.UI.NomenclatureManagement.AutoAdditionSettings;
 using Server.Tests;
 using Unity;
 using Xunit;
@@ -47,7 +48,7 @@ namespace Nomenclature.Tests
 
         private static T Save<T>(T entity, Func<T, IServiceMethodCall<object>> call) where T : PersistedEntity
         {
-            call(entity).CallSync();
+            call(entity)?.CallSync();
             var deadline = DateTime.Now.AddSeconds(20);
             while (DateTime.Now < deadline)
             {
@@ -106,6 +107,21 @@ namespace Nomenclature.Tests
             var rows = Rows<Conception>(Open(new Conceptions.ConceptionsTab("Conceptions")));
 
             Assert.Contains(rows, c => c.Id == grill.Id && c.NameLocal == "Гриль");
+        }
+
+        [Fact]
+        public void AutoAdditionTabShowsTheServersRules()
+        {
+            var bread = Save(new Product(Guid.NewGuid()) { NameLocal = "Хлеб", Type = ProductType.GOODS },
+                p => { ServiceClientFactory.ProductsService.UpdateProduct(new ByValue<Product>(p), false, false).CallSync(); return null; });
+            var settings = new AutoAdditionSettings(Guid.NewGuid());
+            var rule = new AutoAdditionSettingsItem { Product = bread, Quantity = 2m, AutoAdditionType = AutoAdditionType.PER_PERSON };
+            settings.Items.Add(rule);
+            Save(settings, s => ServiceClientFactory.BrarovoSetupService.CreateAutoAdditionSettings(new ByValue<AutoAdditionSettings>(s), rule));
+
+            var rows = Rows<AutoAdditionSettingsListRecord>(Open(new AutoAdditionSettingsTabPage()));
+
+            Assert.Contains(rows, r => r.Product == "Хлеб" && r.Quantity == 2m && !r.Deleted);
         }
 
         [Fact]
