@@ -9,21 +9,21 @@ namespace Brarovo.Data
     {
         private Product product;
 
-        private object amountOut;
+        private decimal amountOut;
 
-        private object amountMiddle;
+        private decimal amountMiddle;
 
         public AbstractProductChartItem()
         {
         }
 
-        public object AmountMiddle
+        public decimal AmountMiddle
         {
             get { return amountMiddle; }
             set { amountMiddle = value; }
         }
 
-        public object AmountOut
+        public decimal AmountOut
         {
             get { return amountOut; }
             set { amountOut = value; }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -49,8 +50,17 @@ namespace Brarovo.Data
         {
         }
 
-        public AssemblyChart(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7)
+        public AssemblyChart(Guid id, DateTime? dateFrom, DateTime? dateTo, Product product, ProductWriteoffStrategy writeoffStrategy, ProductSizeAssemblyStrategy productSizeAssemblyStrategy, AssemblyChartVersionCompatibility versionCompatibility, SavedImageInfo picture)
         {
+            this.id = id;
+            this.dateFrom = dateFrom;
+            this.dateTo = dateTo;
+            this.product = product;
+            this.writeoffStrategy = writeoffStrategy;
+            this.productSizeAssemblyStrategy = productSizeAssemblyStrategy;
+            this.versionCompatibility = versionCompatibility;
+            this.picture = picture;
+            items = new List<AssemblyChartItem>();
         }
 
         public string Appearance
@@ -71,9 +81,18 @@ namespace Brarovo.Data
             set { assembledAmount = value; }
         }
 
-        public DateTime CloneChartWithNewDate(object arg0, object arg1)
+        /// <summary>
+        /// A copy of the chart, under a new id, for another period: its items are copies too, so
+        /// changing the copy leaves this chart as it is.
+        /// </summary>
+        public AssemblyChart CloneChartWithNewDate(DateTime? newDateFrom, DateTime? newDateTo)
         {
-            return default(DateTime);
+            var clone = (AssemblyChart)MemberwiseClone();
+            clone.id = Guid.NewGuid();
+            clone.dateFrom = newDateFrom;
+            clone.dateTo = newDateTo;
+            clone.items = items == null ? null : items.Select(item => (AssemblyChartItem)item.Copy()).ToList();
+            return clone;
         }
 
         public object CreatedInfo

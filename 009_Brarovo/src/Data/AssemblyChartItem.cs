@@ -51,11 +51,11 @@ namespace Brarovo.Data
 
         private decimal amountOutMU;
 
-        private decimal amountOut3;
+        private decimal? amountOut3;
 
-        private object amountOut2;
+        private decimal? amountOut2;
 
-        private object amountOut1;
+        private decimal? amountOut1;
 
         private decimal amountMiddleMU;
 
@@ -63,11 +63,11 @@ namespace Brarovo.Data
 
         private decimal amountInAC;
 
-        private object amountIn3;
+        private decimal? amountIn3;
 
-        private decimal amountIn2;
+        private decimal? amountIn2;
 
-        private decimal amountIn1;
+        private decimal? amountIn1;
 
         private decimal amountIn;
 
@@ -81,19 +81,19 @@ namespace Brarovo.Data
             set { amountIn = value; }
         }
 
-        public decimal AmountIn1
+        public decimal? AmountIn1
         {
             get { return amountIn1; }
             set { amountIn1 = value; }
         }
 
-        public decimal AmountIn2
+        public decimal? AmountIn2
         {
             get { return amountIn2; }
             set { amountIn2 = value; }
         }
 
-        public object AmountIn3
+        public decimal? AmountIn3
         {
             get { return amountIn3; }
             set { amountIn3 = value; }
@@ -117,19 +117,19 @@ namespace Brarovo.Data
             set { amountMiddleMU = value; }
         }
 
-        public object AmountOut1
+        public decimal? AmountOut1
         {
             get { return amountOut1; }
             set { amountOut1 = value; }
         }
 
-        public object AmountOut2
+        public decimal? AmountOut2
         {
             get { return amountOut2; }
             set { amountOut2 = value; }
         }
 
-        public decimal AmountOut3
+        public decimal? AmountOut3
         {
             get { return amountOut3; }
             set { amountOut3 = value; }
@@ -171,9 +171,10 @@ namespace Brarovo.Data
             set { coldLossPercent = value; }
         }
 
+        /// <summary>A copy of the item with the same values.</summary>
         public object Copy()
         {
-            return default(object);
+            return MemberwiseClone();
         }
 
         public object DeepClone(object arg0)
