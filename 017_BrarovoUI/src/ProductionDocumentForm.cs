@@ -373,7 +373,7 @@ namespace Brarovo.UI
                     form.BaseDocument = OpenedDocument;
                     form.CheckEditProcessed.Checked = true;
                     TabManager.INSTANCE.AddOrSelectPage(form, Resources.ProductionDocumentFormNewInternalDisplacement, name,
-                        form.CheckForClose);
+                        ControlExtensions.CheckForClose);
                     form.SetFocus();
                 }
             }

@@ -18,6 +18,7 @@ using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using BrarovoGridClipboard = Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
+using BrarovoLocale = Brarovo.Common.BrarovoLocale;
 
 namespace Brarovo.UI
 {
@@ -230,7 +231,7 @@ namespace Brarovo.UI
             // the document's product, amount, unit, container and producer.
             var goodRecord = document != null
                 ? IncomingDocumentsEditor.GenerateProductRecord(new IncomingDocumentItem(Guid.NewGuid(), 0, document.Product, ProductSizeServerConstants.INSTANCE.DefaultProductSize, ProductSizeServerConstants.INSTANCE.DefaultAmountFactor, document.Amount, document.AmountUnit, document.ContainerId.GetValueOrFakeDefault(), transformationDocument?.Producer))
-                : IncomingDocumentsEditor.GenerateProductRecord(0);
+                : IncomingDocumentsEditor.GenerateProductRecord(0, null);
             FillProducersComboEdit(goodRecord);
             goodRecords.Add(goodRecord);
 

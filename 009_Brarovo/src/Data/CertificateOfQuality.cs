@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private object supplier;
 
-        private object periodType;
+        private PeriodType periodType;
 
         private int period;
 
@@ -67,7 +67,7 @@ namespace Brarovo.Data
             set { period = value; }
         }
 
-        public object PeriodType
+        public PeriodType PeriodType
         {
             get { return periodType; }
             set { periodType = value; }

@@ -22,8 +22,6 @@ namespace Brarovo.Data
 
         private object defaultLitreUnit;
 
-        private object defaultKgUnit;
-
         private string code;
 
         public static MeasureUnit GetMainMeasureUnit()
@@ -61,10 +59,14 @@ namespace Brarovo.Data
             return default(decimal);
         }
 
-        public object DefaultKgUnit
+        /// <summary>The system kilogram unit (code "kg") of the entity cache, or null when the cache has none.</summary>
+        public static MeasureUnit DefaultKgUnit
         {
-            get { return defaultKgUnit; }
-            set { defaultKgUnit = value; }
+            get
+            {
+                return EntityManager.INSTANCE.GetAllNotDeleted<MeasureUnit>()
+                    .FirstOrDefault(u => u.System && string.Equals(u.Code, "kg", StringComparison.OrdinalIgnoreCase));
+            }
         }
 
         public object DefaultLitreUnit

@@ -77,8 +77,6 @@ namespace Brarovo.Data
 
         private List<NutritionValue> nutritionValues;
 
-        private object notNullOrderedProducers;
-
         private IEnumerable<Container> nonDeletedContainers;
 
         private string nameKitchen;
@@ -733,10 +731,10 @@ namespace Brarovo.Data
             set { nonDeletedContainers = value; }
         }
 
-        public object NotNullOrderedProducers
+        /// <summary>The product's producers without empty entries, ordered by name.</summary>
+        public List<User> NotNullOrderedProducers
         {
-            get { return notNullOrderedProducers; }
-            set { notNullOrderedProducers = value; }
+            get { return producers == null ? new List<User>() : System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(producers, p => p != null), p => p.Name)); }
         }
 
         public List<NutritionValue> NutritionValues

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private Store storeTo;
 
-        private DateTime storeFrom;
+        private Store storeFrom;
 
         private List<AbstractProductWithUnitDocumentItem> items;
 
@@ -35,7 +35,7 @@ namespace Brarovo.Data
             set { items = value; }
         }
 
-        public DateTime StoreFrom
+        public Store StoreFrom
         {
             get { return storeFrom; }
             set { storeFrom = value; }

@@ -7,21 +7,33 @@ namespace Brarovo.Data
     [DataClass("ReportOfQualitySettings")]
     public class ReportOfQualitySettings
     {
-        private object sez;
+        private string sez;
+
+        private int certificateOfQualityReportNumber;
 
         private string certificateOfQualityReportNumberStr;
 
-        private CertificateOfQuality certificateOfQuality;
+        private string certificateOfQuality;
 
         public ReportOfQualitySettings()
         {
         }
 
-        public ReportOfQualitySettings(object arg0, object arg1, object arg2, object arg3)
+        public ReportOfQualitySettings(int certificateOfQualityReportNumber, string certificateOfQualityReportNumberStr, string sez, string certificateOfQuality)
         {
+            this.certificateOfQualityReportNumber = certificateOfQualityReportNumber;
+            this.certificateOfQualityReportNumberStr = certificateOfQualityReportNumberStr;
+            this.sez = sez;
+            this.certificateOfQuality = certificateOfQuality;
         }
 
-        public CertificateOfQuality CertificateOfQuality
+        public int CertificateOfQualityReportNumber
+        {
+            get { return certificateOfQualityReportNumber; }
+            set { certificateOfQualityReportNumber = value; }
+        }
+
+        public string CertificateOfQuality
         {
             get { return certificateOfQuality; }
             set { certificateOfQuality = value; }
@@ -33,7 +45,7 @@ namespace Brarovo.Data
             set { certificateOfQualityReportNumberStr = value; }
         }
 
-        public object Sez
+        public string Sez
         {
             get { return sez; }
             set { sez = value; }

@@ -8,7 +8,7 @@ namespace Brarovo.Data
     public class SalesDocument : AbstractAssemblyWriteoffOutgoingDocument
     {
 
-        private Guid sessionId;
+        private Guid? sessionId;
 
         private Account revenueDebitAccount;
 
@@ -44,7 +44,7 @@ namespace Brarovo.Data
             set { revenueDebitAccount = value; }
         }
 
-        public Guid SessionId
+        public Guid? SessionId
         {
             get { return sessionId; }
             set { sessionId = value; }

@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private object producer;
 
+        private Guid? sessionId;
+
         // Защищенный конструктор только для ORM.
         protected TransformationDocument()
         {
@@ -29,6 +31,13 @@ namespace Brarovo.Data
         {
             get { return producer; }
             set { producer = value; }
+        }
+
+        /// <summary>The cash session the transformation was made in, if any.</summary>
+        public Guid? SessionId
+        {
+            get { return sessionId; }
+            set { sessionId = value; }
         }
     }
 }

@@ -62,8 +62,8 @@ namespace Brarovo.UI.DocumentManager
                     // Both bounds are inclusive, so a certificate is valid on its start and end
                     // dates.
                     if (image is CertificateOfQuality &&
-                        image.DateStart.GetValueOrFakeDefault() <= date &&
-                        image.DateEnd.GetValueOrFakeDefault() >= date)
+                        image.DateStart <= date &&
+                        image.DateEnd >= date)
                         return image as CertificateOfQuality;
                 }
             return null;

@@ -62,7 +62,7 @@ namespace Brarovo.UI.DocumentManager
             var items = new List<ConsolidatedOutgoingInvoiceReportItem>();
 
             // Documents without a date are skipped, since the date is part of the grouping key.
-            foreach (var doc in outgoingInvoices.Where(doc => doc.Date.HasValue))
+            foreach (var doc in outgoingInvoices.Where(doc => doc.Date != default(DateTime)))
             {
                 Store store;
                 // The store may stay unset if the supplier represents no store; the item is still
@@ -78,13 +78,13 @@ namespace Brarovo.UI.DocumentManager
                                                                                  doc.Supplier, 
                                                                                  store, 
                                                                                  item.Store, 
-                                                                                 doc.Date.Value.Date);
+                                                                                 doc.Date.Date);
                     items.Add(report);
                 }
             }
 
             // Transfers keep items with zero amount, unlike invoices.
-            foreach (var doc in internalTransfers.Where(doc => doc.Date.HasValue))
+            foreach (var doc in internalTransfers.Where(doc => doc.Date != default(DateTime)))
             {
                 foreach (var item in doc.Items)
                 {
@@ -92,7 +92,7 @@ namespace Brarovo.UI.DocumentManager
                                                                                  doc.StoreTo.RepresentativeSupplier,
                                                                                  doc.StoreTo, 
                                                                                  doc.StoreFrom, 
-                                                                                 doc.Date.Value.Date);
+                                                                                 doc.Date.Date);
                     items.Add(report);
                 }
             }

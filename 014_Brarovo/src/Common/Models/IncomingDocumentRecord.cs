@@ -10,7 +10,7 @@ namespace Brarovo.Common.Models
     /// the item's product, amount and package, with the costs computed for it. The item is the
     /// document's own row; <see cref="CreateDocumentItem"/> makes the row to save.
     /// </summary>
-    public class IncomingDocumentRecord : IRecordWithCost<IncomingDocumentItem>
+    public class IncomingDocumentRecord : IRecordWithCost<IncomingDocumentItem>, IDocumentRecordWithProductSize
     {
         private decimal restInStoreToBefore;
 

@@ -52,5 +52,14 @@ namespace Brarovo.Framework.Common
                 dictionary.Add(pair.Key, pair.Value);
             }
         }
+
+        /// <summary>
+        /// The value under the key as a nullable value, or <paramref name="defaultValue"/> (e.g. null) when the key is absent.
+        /// </summary>
+        public static TValue? GetOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue? defaultValue) where TValue : struct
+        {
+            TValue value;
+            return dictionary.TryGetValue(key, out value) ? value : defaultValue;
+        }
     }
 }

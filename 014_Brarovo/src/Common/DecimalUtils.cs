@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Brarovo.Common
+{
+    /// <summary>
+    /// Arithmetic on sets of decimal amounts.
+    /// </summary>
+    public static class DecimalUtils
+    {
+        /// <summary>
+        /// The amounts corrected so that, rounded to <paramref name="decimals"/>, they add up to exactly
+        /// <paramref name="total"/>: the difference is spread one smallest step at a time over the amounts in turn
+        /// (e.g. 33.33, 33.33, 33.33 to 100 at 2 decimals gives 33.34, 33.33, 33.33).
+        /// </summary>
+        public static IList<decimal> DistributeUniformly(IList<decimal> amounts, decimal total, int decimals)
+        {
+            var result = amounts.Select(a => Math.Round(a, decimals, MidpointRounding.AwayFromZero)).ToList();
+            if (result.Count == 0)
+                return result;
+            var step = 1m;
+            for (var i = 0; i < decimals; i++)
+                step /= 10m;
+            var difference = Math.Round(total, decimals, MidpointRounding.AwayFromZero) - result.Sum();
+            var sign = Math.Sign(difference);
+            var index = 0;
+            while (difference != 0)
+            {
+                result[index] += sign * step;
+                difference -= sign * step;
+                index = (index + 1) % result.Count;
+            }
+            return result;
+        }
+    }
+}
