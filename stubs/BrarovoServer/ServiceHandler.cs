@@ -56,6 +56,10 @@ namespace BrarovoServer
 			switch (kind)
 			{
 				case "list":
+					if (method == "getIncomingDocumentsRecords" || method == "getIncomingDocumentsRecordsByDepartments")
+					{
+						return DocumentRecords(args);
+					}
 					var ofType = store.OfTypes(types).Select(i => i.Value).Where(v => v["deleted"] == null || !(bool)v["deleted"]).ToList();
 					var withIds = ofType.Where(v => ids.Contains(Store.IdOf(v))).ToList();
 					return new JArray(withIds.Count > 0 ? withIds : ofType);
@@ -132,6 +136,54 @@ namespace BrarovoServer
 				});
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// getIncomingDocumentsRecords(ByDepartments)(dateFrom, dateTo, docType, ...): a list record
+		/// for each stored document of that type dated in the period (deleted ones included, with
+		/// their mark, as the document lists show them).
+		/// </summary>
+		private JToken DocumentRecords(JArray args)
+		{
+			var from = args.Count > 0 && args[0].Type == JTokenType.Date ? (DateTime?)args[0] : null;
+			var to = args.Count > 1 && args[1].Type == JTokenType.Date ? (DateTime?)args[1] : null;
+			var wanted = args.Count > 2 ? TypeName(args[2]) : null;
+			var result = new JArray();
+			foreach (var item in store.All())
+			{
+				var document = item.Value;
+				var type = document["documentType"];
+				if (wanted == null || type == null || TypeName(type) != wanted)
+				{
+					continue;
+				}
+				var date = document["dateIncoming"] != null && document["dateIncoming"].Type == JTokenType.Date ? (DateTime?)document["dateIncoming"] : null;
+				if (date.HasValue && (from.HasValue && date.Value < from.Value.Date || to.HasValue && date.Value.Date > to.Value))
+				{
+					continue;
+				}
+				var deleted = document["deleted"] != null && document["deleted"].Type == JTokenType.Boolean && (bool)document["deleted"];
+				result.Add(new JObject
+				{
+					["$type"] = "AbstractDocumentListRecord",
+					["documentID"] = item.Id.ToString(),
+					["type"] = type.DeepClone(),
+					["number"] = document["documentNumber"]?.DeepClone(),
+					["date"] = date,
+					["dateCreated"] = date,
+					["dateModified"] = date,
+					["processed"] = document["processed"]?.DeepClone() ?? false,
+					["deleted"] = deleted
+				});
+			}
+			return result;
+		}
+
+		/// <summary>The name of an enumeration value, whether it travels as a string or as an object holding it.</summary>
+		private static string TypeName(JToken type)
+		{
+			return type.Type == JTokenType.String ? (string)type
+				: type.Type == JTokenType.Object ? ((JObject)type).Properties().Where(p => p.Value.Type == JTokenType.String && !p.Name.StartsWith("$")).Select(p => (string)p.Value).FirstOrDefault() : null;
 		}
 
 		private static bool Starts(string method, params string[] prefixes)

@@ -1,0 +1,84 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+using Brarovo.UI.Common.Helpers;
+using Brarovo.UI.Common.Managers;
+using Xunit;
+
+namespace Documents.Tests
+{
+	/// <summary>
+	/// The store document tabs of the menu (part 017), opened as the tab manager opens them, list
+	/// the documents of their type the server holds.
+	/// </summary>
+	[Collection("server")]
+	public class StoreDocumentTabsTests
+	{
+		private readonly ConnectedClient client;
+
+		public StoreDocumentTabsTests(ConnectedClient client)
+		{
+			this.client = client;
+			// Set by the main form at start, before any screen opens.
+			LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
+		}
+
+		/// <summary>Saves the document, opens the tab and gives the document numbers its grid lists.</summary>
+		private System.Collections.Generic.List<object> NumbersListed(BaseTabPage tab, AbstractDocument document, DocumentType type, string number)
+		{
+			document.DocumentType = type;
+			document.DocumentNumber = number;
+			document.DateIncoming = DateTime.Today;
+			client.SaveDocument(document);
+
+			var control = tab.CreateControl();
+			// Shown in a window as the tab manager shows it: the manager reads its settings when it loads.
+			var window = new Form();
+			control.Dock = DockStyle.Fill;
+			window.Controls.Add(control);
+			window.Show();
+			Assert.True(tab.LoadData(control));
+			var view = ConnectedClient.GridViewOf(control);
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (view.RowCount == 0 && DateTime.UtcNow < deadline)
+			{
+				Application.DoEvents();
+				Thread.Sleep(100);
+			}
+			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			window.Dispose();
+			return numbers;
+		}
+
+		[Fact]
+		public void WriteOffTabListsTheStoredWriteOffs()
+		{
+			client.SaveDocument(new InternalTransfer(Guid.NewGuid(), DateTime.Today, "IT-OTHER") { DocumentType = DocumentType.INTERNAL_TRANSFER });
+			var numbers = NumbersListed(new WriteOffDocumentTab("Write-offs"), new WriteoffDocument(Guid.NewGuid()), DocumentType.WRITEOFF_DOCUMENT, "WO-1");
+			Assert.Contains("WO-1", numbers);
+			Assert.DoesNotContain("IT-OTHER", numbers);
+		}
+
+		[Fact]
+		public void InternalTransferTabListsTheStoredTransfers()
+		{
+			Assert.Contains("IT-1", NumbersListed(new InternalTransferTab("Transfers"), new InternalTransfer(Guid.NewGuid()), DocumentType.INTERNAL_TRANSFER, "IT-1"));
+		}
+
+		[Fact]
+		public void ProductionTabListsTheStoredProductionDocuments()
+		{
+			Assert.Contains("PR-1", NumbersListed(new ProductionDocumentTab("Production"), new ProductionDocument(Guid.NewGuid()), DocumentType.PRODUCTION_DOCUMENT, "PR-1"));
+		}
+
+		[Fact]
+		public void TransformationTabListsTheStoredTransformations()
+		{
+			Assert.Contains("TR-1", NumbersListed(new TransformationDocumentTab("Transformations"), new TransformationDocument(Guid.NewGuid()), DocumentType.TRANSFORMATION_DOCUMENT, "TR-1"));
+		}
+	}
+}
