@@ -19,7 +19,8 @@ namespace Brarovo.UI
 
         public override UserControl CreateControl()
         {
-            return new AbstractDocumentManager(DocumentType.MENU_CHANGE);
+            // The layout and tab settings are kept under the tab id.
+            return new AbstractDocumentManager(DocumentType.MENU_CHANGE) { UniqueLayoutName = Id };
         }
 
         public override string GetTabPageId()

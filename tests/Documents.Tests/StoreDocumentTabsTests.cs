@@ -7,6 +7,7 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Managers;
+using Brarovo.UI.InventoryManager;
 using Xunit;
 
 namespace Documents.Tests
@@ -79,6 +80,18 @@ namespace Documents.Tests
 		public void TransformationTabListsTheStoredTransformations()
 		{
 			Assert.Contains("TR-1", NumbersListed(new TransformationDocumentTab("Transformations"), new TransformationDocument(Guid.NewGuid()), DocumentType.TRANSFORMATION_DOCUMENT, "TR-1"));
+		}
+
+		[Fact]
+		public void MenuChangesTabListsTheStoredMenuChanges()
+		{
+			Assert.Contains("MC-1", NumbersListed(new MenuChangesDocumentTab(), new TreeMenuChangeDocument(Guid.NewGuid()), DocumentType.MENU_CHANGE, "MC-1"));
+		}
+
+		[Fact]
+		public void InventoryTabListsTheStoredInventories()
+		{
+			Assert.Contains("INV-1", NumbersListed(new InventoryGridTab("Inventories"), new IncomingInventory(Guid.NewGuid()), DocumentType.INCOMING_INVENTORY, "INV-1"));
 		}
 	}
 }

@@ -19,7 +19,8 @@ namespace Brarovo.UI.InventoryManager
 
         public override UserControl CreateControl()
         {
-            return new AbstractDocumentManager(DocumentType.INCOMING_INVENTORY);
+            // The layout and tab settings are kept under the tab id.
+            return new AbstractDocumentManager(DocumentType.INCOMING_INVENTORY) { UniqueLayoutName = Id };
         }
 
         public override string GetTabPageId()
