@@ -42,5 +42,7 @@ namespace Brarovo.Data
             get { return surnameAndName; }
             set { surnameAndName = value; }
         }
+
+        public string Surname { get; set; }
     }
 }

@@ -55,5 +55,10 @@ namespace Brarovo.Data
             get { return summaryFormat; }
             set { summaryFormat = value; }
         }
+
+        /// <summary>Display format of the attribute's values; empty means the default of its type.</summary>
+        public string Format { get; set; }
+
+        public EventValueType ValueType { get; set; }
     }
 }

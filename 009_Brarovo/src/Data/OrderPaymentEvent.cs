@@ -19,13 +19,13 @@ namespace Brarovo.Data
 
         private object sumPrepay;
 
-        private int sumCredit;
+        private decimal? sumCredit;
 
-        private int sumCash;
+        private decimal? sumCash;
 
-        private int sumCard;
+        private decimal? sumCard;
 
-        private bool storned;
+        private bool? storned;
 
         private CafeSessionProperties session;
 
@@ -63,7 +63,7 @@ namespace Brarovo.Data
 
         private DateTime? closeTime;
 
-        private int changeSum;
+        private decimal? changeSum;
 
         private User cashier;
 
@@ -93,7 +93,7 @@ namespace Brarovo.Data
             set { cashier = value; }
         }
 
-        public int ChangeSum
+        public decimal? ChangeSum
         {
             get { return changeSum; }
             set { changeSum = value; }
@@ -207,25 +207,25 @@ namespace Brarovo.Data
             set { session = value; }
         }
 
-        public bool Storned
+        public bool? Storned
         {
             get { return storned; }
             set { storned = value; }
         }
 
-        public int SumCard
+        public decimal? SumCard
         {
             get { return sumCard; }
             set { sumCard = value; }
         }
 
-        public int SumCash
+        public decimal? SumCash
         {
             get { return sumCash; }
             set { sumCash = value; }
         }
 
-        public int SumCredit
+        public decimal? SumCredit
         {
             get { return sumCredit; }
             set { sumCredit = value; }

@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         private PaymentType paymentType;
 
-        private Guid orderId;
+        private Guid? orderId;
 
         private string comment;
 
@@ -32,7 +32,7 @@ namespace Brarovo.Data
             return default(object);
         }
 
-        public Guid OrderId
+        public Guid? OrderId
         {
             get { return orderId; }
             set { orderId = value; }

@@ -17,8 +17,22 @@ namespace Brarovo.Data
         {
         }
 
-        public PlayerTask(object arg0, object arg1, object arg2)
+        public PlayerTask(DateTime start, DateTime end, Camera camera)
         {
+            this.start = start;
+            this.end = end;
+            this.camera = camera;
+        }
+
+        /// <summary>Seconds from start to end.</summary>
+        public double Duration
+        {
+            get { return (end - start).TotalSeconds; }
+        }
+
+        public override string ToString()
+        {
+            return string.Format("{0:O} - {1:O} {2}", start, end, camera == null ? null : camera.NameLocal);
         }
 
         public Camera Camera

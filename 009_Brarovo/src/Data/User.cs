@@ -473,5 +473,7 @@ namespace Brarovo.Data
             get { return code; }
             set { code = value; }
         }
+
+        public SavedImageInfo Photo { get; set; }
     }
 }

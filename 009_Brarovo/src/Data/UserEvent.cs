@@ -97,5 +97,8 @@ namespace Brarovo.Data
             var entityId = GetAttributeGuid(name);
             return entityId.HasValue ? EntityManager.INSTANCE.Get(entityId.Value) as T : null;
         }
+
+        /// <summary>Entities revision at which the server stored the event.</summary>
+        public int Revision { get; set; }
     }
 }

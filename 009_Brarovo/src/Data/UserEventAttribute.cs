@@ -33,5 +33,14 @@ namespace Brarovo.Data
             get { return valueString; }
             set { valueString = value; }
         }
+
+        public Guid? ValueGuid
+        {
+            get
+            {
+                Guid result;
+                return Guid.TryParse(valueString, out result) ? result : (Guid?)null;
+            }
+        }
     }
 }

@@ -9,17 +9,17 @@ namespace Brarovo.Data
     {
         private int value;
 
-        private int length;
-
-        public static readonly UserEventSeverity HIGH = new UserEventSeverity("HIGH");
-        public static readonly UserEventSeverity LOW = new UserEventSeverity("LOW");
-        public static readonly UserEventSeverity VALUES = new UserEventSeverity("VALUES");
+        /// <summary>LOW shows every event type; a type is shown when its severity is at least the chosen one.</summary>
+        public static readonly UserEventSeverity LOW = new UserEventSeverity("LOW", 0);
+        public static readonly UserEventSeverity HIGH = new UserEventSeverity("HIGH", 1);
+        public static readonly UserEventSeverity[] VALUES = { LOW, HIGH };
 
         private readonly string name;
 
-        private UserEventSeverity(string name)
+        private UserEventSeverity(string name, int value)
         {
             this.name = name;
+            this.value = value;
         }
 
         public override string ToString()
@@ -29,13 +29,7 @@ namespace Brarovo.Data
 
         public string GetLocalName()
         {
-            return default(string);
-        }
-
-        public int Length
-        {
-            get { return length; }
-            set { length = value; }
+            return name;
         }
 
         public int Value

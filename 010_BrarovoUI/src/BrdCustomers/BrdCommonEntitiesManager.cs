@@ -50,5 +50,30 @@ namespace Brarovo.UI.BrdCustomers
             }
             return street;
         }
+
+        private readonly Dictionary<Guid, Customer> customers = new Dictionary<Guid, Customer>();
+
+        /// <summary>Forgets the customers read so far, so the next lookups ask the server again.</summary>
+        public void UpdateCustomers()
+        {
+            lock (customers)
+                customers.Clear();
+        }
+
+        /// <summary>The customer with this id (asked from the server once), or null when it is unknown.</summary>
+        public Customer TryGetCustomerById(Guid customerId)
+        {
+            lock (customers)
+            {
+                Customer customer;
+                if (!customers.TryGetValue(customerId, out customer))
+                {
+                    var found = ServiceClientFactory.CustomerService.GetCustomers(new List<Guid> { customerId }).CallSync();
+                    customer = found == null ? null : found.FirstOrDefault(c => c.Id == customerId);
+                    customers[customerId] = customer;
+                }
+                return customer;
+            }
+        }
     }
 }

@@ -19,7 +19,7 @@ namespace Brarovo.UI.VideoSpyControl
             
         }
 
-        public static CustomColumnTag SetTag(bool canFirter, object extraData)
+        public static CustomColumnTag SetTag(bool canFirter, object extraData = null)
         {
             // Any extra data or a non-filterable flag needs its own instance; only filterable,
             // data-free tags share INSTANCE, so callers must never mutate a returned tag.

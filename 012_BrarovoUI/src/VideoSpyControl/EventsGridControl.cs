@@ -856,7 +856,7 @@ namespace Brarovo.UI.VideoSpyControl
       {
         foreach (var typeNode in this.journalPage.EventTypesList)
         {
-          if ((typeNode.EventType == null) && (typeNode.InMenu != ItemMenuVisibility.None))
+          if ((typeNode.EventType == null) && (typeNode.InMenu != CheckState.Unchecked))
           {
             foreach (var attrName in typeNode.GroupType.CommonAttributes.Select(attr => attr.Id).Where(attrId => !columnIds.ContainsKey(attrId)))
             {

@@ -775,7 +775,7 @@ namespace Brarovo.UI.VideoSpyControl
             // videoAllSplitter.Panel2
             // 
             this.videoAllSplitter.Panel2.Controls.Add(this.eventsGrid);
-            this.videoAllSplitter.Panel2.MinSize = 200;
+            this.videoAllSplitter.Panel2MinSize = 200;
             this.videoAllSplitter.SplitterPosition = 297;
             // 
             // videoPlayerSplitter
@@ -791,7 +791,7 @@ namespace Brarovo.UI.VideoSpyControl
             // videoPlayerSplitter.Panel2
             // 
             this.videoPlayerSplitter.Panel2.Controls.Add(this.groupControlShortEvents);
-            this.videoPlayerSplitter.Panel2.MinSize = 130;
+            this.videoPlayerSplitter.Panel2MinSize = 130;
             this.videoPlayerSplitter.SplitterPosition = 157;
             // 
             // buttonHide

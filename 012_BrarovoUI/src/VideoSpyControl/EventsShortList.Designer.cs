@@ -61,9 +61,9 @@ namespace Brarovo.UI.VideoSpyControl
             resources.ApplyResources(this.splitContainer1, "splitContainer1");
             this.splitContainer1.Horizontal = false;
             this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Panel1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.splitContainer1.Panel1.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.splitContainer1.Panel1.Controls.Add(this.listBox1);
-            this.splitContainer1.Panel2.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.splitContainer1.Panel2.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.splitContainer1.Panel2.Controls.Add(this.listBox2);
             this.splitContainer1.SplitterPosition = 213;
             this.toolTipController1.SetSuperTip(this.splitContainer1, null);

@@ -11,5 +11,7 @@ namespace DevExpress.LookAndFeel
         public global::System.Drawing.Color SkinMaskColor2 { get; set; }
         public global::System.Drawing.Color SkinMaskColor { get; set; }
         public bool UseDefaultLookAndFeel { get; set; }
+        private global::DevExpress.LookAndFeel.LookAndFeelPainters painterValue;
+        public global::DevExpress.LookAndFeel.LookAndFeelPainters Painter => painterValue ?? (painterValue = new global::DevExpress.LookAndFeel.LookAndFeelPainters());
     }
 }

@@ -8,6 +8,9 @@ namespace DevExpress.Utils
         public ToolTipControlInfo(object completionRecipient, string egaisOutgoingInvoiceFormTaxpayerNumberMismatchToolTip, string attention, global::DevExpress.Utils.ToolTipIconType warning) { }
         public ToolTipControlInfo(global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info, string eventsGridToolTip, global::DevExpress.Utils.ToolTipIconType application) { }
         public ToolTipControlInfo() { }
+        public ToolTipControlInfo(object obj, string text, global::DevExpress.Utils.ToolTipIconType iconType) { Object = obj; Text = text; }
+        public object Object { get; set; }
+        public string Text { get; set; }
         public ToolTipControlInfo(object focusedRecord, string exportBankStatementsForm_UnableToMergeNotExportedLineToolTip, bool @bool, global::DevExpress.Utils.ToolTipIconType error) { }
     }
 }

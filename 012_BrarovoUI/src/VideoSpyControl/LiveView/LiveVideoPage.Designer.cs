@@ -175,7 +175,7 @@ namespace Brarovo.UI.VideoSpyControl.LiveView
             this.splitContainer1.Panel2.Controls.Add(this.gridCameras);
             this.splitContainer1.Panel2.Controls.Add(this.buttonShowEvents);
             this.splitContainer1.Panel2.Controls.Add(this.buttonRefresh);
-            this.splitContainer1.Panel2.MinSize = 120;
+            this.splitContainer1.Panel2MinSize = 120;
             this.splitContainer1.SplitterPosition = 337;
             // 
             // livePanel

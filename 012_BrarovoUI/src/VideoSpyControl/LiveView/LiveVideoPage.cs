@@ -28,6 +28,7 @@ using Brarovo.UI.VideoSpyControl.LiveView;
 using Brarovo.UI.VideoUtils.Settings;
 using Brarovo.VideoUtils;
 using Brarovo.VideoUtils.Protocol;
+using IPCameraSettings = Brarovo.UI.VideoUtils.Settings.IPCameraSettings;
 
 using System.Collections.Generic;
 using System.Drawing;
@@ -487,7 +488,7 @@ namespace Brarovo.UI.VideoSpyControl.LiveView
                 // list panel starts at its minimum size of 120.
                 if (splitContainer1.Size.Height > 0)
                 {
-                    splitContainer1.SplitterPosition = splitContainer1.Size.Height - splitContainer1.Panel2.MinSize;
+                    splitContainer1.SplitterPosition = splitContainer1.Size.Height - splitContainer1.Panel2MinSize;
                     bFirst = false;
                 }
             }

@@ -11,6 +11,7 @@ using Brarovo.UI.Properties;
 using Brarovo.UI.VideoUtils.Settings;
 using Brarovo.VideoUtils;
 using Brarovo.VideoUtils.Protocol;
+using IPCameraSettings = Brarovo.VideoUtils.Protocol.IPCameraSettings;
 
 using DevExpress.XtraEditors;
 

@@ -3,5 +3,7 @@ namespace DevExpress.Utils.Drawing
 {
     public class ObjectPainter
     {
+        /// <summary>Drawing is not done by the stand-in.</summary>
+        public void DrawObject(global::DevExpress.Utils.Drawing.StyleObjectInfoArgs e) { }
     }
 }

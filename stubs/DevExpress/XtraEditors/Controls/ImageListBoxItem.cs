@@ -3,5 +3,10 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class ImageListBoxItem
     {
+        public ImageListBoxItem() { }
+        public ImageListBoxItem(object value, int imageIndex) { Value = value; ImageIndex = imageIndex; }
+        public object Value { get; set; }
+        public int ImageIndex { get; set; }
+        public override string ToString() => Value?.ToString() ?? string.Empty;
     }
 }

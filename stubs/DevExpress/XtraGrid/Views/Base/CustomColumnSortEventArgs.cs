@@ -10,8 +10,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public global::System.IComparable Value1 { get; set; }
         public int Result { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
-        public object ListSourceRowIndex2 { get; set; }
-        public object ListSourceRowIndex1 { get; set; }
+        public int ListSourceRowIndex2 { get; set; }
+        public int ListSourceRowIndex1 { get; set; }
         public bool Handled { get; set; }
     }
 }

@@ -81,6 +81,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler InvalidRowException;
         public event global::DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler FocusedColumnChanged;
         public void MakeRowVisible(int rowHandle) { }
+        public void MakeRowVisible(int rowHandle, bool invalidate) { }
+        private global::DevExpress.XtraGrid.Views.Grid.GridOptionsHint optionsHintValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsHint OptionsHint => optionsHintValue ?? (optionsHintValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsHint());
         public void CancelUpdateCurrentRow() { }
         public event global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler PopupMenuShowing;
 

@@ -6,5 +6,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AutoFocusNewRow { get; set; }
         public bool EnterMoveNextColumn { get; set; }
         public bool AutoMoveRowFocus { get; set; }
+        public bool UseTabKey { get; set; }
     }
 }
