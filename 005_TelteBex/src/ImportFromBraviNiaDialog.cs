@@ -404,9 +404,9 @@ namespace TelteBex {
 
 			// The Store table is read only when cooking places come from the menu.
 			if (!MappingSettings.Instance.GetCookingPlacesFromMenu) {
-				menuTypes = new List<RKDbType>{RKDbType.DishCatGroup, RKDbType.Dish, RKDbType.Modifier};
+				menuTypes = new List<RKDbType>{RKDbType.Categ, RKDbType.Menu, RKDbType.Modyfy};
 			} else {
-				menuTypes = new List<RKDbType> { RKDbType.DishCatGroup, RKDbType.Store, RKDbType.Dish, RKDbType.Modifier };
+				menuTypes = new List<RKDbType> { RKDbType.Categ, RKDbType.Streams, RKDbType.Menu, RKDbType.Modyfy };
 			}
 
 			var menu = MenuAdapter.Convert(RkMenu.Load(path, menuTypes, true));
