@@ -12,5 +12,12 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public object GetItemValue(int selectedIndex) { return default; }
         public new event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawItem;
+        /// <summary>A list that selects nothing still takes a data source (the base list box would select its first row).</summary>
+        protected override void OnDataSourceChanged(global::System.EventArgs e)
+        {
+            if (SelectionMode != global::System.Windows.Forms.SelectionMode.None) { base.OnDataSourceChanged(e); return; }
+            SelectionMode = global::System.Windows.Forms.SelectionMode.One;
+            try { base.OnDataSourceChanged(e); } finally { SelectionMode = global::System.Windows.Forms.SelectionMode.None; }
+        }
     }
 }

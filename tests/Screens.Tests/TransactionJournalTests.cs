@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.Framework.Common.DependencyInjection;
+using Brarovo.UI.Common;
+using Brarovo.UI.Common.Helpers;
+using Brarovo.UI.Common.Managers;
+using Unity;
+using Brarovo.UI;
+using Brarovo.UI.VideoSpyControl;
+using Xunit;
+
+namespace Screens.Tests
+{
+	/// <summary>
+	/// The transaction journal (the events journal of part 012) opened against the server stand-in.
+	/// </summary>
+	[Collection("Connected client")]
+	public class TransactionJournalTests
+	{
+		private readonly ConnectedClient client;
+
+		/// <summary>The completion models the program registers (its own subclass is part of the start chain).</summary>
+		private sealed class CompletionModels : BrarovoCompletionModels
+		{
+		}
+
+		public TransactionJournalTests(ConnectedClient client)
+		{
+			this.client = client;
+			DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+			// As the main form does before any screen opens.
+			if (LayoutSaveHelperBuilder.Factory == null)
+			{
+				LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
+			}
+		}
+
+		private static void Keep<T>(T value)
+		{
+			var save = new RemoteMethodCaller("screensTest", "save" + typeof(T).Name);
+			save.AddArg("value", typeof(T));
+			save.CreateCall<object>(value).CallSync();
+		}
+
+		private static INavigationEventList EventsList(Control control)
+		{
+			return control as INavigationEventList
+				?? control.Controls.Cast<Control>().Select(EventsList).FirstOrDefault(list => list != null);
+		}
+
+		[Fact]
+		public void JournalOfTerminalListsTheEventsTheServerAnswers()
+		{
+			var paid = new EventTypeMetadata { Id = "orderPaid", Name = "Order paid", Severity = 0 };
+			Keep(new EventGroupMetadata { Id = "orders", Name = "Orders", EventTypes = new List<EventTypeMetadata> { paid }, CommonAttributes = new List<EventAttributeMetadata>() });
+			var eventId = Guid.NewGuid();
+			var userEvent = new UserEvent { Id = eventId, EventType = "orderPaid", Date = DateTime.Now.AddHours(-1) };
+			userEvent.Attributes.Add(new UserEventAttribute("orderNum", "17"));
+			Keep(userEvent);
+			var terminal = client.Save(new Terminal(Guid.NewGuid()));
+
+			var tab = new TransactionJournalPageTab("Journal", terminal);
+			var page = tab.CreateControl();
+
+			Assert.IsType<EventsJournalPage>(page);
+			Assert.Equal("transactionJournalPage_" + terminal.Id, tab.GetTabPageId());
+			var listed = EventsList(page).GetEventsList();
+			var shown = Assert.Single(listed, e => e.Value.Id == eventId);
+			Assert.Equal("17", shown.Value.GetAttributeString("orderNum"));
+		}
+	
+		private static T Find<T>(Control control) where T : Control
+		{
+			return control as T ?? control.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(found => found != null);
+		}
+
+		[Fact]
+		public void LiveVideoListsTheRestaurantCamerasWithoutReachingTheirAgent()
+		{
+			var camera = client.Save(new Camera(Guid.NewGuid()) { NameLocal = "Hall camera", AgentId = Guid.NewGuid() });
+
+			var tab = new LiveVideoPageTab("Live video");
+			var page = tab.CreateControl();
+			Assert.True(tab.LoadData(page));
+
+			var rows = ((System.Collections.IEnumerable)Find<Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid>(page).DataSource).Cast<object>().ToList();
+			var row = Assert.Single(rows, r => ((Camera)r.GetType().GetProperty("Camera").GetValue(r)).Id == camera.Id);
+			// The agent has no address on this machine, so the camera shows no connection.
+			Assert.False((bool)row.GetType().GetProperty("HasConnection").GetValue(row));
+			Assert.True(tab.Closed(page));
+		}
+	}
+
+}
