@@ -147,7 +147,7 @@ namespace TelteBex
             buttonClearHistory = new DevExpress.XtraEditors.SimpleButton();
             editExportPath = new DevExpress.XtraEditors.ComboBoxEdit();
             labelExportPath = new DevExpress.XtraEditors.LabelControl();
-            buttonUpdate = new Framework.UI.Common.ActiveButton();
+            buttonUpdate = new Brarovo.Framework.UI.Common.ActiveButton();
             buttonExport = new DevExpress.XtraEditors.SimpleButton();
             excelExportControl = new Brarovo.UI.Common.ExcelExportControl();
             checkEditObras = new DevExpress.XtraEditors.CheckEdit();
@@ -771,7 +771,7 @@ namespace TelteBex
             resources.ApplyResources(buttonUpdate, "buttonUpdate");
             buttonUpdate.Name = "buttonUpdate";
             buttonUpdate.SubscribedControls = null;
-            buttonUpdate.Type = Framework.UI.Common.ActiveButtonType.RefreshButton;
+            buttonUpdate.Type = Brarovo.Framework.UI.Common.ActiveButtonType.RefreshButton;
             buttonUpdate.Click += buttonUpdate_Click;
             // 
             // buttonExport

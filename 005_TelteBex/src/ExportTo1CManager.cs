@@ -570,7 +570,7 @@ namespace TelteBex
         {
             for (int i = 0; i < listBoxDocTypes.Items.Count; i++)
             {
-                listBoxDocTypes.Items[i].CheckState = isSet ? CheckState.Checked : CheckState.Unchecked;
+                listBoxDocTypes.SetItemCheckState(i, isSet ? CheckState.Checked : CheckState.Unchecked);
             }
         }
 

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("ExternalProfitTaking")]
-    public class ExternalProfitTaking
+    public class ExternalProfitTaking : ExternalDocument
     {
         private int sessionNumber;
 
