@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Server.Tests;
+using TelteBex;
+using TelteBex.Core;
+using Xunit;
+
+namespace Exchange.Tests
+{
+	/// <summary>
+	/// The 1C export as the export manager joins it: the period's documents found on the server
+	/// stand-in, the rows ticked for export grouped by type, written to CSV and read back.
+	/// </summary>
+	public class Export1CJobTests : IDisposable
+	{
+		private readonly ServerStandIn server = new ServerStandIn();
+		private readonly string folder = Path.Combine(Path.GetTempPath(), "export1c-job-" + Guid.NewGuid().ToString("N"));
+		private readonly DateInterval today = new DateInterval(DateTime.Today, DateTime.Today.AddDays(1).AddMilliseconds(-1));
+
+		public Export1CJobTests()
+		{
+			Directory.CreateDirectory(folder);
+			var result = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
+			Assert.Equal(ConnectionResult.NoError, result);
+		}
+
+		public void Dispose()
+		{
+			ServerSession.Disconnect();
+			server.Dispose();
+			Directory.Delete(folder, true);
+		}
+
+		/// <summary>Keeps the document's list record on the server (the stand-in keeps the last one).</summary>
+		private static AbstractDocumentListRecord Stored(string number, bool processed)
+		{
+			var record = new AbstractDocumentListRecord
+			{
+				DocumentID = Guid.NewGuid(), Type = DocumentType.INCOMING_INVOICE, Number = number,
+				Date = DateTime.Today.AddHours(10), Processed = processed, SumToShow = 1200.5m
+			};
+			var save = new RemoteMethodCaller("exchangeTest", "saveAbstractDocumentListRecord");
+			save.AddArg("value", typeof(AbstractDocumentListRecord));
+			save.CreateCall<object>(record).CallSync();
+			return record;
+		}
+
+		private List<ExportDocumentRecordWrapper> Load(bool onlyProcessed)
+		{
+			return new Csv1CLoader(onlyProcessed, today, new List<ExternalDocumentType> { ExternalDocumentType.INCOMING_INVOICE }, new List<Store>())
+				.GetDocuments(false, null);
+		}
+
+		[Fact]
+		public void ExportOfThePeriodsInvoicesWritesACsvThatReadsBack()
+		{
+			var stored = Stored("31", true);
+
+			var rows = Load(true);
+			var byType = ExportDocumentRecordWrapperEx.Convert(rows, row => row.Export);
+			var converter = Csv1CDictionary.DocTypeToConverter[ExternalDocumentType.INCOMING_INVOICE];
+			converter.Update(byType[ExternalDocumentType.INCOMING_INVOICE]);
+			var saver = new Csv1CDataSaver(folder, "{type}_{from}", "windows-1251");
+			var written = saver.ExportData(new List<Tuple<ExternalDocumentType, Csv1CData>> { Tuple.Create(ExternalDocumentType.INCOMING_INVOICE, converter.Csv1CData) }, today, null);
+
+			Assert.True(written.ContainsKey(ExternalDocumentType.INCOMING_INVOICE));
+			Assert.Equal(stored.DocumentID.Value, Assert.Single(converter.Csv1CData.DocsInfo).Guid);
+			var read = Assert.Single(DocumentLoader.Load(folder));
+			Assert.Same(ExternalDocumentType.INCOMING_INVOICE, read.Type);
+			Assert.Equal("31", read.Number);
+			Assert.Equal(DateTime.Today, read.Date);
+			Assert.Equal(1200.5m, read.SumWithNds);
+		}
+
+		[Fact]
+		public void OnlyProcessedLeavesOutUnprocessedDocumentsAndUntickedRowsAreNotExported()
+		{
+			Stored("32", false);
+
+			Assert.Empty(Load(true));
+			var row = Assert.Single(Load(false));
+			row.Export = false;
+			Assert.Empty(ExportDocumentRecordWrapperEx.Convert(new[] { row }, r => r.Export));
+		}
+
+		[Fact]
+		public void ReadingBackTakesTheLongestTypeInTheFileNameAndQuotedFields()
+		{
+			File.WriteAllText(Path.Combine(folder, "INCOMING_RETURNED_INVOICE_20261214.csv"),
+				"Number;Date;Comment;SumWithNds\r\n7;14.12.2026;\"Returned; \"\"damaged\"\"\";10.00\r\n");
+			File.WriteAllText(Path.Combine(folder, "notes.csv"), "Number\r\n1\r\n");
+
+			var read = Assert.Single(DocumentLoader.Load(folder));
+
+			Assert.Same(ExternalDocumentType.INCOMING_RETURNED_INVOICE, read.Type);
+			Assert.Equal("Returned; \"damaged\"", read.Comment);
+			Assert.Equal(10m, read.SumWithNds);
+		}
+	}
+}
