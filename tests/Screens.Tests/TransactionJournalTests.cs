@@ -11,6 +11,8 @@ using Brarovo.UI.Common.Managers;
 using Unity;
 using Brarovo.UI;
 using Brarovo.UI.VideoSpyControl;
+using Brarovo.UI.VideoSpyControl.Common;
+using Brarovo.UI.VideoUtils.Player;
 using Xunit;
 
 namespace Screens.Tests
@@ -93,6 +95,32 @@ namespace Screens.Tests
 			Assert.False((bool)row.GetType().GetProperty("HasConnection").GetValue(row));
 			Assert.True(tab.Closed(page));
 		}
+	
+		private static VideoSpyEventHelper EventAt(DateTime time)
+		{
+			return new VideoSpyEventHelper(new UserEvent { Id = Guid.NewGuid(), EventType = "orderPaid", Date = time });
+		}
+
+		[Fact]
+		public void PlayingAnEventChainsTheNearEventsIntoOneClipAndReportsAnUnreachableAgent()
+		{
+			var player = new VideoPlayerPanel();
+			var manager = new VideoEventsManager { VideoPlayerPanel = player, EventsShortList = new EventsShortList(), VideoCameraControl = new VideoCameraControl() };
+			manager.Start();
+			var camera = new Camera(Guid.NewGuid()) { NameLocal = "Bar camera", AgentId = Guid.NewGuid() };
+			var noon = DateTime.Today.AddHours(12);
+			var events = new List<VideoSpyEventHelper> { EventAt(noon), EventAt(noon.AddSeconds(15)), EventAt(noon.AddSeconds(60)) };
+
+			manager.StartPlayVideoForEvent(events[0], camera, events);
+
+			// 10 s before the first event to 20 s after the second; the third is more than 20 s later.
+			Assert.Equal(45, player.ClipDuration);
+			Assert.Equal("Bar camera", player.CameraName);
+			// The camera's agent has no address on this machine, so the download reports it.
+			Assert.Equal("Service URL was not found.", player.Error);
+			manager.Stop();
+		}
 	}
+
 
 }
