@@ -63,7 +63,7 @@ namespace Brarovo.Data
 
         private DateTime? closeTime;
 
-        private int changeSum;
+        private decimal? changeSum;
 
         private User cashier;
 
@@ -93,7 +93,7 @@ namespace Brarovo.Data
             set { cashier = value; }
         }
 
-        public int ChangeSum
+        public decimal? ChangeSum
         {
             get { return changeSum; }
             set { changeSum = value; }

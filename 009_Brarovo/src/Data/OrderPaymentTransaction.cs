@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         private PaymentType paymentType;
 
-        private Guid orderId;
+        private Guid? orderId;
 
         private string comment;
 
@@ -37,6 +37,7 @@ namespace Brarovo.Data
         public AccountingTransactionAnalytics To { get; set; }
 
         public Guid OrderId
+        public Guid? OrderId
         {
             get { return orderId; }
             set { orderId = value; }

@@ -5,5 +5,7 @@ namespace DevExpress.Utils.Drawing
     {
             public virtual void DrawObject(global::DevExpress.Utils.Drawing.ObjectInfoArgs info) { }
         public virtual void DrawObject(global::DevExpress.Utils.Drawing.DrawElementInfoElementInfo info) { }
+        /// <summary>Drawing is not done by the stand-in.</summary>
+        public void DrawObject(global::DevExpress.Utils.Drawing.StyleObjectInfoArgs e) { }
     }
 }
