@@ -119,8 +119,8 @@ namespace Brarovo.UI
             resources.ApplyResources(this.dropDownCorporation, "dropDownCorporation");
             this.tableLayoutPanel.SetColumnSpan(this.dropDownCorporation, 3);
             this.dropDownCorporation.ColumnsRemovingAvailable = true;
-            this.dropDownCorporation.DataViewState = Brarovo.UI.Common.BrarovoDataViewState.WaitData;
-            this.dropDownCorporation.ImageDirection = Brarovo.UI.Common.BrarovoDataViewImageDirection.Left;
+            this.dropDownCorporation.DataViewState = Brarovo.UI.Common.BrarovoDataViewState.TreeList;
+            this.dropDownCorporation.ImageDirection = Brarovo.UI.Common.BrarovoDataViewImageDirection.Independent;
             this.dropDownCorporation.MenuItemsFactory = defaultMenuItemsFactory1;
             this.dropDownCorporation.Name = "dropDownCorporation";
             this.dropDownCorporation.NeedContextMenuBuild = true;

@@ -119,3 +119,7 @@ namespace Finances.CounteragentReport
 namespace Finances.Module.Budgeting.BudgetFlow
 {
 }
+
+namespace InventoryManager
+{
+}

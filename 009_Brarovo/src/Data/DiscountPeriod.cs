@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [RootEntity, DataClass("DiscountPeriod")]
     public class DiscountPeriod : PersistedEntity
     {
-        private IEnumerable<PeriodScheduleItem> periods;
+        private IList<PeriodScheduleItem> periods = new List<PeriodScheduleItem>();
 
         private string nameLocal;
 
@@ -23,24 +23,38 @@ namespace Brarovo.Data
         {
         }
 
-        public DiscountPeriod(object arg0, object arg1)
+        public DiscountPeriod(Guid id, LocalizableValue name)
+            : base(id)
         {
+            Name = name;
         }
 
-        public object DeepClone(object arg0)
+        /// <summary>
+        /// A copy of the name and the periods under the given id.
+        /// </summary>
+        public DiscountPeriod DeepClone(Guid id)
         {
-            return default(object);
+            var clone = new DiscountPeriod(id) { name = name, nameLocal = nameLocal, Deleted = Deleted };
+            foreach (var item in periods)
+            {
+                clone.periods.Add(new PeriodScheduleItem(item.Begin, item.End, new HashSet<WeekDays>(item.DaysOfWeek)));
+            }
+            return clone;
         }
 
+        /// <summary>
+        /// The id, name and periods of this schedule as a value.
+        /// </summary>
         public PeriodScheduleInfo ExtractPeriodScheduleInfo()
         {
-            return default(PeriodScheduleInfo);
+            return new PeriodScheduleInfo(Id, NameLocal, new List<PeriodScheduleItem>(periods));
         }
 
+        /// <summary>The name; the stand-in keeps one text, so it is the local name too.</summary>
         public string Name
         {
             get { return name; }
-            set { name = value; }
+            set { name = value; nameLocal = value; }
         }
 
         public string NameLocal
@@ -49,7 +63,7 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
-        public IEnumerable<PeriodScheduleItem> Periods
+        public IList<PeriodScheduleItem> Periods
         {
             get { return periods; }
             set { periods = value; }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
@@ -46,9 +47,9 @@ namespace Brarovo.Data
 			return updateDiscountTypeCaller.CreateCall<object>(new object[] { discountType });
 		}
 
-		public IServiceMethodCall<object> CreateOrUpdateDiscountPeriod(object discountPeriod)
+		public IServiceMethodCall<DiscountServiceResult> CreateOrUpdateDiscountPeriod(ByValue<DiscountPeriod> discountPeriod)
 		{
-			return createOrUpdateDiscountPeriodCaller.CreateCall<object>(new object[] { discountPeriod });
+			return createOrUpdateDiscountPeriodCaller.CreateCall<DiscountServiceResult>(new object[] { discountPeriod });
 		}
 
 		public IServiceMethodCall<bool> RemoveDiscountPeriod(Guid scheduleId)

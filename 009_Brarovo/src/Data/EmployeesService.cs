@@ -26,6 +26,8 @@ namespace Brarovo.Data
 
 		private readonly RemoteMethodCaller updateSalarySettingsCaller;
 
+		private readonly RemoteMethodCaller updatePenaltyOrBonusTypeCaller;
+
 		internal EmployeesService()
 		{
 			getAllAttendanceEntriesCaller = new RemoteMethodCaller("employees", "getAllAttendanceEntries");
@@ -62,6 +64,8 @@ namespace Brarovo.Data
 			selectAllUsersBalancesCaller.AddArg("account", typeof(Account));
 			updateSalarySettingsCaller = new RemoteMethodCaller("employees", "updateSalarySettings");
 			updateSalarySettingsCaller.AddArg("salarySettings", typeof(object));
+			updatePenaltyOrBonusTypeCaller = new RemoteMethodCaller("employees", "updatePenaltyOrBonusType");
+			updatePenaltyOrBonusTypeCaller.AddArg("type", typeof(object));
 		}
 
 		public IServiceMethodCall<List<AttendanceEntry>> GetAllAttendanceEntries(DateTime? from, DateTime? to, bool flag)
@@ -102,6 +106,11 @@ namespace Brarovo.Data
 		public IServiceMethodCall<object> UpdateSalarySettings(object salarySettings)
 		{
 			return updateSalarySettingsCaller.CreateCall<object>(new object[] { salarySettings });
+		}
+
+		public IServiceMethodCall<PenaltyOrBonusType> UpdatePenaltyOrBonusType(object type)
+		{
+			return updatePenaltyOrBonusTypeCaller.CreateCall<PenaltyOrBonusType>(new object[] { type });
 		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
@@ -14,7 +15,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<object> UpdateDiscountType(object discountType);
 
-		IServiceMethodCall<object> CreateOrUpdateDiscountPeriod(object discountPeriod);
+		IServiceMethodCall<DiscountServiceResult> CreateOrUpdateDiscountPeriod(ByValue<DiscountPeriod> discountPeriod);
 
 		IServiceMethodCall<bool> RemoveDiscountPeriod(Guid scheduleId);
 

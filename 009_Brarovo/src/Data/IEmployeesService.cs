@@ -25,5 +25,7 @@ namespace Brarovo.Data
 		IServiceMethodCall<Dictionary<User, decimal>> SelectAllUsersBalances(DateTime dateTime, Account account);
 
 		IServiceMethodCall<object> UpdateSalarySettings(object salarySettings);
+
+		IServiceMethodCall<PenaltyOrBonusType> UpdatePenaltyOrBonusType(object type);
 	}
 }

@@ -11,21 +11,57 @@ namespace Brarovo.Data
 
         private string name;
 
-        private Guid id;
+        private Guid? id;
 
         public PeriodScheduleInfo()
         {
         }
 
-        public PeriodScheduleInfo(object arg0, object arg1)
+        public PeriodScheduleInfo(Guid? id, string name)
+            : this(id, name, new List<PeriodScheduleItem>())
         {
         }
 
-        public PeriodScheduleInfo(object arg0, object arg1, object arg2)
+        public PeriodScheduleInfo(Guid? id, string name, IEnumerable<PeriodScheduleItem> periods)
         {
+            this.id = id;
+            this.name = name;
+            this.periods = periods;
         }
 
-        public Guid Id
+        /// <summary>
+        /// Two schedules are equal when id, name and the periods (begin, end, days) are the same.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            var other = obj as PeriodScheduleInfo;
+            if (other == null || other.id != id || other.name != name)
+            {
+                return false;
+            }
+            var mine = new List<PeriodScheduleItem>(periods ?? new PeriodScheduleItem[0]);
+            var theirs = new List<PeriodScheduleItem>(other.periods ?? new PeriodScheduleItem[0]);
+            if (mine.Count != theirs.Count)
+            {
+                return false;
+            }
+            for (var i = 0; i < mine.Count; i++)
+            {
+                if (mine[i].Begin != theirs[i].Begin || mine[i].End != theirs[i].End
+                    || !new HashSet<WeekDays>(mine[i].DaysOfWeek).SetEquals(theirs[i].DaysOfWeek))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        public override int GetHashCode()
+        {
+            return id.GetHashCode() ^ (name ?? string.Empty).GetHashCode();
+        }
+
+        public Guid? Id
         {
             get { return id; }
             set { id = value; }
