@@ -1,7 +1,9 @@
 using System.Linq;
 using System.Reflection;
 using Brarovo.BackApi.Core;
+using Brarovo.Common;
 using Brarovo.Data;
+using Brarovo.Framework.Common;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI;
 using Brarovo.UI.Editions;
@@ -17,8 +19,14 @@ namespace Start.Tests
     {
         private static MainControl LoggedInMainControl()
         {
-            Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
+            // MainForm builds the main control before the login, with the empty menu.
+            if (ServerSession.IsConnected)
+                ServerSession.Disconnect();
             var mainControl = new MainControl();
+            typeof(MainForm).GetField("mainControl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(MainFormInstance.MainForm, mainControl);
+            Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
+            // What ShowLogin does past the licence seat before the menu is shown.
+            UserConfig.SetInstance(ServerSession.CurrentSession.GetCurrentUser().LoginName);
             typeof(MainControl).GetMethod("ApplyEdition", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(mainControl, new object[] { EditionManager.CurrentEdition });
             return mainControl;

@@ -45,8 +45,12 @@ namespace Start.Tests
                 EditionManager.SetEdition(EditionManager.DetermineEditionOffline());
                 LicenseServiceInstance.Instance = LicenseServiceClient.CreateCustomCached(new NonCachedLicenseInformationAccessor());
                 TabManager.TabManagerFactory = new RMSTabManagerFactory();
-                var owner = new Form();
-                owner.CreateControl();
+                // The panel reads the main control through the main form; the form's own
+                // constructor would show the login, so only the Form part of it is built.
+                var owner = (MainForm)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MainForm));
+                typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(owner, null);
+                // The visible main form has its window, through which the workers' results come back.
+                var handle = owner.Handle;
                 MainFormInstance.MainForm = owner;
                 WatchDogCheckResultsManager.Init();
                 started = true;

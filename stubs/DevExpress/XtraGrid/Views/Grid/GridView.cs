@@ -8,7 +8,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object GetChildHandlesInGroup(int rowHandle) { return default; }
         public bool IsGroupRow(int rowHandle) { return default; }
         public void Focus() { }
-        public object DataSource { get; set; }
+        private object dataSource;
+        /// <summary>The data source of the grid control that shows this view.</summary>
+        public object DataSource
+        {
+            get { return GridControl != null ? GridControl.DataSource : dataSource; }
+            set { if (GridControl != null) GridControl.DataSource = value; else dataSource = value; }
+        }
         public object GetNextVisibleRow(int curRowHandle) { return default; }
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point point) { return default; }
