@@ -39,6 +39,8 @@ namespace Start.Tests
                 Config.ServerProtocol = "http";
                 Config.ServerAddr = "127.0.0.1";
                 Config.ServerPort = Port;
+                // The login's server chooser keeps to the saved servers: the stand-in is one of them.
+                Config.ServersList.Insert(0, new ServerInfo("stand-in", Config.ServerAddr, Config.ServerSubUrl, Port, "http"));
 
                 StartupParams.Init(new string[0]);
                 DiHelper.Container.RegisterType<IEditionFactory, RmsEditionFactory>();
