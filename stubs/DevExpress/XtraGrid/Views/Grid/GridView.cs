@@ -11,6 +11,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void Focus() { }
         public object DataSource { get; set; }
         public new int GetNextVisibleRow(int visibleIndex) => visibleIndex + 1 < RowCount ? visibleIndex + 1 : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+        private object dataSource;
+        /// <summary>The data source of the grid control that shows this view.</summary>
+        public object DataSource
+        {
+            get { return GridControl != null ? GridControl.DataSource : dataSource; }
+            set { if (GridControl != null) GridControl.DataSource = value; else dataSource = value; }
+        }
+        public object GetNextVisibleRow(int curRowHandle) { return default; }
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point point) { return default; }
         public System.Collections.Generic.List<object> GetChildRowsInGroup<T0>(int visibleRowHandle) { return default; }
