@@ -3,6 +3,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridViewAppearances
     {
+        private global::DevExpress.Utils.AppearanceObject bandPanelValue;
+        public global::DevExpress.Utils.AppearanceObject BandPanel { get => bandPanelValue ?? (bandPanelValue = new global::DevExpress.Utils.AppearanceObject()); set => bandPanelValue = value; }
         private global::DevExpress.Utils.AppearanceObject vertLineValue;
         public global::DevExpress.Utils.AppearanceObject VertLine { get => vertLineValue ?? (vertLineValue = new global::DevExpress.Utils.AppearanceObject()); set => vertLineValue = value; }
         private global::DevExpress.Utils.AppearanceObject selectedRowValue;
