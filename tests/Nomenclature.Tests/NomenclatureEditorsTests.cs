@@ -75,7 +75,21 @@ namespace Nomenclature.Tests
                 if (dialog.Visible)
                     dialog.Close();
             };
-            return dialog.ShowDialog();
+            // A refused OK names its reason in a message box: it is closed as it comes up.
+            EventHandler closeMessages = (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible).ToList())
+                    box.Close();
+            };
+            Application.Idle += closeMessages;
+            try
+            {
+                return dialog.ShowDialog();
+            }
+            finally
+            {
+                Application.Idle -= closeMessages;
+            }
         }
 
         private static DialogResult RunUnitEditor(MeasureUnitEditor editor, string name, string shortName, string code)

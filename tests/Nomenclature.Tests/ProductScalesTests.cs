@@ -74,9 +74,16 @@ namespace Nomenclature.Tests
                 if (dialog.Visible)
                     dialog.Close();
             };
+            EventHandler closeMessages = (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible).ToList())
+                    box.Close();
+            };
             Application.Idle += fill;
+            Application.Idle += closeMessages;
             var result = ProductScaleDialog.AddProductScale();
             Application.Idle -= fill;
+            Application.Idle -= closeMessages;
             return result;
         }
 

@@ -57,7 +57,15 @@ namespace UiCommon.Tests
             });
             var file = Path.Combine(Path.GetTempPath(), "ui014-export-" + Guid.NewGuid().ToString("N") + ".xlsx");
 
+            // Without Excel the export names the file in a message box: it is closed as it comes up.
+            EventHandler closeMessages = (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible).ToList())
+                    box.Close();
+            };
+            Application.Idle += closeMessages;
             ExcelExport.Export(new ExcelExportParams { DataSource = grid, FileName = file, AddDateTimeToFileName = false, Header = "Stock" });
+            Application.Idle -= closeMessages;
 
             var rows = ReadSheet(file, 1);
             Assert.Equal(new[] { "Stock" }, rows[0]);
