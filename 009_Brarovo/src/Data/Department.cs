@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [RootEntity, DataClass("Department")]
     public class Department : DepartmentEntity
     {
-        private object version;
+        private string version;
 
         private Dictionary<Role, DateInterval> timeCorrectionMap;
 
@@ -17,8 +17,8 @@ namespace Brarovo.Data
 
         private bool isCallCenter;
 
-        // Защищенный конструктор только для ORM.
-        protected Department()
+        // Конструктор без аргументов: для ORM и для пустого подразделения.
+        public Department()
         {
         }
 
@@ -64,7 +64,7 @@ namespace Brarovo.Data
             set { timeCorrectionMap = value; }
         }
 
-        public object Version
+        public string Version
         {
             get { return version; }
             set { version = value; }

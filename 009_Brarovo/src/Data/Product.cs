@@ -77,8 +77,6 @@ namespace Brarovo.Data
 
         private List<NutritionValue> nutritionValues;
 
-        private object notNullOrderedProducers;
-
         private IEnumerable<Container> nonDeletedContainers;
 
         private string nameKitchen;
@@ -147,7 +145,7 @@ namespace Brarovo.Data
 
         private HashSet<Guid> disabledProductSizes;
 
-        private object disabledFields;
+        private List<ProductDisabledField> disabledFields;
 
         private string descriptionEnglish;
 
@@ -213,9 +211,10 @@ namespace Brarovo.Data
             return EntityManager.INSTANCE.GetAll<Product>(p => !p.IsOuter).AsReadOnly();
         }
 
-        public static object GetAllNotDeletedAndVisibleNativeProductsFor(object arg0)
+        /// <summary>The not deleted products of the native types (not suppliers' products) shown in the department.</summary>
+        public static List<Product> GetAllNotDeletedAndVisibleNativeProductsFor(DepartmentEntity department)
         {
-            return default(object);
+            return EntityManager.INSTANCE.GetAllNotDeleted<Product>(p => ProductType.VALUES_NATIV.Contains(p.Type) && ((ProductTreeEntity)p).IsVisibleFor(department));
         }
 
         /// <summary>The native products not deleted, of the given types (of every type when none is given).</summary>
@@ -250,6 +249,7 @@ namespace Brarovo.Data
 
 
         // An empty product; the caller sets the id and the rest (the ORM and the product editors).
+        // Конструктор без аргументов: для ORM и для создания с инициализатором.
         public Product()
         {
         }
@@ -465,7 +465,7 @@ namespace Brarovo.Data
             set { descriptionEnglish = value; }
         }
 
-        public object DisabledFields
+        public List<ProductDisabledField> DisabledFields
         {
             get { return disabledFields; }
             set { disabledFields = value; }
@@ -733,10 +733,10 @@ namespace Brarovo.Data
             set { nonDeletedContainers = value; }
         }
 
-        public object NotNullOrderedProducers
+        /// <summary>The product's producers without empty entries, ordered by name.</summary>
+        public List<User> NotNullOrderedProducers
         {
-            get { return notNullOrderedProducers; }
-            set { notNullOrderedProducers = value; }
+            get { return producers == null ? new List<User>() : System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(producers, p => p != null), p => p.Name)); }
         }
 
         public List<NutritionValue> NutritionValues

@@ -152,6 +152,11 @@ namespace Brarovo.Common
         /// <summary>
         /// The legal person's name; the restaurant's name when it has none.
         /// </summary>
+        /// <summary>
+        /// The account VAT is accumulated on, when the company keeps VAT apart; null when it does not.
+        /// </summary>
+        public Account NdsAccount { get; set; }
+
         public string LegalName
         {
             get { return JurPerson == null ? CompanyName : JurPerson.NameLocal; }
@@ -206,6 +211,23 @@ namespace Brarovo.Common
         public static void UpdateCorporatiotionIfNeeded()
         {
             INSTANCE.department = null;
+        }
+
+        /// <summary>
+        /// Where the times of the business day are kept: the current department.
+        /// </summary>
+        public static IWithBusinessDaySettings DaySettingsHolder
+        {
+            get { return INSTANCE.Department; }
+        }
+
+        /// <summary>
+        /// The account VAT is kept apart on: the current department's VAT accumulator (null when
+        /// VAT is not kept apart).
+        /// </summary>
+        public Account NdsAccount
+        {
+            get { return Department == null ? null : Department.VatAccumulator; }
         }
     }
 }

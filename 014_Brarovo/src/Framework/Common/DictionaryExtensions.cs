@@ -55,6 +55,7 @@ namespace Brarovo.Framework.Common
 
         /// <summary>
         /// The value under the key as a nullable, or <paramref name="defaultValue"/> (e.g. null) when the key is absent.
+        /// The value under the key as a nullable value, or <paramref name="defaultValue"/> (e.g. null) when the key is absent.
         /// </summary>
         public static TValue? GetOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue? defaultValue) where TValue : struct
         {

@@ -5,11 +5,20 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public object GetChildHandlesInGroup(int rowHandle) { return default; }
+        /// <summary>The data rows under a group row; the stand-in shows no group rows, so none.</summary>
+        public System.Collections.Generic.List<int> GetChildHandlesInGroup(int rowHandle) { return new System.Collections.Generic.List<int>(); }
         public bool IsGroupRow(int rowHandle) { return default; }
         public void Focus() { }
         public object DataSource { get; set; }
         public new int GetNextVisibleRow(int visibleIndex) => visibleIndex + 1 < RowCount ? visibleIndex + 1 : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+        private object dataSource;
+        /// <summary>The data source of the grid control that shows this view.</summary>
+        public object DataSource
+        {
+            get { return GridControl != null ? GridControl.DataSource : dataSource; }
+            set { if (GridControl != null) GridControl.DataSource = value; else dataSource = value; }
+        }
+        public object GetNextVisibleRow(int curRowHandle) { return default; }
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point point) { return default; }
         public System.Collections.Generic.List<object> GetChildRowsInGroup<T0>(int visibleRowHandle) { return default; }
@@ -81,6 +90,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler InvalidRowException;
         public event global::DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler FocusedColumnChanged;
         public void MakeRowVisible(int rowHandle) { }
+        public void MakeRowVisible(int rowHandle, bool invalidate) { }
+        private global::DevExpress.XtraGrid.Views.Grid.GridOptionsHint optionsHintValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsHint OptionsHint => optionsHintValue ?? (optionsHintValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsHint());
         public void CancelUpdateCurrentRow() { }
         public event global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler PopupMenuShowing;
 
@@ -133,7 +145,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BeginDataUpdate() { }
         public void ShowEditor() { }
         public void HideEditor() { }
-        public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
         public bool IsValidDataRow(int rowHandle) => IsValidRowHandle(rowHandle) && !IsGroupRow(rowHandle);
         public string GetFocusedDisplayText() => FocusedColumn != null ? GetRowCellDisplayText(FocusedRowHandle, FocusedColumn) : string.Empty;
         private global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard optionsClipboardValue;
@@ -145,6 +156,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event DevExpress.XtraGrid.Views.Base.ColumnEventHandler ColumnWidthChanged;
         private global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances appearancePrintValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get => appearancePrintValue ?? (appearancePrintValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances()); set => appearancePrintValue = value; }
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances();
         public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get; set; }
@@ -210,5 +222,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public string FindFilterText { get; set; }
         /// <summary>Sets the find panel text that filters the rows.</summary>
         public void ApplyFindFilter(string text) { FindFilterText = text; }
+        public string GroupFormat { get; set; }
+        public event global::DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler CustomColumnGroup;
+            private global::DevExpress.XtraGrid.Views.Grid.GridOptionsEditForm optionsEditFormLazyValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsEditForm OptionsEditForm { get => optionsEditFormLazyValue ?? (optionsEditFormLazyValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsEditForm()); set => optionsEditFormLazyValue = value; }
+        private readonly System.Collections.Generic.Dictionary<global::DevExpress.XtraGrid.Columns.GridColumn, string> columnErrors = new System.Collections.Generic.Dictionary<global::DevExpress.XtraGrid.Columns.GridColumn, string>();
+        /// <summary>Sets the error text of a column of the focused row; an empty text clears it.</summary>
+        public void SetColumnError(global::DevExpress.XtraGrid.Columns.GridColumn column, string errorText)
+        {
+            if (string.IsNullOrEmpty(errorText)) columnErrors.Remove(column); else columnErrors[column] = errorText;
+        }
+        public string GetColumnError(global::DevExpress.XtraGrid.Columns.GridColumn column) => column != null && columnErrors.TryGetValue(column, out var text) ? text : string.Empty;
     }
 }

@@ -10,5 +10,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AlwaysVisible { get; set; }
         public global::DevExpress.XtraEditors.FindMode FindMode { get; set; }
         public string FindFilterColumns { get; set; } = "*";
+        public string FindNullPrompt { get; set; }
     }
 }

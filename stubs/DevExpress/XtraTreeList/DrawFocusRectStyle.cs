@@ -1,8 +1,11 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraTreeList
 {
-    public class TreeListFindFilterText
+    public enum DrawFocusRectStyle
     {
-        public object ToUpper() { return default; }
+        None,
+        CellFocus,
+        RowFocus,
+        RowFullFocus,
     }
 }
