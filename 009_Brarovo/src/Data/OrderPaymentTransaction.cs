@@ -36,7 +36,6 @@ namespace Brarovo.Data
         /// <summary>Where the money of the transaction goes: the counteragent's analytics.</summary>
         public AccountingTransactionAnalytics To { get; set; }
 
-        public Guid OrderId
         public Guid? OrderId
         {
             get { return orderId; }

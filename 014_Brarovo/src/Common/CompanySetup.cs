@@ -152,10 +152,6 @@ namespace Brarovo.Common
         /// <summary>
         /// The legal person's name; the restaurant's name when it has none.
         /// </summary>
-        /// <summary>
-        /// The account VAT is accumulated on, when the company keeps VAT apart; null when it does not.
-        /// </summary>
-        public Account NdsAccount { get; set; }
 
         public string LegalName
         {

@@ -18,8 +18,5 @@ namespace DevExpress.Utils
         public bool ImmediateToolTip { get; set; }
         public global::DevExpress.Utils.DefaultBoolean ForcedShow { get; set; }
         public ToolTipControlInfo(object obj, string text, global::DevExpress.Utils.ToolTipIconType iconType) { Object = obj; Text = text; }
-        public object Object { get; set; }
-        public string Text { get; set; }
-        public ToolTipControlInfo(object focusedRecord, string exportBankStatementsForm_UnableToMergeNotExportedLineToolTip, bool @bool, global::DevExpress.Utils.ToolTipIconType error) { }
     }
 }

@@ -13,8 +13,6 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.Utils.FormatInfo TotalValueFormat { get => totalValueFormatValue ?? (totalValueFormatValue = new global::DevExpress.Utils.FormatInfo()); set => totalValueFormatValue = value; }
         private global::DevExpress.Utils.FormatInfo totalCellFormatValue;
         public global::DevExpress.Utils.FormatInfo TotalCellFormat { get => totalCellFormatValue ?? (totalCellFormatValue = new global::DevExpress.Utils.FormatInfo()); set => totalCellFormatValue = value; }
-        public global::DevExpress.Utils.FormatInfo TotalValueFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
-        public global::DevExpress.Utils.FormatInfo TotalCellFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
         private global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat grandTotalCellFormatValue;
         public global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat GrandTotalCellFormat { get => grandTotalCellFormatValue ?? (grandTotalCellFormatValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat()); set => grandTotalCellFormatValue = value; }
         public void CollapseAll() { }
@@ -24,7 +22,6 @@ namespace DevExpress.XtraPivotGrid
         public object FieldEdit { get; set; }
         private global::DevExpress.Utils.FormatInfo cellFormatValue;
         public global::DevExpress.Utils.FormatInfo CellFormat { get => cellFormatValue ?? (cellFormatValue = new global::DevExpress.Utils.FormatInfo()); set => cellFormatValue = value; }
-        public global::DevExpress.Utils.FormatInfo CellFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
         public global::DevExpress.XtraPivotGrid.PivotGridAllowedAreas AllowedAreas { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotArea Area { get; set; }
         private global::DevExpress.Utils.AppearanceObject appearanceValue;
@@ -32,8 +29,6 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.XtraPivotGrid.PivotGroupInterval GroupInterval { get; set; }
         private global::DevExpress.Utils.FormatInfo valueFormatValue;
         public global::DevExpress.Utils.FormatInfo ValueFormat { get => valueFormatValue ?? (valueFormatValue = new global::DevExpress.Utils.FormatInfo()); set => valueFormatValue = value; }
-        public global::DevExpress.XtraPivotGrid.PivotGridFieldFilterValues FilterValues { get; set; }
-        public global::DevExpress.Utils.FormatInfo ValueFormat { get; set; } = new global::DevExpress.Utils.FormatInfo();
         public global::DevExpress.XtraPivotGrid.PivotGridFieldFilterValues FilterValues { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridFieldFilterValues();
         private global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals customTotalsValue;
         public global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals CustomTotals { get => customTotalsValue ?? (customTotalsValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals()); set => customTotalsValue = value; }

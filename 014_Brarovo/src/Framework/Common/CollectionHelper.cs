@@ -69,6 +69,8 @@ namespace Brarovo.Framework.Common
         public static bool IsNullOrEmpty<T>(this ICollection<T> collection)
         {
             return collection == null || collection.Count == 0;
+        }
+
         /// <summary>A read-only view of the list.</summary>
         public static System.Collections.ObjectModel.ReadOnlyCollection<T> AsReadOnly<T>(this IList<T> list)
         {

@@ -212,6 +212,7 @@ namespace Brarovo.Framework.Common
                 }
             }
             return result;
+        }
 
         /// <summary>The entities of the sequence that are not marked deleted.</summary>
         public static IEnumerable<T> WhereNotDeleted<T>(this IEnumerable<T> source) where T : Brarovo.Framework.Data.PersistedEntity

@@ -31,10 +31,5 @@ namespace DevExpress.XtraEditors.Controls
             CheckState = checkState;
         }
         public override string ToString() { return Description ?? (Value == null ? string.Empty : Value.ToString()); }
-        public CheckedListBoxItem(object value, bool isChecked)
-        {
-            Value = value;
-            CheckState = isChecked ? global::System.Windows.Forms.CheckState.Checked : global::System.Windows.Forms.CheckState.Unchecked;
-        }
     }
 }

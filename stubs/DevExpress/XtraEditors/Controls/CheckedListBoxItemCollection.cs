@@ -19,8 +19,6 @@ namespace DevExpress.XtraEditors.Controls
         {
             base.Add(new DevExpress.XtraEditors.Controls.CheckedListBoxItem(value, isChecked));
         }
-        public object GetCheckedValues() { return default; }
-        public void Add(object value) { Add(new global::DevExpress.XtraEditors.Controls.CheckedListBoxItem(value)); }
         public int IndexOf(object value) { return FindIndex(item => Equals(item.Value, value)); }
         public void AddRange(object[] values) { foreach (var value in values) Add(value); }
     }

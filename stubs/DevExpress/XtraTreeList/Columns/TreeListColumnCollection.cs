@@ -4,9 +4,6 @@ namespace DevExpress.XtraTreeList.Columns
     public class TreeListColumnCollection : System.Collections.Generic.List<DevExpress.XtraTreeList.Columns.TreeListColumn>
     {
         public DevExpress.XtraTreeList.Columns.TreeListColumn ColumnByFieldName(string @string) { return Find(column => column.FieldName == @string); }
-        /// <summary>The column bound to the field, or null.</summary>
-        public DevExpress.XtraTreeList.Columns.TreeListColumn this[string fieldName] => ColumnByFieldName(fieldName);
-        public DevExpress.XtraTreeList.Columns.TreeListColumn ColumnByFieldName(string @string) { return Find(c => c.FieldName == @string); }
         /// <summary>The column of that field name, else of that name; null when there is none.</summary>
         public DevExpress.XtraTreeList.Columns.TreeListColumn this[string name] { get { return Find(c => c.FieldName == name) ?? Find(c => c.Name == name); } }
         public DevExpress.XtraTreeList.Columns.TreeListColumn AddField(string @string) { var column = new DevExpress.XtraTreeList.Columns.TreeListColumn { FieldName = @string }; Add(column); return column; }

@@ -12,6 +12,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool PrintBandHeader { get; set; }
         public bool PrintPreview { get; set; }
         public bool PrintHeader { get; set; } = true;
-            public bool PrintHeader { get; set; } = true;
     }
 }

@@ -9,7 +9,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public System.Collections.Generic.List<int> GetChildHandlesInGroup(int rowHandle) { return new System.Collections.Generic.List<int>(); }
         public bool IsGroupRow(int rowHandle) { return default; }
         public void Focus() { }
-        public object DataSource { get; set; }
         public new int GetNextVisibleRow(int visibleIndex) => visibleIndex + 1 < RowCount ? visibleIndex + 1 : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
         private object dataSource;
         /// <summary>The data source of the grid control that shows this view.</summary>
@@ -18,7 +17,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return GridControl != null ? GridControl.DataSource : dataSource; }
             set { if (GridControl != null) GridControl.DataSource = value; else dataSource = value; }
         }
-        public object GetNextVisibleRow(int curRowHandle) { return default; }
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point point) { return default; }
         public System.Collections.Generic.List<object> GetChildRowsInGroup<T0>(int visibleRowHandle) { return default; }
@@ -156,7 +154,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event DevExpress.XtraGrid.Views.Base.ColumnEventHandler ColumnWidthChanged;
         private global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances appearancePrintValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get => appearancePrintValue ?? (appearancePrintValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances()); set => appearancePrintValue = value; }
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get; set; } = new global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances();
         public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get; set; }
