@@ -35,5 +35,46 @@ namespace Finance.Tests
             manager.ApplyUpdate(new PersistedEntity[] { new MidaRex1Settings(live.Id) { Deleted = true } });
             Assert.False(repository.SingletonExists);
         }
+    
+        [Fact]
+        public void TheSettingsTabShowsTheStoredSettings()
+        {
+            var manager = (IRMSEntityManager)EntityManager.INSTANCE;
+            var live = new MidaRex1Settings(Guid.NewGuid()) { Enabled = true, MainServerAddress = "http://localhost:7002" };
+            var defaultDiscount = new DiscountCardType(Guid.NewGuid()) { IsDefaultMidaRex1 = true };
+            manager.ApplyUpdate(new PersistedEntity[] { live, defaultDiscount });
+            try
+            {
+                var tab = new MidaRex1SettingsTabPage("Loyalty cards", null);
+                var control = tab.CreateControl();
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    form.Controls.Add(control);
+                    form.CreateControl();
+                    Assert.True(tab.LoadData(control));
+
+                    Assert.Contains(Texts(control), text => text == "http://localhost:7002");
+                }
+            }
+            finally
+            {
+                manager.ApplyUpdate(new PersistedEntity[] { new MidaRex1Settings(live.Id) { Deleted = true }, new DiscountCardType(defaultDiscount.Id) { Deleted = true } });
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<string> Texts(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control child in parent.Controls)
+            {
+                if (child is System.Windows.Forms.TextBox)
+                {
+                    yield return child.Text;
+                }
+                foreach (var text in Texts(child))
+                {
+                    yield return text;
+                }
+            }
+        }
     }
 }
