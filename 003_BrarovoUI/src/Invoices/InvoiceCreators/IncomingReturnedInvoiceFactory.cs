@@ -31,7 +31,7 @@ namespace Brarovo.UI.Invoices.InvoiceCreators
         /// </summary>
         protected override int? GetTabHelperIndex()
         {
-            return (int)TabHelperIndices.IncomingReturnedInvoice;
+            return (int)HelpIndex.IncomingReturnedInvoice;
         }
     }
 }

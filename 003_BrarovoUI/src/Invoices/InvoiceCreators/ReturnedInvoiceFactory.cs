@@ -32,7 +32,7 @@ namespace Brarovo.UI.Invoices.InvoiceCreators
 		/// </summary>
 		protected override int? GetTabHelperIndex()
 		{
-			return (int)TabHelperIndices.ReturnedInvoice;
+			return (int)HelpIndex.ReturnedInvoice;
 		}
     }
 }
