@@ -152,6 +152,7 @@ namespace Brarovo.Common
         /// <summary>
         /// The legal person's name; the restaurant's name when it has none.
         /// </summary>
+
         public string LegalName
         {
             get { return JurPerson == null ? CompanyName : JurPerson.NameLocal; }
