@@ -167,9 +167,10 @@ namespace BrarovoServer
 					continue;
 				}
 				var deleted = document["deleted"] != null && document["deleted"].Type == JTokenType.Boolean && (bool)document["deleted"];
-				result.Add(new JObject
+				var payroll = wanted == "PAYROLL";
+				var record = new JObject
 				{
-					["$type"] = "AbstractDocumentListRecord",
+					["$type"] = payroll ? "PayrollDocumentListRecord" : "AbstractDocumentListRecord",
 					["documentID"] = item.Id.ToString(),
 					["type"] = type.DeepClone(),
 					["number"] = document["documentNumber"]?.DeepClone(),
@@ -178,7 +179,14 @@ namespace BrarovoServer
 					["dateModified"] = date,
 					["processed"] = document["processed"]?.DeepClone() ?? false,
 					["deleted"] = deleted
-				});
+				};
+				// A payroll's list record also carries its department and the period it pays for.
+				if (payroll)
+				{
+					record["department"] = document["department"]?.DeepClone();
+					record["dateInterval"] = new JObject { ["$type"] = "DateInterval", ["from"] = document["dateFrom"]?.DeepClone(), ["to"] = document["dateTo"]?.DeepClone() };
+				}
+				result.Add(record);
 			}
 			return result;
 		}

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Brarovo.Data;
+using Brarovo.Framework.Data;
 using Brarovo.UI.src.Payroll;
 using Xunit;
 
@@ -16,15 +17,15 @@ namespace Finance.Tests
         [Fact]
         public void TheTabOpensAndThePayrollListComesFromTheServer()
         {
-            var march = new PayrollDocumentListRecord
+            var march = new Payroll
             {
-                DocumentID = Guid.NewGuid(),
-                Number = "P-3",
-                Type = DocumentType.PAYROLL,
-                Date = new DateTime(2026, 3, 31),
-                DateInterval = new DateInterval(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31))
+                DocumentNumber = "P-3",
+                DocumentType = DocumentType.PAYROLL,
+                DateIncoming = new DateTime(2026, 3, 31),
+                DateFrom = new DateTime(2026, 3, 1),
+                DateTo = new DateTime(2026, 3, 31)
             };
-            FinanceServer.Store(march);
+            ServiceClientFactory.DocumentService.SaveOrUpdateDocument(march, null).CallSync();
 
             var tab = new PayrollDocManagerTabPage();
             var manager = (PayrollDocManager)tab.CreateControl();

@@ -9,8 +9,20 @@ namespace Brarovo.Data
     [DataClass("PaymentStrategy")]
     public class PaymentStrategy
     {
-        public User Employee { get; set; }
+        private User employee;
 
-        public DepartmentEntity SalaryDepartment { get; set; }
+        private DepartmentEntity salaryDepartment;
+
+        public User Employee
+        {
+            get { return employee; }
+            set { employee = value; }
+        }
+
+        public DepartmentEntity SalaryDepartment
+        {
+            get { return salaryDepartment; }
+            set { salaryDepartment = value; }
+        }
     }
 }
