@@ -5,7 +5,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand AddBand(string caption) { var band = Add(); band.Caption = caption; return band; }
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand Add() { var band = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBand(); Add(band); return band; }
-        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand Insert(int index) { var band = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBand(); Insert(index, band); return band; }
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand Insert(int index) { var band = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBand(); Insert(System.Math.Min(System.Math.Max(index, 0), Count), band); return band; }
         public void MoveTo(int newIndex, global::DevExpress.XtraGrid.Views.BandedGrid.GridBand band)
         {
             Remove(band);
