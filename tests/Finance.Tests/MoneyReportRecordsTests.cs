@@ -68,5 +68,25 @@ namespace Finance.Tests
             Assert.Same(executor, rounded.Executor);
             Assert.Null(factory.CreateRecord(Item(null)).DeviationPercent);
         }
+
+        [Fact]
+        public void AnExternalDeviationComparesTheOrderWithAllItsReceipts()
+        {
+            var received = new[] { 4m, 5m }.Select(amount => new PurchasesDeviationsReportReceivedItem { Amount = amount, Date = new DateTime(2026, 3, 3) }).ToList();
+            var order = new PurchasesDeviationsReportItem
+            {
+                OrderAmount = 10m,
+                OrderDate = new DateTime(2026, 3, 2, 15, 30, 0),
+                ProductContainerKey = new ProductContainerKey { Product = new Product(Guid.NewGuid()) },
+                ReceivedPurchases = received
+            };
+
+            var rows = received.Select(receipt => new PurchaseDeviationExternalRecord(order, receipt)).ToList();
+
+            Assert.All(rows, row => Assert.Equal(-1m, row.AmountDeviation));
+            Assert.Equal(-1m / 9m, rows[0].AmountDeviationPercent);
+            Assert.Equal(new DateTime(2026, 3, 2), rows[0].OrderDate);
+            Assert.False(rows[0].IsNotOrdered);
+        }
     }
 }
