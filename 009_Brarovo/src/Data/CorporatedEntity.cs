@@ -6,7 +6,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("CorporatedEntity")]
-    public class CorporatedEntity : LocalizableNamePersistedEntity
+    public class CorporatedEntity : LocalizableNamePersistedEntity, ICorporatedEntityProps
     {
         private CorporatedEntity parent;
 
@@ -75,6 +75,31 @@ namespace Brarovo.Data
             }
 
             return parents;
+        }
+
+        private string ceDescription;
+
+        private PersistedEntity ceParent;
+
+        /// <summary>The description the chain structure shows for the entity.</summary>
+        public string CEDescription
+        {
+            get { return ceDescription; }
+            set { ceDescription = value; }
+        }
+
+        /// <summary>
+        /// The parent the chain structure shows (its Parent, or a placeholder parent that is no
+        /// corporated entity); setting it sets Parent when it is a corporated entity.
+        /// </summary>
+        public PersistedEntity CEParent
+        {
+            get { return ceParent ?? Parent; }
+            set
+            {
+                ceParent = value;
+                Parent = value as CorporatedEntity;
+            }
         }
     }
 }
