@@ -34,6 +34,15 @@ namespace Brarovo.UI.NomenclatureManagement
             this.isCurrencyColumn = true;
         }
 
+        /// <summary>
+        /// A plain column: unless given, not sorted, always available, groupable, unformatted,
+        /// hidable, movable, not fixed, no editor, default alignment.
+        /// </summary>
+        public NomenclatureColumn(string name, string code, string header, bool visible, int visibleIndex, int width, ColumnSortOrder sortOrder = ColumnSortOrder.None, bool absolutlyVisible = true, bool allowGroup = true, string formatString = "", bool hidable = true, bool allowMove = true)
+            : this(name, code, header, visible, visibleIndex, width, sortOrder, absolutlyVisible, allowGroup, formatString, hidable, allowMove, FixedStyle.None, null, HorzAlignment.Default, header)
+        {
+        }
+
         public NomenclatureColumn(string name, string code, string header, bool visible, int visibleIndex, int width, ColumnSortOrder sortOrder, bool absolutlyVisible, bool allowGroup, string formatString, bool hidable, bool allowMove, FixedStyle fixedColumn, RepositoryItem editor, HorzAlignment alignment, string toolTip)
         {
             this.Name = name;

@@ -87,13 +87,13 @@ namespace Brarovo.Data
 
         private int minimumTimePayProductDurationMinutes;
 
-        private object minimalStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
 
         private object mayHaveDefaultCourse;
 
         private bool mayHaveAssemblyCharts;
 
-        private object maximumStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
 
         private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
 
@@ -681,7 +681,7 @@ namespace Brarovo.Data
             set { markupSettings = value; }
         }
 
-        public object MaximumStoreBalanceLevels
+        public Dictionary<Store, StoreLevelValue> MaximumStoreBalanceLevels
         {
             get { return maximumStoreBalanceLevels; }
             set { maximumStoreBalanceLevels = value; }
@@ -699,7 +699,7 @@ namespace Brarovo.Data
             set { mayHaveDefaultCourse = value; }
         }
 
-        public object MinimalStoreBalanceLevels
+        public Dictionary<Store, StoreLevelValue> MinimalStoreBalanceLevels
         {
             get { return minimalStoreBalanceLevels; }
             set { minimalStoreBalanceLevels = value; }

@@ -26,9 +26,9 @@ namespace Brarovo.Data
 
         private DateTime modified;
 
-        private object minimalStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
 
-        private object maximumStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
 
         private IDictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
 
@@ -177,13 +177,13 @@ namespace Brarovo.Data
             set { markupSettings = value; }
         }
 
-        public object MaximumStoreBalanceLevels
+        public Dictionary<Store, StoreLevelValue> MaximumStoreBalanceLevels
         {
             get { return maximumStoreBalanceLevels; }
             set { maximumStoreBalanceLevels = value; }
         }
 
-        public object MinimalStoreBalanceLevels
+        public Dictionary<Store, StoreLevelValue> MinimalStoreBalanceLevels
         {
             get { return minimalStoreBalanceLevels; }
             set { minimalStoreBalanceLevels = value; }

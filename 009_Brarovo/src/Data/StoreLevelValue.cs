@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("StoreLevelValue")]
     public class StoreLevelValue
     {
-        private decimal value;
+        private decimal? value;
 
         public StoreLevelValue()
         {
         }
 
-        public decimal Value
+        public decimal? Value
         {
             get { return this.value; }
             set { this.value = value; }

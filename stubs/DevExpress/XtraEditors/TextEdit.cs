@@ -25,6 +25,8 @@ namespace DevExpress.XtraEditors
         protected void UpdateDisplayText() { }
         public bool ShowToolTips { get; set; }
         public void SelectAll() { }
+        /// <summary>Clears the selection, leaving the caret where the selection started.</summary>
+        public void DeselectAll() { SelectionLength = 0; }
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
         public virtual string EditorTypeName { get; set; }

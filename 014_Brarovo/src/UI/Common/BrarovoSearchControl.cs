@@ -10,7 +10,7 @@ namespace Brarovo.UI.Common
     /// </summary>
     public class BrarovoSearchControl : XtraUserControl
     {
-        protected TextEdit textEditSearch;
+        protected Brarovo.Framework.UI.Common.BrarovoTextEdit textEditSearch;
         protected SimpleButton buttonPrev;
         protected SimpleButton buttonNext;
         protected SimpleButton buttonClearSearch;
@@ -18,7 +18,7 @@ namespace Brarovo.UI.Common
 
         public BrarovoSearchControl()
         {
-            textEditSearch = new TextEdit { Dock = DockStyle.Fill };
+            textEditSearch = new Brarovo.Framework.UI.Common.BrarovoTextEdit { Dock = DockStyle.Fill };
             buttonPrev = new SimpleButton { Dock = DockStyle.Right, Width = 24, Text = "<" };
             buttonNext = new SimpleButton { Dock = DockStyle.Right, Width = 24, Text = ">" };
             buttonClearSearch = new SimpleButton { Dock = DockStyle.Right, Width = 24, Text = "x" };

@@ -5,6 +5,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
+        public bool SelectAllOnEnter { get; set; } = true;
         public event global::DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
         public event global::DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler ParseEditValue;
         public virtual global::DevExpress.XtraPrinting.IVisualBrick GetBrick(global::DevExpress.XtraEditors.PrintCellHelperInfo info) { return default; }

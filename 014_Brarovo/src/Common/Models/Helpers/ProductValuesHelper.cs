@@ -18,5 +18,11 @@ namespace Brarovo.Common.Models.Helpers
         {
             return Math.Round(value, 0, MidpointRounding.AwayFromZero).ToString("0", CultureInfo.CurrentCulture);
         }
+
+        /// <summary>The energy in kilojoules for the energy in kilocalories (1 kcal = 4.184 kJ).</summary>
+        public static decimal CalculateKJouleFromKCal(decimal kcal)
+        {
+            return kcal * 4.184m;
+        }
     }
 }
