@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using Brarovo.Common;
 using Brarovo.Data;
@@ -56,7 +57,7 @@ namespace Brarovo.UI.NomenclatureManagement
                 // Replays every state change except FactorValues and EnabledSizes against the new
                 // model (or null), so the editor, grid, buttons and column layout match it
                 // straight away; those two only refresh data, which FactorList already does.
-                new[]
+                new List<ScaleEditorModelChangeType>
                 {
                     ScaleEditorModelChangeType.Scale,
                     ScaleEditorModelChangeType.FactorList,

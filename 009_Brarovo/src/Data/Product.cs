@@ -51,7 +51,7 @@ namespace Brarovo.Data
 
         private HashSet<ProductTag> productTags;
 
-        private object productSizeFactors;
+        private ProductSizeFactors productSizeFactors;
 
         private ProductScale productScale;
 
@@ -812,7 +812,7 @@ namespace Brarovo.Data
             set { productScale = value; }
         }
 
-        public object ProductSizeFactors
+        public ProductSizeFactors ProductSizeFactors
         {
             get { return productSizeFactors; }
             set { productSizeFactors = value; }

@@ -25,7 +25,7 @@ namespace Brarovo.Data
 
         private bool isChainRoot;
 
-        private object frontImage;
+        private SavedImageInfo frontImage;
 
         private RGBColor fontColor;
 
@@ -77,7 +77,7 @@ namespace Brarovo.Data
             set { fontColor = value; }
         }
 
-        public object FrontImage
+        public SavedImageInfo FrontImage
         {
             get { return frontImage; }
             set { frontImage = value; }

@@ -91,7 +91,7 @@ namespace Brarovo.UI.NomenclatureManagement.ModifiersList.SingleProduct
                     {
                         FreeOfChargeAmount = choiceBinding.FreeOfChargeAmount
                     };
-                    yield return new ModifierRecord(choiceBinding.Modifier, amountAspect, ModifierSelectionAspect.WithoutSelection);
+                    yield return new ModifierRecord((Product)choiceBinding.Modifier, amountAspect, ModifierSelectionAspect.WithoutSelection);
                 }
                 else
                 {
@@ -102,7 +102,7 @@ namespace Brarovo.UI.NomenclatureManagement.ModifiersList.SingleProduct
                         choiceBinding.ChildModifiersHaveMinMaxRestrictions,
                         choiceBinding.Splittable );
 
-                    var groupModifier = new ModifierRecord(choiceBinding.Modifier, amountAspect, ModifierSelectionAspect.WithoutSelection);
+                    var groupModifier = new ModifierRecord((ProductGroup)choiceBinding.Modifier, amountAspect, ModifierSelectionAspect.WithoutSelection);
 
                     // Setting the free amount may raise max outside the product editor schema.
                     // Restoring the saved max keeps the loaded value. This relies on no children
