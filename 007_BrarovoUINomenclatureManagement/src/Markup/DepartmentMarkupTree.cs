@@ -84,7 +84,7 @@ namespace Brarovo.UI.NomenclatureManagement.Markup
 			// appear as keys.
 			return ((IList)DataSource).OfType<DepartmentMarkupTreeRecord>()
 				.Where(item => item.Markup != null)
-				.ToDictionary(item => item.Department, item => new ProductMarkupSettings(item.Markup.Value));
+				.ToDictionary(item => (DepartmentEntity)item.Department, item => new ProductMarkupSettings(item.Markup.Value));
 		}
 
 		public void SetMarkupForChecked(decimal markup)
