@@ -26,6 +26,8 @@ namespace Brarovo.Data
 
 		private readonly RemoteMethodCaller updateSalarySettingsCaller;
 
+		private readonly RemoteMethodCaller updatePenaltyOrBonusTypeCaller;
+
 		internal EmployeesService()
 		{
 			getAllAttendanceEntriesCaller = new RemoteMethodCaller("employees", "getAllAttendanceEntries");
@@ -62,6 +64,8 @@ namespace Brarovo.Data
 			selectAllUsersBalancesCaller.AddArg("account", typeof(Account));
 			updateSalarySettingsCaller = new RemoteMethodCaller("employees", "updateSalarySettings");
 			updateSalarySettingsCaller.AddArg("salarySettings", typeof(object));
+			updatePenaltyOrBonusTypeCaller = new RemoteMethodCaller("employees", "updatePenaltyOrBonusType");
+			updatePenaltyOrBonusTypeCaller.AddArg("type", typeof(object));
 		}
 
 		public IServiceMethodCall<List<AttendanceEntry>> GetAllAttendanceEntries(DateTime? from, DateTime? to, bool flag)
@@ -69,14 +73,14 @@ namespace Brarovo.Data
 			return getAllAttendanceEntriesCaller.CreateCall<List<AttendanceEntry>>(new object[] { from, to, flag });
 		}
 
-		public IServiceMethodCall<object> GetPaymentStrategiesForDepartment(DateTime dateTo, DepartmentEntity department)
+		public IServiceMethodCall<Dictionary<User, PaymentStrategy>> GetPaymentStrategiesForDepartment(DateTime dateTo, DepartmentEntity department)
 		{
-			return getPaymentStrategiesForDepartmentCaller.CreateCall<object>(new object[] { dateTo, department });
+			return getPaymentStrategiesForDepartmentCaller.CreateCall<Dictionary<User, PaymentStrategy>>(new object[] { dateTo, department });
 		}
 
-		public IServiceMethodCall<object> GetPaymentStrategies(DateTime date, ICollection<User> users)
+		public IServiceMethodCall<ICollection<PaymentStrategy>> GetPaymentStrategies(DateTime date, ICollection<User> users)
 		{
-			return getPaymentStrategiesCaller.CreateCall<object>(new object[] { date, users });
+			return getPaymentStrategiesCaller.CreateCall<ICollection<PaymentStrategy>>(new object[] { date, users });
 		}
 
 		public IServiceMethodCall<object> PostSalaryForListEmployees(Dictionary<User, decimal> userPays, DateTime payDate, DepartmentEntity departmentEntity)
@@ -102,6 +106,11 @@ namespace Brarovo.Data
 		public IServiceMethodCall<object> UpdateSalarySettings(object salarySettings)
 		{
 			return updateSalarySettingsCaller.CreateCall<object>(new object[] { salarySettings });
+		}
+
+		public IServiceMethodCall<PenaltyOrBonusType> UpdatePenaltyOrBonusType(object type)
+		{
+			return updatePenaltyOrBonusTypeCaller.CreateCall<PenaltyOrBonusType>(new object[] { type });
 		}
 	}
 }

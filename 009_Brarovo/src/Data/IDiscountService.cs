@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
+using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
@@ -12,9 +13,9 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<DiscountCardType> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat);
 
-		IServiceMethodCall<object> UpdateDiscountType(object discountType);
+		IServiceMethodCall<DiscountServiceResult> UpdateDiscountType(object discountType);
 
-		IServiceMethodCall<object> CreateOrUpdateDiscountPeriod(object discountPeriod);
+		IServiceMethodCall<DiscountServiceResult> CreateOrUpdateDiscountPeriod(ByValue<DiscountPeriod> discountPeriod);
 
 		IServiceMethodCall<bool> RemoveDiscountPeriod(Guid scheduleId);
 

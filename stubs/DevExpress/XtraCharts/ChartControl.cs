@@ -26,7 +26,7 @@ namespace DevExpress.XtraCharts
         public global::DevExpress.XtraCharts.ChartControlSmallChartText SmallChartText { get => smallChartTextValue ?? (smallChartTextValue = new global::DevExpress.XtraCharts.ChartControlSmallChartText()); set => smallChartTextValue = value; }
         private global::DevExpress.XtraCharts.ChartControlSeriesTemplate seriesTemplateValue;
         public global::DevExpress.XtraCharts.ChartControlSeriesTemplate SeriesTemplate { get => seriesTemplateValue ?? (seriesTemplateValue = new global::DevExpress.XtraCharts.ChartControlSeriesTemplate()); set => seriesTemplateValue = value; }
-        public global::DevExpress.XtraCharts.Series[] SeriesSerializable { get; set; }
+        public global::DevExpress.XtraCharts.Series[] SeriesSerializable { get => Series.ToArray(); set { Series.Clear(); if (value != null) Series.AddRange(value); } }
         public string SeriesDataMember { get; set; }
         private global::DevExpress.XtraCharts.ChartControlLegend legendValue;
         public global::DevExpress.XtraCharts.ChartControlLegend Legend { get => legendValue ?? (legendValue = new global::DevExpress.XtraCharts.ChartControlLegend()); set => legendValue = value; }
@@ -38,5 +38,7 @@ namespace DevExpress.XtraCharts
         public global::DevExpress.XtraCharts.ChartControlCrosshairOptions CrosshairOptions { get => crosshairOptionsValue ?? (crosshairOptionsValue = new global::DevExpress.XtraCharts.ChartControlCrosshairOptions()); set => crosshairOptionsValue = value; }
         public global::DevExpress.XtraCharts.SortingMode SeriesSorting { get; set; }
         public global::DevExpress.XtraCharts.ElementSelectionMode SelectionMode { get; set; }
+        // The designer clears the chart's bindings; the stand-in keeps the control's own collection.
+        public new System.Windows.Forms.ControlBindingsCollection DataBindings { get => base.DataBindings; set { } }
     }
 }

@@ -151,6 +151,14 @@ namespace Brarovo.Framework.Common
             return items.OrderBy(item => NameLocalOf(item), StringComparer.CurrentCultureIgnoreCase).ToList();
         }
 
+        /// <summary>
+        /// Items sorted by their local name only, whatever conception they belong to.
+        /// </summary>
+        public static List<T> OrderByNameLocalNoConceptionAware<T>(this IEnumerable<T> items)
+        {
+            return items.OrderByNameLocal();
+        }
+
         private static string NameLocalOf(object item)
         {
             var property = item == null ? null : item.GetType().GetProperty("NameLocal");
@@ -169,6 +177,65 @@ namespace Brarovo.Framework.Common
                 foreach (var below in GetAllRecursively(children(item), children))
                     yield return below;
             }
+        }
+    
+        /// <summary>
+        /// Pairs the items of both sequences by key: a pair for each matching key (the first
+        /// match on the second side), and a one-sided pair for each item without a match on the
+        /// other side; first-side items come first, in their order.
+        /// </summary>
+        public static IEnumerable<OuterJoinPair<TFirst, TSecond>> FullOuterJoin<TFirst, TSecond, TKey>(this IEnumerable<TFirst> first, IEnumerable<TSecond> second,
+                                                                                                         Func<TFirst, TKey> firstKey, Func<TSecond, TKey> secondKey)
+        {
+            var secondItems = second.ToList();
+            var matched = new HashSet<int>();
+            var result = new List<OuterJoinPair<TFirst, TSecond>>();
+            foreach (var item in first)
+            {
+                var key = firstKey(item);
+                var index = secondItems.FindIndex(other => Equals(secondKey(other), key));
+                if (index >= 0)
+                {
+                    matched.Add(index);
+                    result.Add(new OuterJoinPair<TFirst, TSecond>(new Optional<TFirst>(item), new Optional<TSecond>(secondItems[index])));
+                }
+                else
+                {
+                    result.Add(new OuterJoinPair<TFirst, TSecond>(new Optional<TFirst>(item), new Optional<TSecond>()));
+                }
+            }
+            for (var i = 0; i < secondItems.Count; i++)
+            {
+                if (!matched.Contains(i))
+                {
+                    result.Add(new OuterJoinPair<TFirst, TSecond>(new Optional<TFirst>(), new Optional<TSecond>(secondItems[i])));
+                }
+            }
+            return result;
+        }
+
+        /// <summary>The entities of the sequence that are not marked deleted.</summary>
+        public static IEnumerable<T> WhereNotDeleted<T>(this IEnumerable<T> source) where T : Brarovo.Framework.Data.PersistedEntity
+        {
+            return source.Where(entity => !entity.Deleted);
+        }
+
+        /// <summary>True when the sequence has at least <paramref name="count"/> items (it is read only that far).</summary>
+        public static bool AtLeast<T>(this IEnumerable<T> source, int count)
+        {
+            return count <= 0 || source.Skip(count - 1).Any();
+        }
+
+        /// <summary>True when the sequence has at most <paramref name="count"/> items (it is read only that far).</summary>
+        public static bool AtMost<T>(this IEnumerable<T> source, int count)
+        {
+            return count >= 0 && !source.Skip(count).Any();
+        }
+
+        /// <summary>The sequence followed by the items.</summary>
+        public static IEnumerable<T> ContinueWith<T>(this IEnumerable<T> source, params T[] items)
+        {
+            return source.Concat(items);
         }
     }
 }

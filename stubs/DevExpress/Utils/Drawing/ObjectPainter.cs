@@ -3,5 +3,9 @@ namespace DevExpress.Utils.Drawing
 {
     public class ObjectPainter
     {
+            public virtual void DrawObject(global::DevExpress.Utils.Drawing.ObjectInfoArgs info) { }
+        public virtual void DrawObject(global::DevExpress.Utils.Drawing.DrawElementInfoElementInfo info) { }
+        /// <summary>Drawing is not done by the stand-in.</summary>
+        public void DrawObject(global::DevExpress.Utils.Drawing.StyleObjectInfoArgs e) { }
     }
 }

@@ -12,7 +12,6 @@ namespace DevExpress.XtraEditors.Repository
         private global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection columnsValue;
         public global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection Columns { get => columnsValue ?? (columnsValue = new global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection()); set => columnsValue = value; }
         public bool ShowHeader { get; set; }
-        public bool ImmediatePopup { get; set; }
         public int SortColumnIndex { get; set; }
         public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
         protected virtual void RaiseCustomDrawCell(global::DevExpress.XtraEditors.Controls.LookUpCustomDrawCellArgs e) { }
@@ -22,5 +21,8 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>The adapter that feeds the drop-down list (made on first use).</summary>
         public global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter DataAdapter => dataAdapter ?? (dataAdapter = CreateDataAdapter());
         protected virtual global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter CreateDataAdapter() { return new global::DevExpress.XtraEditors.Controls.LookUpListDataAdapter(this); }
+            /// <summary>Raised after the drop-down list of an editor of this item closes.</summary>
+        public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
+        public void RaiseClosed(object sender, global::DevExpress.XtraEditors.Controls.ClosedEventArgs e) { Closed?.Invoke(sender, e); }
     }
 }

@@ -3,7 +3,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     public class BandedGridColumn : DevExpress.XtraGrid.Columns.GridColumn
     {
-        public object Caption { get; set; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter optionsFilterValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter()); set => optionsFilterValue = value; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnSummary summaryValue;
@@ -13,5 +12,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn OptionsColumn { get => optionsColumnValue ?? (optionsColumnValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn()); set => optionsColumnValue = value; }
         /// <summary>The band that holds the column, or null.</summary>
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand OwnerBand { get; set; }
+        public string FieldNameSortGroup { get; set; }
     }
 }

@@ -5,16 +5,23 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public object GetChildHandlesInGroup(int rowHandle) { return default; }
+        /// <summary>The data rows under a group row; the stand-in shows no group rows, so none.</summary>
+        public System.Collections.Generic.List<int> GetChildHandlesInGroup(int rowHandle) { return new System.Collections.Generic.List<int>(); }
         public bool IsGroupRow(int rowHandle) { return default; }
         public void Focus() { }
-        public object DataSource { get; set; }
-        public object GetNextVisibleRow(int curRowHandle) { return default; }
+        public new int GetNextVisibleRow(int visibleIndex) => visibleIndex + 1 < RowCount ? visibleIndex + 1 : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+        private object dataSource;
+        /// <summary>The data source of the grid control that shows this view.</summary>
+        public object DataSource
+        {
+            get { return GridControl != null ? GridControl.DataSource : dataSource; }
+            set { if (GridControl != null) GridControl.DataSource = value; else dataSource = value; }
+        }
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point point) { return default; }
         public System.Collections.Generic.List<object> GetChildRowsInGroup<T0>(int visibleRowHandle) { return default; }
         public bool GetRowExpanded(int visibleRowHandle) { return default; }
-        public int GetVisibleRowHandle(int i) { return default; }
+        public int GetVisibleRowHandle(int i) => i >= 0 && i < RowCount ? i : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
         public event System.EventHandler HiddenEditor;
         public string GroupPanelText { get; set; }
         public int GetParentRowHandle(int rowHandle) { return global::DevExpress.XtraGrid.GridControl.InvalidRowHandle; }
@@ -58,7 +65,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.Utils.ImageCollection Images { get; set; }
         public void AddElementVisibleFilter() { }
         public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public global::DevExpress.XtraEditors.CheckEdit ActiveEditor { get; set; }
+        public global::DevExpress.XtraEditors.BaseEdit ActiveEditor { get; set; }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewDataController dataControllerValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController { View = this }); set => dataControllerValue = value; }
         public void EndSelection() { }
@@ -81,6 +88,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler InvalidRowException;
         public event global::DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler FocusedColumnChanged;
         public void MakeRowVisible(int rowHandle) { }
+        public void MakeRowVisible(int rowHandle, bool invalidate) { }
+        private global::DevExpress.XtraGrid.Views.Grid.GridOptionsHint optionsHintValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsHint OptionsHint => optionsHintValue ?? (optionsHintValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsHint());
         public void CancelUpdateCurrentRow() { }
         public event global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler PopupMenuShowing;
 
@@ -133,17 +143,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BeginDataUpdate() { }
         public void ShowEditor() { }
         public void HideEditor() { }
-        public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
         public bool IsValidDataRow(int rowHandle) => IsValidRowHandle(rowHandle) && !IsGroupRow(rowHandle);
         public string GetFocusedDisplayText() => FocusedColumn != null ? GetRowCellDisplayText(FocusedRowHandle, FocusedColumn) : string.Empty;
         private global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard optionsClipboardValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard OptionsClipboard { get => optionsClipboardValue ?? (optionsClipboardValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard()); set => optionsClipboardValue = value; }
         public void InvalidateRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
         public void RefreshRow(int focusedRowHandle) { }
-        public int GetVisibleIndex(int focusedRowHandle) { return default; }
+        public int GetVisibleIndex(int focusedRowHandle) => focusedRowHandle >= 0 && focusedRowHandle < RowCount ? focusedRowHandle : -1;
         public event DevExpress.XtraGrid.Views.Base.LayoutAllowEventHandler BeforeLoadLayout;
         public event DevExpress.XtraGrid.Views.Base.ColumnEventHandler ColumnWidthChanged;
-        public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get; set; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances appearancePrintValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances AppearancePrint { get => appearancePrintValue ?? (appearancePrintValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewPrintAppearances()); set => appearancePrintValue = value; }
         public global::DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle FocusRectStyle { get; set; }
@@ -169,6 +179,48 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FixedLineWidth { get; set; }
         public void RefreshRowCell(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => GridControl?.ShowRows();
         public int HorzScrollStep { get; set; }
+        private global::DevExpress.XtraGrid.Views.Grid.GridOptionsLayout gridOptionsLayoutValue;
+        public global::DevExpress.XtraGrid.Views.Grid.GridOptionsLayout OptionsLayout { get => gridOptionsLayoutValue ?? (gridOptionsLayoutValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsLayout()); set => gridOptionsLayoutValue = value; }
+        public event System.EventHandler EndGrouping;
+        protected void RaiseEndGrouping() { EndGrouping?.Invoke(this, System.EventArgs.Empty); }
+        public event System.EventHandler RowCountChanged;
+        protected void RaiseRowCountChanged() { RowCountChanged?.Invoke(this, System.EventArgs.Empty); }
+        /// <summary>Horizontal scroll position in pixels.</summary>
+        public int LeftCoord { get; set; }
+        /// <summary>The window that holds the grid, for message boxes.</summary>
+        public System.Windows.Forms.IWin32Window GetOwnerWindow() { return GridControl?.FindForm(); }
+        /// <summary>Focuses the given row.</summary>
+        public void SetFocusedRow(int rowHandle) { FocusedRowHandle = rowHandle; }
+        /// <summary>Adds a new row to the bound list (a new item of the list's element type) and focuses it.</summary>
+        public void AddNewRow()
+        {
+            if (GridControl?.DataSource is System.ComponentModel.IBindingList bindingList && bindingList.AllowNew)
+            {
+                bindingList.AddNew();
+                FocusedRowHandle = bindingList.Count - 1;
+                RaiseRowCountChanged();
+            }
+        }
+        /// <summary>Removes the selected rows from the bound list.</summary>
+        public void DeleteSelectedRows()
+        {
+            var rows = GetSelectedRows();
+            if (rows == null || !(GridControl?.DataSource is System.Collections.IList list)) return;
+            foreach (var row in System.Linq.Enumerable.OrderByDescending(rows, r => r))
+                if (row >= 0 && row < list.Count) list.RemoveAt(row);
+            RaiseRowCountChanged();
+        }
+        /// <summary>The text editor of the find panel.</summary>
+        private global::DevExpress.XtraEditors.TextEdit findTextEditorValue;
+        public global::DevExpress.XtraEditors.TextEdit FindTextEditor => findTextEditorValue ?? (findTextEditorValue = new global::DevExpress.XtraEditors.TextEdit());
+        /// <summary>The text the column shows for the value.</summary>
+        public string GetDisplayTextByColumnValue(global::DevExpress.XtraGrid.Columns.GridColumn column, object value) { return value == null ? string.Empty : System.Convert.ToString(value); }
+        /// <summary>The text of the find panel.</summary>
+        public string FindFilterText { get; set; }
+        /// <summary>Sets the find panel text that filters the rows.</summary>
+        public void ApplyFindFilter(string text) { FindFilterText = text; }
+        public string GroupFormat { get; set; }
+        public event global::DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler CustomColumnGroup;
             private global::DevExpress.XtraGrid.Views.Grid.GridOptionsEditForm optionsEditFormLazyValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsEditForm OptionsEditForm { get => optionsEditFormLazyValue ?? (optionsEditFormLazyValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsEditForm()); set => optionsEditFormLazyValue = value; }
         private readonly System.Collections.Generic.Dictionary<global::DevExpress.XtraGrid.Columns.GridColumn, string> columnErrors = new System.Collections.Generic.Dictionary<global::DevExpress.XtraGrid.Columns.GridColumn, string>();

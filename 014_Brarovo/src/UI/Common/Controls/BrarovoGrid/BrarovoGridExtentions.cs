@@ -40,7 +40,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     /// <summary>
     /// Builds the field chooser of a grid whose layout is kept under the given name.
     /// </summary>
-    public static FieldChooser CreateFieldChooser (GridView view, BrarovoGrid grid, string uniqueLayoutName, EventHandler columnCountChanged) {
+    public static FieldChooser CreateFieldChooser (this GridView view, BrarovoGrid grid, string uniqueLayoutName, EventHandler columnCountChanged) {
       var chooser = new FieldChooser(grid, true, uniqueLayoutName);
       chooser.ColumnCountChanged += columnCountChanged;
       return chooser;
@@ -80,6 +80,19 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     }
 
     /// <summary>
+    /// True for the drawn cell of the given column (any cell when no column is given) when the
+    /// item shown in it is deleted.
+    /// </summary>
+    public static bool NeedStrikeOut (this RowCellCustomDrawEventArgs e, IDeletable entity, GridColumn column = null) {
+      return (column == null || e.Column == column) && entity != null && entity.Deleted;
+    }
+
+    public static void StrikeOutIf (this RowCellCustomDrawEventArgs e, bool strikeOut) {
+      if (strikeOut)
+        e.Appearance.Font = new Font(e.Appearance.Font ?? System.Windows.Forms.Control.DefaultFont, (e.Appearance.Font ?? System.Windows.Forms.Control.DefaultFont).Style | FontStyle.Strikeout);
+    }
+
+    /// <summary>
     /// The look of a supplier the current user may not see.
     /// </summary>
     public static void SetInvisibleSupplier (AppearanceObject appearance) {
@@ -98,6 +111,13 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     /// </summary>
     public static bool IsValidFocusedDataRow (this ColumnView view) {
       return view.IsValidRowHandle(view.FocusedRowHandle) && view.IsDataRow(view.FocusedRowHandle);
+    }
+
+    /// <summary>
+    /// Rewrites the group panel caption with the list of grouped columns.
+    /// </summary>
+    public static void UpdateGroupPanelText (this GridView view) {
+      BrarovoGrid.UpdateGroupPanelText(view);
     }
   }
 }
