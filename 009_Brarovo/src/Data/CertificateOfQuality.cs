@@ -19,9 +19,9 @@ namespace Brarovo.Data
 
         private int maxT;
 
-        private object issuer;
+        private string issuer;
 
-        private object document;
+        private string document;
 
         public CertificateOfQuality()
         {
@@ -31,13 +31,13 @@ namespace Brarovo.Data
         {
         }
 
-        public object Document
+        public string Document
         {
             get { return document; }
             set { document = value; }
         }
 
-        public object Issuer
+        public string Issuer
         {
             get { return issuer; }
             set { issuer = value; }
