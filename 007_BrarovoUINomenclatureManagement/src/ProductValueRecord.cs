@@ -30,17 +30,17 @@ namespace Brarovo.UI.NomenclatureManagement
             var record = new ProductValuesTemplateItem(
                 name: product.NameLocal,
                 productSizeName: productSize?.NameLocal,
-                weight: (chart.AssembledAmount != 0 ? product.UnitWeightMultiplier : 0),
-                fat: fat,
-                fiber: fiber,
-                carbs: carbs,
-                kcal: kcal,
-                fullFat: GetFullAmount(fat),
-                fullFiber: GetFullAmount(fiber),
-                fullCarbs: GetFullAmount(carbs),
-                fullKcal: GetFullAmount(kcal),
-                kj: kj,
-                fullKj: GetFullAmount(kj)
+                productOut: (chart.AssembledAmount != 0 ? product.UnitWeightMultiplier : 0),
+                fat100: fat,
+                fiber100: fiber,
+                carbonhidrates100: carbs,
+                calories100: kcal,
+                fatFull: GetFullAmount(fat),
+                fiberFull: GetFullAmount(fiber),
+                carbonhidratesFull: GetFullAmount(carbs),
+                caloriesFull: GetFullAmount(kcal),
+                kJoules100: kj,
+                kJoulesFull: GetFullAmount(kj)
             );
             return record;
         }
