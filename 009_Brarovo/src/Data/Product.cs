@@ -51,7 +51,7 @@ namespace Brarovo.Data
 
         private HashSet<ProductTag> productTags;
 
-        private object productSizeFactors;
+        private ProductSizeFactors productSizeFactors;
 
         private ProductScale productScale;
 
@@ -85,13 +85,13 @@ namespace Brarovo.Data
 
         private int minimumTimePayProductDurationMinutes;
 
-        private object minimalStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
 
         private object mayHaveDefaultCourse;
 
         private bool mayHaveAssemblyCharts;
 
-        private object maximumStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
 
         private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
 
@@ -680,7 +680,7 @@ namespace Brarovo.Data
             set { markupSettings = value; }
         }
 
-        public object MaximumStoreBalanceLevels
+        public Dictionary<Store, StoreLevelValue> MaximumStoreBalanceLevels
         {
             get { return maximumStoreBalanceLevels; }
             set { maximumStoreBalanceLevels = value; }
@@ -698,7 +698,7 @@ namespace Brarovo.Data
             set { mayHaveDefaultCourse = value; }
         }
 
-        public object MinimalStoreBalanceLevels
+        public Dictionary<Store, StoreLevelValue> MinimalStoreBalanceLevels
         {
             get { return minimalStoreBalanceLevels; }
             set { minimalStoreBalanceLevels = value; }
@@ -811,7 +811,7 @@ namespace Brarovo.Data
             set { productScale = value; }
         }
 
-        public object ProductSizeFactors
+        public ProductSizeFactors ProductSizeFactors
         {
             get { return productSizeFactors; }
             set { productSizeFactors = value; }
