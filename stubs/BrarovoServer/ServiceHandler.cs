@@ -149,8 +149,8 @@ namespace BrarovoServer
 		/// </summary>
 		private JToken DocumentRecords(JArray args)
 		{
-			var from = args.Count > 0 && args[0].Type == JTokenType.Date ? (DateTime?)args[0] : null;
-			var to = args.Count > 1 && args[1].Type == JTokenType.Date ? (DateTime?)args[1] : null;
+			var from = args.Count > 0 ? DateOf(args[0]) : null;
+			var to = args.Count > 1 ? DateOf(args[1]) : null;
 			var wanted = args.Count > 2 ? TypeName(args[2]) : null;
 			var result = new JArray();
 			foreach (var item in store.All())
@@ -161,7 +161,7 @@ namespace BrarovoServer
 				{
 					continue;
 				}
-				var date = document["dateIncoming"] != null && document["dateIncoming"].Type == JTokenType.Date ? (DateTime?)document["dateIncoming"] : null;
+				var date = DateOf(document["dateIncoming"]);
 				if (date.HasValue && (from.HasValue && date.Value < from.Value.Date || to.HasValue && date.Value.Date > to.Value))
 				{
 					continue;
@@ -177,10 +177,22 @@ namespace BrarovoServer
 					["dateCreated"] = date,
 					["dateModified"] = date,
 					["processed"] = document["processed"]?.DeepClone() ?? false,
-					["deleted"] = deleted
+					["deleted"] = deleted,
+					["sumToShow"] = document["sum"] != null && document["sum"].Type != JTokenType.Null ? document["sum"].DeepClone() : 0m
 				});
 			}
 			return result;
+		}
+
+		/// <summary>A date, whether it is kept as a date or as the text the client sent (dates are read as text).</summary>
+		private static DateTime? DateOf(JToken token)
+		{
+			DateTime date;
+			if (token == null)
+				return null;
+			if (token.Type == JTokenType.Date)
+				return (DateTime)token;
+			return token.Type == JTokenType.String && DateTime.TryParse((string)token, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind, out date) ? date : (DateTime?)null;
 		}
 
 		/// <summary>The name of an enumeration value, whether it travels as a string or as an object holding it.</summary>

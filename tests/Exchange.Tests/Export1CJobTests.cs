@@ -36,18 +36,16 @@ namespace Exchange.Tests
 			Directory.Delete(folder, true);
 		}
 
-		/// <summary>Keeps the document's list record on the server (the stand-in keeps the last one).</summary>
-		private static AbstractDocumentListRecord Stored(string number, bool processed)
+		/// <summary>Saves an incoming invoice of today on the server, as the invoice editor does.</summary>
+		private static IncomingInvoice Stored(string number, bool processed)
 		{
-			var record = new AbstractDocumentListRecord
+			var invoice = new IncomingInvoice(Guid.NewGuid())
 			{
-				DocumentID = Guid.NewGuid(), Type = DocumentType.INCOMING_INVOICE, Number = number,
-				Date = DateTime.Today.AddHours(10), Processed = processed, SumToShow = 1200.5m
+				DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = number,
+				DateIncoming = DateTime.Today.AddHours(10), Processed = processed, Sum = 1200.5m
 			};
-			var save = new RemoteMethodCaller("exchangeTest", "saveAbstractDocumentListRecord");
-			save.AddArg("value", typeof(AbstractDocumentListRecord));
-			save.CreateCall<object>(record).CallSync();
-			return record;
+			ServiceClientFactory.DocumentService.SaveOrUpdateDocument(invoice, null).CallSync();
+			return invoice;
 		}
 
 		private List<ExportDocumentRecordWrapper> Load(bool onlyProcessed)
@@ -69,7 +67,7 @@ namespace Exchange.Tests
 			var written = saver.ExportData(new List<Tuple<ExternalDocumentType, Csv1CData>> { Tuple.Create(ExternalDocumentType.INCOMING_INVOICE, converter.Csv1CData) }, today, null);
 
 			Assert.True(written.ContainsKey(ExternalDocumentType.INCOMING_INVOICE));
-			Assert.Equal(stored.DocumentID.Value, Assert.Single(converter.Csv1CData.DocsInfo).Guid);
+			Assert.Equal(stored.Id, Assert.Single(converter.Csv1CData.DocsInfo).Guid);
 			var read = Assert.Single(DocumentLoader.Load(folder));
 			Assert.Same(ExternalDocumentType.INCOMING_INVOICE, read.Type);
 			Assert.Equal("31", read.Number);
