@@ -324,7 +324,7 @@ namespace TelteBex
                         var menu = (new RkMenuLoader()).LoadMenu(fileDialog.SelectedPath, true,
                                               conception != null ? conception.Code : null);
                         menu.ClientType = clientTransferName;
-                        new ImportMenuFromBD().SetMappings(menu, mappings);
+                        new ImportMenuFromBD().SetMappings(menu, mappings, conception);
                         GuiUtil.ShowInfoMessage(null, Resources.EditMappingImportComplete);
                         LoadData();
                     }
