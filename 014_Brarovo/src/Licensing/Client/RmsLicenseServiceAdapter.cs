@@ -42,9 +42,13 @@ namespace Brarovo.Licensing.Client
 
 		public abstract bool GetDeveloperSandboxModeInfo();
 
-		/// <summary>Gives the held seats back when the program ends; a server that no longer answers keeps them until they time out.</summary>
+		/// <summary>Gives the held seats back when the program ends; a server that no longer answers keeps them until they time out. Without a session no seat is held.</summary>
 		public virtual void Dispose()
 		{
+			if (!ServerSession.IsConnected)
+			{
+				return;
+			}
 			try
 			{
 				ReleaseConnections(TimeSpan.FromSeconds(5));
