@@ -1,0 +1,109 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.UI;
+using Brarovo.UI.Common;
+using Server.Tests;
+using Xunit;
+
+namespace StartParts.Tests
+{
+    /// <summary>
+    /// The client connected to the server stand-in with the shipped user, as after the login.
+    /// </summary>
+    public sealed class ConnectedClient : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        public ConnectedClient()
+        {
+            var result = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
+            Assert.Equal(ConnectionResult.NoError, result);
+            UpdateManager.INSTANCE.BeginListen();
+        }
+
+        public void Dispose()
+        {
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The editors the completion lists open for users, stores and penalty or bonus types: a new
+    /// entry is named in the name dialog and saved on the server.
+    /// </summary>
+    public class EditFactoryTests : IClassFixture<ConnectedClient>
+    {
+        public EditFactoryTests(ConnectedClient client)
+        {
+        }
+
+        /// <summary>Runs the action; the name dialog it opens gets the name and OK (or Cancel for null).</summary>
+        private static T AnswerNameDialog<T>(string name, Func<T> action)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    var dialog = Application.OpenForms.OfType<InputBoxDialog>().FirstOrDefault();
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    if (name == null)
+                    {
+                        dialog.DialogResult = DialogResult.Cancel;
+                        return;
+                    }
+                    dialog.TextEdit.EditValue = name;
+                    typeof(InputBoxDialog).GetMethod("buttonOk_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                };
+                timer.Start();
+                return action();
+            }
+        }
+
+        private static void WaitForCache<T>(Guid id) where T : PersistedEntity
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (EntityManager.INSTANCE.Get<T>(id) == null)
+            {
+                Assert.True(DateTime.UtcNow < deadline, typeof(T).Name + " did not reach the entity cache");
+                Thread.Sleep(100);
+            }
+        }
+
+        [Fact]
+        public void NewEmployeeIsSavedOnTheServer()
+        {
+            var user = AnswerNameDialog("Ivanov", () => new UserEditFactory(UserType.EMPLOYEE).MakeNewEntity("Iva"));
+
+            Assert.Equal("Ivanov", user.Name);
+            Assert.Equal(UserType.EMPLOYEE, user.UserType);
+            WaitForCache<User>(user.Id);
+        }
+
+        [Fact]
+        public void NewPenaltyTypeIsAPenaltyAndNewBonusTypeIsNot()
+        {
+            var penalty = AnswerNameDialog("Late", () => new PenaltyTypeFormFactory().MakeNewEntity(""));
+            var bonus = AnswerNameDialog("Overtime", () => new BonusTypeFormFactory().MakeNewEntity(""));
+
+            WaitForCache<PenaltyOrBonusType>(penalty.Id);
+            WaitForCache<PenaltyOrBonusType>(bonus.Id);
+            Assert.True(EntityManager.INSTANCE.Get<PenaltyOrBonusType>(penalty.Id).PenaltyOrBonus);
+            Assert.False(EntityManager.INSTANCE.Get<PenaltyOrBonusType>(bonus.Id).PenaltyOrBonus);
+        }
+
+        [Fact]
+        public void CancelledNameDialogCreatesNoStore()
+        {
+            Assert.Null(AnswerNameDialog<Store>(null, () => new StoreEditorFactory().MakeNewEntity("Main")));
+        }
+    }
+}
