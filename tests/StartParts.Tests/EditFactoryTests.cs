@@ -101,6 +101,28 @@ namespace StartParts.Tests
         }
 
         [Fact]
+        public void SchedulesManagerListsTheServersDiscountPeriods()
+        {
+            var period = new DiscountPeriod(Guid.NewGuid(), new LocalizableValue("Happy hours"));
+            period.Periods.Add(new PeriodScheduleItem(TimeSpan.FromHours(15), TimeSpan.FromHours(17), new System.Collections.Generic.HashSet<WeekDays> { WeekDays.MONDAY }));
+            var update = new RemoteMethodCaller("startPartsTest", "updateDiscountPeriod");
+            update.AddArg("entity", typeof(DiscountPeriod));
+            update.CreateCall<object>(period).CallSync();
+            WaitForCache<DiscountPeriod>(period.Id);
+
+            var tab = new Brarovo.UI.Common.Schedules.SchedulesManagerTab();
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+
+            var grid = (DevExpress.XtraGrid.GridControl)control.GetType().GetField("gridDiscountPeriod", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+            var shown = ((System.Collections.Generic.IList<DiscountPeriod>)grid.DataSource).Single(p => p.Id == period.Id);
+            Assert.Equal("Happy hours", shown.Name);
+            Assert.Equal(TimeSpan.FromHours(15), shown.Periods.Single().Begin);
+            // The manager edits copies: the cached period is another object.
+            Assert.NotSame(EntityManager.INSTANCE.Get<DiscountPeriod>(period.Id), shown);
+        }
+
+        [Fact]
         public void CancelledNameDialogCreatesNoStore()
         {
             Assert.Null(AnswerNameDialog<Store>(null, () => new StoreEditorFactory().MakeNewEntity("Main")));
