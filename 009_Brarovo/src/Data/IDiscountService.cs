@@ -13,7 +13,7 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<DiscountCardType> CreateMidaRexDiscount(string discountName, string textInCheque, bool applyBeforeExcludedVat);
 
-		IServiceMethodCall<object> UpdateDiscountType(object discountType);
+		IServiceMethodCall<DiscountServiceResult> UpdateDiscountType(object discountType);
 
 		IServiceMethodCall<DiscountServiceResult> CreateOrUpdateDiscountPeriod(ByValue<DiscountPeriod> discountPeriod);
 

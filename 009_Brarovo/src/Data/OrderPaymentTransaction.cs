@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         private PaymentType paymentType;
 
-        private Guid orderId;
+        private Guid? orderId;
 
         private string comment;
 
@@ -27,12 +27,16 @@ namespace Brarovo.Data
             set { comment = value; }
         }
 
-        public object DeepClone()
+        /// <summary>A copy of the transaction with the same values.</summary>
+        public OrderPaymentTransaction DeepClone()
         {
-            return default(object);
+            return (OrderPaymentTransaction)MemberwiseClone();
         }
 
-        public Guid OrderId
+        /// <summary>Where the money of the transaction goes: the counteragent's analytics.</summary>
+        public AccountingTransactionAnalytics To { get; set; }
+
+        public Guid? OrderId
         {
             get { return orderId; }
             set { orderId = value; }

@@ -29,7 +29,7 @@ namespace Brarovo.Common
         /// The start of the business day that the moment belongs to: the date at the configured
         /// start time of the business day, or the day before when the moment is earlier.
         /// </summary>
-        public static DateTime BusinessStartDateTime(DateTime dateTime)
+        public static DateTime BusinessStartDateTime(this DateTime dateTime)
         {
             var start = dateTime.Date.AddMinutes(CafeSetup.INSTANCE.BusinessDateSettings.DayStartTime.Minutes);
             return start > dateTime ? start.AddDays(-1) : start;
@@ -70,7 +70,7 @@ namespace Brarovo.Common
             return (to.Date - from.Date).Days;
         }
 
-        public static string FormatDate(DateTime date)
+        public static string FormatDate(this DateTime date)
         {
             return date.ToString("d", CultureInfo.CurrentCulture);
         }
@@ -78,7 +78,7 @@ namespace Brarovo.Common
         /// <summary>
         /// The number of the day in the week starting on Monday (Monday 0, Sunday 6).
         /// </summary>
-        public static int GetDayOfWeekNumber(DayOfWeek day)
+        public static int GetDayOfWeekNumber(this DayOfWeek day)
         {
             return ((int)day + 6) % 7;
         }
@@ -125,6 +125,12 @@ namespace Brarovo.Common
         {
             int value;
             return parts.Length > index && int.TryParse(parts[index].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : 0;
+        }
+    
+        /// <summary>The day as the server numbers the days of a quick menu: GetDayOfWeekNumber.</summary>
+        public static int? ToJavaDate(this DayOfWeek day)
+        {
+            return GetDayOfWeekNumber(day);
         }
     }
 }

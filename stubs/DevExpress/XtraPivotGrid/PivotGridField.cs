@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraPivotGrid
 {
-    public class PivotGridField
+    public class PivotGridField : global::DevExpress.XtraPivotGrid.PivotGridFieldBase
     {
         public bool CanFilter { get; set; }
         public global::DevExpress.Data.UnboundColumnType UnboundType { get; set; }
@@ -9,8 +9,10 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfo SortBySummaryInfo { get => sortBySummaryInfoValue ?? (sortBySummaryInfoValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldSortBySummaryInfo()); set => sortBySummaryInfoValue = value; }
         public global::System.Collections.Generic.IEnumerable<global::DevExpress.XtraPivotGrid.PivotGridField> AsSequence() { return default; }
         public int Width { get; set; }
-        public global::DevExpress.Utils.FormatInfo TotalValueFormat { get; set; }
-        public global::DevExpress.Utils.FormatInfo TotalCellFormat { get; set; }
+        private global::DevExpress.Utils.FormatInfo totalValueFormatValue;
+        public global::DevExpress.Utils.FormatInfo TotalValueFormat { get => totalValueFormatValue ?? (totalValueFormatValue = new global::DevExpress.Utils.FormatInfo()); set => totalValueFormatValue = value; }
+        private global::DevExpress.Utils.FormatInfo totalCellFormatValue;
+        public global::DevExpress.Utils.FormatInfo TotalCellFormat { get => totalCellFormatValue ?? (totalCellFormatValue = new global::DevExpress.Utils.FormatInfo()); set => totalCellFormatValue = value; }
         private global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat grandTotalCellFormatValue;
         public global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat GrandTotalCellFormat { get => grandTotalCellFormatValue ?? (grandTotalCellFormatValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldGrandTotalCellFormat()); set => grandTotalCellFormatValue = value; }
         public void CollapseAll() { }
@@ -18,14 +20,16 @@ namespace DevExpress.XtraPivotGrid
         private global::DevExpress.XtraPivotGrid.PivotGridFieldToolTips toolTipsValue;
         public global::DevExpress.XtraPivotGrid.PivotGridFieldToolTips ToolTips { get => toolTipsValue ?? (toolTipsValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldToolTips()); set => toolTipsValue = value; }
         public object FieldEdit { get; set; }
-        public global::DevExpress.Utils.FormatInfo CellFormat { get; set; }
+        private global::DevExpress.Utils.FormatInfo cellFormatValue;
+        public global::DevExpress.Utils.FormatInfo CellFormat { get => cellFormatValue ?? (cellFormatValue = new global::DevExpress.Utils.FormatInfo()); set => cellFormatValue = value; }
         public global::DevExpress.XtraPivotGrid.PivotGridAllowedAreas AllowedAreas { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotArea Area { get; set; }
         private global::DevExpress.Utils.AppearanceObject appearanceValue;
         public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public global::DevExpress.XtraPivotGrid.PivotGroupInterval GroupInterval { get; set; }
-        public global::DevExpress.Utils.FormatInfo ValueFormat { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotGridFieldFilterValues FilterValues { get; set; }
+        private global::DevExpress.Utils.FormatInfo valueFormatValue;
+        public global::DevExpress.Utils.FormatInfo ValueFormat { get => valueFormatValue ?? (valueFormatValue = new global::DevExpress.Utils.FormatInfo()); set => valueFormatValue = value; }
+        public global::DevExpress.XtraPivotGrid.PivotGridFieldFilterValues FilterValues { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridFieldFilterValues();
         private global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals customTotalsValue;
         public global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals CustomTotals { get => customTotalsValue ?? (customTotalsValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldCustomTotals()); set => customTotalsValue = value; }
         public int AreaIndex { get; set; }
@@ -35,7 +39,7 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.XtraPivotGrid.PivotGridFieldOptions Options { get => optionsValue ?? (optionsValue = new global::DevExpress.XtraPivotGrid.PivotGridFieldOptions()); set => optionsValue = value; }
         public string Name { get; set; }
         public string Caption { get; set; }
-        public bool Visible { get; set; }
+        public bool Visible { get; set; } = true;
         public string FieldName { get; set; }
         public object DataControllerColumnName { get; set; }
         public bool NotIn(global::DevExpress.XtraPivotGrid.PivotGridField fieldProduct, global::DevExpress.XtraPivotGrid.PivotGridField fieldProductNum) { return default; }
@@ -50,5 +54,13 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.Data.PivotGrid.PivotSummaryDisplayType SummaryDisplayType { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotTotalsVisibility TotalsVisibility { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotSortMode SortMode { get; set; }
+            /// <summary>The value as the field shows it: its value format when set, else the plain text.</summary>
+        public string GetDisplayText(object value)
+        {
+            if (value == null) return string.Empty;
+            return ValueFormat != null && !string.IsNullOrEmpty(ValueFormat.FormatString) && value is System.IFormattable formattable
+                ? formattable.ToString(ValueFormat.FormatString, null) : value.ToString();
+        }
+            public global::DevExpress.Utils.DefaultBoolean UseNativeFormat { get; set; }
     }
 }

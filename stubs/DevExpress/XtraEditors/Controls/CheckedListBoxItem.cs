@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors.Controls
 {
-    public class CheckedListBoxItem
+    public class CheckedListBoxItem : ListBoxItem
     {
         public CheckedListBoxItem(object item)
         {
@@ -12,9 +12,12 @@ namespace DevExpress.XtraEditors.Controls
         {
             Value = @string;
         }
-        public object Value { get; set; }
         public global::System.Windows.Forms.CheckState CheckState { get; set; }
         public CheckedListBoxItem() { }
+        public CheckedListBoxItem(object value, bool isChecked)
+            : this(value, isChecked ? global::System.Windows.Forms.CheckState.Checked : global::System.Windows.Forms.CheckState.Unchecked)
+        {
+        }
         public CheckedListBoxItem(object cashItem, global::System.Windows.Forms.CheckState checkState)
         {
             Value = cashItem;

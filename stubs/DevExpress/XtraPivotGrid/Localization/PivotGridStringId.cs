@@ -1,9 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
-namespace DevExpress.XtraCharts
+namespace DevExpress.XtraPivotGrid.Localization
 {
-    public enum Printing
+    public enum PivotGridStringId
     {
-        PrintSizeMode,
-        Stretch,
+        Total,
     }
 }
