@@ -26,6 +26,9 @@ namespace Start.Tests
         [Fact]
         public void CancellingTheLoginEndsTheProgram()
         {
+            // The program starts without a session.
+            if (ServerSession.IsConnected)
+                ServerSession.Disconnect();
             var mainForm = MainFormInstance.MainForm;
             Exception failure = null;
             var program = new Thread(() =>

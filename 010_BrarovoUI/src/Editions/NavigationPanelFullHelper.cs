@@ -431,7 +431,7 @@ namespace Brarovo.UI.Editions
 		{
 			get
 			{
-				return new MenuPermItem(new ProductItemCategoryManagerTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemProductItemCategoryManager),
+				return new MenuPermItem(new ProductItemCategoryManagerTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemProductItemCategoryManager, null),
 					conditions: EnumerableExtensions.AsSequence(new RegionalFeatureVisibleCondition(RegionalFeatureId.ENFORCE_FZ54_PRODUCT_ITEM_CATEGORY, true)));
 			}
 		}
