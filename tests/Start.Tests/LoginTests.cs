@@ -7,7 +7,6 @@ using Brarovo.Common;
 using Brarovo.Framework.Common;
 using Brarovo.Data;
 using Brarovo.UI;
-using Brarovo.UI.Common.Helpers;
 using Xunit;
 
 namespace Start.Tests
@@ -17,29 +16,62 @@ namespace Start.Tests
         [Fact]
         public void ShippedUserIsTurnedBackByTheRefusedLicenceSeat()
         {
-            Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
+            // The user logs in with admin/admin; after the refusal the login comes back and is cancelled.
+            var logins = 0;
+            var messages = RunProgram(login =>
+            {
+                if (++logins == 1)
+                {
+                    var fields = BindingFlags.Instance | BindingFlags.NonPublic;
+                    ((Control)typeof(LoginForm).GetField("textLogin", fields).GetValue(login)).Text = "admin";
+                    ((Control)typeof(LoginForm).GetField("textPassword", fields).GetValue(login)).Text = "admin";
+                    typeof(LoginForm).GetMethod("TryToLogin", fields).Invoke(login, null);
+                }
+                else
+                    login.DialogResult = DialogResult.Cancel;
+            });
 
             // MainControl.ShowLogin asks for the RMS seat (module 200) right after the login.
-            Assert.False(ConnectionCheckHelper.CheckExistingConnectionOrGetNew(200, false));
+            var refusal = string.Format(ClientResource("Brarovo.Licensing.Core.Properties.Resources", "RestrictionCannotGetConnection"), Brarovo.Licensing.Core.ModuleId.GetName(200));
+            Assert.Equal(new[] { refusal }, messages);
+            Assert.Equal(2, logins);
+            Assert.False(ServerSession.IsConnected);
         }
 
         [Fact]
         public void CancellingTheLoginEndsTheProgram()
         {
+            Assert.Empty(RunProgram(login => login.DialogResult = DialogResult.Cancel));
+        }
+
+        /// <summary>
+        /// Runs Program.Main until it returns; each login form that comes up is handed to
+        /// <paramref name="onLogin"/> once, and every message box is closed. Gives the messages' texts.
+        /// </summary>
+        private static string[] RunProgram(Action<LoginForm> onLogin)
+        {
             // The program starts without a session.
             if (ServerSession.IsConnected)
                 ServerSession.Disconnect();
             var mainForm = MainFormInstance.MainForm;
+            var messages = new System.Collections.Generic.List<string>();
             Exception failure = null;
             var program = new Thread(() =>
             {
-                // Cancel is pressed on the login form as soon as it is up.
+                var handled = new System.Collections.Generic.HashSet<Form>();
                 var timer = new System.Windows.Forms.Timer { Interval = 300 };
                 timer.Tick += (sender, args) =>
                 {
-                    var login = Application.OpenForms.OfType<LoginForm>().FirstOrDefault();
-                    if (login != null)
-                        login.DialogResult = DialogResult.Cancel;
+                    foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (form is DevExpress.XtraEditors.XtraMessageBoxForm box)
+                        {
+                            messages.Add(((DevExpress.XtraEditors.XtraMessageBoxArgs)box.Tag).Text);
+                            box.DialogResult = DialogResult.OK;
+                        }
+                        else if (form is LoginForm login && login.Visible && handled.Add(login))
+                            onLogin(login);
+                    }
                 };
                 timer.Start();
                 try
@@ -60,6 +92,7 @@ namespace Start.Tests
 
             Assert.True(ended, "Main did not return after the login was cancelled");
             Assert.Null(failure);
+            return messages.ToArray();
         }
 
         [Fact]
