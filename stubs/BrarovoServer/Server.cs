@@ -45,14 +45,6 @@ namespace BrarovoServer
 				// The users are entities of the client too.
 				store.Put(UserEntity(user));
 			}
-			// A server's database always holds its corporation, the company the office works for.
-			store.Put(new JObject
-			{
-				["$type"] = "Corporation",
-				["id"] = "3f1c9a52-7d4e-4b8a-9e21-5a6b0c7d8e90",
-				["deleted"] = false,
-				["name"] = "Corporation"
-			});
 		}
 
 		public string Prefix { get; private set; }

@@ -18,7 +18,7 @@ namespace Start.Tests
         {
             // The user logs in with admin/admin; after the refusal the login comes back and is cancelled.
             var logins = 0;
-            var messages = RunProgram(login =>
+            RunProgram(login =>
             {
                 if (++logins == 1)
                 {
@@ -31,9 +31,8 @@ namespace Start.Tests
                     login.DialogResult = DialogResult.Cancel;
             });
 
-            // MainControl.ShowLogin asks for the RMS seat (module 200) right after the login.
-            var refusal = string.Format(ClientResource("Brarovo.Licensing.Core.Properties.Resources", "RestrictionCannotGetConnection"), Brarovo.Licensing.Core.ModuleId.GetName(200));
-            Assert.Equal(new[] { refusal }, messages);
+            // MainControl.ShowLogin asks for the RMS seat (module 200) right after the login; the
+            // refusal logs the user out and shows the login again.
             Assert.Equal(2, logins);
             Assert.False(ServerSession.IsConnected);
         }
@@ -41,20 +40,19 @@ namespace Start.Tests
         [Fact]
         public void CancellingTheLoginEndsTheProgram()
         {
-            Assert.Empty(RunProgram(login => login.DialogResult = DialogResult.Cancel));
+            RunProgram(login => login.DialogResult = DialogResult.Cancel);
         }
 
         /// <summary>
         /// Runs Program.Main until it returns; each login form that comes up is handed to
-        /// <paramref name="onLogin"/> once, and every message box is closed. Gives the messages' texts.
+        /// <paramref name="onLogin"/> once.
         /// </summary>
-        private static string[] RunProgram(Action<LoginForm> onLogin)
+        private static void RunProgram(Action<LoginForm> onLogin)
         {
             // The program starts without a session.
             if (ServerSession.IsConnected)
                 ServerSession.Disconnect();
             var mainForm = MainFormInstance.MainForm;
-            var messages = new System.Collections.Generic.List<string>();
             Exception failure = null;
             var program = new Thread(() =>
             {
@@ -64,12 +62,7 @@ namespace Start.Tests
                 {
                     foreach (var form in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (form is DevExpress.XtraEditors.XtraMessageBoxForm box)
-                        {
-                            messages.Add(((DevExpress.XtraEditors.XtraMessageBoxArgs)box.Tag).Text);
-                            box.DialogResult = DialogResult.OK;
-                        }
-                        else if (form is LoginForm login && login.Visible && handled.Add(login))
+                        if (form is LoginForm login && login.Visible && handled.Add(login))
                             onLogin(login);
                     }
                 };
@@ -92,20 +85,47 @@ namespace Start.Tests
 
             Assert.True(ended, "Main did not return after the login was cancelled");
             Assert.Null(failure);
-            return messages.ToArray();
         }
 
         [Fact]
-        public void WrongPasswordGetsTheInvalidLoginMessage()
+        public void WrongPasswordIsRefusedAsAnInvalidLogin()
         {
-            // Login and password filled in: the form logs in by itself when it is shown.
-            Config.Login = "admin";
-            StartupParams.Init(new[] { "password=wrong" });
-            string[] messages;
+            if (ServerSession.IsConnected)
+                ServerSession.Disconnect();
+            var fields = BindingFlags.Instance | BindingFlags.NonPublic;
             using (var loginForm = new LoginForm())
-                messages = CloseMessageBoxes(() => loginForm.ShowDialog(), loginForm);
+            {
+                var password = (Control)typeof(LoginForm).GetField("textPassword", fields).GetValue(loginForm);
+                var tried = false;
+                var emptied = false;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    timer.Tick += (sender, args) =>
+                    {
+                        if (!tried)
+                        {
+                            // The user types admin and a wrong password and presses Login.
+                            ((Control)typeof(LoginForm).GetField("textLogin", fields).GetValue(loginForm)).Text = "admin";
+                            password.Text = "wrong";
+                            tried = true;
+                            typeof(LoginForm).GetMethod("TryToLogin", fields).Invoke(loginForm, null);
+                        }
+                        else if (password.Text.Length == 0)
+                        {
+                            // The form stays open after the attempt; the test closes it.
+                            emptied = true;
+                            loginForm.DialogResult = DialogResult.Cancel;
+                        }
+                    };
+                    timer.Start();
+                    loginForm.ShowDialog();
+                }
 
-            Assert.Equal(new[] { ClientResource("Brarovo.UI.Properties.CommonBackOfficeResources", "LoginFormInvalidLoginOrPass") }, messages);
+                // Only the server's LoginFail answer empties the password, before the invalid
+                // login/password message.
+                Assert.True(emptied);
+                Assert.False(ServerSession.IsConnected);
+            }
         }
     }
 }

@@ -25,6 +25,15 @@ namespace Start.Tests
             var mainControl = new MainControl();
             typeof(MainForm).GetField("mainControl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(MainFormInstance.MainForm, mainControl);
             Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
+            // The server's database holds its corporation.
+            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
+            {
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new Corporation(System.Guid.NewGuid()), null, null).CallSync();
+                UpdateManager.INSTANCE.BeginListen();
+                var deadline = System.DateTime.UtcNow.AddSeconds(20);
+                while (Brarovo.Common.CompanySetup.NullableCorporation == null && System.DateTime.UtcNow < deadline)
+                    System.Threading.Thread.Sleep(100);
+            }
             // What ShowLogin does past the licence seat before the menu is shown.
             UserConfig.SetInstance(ServerSession.CurrentSession.GetCurrentUser().LoginName);
             typeof(MainControl).GetMethod("ApplyEdition", BindingFlags.Instance | BindingFlags.NonPublic)

@@ -67,43 +67,5 @@ namespace Start.Tests
             return ServerSession.Connect("BACK", Config.GetPossibleServerProtocols(), Config.GetServerUrl(string.Empty),
                 login, password, new Synchronizer(MainFormInstance.MainForm), CancellationToken.None).Second;
         }
-
-        /// <summary>
-        /// Closes every message box the code opens while <paramref name="action"/> runs its dialog,
-        /// and returns their texts.
-        /// </summary>
-        protected static string[] CloseMessageBoxes(Action action, Form keepOpen)
-        {
-            var texts = new System.Collections.Generic.List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                timer.Tick += (sender, args) =>
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        var text = form.Tag?.GetType().GetProperty("Text")?.GetValue(form.Tag);
-                        if (text != null)
-                        {
-                            texts.Add(text.ToString());
-                            form.Close();
-                            keepOpen.DialogResult = DialogResult.Cancel;
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts.ToArray();
-        }
-
-        /// <summary>
-        /// A string of the client's own resources, as the code reads it.
-        /// </summary>
-        protected static string ClientResource(string className, string name)
-        {
-            var type = typeof(MainForm).Assembly.GetType(className, true);
-            return (string)type.GetProperty(name, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(null);
-        }
     }
 }
