@@ -10,6 +10,8 @@ using Brarovo.UI.Common;
 using Server.Tests;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace StartParts.Tests
 {
     /// <summary>
