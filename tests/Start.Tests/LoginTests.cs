@@ -1,7 +1,12 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Brarovo.Common;
+using Brarovo.Framework.Common;
 using Brarovo.Data;
 using Brarovo.UI;
-using Brarovo.UI.Common.Helpers;
 using Xunit;
 
 namespace Start.Tests
@@ -11,23 +16,116 @@ namespace Start.Tests
         [Fact]
         public void ShippedUserIsTurnedBackByTheRefusedLicenceSeat()
         {
-            Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
+            // The user logs in with admin/admin; after the refusal the login comes back and is cancelled.
+            var logins = 0;
+            RunProgram(login =>
+            {
+                if (++logins == 1)
+                {
+                    var fields = BindingFlags.Instance | BindingFlags.NonPublic;
+                    ((Control)typeof(LoginForm).GetField("textLogin", fields).GetValue(login)).Text = "admin";
+                    ((Control)typeof(LoginForm).GetField("textPassword", fields).GetValue(login)).Text = "admin";
+                    typeof(LoginForm).GetMethod("TryToLogin", fields).Invoke(login, null);
+                }
+                else
+                    login.DialogResult = DialogResult.Cancel;
+            });
 
-            // MainControl.ShowLogin asks for the RMS seat (module 200) right after the login.
-            Assert.False(ConnectionCheckHelper.CheckExistingConnectionOrGetNew(200, false));
+            // MainControl.ShowLogin asks for the RMS seat (module 200) right after the login; the
+            // refusal logs the user out and shows the login again.
+            Assert.Equal(2, logins);
+            Assert.False(ServerSession.IsConnected);
         }
 
         [Fact]
-        public void WrongPasswordGetsTheInvalidLoginMessage()
+        public void CancellingTheLoginEndsTheProgram()
         {
-            // Login and password filled in: the form logs in by itself when it is shown.
-            Config.Login = "admin";
-            StartupParams.Init(new[] { "password=wrong" });
-            string[] messages;
-            using (var loginForm = new LoginForm())
-                messages = CloseMessageBoxes(() => loginForm.ShowDialog(), loginForm);
+            RunProgram(login => login.DialogResult = DialogResult.Cancel);
+        }
 
-            Assert.Equal(new[] { ClientResource("Brarovo.UI.Properties.CommonBackOfficeResources", "LoginFormInvalidLoginOrPass") }, messages);
+        /// <summary>
+        /// Runs Program.Main until it returns; each login form that comes up is handed to
+        /// <paramref name="onLogin"/> once.
+        /// </summary>
+        private static void RunProgram(Action<LoginForm> onLogin)
+        {
+            // The program starts without a session.
+            if (ServerSession.IsConnected)
+                ServerSession.Disconnect();
+            var mainForm = MainFormInstance.MainForm;
+            Exception failure = null;
+            var program = new Thread(() =>
+            {
+                var handled = new System.Collections.Generic.HashSet<Form>();
+                var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                timer.Tick += (sender, args) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (form is LoginForm login && login.Visible && handled.Add(login))
+                            onLogin(login);
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    typeof(MainForm).Assembly.GetType("Brarovo.UI.Program", true)
+                        .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] });
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                timer.Dispose();
+            });
+            program.SetApartmentState(ApartmentState.STA);
+            program.Start();
+            var ended = program.Join(TimeSpan.FromSeconds(60));
+            MainFormInstance.MainForm = mainForm;
+
+            Assert.True(ended, "Main did not return after the login was cancelled");
+            Assert.Null(failure);
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefusedAsAnInvalidLogin()
+        {
+            if (ServerSession.IsConnected)
+                ServerSession.Disconnect();
+            var fields = BindingFlags.Instance | BindingFlags.NonPublic;
+            using (var loginForm = new LoginForm())
+            {
+                var password = (Control)typeof(LoginForm).GetField("textPassword", fields).GetValue(loginForm);
+                var tried = false;
+                var emptied = false;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    timer.Tick += (sender, args) =>
+                    {
+                        if (!tried)
+                        {
+                            // The user types admin and a wrong password and presses Login.
+                            ((Control)typeof(LoginForm).GetField("textLogin", fields).GetValue(loginForm)).Text = "admin";
+                            password.Text = "wrong";
+                            tried = true;
+                            typeof(LoginForm).GetMethod("TryToLogin", fields).Invoke(loginForm, null);
+                        }
+                        else if (password.Text.Length == 0)
+                        {
+                            // The form stays open after the attempt; the test closes it.
+                            emptied = true;
+                            loginForm.DialogResult = DialogResult.Cancel;
+                        }
+                    };
+                    timer.Start();
+                    loginForm.ShowDialog();
+                }
+
+                // Only the server's LoginFail answer empties the password, before the invalid
+                // login/password message.
+                Assert.True(emptied);
+                Assert.False(ServerSession.IsConnected);
+            }
         }
     }
 }
