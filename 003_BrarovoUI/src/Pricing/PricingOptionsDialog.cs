@@ -315,8 +315,8 @@ namespace Brarovo.UI.Pricing
             // so CurrencyFromProduct only arises with a typed value. That unit exists only in the
             // two menu modes.
             var markupKind = (cmbMarkupPercentOrCurrency.EditValue as string == currencyString)
-                ? PricingOptionsDialogModel.MarkupKindOption.CurrencyFromProduct
-                : (usePercentFromCard ? PricingOptionsDialogModel.MarkupKindOption.PercentFromProduct : PricingOptionsDialogModel.MarkupKindOption.CustomPercentFromProduct);
+                ? PricingOptionsDialogModel.MarkupKindOption.Fixed
+                : (usePercentFromCard ? PricingOptionsDialogModel.MarkupKindOption.PercentFromProduct : PricingOptionsDialogModel.MarkupKindOption.Percent);
 
             // The markup is null when it comes from the card. Percent is passed only in the menu
             // modes, where textEditPercent stays enabled.

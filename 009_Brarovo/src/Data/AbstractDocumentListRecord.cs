@@ -80,6 +80,12 @@ namespace Brarovo.Data
             set { documentID = value; }
         }
 
+        /// <summary>The short caption with the number, as a document list shows it in one line.</summary>
+        public string DocumentSummaryCaption
+        {
+            get { return string.IsNullOrEmpty(number) ? documentShortCaption : documentShortCaption + " " + number; }
+        }
+
         public string DocumentShortCaption
         {
             get { return documentShortCaption; }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -949,9 +950,12 @@ namespace Brarovo.Data
             set { vatPercent = value; }
         }
 
-        public object WithSizes()
+        /// <summary>The product with each of its sizes; a product without a scale gives one key with no size.</summary>
+        public IEnumerable<ProductSizeKey> WithSizes()
         {
-            return default(object);
+            if (ProductScale == null)
+                return new[] { new ProductSizeKey(this, null) };
+            return ProductScale.GetSizes(this).Select(size => new ProductSizeKey(this, size)).ToList();
         }
 
         private Product originalProduct;

@@ -11,8 +11,29 @@ namespace Brarovo.Data
         {
         }
 
-        public ProductPriceMarkupOptions(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        public ProductPriceMarkupOptions(ProductPriceMarkupPriceSourceKind priceSourceKind, decimal thresholdPercent, decimal? markupPercent, decimal? markupFixed, bool isNdsIncludedInMarkup, decimal? customNds, RoundRule roundRule)
         {
+            PriceSourceKind = priceSourceKind;
+            ThresholdPercent = thresholdPercent;
+            MarkupPercent = markupPercent;
+            MarkupFixed = markupFixed;
+            IsNdsIncludedInMarkup = isNdsIncludedInMarkup;
+            CustomNds = customNds;
+            RoundRule = roundRule;
         }
+
+        public ProductPriceMarkupPriceSourceKind PriceSourceKind { get; set; }
+
+        public decimal ThresholdPercent { get; set; }
+
+        public decimal? MarkupPercent { get; set; }
+
+        public decimal? MarkupFixed { get; set; }
+
+        public bool IsNdsIncludedInMarkup { get; set; }
+
+        public decimal? CustomNds { get; set; }
+
+        public RoundRule RoundRule { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         public static readonly RoundMode MATH = new RoundMode("MATH");
         public static readonly RoundMode UP = new RoundMode("UP");
-        public static readonly RoundMode VALUES = new RoundMode("VALUES");
+        public static readonly RoundMode[] VALUES = { MATH, UP };
 
         private readonly string name;
 

@@ -9,19 +9,19 @@ namespace Brarovo.Data
     {
         private RoundMode roundMode;
 
-        private object precision;
+        private decimal precision;
 
         public RoundRule()
         {
         }
 
-        public RoundRule(RoundMode roundMode, object precision)
+        public RoundRule(RoundMode roundMode, decimal precision)
         {
             this.roundMode = roundMode;
             this.precision = precision;
         }
 
-        public object Precision
+        public decimal Precision
         {
             get { return precision; }
             set { precision = value; }

@@ -32,5 +32,11 @@ namespace Brarovo.UI.Common
         {
             return Value == null ? 0 : EqualityComparer<T>.Default.GetHashCode(Value);
         }
+
+        /// <summary>The value of the item, or the default when there is no item.</summary>
+        public static T GetValueOrNull(ValueWithDescription<T> item)
+        {
+            return item == null ? default(T) : item.Value;
+        }
     }
 }
