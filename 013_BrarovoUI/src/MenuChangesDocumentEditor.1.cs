@@ -6,6 +6,8 @@ using DevExpress.XtraTab;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.CardProcessor;
+using Brarovo.UI.Common.CardProcessing;
+using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.Framework.Data;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
@@ -91,7 +93,7 @@ namespace Brarovo.UI
 			{
 				tcCategories.TabPages.Add(new XtraTabPage { Text = category.ToString(), Tag = category });
 			}
-			tcCategories.SelectedTabPage = tcCategories.TabPages[0];
+			tcCategories.SelectedTabPage = (XtraTabPage)tcCategories.TabPages[0];
 			tcCategories.SelectedTabPage.Controls.Add(splitMenu);
 		}
 

@@ -25,6 +25,7 @@ using Brarovo.GuiCommon;
 using Brarovo.GuiCommon.ValidationAttributes;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.StateSaving;
 using Brarovo.UI.MenuManagement;
@@ -497,7 +498,7 @@ namespace Brarovo.UI
 				}
 				string message = string.Format(UI.Properties.Resources.MenuChangesDocumentEditorAddModifiersIfNeed, dishName,
 					Environment.NewLine + "\t" + notInTable.Select(m => m.ToString()).Join(Environment.NewLine + "\t"));
-				if (this.ShowYesNoMessageBox(message) == DialogResult.Yes)
+				if (GuiUtil.ShowYesNoMessageBox(this, message) == DialogResult.Yes)
 				{
 					viewItems.BeginDataUpdate();
 					// The blank row is removed before the bulk add and put back after, so it stays

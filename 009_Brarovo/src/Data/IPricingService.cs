@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IPricingService
 	{
-		IServiceMethodCall<object> CalculatePricesForCategory(object prices, object pricingStrategy);
+		IServiceMethodCall<Dictionary<PriceListItemKey, decimal>> CalculatePricesForCategory(Dictionary<PriceListItemKey, decimal> prices, PricingStrategy pricingStrategy);
 	}
 }

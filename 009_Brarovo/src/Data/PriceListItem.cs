@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private Product product;
 
-        private int price;
+        private decimal? price;
 
         private bool isFlyerProgram;
 
@@ -57,7 +57,7 @@ namespace Brarovo.Data
             return default(bool);
         }
 
-        public int Price
+        public decimal? Price
         {
             get { return price; }
             set { price = value; }

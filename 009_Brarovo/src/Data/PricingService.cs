@@ -15,13 +15,13 @@ namespace Brarovo.Data
 		internal PricingService()
 		{
 			calculatePricesForCategoryCaller = new RemoteMethodCaller("pricing", "calculatePricesForCategory");
-			calculatePricesForCategoryCaller.AddArg("prices", typeof(object));
-			calculatePricesForCategoryCaller.AddArg("pricingStrategy", typeof(object));
+			calculatePricesForCategoryCaller.AddArg("prices", typeof(Dictionary<PriceListItemKey, decimal>));
+			calculatePricesForCategoryCaller.AddArg("pricingStrategy", typeof(PricingStrategy));
 		}
 
-		public IServiceMethodCall<object> CalculatePricesForCategory(object prices, object pricingStrategy)
+		public IServiceMethodCall<Dictionary<PriceListItemKey, decimal>> CalculatePricesForCategory(Dictionary<PriceListItemKey, decimal> prices, PricingStrategy pricingStrategy)
 		{
-			return calculatePricesForCategoryCaller.CreateCall<object>(new object[] { prices, pricingStrategy });
+			return calculatePricesForCategoryCaller.CreateCall<Dictionary<PriceListItemKey, decimal>>(new object[] { prices, pricingStrategy });
 		}
 	}
 }

@@ -202,7 +202,7 @@ namespace Brarovo.Data
 
         private object additionalUnits;
 
-        private object actualModifiers;
+        private List<ChoiceBinding> actualModifiers;
 
         private AccountingCategory accountingCategory;
 
@@ -278,7 +278,7 @@ namespace Brarovo.Data
             set { accountingCategory = value; }
         }
 
-        public object ActualModifiers
+        public List<ChoiceBinding> ActualModifiers
         {
             get { return actualModifiers; }
             set { actualModifiers = value; }
@@ -967,6 +967,19 @@ namespace Brarovo.Data
         {
             get { return originalProduct; }
             set { originalProduct = value; }
+        }
+
+        /// <summary>The products among the modifiers of the product, those inside group modifiers included.</summary>
+        public IEnumerable<Product> GetModifiersProducts()
+        {
+            if (ActualModifiers == null)
+                return new List<Product>();
+            return ActualModifiers
+                .SelectMany(binding => new[] { binding }.Concat(binding.ChildModifiers ?? new List<ChoiceBinding>()))
+                .Select(binding => binding.Modifier as Product)
+                .Where(product => product != null)
+                .Distinct()
+                .ToList();
         }
     }
 }

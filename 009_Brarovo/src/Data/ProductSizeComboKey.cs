@@ -11,12 +11,36 @@ namespace Brarovo.Data
         {
         }
 
-        public ProductSizeComboKey(object arg0)
+        public ProductSizeComboKey(Product product)
         {
+            Product = product;
         }
 
-        public ProductSizeComboKey(object arg0, object arg1, object arg2, object arg3)
+        public ProductSizeComboKey(Product product, ProductSize productSize, object arg2, object arg3)
         {
+            Product = product;
+            ProductSize = productSize;
+        }
+
+        public Product Product { get; set; }
+
+        public ProductSize ProductSize { get; set; }
+
+        /// <summary>The product and size as a plain key.</summary>
+        public ProductSizeKey ToProductSizeKey()
+        {
+            return new ProductSizeKey(Product, ProductSize);
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as ProductSizeComboKey;
+            return other != null && Equals(Product, other.Product) && Equals(ProductSize, other.ProductSize);
+        }
+
+        public override int GetHashCode()
+        {
+            return (Product == null ? 0 : Product.GetHashCode()) * 31 + (ProductSize == null ? 0 : ProductSize.GetHashCode());
         }
     }
 }

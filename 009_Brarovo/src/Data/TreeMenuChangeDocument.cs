@@ -11,11 +11,11 @@ namespace Brarovo.Data
 
         private PeriodScheduleInfo schedule;
 
-        private DateTime nullableDateTo;
+        private DateTime? nullableDateTo;
 
         private List<TreeMenuChangeDocumentItem> items;
 
-        private bool deletePreviousMenu;
+        private bool? deletePreviousMenu;
 
         private DateTime dateTo;
 
@@ -39,7 +39,7 @@ namespace Brarovo.Data
             set { dateTo = value; }
         }
 
-        public bool DeletePreviousMenu
+        public bool? DeletePreviousMenu
         {
             get { return deletePreviousMenu; }
             set { deletePreviousMenu = value; }
@@ -51,7 +51,7 @@ namespace Brarovo.Data
             set { items = value; }
         }
 
-        public DateTime NullableDateTo
+        public DateTime? NullableDateTo
         {
             get { return nullableDateTo; }
             set { nullableDateTo = value; }

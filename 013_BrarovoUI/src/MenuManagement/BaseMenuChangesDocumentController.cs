@@ -264,7 +264,7 @@ namespace Brarovo.UI.MenuManagement
 			editor.DeleteEmptyRow();
 			foreach (var productPricePair in fillByDeliveryDataDialog.ProductsPrices)
 			{
-				var record = editor.Records.Find(rec => Equals(rec.ProductSizeKey, productPricePair.Key));
+				var record = editor.Records.Find(rec => Equals(rec.ProductSizeKey, productPricePair.Key.ToProductSizeKey()));
 				if (record != null)
 				{
 					// A record is flagged as recalculated only when the price really changes.
@@ -276,7 +276,7 @@ namespace Brarovo.UI.MenuManagement
 				}
 				else
 				{
-					record = MenuChangeRecordFactory.Create(productPricePair.Key, categoryProvider);
+					record = MenuChangeRecordFactory.Create(productPricePair.Key.ToProductSizeKey(), categoryProvider);
 					record.PriceRecalculated = true;
 					record.ApplyPrice(productPricePair.Value);
 					editor.Records.Add(record);
@@ -400,14 +400,14 @@ namespace Brarovo.UI.MenuManagement
 		{
 			IDictionary<ProductSizeKey, Dictionary<DepartmentEntity, decimal>> result = null;
 
-			var pricingOptions = new PricingOptionsDialog(PricingOptionsDialog.VisualMode.ForClientPriceCategory);
+			var pricingOptions = new PricingOptionsDialog(PricingOptionsDialog.VisualMode.MenuChangeDocument, null);
 			if (pricingOptions.ShowDialog() == DialogResult.OK)
 			{
 				var pricingOptionsModel = pricingOptions.Result;
-				var markupCalculator = new ProductPricesMarkupCalculator(priceCategory, products, date, pricingOptionsModel);
+				var markupCalculator = new ProductPricesMarkupCalculator(priceCategory, products.Select(p => new ProductSizeComboKey(p.Product, p.ProductSize, null, null)).ToList(), date, pricingOptionsModel);
 				var departments = MultiDepartments.Instance.ChainOrRmsDepartmentsNullable();
 				if (markupCalculator.TryCalculate(departments))
-					result = markupCalculator.DepartmentProductsPrices;
+					result = markupCalculator.DepartmentProductsPrices.ToDictionary(p => p.Key.ToProductSizeKey(), p => p.Value);
 			}
 
 			return result;
@@ -436,7 +436,7 @@ namespace Brarovo.UI.MenuManagement
 			var calculatedPrices = ProductPricesMarkupCalculator.GetCostsFromServer(dateAppliedFrom);
 			if (calculatedPrices != null)
 			{
-				productCosts = ProductPricesMarkupCalculator.ReformatCalculatedPrices(calculatedPrices);
+				productCosts = ProductPricesMarkupCalculator.ReformatCalculatedPrices(calculatedPrices).ToDictionary(p => p.Key.ToProductSizeKey(), p => p.Value);
 			}
 
 			// When the server call fails, productCosts keeps the previous result and the caller
@@ -590,7 +590,7 @@ namespace Brarovo.UI.MenuManagement
             rec.Processed &&
 			!rec.Deleted &&
 			!rec.DocumentID.GetValueOrFakeDefault().Equals(Document.Id) &&
-			rec.Date.GetValueOrFakeDefault() == document.Date.GetValueOrFakeDefault());
+			rec.Date.GetValueOrFakeDefault() == document.Date);
 		}
 
 		private IEnumerable<AbstractDocumentListRecord> GetIncomingDocumentsRecords()

@@ -74,6 +74,21 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
         appearance.Font = new Font(appearance.Font ?? System.Windows.Forms.Control.DefaultFont, (appearance.Font ?? System.Windows.Forms.Control.DefaultFont).Style | FontStyle.Strikeout);
     }
 
+    /// <summary>
+    /// Takes the strike-out off the font when the condition holds.
+    /// </summary>
+    public static void ResetStrikeOutIf (this AppearanceObject appearance, bool reset) {
+      if (reset && appearance.Font != null && appearance.Font.Strikeout)
+        appearance.Font = new Font(appearance.Font, appearance.Font.Style & ~FontStyle.Strikeout);
+    }
+
+    /// <summary>
+    /// Strikes the text of the drawn cell out when the item is a deleted entity.
+    /// </summary>
+    public static void StrikeOutDeletable (this RowCellCustomDrawEventArgs e, object item) {
+      e.Appearance.StrikeOutDeletable(item);
+    }
+
     public static void StrikeOutIf (this RowCellStyleEventArgs e, bool strikeOut) {
       if (strikeOut)
         e.Appearance.Font = new Font(e.Appearance.Font, e.Appearance.Font.Style | FontStyle.Strikeout);

@@ -3,7 +3,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     public class GridCellInfo
     {
-        public object State { get; set; }
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridRowCellState State { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItem Editor { get; set; }
         public object ViewInfo { get; set; }
         public global::DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
