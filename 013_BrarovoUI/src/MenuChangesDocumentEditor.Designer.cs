@@ -287,6 +287,10 @@ namespace Brarovo.UI
 			gridItems.MouseClick += HandleIncludedInCategoryColumnClick;
 			gridItems.OnPopulateContextMenu += gridItems_OnPopulateContextMenu;
 			gridItems.ContextAction += gridItems_ContextAction;
+			if (gridItems.Clipboard == null)
+			{
+				gridItems.Clipboard = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard.BrarovoGridClipboard(viewItems);
+			}
 			gridItems.Clipboard.BeforePasteFromClipBoard += Clipboard_BeforePasteFromClipBoard;
 			gridItems.Clipboard.BeforePasteRecord += Clipboard_BeforePasteRecord;
 			gridItems.Clipboard.AfterPasteFromClipBoard += Clipboard_AfterPasteFromClipBoard;

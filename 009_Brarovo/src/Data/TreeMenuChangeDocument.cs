@@ -29,8 +29,14 @@ namespace Brarovo.Data
         {
         }
 
-        public TreeMenuChangeDocument(object arg0, object arg1, object arg2, object arg3, object arg4)
+        public TreeMenuChangeDocument(Guid id, DateTime dateIncoming, string documentNumber, DocumentStatus status, DateTime dateTo)
+            : base(id)
         {
+            DateIncoming = dateIncoming;
+            DocumentNumber = documentNumber;
+            Status = status;
+            this.dateTo = dateTo;
+            items = new List<TreeMenuChangeDocumentItem>();
         }
 
         public DateTime DateTo

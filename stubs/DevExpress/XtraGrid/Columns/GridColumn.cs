@@ -26,7 +26,9 @@ namespace DevExpress.XtraGrid.Columns
         public string ToolTip { get; set; }
         private global::DevExpress.XtraGrid.GridColumnSummaryItemCollection summaryValue;
         public global::DevExpress.XtraGrid.GridColumnSummaryItemCollection Summary { get => summaryValue ?? (summaryValue = new global::DevExpress.XtraGrid.GridColumnSummaryItemCollection()); set => summaryValue = value; }
-        public int VisibleIndex { get; set; }
+        private int visibleIndexValue;
+        /// <summary>A column given a place is shown; -1 hides it.</summary>
+        public int VisibleIndex { get => visibleIndexValue; set { visibleIndexValue = value; Visible = value >= 0; } }
         private global::DevExpress.Utils.AppearanceObject appearanceHeaderValue;
         public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get => appearanceHeaderValue ?? (appearanceHeaderValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceHeaderValue = value; }
         private global::DevExpress.Utils.AppearanceObject appearanceCellValue;
