@@ -11,11 +11,11 @@ namespace Brarovo.Data
 
         private PeriodScheduleInfo schedule;
 
-        private DateTime nullableDateTo;
+        private DateTime? nullableDateTo;
 
         private List<TreeMenuChangeDocumentItem> items;
 
-        private bool deletePreviousMenu;
+        private bool? deletePreviousMenu;
 
         private DateTime dateTo;
 
@@ -29,8 +29,14 @@ namespace Brarovo.Data
         {
         }
 
-        public TreeMenuChangeDocument(object arg0, object arg1, object arg2, object arg3, object arg4)
+        public TreeMenuChangeDocument(Guid id, DateTime dateIncoming, string documentNumber, DocumentStatus status, DateTime dateTo)
+            : base(id)
         {
+            DateIncoming = dateIncoming;
+            DocumentNumber = documentNumber;
+            Status = status;
+            this.dateTo = dateTo;
+            items = new List<TreeMenuChangeDocumentItem>();
         }
 
         public DateTime DateTo
@@ -39,7 +45,7 @@ namespace Brarovo.Data
             set { dateTo = value; }
         }
 
-        public bool DeletePreviousMenu
+        public bool? DeletePreviousMenu
         {
             get { return deletePreviousMenu; }
             set { deletePreviousMenu = value; }
@@ -51,7 +57,7 @@ namespace Brarovo.Data
             set { items = value; }
         }
 
-        public DateTime NullableDateTo
+        public DateTime? NullableDateTo
         {
             get { return nullableDateTo; }
             set { nullableDateTo = value; }
