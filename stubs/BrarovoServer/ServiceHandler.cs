@@ -157,6 +157,13 @@ namespace BrarovoServer
 			{
 				var document = item.Value;
 				var type = document["documentType"];
+				// A list record kept as it is (a document the stand-in holds only by its record) is given back as it is.
+				var listRecord = type == null && document["type"] != null && ((string)document["$type"] ?? string.Empty).EndsWith("ListRecord", StringComparison.Ordinal);
+				if (listRecord && wanted != null && TypeName(document["type"]) == wanted)
+				{
+					result.Add(document.DeepClone());
+					continue;
+				}
 				if (wanted == null || type == null || TypeName(type) != wanted)
 				{
 					continue;
