@@ -200,9 +200,8 @@ namespace Configuration.Tests
         {
             DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
             var tax = new LocalTax(Guid.NewGuid()) { NameLocal = "City tax" };
-            // The server's own corporation gets the tax in its second slot.
-            WaitFor(() => Brarovo.Common.CompanySetup.Corporation != null);
-            var corporation = Brarovo.Common.CompanySetup.Corporation;
+            // The server's own corporation (a new one where it holds none) gets the tax in its second slot.
+            var corporation = Brarovo.Common.CompanySetup.Corporation ?? new Corporation(Guid.NewGuid());
             corporation.LocalTaxSettings = new LocalTaxSettings { LocalTax2 = tax };
             StoreDepartment("Centre");
             // The server always holds the predefined income category.
@@ -212,7 +211,7 @@ namespace Configuration.Tests
             var setup = new CafeSetup { Id = Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings() };
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, setup).CallSync();
 #pragma warning restore 618
-            WaitFor(() => Brarovo.Common.CompanySetup.Corporation.LocalTaxSettings != null && EntityManager.INSTANCE.Get<CashFlowCategory>(gain.Id) != null && EntityManager.INSTANCE.Get<LocalTax>(tax.Id) != null && EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null);
+            WaitFor(() => Brarovo.Common.CompanySetup.Corporation?.LocalTaxSettings != null && EntityManager.INSTANCE.Get<CashFlowCategory>(gain.Id) != null && EntityManager.INSTANCE.Get<LocalTax>(tax.Id) != null && EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null);
 
             // The user's own settings are taken after login, as the main window does.
             Brarovo.Common.UserConfig.SetInstance("admin");
