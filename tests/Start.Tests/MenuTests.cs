@@ -32,7 +32,7 @@ namespace Start.Tests
                 UpdateManager.INSTANCE.BeginListen();
                 var deadline = System.DateTime.UtcNow.AddSeconds(20);
                 while (Brarovo.Common.CompanySetup.NullableCorporation == null && System.DateTime.UtcNow < deadline)
-                    System.Threading.Thread.Sleep(100);
+                    System.Windows.Forms.Application.DoEvents();
             }
             // What ShowLogin does past the licence seat before the menu is shown.
             UserConfig.SetInstance(ServerSession.CurrentSession.GetCurrentUser().LoginName);

@@ -34,7 +34,7 @@ namespace Start.Tests
             {
                 if (started)
                     return;
-                var users = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "users.xml");
+                var users = Path.Combine(Path.GetDirectoryName(typeof(StartTest).Assembly.Location), "data", "users.xml");
                 new BrarovoServer.Server(Port, BrarovoServer.UserStore.Load(users), null).Start();
                 Config.ServerProtocol = "http";
                 Config.ServerAddr = "127.0.0.1";
