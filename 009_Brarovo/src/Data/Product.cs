@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -51,7 +52,7 @@ namespace Brarovo.Data
 
         private HashSet<ProductTag> productTags;
 
-        private object productSizeFactors;
+        private ProductSizeFactors productSizeFactors;
 
         private ProductScale productScale;
 
@@ -85,13 +86,13 @@ namespace Brarovo.Data
 
         private int minimumTimePayProductDurationMinutes;
 
-        private object minimalStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
 
         private object mayHaveDefaultCourse;
 
         private bool mayHaveAssemblyCharts;
 
-        private object maximumStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
 
         private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
 
@@ -201,7 +202,7 @@ namespace Brarovo.Data
 
         private object additionalUnits;
 
-        private object actualModifiers;
+        private List<ChoiceBinding> actualModifiers;
 
         private AccountingCategory accountingCategory;
 
@@ -277,7 +278,7 @@ namespace Brarovo.Data
             set { accountingCategory = value; }
         }
 
-        public object ActualModifiers
+        public List<ChoiceBinding> ActualModifiers
         {
             get { return actualModifiers; }
             set { actualModifiers = value; }
@@ -680,7 +681,7 @@ namespace Brarovo.Data
             set { markupSettings = value; }
         }
 
-        public object MaximumStoreBalanceLevels
+        public Dictionary<Store, StoreLevelValue> MaximumStoreBalanceLevels
         {
             get { return maximumStoreBalanceLevels; }
             set { maximumStoreBalanceLevels = value; }
@@ -698,7 +699,7 @@ namespace Brarovo.Data
             set { mayHaveDefaultCourse = value; }
         }
 
-        public object MinimalStoreBalanceLevels
+        public Dictionary<Store, StoreLevelValue> MinimalStoreBalanceLevels
         {
             get { return minimalStoreBalanceLevels; }
             set { minimalStoreBalanceLevels = value; }
@@ -811,7 +812,7 @@ namespace Brarovo.Data
             set { productScale = value; }
         }
 
-        public object ProductSizeFactors
+        public ProductSizeFactors ProductSizeFactors
         {
             get { return productSizeFactors; }
             set { productSizeFactors = value; }
@@ -949,9 +950,12 @@ namespace Brarovo.Data
             set { vatPercent = value; }
         }
 
-        public object WithSizes()
+        /// <summary>The product with each of its sizes; a product without a scale gives one key with no size.</summary>
+        public IEnumerable<ProductSizeKey> WithSizes()
         {
-            return default(object);
+            if (ProductScale == null)
+                return new[] { new ProductSizeKey(this, null) };
+            return ProductScale.GetSizes(this).Select(size => new ProductSizeKey(this, size)).ToList();
         }
 
         private Product originalProduct;
@@ -963,6 +967,19 @@ namespace Brarovo.Data
         {
             get { return originalProduct; }
             set { originalProduct = value; }
+        }
+
+        /// <summary>The products among the modifiers of the product, those inside group modifiers included.</summary>
+        public IEnumerable<Product> GetModifiersProducts()
+        {
+            if (ActualModifiers == null)
+                return new List<Product>();
+            return ActualModifiers
+                .SelectMany(binding => new[] { binding }.Concat(binding.ChildModifiers ?? new List<ChoiceBinding>()))
+                .Select(binding => binding.Modifier as Product)
+                .Where(product => product != null)
+                .Distinct()
+                .ToList();
         }
     }
 }
