@@ -178,7 +178,8 @@ namespace BrarovoServer
 					["dateCreated"] = date,
 					["dateModified"] = date,
 					["processed"] = document["processed"]?.DeepClone() ?? false,
-					["deleted"] = deleted
+					["deleted"] = deleted,
+					["sumToShow"] = document["sum"] != null && document["sum"].Type != JTokenType.Null ? document["sum"].DeepClone() : 0m
 				};
 				// A payroll's list record also carries its department and the period it pays for.
 				if (payroll)
@@ -187,9 +188,6 @@ namespace BrarovoServer
 					record["dateInterval"] = new JObject { ["$type"] = "DateInterval", ["from"] = document["dateFrom"]?.DeepClone(), ["to"] = document["dateTo"]?.DeepClone() };
 				}
 				result.Add(record);
-					["deleted"] = deleted,
-					["sumToShow"] = document["sum"] != null && document["sum"].Type != JTokenType.Null ? document["sum"].DeepClone() : 0m
-				});
 			}
 			return result;
 		}
