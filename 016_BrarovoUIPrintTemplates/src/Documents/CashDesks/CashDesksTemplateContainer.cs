@@ -4,7 +4,7 @@ using Brarovo.UI.PrintTemplates.Manager;
 namespace Brarovo.UI.PrintTemplates.Documents.CashDesks
 {
     /// <summary>The printed list of cash sessions.</summary>
-    [PrintTemplateInfo("CashDesksTemplate")]
+    [PrintTemplateInfo("CashDesksTemplate", ResourceKeyForTitle = "CashDesksTemplateTitle")]
     public class CashDesksTemplateContainer : PrintTemplateContainer
     {
         public CashDesksTemplateContainer(CashDesksTemplateProperties properties, IEnumerable<CashDesksTemplateItem> items)

@@ -3,7 +3,7 @@ using Brarovo.UI.PrintTemplates.Manager;
 namespace Brarovo.UI.PrintTemplates.Reports.VatInvoice
 {
     /// <summary>The printed form of one VAT invoice.</summary>
-    [PrintTemplateInfo("VatInvoiceTemplate")]
+    [PrintTemplateInfo("VatInvoiceTemplate", ResourceKeyForTitle = "VatInvoiceTemplateTitle")]
     public class VatInvoiceTemplateContainer : PrintTemplateContainer
     {
         public VatInvoiceTemplateContainer(VatInvoiceTemplateProperties properties)

@@ -3,7 +3,7 @@ using Brarovo.UI.PrintTemplates.Manager;
 namespace Brarovo.UI.PrintTemplates.Reports.ZReport
 {
     /// <summary>The session closing report printed in a monospaced font.</summary>
-    [PrintTemplateInfo("ZReportMonospacedTemplate")]
+    [PrintTemplateInfo("ZReportMonospacedTemplate", ResourceKeyForTitle = "ZReport")]
     public class ZReportMonospacedTemplateContainer : PrintTemplateContainer
     {
         public ZReportMonospacedTemplateContainer(ZReportTemplateProperties properties)
