@@ -13,7 +13,9 @@ for proj in tests/*/*.csproj; do
   dll=$(ls "$(dirname "$proj")"/bin/Debug/net48/"$name".dll 2>/dev/null || true)
   [ -n "$dll" ] || continue
   echo "== $name"
-  xvfb-run -a timeout -k 10 300 mono "$runner" "$dll" -noshadow -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] || echo "$name" >> TestResults/crashed
+  # A runner that dies before writing its results (seen on exit under load) gets one more run.
+  xvfb-run -a timeout -k 10 300 mono "$runner" "$dll" -noshadow -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] \
+    || xvfb-run -a timeout -k 10 300 mono "$runner" "$dll" -noshadow -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] || echo "$name" >> TestResults/crashed
 done
 python3 - <<'PY'
 import glob, sys, xml.etree.ElementTree as ET
