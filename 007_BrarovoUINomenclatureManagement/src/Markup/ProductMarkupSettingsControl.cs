@@ -12,6 +12,7 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Action = System.Action;
+using Container = System.ComponentModel.Container;
 
 namespace Brarovo.UI.NomenclatureManagement.Markup
 {
@@ -169,10 +170,10 @@ namespace Brarovo.UI.NomenclatureManagement.Markup
 			// treeChainMarkup
 			// 
 			this.treeChainMarkup.ColumnsRemovingAvailable = true;
-			this.treeChainMarkup.DataViewState = BrarovoDataViewState.Normal;
+			this.treeChainMarkup.DataViewState = BrarovoDataViewState.GridView;
 			resources.ApplyResources(this.treeChainMarkup, "treeChainMarkup");
 			this.treeChainMarkup.EmbeddedNavigator.Name = "";
-			this.treeChainMarkup.ImageDirection = BrarovoDataViewImageDirection.Right;
+			this.treeChainMarkup.ImageDirection = BrarovoDataViewImageDirection.Independent;
 			this.treeChainMarkup.MenuItemsFactory = defaultMenuItemsFactory;
 			this.treeChainMarkup.Name = "treeChainMarkup";
 			this.treeChainMarkup.NeedContextMenuBuild = false;

@@ -26,7 +26,7 @@ namespace Brarovo.Data
 
         private string organoleptic;
 
-        private object modifiedInfo;
+        private ChangeInfo modifiedInfo;
 
         private List<AssemblyChartItem> items;
 
@@ -38,7 +38,7 @@ namespace Brarovo.Data
 
         private DateTime? dateFrom;
 
-        private object createdInfo;
+        private ChangeInfo createdInfo;
 
         private decimal assembledAmount;
 
@@ -95,7 +95,7 @@ namespace Brarovo.Data
             return clone;
         }
 
-        public object CreatedInfo
+        public ChangeInfo CreatedInfo
         {
             get { return createdInfo; }
             set { createdInfo = value; }
@@ -131,7 +131,7 @@ namespace Brarovo.Data
             set { items = value; }
         }
 
-        public object ModifiedInfo
+        public ChangeInfo ModifiedInfo
         {
             get { return modifiedInfo; }
             set { modifiedInfo = value; }

@@ -172,9 +172,9 @@ namespace Brarovo.Data
         }
 
         /// <summary>A copy of the item with the same values.</summary>
-        public object Copy()
+        public AssemblyChartItem Copy()
         {
-            return MemberwiseClone();
+            return (AssemblyChartItem)MemberwiseClone();
         }
 
         public object DeepClone(object arg0)

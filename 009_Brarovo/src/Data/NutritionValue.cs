@@ -21,9 +21,11 @@ namespace Brarovo.Data
 
         private decimal? carbohydrateAmount;
 
-        public static object GetNutritionComponentValueOrZero(object arg0, object arg1)
+        /// <summary>The value of the nutrition component with the given id, or zero when it is not there.</summary>
+        public static decimal GetNutritionComponentValueOrZero(IDictionary<Guid, decimal> components, Guid componentId)
         {
-            return default(object);
+            decimal value;
+            return components != null && components.TryGetValue(componentId, out value) ? value : decimal.Zero;
         }
 
 

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private ProductType productType;
 
-        private object nutritionComponents;
+        private Dictionary<Guid, decimal> nutritionComponents;
 
         private CookingType cookingType;
 
@@ -29,7 +29,7 @@ namespace Brarovo.Data
             set { cookingType = value; }
         }
 
-        public object NutritionComponents
+        public Dictionary<Guid, decimal> NutritionComponents
         {
             get { return nutritionComponents; }
             set { nutritionComponents = value; }

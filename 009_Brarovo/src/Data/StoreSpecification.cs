@@ -40,5 +40,15 @@ namespace Brarovo.Data
         public void SetInverse(object arg0)
         {
         }
-    }
+    
+        /// <summary>A new specification with the same departments and inverse flag.</summary>
+        public StoreSpecification Copy()
+        {
+            return new StoreSpecification
+            {
+                inverse = inverse,
+                departments = departments == null ? null : new List<Department>(departments)
+            };
+        }
+}
 }
