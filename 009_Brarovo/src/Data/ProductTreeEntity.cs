@@ -102,14 +102,16 @@ namespace Brarovo.Data
             return false;
         }
 
-        public Store MaximumValueForStore(object arg0)
+        /// <summary>The maximum balance level set for the store, or null when none is set.</summary>
+        public decimal? MaximumValueForStore(Store store)
         {
-            return default(Store);
+            return LevelForStore(StoreLevels(false), store);
         }
 
-        public Store MinimumValueForStore(object arg0)
+        /// <summary>The minimum balance level set for the store, or null when none is set.</summary>
+        public decimal? MinimumValueForStore(Store store)
         {
-            return default(Store);
+            return LevelForStore(StoreLevels(true), store);
         }
 
         public ModifierSchema ModifierSchema
@@ -167,14 +169,52 @@ namespace Brarovo.Data
             set { rootGroup = value; }
         }
 
-        public int SetMaximalStoreBalanceLevel(object arg0, object arg1)
+        public void SetMaximalStoreBalanceLevel(Store store, decimal? level)
         {
-            return default(int);
+            SetLevelForStore(false, store, level);
         }
 
-        public int SetMinimalStoreBalanceLevel(object arg0, object arg1)
+        public void SetMinimalStoreBalanceLevel(Store store, decimal? level)
         {
-            return default(int);
+            SetLevelForStore(true, store, level);
+        }
+
+        // The per-store levels are kept by the product and the product group themselves.
+        private Dictionary<Store, StoreLevelValue> StoreLevels(bool minimal)
+        {
+            var product = this as Product;
+            if (product != null)
+                return minimal ? product.MinimalStoreBalanceLevels : product.MaximumStoreBalanceLevels;
+            var group = this as ProductGroup;
+            if (group != null)
+                return minimal ? group.MinimalStoreBalanceLevels : group.MaximumStoreBalanceLevels;
+            return null;
+        }
+
+        private static decimal? LevelForStore(Dictionary<Store, StoreLevelValue> levels, Store store)
+        {
+            StoreLevelValue level;
+            return levels != null && store != null && levels.TryGetValue(store, out level) ? level?.Value : null;
+        }
+
+        // A null level removes the store's own level.
+        private void SetLevelForStore(bool minimal, Store store, decimal? level)
+        {
+            var levels = StoreLevels(minimal);
+            if (levels == null)
+            {
+                levels = new Dictionary<Store, StoreLevelValue>();
+                var product = this as Product;
+                var group = this as ProductGroup;
+                if (product != null && minimal) product.MinimalStoreBalanceLevels = levels;
+                else if (product != null) product.MaximumStoreBalanceLevels = levels;
+                else if (group != null && minimal) group.MinimalStoreBalanceLevels = levels;
+                else if (group != null) group.MaximumStoreBalanceLevels = levels;
+            }
+            if (level == null)
+                levels.Remove(store);
+            else
+                levels[store] = new StoreLevelValue { Value = level };
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Brarovo.Data
 
         private List<Role> responsibleRoles = new List<Role>();
 
-        private object npeParent;
+        private DepartmentEntity npeParent;
 
         private bool isUsedForInternalTransfers;
 
@@ -73,7 +73,7 @@ namespace Brarovo.Data
             set { isUsedForInternalTransfers = value; }
         }
 
-        public object NpeParent
+        public DepartmentEntity NpeParent
         {
             get { return npeParent; }
             set { npeParent = value; }
