@@ -141,7 +141,7 @@ namespace Brarovo.UI
             // an unset bound.
             dateInterval = new DateInterval(currentMonthStart.AddMonths(-1), currentMonthStart.AddTicks(-1));
             cashBookActionsControl.ButtonPrintWarrant.Visibility = Brarovo.Common.Licensing.LicenseServiceInstance.Instance.IsModulePresent(LicenseProductCode.BRARATRO_CAFE_21074002).ToBarItemVisibility();
-            cashBookActionsControl.ExportToExcelItem.Enabled = ExportHelper.ExcelInstalled();
+            cashBookActionsControl.ExportToExcelItem.Enabled = ExcelHelper.ExcelInstalled();
             defaultView.SetName(Resources.CashBookStandard);
             extendedView.SetName(Resources.CashBookExtended);
             userDetailsView.SetName(Resources.CashBookShortcut);
@@ -551,7 +551,7 @@ namespace Brarovo.UI
                                                balanceGridColumn != null ? string.Format(" OR [{0}] IS NULL", balanceGridColumn.FieldName) : String.Empty,
                                                transactionType == TransactionType.ADVANCE ? string.Format(" OR [{0}] LIKE '%{1}%'",
                                                    transactionTypesGridColumn.FieldName,
-                                                   GridUtils.FormatToLikeFilter(BrarovoServerResourcesExtensions.GetLocalShortName(TransactionType.CUSTOM))) : String.Empty);
+                                                   GridUtils.FormatToLikeFilter(TransactionType.CUSTOM.GetLocalShortName())) : String.Empty);
                     transactionTypesGridColumn.FilterInfo = new ColumnFilterInfo(filter);
                 }
             }

@@ -89,17 +89,17 @@ namespace Brarovo.UI
 		public static string CalcTabName(Account account)
 		{
 			if (account == null)
-				return Resources.CashBookTabNamelessAccount;
+				return Properties.Resources.CashBookTabNamelessAccount;
 			else
-				return string.Format(Resources.CashBookTabAccount, account.NameLocal);
+				return string.Format(Properties.Resources.CashBookTabAccount, account.NameLocal);
 		}
 
 		public static string CalcTabName(Account account, User user)
 		{
 			if (account == null)
-				return Resources.CashBookTabOpeningAccount;
+				return Properties.Resources.CashBookTabOpeningAccount;
 			else
-				return string.Format(Resources.CashBookTabAccountNameUser, 
+				return string.Format(Properties.Resources.CashBookTabAccountNameUser, 
 					account.NameLocal,
 					(user != null) ? ". " + user.NameLocal : string.Empty);
 		}

@@ -58,9 +58,9 @@ namespace Brarovo.UI.CashBookViewModes {
             FieldName = fieldName;
         }
 
-        public CashBookViewColumn(string caption, UnboundColumnType type, MaskProperties mask, ICompletionDataModel dataModel, bool editable, int width)
+        public CashBookViewColumn(string caption, UnboundColumnType type, MaskProperties mask, ICompletionDataModel dataModel, bool editable, int fixedWidth)
             : this(caption, type, mask, dataModel, editable) {
-            this.width = width;
+            this.width = fixedWidth;
         }
 
         /// <summary>

@@ -414,5 +414,13 @@ namespace Brarovo.UI.UnpaidDocuments
             gvMain.PostEditor();
             gvMain.UpdateTotalSummary();
         }
+   
+        /// <summary>Sets the period shown and whether paid documents are shown too.</summary>
+        public void SetPeriod(DateTime dateFrom, DateTime dateTo, bool showPaidDocuments)
+        {
+            periodControl.DateFrom = dateFrom;
+            periodControl.DateTo = dateTo;
+            checkPaidDocuments.Checked = showPaidDocuments;
+        }
     }
 }

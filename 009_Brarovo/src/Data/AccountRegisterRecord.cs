@@ -17,7 +17,7 @@ namespace Brarovo.Data
 
         private decimal? sum;
 
-        private object session;
+        private CafeSessionProperties session;
 
 
         private PenaltyOrBonusType penaltyOrBonusType;
@@ -31,7 +31,7 @@ namespace Brarovo.Data
         private bool isCreatedOrModified;
 
 
-        private decimal filteredBalance;
+        private decimal? filteredBalance;
 
         private bool editable;
 
@@ -40,11 +40,11 @@ namespace Brarovo.Data
 
         private DepartmentEntity department;
 
-        private DateTime dateSecondary;
+        private DateTime? dateSecondary;
 
-        private DateTime dateModified;
+        private DateTime? dateModified;
 
-        private DateTime dateCreated;
+        private DateTime? dateCreated;
 
         private DateTime? date;
 
@@ -56,7 +56,7 @@ namespace Brarovo.Data
 
         private string cashOrderNumber;
 
-        private object cashOrderDirection;
+        private bool? cashOrderDirection;
 
 
         private decimal? balance;
@@ -97,7 +97,7 @@ namespace Brarovo.Data
         }
 
 
-        public object CashOrderDirection
+        public bool? CashOrderDirection
         {
             get { return cashOrderDirection; }
             set { cashOrderDirection = value; }
@@ -129,19 +129,19 @@ namespace Brarovo.Data
             set { date = value; }
         }
 
-        public DateTime DateCreated
+        public DateTime? DateCreated
         {
             get { return dateCreated; }
             set { dateCreated = value; }
         }
 
-        public DateTime DateModified
+        public DateTime? DateModified
         {
             get { return dateModified; }
             set { dateModified = value; }
         }
 
-        public DateTime DateSecondary
+        public DateTime? DateSecondary
         {
             get { return dateSecondary; }
             set { dateSecondary = value; }
@@ -166,7 +166,7 @@ namespace Brarovo.Data
             set { editable = value; }
         }
 
-        public decimal FilteredBalance
+        public decimal? FilteredBalance
         {
             get { return filteredBalance; }
             set { filteredBalance = value; }
@@ -185,9 +185,9 @@ namespace Brarovo.Data
             set { isEmptyRow = value; }
         }
 
-        public bool IsFieldEditable(object arg0)
+        public bool IsFieldEditable(string fieldName)
         {
-            return default(bool);
+            return EditableFields != null && EditableFields.Contains(fieldName);
         }
 
         public bool Modified
@@ -209,7 +209,7 @@ namespace Brarovo.Data
         }
 
 
-        public object Session
+        public CafeSessionProperties Session
         {
             get { return session; }
             set { session = value; }
@@ -244,5 +244,9 @@ namespace Brarovo.Data
             get { return userModified; }
             set { userModified = value; }
         }
+   
+        public List<DepartmentEntity> AllowedDepartments { get; set; }
+
+        public List<string> EditableFields { get; set; }
     }
 }

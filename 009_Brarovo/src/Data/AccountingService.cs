@@ -225,7 +225,7 @@ namespace Brarovo.Data
 			return getRegisterRecordsByDepartmentsCaller.CreateCall<AccountRecordList>(new object[] { account, date, date2, user, departmentEntitys });
 		}
 
-		public IServiceMethodCall<AccountRecordList> GetRegisterRecordsByPayroll(Guid payrollId, object arg1)
+		public IServiceMethodCall<AccountRecordList> GetRegisterRecordsByPayroll(Guid payrollId, List<User> arg1)
 		{
 			return getRegisterRecordsByPayrollCaller.CreateCall<AccountRecordList>(new object[] { payrollId, arg1 });
 		}

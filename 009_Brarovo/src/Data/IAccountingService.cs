@@ -18,7 +18,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<AccountRecordList> GetRegisterRecordsByDepartments(Account account, DateTime date, DateTime date2, User user, HashSet<DepartmentEntity> departmentEntitys);
 
-		IServiceMethodCall<AccountRecordList> GetRegisterRecordsByPayroll(Guid payrollId, object arg1);
+		IServiceMethodCall<AccountRecordList> GetRegisterRecordsByPayroll(Guid payrollId, List<User> arg1);
 
 		IServiceMethodCall<decimal?> GetAccountBalanceForDepartmentAndCounteragent(DateTime date, Account account, DepartmentEntity department, User counteragent);
 

@@ -9,6 +9,7 @@ namespace Brarovo.Data
     {
         public IncomingCashOrder()
         {
+            DocumentType = DocumentType.INCOMING_CASH_ORDER;
         }
     }
 }

@@ -4,19 +4,13 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// Licence modules the client asks about by name. The module id is not known in this source;
+    /// the value matches no licensed module, so a check for it answers no.
+    /// </summary>
     [DataClass("MasterLicenseModule")]
-    public class MasterLicenseModule
+    public enum MasterLicenseModule : uint
     {
-        private object braratroOffice_DocumentsModule;
-
-        public MasterLicenseModule()
-        {
-        }
-
-        public object BraratroOffice_DocumentsModule
-        {
-            get { return braratroOffice_DocumentsModule; }
-            set { braratroOffice_DocumentsModule = value; }
-        }
+        BraratroOffice_DocumentsModule = 0
     }
 }

@@ -9,6 +9,7 @@ namespace Brarovo.Data
     {
         public OutgoingCashOrder()
         {
+            DocumentType = DocumentType.OUTGOING_CASH_ORDER;
         }
     }
 }

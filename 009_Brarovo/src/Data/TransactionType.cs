@@ -20,7 +20,7 @@ namespace Brarovo.Data
         public static readonly TransactionType PREPAY = new TransactionType("PREPAY");
         public static readonly TransactionType PREPAY_CLOSED = new TransactionType("PREPAY_CLOSED");
         public static readonly TransactionType PREPAY_RETURN = new TransactionType("PREPAY_RETURN");
-        public static readonly TransactionType VALUES = new TransactionType("VALUES");
+        public static readonly TransactionType[] VALUES = { ADVANCE, BONUS, CUSTOM, IMPORTED_BANK_STATEMENT, PAYIN, PAYOUT, PAY_COLLECTION, PENALTY, PREPAY, PREPAY_CLOSED, PREPAY_RETURN };
 
         private readonly string name;
 
@@ -36,7 +36,7 @@ namespace Brarovo.Data
 
         public string GetLocalShortName()
         {
-            return default(string);
+            return localShortName ?? name;
         }
 
         public string LocalShortName

@@ -154,9 +154,9 @@ namespace Brarovo.Data
             return default(bool);
         }
 
-        public object AsSequence()
+        public IEnumerable<User> AsSequence()
         {
-            return default(object);
+            yield return this;
         }
 
         /// <summary>The departments the user answers for (with the assigned ones they pass the strict department check).</summary>

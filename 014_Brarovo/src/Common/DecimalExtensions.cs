@@ -15,5 +15,11 @@ namespace Brarovo.Common
         {
             return Math.Round(amount, AmountDecimals, MidpointRounding.AwayFromZero);
         }
+   
+        /// <summary>The value rounded to four decimals, halves away from zero.</summary>
+        public static decimal RoundToFourDigits(this decimal value)
+        {
+            return Math.Round(value, 4, MidpointRounding.AwayFromZero);
+        }
     }
 }

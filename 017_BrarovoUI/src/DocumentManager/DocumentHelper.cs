@@ -97,5 +97,14 @@ namespace Brarovo.UI.DocumentManager
                 numberEditor.Focus();
             return false;
         }
+   
+        /// <summary>
+        /// Saves the cash order stub that holds the number; a number the server refuses is reported
+        /// and the number field gets the focus.
+        /// </summary>
+        public static bool SaveStubDocumentNumber(IWin32Window owner, StubDocument document, BaseEdit numberEditor)
+        {
+            return SaveOrUpdateDocumentWithNumberValidation(owner, document, numberEditor);
+        }
     }
 }

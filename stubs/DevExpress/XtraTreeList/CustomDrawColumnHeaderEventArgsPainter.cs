@@ -3,5 +3,6 @@ namespace DevExpress.XtraTreeList
 {
     public class CustomDrawColumnHeaderEventArgsPainter
     {
+        public void DrawObject(global::DevExpress.Utils.Drawing.ObjectInfoArgs info) { }
     }
 }

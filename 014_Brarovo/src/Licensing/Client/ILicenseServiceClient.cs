@@ -20,5 +20,7 @@ namespace Brarovo.Licensing.Client
 
 		/// <summary>Takes newer licence information (as the server sent it).</summary>
 		void UpdateLicenseInfo(LicenseInfoResult licenseInfo);
+
+		bool IsModulePresent(uint moduleId);
 	}
 }

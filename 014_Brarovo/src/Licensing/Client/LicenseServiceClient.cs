@@ -97,5 +97,10 @@ namespace Brarovo.Licensing.Client
 				licenseInfo = info;
 			}
 		}
+
+		public bool IsModulePresent(uint moduleId)
+		{
+			return IsModulePresent((int)moduleId);
+		}
 	}
 }

@@ -34,5 +34,13 @@ namespace Brarovo.UI.Validation
         {
             get { return ValidationResultType == ValidationResultType.Success; }
         }
+   
+        /// <summary>
+        /// True unless the check found an error or rejected the transaction; warnings pass.
+        /// </summary>
+        public bool NotFailed
+        {
+            get { return ValidationResultType != ValidationResultType.Error && ValidationResultType != ValidationResultType.RejectTransaction; }
+        }
     }
 }

@@ -5,6 +5,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public string ErrorText { get; set; }
         public bool Valid { get; set; }
-        public decimal Value { get; set; }
+        public object Value { get; set; }
     }
 }

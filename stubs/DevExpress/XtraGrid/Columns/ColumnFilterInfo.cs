@@ -54,5 +54,11 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public global::DevExpress.Data.Filtering.CriteriaOperator FilterCriteria { get; private set; }
+   
+        /// <summary>A criteria text kept together with the value of the filter it replaces.</summary>
+        public ColumnFilterInfo(string filterString, object value) : this(filterString)
+        {
+            Value = value;
+        }
     }
 }

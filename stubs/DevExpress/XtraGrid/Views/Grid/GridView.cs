@@ -230,5 +230,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (string.IsNullOrEmpty(errorText)) columnErrors.Remove(column); else columnErrors[column] = errorText;
         }
         public string GetColumnError(global::DevExpress.XtraGrid.Columns.GridColumn column) => column != null && columnErrors.TryGetValue(column, out var text) ? text : string.Empty;
+           public event System.EventHandler ColumnFilterChanged;
+        protected void RaiseColumnFilterChanged() { ColumnFilterChanged?.Invoke(this, System.EventArgs.Empty); }
+        public event global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
+        protected void RaiseInvalidValueException(global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e) { InvalidValueException?.Invoke(this, e); }
+        public object EditingValue { get; set; }
     }
 }

@@ -95,7 +95,7 @@ namespace Brarovo.UI.Common.Controls.Forms
         /// <param name="width">Ширина окна в px</param>
         /// <param name="height">Высота окна в px</param>
         /// <param name="isResizable">Можно ли изменять размер окна</param>
-        /// <param name="okHandler">Обработчик нажатия на кнопку Ок в дополнение к валидации</param>
+        /// <param name="onOkClicked">Обработчик нажатия на кнопку Ок в дополнение к валидации</param>
         /// <param name="cancelVisible">Видимость кнопки Cancel</param>
 		public static bool ShowDialog(IWin32Window owner,
                                       string caption,
@@ -105,8 +105,9 @@ namespace Brarovo.UI.Common.Controls.Forms
                                       int width = UnspecifiedHeightOrWidth,
                                       int height = UnspecifiedHeightOrWidth,
                                       bool isResizable = true,
-                                      EventHandler<CancelEventArgs> okHandler = null,
-                                      bool cancelVisible = true) {
+                                      EventHandler<CancelEventArgs> onOkClicked = null,
+                                      bool cancelVisible = true,
+                                      bool disposeControl = true) {
 			// The dialog is disposed when ShowDialog returns; the hosted control is a child of the
 			// panel at that point.
 			var dlg = new CustomControlDialog {
@@ -115,8 +116,8 @@ namespace Brarovo.UI.Common.Controls.Forms
                 IsChanged = isChangedFunc
             };
 			using (dlg) {
-                if(okHandler != null)
-                    dlg.OkCustomProcessing += okHandler;
+                if(onOkClicked != null)
+                    dlg.OkCustomProcessing += onOkClicked;
                 
                 dlg.ButtonsPanelControl.ButtonCancel.Visible = cancelVisible;
 			    // Without an explicit height, a positive minimum height on the control gives
@@ -150,7 +151,10 @@ namespace Brarovo.UI.Common.Controls.Forms
                     dlg.MinimumSize = new System.Drawing.Size(width, height);
                 
 				dlg.SetCustomControl(customControl);
-				return dlg.ShowDialog(owner) == DialogResult.OK;
+				var ok = dlg.ShowDialog(owner) == DialogResult.OK;
+				if (!disposeControl && customControl.Parent != null)
+					customControl.Parent.Controls.Remove(customControl);
+				return ok;
 			}
 		}
 
