@@ -53,7 +53,7 @@ namespace Brarovo.UI
 
 			// The cash order print option is shown only when the licensed module with this number
 			// is present.
-			chkPrintRCO.Visible = Licensing.LicenseServiceInstance.Instance.IsModulePresent(21074002);
+			chkPrintRCO.Visible = global::Brarovo.Common.Licensing.LicenseServiceInstance.Instance.IsModulePresent(21074002);
 		}
 
 		private void InitPayrollsList()

@@ -113,8 +113,8 @@ namespace Brarovo.UI
         /// Confirms a payout for the given employees and returns true only when the server call
         /// succeeds; printing is optional afterwards.
         /// </summary>
-        internal static bool ShowPayConfirmationDialog<T>(Dictionary<User, decimal?> employees, Payroll payroll,
-                                                DepartmentEntity department, string formatSum = null) where T : PayDialogFormBase, new()
+        internal static bool ShowPayConfirmationDialog<T>(Dictionary<User, decimal?> employees, Payroll payroll = null,
+                                                DepartmentEntity department = null, string format = null) where T : PayDialogFormBase, new()
         {
             DepartmentEntity salaryDepartment;
             ICollection<User> employeesInCurrentSalaryDepartment;
@@ -128,7 +128,7 @@ namespace Brarovo.UI
 
             using (var form = new T())
             {
-                (form as ISupportsSetSumFormat)?.SetSumFormat(formatSum);
+                (form as ISupportsSetSumFormat)?.SetSumFormat(format);
                 
                 form.SetupDialog(employees, payroll, department, salaryDepartment, employeesInCurrentSalaryDepartment);
                 if (form.ShowDialog(out var dialogsParams) != DialogResult.OK)

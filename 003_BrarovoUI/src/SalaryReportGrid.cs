@@ -61,8 +61,8 @@ namespace Brarovo.UI {
             this.InitializeComponent();
 
             this.reportSalary.InitLayoutHelper(null);
-            this.reportSalary.CellAction += this.reportControl_CellAction;
-            this.reportSalary.AllowLink += this.reportControl_AllowLink;
+            this.reportSalary.CellAction += reportControl_CellAction;
+            this.reportSalary.AllowLink += reportControl_AllowLink;
             
             this.reportSalary.MainView.DragObjectOver += MainView_DragObjectOver;
 

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [RootEntity, DataClass("PenaltyOrBonusType")]
     public class PenaltyOrBonusType : PersistedEntity
     {
-        private decimal sum;
+        private decimal? sum;
 
         private bool penaltyOrBonus;
 
@@ -35,7 +35,7 @@ namespace Brarovo.Data
             set { penaltyOrBonus = value; }
         }
 
-        public decimal Sum
+        public decimal? Sum
         {
             get { return sum; }
             set { sum = value; }

@@ -91,7 +91,7 @@ namespace Brarovo.Data
 
         private bool allowInvoiceIncomeNotInPriceList;
 
-        private object advance;
+        private decimal advance;
 
         private string address;
 
@@ -137,7 +137,7 @@ namespace Brarovo.Data
             set { address = value; }
         }
 
-        public object Advance
+        public decimal Advance
         {
             get { return advance; }
             set { advance = value; }
@@ -275,9 +275,23 @@ namespace Brarovo.Data
             return default(DateTime);
         }
 
-        public object GetPreferredDepartmentAmongMany(object arg0)
+        /// <summary>
+        /// The first of the given departments the user is assigned to, or null when there is none.
+        /// </summary>
+        public DepartmentEntity GetPreferredDepartmentAmongMany(IEnumerable<DepartmentEntity> departments)
         {
-            return default(object);
+            if (departments == null || AssignedToDepartments == null)
+            {
+                return null;
+            }
+            foreach (var department in departments)
+            {
+                if (AssignedToDepartments.Contains(department))
+                {
+                    return department;
+                }
+            }
+            return null;
         }
 
         /// <summary>

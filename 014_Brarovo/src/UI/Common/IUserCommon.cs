@@ -16,8 +16,8 @@ namespace Brarovo.UI.Common {
       DateTime dateFrom, DateTime dateTo, User user, DateTime? selectDate,
       IEnumerable<DepartmentEntity> departments);
     void OpenScheduleForUser(DateTimeInterval interval,
-      DateTime dateFrom, DateTime dateTo, User user, DateTime? selectDate,
-      IEnumerable<DepartmentEntity> departments);
+      DateTime dateFrom, DateTime dateTo, User user, DateTime? selectDate = null,
+      IEnumerable<DepartmentEntity> departments = null);
     void OpenDialogTariffTab(User user);
     /// <summary>
     /// Открыть прайс-лист поставщика
