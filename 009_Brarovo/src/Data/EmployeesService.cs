@@ -17,6 +17,7 @@ namespace Brarovo.Data
 		private readonly RemoteMethodCaller getPaymentStrategiesCaller;
 
 		private readonly RemoteMethodCaller postSalaryForListEmployeesCaller;
+		private readonly RemoteMethodCaller recomputeSalaryCaller;
 
 		private readonly RemoteMethodCaller addPenaltyOrBonusTransactionForListEmployeesCaller;
 
@@ -40,6 +41,9 @@ namespace Brarovo.Data
 			getPaymentStrategiesCaller = new RemoteMethodCaller("employees", "getPaymentStrategies");
 			getPaymentStrategiesCaller.AddArg("date", typeof(DateTime));
 			getPaymentStrategiesCaller.AddArg("users", typeof(ICollection<User>));
+			recomputeSalaryCaller = new RemoteMethodCaller("employees", "recomputeSalary");
+			recomputeSalaryCaller.AddArg("dateFrom", typeof(DateTime));
+			recomputeSalaryCaller.AddArg("user", typeof(User));
 			postSalaryForListEmployeesCaller = new RemoteMethodCaller("employees", "postSalaryForListEmployees");
 			postSalaryForListEmployeesCaller.AddArg("userPays", typeof(Dictionary<User, decimal>));
 			postSalaryForListEmployeesCaller.AddArg("payDate", typeof(DateTime));
@@ -111,6 +115,11 @@ namespace Brarovo.Data
 		public IServiceMethodCall<PenaltyOrBonusType> UpdatePenaltyOrBonusType(object type)
 		{
 			return updatePenaltyOrBonusTypeCaller.CreateCall<PenaltyOrBonusType>(new object[] { type });
+		}
+
+		public IServiceMethodCall<object> RecomputeSalary(DateTime dateFrom, User user)
+		{
+			return recomputeSalaryCaller.CreateCall<object>(new object[] { dateFrom, user });
 		}
 	}
 }

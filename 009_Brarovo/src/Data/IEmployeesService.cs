@@ -27,5 +27,8 @@ namespace Brarovo.Data
 		IServiceMethodCall<object> UpdateSalarySettings(object salarySettings);
 
 		IServiceMethodCall<PenaltyOrBonusType> UpdatePenaltyOrBonusType(object type);
+
+		/// <summary>Recomputes the salary postings from the date on, for one user or (null) for all.</summary>
+		IServiceMethodCall<object> RecomputeSalary(DateTime dateFrom, User user);
 	}
 }
