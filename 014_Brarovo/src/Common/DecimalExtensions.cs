@@ -16,13 +16,10 @@ namespace Brarovo.Common
             return Math.Round(amount, AmountDecimals, MidpointRounding.AwayFromZero);
         }
     
-        /// <summary>The value rounded to four decimals, halves away from zero (e.g. 1.23455 gives 1.2346).</summary>
-   
         /// <summary>The value rounded to four decimals, halves away from zero.</summary>
         public static decimal RoundToFourDigits(this decimal value)
         {
             return Math.Round(value, 4, MidpointRounding.AwayFromZero);
         }
-}
     }
 }
