@@ -3,6 +3,7 @@ using Brarovo.Framework.Common;
 // using Brarovo.Resources; -- names no namespace of the client (declaring one would hide the "Resources" classes from "Resources." names in Brarovo)
 using Brarovo.UI.Cards.TransportCardsManagment;
 using Brarovo.UI.Certificates;
+using Brarovo.Configuration;
 using Brarovo.UI.Common;
 using Brarovo.UI.DbMaintenance;
 using Brarovo.UI.Editions;
@@ -11,7 +12,7 @@ using Brarovo.UI.ImportFromPds;
 using Brarovo.UI.ImportFromRk;
 using Brarovo.UI.Integrations.HostEvents;
 using Brarovo.UI.IntegrationTools;
-// using Brarovo.UI.NomenclatureManagement.Conceptions; -- names the class Conceptions, not a namespace
+using static Brarovo.UI.NomenclatureManagement.Conceptions;
 using Brarovo.UI.NomenclatureManagement.Dishes;
 using Brarovo.UI.NomenclatureManagement.Dishes.Core;
 using Brarovo.UI.NomenclatureManagement.Goods;
