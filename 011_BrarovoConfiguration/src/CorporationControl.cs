@@ -104,12 +104,12 @@ namespace Brarovo.Configuration
         /// </summary>
         private void InitTree()
         {
-            if (this.brarovoDataView.DataViewState != BrarovoDataViewState.Tree)
+            if (this.brarovoDataView.DataViewState != BrarovoDataViewState.TreeList)
             {
                 splitContainerControl1.PanelVisibility = SplitPanelVisibility.Both;
             }
 
-            this.brarovoDataView.SetMode(BrarovoDataViewState.Tree);
+            this.brarovoDataView.SetMode(BrarovoDataViewState.TreeList);
             this.xtraScrollableControl.Visible = true;
 
             UpdateCommandButtonsState();
@@ -121,12 +121,12 @@ namespace Brarovo.Configuration
         /// </summary>
         private void InitGrid()
         {
-            if (this.brarovoDataView.DataViewState != BrarovoDataViewState.Grid)
+            if (this.brarovoDataView.DataViewState != BrarovoDataViewState.GridView)
             {
                 splitContainerControl1.PanelVisibility = SplitPanelVisibility.Panel1;
             }
 
-            this.brarovoDataView.SetMode(BrarovoDataViewState.Grid);
+            this.brarovoDataView.SetMode(BrarovoDataViewState.GridView);
 
             this.xtraScrollableControl.Visible = false;
             this.propertyPageSite.CurrentModel = null;
@@ -659,7 +659,7 @@ namespace Brarovo.Configuration
             ((ICorporatedEntityProps)item).CEParent = parent ?? ((selNode != null)?selNode.Entity:GetCorporation());
 
             CorporationControlRecord node = brarovoDataView.CreateRecord(item);
-            IPropertyPageModel propertyPageModel = node;
+            IPropertyPageModel propertyPageModel = (IPropertyPageModel)node;
             propertyPageModel.IsChanged = true;
 
             brarovoDataView.Add(node);
@@ -768,26 +768,26 @@ namespace Brarovo.Configuration
         {
             IPropertyPageModel record = this.propertyPageSite.CurrentModel;
             var enableDelete = record != null && !record.Entity.Deleted;
-            this.buttonAdd.Enabled = this.brarovoDataView.DataViewState != BrarovoDataViewState.Grid
+            this.buttonAdd.Enabled = this.brarovoDataView.DataViewState != BrarovoDataViewState.GridView
                                      && this.brarovoDataView.TreeList.Selection.Count > 0
                                      && enableDelete;
 
-            this.buttonDelete.Enabled = this.brarovoDataView.DataViewState != BrarovoDataViewState.Grid
+            this.buttonDelete.Enabled = this.brarovoDataView.DataViewState != BrarovoDataViewState.GridView
                                         && this.brarovoDataView.TreeList.Selection.Count > 0
                                         && enableDelete
                                         && record.Entity.CorporatedType() != CorporatedEntityType.CORPORATION;
 
-            this.toolStripMenuCopy.Enabled = this.brarovoDataView.DataViewState != BrarovoDataViewState.Grid
+            this.toolStripMenuCopy.Enabled = this.brarovoDataView.DataViewState != BrarovoDataViewState.GridView
                                              && this.brarovoDataView.TreeList.Selection.Count > 0
                                              && enableDelete
                                              && record.Entity is DepartmentEntity;
 
-            this.toolStripMenuPaste.Enabled = this.brarovoDataView.DataViewState != BrarovoDataViewState.Grid
+            this.toolStripMenuPaste.Enabled = this.brarovoDataView.DataViewState != BrarovoDataViewState.GridView
                                               && this.brarovoDataView.TreeList.Selection.Count > 0
                                               && enableDelete
                                               && CanAddDepartment(record);
 
-            this.toolStripMenuExcel.Enabled = this.toolStripMenuExcel.Visible = this.brarovoDataView.DataViewState == BrarovoDataViewState.Grid;
+            this.toolStripMenuExcel.Enabled = this.toolStripMenuExcel.Visible = this.brarovoDataView.DataViewState == BrarovoDataViewState.GridView;
 
             this.buttonAction.Enabled = toolStripMenuCopy.Enabled || toolStripMenuPaste.Enabled || toolStripMenuExcel.Enabled;
         }
@@ -1485,9 +1485,9 @@ namespace Brarovo.Configuration
             // 
             this.brarovoDataView.AvailableTypes = null;
             this.brarovoDataView.ColumnsRemovingAvailable = true;
-            this.brarovoDataView.DataViewState = BrarovoDataViewState.Tree;
+            this.brarovoDataView.DataViewState = BrarovoDataViewState.TreeList;
             resources.ApplyResources(this.brarovoDataView, "brarovoDataView");
-            this.brarovoDataView.ImageDirection = BrarovoDataViewImageDirection.Right;
+            this.brarovoDataView.ImageDirection = BrarovoDataViewImageDirection.Independent;
             this.brarovoDataView.MenuItemsFactory = defaultMenuItemsFactory1;
             this.brarovoDataView.Name = "brarovoDataView";
             this.brarovoDataView.NeedContextMenuBuild = false;

@@ -155,7 +155,7 @@ namespace Brarovo.Configuration
             }
         }
 
-        public PersistedEntity CreateCorporatedEntity(CorporatedEntityType type, string name, string description, CorporatedEntity parent)
+        public PersistedEntity CreateCorporatedEntity(CorporatedEntityType type, string name, string description, CorporatedEntity parent = null)
         {
             // A null type is rejected before the type checks; an unknown non-null type reaches the
             // final throw.

@@ -14,6 +14,7 @@ namespace Brarovo.Configuration
     {
         protected GroupControl groupControlProps;
         protected PropertyGridControl propertyGrid;
+        protected PanelControl panelControlSettings;
 
         private readonly List<BaseRow> rowList = new List<BaseRow>();
         private IPropertyPageModel model;
@@ -25,6 +26,9 @@ namespace Brarovo.Configuration
             propertyGrid = new PropertyGridControl { Dock = DockStyle.Fill };
             groupControlProps.Controls.Add(propertyGrid);
             Controls.Add(groupControlProps);
+            // Pages put their own groups (stores, budget, settings) on this panel below the grid.
+            panelControlSettings = new PanelControl { Dock = DockStyle.Bottom };
+            Controls.Add(panelControlSettings);
         }
 
         public IPropertyPageModel Model

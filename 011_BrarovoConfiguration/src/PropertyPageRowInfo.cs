@@ -19,7 +19,7 @@ namespace Brarovo.Configuration
 
         public string FieldName { get; private set; }
 
-        public EditorRow CreateRow(RepositoryItem repositoryItem)
+        public EditorRow CreateRow(RepositoryItem repositoryItem = null)
         {
             var row = new EditorRow { Name = FieldName, Enabled = true, Visible = true };
             row.Properties.Caption = Caption;

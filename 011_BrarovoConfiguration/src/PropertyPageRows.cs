@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 
@@ -26,6 +27,30 @@ namespace Brarovo.Configuration
         protected IPropertyPageModel PropertyPageModel
         {
             get { return propertyPageModelProvider(); }
+        }
+
+        /// <summary>
+        /// The corporation model that holds every page's model.
+        /// </summary>
+        protected ICorporationControlModel CorporationControlModel
+        {
+            get { return (ICorporationControlModel)PropertyPageModel.CorporationObjects; }
+        }
+
+        /// <summary>
+        /// The entity's global location number.
+        /// </summary>
+        protected EditorRow Gln()
+        {
+            return new PropertyPageRowInfo(Properties.Resources.SharedPropertiesGLN, "Entity.Gln").CreateRow(new RepositoryItemTextEdit { MaxLength = 13 });
+        }
+
+        /// <summary>
+        /// The address where the entity actually works.
+        /// </summary>
+        protected EditorRow FactAddress()
+        {
+            return new PropertyPageRowInfo(Properties.Resources.GeneralPropertyPageAddress, "Entity.FactAddress").CreateRow(new RepositoryItemTextEdit());
         }
 
         public virtual void GetRows(IList<BaseRow> result)

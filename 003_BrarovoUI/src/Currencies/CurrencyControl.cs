@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Brarovo.Framework.Common.Currency;
 using DevExpress.XtraEditors;
 
 namespace Brarovo.UI.Currencies
@@ -22,7 +23,10 @@ namespace Brarovo.UI.Currencies
         private readonly CheckEdit checkShowCurrency = new CheckEdit { Name = "checkShowCurrency", Text = "checkShowCurrency" };
         private readonly CheckEdit checkShowCurrencyAfterSum = new CheckEdit { Name = "checkShowCurrencyAfterSum", Text = "checkShowCurrencyAfterSum" };
 
-        private ICurrencyRecord currency;
+        private ICurrency currency;
+
+        /// <summary>Raised when the user changes a shown value.</summary>
+        public event EventHandler Changed;
 
         public CurrencyControl()
         {
@@ -37,6 +41,23 @@ namespace Brarovo.UI.Currencies
             AddRow(layout, string.Empty, checkShowCurrency);
             AddRow(layout, string.Empty, checkShowCurrencyAfterSum);
             Controls.Add(layout);
+            foreach (var editor in new BaseEdit[] { textIsoName, textShortName, textShortNameForGui, textCentName, textCode, spinMinimumDenomination,
+                checkShowFractionalPart, checkShowCurrency, checkShowCurrencyAfterSum })
+                editor.EditValueChanged += (sender, e) => { if (!setting) Changed?.Invoke(this, EventArgs.Empty); };
+        }
+
+        private bool setting;
+
+        /// <summary>Read-only shows the values without letting them be edited.</summary>
+        public bool ReadOnly
+        {
+            get { return textIsoName.Properties.ReadOnly; }
+            set
+            {
+                foreach (var editor in new BaseEdit[] { textIsoName, textShortName, textShortNameForGui, textCentName, textCode, spinMinimumDenomination,
+                    checkShowFractionalPart, checkShowCurrency, checkShowCurrencyAfterSum })
+                    editor.Properties.ReadOnly = value;
+            }
         }
 
         private static void AddRow(TableLayoutPanel layout, string caption, Control editor)
@@ -46,8 +67,9 @@ namespace Brarovo.UI.Currencies
         }
 
         /// <summary>Shows the record's values.</summary>
-        public void SetCurrency(ICurrencyRecord record)
+        public void SetCurrency(ICurrency record)
         {
+            setting = true;
             currency = record;
             textIsoName.EditValue = record.IsoName;
             textShortName.EditValue = record.ShortName;
@@ -58,6 +80,7 @@ namespace Brarovo.UI.Currencies
             checkShowFractionalPart.Checked = record.ShowFractionalPart;
             checkShowCurrency.Checked = record.ShowCurrency;
             checkShowCurrencyAfterSum.Checked = record.ShowCurrencyAfterSum;
+            setting = false;
         }
 
         /// <summary>The first input error (ISO name and the name shown beside sums are required), else null.</summary>

@@ -27,7 +27,7 @@ namespace Brarovo.Data
 
         private int charCount;
 
-        private Guid agentId;
+        private Guid? agentId;
 
         // Защищенный конструктор только для ORM.
         protected AgentDevice()
@@ -39,7 +39,7 @@ namespace Brarovo.Data
         {
         }
 
-        public Guid AgentId
+        public Guid? AgentId
         {
             get { return agentId; }
             set { agentId = value; }

@@ -7,7 +7,11 @@ namespace Brarovo.Data
     [DataClass("BudgetPlanItemAccount")]
     public class BudgetPlanItemAccount
     {
-        private Guid syntheticId;
+        private Guid? syntheticId;
+
+        private Guid id;
+
+        private bool useInBudget;
 
         private BudgetPlanNodeType itemType;
 
@@ -23,13 +27,27 @@ namespace Brarovo.Data
             set { account = value; }
         }
 
+        /// <summary>The id of the budget item (its account's id, or the synthetic group's id).</summary>
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+
+        /// <summary>Whether the item takes part in budgets.</summary>
+        public bool UseInBudget
+        {
+            get { return useInBudget; }
+            set { useInBudget = value; }
+        }
+
         public BudgetPlanNodeType ItemType
         {
             get { return itemType; }
             set { itemType = value; }
         }
 
-        public Guid SyntheticId
+        public Guid? SyntheticId
         {
             get { return syntheticId; }
             set { syntheticId = value; }

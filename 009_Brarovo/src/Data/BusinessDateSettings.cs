@@ -9,9 +9,12 @@ namespace Brarovo.Data
     {
         private DayTime dayStartTime;
 
-        public static object CreateDefault()
+        /// <summary>
+        /// The day runs from midnight to midnight.
+        /// </summary>
+        public static BusinessDateSettings CreateDefault()
         {
-            return default(object);
+            return new BusinessDateSettings { dayStartTime = new DayTime(0) };
         }
 
 

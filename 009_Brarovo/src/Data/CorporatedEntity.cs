@@ -20,8 +20,34 @@ namespace Brarovo.Data
         {
         }
 
-        public CorporatedEntity(object arg0, object arg1, object arg2, object arg3)
+        public CorporatedEntity(Guid id, string description, string name, CorporatedEntity parent)
+            : base(id)
         {
+            CEDescription = description;
+            Name = name;
+            Parent = parent;
+        }
+
+        /// <summary>
+        /// A copy of source under a new id: every field below the entity's id is copied.
+        /// </summary>
+        protected CorporatedEntity(CorporatedEntity source)
+            : base(Brarovo.Framework.Common.GuidGenerator.Next())
+        {
+            for (var type = source.GetType(); type != null && type != typeof(Entity); type = type.BaseType)
+            {
+                if (!type.IsInstanceOfType(this))
+                    continue;
+                foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public
+                    | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    // Lists are copied too, so that changing the copy's lists leaves the source's alone.
+                    var value = field.GetValue(source);
+                    if (value != null && field.FieldType.IsGenericType && field.FieldType.GetGenericTypeDefinition() == typeof(List<>))
+                        value = Activator.CreateInstance(field.FieldType, value);
+                    field.SetValue(this, value);
+                }
+            }
         }
 
         /// <summary>

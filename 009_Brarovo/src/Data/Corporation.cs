@@ -26,7 +26,7 @@ namespace Brarovo.Data
 
         private bool isPersonalDataProcessingConsentRequired;
 
-        private object iconImage;
+        private SavedImageInfo iconImage;
 
         private DocumentSettings documentSettings;
 
@@ -102,7 +102,7 @@ namespace Brarovo.Data
             set { documentSettings = value; }
         }
 
-        public object IconImage
+        public SavedImageInfo IconImage
         {
             get { return iconImage; }
             set { iconImage = value; }

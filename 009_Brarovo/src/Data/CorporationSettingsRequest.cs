@@ -9,25 +9,25 @@ namespace Brarovo.Data
     {
         private VatAccounting vatAccounting;
 
-        private List<Store> stores;
+        private List<StoreInfo> stores;
 
-        private object salarySettings;
+        private ByValue<SalarySettings> salarySettings;
 
         private List<ByValue<ReplicationConfig>> replicationsConfigs;
 
-        private object periodCloseTasksToSchedule;
+        private List<DepartmentPeriodCloseTask> periodCloseTasksToSchedule;
 
-        private object periodCloseTasksToRemove;
+        private List<Guid> periodCloseTasksToRemove;
 
-        private NotificationConfiguration notificationConfiguration;
+        private ByValue<NotificationConfiguration> notificationConfiguration;
 
-        private object jurPersonsImageChanges;
+        private Dictionary<Guid, Dictionary<OfficialEmployeeRole, ImageChangeRequest>> jurPersonsImageChanges;
 
         private bool incomingInvoiceIsInvoiceRequired;
 
-        private object entities;
+        private List<ByValue<CorporatedEntity>> entities;
 
-        private DocumentNumberingSettings documentNumberingSettings;
+        private List<ByValue<DocumentNumberingSettings>> documentNumberingSettings;
 
         private DocumentNumberingAutoincrementValues[] documentNumberingAutoincrementValues;
 
@@ -37,11 +37,11 @@ namespace Brarovo.Data
 
         private DistributionAlgorithmType defaultDistributionAlgorithm;
 
-        private object corporationIcon;
+        private ImageChangeRequest corporationIcon;
 
-        private object corporationBackgroundImage;
+        private ImageChangeRequest corporationBackgroundImage;
 
-        private List<CookingPlaceType> cookingPlaceTypes;
+        private List<ByValue<CookingPlaceType>> cookingPlaceTypes;
 
         private Dictionary<Guid, Dictionary<CookingPlaceType, Guid>> cookingMap;
 
@@ -51,8 +51,19 @@ namespace Brarovo.Data
         {
         }
 
-        public CorporationSettingsRequest(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8)
+        public CorporationSettingsRequest(ImageChangeRequest corporationIcon, ImageChangeRequest corporationBackgroundImage,
+            ByValue<NotificationConfiguration> notificationConfiguration, ByValue<SalarySettings> salarySettings, bool? incomingInvoiceIsInvoiceRequired,
+            Account defaultInvoiceAccountTo, Account defaultInvoiceRevenueAccount, DistributionAlgorithmType defaultDistributionAlgorithm, VatAccounting vatAccounting)
         {
+            this.corporationIcon = corporationIcon;
+            this.corporationBackgroundImage = corporationBackgroundImage;
+            this.notificationConfiguration = notificationConfiguration;
+            this.salarySettings = salarySettings;
+            this.incomingInvoiceIsInvoiceRequired = incomingInvoiceIsInvoiceRequired ?? false;
+            this.defaultInvoiceAccountTo = defaultInvoiceAccountTo;
+            this.defaultInvoiceRevenueAccount = defaultInvoiceRevenueAccount;
+            this.defaultDistributionAlgorithm = defaultDistributionAlgorithm;
+            this.vatAccounting = vatAccounting;
         }
 
         public List<Guid> BudgetAccountsToDisableId
@@ -67,19 +78,19 @@ namespace Brarovo.Data
             set { cookingMap = value; }
         }
 
-        public List<CookingPlaceType> CookingPlaceTypes
+        public List<ByValue<CookingPlaceType>> CookingPlaceTypes
         {
             get { return cookingPlaceTypes; }
             set { cookingPlaceTypes = value; }
         }
 
-        public object CorporationBackgroundImage
+        public ImageChangeRequest CorporationBackgroundImage
         {
             get { return corporationBackgroundImage; }
             set { corporationBackgroundImage = value; }
         }
 
-        public object CorporationIcon
+        public ImageChangeRequest CorporationIcon
         {
             get { return corporationIcon; }
             set { corporationIcon = value; }
@@ -109,13 +120,13 @@ namespace Brarovo.Data
             set { documentNumberingAutoincrementValues = value; }
         }
 
-        public DocumentNumberingSettings DocumentNumberingSettings
+        public List<ByValue<DocumentNumberingSettings>> DocumentNumberingSettings
         {
             get { return documentNumberingSettings; }
             set { documentNumberingSettings = value; }
         }
 
-        public object Entities
+        public List<ByValue<CorporatedEntity>> Entities
         {
             get { return entities; }
             set { entities = value; }
@@ -127,25 +138,25 @@ namespace Brarovo.Data
             set { incomingInvoiceIsInvoiceRequired = value; }
         }
 
-        public object JurPersonsImageChanges
+        public Dictionary<Guid, Dictionary<OfficialEmployeeRole, ImageChangeRequest>> JurPersonsImageChanges
         {
             get { return jurPersonsImageChanges; }
             set { jurPersonsImageChanges = value; }
         }
 
-        public NotificationConfiguration NotificationConfiguration
+        public ByValue<NotificationConfiguration> NotificationConfiguration
         {
             get { return notificationConfiguration; }
             set { notificationConfiguration = value; }
         }
 
-        public object PeriodCloseTasksToRemove
+        public List<Guid> PeriodCloseTasksToRemove
         {
             get { return periodCloseTasksToRemove; }
             set { periodCloseTasksToRemove = value; }
         }
 
-        public object PeriodCloseTasksToSchedule
+        public List<DepartmentPeriodCloseTask> PeriodCloseTasksToSchedule
         {
             get { return periodCloseTasksToSchedule; }
             set { periodCloseTasksToSchedule = value; }
@@ -157,13 +168,13 @@ namespace Brarovo.Data
             set { replicationsConfigs = value; }
         }
 
-        public object SalarySettings
+        public ByValue<SalarySettings> SalarySettings
         {
             get { return salarySettings; }
             set { salarySettings = value; }
         }
 
-        public List<Store> Stores
+        public List<StoreInfo> Stores
         {
             get { return stores; }
             set { stores = value; }

@@ -10,14 +10,22 @@ namespace Brarovo.Data
         private static readonly Dictionary<Tuple<DateTime?, DepartmentEntity, Conception>, long> Ids =
             new Dictionary<Tuple<DateTime?, DepartmentEntity, Conception>, long>();
 
-        private readonly long id;
+        private long id;
 
         public DateDepartmentConceptionStructure(DateTime? date, DepartmentEntity department, Conception conception)
         {
             Date = date;
             Department = department;
             Conception = conception;
-            var key = Tuple.Create(date, department, conception);
+            ClearId();
+        }
+
+        /// <summary>
+        /// Drops the id the structure had and takes the one of its present parts (after Date was changed).
+        /// </summary>
+        public void ClearId()
+        {
+            var key = Tuple.Create(Date, Department, Conception);
             lock (Ids)
             {
                 if (!Ids.TryGetValue(key, out id))
@@ -34,7 +42,7 @@ namespace Brarovo.Data
             get { return id; }
         }
 
-        public DateTime? Date { get; private set; }
+        public DateTime? Date { get; set; }
 
         public DepartmentEntity Department { get; private set; }
 

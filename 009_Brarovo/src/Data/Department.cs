@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private Dictionary<Role, DateInterval> timeCorrectionMap;
 
-        private object section;
+        private RestaurantSection section;
 
         private bool registered;
 
@@ -27,9 +27,27 @@ namespace Brarovo.Data
         {
         }
 
-        public Department(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11, object arg12, object arg13, object arg14, object arg15, object arg16, object arg17, object arg18, object arg19, object arg20)
+        public Department(Guid id, string description, string name, CorporatedEntity parent, string departmentId, string address,
+            string accountingReasonCode, string category1, string category2, string category3, string category4, string category5,
+            DistributionAlgorithmType defaultDistributionAlgorithm, VerificationActAccountsFilter verificationActAccountsFilter,
+            AccountingMethod accountingMethod, BusinessDateSettings businessDateSettings, OperationalDaySettings operationalDaySettings,
+            string version, CashSystem cashSystem, DateTime periodCloseDate, DateTime periodClosingDate)
+            : base(id, description, name, parent, departmentId, address, accountingReasonCode, category1, category2, category3, category4,
+                category5, defaultDistributionAlgorithm, verificationActAccountsFilter, accountingMethod, businessDateSettings, operationalDaySettings)
+        {
+            this.version = version;
+            CashSystem = cashSystem;
+            PeriodCloseDate = periodCloseDate;
+            PeriodClosingDate = periodClosingDate;
+        }
+
+        public Department(Department source)
+            : base(source)
         {
         }
+
+        /// <summary>The cash system the department's front works with.</summary>
+        public CashSystem CashSystem { get; set; }
 
         public bool ContainsKey(object arg0)
         {
@@ -52,7 +70,7 @@ namespace Brarovo.Data
         {
         }
 
-        public object Section
+        public RestaurantSection Section
         {
             get { return section; }
             set { section = value; }

@@ -68,6 +68,32 @@ namespace Brarovo.Data
         {
         }
 
+        public DepartmentEntity(Guid id, string description, string name, CorporatedEntity parent, string departmentId, string address,
+            string accountingReasonCode, string category1, string category2, string category3, string category4, string category5,
+            DistributionAlgorithmType defaultDistributionAlgorithm, VerificationActAccountsFilter verificationActAccountsFilter,
+            AccountingMethod accountingMethod, BusinessDateSettings businessDateSettings, OperationalDaySettings operationalDaySettings)
+            : base(id, description, name, parent)
+        {
+            this.departmentId = departmentId;
+            this.address = address;
+            this.accountingReasonCode = accountingReasonCode;
+            this.category1 = category1;
+            this.category2 = category2;
+            this.category3 = category3;
+            this.category4 = category4;
+            this.category5 = category5;
+            this.defaultDistributionAlgorithm = defaultDistributionAlgorithm;
+            this.verificationActAccountsFilter = verificationActAccountsFilter;
+            this.accountingMethod = accountingMethod;
+            this.businessDateSettings = businessDateSettings;
+            this.operationalDaySettings = operationalDaySettings;
+        }
+
+        protected DepartmentEntity(DepartmentEntity source)
+            : base(source)
+        {
+        }
+
         public AccountingMethod AccountingMethod
         {
             get { return accountingMethod; }

@@ -13,7 +13,11 @@ namespace Brarovo.Data
 
         private string terminalName;
 
-        private Guid terminalId;
+        private Guid? terminalId;
+
+        private Terminal terminal;
+
+        private bool isTerminalChanged;
 
         private bool notLicensedFsRarId;
 
@@ -25,25 +29,63 @@ namespace Brarovo.Data
 
         private bool duplicatedFsRarId;
 
-        private bool correctConnection;
+        private bool? correctConnection;
 
         private List<object> allowedTerminalsInList;
 
-        private object allowedTerminals;
+        private ICollection<Guid> allowedTerminals;
 
         public EgaisConnectionSettings()
         {
         }
 
-        public EgaisConnectionSettings(object arg0)
+        /// <summary>A copy to edit; the copy's terminal counts as unchanged.</summary>
+        public EgaisConnectionSettings(EgaisConnectionSettings source)
         {
+            url = source.url;
+            terminalName = source.terminalName;
+            terminalId = source.terminalId;
+            name = source.name;
+            fsRarId = source.fsRarId;
+            notLicensedFsRarId = source.notLicensedFsRarId;
+            allowedTerminals = source.allowedTerminals == null ? null : new List<Guid>(source.allowedTerminals);
         }
 
-        public EgaisConnectionSettings(object arg0, object arg1)
+        public EgaisConnectionSettings(string name, string fsRarId)
         {
+            this.name = name;
+            this.fsRarId = fsRarId;
         }
 
-        public object AllowedTerminals
+        /// <summary>
+        /// The cash register the connection belongs to; one the cache no longer holds stands under
+        /// its stored id and name. Setting it marks the register changed.
+        /// </summary>
+        public Terminal Terminal
+        {
+            get
+            {
+                if (terminal == null && terminalId != null)
+                    terminal = EntityManager.INSTANCE.Contains<Terminal>(terminalId.Value)
+                        ? EntityManager.INSTANCE.Get<Terminal>(terminalId.Value)
+                        : new Terminal(terminalId.Value) { Description = terminalName };
+                return terminal;
+            }
+            set
+            {
+                terminal = value;
+                terminalId = value?.Id;
+                terminalName = value?.Description;
+                isTerminalChanged = true;
+            }
+        }
+
+        public bool IsTerminalChanged
+        {
+            get { return isTerminalChanged; }
+        }
+
+        public ICollection<Guid> AllowedTerminals
         {
             get { return allowedTerminals; }
             set { allowedTerminals = value; }
@@ -55,7 +97,7 @@ namespace Brarovo.Data
             set { allowedTerminalsInList = value; }
         }
 
-        public bool CorrectConnection
+        public bool? CorrectConnection
         {
             get { return correctConnection; }
             set { correctConnection = value; }
@@ -91,7 +133,7 @@ namespace Brarovo.Data
             set { notLicensedFsRarId = value; }
         }
 
-        public Guid TerminalId
+        public Guid? TerminalId
         {
             get { return terminalId; }
             set { terminalId = value; }

@@ -11,15 +11,15 @@ namespace Brarovo.Data
 
         private bool unsealMarkedWriteoffFromStore;
 
-        private DateTime stopUpdatingTime;
+        private TimeSpan? stopUpdatingTime;
 
-        private object rmsManagedConnection;
+        private bool rmsManagedConnection;
 
         private int pendingDocumentsSendIntervalMinutes;
 
         private int markKeepDays;
 
-        private List<EgaisConnectionSettings> connections;
+        private List<EgaisConnectionSettings> connections = new List<EgaisConnectionSettings>();
 
         private bool autoSendToday;
 
@@ -29,8 +29,9 @@ namespace Brarovo.Data
         {
         }
 
-        public EgaisConnectionsSettings(object arg0)
+        public EgaisConnectionsSettings(int markKeepDays)
         {
+            this.markKeepDays = markKeepDays;
         }
 
         public bool AutoSend
@@ -63,13 +64,13 @@ namespace Brarovo.Data
             set { pendingDocumentsSendIntervalMinutes = value; }
         }
 
-        public object RmsManagedConnection
+        public bool RmsManagedConnection
         {
             get { return rmsManagedConnection; }
             set { rmsManagedConnection = value; }
         }
 
-        public DateTime StopUpdatingTime
+        public TimeSpan? StopUpdatingTime
         {
             get { return stopUpdatingTime; }
             set { stopUpdatingTime = value; }

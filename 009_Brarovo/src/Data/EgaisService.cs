@@ -31,7 +31,7 @@ namespace Brarovo.Data
 			return forceRefreshUtmDataCaller.CreateCall<object>(new object[] { departmentId, fsRarId });
 		}
 
-		public IServiceMethodCall<object> CheckUtmConnection(string fsRarId, string url, Guid terminalId, string terminalName)
+		public IServiceMethodCall<object> CheckUtmConnection(string fsRarId, string url, Guid? terminalId, string terminalName)
 		{
 			return checkUtmConnectionCaller.CreateCall<object>(new object[] { fsRarId, url, terminalId, terminalName });
 		}

@@ -12,6 +12,6 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> ForceRefreshUtmData(object departmentId, object fsRarId);
 
-		IServiceMethodCall<object> CheckUtmConnection(string fsRarId, string url, Guid terminalId, string terminalName);
+		IServiceMethodCall<object> CheckUtmConnection(string fsRarId, string url, Guid? terminalId, string terminalName);
 	}
 }

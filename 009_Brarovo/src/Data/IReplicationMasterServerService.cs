@@ -1,4 +1,5 @@
 using System;
+using Brarovo.Framework.Data;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
@@ -10,15 +11,15 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IReplicationMasterServerService
 	{
-		IServiceMethodCall<object> AddReplicationConfig(object replicationConfig);
+		IServiceMethodCall<ReplicationMasterServerResult> AddReplicationConfig(ByValue<ReplicationConfig> replicationConfig);
 
-		IServiceMethodCall<object> UpdateReplicationConfig(object replicationConfig);
+		IServiceMethodCall<ReplicationMasterServerResult> UpdateReplicationConfig(ByValue<ReplicationConfig> replicationConfig);
 
 		IServiceMethodCall<bool> RemoveReplicationConfig(Guid replicationConfigId);
 
 		IServiceMethodCall<bool> RestoreReplicationConfig(Guid replicationConfigId);
 
-		IServiceMethodCall<object> ForcedUnregistedDepartment(DepartmentEntity departmentEntity);
+		IServiceMethodCall<SlaveRegistrationStatus> ForcedUnregistedDepartment(DepartmentEntity departmentEntity);
 
 		IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(Department department);
 

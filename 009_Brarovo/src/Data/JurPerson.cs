@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private string technologistName;
 
-        private object swiftBic;
+        private string swiftBic;
 
         private string settlementAccount;
 
@@ -21,15 +21,15 @@ namespace Brarovo.Data
 
         private string phone;
 
-        private List<object> officialEmployees;
+        private Dictionary<OfficialEmployeeRole, OfficialEmployee> officialEmployees = new Dictionary<OfficialEmployeeRole, OfficialEmployee>();
 
         private string leaderName;
 
         private string inn;
 
-        private object iban;
+        private string iban;
 
-        private object gln;
+        private string gln;
 
         private string economicActivityClassificationCode;
 
@@ -69,8 +69,16 @@ namespace Brarovo.Data
         {
         }
 
-        public JurPerson(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9)
+        public JurPerson(Guid id, string description, string name, CorporatedEntity parent, string inn, string accountingReasonCode,
+            string address, string phone, string settlementAccount, string bik)
+            : base(id, description, name, parent)
         {
+            this.inn = inn;
+            this.accountingReasonCode = accountingReasonCode;
+            this.address = address;
+            this.phone = phone;
+            this.settlementAccount = settlementAccount;
+            this.bik = bik;
         }
 
         public string AccountantName
@@ -157,18 +165,24 @@ namespace Brarovo.Data
             set { economicActivityClassificationCode = value; }
         }
 
-        public object GetOfficialEmployee(object arg0)
+        /// <summary>
+        /// The employee holding the role; an empty one is added for a role nobody holds yet.
+        /// </summary>
+        public OfficialEmployee GetOfficialEmployee(OfficialEmployeeRole role)
         {
-            return default(object);
+            OfficialEmployee employee;
+            if (!officialEmployees.TryGetValue(role, out employee))
+                officialEmployees[role] = employee = new OfficialEmployee();
+            return employee;
         }
 
-        public object Gln
+        public string Gln
         {
             get { return gln; }
             set { gln = value; }
         }
 
-        public object Iban
+        public string Iban
         {
             get { return iban; }
             set { iban = value; }
@@ -186,7 +200,7 @@ namespace Brarovo.Data
             set { leaderName = value; }
         }
 
-        public List<object> OfficialEmployees
+        public Dictionary<OfficialEmployeeRole, OfficialEmployee> OfficialEmployees
         {
             get { return officialEmployees; }
             set { officialEmployees = value; }
@@ -216,7 +230,7 @@ namespace Brarovo.Data
             set { settlementAccount = value; }
         }
 
-        public object SwiftBic
+        public string SwiftBic
         {
             get { return swiftBic; }
             set { swiftBic = value; }

@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private bool signatureChanged;
 
-        private object signatureBytes;
+        private byte[] signatureBytes;
 
         private System.Drawing.Image signature;
 
@@ -33,7 +33,7 @@ namespace Brarovo.Data
             set { signature = value; }
         }
 
-        public object SignatureBytes
+        public byte[] SignatureBytes
         {
             get { return signatureBytes; }
             set { signatureBytes = value; }
@@ -51,9 +51,14 @@ namespace Brarovo.Data
             set { signatureImage = value; }
         }
 
-        public object WithSignature()
+        /// <summary>
+        /// The employee with Signature read from SignatureBytes where only the bytes are held.
+        /// </summary>
+        public OfficialEmployee WithSignature()
         {
-            return default(object);
+            if (signature == null && signatureBytes != null)
+                signature = System.Drawing.Image.FromStream(new System.IO.MemoryStream(signatureBytes));
+            return this;
         }
     }
 }

@@ -10,7 +10,6 @@ namespace Brarovo.Data
         ACCOUNTANT,
         LEADER,
         TECHNOLOGIST,
-        WORKS_MANAGER,
-        Name
+        WORKS_MANAGER
     }
 }

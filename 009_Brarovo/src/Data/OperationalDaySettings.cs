@@ -9,9 +9,12 @@ namespace Brarovo.Data
     {
         private DayTime dayCloseTime;
 
-        public static object CreateDefault()
+        /// <summary>
+        /// The day runs from midnight to midnight.
+        /// </summary>
+        public static OperationalDaySettings CreateDefault()
         {
-            return default(object);
+            return new OperationalDaySettings { dayCloseTime = new DayTime(0) };
         }
 
 

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [RootEntity, DataClass("ReplicationConfig")]
     public class ReplicationConfig : PersistedEntity
     {
-        private object replicationSchedule;
+        private ReplicationSchedule replicationSchedule;
 
         private ReplicationMode replicationMode;
 
@@ -15,10 +15,10 @@ namespace Brarovo.Data
 
         private string name;
 
-        private object departmentSpecific;
+        private List<ReplicationConfigDepartmentSpecific> departmentSpecific = new List<ReplicationConfigDepartmentSpecific>();
 
         // Защищенный конструктор только для ORM.
-        protected ReplicationConfig()
+        public ReplicationConfig()
         {
         }
 
@@ -31,7 +31,7 @@ namespace Brarovo.Data
         {
         }
 
-        public object DepartmentSpecific
+        public List<ReplicationConfigDepartmentSpecific> DepartmentSpecific
         {
             get { return departmentSpecific; }
             set { departmentSpecific = value; }
@@ -55,7 +55,7 @@ namespace Brarovo.Data
             set { replicationMode = value; }
         }
 
-        public object ReplicationSchedule
+        public ReplicationSchedule ReplicationSchedule
         {
             get { return replicationSchedule; }
             set { replicationSchedule = value; }

@@ -1,4 +1,5 @@
 using System;
+using Brarovo.Framework.Data;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
@@ -47,14 +48,14 @@ namespace Brarovo.Data
 			updateAllowReplicationSchedulesCaller.AddArg("newState", typeof(bool));
 		}
 
-		public IServiceMethodCall<object> AddReplicationConfig(object replicationConfig)
+		public IServiceMethodCall<ReplicationMasterServerResult> AddReplicationConfig(ByValue<ReplicationConfig> replicationConfig)
 		{
-			return addReplicationConfigCaller.CreateCall<object>(new object[] { replicationConfig });
+			return addReplicationConfigCaller.CreateCall<ReplicationMasterServerResult>(new object[] { replicationConfig });
 		}
 
-		public IServiceMethodCall<object> UpdateReplicationConfig(object replicationConfig)
+		public IServiceMethodCall<ReplicationMasterServerResult> UpdateReplicationConfig(ByValue<ReplicationConfig> replicationConfig)
 		{
-			return updateReplicationConfigCaller.CreateCall<object>(new object[] { replicationConfig });
+			return updateReplicationConfigCaller.CreateCall<ReplicationMasterServerResult>(new object[] { replicationConfig });
 		}
 
 		public IServiceMethodCall<bool> RemoveReplicationConfig(Guid replicationConfigId)
@@ -67,9 +68,9 @@ namespace Brarovo.Data
 			return restoreReplicationConfigCaller.CreateCall<bool>(new object[] { replicationConfigId });
 		}
 
-		public IServiceMethodCall<object> ForcedUnregistedDepartment(DepartmentEntity departmentEntity)
+		public IServiceMethodCall<SlaveRegistrationStatus> ForcedUnregistedDepartment(DepartmentEntity departmentEntity)
 		{
-			return forcedUnregistedDepartmentCaller.CreateCall<object>(new object[] { departmentEntity });
+			return forcedUnregistedDepartmentCaller.CreateCall<SlaveRegistrationStatus>(new object[] { departmentEntity });
 		}
 
 		public IServiceMethodCall<List<ReplicationEvent>> GetReplicationLog(Department department)

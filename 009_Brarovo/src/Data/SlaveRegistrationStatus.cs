@@ -19,6 +19,9 @@ namespace Brarovo.Data
         CANT_DISCONNECT,
         Ok,
         ServerNotAvailable,
-        Error
+        Error,
+        SUCCESS,
+        NOT_FOUND,
+        ERROR
     }
 }

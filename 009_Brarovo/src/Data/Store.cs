@@ -32,9 +32,22 @@ namespace Brarovo.Data
         {
         }
 
-        public Store(object arg0, object arg1, object arg2, object arg3, object arg4)
+        public Store(Guid id, LocalizableValue name, AccountType accountType, string description, CorporatedEntity parent)
+            : base(id)
+        {
+            Name = name;
+            AccountType = accountType;
+            CEDescription = description;
+            Parent = parent;
+        }
+
+        public Store(Store source)
+            : base(source)
         {
         }
+
+        /// <summary>The account kind the store keeps its goods on.</summary>
+        public AccountType AccountType { get; set; }
 
         /// <summary>The supplier that stands for this store in internal transfers.</summary>
         public User RepresentativeSupplier { get; set; }

@@ -4,7 +4,7 @@ namespace DevExpress.XtraEditors
     public class CheckedComboBoxEdit : DevExpress.XtraEditors.PopupContainerEdit
     {
         public event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawListBoxItem;
-        public void SetEditValue(string empty) { }
+        public void SetEditValue(object value) { EditValue = value; }
         public void RefreshEditValue() { }
         public void CheckAll() { }
         public void ShowPopup() { }

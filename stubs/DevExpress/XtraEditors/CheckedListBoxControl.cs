@@ -4,6 +4,18 @@ namespace DevExpress.XtraEditors
     public class CheckedListBoxControl : System.Windows.Forms.CheckedListBox, System.ComponentModel.ISupportInitialize
     {
         public new virtual object DataSource { get => base.DataSource; set => base.DataSource = value; }
+        /// <summary>The items; each reads back as a CheckedListBoxItem whose Value is the added object.</summary>
+        public new global::DevExpress.XtraEditors.CheckedListBoxControl.ItemCollection Items => (global::DevExpress.XtraEditors.CheckedListBoxControl.ItemCollection)base.Items;
+        protected override global::System.Windows.Forms.ListBox.ObjectCollection CreateItemCollection() { return new global::DevExpress.XtraEditors.CheckedListBoxControl.ItemCollection(this); }
+        public class ItemCollection : global::System.Windows.Forms.CheckedListBox.ObjectCollection
+        {
+            public ItemCollection(global::System.Windows.Forms.CheckedListBox owner) : base(owner) { }
+            public new global::DevExpress.XtraEditors.Controls.CheckedListBoxItem this[int index]
+            {
+                get { var item = base[index]; return item as global::DevExpress.XtraEditors.Controls.CheckedListBoxItem ?? new global::DevExpress.XtraEditors.Controls.CheckedListBoxItem { Value = item }; }
+                set { base[index] = value; }
+            }
+        }
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public void CheckAll() { for (var i = 0; i < Items.Count; i++) SetItemChecked(i, true); }

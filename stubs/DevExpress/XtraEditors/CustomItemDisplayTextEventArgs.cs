@@ -4,5 +4,6 @@ namespace DevExpress.XtraEditors
     public class CustomItemDisplayTextEventArgs : System.EventArgs
     {
         public object Value { get; set; }
+        public string DisplayText { get; set; }
     }
 }

@@ -76,6 +76,7 @@ namespace DevExpress.XtraGrid
                 if (mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view)
                     view.FocusedRowHandle = view.RowCount > 0 ? 0 : InvalidRowHandle;
                 ShowRows();
+                mainView?.RaiseDataSourceChanged();
             }
         }
 

@@ -6,6 +6,19 @@ namespace DevExpress.XtraTab
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public object Images { get; set; }
+        private global::DevExpress.XtraTab.XtraTabControl.PageCollection pages;
+        /// <summary>The pages; Add(text) makes a tab page and returns it.</summary>
+        public new global::DevExpress.XtraTab.XtraTabControl.PageCollection TabPages => pages ?? (pages = new global::DevExpress.XtraTab.XtraTabControl.PageCollection(this));
+        public class PageCollection : System.Windows.Forms.TabControl.TabPageCollection
+        {
+            public PageCollection(System.Windows.Forms.TabControl owner) : base(owner) { }
+            public new global::DevExpress.XtraTab.XtraTabPage Add(string text)
+            {
+                var page = new global::DevExpress.XtraTab.XtraTabPage { Text = text };
+                base.Add(page);
+                return page;
+            }
+        }
         private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
         public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel()); set => lookAndFeelValue = value; }
         public event global::DevExpress.XtraTab.TabPageChangingEventHandler SelectedPageChanging;

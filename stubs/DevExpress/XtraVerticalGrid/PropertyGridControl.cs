@@ -11,6 +11,6 @@ namespace DevExpress.XtraVerticalGrid
         public global::DevExpress.XtraVerticalGrid.VGridControlRows Rows { get => rowsValue ?? (rowsValue = new global::DevExpress.XtraVerticalGrid.VGridControlRows()); set => rowsValue = value; }
         public event global::DevExpress.XtraVerticalGrid.Events.CellValueChangedEventHandler CellValueChanged;
         public event global::DevExpress.XtraVerticalGrid.Events.CellValueChangedEventHandler CellValueChanging;
-        public global::DevExpress.XtraVerticalGrid.VGridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
+        public global::DevExpress.XtraVerticalGrid.VGridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return new global::DevExpress.XtraVerticalGrid.VGridHitInfo(); }
     }
 }

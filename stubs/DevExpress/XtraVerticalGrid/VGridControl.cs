@@ -23,6 +23,6 @@ namespace DevExpress.XtraVerticalGrid
         public void BeginUpdate() { }
         private global::DevExpress.XtraVerticalGrid.VGridControlRows rowsValue;
         public global::DevExpress.XtraVerticalGrid.VGridControlRows Rows { get => rowsValue ?? (rowsValue = new global::DevExpress.XtraVerticalGrid.VGridControlRows()); set => rowsValue = value; }
-        public global::DevExpress.XtraVerticalGrid.VGridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
+        public global::DevExpress.XtraVerticalGrid.VGridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return new global::DevExpress.XtraVerticalGrid.VGridHitInfo(); }
     }
 }

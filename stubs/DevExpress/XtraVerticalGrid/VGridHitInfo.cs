@@ -4,6 +4,6 @@ namespace DevExpress.XtraVerticalGrid
     public class VGridHitInfo
     {
         public object Row { get; set; }
-        public object HitInfoType { get; set; }
+        public global::DevExpress.XtraVerticalGrid.HitInfoTypeEnum HitInfoType { get; set; }
     }
 }

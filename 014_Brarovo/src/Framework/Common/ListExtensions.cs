@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Brarovo.Framework.Common
 {
@@ -32,6 +33,24 @@ namespace Brarovo.Framework.Common
             {
                 collection.Add(item);
             }
+        }
+
+        /// <summary>
+        /// Adds the given items to the collection, in order.
+        /// </summary>
+        public static void AddRange<T>(this ICollection<T> collection, params T[] items)
+        {
+            AddRange(collection, (IEnumerable<T>)items);
+        }
+
+        /// <summary>
+        /// Replaces the list's items with the given ones.
+        /// </summary>
+        public static void Set<T, TSource>(this List<T> list, IEnumerable<TSource> items) where TSource : T
+        {
+            var copy = items.Cast<T>().ToList();
+            list.Clear();
+            list.AddRange(copy);
         }
     
         /// <summary>

@@ -29,7 +29,7 @@ namespace Brarovo.Framework.Data
             set { name = value; }
         }
 
-        public string NameLocal
+        public override string NameLocal
         {
             get { return string.IsNullOrEmpty(nameLocal) ? name : nameLocal; }
             set { nameLocal = value; }

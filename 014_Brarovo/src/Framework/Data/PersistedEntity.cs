@@ -39,6 +39,23 @@ namespace Brarovo.Framework.Data
         }
 
         /// <summary>
+        /// True once the server holds the entity, i.e. the entity cache knows its id.
+        /// </summary>
+        public bool IsSavedEntity
+        {
+            get { return EntityManager.INSTANCE.Contains(Id); }
+        }
+
+        /// <summary>
+        /// The name shown to users; entities without a name have none.
+        /// </summary>
+        public virtual string NameLocal
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
         /// A shallow copy to edit without touching the cached instance; it has the same id.
         /// </summary>
         public virtual PersistedEntity CreateCopy()

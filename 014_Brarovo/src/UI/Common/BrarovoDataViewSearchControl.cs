@@ -54,6 +54,11 @@ namespace Brarovo.UI.Common
         }
 
         /// <summary>
+        /// Whether the last search found a row.
+        /// </summary>
+        public bool HasSearchResult { get; set; }
+
+        /// <summary>
         /// Поиск по названию
         /// </summary>
         /// <param name="searchString">Искомая строка</param>
@@ -64,6 +69,7 @@ namespace Brarovo.UI.Common
             {
                 var isFind = brarovoDataView.SearchByName(searchString, direction);
                 SetTextColor(isFind);
+                HasSearchResult = isFind;
             }
         }
 

@@ -87,6 +87,23 @@ namespace Brarovo.UI.Common
             OnChange();
         }
 
+        private System.Drawing.Image imageOfBytes;
+        private byte[] imageBytes;
+
+        /// <summary>
+        /// The bytes the shown picture was read from (set after Image); null once another picture
+        /// is chosen or the picture is deleted.
+        /// </summary>
+        public byte[] ImageBytes
+        {
+            get { return ReferenceEquals(imageOfBytes, Image) ? imageBytes : null; }
+            set
+            {
+                imageBytes = value;
+                imageOfBytes = Image;
+            }
+        }
+
         #region IChangeable member
 
         public event EventHandler Changed;

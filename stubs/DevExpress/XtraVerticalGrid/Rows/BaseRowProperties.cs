@@ -4,5 +4,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
     public class BaseRowProperties
     {
         public bool ReadOnly { get; set; }
+        public string Caption { get; set; }
     }
 }

@@ -3,8 +3,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
 {
     public class CategoryRow : global::DevExpress.XtraVerticalGrid.Rows.BaseRow
     {
-        public object ChildRows { get; set; }
-        public object Properties { get; set; }
         public bool Expanded { get; set; }
     }
 }

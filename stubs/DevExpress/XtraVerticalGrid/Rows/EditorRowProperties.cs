@@ -8,5 +8,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public string FieldName { get; set; }
         public string Caption { get; set; }
         public bool ReadOnly { get; set; }
+        public global::DevExpress.Utils.FormatInfo Format { get; } = new global::DevExpress.Utils.FormatInfo();
     }
 }

@@ -141,7 +141,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryConfirmation
                 var isChecked = i == changedIndex ? changedChecked : listForbiddenCategories.GetItemChecked(i);
                 if (isChecked)
                 {
-                    result.Add((ProductCategory)listForbiddenCategories.Items[i]);
+                    result.Add((ProductCategory)listForbiddenCategories.Items[i].Value);
                 }
             }
             return result;

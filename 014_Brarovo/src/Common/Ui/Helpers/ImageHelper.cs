@@ -11,18 +11,19 @@ namespace Brarovo.Common.Ui.Helpers
     public static class ImageHelper
     {
         /// <summary>
-        /// The image of the base64 text; null for an empty text.
+        /// The image of the base64 text with its bytes; both null for an empty text.
         /// </summary>
-        public static Image FromBase64String(string base64)
+        public static ImageWithRawData FromBase64String(string base64)
         {
             if (string.IsNullOrEmpty(base64))
             {
-                return null;
+                return new ImageWithRawData(null, null);
             }
 
-            using (var stream = new MemoryStream(Convert.FromBase64String(base64)))
+            var bytes = Convert.FromBase64String(base64);
+            using (var stream = new MemoryStream(bytes))
             {
-                return new Bitmap(Image.FromStream(stream));
+                return new ImageWithRawData(new Bitmap(Image.FromStream(stream)), bytes);
             }
         }
 

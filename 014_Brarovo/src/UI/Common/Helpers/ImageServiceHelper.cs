@@ -81,17 +81,17 @@ namespace Brarovo.UI.Common.Helpers
 
     }
 
-		public static Image LoadImageFromServer(Guid? id)
+		public static ImageWithRawData LoadImageFromServer(Guid? id)
 		{
 			return LoadImageFromServer(id, null);
 		}
 
-		public static Image LoadImageFromServer(Guid? id, Control parent)
+		public static ImageWithRawData LoadImageFromServer(Guid? id, Control parent)
 		{
-			// An empty or missing id returns null without a server call.
+			// An empty or missing id gives no picture without a server call.
 			if (!id.HasValue || id == Guid.Empty)
 			{
-				return null;
+				return new ImageWithRawData(null, null);
 			}
 
 			var dataCall = ServiceClientFactory.ImageService.LoadImageAsBase64(id);

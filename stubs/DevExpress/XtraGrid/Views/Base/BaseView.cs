@@ -6,6 +6,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SaveLayoutToStream(global::System.IO.MemoryStream ms) { }
         public void RestoreLayoutFromStream(global::System.IO.MemoryStream ms) { }
         public void HideEditor() { }
+        /// <summary>Raised when the grid gets another data source.</summary>
+        public event global::System.EventHandler DataSourceChanged;
+        internal void RaiseDataSourceChanged() { DataSourceChanged?.Invoke(this, global::System.EventArgs.Empty); }
         public int RowCount { get; set; }
         public object CalcHitInfo(global::System.Drawing.Point location) { return default; }
         public void RefreshData() { }
