@@ -168,6 +168,25 @@ namespace Brarovo.Data
         /// <summary>
         /// The employee holding the role; an empty one is added for a role nobody holds yet.
         /// </summary>
+        /// <summary>
+        /// A copy whose official employees are copies too, so that editing them leaves this one alone.
+        /// </summary>
+        public override PersistedEntity CreateCopy()
+        {
+            var copy = (JurPerson)base.CreateCopy();
+            copy.officialEmployees = new Dictionary<OfficialEmployeeRole, OfficialEmployee>();
+            foreach (var pair in officialEmployees)
+                copy.officialEmployees[pair.Key] = new OfficialEmployee
+                {
+                    Name = pair.Value.Name,
+                    Signature = pair.Value.Signature,
+                    SignatureBytes = pair.Value.SignatureBytes,
+                    SignatureChanged = pair.Value.SignatureChanged,
+                    SignatureImage = pair.Value.SignatureImage
+                };
+            return copy;
+        }
+
         public OfficialEmployee GetOfficialEmployee(OfficialEmployeeRole role)
         {
             OfficialEmployee employee;
