@@ -20,7 +20,7 @@ namespace Brarovo.Configuration
 
         public AgentDevice Device { get; set; }
 
-        public PrinterDriver Driver { get; set; }
+        public AgentDriver Driver { get; set; }
 
         public int DeviceTypeIndex { get; set; }
 

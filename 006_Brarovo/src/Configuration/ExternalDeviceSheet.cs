@@ -20,6 +20,7 @@ using Brarovo.Framework.Data;
 using Brarovo.Framework.UI.Common;
 using Brarovo.Front.Localization;
 using Brarovo.UI.Common;
+using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 
 namespace Brarovo.Configuration

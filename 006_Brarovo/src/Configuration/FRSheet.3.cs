@@ -73,7 +73,7 @@ namespace Brarovo.Configuration
                 sheet.checkPrintOrderNumber.Visible = true;
                 // When Belarus fiscalization is enforced, the VAT option is locked to the value
                 // just loaded from the register.
-                sheet.checkNDS.Enabled = !IsFeatureAllowed(ENFORCE_BELARUS_FISCALIZATION);
+                sheet.checkNDS.Enabled = !ENFORCE_BELARUS_FISCALIZATION.IsFeatureAllowed();
                 sheet.CloseEncashmentSetup = cr.CloseEncashmentSetup;
             }
             /// <summary>

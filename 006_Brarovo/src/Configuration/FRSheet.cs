@@ -9,7 +9,7 @@ namespace Brarovo.Configuration {
     using Brarovo.Data;
     using Common.Properties;
     using Common.Ui;
-    using MenuManagement;
+    using Brarovo.UI.MenuManagement;
 
     using Brarovo.Configuration.Devices.DataSource;
     using Brarovo.Configuration.Properties;

@@ -4,6 +4,7 @@ using Brarovo.Common;
 using Brarovo.Data;
 using Brarovo.Framework.Attributes.DependencyInjection;
 using Brarovo.UI.Common;
+using Brarovo.UI.Common.Controls.Completion;
 
 namespace Brarovo.Configuration
 {

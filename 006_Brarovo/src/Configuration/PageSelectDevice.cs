@@ -4,6 +4,7 @@ using Brarovo.Data;
 using static Brarovo.UI.Common.Controls.WizardControl;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Brarovo.Configuration
 {

@@ -6,6 +6,7 @@ using Brarovo.Common.Extensions;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.UI.Common;
+using Brarovo.UI.Common.Controls.Completion;
 
 namespace Brarovo.Configuration {
   /// <summary>

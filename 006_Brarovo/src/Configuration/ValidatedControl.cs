@@ -44,7 +44,7 @@ namespace Brarovo.Configuration
 		/// reaches minLength and the condition holds.
 		/// </summary>
 		protected void ValidateText( string text, out string value, out bool valid,
-			int minLength, Callback okCallback, Predicate<string> condition = null )
+			int minLength = 1, Callback okCallback = null, Predicate<string> condition = null )
 		{
 			value = text;
 			valid = false;
@@ -61,7 +61,7 @@ namespace Brarovo.Configuration
 		}
 
 		protected void ValidateInt( int value, out int outValue, out bool valid,
-			int min, int max, Callback okCallback )
+			int min, int max, Callback okCallback = null )
 		{
 			// Out-of-range input yields 0, e.g. 15 with min 1 and max 10 gives 0 and valid false.
 			outValue = 0;

@@ -10,6 +10,7 @@ using Brarovo.Configuration.Properties;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
+using Brarovo.UI.Common.Helpers;
 // using Brarovo.Windows.Forms.Helper; -- names no namespace of the client
 
 namespace Brarovo.Configuration

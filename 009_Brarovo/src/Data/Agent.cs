@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private DateTime created;
 
-        private object addresses;
+        private List<string> addresses = new List<string>();
 
         // Защищенный конструктор только для ORM.
         protected Agent()
@@ -23,7 +23,7 @@ namespace Brarovo.Data
         {
         }
 
-        public object Addresses
+        public List<string> Addresses
         {
             get { return addresses; }
             set { addresses = value; }

@@ -23,11 +23,11 @@ namespace Brarovo.Data
 
         private bool fullCheque;
 
-        private PrinterDriver driver;
+        private AgentDriver driver;
 
         private int charCount;
 
-        private Guid agentId;
+        private Guid? agentId;
 
         // Защищенный конструктор только для ORM.
         protected AgentDevice()
@@ -39,7 +39,7 @@ namespace Brarovo.Data
         {
         }
 
-        public Guid AgentId
+        public Guid? AgentId
         {
             get { return agentId; }
             set { agentId = value; }
@@ -51,7 +51,7 @@ namespace Brarovo.Data
             set { charCount = value; }
         }
 
-        public PrinterDriver Driver
+        public AgentDriver Driver
         {
             get { return driver; }
             set { driver = value; }
@@ -78,6 +78,23 @@ namespace Brarovo.Data
         {
             get { return nameLocal; }
             set { nameLocal = value; }
+        }
+
+        /// <summary>
+        /// The device's name; setting it also sets <see cref="NameLocal"/>.
+        /// </summary>
+        public LocalizableValue Name
+        {
+            get { return new LocalizableValue(nameLocal); }
+            set { nameLocal = value?.Local; }
+        }
+
+        /// <summary>
+        /// Whether the device is served by an external program (its driver is an external one).
+        /// </summary>
+        public bool IsExternal()
+        {
+            return Driver is ExternalCashRegisterDriver || Driver is ExternalScaleDriver;
         }
 
         public string OfdProtocolVersion

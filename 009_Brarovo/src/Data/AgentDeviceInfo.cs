@@ -7,9 +7,9 @@ namespace Brarovo.Data
     [DataClass("AgentDeviceInfo")]
     public class AgentDeviceInfo
     {
-        private object status;
+        private string status;
 
-        private int stateCode;
+        private int? stateCode;
 
         private DeviceSettings settings;
 
@@ -43,16 +43,18 @@ namespace Brarovo.Data
             set { settings = value; }
         }
 
-        public int StateCode
+        public int? StateCode
         {
             get { return stateCode; }
             set { stateCode = value; }
         }
 
-        public object Status
+        public string Status
         {
             get { return status; }
             set { status = value; }
         }
+
+        public string State { get; set; }
     }
 }

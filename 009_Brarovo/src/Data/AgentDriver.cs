@@ -13,6 +13,16 @@ namespace Brarovo.Data
 
         private string description;
 
+        private bool uploadExternalDataInMainCash;
+
+        private MarkupEncodingType? markupEncodingType;
+
+        private AgentDriverType? driverType;
+
+        private int charCount;
+
+        private bool canPrintImage;
+
         public AgentDriver()
         {
         }
@@ -33,6 +43,67 @@ namespace Brarovo.Data
         {
             get { return name; }
             set { name = value; }
+        }
+
+        public bool CanPrintImage
+        {
+            get { return canPrintImage; }
+            set { canPrintImage = value; }
+        }
+
+        public int CharCount
+        {
+            get { return charCount; }
+            set { charCount = value; }
+        }
+
+        public AgentDriverType? DriverType
+        {
+            get { return driverType; }
+            set { driverType = value; }
+        }
+
+        public string GetDefaultCharsetCommand(object arg0)
+        {
+            return default(string);
+        }
+
+        public Brarovo.Framework.Common.Print.VirtualTape.Drivers.RawCommands.PrinterRawCommandOptions GetSupportedRawCommands()
+        {
+            return null;
+        }
+
+        public bool IsNullDriver()
+        {
+            return this is ChequePrinterNullDriver || this is PrinterNullDriver || this is ScaleNullDriver;
+        }
+
+        public bool IsPureVirtual()
+        {
+            // A virtual register prints through another register and drives no hardware itself.
+            return this is ChequePrinterStub;
+        }
+
+        public bool IsStartable()
+        {
+            return default(bool);
+        }
+
+        public bool IsVirtual()
+        {
+            return this is ChequePrinterStub || this is CashServerDriver;
+        }
+
+        public MarkupEncodingType? MarkupEncodingType
+        {
+            get { return markupEncodingType; }
+            set { markupEncodingType = value; }
+        }
+
+        public bool UploadExternalDataInMainCash
+        {
+            get { return uploadExternalDataInMainCash; }
+            set { uploadExternalDataInMainCash = value; }
         }
     }
 }

@@ -115,7 +115,7 @@ namespace Brarovo.Data
 			createTerminalForDeliveryCaller.AddArg("terminalDescription", typeof(string));
 		}
 
-		public IServiceMethodCall<AgentPostResult> ExecuteDeviceTask(Guid valueOrFakeDefault, object task)
+		public IServiceMethodCall<AgentPostResult> ExecuteDeviceTask(Guid? valueOrFakeDefault, object task)
 		{
 			return executeDeviceTaskCaller.CreateCall<AgentPostResult>(new object[] { valueOrFakeDefault, task });
 		}
@@ -135,14 +135,14 @@ namespace Brarovo.Data
 			return createAgentAndTerminalCaller.CreateCall<bool>(new object[] { newGuid, computerName, newGuid2, computerName2, computerName3 });
 		}
 
-		public IServiceMethodCall<object> GetAgentInfo(HashSet<Guid> agentIds)
+		public IServiceMethodCall<ICollection<AgentInfo>> GetAgentInfo(HashSet<Guid> agentIds)
 		{
-			return getAgentInfoCaller.CreateCall<object>(new object[] { agentIds });
+			return getAgentInfoCaller.CreateCall<ICollection<AgentInfo>>(new object[] { agentIds });
 		}
 
-		public Task<object> GetAgentInfo(HashSet<Guid> agentIds, object asyncState, TimeSpan? requestTimeout = null)
+		public Task<List<AgentInfo>> GetAgentInfo(HashSet<Guid> agentIds, object asyncState, TimeSpan? requestTimeout = null)
 		{
-			return getAgentInfoCaller.Call<object>(new object[] { agentIds }, asyncState, requestTimeout);
+			return getAgentInfoCaller.Call<List<AgentInfo>>(new object[] { agentIds }, asyncState, requestTimeout);
 		}
 
 		public Task<Dictionary<Guid, bool>> RemoveDevices(HashSet<Guid> guids, object asyncState, TimeSpan? requestTimeout = null)

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("ArtSoftFiscalRegisterDriverSettings")]
     public class ArtSoftFiscalRegisterDriverSettings : DeviceSettings
     {
-        private object protocolType;
+        private int protocolType;
 
         private int portNumber;
 
@@ -15,7 +15,7 @@ namespace Brarovo.Data
 
         private string hostAddress;
 
-        private object customerDisplaySettings;
+        private InternalCustomerDisplaySettings customerDisplaySettings;
 
         private ConnectionInterface connectionInterface;
 
@@ -37,7 +37,7 @@ namespace Brarovo.Data
             set { connectionInterface = value; }
         }
 
-        public object CustomerDisplaySettings
+        public InternalCustomerDisplaySettings CustomerDisplaySettings
         {
             get { return customerDisplaySettings; }
             set { customerDisplaySettings = value; }
@@ -48,9 +48,10 @@ namespace Brarovo.Data
             return default(object);
         }
 
-        public object GetModelNames()
+        /// <summary>The register models the driver speaks to, in protocol order (the index is the ProtocolType).</summary>
+        public List<string> GetModelNames()
         {
-            return default(object);
+            return new List<string>(ModelNames ?? new List<string>());
         }
 
         public string HostAddress
@@ -71,7 +72,7 @@ namespace Brarovo.Data
             set { portNumber = value; }
         }
 
-        public object ProtocolType
+        public int ProtocolType
         {
             get { return protocolType; }
             set { protocolType = value; }
@@ -91,5 +92,8 @@ namespace Brarovo.Data
         {
             return creator.Create(this, previousDeviceSettings);
         }
+
+        /// <summary>The register models the agent reports for the driver.</summary>
+        public List<string> ModelNames { get; set; } = new List<string>();
     }
 }

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("CashDrawerDevice")]
-    public class CashDrawerDevice : AgentDevice
+    public class CashDrawerDevice : AgentDevice, ICashDrawerCommonTask
     {
         // Защищенный конструктор только для ORM.
         protected CashDrawerDevice()

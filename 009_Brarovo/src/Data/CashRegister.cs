@@ -5,11 +5,11 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("CashRegister")]
-    public class CashRegister : AgentDevice, IPrinterDevice
+    public class CashRegister : AgentDevice, IPrinterDevice, ICashDrawerCommonTask
     {
-        private IEnumerable<FiscalRegisterTaxItem> taxItems;
+        private List<FiscalRegisterTaxItem> taxItems = new List<FiscalRegisterTaxItem>();
 
-        private TaxCategoryToTaxItemMapping taxCategoryToTaxItemMapping;
+        private List<TaxCategoryToTaxItemMapping> taxCategoryToTaxItemMapping = new List<TaxCategoryToTaxItemMapping>();
 
         private CashRegisterConnectingStatus status;
 
@@ -25,21 +25,21 @@ namespace Brarovo.Data
 
         private bool isHardware;
 
-        private IEnumerable<FiscalRegisterPaymentTypeInfo> fiscalRegisterPaymentTypeInfo;
+        private List<FiscalRegisterPaymentTypeInfo> fiscalRegisterPaymentTypeInfo = new List<FiscalRegisterPaymentTypeInfo>();
 
         private string externalDeviceDescription;
 
-        private object deliveryByCourierSettlementPlace;
+        private SettlementPlace deliveryByCourierSettlementPlace;
 
-        private object customerDisplaySettings;
+        private InternalCustomerDisplaySettings customerDisplaySettings;
 
-        private object commonSettlementPlace;
+        private SettlementPlace commonSettlementPlace;
 
         private object combinedPrinter;
 
-        private object closeEncashmentSetup;
+        private CashRegisterCloseEncashmentSetup closeEncashmentSetup;
 
-        private object checkCashDrawer;
+        private bool checkCashDrawer;
 
         private List<CashDrawerHolder> cashDrawers;
 
@@ -59,13 +59,13 @@ namespace Brarovo.Data
             set { cashDrawers = value; }
         }
 
-        public object CheckCashDrawer
+        public bool CheckCashDrawer
         {
             get { return checkCashDrawer; }
             set { checkCashDrawer = value; }
         }
 
-        public object CloseEncashmentSetup
+        public CashRegisterCloseEncashmentSetup CloseEncashmentSetup
         {
             get { return closeEncashmentSetup; }
             set { closeEncashmentSetup = value; }
@@ -77,19 +77,19 @@ namespace Brarovo.Data
             set { combinedPrinter = value; }
         }
 
-        public object CommonSettlementPlace
+        public SettlementPlace CommonSettlementPlace
         {
             get { return commonSettlementPlace; }
             set { commonSettlementPlace = value; }
         }
 
-        public object CustomerDisplaySettings
+        public InternalCustomerDisplaySettings CustomerDisplaySettings
         {
             get { return customerDisplaySettings; }
             set { customerDisplaySettings = value; }
         }
 
-        public object DeliveryByCourierSettlementPlace
+        public SettlementPlace DeliveryByCourierSettlementPlace
         {
             get { return deliveryByCourierSettlementPlace; }
             set { deliveryByCourierSettlementPlace = value; }
@@ -101,7 +101,7 @@ namespace Brarovo.Data
             set { externalDeviceDescription = value; }
         }
 
-        public IEnumerable<FiscalRegisterPaymentTypeInfo> FiscalRegisterPaymentTypeInfo
+        public List<FiscalRegisterPaymentTypeInfo> FiscalRegisterPaymentTypeInfo
         {
             get { return fiscalRegisterPaymentTypeInfo; }
             set { fiscalRegisterPaymentTypeInfo = value; }
@@ -149,13 +149,13 @@ namespace Brarovo.Data
             set { status = value; }
         }
 
-        public TaxCategoryToTaxItemMapping TaxCategoryToTaxItemMapping
+        public List<TaxCategoryToTaxItemMapping> TaxCategoryToTaxItemMapping
         {
             get { return taxCategoryToTaxItemMapping; }
             set { taxCategoryToTaxItemMapping = value; }
         }
 
-        public IEnumerable<FiscalRegisterTaxItem> TaxItems
+        public List<FiscalRegisterTaxItem> TaxItems
         {
             get { return taxItems; }
             set { taxItems = value; }

@@ -7,29 +7,28 @@ namespace Brarovo.Data
     [DataClass("CashRegisterDeviceType")]
     public class CashRegisterDeviceType : DeviceTypeBase
     {
-        private string prompt;
-
-        private List<object> driverSettings;
-
         public CashRegisterDeviceType()
         {
-        }
-
-        public List<object> DriverSettings
-        {
-            get { return driverSettings; }
-            set { driverSettings = value; }
-        }
-
-        public string Prompt
-        {
-            get { return prompt; }
-            set { prompt = value; }
         }
 
         public override void SubscribeEntityListener(IEntityListenerSubscriber subscriber)
         {
             subscriber.Subscribe(this);
+        }
+
+        protected override AgentDevice NewDevice(Guid id)
+        {
+            return new CashRegister(id);
+        }
+
+        public override void CreateDeviceList(Brarovo.Configuration.IDeviceListCreator creator)
+        {
+            creator.Create(this);
+        }
+
+        public override IEnumerable<AgentDevice> GetRegisteredDevices()
+        {
+            return EntityManager.INSTANCE.GetAll<CashRegister>();
         }
     }
 }

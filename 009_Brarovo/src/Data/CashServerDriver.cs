@@ -7,23 +7,24 @@ namespace Brarovo.Data
     [DataClass("CashServerDriver")]
     public class CashServerDriver : PrinterDriver
     {
-        private CashRegister printerDevice;
+        private IPrinterDevice printerDevice;
 
         private bool emulateFiscalReports;
 
         private bool emulateFiscalCheques;
 
-        private object emulateDayShift;
+        private bool emulateDayShift;
 
         public CashServerDriver()
         {
         }
 
-        public CashServerDriver(object arg0)
+        public CashServerDriver(IPrinterDevice printerDevice)
         {
+            this.printerDevice = printerDevice;
         }
 
-        public object EmulateDayShift
+        public bool EmulateDayShift
         {
             get { return emulateDayShift; }
             set { emulateDayShift = value; }
@@ -41,7 +42,7 @@ namespace Brarovo.Data
             set { emulateFiscalReports = value; }
         }
 
-        public CashRegister PrinterDevice
+        public IPrinterDevice PrinterDevice
         {
             get { return printerDevice; }
             set { printerDevice = value; }

@@ -7,7 +7,9 @@ namespace Brarovo.Data
     [DataClass("CheckwayProduct")]
     public class CheckwayProduct
     {
-        public static readonly CheckwayProduct VALUES = new CheckwayProduct("VALUES");
+        public static readonly CheckwayProduct CHECKWAY_PRINTER = new CheckwayProduct("CHECKWAY_PRINTER");
+
+        public static readonly CheckwayProduct[] VALUES = { CHECKWAY_PRINTER };
 
         private readonly string name;
 

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("ChequePrinterNullDriver")]
-    public class ChequePrinterNullDriver
+    public class ChequePrinterNullDriver : ChequePrinterDriver
     {
         public ChequePrinterNullDriver()
         {

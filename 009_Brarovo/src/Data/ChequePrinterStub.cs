@@ -7,19 +7,19 @@ namespace Brarovo.Data
     [DataClass("ChequePrinterStub")]
     public class ChequePrinterStub : PrinterDriver
     {
-        private CashRegister printerDevice;
+        private IPrinterDevice printerDevice;
 
-        private object emulateFiscalReports;
+        private bool emulateFiscalReports;
 
         private bool emulateFiscalCheques;
 
-        private object emulateDayShift;
+        private bool emulateDayShift;
 
         public ChequePrinterStub()
         {
         }
 
-        public object EmulateDayShift
+        public bool EmulateDayShift
         {
             get { return emulateDayShift; }
             set { emulateDayShift = value; }
@@ -31,13 +31,13 @@ namespace Brarovo.Data
             set { emulateFiscalCheques = value; }
         }
 
-        public object EmulateFiscalReports
+        public bool EmulateFiscalReports
         {
             get { return emulateFiscalReports; }
             set { emulateFiscalReports = value; }
         }
 
-        public CashRegister PrinterDevice
+        public IPrinterDevice PrinterDevice
         {
             get { return printerDevice; }
             set { printerDevice = value; }

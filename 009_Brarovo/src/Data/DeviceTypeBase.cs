@@ -23,12 +23,57 @@ namespace Brarovo.Data
             set { allowsVirtualDevices = value; }
         }
 
-        public object CreateDevice(object arg0, object arg1, object arg2, object arg3)
+        private string prompt;
+
+        private List<DriverSettingsInfo> driverSettings = new List<DriverSettingsInfo>();
+
+        /// <summary>
+        /// The text shown above the list of this type's drivers when a device is added.
+        /// </summary>
+        public string Prompt
         {
-            return default(object);
+            get { return prompt; }
+            set { prompt = value; }
         }
 
-        public void CreateDeviceList(object arg0)
+        /// <summary>
+        /// The drivers this type offers, each with its starting settings.
+        /// </summary>
+        public List<DriverSettingsInfo> DriverSettings
+        {
+            get { return driverSettings; }
+            set { driverSettings = value; }
+        }
+
+        /// <summary>
+        /// The driver of a device of this type that is declared but not connected.
+        /// </summary>
+        public DriverSettingsInfo NullDeviceDriverSettings { get; set; }
+
+        /// <summary>
+        /// A new device of this type on the given agent with the given driver and name.
+        /// </summary>
+        public AgentDevice CreateDevice(Guid id, Guid? agentId, AgentDriver driver, string name)
+        {
+            var device = NewDevice(id);
+            device.AgentId = agentId;
+            device.Driver = driver;
+            device.NameLocal = name;
+            return device;
+        }
+
+        /// <summary>
+        /// An empty device of this type's entity class.
+        /// </summary>
+        protected virtual AgentDevice NewDevice(Guid id)
+        {
+            return new AgentDevice(id);
+        }
+
+        /// <summary>
+        /// Lets the creator fill the list of this type's drivers (double dispatch on the type).
+        /// </summary>
+        public virtual void CreateDeviceList(Brarovo.Configuration.IDeviceListCreator creator)
         {
         }
 
@@ -38,9 +83,12 @@ namespace Brarovo.Data
             set { deviceTypeName = value; }
         }
 
-        public IEnumerable<AgentDevice> GetRegisteredDevices()
+        /// <summary>
+        /// The devices of this type known to the entity cache.
+        /// </summary>
+        public virtual IEnumerable<AgentDevice> GetRegisteredDevices()
         {
-            return default(IEnumerable<AgentDevice>);
+            return System.Linq.Enumerable.Empty<AgentDevice>();
         }
 
         public string JavaDevice

@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("EdelweissDriver")]
     public class EdelweissDriver : PrinterDriver
     {
-        private object edelweissDriverSettings;
+        private EdelweissDriverSettings edelweissDriverSettings;
 
         public EdelweissDriver()
         {
         }
 
-        public object EdelweissDriverSettings
+        public EdelweissDriverSettings EdelweissDriverSettings
         {
             get { return edelweissDriverSettings; }
             set { edelweissDriverSettings = value; }

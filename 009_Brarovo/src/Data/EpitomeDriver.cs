@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("EpitomeDriver")]
     public class EpitomeDriver : PrinterDriver
     {
-        private object epitomeDriverSettings;
+        private EpitomeDriverSettings epitomeDriverSettings;
 
         public EpitomeDriver()
         {
         }
 
-        public object EpitomeDriverSettings
+        public EpitomeDriverSettings EpitomeDriverSettings
         {
             get { return epitomeDriverSettings; }
             set { epitomeDriverSettings = value; }

@@ -32,5 +32,37 @@ namespace Brarovo.Data
         {
             return creator.Create(this, previousDeviceSettings);
         }
+
+        /// <summary>
+        /// Keeps this (default) list of settings and takes over the values already set in
+        /// <paramref name="existing"/> for settings of the same name and kind.
+        /// </summary>
+        public void MergeWithDefaultSettings(ExternalDeviceSettings existing)
+        {
+            if (existing?.Settings == null || Settings == null)
+            {
+                return;
+            }
+
+            foreach (var setting in Settings)
+            {
+                var old = existing.Settings.Find(item => item != null && item.Name == setting.Name && item.GetType() == setting.GetType());
+                switch (old)
+                {
+                    case ExternalDeviceBooleanSetting booleanSetting:
+                        ((ExternalDeviceBooleanSetting)setting).Value = booleanSetting.Value;
+                        break;
+                    case ExternalDeviceNumberSetting numberSetting:
+                        ((ExternalDeviceNumberSetting)setting).Value = numberSetting.Value;
+                        break;
+                    case ExternalDeviceStringSetting stringSetting:
+                        ((ExternalDeviceStringSetting)setting).Value = stringSetting.Value;
+                        break;
+                    case ExternalDeviceCustomEnumSetting enumSetting:
+                        ((ExternalDeviceCustomEnumSetting)setting).Values = enumSetting.Values;
+                        break;
+                }
+            }
+        }
     }
 }

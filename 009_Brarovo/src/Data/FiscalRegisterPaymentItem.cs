@@ -9,13 +9,13 @@ namespace Brarovo.Data
     {
         private string paymentName;
 
-        private Guid paymentId;
+        private string paymentId;
 
         public FiscalRegisterPaymentItem()
         {
         }
 
-        public Guid PaymentId
+        public string PaymentId
         {
             get { return paymentId; }
             set { paymentId = value; }

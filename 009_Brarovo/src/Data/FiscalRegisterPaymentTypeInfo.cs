@@ -26,5 +26,7 @@ namespace Brarovo.Data
             get { return registerName; }
             set { registerName = value; }
         }
+
+        public bool CanConfigureDescription { get; set; }
     }
 }

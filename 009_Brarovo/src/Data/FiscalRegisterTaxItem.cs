@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private string taxName;
 
-        private Guid taxId;
+        private string taxId;
 
         private bool isTaxable;
 
@@ -25,7 +25,7 @@ namespace Brarovo.Data
             set { isTaxable = value; }
         }
 
-        public Guid TaxId
+        public string TaxId
         {
             get { return taxId; }
             set { taxId = value; }

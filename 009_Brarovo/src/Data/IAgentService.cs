@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IAgentService
 	{
-		IServiceMethodCall<AgentPostResult> ExecuteDeviceTask(Guid valueOrFakeDefault, object task);
+		IServiceMethodCall<AgentPostResult> ExecuteDeviceTask(Guid? valueOrFakeDefault, object task);
 
 		IServiceMethodCall<AgentPostResult> SetupDevice(object agentDevice);
 
@@ -18,9 +18,9 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<bool> CreateAgentAndTerminal(Guid newGuid, string computerName, Guid newGuid2, string computerName2, string computerName3);
 
-		IServiceMethodCall<object> GetAgentInfo(HashSet<Guid> agentIds);
+		IServiceMethodCall<ICollection<AgentInfo>> GetAgentInfo(HashSet<Guid> agentIds);
 
-		Task<object> GetAgentInfo(HashSet<Guid> agentIds, object asyncState, TimeSpan? requestTimeout = null);
+		Task<List<AgentInfo>> GetAgentInfo(HashSet<Guid> agentIds, object asyncState, TimeSpan? requestTimeout = null);
 
 		Task<Dictionary<Guid, bool>> RemoveDevices(HashSet<Guid> guids, object asyncState, TimeSpan? requestTimeout = null);
 

@@ -5,17 +5,17 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("LuckyTicketDriver")]
-    public class LuckyTicketDriver
+    public class LuckyTicketDriver : PrinterDriver
     {
         private string serverName;
 
-        private bool performEnoughMeansValidation;
+        private bool? performEnoughMeansValidation;
 
         public LuckyTicketDriver()
         {
         }
 
-        public bool PerformEnoughMeansValidation
+        public bool? PerformEnoughMeansValidation
         {
             get { return performEnoughMeansValidation; }
             set { performEnoughMeansValidation = value; }

@@ -5,15 +5,15 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("OposDeviceList")]
-    public class OposDeviceList
+    public class OposDeviceList : AgentPostResult
     {
-        private List<object> oposDevices;
+        private List<string> oposDevices = new List<string>();
 
         public OposDeviceList()
         {
         }
 
-        public List<object> OposDevices
+        public List<string> OposDevices
         {
             get { return oposDevices; }
             set { oposDevices = value; }

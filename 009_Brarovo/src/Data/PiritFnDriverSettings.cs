@@ -17,7 +17,7 @@ namespace Brarovo.Data
 
         private int hostPort;
 
-        private object taxationSystem;
+        private TaxationSystem taxationSystem;
 
         private int font0Attribute;
 
@@ -57,7 +57,7 @@ namespace Brarovo.Data
             set { hostPort = value; }
         }
 
-        public object TaxationSystem
+        public TaxationSystem TaxationSystem
         {
             get { return taxationSystem; }
             set { taxationSystem = value; }

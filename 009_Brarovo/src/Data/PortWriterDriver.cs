@@ -5,18 +5,10 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("PortWriterDriver")]
-    public class PortWriterDriver
+    public class PortWriterDriver : ChequePrinterDriver
     {
-        private object markupEncodingType;
-
         public PortWriterDriver()
         {
-        }
-
-        public object MarkupEncodingType
-        {
-            get { return markupEncodingType; }
-            set { markupEncodingType = value; }
         }
     }
 }

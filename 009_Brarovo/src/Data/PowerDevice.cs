@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("PowerDevice")]
     public class PowerDevice : AgentDevice
     {
-        private object tableChannelMap;
+        private Dictionary<Table, int> tableChannelMap = new Dictionary<Table, int>();
 
         // Защищенный конструктор только для ORM.
         protected PowerDevice()
@@ -19,7 +19,7 @@ namespace Brarovo.Data
         {
         }
 
-        public object TableChannelMap
+        public Dictionary<Table, int> TableChannelMap
         {
             get { return tableChannelMap; }
             set { tableChannelMap = value; }

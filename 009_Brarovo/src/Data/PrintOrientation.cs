@@ -7,7 +7,10 @@ namespace Brarovo.Data
     [DataClass("PrintOrientation")]
     public class PrintOrientation
     {
-        public static readonly PrintOrientation VALUES = new PrintOrientation("VALUES");
+        public static readonly PrintOrientation PORTRAIT = new PrintOrientation("PORTRAIT");
+        public static readonly PrintOrientation LANDSCAPE = new PrintOrientation("LANDSCAPE");
+
+        public static readonly PrintOrientation[] VALUES = { PORTRAIT, LANDSCAPE };
 
         private readonly string name;
 

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("PrinterNullDriver")]
-    public class PrinterNullDriver
+    public class PrinterNullDriver : PrinterDriver
     {
         public PrinterNullDriver()
         {

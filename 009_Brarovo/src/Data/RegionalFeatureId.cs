@@ -10,6 +10,7 @@ namespace Brarovo.Data
         public static readonly RegionalFeatureId ALCOHOL_DECLARATION = new RegionalFeatureId("ALCOHOL_DECLARATION");
         public static readonly RegionalFeatureId CAN_FISCALIZE_AS_DISCOUNT = new RegionalFeatureId("CAN_FISCALIZE_AS_DISCOUNT");
         public static readonly RegionalFeatureId EGAIS = new RegionalFeatureId("EGAIS");
+        public static readonly RegionalFeatureId ENFORCE_BELARUS_FISCALIZATION = new RegionalFeatureId("ENFORCE_BELARUS_FISCALIZATION");
         public static readonly RegionalFeatureId ENFORCE_FRANCE_FISCALIZATION = new RegionalFeatureId("ENFORCE_FRANCE_FISCALIZATION");
         public static readonly RegionalFeatureId ENFORCE_FZ54_PAYMENT_METHOD = new RegionalFeatureId("ENFORCE_FZ54_PAYMENT_METHOD");
         public static readonly RegionalFeatureId ENFORCE_FZ54_PRODUCT_ITEM_CATEGORY = new RegionalFeatureId("ENFORCE_FZ54_PRODUCT_ITEM_CATEGORY");

@@ -15,5 +15,20 @@ namespace Brarovo.Data
         {
             subscriber.Subscribe(this);
         }
+
+        protected override AgentDevice NewDevice(Guid id)
+        {
+            return new ScaleDevice(id);
+        }
+
+        public override void CreateDeviceList(Brarovo.Configuration.IDeviceListCreator creator)
+        {
+            creator.Create(this);
+        }
+
+        public override IEnumerable<AgentDevice> GetRegisteredDevices()
+        {
+            return EntityManager.INSTANCE.GetAll<ScaleDevice>();
+        }
     }
 }

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("ScaleNullDriver")]
-    public class ScaleNullDriver
+    public class ScaleNullDriver : ScaleDeviceDriver
     {
         public ScaleNullDriver()
         {

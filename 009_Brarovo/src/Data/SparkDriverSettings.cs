@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("SparkDriverSettings")]
     public class SparkDriverSettings : DeviceSettings
     {
-        private object restaurantPrintOption;
+        private RestaurantPrintOption restaurantPrintOption;
 
         private string prepayRegisterId;
 
@@ -61,7 +61,7 @@ namespace Brarovo.Data
             set { prepayRegisterId = value; }
         }
 
-        public object RestaurantPrintOption
+        public RestaurantPrintOption RestaurantPrintOption
         {
             get { return restaurantPrintOption; }
             set { restaurantPrintOption = value; }

@@ -7,11 +7,11 @@ namespace Brarovo.Data
     [DataClass("Terminal")]
     public class Terminal : AgentDevice
     {
-        private object tapiLines;
+        private string tapiLines;
 
         private bool pbxEnabled;
 
-        private object notNullPbxAuthorizationSettings;
+        private PbxAuthorizationSettings notNullPbxAuthorizationSettings;
 
         private string launcherId;
 
@@ -96,9 +96,9 @@ namespace Brarovo.Data
             set { launcherId = value; }
         }
 
-        public object NotNullPbxAuthorizationSettings
+        public PbxAuthorizationSettings NotNullPbxAuthorizationSettings
         {
-            get { return notNullPbxAuthorizationSettings; }
+            get { return notNullPbxAuthorizationSettings ?? (notNullPbxAuthorizationSettings = new PbxAuthorizationSettings()); }
             set { notNullPbxAuthorizationSettings = value; }
         }
 
@@ -108,7 +108,7 @@ namespace Brarovo.Data
             set { pbxEnabled = value; }
         }
 
-        public object TapiLines
+        public string TapiLines
         {
             get { return tapiLines; }
             set { tapiLines = value; }

@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("TrposDriver")]
     public class TrposDriver : PrinterDriver
     {
-        private object cardSystemMapping;
+        private CardSystemMapping cardSystemMapping;
 
         public TrposDriver()
         {
         }
 
-        public object CardSystemMapping
+        public CardSystemMapping CardSystemMapping
         {
             get { return cardSystemMapping; }
             set { cardSystemMapping = value; }

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("VirtualPlastekSettings")]
-    public class VirtualPlastekSettings : DeviceSettings
+    public class VirtualPlastekSettings : PlastekSettings
     {
         private string plastekTerminalId;
 

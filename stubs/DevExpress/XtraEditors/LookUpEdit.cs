@@ -25,6 +25,20 @@ namespace DevExpress.XtraEditors
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
         protected virtual void ScrollEditValue(int delta) { }
+        /// <summary>Position of the edit value among the data source rows (-1 when absent); setting it picks that row as the edit value.</summary>
+        public int ItemIndex
+        {
+            get
+            {
+                var rows = Properties.DataSource is System.ComponentModel.IListSource source ? source.GetList() : Properties.DataSource as System.Collections.IList;
+                return rows == null ? -1 : rows.IndexOf(EditValue);
+            }
+            set
+            {
+                var rows = Properties.DataSource is System.ComponentModel.IListSource source ? source.GetList() : Properties.DataSource as System.Collections.IList;
+                EditValue = rows != null && value >= 0 && value < rows.Count ? rows[value] : null;
+            }
+        }
         protected virtual void OnPopupShown() { }
         private global::DevExpress.XtraEditors.Popup.PopupLookUpEditForm popupForm;
         /// <summary>The open drop-down list; null while the popup is closed.</summary>

@@ -21,6 +21,10 @@ namespace DevExpress.XtraTab
         public event DevExpress.XtraTab.TabPageChangedEventHandler SelectedPageChanged;
         private global::DevExpress.XtraTab.XtraTabPage shownPage;
 
+        private XtraTabPageCollection tabPagesValue;
+        /// <summary>The pages, read back as XtraTabPage (hides the Windows Forms collection).</summary>
+        public new XtraTabPageCollection TabPages => tabPagesValue ?? (tabPagesValue = new XtraTabPageCollection(base.TabPages));
+
         public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] as global::DevExpress.XtraTab.XtraTabPage : null; }
 
         public global::DevExpress.XtraTab.XtraTabPage SelectedTabPage

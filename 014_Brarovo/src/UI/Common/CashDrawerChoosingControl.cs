@@ -251,7 +251,7 @@ namespace Brarovo.UI.Common
 			// the first selected slot.
 			var lastRecord = cashDrawerDeviceRecords[selectedRows.Last() + 1];
 
-			foreach (var rowIndex in selectedRows.Reverse())
+			foreach (var rowIndex in Enumerable.Reverse(selectedRows))
 			{
 				cashDrawerDeviceRecords[rowIndex + 1] = cashDrawerDeviceRecords[rowIndex];
 			}

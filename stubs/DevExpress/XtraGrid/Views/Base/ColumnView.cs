@@ -69,6 +69,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowCount => Rows.Count;
 
         public int DataRowCount => Rows.Count;
+        /// <summary>Whether the focused row is the last row.</summary>
+        public bool IsLastRow => RowCount > 0 && FocusedRowHandle == RowCount - 1;
 
         public int FocusedRowHandle
         {

@@ -4,6 +4,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsView
     {
         public bool ShowViewCaption { get; set; }
+        public bool ShowPreviewLines { get; set; }
         public global::DevExpress.Utils.DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
         public global::DevExpress.Utils.DefaultBoolean ShowVerticalLines { get; set; }

@@ -127,6 +127,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization()); set => optionsCustomizationValue = value; }
         public event DevExpress.XtraGrid.Views.Grid.CellMergeEventHandler CellMerge;
         public event global::DevExpress.Data.CustomSummaryEventHandler CustomSummaryCalculate;
+        /// <summary>Width of the row indicator column; kept, not drawn.</summary>
+        public int IndicatorWidth { get; set; }
         private global::DevExpress.XtraGrid.Views.Grid.GridOptionsView optionsViewLazyValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsView OptionsView { get => optionsViewLazyValue ?? (optionsViewLazyValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsView()); set => optionsViewLazyValue = value; }
         private global::DevExpress.XtraGrid.Views.Grid.GridOptionsMenu optionsMenuLazyValue;

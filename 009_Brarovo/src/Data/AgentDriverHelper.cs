@@ -1,0 +1,16 @@
+namespace Brarovo.Data
+{
+    /// <summary>
+    /// Questions about agent drivers that do not depend on the driver's own type.
+    /// </summary>
+    public static class AgentDriverHelper
+    {
+        /// <summary>
+        /// Whether the driver drives no hardware at all, so its devices need no device agent.
+        /// </summary>
+        public static bool IsPureVirtual(AgentDriver driver)
+        {
+            return driver is PrinterDriver printerDriver && printerDriver.IsPureVirtual();
+        }
+    }
+}
