@@ -23,7 +23,7 @@ namespace Brarovo.Data
 
         private bool fullCheque;
 
-        private PrinterDriver driver;
+        private AgentDriver driver;
 
         private int charCount;
 
@@ -51,7 +51,7 @@ namespace Brarovo.Data
             set { charCount = value; }
         }
 
-        public PrinterDriver Driver
+        public AgentDriver Driver
         {
             get { return driver; }
             set { driver = value; }
@@ -78,6 +78,23 @@ namespace Brarovo.Data
         {
             get { return nameLocal; }
             set { nameLocal = value; }
+        }
+
+        /// <summary>
+        /// The device's name; setting it also sets <see cref="NameLocal"/>.
+        /// </summary>
+        public LocalizableValue Name
+        {
+            get { return new LocalizableValue(nameLocal); }
+            set { nameLocal = value?.Local; }
+        }
+
+        /// <summary>
+        /// Whether the device is served by an external program (its driver is an external one).
+        /// </summary>
+        public bool IsExternal()
+        {
+            return Driver is ExternalCashRegisterDriver || Driver is ExternalScaleDriver;
         }
 
         public string OfdProtocolVersion
