@@ -18,6 +18,7 @@ using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.UI.NomenclatureManagement.Properties;
 using Button = DevExpress.XtraEditors.Controls.ButtonPredefines;
 using Department = Brarovo.Data.Department;
+using BrarovoLocale = Brarovo.Common.BrarovoLocale;
 using Brarovo.UI.NomenclatureManagement.Markup;
 
 namespace Brarovo.UI.NomenclatureManagement
@@ -1086,9 +1087,9 @@ namespace Brarovo.UI.NomenclatureManagement
 			// checkedCorporationVisibility
 			// 
 			this.checkedCorporationVisibility.ColumnsRemovingAvailable = true;
-			this.checkedCorporationVisibility.DataViewState = Brarovo.UI.Common.BrarovoDataViewState.SimpleList;
+			this.checkedCorporationVisibility.DataViewState = Brarovo.UI.Common.BrarovoDataViewState.GridView;
 			resources.ApplyResources(this.checkedCorporationVisibility, "checkedCorporationVisibility");
-			this.checkedCorporationVisibility.ImageDirection = Brarovo.UI.Common.BrarovoDataViewImageDirection.Right;
+			this.checkedCorporationVisibility.ImageDirection = Brarovo.UI.Common.BrarovoDataViewImageDirection.Independent;
 			this.checkedCorporationVisibility.MenuItemsFactory = menuHandler;
 			this.checkedCorporationVisibility.Name = "checkedCorporationVisibility";
 			this.checkedCorporationVisibility.NeedContextMenuBuild = true;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Common.Models;
 using Brarovo.UI.PrintTemplates.Core;
 using Brarovo.UI.PrintTemplates.Core.Interfaces;

@@ -124,14 +124,14 @@ namespace Brarovo.UI.NomenclatureManagement
             rcAlcoholClass.Properties.DataModel = BrarovoCompletionModels.INSTANCE.CreateAlcoholClassesByName();
 
             // The combo starts on the empty container until the product's own values are applied.
-            SetAlcoholDefaultContainers(Container.GetEmptyContainer().Id);
+            SetAlcoholDefaultContainers(Brarovo.Data.Container.GetEmptyContainer().Id);
         }
 
         private void SetAlcoholDefaultContainers(Guid containerId)
         {
             comboBoxEditContainers.Properties.Items.Clear();
             // The main measure-unit container is always the first item in the list.
-            comboBoxEditContainers.Properties.Items.Add(Container.GetMeasureUnitContainer(Data.ProductData.MainUnit));
+            comboBoxEditContainers.Properties.Items.Add(Brarovo.Data.Container.GetMeasureUnitContainer(Data.ProductData.MainUnit));
             // Deleted containers are listed only when they are the one currently selected, so an
             // existing choice is still shown.
             foreach (var container in Data.ProductData.Containers.Where(c => !c.Deleted || c.Id == containerId))
@@ -143,7 +143,7 @@ namespace Brarovo.UI.NomenclatureManagement
             // the combo blank.
             comboBoxEditContainers.EditValue = comboBoxEditContainers.Properties.Items
                 .OfType<Container>()
-                .FirstOrDefault(c => c.Id == containerId, c => c, Container.GetEmptyContainer());
+                .FirstOrDefault(c => c.Id == containerId, c => c, Brarovo.Data.Container.GetEmptyContainer());
         }
 
         public override void LoadData()
@@ -363,7 +363,7 @@ namespace Brarovo.UI.NomenclatureManagement
                 Data.ProductData.Product.AllergenGroups = allergenGroupsEdit.AllergenGroupsNullable;
             }
 
-            productData.SourceNature = completionSourceNature.EditValue as SourceNature;
+            productData.SourceNature = completionSourceNature.EditValue as Brarovo.Data.SourceNature;
             productData.Producers = new HashSet<User>(producersEditor.SelectedItems);
             productData.AlcoholClass = rcAlcoholClass.EditValue as AlcoholClass;
 

@@ -464,7 +464,7 @@ namespace Brarovo.UI.NomenclatureManagement {
 			textEditLCP.Text = string.Format("{0} {1}", productCost.LastCost, CurrencyHelper.GuiCurrencyName);
 			textEditIWSCP.Text = string.Format("{0} {1}", productCost.IngredientWiseSlidingCost, CurrencyHelper.GuiCurrencyName);
 			textEditIWLCP.Text = string.Format("{0} {1}", productCost.IngredientWiseLastCost, CurrencyHelper.GuiCurrencyName);
-			double salePrice = Data.ProductData.SalePrice;
+			decimal salePrice = Data.ProductData.SalePrice;
 			UpdatePercentLabelText(labelSACPPercent, EvaluableDecimalValue.GetNullableDecimal(productCost.SlidingAverageCost), salePrice);
 			UpdatePercentLabelText(labelLCPPercent, productCost.LastCost, salePrice);
 			UpdatePercentLabelText(labelIWSCPPercent, EvaluableDecimalValue.GetNullableDecimal(productCost.IngredientWiseSlidingCost), salePrice);

@@ -102,7 +102,7 @@ namespace Brarovo.UI.NomenclatureManagement
 				return;
 			}
 			// The move report covers the last month up to now.
-			StoreCommonInstance.INSTANCE.OpenDetailMoveReport(product, null, DateTime.Now.AddMonths(-1), DateTime.Now);
+			StoreCommonInstance.INSTANCE.OpenDetailMoveReport(product, (Store)null, DateTime.Now.AddMonths(-1), DateTime.Now);
 		}
 
 		private void comboBoxEditWriteoffStrategy_EditValueChanged(object sender, EventArgs e)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brarovo.Common.Extensions;
+using Brarovo.Common;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using DevExpress.XtraGrid.Columns;

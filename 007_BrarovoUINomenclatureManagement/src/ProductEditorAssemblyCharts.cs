@@ -30,6 +30,7 @@ using Brarovo.UI.Common.Controls.ChildWindow;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.LookAndFeel;
 using Brarovo.UI.NomenclatureManagement.Managers;
+using Brarovo.Licensing.Core;
 
 namespace Brarovo.UI.NomenclatureManagement
 {

@@ -199,7 +199,7 @@ namespace Brarovo.UI.NomenclatureManagement
 
         private void UpdateData( ICollection<Container> containers )
         {
-            var mainUnitContainer = Container.GetMeasureUnitContainer( productModel.MainUnit );
+            var mainUnitContainer = Brarovo.Data.Container.GetMeasureUnitContainer( productModel.MainUnit );
             // The main-unit container always comes first, so new rows and the add dialog default
             // to it. Deleted containers are left out.
             var nonDeletedContainers = mainUnitContainer.AsSequence().Union( containers.Where( c => !c.Deleted ) ).ToArray();

@@ -134,7 +134,7 @@ namespace Brarovo.UI.NomenclatureManagement
                     // Each upload gets a fresh id. If the server returns null, the entry keeps its
                     // previous image reference.
                     var imageId = Guid.NewGuid();
-                    var fieldName = $"{nameof(Product)}[{Data.ProductData.Id}].{nameof(ProductData.Images)}[].{nameof(ProductImage.Image)}";
+                    var fieldName = $"{nameof(Product)}[{Data.ProductData.Id}].{nameof(Data.ProductData.Images)}[].{nameof(ProductImage.Image)}";
                     var savedGuid = ImageServiceHelper.SaveImageToServer(imagesDictionary[image], null, imageId, fieldName);
                     if (savedGuid != null) image.Image = new SavedImageInfo(savedGuid.Value);
                 }

@@ -99,7 +99,7 @@ namespace Brarovo.UI.NomenclatureManagement
             var supplierContainersRecords = SupplierInfoTreeRecords.Where(rec =>
                 rec.IsSupplierProductNode && !this.Controller.IsActualContainer(rec.Container));
             foreach (var rec in supplierContainersRecords)
-                rec.Container = Container.GetMeasureUnitContainer(this.Data.ProductData.Product.MainUnit);
+                rec.Container = Brarovo.Data.Container.GetMeasureUnitContainer(this.Data.ProductData.Product.MainUnit);
         }
 
         private void OnProductMainUnitChanged()
@@ -117,7 +117,7 @@ namespace Brarovo.UI.NomenclatureManagement
                 // is kept.
                 if (record.Container != null && record.Container.IsEmptyContainer)
                 {
-                    record.Container = Container.GetMeasureUnitContainer(mainUnit);
+                    record.Container = Brarovo.Data.Container.GetMeasureUnitContainer(mainUnit);
                 }
             }
         }
@@ -140,7 +140,7 @@ namespace Brarovo.UI.NomenclatureManagement
             // The main-unit container is always offered after the product's non-deleted
             // containers. The focused row's own container comes last, so a value that is no longer
             // listed can still be shown, even if that means it appears twice.
-            yield return Container.GetMeasureUnitContainer(productDataModel.MainUnit);
+            yield return Brarovo.Data.Container.GetMeasureUnitContainer(productDataModel.MainUnit);
 
             if ((FocusedRecord != null) && FocusedRecord.IsSupplierProductNode)
             {

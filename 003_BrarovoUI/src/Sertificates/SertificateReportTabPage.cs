@@ -33,7 +33,7 @@ namespace Finances.Sertificates
             var to = ListControl.DateTo.Date;
             return EntityManager.INSTANCE.GetAllNotDeleted<Product>(product => product.Images != null)
                 .SelectMany(product => product.Images.OfType<CertificateOfQuality>()
-                    .Where(certificate => certificate.DateStart.Date <= to && certificate.DateEnd.Date >= from)
+                    .Where(certificate => (certificate.DateStart ?? DateTime.MinValue).Date <= to && (certificate.DateEnd ?? DateTime.MaxValue).Date >= from)
                     .Select(certificate => new SertificateTemplateItem(product.Name, Convert.ToString(certificate.Supplier), certificate.Number)))
                 .ToList();
         }

@@ -22,8 +22,6 @@ namespace Brarovo.Data
 
         private string outputComment;
 
-        private object organolepticNotNull;
-
         private string organoleptic;
 
         private ChangeInfo modifiedInfo;
@@ -41,8 +39,6 @@ namespace Brarovo.Data
         private ChangeInfo createdInfo;
 
         private decimal assembledAmount;
-
-        private object appearanceNotNull;
 
         private string appearance;
 
@@ -69,10 +65,10 @@ namespace Brarovo.Data
             set { appearance = value; }
         }
 
-        public object AppearanceNotNull
+        /// <summary>The appearance text, empty instead of null.</summary>
+        public string AppearanceNotNull
         {
-            get { return appearanceNotNull; }
-            set { appearanceNotNull = value; }
+            get { return appearance ?? string.Empty; }
         }
 
         public decimal AssembledAmount
@@ -143,10 +139,10 @@ namespace Brarovo.Data
             set { organoleptic = value; }
         }
 
-        public object OrganolepticNotNull
+        /// <summary>The organoleptic text, empty instead of null.</summary>
+        public string OrganolepticNotNull
         {
-            get { return organolepticNotNull; }
-            set { organolepticNotNull = value; }
+            get { return organoleptic ?? string.Empty; }
         }
 
         public string OutputComment

@@ -9,27 +9,23 @@ namespace Brarovo.Data
     {
         private StoreSpecification storeSpecification;
 
-        private int sortWeight;
+        private double sortWeight;
 
         private ProductSize productSizeSpecification;
 
-        private object productNullable;
+                private AssemblyChartItem parentItem;
 
-        private AssemblyChartItem parentItem;
-
-        private Guid packageTypeId;
+        private Guid? packageTypeId;
 
         private Container packageTypeAC;
 
         private decimal? packageCountAC;
 
-        private Product nullableProduct;
-
-        private int level;
+                private int level;
 
         private Guid id;
 
-        private int hotLossPercent;
+        private decimal hotLossPercent;
 
         private bool hasNegativeAmountValues;
 
@@ -39,7 +35,7 @@ namespace Brarovo.Data
 
         private bool fake;
 
-        private int coldLossPercent;
+        private decimal coldLossPercent;
 
         private decimal calculatedHotLoss;
 
@@ -165,7 +161,7 @@ namespace Brarovo.Data
             set { calculatedHotLoss = value; }
         }
 
-        public int ColdLossPercent
+        public decimal ColdLossPercent
         {
             get { return coldLossPercent; }
             set { coldLossPercent = value; }
@@ -177,9 +173,13 @@ namespace Brarovo.Data
             return (AssemblyChartItem)MemberwiseClone();
         }
 
+        /// <summary>A copy of the item that takes the given id.</summary>
         public object DeepClone(object arg0)
         {
-            return default(object);
+            var copy = Copy();
+            if (arg0 is Guid)
+                copy.Id = (Guid)arg0;
+            return copy;
         }
 
         public bool Fake
@@ -206,7 +206,7 @@ namespace Brarovo.Data
             set { hasNegativeAmountValues = value; }
         }
 
-        public int HotLossPercent
+        public decimal HotLossPercent
         {
             get { return hotLossPercent; }
             set { hotLossPercent = value; }
@@ -224,10 +224,11 @@ namespace Brarovo.Data
             set { level = value; }
         }
 
+        /// <summary>The product of the row; null on an empty input row.</summary>
         public Product NullableProduct
         {
-            get { return nullableProduct; }
-            set { nullableProduct = value; }
+            get { return Product; }
+            set { Product = value; }
         }
 
         public decimal? PackageCountAC
@@ -242,7 +243,7 @@ namespace Brarovo.Data
             set { packageTypeAC = value; }
         }
 
-        public Guid PackageTypeId
+        public Guid? PackageTypeId
         {
             get { return packageTypeId; }
             set { packageTypeId = value; }
@@ -254,10 +255,10 @@ namespace Brarovo.Data
             set { parentItem = value; }
         }
 
-        public object ProductNullable
+        public Product ProductNullable
         {
-            get { return productNullable; }
-            set { productNullable = value; }
+            get { return Product; }
+            set { Product = value; }
         }
 
         public ProductSize ProductSizeSpecification
@@ -266,7 +267,7 @@ namespace Brarovo.Data
             set { productSizeSpecification = value; }
         }
 
-        public int SortWeight
+        public double SortWeight
         {
             get { return sortWeight; }
             set { sortWeight = value; }

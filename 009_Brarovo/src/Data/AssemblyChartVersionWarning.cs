@@ -7,8 +7,10 @@ namespace Brarovo.Data
     [DataClass("AssemblyChartVersionWarning")]
     public class AssemblyChartVersionWarning
     {
-        public static readonly AssemblyChartVersionWarning VALUES = new AssemblyChartVersionWarning("VALUES");
         public static readonly AssemblyChartVersionWarning WARN = new AssemblyChartVersionWarning("WARN");
+
+        /// <summary>All warnings, in declaration order (the status column shows a warning by its index).</summary>
+        public static readonly IList<AssemblyChartVersionWarning> VALUES = new List<AssemblyChartVersionWarning> { WARN }.AsReadOnly();
 
         private readonly string name;
 

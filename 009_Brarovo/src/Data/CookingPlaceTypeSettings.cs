@@ -1,39 +1,52 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// Where dishes of one cooking place type are cooked: the main cooking place (a restaurant
+    /// section) and additional ones.
+    /// </summary>
     [DataClass("CookingPlaceTypeSettings")]
     public class CookingPlaceTypeSettings
     {
-        private object cookingPlace;
+        private RestaurantSection cookingPlace;
 
-        private object additionalCookingPlaces;
+        private List<RestaurantSection> additionalCookingPlaces = new List<RestaurantSection>();
 
         public CookingPlaceTypeSettings()
         {
         }
 
-        public CookingPlaceTypeSettings(object arg0, object arg1)
+        public CookingPlaceTypeSettings(RestaurantSection cookingPlace, IEnumerable<RestaurantSection> additionalCookingPlaces)
         {
+            this.cookingPlace = cookingPlace;
+            this.additionalCookingPlaces = additionalCookingPlaces == null ? new List<RestaurantSection>() : additionalCookingPlaces.ToList();
         }
 
-        public object AdditionalCookingPlaces
+        public List<RestaurantSection> AdditionalCookingPlaces
         {
             get { return additionalCookingPlaces; }
             set { additionalCookingPlaces = value; }
         }
 
-        public object CookingPlace
+        public RestaurantSection CookingPlace
         {
             get { return cookingPlace; }
             set { cookingPlace = value; }
         }
 
-        public object GetAllCookingPlaces()
+        /// <summary>The main cooking place (when set) followed by the additional ones.</summary>
+        public IEnumerable<RestaurantSection> GetAllCookingPlaces()
         {
-            return default(object);
+            var result = new List<RestaurantSection>();
+            if (cookingPlace != null)
+                result.Add(cookingPlace);
+            if (additionalCookingPlaces != null)
+                result.AddRange(additionalCookingPlaces.Where(section => section != null));
+            return result;
         }
     }
 }

@@ -52,6 +52,16 @@ namespace Brarovo.Data
             return new EvaluableDecimalValue(value * factor, evaluative);
         }
 
+        /// <summary>
+        /// The sum; missing when either value is missing, evaluative when either is.
+        /// </summary>
+        public EvaluableDecimalValue Add(EvaluableDecimalValue other)
+        {
+            if (other == null)
+                return this;
+            return new EvaluableDecimalValue(value + other.value, evaluative || other.evaluative);
+        }
+
         public EvaluableDecimalValue Divide(decimal divisor)
         {
             return new EvaluableDecimalValue(value / divisor, evaluative);

@@ -59,7 +59,7 @@ namespace Brarovo.Data
 
         private PaymentType defaultPaymentType;
 
-        private object defaultCookingPlaceMap;
+        private Dictionary<CookingPlaceType, CookingPlaceTypeSettings> defaultCookingPlaceMap = new Dictionary<CookingPlaceType, CookingPlaceTypeSettings>();
 
         private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride;
 
@@ -107,7 +107,7 @@ namespace Brarovo.Data
             set { cookingPlaceOverride = value; }
         }
 
-        public object DefaultCookingPlaceMap
+        public Dictionary<CookingPlaceType, CookingPlaceTypeSettings> DefaultCookingPlaceMap
         {
             get { return defaultCookingPlaceMap; }
             set { defaultCookingPlaceMap = value; }

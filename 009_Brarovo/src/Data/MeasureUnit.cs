@@ -18,10 +18,6 @@ namespace Brarovo.Data
 
         private string fullName;
 
-        private object defaultPortionUnit;
-
-        private object defaultLitreUnit;
-
         private string code;
 
         public static MeasureUnit GetMainMeasureUnit()
@@ -69,10 +65,14 @@ namespace Brarovo.Data
             }
         }
 
-        public object DefaultLitreUnit
+        /// <summary>The system litre unit (code "l") of the entity cache, or null when the cache has none.</summary>
+        public static MeasureUnit DefaultLitreUnit
         {
-            get { return defaultLitreUnit; }
-            set { defaultLitreUnit = value; }
+            get
+            {
+                return EntityManager.INSTANCE.GetAllNotDeleted<MeasureUnit>()
+                    .FirstOrDefault(u => u.System && string.Equals(u.Code, "l", StringComparison.OrdinalIgnoreCase));
+            }
         }
 
         /// <summary>The system piece unit (code "pcs") of the entity cache, or null when the cache has none.</summary>
@@ -85,10 +85,14 @@ namespace Brarovo.Data
             }
         }
 
-        public object DefaultPortionUnit
+        /// <summary>The system portion unit (code "portion") of the entity cache, or null when the cache has none.</summary>
+        public static MeasureUnit DefaultPortionUnit
         {
-            get { return defaultPortionUnit; }
-            set { defaultPortionUnit = value; }
+            get
+            {
+                return EntityManager.INSTANCE.GetAllNotDeleted<MeasureUnit>()
+                    .FirstOrDefault(u => u.System && string.Equals(u.Code, "portion", StringComparison.OrdinalIgnoreCase));
+            }
         }
 
         public LocalizableValue FullName

@@ -7,11 +7,11 @@ namespace Brarovo.Data
     [DataClass("OP1ReportData")]
     public class OP1ReportData
     {
-        private object propertiesList;
+        private List<OP1AssemblyChartProperties> propertiesList = new List<OP1AssemblyChartProperties>();
 
         private Product product;
 
-        private object itemsListMap;
+        private Dictionary<Product, List<OP1AssemblyChartItemProperties>> itemsListMap = new Dictionary<Product, List<OP1AssemblyChartItemProperties>>();
 
         private int firstNumber;
 
@@ -25,7 +25,7 @@ namespace Brarovo.Data
             set { firstNumber = value; }
         }
 
-        public object ItemsListMap
+        public Dictionary<Product, List<OP1AssemblyChartItemProperties>> ItemsListMap
         {
             get { return itemsListMap; }
             set { itemsListMap = value; }
@@ -37,7 +37,7 @@ namespace Brarovo.Data
             set { product = value; }
         }
 
-        public object PropertiesList
+        public List<OP1AssemblyChartProperties> PropertiesList
         {
             get { return propertiesList; }
             set { propertiesList = value; }

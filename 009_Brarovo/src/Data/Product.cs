@@ -84,7 +84,7 @@ namespace Brarovo.Data
 
         private DateTime modified;
 
-        private int minimumTimePayProductDurationMinutes;
+        private int? minimumTimePayProductDurationMinutes;
 
         private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
 
@@ -243,9 +243,21 @@ namespace Brarovo.Data
             return keys;
         }
 
-        public static string GetProductContainerByBarcode(object arg0)
+        /// <summary>
+        /// The not deleted product of the entity cache that has the barcode, with the packing the
+        /// barcode stands for (null: the main unit); null when no product has it.
+        /// </summary>
+        public static Brarovo.Framework.Common.Pair<Product, Container>? GetProductContainerByBarcode(string barcode)
         {
-            return default(string);
+            if (string.IsNullOrEmpty(barcode))
+                return null;
+            foreach (var product in EntityManager.INSTANCE.GetAllNotDeleted<Product>())
+            {
+                BarcodeContainer barcodeContainer;
+                if (product.Barcodes != null && product.Barcodes.TryGetValue(barcode, out barcodeContainer))
+                    return new Brarovo.Framework.Common.Pair<Product, Container>(product, barcodeContainer == null ? null : barcodeContainer.Container);
+            }
+            return null;
         }
 
 
@@ -705,7 +717,7 @@ namespace Brarovo.Data
             set { minimalStoreBalanceLevels = value; }
         }
 
-        public int MinimumTimePayProductDurationMinutes
+        public int? MinimumTimePayProductDurationMinutes
         {
             get { return minimumTimePayProductDurationMinutes; }
             set { minimumTimePayProductDurationMinutes = value; }

@@ -10,7 +10,7 @@ namespace Brarovo.Data
     {
         private static string _rootGroupName = "Root group";
 
-        private object visibilityFilter;
+        private DepartmentFilter visibilityFilter;
 
         private decimal vatPercent;
 
@@ -44,7 +44,7 @@ namespace Brarovo.Data
 
         private ProductCategory category;
 
-        private object alcoholClass;
+        private AlcoholClass alcoholClass;
 
         private AccountingCategory accountingCategory;
 
@@ -99,7 +99,7 @@ namespace Brarovo.Data
             set { accountingCategory = value; }
         }
 
-        public object AlcoholClass
+        public AlcoholClass AlcoholClass
         {
             get { return alcoholClass; }
             set { alcoholClass = value; }
@@ -231,7 +231,7 @@ namespace Brarovo.Data
             set { vatPercent = value; }
         }
 
-        public object VisibilityFilter
+        public DepartmentFilter VisibilityFilter
         {
             get { return visibilityFilter; }
             set { visibilityFilter = value; }

@@ -11,9 +11,9 @@ namespace Brarovo.Data
 
         private SavedImageInfo image;
 
-        private DateTime dateStart;
+        private DateTime? dateStart;
 
-        private DateTime dateEnd;
+        private DateTime? dateEnd;
 
         public ProductImage()
         {
@@ -23,13 +23,13 @@ namespace Brarovo.Data
         {
         }
 
-        public DateTime DateEnd
+        public DateTime? DateEnd
         {
             get { return dateEnd; }
             set { dateEnd = value; }
         }
 
-        public DateTime DateStart
+        public DateTime? DateStart
         {
             get { return dateStart; }
             set { dateStart = value; }

@@ -23,5 +23,11 @@ namespace Brarovo.Data
         {
             return name;
         }
+
+        /// <summary>The name shown to the user (the value's own name: no localized names are in the repository).</summary>
+        public string GetLocalName()
+        {
+            return name;
+        }
     }
 }

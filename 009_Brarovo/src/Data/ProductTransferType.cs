@@ -7,7 +7,11 @@ namespace Brarovo.Data
     [DataClass("ProductTransferType")]
     public class ProductTransferType
     {
-        public static readonly ProductTransferType VALUES = new ProductTransferType("VALUES");
+        /// <summary>
+        /// All transfer types, in declaration order. The code names no transfer type value, so the
+        /// list holds none.
+        /// </summary>
+        public static readonly IList<ProductTransferType> VALUES = new List<ProductTransferType>().AsReadOnly();
 
         private readonly string name;
 

@@ -78,7 +78,7 @@ namespace Brarovo.Data
 
         private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride;
 
-        private object cookingPlaceMap;
+        private Dictionary<CookingPlaceType, CookingPlaceTypeSettings> cookingPlaceMap = new Dictionary<CookingPlaceType, CookingPlaceTypeSettings>();
 
         private object cookingAutoComplete;
 
@@ -166,7 +166,7 @@ namespace Brarovo.Data
             set { cookingAutoComplete = value; }
         }
 
-        public object CookingPlaceMap
+        public Dictionary<CookingPlaceType, CookingPlaceTypeSettings> CookingPlaceMap
         {
             get { return cookingPlaceMap; }
             set { cookingPlaceMap = value; }

@@ -9,11 +9,22 @@ namespace Brarovo.Data
     {
         private bool inverse;
 
-        private List<Department> departments;
+        private List<DepartmentEntity> departments = new List<DepartmentEntity>();
 
-        public static bool IsAssemblyChartItemVisible(object arg0, object arg1, object arg2, object arg3)
+        /// <summary>
+        /// Whether a chart row with the specification is written off in the department: a row
+        /// with no specification, or any row when all departments are shown, is; for the main
+        /// (default) column the default flag decides; a listed department is the exception to it.
+        /// </summary>
+        public static bool IsAssemblyChartItemVisible(StoreSpecification storeSpecification, DepartmentEntity department, bool isAllDepartments, bool isMainDepartment)
         {
-            return default(bool);
+            if (storeSpecification == null || isAllDepartments)
+                return true;
+            if (isMainDepartment)
+                return storeSpecification.Inverse;
+            if (department == null)
+                return true;
+            return storeSpecification.Inverse != storeSpecification.Departments.Contains(department);
         }
 
 
@@ -21,11 +32,12 @@ namespace Brarovo.Data
         {
         }
 
-        public StoreSpecification(object arg0)
+        public StoreSpecification(bool inverse)
         {
+            this.inverse = inverse;
         }
 
-        public List<Department> Departments
+        public List<DepartmentEntity> Departments
         {
             get { return departments; }
             set { departments = value; }
@@ -37,8 +49,9 @@ namespace Brarovo.Data
             set { inverse = value; }
         }
 
-        public void SetInverse(object arg0)
+        public void SetInverse(bool inverse)
         {
+            this.inverse = inverse;
         }
     
         /// <summary>A new specification with the same departments and inverse flag.</summary>
@@ -47,7 +60,7 @@ namespace Brarovo.Data
             return new StoreSpecification
             {
                 inverse = inverse,
-                departments = departments == null ? null : new List<Department>(departments)
+                departments = departments == null ? null : new List<DepartmentEntity>(departments)
             };
         }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -34,10 +35,10 @@ namespace Brarovo.Data
             items.Add(item);
         }
 
-        /// <summary>The list's items; items carry no deleted mark here, so all of them.</summary>
+        /// <summary>The list's items that are not marked deleted.</summary>
         public List<SupplierPriceListItem> AllNotDeletedItems()
         {
-            return new List<SupplierPriceListItem>(items);
+            return items.Where(item => !item.Deleted).ToList();
         }
 
         /// <summary>True when the date lies within the list's period, both ends included (dates compared without time).</summary>

@@ -52,5 +52,8 @@ namespace Brarovo.Data
             get { return supplierProduct; }
             set { supplierProduct = value; }
         }
+
+        /// <summary>Marked deleted; the price list keeps the item until it is saved.</summary>
+        public bool Deleted { get; set; }
     }
 }

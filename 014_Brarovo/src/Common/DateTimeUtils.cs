@@ -39,7 +39,7 @@ namespace Brarovo.Common
         /// The date is before the start of the open accounting period (it lies in a closed one).
         /// With no period start set nothing is before it.
         /// </summary>
-        public static bool LessThanPeriodStart(DateTime date)
+        public static bool LessThanPeriodStart(this DateTime date)
         {
             return date < CafeSetup.INSTANCE.PeriodStartDate.GetValueOrDefault();
         }

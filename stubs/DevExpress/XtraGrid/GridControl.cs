@@ -121,5 +121,27 @@ namespace DevExpress.XtraGrid
         private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
         public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel());
         public global::DevExpress.XtraGrid.GridLevelNode LevelTree { get; } = new global::DevExpress.XtraGrid.GridLevelNode();
+
+        /// <summary>Raised for each key pressed in the grid before the grid handles it.</summary>
+        public event System.Windows.Forms.KeyEventHandler ProcessGridKey;
+
+        protected override void OnEnter(System.EventArgs e)
+        {
+            base.OnEnter(e);
+            MainView?.RaiseGotFocus();
+        }
+
+        protected override void OnLeave(System.EventArgs e)
+        {
+            base.OnLeave(e);
+            MainView?.RaiseLostFocus();
+        }
+
+        protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
+        {
+            ProcessGridKey?.Invoke(this, e);
+            if (!e.Handled)
+                base.OnKeyDown(e);
+        }
     }
 }

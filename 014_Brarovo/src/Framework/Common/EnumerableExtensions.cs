@@ -237,5 +237,18 @@ namespace Brarovo.Framework.Common
         {
             return source.Concat(items);
         }
+
+        /// <summary>
+        /// The selected value of the first item that matches, or the default value when none does.
+        /// </summary>
+        public static TResult FirstOrDefault<T, TResult>(this IEnumerable<T> source, Func<T, bool> predicate, Func<T, TResult> selector, TResult defaultValue)
+        {
+            foreach (var item in source)
+            {
+                if (predicate(item))
+                    return selector(item);
+            }
+            return defaultValue;
+        }
     }
 }

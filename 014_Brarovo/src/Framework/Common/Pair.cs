@@ -3,9 +3,9 @@ namespace Brarovo.Framework.Common
     /// <summary>
     /// Two values kept together.
     /// </summary>
-    public class Pair<TFirst, TSecond>
+    public struct Pair<TFirst, TSecond>
     {
-        public Pair(TFirst first, TSecond second)
+        public Pair(TFirst first, TSecond second) : this()
         {
             First = first;
             Second = second;

@@ -9,7 +9,7 @@ namespace Brarovo.UI.PrintTemplates.Documents.CostPriceCard
     {
         private readonly ProductSizeKey productSizeKey;
 
-        public CostPriceCardTemplateProperties(ProductSizeKey productSizeKey, decimal assembledAmount, decimal vatPercent,
+        public CostPriceCardTemplateProperties(ProductSizeKey productSizeKey, decimal assembledAmount, string vatPercent,
                                                decimal salePrice, decimal salePriceWithoutVat, string department,
                                                string companyName, decimal markupPercent, string leader, string accountant,
                                                string technologist, decimal markupSum, decimal totalCostPrice)
@@ -40,7 +40,7 @@ namespace Brarovo.UI.PrintTemplates.Documents.CostPriceCard
 
         public decimal AssembledAmount { get; }
 
-        public decimal VatPercent { get; }
+        public string VatPercent { get; }
 
         public decimal SalePrice { get; }
 

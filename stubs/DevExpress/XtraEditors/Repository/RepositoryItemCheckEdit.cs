@@ -15,9 +15,9 @@ namespace DevExpress.XtraEditors.Repository
         public object CreateViewInfo() { return default; }
         public global::DevExpress.XtraEditors.Controls.CheckStyles CheckStyle { get; set; }
         public event global::System.EventHandler CheckedChanged;
-        public global::System.Windows.Forms.CheckState ValueUnchecked { get; set; }
+        public object ValueUnchecked { get; set; }
         public global::System.Windows.Forms.CheckState ValueGrayed { get; set; }
-        public global::System.Windows.Forms.CheckState ValueChecked { get; set; }
+        public object ValueChecked { get; set; }
         public event System.EventHandler CheckStateChanged;
         public bool AllowGrayed { get; set; }
         public void EndInit() { }

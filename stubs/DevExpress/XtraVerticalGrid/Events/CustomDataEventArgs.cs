@@ -5,7 +5,7 @@ namespace DevExpress.XtraVerticalGrid.Events
     {
         public int ListSourceRowIndex { get; set; }
         public bool? Value { get; set; }
-        public object Row { get; set; }
+        public global::DevExpress.XtraVerticalGrid.Rows.BaseRow Row { get; set; }
         public bool IsGetData { get; set; }
     }
 }

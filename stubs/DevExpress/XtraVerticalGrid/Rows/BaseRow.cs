@@ -7,5 +7,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties Properties { get => propertiesValue ?? (propertiesValue = new global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties()); set => propertiesValue = value; }
         public bool In(global::DevExpress.XtraVerticalGrid.Rows.EditorRow incomingReplicationConfig, global::DevExpress.XtraVerticalGrid.Rows.EditorRow outcomingReplicationConfig) { return default; }
         public string Name { get; set; }
+        public object Tag { get; set; }
     }
 }

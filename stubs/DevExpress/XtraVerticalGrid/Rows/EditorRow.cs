@@ -3,7 +3,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
 {
     public class EditorRow : global::DevExpress.XtraVerticalGrid.Rows.BaseRow
     {
-        public string Tag { get; set; }
         private global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties propertiesValue;
         public global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties Properties { get => propertiesValue ?? (propertiesValue = new global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties()); set => propertiesValue = value; }
         public bool Enabled { get; set; }

@@ -10,5 +10,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public object CalcHitInfo(global::System.Drawing.Point location) { return default; }
         public void RefreshData() { }
         public void CloseEditor() { }
+
+        /// <summary>Raised when the view gets the focus.</summary>
+        public event System.EventHandler GotFocus;
+
+        /// <summary>Raised when the view loses the focus.</summary>
+        public event System.EventHandler LostFocus;
+
+        internal void RaiseGotFocus() => GotFocus?.Invoke(this, System.EventArgs.Empty);
+
+        internal void RaiseLostFocus() => LostFocus?.Invoke(this, System.EventArgs.Empty);
     }
 }

@@ -76,6 +76,12 @@ namespace DevExpress.XtraGrid.Views.Base
             set
             {
                 if (focusedRowHandle == value) return;
+                if (BeforeLeaveRow != null)
+                {
+                    var allow = new DevExpress.XtraGrid.Views.Base.RowAllowEventArgs { Allow = true };
+                    BeforeLeaveRow(this, allow);
+                    if (!allow.Allow) return;
+                }
                 var previous = focusedRowHandle;
                 focusedRowHandle = value;
                 FocusedRowChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(previous, value));
@@ -201,5 +207,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
         public bool IsValidFocusedDataRow() => IsValidRowHandle(FocusedRowHandle) && IsDataRow(FocusedRowHandle);
+    
+        /// <summary>Raised before the focus leaves a row; a handler may refuse the move.</summary>
+        public event DevExpress.XtraGrid.Views.Base.RowAllowEventHandler BeforeLeaveRow;
+
+        /// <summary>Whether the active editor holds a typed value not posted yet.</summary>
+        public bool EditingValueModified { get; set; }
+
+        /// <summary>The columns with a sort order, as set on them.</summary>
+        public System.Collections.Generic.List<DevExpress.XtraGrid.Columns.GridColumn> SortedColumns =>
+            Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(column => column.SortOrder != DevExpress.Data.ColumnSortOrder.None).ToList();
+
+        /// <summary>The cell value of the row at the data source index.</summary>
+        public object GetListSourceRowCellValue(int listSourceRowIndex, global::DevExpress.XtraGrid.Columns.GridColumn column) => GetRowCellValue(GetRowHandle(listSourceRowIndex), column);
     }
 }

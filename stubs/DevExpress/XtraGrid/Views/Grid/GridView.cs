@@ -235,5 +235,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
         protected void RaiseInvalidValueException(global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e) { InvalidValueException?.Invoke(this, e); }
         public object EditingValue { get; set; }
+
+        /// <summary>Whether the cell was selected with SelectCell.</summary>
+        public bool IsCellSelected(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => selectedCells.Exists(c => c.RowHandle == rowHandle && c.Column == column);
+
+        /// <summary>No editor is open in the view.</summary>
+        public bool IsDefaultState => ActiveEditor == null;
     }
 }

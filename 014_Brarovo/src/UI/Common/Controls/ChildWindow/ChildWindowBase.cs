@@ -16,7 +16,7 @@ namespace Brarovo.UI.Common.Controls.ChildWindow
             /// <summary>
             /// Value before any close attempt has been made.
             /// </summary>
-            Unknow,
+            Continue,
             Close,
             Cancel
         }
