@@ -18,9 +18,9 @@ namespace Brarovo.UI.NomenclatureManagement
                 return null;
 
             // Charts without a picture ask the server for Guid.Empty.
-            var record = new AssemblyChartRecord(chart, includeNormatives: false)
+            var record = new AssemblyChartRecord(chart, false)
                 {
-                    Picture = ImageExtensions.ToBase64String(
+                    Picture = ImageHelper.ToBase64String(
                         ImageServiceHelper.LoadImageFromServer(
                             chart.Picture?.ImageId ?? System.Guid.Empty
                         )
@@ -29,11 +29,11 @@ namespace Brarovo.UI.NomenclatureManagement
 
             var templateData =
                 new AssemblyChartTemplateData(
-                    header: record,
-                    productSizeKey: new ProductSizeKey(record.Product, productSize),
-                    productPicture: record.GetBitmap(),
-                    ingredients: null,
-                    isToUseProductCodeHybridInDocuments: CompanySetup.INSTANCE.OrgDevelopment
+                    record,
+                    new ProductSizeKey(record.Product, productSize),
+                    record.GetBitmap(),
+                    null,
+                    CompanySetup.INSTANCE.OrgDevelopment
                 );
 
             // Allergen groups are computed only when a cache is given.
