@@ -74,7 +74,7 @@ namespace Brarovo.UI
 			{
 				_section = value;
 				brarovoCompletionTable.Properties.DataModel =
-					 new Brarovo.UI.Common.SimpleCompletionDataModel(Section.NotDeletedTables.ToList());
+					 new Brarovo.UI.Common.Controls.Completion.SimpleCompletionDataModel(Section.NotDeletedTables.ToList());
 			}
 		}
 

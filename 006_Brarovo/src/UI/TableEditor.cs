@@ -503,7 +503,7 @@ namespace Brarovo.UI
                 {
                     // A missing image reference is looked up as Guid.Empty. The control gets no
                     // picture when nothing loads.
-                    var loadedImage = ImageServiceHelper.LoadImageFromServer((restaurantSectionObject as RestaurantSectionImage).Image?.ImageId ?? Guid.Empty);
+                    var loadedImage = ImageServiceHelper.LoadImageWithRawDataFromServer((restaurantSectionObject as RestaurantSectionImage).Image?.ImageId ?? Guid.Empty, null);
                     if (loadedImage.Image != null)
                     {
                         // Both a Bitmap copy and the raw bytes are kept. Saving passes both back
@@ -572,10 +572,10 @@ namespace Brarovo.UI
             RestaurantSectionObject control = null;
             if (sender.Equals(panelAddRectangleItem))
                 control = new RestaurantSectionItem(0, 0, 0, 0, INITIAL_SIZE, INITIAL_SIZE,
-                                                    DefaultObjectColor.GetIntValueByColor(), ItemType.Rectangle);
+                                                    DefaultObjectColor.GetIntValueByColor(), ItemType.ITEM_TYPE_RECTANGLE);
             else if (sender.Equals(panelAddRoundItem))
                 control = new RestaurantSectionItem(0, 0, 0, 0, INITIAL_SIZE, INITIAL_SIZE,
-                                                    DefaultObjectColor.GetIntValueByColor(), ItemType.Round);
+                                                    DefaultObjectColor.GetIntValueByColor(), ItemType.ITEM_TYPE_ELLIPSE);
             else if (sender.Equals(panelAddImage))
                 control = new RestaurantSectionImage(0, 0, 0, 0, INITIAL_SIZE, INITIAL_SIZE, null);
             else if (sender.Equals(panelAddMark))
@@ -876,7 +876,7 @@ namespace Brarovo.UI
             {
                 var restSectionTable = new RestaurantSectionTable(0, 0, 0, 0, INITIAL_SIZE,
                                                                   INITIAL_SIZE, 
-                                                                  TableType.Rectangle, node.Tag as Table)
+                                                                  TableType.TABLE_TYPE_RECTANGLE, node.Tag as Table)
                     {
                         Z = (ShadowBorder.MovingControls.Count + 2)*100
                     };
@@ -999,7 +999,7 @@ namespace Brarovo.UI
                                 var control = new MovingControl(
                                     new RestaurantSectionTable(newBounds.X, newBounds.Y,
                                                                ShadowBorder.MovingControls.Count*100 + 5, 0, newBounds.Width,
-                                                               newBounds.Height, TableType.Rectangle, e.Node.Tag as Table));
+                                                               newBounds.Height, TableType.TABLE_TYPE_RECTANGLE, e.Node.Tag as Table));
                                 control.State = ControlState.NEW;
                                 ShadowBorder.MovingControlTables.Add(control, e.Node.Tag as Table);
                                 // Adding to Panel fires PanelMovingControlsPanel_ControlAdded,
@@ -1197,7 +1197,7 @@ namespace Brarovo.UI
                                 new MovingControl(
                                     new RestaurantSectionTable(
                                         newBounds.X, newBounds.Y, ShadowBorder.MovingControls.Count*100 + 5, 0, 
-                                        newBounds.Width, newBounds.Height, TableType.Rectangle,
+                                        newBounds.Width, newBounds.Height, TableType.TABLE_TYPE_RECTANGLE,
                                         item.Value as Table));
                             control.State = ControlState.NEW;
                             ShadowBorder.MovingControlTables.Add(control, item.Value as Table);
@@ -1251,7 +1251,7 @@ namespace Brarovo.UI
                     {
                         var restSectionTable = new RestaurantSectionTable(0, 0, 0, 0, INITIAL_SIZE,
                                                                           INITIAL_SIZE,
-                                                                          TableType.Rectangle, table)
+                                                                          TableType.TABLE_TYPE_RECTANGLE, table)
                             {Z = (ShadowBorder.MovingControls.Count + 2)*100};
 
                         var data = restSectionTable;

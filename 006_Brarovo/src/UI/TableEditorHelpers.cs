@@ -13,7 +13,7 @@ using Brarovo.Common.DeliveryRestrictions;
 
 namespace Brarovo.UI
 {
-    public class TableEditorHelpers
+    public static class TableEditorHelpers
     {
         [DllImport("user32.dll")]
         public static extern bool LockWindowUpdate(IntPtr hWndLock);
@@ -23,7 +23,7 @@ namespace Brarovo.UI
         /// the result can be stored as a single plain string. GetDeserializedData reverses this
         /// escaping.
         /// </summary>
-        public static string GetSerializedData<T>(T obj)
+        public static string GetSerializedData<T>(this T obj)
         {
             var serializer = new XmlSerializer(typeof (T));
             using (var memoryStream = new MemoryStream())
@@ -43,7 +43,7 @@ namespace Brarovo.UI
         /// Returns default(T) if the text cannot be unescaped or parsed, or if the parsed object is
         /// not a T.
         /// </summary>
-        public static T GetDeserializedData<T>(string text)
+        public static T GetDeserializedData<T>(this string text)
         {
             var serializer = new XmlSerializer(typeof(XmlFont));
             using (var memoryStream = new MemoryStream())
@@ -84,7 +84,7 @@ namespace Brarovo.UI
         /// Reads value as 0xRRGGBB, the inverse of GetIntValueByColor. For example, 0x123456 gives
         /// red 0x12, green 0x34 and blue 0x56, and alpha is 255.
         /// </summary>
-        public static Color GetColorByIntValue(int value)
+        public static Color GetColorByIntValue(this int value)
         {
             var R = value;                   int elR; Math.DivRem(R, 1 * 256, out elR);
             var G = value;                   int elG; Math.DivRem(G, 1 * 256 * 256, out elG);
@@ -99,7 +99,7 @@ namespace Brarovo.UI
             return Color.FromArgb(B, G, R);
         }
 
-        public static int GetIntValueByColor(Color color)
+        public static int GetIntValueByColor(this Color color)
         {
             // Alpha is dropped, and the result always fits in 0 to 0xFFFFFF.
             return color.R * 256 * 256 + color.G * 256 + color.B;

@@ -9,9 +9,9 @@ namespace Brarovo.Data
     {
         private int z;
 
-        private object y;
+        private int y;
 
-        private object x;
+        private int x;
 
         private int width;
 
@@ -23,15 +23,26 @@ namespace Brarovo.Data
         {
         }
 
+        protected RestaurantSectionObject(int x, int y, int z, double angle, int width, int height)
+        {
+            this.x = x;
+            this.y = y;
+            this.z = z;
+            this.angle = angle;
+            this.width = width;
+            this.height = height;
+        }
+
         public double Angle
         {
             get { return angle; }
             set { angle = value; }
         }
 
-        public object Copy()
+        /// <summary>A field-by-field copy of the same kind of object.</summary>
+        public RestaurantSectionObject Copy()
         {
-            return default(object);
+            return (RestaurantSectionObject)MemberwiseClone();
         }
 
         public int Height
@@ -46,13 +57,13 @@ namespace Brarovo.Data
             set { width = value; }
         }
 
-        public object X
+        public int X
         {
             get { return x; }
             set { x = value; }
         }
 
-        public object Y
+        public int Y
         {
             get { return y; }
             set { y = value; }

@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private RestaurantSection section;
 
-        private List<object> objects;
+        private List<RestaurantSectionObject> objects = new List<RestaurantSectionObject>();
 
         private string nameLocal;
 
@@ -23,11 +23,11 @@ namespace Brarovo.Data
 
         private int height;
 
-        private object colorUnoccupiedTable;
+        private int colorUnoccupiedTable;
 
-        private string colorTableNumber;
+        private int colorTableNumber;
 
-        private object colorBack;
+        private int colorBack;
 
         // Защищенный конструктор только для ORM.
         protected RestaurantSectionSchema()
@@ -39,19 +39,19 @@ namespace Brarovo.Data
         {
         }
 
-        public object ColorBack
+        public int ColorBack
         {
             get { return colorBack; }
             set { colorBack = value; }
         }
 
-        public string ColorTableNumber
+        public int ColorTableNumber
         {
             get { return colorTableNumber; }
             set { colorTableNumber = value; }
         }
 
-        public object ColorUnoccupiedTable
+        public int ColorUnoccupiedTable
         {
             get { return colorUnoccupiedTable; }
             set { colorUnoccupiedTable = value; }
@@ -87,7 +87,7 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
-        public List<object> Objects
+        public List<RestaurantSectionObject> Objects
         {
             get { return objects; }
             set { objects = value; }

@@ -13,8 +13,9 @@ namespace Brarovo.Data
         {
         }
 
-        public SavedImageInfo(object arg0)
+        public SavedImageInfo(Guid imageId)
         {
+            this.imageId = imageId;
         }
 
         public Guid ImageId

@@ -9,5 +9,10 @@ namespace DevExpress.XtraPrinting
         public global::DevExpress.XtraPrinting.BrickStringFormat StringFormat { get; set; }
         public global::System.Drawing.Color BackColor { get; set; }
         public void DrawString(string headerText, global::System.Drawing.Color black, global::System.Drawing.RectangleF rectBounds, global::DevExpress.XtraPrinting.BorderSide none) { }
+        public global::DevExpress.XtraPrinting.BrickModifier Modifier { get; set; }
+        /// <summary>Pictures drawn since the document began, with their places.</summary>
+        internal readonly global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<global::System.Drawing.Image, global::System.Drawing.RectangleF>> Images = new global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<global::System.Drawing.Image, global::System.Drawing.RectangleF>>();
+        public void DrawImage(global::System.Drawing.Image image, global::System.Drawing.RectangleF rect) { Images.Add(new global::System.Collections.Generic.KeyValuePair<global::System.Drawing.Image, global::System.Drawing.RectangleF>(image, rect)); }
+        public void DrawImage(global::System.Drawing.Image image, global::System.Drawing.RectangleF rect, global::DevExpress.XtraPrinting.BorderSide sides, global::System.Drawing.Color backColor) { DrawImage(image, rect); }
     }
 }
