@@ -15,7 +15,7 @@ namespace Brarovo.UI
 		#region Abstract properties
 
 		public abstract Reserve Reserve { get; set; }
-		public abstract Delivery Delivery { get; set; }
+		public abstract Brarovo.Data.Delivery Delivery { get; set; }
 		public abstract ICollection<DishReportItem> SaleItems { get; }
 		public abstract string Caption { get; }
 		public abstract string ShortCaption { get; }

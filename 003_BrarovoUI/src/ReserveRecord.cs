@@ -62,7 +62,7 @@ namespace Brarovo.UI
 		}
 
 		public sealed override Reserve Reserve { get; set; }
-		public sealed override Delivery Delivery
+		public sealed override Brarovo.Data.Delivery Delivery
 		{
 			get { return null; }
 			set { }

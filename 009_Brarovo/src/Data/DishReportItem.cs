@@ -5,17 +5,17 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("DishReportItem")]
-    public class DishReportItem
+    public class DishReportItem : IItemWithDishInfo
     {
         private string stringRepresentation;
 
         private Store store;
 
-        private object parent;
+        private Guid? parent;
 
         private Guid orderId;
 
-        private object modifiers;
+        private List<DishReportItem> modifiers = new List<DishReportItem>();
 
         private bool isItemSaleEvent;
 
@@ -23,11 +23,19 @@ namespace Brarovo.Data
 
         private bool isBanquetSaleItem;
 
+        private bool boughtFromCashdesk;
+
         private Guid id;
 
         private Product dishInfo;
 
-        private decimal dishAmount;
+        private decimal? dishAmount;
+
+        private decimal? dishPrice;
+
+        private decimal? dishSum;
+
+        private decimal? dishDiscountSum;
 
         private Department department;
 
@@ -39,12 +47,53 @@ namespace Brarovo.Data
         {
         }
 
-        public DishReportItem(object arg0, object arg1, object arg2)
+        /// <summary>
+        /// An item of an open banquet, or of a closed order (a sale event), to cook at the given time.
+        /// </summary>
+        public DishReportItem(IItemWithDishInfo item, Guid? parent, DateTime dateTimeToPrepare)
         {
+            id = item.Id;
+            dishInfo = item.DishInfo;
+            dishAmount = item.DishAmount;
+            dishPrice = item.DishPrice;
+            dishSum = item.DishSum;
+            dishDiscountSum = item.DishDiscountSum;
+            store = item.Store;
+            this.parent = parent;
+            this.dateTimeToPrepare = dateTimeToPrepare;
+            var saleEvent = item as ItemSaleEvent;
+            if (saleEvent != null)
+            {
+                isItemSaleEvent = true;
+                orderId = saleEvent.OrderId;
+                department = saleEvent.Department;
+                boughtFromCashdesk = saleEvent.BoughtFromCashdesk;
+            }
+            else
+            {
+                isBanquetSaleItem = true;
+            }
         }
 
-        public DishReportItem(object arg0, object arg1, object arg2, object arg3)
+        /// <summary>
+        /// An item of an open delivery, or of a closed order (a sale event), to cook and deliver at the
+        /// given times.
+        /// </summary>
+        public DishReportItem(IItemWithDishInfo item, Guid? parent, DateTime dateTimeToPrepare, DateTime? dateTimeToDeliver)
+            : this(item, parent, dateTimeToPrepare)
         {
+            this.dateTimeToDeliver = dateTimeToDeliver;
+            if (!isItemSaleEvent)
+            {
+                isBanquetSaleItem = false;
+                isDeliverySaleItem = true;
+            }
+        }
+
+        public bool BoughtFromCashdesk
+        {
+            get { return boughtFromCashdesk; }
+            set { boughtFromCashdesk = value; }
         }
 
         public DateTime? DateTimeToDeliver
@@ -65,16 +114,34 @@ namespace Brarovo.Data
             set { department = value; }
         }
 
-        public decimal DishAmount
+        public decimal? DishAmount
         {
             get { return dishAmount; }
             set { dishAmount = value; }
+        }
+
+        public decimal? DishDiscountSum
+        {
+            get { return dishDiscountSum; }
+            set { dishDiscountSum = value; }
         }
 
         public Product DishInfo
         {
             get { return dishInfo; }
             set { dishInfo = value; }
+        }
+
+        public decimal? DishPrice
+        {
+            get { return dishPrice; }
+            set { dishPrice = value; }
+        }
+
+        public decimal? DishSum
+        {
+            get { return dishSum; }
+            set { dishSum = value; }
         }
 
         public Guid Id
@@ -101,7 +168,7 @@ namespace Brarovo.Data
             set { isItemSaleEvent = value; }
         }
 
-        public object Modifiers
+        public List<DishReportItem> Modifiers
         {
             get { return modifiers; }
             set { modifiers = value; }
@@ -113,7 +180,14 @@ namespace Brarovo.Data
             set { orderId = value; }
         }
 
-        public object Parent
+        /// <summary>The id of the dish this item is a modifier of; empty or none for a dish.</summary>
+        public Guid? Parent
+        {
+            get { return parent; }
+            set { parent = value; }
+        }
+
+        Guid? IItemWithDishInfo.ParentId
         {
             get { return parent; }
             set { parent = value; }

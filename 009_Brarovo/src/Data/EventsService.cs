@@ -171,9 +171,9 @@ namespace Brarovo.Data
 			return getItemSaleEventsBySessionsExtendedCaller.CreateCall<List<ItemSaleEvent>>(new object[] { listSessionIds, flag });
 		}
 
-		public IServiceMethodCall<object> GetBanquetDeliveryDishesReportInfo(List<Guid> list)
+		public IServiceMethodCall<BanquetDeliveryDishesReportInfo> GetBanquetDeliveryDishesReportInfo(List<Guid> list)
 		{
-			return getBanquetDeliveryDishesReportInfoCaller.CreateCall<object>(new object[] { list });
+			return getBanquetDeliveryDishesReportInfoCaller.CreateCall<BanquetDeliveryDishesReportInfo>(new object[] { list });
 		}
 
 		public IServiceMethodCall<OrderAndSessionDto> GetOrderEvents(List<Guid> orderId)

@@ -53,7 +53,7 @@ namespace Brarovo.Data
 
         private Department department;
 
-        private object defaultTable;
+        private Table defaultTable;
 
         private IPrinterDevice defaultPrinter;
 
@@ -125,7 +125,7 @@ namespace Brarovo.Data
             set { defaultPrinter = value; }
         }
 
-        public object DefaultTable
+        public Table DefaultTable
         {
             get { return defaultTable; }
             set { defaultTable = value; }

@@ -36,7 +36,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<List<ItemSaleEvent>> GetItemSaleEventsBySessionsExtended(List<Guid> listSessionIds, bool flag);
 
-		IServiceMethodCall<object> GetBanquetDeliveryDishesReportInfo(List<Guid> list);
+		IServiceMethodCall<BanquetDeliveryDishesReportInfo> GetBanquetDeliveryDishesReportInfo(List<Guid> list);
 
 		IServiceMethodCall<OrderAndSessionDto> GetOrderEvents(List<Guid> orderId);
 

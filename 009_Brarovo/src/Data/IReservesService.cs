@@ -10,6 +10,6 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IReservesService
 	{
-		IServiceMethodCall<object> GetReservesAndDeliveries(DateTime dateFrom, DateTime dateTo, List<DepartmentEntity> departments);
+		IServiceMethodCall<ICollection<ReserveDeliveryDto>> GetReservesAndDeliveries(DateTime dateFrom, DateTime dateTo, List<DepartmentEntity> departments);
 	}
 }

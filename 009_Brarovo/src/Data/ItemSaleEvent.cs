@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("ItemSaleEvent")]
-    public class ItemSaleEvent : BrarovoEvent
+    public class ItemSaleEvent : BrarovoEvent, IItemWithDishInfo
     {
         private WriteoffPaymentType writeoffPaymentType;
 
@@ -58,6 +58,8 @@ namespace Brarovo.Data
         private string comment;
 
         private bool boughtFromCashdesk;
+
+        private Store store;
 
         public ItemSaleEvent()
         {
@@ -217,6 +219,20 @@ namespace Brarovo.Data
         {
             get { return writeoffPaymentType; }
             set { writeoffPaymentType = value; }
+        }
+
+        /// <summary>The store the item was written off from.</summary>
+        public Store Store
+        {
+            get { return store; }
+            set { store = value; }
+        }
+
+        /// <summary>The item this one was sold with (a modifier's dish).</summary>
+        Guid? IItemWithDishInfo.ParentId
+        {
+            get { return SoldWithItem; }
+            set { SoldWithItem = value; }
         }
     }
 }

@@ -41,8 +41,7 @@ namespace Brarovo.Data
         }
 
 
-        // Защищенный конструктор только для ORM.
-        protected OlapReportSetting()
+        public OlapReportSetting()
         {
         }
 

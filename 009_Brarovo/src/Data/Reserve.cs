@@ -11,23 +11,23 @@ namespace Brarovo.Data
 
         private bool shouldRemind;
 
-        private object reservedTables;
+        private List<Table> reservedTables = new List<Table>();
 
-        private decimal payedSum;
+        private decimal? payedSum;
 
         private string orderNumber;
 
-        private Guid orderId;
+        private Guid? orderId;
 
-        private DateTime modified;
+        private ChangeInfo modified;
 
         private bool isBanquet;
 
         private int guests;
 
-        private object guestGoOut;
+        private DateTime? guestGoOut;
 
-        private object guestComing;
+        private DateTime? guestComing;
 
         private double durationMinutes;
 
@@ -39,11 +39,11 @@ namespace Brarovo.Data
 
         private Customer customer;
 
-        private DateTime created;
+        private ChangeInfo created;
 
         private string comment;
 
-        private object cardType;
+        private PaymentType cardType;
 
         private string cardNumber;
 
@@ -81,7 +81,7 @@ namespace Brarovo.Data
             set { cardNumber = value; }
         }
 
-        public object CardType
+        public PaymentType CardType
         {
             get { return cardType; }
             set { cardType = value; }
@@ -93,7 +93,7 @@ namespace Brarovo.Data
             set { comment = value; }
         }
 
-        public DateTime Created
+        public ChangeInfo Created
         {
             get { return created; }
             set { created = value; }
@@ -129,13 +129,13 @@ namespace Brarovo.Data
             set { durationMinutes = value; }
         }
 
-        public object GuestComing
+        public DateTime? GuestComing
         {
             get { return guestComing; }
             set { guestComing = value; }
         }
 
-        public object GuestGoOut
+        public DateTime? GuestGoOut
         {
             get { return guestGoOut; }
             set { guestGoOut = value; }
@@ -153,13 +153,13 @@ namespace Brarovo.Data
             set { isBanquet = value; }
         }
 
-        public DateTime Modified
+        public ChangeInfo Modified
         {
             get { return modified; }
             set { modified = value; }
         }
 
-        public Guid OrderId
+        public Guid? OrderId
         {
             get { return orderId; }
             set { orderId = value; }
@@ -171,13 +171,13 @@ namespace Brarovo.Data
             set { orderNumber = value; }
         }
 
-        public decimal PayedSum
+        public decimal? PayedSum
         {
             get { return payedSum; }
             set { payedSum = value; }
         }
 
-        public object ReservedTables
+        public List<Table> ReservedTables
         {
             get { return reservedTables; }
             set { reservedTables = value; }

@@ -5,17 +5,17 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("ReserveDto")]
-    public class ReserveDto
+    public class ReserveDto : ReserveDeliveryDto
     {
         private Reserve reserve;
 
-        private decimal prepaySum;
+        private decimal? prepaySum;
 
         public ReserveDto()
         {
         }
 
-        public decimal PrepaySum
+        public decimal? PrepaySum
         {
             get { return prepaySum; }
             set { prepaySum = value; }

@@ -20,9 +20,9 @@ namespace Brarovo.Data
 			getReservesAndDeliveriesCaller.AddArg("departments", typeof(List<DepartmentEntity>));
 		}
 
-		public IServiceMethodCall<object> GetReservesAndDeliveries(DateTime dateFrom, DateTime dateTo, List<DepartmentEntity> departments)
+		public IServiceMethodCall<ICollection<ReserveDeliveryDto>> GetReservesAndDeliveries(DateTime dateFrom, DateTime dateTo, List<DepartmentEntity> departments)
 		{
-			return getReservesAndDeliveriesCaller.CreateCall<object>(new object[] { dateFrom, dateTo, departments });
+			return getReservesAndDeliveriesCaller.CreateCall<ICollection<ReserveDeliveryDto>>(new object[] { dateFrom, dateTo, departments });
 		}
 	}
 }

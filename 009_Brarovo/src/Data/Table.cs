@@ -110,5 +110,11 @@ namespace Brarovo.Data
         {
             return NameLocal ?? num.ToString();
         }
+
+        /// <summary>The name of the hall the table stands in; null when it stands in none.</summary>
+        public string GetSectionName()
+        {
+            return section?.NameLocal;
+        }
     }
 }

@@ -35,7 +35,8 @@ namespace DevExpress.XtraGrid.Columns
         public global::DevExpress.Utils.AppearanceObject AppearanceCell { get => appearanceCellValue ?? (appearanceCellValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceCellValue = value; }
         public int MinWidth { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
-        public bool Visible { get; set; }
+        private bool visibleValue;
+        public bool Visible { get => visibleValue; set { if (visibleValue == value) return; visibleValue = value; View?.RaiseColumnChanged(); } }
         private global::DevExpress.Utils.FormatInfo displayFormatValue;
         public global::DevExpress.Utils.FormatInfo DisplayFormat { get => displayFormatValue ?? (displayFormatValue = new global::DevExpress.Utils.FormatInfo()); set => displayFormatValue = value; }
         private global::DevExpress.XtraGrid.Columns.GridColumnOptionsFilter optionsFilterValue;

@@ -201,5 +201,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
         public bool IsValidFocusedDataRow() => IsValidRowHandle(FocusedRowHandle) && IsDataRow(FocusedRowHandle);
+        /// <summary>A column of the view changed (shown or hidden).</summary>
+        public event System.EventHandler ColumnChanged;
+        internal void RaiseColumnChanged() { ColumnChanged?.Invoke(this, System.EventArgs.Empty); }
     }
 }
