@@ -9,8 +9,7 @@ namespace Brarovo.Data
     {
         private decimal? currencyRate;
 
-        // Защищенный конструктор только для ORM.
-        protected CashPaymentType()
+        public CashPaymentType()
         {
         }
 

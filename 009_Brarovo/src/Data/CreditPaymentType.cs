@@ -19,8 +19,7 @@ namespace Brarovo.Data
 
         private bool authByCounteragent;
 
-        // Защищенный конструктор только для ORM.
-        protected CreditPaymentType()
+        public CreditPaymentType()
         {
         }
 

@@ -19,5 +19,10 @@ namespace Brarovo.Data
 
         /// <summary>The date the argument carries.</summary>
         public DateTime DateTime { get; set; }
+
+        public DateTime ToDateTime()
+        {
+            return DateTime;
+        }
     }
 }

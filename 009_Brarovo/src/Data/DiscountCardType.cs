@@ -31,7 +31,7 @@ namespace Brarovo.Data
 
         private DiscountPeriod discountPeriod;
 
-        private decimal categoryToPercent;
+        private Dictionary<ProductCategory, decimal> categoryToPercent = new Dictionary<ProductCategory, decimal>();
 
         private bool applyOnlyInPeriod;
 
@@ -39,8 +39,7 @@ namespace Brarovo.Data
 
         private bool activated;
 
-        // Защищенный конструктор только для ORM.
-        protected DiscountCardType()
+        public DiscountCardType()
         {
         }
 
@@ -67,7 +66,7 @@ namespace Brarovo.Data
             set { applyOnlyInPeriod = value; }
         }
 
-        public decimal CategoryToPercent
+        public Dictionary<ProductCategory, decimal> CategoryToPercent
         {
             get { return categoryToPercent; }
             set { categoryToPercent = value; }

@@ -13,8 +13,7 @@ namespace Brarovo.Data
 
         private string name;
 
-        // Защищенный конструктор только для ORM.
-        protected DiscountPeriod()
+        public DiscountPeriod()
         {
         }
 

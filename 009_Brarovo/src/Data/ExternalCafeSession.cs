@@ -9,15 +9,15 @@ namespace Brarovo.Data
     {
         private int sessionNumber;
 
-        private object payOuts;
+        private List<ExternalPayInOut> payOuts = new List<ExternalPayInOut>();
 
-        private List<object> orders;
+        private List<ExternalOrder> orders = new List<ExternalOrder>();
 
-        private object operDay;
+        private DateInfo operDay;
 
-        private Guid nativeId;
+        private Guid? nativeId;
 
-        private string exportSessionNumber;
+        private int exportSessionNumber;
 
         private string departmentId;
 
@@ -33,8 +33,16 @@ namespace Brarovo.Data
         {
         }
 
-        public ExternalCafeSession(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        public ExternalCafeSession(int cashRegisterNumber, int sessionNumber, DateTime? dateTimeOpened, DateTime? dateTimeClosed,
+            string departmentId, string conceptionCode, DateInfo operDay)
         {
+            this.cashRegisterNumber = cashRegisterNumber;
+            this.sessionNumber = sessionNumber;
+            this.dateTimeOpened = dateTimeOpened;
+            this.dateTimeClosed = dateTimeClosed;
+            this.departmentId = departmentId;
+            this.conceptionCode = conceptionCode;
+            this.operDay = operDay;
         }
 
         public int CashRegisterNumber
@@ -67,31 +75,31 @@ namespace Brarovo.Data
             set { departmentId = value; }
         }
 
-        public string ExportSessionNumber
+        public int ExportSessionNumber
         {
             get { return exportSessionNumber; }
             set { exportSessionNumber = value; }
         }
 
-        public Guid NativeId
+        public Guid? NativeId
         {
             get { return nativeId; }
             set { nativeId = value; }
         }
 
-        public object OperDay
+        public DateInfo OperDay
         {
             get { return operDay; }
             set { operDay = value; }
         }
 
-        public List<object> Orders
+        public List<ExternalOrder> Orders
         {
             get { return orders; }
             set { orders = value; }
         }
 
-        public object PayOuts
+        public List<ExternalPayInOut> PayOuts
         {
             get { return payOuts; }
             set { payOuts = value; }

@@ -11,11 +11,11 @@ namespace Brarovo.Data
 
         private object storno;
 
-        private int soldWithItemNumber;
+        private int? soldWithItemNumber;
 
         private decimal soldWishNds;
 
-        private Guid removalId;
+        private int? removalId;
 
         private string productName;
 
@@ -125,7 +125,7 @@ namespace Brarovo.Data
             set { productName = value; }
         }
 
-        public Guid RemovalId
+        public int? RemovalId
         {
             get { return removalId; }
             set { removalId = value; }
@@ -137,7 +137,7 @@ namespace Brarovo.Data
             set { soldWishNds = value; }
         }
 
-        public int SoldWithItemNumber
+        public int? SoldWithItemNumber
         {
             get { return soldWithItemNumber; }
             set { soldWithItemNumber = value; }

@@ -43,8 +43,7 @@ namespace Brarovo.Data
 
         private bool canDisplayChange;
 
-        // Защищенный конструктор только для ORM.
-        protected NonCashPaymentType()
+        public NonCashPaymentType()
         {
         }
 

@@ -11,8 +11,7 @@ namespace Brarovo.Data
 
         private string name;
 
-        // Защищенный конструктор только для ORM.
-        protected ProductCategory()
+        public ProductCategory()
         {
         }
 

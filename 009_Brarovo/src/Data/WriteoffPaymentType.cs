@@ -21,8 +21,7 @@ namespace Brarovo.Data
 
         private Account account;
 
-        // Защищенный конструктор только для ORM.
-        protected WriteoffPaymentType()
+        public WriteoffPaymentType()
         {
         }
 

@@ -62,5 +62,18 @@ namespace Brarovo.Framework.Common
             TValue value;
             return dictionary.TryGetValue(key, out value) ? value : defaultValue;
         }
+
+        /// <summary>
+        /// A new dictionary with the entries of both; where both hold a key, the other's value wins.
+        /// </summary>
+        public static IDictionary<TKey, TValue> Merge<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, IDictionary<TKey, TValue> other)
+        {
+            var result = new Dictionary<TKey, TValue>(dictionary);
+            foreach (var pair in other)
+            {
+                result[pair.Key] = pair.Value;
+            }
+            return result;
+        }
     }
 }

@@ -21,6 +21,8 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
         private DevExpress.Utils.AppearanceObject appearanceDisabledValue;
         public DevExpress.Utils.AppearanceObject AppearanceDisabled { get => appearanceDisabledValue ?? (appearanceDisabledValue = new DevExpress.Utils.AppearanceObject()); set => appearanceDisabledValue = value; }
+        private DevExpress.Utils.AppearanceObject appearanceFocusedValue;
+        public DevExpress.Utils.AppearanceObject AppearanceFocused { get => appearanceFocusedValue ?? (appearanceFocusedValue = new DevExpress.Utils.AppearanceObject()); set => appearanceFocusedValue = value; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         /// <summary>The editor this item belongs to, or null for an item held by a repository.</summary>
         public global::DevExpress.XtraEditors.BaseEdit OwnerEdit { get; internal set; }

@@ -24,9 +24,8 @@ namespace DevExpress.XtraEditors.Repository
             /// <summary>Raised after the drop-down list of an editor of this item closes.</summary>
         public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         public void RaiseClosed(object sender, global::DevExpress.XtraEditors.Controls.ClosedEventArgs e) { Closed?.Invoke(sender, e); }
-        private global::DevExpress.Utils.AppearanceObject appearanceDropDownValue, appearanceDropDownHeaderValue, appearanceFocusedValue;
+        private global::DevExpress.Utils.AppearanceObject appearanceDropDownValue, appearanceDropDownHeaderValue;
         public global::DevExpress.Utils.AppearanceObject AppearanceDropDown { get => appearanceDropDownValue ?? (appearanceDropDownValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceDropDownValue = value; }
         public global::DevExpress.Utils.AppearanceObject AppearanceDropDownHeader { get => appearanceDropDownHeaderValue ?? (appearanceDropDownHeaderValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceDropDownHeaderValue = value; }
-        public global::DevExpress.Utils.AppearanceObject AppearanceFocused { get => appearanceFocusedValue ?? (appearanceFocusedValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceFocusedValue = value; }
     }
 }

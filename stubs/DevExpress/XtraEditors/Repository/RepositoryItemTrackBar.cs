@@ -6,7 +6,5 @@ namespace DevExpress.XtraEditors.Repository
         private global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBarLabelAppearance labelAppearanceValue;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBarLabelAppearance LabelAppearance { get => labelAppearanceValue ?? (labelAppearanceValue = new global::DevExpress.XtraEditors.Repository.RepositoryItemTrackBarLabelAppearance()); set => labelAppearanceValue = value; }
         public bool AutoSize { get; set; }
-        private global::DevExpress.Utils.AppearanceObject appearanceFocusedValue;
-        public global::DevExpress.Utils.AppearanceObject AppearanceFocused { get => appearanceFocusedValue ?? (appearanceFocusedValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceFocusedValue = value; }
     }
 }
