@@ -220,5 +220,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>The cell value of the row at the data source index.</summary>
         public object GetListSourceRowCellValue(int listSourceRowIndex, global::DevExpress.XtraGrid.Columns.GridColumn column) => GetRowCellValue(GetRowHandle(listSourceRowIndex), column);
+        /// <summary>A column of the view changed (shown or hidden).</summary>
+        public event System.EventHandler ColumnChanged;
+        internal void RaiseColumnChanged() { ColumnChanged?.Invoke(this, System.EventArgs.Empty); }
     }
 }
