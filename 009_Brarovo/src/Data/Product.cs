@@ -50,13 +50,13 @@ namespace Brarovo.Data
 
         private ProductTypeForCooking productTypeForCooking;
 
-        private HashSet<ProductTag> productTags;
+        private HashSet<ProductTag> productTags = new HashSet<ProductTag>();
 
         private ProductSizeFactors productSizeFactors;
 
         private ProductScale productScale;
 
-        private HashSet<User> producers;
+        private HashSet<User> producers = new HashSet<User>();
 
         private User producer;
 
@@ -76,7 +76,7 @@ namespace Brarovo.Data
 
         private OuterEconomicActivityNomenclatureCode outerEconomicActivityNomenclatureCode;
 
-        private List<NutritionValue> nutritionValues;
+        private List<NutritionValue> nutritionValues = new List<NutritionValue>();
 
         private IEnumerable<Container> nonDeletedContainers;
 
@@ -94,7 +94,7 @@ namespace Brarovo.Data
 
         private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
 
-        private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
+        private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings = new Dictionary<DepartmentEntity, ProductMarkupSettings>();
 
         private MeasureUnit mainUnit;
 
@@ -122,7 +122,7 @@ namespace Brarovo.Data
 
         private bool includedInMenu;
 
-        private List<ProductImage> images;
+        private List<ProductImage> images = new List<ProductImage>();
 
         private decimal hotLossPercent;
 
@@ -144,7 +144,7 @@ namespace Brarovo.Data
 
         private string displayName;
 
-        private HashSet<Guid> disabledProductSizes;
+        private HashSet<Guid> disabledProductSizes = new HashSet<Guid>();
 
         private List<ProductDisabledField> disabledFields;
 
@@ -174,7 +174,7 @@ namespace Brarovo.Data
 
         private bool containsRequiredModifier;
 
-        private List<Container> containers;
+        private List<Container> containers = new List<Container>();
 
         private decimal coldLossPercent;
 
@@ -192,17 +192,17 @@ namespace Brarovo.Data
 
         private bool canBuyFromCashdesk;
 
-        private Dictionary<string, BarcodeContainer> barcodes;
+        private Dictionary<string, BarcodeContainer> barcodes = new Dictionary<string, BarcodeContainer>();
 
         private bool amountIndependentOfParentAmount;
 
-        private HashSet<AllergenGroup> allergenGroups;
+        private HashSet<AllergenGroup> allergenGroups = new HashSet<AllergenGroup>();
 
         private AlcoholClass alcoholClass;
 
         private object additionalUnits;
 
-        private List<ChoiceBinding> actualModifiers;
+        private List<ChoiceBinding> actualModifiers = new List<ChoiceBinding>();
 
         private AccountingCategory accountingCategory;
 
