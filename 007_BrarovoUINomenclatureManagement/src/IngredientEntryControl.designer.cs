@@ -129,7 +129,7 @@ namespace Brarovo.UI.NomenclatureManagement
             resources.ApplyResources(this.brarovoDataView, "brarovoDataView");
             this.brarovoDataView.ColumnsRemovingAvailable = true;
             this.brarovoDataView.DataViewState = Brarovo.UI.Common.BrarovoDataViewState.GridView;
-            this.brarovoDataView.ImageDirection = Brarovo.UI.Common.BrarovoDataViewImageDirection.LeftToRight;
+            this.brarovoDataView.ImageDirection = Brarovo.UI.Common.BrarovoDataViewImageDirection.Independent;
             this.brarovoDataView.MainView = this.gvMain;
             this.brarovoDataView.MenuItemsFactory = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
             this.brarovoDataView.Name = "brarovoDataView";

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brarovo.Data;
+using Brarovo.UI.Common;
 
 namespace Brarovo.UI.NomenclatureManagement
 {

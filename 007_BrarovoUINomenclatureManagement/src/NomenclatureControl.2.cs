@@ -37,7 +37,7 @@ namespace Brarovo.UI.NomenclatureManagement
             // Products missing from the cache get the default value, which clears their allergen
             // groups.
             UpdateAllProductRecords( ( item, product ) => item.UpdateAllergenGroups( allergenGroups.GetOrDefault( product ) ) );
-            UpdateData( needReload: false );
+            UpdateData( false );
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace Brarovo.UI.NomenclatureManagement
                     item.UpdateWriteoffStrategies( writeoffStrategies.GetOrDefault( product ) );
                 }
             } );
-            UpdateData( needReload: false );
+            UpdateData( false );
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace Brarovo.UI.NomenclatureManagement
         private void CostPrice_Updated( System.Collections.Generic.IDictionary<Product, ProductCostAndOutput> productCosts )
         {
             OnCostPriceCacheUpdated( productCosts );
-            UpdateData( needReload: false );
+            UpdateData( false );
         }
 
         private void StoreBalance_Updated( System.Collections.Generic.IDictionary<Product, decimal> result )
@@ -142,21 +142,21 @@ namespace Brarovo.UI.NomenclatureManagement
             // redundant redraws on repeated cache pushes.
             if ( OnStoreBalanceCacheUpdated( result ) )
             {
-                UpdateData( needReload: false );
+                UpdateData( false );
             }
         }
 
         private void ProductWarningUpdated( IDictionary<ProductTreeEntity, ProductTreeWarning> productUsagesDict )
         {
             UpdateProductWarnings( productUsagesDict );
-            UpdateData( needReload: false );
+            UpdateData( false );
         }
 
         private void LastInvewntory_Updated( System.Collections.Generic.IDictionary<Product, DateTime> result )
         {
             if ( OnLastInventoryUpdated( result ) )
             {
-                UpdateData( needReload: false );
+                UpdateData( false );
             }
         }
 
@@ -164,7 +164,7 @@ namespace Brarovo.UI.NomenclatureManagement
         {
             if ( UpdateIncludedIn( result ) )
             {
-                UpdateData( needReload: false );
+                UpdateData( false );
             }
         }
 
@@ -185,7 +185,7 @@ namespace Brarovo.UI.NomenclatureManagement
                     // second pass so that pass only refreshes values.
                     UpdateData( needReload );
                     needReload = false;
-                    UpdateData( needReload: false );
+                    UpdateData( false );
                 }
             }
         }
@@ -227,7 +227,7 @@ namespace Brarovo.UI.NomenclatureManagement
             NomenclatureListItem item;
             // An empty department list is treated like no list at all, so visibility is not
             // checked against zero departments.
-            var departmentsToShow = MultiDepartments.Instance.ChainOrRmsDepartmentsNullable( showException: false );
+            var departmentsToShow = MultiDepartments.Instance.ChainOrRmsDepartmentsNullable( false );
             if ( departmentsToShow != null && departmentsToShow.IsEmpty() )
             {
                 departmentsToShow = null;

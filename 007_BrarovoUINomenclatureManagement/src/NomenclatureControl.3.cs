@@ -32,6 +32,7 @@ using Brarovo.UI.Common.Reporting;
 using Brarovo.UI.Common.TemplatesEditing;
 using Brarovo.UI.Popups;
 using Brarovo.UI.NomenclatureManagement.Properties;
+using IPrintable = DevExpress.XtraPrinting.IPrintable;
 
 namespace Brarovo.UI.NomenclatureManagement
 {

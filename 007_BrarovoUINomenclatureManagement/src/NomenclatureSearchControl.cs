@@ -73,5 +73,15 @@ namespace Brarovo.UI.NomenclatureManagement {
 				TextEditSearch.Text = String.Empty;
 			}
 		}
+
+		/// <summary>
+		/// Whether the last search found a node; the designer starts it at false.
+		/// </summary>
+		public bool HasSearchResult { get; set; }
+
+		/// <summary>
+		/// The text of the last search run, read to skip a new text that extends a failed one.
+		/// </summary>
+		public string LastSearchValue { get; set; }
     }
 }

@@ -7,7 +7,9 @@ namespace Brarovo.Data
     [DataClass("AssemblyChartItemNode")]
     public class AssemblyChartItemNode
     {
-        private object nodes;
+        private List<AssemblyChartItemNode> nodes;
+
+        private Product nodeProduct;
 
         private List<AssemblyChartItem> nodeItems;
 
@@ -29,10 +31,16 @@ namespace Brarovo.Data
             set { nodeItems = value; }
         }
 
-        public object Nodes
+        public List<AssemblyChartItemNode> Nodes
         {
             get { return nodes; }
             set { nodes = value; }
+        }
+
+        public Product NodeProduct
+        {
+            get { return nodeProduct; }
+            set { nodeProduct = value; }
         }
     }
 }

@@ -7,20 +7,28 @@ namespace Brarovo.Data
     [DataClass("ProductEntryReport")]
     public class ProductEntryReport
     {
-        private object tree;
+        private AssemblyChartItemTree tree;
 
         private Product product;
 
-        private object costPrices;
+        private Dictionary<Product, EvaluableDecimalValue> costPrices;
+
+        private Dictionary<Product, PriceListItem> priceListItems;
 
         public ProductEntryReport()
         {
         }
 
-        public object CostPrices
+        public Dictionary<Product, EvaluableDecimalValue> CostPrices
         {
             get { return costPrices; }
             set { costPrices = value; }
+        }
+
+        public Dictionary<Product, PriceListItem> PriceListItems
+        {
+            get { return priceListItems; }
+            set { priceListItems = value; }
         }
 
         public Product Product
@@ -29,7 +37,7 @@ namespace Brarovo.Data
             set { product = value; }
         }
 
-        public object Tree
+        public AssemblyChartItemTree Tree
         {
             get { return tree; }
             set { tree = value; }

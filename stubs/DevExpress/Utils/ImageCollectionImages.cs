@@ -11,6 +11,13 @@ namespace DevExpress.Utils
             keys[index] = name;
         }
 
+        /// <summary>The image at the index; an index with no image reads as null.</summary>
+        public new global::System.Drawing.Image this[int index]
+        {
+            get { return index >= 0 && index < Count ? base[index] as global::System.Drawing.Image : null; }
+            set { base[index] = value; }
+        }
+
         public string GetKeyName(int index)
         {
             string name;

@@ -3,7 +3,7 @@ namespace DevExpress.XtraTreeList
 {
     public class NodeChangedEventArgs : System.EventArgs
     {
-        public object ChangeType { get; set; }
+        public global::DevExpress.XtraTreeList.NodeChangeTypeEnum ChangeType { get; set; }
         public object Node { get; set; }
     }
 }

@@ -19,7 +19,8 @@ namespace DevExpress.XtraTreeList
         public int FixedLineWidth { get; set; }
         public object ActiveEditor { get; set; }
         public int TopVisibleNodeIndex { get; set; }
-        public object GetToolTipController() { return default; }
+        public global::DevExpress.Utils.ToolTipController GetToolTipController() { return toolTipController ?? (toolTipController = new global::DevExpress.Utils.ToolTipController()); }
+        private global::DevExpress.Utils.ToolTipController toolTipController;
         public void ClearSorting() { }
         public void MakeNodeVisible(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) { }
         public void EndSort() { }
@@ -88,7 +89,7 @@ namespace DevExpress.XtraTreeList
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }
         public void PostEditor() { }
         public global::DevExpress.XtraTreeList.Columns.TreeListColumn FocusedColumn { get; set; }
-        public System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode> Selection { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode>();
+        public global::DevExpress.XtraTreeList.TreeListMultiSelection Selection { get; set; } = new global::DevExpress.XtraTreeList.TreeListMultiSelection();
         public void EndInit() { }
         public event System.EventHandler NodesReloaded;
         public global::DevExpress.XtraTreeList.TreeListOptionsView OptionsView { get; set; } = new global::DevExpress.XtraTreeList.TreeListOptionsView();
@@ -285,5 +286,8 @@ namespace DevExpress.XtraTreeList
         }
         public int ColumnPanelRowHeight { get; set; }
         public int HorzScrollStep { get; set; }
+        public event System.EventHandler EndSorting;
+        public event global::DevExpress.XtraTreeList.ColumnChangedEventHandler ColumnWidthChanged;
+        public event global::DevExpress.XtraTreeList.ColumnChangedEventHandler ColumnChanged;
     }
 }

@@ -3,5 +3,6 @@ namespace DevExpress.XtraTreeList
 {
     public class TreeListOptionsDragAndDrop
     {
+        public global::DevExpress.XtraTreeList.DragNodesMode DragNodesMode { get; set; }
     }
 }

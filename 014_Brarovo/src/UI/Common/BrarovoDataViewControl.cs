@@ -734,5 +734,26 @@ namespace Brarovo.UI.Common
 
         #endregion
         #endregion
+        /// <summary>
+        /// The main view as a grid view; throws, like MainGridView, when it is not one.
+        /// </summary>
+        public GridView MainViewAsGridView
+        {
+            get { return MainGridView; }
+        }
+
+        /// <summary>
+        /// The records of the selected rows of the view shown (grid rows or tree nodes).
+        /// </summary>
+        public List<T> GetSelectedRecords<T>() where T : class
+        {
+            var ids = new HashSet<Guid>(GetSelectedRowsId());
+            var records = DataSource as IEnumerable;
+            if (records == null)
+            {
+                return new List<T>();
+            }
+            return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.OfType<T>(records), record => record is IDataViewData && ids.Contains(((IDataViewData)record).Id)));
+        }
     }
 }
