@@ -238,5 +238,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraGrid.Views.Base.DragObjectDropEventHandler DragObjectDrop;
         public event System.EventHandler ColumnChanged;
         public event global::DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventHandler CustomDrawGroupRow;
+
+        /// <summary>Whether the cell was selected with SelectCell.</summary>
+        public bool IsCellSelected(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => selectedCells.Exists(c => c.RowHandle == rowHandle && c.Column == column);
+
+        /// <summary>No editor is open in the view.</summary>
+        public bool IsDefaultState => ActiveEditor == null;
     }
 }
