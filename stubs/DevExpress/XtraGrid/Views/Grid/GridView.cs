@@ -235,6 +235,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
         protected void RaiseInvalidValueException(global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e) { InvalidValueException?.Invoke(this, e); }
         public object EditingValue { get; set; }
+        public event global::DevExpress.XtraGrid.Views.Base.DragObjectDropEventHandler DragObjectDrop;
+        public event System.EventHandler ColumnChanged;
+        public event global::DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventHandler CustomDrawGroupRow;
 
         /// <summary>Whether the cell was selected with SelectCell.</summary>
         public bool IsCellSelected(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => selectedCells.Exists(c => c.RowHandle == rowHandle && c.Column == column);
