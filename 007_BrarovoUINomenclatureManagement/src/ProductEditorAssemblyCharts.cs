@@ -304,8 +304,8 @@ namespace Brarovo.UI.NomenclatureManagement
             detailsChaged = gridViewDetails_CellValueChanged;
             gridViewDetails.CellValueChanged += detailsChaged;
 
-            comboBoxEditWriteoffStrategy.Properties.Items.Add(ProductWriteoffStrategyWrapper.GetWraper(ProductWriteoffStrategy.WriteoffRawProducts));
-            comboBoxEditWriteoffStrategy.Properties.Items.Add(ProductWriteoffStrategyWrapper.GetWraper(ProductWriteoffStrategy.WriteoffSemiFinished));
+            comboBoxEditWriteoffStrategy.Properties.Items.Add(ProductWriteoffStrategyWrapper.GetWraper(ProductWriteoffStrategy.INGREDIENTS));
+            comboBoxEditWriteoffStrategy.Properties.Items.Add(ProductWriteoffStrategyWrapper.GetWraper(ProductWriteoffStrategy.THIS_ITEM));
             recalcHelper = new AssemblyChartsRecalcHelper(this);
 
             // The size is read through a delegate because productSizesFilter is only assigned

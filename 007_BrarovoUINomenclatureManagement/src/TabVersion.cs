@@ -74,8 +74,8 @@ namespace Brarovo.UI.NomenclatureManagement
                     // departments, being listed in Departments flips the result relative to the
                     // top-level one.
                     if (storeSpecification.Inverse == (departmentEntity.Parent != null && storeSpecification.Departments.Contains(departmentEntity)))
-                        return ProductWriteoffStrategyWrapper.GetShortWraper(ProductWriteoffStrategy.INVERSE);
-                    return ProductWriteoffStrategyWrapper.GetShortWraper(ProductWriteoffStrategy.DIRECT);
+                        return ProductWriteoffStrategyWrapper.GetShortWraper(ProductWriteoffStrategy.THIS_ITEM);
+                    return ProductWriteoffStrategyWrapper.GetShortWraper(ProductWriteoffStrategy.INGREDIENTS);
                 }
                 set
                 {
@@ -88,11 +88,11 @@ namespace Brarovo.UI.NomenclatureManagement
                     // which matches how the getter reads it back.
                     if (departmentEntity.Parent == null)
                         // Изменение для подразделения верхнего уровня -- другим он наследуется
-                        storeSpecification.SetInverse(value.Strategy != ProductWriteoffStrategy.INVERSE);
+                        storeSpecification.SetInverse(value.Strategy != ProductWriteoffStrategy.THIS_ITEM);
                     else
                     {
                         // Изменение для обычного подразделения -- только для него и в противоположную сторону
-                        if ((value.Strategy == ProductWriteoffStrategy.INVERSE) != storeSpecification.Inverse)
+                        if ((value.Strategy == ProductWriteoffStrategy.THIS_ITEM) != storeSpecification.Inverse)
                             storeSpecification.Departments.Remove(departmentEntity);
                         else
                             storeSpecification.Departments.Add(departmentEntity);
@@ -226,8 +226,8 @@ namespace Brarovo.UI.NomenclatureManagement
             this.InitDepartments();
             // These lines replace the designer's string check values with wrappers. Checked means
             // DIRECT and unchecked means INVERSE, which matches the StartegyRecord setter.
-            repositoryItemCheckEditStrategy.ValueChecked = ProductWriteoffStrategyWrapper.GetShortWraper(ProductWriteoffStrategy.DIRECT);
-            repositoryItemCheckEditStrategy.ValueUnchecked = ProductWriteoffStrategyWrapper.GetShortWraper(ProductWriteoffStrategy.INVERSE);
+            repositoryItemCheckEditStrategy.ValueChecked = ProductWriteoffStrategyWrapper.GetShortWraper(ProductWriteoffStrategy.INGREDIENTS);
+            repositoryItemCheckEditStrategy.ValueUnchecked = ProductWriteoffStrategyWrapper.GetShortWraper(ProductWriteoffStrategy.THIS_ITEM);
             // The static parent views are assigned here so that record setters can make the grids
             // reload.
             StartegyRecord.ParentGridView = this.gridViewStrategy;

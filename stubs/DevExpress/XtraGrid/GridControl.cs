@@ -63,6 +63,8 @@ namespace DevExpress.XtraGrid
                 mainView = value;
                 if (value is global::DevExpress.XtraGrid.Views.Base.ColumnView view) view.GridControl = this;
                 if (value != null && !ViewCollection.Contains(value)) ViewCollection.Add(value);
+                // The library builds its main view (and what hangs on it) through CreateMainView.
+                if (value is global::DevExpress.XtraGrid.Views.Grid.GridView) CreateMainView();
                 ShowRows();
             }
         }
