@@ -73,7 +73,7 @@ namespace Brarovo.UI.NomenclatureManagement
 		
 		public Control Control { get => control; }
 		
-		public string Field { get => field; }
+		public string Field { get => this.field; }
 		public string Binding { get => binding; }
 		public object Check { get => check; }
 		public bool NeedToCheck { get => needToCheck; }

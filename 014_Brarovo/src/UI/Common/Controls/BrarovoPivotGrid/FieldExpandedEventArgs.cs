@@ -19,7 +19,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoPivotGrid
 
         public PivotGridField Field
         {
-            get { return field; }
+            get { return this.field; }
         }
 
         public bool Expanded

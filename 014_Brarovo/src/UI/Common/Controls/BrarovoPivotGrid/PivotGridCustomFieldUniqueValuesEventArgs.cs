@@ -18,7 +18,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoPivotGrid
 
         public virtual PivotGridFieldBase Field
         {
-            get { return field; }
+            get { return this.field; }
         }
 
         public virtual object[] Values { get; set; }
