@@ -5,5 +5,7 @@ namespace DevExpress.XtraVerticalGrid
     {
         public object Row { get; set; }
         public global::DevExpress.XtraVerticalGrid.HitInfoTypeEnum HitInfoType { get; set; }
+        public global::DevExpress.XtraVerticalGrid.Rows.BaseRow Row { get; set; }
+        public object HitInfoType { get; set; }
     }
 }

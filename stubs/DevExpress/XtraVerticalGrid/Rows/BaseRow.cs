@@ -8,5 +8,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public bool In(global::DevExpress.XtraVerticalGrid.Rows.EditorRow incomingReplicationConfig, global::DevExpress.XtraVerticalGrid.Rows.EditorRow outcomingReplicationConfig) { return default; }
         public string Name { get; set; }
         public global::DevExpress.XtraVerticalGrid.Rows.VGridRows ChildRows { get; } = new global::DevExpress.XtraVerticalGrid.Rows.VGridRows();
+        public object Tag { get; set; }
     }
 }
