@@ -104,8 +104,6 @@ namespace Brarovo.Data
 
         private bool isPercentageOfAlcoholApplicable;
 
-        private bool isOuter;
-
         private bool isNutritionValueAutoCalculated;
 
         private bool isNotInStoreMovement;
@@ -652,10 +650,12 @@ namespace Brarovo.Data
             set { isNutritionValueAutoCalculated = value; }
         }
 
+        /// <summary>
+        /// A supplier's product (of the outer type), not one of the catalogue's own.
+        /// </summary>
         public bool IsOuter
         {
-            get { return isOuter; }
-            set { isOuter = value; }
+            get { return Type == ProductType.OUTER; }
         }
 
         public bool IsPercentageOfAlcoholApplicable

@@ -1,0 +1,206 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI.Common;
+using Brarovo.UI.Common.Controls.BrarovoGrid;
+using Brarovo.UI.Common.Managers;
+using Brarovo.UI.NomenclatureManagement;
+using Brarovo.UI.NomenclatureManagement.ModifierSchemas;
+using Brarovo.UI.NomenclatureManagement.OuterProductsManager;
+using DevExpress.XtraTab;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Server.Tests;
+using Unity;
+using Xunit;
+
+namespace Nomenclature.Tests
+{
+    /// <summary>
+    /// The product tree tab and the other 007 tabs the navigation panel opens, against the server
+    /// stand-in: behind the licence gate the test connects with the shipped user, stores groups
+    /// and products through the services the screens use, and opens the tab through the tab
+    /// manager as the panel does.
+    /// </summary>
+    public class NomenclatureTreeTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        /// <summary>The completion models the program registers at its start.</summary>
+        private sealed class CompletionModels : BrarovoCompletionModels
+        {
+        }
+
+        public NomenclatureTreeTests()
+        {
+            Assert.Equal(ConnectionResult.NoError,
+                ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+            MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
+            UpdateManager.INSTANCE.BeginListen();
+            TabManager.TabManagerFactory = new RMSTabManagerFactory();
+            TabManager.SetInstance(new XtraTabControl());
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+        }
+
+        public void Dispose()
+        {
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        private static T Arrived<T>(T entity) where T : PersistedEntity
+        {
+            var deadline = DateTime.Now.AddSeconds(20);
+            while (DateTime.Now < deadline)
+            {
+                if (EntityManager.INSTANCE.GetAll<T>(e => e.Id == entity.Id).Any())
+                    return entity;
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException(typeof(T).Name + " did not arrive");
+        }
+
+        private static ProductGroup SaveGroup(string name, ProductGroup parent = null)
+        {
+            var group = new ProductGroup(Guid.NewGuid()) { NameLocal = name, Parent = parent };
+            ServiceClientFactory.ProductsService.CreateProductGroup(new ByValue<ProductGroup>(group)).CallSync();
+            return Arrived(group);
+        }
+
+        private static Product SaveProduct(string name, ProductType type, ProductGroup parent = null, bool deleted = false)
+        {
+            var product = new Product(Guid.NewGuid()) { NameLocal = name, Type = type, Parent = parent, Deleted = deleted };
+            ServiceClientFactory.ProductsService.UpdateProduct(new ByValue<Product>(product), false, false).CallSync();
+            return Arrived(product);
+        }
+
+        /// <summary>Opens the tab as the navigation panel does and returns its control.</summary>
+        private static UserControl Open(BaseTabPage tab)
+        {
+            TabManager.INSTANCE.AddOrSelectPage(tab);
+            var control = TabManager.INSTANCE.GetControlById(tab.GetTabPageId());
+            Assert.NotNull(control);
+            return control;
+        }
+
+        private static IEnumerable<Control> All(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (var inner in All(child))
+                    yield return inner;
+            }
+        }
+
+        /// <summary>The tree's nodes by the names of their records.</summary>
+        private static Dictionary<string, TreeListNode> NodesByName(Control control)
+        {
+            var tree = All(control).OfType<TreeList>().First();
+            return tree.GetNodeList().ToDictionary(node => ((NomenclatureListItem)tree.GetDataRecordByNode(node)).Name);
+        }
+
+        private static T[] Rows<T>(Control control)
+        {
+            var grid = All(control).OfType<BrarovoGrid>().First();
+            return ((IEnumerable)grid.DataSource).Cast<T>().ToArray();
+        }
+
+        [Fact]
+        public void NomenclatureTabShowsTheServersProductsUnderTheirGroups()
+        {
+            var hot = SaveGroup("Горячее");
+            var soups = SaveGroup("Супы", hot);
+            SaveProduct("Борщ", ProductType.DISH, soups);
+            SaveProduct("Соль", ProductType.GOODS);
+
+            var nodes = NodesByName(Open(new NomenclatureTab("Номенклатура")));
+
+            Assert.Same(nodes["Супы"], nodes["Борщ"].ParentNode);
+            Assert.Same(nodes["Горячее"], nodes["Супы"].ParentNode);
+            Assert.Null(nodes["Соль"].ParentNode);
+        }
+
+        [Fact]
+        public void ATabForOneTypeShowsThatTypeAndOnlyTheGroupsHoldingIt()
+        {
+            var drinks = SaveGroup("Напитки");
+            var empty = SaveGroup("Пустая");
+            SaveProduct("Сок", ProductType.GOODS, drinks);
+            SaveProduct("Чай", ProductType.DISH, drinks);
+
+            var nodes = NodesByName(Open(new NomenclatureTab("Товары", ProductType.GOODS)));
+
+            Assert.Contains("Сок", nodes.Keys);
+            Assert.Contains("Напитки", nodes.Keys);
+            Assert.DoesNotContain("Чай", nodes.Keys);
+            Assert.DoesNotContain(empty.NameLocal, nodes.Keys);
+        }
+
+        [Fact]
+        public void DeletedProductsStayHiddenAndTheSearchFocusesAMatchingNode()
+        {
+            SaveProduct("Картофель", ProductType.GOODS);
+            SaveProduct("Морковь", ProductType.GOODS);
+            SaveProduct("Капуста", ProductType.GOODS, deleted: true);
+
+            var control = (NomenclatureControl)Open(new NomenclatureTab("Номенклатура"));
+            var nodes = NodesByName(control);
+            Assert.DoesNotContain("Капуста", nodes.Keys);
+
+            // Typing in the search box searches the tree, without regard to case.
+            control.stripSearchControl.TextEditSearch.Text = "морк";
+            var tree = All(control).OfType<TreeList>().First();
+
+            Assert.Equal("Морковь", ((NomenclatureListItem)tree.GetDataRecordByNode(tree.FocusedNode)).Name);
+            Assert.True(control.stripSearchControl.HasSearchResult);
+        }
+
+        [Fact]
+        public void OuterProductsTabShowsTheServersOuterProducts()
+        {
+            SaveProduct("Поставочная мука", ProductType.OUTER);
+            SaveProduct("Своя мука", ProductType.GOODS);
+
+            var rows = Rows<OuterProductGridItem>(Open(new OuterProductsTab("Внешние товары")));
+
+            Assert.Contains(rows, row => row.Product.NameLocal == "Поставочная мука");
+            Assert.DoesNotContain(rows, row => row.Product.NameLocal == "Своя мука");
+        }
+
+        [Fact]
+        public void ModifierSchemasTabShowsTheServersSchemas()
+        {
+            var schema = new ModifierSchema(Guid.NewGuid(), new LocalizableValue("Пицца"), false);
+            ServiceClientFactory.ModifierSchemasService.CreateOrUpdateModifierSchema(new ByValue<ModifierSchema>(schema)).CallSync();
+            Arrived(schema);
+
+            var rows = Rows<ModifierSchema>(Open(new ModifierSchemasTab("Схемы модификаторов")));
+
+            Assert.Contains(rows, row => row.Id == schema.Id);
+        }
+
+        [Fact]
+        public void IngredientEntryTabOpensForADish()
+        {
+            // The server's database holds its corporation, which the department chooser shows.
+            var corporation = new Corporation(Guid.NewGuid());
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, null, null).CallSync();
+            Arrived(corporation);
+            var dish = SaveProduct("Плов", ProductType.DISH);
+
+            var control = Open(new IngridientEntryTabForm("Вхождение", dish, DateTime.Today));
+
+            Assert.IsType<IngredientEntryControl>(control);
+        }
+    }
+}
