@@ -1,39 +1,46 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// Where a cooking place type cooks: its main section and the additional sections.
+    /// </summary>
     [DataClass("CookingPlaceTypeSettings")]
     public class CookingPlaceTypeSettings
     {
-        private object cookingPlace;
+        private RestaurantSection cookingPlace;
 
-        private object additionalCookingPlaces;
+        private List<RestaurantSection> additionalCookingPlaces = new List<RestaurantSection>();
 
         public CookingPlaceTypeSettings()
         {
         }
 
-        public CookingPlaceTypeSettings(object arg0, object arg1)
+        public CookingPlaceTypeSettings(RestaurantSection cookingPlace, IEnumerable<RestaurantSection> additionalCookingPlaces)
         {
+            this.cookingPlace = cookingPlace;
+            this.additionalCookingPlaces = additionalCookingPlaces?.ToList() ?? new List<RestaurantSection>();
         }
 
-        public object AdditionalCookingPlaces
+        public List<RestaurantSection> AdditionalCookingPlaces
         {
             get { return additionalCookingPlaces; }
             set { additionalCookingPlaces = value; }
         }
 
-        public object CookingPlace
+        public RestaurantSection CookingPlace
         {
             get { return cookingPlace; }
             set { cookingPlace = value; }
         }
 
-        public object GetAllCookingPlaces()
+        /// <summary>The main section followed by the additional ones.</summary>
+        public IEnumerable<RestaurantSection> GetAllCookingPlaces()
         {
-            return default(object);
+            return new[] { cookingPlace }.Where(section => section != null).Concat(additionalCookingPlaces ?? new List<RestaurantSection>());
         }
     }
 }

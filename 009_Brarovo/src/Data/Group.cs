@@ -26,7 +26,7 @@ namespace Brarovo.Data
 
         private bool printArticleOnCheque;
 
-        private object preliminaryCookedProductsSettings;
+        private PreliminaryCookedProductsSettings preliminaryCookedProductsSettings;
 
         private Group preliminaryCookedProductsMasterGroup;
 
@@ -41,11 +41,11 @@ namespace Brarovo.Data
 
         private object hidePrintedDeletedProducts;
 
-        private object fiscalSectionMap;
+        private Dictionary<CookingPlaceType, int> fiscalSectionMap = new Dictionary<CookingPlaceType, int>();
 
         private OrderType fiscalGroupOverrideByOrderType;
 
-        private object fiscalGroupOverride;
+        private Dictionary<CookingPlaceType, List<PointOfSale>> fiscalGroupOverride = new Dictionary<CookingPlaceType, List<PointOfSale>>();
 
         private ICollection<PaymentType> excludedPaymentTypes;
 
@@ -59,7 +59,7 @@ namespace Brarovo.Data
 
         private PaymentType defaultPaymentType;
 
-        private object defaultCookingPlaceMap;
+        private Dictionary<CookingPlaceType, CookingPlaceTypeSettings> defaultCookingPlaceMap = new Dictionary<CookingPlaceType, CookingPlaceTypeSettings>();
 
         private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride;
 
@@ -67,7 +67,7 @@ namespace Brarovo.Data
 
         private object askCashierForMultiCashRegisterPayment;
 
-        private bool allowOverrideFiscalGroup;
+        private FiscalGroupOverrideType allowOverrideFiscalGroup;
 
         // Защищенный конструктор только для ORM.
         protected Group()
@@ -83,7 +83,7 @@ namespace Brarovo.Data
         {
         }
 
-        public bool AllowOverrideFiscalGroup
+        public FiscalGroupOverrideType AllowOverrideFiscalGroup
         {
             get { return allowOverrideFiscalGroup; }
             set { allowOverrideFiscalGroup = value; }
@@ -107,7 +107,7 @@ namespace Brarovo.Data
             set { cookingPlaceOverride = value; }
         }
 
-        public object DefaultCookingPlaceMap
+        public Dictionary<CookingPlaceType, CookingPlaceTypeSettings> DefaultCookingPlaceMap
         {
             get { return defaultCookingPlaceMap; }
             set { defaultCookingPlaceMap = value; }
@@ -149,7 +149,7 @@ namespace Brarovo.Data
             set { excludedPaymentTypes = value; }
         }
 
-        public object FiscalGroupOverride
+        public Dictionary<CookingPlaceType, List<PointOfSale>> FiscalGroupOverride
         {
             get { return fiscalGroupOverride; }
             set { fiscalGroupOverride = value; }
@@ -161,7 +161,7 @@ namespace Brarovo.Data
             set { fiscalGroupOverrideByOrderType = value; }
         }
 
-        public object FiscalSectionMap
+        public Dictionary<CookingPlaceType, int> FiscalSectionMap
         {
             get { return fiscalSectionMap; }
             set { fiscalSectionMap = value; }
@@ -217,7 +217,7 @@ namespace Brarovo.Data
             set { preliminaryCookedProductsMasterGroup = value; }
         }
 
-        public object PreliminaryCookedProductsSettings
+        public PreliminaryCookedProductsSettings PreliminaryCookedProductsSettings
         {
             get { return preliminaryCookedProductsSettings; }
             set { preliminaryCookedProductsSettings = value; }

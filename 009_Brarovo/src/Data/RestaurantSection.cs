@@ -78,7 +78,7 @@ namespace Brarovo.Data
 
         private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride;
 
-        private object cookingPlaceMap;
+        private Dictionary<CookingPlaceType, CookingPlaceTypeSettings> cookingPlaceMap = new Dictionary<CookingPlaceType, CookingPlaceTypeSettings>();
 
         private object cookingAutoComplete;
 
@@ -86,7 +86,7 @@ namespace Brarovo.Data
 
         private object commodityMarkDelayedScan;
 
-        private object chequeReceiveType;
+        private ChequeReceiveType chequeReceiveType;
 
         private string chequeReceiveDefaultEmail;
 
@@ -142,7 +142,7 @@ namespace Brarovo.Data
             set { chequeReceiveDefaultEmail = value; }
         }
 
-        public object ChequeReceiveType
+        public ChequeReceiveType ChequeReceiveType
         {
             get { return chequeReceiveType; }
             set { chequeReceiveType = value; }
@@ -166,7 +166,7 @@ namespace Brarovo.Data
             set { cookingAutoComplete = value; }
         }
 
-        public object CookingPlaceMap
+        public Dictionary<CookingPlaceType, CookingPlaceTypeSettings> CookingPlaceMap
         {
             get { return cookingPlaceMap; }
             set { cookingPlaceMap = value; }

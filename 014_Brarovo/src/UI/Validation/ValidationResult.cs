@@ -28,6 +28,11 @@ namespace Brarovo.UI.Validation
         public int ErrorPosition { get; private set; }
 
         /// <summary>
+        /// The button a warning's question focuses first (0 = the first button).
+        /// </summary>
+        public int DefaultButtonIndex { get; set; }
+
+        /// <summary>
         /// True when the check found no problem.
         /// </summary>
         public bool Success

@@ -6,6 +6,7 @@ using Brarovo.Common.Localization;
 using Brarovo.Configuration.Properties;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
+using Brarovo.Framework.Data;
 using Brarovo.UI.Validation;
 
 namespace Brarovo.Configuration.Restaurant.ProductCookingPlaceOverride
