@@ -94,7 +94,8 @@ namespace DevExpress.XtraGrid
                 table.Columns.Clear();
                 foreach (var column in columns)
                     table.Columns.Add(column.FieldName ?? column.Name ?? string.Empty, string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption);
-                for (int row = 0; row < view.RowCount; row++)
+                // With no visible column (e.g. all grouped or hidden) there is nothing to show.
+                for (int row = 0; columns.Count > 0 && row < view.RowCount; row++)
                 {
                     var values = new object[columns.Count];
                     for (int i = 0; i < columns.Count; i++) values[i] = view.GetRowCellValue(row, columns[i]);
