@@ -4,11 +4,18 @@ using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.UI.Common;
 using Brarovo.Configuration.Restaurant;
+using Brarovo.Configuration.Restaurant.CoursesNamesSettings;
+using log4net;
 
 namespace Brarovo.Configuration
 {
     public partial class GeneralSettingsTab
     {
+        private static ILog Log
+        {
+            get { return LogFactory.Instance.GetLogger(typeof(GeneralSettingsTab)); }
+        }
+
         /// <summary>
         /// Shows the cafe setup, the department, its legal entity and the corporation in the
         /// controls: the reverse of <see cref="UpdateModelByUi"/>.

@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private string technologistName;
 
-        private object swiftBic;
+        private string swiftBic;
 
         private string settlementAccount;
 
@@ -21,15 +21,15 @@ namespace Brarovo.Data
 
         private string phone;
 
-        private List<object> officialEmployees;
+        private Dictionary<OfficialEmployeeRole, OfficialEmployee> officialEmployees = new Dictionary<OfficialEmployeeRole, OfficialEmployee>();
 
         private string leaderName;
 
         private string inn;
 
-        private object iban;
+        private string iban;
 
-        private object gln;
+        private string gln;
 
         private string economicActivityClassificationCode;
 
@@ -157,18 +157,26 @@ namespace Brarovo.Data
             set { economicActivityClassificationCode = value; }
         }
 
-        public object GetOfficialEmployee(object arg0)
+        /// <summary>
+        /// The official employee in the role; an unnamed one is added when the role has none yet.
+        /// </summary>
+        public OfficialEmployee GetOfficialEmployee(OfficialEmployeeRole role)
         {
-            return default(object);
+            if (!officialEmployees.TryGetValue(role, out var employee) || employee == null)
+            {
+                employee = new OfficialEmployee();
+                officialEmployees[role] = employee;
+            }
+            return employee;
         }
 
-        public object Gln
+        public string Gln
         {
             get { return gln; }
             set { gln = value; }
         }
 
-        public object Iban
+        public string Iban
         {
             get { return iban; }
             set { iban = value; }
@@ -186,7 +194,7 @@ namespace Brarovo.Data
             set { leaderName = value; }
         }
 
-        public List<object> OfficialEmployees
+        public Dictionary<OfficialEmployeeRole, OfficialEmployee> OfficialEmployees
         {
             get { return officialEmployees; }
             set { officialEmployees = value; }
@@ -216,7 +224,7 @@ namespace Brarovo.Data
             set { settlementAccount = value; }
         }
 
-        public object SwiftBic
+        public string SwiftBic
         {
             get { return swiftBic; }
             set { swiftBic = value; }
