@@ -7,6 +7,8 @@ namespace Brarovo.Data
 {
     /// <summary>
     /// Where a cooking place type cooks: its main section and the additional sections.
+    /// Where dishes of one cooking place type are cooked: the main cooking place (a restaurant
+    /// section) and additional ones.
     /// </summary>
     [DataClass("CookingPlaceTypeSettings")]
     public class CookingPlaceTypeSettings
@@ -23,6 +25,7 @@ namespace Brarovo.Data
         {
             this.cookingPlace = cookingPlace;
             this.additionalCookingPlaces = additionalCookingPlaces?.ToList() ?? new List<RestaurantSection>();
+            this.additionalCookingPlaces = additionalCookingPlaces == null ? new List<RestaurantSection>() : additionalCookingPlaces.ToList();
         }
 
         public List<RestaurantSection> AdditionalCookingPlaces
@@ -41,6 +44,15 @@ namespace Brarovo.Data
         public IEnumerable<RestaurantSection> GetAllCookingPlaces()
         {
             return new[] { cookingPlace }.Where(section => section != null).Concat(additionalCookingPlaces ?? new List<RestaurantSection>());
+        /// <summary>The main cooking place (when set) followed by the additional ones.</summary>
+        public IEnumerable<RestaurantSection> GetAllCookingPlaces()
+        {
+            var result = new List<RestaurantSection>();
+            if (cookingPlace != null)
+                result.Add(cookingPlace);
+            if (additionalCookingPlaces != null)
+                result.AddRange(additionalCookingPlaces.Where(section => section != null));
+            return result;
         }
     }
 }

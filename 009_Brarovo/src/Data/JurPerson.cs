@@ -69,8 +69,16 @@ namespace Brarovo.Data
         {
         }
 
-        public JurPerson(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9)
+        public JurPerson(Guid id, string description, string name, CorporatedEntity parent, string inn, string accountingReasonCode,
+            string address, string phone, string settlementAccount, string bik)
+            : base(id, description, name, parent)
         {
+            this.inn = inn;
+            this.accountingReasonCode = accountingReasonCode;
+            this.address = address;
+            this.phone = phone;
+            this.settlementAccount = settlementAccount;
+            this.bik = bik;
         }
 
         public string AccountantName
@@ -167,6 +175,35 @@ namespace Brarovo.Data
                 employee = new OfficialEmployee();
                 officialEmployees[role] = employee;
             }
+            return employee;
+        }
+
+        /// The employee holding the role; an empty one is added for a role nobody holds yet.
+        /// </summary>
+        /// <summary>
+        /// A copy whose official employees are copies too, so that editing them leaves this one alone.
+        /// </summary>
+        public override PersistedEntity CreateCopy()
+        {
+            var copy = (JurPerson)base.CreateCopy();
+            copy.officialEmployees = new Dictionary<OfficialEmployeeRole, OfficialEmployee>();
+            foreach (var pair in officialEmployees)
+                copy.officialEmployees[pair.Key] = new OfficialEmployee
+                {
+                    Name = pair.Value.Name,
+                    Signature = pair.Value.Signature,
+                    SignatureBytes = pair.Value.SignatureBytes,
+                    SignatureChanged = pair.Value.SignatureChanged,
+                    SignatureImage = pair.Value.SignatureImage
+                };
+            return copy;
+        }
+
+        public OfficialEmployee GetOfficialEmployee(OfficialEmployeeRole role)
+        {
+            OfficialEmployee employee;
+            if (!officialEmployees.TryGetValue(role, out employee))
+                officialEmployees[role] = employee = new OfficialEmployee();
             return employee;
         }
 
