@@ -6,7 +6,6 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     /// <summary>
-    /// Where a cooking place type cooks: its main section and the additional sections.
     /// Where dishes of one cooking place type are cooked: the main cooking place (a restaurant
     /// section) and additional ones.
     /// </summary>
@@ -24,7 +23,6 @@ namespace Brarovo.Data
         public CookingPlaceTypeSettings(RestaurantSection cookingPlace, IEnumerable<RestaurantSection> additionalCookingPlaces)
         {
             this.cookingPlace = cookingPlace;
-            this.additionalCookingPlaces = additionalCookingPlaces?.ToList() ?? new List<RestaurantSection>();
             this.additionalCookingPlaces = additionalCookingPlaces == null ? new List<RestaurantSection>() : additionalCookingPlaces.ToList();
         }
 
@@ -40,10 +38,6 @@ namespace Brarovo.Data
             set { cookingPlace = value; }
         }
 
-        /// <summary>The main section followed by the additional ones.</summary>
-        public IEnumerable<RestaurantSection> GetAllCookingPlaces()
-        {
-            return new[] { cookingPlace }.Where(section => section != null).Concat(additionalCookingPlaces ?? new List<RestaurantSection>());
         /// <summary>The main cooking place (when set) followed by the additional ones.</summary>
         public IEnumerable<RestaurantSection> GetAllCookingPlaces()
         {

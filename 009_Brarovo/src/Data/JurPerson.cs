@@ -166,18 +166,6 @@ namespace Brarovo.Data
         }
 
         /// <summary>
-        /// The official employee in the role; an unnamed one is added when the role has none yet.
-        /// </summary>
-        public OfficialEmployee GetOfficialEmployee(OfficialEmployeeRole role)
-        {
-            if (!officialEmployees.TryGetValue(role, out var employee) || employee == null)
-            {
-                employee = new OfficialEmployee();
-                officialEmployees[role] = employee;
-            }
-            return employee;
-        }
-
         /// The employee holding the role; an empty one is added for a role nobody holds yet.
         /// </summary>
         /// <summary>
