@@ -25,6 +25,9 @@ namespace Brarovo.Data
 
         public Manufacture(Manufacture source)
             : base(source)
+        {
+        }
+
         public Manufacture(Guid id)
             : base(id)
         {

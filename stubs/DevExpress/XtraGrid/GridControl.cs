@@ -10,9 +10,6 @@ namespace DevExpress.XtraGrid
         public virtual global::DevExpress.XtraGrid.Registrator.InfoCollection AvailableViews => availableViews;
         /// <summary>Raised when a view is added to the grid.</summary>
         public event global::DevExpress.XtraGrid.Views.Base.ViewOperationEventHandler ViewRegistered;
-        /// <summary>Raised for keys the grid processes; raised from the control's own key handling.</summary>
-        public event System.Windows.Forms.KeyEventHandler ProcessGridKey;
-        protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e) { ProcessGridKey?.Invoke(this, e); base.OnKeyDown(e); }
         public event global::DevExpress.XtraGrid.Views.Base.ViewFocusEventHandler FocusedViewChanged;
         /// <summary>All views the grid holds.</summary>
         public global::DevExpress.XtraGrid.ViewRepositoryCollection ViewRepository { get; } = new global::DevExpress.XtraGrid.ViewRepositoryCollection();

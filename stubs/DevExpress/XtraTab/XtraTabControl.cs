@@ -86,9 +86,5 @@ namespace DevExpress.XtraTab
         }
         protected virtual global::DevExpress.Accessibility.BaseAccessible CreateAccessibleInstance() { return default; }
         public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-
-        private global::DevExpress.XtraTab.XtraTabPageCollection tabPagesValue;
-        /// <summary>The pages, indexed as tab pages of the library.</summary>
-        public new global::DevExpress.XtraTab.XtraTabPageCollection TabPages => tabPagesValue ?? (tabPagesValue = new global::DevExpress.XtraTab.XtraTabPageCollection(this));
     }
 }

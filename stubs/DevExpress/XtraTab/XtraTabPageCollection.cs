@@ -19,13 +19,5 @@ namespace DevExpress.XtraTab
         public void RemoveAt(int index) { pages.RemoveAt(index); }
         public System.Collections.Generic.IEnumerator<XtraTabPage> GetEnumerator() { foreach (var page in pages) yield return page as XtraTabPage; }
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
-    /// <summary>The pages of a tab control, read back as tab pages of the library.</summary>
-    public class XtraTabPageCollection : System.Windows.Forms.TabControl.TabPageCollection
-    {
-        public XtraTabPageCollection(XtraTabControl owner) : base(owner)
-        {
-        }
-
-        public new global::DevExpress.XtraTab.XtraTabPage this[int index] => (global::DevExpress.XtraTab.XtraTabPage)base[index];
     }
 }

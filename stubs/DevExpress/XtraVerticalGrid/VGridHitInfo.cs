@@ -3,9 +3,7 @@ namespace DevExpress.XtraVerticalGrid
 {
     public class VGridHitInfo
     {
-        public object Row { get; set; }
         public global::DevExpress.XtraVerticalGrid.HitInfoTypeEnum HitInfoType { get; set; }
         public global::DevExpress.XtraVerticalGrid.Rows.BaseRow Row { get; set; }
-        public object HitInfoType { get; set; }
     }
 }
