@@ -1,9 +1,10 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
-namespace DevExpress
+namespace DevExpress.Export
 {
-    public class Export
+    public enum ClipboardMode
     {
-        private static global::DevExpress.ExportClipboardMode clipboardModeValue;
-        public static global::DevExpress.ExportClipboardMode ClipboardMode { get => clipboardModeValue ?? (clipboardModeValue = new global::DevExpress.ExportClipboardMode()); set => clipboardModeValue = value; }
+        Default,
+        PlainText,
+        Formatted
     }
 }

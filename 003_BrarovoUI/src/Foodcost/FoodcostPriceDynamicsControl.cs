@@ -328,7 +328,7 @@ namespace Brarovo.UI.Foodcost
 
         private void InitMinPricesSourceControls()
         {
-            comboMinPricesSource.FillWithEnumValues(value => FoodcostMinPricesModel.MinPricesSourceNames[value]);
+            comboMinPricesSource.FillWithEnumValues<MinPricesSource>(value => FoodcostMinPricesModel.MinPricesSourceNames[value]);
             // This raises the upper limit of 1 set in InitializeComponent to 1000.
             spinEditMinPricesSource.Properties.MaxValue = 1000;
         }

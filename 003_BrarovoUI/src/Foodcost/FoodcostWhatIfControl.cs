@@ -198,7 +198,7 @@ namespace Brarovo.UI.Foodcost
 
         private void InitMinPricesSourceControls()
         {
-            comboMinPricesSource.FillWithEnumValues(value => FoodcostMinPricesModel.MinPricesSourceNames[value]);
+            comboMinPricesSource.FillWithEnumValues<MinPricesSource>(value => FoodcostMinPricesModel.MinPricesSourceNames[value]);
 
             // This raises the spin edit's upper limit; the designer sets both MinValue and
             // MaxValue to 1.

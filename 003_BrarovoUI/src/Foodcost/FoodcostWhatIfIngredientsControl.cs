@@ -111,7 +111,7 @@ namespace Brarovo.UI.Foodcost {
         private void InitCompletionSupplier() {
             // The supplier list is built with all three special-supplier options turned off, plus
             // one custom entry for the independent price list.
-            var completionModel = BrarovoCompletionModels.INSTANCE.CreateSupplier(isWithLifeSupplier: false, isWithoutLifeSupplier: false, isWithoutSupplier: false);
+            var completionModel = BrarovoCompletionModels.INSTANCE.CreateSupplier(false);
             completionModel.InitCustomString(Properties.Resources.FoodcostIndependentPriceList);
             completionSupplier.Properties.DataModel = completionModel;
         }

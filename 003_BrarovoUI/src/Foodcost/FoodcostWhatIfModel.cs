@@ -133,7 +133,7 @@ namespace Brarovo.UI.Foodcost
                         interval = value;
                         Consistent = false;
                     },
-                    FoodcostWhatIfChange.Period);
+                    FoodcostWhatIfChange.DatePeriod);
             }
         }
 
@@ -147,7 +147,7 @@ namespace Brarovo.UI.Foodcost
                         dateFrom = value;
                         Consistent = false;
                     },
-                    FoodcostWhatIfChange.Period);
+                    FoodcostWhatIfChange.DatePeriod);
             }
         }
 
@@ -161,7 +161,7 @@ namespace Brarovo.UI.Foodcost
                         dateTo = value;
                         Consistent = false;
                     },
-                    FoodcostWhatIfChange.Period);
+                    FoodcostWhatIfChange.DatePeriod);
             }
         }
 

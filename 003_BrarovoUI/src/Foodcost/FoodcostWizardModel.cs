@@ -9,6 +9,14 @@ namespace Brarovo.UI.Foodcost
 	{
 		readonly IDictionary<string, object> values = new Dictionary<string, object>();
 
+		// Names of the what-if values, as the filters page stores them.
+		public const string WhatIfDiscoverDishesEnabled = WhatIfFiltersPage.WhatIfDiscoverDishesEnabled;
+		public const string WhatIfAddictedDishesMode = WhatIfFiltersPage.WhatIfAddictedDishesMode;
+		public const string WhatIfDishesFiltersChanged = WhatIfFiltersPage.WhatIfDishesFiltersChanged;
+		public const string WhatIfGoodsFiltersChanged = WhatIfFiltersPage.WhatIfGoodsFiltersChanged;
+		public const string WhatIfDishesGroupFilter = WhatIfFiltersPage.WhatIfDishesGroupFilter;
+		public const string WhatIfGoodsGroupFilter = WhatIfFiltersPage.WhatIfGoodsGroupFilter;
+
 		public T Get<T>(string propertyName, T defaultValue)
 		{
 			object value;

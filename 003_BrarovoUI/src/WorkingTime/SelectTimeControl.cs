@@ -103,7 +103,7 @@ namespace Brarovo.UI.WorkingTime
                     break;
                 case DateTimeInterval.Month:
                     var monthBegin = new DateTime(date.Year, date.Month, 1);
-                    Apply(newInterval, monthBegin, monthBegin.AddMonths(1));
+                    Apply(newInterval, monthBegin, ExcludeLastDayInMonthMode ? monthBegin.AddMonths(1).AddDays(-1) : monthBegin.AddMonths(1));
                     break;
                 case DateTimeInterval.Period:
                     var to = DateTo > date.Date ? DateTo : date.Date.AddDays(1);
@@ -174,6 +174,29 @@ namespace Brarovo.UI.WorkingTime
             {
                 updating = false;
             }
+        }
+
+        /// <summary>
+        /// A month span ends on the month's last day instead of the first day of the next month
+        /// (so that span's end itself is left out of an end-exclusive range).
+        /// </summary>
+        public bool ExcludeLastDayInMonthMode { get; set; }
+
+        /// <summary>
+        /// Sets the span kind and its bounds: a day or a month is set from its start as by
+        /// <see cref="SetDate(DateTimeInterval, DateTime)"/>; any other kind (a free period, the
+        /// current month up to a day) takes dateFrom and dateTo as they are.
+        /// </summary>
+        public void SetDate(DateTimeInterval newInterval, DateTime dateFrom, DateTime dateTo)
+        {
+            if (newInterval == DateTimeInterval.Day || newInterval == DateTimeInterval.Month)
+            {
+                SetDate(newInterval, dateFrom);
+                return;
+            }
+            if (dateTo <= dateFrom.Date)
+                dateTo = dateFrom.Date.AddDays(1);
+            Apply(newInterval, dateFrom.Date, dateTo.Date);
         }
     }
 }

@@ -161,5 +161,8 @@ namespace Brarovo.Data
             get { return vatAccounting; }
             set { vatAccounting = value; }
         }
+
+        /// <summary>What a document does with a price outside the allowed deviation from the price list, unless a store says otherwise.</summary>
+        public AllowableDeviationAction DefaultDeviationAction { get; set; }
     }
 }

@@ -7,11 +7,11 @@ namespace Brarovo.Data
     [DataClass("FoodcostMinPriceInfo")]
     public class FoodcostMinPriceInfo
     {
-        private object supplier;
+        private User supplier;
 
         private Product product;
 
-        private object pricePerUnit;
+        private decimal pricePerUnit;
 
         private decimal price;
 
@@ -25,7 +25,7 @@ namespace Brarovo.Data
             set { price = value; }
         }
 
-        public object PricePerUnit
+        public decimal PricePerUnit
         {
             get { return pricePerUnit; }
             set { pricePerUnit = value; }
@@ -37,7 +37,7 @@ namespace Brarovo.Data
             set { product = value; }
         }
 
-        public object Supplier
+        public User Supplier
         {
             get { return supplier; }
             set { supplier = value; }

@@ -9,13 +9,13 @@ namespace Brarovo.Data
     {
         private IReadOnlyCollection<FoodcostPriceDynamicsRecord> records;
 
-        private object minPrices;
+        private ICollection<FoodcostMinPriceInfo> minPrices;
 
         public FoodcostPriceDynamicsData()
         {
         }
 
-        public object MinPrices
+        public ICollection<FoodcostMinPriceInfo> MinPrices
         {
             get { return minPrices; }
             set { minPrices = value; }

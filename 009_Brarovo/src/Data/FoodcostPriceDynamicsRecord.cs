@@ -7,15 +7,15 @@ namespace Brarovo.Data
     [DataClass("FoodcostPriceDynamicsRecord")]
     public class FoodcostPriceDynamicsRecord
     {
-        private object recommendations;
+        private ICollection<FoodcostRecommendation> recommendations;
 
         private Product product;
 
         private decimal lastPriceValue;
 
-        private object lastPriceSupplier;
+        private User lastPriceSupplier;
 
-        private object dishes;
+        private IReadOnlyCollection<FoodcostReentranceRecord> dishes;
 
         private decimal costPercentResearchPeriod;
 
@@ -53,13 +53,13 @@ namespace Brarovo.Data
             set { costPercentResearchPeriod = value; }
         }
 
-        public object Dishes
+        public IReadOnlyCollection<FoodcostReentranceRecord> Dishes
         {
             get { return dishes; }
             set { dishes = value; }
         }
 
-        public object LastPriceSupplier
+        public User LastPriceSupplier
         {
             get { return lastPriceSupplier; }
             set { lastPriceSupplier = value; }
@@ -77,7 +77,7 @@ namespace Brarovo.Data
             set { product = value; }
         }
 
-        public object Recommendations
+        public ICollection<FoodcostRecommendation> Recommendations
         {
             get { return recommendations; }
             set { recommendations = value; }

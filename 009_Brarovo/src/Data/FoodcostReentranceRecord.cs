@@ -9,13 +9,13 @@ namespace Brarovo.Data
     {
         private decimal ingredientCostPercent;
 
-        private object ingredient;
+        private Product ingredient;
 
         public FoodcostReentranceRecord()
         {
         }
 
-        public object Ingredient
+        public Product Ingredient
         {
             get { return ingredient; }
             set { ingredient = value; }
@@ -26,5 +26,8 @@ namespace Brarovo.Data
             get { return ingredientCostPercent; }
             set { ingredientCostPercent = value; }
         }
+    
+        /// <summary>The group of the dish the ingredient goes into; null for a dish at the top of the tree.</summary>
+        public ProductGroup DishGroup { get; set; }
     }
 }

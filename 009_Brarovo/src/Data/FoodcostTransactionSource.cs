@@ -7,7 +7,10 @@ namespace Brarovo.Data
     [DataClass("FoodcostTransactionSource")]
     public class FoodcostTransactionSource
     {
-        public static readonly FoodcostTransactionSource VALUES = new FoodcostTransactionSource("VALUES");
+        public static readonly FoodcostTransactionSource SALES = new FoodcostTransactionSource("SALES");
+        public static readonly FoodcostTransactionSource WRITEOFF = new FoodcostTransactionSource("WRITEOFF");
+        /// <summary>Every source.</summary>
+        public static readonly FoodcostTransactionSource[] VALUES = { SALES, WRITEOFF };
 
         private readonly string name;
 

@@ -15,29 +15,29 @@ namespace Brarovo.Data
 
         private IDictionary<Product, decimal> ingredients;
 
-        private object dish;
+        private ProductSizeKey dish;
 
-        private decimal? cost;
+        private decimal cost;
 
-        private decimal? amount;
+        private decimal amount;
 
         public FoodcostWhatIfDishRecord()
         {
         }
 
-        public decimal? Amount
+        public decimal Amount
         {
             get { return amount; }
             set { amount = value; }
         }
 
-        public decimal? Cost
+        public decimal Cost
         {
             get { return cost; }
             set { cost = value; }
         }
 
-        public object Dish
+        public ProductSizeKey Dish
         {
             get { return dish; }
             set { dish = value; }

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private int? reentrance;
 
-        private object profit;
+        private decimal profit;
 
         private Product product;
 
@@ -17,21 +17,21 @@ namespace Brarovo.Data
 
         private decimal? lastPrice;
 
-        private decimal? cost;
+        private decimal cost;
 
-        private decimal? amount;
+        private decimal amount;
 
         public FoodcostWhatIfRecord()
         {
         }
 
-        public decimal? Amount
+        public decimal Amount
         {
             get { return amount; }
             set { amount = value; }
         }
 
-        public decimal? Cost
+        public decimal Cost
         {
             get { return cost; }
             set { cost = value; }
@@ -55,7 +55,7 @@ namespace Brarovo.Data
             set { product = value; }
         }
 
-        public object Profit
+        public decimal Profit
         {
             get { return profit; }
             set { profit = value; }

@@ -6,6 +6,6 @@ namespace Brarovo.Data
 {
     public interface IPriceList<T>
     {
-        List<object> AllNotDeletedItems();
+        List<T> AllNotDeletedItems();
     }
 }

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     /// (to a day, where one is set).
     /// </summary>
     [DataClass("IndependentPriceList")]
-    public class IndependentPriceList
+    public class IndependentPriceList : IPriceList<AbstractIncomingPriceListItem>
     {
         private Guid id;
         private DateTime dateFrom;
@@ -42,6 +42,15 @@ namespace Brarovo.Data
         {
             get { return prices; }
             set { prices = value; }
+        }
+
+        /// <summary>The list's prices as price-list items (product and price).</summary>
+        public List<AbstractIncomingPriceListItem> AllNotDeletedItems()
+        {
+            var items = new List<AbstractIncomingPriceListItem>();
+            foreach (var price in prices)
+                items.Add(new AbstractIncomingPriceListItem { NativeProduct = price.Key, CostPrice = price.Value });
+            return items;
         }
 
         /// <summary>Whether the list is valid on the day.</summary>

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [RootEntity, DataClass("ProductTreeEntity")]
     public class ProductTreeEntity : LocalizableNamePersistedEntity
     {
-        private Group rootGroup;
+        private static ProductGroup rootGroup;
 
         private int? position;
 
@@ -163,10 +163,10 @@ namespace Brarovo.Data
             set { position = value; }
         }
 
-        public Group RootGroup
+        /// <summary>The virtual group above every top-level group of the product tree (it is not stored).</summary>
+        public static ProductGroup RootGroup
         {
-            get { return rootGroup; }
-            set { rootGroup = value; }
+            get { return rootGroup ?? (rootGroup = new ProductGroup(Guid.Empty) { Name = ProductGroup.rootGroupName }); }
         }
 
         public void SetMaximalStoreBalanceLevel(Store store, decimal? level)

@@ -9,8 +9,6 @@ namespace Brarovo.Data
     {
         private decimal __Value;
 
-        private AssemblyChart typesWithAssemblyChart;
-
         private bool mayHaveModifiers;
 
         private bool mayHaveAssemblyCharts;
@@ -95,10 +93,10 @@ namespace Brarovo.Data
             set { mayHaveModifiers = value; }
         }
 
-        public AssemblyChart TypesWithAssemblyChart
+        /// <summary>The types whose products are made by an assembly chart (dishes, semi-finished products, modifiers).</summary>
+        public static IList<ProductType> TypesWithAssemblyChart
         {
-            get { return typesWithAssemblyChart; }
-            set { typesWithAssemblyChart = value; }
+            get { return new[] { DISH, PREPARED, MODIFIER }; }
         }
 
         public decimal _Value

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("SupplierPriceList")]
-    public class SupplierPriceList
+    public class SupplierPriceList : IPriceList<SupplierPriceListItem>
     {
         private User supplier;
 

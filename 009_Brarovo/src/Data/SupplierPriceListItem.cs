@@ -5,13 +5,9 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("SupplierPriceListItem")]
-    public class SupplierPriceListItem
+    public class SupplierPriceListItem : AbstractIncomingPriceListItem
     {
         private Product supplierProduct;
-
-        private Product nativeProduct;
-
-        private decimal costPrice;
 
         private Guid containerId;
 
@@ -22,7 +18,7 @@ namespace Brarovo.Data
         public SupplierPriceListItem(Guid id, Product nativeProduct, Guid containerId, Product supplierProduct)
         {
             Id = id;
-            this.nativeProduct = nativeProduct;
+            NativeProduct = nativeProduct;
             this.containerId = containerId;
             this.supplierProduct = supplierProduct;
         }
@@ -33,18 +29,6 @@ namespace Brarovo.Data
         {
             get { return containerId; }
             set { containerId = value; }
-        }
-
-        public decimal CostPrice
-        {
-            get { return costPrice; }
-            set { costPrice = value; }
-        }
-
-        public Product NativeProduct
-        {
-            get { return nativeProduct; }
-            set { nativeProduct = value; }
         }
 
         public Product SupplierProduct

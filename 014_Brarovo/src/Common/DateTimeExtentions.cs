@@ -84,5 +84,11 @@ namespace Brarovo.Common
         {
             return (int)value.TimeOfDay.TotalMinutes;
         }
+
+        /// <summary>Whether the date lies within from..to, both ends included.</summary>
+        public static bool Between(this DateTime date, DateTime from, DateTime to)
+        {
+            return date >= from && date <= to;
+        }
     }
 }

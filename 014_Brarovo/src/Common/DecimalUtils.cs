@@ -46,5 +46,11 @@ namespace Brarovo.Common
             var normalized = text.Trim().Replace(" ", string.Empty).Replace('\u00A0'.ToString(), string.Empty).Replace(',', '.');
             return decimal.TryParse(normalized, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value);
         }
+
+        /// <summary>The factor that adds a VAT of <paramref name="vatPercent"/> percent to a price (18 gives 1.18).</summary>
+        public static decimal CalculateVatCoefficient(decimal vatPercent)
+        {
+            return 1 + vatPercent / 100;
+        }
     }
 }

@@ -237,5 +237,24 @@ namespace Brarovo.Framework.Common
         {
             return source.Concat(items);
         }
+
+        /// <summary>Runs the action for each item of the collection.</summary>
+        public static void ForEach<T>(this ICollection<T> items, Action<T> action)
+        {
+            foreach (var item in items)
+                action(item);
+        }
+
+        /// <summary>The items followed by one more item.</summary>
+        public static IEnumerable<T> Concat<T>(this IEnumerable<T> items, T item)
+        {
+            return Enumerable.Concat(items, new[] { item });
+        }
+
+        /// <summary>Whether both sequences hold the same items, in any order and counting each item once.</summary>
+        public static bool SetEqual<T>(this IEnumerable<T> items, IEnumerable<T> other)
+        {
+            return new HashSet<T>(items).SetEquals(other);
+        }
     }
 }

@@ -5,5 +5,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public global::DevExpress.Utils.DefaultBoolean CopyColumnHeaders { get; set; }
         public global::DevExpress.Utils.DefaultBoolean AllowCopy { get; set; }
+        public global::DevExpress.Utils.DefaultBoolean AllowExcelFormat { get; set; }
+        public global::DevExpress.Export.ClipboardMode ClipboardMode { get; set; }
     }
 }

@@ -12,5 +12,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool PrintBandHeader { get; set; }
         public bool PrintPreview { get; set; }
         public bool PrintHeader { get; set; } = true;
+        public bool EnableAppearanceOddRow { get; set; }
     }
 }

@@ -235,5 +235,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
         protected void RaiseInvalidValueException(global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e) { InvalidValueException?.Invoke(this, e); }
         public object EditingValue { get; set; }
+        public event global::DevExpress.XtraGrid.Views.Grid.FooterCellCustomDrawEventHandler CustomDrawFooterCell;
+        public string ViewCaption { get; set; }
     }
 }

@@ -39,5 +39,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.Utils.AppearanceObject GroupPanel { get => groupPanelValue ?? (groupPanelValue = new global::DevExpress.Utils.AppearanceObject()); set => groupPanelValue = value; }
         private global::DevExpress.Utils.AppearanceObject oddRowValue;
         public global::DevExpress.Utils.AppearanceObject OddRow { get => oddRowValue ?? (oddRowValue = new global::DevExpress.Utils.AppearanceObject()); set => oddRowValue = value; }
+        private global::DevExpress.Utils.AppearanceObject viewCaptionValue;
+        public global::DevExpress.Utils.AppearanceObject ViewCaption { get => viewCaptionValue ?? (viewCaptionValue = new global::DevExpress.Utils.AppearanceObject()); set => viewCaptionValue = value; }
     }
 }

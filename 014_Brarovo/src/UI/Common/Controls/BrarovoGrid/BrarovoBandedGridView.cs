@@ -75,5 +75,26 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
       if (handler != null)
         handler(this, new FocusedDataRecordChangedEventArgs(GetRow(e.FocusedRowHandle), GetRow(e.PrevFocusedRowHandle), e.FocusedRowHandle, e.PrevFocusedRowHandle));
     }
+
+    /// <summary>
+    /// Sorts by the first visible column of the band whose header is at <paramref name="point"/>
+    /// (used where column headers are hidden): ascending first, a second click reverses it; the
+    /// other columns lose their sort order.
+    /// </summary>
+    public void ChangeSortOrder (System.Drawing.Point point) {
+      var hitInfo = CalcHitInfo(point);
+      if (hitInfo == null || !hitInfo.InBandPanel || hitInfo.Band == null)
+        return;
+      var column = hitInfo.Band.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().FirstOrDefault(c => c.Visible);
+      if (column == null)
+        return;
+      var order = column.SortOrder == DevExpress.Data.ColumnSortOrder.Ascending
+        ? DevExpress.Data.ColumnSortOrder.Descending
+        : DevExpress.Data.ColumnSortOrder.Ascending;
+      foreach (DevExpress.XtraGrid.Columns.GridColumn other in Columns)
+        if (other != column)
+          other.SortOrder = DevExpress.Data.ColumnSortOrder.None;
+      column.SortOrder = order;
+    }
   }
 }

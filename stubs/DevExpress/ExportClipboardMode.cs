@@ -1,7 +1,0 @@
-// Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
-namespace DevExpress
-{
-    public class ExportClipboardMode
-    {
-    }
-}
