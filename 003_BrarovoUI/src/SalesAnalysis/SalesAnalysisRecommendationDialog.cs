@@ -122,7 +122,7 @@ namespace Brarovo.UI.SalesAnalysis
             TabManager.INSTANCE.AddOrSelectPage(
                 control,
                 Properties.Resources.FoodcostTitlePriceDynamics,
-                Guid.NewGuid().ToString());
+                Guid.NewGuid().ToString(), null);
             // The dialog closes once the tab has opened.
             Close();
         }

@@ -22,11 +22,12 @@ namespace Brarovo.Data
         public static readonly DatePeriod LAST_YEAR = new DatePeriod("LAST_YEAR");
         public static readonly DatePeriod OPEN_PERIOD = new DatePeriod("OPEN_PERIOD");
         public static readonly DatePeriod TODAY = new DatePeriod("TODAY");
-        public static readonly DatePeriod VALUES = new DatePeriod("VALUES");
         public static readonly DatePeriod YESTERDAY = new DatePeriod("YESTERDAY");
         public static readonly DatePeriod CurrentPeriod = new DatePeriod("CurrentPeriod");
         public static readonly DatePeriod CurrentDay = new DatePeriod("CurrentDay");
         public static readonly DatePeriod LastDay = new DatePeriod("LastDay");
+        /// <summary>The periods a user picks from, in the order shown.</summary>
+        public static readonly DatePeriod[] VALUES = { TODAY, YESTERDAY, CURRENT_WEEK, LAST_WEEK, CURRENT_MONTH, LAST_MONTH, CURRENT_YEAR, LAST_YEAR, CUSTOM, OPEN_PERIOD };
 
         private readonly string name;
 

@@ -19,17 +19,17 @@ namespace Brarovo.Data
 
         private decimal costPercentResearchPeriod;
 
-        private object averagePriceResearchPeriod;
+        private decimal? averagePriceResearchPeriod;
 
         private decimal averagePriceDeltaValue;
 
-        private object averagePriceBasePeriod;
+        private decimal? averagePriceBasePeriod;
 
         public FoodcostPriceDynamicsRecord()
         {
         }
 
-        public object AveragePriceBasePeriod
+        public decimal? AveragePriceBasePeriod
         {
             get { return averagePriceBasePeriod; }
             set { averagePriceBasePeriod = value; }
@@ -41,7 +41,7 @@ namespace Brarovo.Data
             set { averagePriceDeltaValue = value; }
         }
 
-        public object AveragePriceResearchPeriod
+        public decimal? AveragePriceResearchPeriod
         {
             get { return averagePriceResearchPeriod; }
             set { averagePriceResearchPeriod = value; }

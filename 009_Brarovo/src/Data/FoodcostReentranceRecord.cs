@@ -29,5 +29,11 @@ namespace Brarovo.Data
     
         /// <summary>The group of the dish the ingredient goes into; null for a dish at the top of the tree.</summary>
         public ProductGroup DishGroup { get; set; }
+
+        /// <summary>The dish (with its size) the ingredient goes into.</summary>
+        public ProductSizeKey Dish { get; set; }
+
+        /// <summary>How much of the ingredient one dish takes.</summary>
+        public decimal IngredientAmountInDish { get; set; }
     }
 }

@@ -7,21 +7,21 @@ namespace Brarovo.Data
     [DataClass("SalesAnalysisDto")]
     public class SalesAnalysisDto
     {
-        private object values;
+        private IDictionary<AnalysisFactorType, IDictionary<DateInterval, decimal>> values;
 
-        private Guid productId;
+        private Guid? productId;
 
         public SalesAnalysisDto()
         {
         }
 
-        public Guid ProductId
+        public Guid? ProductId
         {
             get { return productId; }
             set { productId = value; }
         }
 
-        public object Values
+        public IDictionary<AnalysisFactorType, IDictionary<DateInterval, decimal>> Values
         {
             get { return values; }
             set { values = value; }

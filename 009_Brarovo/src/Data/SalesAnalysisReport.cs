@@ -9,13 +9,13 @@ namespace Brarovo.Data
     {
         private ICollection<DateInterval> xyzIntervals;
 
-        private List<object> records;
+        private List<SalesAnalysisDto> records;
 
         public SalesAnalysisReport()
         {
         }
 
-        public List<object> Records
+        public List<SalesAnalysisDto> Records
         {
             get { return records; }
             set { records = value; }

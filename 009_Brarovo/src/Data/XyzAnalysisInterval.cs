@@ -9,7 +9,9 @@ namespace Brarovo.Data
     {
         public static readonly XyzAnalysisInterval DAY = new XyzAnalysisInterval("DAY");
         public static readonly XyzAnalysisInterval WEEK = new XyzAnalysisInterval("WEEK");
-        public static readonly XyzAnalysisInterval VALUES = new XyzAnalysisInterval("VALUES");
+        public static readonly XyzAnalysisInterval MONTH = new XyzAnalysisInterval("MONTH");
+        /// <summary>Every interval.</summary>
+        public static readonly XyzAnalysisInterval[] VALUES = { DAY, WEEK, MONTH };
 
         private readonly string name;
 

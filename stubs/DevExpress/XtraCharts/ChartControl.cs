@@ -15,7 +15,7 @@ namespace DevExpress.XtraCharts
         public global::DevExpress.XtraCharts.ChartControlBorderOptions BorderOptions { get => borderOptionsValue ?? (borderOptionsValue = new global::DevExpress.XtraCharts.ChartControlBorderOptions()); set => borderOptionsValue = value; }
         public void EndInit() { }
         public void BeginInit() { }
-        public object CalcHitInfo(global::System.Drawing.Point point) { return default; }
+        public global::DevExpress.XtraCharts.ChartHitInfo CalcHitInfo(global::System.Drawing.Point point) { return new global::DevExpress.XtraCharts.ChartHitInfo(); }
         public event global::DevExpress.XtraCharts.CustomDrawCrosshairEventHandler CustomDrawCrosshair;
         private global::DevExpress.XtraCharts.ChartControlPaletteRepository paletteRepositoryValue;
         public global::DevExpress.XtraCharts.ChartControlPaletteRepository PaletteRepository { get => paletteRepositoryValue ?? (paletteRepositoryValue = new global::DevExpress.XtraCharts.ChartControlPaletteRepository()); set => paletteRepositoryValue = value; }

@@ -4,6 +4,8 @@ namespace DevExpress.XtraCharts
     public class CustomAxisLabel
     {
         public CustomAxisLabel() { }
-        public CustomAxisLabel(string name, int number) { }
+        public CustomAxisLabel(string name, int number) { Name = name; AxisValue = number; }
+        public string Name { get; set; }
+        public object AxisValue { get; set; }
     }
 }

@@ -3,6 +3,6 @@ namespace DevExpress.XtraCharts
 {
     public class CustomDrawCrosshairEventArgs : System.EventArgs
     {
-        public object CrosshairElementGroups { get; set; }
+        public System.Collections.Generic.List<global::DevExpress.XtraCharts.CrosshairElementGroup> CrosshairElementGroups { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraCharts.CrosshairElementGroup>();
     }
 }

@@ -13,5 +13,6 @@ namespace DevExpress.XtraCharts
         public object Argument { get; set; }
         public double[] Values { get; set; }
         public double[] UserValues => Values;
+        public global::System.DateTime DateTimeArgument => Argument is global::System.DateTime date ? date : default(global::System.DateTime);
     }
 }

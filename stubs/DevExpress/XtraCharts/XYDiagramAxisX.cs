@@ -25,8 +25,8 @@ namespace DevExpress.XtraCharts
         private global::DevExpress.XtraCharts.XYDiagramAxisXWholeRange wholeRangeValue;
         public new global::DevExpress.XtraCharts.XYDiagramAxisXWholeRange WholeRange { get => wholeRangeValue ?? (wholeRangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisXWholeRange()); set => wholeRangeValue = value; }
         public string VisibleInPanesSerializable { get; set; }
-        private global::DevExpress.XtraCharts.XYDiagramAxisXTitle titleValue;
-        public global::DevExpress.XtraCharts.XYDiagramAxisXTitle Title { get => titleValue ?? (titleValue = new global::DevExpress.XtraCharts.XYDiagramAxisXTitle()); set => titleValue = value; }
+        private global::DevExpress.XtraCharts.AxisTitle titleValue;
+        public global::DevExpress.XtraCharts.AxisTitle Title { get => titleValue ?? (titleValue = new global::DevExpress.XtraCharts.XYDiagramAxisXTitle()); set => titleValue = value; }
         private readonly System.Collections.Generic.Dictionary<global::DevExpress.XtraCharts.XYDiagramPane, bool> visibilityInPanes = new System.Collections.Generic.Dictionary<global::DevExpress.XtraCharts.XYDiagramPane, bool>();
         public void SetVisibilityInPane(bool visible, global::DevExpress.XtraCharts.XYDiagramPane pane) { visibilityInPanes[pane] = visible; }
         protected override global::DevExpress.XtraCharts.WholeAxisRange GetWholeRange() => WholeRange;

@@ -1,9 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraCharts
 {
-    public class XYDiagramAxisXLabel
+    public class XYDiagramAxisXLabel : global::DevExpress.XtraCharts.AxisLabel
     {
-        public string TextPattern { get; set; }
         public int Angle { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace DevExpress.XtraCharts
 {
     public class XYDiagramAxisY : global::DevExpress.XtraCharts.Axis
     {
-        public object CustomLabels { get; set; }
+        public global::DevExpress.XtraCharts.CustomAxisLabelCollection CustomLabels { get; } = new global::DevExpress.XtraCharts.CustomAxisLabelCollection();
         public global::DevExpress.Utils.DefaultBoolean Visibility { get; set; }
         public global::DevExpress.XtraCharts.AxisAlignment Alignment { get; set; }
         private global::DevExpress.XtraCharts.XYDiagramAxisYVisualRange visualRangeValue;
@@ -17,8 +17,8 @@ namespace DevExpress.XtraCharts
         private global::DevExpress.XtraCharts.XYDiagramAxisYWholeRange wholeRangeValue;
         public new global::DevExpress.XtraCharts.XYDiagramAxisYWholeRange WholeRange { get => wholeRangeValue ?? (wholeRangeValue = new global::DevExpress.XtraCharts.XYDiagramAxisYWholeRange()); set => wholeRangeValue = value; }
         public string VisibleInPanesSerializable { get; set; }
-        private global::DevExpress.XtraCharts.XYDiagramAxisYTitle titleValue;
-        public global::DevExpress.XtraCharts.XYDiagramAxisYTitle Title { get => titleValue ?? (titleValue = new global::DevExpress.XtraCharts.XYDiagramAxisYTitle()); set => titleValue = value; }
+        private global::DevExpress.XtraCharts.AxisTitle titleValue;
+        public global::DevExpress.XtraCharts.AxisTitle Title { get => titleValue ?? (titleValue = new global::DevExpress.XtraCharts.XYDiagramAxisYTitle()); set => titleValue = value; }
         private global::DevExpress.XtraCharts.XYDiagramAxisYLabel labelValue;
         public global::DevExpress.XtraCharts.XYDiagramAxisYLabel Label { get => labelValue ?? (labelValue = new global::DevExpress.XtraCharts.XYDiagramAxisYLabel()); set => labelValue = value; }
         protected override global::DevExpress.XtraCharts.WholeAxisRange GetWholeRange() => WholeRange;

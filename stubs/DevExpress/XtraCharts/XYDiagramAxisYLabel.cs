@@ -1,8 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraCharts
 {
-    public class XYDiagramAxisYLabel
+    public class XYDiagramAxisYLabel : global::DevExpress.XtraCharts.AxisLabel
     {
-        public string TextPattern { get; set; }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors
 {
-    public class ComboBoxEdit : DevExpress.XtraEditors.ButtonEdit
+    public class ComboBoxEdit : DevExpress.XtraEditors.PopupBaseEdit
     {
         public void SendKey(global::System.Windows.Forms.KeyEventArgs keyEventArgs) { }
         public event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawItem;
@@ -11,7 +11,6 @@ namespace DevExpress.XtraEditors
         public event System.EventHandler Popup;
         public event global::System.EventHandler SelectedValueChanged;
         public event global::System.EventHandler SelectedIndexChanged;
-        public void ShowPopup() { }
         public int SelectedIndex
         {
             get => Properties.Items.IndexOf(SelectedItem);

@@ -19,6 +19,10 @@ namespace DevExpress.XtraEditors.Controls
         {
             base.Add(new DevExpress.XtraEditors.Controls.CheckedListBoxItem(value, isChecked));
         }
+        public void Add(object value, global::System.Windows.Forms.CheckState checkState)
+        {
+            Add(value, checkState == global::System.Windows.Forms.CheckState.Checked);
+        }
         public int IndexOf(object value) { return FindIndex(item => Equals(item.Value, value)); }
         public void AddRange(object[] values) { foreach (var value in values) Add(value); }
     }

@@ -5,13 +5,15 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter optionsFilterValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter OptionsFilter { get => optionsFilterValue ?? (optionsFilterValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsFilter()); set => optionsFilterValue = value; }
-        private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnSummary summaryValue;
-        public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnSummary Summary { get => summaryValue ?? (summaryValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnSummary()); set => summaryValue = value; }
         public bool AutoFillDown { get; set; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn optionsColumnValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn OptionsColumn { get => optionsColumnValue ?? (optionsColumnValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnOptionsColumn()); set => optionsColumnValue = value; }
-        /// <summary>The band that holds the column, or null.</summary>
-        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBand OwnerBand { get; set; }
         public string FieldNameSortGroup { get; set; }
+        /// <summary>The position of the column in its band, or -1 without a band.</summary>
+        public int ColIndex
+        {
+            get => OwnerBand == null ? -1 : OwnerBand.Columns.IndexOf(this);
+            set { if (OwnerBand != null) OwnerBand.Columns.MoveTo(value, this); }
+        }
     }
 }

@@ -18,7 +18,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public int VisibleIndex { get; set; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand optionsBandValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand OptionsBand { get => optionsBandValue ?? (optionsBandValue = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandOptionsBand()); set => optionsBandValue = value; }
-        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandColumnCollection Columns { get; set; } = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandColumnCollection();
+        private global::DevExpress.XtraGrid.Views.BandedGrid.GridBandColumnCollection columnsValue;
+        public global::DevExpress.XtraGrid.Views.BandedGrid.GridBandColumnCollection Columns { get => columnsValue ?? (columnsValue = new global::DevExpress.XtraGrid.Views.BandedGrid.GridBandColumnCollection { Band = this }); set => columnsValue = value; }
         private global::DevExpress.Utils.AppearanceObject appearanceHeaderValue;
         public global::DevExpress.Utils.AppearanceObject AppearanceHeader { get => appearanceHeaderValue ?? (appearanceHeaderValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceHeaderValue = value; }
         public global::DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }

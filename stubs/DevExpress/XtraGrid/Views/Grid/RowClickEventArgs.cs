@@ -3,7 +3,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class RowClickEventArgs : System.EventArgs
     {
-        public object RowHandle { get; set; }
+        public int RowHandle { get; set; }
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo HitInfo { get; set; }
     }
 }
