@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         private bool systemAccount;
 
-        private Guid syntheticId;
+        private Guid? syntheticId;
 
         private decimal? startBalanceSum;
 
@@ -147,7 +147,7 @@ namespace Brarovo.Data
             set { startBalanceSum = value; }
         }
 
-        public Guid SyntheticId
+        public Guid? SyntheticId
         {
             get { return syntheticId; }
             set { syntheticId = value; }

@@ -9,13 +9,13 @@ namespace Brarovo.Data
     {
         private BudgetPlanAccountHierarchyNode rootNode;
 
-        private object result;
+        private Dictionary<BudgetPlanAccountHierarchyNode, List<BudgetPlanAccountHierarchyNode>> result;
 
         public BudgetPlanAccountHierarchy()
         {
         }
 
-        public object Result
+        public Dictionary<BudgetPlanAccountHierarchyNode, List<BudgetPlanAccountHierarchyNode>> Result
         {
             get { return result; }
             set { result = value; }

@@ -15,7 +15,7 @@ namespace Brarovo.Data
 
         private Guid groupId;
 
-        private Account budgetAccount;
+        private BudgetPlanItemAccount budgetAccount;
 
         private Guid accountId;
 
@@ -29,7 +29,7 @@ namespace Brarovo.Data
             set { accountId = value; }
         }
 
-        public Account BudgetAccount
+        public BudgetPlanItemAccount BudgetAccount
         {
             get { return budgetAccount; }
             set { budgetAccount = value; }

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("BudgetPlanItemAccount")]
     public class BudgetPlanItemAccount
     {
-        private Guid syntheticId;
+        private Guid? syntheticId;
 
         private BudgetPlanNodeType itemType;
 
@@ -29,10 +29,22 @@ namespace Brarovo.Data
             set { itemType = value; }
         }
 
-        public Guid SyntheticId
+        public Guid? SyntheticId
         {
             get { return syntheticId; }
             set { syntheticId = value; }
+        }
+
+        /// <summary>The id of the account (empty without one).</summary>
+        public Guid Id
+        {
+            get { return Account != null ? Account.Id : Guid.Empty; }
+        }
+
+        /// <summary>Whether the account takes part in budgets.</summary>
+        public bool UseInBudget
+        {
+            get { return Account != null && Account.UseInBudget; }
         }
     }
 }

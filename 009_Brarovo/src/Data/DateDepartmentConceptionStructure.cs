@@ -10,22 +10,35 @@ namespace Brarovo.Data
         private static readonly Dictionary<Tuple<DateTime?, DepartmentEntity, Conception>, long> Ids =
             new Dictionary<Tuple<DateTime?, DepartmentEntity, Conception>, long>();
 
-        private readonly long id;
+        private long id;
 
         public DateDepartmentConceptionStructure(DateTime? date, DepartmentEntity department, Conception conception)
         {
             Date = date;
             Department = department;
             Conception = conception;
+            id = IdOf(date, department, conception);
+        }
+
+        private static long IdOf(DateTime? date, DepartmentEntity department, Conception conception)
+        {
             var key = Tuple.Create(date, department, conception);
             lock (Ids)
             {
+                long id;
                 if (!Ids.TryGetValue(key, out id))
                 {
                     id = Ids.Count + 1;
                     Ids.Add(key, id);
                 }
+                return id;
             }
+        }
+
+        /// <summary>Drops the id kept for the old parts: the structure gets the id of its current date, department and conception.</summary>
+        public void ClearId()
+        {
+            id = IdOf(Date, Department, Conception);
         }
 
         /// <summary>The same for every structure with equal date, department and conception.</summary>
@@ -34,7 +47,8 @@ namespace Brarovo.Data
             get { return id; }
         }
 
-        public DateTime? Date { get; private set; }
+        /// <summary>Changing the date keeps the id until <see cref="ClearId"/>.</summary>
+        public DateTime? Date { get; set; }
 
         public DepartmentEntity Department { get; private set; }
 

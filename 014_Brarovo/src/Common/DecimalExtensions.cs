@@ -43,6 +43,12 @@ namespace Brarovo.Common
             return Math.Round(sum, SumDecimals, MidpointRounding.AwayFromZero);
         }
 
+        /// <summary>Whether two values are equal within the precision of a stored amount.</summary>
+        public static bool EqualsEx(this double value, double other)
+        {
+            return (value - other).IsZero();
+        }
+
         public static double? ToNullableDouble(this decimal? value)
         {
             return value.HasValue ? (double)value.Value : (double?)null;

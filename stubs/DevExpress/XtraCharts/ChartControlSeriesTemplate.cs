@@ -3,7 +3,7 @@ namespace DevExpress.XtraCharts
 {
     public class ChartControlSeriesTemplate
     {
-        public global::DevExpress.XtraCharts.SplineSeriesView View { get; set; }
+        public global::DevExpress.XtraCharts.LineSeriesView View { get; set; }
         public string ValueDataMembersSerializable { get; set; }
         public string LegendTextPattern { get; set; }
         public global::DevExpress.Utils.DefaultBoolean LabelsVisibility { get; set; }

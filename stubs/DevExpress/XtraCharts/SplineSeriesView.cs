@@ -1,10 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraCharts
 {
-    public class SplineSeriesView : System.ComponentModel.ISupportInitialize
+    public class SplineSeriesView : global::DevExpress.XtraCharts.LineSeriesView
     {
-        void System.ComponentModel.ISupportInitialize.BeginInit() { }
-        void System.ComponentModel.ISupportInitialize.EndInit() { }
-        public global::DevExpress.Utils.DefaultBoolean MarkerVisibility { get; set; }
     }
 }

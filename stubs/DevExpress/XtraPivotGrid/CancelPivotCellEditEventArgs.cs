@@ -5,7 +5,7 @@ namespace DevExpress.XtraPivotGrid
     {
         public global::DevExpress.XtraPivotGrid.PivotGridField RowField { get; set; }
         public bool Cancel { get; set; }
-        public object ColumnValueType { get; set; }
-        public object RowValueType { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridValueType ColumnValueType { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridValueType RowValueType { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource CreateDrillDownDataSource() { return default; }
         private global::DevExpress.XtraPivotGrid.EditValueChangedEventArgsEditor editorValue;
         public global::DevExpress.XtraPivotGrid.EditValueChangedEventArgsEditor Editor { get => editorValue ?? (editorValue = new global::DevExpress.XtraPivotGrid.EditValueChangedEventArgsEditor()); set => editorValue = value; }
-        public object RowValueType { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridValueType RowValueType { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridField DataField { get; set; }
     }
 }

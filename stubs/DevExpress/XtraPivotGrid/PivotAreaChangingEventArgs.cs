@@ -4,7 +4,7 @@ namespace DevExpress.XtraPivotGrid
     public class PivotAreaChangingEventArgs : System.EventArgs
     {
         public bool Allow { get; set; }
-        public object NewAreaIndex { get; set; }
+        public int NewAreaIndex { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotArea NewArea { get; set; }
         private global::DevExpress.XtraPivotGrid.PivotGridField fieldValue;
         public global::DevExpress.XtraPivotGrid.PivotGridField Field { get => fieldValue ?? (fieldValue = new global::DevExpress.XtraPivotGrid.PivotGridField()); set => fieldValue = value; }

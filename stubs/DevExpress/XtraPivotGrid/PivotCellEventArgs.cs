@@ -10,5 +10,8 @@ namespace DevExpress.XtraPivotGrid
         public object GetFieldValue(global::DevExpress.XtraPivotGrid.PivotGridField field) { object value; return field != null && FieldValues.TryGetValue(field, out value) ? value : null; }
         public global::DevExpress.XtraPivotGrid.PivotGridValueType ColumnValueType { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridValueType RowValueType { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridField DataField { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridField RowField { get; set; }
+        public global::DevExpress.XtraPivotGrid.PivotGridField ColumnField { get; set; }
     }
 }

@@ -4,6 +4,6 @@ namespace DevExpress.XtraPivotGrid
     public class PivotChartDataSourceRow
     {
         public object Series { get; set; }
-        public global::System.DBNull Value { get; set; }
+        public object Value { get; set; }
     }
 }

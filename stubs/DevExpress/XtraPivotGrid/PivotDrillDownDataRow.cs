@@ -7,6 +7,10 @@ namespace DevExpress.XtraPivotGrid
         public int ListSourceRowIndex { get; set; }
         public System.Collections.Generic.Dictionary<string, object> Values { get; } = new System.Collections.Generic.Dictionary<string, object>();
         public object this[string fieldName] { get { object value; return fieldName != null && Values.TryGetValue(fieldName, out value) ? value : null; } }
-        public object this[global::DevExpress.XtraPivotGrid.PivotGridField field] => field == null ? null : this[field.FieldName];
+        public object this[global::DevExpress.XtraPivotGrid.PivotGridField field]
+        {
+            get => field == null ? null : this[field.FieldName];
+            set { if (field != null) Values[field.FieldName] = value; }
+        }
     }
 }

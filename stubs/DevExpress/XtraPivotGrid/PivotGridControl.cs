@@ -193,5 +193,45 @@ namespace DevExpress.XtraPivotGrid
         public event global::DevExpress.XtraPivotGrid.PivotFieldDisplayTextEventHandler FieldValueDisplayText;
         public event global::DevExpress.XtraPivotGrid.PivotCustomAppearanceEventHandler CustomAppearance;
         public event System.EventHandler<global::DevExpress.XtraPivotGrid.CustomExportFieldValueEventArgs> CustomExportFieldValue;
+        private global::DevExpress.XtraPivotGrid.PivotGridOptionsChartDataSource optionsChartDataSource;
+        public global::DevExpress.XtraPivotGrid.PivotGridOptionsChartDataSource OptionsChartDataSource => optionsChartDataSource ?? (optionsChartDataSource = new global::DevExpress.XtraPivotGrid.PivotGridOptionsChartDataSource());
+        private global::DevExpress.XtraPivotGrid.PivotGridOptionsData optionsData;
+        public global::DevExpress.XtraPivotGrid.PivotGridOptionsData OptionsData => optionsData ?? (optionsData = new global::DevExpress.XtraPivotGrid.PivotGridOptionsData());
+        private global::DevExpress.XtraPivotGrid.PivotGridOptionsDataField optionsDataField;
+        public global::DevExpress.XtraPivotGrid.PivotGridOptionsDataField OptionsDataField => optionsDataField ?? (optionsDataField = new global::DevExpress.XtraPivotGrid.PivotGridOptionsDataField());
+        public event global::DevExpress.XtraPivotGrid.PivotAreaChangingEventHandler FieldAreaChanging;
+        public event global::DevExpress.XtraPivotGrid.PivotFieldEventHandler FieldFilterChanged;
+        public event System.EventHandler<global::DevExpress.XtraPivotGrid.PivotCellValueEventArgs> CustomCellValue;
+        public event global::DevExpress.XtraPivotGrid.PivotCustomDrawCellEventHandler CustomDrawCell;
+        public event global::DevExpress.XtraPivotGrid.PivotFieldValueEventHandler FieldValueExpanded;
+        public event global::DevExpress.XtraPivotGrid.EditValueChangedEventHandler EditValueChanged;
+        public event System.EventHandler<global::DevExpress.XtraPivotGrid.CancelPivotCellEditEventArgs> ShowingEditor;
+        public event global::DevExpress.XtraPivotGrid.PivotCustomChartDataSourceRowsEventHandler CustomChartDataSourceRows;
+        /// <summary>Lays the grid out again from its data.</summary>
+        public void LayoutChanged() { RefreshData(); }
+        private global::DevExpress.XtraPivotGrid.PivotGridCells cells;
+        public global::DevExpress.XtraPivotGrid.PivotGridCells Cells => cells ?? (cells = new global::DevExpress.XtraPivotGrid.PivotGridCells(this));
+        public void BeginInit() { }
+        public void EndInit() { }
+        /// <summary>Fits the columns to their contents.</summary>
+        public void BestFit(global::DevExpress.XtraPivotGrid.PivotGridField field) { table.AutoResizeColumns(); }
+        /// <summary>Every shown data source row with its field values.</summary>
+        public global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource CreateDrillDownDataSource()
+        {
+            var rows = new System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotDrillDownDataRow>();
+            for (var i = 0; i < shownRows.Count; i++)
+            {
+                var row = new global::DevExpress.XtraPivotGrid.PivotDrillDownDataRow { ListSourceRowIndex = i };
+                for (var j = 0; j < shownFields.Count; j++)
+                    row.Values[shownFields[j].FieldName] = shownRows[i][j];
+                rows.Add(row);
+            }
+            return new global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource(rows);
+        }
+        /// <summary>The value shown in a cell of the table (column, row), or null outside it.</summary>
+        public object GetCellValue(int columnIndex, int rowIndex)
+        {
+            return rowIndex >= 0 && rowIndex < shownRows.Count && columnIndex >= 0 && columnIndex < shownRows[rowIndex].Count ? shownRows[rowIndex][columnIndex] : null;
+        }
     }
 }

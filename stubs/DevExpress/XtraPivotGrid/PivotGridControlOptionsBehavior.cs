@@ -5,5 +5,6 @@ namespace DevExpress.XtraPivotGrid
     {
         public bool ApplyBestFitOnFieldDragging { get; set; }
         public global::DevExpress.XtraPivotGrid.PivotGridScrolling HorizontalScrolling { get; set; }
+        public global::DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }
     }
 }

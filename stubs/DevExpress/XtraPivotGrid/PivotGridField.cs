@@ -62,5 +62,7 @@ namespace DevExpress.XtraPivotGrid
                 ? formattable.ToString(ValueFormat.FormatString, null) : value.ToString();
         }
             public global::DevExpress.Utils.DefaultBoolean UseNativeFormat { get; set; }
+        /// <summary>Expands every value of the field (the stand-in shows every row expanded).</summary>
+        public void ExpandAll() { }
     }
 }

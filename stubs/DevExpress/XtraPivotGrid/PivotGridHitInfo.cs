@@ -6,5 +6,7 @@ namespace DevExpress.XtraPivotGrid
         private global::DevExpress.XtraPivotGrid.PivotFieldValueHitInfo valueInfoValue;
         public global::DevExpress.XtraPivotGrid.PivotFieldValueHitInfo ValueInfo { get => valueInfoValue ?? (valueInfoValue = new global::DevExpress.XtraPivotGrid.PivotFieldValueHitInfo()); set => valueInfoValue = value; }
         public global::DevExpress.XtraPivotGrid.PivotGridHitTest HitTest { get; set; }
+        /// <summary>The data cell at the point, or null off the cells.</summary>
+        public global::DevExpress.XtraPivotGrid.PivotCellEventArgs CellInfo { get; set; }
     }
 }

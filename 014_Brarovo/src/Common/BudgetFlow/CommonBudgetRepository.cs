@@ -31,7 +31,7 @@ namespace Brarovo.Common.BudgetFlow
 			if (plansOfYear.Any())
 			{
 				IBudgetHierarchy hierarchy = new PnlBudgetHierarchy();
-				IBudgetRepository repository = new YearBudgetRepository(parentControl);
+				IYearBudgetRepository repository = new YearBudgetRepository(parentControl);
 				hierarchy.SetHierarchy(repository.GetHierarchy());
 
 				var openedBudgetPlan = repository.OpenDetailedBudgetPlan(

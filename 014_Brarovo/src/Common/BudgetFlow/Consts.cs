@@ -74,6 +74,20 @@ namespace Brarovo.Common.BudgetFlow
         /// <summary>
         /// Отображается итого по плану
         /// </summary>
-        GrandTotal
+        GrandTotal,
+        /// <summary>Total over the columns of an innermost row (a leaf of the row hierarchy).</summary>
+        ColumnGrandTotal,
+        /// <summary>Total over the columns of a row group.</summary>
+        ColumnIntermediateTotal,
+        /// <summary>Total over the rows of an innermost column.</summary>
+        RowGrandTotal,
+        /// <summary>Total over the rows of a column group.</summary>
+        RowIntermediateTotal,
+        /// <summary>A cell under a column group.</summary>
+        IntermediateTotal,
+        /// <summary>A cell of an innermost column under a row group.</summary>
+        FinalTotal,
+        /// <summary>A cell of an innermost column and an innermost row.</summary>
+        FinalFinalTotal
     }
 }

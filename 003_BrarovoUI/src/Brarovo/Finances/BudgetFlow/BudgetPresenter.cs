@@ -108,29 +108,29 @@ namespace Brarovo.Finances.BudgetFlow {
             EBudgetColumnType columnType) {
             var records = rowIndexList.Select(i => model.Records[i]).ToList();
 
-            if (columnType == EBudgetColumnType.ABSOLUTE_PLAN || columnType == EBudgetColumnType.ABSOLUTE_FACT_CURRENT_YEAR || columnType == EBudgetColumnType.ABSOLUTE_FACT_LAST_YEAR) {
-                if (totalType == BudgetTotalType.TOTAL_BY_ROWS || totalType == BudgetTotalType.TOTAL_BY_COLUMNS) {
+            if (columnType == EBudgetColumnType.Plan || columnType == EBudgetColumnType.Fact || columnType == EBudgetColumnType.FactLastYear) {
+                if (totalType == BudgetTotalType.ColumnGrandTotal || totalType == BudgetTotalType.RowGrandTotal) {
                     return records.Sum(r => GetRecordValue(r, columnType));
                 }
-                var totalsByDDCDictionary = columnType == EBudgetColumnType.ABSOLUTE_PLAN ? CalculatePlanTotal(groupIndex, columnType, records) : CalculateFactTotal(groupIndex, columnType, records);
+                var totalsByDDCDictionary = columnType == EBudgetColumnType.Plan ? CalculatePlanTotal(groupIndex, columnType, records) : CalculateFactTotal(groupIndex, columnType, records);
                 return totalsByDDCDictionary.Values.Sum(v => v);
             }
 
-            if (columnType == EBudgetColumnType.PERCENT_PLAN || columnType == EBudgetColumnType.PERCENT_FACT_CURRENT_YEAR) {
+            if (columnType == EBudgetColumnType.PercentPlan || columnType == EBudgetColumnType.PercentFact) {
                 var moreThanOneColumn = new Lazy<bool>(
                     () =>
                     records.Select(r => new { DepartmentId = r.DateDepartmentConception.Department.Id, ConceptionId = r.DateDepartmentConception.Conception.Id }).Distinct().Count() > 1);
-                var absoluteColumnType = columnType == EBudgetColumnType.PERCENT_PLAN ? EBudgetColumnType.ABSOLUTE_PLAN : EBudgetColumnType.ABSOLUTE_FACT_CURRENT_YEAR;
+                var absoluteColumnType = columnType == EBudgetColumnType.PercentPlan ? EBudgetColumnType.Plan : EBudgetColumnType.Fact;
                 Dictionary<DateDepartmentConceptionStructure, double> totalsByDDCDictionary;
-                if (totalType == BudgetTotalType.TOTAL_BY_ROWS || totalType == BudgetTotalType.TOTAL_BY_COLUMNS) {
+                if (totalType == BudgetTotalType.ColumnGrandTotal || totalType == BudgetTotalType.RowGrandTotal) {
                     totalsByDDCDictionary = records.GroupBy(r => r.DateDepartmentConception).ToDictionary(g => g.Key, g => g.Sum(r => GetRecordValue(r, absoluteColumnType)));
-                } else if ((totalType == BudgetTotalType.TOTAL_INTEGRAL_SUM_BY_ROWS || totalType == BudgetTotalType.TOTAL_INTEGRAL_SUM_BY_COLUMNS) && moreThanOneColumn.Value) {
-                    totalsByDDCDictionary = absoluteColumnType == EBudgetColumnType.ABSOLUTE_PLAN ? CalculatePlanTotal(groupIndex, columnType, records) : CalculateFactTotal(groupIndex, columnType, records);
+                } else if ((totalType == BudgetTotalType.ColumnIntermediateTotal || totalType == BudgetTotalType.RowIntermediateTotal) && moreThanOneColumn.Value) {
+                    totalsByDDCDictionary = absoluteColumnType == EBudgetColumnType.Plan ? CalculatePlanTotal(groupIndex, columnType, records) : CalculateFactTotal(groupIndex, columnType, records);
                 } else {
-                    totalsByDDCDictionary = absoluteColumnType == EBudgetColumnType.ABSOLUTE_PLAN ? CalculatePlanTotal(groupIndex, absoluteColumnType, records) : CalculateFactTotal(groupIndex, absoluteColumnType, records);
+                    totalsByDDCDictionary = absoluteColumnType == EBudgetColumnType.Plan ? CalculatePlanTotal(groupIndex, absoluteColumnType, records) : CalculateFactTotal(groupIndex, absoluteColumnType, records);
                 }
                 double cellTotal;
-                if ((totalType == BudgetTotalType.TOTAL_INTEGRAL_SUM_BY_ROWS || totalType == BudgetTotalType.TOTAL_INTEGRAL_SUM_BY_COLUMNS)
+                if ((totalType == BudgetTotalType.ColumnIntermediateTotal || totalType == BudgetTotalType.RowIntermediateTotal)
                     && moreThanOneColumn.IsValueCreated && moreThanOneColumn.Value) {
                     var dictionaryByDepartment = totalsByDDCDictionary.GroupBy(kvp => kvp.Key.Department.Id).ToDictionary(
                         gr => gr.Key,
@@ -161,7 +161,7 @@ namespace Brarovo.Finances.BudgetFlow {
             var groupId = hierarchyProvider.GetGroupId(groupIndex, indexList.Select(i => model.Records[i].Account.Id));
             if (groupId != Guid.Empty) {
                 var record = model.HierarchyGroups[indexList.Select(i => model.Records[i]).Select(r => r.DateDepartmentConception).First().Id][groupId];
-                if (columnType == EBudgetColumnType.ABSOLUTE_PLAN) {
+                if (columnType == EBudgetColumnType.Plan) {
                     record.NullablePlanValue = null;
                 } else {
                     record.NullablePlanPercentValue = null;
@@ -175,8 +175,8 @@ namespace Brarovo.Finances.BudgetFlow {
             var groupId = hierarchyProvider.GetGroupId(groupIndex, indexList.Select(i => model.Records[i].Account.Id));
             if (groupId != Guid.Empty) {
                 var record = model.HierarchyGroups[indexList.Select(i => model.Records[i]).Select(r => r.DateDepartmentConception).First().Id][groupId];
-                return record.ValueType == BudgetPlanItemValueType.MANUAL_VALUE && columnType == EBudgetColumnType.ABSOLUTE_PLAN
-                       || record.ValueType == BudgetPlanItemValueType.МANUAL_PERCENT && columnType == EBudgetColumnType.PERCENT_PLAN;
+                return record.ValueType == BudgetPlanItemValueType.MANUAL_VALUE && columnType == EBudgetColumnType.Plan
+                       || record.ValueType == BudgetPlanItemValueType.МANUAL_PERCENT && columnType == EBudgetColumnType.PercentPlan;
             }
             return false;
         }
@@ -229,7 +229,7 @@ namespace Brarovo.Finances.BudgetFlow {
 
         private bool OnIsEditableCell(int groupIndex, IList<int> indexList, EBudgetColumnType valueType) {
             var groupId = hierarchyProvider.GetGroupId(groupIndex, indexList.Select(i => model.Records[i].Account.Id));
-            return groupId != PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.Id || valueType != EBudgetColumnType.PERCENT_PLAN;
+            return groupId != PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.Id || valueType != EBudgetColumnType.PercentPlan;
         }
 
         private void OnFieldFilterChanged() {
@@ -397,9 +397,9 @@ namespace Brarovo.Finances.BudgetFlow {
 
         private double CalculatePercentTotal(double cellTotal, EBudgetColumnType columnType, IEnumerable<DateDepartmentConceptionStructure> ddcList) {
             double total = 0;
-            if (columnType == EBudgetColumnType.PERCENT_PLAN) {
+            if (columnType == EBudgetColumnType.PercentPlan) {
                 total = ddcList.Sum(ddc => model.HierarchyGroups[ddc.Id][PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.Id].PlanValue);
-            } else if (columnType == EBudgetColumnType.PERCENT_FACT_CURRENT_YEAR) {
+            } else if (columnType == EBudgetColumnType.PercentFact) {
                 total = ddcList.Sum(ddc => model.HierarchyGroups[ddc.Id][PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.Id].FactValue);
             }
             return total.IsZero() ? 0 : (cellTotal * 100 / total).RoundSumAsServer();
@@ -407,12 +407,12 @@ namespace Brarovo.Finances.BudgetFlow {
 
         private double GetCalculatedProfitAndLostPlanValue(
             DateDepartmentConceptionStructure ddc) {
-            var plColumnValues = model.HierarchyGroups[ddc.Id].Where(g => g.Value.ValueType != BudgetPlanItemValueType.АVERAGE_VALUE && g.Value.IsInProfitAndLost) .ToDictionary(p => p.Key, p => GetRecordValue(p.Value, EBudgetColumnType.ABSOLUTE_PLAN));
+            var plColumnValues = model.HierarchyGroups[ddc.Id].Where(g => g.Value.ValueType != BudgetPlanItemValueType.АVERAGE_VALUE && g.Value.IsInProfitAndLost) .ToDictionary(p => p.Key, p => GetRecordValue(p.Value, EBudgetColumnType.Plan));
             var pnlRowValues = model.HierarchyRecords[ddc.Id].Where(r => r.Value.IsInProfitAndLost)
-                                    .ToDictionary(p => p.Value.Account.Id, p => GetRecordValue(p.Value, EBudgetColumnType.ABSOLUTE_PLAN));
+                                    .ToDictionary(p => p.Value.Account.Id, p => GetRecordValue(p.Value, EBudgetColumnType.Plan));
 
             hierarchyProvider.ClearCachedData(ddc.Id);
-            return hierarchyProvider.CalculateTotal(PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.SystemName, ddc.Id, EBudgetColumnType.ABSOLUTE_PLAN, pnlRowValues, plColumnValues);
+            return hierarchyProvider.CalculateTotal(PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.SystemName, ddc.Id, EBudgetColumnType.Plan, pnlRowValues, plColumnValues);
         }
 
         private void UpdateRecordsAfterEditing(BudgetRecord changedRecord) {
@@ -429,19 +429,19 @@ namespace Brarovo.Finances.BudgetFlow {
         private double GetRecordValue(BudgetRecord record, EBudgetColumnType type) {
             var result = 0d;
             switch (type) {
-                case EBudgetColumnType.ABSOLUTE_PLAN:
+                case EBudgetColumnType.Plan:
                     result = record.PlanValue;
                     break;
-                case EBudgetColumnType.PERCENT_PLAN:
+                case EBudgetColumnType.PercentPlan:
                     result = record.PlanPercentValue;
                     break;
-                case EBudgetColumnType.ABSOLUTE_FACT_CURRENT_YEAR:
+                case EBudgetColumnType.Fact:
                     result = record.FactValue;
                     break;
-                case EBudgetColumnType.ABSOLUTE_FACT_LAST_YEAR:
+                case EBudgetColumnType.FactLastYear:
                     result = record.FactValueLastYear;
                     break;
-                case EBudgetColumnType.PERCENT_FACT_CURRENT_YEAR:
+                case EBudgetColumnType.PercentFact:
                     result = record.FactPercentValue;
                     break;
             }
@@ -512,7 +512,7 @@ namespace Brarovo.Finances.BudgetFlow {
                     value,
                     item.FactValue.ToNullableDouble(),
                     item.FactValueLastYear.ToNullableDouble(),
-                    new BudgetDateTime(model.Date.Year, item.PeriodInBudget),
+                    new BudgetDateTime(model.Date.Year, item.PeriodInBudget, 1),
                     valueType) { IsModified = isModified };
 
                 if (rec.BudgetItemType == BudgetPlanNodeType.ACCOUNT) {

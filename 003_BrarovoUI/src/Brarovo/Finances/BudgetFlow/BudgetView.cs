@@ -65,11 +65,11 @@ namespace Brarovo.Finances.BudgetFlow
 			{
 				this.categoryFields.ForEach(cf => cf.Visible = false);
 			}
-			this.fieldNameToColumnTypeMap.Add(this.fieldPlanValue.Name, EBudgetColumnType.PlanValue);
-			this.fieldNameToColumnTypeMap.Add(this.fieldPlanPercentValue.Name, EBudgetColumnType.PlanPercentValue);
-			this.fieldNameToColumnTypeMap.Add(this.fieldFactValue.Name, EBudgetColumnType.FactValue);
-			this.fieldNameToColumnTypeMap.Add(this.fieldFactPercentValue.Name, EBudgetColumnType.FactPercentValue);
-			this.fieldNameToColumnTypeMap.Add(this.fieldFactValueLastYear.Name, EBudgetColumnType.FactValueLastYear);
+			this.fieldNameToColumnTypeMap.Add(this.fieldPlanValue.Name, EBudgetColumnType.Plan);
+			this.fieldNameToColumnTypeMap.Add(this.fieldPlanPercentValue.Name, EBudgetColumnType.PercentPlan);
+			this.fieldNameToColumnTypeMap.Add(this.fieldFactValue.Name, EBudgetColumnType.Fact);
+			this.fieldNameToColumnTypeMap.Add(this.fieldFactPercentValue.Name, EBudgetColumnType.PercentFact);
+			this.fieldNameToColumnTypeMap.Add(this.fieldFactValueLastYear.Name, EBudgetColumnType.FactLastYear);
 
 			// Layout saving stays off except inside SaveLayout, so closing or loading does not
 			// save a half-built layout.
@@ -578,11 +578,11 @@ namespace Brarovo.Finances.BudgetFlow
 				{
 					return;
 				}
-				if (columnType == EBudgetColumnType.PlanValue || columnType == EBudgetColumnType.PlanPercentValue)
+				if (columnType == EBudgetColumnType.Plan || columnType == EBudgetColumnType.PercentPlan)
 				{
 					var indexList = GetIndexList(e.CreateDrillDownDataSource());
 
-					if (columnType == EBudgetColumnType.PlanPercentValue && e.ColumnValueType == PivotGridValueType.Value && this.GetBudgetPlanItemValueType != null && this.GetBudgetPlanItemValueType(indexList) == BudgetPlanItemValueType.PlanPercent)
+					if (columnType == EBudgetColumnType.PercentPlan && e.ColumnValueType == PivotGridValueType.Value && this.GetBudgetPlanItemValueType != null && this.GetBudgetPlanItemValueType(indexList) == BudgetPlanItemValueType.PlanPercent)
 					{
 						e.Appearance.ForeColor = Color.DarkRed;
 					}
@@ -712,7 +712,7 @@ namespace Brarovo.Finances.BudgetFlow
 				{
 					var indexList = GetIndexList(hit.CellInfo.CreateDrillDownDataSource());
 					var columnType = this.fieldNameToColumnTypeMap[hit.CellInfo.DataField.Name];
-					if ((columnType == EBudgetColumnType.PlanValue || columnType == EBudgetColumnType.PlanPercentValue) && this.IsManualTotalPlanValue != null && this.CancelManualTotalPlanValue != null)
+					if ((columnType == EBudgetColumnType.Plan || columnType == EBudgetColumnType.PercentPlan) && this.IsManualTotalPlanValue != null && this.CancelManualTotalPlanValue != null)
 					{
 						if (this.IsManualTotalPlanValue(GetAccountFieldIndex(hit.CellInfo.RowField), indexList, columnType))
 						{

@@ -820,7 +820,7 @@ namespace Brarovo.Finances.BudgetFlow
             if (e.Field == this.fieldDepartmentName)
             {
                 // Department values hold more than the name, so only the display part is shown.
-                e.DisplayText = GetDepartmentValue(e.DisplayText);
+                e.DisplayText = GetDepartmentValue(e.DisplayText, 0);
             }
         }
 

@@ -86,7 +86,7 @@ namespace Brarovo.Finances.BudgetFlow
 				var profitabilityValue = hierarchy.CalculateTotal(
 					PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.SystemName,
 					profitAndLostGroup.DateDepartmentConception.Id,
-					EBudgetColumnType.FACT,
+					EBudgetColumnType.Plan,
 					groupPercentValues, accountsPlanValues);
 
 				accountsPlanValues = groups.Where(g => g.IsInProfitAndLost)
@@ -97,7 +97,7 @@ namespace Brarovo.Finances.BudgetFlow
 				var profitabilityPercentValue = hierarchy.CalculateTotal(
 					PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.SystemName,
 					profitAndLostGroup.DateDepartmentConception.Id,
-					EBudgetColumnType.PERCENT,
+					EBudgetColumnType.PercentPlan,
 					groupPercentValues, accountsPlanValues);
 
 				// The base is the known amount scaled up by the uncovered share: amount 300 with
