@@ -31,8 +31,23 @@ namespace BrarovoServer
 			this.store = store;
 		}
 
+		/// <summary>
+		/// The server settings the stand-in ships with (name and text value); other names answer
+		/// no value.
+		/// </summary>
+		private static readonly Dictionary<string, string> ServerProperties = new Dictionary<string, string>
+		{
+			// ABC analysis recommendations are a server option that is off by default.
+			{ "analysis-abc-recommendations-enabled", "false" },
+		};
+
 		public JToken Answer(string method, JArray args, string kind, string resultTypes, bool entity)
 		{
+			string property;
+			if (method == "getServerProperty" && args.Count > 0 && ServerProperties.TryGetValue((string)args[0] ?? string.Empty, out property))
+			{
+				return property;
+			}
 			var types = string.IsNullOrEmpty(resultTypes) ? new List<string>() : resultTypes.Split('|').ToList();
 			var ids = new List<Guid>();
 			CollectIds(args, ids);
