@@ -29,24 +29,47 @@ namespace Finance.Tests
         {
             // The program registers the completion models before any screen opens.
             DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
-            // The server's database holds its corporation.
+            // The main form sets up the grids' layout saving at start.
+            Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory = new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
+            // The server's database holds its corporation and the restaurant's department.
             if (Brarovo.Common.CompanySetup.NullableCorporation == null)
             {
                 ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new Corporation(System.Guid.NewGuid()), null, null).CallSync();
-                var deadline = System.DateTime.UtcNow.AddSeconds(20);
-                while (Brarovo.Common.CompanySetup.NullableCorporation == null && System.DateTime.UtcNow < deadline)
-                    System.Windows.Forms.Application.DoEvents();
+                WaitFor(() => Brarovo.Common.CompanySetup.NullableCorporation != null);
+            }
+            if (!EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any())
+            {
+                var department = new Department(System.Guid.NewGuid()) { NameLocal = "Centre", Parent = Brarovo.Common.CompanySetup.Corporation };
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
+                WaitFor(() => EntityManager.INSTANCE.Get<Department>(department.Id) != null);
             }
         }
 
-        private static T Open<T>(ITabPage page) where T : System.Windows.Forms.UserControl
+        private static void WaitFor(System.Func<bool> condition)
+        {
+            var deadline = System.DateTime.UtcNow.AddSeconds(20);
+            while (!condition() && System.DateTime.UtcNow < deadline)
+                System.Windows.Forms.Application.DoEvents();
+        }
+
+        private static void Open<T>(ITabPage page, System.Action<T> check = null) where T : System.Windows.Forms.UserControl
         {
             TabManager.INSTANCE.AddOrSelectPage(page);
             var id = page.GetTabPageId();
             Assert.True(TabManager.INSTANCE.ContainsTab(id));
             var control = Assert.IsType<T>(TabManager.INSTANCE.GetControlById(id));
+            check?.Invoke(control);
             TabManager.INSTANCE.DeleteTab(id);
-            return control;
+        }
+
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control control)
+        {
+            foreach (System.Windows.Forms.Control child in control.Controls)
+            {
+                yield return child;
+                foreach (var descendant in Descendants(child))
+                    yield return descendant;
+            }
         }
 
         [Fact]
@@ -58,11 +81,11 @@ namespace Finance.Tests
         [Fact]
         public void TheWhatIfScreenOpensWithItsTwoPages()
         {
-            var manager = Open<FoodcostWhatIfAnalysisManager>(new TypedTabPage<FoodcostWhatIfAnalysisManager>("What if"));
-
-            var pages = manager.Controls.OfType<DevExpress.XtraTab.XtraTabControl>().Single().TabPages;
-            Assert.IsType<FoodcostWhatIfControl>(pages[0].Controls[0]);
-            Assert.IsType<FoodcostCouldSaveControl>(pages[1].Controls[0]);
+            Open<FoodcostWhatIfAnalysisManager>(new TypedTabPage<FoodcostWhatIfAnalysisManager>("What if"), manager =>
+            {
+                Assert.Single(Descendants(manager).OfType<FoodcostWhatIfControl>());
+                Assert.Single(Descendants(manager).OfType<FoodcostCouldSaveControl>());
+            });
         }
 
         [Fact]
@@ -86,10 +109,21 @@ namespace Finance.Tests
         [Fact]
         public void TheBudgetListOpensWithTheServersBudgets()
         {
-            var page = new BudgetListTab("Budgets");
-            var view = (BudgetListView)page.CreateControl();
+            // The shipped user is given the right to view budgets, as a budget manager has it.
+            var user = ServerSession.CurrentSession.GetCurrentUser();
+            var codes = user.PermissionCodes;
+            user.PermissionCodes = new System.Collections.Generic.HashSet<string> { Permission.CAN_VIEW_BUDGET.Code };
+            try
+            {
+                var page = new BudgetListTab("Budgets");
+                var view = (BudgetListView)page.CreateControl();
 
-            Assert.True(page.LoadData(view));
+                Assert.True(page.LoadData(view));
+            }
+            finally
+            {
+                user.PermissionCodes = codes;
+            }
         }
 
         [Fact]

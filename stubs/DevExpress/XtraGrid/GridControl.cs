@@ -3,8 +3,8 @@ namespace DevExpress.XtraGrid
 {
     public class GridControl : System.Windows.Forms.UserControl, System.ComponentModel.ISupportInitialize, global::DevExpress.XtraPrinting.IPrintable
     {
-        void System.ComponentModel.ISupportInitialize.BeginInit() { }
-        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        void System.ComponentModel.ISupportInitialize.BeginInit() { BeginInit(); }
+        void System.ComponentModel.ISupportInitialize.EndInit() { EndInit(); }
         private readonly global::DevExpress.XtraGrid.Registrator.InfoCollection availableViews = new global::DevExpress.XtraGrid.Registrator.InfoCollection();
         /// <summary>The view registrators this grid knows (the same collection on every read).</summary>
         public virtual global::DevExpress.XtraGrid.Registrator.InfoCollection AvailableViews => availableViews;

@@ -23,7 +23,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool GetRowExpanded(int visibleRowHandle) { return default; }
         public int GetVisibleRowHandle(int i) => i >= 0 && i < RowCount ? i : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
         public event System.EventHandler HiddenEditor;
-        public string GroupPanelText { get; set; }
+        public string GroupPanelText { get; set; } = string.Empty;
         public int GetParentRowHandle(int rowHandle) { return global::DevExpress.XtraGrid.GridControl.InvalidRowHandle; }
         public System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> GroupedColumns => System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(Columns, c => c.GroupIndex >= 0), c => c.GroupIndex));
         public event global::DevExpress.XtraGrid.Views.Grid.RowClickEventHandler RowClick;
