@@ -52,5 +52,17 @@ namespace Brarovo.Data
             get { return syntheticId; }
             set { syntheticId = value; }
         }
+
+        /// <summary>The id of the account (empty without one).</summary>
+        public Guid Id
+        {
+            get { return Account != null ? Account.Id : Guid.Empty; }
+        }
+
+        /// <summary>Whether the account takes part in budgets.</summary>
+        public bool UseInBudget
+        {
+            get { return Account != null && Account.UseInBudget; }
+        }
     }
 }

@@ -26,14 +26,28 @@ namespace Brarovo.Data
         public void ClearId()
         {
             var key = Tuple.Create(Date, Department, Conception);
+            id = IdOf(date, department, conception);
+        }
+
+        private static long IdOf(DateTime? date, DepartmentEntity department, Conception conception)
+        {
+            var key = Tuple.Create(date, department, conception);
             lock (Ids)
             {
+                long id;
                 if (!Ids.TryGetValue(key, out id))
                 {
                     id = Ids.Count + 1;
                     Ids.Add(key, id);
                 }
+                return id;
             }
+        }
+
+        /// <summary>Drops the id kept for the old parts: the structure gets the id of its current date, department and conception.</summary>
+        public void ClearId()
+        {
+            id = IdOf(Date, Department, Conception);
         }
 
         /// <summary>The same for every structure with equal date, department and conception.</summary>
@@ -42,6 +56,7 @@ namespace Brarovo.Data
             get { return id; }
         }
 
+        /// <summary>Changing the date keeps the id until <see cref="ClearId"/>.</summary>
         public DateTime? Date { get; set; }
 
         public DepartmentEntity Department { get; private set; }

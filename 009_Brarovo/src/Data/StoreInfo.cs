@@ -11,6 +11,10 @@ namespace Brarovo.Data
     {
         private Store store;
 
+    /// <summary>A store as it is sent with the corporation's entities to be saved.</summary>
+    [DataClass("StoreInfo")]
+    public class StoreInfo
+    {
         public StoreInfo()
         {
         }
@@ -25,5 +29,9 @@ namespace Brarovo.Data
             get { return store; }
             set { store = value; }
         }
+            Store = store;
+        }
+
+        public Store Store { get; set; }
     }
 }

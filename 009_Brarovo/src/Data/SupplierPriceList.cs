@@ -6,7 +6,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("SupplierPriceList")]
-    public class SupplierPriceList
+    public class SupplierPriceList : IPriceList<SupplierPriceListItem>
     {
         private User supplier;
 
