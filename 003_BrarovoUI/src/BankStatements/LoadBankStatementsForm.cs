@@ -175,7 +175,7 @@ namespace Brarovo.UI.BankStatements
                 return 1;
             var result = secondUser.UserType.CompareTo(firstUser.UserType);
             if (result == 0)
-                result = string.Compare(firstUser.Name.Local, secondUser.Name.Local, StringComparison.Ordinal);
+                result = string.Compare(firstUser.NameLocal, secondUser.NameLocal, StringComparison.Ordinal);
             return result;
         }
 

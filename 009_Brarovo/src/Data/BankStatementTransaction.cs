@@ -22,6 +22,14 @@ namespace Brarovo.Data
             Conception = conception;
             CashFlowCategory = cashFlowCategory;
             Incoming = incoming;
+            Record = new AccountingTransaction
+            {
+                Date = date,
+                Department = department,
+                DocumentId = document != null ? document.Id : (Guid?)null,
+                Sum = sum,
+                Comment = comment
+            };
         }
 
         public DepartmentEntity Department { get; private set; }
@@ -45,5 +53,8 @@ namespace Brarovo.Data
         public CashFlowCategory CashFlowCategory { get; private set; }
 
         public bool Incoming { get; private set; }
+
+        /// <summary>The accounting record the transaction makes: date, department, document, sum and comment.</summary>
+        public AccountingTransaction Record { get; private set; }
     }
 }

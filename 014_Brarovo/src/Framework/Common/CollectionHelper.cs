@@ -76,5 +76,11 @@ namespace Brarovo.Framework.Common
         {
             return new System.Collections.ObjectModel.ReadOnlyCollection<T>(list);
         }
+
+        /// <summary>Removes every item that matches the condition (a dictionary: every matching entry).</summary>
+        public static void Remove<T>(this ICollection<T> collection, System.Func<T, bool> match)
+        {
+            Remove(collection, collection.Where(match));
+        }
     }
 }

@@ -561,5 +561,9 @@ namespace Brarovo.Framework.UI.Common {
                 return;
             tabControl.SelectedTabPage = item.Tag as XtraTabPage;
         }
+
+        public void AddOrSelectPage(UserControl userControl, string name, string id) {
+            AddOrSelectPage(userControl, name, id, null);
+        }
     }
 }

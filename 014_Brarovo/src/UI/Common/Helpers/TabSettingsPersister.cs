@@ -12,9 +12,10 @@ namespace Brarovo.UI.Common.Helpers
     /// <summary>
     /// Keeps the settings of a tab between runs, as a JSON file named after the tab in the
     /// config folder. Settings classes may keep their values in read-only fields: they are
-    /// rebuilt through the constructor whose parameters are named after the saved values.
+    /// rebuilt through the constructor whose parameters are named after the saved values; a plain
+    /// value (a flag) is kept as it is.
     /// </summary>
-    public class TabSettingsPersister<T> where T : class
+    public class TabSettingsPersister<T>
     {
         private static readonly LogWrapper logWrapper = new LogWrapper(typeof(TabSettingsPersister<T>));
 
@@ -44,8 +45,12 @@ namespace Brarovo.UI.Common.Helpers
             {
                 if (!File.Exists(FilePath))
                     return defaultSettings;
-                var json = JObject.Parse(File.ReadAllText(FilePath));
-                return Create(json) ?? defaultSettings;
+                var token = JToken.Parse(File.ReadAllText(FilePath));
+                var json = token as JObject;
+                if (json == null)
+                    return token.ToObject<T>();
+                var settings = Create(json);
+                return settings == null ? defaultSettings : settings;
             }
             catch (Exception ex)
             {
