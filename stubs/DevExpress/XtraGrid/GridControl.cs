@@ -63,6 +63,8 @@ namespace DevExpress.XtraGrid
                 mainView = value;
                 if (value is global::DevExpress.XtraGrid.Views.Base.ColumnView view) view.GridControl = this;
                 if (value != null && !ViewCollection.Contains(value)) ViewCollection.Add(value);
+                // A grid subclass sets up what belongs to its main view (e.g. its clipboard).
+                if (value is global::DevExpress.XtraGrid.Views.Grid.GridView) CreateMainView();
                 ShowRows();
             }
         }

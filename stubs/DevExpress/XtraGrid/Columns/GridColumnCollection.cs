@@ -12,13 +12,15 @@ namespace DevExpress.XtraGrid.Columns
 
         public global::DevExpress.XtraGrid.Columns.GridColumn AddField(string fieldName)
         {
-            var column = new global::DevExpress.XtraGrid.Columns.GridColumn { FieldName = fieldName };
+            var column = CreateColumn();
+            column.FieldName = fieldName;
             Add(column);
             return column;
         }
-        protected virtual global::DevExpress.XtraGrid.Columns.GridColumn CreateColumn() { return default; }
+        /// <summary>The column a collection makes for a new field (a subclass makes its own kind).</summary>
+        protected virtual global::DevExpress.XtraGrid.Columns.GridColumn CreateColumn() { return new global::DevExpress.XtraGrid.Columns.GridColumn(); }
         public void AddVisible(string @string, string @string2) { }
         /// <summary>Adds a new, empty column and gives it back.</summary>
-        public DevExpress.XtraGrid.Columns.GridColumn Add() { var column = new DevExpress.XtraGrid.Columns.GridColumn(); Add(column); return column; }
+        public DevExpress.XtraGrid.Columns.GridColumn Add() { var column = CreateColumn(); Add(column); return column; }
     }
 }

@@ -56,11 +56,19 @@ namespace Brarovo.UI.Common.Helpers
         public abstract object CreateEmptyDocument(object appObj, string fileName);
 
         /// <summary>
-        /// True when the program is registered on this machine (its ProgID is known).
+        /// True when the program is registered on this machine (its ProgID is known); a runtime
+        /// without COM registration (Mono) has none.
         /// </summary>
         public bool Installed()
         {
-            return Type.GetTypeFromProgID(GetProgID()) != null;
+            try
+            {
+                return Type.GetTypeFromProgID(GetProgID()) != null;
+            }
+            catch (NotImplementedException)
+            {
+                return false;
+            }
         }
 
         /// <summary>

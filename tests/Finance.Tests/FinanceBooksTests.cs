@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Brarovo.Common;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+using Brarovo.UI.BankStatements;
+using Brarovo.UI.Common;
+using Brarovo.UI.Common.Helpers;
+using Brarovo.UI.Common.Managers;
+using Brarovo.Common.Licensing;
+using Brarovo.Licensing.Client;
+using Unity;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.DependencyInjection;
+using Brarovo.Framework.Common.Office;
+using DevExpress.XtraGrid;
+using Xunit;
+
+namespace Finance.Tests
+{
+    /// <summary>
+    /// The cash book, the bank statement load and export tabs and the counteragent summary, opened
+    /// as the menu opens them, over the server stand-in.
+    /// </summary>
+    [Collection(FinanceServerCollection.Name)]
+    public class FinanceBooksTests
+    {
+        private static readonly Account Cash = new Account(Guid.NewGuid(), new LocalizableValue("Main cash"), AccountType.CASH) { CustomTransactionsAllowed = false };
+        private static readonly Account Liabilities = new Account(Guid.NewGuid(), new LocalizableValue("Employees"), AccountType.EMPLOYEES_LIABILITY);
+        private static readonly Account Suppliers = new Account(Guid.NewGuid(), new LocalizableValue("Suppliers"), AccountType.OTHER_CURRENT_LIABILITY);
+
+        private static readonly User Administrator = new User(Guid.NewGuid()) { Name = "Administrator", IsAdministrator = true };
+
+        /// <summary>The completion models as the program registers them.</summary>
+        private sealed class CompletionModels : BrarovoCompletionModels
+        {
+        }
+
+        public FinanceBooksTests()
+        {
+            DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+            // As the main form does before any screen opens.
+            MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
+            if (LayoutSaveHelperBuilder.Factory == null)
+            {
+                LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
+            }
+            LicenseServiceInstance.Instance = LicenseServiceClient.CreateCustomCached(new NonCachedLicenseInformationAccessor());
+            // The shipped user is the administrator, whom every permission is allowed.
+            Permission.CurrentUser = () => Administrator;
+            if (EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Count == 0)
+            {
+                ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { new Corporation(Guid.NewGuid()) { Name = "Corporation" } });
+            }
+            if (!CafeSetup.IsCafeSetupLoaded)
+            {
+#pragma warning disable 618 // the server's setup object, as the server sends it
+                ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[]
+                {
+                    Cash, Liabilities, Suppliers,
+                    new CafeSetup
+                    {
+                        Id = Guid.NewGuid(),
+                        PeriodStartDate = new DateTime(2026, 1, 1),
+                        BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) },
+                        ChartOfAccounts = new Brarovo.Data.ChartOfAccounts { EmployeeCurrentLiabilities = Liabilities, SuppliersAccount = Suppliers }
+                    }
+                });
+#pragma warning restore 618
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static AccountRegisterRecord Record(string number, DateTime date, decimal sum)
+        {
+            return new AccountRegisterRecord(Guid.NewGuid(), date, number, TransactionType.CUSTOM, Cash, sum) { ToFlag = sum > 0 };
+        }
+
+        [Fact]
+        public void TheCashBookShowsTheStartBalanceThenTheServersRecordsByDate()
+        {
+            FinanceServer.Store(new AccountRecordList
+            {
+                Account = Cash,
+                StartBalance = 100,
+                Records = new List<AccountRegisterRecord>
+                {
+                    Record("K-2", new DateTime(2026, 3, 5), -30),
+                    Record("K-1", new DateTime(2026, 3, 2), 50)
+                }
+            });
+
+            TabManager.INSTANCE.AddOrSelectPage(new CashBookTab("Cash book", Cash, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31)));
+
+            var id = CashBookTab.CalcId(Cash, (User)null);
+            var cashBook = (CashBook)TabManager.INSTANCE.GetControlById(id);
+            var records = Field<List<AccountRegisterRecord>>(cashBook, "records");
+            Assert.Equal(3, records.Count);
+            Assert.Equal(100, records[0].Balance);
+            Assert.Equal(new[] { "K-1", "K-2" }, records.Skip(1).Select(r => r.Number));
+            TabManager.INSTANCE.DeleteTab(id);
+        }
+
+        [Fact]
+        public void TheLoadTabReadsTheStatementFileIntoRows()
+        {
+            // The restaurant's own legal person, whose bank account the payments go out of.
+            var bank = new Account(Guid.NewGuid(), new LocalizableValue("Bank"), AccountType.CASH);
+            var ownPerson = new JurPerson(Guid.NewGuid()) { Inn = "7701000001", BankStatementAccountOut = bank };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { bank, ownPerson });
+            Edition.CurrentEdition = BackVisualizationMode.BACK_OFFICE;
+            CompanySetup.INSTANCE.Department = new DepartmentEntity(Guid.NewGuid()) { Name = "Restaurant", Parent = ownPerson };
+            var path = Path.Combine(Path.GetTempPath(), "statement-" + Guid.NewGuid() + ".txt");
+            File.WriteAllLines(path, new[]
+            {
+                "1CClientBankExchange", "ВерсияФормата=1.02", "Кодировка=Windows", "Отправитель=Банк",
+                "СекцияДокумент=Платежное поручение", "Номер=15", "Дата=02.03.2026", "Сумма=1200.50",
+                "ПлательщикИНН=7701000001", "ПолучательИНН=7702000002", "ДатаСписано=02.03.2026", "КонецДокумента",
+                "КонецФайла"
+            }, Encoding.GetEncoding("windows-1251"));
+            try
+            {
+                TabManager.INSTANCE.AddOrSelectPage(new LoadBankStatementsTab("Bank statements"));
+                var form = (LoadBankStatementsForm)TabManager.INSTANCE.GetControlById("LoadBankStatementsTab");
+                Field<Control>(form, "buttonEditFilePath").Text = path;
+
+                using (var window = new Form())
+                {
+                    // Shown, so that its buttons can be clicked.
+                    window.Controls.Add(form);
+                    window.Show();
+                    form.buttonGetData.PerformClick();
+                }
+
+                var row = Field<IList<LoadBankStatementRecord>>(form, "records").Single();
+                Assert.Equal(1200.50m, row.PaymentSum);
+                Assert.Equal(BankStatementRecordPaymentDirections.Outgoing, row.PaymentDirection);
+                Assert.True(form.buttonLoad.Enabled);
+                TabManager.INSTANCE.DeleteTab("LoadBankStatementsTab");
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void TheCashBookExportSendsOnlyExpensesToTheExportTab()
+        {
+            var supplier = new User(Guid.NewGuid()) { Name = "Supplier" };
+            var expense = new AccountingTransaction
+            {
+                Id = Guid.NewGuid(), Num = "P-7", Date = new DateTime(2026, 3, 3), Sum = -400,
+                From = new AccountingTransactionSide(Cash, supplier), To = new AccountingTransactionSide(Suppliers, supplier)
+            };
+            FinanceServer.Store(expense);
+            var income = Record("K-9", new DateTime(2026, 3, 4), 70);
+            var payment = new AccountRegisterRecord(expense.Id, expense.Date, "P-7", TransactionType.CUSTOM, Cash, -400);
+
+            Assert.False(ExportBankStatementsHelper.IsSuitableAccountRegisterRecord(income));
+
+            ExportBankStatementsHelper.OpenByAccountRegisterRecords(null, new[] { income, payment });
+            var form = (ExportBankStatementsForm)TabManager.INSTANCE.GetControlById(ExportBankStatementsTab.Id);
+            Assert.Equal(new Guid?[] { expense.Id }, form.TransactionIds.ToArray());
+            TabManager.INSTANCE.DeleteTab(ExportBankStatementsTab.Id);
+        }
+
+        [Fact]
+        public void TheSuppliersSummaryReportOpens()
+        {
+            var tab = new CounteragentSummaryReportTab("Suppliers", CounteragentSummaryReportMode.SUPPLIER);
+
+            TabManager.INSTANCE.AddOrSelectPage(tab);
+
+            Assert.True(TabManager.INSTANCE.ContainsTab("CounteragentSummaryReportControl_SUPPLIER"));
+            TabManager.INSTANCE.DeleteTab("CounteragentSummaryReportControl_SUPPLIER");
+        }
+    }
+}
