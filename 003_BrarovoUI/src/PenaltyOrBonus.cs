@@ -31,6 +31,13 @@ namespace Brarovo.UI
             grid.MainView = view;
             grid.Dock = DockStyle.Fill;
             view.OptionsBehavior.Editable = false;
+            var fields = new[] { "Date", "Number", "PenaltyOrBonusType", "Sum", "Comment" };
+            for (var i = 0; i < fields.Length; i++)
+            {
+                var column = view.Columns.AddField(fields[i]);
+                column.Caption = fields[i];
+                column.VisibleIndex = i;
+            }
             Controls.Add(grid);
         }
 

@@ -11,6 +11,7 @@ using Brarovo.Framework.Data;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI;
 using Brarovo.UI.BankStatements;
+using Brarovo.UI.VerificationAct;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Managers;
@@ -185,6 +186,51 @@ namespace Finance.Tests
 
             Assert.True(TabManager.INSTANCE.ContainsTab("CounteragentSummaryReportControl_SUPPLIER"));
             TabManager.INSTANCE.DeleteTab("CounteragentSummaryReportControl_SUPPLIER");
+        }
+
+        [Fact]
+        public void AnEmployeesPenaltiesTabListsOnlyHisPenalties()
+        {
+            DiHelper.Container.RegisterType<IFinanceCommon, FinanceCommon>();
+            var cook = new User(Guid.NewGuid()) { Name = "Cook", Employee = true };
+            var penalty = Record("F-1", new DateTime(2026, 3, 3), -200);
+            penalty.Type = TransactionType.PENALTY;
+            var bonus = Record("B-1", new DateTime(2026, 3, 4), 300);
+            bonus.Type = TransactionType.BONUS;
+            FinanceServer.Store(new AccountRecordList
+            {
+                Account = Liabilities,
+                Records = new List<AccountRegisterRecord> { penalty, bonus, Record("S-1", new DateTime(2026, 3, 5), 1000) }
+            });
+
+            FinanceCommonInstance.INSTANCE.OpenPenaltyOrBonusForUser(cook, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), true);
+
+            var id = PenaltyOrBonusTab.BuildTabPageId(cook, true);
+            var tab = (PenaltyOrBonus)TabManager.INSTANCE.GetControlById(id);
+            Assert.Equal(new[] { "F-1" }, tab.Records.Select(r => r.Number));
+            TabManager.INSTANCE.DeleteTab(id);
+        }
+
+        [Fact]
+        public void TheVerificationActTakesIncomeAsDebitAndExpenseAsCredit()
+        {
+            var supplier = new User(Guid.NewGuid()) { Name = "Dairy" };
+            FinanceServer.Store(new AccountRecordList
+            {
+                Account = Suppliers,
+                StartBalance = -100,
+                Records = new List<AccountRegisterRecord> { Record("P-1", new DateTime(2026, 3, 2), 250), Record("D-1", new DateTime(2026, 3, 1), -400) }
+            });
+
+            TabManager.INSTANCE.AddOrSelectPage(new VerificationActTab(supplier));
+
+            var id = "VerificationAct_" + supplier.Id;
+            var act = (VerificationActControl)TabManager.INSTANCE.GetControlById(id);
+            Assert.Equal(new[] { "D-1", "P-1" }, act.Items.Select(i => i.Document));
+            Assert.Equal(new[] { 0m, 250m }, act.Items.Select(i => i.Debit));
+            Assert.Equal(new[] { 400m, 0m }, act.Items.Select(i => i.Credit));
+            Assert.Equal(-250m, act.FinishBalance);
+            TabManager.INSTANCE.DeleteTab(id);
         }
     }
 }

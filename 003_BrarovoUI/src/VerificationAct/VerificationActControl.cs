@@ -15,8 +15,8 @@ namespace Brarovo.UI.VerificationAct
 {
     /// <summary>
     /// The counteragent's records in the period on the verification act accounts of the working
-    /// departments (the suppliers' account where no department names any): a record into the
-    /// account is a debit, a record out of it a credit; the start balance comes from the server,
+    /// departments (the suppliers' account where no department names any): a record with a positive
+    /// sum is a debit, one with a negative sum a credit; the start balance comes from the server,
     /// the finish balance adds the period's debits less its credits. Print shows the act with the
     /// first working department as the company.
     /// </summary>
@@ -50,6 +50,13 @@ namespace Brarovo.UI.VerificationAct
             grid.MainView = view;
             grid.Dock = DockStyle.Fill;
             view.OptionsBehavior.Editable = false;
+            var fields = new[] { "Date", "Document", "Debit", "Credit" };
+            for (var i = 0; i < fields.Length; i++)
+            {
+                var column = view.Columns.AddField(fields[i]);
+                column.Caption = fields[i];
+                column.VisibleIndex = i;
+            }
             Controls.Add(grid);
             Controls.Add(panel);
         }
@@ -106,8 +113,8 @@ namespace Brarovo.UI.VerificationAct
                         continue;
                     newItems.AddRange(list.Records.Where(r => !r.IsEmptyRow).Select(r => new VerificationActTemplateItem(
                         r.Date ?? DateFrom, r.Number,
-                        r.ToFlag ? r.Sum ?? 0 : 0,
-                        r.ToFlag ? 0 : r.Sum ?? 0)));
+                        Math.Max(r.Sum ?? 0, 0),
+                        Math.Max(-(r.Sum ?? 0), 0))));
                 }
             }
             catch (Exception e)
