@@ -29,6 +29,8 @@ namespace Brarovo.UI {
 	using UI.Common;
 	using Data;
 	using Common.Extensions;
+	using Brarovo.Common;
+	using Brarovo.Common.Extensions;
 	using UI.Properties;
 	using Framework.Common;
 	using Framework.Data;

@@ -10,8 +10,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IPayrollService
 	{
-		IServiceMethodCall<object> GetPayrollItems(Guid documentId);
+		IServiceMethodCall<List<PayrollItem>> GetPayrollItems(Guid documentId);
 
-		IServiceMethodCall<object> GetPayrollItemsForPeriod(DateInterval period, DepartmentEntity department);
+		IServiceMethodCall<List<PayrollItem>> GetPayrollItemsForPeriod(DateInterval period, DepartmentEntity department);
 	}
 }

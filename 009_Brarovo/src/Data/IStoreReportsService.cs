@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IStoreReportsService
 	{
-		IServiceMethodCall<object> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, User user);
+		IServiceMethodCall<CounteragentReport> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, User user);
 
 		IServiceMethodCall<ChequeReport> GetChequeReport(DateInterval dateInterval, ChequeReportDetalizationType detalizationType, ChequeReportOrderType typeOrderType, HashSet<Group> groups);
 

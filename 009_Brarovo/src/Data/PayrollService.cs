@@ -23,14 +23,14 @@ namespace Brarovo.Data
 			getPayrollItemsForPeriodCaller.AddArg("department", typeof(DepartmentEntity));
 		}
 
-		public IServiceMethodCall<object> GetPayrollItems(Guid documentId)
+		public IServiceMethodCall<List<PayrollItem>> GetPayrollItems(Guid documentId)
 		{
-			return getPayrollItemsCaller.CreateCall<object>(new object[] { documentId });
+			return getPayrollItemsCaller.CreateCall<List<PayrollItem>>(new object[] { documentId });
 		}
 
-		public IServiceMethodCall<object> GetPayrollItemsForPeriod(DateInterval period, DepartmentEntity department)
+		public IServiceMethodCall<List<PayrollItem>> GetPayrollItemsForPeriod(DateInterval period, DepartmentEntity department)
 		{
-			return getPayrollItemsForPeriodCaller.CreateCall<object>(new object[] { period, department });
+			return getPayrollItemsForPeriodCaller.CreateCall<List<PayrollItem>>(new object[] { period, department });
 		}
 	}
 }

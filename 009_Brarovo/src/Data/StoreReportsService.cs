@@ -47,9 +47,9 @@ namespace Brarovo.Data
 			addStoreReportManagerSetupCaller.AddArg("reportType", typeof(object));
 		}
 
-		public IServiceMethodCall<object> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, User user)
+		public IServiceMethodCall<CounteragentReport> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, User user)
 		{
-			return getCounteragentReportCaller.CreateCall<object>(new object[] { dateFrom, dateTo, user });
+			return getCounteragentReportCaller.CreateCall<CounteragentReport>(new object[] { dateFrom, dateTo, user });
 		}
 
 		public IServiceMethodCall<ChequeReport> GetChequeReport(DateInterval dateInterval, ChequeReportDetalizationType detalizationType, ChequeReportOrderType typeOrderType, HashSet<Group> groups)

@@ -99,9 +99,25 @@ namespace Brarovo.Data
 
         private string accountingReasonCode;
 
-        public static UserType GetAccountByUserType(object arg0)
+        /// <summary>
+        /// The account that holds the balances of counteragents of the type: suppliers', clients'
+        /// (guests and customers) deposits or employees' liabilities; other types have none.
+        /// </summary>
+        public static Account GetAccountByUserType(UserType userType)
         {
-            return default(UserType);
+            var chart = CafeSetup.INSTANCE.ChartOfAccounts;
+            switch (userType)
+            {
+                case UserType.SUPPLIER:
+                    return chart.SuppliersAccount;
+                case UserType.GUEST:
+                case UserType.CUSTOMER:
+                    return chart.ClientDeposits;
+                case UserType.EMPLOYEE:
+                    return chart.EmployeeCurrentLiabilities;
+                default:
+                    return null;
+            }
         }
 
 

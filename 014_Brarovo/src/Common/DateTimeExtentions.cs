@@ -84,5 +84,31 @@ namespace Brarovo.Common
         {
             return (int)value.TimeOfDay.TotalMinutes;
         }
+
+        /// <summary>Whether the date lies within from..to, both ends included.</summary>
+        public static bool Between(this DateTime date, DateTime from, DateTime to)
+        {
+            return date >= from && date <= to;
+        }
+
+        /// <summary>The last day of the date's week (weeks start on the culture's first day of week).</summary>
+        public static DateTime LastDayOfWeek(this DateTime date)
+        {
+            var firstDay = CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
+            var weekStart = date.Date.AddDays(-(((int)date.DayOfWeek - (int)firstDay + 7) % 7));
+            return weekStart.AddDays(6);
+        }
+
+        /// <summary>The last day of the date's month (e.g. 10 Feb 2024 gives 29 Feb 2024).</summary>
+        public static DateTime LastDayOfMonth(this DateTime date)
+        {
+            return new DateTime(date.Year, date.Month, 1).AddMonths(1).AddDays(-1);
+        }
+
+        /// <summary>The 31st of December of the date's year.</summary>
+        public static DateTime LastDayOfYear(this DateTime date)
+        {
+            return new DateTime(date.Year, 12, 31);
+        }
     }
 }
