@@ -232,5 +232,30 @@ namespace Finance.Tests
             Assert.Equal(-250m, act.FinishBalance);
             TabManager.INSTANCE.DeleteTab(id);
         }
+
+        [Fact]
+        public void APayrollOpensWithTheServersItems()
+        {
+            var waiter = new User(Guid.NewGuid()) { Name = "Waiter", Employee = true };
+            FinanceServer.Store(new PayrollItem(waiter) { InitialBalance = 100, Earnings = 900, Payed = 500, Retained = 50 });
+            var payroll = new Payroll { DocumentNumber = "P-4", DocumentType = DocumentType.PAYROLL, DateFrom = new DateTime(2026, 4, 1), DateTo = new DateTime(2026, 4, 30) };
+
+            PayrollDocEditor.OpenPayrollDocument(payroll);
+
+            var editor = (PayrollDocEditor)TabManager.INSTANCE.GetControlById(TabManager.INSTANCE.GetCurrentTabId());
+            var item = Field<IList<PayrollItem>>(editor, "documentItems").Single();
+            Assert.Equal(waiter.Id, item.Employee.Id);
+            Assert.Equal(450m, item.FinalBalance);
+            TabManager.INSTANCE.DeleteTab(TabManager.INSTANCE.GetCurrentTabId());
+        }
+
+        [Fact]
+        public void TheCounteragentReportOpens()
+        {
+            TabManager.INSTANCE.AddOrSelectPage(new CounteragentReportTab("Counteragent report"));
+
+            Assert.IsType<CounteragentReportPage>(TabManager.INSTANCE.GetControlById(CounteragentReportTab.Id));
+            TabManager.INSTANCE.DeleteTab(CounteragentReportTab.Id);
+        }
     }
 }
