@@ -30,9 +30,10 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static decimal AllExceptTotal()
+        /// <summary>Every detalization but the total only one, finest first.</summary>
+        public static DateDetalization[] AllExceptTotal()
         {
-            return default(decimal);
+            return Array.FindAll(VALUES, value => value != TOTAL_ONLY);
         }
     }
 }
