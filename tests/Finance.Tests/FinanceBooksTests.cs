@@ -257,5 +257,14 @@ namespace Finance.Tests
             Assert.IsType<CounteragentReportPage>(TabManager.INSTANCE.GetControlById(CounteragentReportTab.Id));
             TabManager.INSTANCE.DeleteTab(CounteragentReportTab.Id);
         }
+
+        [Fact]
+        public void TheSalePriceReportOpens()
+        {
+            TabManager.INSTANCE.AddOrSelectPage(new SalePriceReportTabPage("Sale prices"));
+
+            Assert.IsType<SalePriceReportControl>(TabManager.INSTANCE.GetControlById("SalePriceReport"));
+            TabManager.INSTANCE.DeleteTab("SalePriceReport");
+        }
     }
 }
