@@ -198,7 +198,7 @@ namespace Brarovo.Data
 
         private AlcoholClass alcoholClass;
 
-        private object additionalUnits;
+        private Dictionary<MeasureUnit, decimal> additionalUnits = new Dictionary<MeasureUnit, decimal>();
 
         private List<ChoiceBinding> actualModifiers = new List<ChoiceBinding>();
 
@@ -294,7 +294,7 @@ namespace Brarovo.Data
             set { actualModifiers = value; }
         }
 
-        public object AdditionalUnits
+        public Dictionary<MeasureUnit, decimal> AdditionalUnits
         {
             get { return additionalUnits; }
             set { additionalUnits = value; }

@@ -64,6 +64,7 @@ namespace DevExpress.XtraGrid
                 if (value is global::DevExpress.XtraGrid.Views.Base.ColumnView view) view.GridControl = this;
                 if (value != null && !ViewCollection.Contains(value)) ViewCollection.Add(value);
                 // The library builds its main view (and what hangs on it) through CreateMainView.
+                // A grid subclass sets up what belongs to its main view (e.g. its clipboard).
                 if (value is global::DevExpress.XtraGrid.Views.Grid.GridView) CreateMainView();
                 ShowRows();
             }
