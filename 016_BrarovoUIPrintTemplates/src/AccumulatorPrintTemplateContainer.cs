@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using Brarovo.UI.PrintTemplates.StiSubreports;
 using Stimulsoft.Report;
@@ -13,9 +14,9 @@ namespace Brarovo.UI.PrintTemplates.src
         private readonly List<IPrintTemplateContainer> containers;
         private StiReport stiReport;
 
-        public AccumulatorPrintTemplateContainer(List<IPrintTemplateContainer> containers, bool isNotSavedDocument, StiSubreportSettings subreportSettings)
+        public AccumulatorPrintTemplateContainer(IEnumerable<IPrintTemplateContainer> containers, bool isNotSavedDocument, StiSubreportSettings subreportSettings)
         {
-            this.containers = containers;
+            this.containers = containers.ToList();
             IsNotSavedDocument = isNotSavedDocument;
             SubreportSettings = subreportSettings ?? new StiSubreportSettings(false, false);
         }

@@ -23,7 +23,7 @@ namespace Brarovo.UI.src.Services
               service.DocNumber,
               service.IncomingDate.GetValueOrFakeDefault(),
               PrintTemplateHeaderSettingsHelper.Create(service.Supplier),
-              service.Supplier);
+              service.Supplier, service.Items.Count());
 
       var items = service.Items.Select(InvoiceReportHelper.ToInvoiceBillTemplateItem).ToList();
       var container = new InvoiceBillTemplateContainer(template, items, false);

@@ -88,7 +88,7 @@ namespace Brarovo.UI.Services
 		/// </summary>
 		protected ICompletionDataModel GetProductNumCompletionModel()
 		{
-			return (new ProductNumCompletionModelEngine()).GetFilteredModel(filteredTypes);
+			return (new ProductNumCompletionModelEngine()).GetFilteredModel(filteredTypes.ToList());
 		}
 
 		protected virtual void UpdateView()

@@ -14,6 +14,7 @@ using System;
 using System.Windows.Forms;
 using Brarovo.Framework.UI.Common;
 using Brarovo.Framework.Common;
+using Brarovo.Common.Extensions;
 using Brarovo.UI.Common.ControlExtentions;
 using Brarovo.BackApi.Core.BackgroundTask;
 

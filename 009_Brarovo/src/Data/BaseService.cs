@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private Account revenueAccount;
 
-        private bool isAutomatic;
+        private bool? isAutomatic;
 
         private string incomingDocumentNumber;
 
@@ -68,7 +68,7 @@ namespace Brarovo.Data
             set { incomingDocumentNumber = value; }
         }
 
-        public bool IsAutomatic
+        public bool? IsAutomatic
         {
             get { return isAutomatic; }
             set { isAutomatic = value; }

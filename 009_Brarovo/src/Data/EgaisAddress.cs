@@ -35,5 +35,11 @@ namespace Brarovo.Data
             get { return description; }
             set { description = value; }
         }
+
+        /// <summary>The address as printed: its description.</summary>
+        public override string ToString()
+        {
+            return description ?? string.Empty;
+        }
     }
 }

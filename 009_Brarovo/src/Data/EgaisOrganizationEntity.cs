@@ -29,13 +29,13 @@ namespace Brarovo.Data
 
         private string clientRegId;
 
-        private string address;
+        private EgaisAddress address;
 
         public EgaisOrganizationEntity()
         {
         }
 
-        public string Address
+        public EgaisAddress Address
         {
             get { return address; }
             set { address = value; }

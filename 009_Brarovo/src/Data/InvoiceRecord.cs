@@ -67,7 +67,7 @@ namespace Brarovo.Data
 
         private MeasureUnit inCountM;
 
-        private int inCount;
+        private decimal inCount;
 
         private bool hasSupplierPriceItem;
 
@@ -93,7 +93,7 @@ namespace Brarovo.Data
 
         private int changeAfter;
 
-        private object amountFactor;
+        private decimal amountFactor = 1m;
 
         private decimal additionalExpensesNds;
 
@@ -101,7 +101,7 @@ namespace Brarovo.Data
 
         private int actualUnitWeight;
 
-        private int actualAmount;
+        private decimal? actualAmount;
 
         private Account account;
 
@@ -125,7 +125,7 @@ namespace Brarovo.Data
                 supplierProduct = item.SupplierProduct;
                 measureUnit = item.AmountUnit;
                 store = item.Store;
-                inCount = (int) item.Amount;
+                inCount = item.Amount;
                 var serviceItem = item as IncomingServiceItem;
                 if (serviceItem != null)
                     account = serviceItem.Account;
@@ -147,7 +147,7 @@ namespace Brarovo.Data
             set { account = value; }
         }
 
-        public int ActualAmount
+        public decimal? ActualAmount
         {
             get { return actualAmount; }
             set { actualAmount = value; }
@@ -171,7 +171,7 @@ namespace Brarovo.Data
             set { additionalExpensesNds = value; }
         }
 
-        public object AmountFactor
+        public decimal AmountFactor
         {
             get { return amountFactor; }
             set { amountFactor = value; }
@@ -280,7 +280,7 @@ namespace Brarovo.Data
             set { hasSupplierPriceItem = value; }
         }
 
-        public int InCount
+        public decimal InCount
         {
             get { return inCount; }
             set { inCount = value; }

@@ -200,7 +200,7 @@ namespace Brarovo.Data
 
         private AlcoholClass alcoholClass;
 
-        private object additionalUnits;
+        private Dictionary<MeasureUnit, decimal> additionalUnits = new Dictionary<MeasureUnit, decimal>();
 
         private List<ChoiceBinding> actualModifiers;
 
@@ -284,7 +284,7 @@ namespace Brarovo.Data
             set { actualModifiers = value; }
         }
 
-        public object AdditionalUnits
+        public Dictionary<MeasureUnit, decimal> AdditionalUnits
         {
             get { return additionalUnits; }
             set { additionalUnits = value; }

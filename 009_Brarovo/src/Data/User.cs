@@ -43,7 +43,7 @@ namespace Brarovo.Data
 
         private string passportData;
 
-        private object notNullableDeviationAction;
+        private AllowableDeviationAction notNullableDeviationAction;
 
         private Role mainRole;
 
@@ -356,7 +356,7 @@ namespace Brarovo.Data
             set { mainRole = value; }
         }
 
-        public object NotNullableDeviationAction
+        public AllowableDeviationAction NotNullableDeviationAction
         {
             get { return notNullableDeviationAction; }
             set { notNullableDeviationAction = value; }

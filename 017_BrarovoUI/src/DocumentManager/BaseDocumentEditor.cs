@@ -413,5 +413,14 @@ namespace Brarovo.UI.DocumentManager
         public virtual void OnPrintForm()
         {
         }
+
+        /// <summary>The back office of one restaurant (set when the editor is created).</summary>
+        protected readonly bool isRms = VisualConfiguration.INSTANCE.IsRMS;
+
+        /// <summary>The chain's head office.</summary>
+        protected readonly bool isChain = VisualConfiguration.INSTANCE.IsChain;
+
+        /// <summary>The head office working with exactly one department.</summary>
+        protected readonly bool isSingleDepartmentChain = MultiDepartments.Instance.IsChainSingleDepartmentMode;
     }
 }

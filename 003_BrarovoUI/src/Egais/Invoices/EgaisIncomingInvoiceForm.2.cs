@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Views.Base;
 using log4net;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
+using Brarovo.Common;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
