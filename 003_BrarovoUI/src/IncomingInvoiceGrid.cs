@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Brarovo.Common;
+using Brarovo.Common.Extensions;
 using Brarovo.Data;
 // absent namespace (its types are elsewhere): using Brarovo.Data.Services;
 using Brarovo.Framework.Common;
@@ -428,7 +429,7 @@ namespace Brarovo.UI
         {
             if (recordsToSell == null || recordsToSell.IsEmpty())
                 return;
-            if (!string.IsNullOrEmpty(confirmation) && MessageBoxResult.Yes != GuiUtil.ShowConfirmationDialog(this, string.Format(confirmation, recordsToSell.Count()),
+            if (!string.IsNullOrEmpty(confirmation) && DialogResult.Yes != GuiUtil.ShowConfirmationDialog(this, string.Format(confirmation, recordsToSell.Count()),
                 string.IsNullOrEmpty(confirmationButtonText) ? GuiCommon.Properties.Resources.YesButtonCaption : confirmationButtonText))
                 return;
             sellAction();

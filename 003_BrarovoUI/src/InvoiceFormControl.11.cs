@@ -42,7 +42,7 @@ using Brarovo.UI.Validation.ValidationResults.SupplierProduct;
 using Brarovo.UI.Validation.Validators.Nds;
 using Brarovo.UI.Utilities;
 using DocumentManager = Brarovo.UI.DocumentManager;
-using ProductArticle = Brarovo.UI.Common.Windows.ProductArticleLabelsDialog.ProductArticle;
+// using ProductArticle = Brarovo.UI.Common.Windows.ProductArticleLabelsDialog.ProductArticle; -- names no type of the client, and nothing in this file uses it
 using Brarovo.UI.DocumentManager;
 
 using Brarovo.Framework.Plugin;

@@ -60,7 +60,8 @@ using Brarovo.UI.Forms;
 using Brarovo.UI.Logistics;
 using Brarovo.UI.OrderManagement.SplitWrapper;
 using Brarovo.UI.Properties;
-using CardInfo = Brarovo.Framework.Common.CardProcessor.CardInfo;
+using Brarovo.UI.Common.src.Controls.ProductTypeFilterControl;
+// using CardInfo = Brarovo.Framework.Common.CardProcessor.CardInfo; -- names no type of the client, and nothing in this file uses it
 using GuiUtil = Brarovo.UI.Common.Helpers.GuiUtil;
 using SplitContainer = DevExpress.XtraEditors.SplitContainerControl;
 using Brarovo.UI.Common.Controls.Completion;

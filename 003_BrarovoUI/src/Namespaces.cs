@@ -107,3 +107,23 @@ namespace VisualConfigurations
 namespace Replication
 {
 }
+
+namespace Brarovo.PluginInterfaces.DocumentManager.IncomingInvoice
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Controls
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Core.Templates
+{
+}
+
+namespace Brarovo.UI.Reports.Builders
+{
+}
+
+namespace Brarovo.UI.PrintTemplates.Documents.Invoice
+{
+}

@@ -58,5 +58,13 @@ namespace Brarovo.Data
 		{
 			return unDeleteIncomingDocumentsCaller.CreateCall<Dictionary<Guid, DocumentValidationResult>>(new object[] { ids });
 		}
+
+		public IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> SellOutgoingInvoices(ICollection<Guid> ids, PricingParameters parameters)
+		{
+			var caller = new RemoteMethodCaller("documentGroupOperation", "sellOutgoingInvoices");
+			caller.AddArg("ids", typeof(ICollection<Guid>));
+			caller.AddArg("parameters", typeof(PricingParameters));
+			return caller.CreateCall<Dictionary<Guid, DocumentValidationResult>>(new object[] { ids, parameters });
+		}
 	}
 }

@@ -191,9 +191,9 @@ namespace Brarovo.Data
 			return getDocumentItemsCostsCaller.CreateCall<Dictionary<Guid, decimal>>(new object[] { id });
 		}
 
-		public IServiceMethodCall<object> GetDocumentTransactions(Guid documentId, HashSet<Guid> guids)
+		public IServiceMethodCall<List<StoreTransactionInfo>> GetDocumentTransactions(Guid documentId, HashSet<Guid> guids)
 		{
-			return getDocumentTransactionsCaller.CreateCall<object>(new object[] { documentId, guids });
+			return getDocumentTransactionsCaller.CreateCall<List<StoreTransactionInfo>>(new object[] { documentId, guids });
 		}
 
 		public IServiceMethodCall<ICollection<AbstractDocument>> GetAbstractDocuments(List<Guid> documentIds)

@@ -34,5 +34,7 @@ namespace Brarovo.Data
             get { return seller; }
             set { seller = value; }
         }
+
+        public List<EdiOrderItem> Items { get; set; } = new List<EdiOrderItem>();
     }
 }

@@ -78,5 +78,8 @@ namespace Brarovo.Data
             get { return containerAmount; }
             set { containerAmount = value; }
         }
+
+        /// <summary>The measure unit the amounts are in.</summary>
+        public MeasureUnit Unit { get; set; }
     }
 }

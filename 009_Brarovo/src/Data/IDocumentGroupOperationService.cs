@@ -19,5 +19,8 @@ namespace Brarovo.Data
 		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> DeleteIncomingDocuments(object ids);
 
 		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> UnDeleteIncomingDocuments(object ids);
+
+		/// <summary>Prices the outgoing invoices by the given parameters and processes them (the repository names no server method; "sellOutgoingInvoices" is a reading).</summary>
+		IServiceMethodCall<Dictionary<Guid, DocumentValidationResult>> SellOutgoingInvoices(ICollection<Guid> ids, PricingParameters parameters);
 	}
 }

@@ -24,7 +24,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentItemsCosts(Guid id);
 
-		IServiceMethodCall<object> GetDocumentTransactions(Guid documentId, HashSet<Guid> guids);
+		IServiceMethodCall<List<StoreTransactionInfo>> GetDocumentTransactions(Guid documentId, HashSet<Guid> guids);
 
 		IServiceMethodCall<ICollection<AbstractDocument>> GetAbstractDocuments(List<Guid> documentIds);
 

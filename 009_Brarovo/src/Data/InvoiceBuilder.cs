@@ -60,12 +60,13 @@ namespace Brarovo.Data
                 var item = document is BaseService
                     ? new IncomingServiceItem { Account = record.Account }
                     : document is IncomingInvoice ? new IncomingInvoiceItem() : new AbstractInvoiceItem();
-                item.Id = record.ItemId == Guid.Empty ? Guid.NewGuid() : record.ItemId;
+                item.Id = record.ItemId.HasValue && record.ItemId.Value != Guid.Empty ? record.ItemId.Value : Guid.NewGuid();
                 item.Num = (record.Num > 0 ? record.Num : num).ToString();
                 item.Invoice = document;
                 item.Product = record.Product;
                 item.SupplierProduct = record.SupplierProduct;
                 item.AmountUnit = record.MeasureUnit;
+                item.ContainerId = record.Container != null && !record.Container.IsEmptyContainer ? record.Container.Id : (Guid?)null;
                 item.Store = record.Store ?? document.DefaultStore;
                 item.Amount = record.InCount == 0 ? 1 : record.InCount;
                 item.Sum = record.NDSSumm;

@@ -1,261 +1,306 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>
+    /// A line of the invoice editor. Amounts: InCount is in the product's main unit, PackageAmount in
+    /// containers (InCount over the container's count), Price is the price of a container with VAT
+    /// and InPrice the line's sum with VAT (Price times PackageAmount). Setting one of them, the VAT
+    /// percent or the container recomputes the others while recalculation is on; VAT is taken out
+    /// of the sum (SummWithoutNDS = InPrice * 100 / (100 + Nds)).
+    /// </summary>
     [DataClass("InvoiceRecord")]
     public class InvoiceRecord : IRecordProductStoreGetter
     {
         private Product supplierProduct;
-
-        private object supplierPriceItems;
-
+        private IEnumerable<SupplierPriceListItem> supplierPriceItems = new SupplierPriceListItem[0];
+        private IEnumerable<SupplierPriceListItem> independentPriceItems = new SupplierPriceListItem[0];
         private SupplierPriceList supplierPrice;
-
-        private User supplier;
-
-        private decimal summWithoutNDS;
-
-        private Store store;
-
-        private ProductSize productSize;
-
-        private string productKey;
-
-        private Product product;
-
-        private decimal priceWithoutVat;
-
-        private decimal priceWithoutNds;
-
-        private decimal priceWithNds;
-
-        private decimal price;
-
-        private int packageAmount;
-
-        private int? orderNum;
-
-        private int num;
-
-        private bool notEmptyDefaultInvoiceRecord;
-
-        private decimal nds;
-
-        private decimal nDSSumm;
-
-        private MeasureUnit measureUnit;
-
-        private Guid itemId;
-
-        private bool isEmptyRecord;
-
-        private bool isDifferentPrice;
-
-        private bool isDifferentMeasureUnit;
-
-        private bool isDifferentAmount;
-
-        private bool isAdditionalExpense;
-
-        private object independentPriceItems;
-
         private IndependentPriceList independentPrice;
-
-        private decimal inPrice;
-
-        private MeasureUnit inCountM;
-
-        private int inCount;
-
-        private bool hasSupplierPriceItem;
-
-        private bool hasIndependentPriceListItem;
-
-        private decimal discount;
-
-        private decimal differentSum;
-
-        private decimal differentAmount;
-
-        private string customsDeclarationNumber;
-
-        private EvaluableDecimalValue costPriceSummary;
-
-        private EvaluableDecimalValue costPrice;
-
+        private User supplier;
+        private Store store;
+        private ProductSize productSize;
+        private Product product;
         private Container container;
-
-        private string comment;
-
-        private decimal changeBefore;
-
-        private int changeAfter;
-
-        private object amountFactor;
-
-        private decimal additionalExpensesNds;
-
-        private decimal additionalExpenses;
-
-        private int actualUnitWeight;
-
-        private int actualAmount;
-
-        private Account account;
+        private MeasureUnit measureUnit;
+        private decimal summWithoutNDS;
+        private decimal priceWithoutVat;
+        private decimal price;
+        private decimal packageAmount;
+        private decimal inCount;
+        private decimal inPrice;
+        private decimal nds;
+        private decimal nDSSumm;
+        private decimal? actualAmount;
+        private bool fixedPrice;
+        private int recalcDisabled;
+        private readonly IList<InvoiceRecord> siblings;
 
         public InvoiceRecord()
         {
+            CostPrice = new EvaluableDecimalValue(0m);
+            CostPriceSummary = new EvaluableDecimalValue(0m);
+            AmountFactor = 1m;
         }
 
-        public InvoiceRecord(object arg0)
+        /// <summary>A line made from a stored item.</summary>
+        public InvoiceRecord(object item) : this(item, null, null)
         {
         }
 
-        public InvoiceRecord(object arg0, object arg1, object arg2)
+        /// <summary>(item, supplier, lines) or (number, supplier, lines) for a new line.</summary>
+        public InvoiceRecord(object arg0, object arg1, object arg2) : this()
         {
+            siblings = arg2 as IList<InvoiceRecord>;
+            supplier = arg1 as User;
             var item = arg0 as AbstractInvoiceItem;
             if (item != null)
+                FillFrom(item);
+            else
+                num = ToNum(arg0);
+        }
+
+        /// <summary>A new empty line: (number, supplier, highest price, edit mode, lines).</summary>
+        public InvoiceRecord(object num, object supplier, object maxInPrice, object editMode, object list)
+            : this(num, supplier, maxInPrice, editMode, list, null)
+        {
+        }
+
+        /// <summary>
+        /// (number, item, supplier, highest price, edit mode, lines) for a stored item, or
+        /// (number, supplier, highest price, edit mode, lines, document type) for a new empty line.
+        /// </summary>
+        public InvoiceRecord(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5) : this()
+        {
+            var item = arg1 as AbstractInvoiceItem;
+            if (item != null)
             {
-                itemId = item.Id;
-                int itemNum;
-                num = int.TryParse(item.Num, out itemNum) ? itemNum : 0;
+                supplier = arg2 as User;
+                MaxInPrice = arg3 as decimal?;
+                EditMode = arg4 is InvoiceEditMode ? (InvoiceEditMode)arg4 : InvoiceEditMode.Normal;
+                siblings = arg5 as IList<InvoiceRecord>;
+                FillFrom(item);
+                if (arg0 != null)
+                    num = ToNum(arg0);
+            }
+            else
+            {
+                num = ToNum(arg0);
+                supplier = arg1 as User;
+                MaxInPrice = arg2 as decimal?;
+                EditMode = arg3 is InvoiceEditMode ? (InvoiceEditMode)arg3 : InvoiceEditMode.Normal;
+                siblings = arg4 as IList<InvoiceRecord>;
+                DocumentType = arg5 as DocumentType;
+                isEmptyRecord = true;
+            }
+        }
+
+        private static int ToNum(object value)
+        {
+            int result;
+            if (value is int)
+                return (int)value;
+            return value != null && int.TryParse(value.ToString(), out result) ? result : 0;
+        }
+
+        private void FillFrom(AbstractInvoiceItem item)
+        {
+            recalcDisabled++;
+            try
+            {
+                ItemId = item.Id;
+                num = ToNum(item.Num);
                 product = item.Product;
                 supplierProduct = item.SupplierProduct;
-                measureUnit = item.AmountUnit;
+                measureUnit = item.AmountUnit ?? (product != null ? product.MainUnit : null);
                 store = item.Store;
-                inCount = (int) item.Amount;
+                container = product != null && item.ContainerId.HasValue ? product.GetContainerById(item.ContainerId.Value) : Container.GetEmptyContainer();
+                inCount = item.Amount;
+                actualAmount = item.Amount;
+                packageAmount = inCount / ContainerCount;
+                nds = item.NdsPercent ?? (product != null ? product.VatPercent : 0m);
+                inPrice = item.Sum ?? (item.Price ?? 0m) * packageAmount;
+                price = packageAmount != 0 ? inPrice / packageAmount : item.Price ?? 0m;
+                CustomsDeclarationNumber = item.CustomsDeclarationNumber;
                 var serviceItem = item as IncomingServiceItem;
                 if (serviceItem != null)
-                    account = serviceItem.Account;
+                    Account = serviceItem.Account;
             }
-            supplier = arg1 as User;
+            finally
+            {
+                recalcDisabled--;
+            }
+            UpdateVat();
         }
 
-        public InvoiceRecord(object arg0, object arg1, object arg2, object arg3, object arg4)
+        #region Recalculation
+
+        private bool RecalcEnabled
         {
+            get { return recalcDisabled == 0; }
         }
 
-        public InvoiceRecord(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5)
+        public void DisableRecalc()
         {
+            recalcDisabled++;
         }
 
-        public Account Account
+        public void EnableRecalc()
         {
-            get { return account; }
-            set { account = value; }
+            if (recalcDisabled > 0)
+                recalcDisabled--;
         }
 
-        public int ActualAmount
+        /// <summary>Amount of the main unit in one container of the line (1 without a container).</summary>
+        private decimal ContainerCount
+        {
+            get { return container != null && !container.IsEmptyContainer && container.Count > 0 ? container.Count : 1m; }
+        }
+
+        /// <summary>Recomputes the line from the field the user changed.</summary>
+        public void ForwardBackwardCalculate(string fieldName)
+        {
+            switch (fieldName)
+            {
+                case "InPrice":
+                    price = packageAmount != 0 ? inPrice / packageAmount : price;
+                    break;
+                case "InCount":
+                    packageAmount = inCount / ContainerCount;
+                    inPrice = price * packageAmount;
+                    break;
+                case "PackageAmount":
+                    inCount = packageAmount * ContainerCount;
+                    inPrice = price * packageAmount;
+                    break;
+                case "Price":
+                    inPrice = price * packageAmount;
+                    break;
+                case "PriceWithoutVat":
+                    price = priceWithoutVat * (100m + nds) / 100m;
+                    inPrice = price * packageAmount;
+                    break;
+                case "SummWithoutNDS":
+                    inPrice = summWithoutNDS * (100m + nds) / 100m;
+                    price = packageAmount != 0 ? inPrice / packageAmount : price;
+                    break;
+                case "Container":
+                    packageAmount = inCount / ContainerCount;
+                    price = packageAmount != 0 ? inPrice / packageAmount : price;
+                    break;
+            }
+            UpdateVat();
+        }
+
+        private void Recalculate(string fieldName)
+        {
+            if (RecalcEnabled)
+                ForwardBackwardCalculate(fieldName);
+        }
+
+        /// <summary>VAT is inside the sum: the sum without VAT is the sum times 100 over 100 plus the percent.</summary>
+        private void UpdateVat()
+        {
+            nDSSumm = inPrice;
+            summWithoutNDS = Math.Round(inPrice * 100m / (100m + nds), 2);
+            priceWithoutVat = Math.Round(price * 100m / (100m + nds), 2);
+        }
+
+        #endregion
+
+        public Account Account { get; set; }
+
+        /// <summary>Amount counted on receipt; null while not counted.</summary>
+        public decimal? ActualAmount
         {
             get { return actualAmount; }
             set { actualAmount = value; }
         }
 
-        public int ActualUnitWeight
+        public decimal ActualUnitWeight { get; set; }
+
+        public decimal AdditionalExpenses { get; set; }
+
+        public decimal AdditionalExpensesNds { get; set; }
+
+        /// <summary>Amount of the main unit in one unit of the line's measure (1 when they are the same).</summary>
+        public decimal AmountFactor { get; set; }
+
+        public void UpdateAmountFactor()
         {
-            get { return actualUnitWeight; }
-            set { actualUnitWeight = value; }
+            // The factor of the line's size is the one of the highest threshold not above the amount.
+            AmountFactor = 1m;
+            Dictionary<decimal, decimal> factors;
+            if (product == null || productSize == null || product.ProductSizeFactors == null
+                || !product.ProductSizeFactors.Factors.TryGetValue(productSize, out factors) || factors == null)
+                return;
+            foreach (var pair in factors.OrderBy(f => f.Key))
+            {
+                if (pair.Key <= inCount)
+                    AmountFactor = pair.Value;
+            }
         }
 
-        public decimal AdditionalExpenses
+        /// <summary>Sets the price of the line from the prices by product and size, when one is given for it.</summary>
+        public void ApplyPrice(Dictionary<ProductSizeComboKey, decimal> prices)
         {
-            get { return additionalExpenses; }
-            set { additionalExpenses = value; }
+            if (prices == null || product == null)
+                return;
+            foreach (var pair in prices)
+            {
+                if (pair.Key != null && Equals(pair.Key.Product, product) && Equals(pair.Key.ProductSize, productSize))
+                {
+                    Price = pair.Value * ContainerCount;
+                    return;
+                }
+            }
         }
 
-        public decimal AdditionalExpensesNds
-        {
-            get { return additionalExpensesNds; }
-            set { additionalExpensesNds = value; }
-        }
+        public decimal ChangeAfter { get; set; }
 
-        public object AmountFactor
-        {
-            get { return amountFactor; }
-            set { amountFactor = value; }
-        }
+        public decimal ChangeBefore { get; set; }
 
-        public void ApplyPrice(object arg0)
-        {
-        }
-
-        public int ChangeAfter
-        {
-            get { return changeAfter; }
-            set { changeAfter = value; }
-        }
-
-        public decimal ChangeBefore
-        {
-            get { return changeBefore; }
-            set { changeBefore = value; }
-        }
-
-        public string Comment
-        {
-            get { return comment; }
-            set { comment = value; }
-        }
+        public string Comment { get; set; }
 
         public Container Container
         {
             get { return container; }
-            set { container = value; }
+            set
+            {
+                container = value;
+                Recalculate("Container");
+            }
         }
 
-        public EvaluableDecimalValue CostPrice
-        {
-            get { return costPrice; }
-            set { costPrice = value; }
-        }
+        public EvaluableDecimalValue CostPrice { get; set; }
 
-        public EvaluableDecimalValue CostPriceSummary
-        {
-            get { return costPriceSummary; }
-            set { costPriceSummary = value; }
-        }
+        public EvaluableDecimalValue CostPriceSummary { get; set; }
 
-        public string CustomsDeclarationNumber
-        {
-            get { return customsDeclarationNumber; }
-            set { customsDeclarationNumber = value; }
-        }
+        public string CustomsDeclarationNumber { get; set; }
 
-        public decimal DifferentAmount
-        {
-            get { return differentAmount; }
-            set { differentAmount = value; }
-        }
+        public decimal DifferentAmount { get; set; }
 
-        public decimal DifferentSum
-        {
-            get { return differentSum; }
-            set { differentSum = value; }
-        }
+        public decimal DifferentSum { get; set; }
 
-        public void DisableRecalc()
-        {
-        }
+        public decimal Discount { get; set; }
 
-        public decimal Discount
-        {
-            get { return discount; }
-            set { discount = value; }
-        }
+        public DocumentType DocumentType { get; private set; }
 
-        public void EnableRecalc()
-        {
-        }
+        public InvoiceEditMode EditMode { get; private set; }
 
-        public void ForwardBackwardCalculate(object arg0)
-        {
-        }
+        /// <summary>The highest sum the editor allows on a line.</summary>
+        public decimal? MaxInPrice { get; private set; }
 
-        public object GetContainers()
+        /// <summary>The product's containers that are not deleted, the empty one first.</summary>
+        public object[] GetContainers()
         {
-            return default(object);
+            var result = new List<object> { Container.GetEmptyContainer() };
+            if (product != null && product.Containers != null)
+                result.AddRange(product.Containers.Where(c => c != null && !c.Deleted && !c.IsEmptyContainer));
+            return result.ToArray();
         }
 
         public Product GetProduct()
@@ -270,32 +315,38 @@ namespace Brarovo.Data
 
         public bool HasIndependentPriceListItem
         {
-            get { return hasIndependentPriceListItem; }
-            set { hasIndependentPriceListItem = value; }
+            get { return independentPriceItems.Any(); }
         }
 
         public bool HasSupplierPriceItem
         {
-            get { return hasSupplierPriceItem; }
-            set { hasSupplierPriceItem = value; }
+            get { return supplierPriceItems.Any(); }
         }
 
-        public int InCount
+        public decimal InCount
         {
             get { return inCount; }
-            set { inCount = value; }
+            set
+            {
+                inCount = value;
+                Recalculate("InCount");
+            }
         }
 
         public MeasureUnit InCountM
         {
-            get { return inCountM; }
-            set { inCountM = value; }
+            get { return measureUnit; }
+            set { measureUnit = value; }
         }
 
         public decimal InPrice
         {
             get { return inPrice; }
-            set { inPrice = value; }
+            set
+            {
+                inPrice = value;
+                Recalculate("InPrice");
+            }
         }
 
         public IndependentPriceList IndependentPrice
@@ -304,47 +355,30 @@ namespace Brarovo.Data
             set { independentPrice = value; }
         }
 
-        public object IndependentPriceItems
+        public IEnumerable<SupplierPriceListItem> IndependentPriceItems
         {
             get { return independentPriceItems; }
-            set { independentPriceItems = value; }
+            set { independentPriceItems = value ?? new SupplierPriceListItem[0]; }
         }
 
-        public bool IsAdditionalExpense
-        {
-            get { return isAdditionalExpense; }
-            set { isAdditionalExpense = value; }
-        }
+        public bool IsAdditionalExpense { get; set; }
 
-        public bool IsDifferentAmount
-        {
-            get { return isDifferentAmount; }
-            set { isDifferentAmount = value; }
-        }
+        public bool IsDifferentAmount { get; set; }
 
-        public bool IsDifferentMeasureUnit
-        {
-            get { return isDifferentMeasureUnit; }
-            set { isDifferentMeasureUnit = value; }
-        }
+        public bool IsDifferentMeasureUnit { get; set; }
 
-        public bool IsDifferentPrice
-        {
-            get { return isDifferentPrice; }
-            set { isDifferentPrice = value; }
-        }
+        public bool IsDifferentPrice { get; set; }
 
+        private bool isEmptyRecord;
+
+        /// <summary>True for the editor's blank line until a product is chosen.</summary>
         public bool IsEmptyRecord
         {
-            get { return isEmptyRecord; }
+            get { return isEmptyRecord && product == null; }
             set { isEmptyRecord = value; }
         }
 
-        public Guid ItemId
-        {
-            get { return itemId; }
-            set { itemId = value; }
-        }
+        public Guid? ItemId { get; set; }
 
         public MeasureUnit MeasureUnit
         {
@@ -352,23 +386,27 @@ namespace Brarovo.Data
             set { measureUnit = value; }
         }
 
+        /// <summary>The line's sum with VAT as written to the item.</summary>
         public decimal NDSSumm
         {
             get { return nDSSumm; }
             set { nDSSumm = value; }
         }
 
+        /// <summary>VAT percent.</summary>
         public decimal Nds
         {
             get { return nds; }
-            set { nds = value; }
+            set
+            {
+                nds = value;
+                Recalculate("Nds");
+            }
         }
 
-        public bool NotEmptyDefaultInvoiceRecord
-        {
-            get { return notEmptyDefaultInvoiceRecord; }
-            set { notEmptyDefaultInvoiceRecord = value; }
-        }
+        public bool NotEmptyDefaultInvoiceRecord { get; set; }
+
+        private int num;
 
         public int Num
         {
@@ -376,57 +414,80 @@ namespace Brarovo.Data
             set { num = value; }
         }
 
-        public int? OrderNum
-        {
-            get { return orderNum; }
-            set { orderNum = value; }
-        }
+        public int? OrderNum { get; set; }
 
-        public int PackageAmount
+        public decimal PackageAmount
         {
             get { return packageAmount; }
-            set { packageAmount = value; }
+            set
+            {
+                packageAmount = value;
+                Recalculate("PackageAmount");
+            }
         }
 
+        /// <summary>Price of a container with VAT.</summary>
         public decimal Price
         {
             get { return price; }
-            set { price = value; }
+            set
+            {
+                price = value;
+                fixedPrice = true;
+                Recalculate("Price");
+            }
         }
 
         public decimal PriceWithNds
         {
-            get { return priceWithNds; }
-            set { priceWithNds = value; }
+            get { return price; }
         }
 
         public decimal PriceWithoutNds
         {
-            get { return priceWithoutNds; }
-            set { priceWithoutNds = value; }
+            get { return priceWithoutVat; }
         }
 
         public decimal PriceWithoutVat
         {
             get { return priceWithoutVat; }
-            set { priceWithoutVat = value; }
+            set
+            {
+                priceWithoutVat = value;
+                Recalculate("PriceWithoutVat");
+            }
         }
 
-        public void ProcessSupplierProduct(object arg0, object arg1)
+        public string Producer { get; set; }
+
+        /// <summary>Rebuilds the line from a supplier product: the native product of the supplier's price list item, its container and, when asked, the product's VAT.</summary>
+        public void ProcessSupplierProduct(Product newSupplierProduct, bool updateNds)
         {
+            supplierProduct = newSupplierProduct;
+            var item = supplierPriceItems.FirstOrDefault(i => Equals(i.SupplierProduct, newSupplierProduct));
+            if (item == null)
+                return;
+            product = item.NativeProduct;
+            if (product != null)
+            {
+                Container = product.GetContainerById(item.ContainerId);
+                if (updateNds)
+                    Nds = product.VatPercent;
+            }
         }
 
         public Product Product
         {
             get { return product; }
-            set { product = value; }
+            set
+            {
+                product = value;
+                if (product != null && measureUnit == null)
+                    measureUnit = product.MainUnit;
+            }
         }
 
-        public string ProductKey
-        {
-            get { return productKey; }
-            set { productKey = value; }
-        }
+        public string ProductKey { get; set; }
 
         public ProductSize ProductSize
         {
@@ -434,12 +495,15 @@ namespace Brarovo.Data
             set { productSize = value; }
         }
 
+        /// <summary>Lets the price list set the price again.</summary>
         public void ResetFixedPrice()
         {
+            fixedPrice = false;
         }
 
         public void SetDefaultProductSize()
         {
+            productSize = product != null ? product.DefaultSize : null;
         }
 
         public Store Store
@@ -448,10 +512,22 @@ namespace Brarovo.Data
             set { store = value; }
         }
 
+        /// <summary>The line's sum without VAT.</summary>
         public decimal SummWithoutNDS
         {
             get { return summWithoutNDS; }
-            set { summWithoutNDS = value; }
+            set
+            {
+                summWithoutNDS = value;
+                if (RecalcEnabled && siblings != null)
+                    ForwardBackwardCalculate("SummWithoutNDS");
+            }
+        }
+
+        /// <summary>The line's sum with VAT.</summary>
+        public decimal SumWithVat
+        {
+            get { return nDSSumm; }
         }
 
         public User Supplier
@@ -466,10 +542,10 @@ namespace Brarovo.Data
             set { supplierPrice = value; }
         }
 
-        public object SupplierPriceItems
+        public IEnumerable<SupplierPriceListItem> SupplierPriceItems
         {
             get { return supplierPriceItems; }
-            set { supplierPriceItems = value; }
+            set { supplierPriceItems = value ?? new SupplierPriceListItem[0]; }
         }
 
         public Product SupplierProduct
@@ -478,20 +554,40 @@ namespace Brarovo.Data
             set { supplierProduct = value; }
         }
 
-        public void UpdateAmountFactor()
+        /// <summary>Matches the supplier product: the supplier's price list item of the line's product that passes the filter; with updateNds the product's VAT is taken again.</summary>
+        public void UpdateSupplierProduct(Func<SupplierPriceListItem, bool> filter, bool updateNds = false)
         {
+            var item = supplierPriceItems.Where(i => Equals(i.NativeProduct, product)).FirstOrDefault(i => filter == null || filter(i));
+            if (item != null)
+                supplierProduct = item.SupplierProduct;
+            if (updateNds && product != null)
+                Nds = product.VatPercent;
         }
 
-        public void UpdatePriceByPriceList(object arg0)
+        /// <summary>Sets the price from the price lists: the supplier's item first, else the independent one; a price the user typed is kept, and with onlyZeroPrices only an empty price is filled.</summary>
+        public void UpdatePriceByPriceList(bool onlyZeroPrices = false)
         {
+            if (product == null || fixedPrice && price != 0 || onlyZeroPrices && price != 0)
+                return;
+            var item = supplierPriceItems.Where(i => Equals(i.NativeProduct, product)).FirstOrDefault(i => container == null || i.ContainerId == container.Id)
+                ?? independentPriceItems.Where(i => Equals(i.NativeProduct, product)).FirstOrDefault(i => container == null || i.ContainerId == container.Id);
+            decimal listPrice;
+            if (item != null)
+                listPrice = item.CostPrice;
+            else if (independentPrice != null && independentPrice.Prices != null && independentPrice.Prices.TryGetValue(product, out listPrice))
+                listPrice = listPrice * ContainerCount;
+            else
+                return;
+            price = listPrice;
+            Recalculate("Price");
         }
 
-        public void UpdateSupplierProduct(object arg0, object arg1)
+        /// <summary>Matches the supplier product by the filter and, when asked, sets the price from the price list too.</summary>
+        public void UpdateSupplierProductAndPrice(Func<SupplierPriceListItem, bool> filter, bool updateNds = false, bool priceWithVat = true, bool updatePrice = true)
         {
-        }
-
-        public void UpdateSupplierProductAndPrice(object arg0, object arg1, object arg2, object arg3)
-        {
+            UpdateSupplierProduct(filter, updateNds);
+            if (updatePrice)
+                UpdatePriceByPriceList();
         }
     }
 }

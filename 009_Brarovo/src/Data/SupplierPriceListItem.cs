@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("SupplierPriceListItem")]
-    public class SupplierPriceListItem
+    public class SupplierPriceListItem : IWithContainerId
     {
         private Product supplierProduct;
 
