@@ -145,7 +145,8 @@ namespace BrarovoServer
 		/// <summary>
 		/// getIncomingDocumentsRecords(ByDepartments)(dateFrom, dateTo, docType, ...): a list record
 		/// for each stored document of that type dated in the period (deleted ones included, with
-		/// their mark, as the document lists show them).
+		/// their mark, as the document lists show them); a payroll's or a service's record also carries
+		/// its department.
 		/// </summary>
 		private JToken DocumentRecords(JArray args)
 		{
@@ -175,9 +176,10 @@ namespace BrarovoServer
 				}
 				var deleted = document["deleted"] != null && document["deleted"].Type == JTokenType.Boolean && (bool)document["deleted"];
 				var payroll = wanted == "PAYROLL";
+				var service = wanted == "INCOMING_SERVICE" || wanted == "OUTGOING_SERVICE";
 				var record = new JObject
 				{
-					["$type"] = payroll ? "PayrollDocumentListRecord" : "AbstractDocumentListRecord",
+					["$type"] = payroll ? "PayrollDocumentListRecord" : service ? "BaseServiceListRecord" : "AbstractDocumentListRecord",
 					["documentID"] = item.Id.ToString(),
 					["type"] = type.DeepClone(),
 					["number"] = document["documentNumber"]?.DeepClone(),
@@ -193,6 +195,12 @@ namespace BrarovoServer
 				{
 					record["department"] = document["department"]?.DeepClone();
 					record["dateInterval"] = new JObject { ["$type"] = "DateInterval", ["from"] = document["dateFrom"]?.DeepClone(), ["to"] = document["dateTo"]?.DeepClone() };
+				}
+				// A service's list record also carries its department and its counteragent (the supplier or buyer).
+				if (service)
+				{
+					record["department"] = document["department"]?.DeepClone();
+					record["counteragent"] = document["supplier"]?.DeepClone();
 				}
 				result.Add(record);
 			}

@@ -20,48 +20,6 @@ namespace Brarovo.Data
         private IEnumerable<SupplierPriceListItem> independentPriceItems = new SupplierPriceListItem[0];
         private SupplierPriceList supplierPrice;
         private IndependentPriceList independentPrice;
-
-        private decimal inPrice;
-
-        private MeasureUnit inCountM;
-
-        private decimal inCount;
-
-        private bool hasSupplierPriceItem;
-
-        private bool hasIndependentPriceListItem;
-
-        private decimal discount;
-
-        private decimal differentSum;
-
-        private decimal differentAmount;
-
-        private string customsDeclarationNumber;
-
-        private EvaluableDecimalValue costPriceSummary;
-
-        private EvaluableDecimalValue costPrice;
-
-        private Container container;
-
-        private string comment;
-
-        private decimal changeBefore;
-
-        private int changeAfter;
-
-        private decimal amountFactor = 1m;
-
-        private decimal additionalExpensesNds;
-
-        private decimal additionalExpenses;
-
-        private int actualUnitWeight;
-
-        private decimal? actualAmount;
-
-        private Account account;
         private User supplier;
         private Store store;
         private ProductSize productSize;
@@ -159,7 +117,6 @@ namespace Brarovo.Data
                 supplierProduct = item.SupplierProduct;
                 measureUnit = item.AmountUnit ?? (product != null ? product.MainUnit : null);
                 store = item.Store;
-                inCount = item.Amount;
                 container = product != null && item.ContainerId.HasValue ? product.GetContainerById(item.ContainerId.Value) : Container.GetEmptyContainer();
                 inCount = item.Amount;
                 actualAmount = item.Amount;
@@ -304,11 +261,6 @@ namespace Brarovo.Data
 
         public decimal ChangeAfter { get; set; }
 
-        public decimal AmountFactor
-        {
-            get { return amountFactor; }
-            set { amountFactor = value; }
-        }
         public decimal ChangeBefore { get; set; }
 
         public string Comment { get; set; }
