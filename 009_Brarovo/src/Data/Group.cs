@@ -53,13 +53,13 @@ namespace Brarovo.Data
 
         private Department department;
 
-        private object defaultTable;
+        private Table defaultTable;
 
         private IPrinterDevice defaultPrinter;
 
         private PaymentType defaultPaymentType;
 
-        private object defaultCookingPlaceMap;
+        private Dictionary<CookingPlaceType, CookingPlaceTypeSettings> defaultCookingPlaceMap = new Dictionary<CookingPlaceType, CookingPlaceTypeSettings>();
 
         private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride;
 
@@ -107,7 +107,7 @@ namespace Brarovo.Data
             set { cookingPlaceOverride = value; }
         }
 
-        public object DefaultCookingPlaceMap
+        public Dictionary<CookingPlaceType, CookingPlaceTypeSettings> DefaultCookingPlaceMap
         {
             get { return defaultCookingPlaceMap; }
             set { defaultCookingPlaceMap = value; }
@@ -125,7 +125,7 @@ namespace Brarovo.Data
             set { defaultPrinter = value; }
         }
 
-        public object DefaultTable
+        public Table DefaultTable
         {
             get { return defaultTable; }
             set { defaultTable = value; }

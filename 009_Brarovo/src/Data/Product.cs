@@ -50,13 +50,13 @@ namespace Brarovo.Data
 
         private ProductTypeForCooking productTypeForCooking;
 
-        private HashSet<ProductTag> productTags;
+        private HashSet<ProductTag> productTags = new HashSet<ProductTag>();
 
         private ProductSizeFactors productSizeFactors;
 
         private ProductScale productScale;
 
-        private HashSet<User> producers;
+        private HashSet<User> producers = new HashSet<User>();
 
         private User producer;
 
@@ -76,7 +76,7 @@ namespace Brarovo.Data
 
         private OuterEconomicActivityNomenclatureCode outerEconomicActivityNomenclatureCode;
 
-        private List<NutritionValue> nutritionValues;
+        private List<NutritionValue> nutritionValues = new List<NutritionValue>();
 
         private IEnumerable<Container> nonDeletedContainers;
 
@@ -84,7 +84,7 @@ namespace Brarovo.Data
 
         private DateTime modified;
 
-        private int minimumTimePayProductDurationMinutes;
+        private int? minimumTimePayProductDurationMinutes;
 
         private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
 
@@ -94,7 +94,7 @@ namespace Brarovo.Data
 
         private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
 
-        private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
+        private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings = new Dictionary<DepartmentEntity, ProductMarkupSettings>();
 
         private MeasureUnit mainUnit;
 
@@ -122,7 +122,7 @@ namespace Brarovo.Data
 
         private bool includedInMenu;
 
-        private List<ProductImage> images;
+        private List<ProductImage> images = new List<ProductImage>();
 
         private decimal hotLossPercent;
 
@@ -144,7 +144,7 @@ namespace Brarovo.Data
 
         private string displayName;
 
-        private HashSet<Guid> disabledProductSizes;
+        private HashSet<Guid> disabledProductSizes = new HashSet<Guid>();
 
         private List<ProductDisabledField> disabledFields;
 
@@ -174,7 +174,7 @@ namespace Brarovo.Data
 
         private bool containsRequiredModifier;
 
-        private List<Container> containers;
+        private List<Container> containers = new List<Container>();
 
         private decimal coldLossPercent;
 
@@ -192,17 +192,17 @@ namespace Brarovo.Data
 
         private bool canBuyFromCashdesk;
 
-        private Dictionary<string, BarcodeContainer> barcodes;
+        private Dictionary<string, BarcodeContainer> barcodes = new Dictionary<string, BarcodeContainer>();
 
         private bool amountIndependentOfParentAmount;
 
-        private HashSet<AllergenGroup> allergenGroups;
+        private HashSet<AllergenGroup> allergenGroups = new HashSet<AllergenGroup>();
 
         private AlcoholClass alcoholClass;
 
         private Dictionary<MeasureUnit, decimal> additionalUnits = new Dictionary<MeasureUnit, decimal>();
 
-        private List<ChoiceBinding> actualModifiers;
+        private List<ChoiceBinding> actualModifiers = new List<ChoiceBinding>();
 
         private AccountingCategory accountingCategory;
 
@@ -243,9 +243,21 @@ namespace Brarovo.Data
             return keys;
         }
 
-        public static string GetProductContainerByBarcode(object arg0)
+        /// <summary>
+        /// The not deleted product of the entity cache that has the barcode, with the packing the
+        /// barcode stands for (null: the main unit); null when no product has it.
+        /// </summary>
+        public static Brarovo.Framework.Common.Pair<Product, Container>? GetProductContainerByBarcode(string barcode)
         {
-            return default(string);
+            if (string.IsNullOrEmpty(barcode))
+                return null;
+            foreach (var product in EntityManager.INSTANCE.GetAllNotDeleted<Product>())
+            {
+                BarcodeContainer barcodeContainer;
+                if (product.Barcodes != null && product.Barcodes.TryGetValue(barcode, out barcodeContainer))
+                    return new Brarovo.Framework.Common.Pair<Product, Container>(product, barcodeContainer == null ? null : barcodeContainer.Container);
+            }
+            return null;
         }
 
 
@@ -705,7 +717,7 @@ namespace Brarovo.Data
             set { minimalStoreBalanceLevels = value; }
         }
 
-        public int MinimumTimePayProductDurationMinutes
+        public int? MinimumTimePayProductDurationMinutes
         {
             get { return minimumTimePayProductDurationMinutes; }
             set { minimumTimePayProductDurationMinutes = value; }
