@@ -164,5 +164,13 @@ namespace Brarovo.Data
 
         /// <summary>What a document does with a price outside the allowed deviation from the price list, unless a store says otherwise.</summary>
         public AllowableDeviationAction DefaultDeviationAction { get; set; }
+        private AllowableDeviationAction defaultDeviationAction;
+
+        /// <summary>What an invoice price off the price lists leads to where the supplier sets nothing of its own.</summary>
+        public AllowableDeviationAction DefaultDeviationAction
+        {
+            get { return defaultDeviationAction; }
+            set { defaultDeviationAction = value; }
+        }
     }
 }

@@ -20,6 +20,7 @@ namespace Brarovo.Data
             Id = id;
             NativeProduct = nativeProduct;
             this.containerId = containerId;
+            ContainerId = containerId;
             this.supplierProduct = supplierProduct;
         }
 

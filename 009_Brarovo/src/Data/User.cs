@@ -43,7 +43,7 @@ namespace Brarovo.Data
 
         private string passportData;
 
-        private object notNullableDeviationAction;
+        private AllowableDeviationAction notNullableDeviationAction;
 
         private Role mainRole;
 
@@ -118,6 +118,28 @@ namespace Brarovo.Data
                 default:
                     return null;
             }
+        /// The settlement account of counteragents of the given kind: the first account in the cache
+        /// kept for suppliers, clients (customers and guests) or employees (waiters too); null for
+        /// any other kind.
+        /// </summary>
+        public static Account GetAccountByUserType(UserType userType)
+        {
+            CounteragentType counteragentType;
+            switch (userType)
+            {
+                case UserType.SUPPLIER: counteragentType = CounteragentType.SUPPLIER; break;
+                case UserType.CUSTOMER:
+                case UserType.GUEST: counteragentType = CounteragentType.CLIENT; break;
+                case UserType.EMPLOYEE:
+                case UserType.WAITER: counteragentType = CounteragentType.EMPLOYEE; break;
+                default: return null;
+            }
+            foreach (var account in EntityManager.INSTANCE.GetAllNotDeleted<Account>())
+            {
+                if (Equals(account.CounteragentType, counteragentType))
+                    return account;
+            }
+            return null;
         }
 
 
@@ -372,7 +394,7 @@ namespace Brarovo.Data
             set { mainRole = value; }
         }
 
-        public object NotNullableDeviationAction
+        public AllowableDeviationAction NotNullableDeviationAction
         {
             get { return notNullableDeviationAction; }
             set { notNullableDeviationAction = value; }

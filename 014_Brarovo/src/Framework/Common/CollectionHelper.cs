@@ -81,6 +81,13 @@ namespace Brarovo.Framework.Common
         public static void Remove<T>(this ICollection<T> collection, System.Func<T, bool> match)
         {
             Remove(collection, collection.Where(match));
+        /// <summary>Sorts the list in place with the comparison.</summary>
+        public static void Sort<T>(this IList<T> list, Comparison<T> comparison)
+        {
+            var sorted = list.ToList();
+            sorted.Sort(comparison);
+            for (var i = 0; i < sorted.Count; i++)
+                list[i] = sorted[i];
         }
     }
 }
