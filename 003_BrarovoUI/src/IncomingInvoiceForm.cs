@@ -91,7 +91,7 @@ namespace Brarovo.UI
             if (edi == null)
                 return;
 
-            KonturExternalOrderForm externalOrderForm = new KonturExternalOrderForm();
+            EdiExternalOrderForm externalOrderForm = new EdiExternalOrderForm();
             externalOrderForm.SetData(edi);
             externalOrderForm.Dock = DockStyle.Fill;
             TabManager.INSTANCE.AddOrSelectPage(externalOrderForm, edi.DocumentFullCaption, edi.Id.ToString(),

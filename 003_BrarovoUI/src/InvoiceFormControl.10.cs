@@ -62,7 +62,7 @@ namespace Brarovo.UI
                             // main measure unit, so the line gets that unit's container and the
                             // amount is taken as is.
                             curRecord.Container = record.CsvContainer.IsEmptyContainer
-                                                      ? Container.GetMeasureUnitContainer(curRecord.Product.MainUnit)
+                                                      ? Brarovo.Data.Container.GetMeasureUnitContainer(curRecord.Product.MainUnit)
                                                       : record.CsvContainer;
                             curRecord.PackageAmount = record.CsvCurrentAmount;
                             // With a real container the actual amount is derived from the package

@@ -64,6 +64,7 @@ using Brarovo.UI.Common.src.Controls.ProductTypeFilterControl;
 // using CardInfo = Brarovo.Framework.Common.CardProcessor.CardInfo; -- names no type of the client, and nothing in this file uses it
 using GuiUtil = Brarovo.UI.Common.Helpers.GuiUtil;
 using SplitContainer = DevExpress.XtraEditors.SplitContainerControl;
+using Container = Brarovo.Data.Container;
 using Brarovo.UI.Common.Controls.Completion;
 using Brarovo.UI.Common.ReportsFacade;
 

@@ -28,6 +28,7 @@ using Brarovo.UI.src.Invoices.Validation.GridRowValidation;
 using Brarovo.UI.Validation;
 using Brarovo.UI.Validation.GridValidation;
 using BarButtonItem = DevExpress.XtraBars.BarButtonItem;
+using Container = Brarovo.Data.Container;
 
 namespace Brarovo.UI
 {

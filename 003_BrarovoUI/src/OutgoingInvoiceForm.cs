@@ -15,6 +15,7 @@ using Brarovo.UI.DocumentManager;
 using Brarovo.UI.Invoices.Validation.GridRowValidation;
 using Brarovo.UI.PrintTemplates;
 using Brarovo.UI.PrintTemplates.Attributes;
+using ConditionalPrintTemplateAttributes = Brarovo.UI.PrintTemplates.Attributes.ConditionalPrintTemplateAttributes;
 using Brarovo.UI.PrintTemplates.Documents.QualityAndSafetyCertificate;
 using Brarovo.Common;
 using Brarovo.Common.Extensions;

@@ -161,6 +161,12 @@ namespace Brarovo.UI
             Date = date;
         }
 
+        /// <summary>A row of an outgoing invoice's item: its product, container and amount.</summary>
+        public ConsolidatedOutgoingInvoiceReportItem(AbstractInvoiceItem invoiceItem, User recipient, Store storeTo, Store storeFrom, DateTime date)
+            : this(new AbstractProductWithUnitDocumentItem { Product = invoiceItem.Product, ContainerId = invoiceItem.ContainerId, Amount = invoiceItem.Amount }, recipient, storeTo, storeFrom, date)
+        {
+        }
+
         public AbstractProductWithUnitDocumentItem DocumentItem { get; }
 
         public User Recipient { get; }

@@ -25,7 +25,7 @@ namespace Brarovo.UI
         /// Получить список складов, из которых осуществляется перемещение товаров.
         /// </summary>
         /// <param name="invoiceRecords">Записи накладной.</param>
-        public static IEnumerable<Store> GetListOfStores(IEnumerable<IRecordProductStoreGetter> invoiceRecords)
+        public static IEnumerable<Store> GetListOfStores(this IEnumerable<IRecordProductStoreGetter> invoiceRecords)
         {
             // Records that are null or lack a store or product are skipped; Distinct keeps each
             // store once, in first-seen order.
@@ -226,7 +226,7 @@ namespace Brarovo.UI
         /// <param name="documentNumber">Номер документа</param>
         /// <param name="docDate">Дата документа</param>
         /// <param name="supplier">Поставщик</param>
-        public static M4TemplateProperties GetM4TemplateProperties(IEnumerable<Store> stores, string documentNumber, DateTime docDate, string supplier)
+        public static M4TemplateProperties GetM4TemplateProperties(this IEnumerable<Store> stores, string documentNumber, DateTime docDate, string supplier)
         {
             return new M4TemplateProperties(
                 PrintTemplateHeaderSettingsHelper.Create(stores), documentNumber, docDate, supplier

@@ -796,5 +796,17 @@ namespace Brarovo.UI.Properties {
                 return ResourceManager.GetString("XyzGroupBoundsTitle", resourceCulture);
             }
         }
+        
+        internal static string NameMatchValidatorNamesDiffer {
+            get {
+                return ResourceManager.GetString("NameMatchValidatorNamesDiffer", resourceCulture);
+            }
+        }
+        
+        internal static string StoreNotNullValidatorEmptyStoreError {
+            get {
+                return ResourceManager.GetString("StoreNotNullValidatorEmptyStoreError", resourceCulture);
+            }
+        }
     }
 }

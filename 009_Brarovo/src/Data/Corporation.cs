@@ -161,5 +161,14 @@ namespace Brarovo.Data
             get { return vatAccounting; }
             set { vatAccounting = value; }
         }
+
+        private AllowableDeviationAction defaultDeviationAction;
+
+        /// <summary>What an invoice price off the price lists leads to where the supplier sets nothing of its own.</summary>
+        public AllowableDeviationAction DefaultDeviationAction
+        {
+            get { return defaultDeviationAction; }
+            set { defaultDeviationAction = value; }
+        }
     }
 }

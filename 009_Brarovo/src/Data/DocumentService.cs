@@ -181,9 +181,9 @@ namespace Brarovo.Data
 			return getIncomingDocumentsRecordsCaller.CreateCall<List<AbstractDocumentListRecord>>(new object[] { date, date2, documentType });
 		}
 
-		public IServiceMethodCall<object> GetDocumentItemsPricing(object openedDocumentId, object parameters)
+		public IServiceMethodCall<Dictionary<Guid, PricingInfo>> GetDocumentItemsPricing(Guid openedDocumentId, PricingParameters parameters)
 		{
-			return getDocumentItemsPricingCaller.CreateCall<object>(new object[] { openedDocumentId, parameters });
+			return getDocumentItemsPricingCaller.CreateCall<Dictionary<Guid, PricingInfo>>(new object[] { openedDocumentId, parameters });
 		}
 
 		public IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentItemsCosts(Guid id)

@@ -36,5 +36,13 @@ namespace Brarovo.Data
         }
 
         public List<EdiOrderItem> Items { get; set; } = new List<EdiOrderItem>();
+
+        public Guid Id { get; set; }
+
+        /// <summary>The order's caption as tabs show it: number and date.</summary>
+        public string DocumentFullCaption
+        {
+            get { return string.Format("{0} {1:d}", number, dateIncoming); }
+        }
     }
 }

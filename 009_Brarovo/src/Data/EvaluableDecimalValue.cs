@@ -52,6 +52,14 @@ namespace Brarovo.Data
             return new EvaluableDecimalValue(value * factor, evaluative);
         }
 
+        /// <summary>The sum of both values (a missing one counts as zero); evaluative when either is.</summary>
+        public EvaluableDecimalValue Add(EvaluableDecimalValue other)
+        {
+            if (other == null)
+                return this;
+            return new EvaluableDecimalValue((value ?? 0m) + (other.value ?? 0m), evaluative || other.evaluative);
+        }
+
         public EvaluableDecimalValue Divide(decimal divisor)
         {
             return new EvaluableDecimalValue(value / divisor, evaluative);

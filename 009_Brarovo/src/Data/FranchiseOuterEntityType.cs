@@ -21,9 +21,14 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static object GetDerivedTypes(object arg0)
+        /// <summary>
+        /// The outer entity types that stand for entities of type T (T itself, and with
+        /// includeDerived also its subclasses): stores are the only kind the client names.
+        /// </summary>
+        public static FranchiseOuterEntityType[] GetDerivedTypes<T>(bool includeDerived)
         {
-            return default(object);
+            var isStore = typeof(T) == typeof(Store) || includeDerived && typeof(Store).IsAssignableFrom(typeof(T));
+            return isStore ? new[] { STORE } : new FranchiseOuterEntityType[0];
         }
     }
 }

@@ -20,7 +20,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<List<AbstractDocumentListRecord>> GetIncomingDocumentsRecords(DateTime date, DateTime date2, DocumentType documentType);
 
-		IServiceMethodCall<object> GetDocumentItemsPricing(object openedDocumentId, object parameters);
+		IServiceMethodCall<Dictionary<Guid, PricingInfo>> GetDocumentItemsPricing(Guid openedDocumentId, PricingParameters parameters);
 
 		IServiceMethodCall<Dictionary<Guid, decimal>> GetDocumentItemsCosts(Guid id);
 

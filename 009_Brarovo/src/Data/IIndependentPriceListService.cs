@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IIndependentPriceListService
 	{
-		IServiceMethodCall<object> UpdatePriceListWithSettings(ICollection<IndependentPriceList> prices, bool flag, bool flag2, AllowableDeviationAction action);
+		IServiceMethodCall<PriceListSaveResult> UpdatePriceListWithSettings(ICollection<IndependentPriceList> prices, bool flag, bool flag2, AllowableDeviationAction action);
 
 		IServiceMethodCall<ICollection<IndependentPriceList>> GetIndependentPriceListsAll();
 

@@ -1,4 +1,5 @@
 using System;
+using Brarovo.Framework.Data;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
@@ -12,7 +13,7 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> UpdateProductsAndGroups(object newCategories, List<ProductCategory> removedCategories, List<ProductCategory> updatedCategories, object newProducts, List<Product> removedProducts, List<Product> updatedProducts, object newGroups, List<ProductGroup> removedGroups, List<ProductGroup> updatedGroups);
 
-		IServiceMethodCall<object> UpdateSupplierInfos(object supplierInfos);
+		IServiceMethodCall<object> UpdateSupplierInfos(List<ByValue<SupplierInfo>> supplierInfos);
 
 		IServiceMethodCall<Dictionary<DateTime, HashSet<PriceListItem>>> GetSalePricesByPeriod(DateTime dateFrom, DateTime dateTo, DateDetalization dateDetalization, DepartmentEntity firstCheckedDepartmentEntity);
 

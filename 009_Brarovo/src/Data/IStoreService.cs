@@ -16,7 +16,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<StoresProductsBalance> GetStoresBalanceExceptDocumentForProducts(DateTime documentDate, Guid? id, List<Store> stores, List<Product> products);
 
-		IServiceMethodCall<object> GetCostPricesByDateForPairs(object keys, DateTime date, bool flag);
+		IServiceMethodCall<Dictionary<ProductSizeStoreKey, EvaluableDecimalValue>> GetCostPricesByDateForPairs(ICollection<ProductSizeStoreKey> keys, DateTime date, bool flag);
 
 		IServiceMethodCall<Dictionary<Product, decimal>> GetNonEstimatedSlidingProductCosts(DateTime dt, List<Store> storeList);
 

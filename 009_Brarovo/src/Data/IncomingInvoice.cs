@@ -100,5 +100,8 @@ namespace Brarovo.Data
             get { return transportInvoiceNumber; }
             set { transportInvoiceNumber = value; }
         }
+
+        /// <summary>The outgoing invoice of the other department when this invoice is the receiving half of a transfer between departments.</summary>
+        public Guid? InternalOutgoingInvoiceId { get; set; }
     }
 }

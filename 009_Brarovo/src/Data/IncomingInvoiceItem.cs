@@ -9,21 +9,21 @@ namespace Brarovo.Data
     {
         private bool isAdditionalExpense;
 
-        private decimal additionalExpensesNds;
+        private decimal? additionalExpensesNds;
 
-        private object additionalExpenses;
+        private decimal? additionalExpenses;
 
         public IncomingInvoiceItem()
         {
         }
 
-        public object AdditionalExpenses
+        public decimal? AdditionalExpenses
         {
             get { return additionalExpenses; }
             set { additionalExpenses = value; }
         }
 
-        public decimal AdditionalExpensesNds
+        public decimal? AdditionalExpensesNds
         {
             get { return additionalExpensesNds; }
             set { additionalExpensesNds = value; }
@@ -39,5 +39,8 @@ namespace Brarovo.Data
             get { return isAdditionalExpense; }
             set { isAdditionalExpense = value; }
         }
+
+        /// <summary>Number of the line of the order the item was delivered against, if any.</summary>
+        public int? OrderNum { get; set; }
     }
 }

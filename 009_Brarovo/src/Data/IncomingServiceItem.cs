@@ -5,10 +5,8 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("IncomingServiceItem")]
-    public class IncomingServiceItem : AbstractInvoiceItem
+    public class IncomingServiceItem : ServiceItem
     {
-        private Account account;
-
         public IncomingServiceItem()
         {
         }
@@ -28,13 +26,7 @@ namespace Brarovo.Data
             Sum = sum;
             NdsPercent = ndsPercent;
             SumWithoutNds = sumWithoutNds;
-            this.account = account;
-        }
-
-        public Account Account
-        {
-            get { return account; }
-            set { account = value; }
+            Account = account;
         }
     }
 }

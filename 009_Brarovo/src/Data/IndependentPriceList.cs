@@ -9,7 +9,7 @@ namespace Brarovo.Data
     /// (to a day, where one is set).
     /// </summary>
     [DataClass("IndependentPriceList")]
-    public class IndependentPriceList
+    public class IndependentPriceList : AbstractKeyedTimeTableItem
     {
         private Guid id;
         private DateTime dateFrom;

@@ -32,9 +32,9 @@ namespace Brarovo.Data
 			deletePriceListCaller.AddArg("id", typeof(Guid?));
 		}
 
-		public IServiceMethodCall<object> UpdatePriceListWithSettings(ICollection<IndependentPriceList> prices, bool flag, bool flag2, AllowableDeviationAction action)
+		public IServiceMethodCall<PriceListSaveResult> UpdatePriceListWithSettings(ICollection<IndependentPriceList> prices, bool flag, bool flag2, AllowableDeviationAction action)
 		{
-			return updatePriceListWithSettingsCaller.CreateCall<object>(new object[] { prices, flag, flag2, action });
+			return updatePriceListWithSettingsCaller.CreateCall<PriceListSaveResult>(new object[] { prices, flag, flag2, action });
 		}
 
 		public IServiceMethodCall<ICollection<IndependentPriceList>> GetIndependentPriceListsAll()

@@ -42,5 +42,8 @@ namespace Brarovo.Data
             get { return storeTo; }
             set { storeTo = value; }
         }
+
+        /// <summary>The products moved, with their amounts.</summary>
+        public List<AbstractProductWithUnitDocumentItem> Items { get; set; } = new List<AbstractProductWithUnitDocumentItem>();
     }
 }

@@ -69,7 +69,8 @@ namespace Brarovo.Data
                 item.ContainerId = record.Container != null && !record.Container.IsEmptyContainer ? record.Container.Id : (Guid?)null;
                 item.Store = record.Store ?? document.DefaultStore;
                 item.Amount = record.InCount == 0 ? 1 : record.InCount;
-                item.Sum = record.NDSSumm;
+                // The line's sum with VAT; a line given only its VAT-inclusive total in NDSSumm (the plug-in's import) keeps that.
+                item.Sum = record.InPrice != 0 ? record.InPrice : record.NDSSumm;
                 item.SumWithoutNds = record.SummWithoutNDS;
                 item.NdsPercent = record.Nds;
                 item.Price = item.Sum / item.Amount;

@@ -9,15 +9,15 @@ namespace Brarovo.Data
     /// A line of the invoice editor. Amounts: InCount is in the product's main unit, PackageAmount in
     /// containers (InCount over the container's count), Price is the price of a container with VAT
     /// and InPrice the line's sum with VAT (Price times PackageAmount). Setting one of them, the VAT
-    /// percent or the container recomputes the others while recalculation is on; VAT is taken out
-    /// of the sum (SummWithoutNDS = InPrice * 100 / (100 + Nds)).
+    /// percent or the container recomputes the others while recalculation is on; VAT is inside the
+    /// sum (NDSSumm = InPrice * Nds / (100 + Nds), SummWithoutNDS = InPrice - NDSSumm).
     /// </summary>
     [DataClass("InvoiceRecord")]
     public class InvoiceRecord : IRecordProductStoreGetter
     {
         private Product supplierProduct;
         private IEnumerable<SupplierPriceListItem> supplierPriceItems = new SupplierPriceListItem[0];
-        private IEnumerable<SupplierPriceListItem> independentPriceItems = new SupplierPriceListItem[0];
+        private IEnumerable<AbstractIncomingPriceListItem> independentPriceItems = new AbstractIncomingPriceListItem[0];
         private SupplierPriceList supplierPrice;
         private IndependentPriceList independentPrice;
         private User supplier;
@@ -201,11 +201,11 @@ namespace Brarovo.Data
                 ForwardBackwardCalculate(fieldName);
         }
 
-        /// <summary>VAT is inside the sum: the sum without VAT is the sum times 100 over 100 plus the percent.</summary>
+        /// <summary>VAT is inside the sum: at 20% a sum of 120 holds 120 * 20 / 120 = 20 of VAT and 100 without it.</summary>
         private void UpdateVat()
         {
-            nDSSumm = inPrice;
-            summWithoutNDS = Math.Round(inPrice * 100m / (100m + nds), 2);
+            nDSSumm = Math.Round(inPrice * nds / (100m + nds), 2);
+            summWithoutNDS = inPrice - nDSSumm;
             priceWithoutVat = Math.Round(price * 100m / (100m + nds), 2);
         }
 
@@ -355,10 +355,10 @@ namespace Brarovo.Data
             set { independentPrice = value; }
         }
 
-        public IEnumerable<SupplierPriceListItem> IndependentPriceItems
+        public IEnumerable<AbstractIncomingPriceListItem> IndependentPriceItems
         {
             get { return independentPriceItems; }
-            set { independentPriceItems = value ?? new SupplierPriceListItem[0]; }
+            set { independentPriceItems = value ?? new AbstractIncomingPriceListItem[0]; }
         }
 
         public bool IsAdditionalExpense { get; set; }
@@ -386,7 +386,7 @@ namespace Brarovo.Data
             set { measureUnit = value; }
         }
 
-        /// <summary>The line's sum with VAT as written to the item.</summary>
+        /// <summary>The VAT in the line's sum.</summary>
         public decimal NDSSumm
         {
             get { return nDSSumm; }
@@ -458,7 +458,7 @@ namespace Brarovo.Data
             }
         }
 
-        public string Producer { get; set; }
+        public User Producer { get; set; }
 
         /// <summary>Rebuilds the line from a supplier product: the native product of the supplier's price list item, its container and, when asked, the product's VAT.</summary>
         public void ProcessSupplierProduct(Product newSupplierProduct, bool updateNds)
@@ -487,7 +487,11 @@ namespace Brarovo.Data
             }
         }
 
-        public string ProductKey { get; set; }
+        /// <summary>The line's product, size and store: the key of its cost price.</summary>
+        public ProductSizeStoreKey ProductKey
+        {
+            get { return new ProductSizeStoreKey(product, productSize, store); }
+        }
 
         public ProductSize ProductSize
         {
@@ -519,15 +523,14 @@ namespace Brarovo.Data
             set
             {
                 summWithoutNDS = value;
-                if (RecalcEnabled && siblings != null)
-                    ForwardBackwardCalculate("SummWithoutNDS");
+                Recalculate("SummWithoutNDS");
             }
         }
 
         /// <summary>The line's sum with VAT.</summary>
         public decimal SumWithVat
         {
-            get { return nDSSumm; }
+            get { return inPrice; }
         }
 
         public User Supplier
@@ -569,7 +572,7 @@ namespace Brarovo.Data
         {
             if (product == null || fixedPrice && price != 0 || onlyZeroPrices && price != 0)
                 return;
-            var item = supplierPriceItems.Where(i => Equals(i.NativeProduct, product)).FirstOrDefault(i => container == null || i.ContainerId == container.Id)
+            var item = (AbstractIncomingPriceListItem)supplierPriceItems.Where(i => Equals(i.NativeProduct, product)).FirstOrDefault(i => container == null || i.ContainerId == container.Id)
                 ?? independentPriceItems.Where(i => Equals(i.NativeProduct, product)).FirstOrDefault(i => container == null || i.ContainerId == container.Id);
             decimal listPrice;
             if (item != null)

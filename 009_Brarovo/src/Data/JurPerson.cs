@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private string technologistName;
 
-        private object swiftBic;
+        private string swiftBic;
 
         private string settlementAccount;
 
@@ -27,7 +27,7 @@ namespace Brarovo.Data
 
         private string inn;
 
-        private object iban;
+        private string iban;
 
         private object gln;
 
@@ -168,7 +168,7 @@ namespace Brarovo.Data
             set { gln = value; }
         }
 
-        public object Iban
+        public string Iban
         {
             get { return iban; }
             set { iban = value; }
@@ -216,7 +216,7 @@ namespace Brarovo.Data
             set { settlementAccount = value; }
         }
 
-        public object SwiftBic
+        public string SwiftBic
         {
             get { return swiftBic; }
             set { swiftBic = value; }

@@ -16,7 +16,7 @@ namespace Brarovo.Data
         private bool manualDueDate;
 
 
-        private Guid internalIncomingInvoiceId;
+        private Guid? internalIncomingInvoiceId;
 
 
 
@@ -39,7 +39,7 @@ namespace Brarovo.Data
             return default(string);
         }
 
-        public Guid InternalIncomingInvoiceId
+        public Guid? InternalIncomingInvoiceId
         {
             get { return internalIncomingInvoiceId; }
             set { internalIncomingInvoiceId = value; }

@@ -200,7 +200,7 @@ namespace Brarovo.Data
 
         private AlcoholClass alcoholClass;
 
-        private object additionalUnits;
+        private Dictionary<MeasureUnit, decimal> additionalUnits = new Dictionary<MeasureUnit, decimal>();
 
         private List<ChoiceBinding> actualModifiers;
 
@@ -284,7 +284,7 @@ namespace Brarovo.Data
             set { actualModifiers = value; }
         }
 
-        public object AdditionalUnits
+        public Dictionary<MeasureUnit, decimal> AdditionalUnits
         {
             get { return additionalUnits; }
             set { additionalUnits = value; }
@@ -980,6 +980,12 @@ namespace Brarovo.Data
                 .Where(product => product != null)
                 .Distinct()
                 .ToList();
+        }
+
+        /// <summary>A product of the own nomenclature (not an outer one, such as a supplier's product).</summary>
+        public bool IsNativeProduct
+        {
+            get { return !IsOuter; }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using Brarovo.Framework.Data;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Brarovo.Framework.Common.XmlSerialization.DeserializationContexts;
@@ -239,7 +240,7 @@ namespace Brarovo.Data
 			return updateProductsAndGroupsCaller.CreateCall<object>(new object[] { newCategories, removedCategories, updatedCategories, newProducts, removedProducts, updatedProducts, newGroups, removedGroups, updatedGroups });
 		}
 
-		public IServiceMethodCall<object> UpdateSupplierInfos(object supplierInfos)
+		public IServiceMethodCall<object> UpdateSupplierInfos(List<ByValue<SupplierInfo>> supplierInfos)
 		{
 			return updateSupplierInfosCaller.CreateCall<object>(new object[] { supplierInfos });
 		}

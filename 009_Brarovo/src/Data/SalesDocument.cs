@@ -14,7 +14,7 @@ namespace Brarovo.Data
 
 
 
-        private bool isAutomatic;
+        private bool? isAutomatic;
 
 
 
@@ -30,7 +30,7 @@ namespace Brarovo.Data
 
 
 
-        public bool IsAutomatic
+        public bool? IsAutomatic
         {
             get { return isAutomatic; }
             set { isAutomatic = value; }

@@ -102,5 +102,11 @@ namespace Brarovo.Data
             get { return storeForAutoTransfer; }
             set { storeForAutoTransfer = value; }
         }
+
+        /// <summary>This store as a sequence of one.</summary>
+        public new IEnumerable<Store> AsSequence()
+        {
+            return new[] { this };
+        }
     }
 }

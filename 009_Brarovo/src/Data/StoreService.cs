@@ -129,9 +129,9 @@ namespace Brarovo.Data
 			return getStoresBalanceExceptDocumentForProductsCaller.CreateCall<StoresProductsBalance>(new object[] { documentDate, id, stores, products });
 		}
 
-		public IServiceMethodCall<object> GetCostPricesByDateForPairs(object keys, DateTime date, bool flag)
+		public IServiceMethodCall<Dictionary<ProductSizeStoreKey, EvaluableDecimalValue>> GetCostPricesByDateForPairs(ICollection<ProductSizeStoreKey> keys, DateTime date, bool flag)
 		{
-			return getCostPricesByDateForPairsCaller.CreateCall<object>(new object[] { keys, date, flag });
+			return getCostPricesByDateForPairsCaller.CreateCall<Dictionary<ProductSizeStoreKey, EvaluableDecimalValue>>(new object[] { keys, date, flag });
 		}
 
 		public IServiceMethodCall<Dictionary<Product, decimal>> GetNonEstimatedSlidingProductCosts(DateTime dt, List<Store> storeList)

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
     [DataClass("SupplierPriceList")]
-    public class SupplierPriceList
+    public class SupplierPriceList : AbstractKeyedTimeTableItem
     {
         private User supplier;
 
@@ -68,6 +69,18 @@ namespace Brarovo.Data
         {
             get { return supplier; }
             set { supplier = value; }
+        }
+
+        /// <summary>The list's items of the native product.</summary>
+        public IEnumerable<SupplierPriceListItem> GetItemsByNativeProduct(Product nativeProduct)
+        {
+            return AllNotDeletedItems().Where(i => Equals(i.NativeProduct, nativeProduct));
+        }
+
+        /// <summary>The list's items of the supplier's product.</summary>
+        public IEnumerable<SupplierPriceListItem> GetItemsBySupplierProduct(Product supplierProduct)
+        {
+            return AllNotDeletedItems().Where(i => Equals(i.SupplierProduct, supplierProduct));
         }
     }
 }

@@ -5,15 +5,9 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("SupplierPriceListItem")]
-    public class SupplierPriceListItem : IWithContainerId
+    public class SupplierPriceListItem : AbstractIncomingPriceListItem
     {
         private Product supplierProduct;
-
-        private Product nativeProduct;
-
-        private decimal costPrice;
-
-        private Guid containerId;
 
         public SupplierPriceListItem()
         {
@@ -22,30 +16,12 @@ namespace Brarovo.Data
         public SupplierPriceListItem(Guid id, Product nativeProduct, Guid containerId, Product supplierProduct)
         {
             Id = id;
-            this.nativeProduct = nativeProduct;
-            this.containerId = containerId;
+            NativeProduct = nativeProduct;
+            ContainerId = containerId;
             this.supplierProduct = supplierProduct;
         }
 
         public Guid Id { get; set; }
-
-        public Guid ContainerId
-        {
-            get { return containerId; }
-            set { containerId = value; }
-        }
-
-        public decimal CostPrice
-        {
-            get { return costPrice; }
-            set { costPrice = value; }
-        }
-
-        public Product NativeProduct
-        {
-            get { return nativeProduct; }
-            set { nativeProduct = value; }
-        }
 
         public Product SupplierProduct
         {

@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private string code;
 
-        private bool usePriceList;
+        private bool? usePriceList;
 
         private string type;
 
@@ -43,7 +43,7 @@ namespace Brarovo.Data
 
         private string passportData;
 
-        private object notNullableDeviationAction;
+        private AllowableDeviationAction notNullableDeviationAction;
 
         private Role mainRole;
 
@@ -89,7 +89,7 @@ namespace Brarovo.Data
 
         private HashSet<DepartmentEntity> assignedToDepartments;
 
-        private bool allowInvoiceIncomeNotInPriceList;
+        private bool? allowInvoiceIncomeNotInPriceList;
 
         private decimal advance;
 
@@ -163,7 +163,7 @@ namespace Brarovo.Data
             set { advance = value; }
         }
 
-        public bool AllowInvoiceIncomeNotInPriceList
+        public bool? AllowInvoiceIncomeNotInPriceList
         {
             get { return allowInvoiceIncomeNotInPriceList; }
             set { allowInvoiceIncomeNotInPriceList = value; }
@@ -376,7 +376,7 @@ namespace Brarovo.Data
             set { mainRole = value; }
         }
 
-        public object NotNullableDeviationAction
+        public AllowableDeviationAction NotNullableDeviationAction
         {
             get { return notNullableDeviationAction; }
             set { notNullableDeviationAction = value; }
@@ -466,9 +466,19 @@ namespace Brarovo.Data
             set { taxpayerIdNumber = value; }
         }
 
-        public bool TryGetRepresentedStore(object arg0)
+        /// <summary>The store this user stands for as a supplier (the store whose representative supplier it is), from the entity cache.</summary>
+        public bool TryGetRepresentedStore(out Store store)
         {
-            return default(bool);
+            store = null;
+            foreach (var candidate in EntityManager.INSTANCE.GetAllNotDeleted<Store>())
+            {
+                if (Equals(candidate.RepresentativeSupplier, this))
+                {
+                    store = candidate;
+                    return true;
+                }
+            }
+            return false;
         }
 
         public string Type
@@ -477,7 +487,7 @@ namespace Brarovo.Data
             set { type = value; }
         }
 
-        public bool UsePriceList
+        public bool? UsePriceList
         {
             get { return usePriceList; }
             set { usePriceList = value; }

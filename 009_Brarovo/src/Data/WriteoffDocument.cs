@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private Store store;
 
-        private List<object> items;
+        private List<WriteoffDocumentItem> items = new List<WriteoffDocumentItem>();
 
         // Защищенный конструктор только для ORM.
         protected WriteoffDocument()
@@ -27,7 +27,7 @@ namespace Brarovo.Data
             DocAccount = account;
         }
 
-        public List<object> Items
+        public List<WriteoffDocumentItem> Items
         {
             get { return items; }
             set { items = value; }

@@ -84,5 +84,11 @@ namespace Brarovo.Common
         {
             return (int)value.TimeOfDay.TotalMinutes;
         }
+
+        /// <summary>The same day at the given time of day.</summary>
+        public static DateTime ChangeTime(this DateTime date, TimeSpan timeOfDay)
+        {
+            return date.Date + timeOfDay;
+        }
     }
 }

@@ -46,5 +46,14 @@ namespace Brarovo.Common
             var normalized = text.Trim().Replace(" ", string.Empty).Replace('\u00A0'.ToString(), string.Empty).Replace(',', '.');
             return decimal.TryParse(normalized, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value);
         }
+
+        /// <summary>
+        /// Rounds a quantity to the precision amounts are kept in (three decimals by default, as
+        /// amounts are shown), half away from zero.
+        /// </summary>
+        public static decimal WeightRound(decimal value, int decimals = 3)
+        {
+            return Math.Round(value, decimals, MidpointRounding.AwayFromZero);
+        }
     }
 }

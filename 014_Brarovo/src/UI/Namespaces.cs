@@ -1775,3 +1775,7 @@ namespace Brarovo.UI.src.SalesReport
 namespace Brarovo.UI.src.SalesReport.Grouping
 {
 }
+
+namespace Brarovo.UI.PrintTemplates.Documents.Invoice
+{
+}

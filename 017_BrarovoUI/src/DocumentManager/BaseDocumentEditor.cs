@@ -279,6 +279,7 @@ namespace Brarovo.UI.DocumentManager
             if (saved)
             {
                 isChanged = false;
+                lastSavedDocument = document;
             }
 
             OnAfterSave(saved, closeAfter, document);
@@ -412,6 +413,48 @@ namespace Brarovo.UI.DocumentManager
         /// <summary>Prints the document's main form.</summary>
         public virtual void OnPrintForm()
         {
+        }
+
+        /// <summary>The back office of one restaurant (set when the editor is created).</summary>
+        protected readonly bool isRms = VisualConfiguration.INSTANCE.IsRMS;
+
+        /// <summary>The chain's head office.</summary>
+        protected readonly bool isChain = VisualConfiguration.INSTANCE.IsChain;
+
+        /// <summary>The head office working with exactly one department.</summary>
+        protected readonly bool isSingleDepartmentChain = MultiDepartments.Instance.IsChainSingleDepartmentMode;
+
+        private AbstractDocument lastSavedDocument;
+
+        /// <summary>Saves as <see cref="Save(bool)"/> does and gives the document sent to the server (null when nothing was saved).</summary>
+        public bool Save(out AbstractDocument savedDocument, bool closeAfter)
+        {
+            lastSavedDocument = null;
+            var saved = Save(closeAfter);
+            savedDocument = saved ? lastSavedDocument : null;
+            return saved;
+        }
+
+        /// <summary>The status of the opened document; NEW while none is opened.</summary>
+        protected DocumentStatus DocumentStatus
+        {
+            get { return openedDocument != null && openedDocument.Status != null ? openedDocument.Status : DocumentStatus.NEW; }
+        }
+
+        /// <summary>True once the editor has been shown for the first time.</summary>
+        protected bool IsLoaded
+        {
+            get { return loaded; }
+        }
+
+        /// <summary>Reads the opened document again from the server and shows it; nothing happens for a new document or when the call fails.</summary>
+        protected void ReloadFromServer()
+        {
+            if (openedDocument == null)
+                return;
+            var call = new AsyncCallHelper<AbstractDocument>(this);
+            if (call.Call(ServiceClientFactory.DocumentService.GetDocument(openedDocument.DocumentType, openedDocument.Id)) && call.Value != null)
+                SetData(call.Value);
         }
     }
 }

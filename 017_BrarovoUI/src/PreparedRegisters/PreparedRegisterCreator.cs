@@ -57,5 +57,26 @@ namespace Brarovo.UI.PreparedRegisters
             if (!opened)
                 GuiUtil.ShowInfoMessage(owner, Resources.PreparedRegisterHasNoItemsMessage);
         }
+
+        /// <summary>Builds one prepared register of the department from the products of the editor's lines and opens it as a new document.</summary>
+        public static void CreateAndOpenForRecords(IEnumerable<InvoiceRecord> records, DateTime date, DepartmentEntity department, IWin32Window owner)
+        {
+            var amounts = new Dictionary<Product, decimal>();
+            foreach (var record in records.Where(r => r != null && r.Product != null))
+            {
+                decimal amount;
+                amounts.TryGetValue(record.Product, out amount);
+                amounts[record.Product] = amount + record.InCount;
+            }
+            var create = new AsyncCallHelper<PreparedRegisterDocument>();
+            if (!create.Call(ServiceClientFactory.PreparedRegisterService.CreatePreparedRegisterDocument(date, department as Department, amounts)))
+                return;
+            if (create.Value == null || create.Value.Items.IsEmpty())
+            {
+                GuiUtil.ShowInfoMessage(owner, Resources.PreparedRegisterHasNoItemsMessage);
+                return;
+            }
+            ((IStoreCommon)StoreCommonInstance.INSTANCE).OpenPreparedRegisterAsNew(create.Value);
+        }
     }
 }

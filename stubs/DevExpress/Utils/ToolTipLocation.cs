@@ -5,5 +5,6 @@ namespace DevExpress.Utils
     {
         RightTop,
         TopLeft,
+        BottomCenter,
     }
 }

@@ -13,7 +13,8 @@ namespace DevExpress.XtraBars
             Caption = caption;
             manager?.Items.Add(this);
         }
-        public object Links { get; set; }
+        /// <summary>The places (menu links) the item is shown at, in the order they were made.</summary>
+        public global::System.Collections.Generic.List<global::DevExpress.XtraBars.BarItemLink> Links { get; } = new global::System.Collections.Generic.List<global::DevExpress.XtraBars.BarItemLink>();
         public bool CloseSubMenuOnClick { get; set; }
         private global::DevExpress.Utils.AppearanceObject appearanceValue;
         public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }

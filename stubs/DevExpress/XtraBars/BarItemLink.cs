@@ -6,6 +6,7 @@ namespace DevExpress.XtraBars
         public BarItemLink(global::DevExpress.XtraBars.BarItem item)
         {
             Item = item;
+            (item as global::DevExpress.XtraBars.BarButtonItem)?.Links.Add(this);
         }
 
         public global::DevExpress.XtraBars.BarItem Item { get; set; }

@@ -22,6 +22,18 @@ namespace DevExpress.XtraBars
 
         public global::DevExpress.XtraBars.BarItemLink AddItem(global::DevExpress.XtraBars.BarItem item) => ItemLinks.Add(item);
 
+        /// <summary>Puts the item before the given link of this menu (at the end when the link is not in it).</summary>
+        public global::DevExpress.XtraBars.BarItemLink InsertItem(global::DevExpress.XtraBars.BarItemLink beforeLink, global::DevExpress.XtraBars.BarItem item)
+        {
+            var link = new global::DevExpress.XtraBars.BarItemLink(item);
+            var index = beforeLink == null ? -1 : ItemLinks.IndexOf(beforeLink);
+            if (index < 0)
+                ItemLinks.Add(link);
+            else
+                ItemLinks.Insert(index, link);
+            return link;
+        }
+
         public void AddItems(global::DevExpress.XtraBars.BarItem[] items)
         {
             foreach (var item in items) ItemLinks.Add(item);

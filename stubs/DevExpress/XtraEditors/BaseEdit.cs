@@ -4,7 +4,7 @@ namespace DevExpress.XtraEditors
     public class BaseEdit : global::DevExpress.XtraEditors.BaseControl
     {
         public event DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
-        public object CalcBestSize() { return default; }
+        public System.Drawing.Size CalcBestSize() { return GetPreferredSize(System.Drawing.Size.Empty); }
         public void SelectAll() { }
         private object editValue;
         private global::DevExpress.XtraEditors.Repository.RepositoryItem properties;

@@ -76,5 +76,14 @@ namespace Brarovo.Framework.Common
         {
             return new System.Collections.ObjectModel.ReadOnlyCollection<T>(list);
         }
+
+        /// <summary>Sorts the list in place with the comparison.</summary>
+        public static void Sort<T>(this IList<T> list, Comparison<T> comparison)
+        {
+            var sorted = list.ToList();
+            sorted.Sort(comparison);
+            for (var i = 0; i < sorted.Count; i++)
+                list[i] = sorted[i];
+        }
     }
 }

@@ -2363,5 +2363,23 @@ namespace Brarovo.GuiCommon.Properties {
                 return ResourceManager.GetString("UseNumbersAndEnglishLettersTip", resourceCulture);
             }
         }
+        
+        internal static string AccountNotNullValidatorEmptyAccountError {
+            get {
+                return ResourceManager.GetString("AccountNotNullValidatorEmptyAccountError", resourceCulture);
+            }
+        }
+        
+        internal static string ProductNotNullValidatorEmptyProductError {
+            get {
+                return ResourceManager.GetString("ProductNotNullValidatorEmptyProductError", resourceCulture);
+            }
+        }
+        
+        internal static string ValueNotZeroValidatorZeroValueWarning {
+            get {
+                return ResourceManager.GetString("ValueNotZeroValidatorZeroValueWarning", resourceCulture);
+            }
+        }
     }
 }

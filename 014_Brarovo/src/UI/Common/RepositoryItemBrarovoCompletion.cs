@@ -31,7 +31,7 @@ namespace Brarovo.UI.Common {
 
 	[UserRepositoryItem("RegisterBrarovoCompletion")]
 
-	public sealed class RepositoryItemBrarovoCompletion : RepositoryItemLookUpEdit {
+	public sealed class RepositoryItemBrarovoCompletion : RepositoryItemLookUpEdit, Controls.Completion.BrarovoCompletionRepositoryItem {
 		private const string NAME_FIELD = "EntityName";
 		private const string DELETED_FIELD = "EntityDelete";
 		public const ButtonPredefines ButtonKindAdd = (ButtonPredefines) 4;

@@ -91,5 +91,38 @@ namespace Brarovo.UI.PrintTemplates.Documents.OutgoingInvoice
         {
             get { return comment; }
         }
+
+        /// <summary>
+        /// A line of the invoice editor's own print form: container, unit code, package count and
+        /// VAT as the editor shows them; the sale price is the container's price with VAT and the
+        /// sum the line's sum.
+        /// </summary>
+        public OutgoingInvoiceTemplateItem(int number, string productName, string productNum, string containerName, string measureUnitName,
+            string measureUnitCode, int amount, decimal packageAmount, decimal saleSum, Brarovo.Data.MeasureUnit measureUnit, decimal vatPercent,
+            decimal vatSum, decimal sumWithoutVat, decimal salePrice)
+            : this(number, productNum, productName, null, measureUnitName, amount, salePrice, saleSum, 0m, 0m, null)
+        {
+            ContainerName = containerName;
+            MeasureUnitCode = measureUnitCode;
+            PackageAmount = packageAmount;
+            MeasureUnit = measureUnit;
+            VatPercent = vatPercent;
+            VatSum = vatSum;
+            SumWithoutVat = sumWithoutVat;
+        }
+
+        public string ContainerName { get; private set; }
+
+        public string MeasureUnitCode { get; private set; }
+
+        public decimal PackageAmount { get; private set; }
+
+        public Brarovo.Data.MeasureUnit MeasureUnit { get; private set; }
+
+        public decimal VatPercent { get; private set; }
+
+        public decimal VatSum { get; private set; }
+
+        public decimal SumWithoutVat { get; private set; }
     }
 }

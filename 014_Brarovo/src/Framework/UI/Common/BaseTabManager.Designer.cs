@@ -325,6 +325,10 @@ namespace Brarovo.Framework.UI.Common {
 
         public virtual void AfterTabLoadDate(UserControl control) { }
 
+        public void AddOrSelectPage(UserControl userControl, string name, string id) {
+            AddOrSelectPage(userControl, name, id, (CloseTabHandler)null);
+        }
+
         public void AddOrSelectPage(UserControl userControl, string name, string id, CloseTabHandler closeTabHandler) {
             AddOrSelectPage(userControl, name, id, closeTabHandler, (FocusTabHandler)null);
         }

@@ -48,7 +48,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard
         /// <summary>
         /// Each handler may refuse a record about to be pasted.
         /// </summary>
-        public event Func<object, bool> IsValidPastedData;
+        public Func<object, bool> IsValidPastedData;
 
         internal IList DataList
         {
