@@ -10,6 +10,7 @@ namespace Brarovo.Data
     /// </summary>
     [DataClass("IndependentPriceList")]
     public class IndependentPriceList : IPriceList<AbstractIncomingPriceListItem>
+    public class IndependentPriceList : AbstractKeyedTimeTableItem
     {
         private Guid id;
         private DateTime dateFrom;

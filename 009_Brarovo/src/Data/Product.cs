@@ -993,5 +993,11 @@ namespace Brarovo.Data
                 .Distinct()
                 .ToList();
         }
+
+        /// <summary>A product of the own nomenclature (not an outer one, such as a supplier's product).</summary>
+        public bool IsNativeProduct
+        {
+            get { return !IsOuter; }
+        }
     }
 }
