@@ -55,8 +55,11 @@ namespace Screens.Tests
 
 		private RestaurantSectionSchema SavedPlan(string name)
 		{
-			var section = client.Save(new RestaurantSection(Guid.NewGuid()) { Name = "Hall " + name });
+			var section = new RestaurantSection(Guid.NewGuid()) { Name = "Hall " + name };
 			var table = new Table(Guid.NewGuid(), new LocalizableValue("T1"), 1, 4) { Section = section };
+			section.Tables.Add(table);
+			section = client.Save(section);
+			table = section.Tables.Single();
 			var plan = new RestaurantSectionSchema(Guid.NewGuid())
 			{
 				Name = name,
