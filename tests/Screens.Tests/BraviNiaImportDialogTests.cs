@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Bde.Engine;
+using Brarovo.Data;
+using DevExpress.XtraEditors;
+using TelteBex;
+using Xunit;
+
+namespace Screens.Tests
+{
+	/// <summary>
+	/// The import from an RK folder: the menu tables of the chosen folder are read through the BDE
+	/// and sent to the server.
+	/// </summary>
+	[Collection("Connected client")]
+	public class BraviNiaImportDialogTests : IDisposable
+	{
+		private static readonly Encoding Cp1251 = Encoding.GetEncoding(1251);
+		private readonly string folder = Path.Combine(Path.GetTempPath(), "rk-import-" + Guid.NewGuid().ToString("N"));
+
+		public BraviNiaImportDialogTests(ConnectedClient client)
+		{
+			Directory.CreateDirectory(folder);
+			foreach (var name in new[] { "Categ", "Categ_" })
+			{
+				var categories = BdeTable.Create(folder, name, new[] { new BdeField("Sifr", BdeFieldType.Short), new BdeField("Name", BdeFieldType.Alpha, 40) });
+				if (name == "Categ")
+					categories.Records.Add(new object[] { (short)3, Text("Кухня") });
+				categories.Save();
+			}
+			var menu = BdeTable.Create(folder, "Menu", new[]
+			{
+				new BdeField("Sifr", BdeFieldType.Short), new BdeField("Name", BdeFieldType.Alpha, 40),
+				new BdeField("Price", BdeFieldType.Money), new BdeField("Code", BdeFieldType.Alpha, 4),
+				new BdeField("TreeType", BdeFieldType.Alpha, 1), new BdeField("Categ", BdeFieldType.Short),
+				new BdeField("Link", BdeFieldType.Short), new BdeField("Lack", BdeFieldType.Short),
+				new BdeField("Parent", BdeFieldType.Short), new BdeField("AltName", BdeFieldType.Alpha, 40),
+				new BdeField("Stream", BdeFieldType.Short)
+			});
+			menu.Records.Add(new object[] { (short)10, Text("Борщ"), 250.0, Text("12"), Text("F"), (short)3, (short)-1, (short)0, (short)0, null, (short)0 });
+			menu.Save();
+			var deletedMenu = BdeTable.Create(folder, "Menu_", new[]
+			{
+				new BdeField("Sifr", BdeFieldType.Short), new BdeField("Name", BdeFieldType.Alpha, 40), new BdeField("Code", BdeFieldType.Alpha, 4),
+				new BdeField("Categ", BdeFieldType.Short), new BdeField("Replace", BdeFieldType.Short)
+			});
+			deletedMenu.Records.Add(new object[] { (short)11, Text("Старый суп"), Text("13"), (short)3, (short)10 });
+			deletedMenu.Save();
+			BdeTable.Create(folder, "Modyfy", new[]
+			{
+				new BdeField("Sifr", BdeFieldType.Short), new BdeField("Name", BdeFieldType.Alpha, 40), new BdeField("Parent", BdeFieldType.Short),
+				new BdeField("Price", BdeFieldType.Money), new BdeField("RealPrice", BdeFieldType.Money)
+			}).Save();
+			BdeTable.Create(folder, "Modyfy_", new[]
+			{
+				new BdeField("Sifr", BdeFieldType.Short), new BdeField("Name", BdeFieldType.Alpha, 40), new BdeField("Parent", BdeFieldType.Short)
+			}).Save();
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(folder, true);
+		}
+
+		private static byte[] Text(string value)
+		{
+			return Cp1251.GetBytes(value);
+		}
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		[Fact]
+		public void MenuImportSendsTheMenuOfTheFolderToTheServer()
+		{
+			// Messages are shown over the main form.
+			if (Brarovo.Framework.Common.MainFormInstance.MainForm == null)
+				Brarovo.Framework.Common.MainFormInstance.MainForm = new System.Windows.Forms.Form();
+			using (var dialog = new ImportFromBraviNiaDialog())
+			{
+				Field<TextEdit>(dialog, "textEditFolderPath").EditValue = folder;
+				// Cooking places come from the menu, so no default one is needed.
+				Field<CheckEdit>(dialog, "checkEditCookType").Checked = true;
+
+				// The menu tab's import button.
+				typeof(ImportFromBraviNiaDialog).GetMethod("ButtonImportMenuClick", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(dialog, new object[] { Field<SimpleButton>(dialog, "buttonImportMenu"), EventArgs.Empty });
+			}
+
+			var sent = new RemoteMethodCaller("screensTest", "getBraviNiaMenu").CreateCall<BraviNiaMenu>().CallSync();
+			Assert.Equal("Кухня", sent.Categories[3].Name);
+			Assert.Equal("Борщ", sent.MenuItems[10].Name);
+			Assert.Equal(250m, sent.MenuItems[10].Price);
+			// Deleted dishes are sent too, with the dish that replaces them.
+			Assert.Equal(10, sent.MenuItemsDeleted[11].Replace);
+			Assert.False(sent.LoadDeleted);
+		}
+	}
+}
