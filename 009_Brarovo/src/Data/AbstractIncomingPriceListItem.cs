@@ -11,26 +11,10 @@ namespace Brarovo.Data
     [DataClass("AbstractIncomingPriceListItem")]
     public class AbstractIncomingPriceListItem : IWithContainerId
     {
-        private Product nativeProduct;
-
-        private decimal costPrice;
-
         public AbstractIncomingPriceListItem()
         {
         }
 
-        /// <summary>The own product the price is for.</summary>
-        public Product NativeProduct
-        {
-            get { return nativeProduct; }
-            set { nativeProduct = value; }
-        }
-
-        /// <summary>The purchase price of the product.</summary>
-        public decimal CostPrice
-        {
-            get { return costPrice; }
-            set { costPrice = value; }
         public Product NativeProduct { get; set; }
 
         public Guid ContainerId { get; set; }

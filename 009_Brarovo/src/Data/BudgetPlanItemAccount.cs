@@ -9,10 +9,6 @@ namespace Brarovo.Data
     {
         private Guid? syntheticId;
 
-        private Guid id;
-
-        private bool useInBudget;
-
         private BudgetPlanNodeType itemType;
 
         private Account account;
@@ -25,20 +21,6 @@ namespace Brarovo.Data
         {
             get { return account; }
             set { account = value; }
-        }
-
-        /// <summary>The id of the budget item (its account's id, or the synthetic group's id).</summary>
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
-        }
-
-        /// <summary>Whether the item takes part in budgets.</summary>
-        public bool UseInBudget
-        {
-            get { return useInBudget; }
-            set { useInBudget = value; }
         }
 
         public BudgetPlanNodeType ItemType

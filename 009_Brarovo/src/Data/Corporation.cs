@@ -162,8 +162,6 @@ namespace Brarovo.Data
             set { vatAccounting = value; }
         }
 
-        /// <summary>What a document does with a price outside the allowed deviation from the price list, unless a store says otherwise.</summary>
-        public AllowableDeviationAction DefaultDeviationAction { get; set; }
         private AllowableDeviationAction defaultDeviationAction;
 
         /// <summary>What an invoice price off the price lists leads to where the supplier sets nothing of its own.</summary>

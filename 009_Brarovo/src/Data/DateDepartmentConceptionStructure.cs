@@ -17,15 +17,6 @@ namespace Brarovo.Data
             Date = date;
             Department = department;
             Conception = conception;
-            ClearId();
-        }
-
-        /// <summary>
-        /// Drops the id the structure had and takes the one of its present parts (after Date was changed).
-        /// </summary>
-        public void ClearId()
-        {
-            var key = Tuple.Create(Date, Department, Conception);
             id = IdOf(date, department, conception);
         }
 

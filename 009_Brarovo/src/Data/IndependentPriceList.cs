@@ -9,8 +9,7 @@ namespace Brarovo.Data
     /// (to a day, where one is set).
     /// </summary>
     [DataClass("IndependentPriceList")]
-    public class IndependentPriceList : IPriceList<AbstractIncomingPriceListItem>
-    public class IndependentPriceList : AbstractKeyedTimeTableItem
+    public class IndependentPriceList : AbstractKeyedTimeTableItem, IPriceList<AbstractIncomingPriceListItem>
     {
         private Guid id;
         private DateTime dateFrom;
@@ -45,6 +44,12 @@ namespace Brarovo.Data
             set { prices = value; }
         }
 
+        /// <summary>Whether the list is valid on the day.</summary>
+        public bool ContainsDate(DateTime date)
+        {
+            return date.Date >= dateFrom.Date && (dateTo == null || date.Date <= dateTo.Value.Date);
+        }
+
         /// <summary>The list's prices as price-list items (product and price).</summary>
         public List<AbstractIncomingPriceListItem> AllNotDeletedItems()
         {
@@ -52,12 +57,6 @@ namespace Brarovo.Data
             foreach (var price in prices)
                 items.Add(new AbstractIncomingPriceListItem { NativeProduct = price.Key, CostPrice = price.Value });
             return items;
-        }
-
-        /// <summary>Whether the list is valid on the day.</summary>
-        public bool ContainsDate(DateTime date)
-        {
-            return date.Date >= dateFrom.Date && (dateTo == null || date.Date <= dateTo.Value.Date);
         }
     }
 }

@@ -11,10 +11,6 @@ namespace Brarovo.Data
     {
         private Store store;
 
-    /// <summary>A store as it is sent with the corporation's entities to be saved.</summary>
-    [DataClass("StoreInfo")]
-    public class StoreInfo
-    {
         public StoreInfo()
         {
         }
@@ -29,9 +25,5 @@ namespace Brarovo.Data
             get { return store; }
             set { store = value; }
         }
-            Store = store;
-        }
-
-        public Store Store { get; set; }
     }
 }

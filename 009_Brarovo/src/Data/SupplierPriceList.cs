@@ -6,8 +6,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("SupplierPriceList")]
-    public class SupplierPriceList : IPriceList<SupplierPriceListItem>
-    public class SupplierPriceList : AbstractKeyedTimeTableItem
+    public class SupplierPriceList : AbstractKeyedTimeTableItem, IPriceList<SupplierPriceListItem>
     {
         private User supplier;
 
@@ -36,10 +35,10 @@ namespace Brarovo.Data
             items.Add(item);
         }
 
-        /// <summary>The list's items that are not marked deleted.</summary>
+        /// <summary>The list's items; items carry no deleted mark here, so all of them.</summary>
         public List<SupplierPriceListItem> AllNotDeletedItems()
         {
-            return items.Where(item => !item.Deleted).ToList();
+            return new List<SupplierPriceListItem>(items);
         }
 
         /// <summary>True when the date lies within the list's period, both ends included (dates compared without time).</summary>

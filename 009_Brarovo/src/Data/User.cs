@@ -118,28 +118,6 @@ namespace Brarovo.Data
                 default:
                     return null;
             }
-        /// The settlement account of counteragents of the given kind: the first account in the cache
-        /// kept for suppliers, clients (customers and guests) or employees (waiters too); null for
-        /// any other kind.
-        /// </summary>
-        public static Account GetAccountByUserType(UserType userType)
-        {
-            CounteragentType counteragentType;
-            switch (userType)
-            {
-                case UserType.SUPPLIER: counteragentType = CounteragentType.SUPPLIER; break;
-                case UserType.CUSTOMER:
-                case UserType.GUEST: counteragentType = CounteragentType.CLIENT; break;
-                case UserType.EMPLOYEE:
-                case UserType.WAITER: counteragentType = CounteragentType.EMPLOYEE; break;
-                default: return null;
-            }
-            foreach (var account in EntityManager.INSTANCE.GetAllNotDeleted<Account>())
-            {
-                if (Equals(account.CounteragentType, counteragentType))
-                    return account;
-            }
-            return null;
         }
 
 

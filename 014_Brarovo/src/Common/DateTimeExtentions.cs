@@ -109,6 +109,8 @@ namespace Brarovo.Common
         public static DateTime LastDayOfYear(this DateTime date)
         {
             return new DateTime(date.Year, 12, 31);
+        }
+
         /// <summary>The same day at the given time of day.</summary>
         public static DateTime ChangeTime(this DateTime date, TimeSpan timeOfDay)
         {

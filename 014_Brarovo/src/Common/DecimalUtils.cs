@@ -54,6 +54,8 @@ namespace Brarovo.Common
         public static decimal WeightRound(decimal value, int decimals = 3)
         {
             return Math.Round(value, decimals, MidpointRounding.AwayFromZero);
+        }
+
         /// <summary>The factor that adds a VAT of <paramref name="vatPercent"/> percent to a price (18 gives 1.18).</summary>
         public static decimal CalculateVatCoefficient(decimal vatPercent)
         {

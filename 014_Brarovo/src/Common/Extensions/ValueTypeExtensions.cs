@@ -14,14 +14,6 @@ namespace Brarovo.Common.Extensions
         }
 
         /// <summary>
-        /// The value as a double, or null when there is none.
-        /// </summary>
-        public static double? ToNullableDouble(this decimal? value)
-        {
-            return value.HasValue ? (double?)(double)value.Value : null;
-        }
-
-        /// <summary>
         /// The value as a nullable that holds it.
         /// </summary>
         public static T? ToNullable<T>(this T value) where T : struct

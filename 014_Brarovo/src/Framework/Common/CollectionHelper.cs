@@ -34,7 +34,6 @@ namespace Brarovo.Framework.Common
                 collection.Remove(item);
             }
         }
-    
         /// <summary>Removes every item that matches the condition; returns how many went.</summary>
         public static int RemoveAll<T>(this ICollection<T> collection, System.Func<T, bool> match)
         {
@@ -64,7 +63,6 @@ namespace Brarovo.Framework.Common
                 collection.Remove(item);
             }
         }
-    
         /// <summary>True for a missing or empty collection.</summary>
         public static bool IsNullOrEmpty<T>(this ICollection<T> collection)
         {
@@ -81,6 +79,8 @@ namespace Brarovo.Framework.Common
         public static void Remove<T>(this ICollection<T> collection, System.Func<T, bool> match)
         {
             Remove(collection, collection.Where(match));
+        }
+
         /// <summary>Sorts the list in place with the comparison.</summary>
         public static void Sort<T>(this IList<T> list, Comparison<T> comparison)
         {

@@ -165,7 +165,6 @@ namespace Brarovo.Framework.Common
             return property == null ? string.Empty : Convert.ToString(property.GetValue(item, null)) ?? string.Empty;
         }
 
-    
         /// <summary>
         /// The items and, depth first, every item below them (children given by the function).
         /// </summary>
@@ -178,7 +177,6 @@ namespace Brarovo.Framework.Common
                     yield return below;
             }
         }
-    
         /// <summary>
         /// Pairs the items of both sequences by key: a pair for each matching key (the first
         /// match on the second side), and a one-sided pair for each item without a match on the
@@ -249,6 +247,8 @@ namespace Brarovo.Framework.Common
                     return selector(item);
             }
             return defaultValue;
+        }
+
         /// <summary>Runs the action for each item of the collection.</summary>
         public static void ForEach<T>(this ICollection<T> items, Action<T> action)
         {

@@ -566,8 +566,5 @@ namespace Brarovo.Framework.UI.Common {
             tabControl.SelectedTabPage = item.Tag as XtraTabPage;
         }
 
-        public void AddOrSelectPage(UserControl userControl, string name, string id) {
-            AddOrSelectPage(userControl, name, id, null);
-        }
     }
 }

@@ -248,7 +248,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool IsDefaultState => ActiveEditor == null;
         public event global::DevExpress.XtraGrid.Views.Grid.FooterCellCustomDrawEventHandler CustomDrawFooterCell;
         public string ViewCaption { get; set; }
-        public event global::DevExpress.XtraGrid.Views.Base.DragObjectDropEventHandler DragObjectDrop;
         public event global::System.EventHandler ColumnPositionChanged;
         /// <summary>Refreshes the column chooser (the stand-in shows none).</summary>
         public void UpdateColumnsCustomization() { }
