@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("OfficialEmployee")]
     public class OfficialEmployee
     {
-        private object signatureImage;
+        private SavedImageInfo signatureImage;
 
         private bool signatureChanged;
 
@@ -45,7 +45,7 @@ namespace Brarovo.Data
             set { signatureChanged = value; }
         }
 
-        public object SignatureImage
+        public SavedImageInfo SignatureImage
         {
             get { return signatureImage; }
             set { signatureImage = value; }

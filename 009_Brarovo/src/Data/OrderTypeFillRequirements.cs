@@ -4,10 +4,14 @@ using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
 {
+    /// <summary>Whether the front requires an order type on every order.</summary>
     [DataClass("OrderTypeFillRequirements")]
     public class OrderTypeFillRequirements
     {
-        public static readonly OrderTypeFillRequirements VALUES = new OrderTypeFillRequirements("VALUES");
+        public static readonly OrderTypeFillRequirements OPTIONAL = new OrderTypeFillRequirements("OPTIONAL");
+        public static readonly OrderTypeFillRequirements REQUIRED = new OrderTypeFillRequirements("REQUIRED");
+
+        public static readonly OrderTypeFillRequirements[] VALUES = { OPTIONAL, REQUIRED };
 
         private readonly string name;
 
