@@ -503,7 +503,7 @@ namespace Brarovo.UI
                 {
                     // A missing image reference is looked up as Guid.Empty. The control gets no
                     // picture when nothing loads.
-                    var loadedImage = ImageServiceHelper.LoadImageWithRawDataFromServer((restaurantSectionObject as RestaurantSectionImage).Image?.ImageId ?? Guid.Empty, null);
+                    var loadedImage = ImageServiceHelper.LoadImageFromServer((restaurantSectionObject as RestaurantSectionImage).Image?.ImageId ?? Guid.Empty);
                     if (loadedImage.Image != null)
                     {
                         // Both a Bitmap copy and the raw bytes are kept. Saving passes both back

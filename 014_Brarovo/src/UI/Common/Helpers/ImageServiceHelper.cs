@@ -111,34 +111,6 @@ namespace Brarovo.UI.Common.Helpers
 		}
 
 		/// <summary>
-		/// The picture with the bytes the server keeps for it (both null for an empty id or no picture).
-		/// </summary>
-		public static (Image Image, byte[] RawData) LoadImageWithRawDataFromServer(Guid? id, Control parent)
-		{
-			if (!id.HasValue || id == Guid.Empty)
-			{
-				return (null, null);
-			}
-			var dataCall = ServiceClientFactory.ImageService.LoadImageAsBase64(id);
-			string imageBase64;
-			if (parent == null)
-			{
-				imageBase64 = dataCall.CallSync();
-			}
-			else
-			{
-				var helper = new AsyncCallHelper<string>(parent);
-				helper.Call(dataCall);
-				imageBase64 = helper.Value;
-			}
-			if (string.IsNullOrEmpty(imageBase64))
-			{
-				return (null, null);
-			}
-			return (ImageHelper.FromBase64String(imageBase64), Convert.FromBase64String(imageBase64));
-		}
-
-		/// <summary>
 		/// The text to send for a picture: its original bytes when they are known, else the picture
 		/// encoded in its own format.
 		/// </summary>
