@@ -7,21 +7,21 @@ namespace Brarovo.Data
     [DataClass("TerminalsSettings")]
     public class TerminalsSettings
     {
-        private object reservePrintersBindings;
+        private Dictionary<Terminal, IPrinterDevice> reservePrintersBindings = new Dictionary<Terminal, IPrinterDevice>();
 
-        private List<object> billPrintersBindings;
+        private Dictionary<Terminal, IPrinterDevice> billPrintersBindings = new Dictionary<Terminal, IPrinterDevice>();
 
         public TerminalsSettings()
         {
         }
 
-        public List<object> BillPrintersBindings
+        public Dictionary<Terminal, IPrinterDevice> BillPrintersBindings
         {
             get { return billPrintersBindings; }
             set { billPrintersBindings = value; }
         }
 
-        public object ReservePrintersBindings
+        public Dictionary<Terminal, IPrinterDevice> ReservePrintersBindings
         {
             get { return reservePrintersBindings; }
             set { reservePrintersBindings = value; }
