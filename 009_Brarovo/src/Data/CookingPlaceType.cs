@@ -15,9 +15,12 @@ namespace Brarovo.Data
 
         private User committent;
 
-        public static object GetEmptyPlaceType()
+        private static readonly CookingPlaceType EmptyPlaceType = new CookingPlaceType(Guid.Empty) { NameLocal = string.Empty };
+
+        /// <summary>The "no cooking place" choice of the editors (one shared instance with an empty id).</summary>
+        public static CookingPlaceType GetEmptyPlaceType()
         {
-            return default(object);
+            return EmptyPlaceType;
         }
 
 

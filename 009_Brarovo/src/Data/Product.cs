@@ -68,8 +68,6 @@ namespace Brarovo.Data
 
         private bool prechequePrintable;
 
-        private CookingPlaceType placeTypeNonEmpty;
-
         private CookingPlaceType placeType;
 
         private decimal percentageOfAlcohol;
@@ -776,10 +774,11 @@ namespace Brarovo.Data
             set { placeType = value; }
         }
 
+        /// <summary>The cooking place type as the editors show it: the empty choice instead of none.</summary>
         public CookingPlaceType PlaceTypeNonEmpty
         {
-            get { return placeTypeNonEmpty; }
-            set { placeTypeNonEmpty = value; }
+            get { return placeType ?? CookingPlaceType.GetEmptyPlaceType(); }
+            set { placeType = value == null || value.Id == Guid.Empty ? null : value; }
         }
 
         public bool PrechequePrintable
