@@ -278,8 +278,19 @@ namespace Brarovo.Data
         {
         }
 
-        public Product(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11, object arg12, object arg13, object arg14, object arg15, object arg16, object arg17, object arg18)
+        /// <summary>
+        /// A new product as the product card makes it: id, name, comment, fast code, group, article
+        /// number, picture id, type and item category (the other values the card passes are empty).
+        /// </summary>
+        public Product(Guid id, LocalizableValue name, string comment, string code, ProductGroup parent, string num, string associatedPictureId, object arg7, object arg8, object arg9, object arg10, object arg11, object arg12, object arg13, ProductType type, object arg15, object arg16, ProductItemCategory itemCategory, object arg18)
+            : base(id)
         {
+            Name = name;
+            Code = code;
+            Parent = parent;
+            Num = num;
+            Type = type;
+            ItemCategory = itemCategory;
         }
 
         public AccountingCategory AccountingCategory
