@@ -55,11 +55,13 @@ namespace Brarovo.Data
         /// <summary>
         /// The sum; missing when either value is missing, evaluative when either is.
         /// </summary>
+        /// <summary>The sum of both values (a missing one counts as zero); evaluative when either is.</summary>
         public EvaluableDecimalValue Add(EvaluableDecimalValue other)
         {
             if (other == null)
                 return this;
             return new EvaluableDecimalValue(value + other.value, evaluative || other.evaluative);
+            return new EvaluableDecimalValue((value ?? 0m) + (other.value ?? 0m), evaluative || other.evaluative);
         }
 
         public EvaluableDecimalValue Divide(decimal divisor)

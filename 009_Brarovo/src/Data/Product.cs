@@ -102,8 +102,6 @@ namespace Brarovo.Data
 
         private bool isPercentageOfAlcoholApplicable;
 
-        private bool isOuter;
-
         private bool isNutritionValueAutoCalculated;
 
         private bool isNotInStoreMovement;
@@ -198,7 +196,7 @@ namespace Brarovo.Data
 
         private AlcoholClass alcoholClass;
 
-        private object additionalUnits;
+        private Dictionary<MeasureUnit, decimal> additionalUnits = new Dictionary<MeasureUnit, decimal>();
 
         private List<ChoiceBinding> actualModifiers = new List<ChoiceBinding>();
 
@@ -305,7 +303,7 @@ namespace Brarovo.Data
             set { actualModifiers = value; }
         }
 
-        public object AdditionalUnits
+        public Dictionary<MeasureUnit, decimal> AdditionalUnits
         {
             get { return additionalUnits; }
             set { additionalUnits = value; }
@@ -661,10 +659,12 @@ namespace Brarovo.Data
             set { isNutritionValueAutoCalculated = value; }
         }
 
+        /// <summary>
+        /// A supplier's product (of the outer type), not one of the catalogue's own.
+        /// </summary>
         public bool IsOuter
         {
-            get { return isOuter; }
-            set { isOuter = value; }
+            get { return Type == ProductType.OUTER; }
         }
 
         public bool IsPercentageOfAlcoholApplicable
@@ -1002,6 +1002,12 @@ namespace Brarovo.Data
                 .Where(product => product != null)
                 .Distinct()
                 .ToList();
+        }
+
+        /// <summary>A product of the own nomenclature (not an outer one, such as a supplier's product).</summary>
+        public bool IsNativeProduct
+        {
+            get { return !IsOuter; }
         }
     }
 }

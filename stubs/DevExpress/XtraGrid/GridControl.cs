@@ -3,8 +3,8 @@ namespace DevExpress.XtraGrid
 {
     public class GridControl : System.Windows.Forms.UserControl, System.ComponentModel.ISupportInitialize, global::DevExpress.XtraPrinting.IPrintable
     {
-        void System.ComponentModel.ISupportInitialize.BeginInit() { }
-        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        void System.ComponentModel.ISupportInitialize.BeginInit() { BeginInit(); }
+        void System.ComponentModel.ISupportInitialize.EndInit() { EndInit(); }
         private readonly global::DevExpress.XtraGrid.Registrator.InfoCollection availableViews = new global::DevExpress.XtraGrid.Registrator.InfoCollection();
         /// <summary>The view registrators this grid knows (the same collection on every read).</summary>
         public virtual global::DevExpress.XtraGrid.Registrator.InfoCollection AvailableViews => availableViews;
@@ -64,6 +64,7 @@ namespace DevExpress.XtraGrid
                 if (value is global::DevExpress.XtraGrid.Views.Base.ColumnView view) view.GridControl = this;
                 if (value != null && !ViewCollection.Contains(value)) ViewCollection.Add(value);
                 // The library builds its main view (and what hangs on it) through CreateMainView.
+                // A grid subclass sets up what belongs to its main view (e.g. its clipboard).
                 if (value is global::DevExpress.XtraGrid.Views.Grid.GridView) CreateMainView();
                 ShowRows();
             }
@@ -78,6 +79,7 @@ namespace DevExpress.XtraGrid
                 if (mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view)
                     view.FocusedRowHandle = view.RowCount > 0 ? 0 : InvalidRowHandle;
                 ShowRows();
+                mainView?.RaiseDataSourceChanged();
             }
         }
 
@@ -93,7 +95,8 @@ namespace DevExpress.XtraGrid
                 table.Columns.Clear();
                 foreach (var column in columns)
                     table.Columns.Add(column.FieldName ?? column.Name ?? string.Empty, string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption);
-                for (int row = 0; row < view.RowCount; row++)
+                // With no visible column (e.g. all grouped or hidden) there is nothing to show.
+                for (int row = 0; columns.Count > 0 && row < view.RowCount; row++)
                 {
                     var values = new object[columns.Count];
                     for (int i = 0; i < columns.Count; i++) values[i] = view.GetRowCellValue(row, columns[i]);
