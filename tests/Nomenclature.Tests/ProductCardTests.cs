@@ -1,0 +1,138 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.DependencyInjection;
+using Brarovo.Framework.Data;
+using Brarovo.UI.Common;
+using Brarovo.UI.NomenclatureManagement;
+using Server.Tests;
+using Unity;
+using Xunit;
+
+namespace Nomenclature.Tests
+{
+    /// <summary>
+    /// The product card (the window a completion list's "new"/"edit" opens through
+    /// ProductEditFactory) against the server stand-in: behind the licence gate the test connects
+    /// with the shipped user and opens the card as the factory does.
+    /// </summary>
+    public class ProductCardTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        /// <summary>The completion lists of the card's editors, as the program registers them.</summary>
+        private sealed class CompletionModels : BrarovoCompletionModels
+        {
+        }
+
+        public ProductCardTests()
+        {
+            DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+            // The main control registers the product windows' manager at start.
+            var managers = Brarovo.UI.Common.Controls.ChildWindow.ChildWindowsHelper.Instance.Managers;
+            if (!managers.OfType<Brarovo.UI.NomenclatureManagement.Managers.ChildWindowsProductManager>().Any())
+                managers.Add(new Brarovo.UI.NomenclatureManagement.Managers.ChildWindowsProductManager());
+            Assert.Equal(ConnectionResult.NoError,
+                ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+            MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
+            // The card checks the permissions of the current user; the shipped user holds none, so
+            // the test works as an administrator, who holds them all.
+            var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+            Permission.CurrentUser = () => administrator;
+            UpdateManager.INSTANCE.BeginListen();
+            // The licence the program asks after login (the stand-in refuses every module).
+            Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+            // The server's database holds its corporation (a new product takes its default tax
+            // category).
+            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new Corporation(Guid.NewGuid()), null, null).CallSync();
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (Brarovo.Common.CompanySetup.NullableCorporation == null && DateTime.UtcNow < deadline)
+                Application.DoEvents();
+            // The server's restaurant settings (the card's department filters read them).
+            if (!CafeSetup.IsCafeSetupLoaded)
+                Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) } });
+            // Under Mono the card processor's key filter (WPF dispatcher) throws: it is taken out
+            // of the message loop, as the card waits for cards while it is open.
+            Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
+            var filter = (IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Application.RemoveMessageFilter(filter);
+        }
+
+        public void Dispose()
+        {
+            Permission.CurrentUser = null;
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        /// <summary>Saves the entity on the server and waits until the cache has it.</summary>
+        private static void Save<T>(T entity) where T : PersistedEntity
+        {
+            var update = new RemoteMethodCaller("productCardTest", "update" + typeof(T).Name);
+            update.AddArg("entity", typeof(T));
+            update.CreateCall<object>(entity).CallSync();
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (EntityManager.INSTANCE.Get<T>(entity.Id) == null && DateTime.UtcNow < deadline)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>Runs the factory call; the card it opens is handed to the answer once shown.</summary>
+        private static T WithCard<T>(Func<T> open, Action<ProductEditorForm> answer)
+        {
+            Exception failure = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    var form = Application.OpenForms.OfType<ProductEditorForm>().FirstOrDefault(f => f.Visible);
+                    if (form == null)
+                        return;
+                    timer.Stop();
+                    try
+                    {
+                        answer(form);
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                    if (form.Visible)
+                        form.Close();
+                };
+                timer.Start();
+                var result = open();
+                if (failure != null)
+                    throw new Exception("The card's answer failed", failure);
+                return result;
+            }
+        }
+
+
+        [Fact]
+        public void NewProductCardShowsTheTypedNameAndCancelCreatesNothing()
+        {
+            var before = EntityManager.INSTANCE.GetAll<Product>().Count();
+            string shownName = null;
+            var product = WithCard(
+                () => new ProductEditFactory().MakeNewEntity("Beetroot"),
+                form =>
+                {
+                    shownName = form.ProductEditor.MainTab.textEditName.Text;
+                    form.ProductEditor.OnBrarovoCancel();
+                });
+
+            Assert.Equal("Beetroot", shownName);
+            Assert.Null(product);
+            Assert.Equal(before, EntityManager.INSTANCE.GetAll<Product>().Count());
+        }
+    }
+}
