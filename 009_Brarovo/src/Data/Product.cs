@@ -68,8 +68,6 @@ namespace Brarovo.Data
 
         private bool prechequePrintable;
 
-        private CookingPlaceType placeTypeNonEmpty;
-
         private CookingPlaceType placeType;
 
         private decimal percentageOfAlcohol;
@@ -278,8 +276,19 @@ namespace Brarovo.Data
         {
         }
 
-        public Product(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11, object arg12, object arg13, object arg14, object arg15, object arg16, object arg17, object arg18)
+        /// <summary>
+        /// A new product as the product card makes it: id, name, comment, fast code, group, article
+        /// number, picture id, type and item category (the other values the card passes are empty).
+        /// </summary>
+        public Product(Guid id, LocalizableValue name, string comment, string code, ProductGroup parent, string num, string associatedPictureId, object arg7, object arg8, object arg9, object arg10, object arg11, object arg12, object arg13, ProductType type, object arg15, object arg16, ProductItemCategory itemCategory, object arg18)
+            : base(id)
         {
+            Name = name;
+            Code = code;
+            Parent = parent;
+            Num = num;
+            Type = type;
+            ItemCategory = itemCategory;
         }
 
         public AccountingCategory AccountingCategory
@@ -776,10 +785,11 @@ namespace Brarovo.Data
             set { placeType = value; }
         }
 
+        /// <summary>The cooking place type as the editors show it: the empty choice instead of none.</summary>
         public CookingPlaceType PlaceTypeNonEmpty
         {
-            get { return placeTypeNonEmpty; }
-            set { placeTypeNonEmpty = value; }
+            get { return placeType ?? CookingPlaceType.GetEmptyPlaceType(); }
+            set { placeType = value == null || value.Id == Guid.Empty ? null : value; }
         }
 
         public bool PrechequePrintable
