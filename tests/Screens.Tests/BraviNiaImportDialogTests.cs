@@ -78,18 +78,26 @@ namespace Screens.Tests
 		[Fact]
 		public void MenuImportSendsTheMenuOfTheFolderToTheServer()
 		{
-			// Messages are shown over the main form.
-			if (Brarovo.Framework.Common.MainFormInstance.MainForm == null)
-				Brarovo.Framework.Common.MainFormInstance.MainForm = new System.Windows.Forms.Form();
-			using (var dialog = new ImportFromBraviNiaDialog())
+			// Messages are shown over the main form (this test's own, put back afterwards).
+			var mainForm = Brarovo.Framework.Common.MainFormInstance.MainForm;
+			Brarovo.Framework.Common.MainFormInstance.MainForm = new System.Windows.Forms.Form();
+			try
 			{
-				Field<TextEdit>(dialog, "textEditFolderPath").EditValue = folder;
-				// Cooking places come from the menu, so no default one is needed.
-				Field<CheckEdit>(dialog, "checkEditCookType").Checked = true;
+				using (var dialog = new ImportFromBraviNiaDialog())
+				{
+					Field<TextEdit>(dialog, "textEditFolderPath").EditValue = folder;
+					// Cooking places come from the menu, so no default one is needed.
+					Field<CheckEdit>(dialog, "checkEditCookType").Checked = true;
 
-				// The menu tab's import button.
-				typeof(ImportFromBraviNiaDialog).GetMethod("ButtonImportMenuClick", BindingFlags.Instance | BindingFlags.NonPublic)
-					.Invoke(dialog, new object[] { Field<SimpleButton>(dialog, "buttonImportMenu"), EventArgs.Empty });
+					// The menu tab's import button.
+					typeof(ImportFromBraviNiaDialog).GetMethod("ButtonImportMenuClick", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(dialog, new object[] { Field<SimpleButton>(dialog, "buttonImportMenu"), EventArgs.Empty });
+				}
+			}
+			finally
+			{
+				Brarovo.Framework.Common.MainFormInstance.MainForm.Dispose();
+				Brarovo.Framework.Common.MainFormInstance.MainForm = mainForm;
 			}
 
 			var sent = new RemoteMethodCaller("screensTest", "getBraviNiaMenu").CreateCall<BraviNiaMenu>().CallSync();
