@@ -13,9 +13,10 @@ using Brarovo.UI;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Managers;
 using DevExpress.XtraGrid;
+using Screens.Tests;
 using Xunit;
 
-namespace Screens.Tests
+namespace MiscScreens.Tests
 {
 	/// <summary>
 	/// The hall plans list and editor and the reserves and deliveries journal against the server

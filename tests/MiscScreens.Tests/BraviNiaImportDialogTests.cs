@@ -7,9 +7,10 @@ using Bde.Engine;
 using Brarovo.Data;
 using DevExpress.XtraEditors;
 using TelteBex;
+using Screens.Tests;
 using Xunit;
 
-namespace Screens.Tests
+namespace MiscScreens.Tests
 {
 	/// <summary>
 	/// The import from an RK folder: the menu tables of the chosen folder are read through the BDE
