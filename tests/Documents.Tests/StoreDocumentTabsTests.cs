@@ -83,6 +83,24 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void DisassemblyTabListsTheStoredDisassembliesToAUserAllowedToSeeThem()
+		{
+			var wasUser = Permission.CurrentUser;
+			try
+			{
+				Permission.CurrentUser = () => new User(Guid.NewGuid());
+				Assert.Throws<Brarovo.Common.Exceptions.PermissionViolationException>(() => new DisassembleDocumentTab("Disassemblies").CreateControl());
+
+				Permission.CurrentUser = () => new User(Guid.NewGuid()) { PermissionCodes = new System.Collections.Generic.HashSet<string> { Permission.CAN_ACCESS_DISASSEMBLES_VIEW.Code } };
+				Assert.Contains("DS-1", NumbersListed(new DisassembleDocumentTab("Disassemblies"), new DisassembleDocument(Guid.NewGuid()), DocumentType.DISASSEMBLE_DOCUMENT, "DS-1"));
+			}
+			finally
+			{
+				Permission.CurrentUser = wasUser;
+			}
+		}
+
+		[Fact]
 		public void MenuChangesTabListsTheStoredMenuChanges()
 		{
 			Assert.Contains("MC-1", NumbersListed(new MenuChangesDocumentTab(), new TreeMenuChangeDocument(Guid.NewGuid()), DocumentType.MENU_CHANGE, "MC-1"));

@@ -12,7 +12,9 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Managers;
+using Brarovo.UI.Common.Controls.ChildWindow;
 using Brarovo.UI.NomenclatureManagement;
+using Brarovo.UI.NomenclatureManagement.Managers;
 using Brarovo.UI.NomenclatureManagement.ModifierSchemas;
 using Brarovo.UI.NomenclatureManagement.OuterProductsManager;
 using DevExpress.XtraTab;
@@ -45,8 +47,13 @@ namespace Nomenclature.Tests
                 ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
             MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
             UpdateManager.INSTANCE.BeginListen();
+            // The licence client the program sets up at login (every answer refuses).
+            Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
             TabManager.TabManagerFactory = new RMSTabManagerFactory();
             TabManager.SetInstance(new XtraTabControl());
+            // As the main control registers it before any page asks for it.
+            if (ChildWindowsHelper.Instance.GetManager<ChildWindowsProductManager>() == null)
+                ChildWindowsHelper.Instance.Managers.Add(new ChildWindowsProductManager());
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
         }
 
@@ -83,9 +90,22 @@ namespace Nomenclature.Tests
             return Arrived(product);
         }
 
+        /// <summary>The server's database holds its restaurant settings, which the tree's caches read.</summary>
+        private static void SaveCafeSetup()
+        {
+            if (CafeSetup.IsCafeSetupLoaded)
+                return;
+#pragma warning disable 618
+            var cafeSetup = new CafeSetup { Id = Guid.NewGuid() };
+#pragma warning restore 618
+            ServiceClientFactory.BrarovoSetupService.UpdateCafeSetup(new ByValue<CafeSetup>(cafeSetup)).CallSync();
+            Arrived(cafeSetup);
+        }
+
         /// <summary>Opens the tab as the navigation panel does and returns its control.</summary>
         private static UserControl Open(BaseTabPage tab)
         {
+            SaveCafeSetup();
             TabManager.INSTANCE.AddOrSelectPage(tab);
             var control = TabManager.INSTANCE.GetControlById(tab.GetTabPageId());
             Assert.NotNull(control);

@@ -7,11 +7,11 @@ namespace Brarovo.Data
     [DataClass("AssemblyChartItemNode")]
     public class AssemblyChartItemNode
     {
-        private List<AssemblyChartItemNode> nodes;
+        private List<AssemblyChartItemNode> nodes = new List<AssemblyChartItemNode>();
 
         private Product nodeProduct;
 
-        private List<AssemblyChartItem> nodeItems;
+        private List<AssemblyChartItem> nodeItems = new List<AssemblyChartItem>();
 
         private Guid id;
 

@@ -8,9 +8,9 @@ namespace Brarovo.Data
     [DataClass("AssemblyChartItemTree")]
     public class AssemblyChartItemTree
     {
-        private Dictionary<Product, List<AssemblyChartItemNode>> nodesByProduct;
+        private Dictionary<Product, List<AssemblyChartItemNode>> nodesByProduct = new Dictionary<Product, List<AssemblyChartItemNode>>();
 
-        private AssemblyChartItemNode root;
+        private AssemblyChartItemNode root = new AssemblyChartItemNode();
 
         public AssemblyChartItemTree()
         {

@@ -7,9 +7,9 @@ namespace Brarovo.Data
     [DataClass("PriceListUpdateDto")]
     public class PriceListUpdateDto
     {
-        private Dictionary<PriceListItemKey, PriceListItemDto> nextPrices;
+        private Dictionary<PriceListItemKey, PriceListItemDto> nextPrices = new Dictionary<PriceListItemKey, PriceListItemDto>();
 
-        private Dictionary<PriceListItemKey, PriceListItemDto> currentPrices;
+        private Dictionary<PriceListItemKey, PriceListItemDto> currentPrices = new Dictionary<PriceListItemKey, PriceListItemDto>();
 
         public PriceListUpdateDto()
         {

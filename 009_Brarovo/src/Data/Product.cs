@@ -50,13 +50,13 @@ namespace Brarovo.Data
 
         private ProductTypeForCooking productTypeForCooking;
 
-        private HashSet<ProductTag> productTags;
+        private HashSet<ProductTag> productTags = new HashSet<ProductTag>();
 
         private ProductSizeFactors productSizeFactors;
 
         private ProductScale productScale;
 
-        private HashSet<User> producers;
+        private HashSet<User> producers = new HashSet<User>();
 
         private User producer;
 
@@ -76,7 +76,7 @@ namespace Brarovo.Data
 
         private OuterEconomicActivityNomenclatureCode outerEconomicActivityNomenclatureCode;
 
-        private List<NutritionValue> nutritionValues;
+        private List<NutritionValue> nutritionValues = new List<NutritionValue>();
 
         private IEnumerable<Container> nonDeletedContainers;
 
@@ -86,15 +86,15 @@ namespace Brarovo.Data
 
         private int? minimumTimePayProductDurationMinutes;
 
-        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels = new Dictionary<Store, StoreLevelValue>();
 
         private object mayHaveDefaultCourse;
 
         private bool mayHaveAssemblyCharts;
 
-        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels = new Dictionary<Store, StoreLevelValue>();
 
-        private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
+        private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings = new Dictionary<DepartmentEntity, ProductMarkupSettings>();
 
         private MeasureUnit mainUnit;
 
@@ -120,7 +120,7 @@ namespace Brarovo.Data
 
         private bool includedInMenu;
 
-        private List<ProductImage> images;
+        private List<ProductImage> images = new List<ProductImage>();
 
         private decimal hotLossPercent;
 
@@ -134,7 +134,7 @@ namespace Brarovo.Data
 
         private long? expirationDate;
 
-        private HashSet<RestaurantSection> excludedSections;
+        private HashSet<RestaurantSection> excludedSections = new HashSet<RestaurantSection>();
 
         private decimal? estimatedPurchasePrice;
 
@@ -142,9 +142,9 @@ namespace Brarovo.Data
 
         private string displayName;
 
-        private HashSet<Guid> disabledProductSizes;
+        private HashSet<Guid> disabledProductSizes = new HashSet<Guid>();
 
-        private List<ProductDisabledField> disabledFields;
+        private List<ProductDisabledField> disabledFields = new List<ProductDisabledField>();
 
         private string descriptionEnglish;
 
@@ -172,7 +172,7 @@ namespace Brarovo.Data
 
         private bool containsRequiredModifier;
 
-        private List<Container> containers;
+        private List<Container> containers = new List<Container>();
 
         private decimal coldLossPercent;
 
@@ -190,17 +190,17 @@ namespace Brarovo.Data
 
         private bool canBuyFromCashdesk;
 
-        private Dictionary<string, BarcodeContainer> barcodes;
+        private Dictionary<string, BarcodeContainer> barcodes = new Dictionary<string, BarcodeContainer>();
 
         private bool amountIndependentOfParentAmount;
 
-        private HashSet<AllergenGroup> allergenGroups;
+        private HashSet<AllergenGroup> allergenGroups = new HashSet<AllergenGroup>();
 
         private AlcoholClass alcoholClass;
 
         private object additionalUnits;
 
-        private List<ChoiceBinding> actualModifiers;
+        private List<ChoiceBinding> actualModifiers = new List<ChoiceBinding>();
 
         private AccountingCategory accountingCategory;
 
@@ -551,9 +551,17 @@ namespace Brarovo.Data
             return default(decimal?);
         }
 
-        public NutritionValue GetNutritionValue(object arg0, object arg1)
+        /// <summary>
+        /// The nutrition value of the size for the department: the one given for that department,
+        /// else the one for every department (no departments listed); an empty value when the
+        /// product has none.
+        /// </summary>
+        public NutritionValue GetNutritionValue(ProductSize productSize, DepartmentEntity department)
         {
-            return default(NutritionValue);
+            var forSize = (NutritionValues ?? new List<NutritionValue>()).Where(value => value != null && Equals(value.ProductSize, productSize)).ToList();
+            return forSize.FirstOrDefault(value => department != null && value.Departments != null && value.Departments.Contains(department))
+                   ?? forSize.FirstOrDefault(value => value.Departments == null || value.Departments.Count == 0)
+                   ?? new NutritionValue { ProductSize = productSize };
         }
 
         /// <summary>

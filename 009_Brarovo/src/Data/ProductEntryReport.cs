@@ -7,11 +7,11 @@ namespace Brarovo.Data
     [DataClass("ProductEntryReport")]
     public class ProductEntryReport
     {
-        private AssemblyChartItemTree tree;
+        private AssemblyChartItemTree tree = new AssemblyChartItemTree();
 
         private Product product;
 
-        private Dictionary<Product, EvaluableDecimalValue> costPrices;
+        private Dictionary<Product, EvaluableDecimalValue> costPrices = new Dictionary<Product, EvaluableDecimalValue>();
 
         private Dictionary<Product, PriceListItem> priceListItems;
 

@@ -166,9 +166,13 @@ namespace Brarovo.Data
             return default(bool);
         }
 
-        public bool IsVisibleForDepartments(object arg0)
+        /// <summary>
+        /// Whether the group is shown in any of the departments; with no departments given (null)
+        /// it is shown.
+        /// </summary>
+        public bool IsVisibleForDepartments(IEnumerable<DepartmentEntity> departments)
         {
-            return default(bool);
+            return IsVisibleForAnyDepartment(departments);
         }
 
         public IDictionary<DepartmentEntity, ProductMarkupSettings> MarkupSettings

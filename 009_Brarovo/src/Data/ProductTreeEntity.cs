@@ -17,9 +17,9 @@ namespace Brarovo.Data
 
         private string num;
 
-        private List<ChoiceBinding> modifiers;
+        private List<ChoiceBinding> modifiers = new List<ChoiceBinding>();
 
-        private List<ChoiceBindingRedefinition> modifierSchemaRedefinitions;
+        private List<ChoiceBindingRedefinition> modifierSchemaRedefinitions = new List<ChoiceBindingRedefinition>();
 
         private ModifierSchema modifierSchema;
 

@@ -25,7 +25,7 @@ namespace DevExpress.XtraTreeList.Nodes
             base.RemoveItem(index);
         }
         public void ForEach(System.Action<object> @object) { }
-        public global::DevExpress.XtraTreeList.Nodes.TreeListNode LastNode { get; set; }
-        public global::DevExpress.XtraTreeList.Nodes.TreeListNode FirstNode { get; set; }
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode LastNode => Count > 0 ? this[Count - 1] : null;
+        public global::DevExpress.XtraTreeList.Nodes.TreeListNode FirstNode => Count > 0 ? this[0] : null;
     }
 }
