@@ -13,6 +13,7 @@ using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.NomenclatureManagement.Properties;
+using BrarovoLocale = Brarovo.Common.BrarovoLocale;
 
 namespace Brarovo.UI.NomenclatureManagement
 {

@@ -88,7 +88,7 @@ namespace Brarovo.Data
 
         private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels = new Dictionary<Store, StoreLevelValue>();
 
-        private object mayHaveDefaultCourse;
+        private bool mayHaveDefaultCourse;
 
         private bool mayHaveAssemblyCharts;
 
@@ -713,7 +713,7 @@ namespace Brarovo.Data
             set { mayHaveAssemblyCharts = value; }
         }
 
-        public object MayHaveDefaultCourse
+        public bool MayHaveDefaultCourse
         {
             get { return mayHaveDefaultCourse; }
             set { mayHaveDefaultCourse = value; }
