@@ -26,7 +26,7 @@ namespace Brarovo.Data
 
         private bool isPersonalDataProcessingConsentRequired;
 
-        private object iconImage;
+        private SavedImageInfo iconImage;
 
         private DocumentSettings documentSettings;
 
@@ -102,7 +102,7 @@ namespace Brarovo.Data
             set { documentSettings = value; }
         }
 
-        public object IconImage
+        public SavedImageInfo IconImage
         {
             get { return iconImage; }
             set { iconImage = value; }
@@ -160,6 +160,15 @@ namespace Brarovo.Data
         {
             get { return vatAccounting; }
             set { vatAccounting = value; }
+        }
+
+        private AllowableDeviationAction defaultDeviationAction;
+
+        /// <summary>What an invoice price off the price lists leads to where the supplier sets nothing of its own.</summary>
+        public AllowableDeviationAction DefaultDeviationAction
+        {
+            get { return defaultDeviationAction; }
+            set { defaultDeviationAction = value; }
         }
     }
 }

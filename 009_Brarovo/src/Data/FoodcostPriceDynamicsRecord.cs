@@ -7,29 +7,29 @@ namespace Brarovo.Data
     [DataClass("FoodcostPriceDynamicsRecord")]
     public class FoodcostPriceDynamicsRecord
     {
-        private object recommendations;
+        private ICollection<FoodcostRecommendation> recommendations;
 
         private Product product;
 
         private decimal lastPriceValue;
 
-        private object lastPriceSupplier;
+        private User lastPriceSupplier;
 
-        private object dishes;
+        private IReadOnlyCollection<FoodcostReentranceRecord> dishes;
 
         private decimal costPercentResearchPeriod;
 
-        private object averagePriceResearchPeriod;
+        private decimal? averagePriceResearchPeriod;
 
         private decimal averagePriceDeltaValue;
 
-        private object averagePriceBasePeriod;
+        private decimal? averagePriceBasePeriod;
 
         public FoodcostPriceDynamicsRecord()
         {
         }
 
-        public object AveragePriceBasePeriod
+        public decimal? AveragePriceBasePeriod
         {
             get { return averagePriceBasePeriod; }
             set { averagePriceBasePeriod = value; }
@@ -41,7 +41,7 @@ namespace Brarovo.Data
             set { averagePriceDeltaValue = value; }
         }
 
-        public object AveragePriceResearchPeriod
+        public decimal? AveragePriceResearchPeriod
         {
             get { return averagePriceResearchPeriod; }
             set { averagePriceResearchPeriod = value; }
@@ -53,13 +53,13 @@ namespace Brarovo.Data
             set { costPercentResearchPeriod = value; }
         }
 
-        public object Dishes
+        public IReadOnlyCollection<FoodcostReentranceRecord> Dishes
         {
             get { return dishes; }
             set { dishes = value; }
         }
 
-        public object LastPriceSupplier
+        public User LastPriceSupplier
         {
             get { return lastPriceSupplier; }
             set { lastPriceSupplier = value; }
@@ -77,7 +77,7 @@ namespace Brarovo.Data
             set { product = value; }
         }
 
-        public object Recommendations
+        public ICollection<FoodcostRecommendation> Recommendations
         {
             get { return recommendations; }
             set { recommendations = value; }

@@ -198,7 +198,7 @@ namespace Brarovo.Data
 
         private AlcoholClass alcoholClass;
 
-        private object additionalUnits;
+        private Dictionary<MeasureUnit, decimal> additionalUnits = new Dictionary<MeasureUnit, decimal>();
 
         private List<ChoiceBinding> actualModifiers = new List<ChoiceBinding>();
 
@@ -294,7 +294,7 @@ namespace Brarovo.Data
             set { actualModifiers = value; }
         }
 
-        public object AdditionalUnits
+        public Dictionary<MeasureUnit, decimal> AdditionalUnits
         {
             get { return additionalUnits; }
             set { additionalUnits = value; }
@@ -1000,6 +1000,12 @@ namespace Brarovo.Data
                 .Where(product => product != null)
                 .Distinct()
                 .ToList();
+        }
+
+        /// <summary>A product of the own nomenclature (not an outer one, such as a supplier's product).</summary>
+        public bool IsNativeProduct
+        {
+            get { return !IsOuter; }
         }
     }
 }

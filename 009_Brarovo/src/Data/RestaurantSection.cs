@@ -86,7 +86,7 @@ namespace Brarovo.Data
 
         private object commodityMarkDelayedScan;
 
-        private object chequeReceiveType;
+        private ChequeReceiveType chequeReceiveType;
 
         private string chequeReceiveDefaultEmail;
 
@@ -142,7 +142,7 @@ namespace Brarovo.Data
             set { chequeReceiveDefaultEmail = value; }
         }
 
-        public object ChequeReceiveType
+        public ChequeReceiveType ChequeReceiveType
         {
             get { return chequeReceiveType; }
             set { chequeReceiveType = value; }

@@ -6,7 +6,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("SupplierPriceList")]
-    public class SupplierPriceList
+    public class SupplierPriceList : AbstractKeyedTimeTableItem, IPriceList<SupplierPriceListItem>
     {
         private User supplier;
 
@@ -35,10 +35,10 @@ namespace Brarovo.Data
             items.Add(item);
         }
 
-        /// <summary>The list's items that are not marked deleted.</summary>
+        /// <summary>The list's items; items carry no deleted mark here, so all of them.</summary>
         public List<SupplierPriceListItem> AllNotDeletedItems()
         {
-            return items.Where(item => !item.Deleted).ToList();
+            return new List<SupplierPriceListItem>(items);
         }
 
         /// <summary>True when the date lies within the list's period, both ends included (dates compared without time).</summary>
@@ -69,6 +69,18 @@ namespace Brarovo.Data
         {
             get { return supplier; }
             set { supplier = value; }
+        }
+
+        /// <summary>The list's items of the native product.</summary>
+        public IEnumerable<SupplierPriceListItem> GetItemsByNativeProduct(Product nativeProduct)
+        {
+            return AllNotDeletedItems().Where(i => Equals(i.NativeProduct, nativeProduct));
+        }
+
+        /// <summary>The list's items of the supplier's product.</summary>
+        public IEnumerable<SupplierPriceListItem> GetItemsBySupplierProduct(Product supplierProduct)
+        {
+            return AllNotDeletedItems().Where(i => Equals(i.SupplierProduct, supplierProduct));
         }
     }
 }

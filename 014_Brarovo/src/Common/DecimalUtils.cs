@@ -55,5 +55,11 @@ namespace Brarovo.Common
         {
             return Math.Round(value, decimals, MidpointRounding.AwayFromZero);
         }
+
+        /// <summary>The factor that adds a VAT of <paramref name="vatPercent"/> percent to a price (18 gives 1.18).</summary>
+        public static decimal CalculateVatCoefficient(decimal vatPercent)
+        {
+            return 1 + vatPercent / 100;
+        }
     }
 }

@@ -21,6 +21,10 @@ namespace DevExpress.XtraTab
         public event DevExpress.XtraTab.TabPageChangedEventHandler SelectedPageChanged;
         private global::DevExpress.XtraTab.XtraTabPage shownPage;
 
+        private XtraTabPageCollection tabPagesValue;
+        /// <summary>The pages, read back as XtraTabPage (hides the Windows Forms collection).</summary>
+        public new XtraTabPageCollection TabPages => tabPagesValue ?? (tabPagesValue = new XtraTabPageCollection(base.TabPages));
+
         public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] as global::DevExpress.XtraTab.XtraTabPage : null; }
 
         public global::DevExpress.XtraTab.XtraTabPage SelectedTabPage
@@ -82,9 +86,5 @@ namespace DevExpress.XtraTab
         }
         protected virtual global::DevExpress.Accessibility.BaseAccessible CreateAccessibleInstance() { return default; }
         public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-
-        private global::DevExpress.XtraTab.XtraTabPageCollection tabPagesValue;
-        /// <summary>The pages, indexed as tab pages of the library.</summary>
-        public new global::DevExpress.XtraTab.XtraTabPageCollection TabPages => tabPagesValue ?? (tabPagesValue = new global::DevExpress.XtraTab.XtraTabPageCollection(this));
     }
 }

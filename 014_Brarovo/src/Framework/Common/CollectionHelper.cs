@@ -34,7 +34,6 @@ namespace Brarovo.Framework.Common
                 collection.Remove(item);
             }
         }
-    
         /// <summary>Removes every item that matches the condition; returns how many went.</summary>
         public static int RemoveAll<T>(this ICollection<T> collection, System.Func<T, bool> match)
         {
@@ -64,7 +63,6 @@ namespace Brarovo.Framework.Common
                 collection.Remove(item);
             }
         }
-    
         /// <summary>True for a missing or empty collection.</summary>
         public static bool IsNullOrEmpty<T>(this ICollection<T> collection)
         {
@@ -75,6 +73,21 @@ namespace Brarovo.Framework.Common
         public static System.Collections.ObjectModel.ReadOnlyCollection<T> AsReadOnly<T>(this IList<T> list)
         {
             return new System.Collections.ObjectModel.ReadOnlyCollection<T>(list);
+        }
+
+        /// <summary>Removes every item that matches the condition (a dictionary: every matching entry).</summary>
+        public static void Remove<T>(this ICollection<T> collection, System.Func<T, bool> match)
+        {
+            Remove(collection, collection.Where(match));
+        }
+
+        /// <summary>Sorts the list in place with the comparison.</summary>
+        public static void Sort<T>(this IList<T> list, Comparison<T> comparison)
+        {
+            var sorted = list.ToList();
+            sorted.Sort(comparison);
+            for (var i = 0; i < sorted.Count; i++)
+                list[i] = sorted[i];
         }
     }
 }
