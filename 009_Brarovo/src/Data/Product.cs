@@ -84,13 +84,13 @@ namespace Brarovo.Data
 
         private int? minimumTimePayProductDurationMinutes;
 
-        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels = new Dictionary<Store, StoreLevelValue>();
 
-        private object mayHaveDefaultCourse;
+        private bool mayHaveDefaultCourse;
 
         private bool mayHaveAssemblyCharts;
 
-        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels = new Dictionary<Store, StoreLevelValue>();
 
         private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings = new Dictionary<DepartmentEntity, ProductMarkupSettings>();
 
@@ -132,7 +132,7 @@ namespace Brarovo.Data
 
         private long? expirationDate;
 
-        private HashSet<RestaurantSection> excludedSections;
+        private HashSet<RestaurantSection> excludedSections = new HashSet<RestaurantSection>();
 
         private decimal? estimatedPurchasePrice;
 
@@ -142,7 +142,7 @@ namespace Brarovo.Data
 
         private HashSet<Guid> disabledProductSizes = new HashSet<Guid>();
 
-        private List<ProductDisabledField> disabledFields;
+        private List<ProductDisabledField> disabledFields = new List<ProductDisabledField>();
 
         private string descriptionEnglish;
 
@@ -560,9 +560,17 @@ namespace Brarovo.Data
             return default(decimal?);
         }
 
-        public NutritionValue GetNutritionValue(object arg0, object arg1)
+        /// <summary>
+        /// The nutrition value of the size for the department: the one given for that department,
+        /// else the one for every department (no departments listed); an empty value when the
+        /// product has none.
+        /// </summary>
+        public NutritionValue GetNutritionValue(ProductSize productSize, DepartmentEntity department)
         {
-            return default(NutritionValue);
+            var forSize = (NutritionValues ?? new List<NutritionValue>()).Where(value => value != null && Equals(value.ProductSize, productSize)).ToList();
+            return forSize.FirstOrDefault(value => department != null && value.Departments != null && value.Departments.Contains(department))
+                   ?? forSize.FirstOrDefault(value => value.Departments == null || value.Departments.Count == 0)
+                   ?? new NutritionValue { ProductSize = productSize };
         }
 
         /// <summary>
@@ -714,7 +722,7 @@ namespace Brarovo.Data
             set { mayHaveAssemblyCharts = value; }
         }
 
-        public object MayHaveDefaultCourse
+        public bool MayHaveDefaultCourse
         {
             get { return mayHaveDefaultCourse; }
             set { mayHaveDefaultCourse = value; }
