@@ -189,9 +189,16 @@ namespace Brarovo.Data
             set { egaisConnectionsSettings = value; }
         }
 
+        /// <summary>The not deleted stores that stand under the department in the corporation tree.</summary>
         public List<Store> GetDepartmentStoresByHierarchy()
         {
-            return default(List<Store>);
+            var stores = new List<Store>();
+            foreach (var store in EntityManager.INSTANCE.GetAllNotDeleted<Store>())
+            {
+                if (store.CorporatedParent(parent => Equals(parent, this)) != null)
+                    stores.Add(store);
+            }
+            return stores;
         }
 
         /// <summary>The legal person the department belongs to: the nearest one above it.</summary>
