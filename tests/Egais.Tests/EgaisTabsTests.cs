@@ -15,6 +15,9 @@ using Brarovo.UI.Egais;
 using Brarovo.UI.Egais.OrganizationReference;
 using Brarovo.UI.Egais.Unseal;
 using Brarovo.UI.Egais.UtmReference;
+using Brarovo.UI.Egais.Balances;
+using Brarovo.UI.EGAIS.SalesReport;
+using DevExpress.XtraTreeList;
 using Xunit;
 
 namespace Egais.Tests
@@ -23,7 +26,7 @@ namespace Egais.Tests
 	/// The EGAIS tabs of the menu (part 003), opened as the tab manager opens them in a
 	/// restaurant's back office whose department has one EGAIS connection, show what the server
 	/// holds: the registry's organizations and products, the connections with their
-	/// organizations, the unseal events.
+	/// organizations, the unseal and sale events, the balances of the registers.
 	/// </summary>
 	[Collection("server")]
 	public class EgaisTabsTests
@@ -134,6 +137,47 @@ namespace Egais.Tests
 			StoreRegistry();
 			Store(new EgaisUnsealEvent { Id = Guid.NewGuid(), Date = DateTime.Now, EgaisAlcCode = "0000000000012345", DocumentNumber = "U-1" });
 			Assert.Contains("U-1", ColumnValues(new EgaisUnsealReportTabPage("Unseal"), "DocumentNumber"));
+		}
+
+		[Fact]
+		public void SalesReportListsTheSaleEventsWithTheirItems()
+		{
+			StoreRegistry();
+			var saleEvent = new EgaisSaleEvent { Id = Guid.NewGuid(), Date = DateTime.Now, DocumentNumber = "S-1", CashRegister = "1", Status = EgaisSaleEventStatus.PROCESSED };
+			Store(saleEvent);
+			Store(new EgaisSaleEventItem { Id = Guid.NewGuid(), SaleEventId = saleEvent.Id, EgaisAlcCode = "0000000000012345", Volume = 1, Status = EgaisSaleEventStatus.PROCESSED });
+
+			var tab = new EgaisSalesReportTabPage("Sales");
+			var control = tab.CreateControl();
+			Assert.True(tab.LoadData(control));
+			var treeList = control.Controls.Find("treeList", true).OfType<TreeList>().Single();
+			var rows = ((System.Collections.IEnumerable)treeList.DataSource).Cast<EgaisSalesReportFormRecord>().ToList();
+
+			Assert.Equal(new[] { "S-1", "S-1" }, rows.Select(r => r.DocumentNumber));
+			Assert.Equal("Red wine 0.75", rows[1].EgaisProductName);
+			control.Dispose();
+		}
+
+		[Fact]
+		public void BalancesReportListsTheRegisterRemainsOfTheConnection()
+		{
+			StoreRegistry();
+			var part = new EgaisTransactionPart
+			{
+				Key = new EgaisTransactionPartKey(FsRarId, "0000000000012345", "FA-1", "FB-1"),
+				DateIncoming = DateTime.Today, ProductName = "Red wine 0.75", QuantityRemain = 6
+			};
+			Store(new EgaisInventoryReport
+			{
+				EgaisIncomesStoreRemain = new Dictionary<string, List<EgaisTransactionPart>> { { FsRarId, new List<EgaisTransactionPart> { part } } }
+			});
+
+			var control = (EgaisBalancesReportForm)new EgaisBalanceReportTabPage("Balances").CreateControl();
+			Assert.True(control.SetData());
+			var view = ConnectedClient.GridViewOf(control);
+
+			Assert.Contains("0000000000012345", Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "EgaisAlcCode")));
+			control.Dispose();
 		}
 	}
 }

@@ -163,9 +163,16 @@ namespace Brarovo.Data
             set { egaisConnectionsSettings = value; }
         }
 
+        /// <summary>The stores of the department (those it holds in the corporation tree), not deleted.</summary>
         public List<Store> GetDepartmentStoresByHierarchy()
         {
-            return default(List<Store>);
+            var stores = new List<Store>();
+            foreach (var store in EntityManager.INSTANCE.GetAllNotDeleted<Store>())
+            {
+                if (Equals(store.GetDepartmentEntity(), this))
+                    stores.Add(store);
+            }
+            return stores;
         }
 
         /// <summary>The legal person the department belongs to: the nearest one above it.</summary>
