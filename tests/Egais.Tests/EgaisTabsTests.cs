@@ -33,11 +33,8 @@ namespace Egais.Tests
 	{
 		private const string FsRarId = "030000111111";
 
-		public EgaisTabsTests(ConnectedClient client)
+		public EgaisTabsTests()
 		{
-			// The department chooser of the lists wants the company's one corporation.
-			if (CompanySetup.NullableCorporation == null)
-				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
 			LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
 			Edition.CurrentEdition = BackVisualizationMode.BACK_OFFICE;
 			CompanySetup.INSTANCE.Department = new DepartmentEntity(Guid.NewGuid())

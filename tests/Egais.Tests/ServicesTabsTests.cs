@@ -73,5 +73,27 @@ namespace Egais.Tests
 
 			Assert.Contains("OS-1", NumbersListed(new OutgoingServiceTab("Outgoing services")));
 		}
+
+		[Fact]
+		public void IncomingServiceEditorShowsTheLinesOfAStoredService()
+		{
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Cleaning", Num = "S01", Type = ProductType.SERVICE });
+			var service = new IncomingService(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_SERVICE, DocumentNumber = "IS-2", DateIncoming = DateTime.Today };
+			service.Items = new System.Collections.Generic.List<AbstractInvoiceItem>
+			{
+				new IncomingServiceItem(Guid.NewGuid(), 1, product, 1, null, service, null, "S01", 500m, 500m, null, 500m, null)
+			};
+
+			var editor = new IncomingServiceForm { Dock = DockStyle.Fill };
+			var window = new Form();
+			window.Controls.Add(editor);
+			window.Show();
+			editor.SetData(service);
+			var view = ConnectedClient.GridViewOf(editor);
+			var products = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Product")).ToList();
+			window.Dispose();
+
+			Assert.Contains(product, products);
+		}
 	}
 }
