@@ -190,12 +190,14 @@ namespace Brarovo.Data
         }
 
         /// <summary>The not deleted stores that stand under the department in the corporation tree.</summary>
+        /// <summary>The stores of the department (those it holds in the corporation tree), not deleted.</summary>
         public List<Store> GetDepartmentStoresByHierarchy()
         {
             var stores = new List<Store>();
             foreach (var store in EntityManager.INSTANCE.GetAllNotDeleted<Store>())
             {
                 if (store.CorporatedParent(parent => Equals(parent, this)) != null)
+                if (Equals(store.GetDepartmentEntity(), this))
                     stores.Add(store);
             }
             return stores;
