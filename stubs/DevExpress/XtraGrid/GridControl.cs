@@ -63,9 +63,18 @@ namespace DevExpress.XtraGrid
                 mainView = value;
                 if (value is global::DevExpress.XtraGrid.Views.Base.ColumnView view) view.GridControl = this;
                 if (value != null && !ViewCollection.Contains(value)) ViewCollection.Add(value);
+                // As the library does, a new main view is handed to CreateMainView, where subclasses bind their helpers to it.
+                if (value != null && !creatingMainView)
+                {
+                    creatingMainView = true;
+                    try { CreateMainView(); }
+                    finally { creatingMainView = false; }
+                }
                 ShowRows();
             }
         }
+
+        private bool creatingMainView;
 
         public virtual object DataSource
         {

@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+using Brarovo.UI.Common.Helpers;
+using Brarovo.UI.Common.Managers;
+using Xunit;
+
+namespace Documents.Tests
+{
+	/// <summary>
+	/// The invoice list of the menu and the invoice editor (part 003) against the server stand-in,
+	/// and the amount and VAT rule of an editor line.
+	/// </summary>
+	[Collection("server")]
+	public class InvoiceEditorTests
+	{
+		private readonly ConnectedClient client;
+
+		public InvoiceEditorTests(ConnectedClient client)
+		{
+			this.client = client;
+			LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
+			// The card processor's message filter needs the WPF dispatcher, which Mono lacks: it is
+			// installed once and taken out of the loop, so editors waiting for cards do not install it.
+			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
+			Application.RemoveMessageFilter((IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter)
+				.GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+		}
+
+		/// <summary>The corporation's settings the editor reads (the shipped corporation names none): VAT inside prices, a main currency.</summary>
+		private void SetUpCorporation()
+		{
+			var corporation = Brarovo.Common.CompanySetup.Corporation ?? new Corporation(Guid.NewGuid()) { Name = "Corporation" };
+			corporation.VatAccounting = corporation.VatAccounting ?? VatAccounting.VAT_INCLUDED_IN_PRICE;
+			corporation.Currency = corporation.Currency ?? new Currency { IsoName = "RUB", ShortNameForGui = "r." };
+			client.Save(corporation);
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while ((Brarovo.Common.CompanySetup.Corporation == null || Brarovo.Common.CompanySetup.Corporation.VatAccounting == null) && DateTime.UtcNow < deadline)
+				Thread.Sleep(100);
+			Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
+			// The restaurant's department (the stand-in ships none) with its distribution of additional expenses.
+			if (!Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any())
+				client.Save(new Department(Guid.NewGuid()) { Name = "Restaurant", DefaultDistributionAlgorithm = DistributionAlgorithmType.DISTRIBUTION_NOT_SPECIFIED });
+			foreach (var department in Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Where(d => d.DefaultDistributionAlgorithm == null).ToList())
+			{
+				department.DefaultDistributionAlgorithm = DistributionAlgorithmType.DISTRIBUTION_NOT_SPECIFIED;
+				client.Save(department);
+			}
+			// As the main form does after login.
+			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+		}
+
+		private IncomingInvoice StoredInvoice(string number)
+		{
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Main store" });
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, VatPercent = 20m });
+			var invoice = new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE,
+				DocumentNumber = number,
+				DateIncoming = DateTime.Today,
+				DefaultStore = store,
+				Items = new List<AbstractInvoiceItem>()
+			};
+			invoice.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = product, AmountUnit = unit, Store = store, Amount = 2m, Price = 60m, Sum = 120m, SumWithoutNds = 100m, NdsPercent = 20m });
+			client.SaveDocument(invoice);
+			return invoice;
+		}
+
+		[Fact]
+		public void InvoiceTabListsTheStoredIncomingInvoices()
+		{
+			StoredInvoice("INV-1");
+			var tab = new IncomingInvoiceTab("Invoices");
+			var control = tab.CreateControl();
+			var window = new Form();
+			control.Dock = DockStyle.Fill;
+			window.Controls.Add(control);
+			window.Show();
+			Assert.True(tab.LoadData(control));
+			var view = ConnectedClient.GridViewOf(control);
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (view.RowCount == 0 && DateTime.UtcNow < deadline)
+			{
+				Application.DoEvents();
+				Thread.Sleep(100);
+			}
+			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			window.Dispose();
+			Assert.Contains("INV-1", numbers);
+		}
+
+		[Fact]
+		public void EditorShowsTheStoredItemsAndSavesThemToTheServer()
+		{
+			SetUpCorporation();
+			var stored = StoredInvoice("INV-2");
+			var loaded = (IncomingInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.INCOMING_INVOICE, stored.Id).CallSync();
+
+			var editor = new IncomingInvoiceForm();
+			var window = new Form();
+			editor.Dock = DockStyle.Fill;
+			window.Controls.Add(editor);
+			window.Show();
+			// The date box holds a date before the first document is shown (the editor reads it
+			// while it fills itself).
+			((DevExpress.XtraEditors.BaseEdit)typeof(InvoiceFormControl).GetField("dateEditIncomingDateTime", BindingFlags.Instance | BindingFlags.NonPublic)
+				.GetValue(editor)).EditValue = DateTime.Today;
+			editor.SetData(loaded);
+			var records = (BindingList<InvoiceRecord>)typeof(InvoiceFormControl)
+				.GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+			var line = records.Single(r => r.Product != null);
+			Assert.Equal("Flour", line.Product.Name);
+			Assert.Equal(2m, line.InCount);
+			Assert.Equal(120m, line.InPrice);
+
+			line.InCount = 3m;
+			Assert.True(editor.Save(false));
+			window.Dispose();
+
+			var saved = (IncomingInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.INCOMING_INVOICE, stored.Id).CallSync();
+			var item = saved.Items.Single();
+			Assert.Equal(3m, item.Amount);
+			Assert.Equal(180m, item.Sum);
+		}
+
+		[Fact]
+		public void LineKeepsItsVatInsideTheSumAndFollowsTheEditedField()
+		{
+			var line = new InvoiceRecord { Nds = 20m, PackageAmount = 2m, Price = 60m };
+			Assert.Equal(120m, line.InPrice);
+			Assert.Equal(20m, line.NDSSumm);
+			Assert.Equal(100m, line.SummWithoutNDS);
+
+			line.InPrice = 150m;
+			Assert.Equal(75m, line.Price);
+
+			line.DisableRecalc();
+			line.InCount = 5m;
+			Assert.Equal(2m, line.PackageAmount);
+			line.EnableRecalc();
+			line.ForwardBackwardCalculate("InCount");
+			Assert.Equal(5m, line.PackageAmount);
+			Assert.Equal(375m, line.InPrice);
+		}
+	}
+}
