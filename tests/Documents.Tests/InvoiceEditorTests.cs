@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Brarovo.Data;
+using Brarovo.Framework.Common;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI;
 using Brarovo.UI.Common.Helpers;
@@ -27,6 +28,7 @@ namespace Documents.Tests
 		{
 			this.client = client;
 			LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
+			MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
 			// The card processor's message filter needs the WPF dispatcher, which Mono lacks: it is
 			// installed once and taken out of the loop, so editors waiting for cards do not install it.
 			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
@@ -53,6 +55,8 @@ namespace Documents.Tests
 				department.DefaultDistributionAlgorithm = DistributionAlgorithmType.DISTRIBUTION_NOT_SPECIFIED;
 				client.Save(department);
 			}
+			if (Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null)
+				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
 			// As the main form does after login.
 			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
 		}
@@ -123,6 +127,10 @@ namespace Documents.Tests
 			Assert.Equal(120m, line.InPrice);
 
 			line.InCount = 3m;
+			line.ActualAmount = 3m;
+			var dbgValid = (bool)typeof(Brarovo.UI.DocumentManager.BaseDocumentEditor).GetMethod("ValidateControlData", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(editor, null);
+			Console.WriteLine("DBG valid=" + dbgValid);
+			foreach (var r in records) Console.WriteLine("DBG rec " + r.Product + " store=" + r.Store + " in=" + r.InCount + " act=" + r.ActualAmount + " price=" + r.Price + " sum=" + r.InPrice + " empty=" + r.IsEmptyRecord);
 			Assert.True(editor.Save(false));
 			window.Dispose();
 

@@ -100,9 +100,12 @@ namespace Brarovo.Data
             set { dateModified = value; }
         }
 
-        public object DeepClone(object arg0)
+        /// <summary>A copy of the whole document (items included) under the given id.</summary>
+        public object DeepClone(Guid id)
         {
-            return default(object);
+            var copy = Brarovo.Framework.Common.XmlSerialization.Serializer.DeepClone(this);
+            copy.Id = id;
+            return copy;
         }
 
         public Account DocAccount
