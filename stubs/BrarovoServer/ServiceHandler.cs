@@ -31,8 +31,23 @@ namespace BrarovoServer
 			this.store = store;
 		}
 
+		/// <summary>
+		/// The server settings the stand-in ships with (name and text value); other names answer
+		/// no value.
+		/// </summary>
+		private static readonly Dictionary<string, string> ServerProperties = new Dictionary<string, string>
+		{
+			// ABC analysis recommendations are a server option that is off by default.
+			{ "analysis-abc-recommendations-enabled", "false" },
+		};
+
 		public JToken Answer(string method, JArray args, string kind, string resultTypes, bool entity)
 		{
+			string property;
+			if (method == "getServerProperty" && args.Count > 0 && ServerProperties.TryGetValue((string)args[0] ?? string.Empty, out property))
+			{
+				return property;
+			}
 			var types = string.IsNullOrEmpty(resultTypes) ? new List<string>() : resultTypes.Split('|').ToList();
 			var ids = new List<Guid>();
 			CollectIds(args, ids);
@@ -145,7 +160,8 @@ namespace BrarovoServer
 		/// <summary>
 		/// getIncomingDocumentsRecords(ByDepartments)(dateFrom, dateTo, docType, ...): a list record
 		/// for each stored document of that type dated in the period (deleted ones included, with
-		/// their mark, as the document lists show them).
+		/// their mark, as the document lists show them); a payroll's or a service's record also carries
+		/// its department.
 		/// </summary>
 		private JToken DocumentRecords(JArray args)
 		{
@@ -175,9 +191,10 @@ namespace BrarovoServer
 				}
 				var deleted = document["deleted"] != null && document["deleted"].Type == JTokenType.Boolean && (bool)document["deleted"];
 				var payroll = wanted == "PAYROLL";
+				var service = wanted == "INCOMING_SERVICE" || wanted == "OUTGOING_SERVICE";
 				var record = new JObject
 				{
-					["$type"] = payroll ? "PayrollDocumentListRecord" : "AbstractDocumentListRecord",
+					["$type"] = payroll ? "PayrollDocumentListRecord" : service ? "BaseServiceListRecord" : "AbstractDocumentListRecord",
 					["documentID"] = item.Id.ToString(),
 					["type"] = type.DeepClone(),
 					["number"] = document["documentNumber"]?.DeepClone(),
@@ -193,6 +210,12 @@ namespace BrarovoServer
 				{
 					record["department"] = document["department"]?.DeepClone();
 					record["dateInterval"] = new JObject { ["$type"] = "DateInterval", ["from"] = document["dateFrom"]?.DeepClone(), ["to"] = document["dateTo"]?.DeepClone() };
+				}
+				// A service's list record also carries its department and its counteragent (the supplier or buyer).
+				if (service)
+				{
+					record["department"] = document["department"]?.DeepClone();
+					record["counteragent"] = document["supplier"]?.DeepClone();
 				}
 				result.Add(record);
 			}

@@ -52,11 +52,15 @@ namespace Brarovo.Data
             return new EvaluableDecimalValue(value * factor, evaluative);
         }
 
+        /// <summary>
+        /// The sum; missing when either value is missing, evaluative when either is.
+        /// </summary>
         /// <summary>The sum of both values (a missing one counts as zero); evaluative when either is.</summary>
         public EvaluableDecimalValue Add(EvaluableDecimalValue other)
         {
             if (other == null)
                 return this;
+            return new EvaluableDecimalValue(value + other.value, evaluative || other.evaluative);
             return new EvaluableDecimalValue((value ?? 0m) + (other.value ?? 0m), evaluative || other.evaluative);
         }
 

@@ -7,11 +7,11 @@ namespace Brarovo.Data
     [DataClass("OfficialEmployee")]
     public class OfficialEmployee
     {
-        private object signatureImage;
+        private SavedImageInfo signatureImage;
 
         private bool signatureChanged;
 
-        private object signatureBytes;
+        private byte[] signatureBytes;
 
         private System.Drawing.Image signature;
 
@@ -33,7 +33,7 @@ namespace Brarovo.Data
             set { signature = value; }
         }
 
-        public object SignatureBytes
+        public byte[] SignatureBytes
         {
             get { return signatureBytes; }
             set { signatureBytes = value; }
@@ -45,15 +45,20 @@ namespace Brarovo.Data
             set { signatureChanged = value; }
         }
 
-        public object SignatureImage
+        public SavedImageInfo SignatureImage
         {
             get { return signatureImage; }
             set { signatureImage = value; }
         }
 
-        public object WithSignature()
+        /// <summary>
+        /// The employee with Signature read from SignatureBytes where only the bytes are held.
+        /// </summary>
+        public OfficialEmployee WithSignature()
         {
-            return default(object);
+            if (signature == null && signatureBytes != null)
+                signature = System.Drawing.Image.FromStream(new System.IO.MemoryStream(signatureBytes));
+            return this;
         }
     }
 }

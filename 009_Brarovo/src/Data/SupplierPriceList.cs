@@ -6,7 +6,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("SupplierPriceList")]
-    public class SupplierPriceList : AbstractKeyedTimeTableItem
+    public class SupplierPriceList : AbstractKeyedTimeTableItem, IPriceList<SupplierPriceListItem>
     {
         private User supplier;
 

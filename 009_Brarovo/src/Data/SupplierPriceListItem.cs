@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private Product supplierProduct;
 
+        private Guid containerId;
+
         public SupplierPriceListItem()
         {
         }
@@ -17,16 +19,26 @@ namespace Brarovo.Data
         {
             Id = id;
             NativeProduct = nativeProduct;
+            this.containerId = containerId;
             ContainerId = containerId;
             this.supplierProduct = supplierProduct;
         }
 
         public Guid Id { get; set; }
 
+        public Guid ContainerId
+        {
+            get { return containerId; }
+            set { containerId = value; }
+        }
+
         public Product SupplierProduct
         {
             get { return supplierProduct; }
             set { supplierProduct = value; }
         }
+
+        /// <summary>Marked deleted; the price list keeps the item until it is saved.</summary>
+        public bool Deleted { get; set; }
     }
 }

@@ -100,28 +100,24 @@ namespace Brarovo.Data
         private string accountingReasonCode;
 
         /// <summary>
-        /// The settlement account of counteragents of the given kind: the first account in the cache
-        /// kept for suppliers, clients (customers and guests) or employees (waiters too); null for
-        /// any other kind.
+        /// The account that holds the balances of counteragents of the type: suppliers', clients'
+        /// (guests and customers) deposits or employees' liabilities; other types have none.
         /// </summary>
         public static Account GetAccountByUserType(UserType userType)
         {
-            CounteragentType counteragentType;
+            var chart = CafeSetup.INSTANCE.ChartOfAccounts;
             switch (userType)
             {
-                case UserType.SUPPLIER: counteragentType = CounteragentType.SUPPLIER; break;
+                case UserType.SUPPLIER:
+                    return chart.SuppliersAccount;
+                case UserType.GUEST:
                 case UserType.CUSTOMER:
-                case UserType.GUEST: counteragentType = CounteragentType.CLIENT; break;
+                    return chart.ClientDeposits;
                 case UserType.EMPLOYEE:
-                case UserType.WAITER: counteragentType = CounteragentType.EMPLOYEE; break;
-                default: return null;
+                    return chart.EmployeeCurrentLiabilities;
+                default:
+                    return null;
             }
-            foreach (var account in EntityManager.INSTANCE.GetAllNotDeleted<Account>())
-            {
-                if (Equals(account.CounteragentType, counteragentType))
-                    return account;
-            }
-            return null;
         }
 
 

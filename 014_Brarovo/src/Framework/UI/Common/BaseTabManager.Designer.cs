@@ -565,5 +565,6 @@ namespace Brarovo.Framework.UI.Common {
                 return;
             tabControl.SelectedTabPage = item.Tag as XtraTabPage;
         }
+
     }
 }

@@ -23,7 +23,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool GetRowExpanded(int visibleRowHandle) { return default; }
         public int GetVisibleRowHandle(int i) => i >= 0 && i < RowCount ? i : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
         public event System.EventHandler HiddenEditor;
-        public string GroupPanelText { get; set; }
+        public string GroupPanelText { get; set; } = string.Empty;
         public int GetParentRowHandle(int rowHandle) { return global::DevExpress.XtraGrid.GridControl.InvalidRowHandle; }
         public System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> GroupedColumns => System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(Columns, c => c.GroupIndex >= 0), c => c.GroupIndex));
         public event global::DevExpress.XtraGrid.Views.Grid.RowClickEventHandler RowClick;
@@ -127,6 +127,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsCustomization()); set => optionsCustomizationValue = value; }
         public event DevExpress.XtraGrid.Views.Grid.CellMergeEventHandler CellMerge;
         public event global::DevExpress.Data.CustomSummaryEventHandler CustomSummaryCalculate;
+        /// <summary>Width of the row indicator column; kept, not drawn.</summary>
+        public int IndicatorWidth { get; set; }
         private global::DevExpress.XtraGrid.Views.Grid.GridOptionsView optionsViewLazyValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsView OptionsView { get => optionsViewLazyValue ?? (optionsViewLazyValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsView()); set => optionsViewLazyValue = value; }
         private global::DevExpress.XtraGrid.Views.Grid.GridOptionsMenu optionsMenuLazyValue;
@@ -235,5 +237,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
         protected void RaiseInvalidValueException(global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e) { InvalidValueException?.Invoke(this, e); }
         public object EditingValue { get; set; }
+        public event global::DevExpress.XtraGrid.Views.Base.DragObjectDropEventHandler DragObjectDrop;
+        public event System.EventHandler ColumnChanged;
+        public event global::DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventHandler CustomDrawGroupRow;
+
+        /// <summary>Whether the cell was selected with SelectCell.</summary>
+        public bool IsCellSelected(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => selectedCells.Exists(c => c.RowHandle == rowHandle && c.Column == column);
+
+        /// <summary>No editor is open in the view.</summary>
+        public bool IsDefaultState => ActiveEditor == null;
+        public event global::DevExpress.XtraGrid.Views.Grid.FooterCellCustomDrawEventHandler CustomDrawFooterCell;
+        public string ViewCaption { get; set; }
+        public event global::System.EventHandler ColumnPositionChanged;
+        /// <summary>Refreshes the column chooser (the stand-in shows none).</summary>
+        public void UpdateColumnsCustomization() { }
     }
 }

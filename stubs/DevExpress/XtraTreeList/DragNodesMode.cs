@@ -1,7 +1,10 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
-namespace DevExpress
+namespace DevExpress.XtraTreeList
 {
-    public class ExportClipboardMode
+    public enum DragNodesMode
     {
+        None,
+        Single,
+        Multiple,
     }
 }
