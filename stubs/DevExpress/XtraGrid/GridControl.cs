@@ -63,12 +63,21 @@ namespace DevExpress.XtraGrid
                 mainView = value;
                 if (value is global::DevExpress.XtraGrid.Views.Base.ColumnView view) view.GridControl = this;
                 if (value != null && !ViewCollection.Contains(value)) ViewCollection.Add(value);
+                // As the library does, a new main view is handed to CreateMainView, where subclasses bind their helpers to it.
+                if (value != null && !creatingMainView)
+                {
+                    creatingMainView = true;
+                    try { CreateMainView(); }
+                    finally { creatingMainView = false; }
+                }
                 // The library builds its main view (and what hangs on it) through CreateMainView.
                 // A grid subclass sets up what belongs to its main view (e.g. its clipboard).
                 if (value is global::DevExpress.XtraGrid.Views.Grid.GridView) CreateMainView();
                 ShowRows();
             }
         }
+
+        private bool creatingMainView;
 
         public virtual object DataSource
         {
