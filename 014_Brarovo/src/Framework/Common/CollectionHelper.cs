@@ -89,11 +89,5 @@ namespace Brarovo.Framework.Common
             for (var i = 0; i < sorted.Count; i++)
                 list[i] = sorted[i];
         }
-
-        /// <summary>Removes every item that matches the condition (a dictionary: every matching entry).</summary>
-        public static void Remove<T>(this ICollection<T> collection, System.Func<T, bool> match)
-        {
-            Remove(collection, collection.Where(match));
-        }
     }
 }
