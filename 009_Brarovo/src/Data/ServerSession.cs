@@ -101,6 +101,9 @@ namespace Brarovo.Data
 						currentSession = new ServerSession(url, user);
 					}
 					ServiceTransport.SetSession(url, (string)answer["session"]);
+					// Permissions are checked against the logged-in user (unless a caller has set its own source).
+					if (Permission.CurrentUser == null)
+						Permission.CurrentUser = () => CurrentSession == null ? null : CurrentSession.GetCurrentUser();
 					UpdateManager.INSTANCE.Synchronizer = synchronizer;
 					// The cache is filled anew from this server on its next use.
 					CommonEntitiesProviderFactory.Provider = new ServerEntitiesProvider();
