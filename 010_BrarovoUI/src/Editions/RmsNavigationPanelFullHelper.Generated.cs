@@ -1,4 +1,5 @@
 using Brarovo.Configuration;
+using static Brarovo.Configuration.DeviceControl;
 using Brarovo.Configuration.ChequeTemplates;
 // using Brarovo.Configuration.DeviceControl; -- names the class DeviceControl of Brarovo.Configuration, not a namespace
 using Brarovo.Configuration.FrontReports;

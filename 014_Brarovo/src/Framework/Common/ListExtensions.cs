@@ -38,9 +38,10 @@ namespace Brarovo.Framework.Common
         /// <summary>
         /// Adds the given items to the collection, in order.
         /// </summary>
-        public static void AddRange<T>(this ICollection<T> collection, params T[] items)
+        public static void AddRange<T>(this IList<T> list, T item, params T[] items)
         {
-            AddRange(collection, (IEnumerable<T>)items);
+            list.Add(item);
+            AddRange(list, (IEnumerable<T>)items);
         }
 
         /// <summary>
