@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private string reportHeader;
 
-        private object mainTemplates;
+        private Dictionary<ChequeType, ChequeTemplate> mainTemplates;
 
         private string billHeader;
 
@@ -31,7 +31,7 @@ namespace Brarovo.Data
             set { billHeader = value; }
         }
 
-        public object MainTemplates
+        public Dictionary<ChequeType, ChequeTemplate> MainTemplates
         {
             get { return mainTemplates; }
             set { mainTemplates = value; }

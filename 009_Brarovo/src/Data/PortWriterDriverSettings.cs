@@ -89,5 +89,7 @@ namespace Brarovo.Data
         public string QrcodeCommandEsc { get; set; }
 
         public string LogoCommandEsc { get; set; }
+
+        public PrinterPageSettings PageSettings { get; set; }
     }
 }

@@ -10,5 +10,13 @@ namespace Brarovo.Data
         public PrinterDriver()
         {
         }
+
+        /// <summary>Page settings the driver reports for its printer when a device sets none.</summary>
+        public PrinterPageSettings DefaultPageSettings { get; set; }
+
+        public PrinterPageSettings GetDefaultPageSettings()
+        {
+            return DefaultPageSettings;
+        }
     }
 }

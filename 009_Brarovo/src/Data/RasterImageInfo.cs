@@ -13,13 +13,13 @@ namespace Brarovo.Data
 
         private bool isMonochromeByThresholds;
 
-        private object height;
+        private int height;
 
         public RasterImageInfo()
         {
         }
 
-        public object Height
+        public int Height
         {
             get { return height; }
             set { height = value; }

@@ -9,7 +9,7 @@ using Brarovo.Front.PrintTemplates.Cheques.Razor;
 using Brarovo.Front.PrintTemplates.Cheques.Xslt;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
-// using Brarovo.Front.PrintTemplates.Exceptions; -- names no namespace of the client
+using Brarovo.Front.PrintTemplates.Exceptions;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common;
 

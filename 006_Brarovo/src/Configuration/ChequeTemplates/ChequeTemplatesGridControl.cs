@@ -17,7 +17,7 @@ namespace Brarovo.Configuration.ChequeTemplates
         private readonly IChequeTemplateGalleryRepository galleryRemoteRepository = new RemoteChequeTemplateGalleryRepository();
         private ChequeTemplatesData chequeTemplatesData;
         private bool isChanged;
-        private readonly IImageHelper imageHelper = new Brarovo.Common.Ui.Helpers.ImageHelper();
+        private readonly IImageHelper imageHelper = new Brarovo.Common.Ui.Helpers.RasterImageHelper();
 
         private readonly ToolStripMenuItem itemDelete = new ToolStripMenuItem(Brarovo.GuiCommon.Properties.Resources.Delete);
         private readonly ToolStripMenuItem itemEdit = new ToolStripMenuItem(Brarovo.GuiCommon.Properties.Resources.Edit);

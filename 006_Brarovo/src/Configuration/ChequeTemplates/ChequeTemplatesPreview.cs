@@ -11,7 +11,7 @@ using Brarovo.Framework.Common.Print.VirtualTape;
 using Brarovo.Framework.Common.Print.VirtualTape.Fonts;
 using Brarovo.Common.Ui.Print.VirtualTape.Encoders;
 // using Brarovo.Front.PrintTemplates.CommonModels; -- names no namespace of the client
-// using Brarovo.Front.PrintTemplates.Exceptions; -- names no namespace of the client
+using Brarovo.Front.PrintTemplates.Exceptions;
 
 namespace Brarovo.Configuration.ChequeTemplates
 {
