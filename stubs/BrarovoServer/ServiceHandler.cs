@@ -272,8 +272,8 @@ namespace BrarovoServer
 		}
 
 		/// <summary>
-		/// The values to store: objects with "$type"; a generic wrapper (e.g. ByValue&lt;T&gt;) is
-		/// looked into.
+		/// The values to store: objects with "$type"; a generic wrapper (e.g. ByValue&lt;T&gt;) and a
+		/// transfer object (class name ending in "Dto") are looked into.
 		/// </summary>
 		private static void CollectSaved(JToken token, List<JObject> saved)
 		{
@@ -292,7 +292,7 @@ namespace BrarovoServer
 				return;
 			}
 			var type = Store.TypeOf(value);
-			if (type != null && !type.Contains("`"))
+			if (type != null && !type.Contains("`") && !type.EndsWith("Dto", StringComparison.Ordinal))
 			{
 				saved.Add(value);
 				return;

@@ -60,7 +60,7 @@ namespace Brarovo.Front.PrintTemplates.Cheques.Xslt
                     transform.Load(reader);
                 }
             }
-            catch (Exception exception) when (exception is XsltException || exception is XmlException)
+            catch (Exception exception)
             {
                 throw new Exceptions.TemplateCompilationException(exception.Message, exception);
             }

@@ -1,0 +1,115 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Configuration.ChequeTemplates;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.UI.Common;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using Server.Tests;
+using Xunit;
+
+namespace Configuration.Tests
+{
+    // The receipt templates tab against the server stand-in: the stored templates are its rows.
+    public class ChequeTemplatesTabTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        public ChequeTemplatesTabTests()
+        {
+            var connected = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
+            Assert.Equal(ConnectionResult.NoError, connected);
+            UpdateManager.INSTANCE.BeginListen();
+        }
+
+        public void Dispose()
+        {
+            UpdateManager.INSTANCE.StopListen();
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(20))
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(condition());
+        }
+
+        private static GridControl Grid(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                var found = child as GridControl ?? Grid(child);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        private static void StoreSetup()
+        {
+#pragma warning disable 618 // the server's setup object, as the server sends it
+            var setup = new CafeSetup { Id = Guid.NewGuid(), ChequePrintSettings = new ChequePrintSettings { BillHeader = "header", BillFooter = "footer", ReportHeader = "report", MainTemplates = new System.Collections.Generic.Dictionary<ChequeType, ChequeTemplate>() } };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, setup).CallSync();
+#pragma warning restore 618
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null);
+        }
+
+        // The tab's grid itself is not bound here: under Mono a BindingSource chained to another
+        // by DataMember hands the parent object as its current row.
+        [Fact]
+        public void TabListsTheStoredTemplatesAndSavesANewOne()
+        {
+            StoreSetup();
+            var stored = new ChequeTemplate(Guid.NewGuid(), new LocalizableValue("Bill for the hall"), ChequeType.RAZOR_BILL_CHEQUE, "<doc>bill</doc>");
+            var dto = new ChequeTemplateUpdateDto(false, new ByValue<ChequeTemplate>(stored));
+            ServiceClientFactory.ChequeTemplateService.CreateOrUpdateTemplates(new[] { dto }.ToList(), "footer", "header", "report").CallSync();
+            WaitFor(() => EntityManager.INSTANCE.GetAll<ChequeTemplate>().Any(t => t.Id == stored.Id));
+
+            var tab = new ChequeTemplatesTab();
+            Assert.IsType<ChequeTemplatesGridControl>(tab.CreateControl());
+            var controller = new ChequeTemplatesController();
+            controller.InitializeData();
+            var row = Assert.Single(controller.ChequeTemplatesData.Records);
+            Assert.Equal("Bill for the hall", row.TemplateName);
+            Assert.Equal(ChequeType.RAZOR_BILL_CHEQUE, row.ChequeType);
+            Assert.Equal("header", controller.ChequeTemplatesData.HeaderTemplate);
+
+            var added = new ChequeTemplateRecord { TemplateName = "Service", ChequeType = ChequeType.SERVICE, IsRazorTemplate = false, Template = Brarovo.Front.PrintTemplates.Cheques.Xslt.Templates.ServiceCheque };
+            controller.AddRecord(added);
+            Assert.True(controller.SaveData());
+            WaitFor(() => EntityManager.INSTANCE.GetAll<ChequeTemplate>().Any(t => t.Id == added.Id && t.NameLocal == "Service"));
+        }
+
+        [Fact]
+        public void ValidationRefusesADuplicateNameAndATemplateThatDoesNotCompileAndTheMainTemplateIsNotDeleted()
+        {
+            StoreSetup();
+            var controller = new ChequeTemplatesController();
+            controller.InitializeData();
+            var first = new ChequeTemplateRecord { TemplateName = "Bill", ChequeType = ChequeType.BILL, IsRazorTemplate = false, Template = Brarovo.Front.PrintTemplates.Cheques.Xslt.Templates.BillCheque, IsMain = true };
+            controller.AddRecord(first);
+            Assert.Equal(DevExpress.XtraEditors.DXErrorProvider.ErrorType.None, controller.ValidateData(first).ErrorType);
+
+            var twin = new ChequeTemplateRecord { TemplateName = "Bill", ChequeType = ChequeType.CASH, IsRazorTemplate = false, Template = first.Template };
+            controller.AddRecord(twin);
+            Assert.Equal(DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical, controller.ValidateData(twin).ErrorType);
+
+            twin.TemplateName = "Cash";
+            twin.Template = "<xsl:stylesheet";
+            Assert.Equal(DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical, controller.ValidateData(twin).ErrorType);
+
+            Assert.Throws<Brarovo.Framework.Common.BrarovoException>(() => controller.DeleteRecord(first));
+            controller.DeleteRecord(twin);
+            Assert.True(twin.IsDeleted);
+        }
+    }
+}
