@@ -272,8 +272,8 @@ namespace BrarovoServer
 		}
 
 		/// <summary>
-		/// The values to store: objects with "$type"; a generic wrapper (e.g. ByValue&lt;T&gt;) and a
-		/// transfer object (class name ending in "Dto") are looked into.
+		/// The values to store: objects with "$type"; a generic wrapper (e.g. ByValue&lt;T&gt;) is
+		/// looked into, and so is a transfer object (class name ending in "Dto"), which is stored too.
 		/// </summary>
 		private static void CollectSaved(JToken token, List<JObject> saved)
 		{
@@ -292,10 +292,13 @@ namespace BrarovoServer
 				return;
 			}
 			var type = Store.TypeOf(value);
-			if (type != null && !type.Contains("`") && !type.EndsWith("Dto", StringComparison.Ordinal))
+			if (type != null && !type.Contains("`"))
 			{
 				saved.Add(value);
-				return;
+				if (!type.EndsWith("Dto", StringComparison.Ordinal))
+				{
+					return;
+				}
 			}
 			foreach (var property in value.Properties().Where(p => p.Name != "$type"))
 			{
