@@ -111,5 +111,16 @@ namespace Configuration.Tests
             controller.DeleteRecord(twin);
             Assert.True(twin.IsDeleted);
         }
+
+        [Fact]
+        public void PreviewPrintsTheTemplateResultOnTheTapeOrTheReasonItFailed()
+        {
+            var printed = ChequeTemplatesPreview.GetXsltTemplatePreview(Brarovo.Front.PrintTemplates.Cheques.Xslt.Templates.BillCheque, System.Xml.Linq.XDocument.Parse("<Bill/>"));
+            Assert.True(printed.Success);
+            Assert.Contains("Bill", printed.ResultString);
+
+            var failed = ChequeTemplatesPreview.GetXsltTemplatePreview("<xsl:stylesheet", System.Xml.Linq.XDocument.Parse("<Bill/>"));
+            Assert.Contains(Brarovo.Configuration.Properties.Resources.TemplateCompilationError, failed.ResultString);
+        }
     }
 }
