@@ -273,7 +273,7 @@ namespace BrarovoServer
 
 		/// <summary>
 		/// The values to store: objects with "$type"; a generic wrapper (e.g. ByValue&lt;T&gt;) is
-		/// looked into.
+		/// looked into, and so is a transfer object (class name ending in "Dto"), which is stored too.
 		/// </summary>
 		private static void CollectSaved(JToken token, List<JObject> saved)
 		{
@@ -295,7 +295,10 @@ namespace BrarovoServer
 			if (type != null && !type.Contains("`"))
 			{
 				saved.Add(value);
-				return;
+				if (!type.EndsWith("Dto", StringComparison.Ordinal))
+				{
+					return;
+				}
 			}
 			foreach (var property in value.Properties().Where(p => p.Name != "$type"))
 			{
