@@ -9,7 +9,7 @@ namespace Brarovo.Data
     /// (to a day, where one is set).
     /// </summary>
     [DataClass("IndependentPriceList")]
-    public class IndependentPriceList
+    public class IndependentPriceList : AbstractKeyedTimeTableItem, IPriceList<AbstractIncomingPriceListItem>
     {
         private Guid id;
         private DateTime dateFrom;
@@ -48,6 +48,15 @@ namespace Brarovo.Data
         public bool ContainsDate(DateTime date)
         {
             return date.Date >= dateFrom.Date && (dateTo == null || date.Date <= dateTo.Value.Date);
+        }
+
+        /// <summary>The list's prices as price-list items (product and price).</summary>
+        public List<AbstractIncomingPriceListItem> AllNotDeletedItems()
+        {
+            var items = new List<AbstractIncomingPriceListItem>();
+            foreach (var price in prices)
+                items.Add(new AbstractIncomingPriceListItem { NativeProduct = price.Key, CostPrice = price.Value });
+            return items;
         }
     }
 }

@@ -9,6 +9,8 @@ namespace Brarovo.Data
     {
         private Product supplierProduct;
 
+        private Guid containerId;
+
         public SupplierPriceListItem()
         {
         }
@@ -17,11 +19,18 @@ namespace Brarovo.Data
         {
             Id = id;
             NativeProduct = nativeProduct;
+            this.containerId = containerId;
             ContainerId = containerId;
             this.supplierProduct = supplierProduct;
         }
 
         public Guid Id { get; set; }
+
+        public Guid ContainerId
+        {
+            get { return containerId; }
+            set { containerId = value; }
+        }
 
         public Product SupplierProduct
         {
