@@ -12,7 +12,8 @@ namespace BrarovoServer
 	/// the one value of its class; a generic wrapper is looked into); Delete/Remove and Restore/Undelete set the "deleted" mark of
 	/// the ids given. The result then is: the stored values of the result class (those with the
 	/// ids given, else all of them) for a list; the value just saved, the one with an id given, or
-	/// the only one stored, for a single value; otherwise the empty value of the result's kind
+	/// the only one stored, for a single value; the stored EGAIS sale events with their items for
+	/// getSaleEvents; otherwise the empty value of the result's kind
 	/// (nothing for a try... method, which may find nothing).
 	/// The client names the result's kind and classes in the X-Result-* headers.
 	/// </summary>
@@ -94,7 +95,7 @@ namespace BrarovoServer
 						return new JObject { ["$type"] = "Report", ["data"] = new JArray(), ["summary"] = new JArray() };
 					return result != null ? (JToken)result : types.Count == 0 || entity || Starts(method, "try") ? JValue.CreateNull() : new JObject();
 				case "dictionary":
-					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : (JToken)new JObject();
+					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args) : (JToken)new JObject();
 				case "bool":
 					return false;
 				case "number":
@@ -153,6 +154,30 @@ namespace BrarovoServer
 					["key"] = document,
 					["value"] = new JObject { ["$type"] = "DocumentPaymentInfo", ["sumToPay"] = incoming ? sum : -sum, ["lastTransactionDate"] = null }
 				});
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// getSaleEvents(fsRarIds, dateFrom, dateTo): the stored EGAIS sale events dated in the period,
+		/// each with the stored sale event items that name it; the dictionary travels as a list of
+		/// key/value pairs.
+		/// </summary>
+		private JToken SaleEvents(JArray args)
+		{
+			var from = args.Count > 1 ? DateOf(args[1]) : null;
+			var to = args.Count > 2 ? DateOf(args[2]) : null;
+			var items = store.OfTypes(new[] { "EgaisSaleEventItem" }).Select(i => i.Value).ToList();
+			var result = new JArray();
+			foreach (var saleEvent in store.OfTypes(new[] { "EgaisSaleEvent" }))
+			{
+				var date = DateOf(saleEvent.Value["date"]);
+				if (date.HasValue && (from.HasValue && date.Value < from.Value.Date || to.HasValue && date.Value.Date > to.Value))
+				{
+					continue;
+				}
+				var own = items.Where(i => i["saleEventId"] != null && i["saleEventId"].Type != JTokenType.Null && Guid.Parse((string)i["saleEventId"]) == saleEvent.Id);
+				result.Add(new JObject { ["key"] = saleEvent.Value, ["value"] = new JArray(own) });
 			}
 			return result;
 		}
