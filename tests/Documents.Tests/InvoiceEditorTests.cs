@@ -128,9 +128,6 @@ namespace Documents.Tests
 
 			line.InCount = 3m;
 			line.ActualAmount = 3m;
-			var dbgValid = (bool)typeof(Brarovo.UI.DocumentManager.BaseDocumentEditor).GetMethod("ValidateControlData", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(editor, null);
-			Console.WriteLine("DBG valid=" + dbgValid);
-			foreach (var r in records) Console.WriteLine("DBG rec " + r.Product + " store=" + r.Store + " in=" + r.InCount + " act=" + r.ActualAmount + " price=" + r.Price + " sum=" + r.InPrice + " empty=" + r.IsEmptyRecord);
 			Assert.True(editor.Save(false));
 			window.Dispose();
 

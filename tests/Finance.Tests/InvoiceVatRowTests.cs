@@ -15,7 +15,13 @@ namespace Finance.Tests
     {
         private static ValidationResultType Check(decimal inPrice, decimal withoutVat, decimal vat, decimal rate)
         {
-            var record = new InvoiceRecord { InPrice = inPrice, SummWithoutNDS = withoutVat, NDSSumm = vat, Nds = rate };
+            // The record's setters recalculate the other amounts; the row is taken as typed.
+            var record = new InvoiceRecord();
+            record.DisableRecalc();
+            record.InPrice = inPrice;
+            record.SummWithoutNDS = withoutVat;
+            record.NDSSumm = vat;
+            record.Nds = rate;
             return new NDSConsistenceValidator(new List<GridColumn>()).Validate(record).ValidationResultType;
         }
 

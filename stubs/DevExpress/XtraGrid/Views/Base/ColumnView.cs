@@ -109,7 +109,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var row = GetRow(rowHandle);
             if (row == null || column == null) return null;
-            if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound)
+            // A field of the row with the column's name binds the column whatever its unbound type says.
+            if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound && !HasField(row, column.FieldName))
             {
                 var e = new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs(column, rowHandle, row, null, true);
                 CustomUnboundColumnData?.Invoke(this, e);
@@ -134,7 +135,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var row = GetRow(rowHandle);
             if (row == null || column == null) return;
-            if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound)
+            // A field of the row with the column's name binds the column whatever its unbound type says.
+            if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound && !HasField(row, column.FieldName))
                 CustomUnboundColumnData?.Invoke(this, new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs(column, rowHandle, row, value, false));
             else
                 WriteField(row, column.FieldName, value);
@@ -192,6 +194,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (row == null || string.IsNullOrEmpty(fieldName)) return null;
             var property = System.ComponentModel.TypeDescriptor.GetProperties(row).Find(fieldName, false);
             return property?.GetValue(row);
+        }
+
+        private static bool HasField(object row, string fieldName)
+        {
+            return !string.IsNullOrEmpty(fieldName) && System.ComponentModel.TypeDescriptor.GetProperties(row).Find(fieldName, false) != null;
         }
 
         private static void WriteField(object row, string fieldName, object value)
