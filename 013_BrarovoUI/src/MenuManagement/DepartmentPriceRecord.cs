@@ -37,7 +37,7 @@ namespace Brarovo.UI.MenuManagement
             // key or sibling rows.
             ProductSizeKey = productSizeKey.Copy();
             this.price = price;
-            taxCategory = ProductSizeKey?.Product?.TaxCategory;
+            taxCategory = ProductSizeKey?.Product.TaxCategory;
             isTaxCategoryEnabled = false;
             CategoryProvider = categoryProvider;
             included = false;
@@ -86,7 +86,7 @@ namespace Brarovo.UI.MenuManagement
             this.ProductSizeKey = productSizeKey.Copy();
             IsInDocument = true;
             CategoryProvider = categoryProvider;
-            taxCategory = ProductSizeKey?.Product?.TaxCategory;
+            taxCategory = ProductSizeKey?.Product.TaxCategory;
             isTaxCategoryEnabled = false;
         }
 
