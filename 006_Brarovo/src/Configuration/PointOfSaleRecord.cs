@@ -191,5 +191,7 @@ namespace Brarovo.Configuration {
         public override string ToString() {
             return Name;
         }
+
+        public Guid? AgentId { get { return agent != null ? agent.Id : (Guid?)null; } }
     }
 }

@@ -60,6 +60,14 @@ namespace Brarovo.Configuration
         }
 
         /// <summary>
+        /// Fills the page again from its model (after the entity changed on the server).
+        /// </summary>
+        protected void UpdateUiByModel()
+        {
+            Initialize();
+        }
+
+        /// <summary>
         /// Marks the model changed, except while the page is being filled from it.
         /// </summary>
         protected void SetChanged()

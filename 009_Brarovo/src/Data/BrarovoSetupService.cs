@@ -16,6 +16,7 @@ namespace Brarovo.Data
 		private readonly RemoteMethodCaller updateMidaRex1SettingsCaller;
 
 		private readonly RemoteMethodCaller updateDeliveryCancelCausesCaller;
+		private readonly RemoteMethodCaller updatePriceCategoriesCaller;
 
 		private readonly RemoteMethodCaller updateConceptionCaller;
 
@@ -79,6 +80,8 @@ namespace Brarovo.Data
 			getServerPropertyCaller.AddArg("propertyName", typeof(string));
 			updateDeliveryCancelCausesCaller = new RemoteMethodCaller("brarovoSetup", "updateDeliveryCancelCauses");
 			updateDeliveryCancelCausesCaller.AddArg("cancelCauses", typeof(List<ByValue<DeliveryCancelCause>>));
+			updatePriceCategoriesCaller = new RemoteMethodCaller("brarovoSetup", "updatePriceCategories");
+			updatePriceCategoriesCaller.AddArg("priceCategories", typeof(List<ByValue<ClientPriceCategory>>));
 			updateMidaRex1SettingsCaller = new RemoteMethodCaller("brarovoSetup", "updateMidaRex1Settings");
 			updateMidaRex1SettingsCaller.AddArg("midaRex1Settings", typeof(ByValue<MidaRex1Settings>));
 			updateConceptionCaller = new RemoteMethodCaller("brarovoSetup", "updateConception");
@@ -307,6 +310,11 @@ namespace Brarovo.Data
 		public IServiceMethodCall<object> UpdateDeliveryCancelCauses(List<ByValue<DeliveryCancelCause>> cancelCauses)
 		{
 			return updateDeliveryCancelCausesCaller.CreateCall<object>(new object[] { cancelCauses });
+		}
+	
+		public IServiceMethodCall<object> UpdatePriceCategories(List<ByValue<ClientPriceCategory>> priceCategories)
+		{
+			return updatePriceCategoriesCaller.CreateCall<object>(new object[] { priceCategories });
 		}
 	}
 }

@@ -24,5 +24,13 @@ namespace Brarovo.Data
         {
             return name;
         }
+
+        /// <summary>
+        /// Whether a group may have more than one cash register: every override mode but UNSPECIFIED.
+        /// </summary>
+        public bool MultiCashRegisterConfiguration
+        {
+            get { return this != UNSPECIFIED; }
+        }
     }
 }

@@ -12,17 +12,17 @@ namespace Brarovo.Data
 
         private object type;
 
-        private object taxationSystemsSettings;
+        private TaxationSystemsSettings taxationSystemsSettings;
 
-        private object tableServiceSettings;
+        private TableServiceSettings tableServiceSettings;
 
-        private List<object> standbyTerminals;
+        private List<Terminal> standbyTerminals = new List<Terminal>();
 
-        private object servicePrintOnOrderExit;
+        private bool servicePrintOnOrderExit;
 
         private GroupServiceMode serviceMode;
 
-        private object searchMode;
+        private CustomerSearchMode searchMode;
 
         private bool printArticleOnCheque;
 
@@ -35,15 +35,15 @@ namespace Brarovo.Data
 
         private Terminal mainTerminal;
 
-        private Guid locationId;
+        private string locationId;
 
         private bool isTabMode;
 
-        private object hidePrintedDeletedProducts;
+        private bool hidePrintedDeletedProducts;
 
         private Dictionary<CookingPlaceType, int> fiscalSectionMap = new Dictionary<CookingPlaceType, int>();
 
-        private OrderType fiscalGroupOverrideByOrderType;
+        private Dictionary<OrderType, List<PointOfSale>> fiscalGroupOverrideByOrderType = new Dictionary<OrderType, List<PointOfSale>>();
 
         private Dictionary<CookingPlaceType, List<PointOfSale>> fiscalGroupOverride = new Dictionary<CookingPlaceType, List<PointOfSale>>();
 
@@ -65,7 +65,7 @@ namespace Brarovo.Data
 
         private CashRegister cashRegister;
 
-        private object askCashierForMultiCashRegisterPayment;
+        private bool askCashierForMultiCashRegisterPayment;
 
         private FiscalGroupOverrideType allowOverrideFiscalGroup;
 
@@ -89,7 +89,7 @@ namespace Brarovo.Data
             set { allowOverrideFiscalGroup = value; }
         }
 
-        public object AskCashierForMultiCashRegisterPayment
+        public bool AskCashierForMultiCashRegisterPayment
         {
             get { return askCashierForMultiCashRegisterPayment; }
             set { askCashierForMultiCashRegisterPayment = value; }
@@ -155,7 +155,7 @@ namespace Brarovo.Data
             set { fiscalGroupOverride = value; }
         }
 
-        public OrderType FiscalGroupOverrideByOrderType
+        public Dictionary<OrderType, List<PointOfSale>> FiscalGroupOverrideByOrderType
         {
             get { return fiscalGroupOverrideByOrderType; }
             set { fiscalGroupOverrideByOrderType = value; }
@@ -175,7 +175,7 @@ namespace Brarovo.Data
             return NotDeletedPointsOfSales.Where(pos => pos.Conception != null).Select(pos => pos.Conception).Distinct().ToList();
         }
 
-        public object HidePrintedDeletedProducts
+        public bool HidePrintedDeletedProducts
         {
             get { return hidePrintedDeletedProducts; }
             set { hidePrintedDeletedProducts = value; }
@@ -187,7 +187,7 @@ namespace Brarovo.Data
             set { isTabMode = value; }
         }
 
-        public Guid LocationId
+        public string LocationId
         {
             get { return locationId; }
             set { locationId = value; }
@@ -229,7 +229,7 @@ namespace Brarovo.Data
             set { printArticleOnCheque = value; }
         }
 
-        public object SearchMode
+        public CustomerSearchMode SearchMode
         {
             get { return searchMode; }
             set { searchMode = value; }
@@ -241,25 +241,25 @@ namespace Brarovo.Data
             set { serviceMode = value; }
         }
 
-        public object ServicePrintOnOrderExit
+        public bool ServicePrintOnOrderExit
         {
             get { return servicePrintOnOrderExit; }
             set { servicePrintOnOrderExit = value; }
         }
 
-        public List<object> StandbyTerminals
+        public List<Terminal> StandbyTerminals
         {
             get { return standbyTerminals; }
             set { standbyTerminals = value; }
         }
 
-        public object TableServiceSettings
+        public TableServiceSettings TableServiceSettings
         {
             get { return tableServiceSettings; }
             set { tableServiceSettings = value; }
         }
 
-        public object TaxationSystemsSettings
+        public TaxationSystemsSettings TaxationSystemsSettings
         {
             get { return taxationSystemsSettings; }
             set { taxationSystemsSettings = value; }

@@ -72,5 +72,7 @@ namespace Brarovo.Data
 		IServiceMethodCall<object> UpdateDeliveryConfirmationSettings(object deliveryConfirmationSettings);
 	
 		IServiceMethodCall<object> UpdateDeliveryCancelCauses(List<ByValue<DeliveryCancelCause>> cancelCauses);
+	
+		IServiceMethodCall<object> UpdatePriceCategories(List<ByValue<ClientPriceCategory>> priceCategories);
 	}
 }

@@ -27,8 +27,17 @@ namespace Brarovo.Data
         {
         }
 
-        public PointOfSale(object arg0, object arg1, object arg2)
+        public PointOfSale(Guid id, LocalizableValue name, CashRegister cashRegister)
+            : base(id)
         {
+            nameLocal = name;
+            this.cashRegister = cashRegister;
+        }
+
+        public string Name
+        {
+            get { return nameLocal; }
+            set { nameLocal = value; }
         }
 
         public CashRegister CashRegister

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private bool waiterCanOpenOthersOrders;
 
-        private List<Terminal> terminals;
+        private List<Terminal> terminals = new List<Terminal>();
 
         private List<Table> tables = new List<Table>();
 
@@ -21,7 +21,7 @@ namespace Brarovo.Data
 
         private bool showCourses;
 
-        private object separateDishesWhenPrinting;
+        private bool separateDishesWhenPrinting;
 
         private RestaurantSectionSchema sectionSchema;
 
@@ -33,28 +33,28 @@ namespace Brarovo.Data
 
         private IPrinterDevice reportPrinter;
 
-        private bool printKitchenBarcodeType;
+        private PrintKitchenBarcodeType printKitchenBarcodeType = PrintKitchenBarcodeType.NEVER;
 
         private bool printBillWithFiscalChequeBeforeClosing;
 
         private bool payWithoutPrechequeAllowed;
 
-        private object orderItemsGrouping;
+        private OrderItemsGroupingType orderItemsGrouping;
 
-        private object orderItemCommentInCheque;
+        private bool orderItemCommentInCheque;
 
         private bool orderItemCommentEnabled;
 
-        private object orderAlertSettings;
+        private OrderAlertSettings orderAlertSettings = new OrderAlertSettings();
 
 
         private bool mixEnabled;
 
         private KitchenProductCookingScenario kitchenProductCookingScenario = new KitchenProductCookingScenario();
 
-        private object kitchenColor;
+        private RGBColor kitchenColor;
 
-        private int keepAdditionalOrder;
+        private bool keepAdditionalOrder;
 
         private bool isKitchen;
 
@@ -62,7 +62,7 @@ namespace Brarovo.Data
 
         private Group group;
 
-        private object fiscalChequeBeforeClosing;
+        private bool fiscalChequeBeforeClosing;
 
         private bool enterGuestCountInNewOrder;
 
@@ -74,17 +74,17 @@ namespace Brarovo.Data
 
         private OrderType defaultOrderType;
 
-        private object cookingPlaceSource;
+        private CookingPlaceSource cookingPlaceSource;
 
         private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride;
 
         private Dictionary<CookingPlaceType, CookingPlaceTypeSettings> cookingPlaceMap = new Dictionary<CookingPlaceType, CookingPlaceTypeSettings>();
 
-        private object cookingAutoComplete;
+        private bool cookingAutoComplete;
 
-        private object confirmPrechequePrint;
+        private bool confirmPrechequePrint;
 
-        private object commodityMarkDelayedScan;
+        private bool commodityMarkDelayedScan;
 
         private ChequeReceiveType chequeReceiveType;
 
@@ -94,9 +94,9 @@ namespace Brarovo.Data
 
         private IPrinterDevice barcodePrinter;
 
-        private bool autoServicePrintOnPay;
+        private AutoServicePrintTimeOption autoServicePrintOnPay = AutoServicePrintTimeOption.NEVER;
 
-        private object adjacentSections;
+        private List<RestaurantSection> adjacentSections = new List<RestaurantSection>();
 
         // Защищенный конструктор только для ORM.
         protected RestaurantSection()
@@ -112,13 +112,13 @@ namespace Brarovo.Data
         {
         }
 
-        public object AdjacentSections
+        public List<RestaurantSection> AdjacentSections
         {
             get { return adjacentSections; }
             set { adjacentSections = value; }
         }
 
-        public bool AutoServicePrintOnPay
+        public AutoServicePrintTimeOption AutoServicePrintOnPay
         {
             get { return autoServicePrintOnPay; }
             set { autoServicePrintOnPay = value; }
@@ -148,19 +148,19 @@ namespace Brarovo.Data
             set { chequeReceiveType = value; }
         }
 
-        public object CommodityMarkDelayedScan
+        public bool CommodityMarkDelayedScan
         {
             get { return commodityMarkDelayedScan; }
             set { commodityMarkDelayedScan = value; }
         }
 
-        public object ConfirmPrechequePrint
+        public bool ConfirmPrechequePrint
         {
             get { return confirmPrechequePrint; }
             set { confirmPrechequePrint = value; }
         }
 
-        public object CookingAutoComplete
+        public bool CookingAutoComplete
         {
             get { return cookingAutoComplete; }
             set { cookingAutoComplete = value; }
@@ -178,7 +178,7 @@ namespace Brarovo.Data
             set { cookingPlaceOverride = value; }
         }
 
-        public object CookingPlaceSource
+        public CookingPlaceSource CookingPlaceSource
         {
             get { return cookingPlaceSource; }
             set { cookingPlaceSource = value; }
@@ -214,7 +214,7 @@ namespace Brarovo.Data
             set { enterGuestCountInNewOrder = value; }
         }
 
-        public object FiscalChequeBeforeClosing
+        public bool FiscalChequeBeforeClosing
         {
             get { return fiscalChequeBeforeClosing; }
             set { fiscalChequeBeforeClosing = value; }
@@ -238,13 +238,13 @@ namespace Brarovo.Data
             set { isKitchen = value; }
         }
 
-        public int KeepAdditionalOrder
+        public bool KeepAdditionalOrder
         {
             get { return keepAdditionalOrder; }
             set { keepAdditionalOrder = value; }
         }
 
-        public object KitchenColor
+        public RGBColor KitchenColor
         {
             get { return kitchenColor; }
             set { kitchenColor = value; }
@@ -270,7 +270,7 @@ namespace Brarovo.Data
             get { return tables.FindAll(table => table != null && !table.Deleted); }
         }
 
-        public object OrderAlertSettings
+        public OrderAlertSettings OrderAlertSettings
         {
             get { return orderAlertSettings; }
             set { orderAlertSettings = value; }
@@ -282,13 +282,13 @@ namespace Brarovo.Data
             set { orderItemCommentEnabled = value; }
         }
 
-        public object OrderItemCommentInCheque
+        public bool OrderItemCommentInCheque
         {
             get { return orderItemCommentInCheque; }
             set { orderItemCommentInCheque = value; }
         }
 
-        public object OrderItemsGrouping
+        public OrderItemsGroupingType OrderItemsGrouping
         {
             get { return orderItemsGrouping; }
             set { orderItemsGrouping = value; }
@@ -306,7 +306,7 @@ namespace Brarovo.Data
             set { printBillWithFiscalChequeBeforeClosing = value; }
         }
 
-        public bool PrintKitchenBarcodeType
+        public PrintKitchenBarcodeType PrintKitchenBarcodeType
         {
             get { return printKitchenBarcodeType; }
             set { printKitchenBarcodeType = value; }
@@ -342,7 +342,7 @@ namespace Brarovo.Data
             set { sectionSchema = value; }
         }
 
-        public object SeparateDishesWhenPrinting
+        public bool SeparateDishesWhenPrinting
         {
             get { return separateDishesWhenPrinting; }
             set { separateDishesWhenPrinting = value; }

@@ -36,5 +36,6 @@ namespace DevExpress.XtraEditors
             base.OnItemCheck(ice);
             ItemCheck?.Invoke(this, new global::DevExpress.XtraEditors.Controls.ItemCheckEventArgs { Index = ice.Index, State = ice.NewValue });
         }
+        public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

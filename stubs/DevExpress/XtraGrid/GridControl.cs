@@ -157,5 +157,6 @@ namespace DevExpress.XtraGrid
             if (!e.Handled)
                 base.OnKeyDown(e);
         }
+        public void ForceInitialize() { }
     }
 }

@@ -25,5 +25,6 @@ namespace DevExpress.XtraLayout
         public global::DevExpress.XtraLayout.Utils.LayoutMode LayoutMode { get; set; }
         public void Remove(global::DevExpress.XtraLayout.BaseLayoutItem item) { }
         public global::DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }
+        public global::DevExpress.XtraLayout.Utils.LayoutVisibility Visibility { get; set; }
     }
 }

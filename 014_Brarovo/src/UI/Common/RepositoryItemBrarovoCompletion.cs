@@ -673,5 +673,7 @@ namespace Brarovo.UI.Common {
 	    public new LookUpListDataAdapter DataAdapter {
 			get { return base.DataAdapter; }
 		}
+	
+		public DevExpress.XtraEditors.Controls.SearchMode SearchMode { get; set; }
 	}
 }

@@ -38,5 +38,11 @@ namespace Brarovo.UI.Common
         {
             return item == null ? default(T) : item.Value;
         }
+
+        /// <summary>The value shown under its own text; no value shows as an empty line.</summary>
+        public ValueWithDescription(T value)
+            : this(value == null ? string.Empty : value.ToString(), value)
+        {
+        }
     }
 }

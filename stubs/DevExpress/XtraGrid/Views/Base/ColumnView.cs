@@ -225,5 +225,6 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>A column of the view changed (shown or hidden).</summary>
         public event System.EventHandler ColumnChanged;
         internal void RaiseColumnChanged() { ColumnChanged?.Invoke(this, System.EventArgs.Empty); }
+        public void MoveLast() { if (RowCount > 0) FocusedRowHandle = RowCount - 1; }
     }
 }

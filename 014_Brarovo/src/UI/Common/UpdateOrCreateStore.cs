@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Data;
+using GuiResources = Brarovo.GuiCommon.Properties.Resources;
+
+namespace Brarovo.UI.Common
+{
+    /// <summary>
+    /// Creates a store (no store given) or renames the given one: asks for the name and saves the
+    /// store through the corporation service; OK only when the save went through.
+    /// </summary>
+    public class UpdateOrCreateStore
+    {
+        private readonly Store store;
+
+        public UpdateOrCreateStore(Store store)
+        {
+            this.store = store;
+        }
+
+        public DialogResult ShowDialog(IWin32Window owner)
+        {
+            var oldName = store != null ? store.NameLocal : string.Empty;
+            var newName = InputBoxDialog.Show(GuiResources.NameCaption, oldName, defaultValue: oldName) as string;
+            if (string.IsNullOrWhiteSpace(newName) || (store != null && newName.Trim() == oldName))
+            {
+                return DialogResult.Cancel;
+            }
+            var saved = store ?? new Store(Guid.NewGuid());
+            saved.Name = newName.Trim();
+            saved.NameLocal = null;
+            var call = ServiceClientFactory.CorporationService.SaveCorporatedEntities(
+                new List<ByValue<CorporatedEntity>> { new ByValue<CorporatedEntity>(saved) },
+                new List<object>(),
+                new Dictionary<Guid, Dictionary<CookingPlaceType, Guid>>());
+            return new AsyncCallHelper(owner as Control ?? MainFormInstance.MainForm).Call(call) ? DialogResult.OK : DialogResult.Cancel;
+        }
+    }
+}
