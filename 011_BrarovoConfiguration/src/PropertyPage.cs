@@ -54,6 +54,15 @@ namespace Brarovo.Configuration
 
         protected virtual void DoInitialize()
         {
+            InitializeRows();
+        }
+
+        /// <summary>
+        /// Builds the grid rows; pages whose DoInitialize only wires their own controls get them
+        /// on the first fill.
+        /// </summary>
+        private void InitializeRows()
+        {
             rows = CreateRows();
             rowList.Clear();
             rows.GetRows(rowList);
@@ -68,6 +77,8 @@ namespace Brarovo.Configuration
         {
             if (rows == null)
                 DoInitialize();
+            if (rows == null)
+                InitializeRows();
             rows.Update();
         }
     }

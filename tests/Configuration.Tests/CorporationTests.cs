@@ -1,10 +1,12 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Brarovo.Configuration.Restaurant.OfficialEmployee;
 using Brarovo.Data;
 using DevExpress.XtraTab;
+using Unity;
 using Xunit;
 
 namespace Configuration.Tests
@@ -39,6 +41,96 @@ namespace Configuration.Tests
 
                 form.JurPerson.GetOfficialEmployee(OfficialEmployeeRole.LEADER).Name = "Bob";
                 Assert.Equal("Ann", jurPerson.GetOfficialEmployee(OfficialEmployeeRole.LEADER).Name);
+            }
+        }
+    }
+}
+
+namespace Configuration.Tests
+{
+    // The corporation tab against the server stand-in.
+    public class CorporationTabTests : IDisposable
+    {
+        private readonly Server.Tests.ServerStandIn server = new Server.Tests.ServerStandIn();
+
+        public CorporationTabTests()
+        {
+            var connected = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, System.Threading.CancellationToken.None).Second;
+            Assert.Equal(ConnectionResult.NoError, connected);
+            UpdateManager.INSTANCE.BeginListen();
+            Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
+        }
+
+        /// <summary>The completion models as the program registers them (its subclass adds nothing here).</summary>
+        private sealed class CompletionModels : Brarovo.UI.Common.BrarovoCompletionModels
+        {
+        }
+
+        public void Dispose()
+        {
+            UpdateManager.INSTANCE.StopListen();
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        [Fact]
+        public void CorporationTabOpensAndListsTheDepartments()
+        {
+            var department = new Department(Guid.NewGuid()) { NameLocal = "Centre" };
+            // The settings the server sends with its corporation.
+            var corporation = new Corporation(Guid.NewGuid())
+            {
+                PersonalDataProcessingSettings = new PersonalDataProcessingSettings(),
+                AddressShowTypeSettings = new AddressShowTypeSettings(),
+                StoreAccountingSettings = new StoreAccountingSettings(),
+                Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." }
+            };
+#pragma warning disable 618 // the server's setup object, as the server sends it
+            var setup = new CafeSetup { Id = Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings() };
+#pragma warning restore 618
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, department).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new NotificationConfiguration(Guid.NewGuid())).CallSync();
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while ((Brarovo.Common.CompanySetup.NullableCorporation == null || Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null || Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>() == null || Brarovo.Framework.Data.EntityManager.INSTANCE.Get<Department>(department.Id) == null) && watch.Elapsed < TimeSpan.FromSeconds(20))
+                System.Threading.Thread.Sleep(100);
+
+            // The user's own settings are taken after login, as the main window does.
+            Brarovo.Common.UserConfig.SetInstance("admin");
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            var tab = new Brarovo.Configuration.CorporationControlTab("Corporation");
+            using (var control = tab.CreateControl())
+            {
+                Assert.True(tab.LoadData(control));
+                // The corporation tree is the one whose records are the property page models.
+                var entities = Descendants<DevExpress.XtraTreeList.TreeList>(control)
+                    .SelectMany(tree => AllNodes(tree.Nodes).Select(node => tree.GetDataRecordByNode(node)))
+                    .OfType<Brarovo.Configuration.IPropertyPageModel>()
+                    .Select(model => model.Entity)
+                    .ToList();
+                Assert.Contains(entities, entity => entity is Corporation);
+                Assert.Contains(entities, entity => entity is Department && ((Department)entity).Id == department.Id);
+            }
+        }
+
+        private static IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> AllNodes(IEnumerable nodes)
+        {
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in nodes)
+            {
+                yield return node;
+                foreach (var inner in AllNodes(node.Nodes))
+                    yield return inner;
+            }
+        }
+
+        private static IEnumerable<T> Descendants<T>(Control control) where T : Control
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is T found)
+                    yield return found;
+                foreach (var inner in Descendants<T>(child))
+                    yield return inner;
             }
         }
     }
