@@ -113,6 +113,31 @@ namespace Configuration.Tests
             }
         }
 
+        [Fact]
+        public void GroupPageShowsTheTableServicePanelAndSavesItsSettings()
+        {
+            Brarovo.Common.UserConfig.SetInstance("admin");
+            var group = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Hall group"), ServiceMode = GroupServiceMode.TABLE_SERVICE };
+            using (var page = new Brarovo.Configuration.GroupPropertyPage())
+            {
+                page.Model = new Brarovo.Configuration.GroupPropertyPageModel(group, new NoObjects());
+                var panel = Descendants<Brarovo.Configuration.TableServiceSetupPanel>(page).Single();
+
+                Descendants<DevExpress.XtraEditors.CheckEdit>(panel).Single(check => check.Name == "checkBindOrdersToClientCards").Checked = true;
+                page.UpdateModelByUi();
+
+                Assert.Equal(GroupServiceMode.TABLE_SERVICE, group.ServiceMode);
+                Assert.True(group.TableServiceSettings.ClientCardBindingMode);
+                Assert.Equal("Hall group", group.NameLocal ?? group.Name.ToString());
+            }
+        }
+
+        private sealed class NoObjects : Brarovo.Configuration.ICorporationObjects
+        {
+            public IEnumerable<Brarovo.Configuration.IPropertyPageModel> Items => new Brarovo.Configuration.IPropertyPageModel[0];
+            public Brarovo.Configuration.CookingPlaceTypes CookingPlaceTypes { get; } = new Brarovo.Configuration.CookingPlaceTypes();
+        }
+
         private static IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> AllNodes(IEnumerable nodes)
         {
             foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in nodes)

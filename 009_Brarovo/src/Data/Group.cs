@@ -12,7 +12,7 @@ namespace Brarovo.Data
 
         private object type;
 
-        private TaxationSystemsSettings taxationSystemsSettings;
+        private TaxationSystemsSettings taxationSystemsSettings = new TaxationSystemsSettings();
 
         private TableServiceSettings tableServiceSettings;
 
@@ -30,7 +30,7 @@ namespace Brarovo.Data
 
         private Group preliminaryCookedProductsMasterGroup;
 
-        private List<PointOfSale> pointsOfSale;
+        private List<PointOfSale> pointsOfSale = new List<PointOfSale>();
 
 
         private Terminal mainTerminal;
@@ -47,9 +47,9 @@ namespace Brarovo.Data
 
         private Dictionary<CookingPlaceType, List<PointOfSale>> fiscalGroupOverride = new Dictionary<CookingPlaceType, List<PointOfSale>>();
 
-        private ICollection<PaymentType> excludedPaymentTypes;
+        private ICollection<PaymentType> excludedPaymentTypes = new List<PaymentType>();
 
-        private ICollection<OrderType> excludedOrderTypes;
+        private ICollection<OrderType> excludedOrderTypes = new List<OrderType>();
 
         private Department department;
 
@@ -61,13 +61,13 @@ namespace Brarovo.Data
 
         private Dictionary<CookingPlaceType, CookingPlaceTypeSettings> defaultCookingPlaceMap = new Dictionary<CookingPlaceType, CookingPlaceTypeSettings>();
 
-        private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride;
+        private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride = new Dictionary<Product, CookingPlaceTypeSettings>();
 
         private CashRegister cashRegister;
 
         private bool askCashierForMultiCashRegisterPayment;
 
-        private FiscalGroupOverrideType allowOverrideFiscalGroup;
+        private FiscalGroupOverrideType allowOverrideFiscalGroup = FiscalGroupOverrideType.UNSPECIFIED;
 
         // Защищенный конструктор только для ORM.
         protected Group()
