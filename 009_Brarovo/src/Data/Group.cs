@@ -12,17 +12,17 @@ namespace Brarovo.Data
 
         private object type;
 
-        private object taxationSystemsSettings;
+        private TaxationSystemsSettings taxationSystemsSettings = new TaxationSystemsSettings();
 
-        private object tableServiceSettings;
+        private TableServiceSettings tableServiceSettings;
 
-        private List<object> standbyTerminals;
+        private List<Terminal> standbyTerminals = new List<Terminal>();
 
-        private object servicePrintOnOrderExit;
+        private bool servicePrintOnOrderExit;
 
         private GroupServiceMode serviceMode;
 
-        private object searchMode;
+        private CustomerSearchMode searchMode;
 
         private bool printArticleOnCheque;
 
@@ -30,26 +30,26 @@ namespace Brarovo.Data
 
         private Group preliminaryCookedProductsMasterGroup;
 
-        private List<PointOfSale> pointsOfSale;
+        private List<PointOfSale> pointsOfSale = new List<PointOfSale>();
 
 
         private Terminal mainTerminal;
 
-        private Guid locationId;
+        private string locationId;
 
         private bool isTabMode;
 
-        private object hidePrintedDeletedProducts;
+        private bool hidePrintedDeletedProducts;
 
         private Dictionary<CookingPlaceType, int> fiscalSectionMap = new Dictionary<CookingPlaceType, int>();
 
-        private OrderType fiscalGroupOverrideByOrderType;
+        private Dictionary<OrderType, List<PointOfSale>> fiscalGroupOverrideByOrderType = new Dictionary<OrderType, List<PointOfSale>>();
 
         private Dictionary<CookingPlaceType, List<PointOfSale>> fiscalGroupOverride = new Dictionary<CookingPlaceType, List<PointOfSale>>();
 
-        private ICollection<PaymentType> excludedPaymentTypes;
+        private ICollection<PaymentType> excludedPaymentTypes = new List<PaymentType>();
 
-        private ICollection<OrderType> excludedOrderTypes;
+        private ICollection<OrderType> excludedOrderTypes = new List<OrderType>();
 
         private Department department;
 
@@ -61,13 +61,13 @@ namespace Brarovo.Data
 
         private Dictionary<CookingPlaceType, CookingPlaceTypeSettings> defaultCookingPlaceMap = new Dictionary<CookingPlaceType, CookingPlaceTypeSettings>();
 
-        private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride;
+        private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride = new Dictionary<Product, CookingPlaceTypeSettings>();
 
         private CashRegister cashRegister;
 
-        private object askCashierForMultiCashRegisterPayment;
+        private bool askCashierForMultiCashRegisterPayment;
 
-        private FiscalGroupOverrideType allowOverrideFiscalGroup;
+        private FiscalGroupOverrideType allowOverrideFiscalGroup = FiscalGroupOverrideType.UNSPECIFIED;
 
         // Защищенный конструктор только для ORM.
         protected Group()
@@ -89,7 +89,7 @@ namespace Brarovo.Data
             set { allowOverrideFiscalGroup = value; }
         }
 
-        public object AskCashierForMultiCashRegisterPayment
+        public bool AskCashierForMultiCashRegisterPayment
         {
             get { return askCashierForMultiCashRegisterPayment; }
             set { askCashierForMultiCashRegisterPayment = value; }
@@ -155,7 +155,7 @@ namespace Brarovo.Data
             set { fiscalGroupOverride = value; }
         }
 
-        public OrderType FiscalGroupOverrideByOrderType
+        public Dictionary<OrderType, List<PointOfSale>> FiscalGroupOverrideByOrderType
         {
             get { return fiscalGroupOverrideByOrderType; }
             set { fiscalGroupOverrideByOrderType = value; }
@@ -175,7 +175,7 @@ namespace Brarovo.Data
             return NotDeletedPointsOfSales.Where(pos => pos.Conception != null).Select(pos => pos.Conception).Distinct().ToList();
         }
 
-        public object HidePrintedDeletedProducts
+        public bool HidePrintedDeletedProducts
         {
             get { return hidePrintedDeletedProducts; }
             set { hidePrintedDeletedProducts = value; }
@@ -187,7 +187,7 @@ namespace Brarovo.Data
             set { isTabMode = value; }
         }
 
-        public Guid LocationId
+        public string LocationId
         {
             get { return locationId; }
             set { locationId = value; }
@@ -229,7 +229,7 @@ namespace Brarovo.Data
             set { printArticleOnCheque = value; }
         }
 
-        public object SearchMode
+        public CustomerSearchMode SearchMode
         {
             get { return searchMode; }
             set { searchMode = value; }
@@ -241,25 +241,25 @@ namespace Brarovo.Data
             set { serviceMode = value; }
         }
 
-        public object ServicePrintOnOrderExit
+        public bool ServicePrintOnOrderExit
         {
             get { return servicePrintOnOrderExit; }
             set { servicePrintOnOrderExit = value; }
         }
 
-        public List<object> StandbyTerminals
+        public List<Terminal> StandbyTerminals
         {
             get { return standbyTerminals; }
             set { standbyTerminals = value; }
         }
 
-        public object TableServiceSettings
+        public TableServiceSettings TableServiceSettings
         {
             get { return tableServiceSettings; }
             set { tableServiceSettings = value; }
         }
 
-        public object TaxationSystemsSettings
+        public TaxationSystemsSettings TaxationSystemsSettings
         {
             get { return taxationSystemsSettings; }
             set { taxationSystemsSettings = value; }
