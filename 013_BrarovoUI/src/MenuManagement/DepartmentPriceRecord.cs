@@ -37,7 +37,7 @@ namespace Brarovo.UI.MenuManagement
             // key or sibling rows.
             ProductSizeKey = productSizeKey.Copy();
             this.price = price;
-            taxCategory = ProductSizeKey?.Product.TaxCategory;
+            taxCategory = ProductSizeKey?.Product?.TaxCategory;
             isTaxCategoryEnabled = false;
             CategoryProvider = categoryProvider;
             included = false;
