@@ -218,7 +218,7 @@ namespace Brarovo.Configuration
             Group newGroup = new Group(GuidGenerator.Next(), new LocalizableValue(newGroupName), null, null, null,
                                        new TaxationSystemsSettings(), null)
                                  {
-                                     Department = CompanySetup.INSTANCE.Department,
+                                     Department = (Department)CompanySetup.INSTANCE.Department,
                                      DefaultPaymentType = initialPaymentType,
                                      ServiceMode = CompanySetup.IsBraratroLite
                                          ? GroupServiceMode.TABLES

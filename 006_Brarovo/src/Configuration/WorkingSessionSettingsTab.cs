@@ -93,7 +93,7 @@ namespace Brarovo.Configuration
             roleSessionProperties.Clear();
 
             var roles = EntityManager.INSTANCE.GetAllNotDeleted<Role>();
-            var frontSessionsProperties = EntityManager.INSTANCE.GetAllNotDeleted<FrontSessionsProperties>();
+            var frontSessionsProperties = EntityManager.INSTANCE.GetAllNotDeleted<FrontSessionsProperties>().AsReadOnly();
             // If the server holds no session properties, a default instance is used, and Save
             // sends that new instance.
             var frontSessionsPropart =
@@ -192,7 +192,7 @@ namespace Brarovo.Configuration
 
             // Обновляем свойства по ограничению сессий
             ReadOnlyCollection<FrontSessionsProperties> frontSessionsProperties =
-                EntityManager.INSTANCE.GetAllNotDeleted<FrontSessionsProperties>();
+                EntityManager.INSTANCE.GetAllNotDeleted<FrontSessionsProperties>().AsReadOnly();
             var frontSessionsPropart = frontSessionsProperties.Count > 0 ? frontSessionsProperties[0] : new FrontSessionsProperties();
             foreach (RoleWorkingSession roleSession in roleSessionProperties)
             {

@@ -7,11 +7,11 @@ namespace Brarovo.Data
     [DataClass("PbxSettings")]
     public class PbxSettings
     {
-        private object voipApplication;
+        private VoipApplication voipApplication;
 
         private bool useSpecifiedRangeOfLocalPorts;
 
-        private object transportProtocol;
+        private TransportProtocol transportProtocol;
 
         private int serverPort;
 
@@ -19,25 +19,25 @@ namespace Brarovo.Data
 
         private string natTraversalServerAddress;
 
-        private object natTraversalMethod;
+        private NatTraversalMethod natTraversalMethod;
 
         private int? minPort;
 
         private int? maxPort;
 
-        private object keepAliveMode;
+        private KeepAliveMode keepAliveMode;
 
         private int keepAliveInterval;
 
         private int expirationTime;
 
-        private object countryCodeReplacement;
+        private string countryCodeReplacement;
 
         public PbxSettings()
         {
         }
 
-        public object CountryCodeReplacement
+        public string CountryCodeReplacement
         {
             get { return countryCodeReplacement; }
             set { countryCodeReplacement = value; }
@@ -55,7 +55,7 @@ namespace Brarovo.Data
             set { keepAliveInterval = value; }
         }
 
-        public object KeepAliveMode
+        public KeepAliveMode KeepAliveMode
         {
             get { return keepAliveMode; }
             set { keepAliveMode = value; }
@@ -73,7 +73,7 @@ namespace Brarovo.Data
             set { minPort = value; }
         }
 
-        public object NatTraversalMethod
+        public NatTraversalMethod NatTraversalMethod
         {
             get { return natTraversalMethod; }
             set { natTraversalMethod = value; }
@@ -97,7 +97,7 @@ namespace Brarovo.Data
             set { serverPort = value; }
         }
 
-        public object TransportProtocol
+        public TransportProtocol TransportProtocol
         {
             get { return transportProtocol; }
             set { transportProtocol = value; }
@@ -109,7 +109,7 @@ namespace Brarovo.Data
             set { useSpecifiedRangeOfLocalPorts = value; }
         }
 
-        public object VoipApplication
+        public VoipApplication VoipApplication
         {
             get { return voipApplication; }
             set { voipApplication = value; }

@@ -7,13 +7,13 @@ namespace Brarovo.Data
     [DataClass("TapiSettings")]
     public class TapiSettings
     {
-        private object phoneFormat;
+        private string phoneFormat;
 
         private Dictionary<string, string> observableLines;
 
-        private object linesFilterRegex;
+        private string linesFilterRegex;
 
-        private object filterType;
+        private TapiLinesFilterType filterType;
 
         private bool enabled;
 
@@ -27,13 +27,13 @@ namespace Brarovo.Data
             set { enabled = value; }
         }
 
-        public object FilterType
+        public TapiLinesFilterType FilterType
         {
             get { return filterType; }
             set { filterType = value; }
         }
 
-        public object LinesFilterRegex
+        public string LinesFilterRegex
         {
             get { return linesFilterRegex; }
             set { linesFilterRegex = value; }
@@ -45,7 +45,7 @@ namespace Brarovo.Data
             set { observableLines = value; }
         }
 
-        public object PhoneFormat
+        public string PhoneFormat
         {
             get { return phoneFormat; }
             set { phoneFormat = value; }

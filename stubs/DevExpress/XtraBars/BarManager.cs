@@ -37,5 +37,6 @@ namespace DevExpress.XtraBars
         public BarManager() { }
         public event global::DevExpress.XtraBars.ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(global::DevExpress.XtraBars.ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
+        public global::DevExpress.XtraBars.AnimationType MenuAnimationType { get; set; }
     }
 }
