@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading;
+using Brarovo.Common;
 using Brarovo.Common.Licensing;
 using Brarovo.Configuration;
 using Brarovo.Licensing.Client;
@@ -44,17 +45,14 @@ namespace Configuration.Tests
         }
 
         [Fact]
-        public void TabOpensOnTheCorporationTree()
+        public void RestaurantPageOfTheTabShowsEverySettingsTab()
         {
-            var tab = new RmsConfigurationTab("Restaurant");
-            Assert.Equal("brarovoControl", tab.GetTabPageId());
-            using (var control = tab.CreateControl())
+            Assert.Equal("brarovoControl", new RmsConfigurationTab("Restaurant").GetTabPageId());
+            using (var page = new RestaurantPropertyPage())
             {
-                Assert.IsType<RmsConfigurationControl>(control);
-                var tree = control.Controls.Cast<System.Windows.Forms.Control>()
-                                  .SelectMany(c => new[] { c }.Concat(c.Controls.Cast<System.Windows.Forms.Control>()))
-                                  .OfType<TreeList>().Single();
-                Assert.True(tree.Nodes.Count > 0);
+                var tabs = page.Controls.OfType<DevExpress.XtraTab.XtraTabControl>().Single();
+                Assert.Contains(tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>(), p => p.Text == "Currencies");
+                Assert.True(tabs.TabPages.Count >= 10);
             }
         }
     }
