@@ -32,10 +32,9 @@ namespace Brarovo.Data
             return new[] { this };
         }
 
-        /// <summary>A copy of the key; an empty key gives none (null), as the menu rows expect.</summary>
         public ProductSizeKey Copy()
         {
-            return IsEmpty() ? null : new ProductSizeKey(product, productSize);
+            return new ProductSizeKey(product, productSize);
         }
 
         /// <summary>True when the key names no product.</summary>

@@ -86,7 +86,7 @@ namespace Brarovo.UI.MenuManagement
             this.ProductSizeKey = productSizeKey.Copy();
             IsInDocument = true;
             CategoryProvider = categoryProvider;
-            taxCategory = ProductSizeKey?.Product.TaxCategory;
+            taxCategory = ProductSizeKey?.Product?.TaxCategory;
             isTaxCategoryEnabled = false;
         }
 
