@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("DeliveryTerminal")]
     public class DeliveryTerminal : Terminal
     {
-        private DeliveryTerminalTimeZoneInfo timeZoneInfo;
+        private object timeZoneInfo;
 
         private object terminalSettings;
 
@@ -129,7 +129,7 @@ namespace Brarovo.Data
             set { terminalSettings = value; }
         }
 
-        public DeliveryTerminalTimeZoneInfo TimeZoneInfo
+        public object TimeZoneInfo
         {
             get { return timeZoneInfo; }
             set { timeZoneInfo = value; }
