@@ -44,8 +44,14 @@ namespace Fitekin.Tests
 			var list = (DataListView)Field(control, "dlvData");
 			var import = (Button)Field(control, "btnImport");
 			import.Enabled = false;
-			controller.LoadData(date);
 			var deadline = DateTime.UtcNow.AddSeconds(30);
+			// OnLoadData runs in the background and must finish first: LoadData reads the lists it fills.
+			var departments = typeof(FitekinController).GetField("departments", BindingFlags.NonPublic | BindingFlags.Instance);
+			while (departments.GetValue(controller) == null && DateTime.UtcNow < deadline)
+			{
+				Application.DoEvents();
+			}
+			controller.LoadData(date);
 			// The list is filled, then the import button enabled, once the rows are in.
 			while (!import.Enabled && DateTime.UtcNow < deadline)
 			{
