@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("DeliveryTerminal")]
     public class DeliveryTerminal : Terminal
     {
-        private object timeZoneInfo;
+        private DeliveryTerminalTimeZoneInfo timeZoneInfo;
 
         private object terminalSettings;
 
@@ -129,7 +129,7 @@ namespace Brarovo.Data
             set { terminalSettings = value; }
         }
 
-        public object TimeZoneInfo
+        public DeliveryTerminalTimeZoneInfo TimeZoneInfo
         {
             get { return timeZoneInfo; }
             set { timeZoneInfo = value; }

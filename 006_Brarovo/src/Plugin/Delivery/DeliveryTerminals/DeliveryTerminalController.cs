@@ -127,7 +127,7 @@ namespace Brarovo.Plugin.Delivery.DeliveryTerminals {
       ConnectionCodeServiceFailReason fail = default(ConnectionCodeServiceFailReason);
       // The code is bound to the new terminal's launcher id; the failure reason comes back through
       // fail.
-      brdCode = ConnectionCodeService.GetCode(ServerSession.CurrentSession.ServerUrl, Guid.Empty, Guid.Parse(terminal.LauncherId), ref fail);
+      brdCode = ConnectionCodeService.GetCode(ServerSession.CurrentSession.ServerUrl, Guid.Empty, Guid.Parse(terminal.LauncherId), out fail);
       if (brdCode != null && !brdCode.IsNullOrWhiteSpace()) {
         // The token has to be stored before the code is shown, so that the terminal can connect
         // with it.
