@@ -98,7 +98,7 @@ namespace TelteBex
             // reportControl
             // 
             resources.ApplyResources(this.reportControl, "reportControl");
-            this.reportControl.FixMode = Brarovo.UI.Common.ReportColumnsFixMode.FitByFirstRow;
+            this.reportControl.FixMode = Brarovo.UI.Common.ReportColumnsFixMode.FIRST;
             this.reportControl.Name = "reportControl";
             this.reportControl.SameWidth = false;
             this.reportControl.ShowArrows = false;

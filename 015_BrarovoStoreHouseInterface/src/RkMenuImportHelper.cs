@@ -977,6 +977,27 @@ namespace Brarovo.StoreHouseInterface
             return FindElement<T>(sifr, isModifier, true);
         }
 
+        /// <summary>
+        /// The entity of type T mapped to the code in the table of its kind (dish or modifier):
+        /// first one queued for import in this run, then, when <paramref name="loadStored"/> is
+        /// set, the stored one; null when the code is not mapped or maps to another type.
+        /// </summary>
+        private T FindElement<T>(int sifr, bool isModifier, bool loadStored) where T : PersistedEntity
+        {
+            Dictionary<int, MappingElement> dic;
+            MappingElement element;
+            if (!mappings.TryGetValue(GetBraviNiaTableName(typeof(T), isModifier), out dic) || !dic.TryGetValue(sifr, out element))
+            {
+                return null;
+            }
+            PersistedEntity entity;
+            if (enitiesToImport.TryGetValue(element.NativeElementId, out entity))
+            {
+                return entity as T;
+            }
+            return loadStored ? EntityManager.INSTANCE.Get(element.NativeElementId) as T : null;
+        }
+
 
         /// <summary>
         /// Возвращает название таблицы в r_keeper

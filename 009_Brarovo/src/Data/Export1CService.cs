@@ -28,9 +28,9 @@ namespace Brarovo.Data
 			return getDefaultMappingCaller.CreateCall<object>(new object[0]);
 		}
 
-		public IServiceMethodCall<object> BuildExport1CReport(object export1CMapping, DateTime dateFrom, DateTime dateTo)
+		public IServiceMethodCall<Export1CReport> BuildExport1CReport(object export1CMapping, DateTime dateFrom, DateTime dateTo)
 		{
-			return buildExport1CReportCaller.CreateCall<object>(new object[] { export1CMapping, dateFrom, dateTo });
+			return buildExport1CReportCaller.CreateCall<Export1CReport>(new object[] { export1CMapping, dateFrom, dateTo });
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace Brarovo.Data
 
         private string number;
 
-        private object items;
+        private List<ExternalDocumentItem> items;
 
         private DateTime incomingDate;
 
@@ -61,7 +61,7 @@ namespace Brarovo.Data
             set { incomingDate = value; }
         }
 
-        public object Items
+        public List<ExternalDocumentItem> Items
         {
             get { return items; }
             set { items = value; }

@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private string tableNumberStr;
 
-        private string tableNumber;
+        private int tableNumber;
 
         private Guid restaurantSectionId;
 
@@ -37,7 +37,7 @@ namespace Brarovo.Data
         public ExternalOrder(int number, int tableNumber, int numGuests, string waiterId, string cashierId, DateTime? dateTimeOpened, DateTime? dateTimeClosed)
         {
             this.number = number;
-            this.tableNumber = tableNumber.ToString();
+            this.tableNumber = tableNumber;
             this.numGuests = numGuests;
             this.waiterId = waiterId;
             this.cashierId = cashierId;
@@ -93,7 +93,7 @@ namespace Brarovo.Data
             set { restaurantSectionId = value; }
         }
 
-        public string TableNumber
+        public int TableNumber
         {
             get { return tableNumber; }
             set { tableNumber = value; }
@@ -110,5 +110,17 @@ namespace Brarovo.Data
             get { return waiterId; }
             set { waiterId = value; }
         }
+
+        /// <summary>True for a returned (refund) cheque.</summary>
+        public bool IsRefund { get; set; }
+
+        /// <summary>The sum of the order before discounts.</summary>
+        public decimal? OrderSum { get; set; }
+
+        /// <summary>The sum of the order after discounts and other corrections.</summary>
+        public decimal? OrderSumAfterDiscount { get; set; }
+
+        /// <summary>Changes of the order's total: discounts (<see cref="ExternalOrderDiscount"/>), roundings and other corrections.</summary>
+        public List<ExternalOrderSumCorrection> OrderCorrections { get; set; } = new List<ExternalOrderSumCorrection>();
     }
 }

@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private string reason;
 
-        private object paymentTypeId;
+        private int paymentTypeId;
 
         private int paymentGroupId;
 
@@ -25,7 +25,7 @@ namespace Brarovo.Data
             set { paymentGroupId = value; }
         }
 
-        public object PaymentTypeId
+        public int PaymentTypeId
         {
             get { return paymentTypeId; }
             set { paymentTypeId = value; }

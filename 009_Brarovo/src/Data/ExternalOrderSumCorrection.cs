@@ -7,25 +7,25 @@ namespace Brarovo.Data
     [DataClass("ExternalOrderSumCorrection")]
     public class ExternalOrderSumCorrection
     {
-        private User responsibleUser;
+        private string responsibleUser;
 
         private bool isAutomatic;
 
-        private decimal discountSum;
+        private decimal? discountSum;
 
-        private object discountId;
+        private string discountId;
 
         public ExternalOrderSumCorrection()
         {
         }
 
-        public object DiscountId
+        public string DiscountId
         {
             get { return discountId; }
             set { discountId = value; }
         }
 
-        public decimal DiscountSum
+        public decimal? DiscountSum
         {
             get { return discountSum; }
             set { discountSum = value; }
@@ -37,7 +37,7 @@ namespace Brarovo.Data
             set { isAutomatic = value; }
         }
 
-        public User ResponsibleUser
+        public string ResponsibleUser
         {
             get { return responsibleUser; }
             set { responsibleUser = value; }

@@ -12,6 +12,6 @@ namespace Brarovo.Data
 	{
 		IServiceMethodCall<object> GetDefaultMapping();
 
-		IServiceMethodCall<object> BuildExport1CReport(object export1CMapping, DateTime dateFrom, DateTime dateTo);
+		IServiceMethodCall<Export1CReport> BuildExport1CReport(object export1CMapping, DateTime dateFrom, DateTime dateTo);
 	}
 }

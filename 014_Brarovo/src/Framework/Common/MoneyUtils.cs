@@ -14,5 +14,22 @@ namespace Brarovo.Framework.Common
         {
             return Math.Round(value, decimals, MidpointRounding.AwayFromZero);
         }
+
+        /// <summary>
+        /// The sum rounded to the given number of decimals, then, when a precision above zero is
+        /// given, to a multiple of it: the next one above when <paramref name="roundUp"/> is set,
+        /// else the nearest (halves away from zero).
+        /// </summary>
+        public static decimal MoneyRound(decimal value, int decimals, decimal precision, bool roundUp)
+        {
+            var result = MoneyRound(value, decimals);
+            if (precision <= 0)
+            {
+                return result;
+            }
+            var steps = result / precision;
+            steps = roundUp ? Math.Ceiling(steps) : Math.Round(steps, MidpointRounding.AwayFromZero);
+            return steps * precision;
+        }
     }
 }

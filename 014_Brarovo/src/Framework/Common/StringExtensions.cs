@@ -99,5 +99,16 @@ namespace Brarovo.Framework.Common
         {
             return string.IsNullOrEmpty(value) ? defaultValue : value;
         }
+
+        /// <summary>
+        /// The text fitted to exactly <paramref name="length"/> characters, keeping its end: a
+        /// shorter one is padded on the left with <paramref name="pad"/> ("5" gives "05"), a longer
+        /// one loses its first characters ("123" gives "23"); null counts as empty.
+        /// </summary>
+        public static string FitEnd(this string value, int length, char pad)
+        {
+            value = value ?? string.Empty;
+            return value.Length > length ? value.Substring(value.Length - length) : value.PadLeft(length, pad);
+        }
     }
 }

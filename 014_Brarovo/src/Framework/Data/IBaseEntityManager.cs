@@ -24,6 +24,9 @@ namespace Brarovo.Framework.Data
 
         bool Contains<T>(Guid id) where T : PersistedEntity;
 
+        /// <summary>True when the entity (by its id) is known to the manager.</summary>
+        bool Contains(PersistedEntity entity);
+
         /// <summary>The one entity of class T (e.g. CafeSetup), or null when none is loaded.</summary>
         T GetSingleton<T>() where T : PersistedEntity;
 

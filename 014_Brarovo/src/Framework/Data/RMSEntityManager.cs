@@ -93,6 +93,11 @@ namespace Brarovo.Framework.Data
             return Get<T>(id) != null;
         }
 
+        public bool Contains(PersistedEntity entity)
+        {
+            return entity != null && Contains(entity.Id);
+        }
+
         public T GetSingleton<T>() where T : PersistedEntity
         {
             return GetAllNotDeleted<T>().FirstOrDefault();
