@@ -16,6 +16,8 @@ namespace Exchange.Tests
 	/// The 1C export as the export manager joins it: the period's documents found on the server
 	/// stand-in, the rows ticked for export grouped by type, written to CSV and read back.
 	/// </summary>
+	// The client's server session is one for the process: the classes that connect run one after another.
+	[Collection("Exchange server")]
 	public class Export1CJobTests : IDisposable
 	{
 		private readonly ServerStandIn server = new ServerStandIn();
