@@ -268,12 +268,37 @@ namespace Brarovo.Data
         {
         }
 
-        public Product(object arg0, object arg1, object arg2, object arg3)
+        /// <summary>A new product with its id, name, fast code and type.</summary>
+        public Product(Guid id, LocalizableValue name, string code, ProductType type)
+            : base(id)
         {
+            Name = name;
+            Code = code;
+            Type = type;
         }
 
-        public Product(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11, object arg12, object arg13)
+        /// <summary>
+        /// A new product as the menu imports make it: id, name, description, article number, group,
+        /// cooking place, fast code, full name, sale price, whether it is in the menu, type,
+        /// category, main unit and its number in the outside program.
+        /// </summary>
+        public Product(Guid id, string name, string description, string num, ProductGroup parent, CookingPlaceType placeType, string code, string fullName,
+            decimal defaultSalePrice, bool defaultIncludedInMenu, ProductType type, ProductCategory category, MeasureUnit mainUnit, int localId)
+            : base(id)
         {
+            Name = name;
+            Description = description;
+            Num = num;
+            Parent = parent;
+            PlaceType = placeType;
+            Code = code;
+            FullName = fullName;
+            DefaultSalePrice = defaultSalePrice;
+            DefaultIncludedInMenu = defaultIncludedInMenu;
+            Type = type;
+            Category = category;
+            MainUnit = mainUnit;
+            LocalId = localId;
         }
 
         /// <summary>

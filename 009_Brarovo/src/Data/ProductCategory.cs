@@ -20,8 +20,12 @@ namespace Brarovo.Data
         {
         }
 
-        public ProductCategory(object arg0, object arg1)
+        /// <summary>A new category with its id and name.</summary>
+        public ProductCategory(Guid id, LocalizableValue name)
+            : base(id)
         {
+            Name = name;
+            NameLocal = name;
         }
 
         public ProductCategory(object arg0, object arg1, object arg2)

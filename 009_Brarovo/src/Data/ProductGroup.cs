@@ -81,8 +81,13 @@ namespace Brarovo.Data
         {
         }
 
-        public ProductGroup(object arg0, object arg1, object arg2, object arg3)
+        /// <summary>A new group with its id, name, fast code and type.</summary>
+        public ProductGroup(Guid id, LocalizableValue name, string code, ProductGroupType type)
+            : base(id)
         {
+            Name = name;
+            Code = code;
+            Type = type;
         }
 
         public ProductGroup(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
