@@ -83,18 +83,22 @@ namespace Bde.Engine
                    ?? System.IO.Path.Combine(directory ?? string.Empty, System.IO.Path.HasExtension(name) ? name : name + DefaultExtension);
         }
 
-        /// <summary>Finds the table file whatever the case of its name (the engine's file names are case-blind).</summary>
+        /// <summary>
+        /// Finds the table file whatever the case of its name (the engine's file names are case-blind);
+        /// a name without an extension is a Paradox table (.DB) or, failing that, a dBase one (.DBF).
+        /// </summary>
         private static string FindPath(string directory, string name)
         {
-            var fileName = System.IO.Path.HasExtension(name) ? name : name + DefaultExtension;
+            var fileNames = System.IO.Path.HasExtension(name) ? new[] { name } : new[] { name + DefaultExtension, name + ".DBF" };
             var folder = string.IsNullOrEmpty(directory) ? "." : directory;
             if (!Directory.Exists(folder))
             {
                 return null;
             }
 
-            return Directory.GetFiles(folder).FirstOrDefault(file =>
-                string.Equals(System.IO.Path.GetFileName(file), fileName, StringComparison.OrdinalIgnoreCase));
+            var files = Directory.GetFiles(folder);
+            return fileNames.Select(fileName => files.FirstOrDefault(file =>
+                string.Equals(System.IO.Path.GetFileName(file), fileName, StringComparison.OrdinalIgnoreCase))).FirstOrDefault(file => file != null);
         }
 
         private static XElement Format(object value)

@@ -21,8 +21,13 @@ namespace Exchange.Tests
 
         public StoreHouseInvoiceLoadTests()
         {
+            WriteTables(folder, "MAINDOCS", "MOVES");
+        }
+
+        private static void WriteTables(string folder, string headersTable, string rowsTable)
+        {
             Directory.CreateDirectory(folder);
-            var headers = BdeTable.Create(folder, "MAINDOCS", new[]
+            var headers = BdeTable.Create(folder, headersTable, new[]
             {
                 new BdeField("RID", BdeFieldType.Number), new BdeField("ABBR_TEXT", BdeFieldType.Alpha, 10),
                 new BdeField("ABBR_NUM", BdeFieldType.Number), new BdeField("DOC_DATE", BdeFieldType.Date),
@@ -32,7 +37,7 @@ namespace Exchange.Tests
             headers.Records.Add(new object[] { 7.0, Text("ПН"), 15.0, new DateTime(2021, 3, 5), Text("SUP1"), Text("ST1"), Text("ship to C17") });
             headers.Records.Add(new object[] { 8.0, Text("ПН"), 16.0, new DateTime(2021, 3, 6), Text("SUP2"), Text("ST2"), null });
             headers.Save();
-            var rows = BdeTable.Create(folder, "MOVES", new[]
+            var rows = BdeTable.Create(folder, rowsTable, new[]
             {
                 new BdeField("MD_REF", BdeFieldType.Number), new BdeField("G_NAME", BdeFieldType.Alpha, 20),
                 new BdeField("MU_NAME", BdeFieldType.Alpha, 10), new BdeField("QUANT", BdeFieldType.Money),
@@ -74,6 +79,24 @@ namespace Exchange.Tests
             // Rows of a document not loaded are left out; so is every other document when one id is asked for.
             Assert.Null(invoices.Single(i => i.Number == "8").Items);
             Assert.Equal("8", Assert.Single(InvoiceHelper.LoadInvoices(folder, null, 8, null, null)).Number);
+        }
+
+        [Fact]
+        public void HeadersOfEveryFolderLoadAndAnInvoicesRowsFollow()
+        {
+            var shop = Path.Combine(folder, "shop1");
+            WriteTables(shop, "maindocs.dbf", "moves.dbf");
+
+            var headers = InvoiceHelper.LoadHeaders(folder);
+
+            Assert.Equal(new[] { 7, 8 }, headers.Select(h => h.Id).OrderBy(id => id));
+            var header = headers.Single(h => h.Id == 7);
+            Assert.Equal(shop, header.Directory);
+            Assert.Equal("ПН", header.AbbrText);
+            Assert.Equal("15", header.AbbrNumber);
+            var rows = InvoiceHelper.LoadInvoice(header);
+            Assert.Equal(new[] { "P1", "P2" }, rows.Select(r => r.ProductCode));
+            Assert.Equal(new decimal?[] { 20m, null }, rows.Select(r => r.Tax));
         }
 
         [Fact]
