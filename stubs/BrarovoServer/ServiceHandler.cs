@@ -49,6 +49,24 @@ namespace BrarovoServer
 			{
 				return property;
 			}
+			// The delivery terminals come with their deleted ones, which the terminal list shows and restores.
+			if (method == "getAllDeliveryTerminals")
+			{
+				return OfTypeWithRevisions("DeliveryTerminal");
+			}
+			if (method == "getAllDeliveryOrdersBrdData")
+			{
+				return new JObject
+				{
+					["$type"] = "DeliveryOrdersBrdDataLoadingResponse",
+					["deliveryTerminals"] = OfTypeWithRevisions("DeliveryTerminal"),
+					["deliveryTerminalsExchangeStates"] = OfTypeWithRevisions("DeliveryTerminalExchangeState")
+				};
+			}
+			if (Starts(method, "set") && args.Count == 2 && SetField(method, args))
+			{
+				return JValue.CreateNull();
+			}
 			var types = string.IsNullOrEmpty(resultTypes) ? new List<string>() : resultTypes.Split('|').ToList();
 			var ids = new List<Guid>();
 			CollectIds(args, ids);
@@ -107,6 +125,50 @@ namespace BrarovoServer
 				default:
 					return JValue.CreateNull();
 			}
+		}
+
+		/// <summary>
+		/// The stored values of a class, deleted ones included, each with the revision of its last
+		/// change (so the client's known revision grows); all of them, since the stand-in keeps no
+		/// revision per caller.
+		/// </summary>
+		private JArray OfTypeWithRevisions(string type)
+		{
+			var result = new JArray();
+			foreach (var item in store.OfTypes(new[] { type }))
+			{
+				var value = (JObject)item.Value.DeepClone();
+				value["revision"] = (int)item.Revision;
+				result.Add(value);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// set&lt;Class&gt;&lt;Field&gt;(id, value), e.g. setDeliveryTerminalRegistered: sets that one field of
+		/// the stored value of that class with that id; false when no such value or field is stored.
+		/// </summary>
+		private bool SetField(string method, JArray args)
+		{
+			Guid id;
+			if (args[0].Type != JTokenType.String || !Guid.TryParse((string)args[0], out id))
+			{
+				return false;
+			}
+			foreach (var item in store.WithIds(new[] { id }))
+			{
+				var prefix = "set" + item.Type;
+				if (method.Length > prefix.Length && method.StartsWith(prefix, StringComparison.Ordinal))
+				{
+					var field = method.Substring(prefix.Length);
+					field = char.ToLowerInvariant(field[0]) + field.Substring(1);
+					if (item.Value[field] != null)
+					{
+						return store.SetField(id, item.Type, field, args[1]);
+					}
+				}
+			}
+			return false;
 		}
 
 		private static readonly string[] IncomingDocumentTypes = { "INCOMING_INVOICE", "INCOMING_SERVICE" };

@@ -79,6 +79,22 @@ namespace BrarovoServer
 			}
 		}
 
+		/// <summary>Sets one field of the saved value of this class and id; false when there is none.</summary>
+		public bool SetField(Guid id, string type, string field, JToken value)
+		{
+			lock (sync)
+			{
+				Item item;
+				if (!items.TryGetValue(Key(type, id), out item))
+				{
+					return false;
+				}
+				item.Value[field] = value.DeepClone();
+				item.Revision = ++revision;
+				return true;
+			}
+		}
+
 		public List<Item> ChangedSince(long since)
 		{
 			lock (sync)

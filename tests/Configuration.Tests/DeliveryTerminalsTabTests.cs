@@ -55,5 +55,67 @@ namespace Configuration.Tests
                 Assert.False(controller.CanRestoreDeliveryTerminal(model));
             }
         }
+
+        // A terminal the server keeps, with a department (the list leaves out terminals without one).
+        private static DeliveryTerminal SavedTerminal(string name)
+        {
+            var terminal = new DeliveryTerminal(Guid.NewGuid()) { Name = name, DisplayName = name, DepartmentEntityId = Guid.NewGuid() };
+            Assert.True(DeliveryTerminalRepository.Instance.Save(terminal).Succeed);
+            return terminal;
+        }
+
+        // Forgets the cached terminals, so the list is filled from the server alone.
+        private static DeliveryTerminalListRecord Reloaded(DeliveryTerminalTabPage page, DeliveryTerminalGridControl control, DeliveryTerminalsModel model, Guid id)
+        {
+            DeliveryTerminalRepository.Instance.Data.Clear();
+            Assert.True(page.LoadData(control));
+            return model.ListRecords.Single(r => r.Id == id);
+        }
+
+        [Fact]
+        public void TabListsSavedTerminalsAndAnEditIsReadBack()
+        {
+            var terminal = SavedTerminal("Kitchen");
+            var model = new DeliveryTerminalsModel();
+            var page = new DeliveryTerminalTabPage();
+            // Built as CreateControl builds it behind its licence check, which refuses here.
+            using (var control = new DeliveryTerminalGridControl(new DeliveryTerminalController(DeliveryTerminalRepository.Instance, DeliveryExchangeStateRepository.Instance), model))
+            {
+                control.InitializeControl();
+                var listed = Reloaded(page, control, model, terminal.Id);
+                Assert.Equal("Kitchen", listed.Name);
+                Assert.False(listed.IsRegistered);
+
+                var record = new DeliveryTerminalEditRecord(DeliveryTerminalRepository.Instance.Load(terminal.Id))
+                {
+                    CustomName = "  Pizza  ", Address = "Main street 1", IsRegistered = true
+                };
+                Assert.True(new DeliveryTerminalEditController(DeliveryTerminalRepository.Instance).Save(record).Succeed);
+
+                Assert.True(Reloaded(page, control, model, terminal.Id).IsRegistered);
+                var stored = DeliveryTerminalRepository.Instance.Load(terminal.Id);
+                Assert.Equal("Pizza", stored.CustomName);
+                Assert.Equal("Main street 1", stored.Address);
+            }
+        }
+
+        [Fact]
+        public void RegisterAndDeleteCommandsChangeTheServerCopy()
+        {
+            var terminal = SavedTerminal("Bar");
+            var model = new DeliveryTerminalsModel();
+            var controller = new DeliveryTerminalController(DeliveryTerminalRepository.Instance, DeliveryExchangeStateRepository.Instance);
+            using (var control = new DeliveryTerminalGridControl(controller, model))
+            {
+                control.InitializeControl();
+                var page = new DeliveryTerminalTabPage();
+                Assert.True(controller.ChangeRegistered(Reloaded(page, control, model, terminal.Id)));
+                Assert.True(Reloaded(page, control, model, terminal.Id).IsRegistered);
+
+                Assert.True(controller.SetDeleted(terminal.Id, true));
+                var deleted = Reloaded(page, control, model, terminal.Id);
+                Assert.True(deleted.IsDeleted);
+            }
+        }
     }
 }
