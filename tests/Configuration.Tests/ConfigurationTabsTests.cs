@@ -190,5 +190,53 @@ namespace Configuration.Tests
             var names = Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "Name")).ToList();
             Assert.Contains("Dinner", names);
         }
+
+        [Fact]
+        public void NotificationTabShowsTheStoredSettingsAndSavesEdits()
+        {
+            var stored = new NotificationConfiguration(Guid.NewGuid())
+            {
+                SmtpHost = "mail.local", SmtpPort = 25, To = "chef@local", Subject = "Alarm",
+                MaximumNotificationsPerDay = new Dictionary<ProblemSeverity, int> { { ProblemSeverity.ERROR, 5 } },
+                MinimumPeriod = new Dictionary<ProblemSeverity, long>()
+            };
+            Assert.True(Brarovo.Configuration.NotificationConfigurationHelper.SaveConfiguration(stored));
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>()?.SmtpHost == "mail.local");
+            var edited = EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>();
+
+            using (var tab = new Brarovo.Configuration.NotificationConfigurationControl())
+            {
+                tab.UpdateUiByModel(null, null);
+                Assert.True(tab.Enabled);
+                Assert.Equal(1, ((ColumnView)Descendants<GridControl>(tab).First().MainView).RowCount);
+                Descendants<TextEdit>(tab).Single(t => t.Text == "mail.local").Text = "smtp.local";
+                Descendants<CheckEdit>(tab).First().Checked = true;
+                Assert.True(tab.ValidateUi(() => { }));
+                Assert.True(tab.Save());
+            }
+
+            // The tab edits the cached instance; the server's copy comes back as a new one through the entity updates.
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>() != edited && EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>().SmtpHost == "smtp.local");
+            var readBack = EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>();
+            Assert.True(readBack.EmailNotificationEnabled);
+            Assert.Equal(5, readBack.MaximumNotificationsPerDay[ProblemSeverity.ERROR]);
+        }
+
+        [Fact]
+        public void NotificationTabRefusesAnEnabledMailWithoutReceivers()
+        {
+            Assert.True(Brarovo.Configuration.NotificationConfigurationHelper.SaveConfiguration(new NotificationConfiguration(Guid.NewGuid()) { SmtpHost = "mail.local", SmtpPort = 25, Subject = "Alarm" }));
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>()?.SmtpHost == "mail.local");
+            // The error message is owned by the main form.
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            using (var tab = new Brarovo.Configuration.NotificationConfigurationControl())
+            {
+                tab.UpdateUiByModel(null, null);
+                Descendants<CheckEdit>(tab).First().Checked = true;
+                var activated = false;
+                Assert.False(tab.ValidateUi(() => activated = true));
+                Assert.True(activated);
+            }
+        }
     }
 }

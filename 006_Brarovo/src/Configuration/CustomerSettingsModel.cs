@@ -9,6 +9,7 @@ namespace Brarovo.Configuration
 	public class CustomerSettingsModel
 	{
 		public bool RequestPersonalDataConsent { set; get; }
+		public bool ReceivesNotifications { set; get; }
 		public int ConsentPeriodInDays { set; get; }
 		public bool ConsentToAllByDefault { set; get; }
 		public CustomerDataTransferType CustomerDataTransferType { get; set; }

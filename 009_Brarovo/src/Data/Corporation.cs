@@ -18,7 +18,7 @@ namespace Brarovo.Data
 
         private PersonalDataProcessingSettings personalDataProcessingSettings = new PersonalDataProcessingSettings();
 
-        private object newCustomersReceiveNotificationsByDefault;
+        private bool newCustomersReceiveNotificationsByDefault;
 
         private int moneyPrecision;
 
@@ -126,7 +126,7 @@ namespace Brarovo.Data
             set { moneyPrecision = value; }
         }
 
-        public object NewCustomersReceiveNotificationsByDefault
+        public bool NewCustomersReceiveNotificationsByDefault
         {
             get { return newCustomersReceiveNotificationsByDefault; }
             set { newCustomersReceiveNotificationsByDefault = value; }

@@ -35,6 +35,8 @@ namespace Brarovo.Data
 
         private bool auth;
 
+        private Dictionary<Guid, int> daysWithoutSalesLimits;
+
         // Защищенный конструктор только для ORM.
         protected NotificationConfiguration()
         {
@@ -63,9 +65,11 @@ namespace Brarovo.Data
             set { emailNotificationEnabled = value; }
         }
 
-        public int? GetDaysWithoutSalesLimits(object arg0)
+        /// <summary>The days-without-sales limit of the department; null when it has none.</summary>
+        public int? GetDaysWithoutSalesLimits(DepartmentEntity department)
         {
-            return default(int?);
+            int limit;
+            return department != null && daysWithoutSalesLimits != null && daysWithoutSalesLimits.TryGetValue(department.Id, out limit) ? limit : (int?)null;
         }
 
         public string HttpNotificationAddress
@@ -128,8 +132,17 @@ namespace Brarovo.Data
             set { to = value; }
         }
 
-        public void UpdateDaysWithoutSalesLimits(object arg0, object arg1)
+        /// <summary>Sets the department's days-without-sales limit (null removes it); other departments' limits stay.</summary>
+        public void UpdateDaysWithoutSalesLimits(DepartmentEntity department, int? limit)
         {
+            if (department == null)
+                return;
+            if (daysWithoutSalesLimits == null)
+                daysWithoutSalesLimits = new Dictionary<Guid, int>();
+            if (limit.HasValue)
+                daysWithoutSalesLimits[department.Id] = limit.Value;
+            else
+                daysWithoutSalesLimits.Remove(department.Id);
         }
 
         public bool UseSSL

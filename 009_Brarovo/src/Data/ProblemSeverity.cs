@@ -11,8 +11,8 @@ namespace Brarovo.Data
 
         public static readonly ProblemSeverity ERROR = new ProblemSeverity("ERROR");
         public static readonly ProblemSeverity NORMAL = new ProblemSeverity("NORMAL");
-        public static readonly ProblemSeverity VALUES = new ProblemSeverity("VALUES");
         public static readonly ProblemSeverity WARNING = new ProblemSeverity("WARNING");
+        public static readonly ProblemSeverity[] VALUES = { ERROR, NORMAL, WARNING };
 
         private readonly string name;
 

@@ -89,5 +89,19 @@ namespace Brarovo.Framework.Common
             for (var i = 0; i < sorted.Count; i++)
                 list[i] = sorted[i];
         }
+
+        /// <summary>
+        /// Replaces the content of the list by the given items, taken first, so the items may come
+        /// from the list itself.
+        /// </summary>
+        public static void Set<T, TSource>(IList<T> collection, IEnumerable<TSource> items) where TSource : T
+        {
+            var taken = items.ToList();
+            collection.Clear();
+            foreach (var item in taken)
+            {
+                collection.Add(item);
+            }
+        }
     }
 }
