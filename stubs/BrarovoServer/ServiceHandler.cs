@@ -63,6 +63,21 @@ namespace BrarovoServer
 					["deliveryTerminalsExchangeStates"] = OfTypeWithRevisions("DeliveryTerminalExchangeState")
 				};
 			}
+			// createTerminalForDelivery(terminalId, agentId, name, description): a new terminal with a
+			// launcher id of its own, kept and returned.
+			if (method == "createTerminalForDelivery" && args.Count == 4)
+			{
+				var terminal = new JObject
+				{
+					["$type"] = "Terminal",
+					["id"] = args[0].DeepClone(),
+					["nameLocal"] = args[2].DeepClone(),
+					["description"] = args[3].DeepClone(),
+					["launcherId"] = Guid.NewGuid().ToString()
+				};
+				store.Put(terminal);
+				return terminal;
+			}
 			if (Starts(method, "set") && args.Count == 2 && SetField(method, args))
 			{
 				return JValue.CreateNull();

@@ -1,6 +1,10 @@
 using System;
 using System.Linq;
+using System.Diagnostics;
 using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Data;
 using Brarovo.Common.Licensing;
 using Brarovo.Data;
 using Brarovo.Licensing.Client;
@@ -96,6 +100,30 @@ namespace Configuration.Tests
                 var stored = DeliveryTerminalRepository.Instance.Load(terminal.Id);
                 Assert.Equal("Pizza", stored.CustomName);
                 Assert.Equal("Main street 1", stored.Address);
+            }
+        }
+
+        [Fact]
+        public void AddCreatesTheTerminalOnTheServerAndReportsAMissingConnectionCode()
+        {
+            // The error message is owned by the main form's thread.
+            MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
+            UpdateManager.INSTANCE.BeginListen();
+            try
+            {
+                var controller = new DeliveryTerminalController(DeliveryTerminalRepository.Instance, DeliveryExchangeStateRepository.Instance);
+                // The connection code service has no address here, so no code comes.
+                Assert.False(controller.AddRecord(string.Empty));
+                // The terminal was created before the code was asked for, and stays.
+                var watch = Stopwatch.StartNew();
+                Func<bool> created = () => EntityManager.INSTANCE.GetAll<Terminal>().Any(t => t.NameLocal == Brarovo.Configuration.Properties.Resources.NewDeliveryTerminal && t.LauncherId != null);
+                while (!created() && watch.Elapsed < TimeSpan.FromSeconds(20))
+                    Thread.Sleep(100);
+                Assert.True(created());
+            }
+            finally
+            {
+                UpdateManager.INSTANCE.StopListen();
             }
         }
 

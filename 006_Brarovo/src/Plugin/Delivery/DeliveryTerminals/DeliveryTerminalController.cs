@@ -142,7 +142,7 @@ namespace Brarovo.Plugin.Delivery.DeliveryTerminals {
         return true;
       }
       // The form here only serves as the owner of the error message and is never shown.
-      using (var connectionCodeForm = new ConnectionCodeForm(brdCode)) {
+      using (var connectionCodeForm = new ConnectionCodeForm(brdCode ?? string.Empty)) {
         GuiUtil.ShowErrorMessage(connectionCodeForm, GetErrorMessage(fail));
       }
       return false;
