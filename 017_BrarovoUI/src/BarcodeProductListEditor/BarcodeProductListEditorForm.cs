@@ -74,7 +74,7 @@ namespace Brarovo.UI.BarcodeProductListEditor
 					// product's main measure unit, so Container is never left null after a
 					// successful lookup.
 					if (container == null || container.IsEmptyContainer)
-						currentProductRow.Container = Container.GetMeasureUnitContainer(product.MainUnit);
+						currentProductRow.Container = Brarovo.Data.Container.GetMeasureUnitContainer(product.MainUnit);
 					else
 						currentProductRow.Container = container;
 					currentProductRow.Count = decimal.One;
@@ -161,7 +161,7 @@ namespace Brarovo.UI.BarcodeProductListEditor
 
 					// Rows are deleted in reverse so that deleting one does not shift the handles
 					// of the ones still to be deleted.
-					foreach (int rowHandle in rowHandles.Reverse())
+					foreach (int rowHandle in Enumerable.Reverse(rowHandles))
 					{
 						var row = gridViewMain.GetDataRow(rowHandle);
 						row.Delete();

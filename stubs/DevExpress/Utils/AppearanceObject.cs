@@ -83,5 +83,7 @@ namespace DevExpress.Utils
         public bool HighPriority { get; set; }
         public void DrawString(global::DevExpress.Utils.Drawing.GraphicsCache cache, string displayText, global::System.Drawing.Rectangle bounds) { }
         public void DrawString(global::DevExpress.Utils.Drawing.GraphicsCache cache, string displayText, global::System.Drawing.Rectangle bounds, global::System.Drawing.Font font, global::System.Drawing.StringFormat format) { }
+        public global::System.Drawing.Color GetBackColor() { return BackColor; }
+        public global::System.Drawing.Color GetBackColor2() { return BackColor2; }
     }
 }

@@ -9,7 +9,29 @@ namespace DevExpress.XtraEditors
         protected override global::System.Windows.Forms.ListBox.ObjectCollection CreateItemCollection() { return new global::DevExpress.XtraEditors.CheckedListBoxControl.ItemCollection(this); }
         public class ItemCollection : global::System.Windows.Forms.CheckedListBox.ObjectCollection
         {
-            public ItemCollection(global::System.Windows.Forms.CheckedListBox owner) : base(owner) { }
+            private readonly global::System.Windows.Forms.CheckedListBox owner;
+            public ItemCollection(global::System.Windows.Forms.CheckedListBox owner) : base(owner) { this.owner = owner; }
+            /// <summary>Adds an item in the check state it carries.</summary>
+            public new int Add(object item) { var index = base.Add(item); Attach(item, index); return index; }
+            public new void Insert(int index, object item) { base.Insert(index, item); Attach(item, index); }
+            private void Attach(object item, int index)
+            {
+                var control = owner as global::DevExpress.XtraEditors.CheckedListBoxControl;
+                if (control == null || !(item is global::DevExpress.XtraEditors.Controls.CheckedListBoxItem boxItem)) return;
+                boxItem.Owner = control;
+                control.ShowItemCheckState(boxItem);
+            }
+            /// <summary>The items as the DevExpress item collection; it adds and removes here too.</summary>
+            public static implicit operator global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection(ItemCollection items)
+            {
+                var control = (global::DevExpress.XtraEditors.CheckedListBoxControl)items.owner;
+                if (control.boundItems == null)
+                {
+                    control.boundItems = new global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection(control);
+                    for (var i = 0; i < items.Count; i++) ((System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.CheckedListBoxItem>)control.boundItems).Add(items[i]);
+                }
+                return control.boundItems;
+            }
             public new global::DevExpress.XtraEditors.Controls.CheckedListBoxItem this[int index]
             {
                 get { var item = base[index]; return item as global::DevExpress.XtraEditors.Controls.CheckedListBoxItem ?? new global::DevExpress.XtraEditors.Controls.CheckedListBoxItem { Value = item }; }
@@ -33,9 +55,22 @@ namespace DevExpress.XtraEditors
         /// <summary>Raises the item check event with the item's new state.</summary>
         protected override void OnItemCheck(global::System.Windows.Forms.ItemCheckEventArgs ice)
         {
+            var checking = new global::DevExpress.XtraEditors.Controls.ItemCheckingEventArgs { Index = ice.Index, OldValue = ice.CurrentValue, NewValue = ice.NewValue };
+            ItemChecking?.Invoke(this, checking);
+            ice.NewValue = checking.NewValue;
+            (base.Items[ice.Index] as global::DevExpress.XtraEditors.Controls.CheckedListBoxItem)?.SetCheckStateSilently(ice.NewValue);
             base.OnItemCheck(ice);
             ItemCheck?.Invoke(this, new global::DevExpress.XtraEditors.Controls.ItemCheckEventArgs { Index = ice.Index, State = ice.NewValue });
         }
         public new global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        /// <summary>Raised before an item's check state changes; the new state may be replaced.</summary>
+        public event global::DevExpress.XtraEditors.Controls.ItemCheckingEventHandler ItemChecking;
+        private global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection boundItems;
+        /// <summary>Shows the check state an item was given.</summary>
+        internal void ShowItemCheckState(global::DevExpress.XtraEditors.Controls.CheckedListBoxItem item)
+        {
+            var index = base.Items.IndexOf(item);
+            if (index >= 0 && GetItemCheckState(index) != item.CheckState) SetItemCheckState(index, item.CheckState);
+        }
     }
 }

@@ -32,6 +32,8 @@ using Brarovo.GuiCommon.Properties;
 using System.Reflection;
 using Brarovo.Common;
 using Brarovo.Common.Localization;
+using SummaryItemType = DevExpress.Data.SummaryItemType;
+using CustomColumnTag = Brarovo.UI.VideoSpyControl.CustomColumnTag;
 
 namespace Brarovo.UI.Common
 {

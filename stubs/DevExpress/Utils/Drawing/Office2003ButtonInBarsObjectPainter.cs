@@ -4,5 +4,7 @@ namespace DevExpress.Utils.Drawing
     public class Office2003ButtonInBarsObjectPainter
     {
         protected virtual global::System.Drawing.Brush GetHotBackBrush(global::DevExpress.Utils.Drawing.ObjectInfoArgs e, bool pressed) { return default; }
+        /// <summary>The appearance the button is drawn with.</summary>
+        protected virtual global::DevExpress.Utils.AppearanceObject GetStyle(global::DevExpress.Utils.Drawing.ObjectInfoArgs e) { return new global::DevExpress.Utils.AppearanceObject(); }
     }
 }

@@ -7,12 +7,25 @@ namespace DevExpress.XtraEditors.Controls
         {
             Value = item;
         }
-        public bool Enabled { get; set; }
+        public bool Enabled { get; set; } = true;
         public CheckedListBoxItem(string @string)
         {
             Value = @string;
         }
-        public global::System.Windows.Forms.CheckState CheckState { get; set; }
+        private global::System.Windows.Forms.CheckState checkState;
+        /// <summary>The control showing the item, which shows the state set here.</summary>
+        internal global::DevExpress.XtraEditors.CheckedListBoxControl Owner { get; set; }
+        public global::System.Windows.Forms.CheckState CheckState
+        {
+            get => checkState;
+            set
+            {
+                if (checkState == value) return;
+                checkState = value;
+                Owner?.ShowItemCheckState(this);
+            }
+        }
+        internal void SetCheckStateSilently(global::System.Windows.Forms.CheckState value) { checkState = value; }
         public CheckedListBoxItem() { }
         public CheckedListBoxItem(object value, bool isChecked)
             : this(value, isChecked ? global::System.Windows.Forms.CheckState.Checked : global::System.Windows.Forms.CheckState.Unchecked)

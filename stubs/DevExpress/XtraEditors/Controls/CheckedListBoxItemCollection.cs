@@ -3,6 +3,14 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class CheckedListBoxItemCollection : System.Collections.Generic.List<DevExpress.XtraEditors.Controls.CheckedListBoxItem>
     {
+        /// <summary>The control whose items this collection is: changes made here are shown there.</summary>
+        private readonly DevExpress.XtraEditors.CheckedListBoxControl owner;
+        public CheckedListBoxItemCollection() { }
+        internal CheckedListBoxItemCollection(DevExpress.XtraEditors.CheckedListBoxControl owner) { this.owner = owner; }
+        public new void Add(DevExpress.XtraEditors.Controls.CheckedListBoxItem item) { base.Add(item); owner?.Items.Add(item); }
+        public new void Insert(int index, DevExpress.XtraEditors.Controls.CheckedListBoxItem item) { base.Insert(index, item); owner?.Items.Insert(index, item); }
+        public new void RemoveAt(int index) { base.RemoveAt(index); owner?.Items.RemoveAt(index); }
+        public new void Clear() { base.Clear(); owner?.Items.Clear(); }
         /// <summary>The values of the checked items, in list order.</summary>
         public System.Collections.Generic.List<object> GetCheckedValues()
         {
@@ -12,12 +20,12 @@ namespace DevExpress.XtraEditors.Controls
         /// <summary>Adds a value as an unchecked item (an item itself is added as it is).</summary>
         public void Add(object value)
         {
-            base.Add(value as DevExpress.XtraEditors.Controls.CheckedListBoxItem ?? new DevExpress.XtraEditors.Controls.CheckedListBoxItem(value));
+            Add(value as DevExpress.XtraEditors.Controls.CheckedListBoxItem ?? new DevExpress.XtraEditors.Controls.CheckedListBoxItem(value));
         }
 
         public void Add(object value, bool isChecked)
         {
-            base.Add(new DevExpress.XtraEditors.Controls.CheckedListBoxItem(value, isChecked));
+            Add(new DevExpress.XtraEditors.Controls.CheckedListBoxItem(value, isChecked));
         }
         public void Add(object value, global::System.Windows.Forms.CheckState checkState)
         {

@@ -3,9 +3,12 @@ namespace DevExpress.XtraEditors.Popup
 {
     public class PopupSearchLookUpEditForm
     {
-        public object Properties { get; set; }
+        public global::DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit Properties => OwnerEdit?.Properties;
+        public global::DevExpress.XtraEditors.SearchLookUpEdit OwnerEdit { get; }
+        /// <summary>The display filter text last shown.</summary>
+        public string DisplayFilterText { get; private set; }
         public PopupSearchLookUpEditForm() { }
-        public PopupSearchLookUpEditForm(global::DevExpress.XtraEditors.SearchLookUpEdit ownerEdit) { }
-        protected virtual void UpdateDisplayFilter(string displayFilter) { }
+        public PopupSearchLookUpEditForm(global::DevExpress.XtraEditors.SearchLookUpEdit ownerEdit) { OwnerEdit = ownerEdit; }
+        protected virtual void UpdateDisplayFilter(string displayFilter) { DisplayFilterText = displayFilter; }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors.ViewInfo
 {
-    public class SimpleButtonViewInfo
+    public class SimpleButtonViewInfo : global::DevExpress.XtraEditors.ViewInfo.BaseStyleControlViewInfo
     {
         public SimpleButtonViewInfo() { }
         public SimpleButtonViewInfo(object owner) { }

@@ -59,6 +59,8 @@ namespace DevExpress.XtraGrid.Views.Base
             get
             {
                 var source = GridControl?.DataSource;
+                // A data set without a data member shows its first table.
+                if (source is System.Data.DataSet dataSet) source = dataSet.Tables.Count > 0 ? dataSet.Tables[0] : null;
                 if (source is System.ComponentModel.IListSource listSource) return listSource.GetList();
                 if (source is System.Collections.IList list) return list;
                 if (source is System.Collections.IEnumerable items) return new System.Collections.ArrayList(items.Cast<object>().ToList());

@@ -196,7 +196,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Adds a new row to the bound list (a new item of the list's element type) and focuses it.</summary>
         public void AddNewRow()
         {
-            if (GridControl?.DataSource is System.ComponentModel.IBindingList bindingList && bindingList.AllowNew)
+            if (Rows is System.ComponentModel.IBindingList bindingList && bindingList.AllowNew)
             {
                 bindingList.AddNew();
                 FocusedRowHandle = bindingList.Count - 1;
