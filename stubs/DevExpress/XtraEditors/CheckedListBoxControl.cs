@@ -19,7 +19,10 @@ namespace DevExpress.XtraEditors
                 var control = owner as global::DevExpress.XtraEditors.CheckedListBoxControl;
                 if (control == null || !(item is global::DevExpress.XtraEditors.Controls.CheckedListBoxItem boxItem)) return;
                 boxItem.Owner = control;
-                control.ShowItemCheckState(boxItem);
+                // An item added with a state shows it without any check events.
+                control.attaching = true;
+                try { control.ShowItemCheckState(boxItem); }
+                finally { control.attaching = false; }
             }
             /// <summary>The items as the DevExpress item collection; it adds and removes here too.</summary>
             public static implicit operator global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection(ItemCollection items)
@@ -55,6 +58,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Raises the item check event with the item's new state.</summary>
         protected override void OnItemCheck(global::System.Windows.Forms.ItemCheckEventArgs ice)
         {
+            if (attaching) return;
             var checking = new global::DevExpress.XtraEditors.Controls.ItemCheckingEventArgs { Index = ice.Index, OldValue = ice.CurrentValue, NewValue = ice.NewValue };
             ItemChecking?.Invoke(this, checking);
             ice.NewValue = checking.NewValue;
@@ -66,6 +70,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Raised before an item's check state changes; the new state may be replaced.</summary>
         public event global::DevExpress.XtraEditors.Controls.ItemCheckingEventHandler ItemChecking;
         private global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection boundItems;
+        private bool attaching;
         /// <summary>Shows the check state an item was given.</summary>
         internal void ShowItemCheckState(global::DevExpress.XtraEditors.Controls.CheckedListBoxItem item)
         {
