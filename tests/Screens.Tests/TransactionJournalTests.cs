@@ -75,6 +75,29 @@ namespace Screens.Tests
 			Assert.Equal("17", shown.Value.GetAttributeString("orderNum"));
 		}
 	
+		[Fact]
+		public void SharedJournalPageOfTerminalLoadsTheEventsTheServerAnswers()
+		{
+			var paid = new EventTypeMetadata { Id = "orderPaid", Name = "Order paid", Severity = 0 };
+			Keep(new EventGroupMetadata { Id = "orders", Name = "Orders", EventTypes = new List<EventTypeMetadata> { paid }, CommonAttributes = new List<EventAttributeMetadata>() });
+			var eventId = Guid.NewGuid();
+			var userEvent = new UserEvent { Id = eventId, EventType = "orderPaid", Date = DateTime.Now.AddHours(-1) };
+			userEvent.Attributes.Add(new UserEventAttribute("orderNum", "18"));
+			Keep(userEvent);
+			var terminal = client.Save(new Terminal(Guid.NewGuid()));
+			// The department chooser of the page needs the one corporation of the company.
+			if (!EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
+				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+
+			var page = new TransactionJournalPage(terminal);
+			// What the page's load button does.
+			Assert.True((bool)typeof(TransactionJournalPage).GetMethod("LoadData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, null));
+
+			var rows = ((System.Collections.IEnumerable)Find<Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid>(page).DataSource).Cast<EventHelper>();
+			var shown = Assert.Single(rows, e => e.Value.Id == eventId);
+			Assert.Equal("18", shown.Value.GetAttributeString("orderNum"));
+		}
+
 		private static T Find<T>(Control control) where T : Control
 		{
 			return control as T ?? control.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(found => found != null);

@@ -88,7 +88,9 @@ namespace Brarovo.UI.Common.Helpers
 					log.Warn("Layout " + LayoutName + " not restored", e);
 				}
 			}
-			if (layoutCallback != null)
+			// A grid whose columns are made later (at its first load) has no layout to default yet.
+			var grid = control as GridControl;
+			if (layoutCallback != null && !(grid?.MainView is DevExpress.XtraGrid.Views.Base.ColumnView view && view.Columns.Count == 0))
 				layoutCallback();
 		}
 
