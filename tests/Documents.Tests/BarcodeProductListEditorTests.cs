@@ -40,6 +40,8 @@ namespace Documents.Tests
 			var product = client.Save(new Product(Guid.NewGuid())
 			{
 				Name = "Juice",
+				Num = "0101",
+				Type = ProductType.GOODS,
 				MainUnit = unit,
 				Barcodes = new Dictionary<string, BarcodeContainer> { { barcode, new BarcodeContainer(barcode, BarcodeKind.Gtin) } }
 			});

@@ -85,9 +85,12 @@ namespace Screens.Tests
 			userEvent.Attributes.Add(new UserEventAttribute("orderNum", "18"));
 			Keep(userEvent);
 			var terminal = client.Save(new Terminal(Guid.NewGuid()));
-			// The department chooser of the page needs the one corporation of the company.
-			if (!EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
-				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+			// The department chooser of the page needs the one corporation of the company, with the
+			// departments other tests made under it as in any database.
+			var corporation = EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().FirstOrDefault()
+				?? client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+			foreach (var department in EntityManager.INSTANCE.GetAllNotDeleted<DepartmentEntity>().Where(d => d.CEParent == null))
+				department.CEParent = corporation;
 
 			var page = new TransactionJournalPage(terminal);
 			// What the page's load button does.
