@@ -74,7 +74,7 @@ namespace Brarovo.UI
         private PricingParameters CreateDefaultPricingParameters() =>
             new PricingParametersBuilder
                 {
-                    DocumentDate = DocumentDate
+                    DocumentDate = documentDate
                 }.BuildDefault();
 
 	    #endregion

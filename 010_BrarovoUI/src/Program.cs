@@ -37,6 +37,7 @@ namespace Brarovo.UI
             container.RegisterType<NewsManager, NewsManager>();
             container.RegisterType<IMenuCommon, MenuCommon>();
             container.RegisterType<IFinanceCommon, FinanceCommon>();
+            container.RegisterType<IDocStoreCommon, StoreCommon>();
             container.RegisterType<ISessionsCommon, SessionsCommon>();
             container.RegisterType<ITransactionJournal, TransactionJournalInvoker>();
             container.RegisterType<IOpenNomenclatureElement, NomenclatureCommons>();

@@ -11,6 +11,7 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Managers;
+using Unity;
 using Xunit;
 
 namespace Documents.Tests
@@ -155,6 +156,25 @@ namespace Documents.Tests
 			var item = saved.Items.Single();
 			Assert.Equal(3m, item.Amount);
 			Assert.Equal(180m, item.Sum);
+		}
+
+		[Fact]
+		public void StoreCommonOpensTheStoredIncomingInvoiceInItsEditorTab()
+		{
+			SetUpCorporation();
+			var stored = StoredInvoice("INV-3");
+			TabManager.TabManagerFactory = new RMSTabManagerFactory();
+			TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+			Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterType<Brarovo.UI.Common.IDocStoreCommon, Brarovo.UI.StoreCommon>();
+
+			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(stored.Id);
+
+			var editor = (IncomingInvoiceForm)TabManager.INSTANCE.GetControlById(stored.Id.ToString());
+			var records = (BindingList<InvoiceRecord>)typeof(InvoiceFormControl)
+				.GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+			Assert.Equal("Flour", records.Single(r => r.Product != null).Product.Name);
+			TabManager.INSTANCE.DeleteTab(stored.Id.ToString());
+			RemoveAddedDepartment();
 		}
 
 		[Fact]
