@@ -6,6 +6,9 @@ using Brarovo.Data;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.ControlExtentions;
+using Brarovo.UI.DocumentManager;
+using Brarovo.UI.Services;
+using Brarovo.Framework.Common;
 
 namespace Brarovo.UI
 {
@@ -40,21 +43,101 @@ namespace Brarovo.UI
 
         public void OpenDocument(AbstractDocument document, CloseTabHandler closeTabHandler = null)
         {
-            InvoiceFormControl control;
+            if (document == null)
+                return;
+            // A copy gets its own tab; a stored document selects the tab it is already open in.
+            var tabId = document.IsDuplicate ? GuidGenerator.Next().ToString() : document.Id.ToString();
+            if (!document.IsDuplicate && TabManager.INSTANCE.SelectTabById(tabId))
+                return;
+            if (document is Payroll)
+            {
+                PayrollDocEditor.OpenPayrollDocument((Payroll)document);
+                return;
+            }
+            if (document is TreeMenuChangeDocument)
+            {
+                TabManager.INSTANCE.AddOrSelectPage(new MenuChangesDocumentEditor(document.Id) { Dock = DockStyle.Fill }, document.DocumentNumber, tabId, closeTabHandler ?? ControlExtensions.CheckForClose);
+                return;
+            }
+            BaseDocumentEditor editor;
+            int? helpIndex = null;
             if (document is IncomingInvoice)
-                control = new IncomingInvoiceForm(false);
+                editor = new IncomingInvoiceForm(document is EdiIncomingInvoice);
             else if (document is OutgoingInvoice)
-                control = new OutgoingInvoiceForm();
+                editor = new OutgoingInvoiceForm();
+            else if (document is SalesDocument)
+            {
+                editor = new SalesDocumentControl();
+                helpIndex = 215;
+            }
+            else if (document is IncomingService)
+            {
+                editor = new IncomingServiceForm();
+                helpIndex = 407;
+            }
+            else if (document is OutgoingService)
+            {
+                editor = new OutgoingServiceForm();
+                helpIndex = 408;
+            }
+            else if (document is WriteoffDocument)
+            {
+                editor = new WriteOffForm();
+                helpIndex = 207;
+            }
+            else if (document is InternalTransfer)
+            {
+                editor = new InternalTransferForm();
+                helpIndex = 208;
+            }
+            else if (document is ProductionDocument)
+            {
+                editor = new ProductionDocumentForm();
+                helpIndex = 209;
+            }
+            else if (document is TransformationDocument)
+            {
+                editor = new TransformationDocumentForm();
+                helpIndex = 214;
+            }
+            else if (document is DisassembleDocument)
+            {
+                editor = new DisassembleDocumentForm();
+                helpIndex = 219;
+            }
             else
                 throw new NotSupportedException("No editor for " + document.DocumentType);
-            control.SetData(document);
-            control.Dock = DockStyle.Fill;
-            TabManager.INSTANCE.AddOrSelectPage(control, document.DocumentNumber, document.Id.ToString(), closeTabHandler ?? ControlExtensions.CheckForClose);
+            editor.SetData(document);
+            editor.Dock = DockStyle.Fill;
+            TabManager.INSTANCE.AddOrSelectPage(editor, document.DocumentNumber, tabId, closeTabHandler ?? ControlExtensions.CheckForClose, null, helpIndex);
         }
 
         public void OpenInvoice(AbstractInvoiceDocument invoice) { OpenDocument(invoice); }
         public void OpenIncomingInvoice(Guid id) { OpenDocument(DocumentType.INCOMING_INVOICE, id); }
         public void OpenOutgoingInvoice(Guid id) { OpenDocument(DocumentType.OUTGOING_INVOICE, id); }
+        public void OpenInternalTransfer(InternalTransfer transfer) { OpenDocument(transfer); }
+        public void OpenInternalTransfer(Guid id) { OpenDocument(DocumentType.INTERNAL_TRANSFER, id); }
+        public void OpenSalesDocument(SalesDocument salesDocument) { OpenDocument(salesDocument); }
+        public void OpenSalesDocument(Guid id) { OpenDocument(DocumentType.SALES_DOCUMENT, id); }
+        public void OpenWriteOff(WriteoffDocument document) { OpenDocument(document); }
+        public void OpenWriteOff(Guid id) { OpenDocument(DocumentType.WRITEOFF_DOCUMENT, id); }
+        public void OpenProduction(ProductionDocument document) { OpenDocument(document); }
+        public void OpenProduction(Guid id) { OpenDocument(DocumentType.PRODUCTION_DOCUMENT, id); }
+        public void OpenTransformation(TransformationDocument document) { OpenDocument(document); }
+        public void OpenTransformation(Guid id) { OpenDocument(DocumentType.TRANSFORMATION_DOCUMENT, id); }
+        public void OpenDisassembleDocument(DisassembleDocument document) { OpenDocument(document); }
+        public void OpenIncomingService(IncomingService service) { OpenDocument(service); }
+        public void OpenIncomingService(Guid id) { OpenDocument(DocumentType.INCOMING_SERVICE, id); }
+        public void OpenOutgoingService(OutgoingService service) { OpenDocument(service); }
+        public void OpenOutgoingService(Guid id) { OpenDocument(DocumentType.OUTGOING_SERVICE, id); }
+
+        /// <summary>Passes the product on to the open editor of the document, which focuses its line.</summary>
+        public void SetProduct(Guid documentId, Guid productId)
+        {
+            var editor = TabManager.INSTANCE.GetControlById(documentId.ToString()) as IIncomingDocumentSetProduct;
+            if (editor != null)
+                editor.SetProduct(documentId, productId);
+        }
 
         public void OpenNewInvoice()
         {
@@ -64,44 +147,37 @@ namespace Brarovo.UI
             TabManager.INSTANCE.AddOrSelectPage(control, "", Guid.NewGuid().ToString(), ControlExtensions.CheckForClose);
         }
 
+        public void OpenExternalOrder(EdiOrderDocument order)
+        {
+            if (order == null)
+                return;
+            var form = new EdiExternalOrderForm();
+            form.SetData(order);
+            form.Dock = DockStyle.Fill;
+            TabManager.INSTANCE.AddOrSelectPage(form, order.DocumentFullCaption, order.Id.ToString(), ControlExtensions.CheckForClose);
+        }
+
         // Editors not yet part of the client.
-        public void OpenInternalTransfer(InternalTransfer transfer) { throw new NotSupportedException(); }
         public void OpenReturnedInvoice(ReturnedInvoice invoice) { throw new NotSupportedException(); }
         public void OpenIncomingReturnedInvoice(IncomingReturnedInvoice invoice) { throw new NotSupportedException(); }
-        public void OpenSalesDocument(SalesDocument salesDocument) { throw new NotSupportedException(); }
         public void OpenInventory(IncomingInventory inventory) { throw new NotSupportedException(); }
-        public void OpenWriteOff(WriteoffDocument document) { throw new NotSupportedException(); }
-        public void OpenProduction(ProductionDocument document) { throw new NotSupportedException(); }
-        public void OpenTransformation(TransformationDocument document) { throw new NotSupportedException(); }
-        public void OpenDisassembleDocument(DisassembleDocument document) { throw new NotSupportedException(); }
         public void OpenStoreBalanceManager(DateTime reportDate, IReadOnlyCollection<Product> products, IEnumerable<Store> stores) { throw new NotSupportedException(); }
-        public void SetProduct(Guid documentId, Guid productId) { throw new NotSupportedException(); }
-        public void OpenInternalTransfer(Guid id) { throw new NotSupportedException(); }
         public void OpenSalesReportForProduct(Product product) { throw new NotSupportedException(); }
         public void OpenGoodsMoveReportForProduct(Product product) { throw new NotSupportedException(); }
         public void OpenGoodsMoveReportForProduct(Product product, IEnumerable<Store> storesFilter) { throw new NotSupportedException(); }
         public void OpenInvoicesForProduct(Product product, DateTime from, DateTime to) { throw new NotSupportedException(); }
         public void OpenDetailMoveReport(Product product, Store store, DateTime dateFrom, DateTime dateTo) { throw new NotSupportedException(); }
         public void OpenDetailMoveReport(Product product, IEnumerable<Store> stores, DateTime dateFrom, DateTime dateTo) { throw new NotSupportedException(); }
-        public void OpenIncomingService(Guid id) { throw new NotSupportedException(); }
-        public void OpenIncomingService(IncomingService service) { throw new NotSupportedException(); }
-        public void OpenOutgoingService(Guid id) { throw new NotSupportedException(); }
-        public void OpenOutgoingService(OutgoingService service) { throw new NotSupportedException(); }
         public void CreateNewReturnedInvoice() { throw new NotSupportedException(); }
         public void CreateNewIncomingReturnedInvocie() { throw new NotSupportedException(); }
         public void OpenReturnedInvoice(Guid id) { throw new NotSupportedException(); }
         public void OpenIncomingReturnedInvoice(Guid id) { throw new NotSupportedException(); }
         public void OpenInventory(Guid id) { throw new NotSupportedException(); }
-        public void OpenWriteOff(Guid id) { throw new NotSupportedException(); }
-        public void OpenProduction(Guid id) { throw new NotSupportedException(); }
-        public void OpenTransformation(Guid id) { throw new NotSupportedException(); }
         public void OpenUpdateOrCreateStore() { throw new NotSupportedException(); }
         public void OpenUpdateOrCreateStore(Store store) { throw new NotSupportedException(); }
-        public void OpenSalesDocument(Guid id) { throw new NotSupportedException(); }
         public void OpenIngredientEntryForProduct(Product product, DateTime? date) { throw new NotSupportedException(); }
         public void OpenGoodsMoveReportForDatePeriodAndStores(DateTime from, DateTime to, IList<Store> stores) { throw new NotSupportedException(); }
         public void OpenExternalOrder(Guid id) { throw new NotSupportedException(); }
-        public void OpenExternalOrder(EdiOrderDocument order) { throw new NotSupportedException(); }
         public void CreateNewPreparedRegister() { throw new NotSupportedException(); }
         public void CreatePreparedRegisterFromDocuments(IEnumerable<Guid> documentIds, DateTime date, IWin32Window parent = null) { throw new NotSupportedException(); }
         public void CreatePreparedRegisterForRecords(IEnumerable<IDocumentRecordWithProductSize> records, DateTime date, DepartmentEntity department, IWin32Window parent = null) { throw new NotSupportedException(); }

@@ -11,7 +11,6 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Managers;
-using Unity;
 using Xunit;
 
 namespace Documents.Tests
@@ -163,9 +162,7 @@ namespace Documents.Tests
 		{
 			SetUpCorporation();
 			var stored = StoredInvoice("INV-3");
-			TabManager.TabManagerFactory = new RMSTabManagerFactory();
-			TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
-			Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterType<Brarovo.UI.Common.IDocStoreCommon, Brarovo.UI.StoreCommon>();
+			StoreCommonTests.SetUpTabs();
 
 			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(stored.Id);
 

@@ -59,10 +59,13 @@ namespace Brarovo.Common.Models
             }
         }
 
-        /// <summary>The record of a saved row: its product, amount, size, unit and package.</summary>
+        /// <summary>The record of a saved row: its product, amount, size, unit and package (none for the blank row).</summary>
         public IncomingDocumentRecord(IncomingDocumentItem item)
         {
             this.item = item;
+            // No item: the editor's blank input row.
+            if (item == null)
+                return;
             product = item.Product;
             amount = item.Amount;
             number = item.Number;

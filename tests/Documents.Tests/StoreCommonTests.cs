@@ -1,0 +1,108 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.DependencyInjection;
+using Brarovo.Framework.Plugin;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+using Brarovo.UI.Common;
+using Brarovo.UI.Common.Helpers;
+using Brarovo.UI.Common.Managers;
+using Brarovo.UI.Services;
+using Unity;
+using Xunit;
+
+namespace Documents.Tests
+{
+	/// <summary>
+	/// Documents opened from their lists go through StoreCommonInstance.INSTANCE (the program's
+	/// StoreCommon) into the editor tab of their type.
+	/// </summary>
+	[Collection("server")]
+	public class StoreCommonTests : IDisposable
+	{
+		private static bool tabsSetUp;
+		private readonly ConnectedClient client;
+		private readonly Func<User> wasUser = Permission.CurrentUser;
+
+		public StoreCommonTests(ConnectedClient client)
+		{
+			this.client = client;
+			SetUpTabs();
+			// The store's settings the lists and editors read (the stand-in ships none).
+			if (!CafeSetup.IsCafeSetupLoaded)
+				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
+			// The shipped user holds no permissions: the lists and editors are used as an administrator.
+			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+			Permission.CurrentUser = () => administrator;
+		}
+
+		public void Dispose()
+		{
+			Permission.CurrentUser = wasUser;
+		}
+
+		/// <summary>
+		/// As the program sets it up before a document opens: the main form's tabs, the plug-in
+		/// manager (no plug-ins here), the licence service and StoreCommon in the container.
+		/// </summary>
+		internal static void SetUpTabs()
+		{
+			LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
+			MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
+			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
+			Application.RemoveMessageFilter((IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter)
+				.GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+			if (tabsSetUp)
+				return;
+			TabManager.TabManagerFactory = new RMSTabManagerFactory();
+			TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+			PluginManager.CreateForPath(Path.Combine(Path.GetTempPath(), "no-plugins-" + Guid.NewGuid()));
+			// As at start: the licence answers (the stand-in refuses every module).
+			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+			DiHelper.Container.RegisterType<IDocStoreCommon, Brarovo.UI.StoreCommon>();
+			tabsSetUp = true;
+		}
+
+		/// <summary>Saves the document, opens the list tab, focuses its row and presses Open; gives the control of the tab that opened.</summary>
+		private Control OpenFromList(BaseTabPage tab, AbstractDocument document)
+		{
+			client.SaveDocument(document);
+			var manager = (AbstractDocumentManager)tab.CreateControl();
+			var window = new Form();
+			manager.Dock = DockStyle.Fill;
+			window.Controls.Add(manager);
+			window.Show();
+			Assert.True(tab.LoadData(manager));
+			var view = ConnectedClient.GridViewOf(manager);
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			Func<int> rowOfDocument = () => Enumerable.Range(0, view.RowCount)
+				.Where(i => Equals(view.GetRowCellValue(i, "Number"), document.DocumentNumber)).DefaultIfEmpty(-1).First();
+			while (rowOfDocument() < 0)
+			{
+				Assert.True(DateTime.UtcNow < deadline, document.DocumentNumber + " is not listed");
+				Application.DoEvents();
+				Thread.Sleep(100);
+			}
+			view.FocusedRowHandle = rowOfDocument();
+			manager.buttonOpen.PerformClick();
+			window.Dispose();
+			return TabManager.INSTANCE.GetControlById(document.Id.ToString());
+		}
+
+		[Fact]
+		public void WriteOffOpensFromItsListInTheWriteOffEditor()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var document = new WriteoffDocument(Guid.NewGuid()) { DocumentType = DocumentType.WRITEOFF_DOCUMENT, DocumentNumber = "WO-OPEN", DateIncoming = DateTime.Today, Store = store };
+			var editor = Assert.IsType<WriteOffForm>(OpenFromList(new WriteOffDocumentTab("Write-offs"), document));
+			Assert.Equal("WO-OPEN", editor.DocumentNumber);
+			TabManager.INSTANCE.DeleteTab(document.Id.ToString());
+		}
+	}
+}
