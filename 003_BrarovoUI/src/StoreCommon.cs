@@ -157,6 +157,14 @@ namespace Brarovo.UI
             TabManager.INSTANCE.AddOrSelectPage(form, order.DocumentFullCaption, order.Id.ToString(), ControlExtensions.CheckForClose);
         }
 
+        /// <summary>The ingredient entry report of the product, as the nomenclature's menu opens it.</summary>
+        public void OpenIngredientEntryForProduct(Product product, DateTime? date)
+        {
+            TabManager.INSTANCE.AddOrSelectPage(new NomenclatureManagement.IngridientEntryTabForm(
+                string.Format(NomenclatureManagement.Properties.Resources.NomenclatureControlDishEntryTabCaption, product.NameLocal),
+                product, date));
+        }
+
         // Editors not yet part of the client.
         public void OpenReturnedInvoice(ReturnedInvoice invoice) { throw new NotSupportedException(); }
         public void OpenIncomingReturnedInvoice(IncomingReturnedInvoice invoice) { throw new NotSupportedException(); }
@@ -175,7 +183,6 @@ namespace Brarovo.UI
         public void OpenInventory(Guid id) { throw new NotSupportedException(); }
         public void OpenUpdateOrCreateStore() { throw new NotSupportedException(); }
         public void OpenUpdateOrCreateStore(Store store) { throw new NotSupportedException(); }
-        public void OpenIngredientEntryForProduct(Product product, DateTime? date) { throw new NotSupportedException(); }
         public void OpenGoodsMoveReportForDatePeriodAndStores(DateTime from, DateTime to, IList<Store> stores) { throw new NotSupportedException(); }
         public void OpenExternalOrder(Guid id) { throw new NotSupportedException(); }
         public void CreateNewPreparedRegister() { throw new NotSupportedException(); }

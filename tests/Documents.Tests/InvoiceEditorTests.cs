@@ -81,7 +81,7 @@ namespace Documents.Tests
 		{
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
 			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Main store" });
-			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, VatPercent = 20m });
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
 			var invoice = new IncomingInvoice(Guid.NewGuid())
 			{
 				DocumentType = DocumentType.INCOMING_INVOICE,

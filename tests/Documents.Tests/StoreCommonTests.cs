@@ -37,6 +37,15 @@ namespace Documents.Tests
 			// The store's settings the lists and editors read (the stand-in ships none).
 			if (!CafeSetup.IsCafeSetupLoaded)
 				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
+			// The corporation the service editor's department chooser roots its tree in (the stand-in ships none).
+			if (!Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
+				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (Brarovo.Common.CompanySetup.NullableCorporation == null && DateTime.UtcNow < deadline)
+			{
+				Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+				Application.DoEvents();
+			}
 			// The shipped user holds no permissions: the lists and editors are used as an administrator.
 			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
 			Permission.CurrentUser = () => administrator;
@@ -103,6 +112,47 @@ namespace Documents.Tests
 			var editor = Assert.IsType<WriteOffForm>(OpenFromList(new WriteOffDocumentTab("Write-offs"), document));
 			Assert.Equal("WO-OPEN", editor.DocumentNumber);
 			TabManager.INSTANCE.DeleteTab(document.Id.ToString());
+		}
+
+		[Fact]
+		public void MenuChangeOpensFromItsListInTheMenuChangesEditor()
+		{
+			var document = new TreeMenuChangeDocument(Guid.NewGuid(), DateTime.Today, "MC-OPEN", DocumentStatus.NEW, DateTime.MaxValue) { DocumentType = DocumentType.MENU_CHANGE, Items = new System.Collections.Generic.List<TreeMenuChangeDocumentItem>() };
+			var editor = Assert.IsType<MenuChangesDocumentEditor>(OpenFromList(new MenuChangesDocumentTab(), document));
+			Assert.Equal("MC-OPEN", editor.GetDocumentNumber());
+			TabManager.INSTANCE.DeleteTab(document.Id.ToString());
+		}
+
+		[Fact]
+		public void AnOpenDocumentIsSelectedAgainWhileItsCopyGetsItsOwnTab()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Bar" });
+			var document = new WriteoffDocument(Guid.NewGuid()) { DocumentType = DocumentType.WRITEOFF_DOCUMENT, DocumentNumber = "WO-TWICE", DateIncoming = DateTime.Today, Store = store };
+			client.SaveDocument(document);
+			var tabs = TabManager.INSTANCE.GetTabsIdByControlType<WriteOffForm>().Count;
+
+			StoreCommonInstance.INSTANCE.OpenDocument(DocumentType.WRITEOFF_DOCUMENT, document.Id);
+			var opened = TabManager.INSTANCE.GetControlById(document.Id.ToString());
+			StoreCommonInstance.INSTANCE.OpenWriteOff(document);
+			Assert.Same(opened, TabManager.INSTANCE.GetControlById(document.Id.ToString()));
+			Assert.Equal(tabs + 1, TabManager.INSTANCE.GetTabsIdByControlType<WriteOffForm>().Count);
+
+			document.IsDuplicate = true;
+			StoreCommonInstance.INSTANCE.OpenWriteOff(document);
+			var copyTab = TabManager.INSTANCE.GetCurrentTabId();
+			Assert.NotEqual(document.Id.ToString(), copyTab);
+			Assert.IsType<WriteOffForm>(TabManager.INSTANCE.GetControlById(copyTab));
+			TabManager.INSTANCE.DeleteTab(copyTab);
+			TabManager.INSTANCE.DeleteTab(document.Id.ToString());
+		}
+
+		[Fact]
+		public void ADocumentWithoutAnEditorInTheClientIsRefused()
+		{
+			var inventory = new IncomingInventory(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVENTORY, DocumentNumber = "INV-OPEN", DateIncoming = DateTime.Today };
+			client.SaveDocument(inventory);
+			Assert.Throws<NotSupportedException>(() => StoreCommonInstance.INSTANCE.OpenDocument(DocumentType.INCOMING_INVENTORY, inventory.Id));
+			Assert.False(TabManager.INSTANCE.ContainsTab(inventory.Id.ToString()));
 		}
 	}
 }
