@@ -69,7 +69,7 @@ namespace Brarovo.Data
 
         public List<AbstractInvoiceItem> Items
         {
-            get { return items; }
+            get { return items ?? (items = new List<AbstractInvoiceItem>()); }
             set { items = value; }
         }
 

@@ -88,9 +88,10 @@ namespace Brarovo.Data
             set { fullContainerWeight = value; }
         }
 
-        public int GetContainerCountByWeigth(object arg0)
+        /// <summary>How many containers hold this amount of the measure unit.</summary>
+        public decimal GetContainerCountByWeigth(decimal amountInMeasureUnit)
         {
-            return default(int);
+            return count == 0 ? 0 : amountInMeasureUnit / count;
         }
 
         public Guid Id

@@ -24,7 +24,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<ICollection<Product>> GetProductUsages(DateTime today, List<Product> list, object arg2);
 
-		IServiceMethodCall<object> GetStoresBalanceExceptDocument(DateTime storeRemainsCalculatedAt, Guid? documentId);
+		IServiceMethodCall<StoresProductsBalance> GetStoresBalanceExceptDocument(DateTime storeRemainsCalculatedAt, Guid? documentId);
 
 		IServiceMethodCall<Dictionary<Product, ProductCostAndOutput>> ComputeProductCostPricesByDepartment(DepartmentEntity department, bool flag);
 

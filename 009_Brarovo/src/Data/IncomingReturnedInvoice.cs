@@ -14,10 +14,10 @@ namespace Brarovo.Data
 
         private IncomingReturnedInvoiceProcessingMode processingMode;
 
-        private Guid outgoingInvoiceId;
+        private Guid? outgoingInvoiceId;
 
 
-        private bool isAutomatic;
+        private bool? isAutomatic;
 
 
         private Account accountTo;
@@ -32,8 +32,23 @@ namespace Brarovo.Data
         {
         }
 
-        public IncomingReturnedInvoice(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10)
+        /// <summary>A new return from a customer: header, accounts, default store, the outgoing invoice returned and the processing mode.</summary>
+        public IncomingReturnedInvoice(Guid id, DateTime dateIncoming, string documentNumber, DocumentStatus status, User supplier,
+            Account revenueAccount, Account revenueDebitAccount, Account accountTo, Store defaultStore, Guid? outgoingInvoiceId,
+            IncomingReturnedInvoiceProcessingMode processingMode)
+            : base(id)
         {
+            DocumentType = DocumentType.INCOMING_RETURNED_INVOICE;
+            DateIncoming = dateIncoming;
+            DocumentNumber = documentNumber;
+            Status = status;
+            Supplier = supplier;
+            this.revenueAccount = revenueAccount;
+            this.revenueDebitAccount = revenueDebitAccount;
+            this.accountTo = accountTo;
+            DefaultStore = defaultStore;
+            this.outgoingInvoiceId = outgoingInvoiceId;
+            this.processingMode = processingMode;
         }
 
         public Account AccountTo
@@ -43,14 +58,14 @@ namespace Brarovo.Data
         }
 
 
-        public bool IsAutomatic
+        public bool? IsAutomatic
         {
             get { return isAutomatic; }
             set { isAutomatic = value; }
         }
 
 
-        public Guid OutgoingInvoiceId
+        public Guid? OutgoingInvoiceId
         {
             get { return outgoingInvoiceId; }
             set { outgoingInvoiceId = value; }

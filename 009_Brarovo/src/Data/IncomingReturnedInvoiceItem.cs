@@ -9,7 +9,7 @@ namespace Brarovo.Data
     /// income price it was received at.
     /// </summary>
     [DataClass("IncomingReturnedInvoiceItem")]
-    public class IncomingReturnedInvoiceItem : AbstractInvoiceItem
+    public class IncomingReturnedInvoiceItem : AbstractInvoiceItem, WithSplitVat
     {
         public IncomingReturnedInvoiceItem()
         {

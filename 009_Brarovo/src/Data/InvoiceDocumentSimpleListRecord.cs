@@ -9,29 +9,29 @@ namespace Brarovo.Data
     {
         private string documentShortCaption;
 
-        private Guid documentId;
+        private Guid? documentId;
 
-        private DateTime date;
+        private DateTime? date;
 
-        private object counterParty;
+        private User counterParty;
 
         public InvoiceDocumentSimpleListRecord()
         {
         }
 
-        public object CounterParty
+        public User CounterParty
         {
             get { return counterParty; }
             set { counterParty = value; }
         }
 
-        public DateTime Date
+        public DateTime? Date
         {
             get { return date; }
             set { date = value; }
         }
 
-        public Guid DocumentId
+        public Guid? DocumentId
         {
             get { return documentId; }
             set { documentId = value; }

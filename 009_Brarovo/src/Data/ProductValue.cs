@@ -7,21 +7,21 @@ namespace Brarovo.Data
     [DataClass("ProductValue")]
     public class ProductValue
     {
-        private decimal sum;
+        private decimal? sum;
 
-        private int amount;
+        private decimal? amount;
 
         public ProductValue()
         {
         }
 
-        public int Amount
+        public decimal? Amount
         {
             get { return amount; }
             set { amount = value; }
         }
 
-        public decimal Sum
+        public decimal? Sum
         {
             get { return sum; }
             set { sum = value; }

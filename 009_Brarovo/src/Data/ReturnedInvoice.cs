@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private bool storeCostAffected;
 
-        private Guid incomingInvoiceId;
+        private Guid? incomingInvoiceId;
 
         private Account accountTo;
 
@@ -17,8 +17,21 @@ namespace Brarovo.Data
         {
         }
 
-        public ReturnedInvoice(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9)
+        /// <summary>A new return to a supplier: header, default store, supplier's invoice number, account, conception and the incoming invoice returned.</summary>
+        public ReturnedInvoice(Guid id, DateTime dateIncoming, string documentNumber, DocumentStatus status, User supplier,
+            Store defaultStore, string invoice, Account accountTo, Conception conception, Guid? incomingInvoiceId)
+            : base(id)
         {
+            DocumentType = DocumentType.RETURNED_INVOICE;
+            DateIncoming = dateIncoming;
+            DocumentNumber = documentNumber;
+            Status = status;
+            Supplier = supplier;
+            DefaultStore = defaultStore;
+            Invoice = invoice;
+            this.accountTo = accountTo;
+            Conception = conception;
+            this.incomingInvoiceId = incomingInvoiceId;
         }
 
         public Account AccountTo
@@ -27,7 +40,7 @@ namespace Brarovo.Data
             set { accountTo = value; }
         }
 
-        public Guid IncomingInvoiceId
+        public Guid? IncomingInvoiceId
         {
             get { return incomingInvoiceId; }
             set { incomingInvoiceId = value; }

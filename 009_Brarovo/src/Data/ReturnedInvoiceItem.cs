@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("ReturnedInvoiceItem")]
     public class ReturnedInvoiceItem : AbstractInvoiceItem
     {
-        private object producer;
+        private User producer;
 
         private decimal incomePrice;
 
@@ -15,8 +15,22 @@ namespace Brarovo.Data
         {
         }
 
-        public ReturnedInvoiceItem(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11)
+        /// <summary>A row of a return to a supplier.</summary>
+        public ReturnedInvoiceItem(Guid id, int num, Product product, decimal amount, MeasureUnit amountUnit, AbstractInvoiceDocument invoice,
+            Store store, string code, decimal? price, decimal priceWithoutNds, User producer, decimal? sum)
         {
+            Id = id;
+            Num = num.ToString();
+            Product = product;
+            Amount = amount;
+            AmountUnit = amountUnit;
+            Invoice = invoice;
+            Store = store;
+            Code = code;
+            Price = price;
+            PriceWithoutNds = priceWithoutNds;
+            this.producer = producer;
+            Sum = sum;
         }
 
         public decimal IncomePrice
@@ -25,7 +39,7 @@ namespace Brarovo.Data
             set { incomePrice = value; }
         }
 
-        public object Producer
+        public User Producer
         {
             get { return producer; }
             set { producer = value; }

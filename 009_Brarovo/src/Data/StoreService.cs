@@ -149,9 +149,9 @@ namespace Brarovo.Data
 			return getProductUsagesCaller.CreateCall<ICollection<Product>>(new object[] { today, list, arg2 });
 		}
 
-		public IServiceMethodCall<object> GetStoresBalanceExceptDocument(DateTime storeRemainsCalculatedAt, Guid? documentId)
+		public IServiceMethodCall<StoresProductsBalance> GetStoresBalanceExceptDocument(DateTime storeRemainsCalculatedAt, Guid? documentId)
 		{
-			return getStoresBalanceExceptDocumentCaller.CreateCall<object>(new object[] { storeRemainsCalculatedAt, documentId });
+			return getStoresBalanceExceptDocumentCaller.CreateCall<StoresProductsBalance>(new object[] { storeRemainsCalculatedAt, documentId });
 		}
 
 		public IServiceMethodCall<Dictionary<Product, ProductCostAndOutput>> ComputeProductCostPricesByDepartment(DepartmentEntity department, bool flag)

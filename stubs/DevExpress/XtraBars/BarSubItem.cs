@@ -3,6 +3,13 @@ namespace DevExpress.XtraBars
 {
     public class BarSubItem : DevExpress.XtraBars.BarItem
     {
+        public BarSubItem() { }
+        public BarSubItem(global::DevExpress.XtraBars.BarManager manager, string caption)
+        {
+            Manager = manager;
+            Caption = caption;
+            manager?.Items.Add(this);
+        }
         public void AddItem(global::DevExpress.XtraBars.BarButtonItem buttonItem) { }
         private global::DevExpress.XtraBars.LinksInfo linksPersistInfoValue;
         public global::DevExpress.XtraBars.LinksInfo LinksPersistInfo { get => linksPersistInfoValue ?? (linksPersistInfoValue = new global::DevExpress.XtraBars.LinksInfo()); set => linksPersistInfoValue = value; }

@@ -56,7 +56,7 @@ namespace Brarovo.UI.Invoices.ModelRecordCreators
 			modelRecord.DiscountSum = viewRecord.RecordDiscount.ToNullable();
 			modelRecord.Invoice = invoice;
 			modelRecord.NdsPercent = viewRecord.NDSPercent.ToNullable();
-			modelRecord.Num = viewRecord.RowNumber;
+			modelRecord.Num = viewRecord.RowNumber.ToString();
 			modelRecord.Price = viewRecord.Price.ToNullable();
 			modelRecord.PriceWithoutNds = viewRecord.PriceWithoutVat;
 			modelRecord.Store = viewRecord.RecordStore;

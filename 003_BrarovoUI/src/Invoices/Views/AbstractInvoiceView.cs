@@ -63,7 +63,7 @@ using Action = System.Action;
 using Cursor = System.Windows.Forms.Cursor;
 using ErrorIconAlignment = DevExpress.XtraEditors.DXErrorProvider.ErrorIconAlignment;
 using TextBox = System.Windows.Forms.TextBox;
-using BrarovoLocale = Brarovo.Data.BrarovoLocale;
+using BrarovoLocale = Brarovo.Common.BrarovoLocale;
 using IBrarovoLocalizable = Brarovo.Data.IBrarovoLocalizable;
 using TreeListColumn = DevExpress.XtraTreeList.Columns.TreeListColumn;
 using System.ComponentModel.DataAnnotations;

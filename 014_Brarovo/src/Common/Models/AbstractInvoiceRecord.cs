@@ -6,7 +6,7 @@ using Brarovo.Data;
 
 namespace Brarovo.Common.Models
 {
-    public class AbstractInvoiceRecord : INotifyPropertyChanged, IRecordWithCost<AbstractInvoiceItem>
+    public class AbstractInvoiceRecord : INotifyPropertyChanged, IRecordWithCost<AbstractInvoiceItem>, IRecordProductStoreGetter
     {
         private Product invoiceProduct;
         private Product counteragentProduct;
@@ -254,6 +254,16 @@ namespace Brarovo.Common.Models
             field = value;
             if (raising)
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        public Product GetProduct()
+        {
+            return InvoiceProduct;
+        }
+
+        public Store GetStore()
+        {
+            return RecordStore;
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Brarovo.UI.Validation.ControlValidation
             editor.EditValueChanged += (sender, e) => RaiseValidation();
         }
 
-        public Control Control
+        public BaseEdit Control
         {
             get { return editor; }
         }

@@ -1,4 +1,4 @@
-using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace Brarovo.UI.Validation.ControlValidation
 {
@@ -7,7 +7,7 @@ namespace Brarovo.UI.Validation.ControlValidation
     /// </summary>
     public interface IControlValidator
     {
-        Control Control { get; }
+        BaseEdit Control { get; }
 
         /// <summary>
         /// Checks the editor and marks or clears it.

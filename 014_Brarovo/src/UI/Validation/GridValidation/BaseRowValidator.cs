@@ -6,26 +6,19 @@ namespace Brarovo.UI.Validation.GridValidation
     /// <summary>
     /// A row validator for records of type T; any other record passes.
     /// </summary>
-    public abstract class BaseRowValidator<T> : IGridRowValidator where T : class
+    public abstract class BaseRowValidator<T> : BaseRowValidator where T : class
     {
         protected BaseRowValidator(List<GridColumn> validatedColumns)
+            : base(validatedColumns)
         {
-            ValidatedColumns = validatedColumns;
         }
-
-        public List<GridColumn> ValidatedColumns { get; private set; }
 
         public abstract ValidationResult Validate(T value);
 
-        public ValidationResult Validate(object record)
+        public override ValidationResult Validate(object record)
         {
             var value = record as T;
             return value == null ? ValidationResult.SuccessfulValidation : Validate(value);
-        }
-
-        public virtual bool AllowSuppressAllWarnings
-        {
-            get { return false; }
         }
     }
 }
