@@ -118,7 +118,7 @@ namespace Brarovo.Data
 
         public bool HasEditPermission()
         {
-            return default(bool);
+            return IsAllowedForCurrentUser(1);
         }
 
         /// <summary>Edit rights for documents in the given status; the rights do not differ by status.</summary>
@@ -129,12 +129,12 @@ namespace Brarovo.Data
 
         public bool HasProcessPermission()
         {
-            return default(bool);
+            return IsAllowedForCurrentUser(2);
         }
 
         public bool HasViewPermission()
         {
-            return default(bool);
+            return IsAllowedForCurrentUser(0);
         }
 
         public bool In(object arg0, object arg1, object arg2)
@@ -185,6 +185,22 @@ namespace Brarovo.Data
         public string _Value
         {
             get { return name; }
+        }
+
+        /// <summary>
+        /// The view, edit and process permissions of the document types the code names them for;
+        /// other types are allowed nothing.
+        /// </summary>
+        private static readonly Dictionary<string, Permission[]> PermissionsByType = new Dictionary<string, Permission[]>
+        {
+            { "RETURNED_INVOICE", new[] { Permission.CAN_ACCESS_RETURNEDINVOICE_VIEW, Permission.CAN_ACCESS_RETURNEDINVOICE_CREATE, Permission.CAN_ACCESS_RETURNEDINVOICE_REALIZATION } },
+            { "INCOMING_RETURNED_INVOICE", new[] { Permission.CAN_ACCESS_INCOMING_RETURNED_INV_VIEW, Permission.CAN_ACCESS_INCOMING_RETURNED_INV_CREATE, Permission.CAN_ACCESS_INCOMING_RETURNED_INV_REALIZATION } },
+        };
+
+        private bool IsAllowedForCurrentUser(int kind)
+        {
+            Permission[] permissions;
+            return name != null && PermissionsByType.TryGetValue(name, out permissions) && permissions[kind].IsAllowedForCurrentUser;
         }
     }
 }
