@@ -63,13 +63,17 @@ namespace Documents.Tests
 					OtherIncome = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Other income" }),
 					CostOfGoodsSold = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Cost of goods sold" }),
 					RevenuesAccount = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Revenues" }),
-					SuppliersAccount = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Suppliers" })
+					SuppliersAccount = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Suppliers", CounteragentType = CounteragentType.SUPPLIER })
 				};
 				client.Save(setup);
 				while (Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>().ChartOfAccounts == null && DateTime.UtcNow < deadline.AddSeconds(20))
 					Thread.Sleep(100);
 			}
 			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+			// The editors' product list sorts by product type, which every product of a real base
+			// has; products other tests saved without one get goods.
+			foreach (var product in Brarovo.Framework.Data.EntityManager.INSTANCE.GetAll<Product>().Where(p => p.Type == null))
+				product.Type = ProductType.GOODS;
 		}
 
 		private static AbstractInvoiceController ControllerOf(AbstractInvoiceView view)
@@ -83,7 +87,7 @@ namespace Documents.Tests
 			SetUpCorporation();
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
 			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Main store" });
-			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, VatPercent = 20m });
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
 			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Mill", Supplier = true });
 
 			new ReturnedInvoiceFactory().ShowNewInvoice();
@@ -110,6 +114,73 @@ namespace Documents.Tests
 			Assert.Equal(product.Id, item.Product.Id);
 			Assert.Equal(2m, item.Amount);
 			Assert.Equal(120m, item.Sum);
+			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
+		[Fact]
+		public void NewReturnFromACustomerIsSavedFromItsEditorWithTheCounterpartyAccount()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Bar" });
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Juice", Num = "0002", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Wholesale buyer", Supplier = true });
+
+			new IncomingReturnedInvoiceFactory().ShowNewInvoice();
+			var view = Assert.IsType<IncomingReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
+			var controller = ControllerOf(view);
+			var model = (IncomingReturnedInvoiceModel)controller.GetInvoiceModel();
+			// A new return comes from a supplier and goes back into dishes.
+			Assert.Equal(CounteragentType.SUPPLIER, model.CounteragentType);
+			Assert.Equal(IncomingReturnedInvoiceProcessingMode.RETURN_DISH, model.ProcessingMode);
+			model.Counteragent = supplier;
+			model.InvoiceNumber = "IRET-1";
+			// A new return is received into one store, which the user picks.
+			Assert.True(model.UseDefaultStore);
+			model.DefaultStore = store;
+			var line = controller.DataSource.Single();
+			line.InvoiceProduct = product;
+			Assert.Equal(store, line.RecordStore);
+			line.ProductContainer = Container.GetMeasureUnitContainer(unit);
+			line.AmountInContainer = 3m;
+			line.Price = 50m;
+
+			view.OnBrarovoApply();
+
+			var saved = Assert.IsType<IncomingReturnedInvoice>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single());
+			Assert.Equal("IRET-1", saved.DocumentNumber);
+			Assert.Equal(CafeSetup.INSTANCE.ChartOfAccounts.SuppliersAccount.Id, saved.RevenueDebitAccount.Id);
+			Assert.Null(saved.OutgoingInvoiceId);
+			Assert.Equal(store.Id, saved.DefaultStore.Id);
+			var item = saved.Items.Single();
+			Assert.Equal(3m, item.Amount);
+			Assert.Equal(150m, item.Sum);
+			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
+		[Fact]
+		public void StoredReturnOpensInItsEditorWithItsLines()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "l" });
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", Num = "0003", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Dairy", Supplier = true });
+			var invoice = new ReturnedInvoice(Guid.NewGuid(), DateTime.Today, "RET-7", DocumentStatus.NEW, supplier, null, null,
+				CafeSetup.INSTANCE.ChartOfAccounts.OtherIncome, null, null);
+			invoice.Items.Add(new ReturnedInvoiceItem(Guid.NewGuid(), 1, product, 4m, unit, invoice, store, string.Empty, 11m, 10m, null, 44m));
+			client.SaveDocument(invoice);
+			var loaded = (ReturnedInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.RETURNED_INVOICE, invoice.Id).CallSync();
+
+			new ReturnedInvoiceFactory().ShowInvoice(loaded, false);
+			var view = Assert.IsType<ReturnedInvoiceView>(TabManager.INSTANCE.GetControlById(invoice.Id.ToString()));
+			var controller = ControllerOf(view);
+			Assert.Equal("RET-7", controller.GetInvoiceModel().InvoiceNumber);
+			Assert.Equal(supplier.Id, ((ReturnedInvoiceModel)controller.GetInvoiceModel()).Counteragent.Id);
+			var line = controller.DataSource.Single(r => !r.IsEmptyRecord);
+			Assert.Equal(product.Id, line.InvoiceProduct.Id);
+			Assert.Equal(4m, line.AmountInMeasureUnit);
+			Assert.Equal(44m, line.RecordSum);
 			TabManager.INSTANCE.DeleteAllTabs();
 		}
 

@@ -33,9 +33,27 @@ namespace Brarovo.Data
             return name;
         }
 
+        /// <summary>
+        /// The account of the chart that settles with this kind of counterparty (suppliers,
+        /// employees, clients' deposits), unless one was set.
+        /// </summary>
         public Account Account
         {
-            get { return account; }
+            get
+            {
+                if (account != null)
+                    return account;
+                var chart = CafeSetup.INSTANCE.ChartOfAccounts;
+                if (chart == null)
+                    return null;
+                switch (name)
+                {
+                    case "SUPPLIER": return chart.SuppliersAccount;
+                    case "EMPLOYEE": return chart.EmployeeCurrentLiabilities;
+                    case "CLIENT": return chart.ClientDeposits;
+                    default: return null;
+                }
+            }
             set { account = value; }
         }
 
