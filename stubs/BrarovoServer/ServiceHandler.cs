@@ -76,6 +76,10 @@ namespace BrarovoServer
 					{
 						return DocumentRecords(args);
 					}
+					if (method == "getInvoiceDocumentSimpleRecords")
+					{
+						return InvoiceSimpleRecords(args);
+					}
 					var ofType = store.OfTypes(types).Select(i => i.Value).Where(v => v["deleted"] == null || !(bool)v["deleted"]).ToList();
 					var withIds = ofType.Where(v => ids.Contains(Store.IdOf(v))).ToList();
 					return new JArray(withIds.Count > 0 ? withIds : ofType);
@@ -246,6 +250,44 @@ namespace BrarovoServer
 					record["counteragent"] = document["supplier"]?.DeepClone();
 				}
 				result.Add(record);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// getInvoiceDocumentSimpleRecords(dateFrom, dateTo, docType, statuses, departments, flag): a
+		/// simple record (id, date, counterparty, number) for each stored, not deleted invoice of that
+		/// type dated in the period whose status is one of those asked.
+		/// </summary>
+		private JToken InvoiceSimpleRecords(JArray args)
+		{
+			var from = args.Count > 0 ? DateOf(args[0]) : null;
+			var to = args.Count > 1 ? DateOf(args[1]) : null;
+			var wanted = args.Count > 2 ? TypeName(args[2]) : null;
+			var statuses = args.Count > 3 && args[3] is JArray ? ((JArray)args[3]).Select(TypeName).ToList() : null;
+			var result = new JArray();
+			foreach (var item in store.All())
+			{
+				var document = item.Value;
+				var type = document["documentType"];
+				if (wanted == null || type == null || TypeName(type) != wanted)
+					continue;
+				if (document["deleted"] != null && document["deleted"].Type == JTokenType.Boolean && (bool)document["deleted"])
+					continue;
+				var status = document["status"] != null && document["status"].Type != JTokenType.Null ? TypeName(document["status"]) : null;
+				if (statuses != null && statuses.Count > 0 && !statuses.Contains(status))
+					continue;
+				var date = DateOf(document["dateIncoming"]);
+				if (date.HasValue && (from.HasValue && date.Value < from.Value || to.HasValue && date.Value > to.Value))
+					continue;
+				result.Add(new JObject
+				{
+					["$type"] = "InvoiceDocumentSimpleListRecord",
+					["documentId"] = item.Id.ToString(),
+					["date"] = date,
+					["counterParty"] = document["supplier"]?.DeepClone(),
+					["documentShortCaption"] = document["documentNumber"]?.DeepClone()
+				});
 			}
 			return result;
 		}

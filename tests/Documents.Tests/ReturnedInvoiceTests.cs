@@ -11,6 +11,7 @@ using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Managers;
 using Brarovo.UI.Invoices;
 using Brarovo.UI.Invoices.InvoiceCreators;
+using Brarovo.UI.Invoices.Model;
 using Brarovo.UI.Invoices.Views;
 using DevExpress.XtraTab;
 using Xunit;
@@ -181,6 +182,50 @@ namespace Documents.Tests
 			Assert.Equal(product.Id, line.InvoiceProduct.Id);
 			Assert.Equal(4m, line.AmountInMeasureUnit);
 			Assert.Equal(44m, line.RecordSum);
+			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
+		[Fact]
+		public void ReturnIsFilledFromTheSuppliersInvoicePickedInItsTree()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Cold store" });
+			var fish = client.Save(new Product(Guid.NewGuid()) { Name = "Fish", Num = "0004", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
+			var ice = client.Save(new Product(Guid.NewGuid()) { Name = "Ice", Num = "0005", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Fishery", Supplier = true });
+			var purchase = new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "IN-9", DateIncoming = DateTime.Today,
+				Status = DocumentStatus.PROCESSED, Supplier = supplier, DefaultStore = store
+			};
+			purchase.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = fish, AmountUnit = unit, Store = store, Amount = 5m, Price = 100m, Sum = 500m, NdsPercent = 10m, Invoice = purchase });
+			purchase.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "2", Product = ice, AmountUnit = unit, Store = store, Amount = 1m, Price = 10m, Sum = 10m, NdsPercent = 20m, Invoice = purchase });
+			client.SaveDocument(purchase);
+
+			new ReturnedInvoiceFactory().ShowNewInvoice();
+			var view = Assert.IsType<ReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
+			var controller = ControllerOf(view);
+			var model = (ReturnedInvoiceModel)controller.GetInvoiceModel();
+			// Choosing the supplier lists his processed invoices: supplier, then date, then the invoice.
+			model.Counteragent = supplier;
+			Assert.Equal(new[] { InvoiceSelectorTreeRecordType.SupplierRecord, InvoiceSelectorTreeRecordType.DateTimeRecord, InvoiceSelectorTreeRecordType.InvoiceRecord },
+				model.TreeRecords.Select(r => r.RecordType).ToArray());
+			var leaf = model.TreeRecords.Last();
+			Assert.Equal(purchase.Id, leaf.ID);
+			Assert.Equal(model.TreeRecords[1].ID, leaf.ParentID);
+			model.InvoiceTreeDocument = leaf;
+			Assert.Equal(purchase.Id, model.InvoiceDocument.Id);
+
+			((DevExpress.XtraBars.BarItem)typeof(BaseReturnedInvoiceView).GetField("barButtonFillFromIncomingInvoce", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick();
+
+			var lines = controller.DataSource.Where(r => !r.IsEmptyRecord).ToList();
+			Assert.Equal(new[] { "Fish", "Ice" }, lines.Select(r => r.InvoiceProduct.Name));
+			Assert.Equal(new[] { 5m, 1m }, lines.Select(r => r.AmountInMeasureUnit));
+			Assert.Equal(store, model.DefaultStore);
+			// Only the invoice's products may be returned against it.
+			Assert.True(controller.CheckRecordProduct(fish));
+			Assert.False(controller.CheckRecordProduct(client.Save(new Product(Guid.NewGuid()) { Name = "Salt", MainUnit = unit, Type = ProductType.GOODS })));
 			TabManager.INSTANCE.DeleteAllTabs();
 		}
 
