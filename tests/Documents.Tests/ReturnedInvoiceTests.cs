@@ -229,6 +229,46 @@ namespace Documents.Tests
 			TabManager.INSTANCE.DeleteAllTabs();
 		}
 
+		[Fact]
+		public void ReturnDatedBeforeItsInvoiceIsRefusedAndSavedOnceDatedAfter()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Dry store" });
+			var rice = client.Save(new Product(Guid.NewGuid()) { Name = "Rice", Num = "0006", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Grain trader", Supplier = true });
+			var purchase = new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "IN-10", DateIncoming = DateTime.Today.AddDays(-1),
+				Status = DocumentStatus.PROCESSED, Supplier = supplier, DefaultStore = store
+			};
+			purchase.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = rice, AmountUnit = unit, Store = store, Amount = 10m, Price = 5m, Sum = 50m, NdsPercent = 10m, Invoice = purchase });
+			client.SaveDocument(purchase);
+
+			new ReturnedInvoiceFactory().ShowNewInvoice();
+			var view = Assert.IsType<ReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
+			var controller = ControllerOf(view);
+			var model = (ReturnedInvoiceModel)controller.GetInvoiceModel();
+			model.Counteragent = supplier;
+			model.InvoiceTreeDocument = model.TreeRecords.Single(r => r.ID == purchase.Id);
+			Assert.IsType<ReturnedInvoiceController>(controller).FillRecordsFromInvoice();
+			var date = (DevExpress.XtraEditors.BaseEdit)typeof(AbstractInvoiceView).GetField("dateEditIncomingDateTime", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+
+			date.EditValue = DateTime.Today.AddDays(-2);
+			view.OnBrarovoApply();
+			Assert.False(controller.IsDocumentSaved);
+			var errors = (System.Windows.Forms.ErrorProvider)typeof(AbstractInvoiceView).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+			Assert.NotEmpty(errors.GetError(date));
+
+			date.EditValue = DateTime.Today;
+			view.OnBrarovoApply();
+			Assert.True(controller.IsDocumentSaved);
+			var saved = Assert.IsType<ReturnedInvoice>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single());
+			Assert.Equal(purchase.Id, saved.IncomingInvoiceId);
+			Assert.Equal(10m, saved.Items.Single().Amount);
+			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
 		private static Guid SavedId(AbstractInvoiceController controller)
 		{
 			var document = (AbstractInvoiceDocument)typeof(AbstractInvoiceController).GetProperty("InvoiceDocument", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(controller);
