@@ -269,6 +269,45 @@ namespace Documents.Tests
 			TabManager.INSTANCE.DeleteAllTabs();
 		}
 
+		[Fact]
+		public void ReturnFromACustomerIsFilledFromHisOutgoingInvoiceWithItsAccounts()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Shop" });
+			var cake = client.Save(new Product(Guid.NewGuid()) { Name = "Cake", Num = "0007", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
+			var buyer = client.Save(new User(Guid.NewGuid()) { Name = "Cafe next door", Supplier = true });
+			var sales = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Sales" });
+			var sale = new OutgoingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.OUTGOING_INVOICE, DocumentNumber = "OUT-3", DateIncoming = DateTime.Today,
+				Status = DocumentStatus.PROCESSED, Supplier = buyer, DefaultStore = store,
+				AccountTo = CafeSetup.INSTANCE.ChartOfAccounts.CostOfGoodsSold, RevenueAccount = sales
+			};
+			sale.Items.Add(new OutgoingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = cake, AmountUnit = unit, Store = store, Amount = 6m, Price = 30m, Sum = 180m, NdsPercent = 10m, Invoice = sale });
+			client.SaveDocument(sale);
+
+			new IncomingReturnedInvoiceFactory().ShowNewInvoice();
+			var view = Assert.IsType<IncomingReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
+			var controller = ControllerOf(view);
+			var model = (IncomingReturnedInvoiceModel)controller.GetInvoiceModel();
+			model.Counteragent = buyer;
+			model.InvoiceTreeDocument = model.TreeRecords.Single(r => r.ID == sale.Id);
+			((DevExpress.XtraBars.BarItem)typeof(BaseReturnedInvoiceView).GetField("barButtonFillFromIncomingInvoce", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick();
+
+			var line = controller.DataSource.Single(r => !r.IsEmptyRecord);
+			Assert.Equal(cake, line.InvoiceProduct);
+			Assert.Equal(6m, line.AmountInMeasureUnit);
+			Assert.Equal(sales, model.RevenueAccount);
+			Assert.Equal(store, model.DefaultStore);
+
+			view.OnBrarovoApply();
+			var saved = Assert.IsType<IncomingReturnedInvoice>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single());
+			Assert.Equal(sale.Id, saved.OutgoingInvoiceId);
+			Assert.Equal(sales.Id, saved.RevenueAccount.Id);
+			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
 		private static Guid SavedId(AbstractInvoiceController controller)
 		{
 			var document = (AbstractInvoiceDocument)typeof(AbstractInvoiceController).GetProperty("InvoiceDocument", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(controller);
