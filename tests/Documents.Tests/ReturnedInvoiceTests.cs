@@ -116,6 +116,29 @@ namespace Documents.Tests
 			Assert.Equal(2m, item.Amount);
 			Assert.Equal(120m, item.Sum);
 			TabManager.INSTANCE.DeleteAllTabs();
+			// The menu's list of returns shows it.
+			Assert.Contains("RET-1", ListedNumbers(new ReturnedInvoiceTabPage("Returns")));
+		}
+
+		/// <summary>The document numbers the list tab shows, opened in a window as the tab manager opens it.</summary>
+		private static System.Collections.Generic.List<object> ListedNumbers(BaseTabPage tab)
+		{
+			var control = tab.CreateControl();
+			var window = new Form();
+			control.Dock = DockStyle.Fill;
+			window.Controls.Add(control);
+			window.Show();
+			Assert.True(tab.LoadData(control));
+			var view = ConnectedClient.GridViewOf(control);
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (view.RowCount == 0 && DateTime.UtcNow < deadline)
+			{
+				Application.DoEvents();
+				Thread.Sleep(100);
+			}
+			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			window.Dispose();
+			return numbers;
 		}
 
 		[Fact]

@@ -25,11 +25,13 @@ namespace Brarovo.Data
         // Защищенный конструктор только для ORM.
         protected IncomingReturnedInvoice()
         {
+            DocumentType = DocumentType.INCOMING_RETURNED_INVOICE;
         }
 
         public IncomingReturnedInvoice(Guid id)
             : base(id)
         {
+            DocumentType = DocumentType.INCOMING_RETURNED_INVOICE;
         }
 
         /// <summary>A new return from a customer: header, accounts, default store, the outgoing invoice returned and the processing mode.</summary>

@@ -15,6 +15,7 @@ namespace Brarovo.Data
 
         public ReturnedInvoice()
         {
+            DocumentType = DocumentType.RETURNED_INVOICE;
         }
 
         /// <summary>A new return to a supplier: header, default store, supplier's invoice number, account, conception and the incoming invoice returned.</summary>
