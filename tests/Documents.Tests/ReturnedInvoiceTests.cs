@@ -72,9 +72,28 @@ namespace Documents.Tests
 			}
 			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
 			// The editors' product list sorts by product type, which every product of a real base
-			// has; products other tests saved without one get goods.
-			foreach (var product in Brarovo.Framework.Data.EntityManager.INSTANCE.GetAll<Product>().Where(p => p.Type == null))
+			// has; products other tests saved without one get goods (on the server too, so a later
+			// update of the cache brings the type back).
+			var untyped = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAll<Product>().Where(p => p.Type == null).ToList();
+			if (untyped.Count == 0)
+				return;
+			var updates = 0;
+			Brarovo.Framework.Data.EntitiesUpdateFinished counted = () => Interlocked.Increment(ref updates);
+			UpdateManager.INSTANCE.UpdateFinished += counted;
+			foreach (var product in untyped)
+			{
 				product.Type = ProductType.GOODS;
+				client.Save(product);
+			}
+			// An update fetched before the save may still bring the old version: wait for a batch
+			// after it that leaves every product typed.
+			var until = DateTime.UtcNow.AddSeconds(20);
+			while ((Volatile.Read(ref updates) == 0 || Brarovo.Framework.Data.EntityManager.INSTANCE.GetAll<Product>().Any(p => p.Type == null)) && DateTime.UtcNow < until)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			UpdateManager.INSTANCE.UpdateFinished -= counted;
 		}
 
 		private static AbstractInvoiceController ControllerOf(AbstractInvoiceView view)
