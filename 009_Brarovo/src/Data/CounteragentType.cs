@@ -43,7 +43,7 @@ namespace Brarovo.Data
             {
                 if (account != null)
                     return account;
-                var chart = CafeSetup.INSTANCE.ChartOfAccounts;
+                var chart = CafeSetup.IsCafeSetupLoaded ? CafeSetup.INSTANCE.ChartOfAccounts : null;
                 if (chart == null)
                     return null;
                 switch (name)
