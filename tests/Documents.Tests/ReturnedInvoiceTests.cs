@@ -201,22 +201,30 @@ namespace Documents.Tests
 			TabManager.INSTANCE.DeleteAllTabs();
 		}
 
-		[Fact]
-		public void StoredReturnOpensInItsEditorWithItsLines()
+		/// <summary>A return of 4 l of milk to the dairy, stored on the server and read back, opened in its editor.</summary>
+		private ReturnedInvoiceView OpenStoredReturn(string number, out Product product, out User supplier)
 		{
 			SetUpCorporation();
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "l" });
 			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
-			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", Num = "0003", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
-			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Dairy", Supplier = true });
-			var invoice = new ReturnedInvoice(Guid.NewGuid(), DateTime.Today, "RET-7", DocumentStatus.NEW, supplier, null, null,
+			product = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", Num = "0003", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
+			supplier = client.Save(new User(Guid.NewGuid()) { Name = "Dairy", Supplier = true });
+			var invoice = new ReturnedInvoice(Guid.NewGuid(), DateTime.Today, number, DocumentStatus.NEW, supplier, null, null,
 				CafeSetup.INSTANCE.ChartOfAccounts.OtherIncome, null, null);
 			invoice.Items.Add(new ReturnedInvoiceItem(Guid.NewGuid(), 1, product, 4m, unit, invoice, store, string.Empty, 11m, 10m, null, 44m));
 			client.SaveDocument(invoice);
 			var loaded = (ReturnedInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.RETURNED_INVOICE, invoice.Id).CallSync();
 
 			new ReturnedInvoiceFactory().ShowInvoice(loaded, false);
-			var view = Assert.IsType<ReturnedInvoiceView>(TabManager.INSTANCE.GetControlById(invoice.Id.ToString()));
+			return Assert.IsType<ReturnedInvoiceView>(TabManager.INSTANCE.GetControlById(invoice.Id.ToString()));
+		}
+
+		[Fact]
+		public void StoredReturnOpensInItsEditorWithItsLines()
+		{
+			Product product;
+			User supplier;
+			var view = OpenStoredReturn("RET-7", out product, out supplier);
 			var controller = ControllerOf(view);
 			Assert.Equal("RET-7", controller.GetInvoiceModel().InvoiceNumber);
 			Assert.Equal(supplier.Id, ((ReturnedInvoiceModel)controller.GetInvoiceModel()).Counteragent.Id);
@@ -225,6 +233,25 @@ namespace Documents.Tests
 			Assert.Equal(4m, line.AmountInMeasureUnit);
 			Assert.Equal(44m, line.RecordSum);
 			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
+		[Fact]
+		public void StoredReturnPrintsItsLinesInThePreview()
+		{
+			Product product;
+			User supplier;
+			var view = OpenStoredReturn("RET-8", out product, out supplier);
+
+			((DevExpress.XtraBars.BarItem)typeof(BaseReturnedInvoiceView).GetField("barButtonPrintReturnedInvoice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick();
+
+			var preview = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "StiPreviewForm");
+			var text = preview.Controls.OfType<TextBox>().Single().Text;
+			preview.Dispose();
+			TabManager.INSTANCE.DeleteAllTabs();
+			// The grid's lines and the stores they go from (the header fields come from the
+			// editor's bound text boxes, which are not filled while the tab is not shown).
+			Assert.Contains("0003\tMilk\tl\t4.0", text);
+			Assert.Contains("Kitchen", text);
 		}
 
 		[Fact]
