@@ -158,6 +158,23 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void StoreCommonOpensTheStoredIncomingInvoiceInItsEditorTab()
+		{
+			SetUpCorporation();
+			var stored = StoredInvoice("INV-3");
+			StoreCommonTests.SetUpTabs();
+
+			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(stored.Id);
+
+			var editor = (IncomingInvoiceForm)TabManager.INSTANCE.GetControlById(stored.Id.ToString());
+			var records = (BindingList<InvoiceRecord>)typeof(InvoiceFormControl)
+				.GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+			Assert.Equal("Flour", records.Single(r => r.Product != null).Product.Name);
+			TabManager.INSTANCE.DeleteTab(stored.Id.ToString());
+			RemoveAddedDepartment();
+		}
+
+		[Fact]
 		public void LineKeepsItsVatInsideTheSumAndFollowsTheEditedField()
 		{
 			var line = new InvoiceRecord { Nds = 20m, PackageAmount = 2m, Price = 60m };

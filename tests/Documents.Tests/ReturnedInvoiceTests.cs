@@ -1,0 +1,387 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Common.Models;
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI.Common.Helpers;
+using Brarovo.UI.Common.Managers;
+using Brarovo.UI.Invoices;
+using Brarovo.UI.Invoices.InvoiceCreators;
+using Brarovo.UI.Invoices.Model;
+using Brarovo.UI.Invoices.Views;
+using DevExpress.XtraTab;
+using Xunit;
+
+namespace Documents.Tests
+{
+	/// <summary>
+	/// The returned-invoice editors of part 003 (a return to a supplier, a return from a customer),
+	/// opened through their factories as the document lists open them, against the server stand-in.
+	/// </summary>
+	[Collection("server")]
+	public class ReturnedInvoiceTests
+	{
+		private readonly ConnectedClient client;
+
+		public ReturnedInvoiceTests(ConnectedClient client)
+		{
+			this.client = client;
+			LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
+			MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
+			TabManager.TabManagerFactory = new RMSTabManagerFactory();
+			TabManager.SetInstance(new XtraTabControl());
+			// As the program sets it at start (every licence answer of the stand-in refuses).
+			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Common.Licensing.LicenseServiceInstance.Instance
+				?? Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+			// The shipped user holds no permissions; the editors check them on save.
+			Permission.CurrentUser = () => new User(Guid.NewGuid()) { Name = "Administrator", IsAdministrator = true };
+			// The card processor's message filter needs the WPF dispatcher, which Mono lacks.
+			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
+			Application.RemoveMessageFilter((IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter)
+				.GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+		}
+
+		/// <summary>The corporation's settings the editors read (the stand-in ships none): VAT inside prices, a main currency, the setup.</summary>
+		private void SetUpCorporation()
+		{
+			var corporation = Brarovo.Common.CompanySetup.Corporation ?? new Corporation(Guid.NewGuid()) { Name = "Corporation" };
+			corporation.VatAccounting = corporation.VatAccounting ?? VatAccounting.VAT_INCLUDED_IN_PRICE;
+			corporation.Currency = corporation.Currency ?? new Currency { IsoName = "RUB", ShortNameForGui = "r." };
+			client.Save(corporation);
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while ((Brarovo.Common.CompanySetup.Corporation == null || Brarovo.Common.CompanySetup.Corporation.VatAccounting == null) && DateTime.UtcNow < deadline)
+				Thread.Sleep(100);
+			Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
+			var setup = Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>() ?? new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() };
+			if (setup.ChartOfAccounts == null)
+			{
+				setup.ChartOfAccounts = new ChartOfAccounts
+				{
+					OtherIncome = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Other income" }),
+					CostOfGoodsSold = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Cost of goods sold" }),
+					RevenuesAccount = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Revenues" }),
+					SuppliersAccount = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Suppliers", CounteragentType = CounteragentType.SUPPLIER })
+				};
+				client.Save(setup);
+				while (Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>().ChartOfAccounts == null && DateTime.UtcNow < deadline.AddSeconds(20))
+					Thread.Sleep(100);
+			}
+			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+			// The editors' product list sorts by product type, which every product of a real base
+			// has; products other tests saved without one get goods (on the server too, so a later
+			// update of the cache brings the type back).
+			var untyped = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAll<Product>().Where(p => p.Type == null).ToList();
+			if (untyped.Count == 0)
+				return;
+			var updates = 0;
+			Brarovo.Framework.Data.EntitiesUpdateFinished counted = () => Interlocked.Increment(ref updates);
+			UpdateManager.INSTANCE.UpdateFinished += counted;
+			foreach (var product in untyped)
+			{
+				product.Type = ProductType.GOODS;
+				client.Save(product);
+			}
+			// An update fetched before the save may still bring the old version: wait for a batch
+			// after it that leaves every product typed.
+			var until = DateTime.UtcNow.AddSeconds(20);
+			while ((Volatile.Read(ref updates) == 0 || Brarovo.Framework.Data.EntityManager.INSTANCE.GetAll<Product>().Any(p => p.Type == null)) && DateTime.UtcNow < until)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			UpdateManager.INSTANCE.UpdateFinished -= counted;
+		}
+
+		private static AbstractInvoiceController ControllerOf(AbstractInvoiceView view)
+		{
+			return (AbstractInvoiceController)typeof(AbstractInvoiceView).GetField("controller", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+		}
+
+		[Fact]
+		public void NewReturnToSupplierIsSavedFromItsEditorAndReadsBack()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Main store" });
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Mill", Supplier = true });
+
+			new ReturnedInvoiceFactory().ShowNewInvoice();
+			var view = Assert.IsType<ReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
+			var controller = ControllerOf(view);
+			var model = (ReturnedInvoiceModel)controller.GetInvoiceModel();
+			model.Counteragent = supplier;
+			model.InvoiceNumber = "RET-1";
+			var line = controller.DataSource.Single();
+			line.InvoiceProduct = product;
+			line.RecordStore = store;
+			// The unit's own package, as the grid offers it first.
+			line.ProductContainer = Container.GetMeasureUnitContainer(unit);
+			line.AmountInContainer = 2m;
+			line.Price = 60m;
+
+			view.OnBrarovoApply();
+
+			var saved = ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single();
+			var returned = Assert.IsType<ReturnedInvoice>(saved);
+			Assert.Equal("RET-1", returned.DocumentNumber);
+			Assert.Equal(supplier.Id, returned.Supplier.Id);
+			var item = returned.Items.Single();
+			Assert.Equal(product.Id, item.Product.Id);
+			Assert.Equal(2m, item.Amount);
+			Assert.Equal(120m, item.Sum);
+			TabManager.INSTANCE.DeleteAllTabs();
+			// The menu's list of returns shows it.
+			Assert.Contains("RET-1", ListedNumbers(new ReturnedInvoiceTabPage("Returns")));
+		}
+
+		/// <summary>The document numbers the list tab shows, opened in a window as the tab manager opens it.</summary>
+		private static System.Collections.Generic.List<object> ListedNumbers(BaseTabPage tab)
+		{
+			var control = tab.CreateControl();
+			var window = new Form();
+			control.Dock = DockStyle.Fill;
+			window.Controls.Add(control);
+			window.Show();
+			Assert.True(tab.LoadData(control));
+			var view = ConnectedClient.GridViewOf(control);
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (view.RowCount == 0 && DateTime.UtcNow < deadline)
+			{
+				Application.DoEvents();
+				Thread.Sleep(100);
+			}
+			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			window.Dispose();
+			return numbers;
+		}
+
+		[Fact]
+		public void NewReturnFromACustomerIsSavedFromItsEditorWithTheCounterpartyAccount()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Bar" });
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Juice", Num = "0002", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Wholesale buyer", Supplier = true });
+
+			new IncomingReturnedInvoiceFactory().ShowNewInvoice();
+			var view = Assert.IsType<IncomingReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
+			var controller = ControllerOf(view);
+			var model = (IncomingReturnedInvoiceModel)controller.GetInvoiceModel();
+			// A new return comes from a supplier and goes back into dishes.
+			Assert.Equal(CounteragentType.SUPPLIER, model.CounteragentType);
+			Assert.Equal(IncomingReturnedInvoiceProcessingMode.RETURN_DISH, model.ProcessingMode);
+			model.Counteragent = supplier;
+			model.InvoiceNumber = "IRET-1";
+			// A new return is received into one store, which the user picks.
+			Assert.True(model.UseDefaultStore);
+			model.DefaultStore = store;
+			var line = controller.DataSource.Single();
+			line.InvoiceProduct = product;
+			Assert.Equal(store, line.RecordStore);
+			line.ProductContainer = Container.GetMeasureUnitContainer(unit);
+			line.AmountInContainer = 3m;
+			line.Price = 50m;
+
+			view.OnBrarovoApply();
+
+			var saved = Assert.IsType<IncomingReturnedInvoice>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single());
+			Assert.Equal("IRET-1", saved.DocumentNumber);
+			Assert.Equal(CafeSetup.INSTANCE.ChartOfAccounts.SuppliersAccount.Id, saved.RevenueDebitAccount.Id);
+			Assert.Null(saved.OutgoingInvoiceId);
+			Assert.Equal(store.Id, saved.DefaultStore.Id);
+			var item = saved.Items.Single();
+			Assert.Equal(3m, item.Amount);
+			Assert.Equal(150m, item.Sum);
+			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
+		/// <summary>A return of 4 l of milk to the dairy, stored on the server and read back, opened in its editor.</summary>
+		private ReturnedInvoiceView OpenStoredReturn(string number, out Product product, out User supplier)
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "l" });
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			product = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", Num = "0003", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
+			supplier = client.Save(new User(Guid.NewGuid()) { Name = "Dairy", Supplier = true });
+			var invoice = new ReturnedInvoice(Guid.NewGuid(), DateTime.Today, number, DocumentStatus.NEW, supplier, null, null,
+				CafeSetup.INSTANCE.ChartOfAccounts.OtherIncome, null, null);
+			invoice.Items.Add(new ReturnedInvoiceItem(Guid.NewGuid(), 1, product, 4m, unit, invoice, store, string.Empty, 11m, 10m, null, 44m));
+			client.SaveDocument(invoice);
+			var loaded = (ReturnedInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.RETURNED_INVOICE, invoice.Id).CallSync();
+
+			new ReturnedInvoiceFactory().ShowInvoice(loaded, false);
+			return Assert.IsType<ReturnedInvoiceView>(TabManager.INSTANCE.GetControlById(invoice.Id.ToString()));
+		}
+
+		[Fact]
+		public void StoredReturnOpensInItsEditorWithItsLines()
+		{
+			Product product;
+			User supplier;
+			var view = OpenStoredReturn("RET-7", out product, out supplier);
+			var controller = ControllerOf(view);
+			Assert.Equal("RET-7", controller.GetInvoiceModel().InvoiceNumber);
+			Assert.Equal(supplier.Id, ((ReturnedInvoiceModel)controller.GetInvoiceModel()).Counteragent.Id);
+			var line = controller.DataSource.Single(r => !r.IsEmptyRecord);
+			Assert.Equal(product.Id, line.InvoiceProduct.Id);
+			Assert.Equal(4m, line.AmountInMeasureUnit);
+			Assert.Equal(44m, line.RecordSum);
+			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
+		[Fact]
+		public void StoredReturnPrintsItsLinesInThePreview()
+		{
+			Product product;
+			User supplier;
+			var view = OpenStoredReturn("RET-8", out product, out supplier);
+
+			((DevExpress.XtraBars.BarItem)typeof(BaseReturnedInvoiceView).GetField("barButtonPrintReturnedInvoice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick();
+
+			var preview = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "StiPreviewForm");
+			var text = preview.Controls.OfType<TextBox>().Single().Text;
+			preview.Dispose();
+			TabManager.INSTANCE.DeleteAllTabs();
+			// The grid's lines and the stores they go from (the header fields come from the
+			// editor's bound text boxes, which are not filled while the tab is not shown).
+			Assert.Contains("0003\tMilk\tl\t4.0", text);
+			Assert.Contains("Kitchen", text);
+		}
+
+		[Fact]
+		public void ReturnIsFilledFromTheSuppliersInvoicePickedInItsTree()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Cold store" });
+			var fish = client.Save(new Product(Guid.NewGuid()) { Name = "Fish", Num = "0004", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
+			var ice = client.Save(new Product(Guid.NewGuid()) { Name = "Ice", Num = "0005", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Fishery", Supplier = true });
+			var purchase = new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "IN-9", DateIncoming = DateTime.Today,
+				Status = DocumentStatus.PROCESSED, Supplier = supplier, DefaultStore = store
+			};
+			purchase.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = fish, AmountUnit = unit, Store = store, Amount = 5m, Price = 100m, Sum = 500m, NdsPercent = 10m, Invoice = purchase });
+			purchase.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "2", Product = ice, AmountUnit = unit, Store = store, Amount = 1m, Price = 10m, Sum = 10m, NdsPercent = 20m, Invoice = purchase });
+			client.SaveDocument(purchase);
+
+			new ReturnedInvoiceFactory().ShowNewInvoice();
+			var view = Assert.IsType<ReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
+			var controller = ControllerOf(view);
+			var model = (ReturnedInvoiceModel)controller.GetInvoiceModel();
+			// Choosing the supplier lists his processed invoices: supplier, then date, then the invoice.
+			model.Counteragent = supplier;
+			Assert.Equal(new[] { InvoiceSelectorTreeRecordType.SupplierRecord, InvoiceSelectorTreeRecordType.DateTimeRecord, InvoiceSelectorTreeRecordType.InvoiceRecord },
+				model.TreeRecords.Select(r => r.RecordType).ToArray());
+			var leaf = model.TreeRecords.Last();
+			Assert.Equal(purchase.Id, leaf.ID);
+			Assert.Equal(model.TreeRecords[1].ID, leaf.ParentID);
+			model.InvoiceTreeDocument = leaf;
+			Assert.Equal(purchase.Id, model.InvoiceDocument.Id);
+
+			((DevExpress.XtraBars.BarItem)typeof(BaseReturnedInvoiceView).GetField("barButtonFillFromIncomingInvoce", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick();
+
+			var lines = controller.DataSource.Where(r => !r.IsEmptyRecord).ToList();
+			Assert.Equal(new[] { "Fish", "Ice" }, lines.Select(r => r.InvoiceProduct.Name));
+			Assert.Equal(new[] { 5m, 1m }, lines.Select(r => r.AmountInMeasureUnit));
+			Assert.Equal(store, model.DefaultStore);
+			// Only the invoice's products may be returned against it.
+			Assert.True(controller.CheckRecordProduct(fish));
+			Assert.False(controller.CheckRecordProduct(client.Save(new Product(Guid.NewGuid()) { Name = "Salt", MainUnit = unit, Type = ProductType.GOODS })));
+			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
+		[Fact]
+		public void ReturnDatedBeforeItsInvoiceIsRefusedAndSavedOnceDatedAfter()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Dry store" });
+			var rice = client.Save(new Product(Guid.NewGuid()) { Name = "Rice", Num = "0006", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Grain trader", Supplier = true });
+			var purchase = new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "IN-10", DateIncoming = DateTime.Today.AddDays(-1),
+				Status = DocumentStatus.PROCESSED, Supplier = supplier, DefaultStore = store
+			};
+			purchase.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = rice, AmountUnit = unit, Store = store, Amount = 10m, Price = 5m, Sum = 50m, NdsPercent = 10m, Invoice = purchase });
+			client.SaveDocument(purchase);
+
+			new ReturnedInvoiceFactory().ShowNewInvoice();
+			var view = Assert.IsType<ReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
+			var controller = ControllerOf(view);
+			var model = (ReturnedInvoiceModel)controller.GetInvoiceModel();
+			model.Counteragent = supplier;
+			model.InvoiceTreeDocument = model.TreeRecords.Single(r => r.ID == purchase.Id);
+			Assert.IsType<ReturnedInvoiceController>(controller).FillRecordsFromInvoice();
+			var date = (DevExpress.XtraEditors.BaseEdit)typeof(AbstractInvoiceView).GetField("dateEditIncomingDateTime", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+
+			date.EditValue = DateTime.Today.AddDays(-2);
+			view.OnBrarovoApply();
+			Assert.False(controller.IsDocumentSaved);
+			var errors = (System.Windows.Forms.ErrorProvider)typeof(AbstractInvoiceView).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+			Assert.NotEmpty(errors.GetError(date));
+
+			date.EditValue = DateTime.Today;
+			view.OnBrarovoApply();
+			Assert.True(controller.IsDocumentSaved);
+			var saved = Assert.IsType<ReturnedInvoice>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single());
+			Assert.Equal(purchase.Id, saved.IncomingInvoiceId);
+			Assert.Equal(10m, saved.Items.Single().Amount);
+			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
+		[Fact]
+		public void ReturnFromACustomerIsFilledFromHisOutgoingInvoiceWithItsAccounts()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Shop" });
+			var cake = client.Save(new Product(Guid.NewGuid()) { Name = "Cake", Num = "0007", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
+			var buyer = client.Save(new User(Guid.NewGuid()) { Name = "Cafe next door", Supplier = true });
+			var sales = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Sales" });
+			var sale = new OutgoingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.OUTGOING_INVOICE, DocumentNumber = "OUT-3", DateIncoming = DateTime.Today,
+				Status = DocumentStatus.PROCESSED, Supplier = buyer, DefaultStore = store,
+				AccountTo = CafeSetup.INSTANCE.ChartOfAccounts.CostOfGoodsSold, RevenueAccount = sales
+			};
+			sale.Items.Add(new OutgoingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = cake, AmountUnit = unit, Store = store, Amount = 6m, Price = 30m, Sum = 180m, NdsPercent = 10m, Invoice = sale });
+			client.SaveDocument(sale);
+
+			new IncomingReturnedInvoiceFactory().ShowNewInvoice();
+			var view = Assert.IsType<IncomingReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
+			var controller = ControllerOf(view);
+			var model = (IncomingReturnedInvoiceModel)controller.GetInvoiceModel();
+			model.Counteragent = buyer;
+			model.InvoiceTreeDocument = model.TreeRecords.Single(r => r.ID == sale.Id);
+			((DevExpress.XtraBars.BarItem)typeof(BaseReturnedInvoiceView).GetField("barButtonFillFromIncomingInvoce", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick();
+
+			var line = controller.DataSource.Single(r => !r.IsEmptyRecord);
+			Assert.Equal(cake, line.InvoiceProduct);
+			Assert.Equal(6m, line.AmountInMeasureUnit);
+			Assert.Equal(sales, model.RevenueAccount);
+			Assert.Equal(store, model.DefaultStore);
+
+			view.OnBrarovoApply();
+			var saved = Assert.IsType<IncomingReturnedInvoice>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single());
+			Assert.Equal(sale.Id, saved.OutgoingInvoiceId);
+			Assert.Equal(sales.Id, saved.RevenueAccount.Id);
+			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
+		private static Guid SavedId(AbstractInvoiceController controller)
+		{
+			var document = (AbstractInvoiceDocument)typeof(AbstractInvoiceController).GetProperty("InvoiceDocument", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(controller);
+			Assert.NotNull(document);
+			return document.Id;
+		}
+	}
+}
