@@ -199,6 +199,14 @@ namespace Documents.Tests
 			Assert.Equal(3m, item.Amount);
 			Assert.Equal(150m, item.Sum);
 			TabManager.INSTANCE.DeleteAllTabs();
+
+			// Opened again, the counterparty type comes back from the saved debit account.
+			new IncomingReturnedInvoiceFactory().ShowInvoice(saved, saved.IsAutomatic.GetValueOrDefault());
+			var reopened = ControllerOf(Assert.IsType<IncomingReturnedInvoiceView>(TabManager.INSTANCE.GetControlById(saved.Id.ToString())));
+			Assert.Equal(CounteragentType.SUPPLIER, ((IncomingReturnedInvoiceModel)reopened.GetInvoiceModel()).CounteragentType);
+			Assert.Equal(150m, reopened.DataSource.Single(r => !r.IsEmptyRecord).RecordSum);
+			TabManager.INSTANCE.DeleteAllTabs();
+			Assert.Contains("IRET-1", ListedNumbers(new IncomingReturnedInvoiceTabPage("Returns from customers")));
 		}
 
 		/// <summary>A return of 4 l of milk to the dairy, stored on the server and read back, opened in its editor.</summary>
