@@ -17,7 +17,7 @@ namespace Start.Tests
     /// </summary>
     public class MenuTests : StartTest
     {
-        private static MainControl LoggedInMainControl()
+        internal static MainControl LoggedInMainControl(bool administrator = false)
         {
             // MainForm builds the main control before the login, with the empty menu.
             if (ServerSession.IsConnected)
@@ -25,13 +25,33 @@ namespace Start.Tests
             var mainControl = new MainControl();
             typeof(MainForm).GetField("mainControl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(MainFormInstance.MainForm, mainControl);
             Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
-            // The server's database holds its corporation.
+            if (administrator)
+            {
+                // The shipped admin holds no permissions on the stand-in: the test makes the session's user an administrator.
+                var user = ServerSession.CurrentSession.GetCurrentUser();
+                user.IsAdministrator = true;
+                Permission.CurrentUser = () => user;
+            }
+            // The server's database holds its corporation (with its settings and main currency),
+            // the restaurant's settings and its department.
             if (Brarovo.Common.CompanySetup.NullableCorporation == null)
             {
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new Corporation(System.Guid.NewGuid()), null, null).CallSync();
+                var corporation = new Corporation(System.Guid.NewGuid())
+                {
+                    PersonalDataProcessingSettings = new PersonalDataProcessingSettings(),
+                    AddressShowTypeSettings = new AddressShowTypeSettings(),
+                    StoreAccountingSettings = new StoreAccountingSettings(),
+                    Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." }
+                };
+                var department = new Department(System.Guid.NewGuid()) { NameLocal = "Centre", Parent = corporation };
+#pragma warning disable 618 // the server's setup object, as the server sends it
+                var setup = new CafeSetup { Id = System.Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) } };
+#pragma warning restore 618
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, department).CallSync();
                 UpdateManager.INSTANCE.BeginListen();
                 var deadline = System.DateTime.UtcNow.AddSeconds(20);
-                while (Brarovo.Common.CompanySetup.NullableCorporation == null && System.DateTime.UtcNow < deadline)
+                while ((Brarovo.Common.CompanySetup.NullableCorporation == null || !CafeSetup.IsCafeSetupLoaded
+                        || Brarovo.Framework.Data.EntityManager.INSTANCE.Get<Department>(department.Id) == null) && System.DateTime.UtcNow < deadline)
                     System.Windows.Forms.Application.DoEvents();
             }
             // What ShowLogin does past the licence seat before the menu is shown.
@@ -48,6 +68,17 @@ namespace Start.Tests
 
             var shownGroups = mainControl.NavigationPanel.BarControl.Groups.Select(group => ((MenuGroup)group.Tag).Id).ToArray();
             Assert.All(EditionManager.CurrentEdition.GetMenuGroups(), group => Assert.Contains(group.Id, shownGroups));
+        }
+
+        [Fact]
+        public void NavigationPanelListsTheFitekinPluginsGroup()
+        {
+            var mainControl = LoggedInMainControl(administrator: true);
+
+            // PluginManager loads the plug-in from the program's plug-ins folder; its group joins the menu.
+            var group = mainControl.NavigationPanel.BarControl.Groups.Single(navGroup => navGroup.Name == "FitekinPlugin");
+            Assert.True(group.Visible);
+            Assert.Equal(new[] { "Fitekin", "FitekinSettings" }, group.ItemLinks.Select(link => link.Item.Name));
         }
 
         [Fact]

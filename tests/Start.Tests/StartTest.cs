@@ -6,11 +6,15 @@ using Brarovo.Common;
 using Brarovo.Common.Licensing;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.Currency;
 using Brarovo.Framework.Common.DependencyInjection;
 using Brarovo.Framework.UI.Common;
 using Brarovo.Licensing.Client;
 using Brarovo.UI;
+using Brarovo.UI.Common;
+using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Managers;
+using Brarovo.UI.NomenclatureManagement;
 using Brarovo.UI.Editions;
 using Xunit;
 
@@ -20,11 +24,10 @@ namespace Start.Tests
 {
     /// <summary>
     /// Starts the server stand-in once on a loopback port, points the client's Config at it and
-    /// prepares what Program.Main and the MainForm constructor set before the login.
+    /// prepares what Program.Main (its registrations) and the MainForm constructor set before the login.
     /// </summary>
     public abstract class StartTest
     {
-        private const int Port = 18080;
         private static readonly object Gate = new object();
         private static bool started;
 
@@ -35,6 +38,11 @@ namespace Start.Tests
                 if (started)
                     return;
                 var users = Path.Combine(Path.GetDirectoryName(typeof(StartTest).Assembly.Location), "data", "users.xml");
+                // A free loopback port, so that runs side by side do not meet.
+                var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                probe.Start();
+                var Port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
                 new BrarovoServer.Server(Port, BrarovoServer.UserStore.Load(users), null).Start();
                 Config.ServerProtocol = "http";
                 Config.ServerAddr = "127.0.0.1";
@@ -44,6 +52,23 @@ namespace Start.Tests
 
                 StartupParams.Init(new string[0]);
                 DiHelper.Container.RegisterType<IEditionFactory, RmsEditionFactory>();
+                DiHelper.Container.RegisterType<IBrarovoCompletionModels, BackOfficeCompletionModels>();
+                DiHelper.Container.RegisterType<IMenuCommon, MenuCommon>();
+                DiHelper.Container.RegisterType<IFinanceCommon, FinanceCommon>();
+                DiHelper.Container.RegisterType<ISessionsCommon, SessionsCommon>();
+                DiHelper.Container.RegisterType<ITransactionJournal, TransactionJournalInvoker>();
+                DiHelper.Container.RegisterType<IOpenNomenclatureElement, NomenclatureCommons>();
+                DiHelper.Container.RegisterType<IAllergenGroupsRepository, AllergenGroupsRepository>();
+                DiHelper.Container.RegisterType<IOuterEconomicActivityNomenclatureRepository, OuterEconomicActivityNomenclatureRepository>();
+                LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
+                CurrencyHelper.SetCurrencyProviderResolver(() => CompanySetup.Corporation);
+                // The program's folder holds the plug-ins folder, where the plug-ins' builds put them;
+                // the tests run from the runner's folder, so the setting names the client's one.
+                var configuration = new DirectoryInfo(Path.GetDirectoryName(typeof(StartTest).Assembly.Location)).Parent.Name;
+                var settings = (System.Configuration.ApplicationSettingsBase)typeof(CompanySetup).Assembly.GetType("Brarovo.Common.Properties.Settings")
+                    .GetProperty("Default").GetValue(null);
+                settings["PluginsDirectoryRelativePath"] = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StartTest).Assembly.Location),
+                    "..", "..", "..", "..", "..", "BackOffice", "bin", configuration, "net48", "Plugins"));
                 EditionManager.SetEdition(EditionManager.DetermineEditionOffline());
                 LicenseServiceInstance.Instance = LicenseServiceClient.CreateCustomCached(new NonCachedLicenseInformationAccessor());
                 TabManager.TabManagerFactory = new RMSTabManagerFactory();

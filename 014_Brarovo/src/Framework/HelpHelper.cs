@@ -11,11 +11,12 @@ namespace Brarovo.Framework
     public static class HelpHelper
     {
         /// <summary>
-        /// The help of the open tab (or the start of the help when the tab has no topic).
+        /// The help of the open tab (or the start of the help when no tab is open or the tab has no topic).
         /// </summary>
         public static void ShowHelp()
         {
-            var topic = TabManager.INSTANCE.GetTabHelpIndex(TabManager.INSTANCE.GetCurrentTabId());
+            var tabId = TabManager.INSTANCE.GetCurrentTabId();
+            var topic = tabId == null ? null : TabManager.INSTANCE.GetTabHelpIndex(tabId);
             Show(topic);
         }
 

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brarovo.BackApi.Core;
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+using Brarovo.UI.Common.Helpers;
+using DevExpress.XtraNavBar;
+using Brarovo.UI.Editions;
+using MenuItem = Brarovo.BackApi.Core.MenuItem;
+using Timer = System.Windows.Forms.Timer;
+using Xunit;
+
+namespace Start.Tests
+{
+    /// <summary>
+    /// Every item the navigation panel shows an administrator opens its tab or dialog with no error.
+    /// </summary>
+    public class MenuItemsTests : StartTest
+    {
+        private static MainControl mainControl;
+
+        /// <summary>The shown items (group id, item id), read from the logged-in panel.</summary>
+        public static IEnumerable<object[]> ShownItems()
+        {
+            new ShownItemsReader();
+            return ShownBarItems().Select(pair => new object[] { pair.Key.Name, pair.Key.ItemLinks.Select(link => link.Item).ToList().IndexOf(pair.Value), pair.Value.Name }).ToList();
+        }
+
+        private sealed class ShownItemsReader : StartTest
+        {
+        }
+
+        private static IEnumerable<KeyValuePair<NavBarGroup, NavBarItem>> ShownBarItems()
+        {
+            if (mainControl == null || !ServerSession.IsConnected)
+            {
+                mainControl = MenuTests.LoggedInMainControl(administrator: true);
+                GuiUtil.ShowErrorForm = (text, parent, skipLogging) => errors.Add(text);
+                Application.ThreadException += (sender, args) => errors.Add(args.Exception.ToString());
+                // Under Mono the card processor's key filter (WPF dispatcher) throws: it is taken out of the loop.
+                Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
+                var filter = (IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Application.RemoveMessageFilter(filter);
+            }
+            return mainControl.NavigationPanel.BarControl.Groups.Where(group => group.Visible)
+                .SelectMany(group => group.ItemLinks.Select(link => link.Item)
+                    .Where(item => item.Visible && item.Enabled && mainControl.NavigationPanel.MenuItemsByBarItems.TryGetValue(item, out var menuItem) && menuItem is MenuItem)
+                    .Select(item => new KeyValuePair<NavBarGroup, NavBarItem>(group, item)));
+        }
+
+        private static readonly List<string> errors = new List<string>();
+
+        [Theory]
+        [MemberData(nameof(ShownItems))]
+        public void ShownMenuItemOpensWithoutError(string groupId, int index, string itemId)
+        {
+            var barItem = ShownBarItems().First(pair => pair.Key.Name == groupId && pair.Key.ItemLinks[index].Item == pair.Value).Value;
+            Assert.Equal(itemId, barItem.Name);
+            TabManager.INSTANCE.DeleteAllTabs();
+            errors.Clear();
+            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            // A dialog the item opens is noted and closed by the user.
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(form => form.Visible && known.Add(form)).ToList())
+                    {
+                        if (form.Modal)
+                            form.DialogResult = DialogResult.Cancel;
+                        else
+                            form.Close();
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    typeof(NavigationPanel).GetMethod("ProcessLinkItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(mainControl.NavigationPanel, new[] { barItem, barItem.Tag });
+                }
+                catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception
+                    && e.InnerException.StackTrace.Contains("System.Diagnostics.Process.Start"))
+                {
+                    // The command handed its address to the shell's browser, which this machine lacks.
+                }
+                // The work the click queued on the window is done before a marker queued after it.
+                var worked = false;
+                MainFormInstance.MainForm.BeginInvoke(new Action(() => worked = true));
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                while (!worked && DateTime.UtcNow < deadline)
+                    Application.DoEvents();
+            }
+
+            Assert.Empty(errors);
+            // A tab page's tab is the current one. A command's dialog has been closed by the timer;
+            // message boxes of the stand-in show nothing.
+            if (barItem.Tag is ITabPage page)
+                Assert.Equal(page.GetTabPageId(), TabManager.INSTANCE.GetCurrentTabId());
+        }
+    }
+}
