@@ -41,11 +41,18 @@ namespace Start.Tests
                     PersonalDataProcessingSettings = new PersonalDataProcessingSettings(),
                     AddressShowTypeSettings = new AddressShowTypeSettings(),
                     StoreAccountingSettings = new StoreAccountingSettings(),
-                    Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." }
+                    Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." },
+                    VatAccounting = VatAccounting.VAT_INCLUDED_IN_PRICE
                 };
                 var department = new Department(System.Guid.NewGuid()) { NameLocal = "Centre", Parent = corporation };
+                var city = new City(System.Guid.NewGuid(), "Riverside");
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, city).CallSync();
+                var deliverySettings = (DeliverySettings)System.Activator.CreateInstance(typeof(DeliverySettings), System.Guid.NewGuid());
+                deliverySettings.DefaultCity = city.Id;
 #pragma warning disable 618 // the server's setup object, as the server sends it
-                var setup = new CafeSetup { Id = System.Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) } };
+                var setup = new CafeSetup { Id = System.Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) },
+                    DeliverySettings = deliverySettings,
+                    ChequePrintSettings = new ChequePrintSettings { MainTemplates = new System.Collections.Generic.Dictionary<ChequeType, ChequeTemplate>() } };
 #pragma warning restore 618
                 ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, department).CallSync();
                 UpdateManager.INSTANCE.BeginListen();

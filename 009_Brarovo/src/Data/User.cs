@@ -327,9 +327,13 @@ namespace Brarovo.Data
             set { permissionCodes = value; }
         }
 
-        public bool HasPermissionWhereResponsible(object arg0)
+        /// <summary>
+        /// Whether the user holds the permission in a department he is responsible for; the
+        /// permissions are kept per user, so this is HasPermission.
+        /// </summary>
+        public bool HasPermissionWhereResponsible(Permission permission)
         {
-            return default(bool);
+            return HasPermission(permission);
         }
 
         public bool IsAdministrator

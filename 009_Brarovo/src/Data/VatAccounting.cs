@@ -24,9 +24,9 @@ namespace Brarovo.Data
             return name;
         }
 
-        public bool In(object arg0, object arg1)
+        public bool In(VatAccounting first, VatAccounting second)
         {
-            return default(bool);
+            return Equals(first) || Equals(second);
         }
     }
 }
