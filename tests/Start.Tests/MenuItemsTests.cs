@@ -73,8 +73,8 @@ namespace Start.Tests
             "PriceList/fastMenuEditor",
             // Under Mono a BindingSource chained by DataMember gives the parent row.
             "Administration/Brarovo.Configuration.ChequeTemplates.ChequeTemplatesTab",
-            // Not looked into yet.
-            "Delivery/deliveryConfirmationSettingsTabPage", "Delivery/DeliverySmsSendingSettingsTabPage", "Delivery/AutoAdditionSettingsTabPage",
+            // The SMS settings list names event types its name table lacks (RequestedReceived).
+            "Delivery/DeliverySmsSendingSettingsTabPage",
         };
 
         [Theory]

@@ -47,6 +47,10 @@ namespace Start.Tests
                 var department = new Department(System.Guid.NewGuid()) { NameLocal = "Centre", Parent = corporation };
                 var city = new City(System.Guid.NewGuid(), "Riverside");
                 ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, city).CallSync();
+                // The settings singletons the first replication leaves.
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new DeliveryConfirmationSettings(System.Guid.NewGuid()),
+                    new DeliverySmsSendingSettings(System.Guid.NewGuid()) { EventSettings = new System.Collections.Generic.Dictionary<DeliverySmsSendingEventType, DeliverySmsSendingSetting>() },
+                    new AutoAdditionSettings(System.Guid.NewGuid()) { Items = new System.Collections.Generic.List<AutoAdditionSettingsItem>() }).CallSync();
                 var deliverySettings = (DeliverySettings)System.Activator.CreateInstance(typeof(DeliverySettings), System.Guid.NewGuid());
                 deliverySettings.DefaultCity = city.Id;
 #pragma warning disable 618 // the server's setup object, as the server sends it
@@ -58,7 +62,8 @@ namespace Start.Tests
                 UpdateManager.INSTANCE.BeginListen();
                 var deadline = System.DateTime.UtcNow.AddSeconds(20);
                 while ((Brarovo.Common.CompanySetup.NullableCorporation == null || !CafeSetup.IsCafeSetupLoaded
-                        || Brarovo.Framework.Data.EntityManager.INSTANCE.Get<Department>(department.Id) == null) && System.DateTime.UtcNow < deadline)
+                        || Brarovo.Framework.Data.EntityManager.INSTANCE.Get<Department>(department.Id) == null
+                        || !DeliveryConfirmationSettings.CheckInitialized() || AutoAdditionSettings.Instance == null) && System.DateTime.UtcNow < deadline)
                     System.Windows.Forms.Application.DoEvents();
             }
             // What ShowLogin does past the licence seat before the menu is shown.
