@@ -119,6 +119,31 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void SalesDocumentsTabListsTheStoredSalesDocuments()
+		{
+			SetUpCorporation();
+			client.SaveDocument(new SalesDocument(Guid.NewGuid()) { DocumentType = DocumentType.SALES_DOCUMENT, DocumentNumber = "SD-1", DateIncoming = DateTime.Today });
+			var tab = new SalesDocumentTabPage("Sales documents");
+			var control = tab.CreateControl();
+			var window = new Form();
+			control.Dock = DockStyle.Fill;
+			window.Controls.Add(control);
+			window.Show();
+			Assert.True(tab.LoadData(control));
+			var view = ConnectedClient.GridViewOf(control);
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (view.RowCount == 0 && DateTime.UtcNow < deadline)
+			{
+				Application.DoEvents();
+				Thread.Sleep(100);
+			}
+			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			window.Dispose();
+			RemoveAddedDepartment();
+			Assert.Contains("SD-1", numbers);
+		}
+
+		[Fact]
 		public void EditorShowsTheItemsOfTheStoredInvoice()
 		{
 			SetUpCorporation();

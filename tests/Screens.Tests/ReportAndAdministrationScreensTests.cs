@@ -148,6 +148,18 @@ namespace Screens.Tests
 		}
 
 		[Fact]
+		public void StoreBalancesShowTheServersBalanceOfEachStore()
+		{
+			var sugar = client.Save(new Product(Guid.NewGuid()) { Name = "Sugar", Type = ProductType.GOODS });
+			var store = client.Save(new Store(Guid.NewGuid()) { Code = "SB" });
+			Keep(new StoreBalance { Store = store, Amounts = new Dictionary<Product, decimal> { { sugar, 7.5m } } });
+
+			var records = ConnectedClient.Open(new Brarovo.UI.Reports.StoreBalance.StoreBalanceManagerTab("Store balances")).Records;
+
+			Assert.Equal(7.5m, records.Single(r => r.Store.Id == store.Id && r.Product.Id == sugar.Id).Amount);
+		}
+
+		[Fact]
 		public void ConsolidatedPriceListShowsTheDishesWithTheirPrices()
 		{
 			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Priced dish", Type = ProductType.DISH, DefaultSalePrice = 250m });

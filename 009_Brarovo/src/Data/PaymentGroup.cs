@@ -28,12 +28,12 @@ namespace Brarovo.Data
 
         public string GetLocalName()
         {
-            return default(string);
+            return localName ?? name;
         }
 
         public bool In(object arg0, object arg1)
         {
-            return default(bool);
+            return Equals(this, arg0) || Equals(this, arg1);
         }
 
         public string LocalName
