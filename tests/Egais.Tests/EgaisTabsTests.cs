@@ -108,6 +108,14 @@ namespace Egais.Tests
 		}
 
 		[Fact]
+		public void DocumentsTabListsTheStoredEgaisInvoices()
+		{
+			Store(new EgaisIncomingInvoice { Id = Guid.NewGuid(), DocumentNumber = "WB-17", DateIncoming = DateTime.Today });
+
+			Assert.Contains("WB-17", ColumnValues(new EgaisDocumentsTabPage("EGAIS documents"), "DocumentNumber"));
+		}
+
+		[Fact]
 		public void OrganizationReferenceListsTheRegistryOrganizations()
 		{
 			StoreRegistry();

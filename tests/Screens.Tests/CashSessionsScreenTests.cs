@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -73,6 +74,31 @@ namespace Screens.Tests
             {
                 VisualConfiguration.INSTANCE.BackVisualizationMode = mode;
             }
+        }
+    
+        [Fact]
+        public void TheVatInvoicesReportListsTheInvoicesOfTheServersReport()
+        {
+            // The server's database holds its corporation (the department chooser reads it).
+            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
+                client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+            Keep(new VatInvoiceReportData
+            {
+                Items = new List<VatInvoiceReportItem>
+                {
+                    new VatInvoiceReportItem { InvoiceId = Guid.NewGuid(), DocumentNumber = "VI-5", Date = DateTime.Today, Customer = new Customer { SurnameAndName = "Smith John" }, SumWithVat = 120m, VatSum = 20m, VatPercentages = "20%" }
+                }
+            });
+
+            var tab = new Brarovo.UI.VatInvoice.VatInvoicesReportTab();
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+
+            var view = (GridView)Find<GridControl>(control).MainView;
+            var rows = Enumerable.Range(0, view.DataRowCount).Select(i => (Brarovo.UI.VatInvoice.VatInvoiceReportRecord)view.GetRow(i)).ToList();
+            var row = Assert.Single(rows, r => r.DocumentNumber == "VI-5");
+            Assert.Equal("Smith John", row.CustomerName);
+            Assert.Equal(20m, row.VatSum);
         }
     }
 }

@@ -8,7 +8,9 @@ namespace DevExpress.Utils
         protected void OnChanged() { Changed?.Invoke(this, System.EventArgs.Empty); }
         public global::System.Drawing.Color ForeColor { get; set; }
         public global::System.Drawing.Color BackColor { get; set; }
-        public global::System.Drawing.Font Font { get; set; }
+        private global::System.Drawing.Font fontValue;
+        /// <summary>The font set, else the default control font (as an appearance always has a font).</summary>
+        public global::System.Drawing.Font Font { get => fontValue ?? global::System.Windows.Forms.Control.DefaultFont; set => fontValue = value; }
         public void DrawString(object graphicsCache, string displayText, global::System.Drawing.Rectangle mergedCellRect, global::System.Drawing.StringFormat emptyStringFormat) { }
         public void DrawString(global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache cache, string displayText, global::System.Drawing.Rectangle textBounds) { }
         public global::System.Drawing.SizeF CalcTextSize(global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache cache, string displayText, int @int) { return global::System.Windows.Forms.TextRenderer.MeasureText(displayText ?? string.Empty, global::System.Windows.Forms.Control.DefaultFont); }
