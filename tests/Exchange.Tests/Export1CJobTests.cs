@@ -75,6 +75,41 @@ namespace Exchange.Tests
 			Assert.Equal(1200.5m, read.SumWithNds);
 		}
 
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		[Fact]
+		public void TheTabLoadsThePeriodsInvoicesAndExportsThemToTheFolder()
+		{
+			var stored = Stored("41", true);
+			Brarovo.Common.Config.Instance.oneCExportPath = folder;
+			// The main form sets up the grids' layout saving at start.
+			Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new System.Windows.Forms.Form();
+			Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory = Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory ?? new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
+			var manager = (System.Windows.Forms.Control)new ExportTo1CTab("Export to 1C").CreateControl();
+			var types = Field<DevExpress.XtraEditors.CheckedListBoxControl>(manager, "listBoxDocTypes");
+			var invoices = Field<Dictionary<int, ExternalDocumentType>>(manager, "types").Single(t => t.Value == ExternalDocumentType.INCOMING_INVOICE).Key;
+			for (var i = 0; i < types.Items.Count; i++)
+				types.SetItemChecked(i, i == invoices);
+			var period = Field<Brarovo.UI.Common.PeriodControl>(manager, "periodControl");
+			period.DateFrom = DateTime.Today;
+			period.DateTo = DateTime.Today;
+
+			Field<DevExpress.XtraEditors.SimpleButton>(manager, "buttonUpdate").PerformClick();
+			var loaded = Field<List<ExportDocumentRecordWrapper>>(manager, "rmsDocuments");
+			Assert.Single(loaded);
+			Field<DevExpress.XtraEditors.SimpleButton>(manager, "buttonExport").PerformClick();
+
+			// The tab's default file name mask names the file after the document type.
+			Assert.True(File.Exists(Path.Combine(folder, "INCOMING_INVOICE.csv")));
+			var read = Assert.Single(DocumentLoader.Load(folder));
+			Assert.Equal("41", read.Number);
+			Assert.Equal(stored.Sum, read.SumWithNds);
+			manager.Dispose();
+		}
+
 		[Fact]
 		public void OnlyProcessedLeavesOutUnprocessedDocumentsAndUntickedRowsAreNotExported()
 		{

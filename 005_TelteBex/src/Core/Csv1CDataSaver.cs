@@ -84,13 +84,15 @@ namespace TelteBex.Core
         }
 
         /// <summary>
-        /// The mask with {type} (the document type), {from} and {to} (the period, yyyyMMdd) and
+        /// The mask with {type} or [DocumentType] (the document type; the export tab's default mask is
+        /// "[DocumentType]"), {from} and {to} (the period, yyyyMMdd) and
         /// {now} (yyyyMMdd_HHmmss) filled in; ".csv" is added when the mask has no extension.
         /// </summary>
         public string GetFileName(ExternalDocumentType type, DateInterval interval, DateTime now)
         {
             var name = fileNameMask
                 .Replace("{type}", type._Value)
+                .Replace("[DocumentType]", type._Value)
                 .Replace("{from}", interval != null && interval.From.HasValue ? interval.From.Value.ToString("yyyyMMdd", Culture) : string.Empty)
                 .Replace("{to}", interval != null && interval.To.HasValue ? interval.To.Value.ToString("yyyyMMdd", Culture) : string.Empty)
                 .Replace("{now}", now.ToString("yyyyMMdd_HHmmss", Culture));
