@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.UI;
+using Xunit;
+
+namespace Finance.Tests
+{
+    /// <summary>
+    /// The finance reports of the menu (part 003) opened as the tab manager opens them, asking the
+    /// server stand-in for what it holds and computing their rows from it.
+    /// </summary>
+    [Collection(FinanceServerCollection.Name)]
+    public class FinanceReportJobsTests
+    {
+        public FinanceReportJobsTests(FinanceServer server)
+        {
+            ScreenSetup.Ensure();
+        }
+
+        [Fact]
+        public void TheConsolidatedCashBookRunsTheBalanceOfTheServersCashRecords()
+        {
+            var till = new Account(Guid.NewGuid(), new LocalizableValue("Bar till"), AccountType.CASH);
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { till });
+            FinanceServer.Store(new AccountRecordList
+            {
+                Account = till,
+                StartBalance = 100m,
+                Records = new List<AccountRegisterRecord>
+                {
+                    new AccountRegisterRecord(Guid.NewGuid(), DateTime.Today, "7", TransactionType.CUSTOM, till, 50m) { Balance = 150m }
+                }
+            });
+
+            var book = (ConsolidatedCashBook)new ConsolidatedCashBookTab("Consolidated cash book").CreateControl();
+            ScreenSetup.Field<AccountMultiSelectControl>(book, "accountsSelector").SelectedAccounts = new[] { till };
+            ScreenSetup.Field<DevExpress.XtraEditors.SimpleButton>(book, "activeButtonRefresh").PerformClick();
+
+            var rows = ((IEnumerable<ConsolidatedCashBookRecord>)ScreenSetup.Field<Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid>(book, "grid").DataSource).ToList();
+            Assert.Equal(3, rows.Count);
+            Assert.Equal(100m, rows[0].SummaryBalance);
+            Assert.Equal("7", rows[1].InnerAccountRegisterRecord.Number);
+            Assert.Equal(ConsolidatedCashBookRecord.RecType.FinalSummary, rows[2].RecordType);
+            Assert.Equal(150m, rows[2].AccountDetails.Single(d => d.Key.Id == till.Id).Value.Balance);
+        }
+    
+        /// <summary>A report of two columns (name, sum) and one row, as the server would compute it.</summary>
+        private static T OneRowReport<T>(string name, decimal sum) where T : BrarovoReport, new()
+        {
+            var report = new T();
+            var nameColumn = new ReportColumn { Id = Guid.NewGuid(), Name = "Item", Type = ColumnType.COLUMN_TYPE_COMMON, Displayable = true, ShowHeader = true };
+            var sumColumn = new ReportColumn { Id = Guid.NewGuid(), Name = "Sum", Type = ColumnType.COLUMN_TYPE_SUM, Displayable = true, ShowHeader = true };
+            report.Columns.Add(nameColumn);
+            report.Columns.Add(sumColumn);
+            var row = new ReportRow { Id = Guid.NewGuid() };
+            row.Values[nameColumn.Id] = name;
+            row.Values[sumColumn.Id] = sum;
+            report.Rows.Add(row);
+            FinanceServer.Store(report);
+            return report;
+        }
+
+        private static object[] ShownRow(Brarovo.UI.Common.ReportControl control)
+        {
+            var view = (DevExpress.XtraGrid.Views.Base.ColumnView)control.GridControl.MainView;
+            Assert.Equal(1, view.DataRowCount);
+            return new[] { view.GetRowCellValue(0, "0"), view.GetRowCellValue(0, "1") };
+        }
+
+        [Fact]
+        public void TheBalanceSheetShowsTheServersBalanceRows()
+        {
+            OneRowReport<BalanceReport>("Cash", 250m);
+            var tab = new BalanceSheetGridTab("Balance sheet");
+            var control = tab.CreateControl();
+
+            Assert.True(tab.LoadData(control));
+
+            Assert.Equal(new object[] { "Cash", 250m }, ShownRow(ScreenSetup.Field<Brarovo.UI.Common.ReportControl>(control, "reportControl")));
+        }
+
+        [Fact]
+        public void TheProfitAndLossReportShowsTheServersRows()
+        {
+            OneRowReport<ProfitAndLossReport>("Revenue", 900m);
+            var tab = new PandLReportTab("P&L");
+            var control = tab.CreateControl();
+
+            Assert.True(tab.LoadData(control));
+
+            Assert.Equal(new object[] { "Revenue", 900m }, ShownRow(ScreenSetup.Field<Brarovo.UI.Common.ReportControl>(control, "reportControl")));
+        }
+    }
+}
