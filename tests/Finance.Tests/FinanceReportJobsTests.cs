@@ -93,5 +93,35 @@ namespace Finance.Tests
 
             Assert.Equal(new object[] { "Revenue", 900m }, ShownRow(ScreenSetup.Field<Brarovo.UI.Common.ReportControl>(control, "reportControl")));
         }
+    
+        [Fact]
+        public void TheSalaryReportShowsTheServersRows()
+        {
+            ReportColumn Column(SalaryReport owner, string name, ColumnType type)
+            {
+                var column = new ReportColumn { Id = Guid.NewGuid(), Name = name, Type = type, Displayable = true, ShowHeader = true };
+                owner.Columns.Add(column);
+                return column;
+            }
+            var report = new SalaryReport();
+            report.EmployeeNameColumn = Column(report, "Employee", ColumnType.COLUMN_TYPE_COMMON);
+            report.EmployeeRoleColumn = Column(report, "Role", ColumnType.COLUMN_TYPE_COMMON);
+            report.EmployeeAcceptedHoursColumn = Column(report, "Hours", ColumnType.COLUMN_TYPE_NUMERIC);
+            report.EmployeeAcceptedMinutesColumn = Column(report, "Minutes", ColumnType.COLUMN_TYPE_NUMERIC);
+            report.TotalColumn = Column(report, "Total", ColumnType.COLUMN_TYPE_SUM);
+            var row = new ReportRow { Id = Guid.NewGuid() };
+            row.Values[report.EmployeeNameColumn.Id] = "Anna Cook";
+            row.Values[report.TotalColumn.Id] = 3200m;
+            report.Rows.Add(row);
+            FinanceServer.Store(report);
+
+            var grid = new SalaryReportTab("Salary").CreateControl();
+
+            var shown = ScreenSetup.Field<Brarovo.UI.Common.ReportControl>(grid, "reportSalary");
+            var view = (DevExpress.XtraGrid.Views.Base.ColumnView)shown.GridControl.MainView;
+            Assert.Equal(1, view.DataRowCount);
+            Assert.Equal("Anna Cook", view.GetRowCellValue(0, "0"));
+            Assert.Equal(3200m, view.GetRowCellValue(0, "4"));
+        }
     }
 }
