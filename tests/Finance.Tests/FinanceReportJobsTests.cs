@@ -123,5 +123,40 @@ namespace Finance.Tests
             Assert.Equal("Anna Cook", view.GetRowCellValue(0, "0"));
             Assert.Equal(3200m, view.GetRowCellValue(0, "4"));
         }
+    
+        [Fact]
+        public void ThePurchasesDeviationsReportListsEachReceiptOfTheServersOrders()
+        {
+            // The corporation keeps VAT inside prices, as the report's price columns require.
+            if (Brarovo.Common.CompanySetup.Corporation.VatAccounting == null)
+            {
+                var corporation = Brarovo.Common.CompanySetup.Corporation;
+                corporation.VatAccounting = VatAccounting.VAT_INCLUDED_IN_PRICE;
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, null, null).CallSync();
+                ScreenSetup.WaitFor(() => Brarovo.Common.CompanySetup.Corporation.VatAccounting != null);
+            }
+            var supplier = new User(Guid.NewGuid()) { Name = "Mill Ltd", Supplier = true };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { supplier });
+            FinanceServer.Store(new PurchasesDeviationsReportItem
+            {
+                Order = new EdiOrderDocument { Number = "EO-3", Seller = supplier },
+                OrderAmount = 10m,
+                OrderDate = DateTime.Today,
+                ProductContainerKey = new ProductContainerKey { Product = new Product(Guid.NewGuid()) { Name = "Flour" } },
+                ReceivedPurchases = new[] { 4m, 5m }.Select(amount => new PurchasesDeviationsReportReceivedItem { Amount = amount, Date = DateTime.Today, InvoiceNums = new List<string> { "IN-" + amount } }).ToList()
+            });
+            var grid = new Brarovo.UI.PurchasesDeviationsReport.PurchasesDeviationsReportTab("Purchase deviations").CreateControl();
+            var external = ScreenSetup.Field<Brarovo.UI.PurchasesDeviationsReport.PurchasesDeviationsReportExternalControl>(grid, "externalDeviationsControl");
+
+            // The user picks the supplier and all stores.
+            ScreenSetup.Field<DevExpress.XtraEditors.CheckedComboBoxEdit>(external, "comboSuppliers").Properties.Items.Single(item => Equals(item.Value, supplier)).CheckState = System.Windows.Forms.CheckState.Checked;
+            ScreenSetup.Field<Brarovo.UI.StoreSelectionControl>(external, "storeSelectionControl").InitData(true);
+            external.LoadData();
+
+            var rows = (IList<Brarovo.UI.PurchasesDeviationsReport.PurchaseDeviationExternalRecord>)ScreenSetup.Field<Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid>(external, "gridReport").DataSource;
+            Assert.Equal(2, rows.Count);
+            Assert.All(rows, row => Assert.Equal("EO-3", row.OrderNum));
+            Assert.All(rows, row => Assert.Equal(-1m, row.AmountDeviation));
+        }
     }
 }
