@@ -158,5 +158,43 @@ namespace Finance.Tests
             Assert.All(rows, row => Assert.Equal("EO-3", row.OrderNum));
             Assert.All(rows, row => Assert.Equal(-1m, row.AmountDeviation));
         }
+    
+        [Fact]
+        public void TheEmployeeReportAsksForTheEmployeeAndShowsTheServersReport()
+        {
+            var waiter = new User(Guid.NewGuid()) { Name = "Olga Waiter", Employee = true };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { waiter });
+            var report = new PersonalReport();
+            var day = new EmployeeReportColumn { Id = Guid.NewGuid(), Name = "Day", Type = ColumnType.COLUMN_TYPE_COMMON, Displayable = true, ShowHeader = true };
+            var total = new EmployeeReportColumn { Id = Guid.NewGuid(), Name = "Total", Type = ColumnType.COLUMN_TYPE_SUM, Displayable = true, ShowHeader = true };
+            report.Columns.Add(day);
+            report.Columns.Add(total);
+            report.ColumnMoneyTotal = total;
+            var row = new ReportRow { Id = Guid.NewGuid() };
+            row.Values[day.Id] = "Monday";
+            row.Values[total.Id] = 800m;
+            report.Rows.Add(row);
+            FinanceServer.Store(report);
+            // The user picks the employee in the dialog the tab opens.
+            EventHandler pick = null;
+            pick = (sender, args) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<UserDialog>().FirstOrDefault();
+                if (dialog == null)
+                    return;
+                System.Windows.Forms.Application.Idle -= pick;
+                dialog.SelectedUser = waiter;
+                ScreenSetup.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "sbOk").PerformClick();
+            };
+            System.Windows.Forms.Application.Idle += pick;
+
+            var tab = new UserReportTab("Employee report");
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+
+            var view = (DevExpress.XtraGrid.Views.Base.ColumnView)((UserReport)control).ReportControl.GridControl.MainView;
+            Assert.Equal("Monday", view.GetRowCellValue(0, "0"));
+            Assert.Equal(800m, view.GetRowCellValue(0, "1"));
+        }
     }
 }
