@@ -196,5 +196,29 @@ namespace Finance.Tests
             Assert.Equal("Monday", view.GetRowCellValue(0, "0"));
             Assert.Equal(800m, view.GetRowCellValue(0, "1"));
         }
+    
+        [Fact]
+        public void TheCashFlowReportSplitsTheServersMovementsIntoIncomingOutgoingAndBalances()
+        {
+            FinanceServer.Store(new Report
+            {
+                Data = new List<Dictionary<string, object>>
+                {
+                    new Dictionary<string, object>
+                    {
+                        { "Account.Name", "Till" }, { "StartBalance.Money.Plain", 100m }, { "Sum.Incoming", 500m },
+                        { "Sum.Outgoing", 200m }, { "FinalBalance.Money.Plain", 400m }
+                    }
+                }
+            });
+            var tab = new Brarovo.UI.CashFlow.CashFlowReportTab("Cash flow");
+            var control = tab.CreateControl();
+
+            Assert.True(tab.LoadData(control));
+
+            var records = ((System.Collections.IEnumerable)ScreenSetup.Field<object>(control, "reportRecords")).Cast<object>()
+                .Select(r => (decimal)r.GetType().GetField("sum").GetValue(r)).ToList();
+            Assert.Equal(new[] { 500m, -200m, 100m, 400m }, records);
+        }
     }
 }
