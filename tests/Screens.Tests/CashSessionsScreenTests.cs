@@ -100,5 +100,51 @@ namespace Screens.Tests
             Assert.Equal("Smith John", row.CustomerName);
             Assert.Equal(20m, row.VatSum);
         }
+    
+        [Fact]
+        public void ShowingTheChequesOfASessionOpensItsOrdersInATab()
+        {
+            var mode = VisualConfiguration.INSTANCE.BackVisualizationMode;
+            VisualConfiguration.INSTANCE.BackVisualizationMode = BackVisualizationMode.BACK_OFFICE;
+            LicenseServiceInstance.Instance = LicenseServiceClient.CreateCustomCached(new NonCachedLicenseInformationAccessor());
+            // The main window's tab control, as the program sets it up before screens open.
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            try
+            {
+                var group = client.Save(new Group(Guid.NewGuid()) { Name = "Terrace", NameLocal = "Terrace" });
+                var session = new CafeSessionProperties { Id = Guid.NewGuid(), Group = group, Number = 18 };
+                var close = new CloseSessionEvent { Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 4, SessionNumber = "18", Session = session };
+                Keep(close);
+                var orderId = Guid.NewGuid();
+                Keep(new OrderAndSessionDto
+                {
+                    CloseSessionEvents = new List<CloseSessionEvent> { close },
+                    TransactionMap = new Dictionary<Guid, ICollection<BrarovoEvent>>
+                    {
+                        { orderId, new List<BrarovoEvent> { new OrderPaymentEvent { Id = Guid.NewGuid(), Date = DateTime.Today, OrderId = orderId, OrderNum = 55, OrderSum = 300m, Session = session, FiscalChequeNumbers = new List<string> { "101" } } } }
+                    }
+                });
+                var tab = new CashOperationControl.CashOperationControlTab("Cash sessions");
+                var control = (CashOperationControl)tab.CreateControl();
+                Assert.True(tab.LoadData(control));
+                var view = (GridView)Find<GridControl>(control).MainView;
+                view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).Single(i => ((SessionItem)view.GetRow(i)).SessionNumber == "18");
+
+                typeof(CashOperationControl).GetMethod("barButtonShowCheque_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, null });
+
+                var tabs = Brarovo.Framework.UI.Common.TabManager.INSTANCE;
+                var cheques = (ChequeControl)tabs.GetControlById(Assert.Single(tabs.GetTabsIdByControlType<ChequeControl>()));
+                var records = (List<ChequeRecord>)typeof(ChequeControl).GetField("listCheques", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(cheques);
+                var record = Assert.Single(records);
+                Assert.Equal(55, record.OrderNum);
+                Assert.Equal("4", record.SourceCashRegister);
+                Assert.Equal(18, record.SourceSessionNum);
+            }
+            finally
+            {
+                VisualConfiguration.INSTANCE.BackVisualizationMode = mode;
+            }
+        }
     }
 }
