@@ -10,6 +10,7 @@ using Brarovo.UI;
 using Brarovo.Framework.Common.Office;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using Unity;
 using Xunit;
 
 namespace Screens.Tests
@@ -145,6 +146,40 @@ namespace Screens.Tests
             {
                 VisualConfiguration.INSTANCE.BackVisualizationMode = mode;
             }
+        }
+    
+        private sealed class CompletionModels : Brarovo.UI.Common.BrarovoCompletionModels
+        {
+        }
+
+        [Fact]
+        public void AcceptingAPayInOfASessionSavesItInTheServersSessionDocument()
+        {
+            // The program registers the completion models before any screen opens.
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
+            // The server's setup (the closed period is read from it).
+            if (EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null)
+                client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
+            var session = new CafeSessionProperties { Id = Guid.NewGuid(), Number = 19 };
+            var close = new CloseSessionEvent { Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 5, SessionNumber = "19", Session = session };
+            Keep(new ClosedSessionDocument { Session = session, Items = new List<ClosedSessionDocumentItem>() });
+            var payIn = new ClosedSessionTransactionInfo { Id = Guid.NewGuid(), Group = ClosedSessionTransactionGroup.PAY_IN, Sum = 70m, Date = DateTime.Today, CreationDate = DateTime.Today, Type = TransactionType.PAYIN };
+            Keep(payIn);
+            ClosedSessionStatus? saved = null;
+            var wizard = new AcceptWizard(null, new SessionItem(close), "wizard-test", (id, status) => saved = status);
+            wizard.LoadData();
+
+            // The user accepts the pay-in on its page and saves.
+            var page = typeof(AcceptWizard).GetField("acceptPayIn", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(wizard);
+            var rows = (List<PayInOutHelper>)page.GetType().GetField("listPayments", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(page);
+            Assert.Single(rows).SessionStatus = ClosedSessionStatus.ACCEPTED;
+            Assert.True(wizard.SaveData());
+
+            Assert.NotNull(saved);
+            var document = ServiceClientFactory.SessionsService.GetClosedSessionDocument(session).CallSync();
+            var item = Assert.Single(document.Items);
+            Assert.Equal(payIn.Id, item.TransactionId);
+            Assert.Equal(ClosedSessionStatus.ACCEPTED, item.Status);
         }
     }
 }

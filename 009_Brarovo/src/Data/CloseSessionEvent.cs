@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("CloseSessionEvent")]
-    public class CloseSessionEvent
+    public class CloseSessionEvent : UserActionEvent
     {
         private User user;
 
@@ -16,8 +16,6 @@ namespace Brarovo.Data
         private decimal? sessionStartCash;
 
         private string sessionNumber;
-
-        private CafeSessionProperties session;
 
         private User responsibleUser;
 
@@ -165,12 +163,6 @@ namespace Brarovo.Data
         {
             get { return responsibleUser; }
             set { responsibleUser = value; }
-        }
-
-        public CafeSessionProperties Session
-        {
-            get { return session; }
-            set { session = value; }
         }
 
         public string SessionNumber
