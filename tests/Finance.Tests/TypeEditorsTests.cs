@@ -44,6 +44,7 @@ namespace Finance.Tests
             }
 
             var saved = WaitForNamed<RemovalType>(t => t.NameLocal == "Spoiled on delivery");
+            Assert.NotEqual(Guid.Empty, saved.Id);
             Assert.Equal("checked by the chef", saved.Comment);
             Assert.False(saved.Deleted);
         }
@@ -64,6 +65,21 @@ namespace Finance.Tests
             var saved = WaitForNamed<PaymentType>(t => t.Name == "Petty cash");
             Assert.Equal("CASH", saved.ChequeCaption);
             Assert.Same(PaymentGroupWrapper.CASH, saved.Wrap());
+        }
+    
+        [Fact]
+        public void DeleteInTheRemovalTypesTabMarksTheTypeDeletedOnTheServer()
+        {
+            var type = new RemovalType(Guid.NewGuid(), new LocalizableValue("Dropped on the floor"), null, false);
+            ServiceClientFactory.AccountingService.AddRemovalType(new ByValue<RemovalType>(type), null).CallSync();
+            WaitForNamed<RemovalType>(t => t.Id == type.Id);
+
+            var manager = (RemovalTypeManager)new RemovalTypeManagerTab("Removal types").CreateControl();
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(manager, "gridViewRemovalType");
+            view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).Single(i => (string)view.GetRowCellValue(i, "Name") == "Dropped on the floor");
+            typeof(RemovalTypeManager).GetMethod("gridRemovalType_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { null, new KeyEventArgs(Keys.Delete) });
+
+            Assert.True(WaitForNamed<RemovalType>(t => t.Id == type.Id && t.Deleted).Deleted);
         }
     }
 }

@@ -43,8 +43,13 @@ namespace Brarovo.Data
         {
         }
 
-        public RemovalType(object arg0, object arg1, object arg2, object arg3)
+        /// <summary>A new type with its name, write-off account and write-off mark (the mark's place is a reading).</summary>
+        public RemovalType(Guid id, LocalizableValue name, Account account, bool writeoff)
+            : base(id)
         {
+            Name = name;
+            this.account = account;
+            this.writeoff = writeoff;
         }
 
         public Account Account
