@@ -63,6 +63,7 @@ namespace Finance.Tests
             }
 
             var saved = WaitForNamed<PaymentType>(t => t.Name == "Petty cash");
+            Assert.NotEqual(Guid.Empty, saved.Id);
             Assert.Equal("CASH", saved.ChequeCaption);
             Assert.Same(PaymentGroupWrapper.CASH, saved.Wrap());
         }

@@ -18,8 +18,21 @@ namespace Brarovo.Data
         {
         }
 
-        public CashPaymentType(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7)
+        /// <summary>
+        /// A new type as the payment type panels create it: id, name, fiscal cheque, comment,
+        /// combinable, group, processing and cheque caption (the order of the flags and texts is a
+        /// reading of the callers' values).
+        /// </summary>
+        public CashPaymentType(Guid id, LocalizableValue name, bool printCheque, string comment, bool combinable, PaymentGroup paymentGroup, PaymentProcessingType paymentProcessingType, string chequeCaption)
+            : base(id)
         {
+            Name = name;
+            PrintCheque = printCheque;
+            Comment = comment;
+            Combinable = combinable;
+            PaymentGroup = paymentGroup;
+            PaymentProcessingType = paymentProcessingType;
+            ChequeCaption = chequeCaption;
         }
 
         public decimal? CurrencyRate
