@@ -29,8 +29,12 @@ namespace Brarovo.Data
         {
         }
 
-        public Conception(object arg0, object arg1, object arg2)
+        /// <summary>A conception with its name and local name (the mapping screens' "not used" entry, a new one in the conception tab).</summary>
+        public Conception(Guid id, LocalizableValue name, string nameLocal)
+            : base(id)
         {
+            this.name = name;
+            this.nameLocal = nameLocal;
         }
 
         public string Code

@@ -39,8 +39,12 @@ namespace Brarovo.Data
         {
         }
 
-        public LocalTax(object arg0, object arg1, object arg2)
+        /// <summary>A new tax with its name and account, as the tax editor creates it.</summary>
+        public LocalTax(Guid id, LocalizableValue name, Account account)
+            : base(id)
         {
+            nameLocal = name;
+            this.account = account;
         }
 
         public Account Account
