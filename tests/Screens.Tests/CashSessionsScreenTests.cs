@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,6 +10,7 @@ using Brarovo.UI;
 using Brarovo.Framework.Common.Office;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using Unity;
 using Xunit;
 
 namespace Screens.Tests
@@ -73,6 +75,111 @@ namespace Screens.Tests
             {
                 VisualConfiguration.INSTANCE.BackVisualizationMode = mode;
             }
+        }
+    
+        [Fact]
+        public void TheVatInvoicesReportListsTheInvoicesOfTheServersReport()
+        {
+            // The server's database holds its corporation (the department chooser reads it).
+            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
+                client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+            Keep(new VatInvoiceReportData
+            {
+                Items = new List<VatInvoiceReportItem>
+                {
+                    new VatInvoiceReportItem { InvoiceId = Guid.NewGuid(), DocumentNumber = "VI-5", Date = DateTime.Today, Customer = new Customer { SurnameAndName = "Smith John" }, SumWithVat = 120m, VatSum = 20m, VatPercentages = "20%" }
+                }
+            });
+
+            var tab = new Brarovo.UI.VatInvoice.VatInvoicesReportTab();
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+
+            var view = (GridView)Find<GridControl>(control).MainView;
+            var rows = Enumerable.Range(0, view.DataRowCount).Select(i => (Brarovo.UI.VatInvoice.VatInvoiceReportRecord)view.GetRow(i)).ToList();
+            var row = Assert.Single(rows, r => r.DocumentNumber == "VI-5");
+            Assert.Equal("Smith John", row.CustomerName);
+            Assert.Equal(20m, row.VatSum);
+        }
+    
+        [Fact]
+        public void ShowingTheChequesOfASessionOpensItsOrdersInATab()
+        {
+            var mode = VisualConfiguration.INSTANCE.BackVisualizationMode;
+            VisualConfiguration.INSTANCE.BackVisualizationMode = BackVisualizationMode.BACK_OFFICE;
+            LicenseServiceInstance.Instance = LicenseServiceClient.CreateCustomCached(new NonCachedLicenseInformationAccessor());
+            // The main window's tab control, as the program sets it up before screens open.
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            try
+            {
+                var group = client.Save(new Group(Guid.NewGuid()) { Name = "Terrace", NameLocal = "Terrace" });
+                var session = new CafeSessionProperties { Id = Guid.NewGuid(), Group = group, Number = 18 };
+                var close = new CloseSessionEvent { Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 4, SessionNumber = "18", Session = session };
+                Keep(close);
+                var orderId = Guid.NewGuid();
+                Keep(new OrderAndSessionDto
+                {
+                    CloseSessionEvents = new List<CloseSessionEvent> { close },
+                    TransactionMap = new Dictionary<Guid, ICollection<BrarovoEvent>>
+                    {
+                        { orderId, new List<BrarovoEvent> { new OrderPaymentEvent { Id = Guid.NewGuid(), Date = DateTime.Today, OrderId = orderId, OrderNum = 55, OrderSum = 300m, Session = session, FiscalChequeNumbers = new List<string> { "101" } } } }
+                    }
+                });
+                var tab = new CashOperationControl.CashOperationControlTab("Cash sessions");
+                var control = (CashOperationControl)tab.CreateControl();
+                Assert.True(tab.LoadData(control));
+                var view = (GridView)Find<GridControl>(control).MainView;
+                view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).Single(i => ((SessionItem)view.GetRow(i)).SessionNumber == "18");
+
+                typeof(CashOperationControl).GetMethod("barButtonShowCheque_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, null });
+
+                var tabs = Brarovo.Framework.UI.Common.TabManager.INSTANCE;
+                var cheques = (ChequeControl)tabs.GetControlById(Assert.Single(tabs.GetTabsIdByControlType<ChequeControl>()));
+                var records = (List<ChequeRecord>)typeof(ChequeControl).GetField("listCheques", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(cheques);
+                var record = Assert.Single(records);
+                Assert.Equal(55, record.OrderNum);
+                Assert.Equal("4", record.SourceCashRegister);
+                Assert.Equal(18, record.SourceSessionNum);
+            }
+            finally
+            {
+                VisualConfiguration.INSTANCE.BackVisualizationMode = mode;
+            }
+        }
+    
+        private sealed class CompletionModels : Brarovo.UI.Common.BrarovoCompletionModels
+        {
+        }
+
+        [Fact]
+        public void AcceptingAPayInOfASessionSavesItInTheServersSessionDocument()
+        {
+            // The program registers the completion models before any screen opens.
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
+            // The server's setup (the closed period is read from it).
+            if (EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null)
+                client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
+            var session = new CafeSessionProperties { Id = Guid.NewGuid(), Number = 19 };
+            var close = new CloseSessionEvent { Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 5, SessionNumber = "19", Session = session };
+            Keep(new ClosedSessionDocument { Session = session, Items = new List<ClosedSessionDocumentItem>() });
+            var payIn = new ClosedSessionTransactionInfo { Id = Guid.NewGuid(), Group = ClosedSessionTransactionGroup.PAY_IN, Sum = 70m, Date = DateTime.Today, CreationDate = DateTime.Today, Type = TransactionType.PAYIN };
+            Keep(payIn);
+            ClosedSessionStatus? saved = null;
+            var wizard = new AcceptWizard(null, new SessionItem(close), "wizard-test", (id, status) => saved = status);
+            wizard.LoadData();
+
+            // The user accepts the pay-in on its page and saves.
+            var page = typeof(AcceptWizard).GetField("acceptPayIn", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(wizard);
+            var rows = (List<PayInOutHelper>)page.GetType().GetField("listPayments", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(page);
+            Assert.Single(rows).SessionStatus = ClosedSessionStatus.ACCEPTED;
+            Assert.True(wizard.SaveData());
+
+            Assert.NotNull(saved);
+            var document = ServiceClientFactory.SessionsService.GetClosedSessionDocument(session).CallSync();
+            var item = Assert.Single(document.Items);
+            Assert.Equal(payIn.Id, item.TransactionId);
+            Assert.Equal(ClosedSessionStatus.ACCEPTED, item.Status);
         }
     }
 }

@@ -9,6 +9,7 @@ namespace DevExpress.Utils
         public global::System.Drawing.Color ForeColor { get; set; }
         public global::System.Drawing.Color BackColor { get; set; }
         private global::System.Drawing.Font fontValue;
+        /// <summary>The font set, else the default control font (as an appearance always has a font).</summary>
         public global::System.Drawing.Font Font { get => fontValue ?? global::System.Windows.Forms.Control.DefaultFont; set => fontValue = value; }
         public void DrawString(object graphicsCache, string displayText, global::System.Drawing.Rectangle mergedCellRect, global::System.Drawing.StringFormat emptyStringFormat) { }
         public void DrawString(global::DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgsCache cache, string displayText, global::System.Drawing.Rectangle textBounds) { }
