@@ -11,6 +11,7 @@ namespace Brarovo.UI
         public OrdersGrid()
             : base(DocumentType.PRODUCTION_ORDER)
         {
+            UniqueLayoutName = typeof(OrdersGrid).Name;
         }
 
         /// <summary>

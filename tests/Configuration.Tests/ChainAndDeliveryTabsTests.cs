@@ -115,6 +115,45 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void SynchroMonitorListsTheDepartmentsReplicatedInThePeriod()
+        {
+            // The departments chooser stands on the one corporation of the office, the department's parent.
+            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
+            {
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new Corporation(Guid.NewGuid()), null, null).CallSync();
+                WaitFor(() => Brarovo.Common.CompanySetup.NullableCorporation != null);
+            }
+            var department = new Department(Guid.NewGuid()) { NameLocal = "Replicated", Parent = Brarovo.Common.CompanySetup.NullableCorporation };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<Department>(department.Id) != null);
+            department = EntityManager.INSTANCE.Get<Department>(department.Id);
+            var recent = new SynchroEntity(Guid.NewGuid()) { Department = department, LastSendDate = DateTime.Now, LastReceiveDate = DateTime.Now, Status = SynchroEntityStatus.SUCCESS };
+            var old = new SynchroEntity(Guid.NewGuid()) { Department = department, LastSendDate = DateTime.Now.AddYears(-1), LastReceiveDate = DateTime.Now.AddYears(-1) };
+            foreach (var entity in new[] { recent, old })
+            {
+                var update = new RemoteMethodCaller("configurationTest", "updateSynchroEntity");
+                update.AddArg("entity", typeof(SynchroEntity));
+                update.CreateCall<object>(entity).CallSync();
+            }
+            WaitFor(() => EntityManager.INSTANCE.Get<SynchroEntity>(old.Id) != null && EntityManager.INSTANCE.Get<SynchroEntity>(recent.Id) != null);
+
+            var page = new SynchroMonitorTab("Synchro monitor");
+            List<SynchroMonitorRecord> listed;
+            using (var window = new Form())
+            {
+                var control = page.CreateControl();
+                window.Controls.Add(control);
+                window.Show();
+                Assert.True(page.LoadData(control));
+                listed = ((IEnumerable<SynchroMonitorRecord>)Descendants<BrarovoDataViewControl>(control).First().DataSource).ToList();
+                page.Closed(control);
+            }
+
+            Assert.Contains(listed, r => r.Id == recent.Id && Equals(r.Department, department));
+            Assert.DoesNotContain(listed, r => r.Id == old.Id);
+        }
+
+        [Fact]
         public void DeliverySettingsTabListsTheStoredCancelCauses()
         {
             var cause = new DeliveryCancelCause(Guid.NewGuid(), new LocalizableValue("Customer left"));

@@ -14,6 +14,12 @@ using Brarovo.Framework.Common.DependencyInjection;
 using Brarovo.Framework.Data;
 using Brarovo.UI;
 using Brarovo.UI.Common;
+using Brarovo.UI.Common.Controls.DeliverySmsSendingSettings;
+using Brarovo.UI.Common.Managers;
+using Brarovo.Configuration.Localization;
+using Brarovo.Framework.Common.Office.Config;
+using Brarovo.Framework.Localization;
+using Config = Brarovo.Common.Config;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
@@ -34,6 +40,8 @@ namespace Configuration.Tests
             var connected = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
             Assert.Equal(ConnectionResult.NoError, connected);
             UpdateManager.INSTANCE.BeginListen();
+            // Set by the program at start; the dialogs and messages are shown over it.
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
         }
 
         public void Dispose()
@@ -178,7 +186,7 @@ namespace Configuration.Tests
         }
 
         [Fact]
-        public void OrderTypesTabListsTheServersOrderTypes()
+        public void OrderTypesTabListsTheServersOrderTypesAndAddsANewOne()
         {
             var dinner = new OrderType(Guid.NewGuid(), new LocalizableValue("Dinner"), OrderServiceType.COMMON);
             ServiceClientFactory.AccountingService.AddOrderType(new ByValue<OrderType>(dinner)).CallSync();
@@ -189,6 +197,94 @@ namespace Configuration.Tests
             var view = (ColumnView)Descendants<GridControl>(control).Single().MainView;
             var names = Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "Name")).ToList();
             Assert.Contains("Dinner", names);
+
+            // New: the type's dialog is filled in and saved on the server, whose update comes back into the cache.
+            EventHandler fill = null;
+            fill = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<OrderTypeForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= fill;
+                dialog.Controls.Find("textEditName", true).Single().Text = "Banquet";
+                ((SimpleButton)dialog.Controls.Find("buttonSave", true).Single()).PerformClick();
+                if (dialog.Visible)
+                    dialog.Close();
+            };
+            Application.Idle += fill;
+            try
+            {
+                ((SimpleButton)control.Controls.Find("buttonNew", true).Single()).PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= fill;
+            }
+            WaitFor(() => EntityManager.INSTANCE.GetAllNotDeleted<OrderType>().Any(t => t.NameLocal == "Banquet" && t.OrderServiceType == OrderServiceType.COMMON));
+        }
+            [Fact]
+        public void SmsSendingTabListsEveryEventAndSavesASwitchedOnTemplateToTheServer()
+        {
+            var stored = new Brarovo.Data.DeliverySmsSendingSettings(Guid.NewGuid());
+            ServiceClientFactory.BrarovoSetupService.UpdateDeliverySmsSendingSettings(new ByValue<Brarovo.Data.DeliverySmsSendingSettings>(stored)).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<Brarovo.Data.DeliverySmsSendingSettings>() != null);
+
+            var page = new DeliverySmsSendingSettingsTabPage();
+            var control = page.CreateControl();
+            Assert.True(page.LoadData(control));
+            using (var form = new Form())
+            {
+                form.Controls.Add(control);
+                form.Show();
+                var view = (ColumnView)Descendants<GridControl>(control).Single().MainView;
+                Assert.Equal(DeliverySmsSendingSettingsController.DeliverySmsSendingEventTypeItems.Count, view.RowCount);
+                var ready = Enumerable.Range(0, view.RowCount).Select(i => (DeliverySmsSendingSettingsListRecord)view.GetRow(i))
+                    .Single(r => r.EventType == DeliverySmsSendingEventType.DeliveryCookingCompleted);
+                ready.SendSms = true;
+                ready.Template = "Your order is ready";
+                Descendants<SimpleButton>(control).Single(b => b.Name == "buttonSave").PerformClick();
+            }
+
+            var onServer = new RemoteMethodCaller("configurationTest", "getDeliverySmsSendingSettings").CreateCall<Brarovo.Data.DeliverySmsSendingSettings>().CallSync();
+            var setting = onServer.EventSettings[DeliverySmsSendingEventType.DeliveryCookingCompleted];
+            Assert.True(setting.SendSms);
+            Assert.Equal("Your order is ready", setting.Template);
+            Assert.False(onServer.EventSettings.ContainsKey(DeliverySmsSendingEventType.DeliveryCookingStarted));
+        }
+
+        [Fact]
+        public void LanguageDialogStoresTheChosenCultureWhenTheClientRestarts()
+        {
+            var wasConfig = CommonConfig.Instance;
+            var wasCulture = Localizer.Culture;
+            var wasName = Config.UICultureName;
+            // The restart is turned down at its last step, after the dialog's own handler ran, so
+            // no second client starts.
+            Func<bool> cancel = () => false;
+            Func<bool> cancelAfterwards = () => { AppManager.Instance.AfterAppRestarted += cancel; return true; };
+            CommonConfig.Instance = Config.Instance;
+            AppManager.Instance.BeforeAppRestarted += cancelAfterwards;
+            try
+            {
+                using (var form = new CultureConfigForm())
+                {
+                    form.Show();
+                    var languages = Descendants<ComboBoxEdit>(form).Single();
+                    languages.SelectedItem = languages.Properties.Items.Cast<UICultureConfigItem>().Single(i => i.CultureName == "it-IT");
+                    Descendants<SimpleButton>(form).Single(b => b.Name == "buttonApply").PerformClick();
+                }
+
+                Assert.Equal("it-IT", Config.UICultureName);
+                Assert.Equal("it-IT", Localizer.Culture.Name);
+            }
+            finally
+            {
+                AppManager.Instance.BeforeAppRestarted -= cancelAfterwards;
+                AppManager.Instance.AfterAppRestarted -= cancel;
+                Config.UICultureName = wasName;
+                Localizer.Culture = wasCulture;
+                CommonConfig.Instance = wasConfig;
+            }
         }
     }
 }

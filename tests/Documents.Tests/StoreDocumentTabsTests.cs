@@ -35,7 +35,12 @@ namespace Documents.Tests
 			document.DocumentNumber = number;
 			document.DateIncoming = DateTime.Today;
 			client.SaveDocument(document);
+			return NumbersListed(tab);
+		}
 
+		/// <summary>Opens the tab and gives the document numbers its grid lists.</summary>
+		private static System.Collections.Generic.List<object> NumbersListed(BaseTabPage tab)
+		{
 			var control = tab.CreateControl();
 			// Shown in a window as the tab manager shows it: the manager reads its settings when it loads.
 			var window = new Form();
@@ -110,6 +115,36 @@ namespace Documents.Tests
 		public void InventoryTabListsTheStoredInventories()
 		{
 			Assert.Contains("INV-1", NumbersListed(new InventoryGridTab("Inventories"), new IncomingInventory(Guid.NewGuid()), DocumentType.INCOMING_INVENTORY, "INV-1"));
+		}
+			[Fact]
+		public void ProductionOrdersTabListsTheStoredOrders()
+		{
+			var order = new AbstractDocumentListRecord { DocumentID = Guid.NewGuid(), Type = DocumentType.PRODUCTION_ORDER, Number = "PO-7", Date = DateTime.Today };
+			var keep = new RemoteMethodCaller("documentsTest", "saveAbstractDocumentListRecord");
+			keep.AddArg("value", typeof(AbstractDocumentListRecord));
+			keep.CreateCall<object>(order).CallSync();
+
+			Assert.Contains("PO-7", NumbersListed(new OrderTab("Production orders")));
+		}
+
+		[Fact]
+		public void MenuReportShowsTheDishesIncludedInTheMenuByDefaultFromToday()
+		{
+			var department = client.Save(new Department(Guid.NewGuid()) { NameLocal = "Menu department" });
+			var soup = client.Save(new Product(Guid.NewGuid()) { Name = "Menu soup", Type = ProductType.DISH, DefaultIncludedInMenu = true, DefaultSalePrice = 120m });
+			var tea = client.Save(new Product(Guid.NewGuid()) { Name = "Off-menu tea", Type = ProductType.DISH, DefaultSalePrice = 40m });
+			var tab = new MenuReportTab();
+			var control = (MenuReportControl)tab.CreateControl();
+			Assert.True(tab.LoadData(control));
+
+			control.Department = department;
+			Assert.True(control.BuildReport());
+			Assert.Equal(120m, control.Records.Single(r => r.Product.Id == soup.Id).Price);
+			Assert.DoesNotContain(control.Records, r => r.Product.Id == tea.Id);
+
+			control.ReportDate = DateTime.Today.AddDays(-1);
+			Assert.True(control.BuildReport());
+			Assert.DoesNotContain(control.Records, r => r.Product.Id == soup.Id);
 		}
 	}
 }

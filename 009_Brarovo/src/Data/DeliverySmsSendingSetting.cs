@@ -15,8 +15,10 @@ namespace Brarovo.Data
         {
         }
 
-        public DeliverySmsSendingSetting(object arg0, object arg1)
+        public DeliverySmsSendingSetting(bool sendSms, string template)
         {
+            this.sendSms = sendSms;
+            this.template = template;
         }
 
         public bool SendSms

@@ -33,8 +33,13 @@ namespace Brarovo.Data
         {
         }
 
-        public SynchroEntity(object arg0, object arg1, object arg2, object arg3, object arg4)
+        public SynchroEntity(Guid id, Department department, SynchroEntityStatus status, DateTime lastSendDate, DateTime lastReceiveDate)
+            : base(id)
         {
+            this.department = department;
+            this.status = status;
+            this.lastSendDate = lastSendDate;
+            this.lastReceiveDate = lastReceiveDate;
         }
 
         public Department Department

@@ -158,5 +158,8 @@ namespace DevExpress.XtraGrid
                 base.OnKeyDown(e);
         }
         public void ForceInitialize() { }
+
+        /// <summary>The list property of the data source's current item whose rows are shown (none: the data source itself).</summary>
+        public string DataMember { get; set; }
     }
 }

@@ -59,6 +59,12 @@ namespace DevExpress.XtraGrid.Views.Base
             get
             {
                 var source = GridControl?.DataSource;
+                var member = GridControl?.DataMember;
+                if (!string.IsNullOrEmpty(member) && source != null)
+                {
+                    var owner = source is System.Windows.Forms.BindingSource binding ? binding.Current : source is System.Collections.IList items1 ? (items1.Count > 0 ? items1[0] : null) : source;
+                    source = owner == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(owner)[member]?.GetValue(owner);
+                }
                 if (source is System.ComponentModel.IListSource listSource) return listSource.GetList();
                 if (source is System.Collections.IList list) return list;
                 if (source is System.Collections.IEnumerable items) return new System.Collections.ArrayList(items.Cast<object>().ToList());

@@ -33,15 +33,16 @@ namespace Brarovo.UI.Common.Controls.DeliverySmsSendingSettings
         /// </summary>
         public static readonly List<DeliverySmsSendingEventType> DeliverySmsSendingEventTypeItems = new List<DeliverySmsSendingEventType>
         {
-            DeliverySmsSendingEventType.RequestedReceived,
-            DeliverySmsSendingEventType.Cooking,
-            DeliverySmsSendingEventType.Ready,
-            DeliverySmsSendingEventType.Delivering,
-            DeliverySmsSendingEventType.Completed,
-            DeliverySmsSendingEventType.DeliveryServiceChargeChanged,
-            DeliverySmsSendingEventType.Canceled,
-            DeliverySmsSendingEventType.Problem,
-            DeliverySmsSendingEventType.Delayed,
+            DeliverySmsSendingEventType.DeliveryUnconfirmed,
+            DeliverySmsSendingEventType.DeliveryNew,
+            DeliverySmsSendingEventType.DeliveryCookingStarted,
+            DeliverySmsSendingEventType.DeliveryCookingCompleted,
+            DeliverySmsSendingEventType.DeliveryWaiting,
+            DeliverySmsSendingEventType.DeliveryOnWay,
+            DeliverySmsSendingEventType.DeliveryDelivered,
+            DeliverySmsSendingEventType.DeliveryClosed,
+            DeliverySmsSendingEventType.DeliveryCancelled,
+            DeliverySmsSendingEventType.OrderSumWasChanged,
         };
 
         /// <summary>

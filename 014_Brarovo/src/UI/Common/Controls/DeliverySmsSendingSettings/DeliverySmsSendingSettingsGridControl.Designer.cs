@@ -154,6 +154,7 @@ namespace Brarovo.UI.Common.Controls.DeliverySmsSendingSettings
             this.brarovoGridDeliverySmsSendingSettings.Cursor = System.Windows.Forms.Cursors.Default;
             resources.ApplyResources(this.brarovoGridDeliverySmsSendingSettings, "brarovoGridDeliverySmsSendingSettings");
             this.brarovoGridDeliverySmsSendingSettings.DataSource = this.bindingSource;
+            this.brarovoGridDeliverySmsSendingSettings.DataMember = "ListRecords";
             this.brarovoGridDeliverySmsSendingSettings.MainView = this.gridViewDeliverySmsSendingSettings;
             this.brarovoGridDeliverySmsSendingSettings.MenuItemsFactory = defaultMenuItemsFactory1;
             this.brarovoGridDeliverySmsSendingSettings.Name = "brarovoGridDeliverySmsSendingSettings";
