@@ -174,6 +174,14 @@ namespace Configuration.Tests
             var model = controller.CreateDeliverySettingsModel();
             Assert.Contains(model.CancelCauses, c => c.Name == "Customer left");
             Assert.Equal("Riverside", model.DefaultCity.Name);
+
+            model.MarketingSourceRequired = true;
+            model.DeliveryBillCount = 3;
+            Assert.True(controller.Save(model).Succeed);
+            var onServer = new RemoteMethodCaller("configurationTest", "getDeliverySettings").CreateCall<Brarovo.Data.DeliverySettings>().CallSync();
+            Assert.True(onServer.MarketingSourceRequired);
+            Assert.Equal(3, onServer.DeliveryBillCount);
+            Assert.Equal(city.Id, onServer.DefaultCity);
         }
 
         [Fact]

@@ -60,6 +60,18 @@ namespace Nomenclature.Tests
             throw new TimeoutException(typeof(T).Name + " did not arrive");
         }
 
+        /// <summary>Waits until an entity the screen saved comes back from the server into the cache.</summary>
+        private static void Arrives<T>(Func<T, bool> match) where T : PersistedEntity
+        {
+            var deadline = DateTime.Now.AddSeconds(20);
+            while (!EntityManager.INSTANCE.GetAll<T>(e => match(e)).Any())
+            {
+                Assert.True(DateTime.Now < deadline, typeof(T).Name + " did not arrive");
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
+
         private static UserControl Open(BaseTabPage tab)
         {
             var control = tab.CreateControl();
@@ -84,29 +96,83 @@ namespace Nomenclature.Tests
             }
         }
 
+        /// <summary>
+        /// Runs the command that opens the dialog; once the dialog is up it is filled in, its
+        /// save button pressed, and closed if it stayed open.
+        /// </summary>
+        private static void WithDialog<TDialog>(Action command, Action<TDialog> fillAndSave) where TDialog : Form
+        {
+            EventHandler fill = null;
+            fill = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= fill;
+                fillAndSave(dialog);
+                if (dialog.Visible)
+                    dialog.Close();
+            };
+            Application.Idle += fill;
+            try
+            {
+                command();
+            }
+            finally
+            {
+                Application.Idle -= fill;
+            }
+        }
+
+        private static void Press(Control control, string name)
+        {
+            ((Button)control.Controls.Find(name, true).Single()).PerformClick();
+        }
+
         [Fact]
-        public void ItemCategoriesTabShowsTheServersCategoriesByCodeNumber()
+        public void ItemCategoriesTabShowsTheServersCategoriesByCodeNumberAndSavesANewOne()
         {
             var ten = Save(new ProductItemCategory(Guid.NewGuid()) { Code = "10", Name = "Десятая" },
                 c => ServiceClientFactory.ProductsService.CreateOrUpdateItemCategory(new ByValue<ProductItemCategory>(c)));
             var two = Save(new ProductItemCategory(Guid.NewGuid()) { Code = "2", Name = "Вторая" },
                 c => ServiceClientFactory.ProductsService.CreateOrUpdateItemCategory(new ByValue<ProductItemCategory>(c)));
 
-            var rows = Rows<ProductItemCategory>(Open(new ProductItemCategoryManagerTab("Categories", null)));
+            var control = Open(new ProductItemCategoryManagerTab("Categories", null));
+            var rows = Rows<ProductItemCategory>(control);
 
             // Codes compare by their numbers: "2" comes before "10".
             Assert.True(Array.FindIndex(rows, c => c.Id == two.Id) < Array.FindIndex(rows, c => c.Id == ten.Id));
+
+            // New: the editor saves the category on the server.
+            WithDialog<ProductItemCategoryEditor>(() => Press(control, "simpleButtonNew"), editor =>
+            {
+                editor.Controls.Find("textEditCode", true).Single().Text = "30";
+                editor.Controls.Find("textEditName", true).Single().Text = "Тридцатая";
+                editor.Controls.Find("textEditShortName", true).Single().Text = "30";
+                Press(editor, "simpleButtonSave");
+            });
+            Arrives<ProductItemCategory>(c => c.Code == "30" && c.Name == "Тридцатая");
         }
 
         [Fact]
-        public void ConceptionsTabShowsTheServersConceptions()
+        public void ConceptionsTabShowsTheServersConceptionsAndCreatesOne()
         {
             var grill = Save(new Conception(Guid.NewGuid()) { Name = "Гриль", NameLocal = "Гриль", Code = "G" },
                 c => ServiceClientFactory.BrarovoSetupService.UpdateConception(new ByValue<Conception>(c)));
 
-            var rows = Rows<Conception>(Open(new Conceptions.ConceptionsTab("Conceptions")));
+            var control = Open(new Conceptions.ConceptionsTab("Conceptions"));
+            var rows = Rows<Conception>(control);
 
             Assert.Contains(rows, c => c.Id == grill.Id && c.NameLocal == "Гриль");
+
+            // New: the conception's dialog saves it on the server.
+            WithDialog<ConceptionControl>(() => Press(control, "buttonCreate"), dialog =>
+            {
+                dialog.Controls.Find("textName", true).Single().Text = "Суши";
+                dialog.Controls.Find("textCode", true).Single().Text = "S";
+                Press(dialog, "buttonOK");
+            });
+            Arrives<Conception>(c => c.NameLocal == "Суши" && c.Code == "S");
         }
 
         [Fact]

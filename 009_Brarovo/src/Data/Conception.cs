@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [RootEntity, DataClass("Conception")]
     public class Conception : PersistedEntity
     {
-        private List<ProductGroup> productGroups;
+        private List<ProductGroup> productGroups = new List<ProductGroup>();
 
         private static readonly Conception noConception = new Conception(Guid.Empty) { Name = "No conception", NameLocal = "No conception", IsNoConception = true };
 
@@ -29,8 +29,11 @@ namespace Brarovo.Data
         {
         }
 
-        public Conception(object arg0, object arg1, object arg2)
+        public Conception(Guid id, LocalizableValue name, string code)
+            : base(id)
         {
+            Name = name;
+            this.code = code;
         }
 
         public string Code
@@ -45,10 +48,11 @@ namespace Brarovo.Data
             set { isNoConception = value; }
         }
 
+        /// <summary>The name; the stand-in keeps one text, so it is the local name too.</summary>
         public string Name
         {
             get { return name; }
-            set { name = value; }
+            set { name = value; nameLocal = value; }
         }
 
         public string NameLocal
