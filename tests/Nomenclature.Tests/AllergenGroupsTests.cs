@@ -55,15 +55,47 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
-        public void TabShowsTheServersAllergenGroups()
+        public void TabShowsTheServersAllergenGroupsAndAddsOne()
         {
             var milk = Save("Молоко", false);
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
 
             var tab = new AllergenGroupsTab("Allergens");
             var control = (AllergenGroupsControl)tab.CreateControl();
             Assert.True(tab.LoadData(control));
 
             Assert.Contains(control.Model.Items, g => g.Id == milk.Id && g.NameLocal == "Молоко");
+
+            // Add: the group's dialog is filled in and the group saved on the server.
+            EventHandler fill = null;
+            fill = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<AllergenGroupDialog>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= fill;
+                dialog.Controls.Find("textEditCode", true).Single().Text = "GL";
+                dialog.Controls.Find("textEditName", true).Single().Text = "Глютен";
+                ((Button)dialog.Controls.Find("buttonOk", true).Single()).PerformClick();
+                if (dialog.Visible)
+                    dialog.Close();
+            };
+            Application.Idle += fill;
+            try
+            {
+                ((Button)control.Controls.Find("buttonAdd", true).Single()).PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= fill;
+            }
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (!EntityManager.INSTANCE.GetAll<AllergenGroup>(g => g.NameLocal == "Глютен" && g.Code == "GL").Any())
+            {
+                Assert.True(DateTime.UtcNow < deadline, "the new group did not come back from the server");
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
         }
 
         [Fact]

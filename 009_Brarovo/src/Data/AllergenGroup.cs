@@ -21,8 +21,10 @@ namespace Brarovo.Data
         {
         }
 
-        public AllergenGroup(object arg0, object arg1)
+        public AllergenGroup(Guid id, LocalizableValue name)
+            : base(id)
         {
+            nameLocal = name;
         }
 
         public string Code
