@@ -198,7 +198,7 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
-        public void ModifierSchemasTabShowsTheServersSchemas()
+        public void ModifierSchemasTabShowsTheServersSchemasAndCreatesOne()
         {
             var schema = new ModifierSchema(Guid.NewGuid(), new LocalizableValue("Пицца"), false);
             ServiceClientFactory.ModifierSchemasService.CreateOrUpdateModifierSchema(new ByValue<ModifierSchema>(schema)).CallSync();
@@ -207,6 +207,40 @@ namespace Nomenclature.Tests
             var rows = Rows<ModifierSchema>(Open(new ModifierSchemasTab("Схемы модификаторов")));
 
             Assert.Contains(rows, row => row.Id == schema.Id);
+
+            // Create: the schema's dialog saves a new schema on the server.
+            var tab = new ModifierSchemasTab("Схемы модификаторов");
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+            EventHandler fill = null;
+            fill = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ModifierSchemaEditDialog>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= fill;
+                dialog.Controls.Find("txtName", true).Single().Text = "Бургер";
+                ((Button)dialog.Controls.Find("buttonSaveAndClose", true).Single()).PerformClick();
+
+                if (dialog.Visible)
+                    dialog.Close();
+            };
+            Application.Idle += fill;
+            try
+            {
+                ((Button)control.Controls.Find("btnCreate", true).Single()).PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= fill;
+            }
+            var deadline = DateTime.Now.AddSeconds(20);
+            while (!EntityManager.INSTANCE.GetAll<ModifierSchema>(m => m.NameLocal == "Бургер").Any())
+            {
+                Assert.True(DateTime.Now < deadline, "the new schema did not come back from the server");
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
         }
 
         [Fact]
