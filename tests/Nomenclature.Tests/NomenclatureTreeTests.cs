@@ -186,7 +186,7 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
-        public void OuterProductsTabShowsTheServersOuterProducts()
+        public void OuterProductsTabShowsTheServersOuterProductsAndCreatesOne()
         {
             SaveProduct("Поставочная мука", ProductType.OUTER);
             SaveProduct("Своя мука", ProductType.GOODS);
@@ -195,6 +195,44 @@ namespace Nomenclature.Tests
 
             Assert.Contains(rows, row => row.Product.NameLocal == "Поставочная мука");
             Assert.DoesNotContain(rows, row => row.Product.NameLocal == "Своя мука");
+
+            // Create: the outer product's editor saves it on the server (a user who may edit outer products).
+            var wasUser = Permission.CurrentUser;
+            var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+            Permission.CurrentUser = () => administrator;
+            var tab = new OuterProductsTab("Внешние товары");
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+            EventHandler fill = null;
+            fill = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<OuterProductEditor>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= fill;
+                dialog.Controls.Find("textEditProductName", true).Single().Text = "Поставочный сахар";
+                dialog.Controls.Find("textEditCode", true).Single().Text = "S-1";
+                ((Button)dialog.Controls.Find("buttonOk", true).Single()).PerformClick();
+                if (dialog.Visible)
+                    dialog.Close();
+            };
+            Application.Idle += fill;
+            try
+            {
+                ((Button)control.Controls.Find("buttonCreate", true).Single()).PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= fill;
+                Permission.CurrentUser = wasUser;
+            }
+            var deadline = DateTime.Now.AddSeconds(20);
+            while (!EntityManager.INSTANCE.GetAll<Product>(p => p.NameLocal == "Поставочный сахар" && p.Type == ProductType.OUTER).Any())
+            {
+                Assert.True(DateTime.Now < deadline, "the new outer product did not come back from the server");
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
         }
 
         [Fact]
