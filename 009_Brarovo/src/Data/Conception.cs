@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [RootEntity, DataClass("Conception")]
     public class Conception : PersistedEntity
     {
-        private List<ProductGroup> productGroups;
+        private List<ProductGroup> productGroups = new List<ProductGroup>();
 
         private static readonly Conception noConception = new Conception(Guid.Empty) { Name = "No conception", NameLocal = "No conception", IsNoConception = true };
 
@@ -35,6 +35,11 @@ namespace Brarovo.Data
         {
             this.name = name;
             this.nameLocal = nameLocal;
+        public Conception(Guid id, LocalizableValue name, string code)
+            : base(id)
+        {
+            Name = name;
+            this.code = code;
         }
 
         public string Code
@@ -49,10 +54,11 @@ namespace Brarovo.Data
             set { isNoConception = value; }
         }
 
+        /// <summary>The name; the stand-in keeps one text, so it is the local name too.</summary>
         public string Name
         {
             get { return name; }
-            set { name = value; }
+            set { name = value; nameLocal = value; }
         }
 
         public string NameLocal
