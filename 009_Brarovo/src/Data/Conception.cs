@@ -35,11 +35,6 @@ namespace Brarovo.Data
         {
             this.name = name;
             this.nameLocal = nameLocal;
-        public Conception(Guid id, LocalizableValue name, string code)
-            : base(id)
-        {
-            Name = name;
-            this.code = code;
         }
 
         public string Code
