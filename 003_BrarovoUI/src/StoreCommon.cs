@@ -7,6 +7,7 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.ControlExtentions;
 using Brarovo.UI.DocumentManager;
+using Brarovo.UI.Invoices.InvoiceCreators;
 using Brarovo.UI.Services;
 using Brarovo.Framework.Common;
 
@@ -57,6 +58,16 @@ namespace Brarovo.UI
             if (document is TreeMenuChangeDocument)
             {
                 TabManager.INSTANCE.AddOrSelectPage(new MenuChangesDocumentEditor(document.Id) { Dock = DockStyle.Fill }, document.DocumentNumber, tabId, closeTabHandler ?? ControlExtensions.CheckForClose);
+                return;
+            }
+            if (document is ReturnedInvoice)
+            {
+                new ReturnedInvoiceFactory().ShowInvoice((ReturnedInvoice)document, false);
+                return;
+            }
+            if (document is IncomingReturnedInvoice)
+            {
+                new IncomingReturnedInvoiceFactory().ShowInvoice((IncomingReturnedInvoice)document, ((IncomingReturnedInvoice)document).IsAutomatic.GetValueOrDefault());
                 return;
             }
             BaseDocumentEditor editor;
@@ -130,6 +141,12 @@ namespace Brarovo.UI
         public void OpenIncomingService(Guid id) { OpenDocument(DocumentType.INCOMING_SERVICE, id); }
         public void OpenOutgoingService(OutgoingService service) { OpenDocument(service); }
         public void OpenOutgoingService(Guid id) { OpenDocument(DocumentType.OUTGOING_SERVICE, id); }
+        public void OpenReturnedInvoice(ReturnedInvoice invoice) { OpenDocument(invoice); }
+        public void OpenReturnedInvoice(Guid id) { OpenDocument(DocumentType.RETURNED_INVOICE, id); }
+        public void OpenIncomingReturnedInvoice(IncomingReturnedInvoice invoice) { OpenDocument(invoice); }
+        public void OpenIncomingReturnedInvoice(Guid id) { OpenDocument(DocumentType.INCOMING_RETURNED_INVOICE, id); }
+        public void CreateNewReturnedInvoice() { new ReturnedInvoiceFactory().ShowNewInvoice(); }
+        public void CreateNewIncomingReturnedInvocie() { new IncomingReturnedInvoiceFactory().ShowNewInvoice(); }
 
         /// <summary>Passes the product on to the open editor of the document, which focuses its line.</summary>
         public void SetProduct(Guid documentId, Guid productId)
@@ -166,8 +183,6 @@ namespace Brarovo.UI
         }
 
         // Editors not yet part of the client.
-        public void OpenReturnedInvoice(ReturnedInvoice invoice) { throw new NotSupportedException(); }
-        public void OpenIncomingReturnedInvoice(IncomingReturnedInvoice invoice) { throw new NotSupportedException(); }
         public void OpenInventory(IncomingInventory inventory) { throw new NotSupportedException(); }
         public void OpenStoreBalanceManager(DateTime reportDate, IReadOnlyCollection<Product> products, IEnumerable<Store> stores) { throw new NotSupportedException(); }
         public void OpenSalesReportForProduct(Product product) { throw new NotSupportedException(); }
@@ -176,10 +191,6 @@ namespace Brarovo.UI
         public void OpenInvoicesForProduct(Product product, DateTime from, DateTime to) { throw new NotSupportedException(); }
         public void OpenDetailMoveReport(Product product, Store store, DateTime dateFrom, DateTime dateTo) { throw new NotSupportedException(); }
         public void OpenDetailMoveReport(Product product, IEnumerable<Store> stores, DateTime dateFrom, DateTime dateTo) { throw new NotSupportedException(); }
-        public void CreateNewReturnedInvoice() { throw new NotSupportedException(); }
-        public void CreateNewIncomingReturnedInvocie() { throw new NotSupportedException(); }
-        public void OpenReturnedInvoice(Guid id) { throw new NotSupportedException(); }
-        public void OpenIncomingReturnedInvoice(Guid id) { throw new NotSupportedException(); }
         public void OpenInventory(Guid id) { throw new NotSupportedException(); }
         public void OpenUpdateOrCreateStore() { throw new NotSupportedException(); }
         public void OpenUpdateOrCreateStore(Store store) { throw new NotSupportedException(); }
