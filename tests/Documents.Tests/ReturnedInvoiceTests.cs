@@ -46,7 +46,7 @@ namespace Documents.Tests
 		}
 
 		/// <summary>The corporation's settings the editors read (the stand-in ships none): VAT inside prices, a main currency, the setup.</summary>
-		private void SetUpCorporation()
+		internal void SetUpCorporation()
 		{
 			var corporation = Brarovo.Common.CompanySetup.Corporation ?? new Corporation(Guid.NewGuid()) { Name = "Corporation" };
 			corporation.VatAccounting = corporation.VatAccounting ?? VatAccounting.VAT_INCLUDED_IN_PRICE;

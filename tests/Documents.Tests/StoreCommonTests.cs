@@ -115,6 +115,18 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void ReturnToASupplierOpensFromItsListInTheReturnEditor()
+		{
+			// The chart of accounts and corporation settings the return editor reads.
+			new ReturnedInvoiceTests(client).SetUpCorporation();
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Bakery", Supplier = true });
+			var document = new ReturnedInvoice(Guid.NewGuid(), DateTime.Today, "RET-OPEN", DocumentStatus.NEW, supplier, null, null,
+				CafeSetup.INSTANCE.ChartOfAccounts.OtherIncome, null, null);
+			Assert.IsType<Brarovo.UI.Invoices.Views.ReturnedInvoiceView>(OpenFromList(new Brarovo.UI.Invoices.ReturnedInvoiceTabPage("Returns"), document));
+			TabManager.INSTANCE.DeleteTab(document.Id.ToString());
+		}
+
+		[Fact]
 		public void MenuChangeOpensFromItsListInTheMenuChangesEditor()
 		{
 			var document = new TreeMenuChangeDocument(Guid.NewGuid(), DateTime.Today, "MC-OPEN", DocumentStatus.NEW, DateTime.MaxValue) { DocumentType = DocumentType.MENU_CHANGE, Items = new System.Collections.Generic.List<TreeMenuChangeDocumentItem>() };
