@@ -182,7 +182,7 @@ namespace Brarovo.UI
                 product, date));
         }
 
-        // Editors not yet part of the client.
+        // Not part of the client: no inventory, prepared register or EDI-order-by-id opener, and the report tabs take no product or store filter.
         public void OpenInventory(IncomingInventory inventory) { throw new NotSupportedException(); }
         public void OpenStoreBalanceManager(DateTime reportDate, IReadOnlyCollection<Product> products, IEnumerable<Store> stores) { throw new NotSupportedException(); }
         public void OpenSalesReportForProduct(Product product) { throw new NotSupportedException(); }
