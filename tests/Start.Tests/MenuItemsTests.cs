@@ -27,6 +27,7 @@ namespace Start.Tests
         /// <summary>The shown items (group id, item id), read from the logged-in panel.</summary>
         public static IEnumerable<object[]> ShownItems()
         {
+            // The stand-in and what the program sets before the login, as for every test.
             new ShownItemsReader();
             // An item that stands twice in a group is told apart by its place among the items of that id.
             return ShownBarItems().GroupBy(pair => pair.Key.Name + "/" + pair.Value.Name)
@@ -43,8 +44,10 @@ namespace Start.Tests
             if (mainControl == null || !ServerSession.IsConnected)
             {
                 mainControl = MenuTests.LoggedInMainControl(administrator: true);
+                // The error form and unhandled errors of the message loop are noted.
                 GuiUtil.ShowErrorForm = (text, parent, skipLogging) => errors.Add(text);
-                Application.ThreadException += (sender, args) => errors.Add(args.Exception.ToString());
+                Application.ThreadException -= OnThreadException;
+                Application.ThreadException += OnThreadException;
                 // Under Mono the card processor's key filter (WPF dispatcher) throws: it is taken out of the loop.
                 Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
                 var filter = (IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
@@ -57,6 +60,11 @@ namespace Start.Tests
         }
 
         private static readonly List<string> errors = new List<string>();
+
+        private static void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs args)
+        {
+            errors.Add(args.Exception.ToString());
+        }
 
         /// <summary>Items (group/item) that still fail, with the reason; see the report.</summary>
         private static readonly HashSet<string> StillFailing = new HashSet<string>

@@ -44,9 +44,16 @@ namespace Start.Tests
                     Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." },
                     VatAccounting = VatAccounting.VAT_INCLUDED_IN_PRICE
                 };
-                var department = new Department(System.Guid.NewGuid()) { NameLocal = "Centre", Parent = corporation };
+                var department = new Department(System.Guid.NewGuid())
+                {
+                    NameLocal = "Centre", Parent = corporation,
+                    BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) },
+                    OperationalDaySettings = new OperationalDaySettings { DayCloseTime = new DayTime(5 * 60) }
+                };
                 var city = new City(System.Guid.NewGuid(), "Riverside");
                 ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, city).CallSync();
+                // The predefined income cash flow category.
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new CashFlowCategory(CashFlowCategory.IdCashFlowCategoryGain) { NameLocal = "Income", Type = CashFlowType.OPERATING }).CallSync();
                 // The settings singletons the first replication leaves.
                 ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new DeliveryConfirmationSettings(System.Guid.NewGuid()),
                     new DeliverySmsSendingSettings(System.Guid.NewGuid()) { EventSettings = new System.Collections.Generic.Dictionary<DeliverySmsSendingEventType, DeliverySmsSendingSetting>() },
@@ -56,6 +63,7 @@ namespace Start.Tests
 #pragma warning disable 618 // the server's setup object, as the server sends it
                 var setup = new CafeSetup { Id = System.Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) },
                     DeliverySettings = deliverySettings,
+                    PbxSettings = new PbxSettings(), TapiSettings = new TapiSettings(), TerminalsSettings = new TerminalsSettings(), ReservesSettings = new ReservesSettings(),
                     ChequePrintSettings = new ChequePrintSettings { MainTemplates = new System.Collections.Generic.Dictionary<ChequeType, ChequeTemplate>() } };
 #pragma warning restore 618
                 ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, department).CallSync();
@@ -63,6 +71,7 @@ namespace Start.Tests
                 var deadline = System.DateTime.UtcNow.AddSeconds(20);
                 while ((Brarovo.Common.CompanySetup.NullableCorporation == null || !CafeSetup.IsCafeSetupLoaded
                         || Brarovo.Framework.Data.EntityManager.INSTANCE.Get<Department>(department.Id) == null
+                        || Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CashFlowCategory>(CashFlowCategory.IdCashFlowCategoryGain) == null
                         || !DeliveryConfirmationSettings.CheckInitialized() || AutoAdditionSettings.Instance == null) && System.DateTime.UtcNow < deadline)
                     System.Windows.Forms.Application.DoEvents();
             }

@@ -99,5 +99,13 @@ namespace Brarovo.Framework.Common
         {
             return string.IsNullOrEmpty(value) ? defaultValue : value;
         }
+
+        /// <summary>
+        /// No text: null or empty.
+        /// </summary>
+        public static bool IsEmpty(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
     }
 }
