@@ -81,8 +81,6 @@ namespace Start.Tests
             "PriceList/fastMenuEditor",
             // Under Mono a BindingSource chained by DataMember gives the parent row.
             "Administration/Brarovo.Configuration.ChequeTemplates.ChequeTemplatesTab",
-            // The SMS settings list names event types its name table lacks (RequestedReceived).
-            "Delivery/DeliverySmsSendingSettingsTabPage",
         };
 
         [Theory]

@@ -54,8 +54,8 @@ namespace Brarovo.UI.Editions
 		}
 		
 		/// <summary>
-		/// Needs both administration access and configuration editing; the entry disappears rather
-		/// than showing disabled when either is missing.
+		/// Needs both administration access and configuration editing; with HideIfNoPermission the
+		/// entry disappears rather than showing disabled when either is missing.
 		/// </summary>
 		public static MenuPermItem AdministrationConfiguration
 		{
@@ -66,7 +66,7 @@ namespace Brarovo.UI.Editions
 						new RmsConfigurationTab(CommonBackOfficeResources.NavigationPanelMenuItemAdministrationConfiguration),
 						new[] { Permission.CAN_ACCESS_ADMINISTRATION, Permission.CAN_EDIT_CONFIGURATION },
 						new LimitUserSettingsAccessVisibileCondition().AsSequence<IMenuItemVisibleCondition>(),
-						MenuPermItem.ItemShowMode.MustSeeAll) { IsWinOfficeSettingsItem = true };
+						MenuPermItem.ItemShowMode.HideIfNoPermission) { IsWinOfficeSettingsItem = true };
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace Brarovo.UI.Editions
 					new MenuBraratroLiteExcludedPermItem(
 						new SchemesListGridTab(CommonBackOfficeResources.NavigationPanelMenuItemAdministrationSchemas),
 						new[] { Permission.CAN_ACCESS_ADMINISTRATION, Permission.CAN_EDIT_SCHEME },
-						MenuPermItem.ItemShowMode.MustSeeAll);
+						MenuPermItem.ItemShowMode.HideIfNoPermission);
 			}
 		}
 

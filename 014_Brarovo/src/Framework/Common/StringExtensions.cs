@@ -109,6 +109,9 @@ namespace Brarovo.Framework.Common
         {
             value = value ?? string.Empty;
             return value.Length > length ? value.Substring(value.Length - length) : value.PadLeft(length, pad);
+        }
+
+        /// <summary>
         /// No text: null or empty.
         /// </summary>
         public static bool IsEmpty(this string value)

@@ -17,7 +17,7 @@ namespace Brarovo.UI.Common {
             MustSeeAny,
             /// <summary>Every permission and every condition is needed.</summary>
             MustSeeAll,
-            /// <summary>The item is hidden whenever it lists permissions.</summary>
+            /// <summary>Every permission is needed, and the item is hidden rather than disabled without one (the panel reads it as MustSeeAll).</summary>
             HideIfNoPermission
         }
 
@@ -76,7 +76,7 @@ namespace Brarovo.UI.Common {
         private void Init(IEnumerable<Permission> permissions, IEnumerable<IMenuItemVisibleCondition> conditions, ItemShowMode showMode) {
             PermissionList = permissions;
             ConditionsList = conditions;
-            ShowMode = showMode;
+            ShowMode = showMode == ItemShowMode.HideIfNoPermission ? ItemShowMode.MustSeeAll : showMode;
         }
 
         private static string QualifiedId(string id, string qualifyingId) {
