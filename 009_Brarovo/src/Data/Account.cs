@@ -79,9 +79,12 @@ namespace Brarovo.Data
             set { customTransactionsAllowed = value; }
         }
 
-        public object DeepClone(object arg0)
+        /// <summary>A copy under the given id to edit apart from the original: its lists, sets and dictionaries are new ones.</summary>
+        public object DeepClone(Guid id)
         {
-            return default(object);
+            var copy = Brarovo.Framework.Common.XmlSerialization.Serializer.CopyWithNewCollections(this);
+            copy.Id = id;
+            return copy;
         }
 
         public string Description
@@ -96,9 +99,10 @@ namespace Brarovo.Data
             set { idString = value; }
         }
 
+        /// <summary>Money accounts (of the cash type) are the ones whose movements make the cash flow.</summary>
         public bool IsCashFlowAccount()
         {
-            return default(bool);
+            return Type == AccountType.CASH;
         }
 
         public bool IsEditableCashBook

@@ -57,9 +57,9 @@ namespace Brarovo.Data
             set { group = value; }
         }
 
-        public bool In(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5)
+        public bool In(params AccountType[] values)
         {
-            return default(bool);
+            return Array.IndexOf(values, this) >= 0;
         }
 
         public int Length

@@ -57,9 +57,9 @@ namespace Brarovo.Data
             set { averageAggregation = value; }
         }
 
-        public bool In(object arg0, object arg1, object arg2)
+        public bool In(params AnalysisFactorType[] values)
         {
-            return default(bool);
+            return Array.IndexOf(values, this) >= 0;
         }
     }
 }

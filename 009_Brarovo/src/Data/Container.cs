@@ -88,9 +88,10 @@ namespace Brarovo.Data
             set { fullContainerWeight = value; }
         }
 
-        public int GetContainerCountByWeigth(object arg0)
+        /// <summary>How many of these containers hold the amount given in the product's main unit.</summary>
+        public decimal GetContainerCountByWeigth(decimal amountInMeasureUnit)
         {
-            return default(int);
+            return Count == 0 ? 0 : amountInMeasureUnit / Count;
         }
 
         public Guid Id

@@ -32,17 +32,17 @@ namespace Brarovo.Data
 
         public string GetLocalName()
         {
-            return default(string);
+            return name;
         }
 
-        public bool In(object arg0, object arg1, object arg2)
+        public bool In(params CorporatedEntityType[] values)
         {
-            return default(bool);
+            return Array.IndexOf(values, this) >= 0;
         }
 
-        public bool NotIn(object arg0, object arg1, object arg2)
+        public bool NotIn(params CorporatedEntityType[] values)
         {
-            return default(bool);
+            return !In(values);
         }
     }
 }

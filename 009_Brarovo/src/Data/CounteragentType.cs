@@ -41,7 +41,7 @@ namespace Brarovo.Data
 
         public string GetLocalName()
         {
-            return default(string);
+            return name;
         }
 
         public bool IsClient

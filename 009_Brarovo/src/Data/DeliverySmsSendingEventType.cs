@@ -49,9 +49,9 @@ namespace Brarovo.Data
             return name;
         }
 
-        public bool In(object arg0, object arg1, object arg2)
+        public bool In(params DeliverySmsSendingEventType[] values)
         {
-            return default(bool);
+            return Array.IndexOf(values, this) >= 0;
         }
     }
 }

@@ -114,7 +114,7 @@ namespace Brarovo.Data
 
         public IEnumerable<DepartmentEntity> AsSequence()
         {
-            return default(IEnumerable<DepartmentEntity>);
+            yield return this;
         }
 
         public BusinessDateSettings BusinessDateSettings
@@ -215,9 +215,14 @@ namespace Brarovo.Data
             set { isAssignedToCurrentUser = value; }
         }
 
-        public bool IsWorkedForCurrentUser(object arg0)
+        /// <summary>
+        /// Whether the current user works in the department (a user assigned to no department works
+        /// in all); a deleted department only when deleted ones are shown.
+        /// </summary>
+        public bool IsWorkedForCurrentUser(bool showDeleted)
         {
-            return default(bool);
+            var user = Permission.CurrentUser != null ? Permission.CurrentUser() : null;
+            return (showDeleted || !Deleted) && UserHelper.IsVisibleForDepartment(user, this);
         }
 
         /// <summary>

@@ -113,12 +113,45 @@ namespace Brarovo.Data
 
         public string GetLocalName()
         {
-            return default(string);
+            return name;
+        }
+
+        /// <summary>
+        /// The rights named for a document type: view, edit (create) and process (realization). A type
+        /// with a single named right needs it for all three; a type with none only for an administrator.
+        /// </summary>
+        private static readonly Dictionary<DocumentType, Permission[]> PermissionsByType = new Dictionary<DocumentType, Permission[]>
+        {
+            { INCOMING_INVOICE, new[] { Permission.CAN_ACCESS_INVOICE_VIEW } },
+            { OUTGOING_INVOICE, new[] { Permission.CAN_ACCESS_INVOICE_VIEW } },
+            { RETURNED_INVOICE, new[] { Permission.CAN_ACCESS_RETURNEDINVOICE_VIEW, Permission.CAN_ACCESS_RETURNEDINVOICE_CREATE, Permission.CAN_ACCESS_RETURNEDINVOICE_REALIZATION } },
+            { INCOMING_RETURNED_INVOICE, new[] { Permission.CAN_ACCESS_INCOMING_RETURNED_INV_VIEW, Permission.CAN_ACCESS_INCOMING_RETURNED_INV_CREATE, Permission.CAN_ACCESS_INCOMING_RETURNED_INV_REALIZATION } },
+            { INCOMING_INVENTORY, new[] { Permission.CAN_VIEW_INVENTORY } },
+            { WRITEOFF_DOCUMENT, new[] { Permission.CAN_ACCESS_WRITEOFF_VIEW } },
+            { INTERNAL_TRANSFER, new[] { Permission.CAN_ACCESS_INTERNAL_INVOICES_VIEW } },
+            { PRODUCTION_DOCUMENT, new[] { Permission.CAN_ACCESS_PRODUCTION_VIEW } },
+            { TRANSFORMATION_DOCUMENT, new[] { Permission.CAN_ACCESS_TRANSFORMATION_VIEW } },
+            { DISASSEMBLE_DOCUMENT, new[] { Permission.CAN_ACCESS_DISASSEMBLES_VIEW } },
+            { SALES_DOCUMENT, new[] { Permission.CAN_ACCESS_SALES_VIEW } },
+            { INCOMING_SERVICE, new[] { Permission.CAN_VIEW_SERVICES, Permission.CAN_CREATE_AND_EDIT_SERVICES, Permission.CAN_CREATE_AND_EDIT_SERVICES } },
+            { OUTGOING_SERVICE, new[] { Permission.CAN_VIEW_SERVICES, Permission.CAN_CREATE_AND_EDIT_SERVICES, Permission.CAN_CREATE_AND_EDIT_SERVICES } },
+            { PAYROLL, new[] { Permission.CAN_VIEW_EMPLOYEES_PAYROLL, Permission.CAN_EDIT_EMPLOYEES_PAYROLL, Permission.CAN_EDIT_EMPLOYEES_PAYROLL } },
+        };
+
+        private bool HasPermission(int kind)
+        {
+            Permission[] permissions;
+            if (!PermissionsByType.TryGetValue(this, out permissions))
+            {
+                var user = Permission.CurrentUser != null ? Permission.CurrentUser() : null;
+                return user != null && user.IsAdministrator;
+            }
+            return permissions[Math.Min(kind, permissions.Length - 1)].IsAllowedForCurrentUser;
         }
 
         public bool HasEditPermission()
         {
-            return default(bool);
+            return HasPermission(1);
         }
 
         /// <summary>Edit rights for documents in the given status; the rights do not differ by status.</summary>
@@ -129,17 +162,17 @@ namespace Brarovo.Data
 
         public bool HasProcessPermission()
         {
-            return default(bool);
+            return HasPermission(2);
         }
 
         public bool HasViewPermission()
         {
-            return default(bool);
+            return HasPermission(0);
         }
 
-        public bool In(object arg0, object arg1, object arg2)
+        public bool In(params DocumentType[] types)
         {
-            return default(bool);
+            return Array.IndexOf(types, this) >= 0;
         }
 
         public bool IsAllowedByLicense
@@ -150,7 +183,7 @@ namespace Brarovo.Data
 
         public bool IsEditableByLicense()
         {
-            return default(bool);
+            return IsAllowedByLicense;
         }
 
         public bool IsOpenedAutoDocument
@@ -170,9 +203,9 @@ namespace Brarovo.Data
             set { manualPaymentTransactionsType = value; }
         }
 
-        public bool NotIn(object arg0, object arg1)
+        public bool NotIn(params DocumentType[] types)
         {
-            return default(bool);
+            return !In(types);
         }
 
         public bool Obsolete

@@ -39,8 +39,10 @@ namespace Brarovo.Data
         {
         }
 
-        public LocalTax(object arg0, object arg1, object arg2)
+        public LocalTax(Guid id, LocalizableValue name, object arg2)
+            : base(id)
         {
+            nameLocal = name;
         }
 
         public Account Account
@@ -55,9 +57,18 @@ namespace Brarovo.Data
             set { created = value; }
         }
 
-        public decimal GetEffectivePercent(object arg0, object arg1)
+        /// <summary>
+        /// The percent set for the department and product category, else the department-wide one
+        /// (category null), else 0.
+        /// </summary>
+        public decimal GetEffectivePercent(DepartmentEntity department, ProductCategory category)
         {
-            return default(decimal);
+            decimal percent;
+            if (PercentByCategoryByDepartment == null)
+                return 0m;
+            if (PercentByCategoryByDepartment.TryGetValue(new DepartmentProductCategoryKey(department, category), out percent))
+                return percent;
+            return category != null && PercentByCategoryByDepartment.TryGetValue(new DepartmentProductCategoryKey(department, null), out percent) ? percent : 0m;
         }
 
         public bool IncludeDishVatInCalculationBase

@@ -20,9 +20,10 @@ namespace Brarovo.Data
 
         private string code;
 
+        /// <summary>The not deleted unit marked as the main one in the entity cache, or null when there is none.</summary>
         public static MeasureUnit GetMainMeasureUnit()
         {
-            return default(MeasureUnit);
+            return EntityManager.INSTANCE.GetAllNotDeleted<MeasureUnit>().FirstOrDefault(u => u.MainUnit);
         }
 
 
@@ -50,9 +51,16 @@ namespace Brarovo.Data
             set { code = value; }
         }
 
-        public decimal CountInProductMainUnit(object arg0, object arg1)
+        /// <summary>
+        /// The amount given in this unit counted in the product's main unit: multiplied by the unit's
+        /// factor from the product's AdditionalUnits (one for a unit missing there).
+        /// </summary>
+        public decimal CountInProductMainUnit(decimal count, Product product)
         {
-            return default(decimal);
+            if (product == null || this == product.MainUnit)
+                return count;
+            decimal factor;
+            return count * (product.AdditionalUnits != null && product.AdditionalUnits.TryGetValue(this, out factor) ? factor : decimal.One);
         }
 
         /// <summary>The system kilogram unit (code "kg") of the entity cache, or null when the cache has none.</summary>

@@ -28,12 +28,12 @@ namespace Brarovo.Data
 
         public string GetLocalName()
         {
-            return default(string);
+            return name;
         }
 
-        public bool In(object arg0, object arg1)
+        public bool In(params PaymentGroup[] values)
         {
-            return default(bool);
+            return Array.IndexOf(values, this) >= 0;
         }
 
         public string LocalName

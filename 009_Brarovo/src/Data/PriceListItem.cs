@@ -35,9 +35,10 @@ namespace Brarovo.Data
             set { department = value; }
         }
 
-        public decimal GetPriceForCategory(object arg0)
+        /// <summary>The price for a client price category; the item keeps no category prices, so it is the item's price (0 when unset).</summary>
+        public decimal GetPriceForCategory(ClientPriceCategory category)
         {
-            return default(decimal);
+            return Price ?? 0m;
         }
 
         public bool Included
@@ -52,9 +53,10 @@ namespace Brarovo.Data
             set { isFlyerProgram = value; }
         }
 
-        public bool IsIncludedForCategory(object arg0)
+        /// <summary>The menu inclusion for a client price category; the item keeps none per category, so it is Included.</summary>
+        public bool IsIncludedForCategory(ClientPriceCategory category)
         {
-            return default(bool);
+            return Included;
         }
 
         public decimal? Price

@@ -354,7 +354,7 @@ namespace Brarovo.Data
 
         public IEnumerable<Product> AsSequence()
         {
-            return default(IEnumerable<Product>);
+            yield return this;
         }
 
         public Dictionary<string, BarcodeContainer> Barcodes
@@ -452,14 +452,23 @@ namespace Brarovo.Data
             set { cookingType = value; }
         }
 
-        public Product Copy(object arg0)
+        /// <summary>
+        /// A copy under the given id to edit apart from the cached product: its lists, sets and
+        /// dictionaries are new ones holding the same items.
+        /// </summary>
+        public Product Copy(Guid id)
         {
-            return default(Product);
+            var copy = Brarovo.Framework.Common.XmlSerialization.Serializer.CopyWithNewCollections(this);
+            copy.Id = id;
+            return copy;
         }
 
-        public Product CopyWithEmptyLocalId(object arg0)
+        /// <summary>A copy (as Copy) under the given id that the server has not numbered yet (LocalId 0).</summary>
+        public Product CopyWithEmptyLocalId(Guid id)
         {
-            return default(Product);
+            var copy = Copy(id);
+            copy.LocalId = 0;
+            return copy;
         }
 
         public DateTime Created
@@ -580,9 +589,13 @@ namespace Brarovo.Data
             return Container.GetMeasureUnitContainer(MainUnit);
         }
 
-        public decimal? GetMarkupForDepartment(object arg0)
+        /// <summary>The markup set for the department, else the product's own markup percent.</summary>
+        public decimal? GetMarkupForDepartment(DepartmentEntity department)
         {
-            return default(decimal?);
+            ProductMarkupSettings settings;
+            if (department != null && MarkupSettings != null && MarkupSettings.TryGetValue(department, out settings) && settings != null)
+                return settings.MarkupPercent;
+            return PriceMarkupPercent;
         }
 
         /// <summary>
@@ -657,9 +670,10 @@ namespace Brarovo.Data
             set { isCalculateUnitWeight = value; }
         }
 
-        public bool IsChildOf(object arg0)
+        /// <summary>True when the group stands above the product (as parent, grandparent and so on).</summary>
+        public bool IsChildOf(ProductGroup group)
         {
-            return default(bool);
+            return IsUnderGroup(group);
         }
 
         public bool IsDishOfDay
@@ -710,11 +724,6 @@ namespace Brarovo.Data
         {
             get { return isTimePayProduct; }
             set { isTimePayProduct = value; }
-        }
-
-        public bool IsVisibleFor(object arg0)
-        {
-            return default(bool);
         }
 
         public ProductItemCategory ItemCategory

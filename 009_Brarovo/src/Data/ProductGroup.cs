@@ -126,9 +126,12 @@ namespace Brarovo.Data
             set { created = value; }
         }
 
-        public object DeepClone(object arg0)
+        /// <summary>A copy under the given id to edit apart from the original: its lists, sets and dictionaries are new ones.</summary>
+        public object DeepClone(Guid id)
         {
-            return default(object);
+            var copy = Brarovo.Framework.Common.XmlSerialization.Serializer.CopyWithNewCollections(this);
+            copy.Id = id;
+            return copy;
         }
 
         public int? DefaultCourse
@@ -155,20 +158,16 @@ namespace Brarovo.Data
             set { includeInReport = value; }
         }
 
-        public bool IsChildOf(object arg0)
+        /// <summary>True when the group stands above this one (as parent, grandparent and so on).</summary>
+        public bool IsChildOf(ProductGroup group)
         {
-            return default(bool);
+            return IsUnderGroup(group);
         }
 
         public bool IsFixedPrice
         {
             get { return isFixedPrice; }
             set { isFixedPrice = value; }
-        }
-
-        public bool IsVisibleFor(object arg0)
-        {
-            return default(bool);
         }
 
         /// <summary>

@@ -13,8 +13,9 @@ namespace Brarovo.Data
         {
         }
 
-        public ProductMarkupSettings(object arg0)
+        public ProductMarkupSettings(decimal markupPercent)
         {
+            this.markupPercent = markupPercent;
         }
 
         public decimal MarkupPercent

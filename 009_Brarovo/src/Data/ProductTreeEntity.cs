@@ -225,5 +225,19 @@ namespace Brarovo.Data
         {
             return !Deleted;
         }
+
+        /// <summary>True when the group is one of the entity's parents up the tree.</summary>
+        protected bool IsUnderGroup(ProductGroup group)
+        {
+            if (group == null)
+                return false;
+            var visited = new HashSet<Guid>();
+            for (var current = Parent; current != null && visited.Add(current.Id); current = current.Parent)
+            {
+                if (current.Id == group.Id)
+                    return true;
+            }
+            return false;
+        }
     }
 }

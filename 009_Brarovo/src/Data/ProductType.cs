@@ -51,7 +51,7 @@ namespace Brarovo.Data
 
         public IEnumerable<ProductType> AsSequence()
         {
-            return default(IEnumerable<ProductType>);
+            return new[] { this };
         }
 
         public bool CanHaveSize
@@ -62,17 +62,17 @@ namespace Brarovo.Data
 
         public string GetAlterName()
         {
-            return default(string);
+            return GetLocalName();
         }
 
         public string GetLocalName()
         {
-            return default(string);
+            return name;
         }
 
-        public bool In(object arg0, object arg1, object arg2, object arg3)
+        public bool In(params ProductType[] values)
         {
-            return default(bool);
+            return Array.IndexOf(values, this) >= 0;
         }
 
         public bool MayHaveAssemblyChart

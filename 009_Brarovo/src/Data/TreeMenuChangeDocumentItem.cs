@@ -47,9 +47,10 @@ namespace Brarovo.Data
             set { containerId = value; }
         }
 
-        public object DeepClone(object arg0)
+        /// <summary>A copy to edit apart from the original: its lists, sets and dictionaries are new ones (the item keeps no id).</summary>
+        public object DeepClone(Guid id)
         {
-            return default(object);
+            return Brarovo.Framework.Common.XmlSerialization.Serializer.CopyWithNewCollections(this);
         }
 
         public HashSet<DepartmentEntity> Departments

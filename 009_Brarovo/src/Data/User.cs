@@ -286,9 +286,10 @@ namespace Brarovo.Data
             return string.IsNullOrEmpty(NameLocal) ? LoginName ?? string.Empty : NameLocal;
         }
 
-        public DateTime GetPaymentDate(object arg0)
+        /// <summary>The due date of a payment to this counteragent: the date plus the payment delay in days.</summary>
+        public DateTime GetPaymentDate(DateTime date)
         {
-            return default(DateTime);
+            return date.AddDays(PaymentDelay ?? 0);
         }
 
         /// <summary>
@@ -327,9 +328,10 @@ namespace Brarovo.Data
             set { permissionCodes = value; }
         }
 
-        public bool HasPermissionWhereResponsible(object arg0)
+        /// <summary>The user's permissions are not kept per department, so this is HasPermission.</summary>
+        public bool HasPermissionWhereResponsible(Permission permission)
         {
-            return default(bool);
+            return HasPermission(permission);
         }
 
         public bool IsAdministrator
@@ -352,12 +354,12 @@ namespace Brarovo.Data
 
         public bool IsVisible()
         {
-            return default(bool);
+            return UserHelper.IsVisible(this);
         }
 
-        public bool IsVisibleForStore(object arg0)
+        public bool IsVisibleForStore(Store store)
         {
-            return default(bool);
+            return UserHelper.IsVisibleForStore(this, store);
         }
 
         public string LegalAddress

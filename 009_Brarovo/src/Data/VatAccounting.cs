@@ -24,9 +24,9 @@ namespace Brarovo.Data
             return name;
         }
 
-        public bool In(object arg0, object arg1)
+        public bool In(params VatAccounting[] values)
         {
-            return default(bool);
+            return Array.IndexOf(values, this) >= 0;
         }
     }
 }

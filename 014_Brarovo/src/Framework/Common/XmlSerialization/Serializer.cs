@@ -528,5 +528,31 @@ namespace Brarovo.Framework.Common.XmlSerialization
                 return RuntimeHelpers.GetHashCode(obj);
             }
         }
+
+        /// <summary>
+        /// A copy of the object whose fields refer to the same objects, except lists, sets and
+        /// dictionaries, which are new ones holding the same items (so the copy can be edited).
+        /// </summary>
+        public static T CopyWithNewCollections<T>(T source) where T : class
+        {
+            if (source == null)
+            {
+                return null;
+            }
+
+            var copy = FormatterServices.GetUninitializedObject(source.GetType());
+            ShallowCopy(source, copy);
+            foreach (var field in GetFields(source.GetType()))
+            {
+                var value = field.GetValue(copy);
+                var valueType = value == null ? null : value.GetType();
+                if (valueType != null && valueType.IsGenericType && (value is IList || value is IDictionary || valueType.GetGenericTypeDefinition() == typeof(HashSet<>)))
+                {
+                    field.SetValue(copy, Activator.CreateInstance(valueType, value));
+                }
+            }
+
+            return (T)copy;
+        }
     }
 }
