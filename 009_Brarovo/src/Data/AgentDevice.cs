@@ -63,9 +63,10 @@ namespace Brarovo.Data
             set { fullCheque = value; }
         }
 
+        /// <summary>Whether the device runs on a null driver (see AgentDriver.IsNullDriver).</summary>
         public bool IsNullDriver()
         {
-            return default(bool);
+            return Driver != null && Driver.IsNullDriver();
         }
 
         public bool IsSavedEntity

@@ -43,9 +43,12 @@ namespace Brarovo.Data
             return new Container(unit == null ? null : unit.NameLocal) { Count = 1 };
         }
 
-        public static string GetName(object arg0, object arg1)
+        /// <summary>The package's name; with no package (or the empty one) the name of the product's main unit.</summary>
+        public static string GetName(Container container, Product product)
         {
-            return default(string);
+            if (container != null && !container.IsEmptyContainer)
+                return container.Name;
+            return product != null && product.MainUnit != null ? product.MainUnit.NameLocal : string.Empty;
         }
 
 

@@ -126,7 +126,7 @@ namespace Brarovo.Data
 
         public string GetCardTypeName()
         {
-            return default(string);
+            return CardTypeName;
         }
 
         public bool HoistCanEditRoomNumber

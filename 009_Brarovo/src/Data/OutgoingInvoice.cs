@@ -34,9 +34,12 @@ namespace Brarovo.Data
 
 
 
+        /// <summary>Where the goods go: the counteragent's actual address, else its address; empty without either.</summary>
         public string GetDeliveryAddress()
         {
-            return default(string);
+            if (Supplier == null)
+                return string.Empty;
+            return !string.IsNullOrEmpty(Supplier.ActualAddress) ? Supplier.ActualAddress : Supplier.Address ?? string.Empty;
         }
 
         public Guid? InternalIncomingInvoiceId

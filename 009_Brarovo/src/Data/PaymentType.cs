@@ -93,14 +93,16 @@ namespace Brarovo.Data
             set { isApplicablePaymentType = value; }
         }
 
+        /// <summary>A fiscal payment type prints a (fiscal) cheque.</summary>
         public bool IsFiscalType()
         {
-            return default(bool);
+            return PrintCheque;
         }
 
+        /// <summary>A payment type bound to a discount (card) type serves that discount.</summary>
         public bool IsUsedForDiscount()
         {
-            return default(bool);
+            return Discount != null;
         }
 
         public PaymentGroup PaymentGroup

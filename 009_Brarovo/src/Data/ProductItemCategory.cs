@@ -36,8 +36,13 @@ namespace Brarovo.Data
         {
         }
 
-        public ProductItemCategory(object arg0, object arg1, object arg2, object arg3, object arg4)
+        public ProductItemCategory(Guid id, string code, string name, string shortName, bool system)
+            : base(id)
         {
+            this.code = code;
+            this.name = name;
+            this.shortName = shortName;
+            this.system = system;
         }
 
         public string Code

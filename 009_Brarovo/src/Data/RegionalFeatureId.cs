@@ -37,9 +37,10 @@ namespace Brarovo.Data
             return name;
         }
 
+        /// <summary>Whether the licence switches the feature on (see RegionalFeatureIdExtensions).</summary>
         public bool IsFeatureAllowed()
         {
-            return default(bool);
+            return Brarovo.Common.Licensing.RegionalFeatureIdExtensions.IsFeatureAllowed(this);
         }
     }
 }

@@ -39,9 +39,10 @@ namespace Brarovo.Data
             set { account = value; }
         }
 
+        /// <summary>A copy to edit apart from the original: the discount type entries are a new dictionary.</summary>
         public object CreateCopy()
         {
-            return default(object);
+            return Brarovo.Framework.Common.XmlSerialization.Serializer.CopyWithNewCollections(this);
         }
 
         public DateTime Created
