@@ -43,9 +43,12 @@ namespace Brarovo.Data
             return new Container(unit == null ? null : unit.NameLocal) { Count = 1 };
         }
 
-        public static string GetName(object arg0, object arg1)
+        /// <summary>The package's name; with no package (or the empty one) the name of the product's main unit.</summary>
+        public static string GetName(Container container, Product product)
         {
-            return default(string);
+            if (container != null && !container.IsEmptyContainer)
+                return container.Name;
+            return product != null && product.MainUnit != null ? product.MainUnit.NameLocal : string.Empty;
         }
 
 
@@ -92,6 +95,10 @@ namespace Brarovo.Data
         public decimal GetContainerCountByWeigth(decimal amountInMeasureUnit)
         {
             return count == 0 ? 0 : amountInMeasureUnit / count;
+        /// <summary>How many of these containers hold the amount given in the product's main unit.</summary>
+        public decimal GetContainerCountByWeigth(decimal amountInMeasureUnit)
+        {
+            return Count == 0 ? 0 : amountInMeasureUnit / Count;
         }
 
         public Guid Id

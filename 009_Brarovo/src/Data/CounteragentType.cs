@@ -59,7 +59,7 @@ namespace Brarovo.Data
 
         public string GetLocalName()
         {
-            return default(string);
+            return name;
         }
 
         public bool IsClient

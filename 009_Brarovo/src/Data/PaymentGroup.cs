@@ -29,11 +29,13 @@ namespace Brarovo.Data
         public string GetLocalName()
         {
             return localName ?? name;
+            return name;
         }
 
-        public bool In(object arg0, object arg1)
+        public bool In(params PaymentGroup[] values)
         {
             return Equals(this, arg0) || Equals(this, arg1);
+            return Array.IndexOf(values, this) >= 0;
         }
 
         public string LocalName

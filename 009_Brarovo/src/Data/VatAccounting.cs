@@ -27,6 +27,9 @@ namespace Brarovo.Data
         public bool In(VatAccounting first, VatAccounting second)
         {
             return Equals(first) || Equals(second);
+        public bool In(params VatAccounting[] values)
+        {
+            return Array.IndexOf(values, this) >= 0;
         }
     }
 }
