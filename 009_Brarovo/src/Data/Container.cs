@@ -95,10 +95,6 @@ namespace Brarovo.Data
         public decimal GetContainerCountByWeigth(decimal amountInMeasureUnit)
         {
             return count == 0 ? 0 : amountInMeasureUnit / count;
-        /// <summary>How many of these containers hold the amount given in the product's main unit.</summary>
-        public decimal GetContainerCountByWeigth(decimal amountInMeasureUnit)
-        {
-            return Count == 0 ? 0 : amountInMeasureUnit / Count;
         }
 
         public Guid Id

@@ -151,7 +151,6 @@ namespace Brarovo.Data
 
         public bool HasEditPermission()
         {
-            return IsAllowedForCurrentUser(1);
             return HasPermission(1);
         }
 
@@ -163,13 +162,11 @@ namespace Brarovo.Data
 
         public bool HasProcessPermission()
         {
-            return IsAllowedForCurrentUser(2);
             return HasPermission(2);
         }
 
         public bool HasViewPermission()
         {
-            return IsAllowedForCurrentUser(0);
             return HasPermission(0);
         }
 
@@ -221,22 +218,6 @@ namespace Brarovo.Data
         public string _Value
         {
             get { return name; }
-        }
-
-        /// <summary>
-        /// The view, edit and process permissions of the document types the code names them for;
-        /// other types are allowed nothing.
-        /// </summary>
-        private static readonly Dictionary<string, Permission[]> PermissionsByType = new Dictionary<string, Permission[]>
-        {
-            { "RETURNED_INVOICE", new[] { Permission.CAN_ACCESS_RETURNEDINVOICE_VIEW, Permission.CAN_ACCESS_RETURNEDINVOICE_CREATE, Permission.CAN_ACCESS_RETURNEDINVOICE_REALIZATION } },
-            { "INCOMING_RETURNED_INVOICE", new[] { Permission.CAN_ACCESS_INCOMING_RETURNED_INV_VIEW, Permission.CAN_ACCESS_INCOMING_RETURNED_INV_CREATE, Permission.CAN_ACCESS_INCOMING_RETURNED_INV_REALIZATION } },
-        };
-
-        private bool IsAllowedForCurrentUser(int kind)
-        {
-            Permission[] permissions;
-            return name != null && PermissionsByType.TryGetValue(name, out permissions) && permissions[kind].IsAllowedForCurrentUser;
         }
     }
 }

@@ -45,10 +45,6 @@ namespace Brarovo.Data
         {
             nameLocal = name;
             this.account = account;
-        public LocalTax(Guid id, LocalizableValue name, object arg2)
-            : base(id)
-        {
-            nameLocal = name;
         }
 
         public Account Account

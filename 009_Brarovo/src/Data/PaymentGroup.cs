@@ -29,12 +29,10 @@ namespace Brarovo.Data
         public string GetLocalName()
         {
             return localName ?? name;
-            return name;
         }
 
         public bool In(params PaymentGroup[] values)
         {
-            return Equals(this, arg0) || Equals(this, arg1);
             return Array.IndexOf(values, this) >= 0;
         }
 

@@ -24,9 +24,6 @@ namespace Brarovo.Data
             return name;
         }
 
-        public bool In(VatAccounting first, VatAccounting second)
-        {
-            return Equals(first) || Equals(second);
         public bool In(params VatAccounting[] values)
         {
             return Array.IndexOf(values, this) >= 0;
