@@ -93,6 +93,9 @@ namespace BrarovoServer
 					// a stored one the stand-in answers an empty report: no rows, no totals.
 					if (result == null && Starts(method, "build") && types.Contains("Report"))
 						return new JObject { ["$type"] = "Report", ["data"] = new JArray(), ["summary"] = new JArray() };
+					// A document save or number check the stand-in does not refuse answers a valid result.
+					if (result == null && types.Contains("DocumentValidationResult"))
+						return new JObject { ["$type"] = "DocumentValidationResult", ["valid"] = true };
 					return result != null ? (JToken)result : types.Count == 0 || entity || Starts(method, "try") ? JValue.CreateNull() : new JObject();
 				case "dictionary":
 					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args) : (JToken)new JObject();

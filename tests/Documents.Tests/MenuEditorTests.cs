@@ -34,5 +34,58 @@ namespace Documents.Tests
 			Assert.Equal("MC-77", editor.GetDocumentNumber());
 			Assert.Single(editor.Records);
 		}
+
+		[Fact]
+		public void ANewMenuChangesDocumentWithAPriceIsSavedOnTheServer()
+		{
+			if (!CafeSetup.IsCafeSetupLoaded) client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
+			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+			// The restaurant's department (the stand-in ships none): the menu changes its prices.
+			var added = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any() ? null : client.Save(new Department(Guid.NewGuid()) { Name = "Restaurant" });
+			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Borscht", Num = "D-17", Type = ProductType.DISH });
+			try
+			{
+				var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new System.Collections.Generic.List<Product> { dish });
+				editor.SetDocumentNumber("MC-90");
+				var record = editor.Records.Single(r => !r.IsEmptyRecord);
+				// The restaurant's cell of the row: included, at the new price.
+				var cell = record.DepartmentPriceList.Single(d => d.IsDepartmentable);
+				cell.ApplyIncluded(true);
+				cell.ApplyPrice(120m);
+
+				// The dish has no cooking place: the editor asks for one before saving; OK goes on.
+				var asked = new System.Collections.Generic.List<string>();
+				System.EventHandler answer = (sender, e) =>
+				{
+					foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.MenuManagement.SelectCookingPlace>().Where(f => f.Visible).ToList())
+					{
+						asked.AddRange(dialog.Products.Select(p => p.Name));
+						dialog.AcceptButton.PerformClick();
+					}
+				};
+				System.Windows.Forms.Application.Idle += answer;
+				Assert.True(editor.SaveDocument(true));
+				System.Windows.Forms.Application.Idle -= answer;
+				Assert.Equal(new[] { "Borscht" }, asked);
+			}
+			finally
+			{
+				if (added != null)
+				{
+					added.Deleted = true;
+					client.Save(added);
+					Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+				}
+			}
+
+			var listed = ServiceClientFactory.DocumentService.GetIncomingDocumentsRecords(DateTime.MinValue, DateTime.MaxValue, DocumentType.MENU_CHANGE).CallSync()
+				.Single(r => r.Number == "MC-90");
+			var saved = (TreeMenuChangeDocument)ServiceClientFactory.DocumentService.GetDocument(DocumentType.MENU_CHANGE, listed.DocumentID).CallSync();
+			var item = Assert.Single(saved.Items);
+			Assert.Equal(dish.Id, item.Product.Id);
+			Assert.True(item.Including);
+			Assert.Equal(120m, item.NewPrice);
+		}
 	}
 }

@@ -689,7 +689,7 @@ namespace Brarovo.Data
 
         public bool IsVisibleFor(object arg0)
         {
-            return default(bool);
+            return base.IsVisibleFor(arg0 as DepartmentEntity);
         }
 
         public ProductItemCategory ItemCategory

@@ -32,6 +32,7 @@ namespace Brarovo.Data
         public TreeMenuChangeDocument(Guid id, DateTime dateIncoming, string documentNumber, DocumentStatus status, DateTime dateTo)
             : base(id)
         {
+            DocumentType = DocumentType.MENU_CHANGE;
             DateIncoming = dateIncoming;
             DocumentNumber = documentNumber;
             Status = status;

@@ -37,8 +37,19 @@ namespace Brarovo.Data
         {
         }
 
-        public TreeMenuChangeDocumentItem(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8)
+        public TreeMenuChangeDocumentItem(Guid id, TreeMenuChangeDocument document, int num, Product product, ProductSize productSize, bool including, decimal? newPrice, CachedSwitchable<TaxCategory> taxCategory, HashSet<DepartmentEntity> departments)
         {
+            this.id = id;
+            this.document = document;
+            this.num = num;
+            this.product = product;
+            productSizeKey = new ProductSizeKey(product, productSize);
+            this.including = including;
+            this.newPrice = newPrice;
+            this.taxCategory = taxCategory;
+            this.departments = departments ?? new HashSet<DepartmentEntity>();
+            pricesForCategories = new Dictionary<ClientPriceCategory, decimal>();
+            includeForCategories = new Dictionary<ClientPriceCategory, bool>();
         }
 
         public Guid ContainerId
