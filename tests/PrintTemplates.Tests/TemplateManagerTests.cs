@@ -10,6 +10,7 @@ using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Controls.ChildWindow;
 using Brarovo.UI.PrintTemplates.Core;
 using Brarovo.UI.PrintTemplates.Manager;
+using Brarovo.UI.PrintTemplates.Documents.WriteOff;
 using Brarovo.UI.PrintTemplates.Models.Common;
 using Server.Tests;
 using Xunit;
@@ -68,6 +69,47 @@ namespace PrintTemplates.Tests
                     // Saving stamps the package with the user of the session, whatever it carried.
                     Assert.Equal(ServerSession.CurrentSession.GetCurrentUser().Name.ToString(), record.UserModified.Name);
                     Assert.NotEqual("admin", record.UserModified.Name);
+                    tab.Closed(manager);
+                }
+                finally
+                {
+                    ServerSession.Disconnect();
+                }
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void RestoringTheDefaultOfAStandardTemplateDropsTheVersionKeptOnTheServer()
+        {
+            using (var server = new ServerStandIn())
+            {
+                Assert.Equal(ConnectionResult.NoError, ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+                try
+                {
+                    var builtIn = TemplateHelper.GetBackPrintTemplateMrt(typeof(WriteOffTemplateContainer));
+                    ServiceClientFactory.BinaryStorageService.Save("http://braratro.ru/back/printtemplates/WriteOffTemplate", "<StiSerializer>custom</StiSerializer>").CallSync();
+                    Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+                    LicenseServiceInstance.Instance = LicenseServiceClient.CreateCustomCached(new NonCachedLicenseInformationAccessor());
+                    if (ChildWindowsHelper.Instance.GetManager<ChildWindowsTemplateManager>() == null)
+                        ChildWindowsHelper.Instance.Managers.Add(new ChildWindowsTemplateManager());
+                    var tab = new PrintTemplateManagerTab(true);
+                    var manager = (PrintTemplateManager)tab.CreateControl();
+                    Assert.True(tab.LoadData(manager));
+
+                    // The standard templates' page, the write-off act's row focused, and its restore button.
+                    Field<DevExpress.XtraTab.XtraTabControl>(manager, "tabControl").SelectedTabPageIndex = 0;
+                    var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(manager, "gridView");
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount)
+                        .Single(i => (view.GetRow(i) as TemplateRecord)?.TemplateType == typeof(WriteOffTemplateContainer));
+                    Assert.Equal("<StiSerializer>custom</StiSerializer>", TemplateHelper.GetBackPrintTemplateMrt(typeof(WriteOffTemplateContainer)));
+                    Field<DevExpress.XtraBars.BarButtonItem>(manager, "barButtonRestoreDefault").PerformClick();
+
+                    Assert.Equal(builtIn, TemplateHelper.GetBackPrintTemplateMrt(typeof(WriteOffTemplateContainer)));
                     tab.Closed(manager);
                 }
                 finally
