@@ -33,14 +33,14 @@ namespace Brarovo.Data
 
         public Store StoreFrom
         {
-            get { return storeFrom; }
-            set { storeFrom = value; }
+            get { return DocStore; }
+            set { DocStore = value; }
         }
 
         public Store StoreTo
         {
-            get { return storeTo; }
-            set { storeTo = value; }
+            get { return DocStoreTo; }
+            set { DocStoreTo = value; }
         }
 
         /// <summary>The products moved, with their amounts.</summary>

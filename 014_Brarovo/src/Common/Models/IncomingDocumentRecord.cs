@@ -71,9 +71,10 @@ namespace Brarovo.Common.Models
             producer = item.Producer;
             costWhole = item.Sum;
             costForOne = item.Amount != 0 ? item.Sum / item.Amount : 0;
-            if (item.ContainerId != null && product != null && product.Containers != null)
+            // A row without a package is counted in the product's own unit (the unit's container).
+            if (product != null)
             {
-                container = product.Containers.FirstOrDefault(c => c.Id == item.ContainerId.Value);
+                container = product.GetContainerById(item.ContainerId);
             }
             containerAmount = container != null && container.Count != 0 ? amount / container.Count : amount;
         }

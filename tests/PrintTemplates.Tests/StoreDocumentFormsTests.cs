@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Brarovo.Data;
+using Brarovo.UI.DocumentManager;
+using Brarovo.UI.PrintTemplates.MultiPrintDialog;
+using Server.Tests;
+using Xunit;
+
+namespace PrintTemplates.Tests
+{
+    /// <summary>
+    /// Store documents printed through their forms as the document lists' print menu builds them:
+    /// the rows carry the document's products and the costs the server gave for its items.
+    /// </summary>
+    [Collection("Server stand-in")]
+    public class StoreDocumentFormsTests
+    {
+        private static readonly MeasureUnit Kg = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
+
+        private static IncomingDocumentItem Item(string product, decimal amount)
+        {
+            return new IncomingDocumentItem(Guid.NewGuid(), 1, new Product(Guid.NewGuid()) { Name = product, Num = "0001", MainUnit = Kg }, null, 1m, amount, Kg, null, null);
+        }
+
+        private static string Printed(AbstractDocumentPrinterFactory factory, AbstractDocument document, Dictionary<Guid, decimal> costs)
+        {
+            // The forms look for a version of their template kept on the server first.
+            using (var server = new ServerStandIn())
+            {
+                Assert.Equal(ConnectionResult.NoError, ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+                try
+                {
+                    factory.InitializeDocumentCosts(costs);
+                    return TestContainer.ToHtml(factory.CreateReportPrinter(document));
+                }
+                finally
+                {
+                    ServerSession.Disconnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void AnInternalTransferPrintsEachProductWithItsUnitCost()
+        {
+            var flour = Item("Flour", 3m);
+            var transfer = new InternalTransfer(Guid.NewGuid(), new DateTime(2026, 12, 1), "IT-5", DocumentStatus.NEW,
+                new Store(Guid.NewGuid()) { NameLocal = "Main store" }, new Store(Guid.NewGuid()) { NameLocal = "Kitchen" }) { DocItems = new[] { flour } };
+
+            var html = Printed(new InternalTransferReportFactory(), transfer, new Dictionary<Guid, decimal> { { flour.Id, 100m } });
+
+            Assert.Contains("<td>Flour</td>", html);
+            Assert.Contains("Kitchen", html);
+            // 100 for 3 kg: 33.33 a kg, the whole cost stays 100.
+            Assert.Contains("<td>33.33</td><td>100</td>", html);
+        }
+
+        [Fact]
+        public void AWriteOffPrintsAsM11WithTheServersCostsAndAnInventoryIsRefused()
+        {
+            var sugar = Item("Sugar", 4m);
+            var writeOff = new WriteoffDocument(Guid.NewGuid(), new DateTime(2026, 12, 2), "WO-3", DocumentStatus.NEW,
+                new Store(Guid.NewGuid()) { NameLocal = "Main store" }, new Account(Guid.NewGuid()) { NameLocal = "Spoilage" }) { DocItems = new[] { sugar } };
+
+            var html = Printed(new M11ReportFactory(), writeOff, new Dictionary<Guid, decimal> { { sugar.Id, 90m } });
+
+            Assert.Contains("<td>Sugar</td>", html);
+            // 90 for 4 kg: 22.50 a kg.
+            Assert.Contains("22.5", html);
+            Assert.Throws<NotSupportedException>(() => new M11ReportFactory().CreateReportPrinter(new IncomingInventory(Guid.NewGuid())));
+        }
+
+        [Fact]
+        public void AnInternalTransferPrintsAsTorg13WithTheTotalOfItsRows()
+        {
+            var flour = Item("Flour", 2m);
+            var salt = Item("Salt", 1m);
+            var transfer = new InternalTransfer(Guid.NewGuid(), new DateTime(2026, 12, 3), "IT-6", DocumentStatus.NEW,
+                new Store(Guid.NewGuid()) { NameLocal = "Main store" }, new Store(Guid.NewGuid()) { NameLocal = "Bar" }) { DocItems = new[] { flour, salt } };
+
+            var html = Printed(new Torg13ReportFactory(), transfer, new Dictionary<Guid, decimal> { { flour.Id, 50m }, { salt.Id, 7m } });
+
+            Assert.Contains("<td>Flour</td>", html);
+            Assert.Contains("<td>Salt</td>", html);
+            Assert.Contains("57", html);
+        }
+    }
+}
