@@ -85,5 +85,41 @@ namespace PrintTemplates.Tests
             Assert.Contains("<td>Salt</td>", html);
             Assert.Contains("57", html);
         }
+
+        [Fact]
+        public void ADisassemblyPrintsItsSourceAtTheCostOfItsResults()
+        {
+            var cream = Item("Cream", 1m);
+            var sponge = Item("Sponge", 2m);
+            var cake = new Product(Guid.NewGuid()) { Name = "Cake", Num = "0009", MainUnit = Kg };
+            var disassembly = new DisassembleDocument(Guid.NewGuid(), new DateTime(2026, 12, 4), "DA-1", DocumentStatus.NEW,
+                new Store(Guid.NewGuid()) { NameLocal = "Main store" }, null, cake, null, 4m, Kg) { DocItems = new[] { cream, sponge } };
+
+            var html = Printed(new DisassembleReportFactory(), disassembly, new Dictionary<Guid, decimal> { { cream.Id, 40m }, { sponge.Id, 60m } });
+
+            Assert.Contains("<td>Cream</td>", html);
+            Assert.Contains("<td>Sponge</td>", html);
+            // 40 + 60 for the 4 kg of cake taken apart: 25 a kg.
+            var source = html.Substring(html.IndexOf("<td>Cake</td>", StringComparison.Ordinal));
+            Assert.Contains("<td>25</td>", source.Substring(0, source.IndexOf("</tr>", StringComparison.Ordinal)));
+        }
+
+        [Fact]
+        public void AWriteOffPrintsAsOP8AndAsTorg15WithItsRows()
+        {
+            var milk = Item("Milk", 5m);
+            var writeOff = new WriteoffDocument(Guid.NewGuid(), new DateTime(2026, 12, 5), "WO-4", DocumentStatus.NEW,
+                new Store(Guid.NewGuid()) { NameLocal = "Main store" }, new Account(Guid.NewGuid()) { NameLocal = "Spoilage" }) { DocItems = new[] { milk } };
+            var costs = new Dictionary<Guid, decimal> { { milk.Id, 45m } };
+
+            var op8 = Printed(new OP8ReportFactory(), writeOff, costs);
+            var torg15 = Printed(new Torg15ReportFactory(), writeOff, costs);
+
+            Assert.Contains("<td>Milk</td>", op8);
+            Assert.Contains("<td>Milk</td>", torg15);
+            // 45 for 5 kg: 9 a kg.
+            Assert.Contains("<td>9</td>", op8);
+            Assert.Contains("<td>9</td>", torg15);
+        }
     }
 }
