@@ -148,6 +148,33 @@ namespace Screens.Tests
 		}
 
 		[Fact]
+		public void TheMenuEditorShowsTheGoodsMoveOfItsRowsProduct()
+		{
+			var sugar = client.Save(new Product(Guid.NewGuid()) { Name = "Cane sugar", Type = ProductType.GOODS });
+			var store = client.Save(new Store(Guid.NewGuid()) { Code = "MS" });
+			Keep(new StoreBalance { Store = store, Amounts = new Dictionary<Product, decimal> { { sugar, 7m } } });
+			if (!CafeSetup.IsCafeSetupLoaded) client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
+			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+			// The editor waits for cards: the card processor's filter needs WPF, which Mono lacks.
+			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
+			Application.RemoveMessageFilter((IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter)
+				.GetField("filter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null));
+			Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+			Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+
+			var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new List<Product> { sugar });
+			var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+			((DevExpress.XtraGrid.Views.Grid.GridView)typeof(MenuChangesDocumentEditor).GetField("viewItems", flags).GetValue(editor)).FocusedRowHandle = 0;
+			((ToolStripMenuItem)typeof(MenuChangesDocumentEditor).GetField("toolStripMenuShowGoodReport", flags).GetValue(editor)).PerformClick();
+
+			var report = Assert.IsType<GoodMoveReport>(Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetControlById("fromMenuCane sugar"));
+			// Only the row's product; the stand-in answers the kept balance for every store.
+			Assert.Contains(report.Moves, m => m.Store.Id == store.Id);
+			Assert.All(report.Moves, m => Assert.Equal(sugar.Id, m.Product.Id));
+			Assert.All(report.Moves, m => Assert.Equal(7m, m.AmountEnd));
+		}
+
+		[Fact]
 		public void ConsolidatedPriceListShowsTheDishesWithTheirPrices()
 		{
 			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Priced dish", Type = ProductType.DISH, DefaultSalePrice = 250m });
