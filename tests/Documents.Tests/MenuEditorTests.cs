@@ -87,5 +87,46 @@ namespace Documents.Tests
 			Assert.True(item.Including);
 			Assert.Equal(120m, item.NewPrice);
 		}
+
+		[Fact]
+		public void FillingThePriceColumnWithTheNomenclaturePricesPricesTheIncludedRows()
+		{
+			if (!CafeSetup.IsCafeSetupLoaded) client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
+			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+			var added = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any() ? null : client.Save(new Department(Guid.NewGuid()) { Name = "Restaurant" });
+			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Pancakes", Num = "D-18", Type = ProductType.DISH, DefaultSalePrice = 250m });
+			try
+			{
+				var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new System.Collections.Generic.List<Product> { dish });
+				var cell = editor.Records.Single(r => !r.IsEmptyRecord).DepartmentPriceList.Single(d => d.IsDepartmentable);
+				cell.ApplyIncluded(true);
+
+				// The dialog asks which prices fill the column: the nomenclature's.
+				System.EventHandler answer = (sender, e) =>
+				{
+					foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.MenuManagement.FillPriceColumnDialog>().Where(f => f.Visible).ToList())
+					{
+						dialog.SelectedKind = Brarovo.UI.MenuManagement.FillPriceKind.NomenclaturePrice;
+						dialog.AcceptButton.PerformClick();
+					}
+				};
+				System.Windows.Forms.Application.Idle += answer;
+				((System.Windows.Forms.ToolStripMenuItem)typeof(MenuChangesDocumentEditor)
+					.GetField("toolStripMenuFillPriceColumn", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor)).PerformClick();
+				System.Windows.Forms.Application.Idle -= answer;
+
+				Assert.Equal(250m, cell.Price);
+			}
+			finally
+			{
+				if (added != null)
+				{
+					added.Deleted = true;
+					client.Save(added);
+					Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+				}
+			}
+		}
 	}
 }
