@@ -121,5 +121,19 @@ namespace PrintTemplates.Tests
             Assert.Contains("<td>9</td>", op8);
             Assert.Contains("<td>9</td>", torg15);
         }
+
+        [Fact]
+        public void AnInternalTransferPrintsAsM15WithThePriceOfEachRow()
+        {
+            var rice = Item("Rice", 4m);
+            var transfer = new InternalTransfer(Guid.NewGuid(), new DateTime(2026, 12, 6), "IT-7", DocumentStatus.NEW,
+                new Store(Guid.NewGuid()) { NameLocal = "Main store" }, new Store(Guid.NewGuid()) { NameLocal = "Cafe" }) { DocItems = new[] { rice } };
+
+            var html = Printed(new M15ReportReportFactory(), transfer, new Dictionary<Guid, decimal> { { rice.Id, 30m } });
+
+            // 30 for 4 kg: 7.50 a kg, no VAT.
+            Assert.Contains("<td>Rice</td>", html);
+            Assert.Contains("<td>7.5</td><td>30</td><td>0</td><td>30</td>", html);
+        }
     }
 }
