@@ -120,6 +120,45 @@ namespace Screens.Tests
 			Assert.Equal("Service URL was not found.", player.Error);
 			manager.Stop();
 		}
+
+		[Fact]
+		public void TheAdvancedVideoSettingsKeepTheWindowAroundAnEventForTheCameras()
+		{
+			var control = new VideoCameraControl();
+			// In the dialog: 30 s after an event, none before (a side without time falls back to 5 s); OK.
+			EventHandler answer = (sender, e) =>
+			{
+				foreach (var dialog in Application.OpenForms.OfType<AdvancedVideoSettings>().Where(f => f.Visible).ToList())
+				{
+					dialog.TimeMinus = 0;
+					dialog.TimePlus = 30;
+					dialog.AcceptButton.PerformClick();
+				}
+			};
+			// The settings are saved in a file of their own and put back afterwards.
+			var settings = Brarovo.UI.VideoUtils.Settings.VideoSettings.Instance;
+			var before = settings.PlayerSettings;
+			var path = Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath;
+			Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xml");
+			try
+			{
+				Application.Idle += answer;
+				((DevExpress.XtraEditors.SimpleButton)typeof(VideoCameraControl)
+					.GetField("buttonAdvanced", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control)).PerformClick();
+				Application.Idle -= answer;
+
+				Assert.Equal(30, control.TimePlus);
+				Assert.Equal(5, control.TimeMinus);
+				Assert.Equal(30, settings.PlayerSettings.EventDeltaSecPlus);
+				Assert.True(System.IO.File.Exists(Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath));
+			}
+			finally
+			{
+				System.IO.File.Delete(Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath);
+				Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath = path;
+				settings.PlayerSettings = before;
+			}
+		}
 	}
 
 
