@@ -131,6 +131,7 @@ namespace BrarovoServer
 					if (result == null && Starts(method, "build") && types.Contains("Report"))
 						return new JObject { ["$type"] = "Report", ["data"] = new JArray(), ["summary"] = new JArray() };
 					// A document the stand-in has taken (or a number it has checked) is accepted.
+					// A document save or number check the stand-in does not refuse answers a valid result.
 					if (result == null && types.Contains("DocumentValidationResult"))
 						return new JObject { ["$type"] = "DocumentValidationResult", ["valid"] = true };
 					return result != null ? (JToken)result : types.Count == 0 || entity || Starts(method, "try") ? JValue.CreateNull() : new JObject();

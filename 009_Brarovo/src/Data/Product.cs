@@ -726,6 +726,11 @@ namespace Brarovo.Data
             set { isTimePayProduct = value; }
         }
 
+        public bool IsVisibleFor(object arg0)
+        {
+            return base.IsVisibleFor(arg0 as DepartmentEntity);
+        }
+
         public ProductItemCategory ItemCategory
         {
             get { return itemCategory; }
