@@ -191,7 +191,7 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
-        public void ForeignTradeCodesTabShowsTheServersCodesAndHidesDeletedOnes()
+        public void ForeignTradeCodesTabShowsTheServersCodesHidesDeletedOnesAndAddsOne()
         {
             var shown = Save(new OuterEconomicActivityNomenclatureCode(Guid.NewGuid()) { OuterEanCode = "2202", NameLocal = "Воды" },
                 c => ServiceClientFactory.ProductsService.CreateOrUpdateOuterEconomicActivityNomenclatureCode(new ByValue<OuterEconomicActivityNomenclatureCode>(c)));
@@ -202,6 +202,15 @@ namespace Nomenclature.Tests
 
             Assert.Contains(control.Model.Items, c => c.Id == shown.Id && c.OuterEanCode == "2202");
             Assert.DoesNotContain(control.Model.Items, c => c.Id == deleted.Id);
+
+            // Add: the code's dialog saves it on the server.
+            WithDialog<OuterEconomicActivityProductDialog>(() => Press(control, "buttonAdd"), dialog =>
+            {
+                dialog.Controls.Find("textEditCode", true).Single().Text = "2009";
+                dialog.Controls.Find("textEditName", true).Single().Text = "Соки";
+                Press(dialog, "buttonOk");
+            });
+            Arrives<OuterEconomicActivityNomenclatureCode>(c => c.OuterEanCode == "2009" && c.NameLocal == "Соки");
         }
     }
 }

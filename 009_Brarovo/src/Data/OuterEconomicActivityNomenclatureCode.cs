@@ -25,8 +25,10 @@ namespace Brarovo.Data
         {
         }
 
-        public OuterEconomicActivityNomenclatureCode(object arg0, object arg1)
+        public OuterEconomicActivityNomenclatureCode(Guid id, LocalizableValue name)
+            : base(id)
         {
+            nameLocal = name;
         }
 
         public bool AllowSkipMarkScan
