@@ -103,7 +103,7 @@ namespace StartParts.Tests
         }
 
         [Fact]
-        public void SchedulesManagerListsTheServersDiscountPeriods()
+        public void SchedulesManagerListsTheServersDiscountPeriodsAndAddsOne()
         {
             var period = new DiscountPeriod(Guid.NewGuid(), new LocalizableValue("Happy hours"));
             period.Periods.Add(new PeriodScheduleItem(TimeSpan.FromHours(15), TimeSpan.FromHours(17), new System.Collections.Generic.HashSet<WeekDays> { WeekDays.MONDAY }));
@@ -122,6 +122,45 @@ namespace StartParts.Tests
             Assert.Equal(TimeSpan.FromHours(15), shown.Periods.Single().Begin);
             // The manager edits copies: the cached period is another object.
             Assert.NotSame(EntityManager.INSTANCE.Get<DiscountPeriod>(period.Id), shown);
+
+            // Add: a period named in its dialog is saved on the server.
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            EventHandler fill = null;
+            fill = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<Brarovo.UI.Common.Controls.Forms.CustomControlDialog>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= fill;
+                dialog.Controls.Find("txtName", true).Single().Text = "Lunch";
+                // The period row as typed into the grid: 12:00-14:00 on Fridays.
+                ((Brarovo.UI.Common.Controls.PeriodsScheduleCtrl)dialog.Controls.Find("periodsScheduleCtrl", true).Single()).LoadData(
+                    new System.Collections.Generic.Dictionary<Brarovo.Framework.Common.Interval<TimeSpan>, System.Collections.Generic.IEnumerable<DayOfWeek>>
+                    {
+                        { new Brarovo.Framework.Common.Interval<TimeSpan>(TimeSpan.FromHours(12), TimeSpan.FromHours(14)), new[] { DayOfWeek.Friday } }
+                    });
+                ((Button)dialog.Controls.Find("buttonOk", true).Single()).PerformClick();
+                if (dialog.Visible)
+                    dialog.Close();
+            };
+            Application.Idle += fill;
+            try
+            {
+                ((Button)control.Controls.Find("buttonAdd", true).Single()).PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= fill;
+            }
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (!EntityManager.INSTANCE.GetAll<DiscountPeriod>(p => p.Name == "Lunch").Any())
+            {
+                Assert.True(DateTime.UtcNow < deadline, "the new period did not come back from the server");
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            var lunch = EntityManager.INSTANCE.GetAll<DiscountPeriod>(p => p.Name == "Lunch").Single();
+            Assert.Equal(TimeSpan.FromHours(12), lunch.Periods.Single().Begin);
         }
 
         [Fact]

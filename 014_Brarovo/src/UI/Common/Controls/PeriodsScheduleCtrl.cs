@@ -83,6 +83,10 @@ namespace Brarovo.UI.Common.Controls
         /// </summary>
         public IEnumerable<PeriodScheduleItem> GetPeriodScheduleItems()
         {
+            if (periodsAtDisposal != null)
+            {
+                return periodsAtDisposal;
+            }
             return DataRows().Select(row =>
             {
                 var end = GetTime(row, "End");
@@ -130,6 +134,21 @@ namespace Brarovo.UI.Common.Controls
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// The periods as they stood when the control was disposed: a dialog's caller reads them
+        /// after the dialog (and the table in it) has been disposed.
+        /// </summary>
+        private List<PeriodScheduleItem> periodsAtDisposal;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && periodsAtDisposal == null)
+            {
+                periodsAtDisposal = GetPeriodScheduleItems().ToList();
+            }
+            base.Dispose(disposing);
         }
 
         private IEnumerable<DataGridViewRow> DataRows()
