@@ -1,5 +1,11 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Data;
+using Brarovo.UI.Common;
+using Brarovo.UI.LocalTaxes.Editor;
 using Brarovo.Data;
 using Brarovo.UI.LocalTaxes;
 using Xunit;
@@ -29,6 +35,56 @@ namespace Documents.Tests
 			var view = ConnectedClient.GridViewOf(control);
 			var names = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Name")).ToList();
 			Assert.Contains("Resort fee", names);
+		}
+
+		[Fact]
+		public void NewTaxSavedFromTheEditorReachesTheServer()
+		{
+			MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Tax account" });
+			// The editor requires the order types the tax applies to; the server holds one.
+			var orderType = client.Save(new OrderType(Guid.NewGuid(), new LocalizableValue("Dine in"), OrderServiceType.COMMON));
+			Exception failure = null;
+			bool saved;
+			using (var timer = new Timer { Interval = 200 })
+			{
+				timer.Tick += (sender, args) =>
+				{
+					var editor = Application.OpenForms.OfType<LocalTaxEditor>().FirstOrDefault(f => f.Visible);
+					if (editor == null)
+						return;
+					timer.Stop();
+					try
+					{
+						Field<Control>(editor, "textEditName").Text = "City tax";
+						Field<BrarovoCompletion>(editor, "brarovoCompletionAccount").EditValue = account;
+						Field<Button>(editor, "buttonSave").PerformClick();
+						// A save the editor refuses (a required field left empty) leaves it open.
+						if (editor.DialogResult != DialogResult.OK)
+							throw new InvalidOperationException("The editor did not save");
+					}
+					catch (Exception e)
+					{
+						failure = e;
+						editor.Close();
+					}
+				};
+				timer.Start();
+				saved = LocalTaxEditor.ShowDialog(null, null);
+			}
+
+			Assert.Null(failure);
+			Assert.True(saved);
+			// The saved tax comes back to the entity cache through the server's update stream.
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (!EntityManager.INSTANCE.GetAll<LocalTax>().Any(t => t.NameLocal == "City tax") && DateTime.UtcNow < deadline)
+				Application.DoEvents();
+			Assert.Contains(EntityManager.INSTANCE.GetAll<LocalTax>(), t => t.NameLocal == "City tax" && Equals(t.Account, account) && t.OrderTypes.Contains(orderType));
+		}
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 		}
 	}
 }
