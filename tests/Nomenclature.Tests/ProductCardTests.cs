@@ -134,5 +134,42 @@ namespace Nomenclature.Tests
             Assert.Null(product);
             Assert.Equal(before, EntityManager.INSTANCE.GetAll<Product>().Count());
         }
+
+        private static DevExpress.XtraEditors.ComboBoxEdit Combo(ProductEditorMain main, string name)
+        {
+            return (DevExpress.XtraEditors.ComboBoxEdit)typeof(ProductEditorMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+        }
+
+        [Fact]
+        public void NewProductCardSavesTheProductOnTheServer()
+        {
+            var category = new AccountingCategory(Guid.NewGuid()) { Name = "Food" };
+            var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Kitchen" };
+            Save(category);
+            Save(place);
+            // The main window's tabs (the card refreshes them after a save).
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var product = WithCard(
+                () => new ProductEditFactory().MakeNewEntity("Borscht"),
+                form =>
+                {
+                    var main = form.ProductEditor.MainTab;
+                    Combo(main, "comboBoxBuhCategory").EditValue = EntityManager.INSTANCE.Get<AccountingCategory>(category.Id);
+                    Combo(main, "comboBoxCookingPlace").EditValue = EntityManager.INSTANCE.Get<CookingPlaceType>(place.Id);
+                    main.checkUseDefaultCookingTime.Checked = true;
+                    form.ProductEditor.OnBrarovoOk();
+                    if (form.Visible)
+                        form.ProductEditor.OnBrarovoCancel();
+                });
+
+            Assert.NotNull(product);
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (EntityManager.INSTANCE.Get<Product>(product.Id) == null && DateTime.UtcNow < deadline)
+                Application.DoEvents();
+            var saved = EntityManager.INSTANCE.Get<Product>(product.Id);
+            Assert.Equal("Borscht", saved.NameLocal);
+            Assert.Equal(category.Id, saved.AccountingCategory.Id);
+        }
     }
 }
