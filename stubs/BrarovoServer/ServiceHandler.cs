@@ -78,6 +78,14 @@ namespace BrarovoServer
 				store.Put(terminal);
 				return terminal;
 			}
+			if (method == "selectSalaryReportByDepartments" && store.OfTypes(new[] { "SalaryReport" }).Count == 0)
+			{
+				return SalaryReport();
+			}
+			if (method == "getChequeReport" && store.OfTypes(new[] { "ChequeReport" }).Count == 0)
+			{
+				return ChequeReport();
+			}
 			if (Starts(method, "set") && args.Count == 2 && SetField(method, args))
 			{
 				return JValue.CreateNull();
@@ -165,6 +173,99 @@ namespace BrarovoServer
 				result.Add(value);
 			}
 			return result;
+		}
+
+		/// <summary>A report column as the client's ReportColumn reads it (by its fields).</summary>
+		private static JObject Column(string name, string type, bool displayable = true, bool total = false)
+		{
+			return new JObject
+			{
+				["$type"] = "ReportColumn",
+				["id"] = Guid.NewGuid().ToString(),
+				["name"] = name,
+				["type"] = type,
+				["displayable"] = displayable,
+				["showTotalSum"] = total
+			};
+		}
+
+		/// <summary>
+		/// A report of the given class: its columns, each also under its own field (an
+		/// auto-property's field), and its rows (a value per column id).
+		/// </summary>
+		private static JObject Report(string type, List<KeyValuePair<string, JObject>> columns, JArray rows)
+		{
+			var report = new JObject
+			{
+				["$type"] = type,
+				["allowSort"] = true,
+				["columns"] = new JArray(columns.Select(c => c.Value)),
+				["rows"] = rows,
+				["bands"] = new JArray()
+			};
+			foreach (var column in columns)
+				report["<" + column.Key + ">k__BackingField"] = column.Value.DeepClone();
+			return report;
+		}
+
+		/// <summary>
+		/// selectSalaryReportByDepartments(interval, departments, showAll), when no salary report is
+		/// stored: the salary columns and a
+		/// row per stored, not deleted user (id, name, code); the stand-in keeps no attendance,
+		/// rates or payments, so the sums are 0.
+		/// </summary>
+		private JObject SalaryReport()
+		{
+			var columns = new List<KeyValuePair<string, JObject>>
+			{
+				new KeyValuePair<string, JObject>("EmployeeIdColumn", Column("Id", "COLUMN_TYPE_COMMON", false)),
+				new KeyValuePair<string, JObject>("EmployeeNameColumn", Column("Employee", "String")),
+				new KeyValuePair<string, JObject>("EmployeeCodeColumn", Column("Code", "String")),
+				new KeyValuePair<string, JObject>("EmployeeRoleColumn", Column("Role", "COLUMN_TYPE_COMMON")),
+				new KeyValuePair<string, JObject>("EmployeeAcceptedHoursColumn", Column("Hours", "COLUMN_TYPE_NUMERIC", false, true)),
+				new KeyValuePair<string, JObject>("EmployeeAcceptedMinutesColumn", Column("Time", "DurationInSeconds", true, true)),
+				new KeyValuePair<string, JObject>("EmployeeAdvanceSumColumn", Column("Advance accrued", "COLUMN_TYPE_SUM", true, true)),
+				new KeyValuePair<string, JObject>("EmployeeSteadySalarySumColumn", Column("Salary", "COLUMN_TYPE_SUM", true, true)),
+				new KeyValuePair<string, JObject>("EmployeePaymentPerHourSumColumn", Column("Hourly pay", "COLUMN_TYPE_SUM", true, true)),
+				new KeyValuePair<string, JObject>("AdvanceColumn", Column("Advances", "COLUMN_TYPE_SUM", true, true)),
+				new KeyValuePair<string, JObject>("PaymentsColumn", Column("Payments", "COLUMN_TYPE_SUM", true, true)),
+				new KeyValuePair<string, JObject>("TotalColumn", Column("Total", "COLUMN_TYPE_SUM", true, true))
+			};
+			var ids = columns.ToDictionary(c => c.Key, c => (string)c.Value["id"]);
+			var rows = new JArray();
+			foreach (var user in store.OfTypes(new[] { "User" }).Select(i => i.Value)
+				.Where(v => v["deleted"] == null || v["deleted"].Type != JTokenType.Boolean || !(bool)v["deleted"]))
+			{
+				var values = new JObject
+				{
+					[ids["EmployeeIdColumn"]] = user["id"]?.DeepClone(),
+					[ids["EmployeeNameColumn"]] = user["name"]?.DeepClone(),
+					[ids["EmployeeCodeColumn"]] = user["code"]?.DeepClone()
+				};
+				foreach (var sum in columns.Skip(4))
+					values[ids[sum.Key]] = 0m;
+				rows.Add(new JObject { ["$type"] = "ReportRow", ["values"] = values });
+			}
+			return Report("SalaryReport", columns, rows);
+		}
+
+		/// <summary>
+		/// getChequeReport(interval, detalization, orderType, groups), when no cheque report is
+		/// stored: the average cheque columns;
+		/// the stand-in keeps no closed orders or cheques, so there are no rows.
+		/// </summary>
+		private static JObject ChequeReport()
+		{
+			var columns = new List<KeyValuePair<string, JObject>>
+			{
+				new KeyValuePair<string, JObject>("ColumnDetalization", Column("Period", "Date")),
+				new KeyValuePair<string, JObject>("ColumnOrderCount", Column("Orders", "Integer", true, true)),
+				new KeyValuePair<string, JObject>("ColumnGuestsCount", Column("Guests", "Integer", true, true)),
+				new KeyValuePair<string, JObject>("ColumnSalesSum", Column("Sales", "COLUMN_TYPE_SUM", true, true)),
+				new KeyValuePair<string, JObject>("ColumnAvgOrder", Column("Average order", "COLUMN_TYPE_SUM")),
+				new KeyValuePair<string, JObject>("ColumnAvgCheque", Column("Average cheque", "COLUMN_TYPE_SUM"))
+			};
+			return Report("ChequeReport", columns, new JArray());
 		}
 
 		/// <summary>

@@ -75,8 +75,6 @@ namespace Start.Tests
             "GoodsAndStores/NavigationPanelMenuItemMobileInventory", "Production/NavigationPanelMenuItemElectronicOrder",
             "Production/NavigationPanelMenuItemCookingPlan", "Reports/NavigationPanelMenuItemBraratroWebReports",
             "DataExchange/NavigationPanelMenuItemBraratroTransportSettings",
-            // The server stand-in answers the report without its column descriptions.
-            "Retail/chequeReport", "Reports/chequeReport", "Staff/salaryReport", "Reports/salaryReport",
             // WPF (WindowsFormsIntegration) is not in Mono.
             "PriceList/fastMenuEditor",
             // Under Mono a BindingSource chained by DataMember gives the parent row.
