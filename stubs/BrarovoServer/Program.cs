@@ -6,8 +6,9 @@ using System.Threading;
 namespace BrarovoServer
 {
 	/// <summary>
-	/// BrarovoServer.exe [--port 8080] [--data data/users.xml] [--version TEXT]: serves
-	/// http://localhost:PORT/brarovo/ until the process is stopped.
+	/// BrarovoServer.exe [--port 8080] [--data data/users.xml] [--version TEXT] [--web URL]: serves
+	/// http://localhost:PORT/brarovo/ until the process is stopped. The office's web address (--web)
+	/// is by default the stand-in's own http://localhost:PORT/brarovo/web, which answers its login.
 	/// </summary>
 	public static class Program
 	{
@@ -16,6 +17,7 @@ namespace BrarovoServer
 			var port = 8080;
 			var data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "users.xml");
 			string version = null;
+			string web = null;
 			for (var i = 0; i + 1 < args.Length; i += 2)
 			{
 				switch (args[i])
@@ -29,12 +31,15 @@ namespace BrarovoServer
 					case "--version":
 						version = args[i + 1];
 						break;
+					case "--web":
+						web = args[i + 1];
+						break;
 					default:
-						Console.Error.WriteLine("Usage: BrarovoServer.exe [--port 8080] [--data data/users.xml] [--version TEXT]");
+						Console.Error.WriteLine("Usage: BrarovoServer.exe [--port 8080] [--data data/users.xml] [--version TEXT] [--web URL]");
 						return 2;
 				}
 			}
-			var server = new Server(port, UserStore.Load(data), version);
+			var server = new Server(port, UserStore.Load(data), version, web);
 			server.Start();
 			Console.WriteLine("Listening on " + server.Prefix + " (users from " + data + ")");
 			new ManualResetEvent(false).WaitOne();

@@ -32,7 +32,7 @@ namespace BrarovoServer
 
 		private readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
 
-		public Server(int port, UserStore users, string version)
+		public Server(int port, UserStore users, string version, string web = null)
 		{
 			this.users = users;
 			this.version = version;
@@ -45,6 +45,14 @@ namespace BrarovoServer
 				// The users are entities of the client too.
 				store.Put(UserEntity(user));
 			}
+			// The office's web address, as the replication state the client reads it from.
+			store.Put(new JObject
+			{
+				["$type"] = "UocReplicationState",
+				["id"] = "3f0c9b52-7d1e-4a86-b2c4-5e9a0d6f1c27",
+				["deleted"] = false,
+				["braratroWebAddress"] = web ?? Prefix + "web"
+			});
 		}
 
 		public string Prefix { get; private set; }
@@ -112,6 +120,8 @@ namespace BrarovoServer
 					};
 				case "session/connect":
 					return Connect((string)body["login"], (string)body["password"]);
+				case "web/api/backoffice/auth":
+					return WebLogin((string)body["login"]);
 			}
 			var token = headers["X-Session"];
 			lock (sessions)
@@ -176,6 +186,19 @@ namespace BrarovoServer
 			return new JObject { ["result"] = "NoError", ["session"] = token, ["user"] = stored ?? UserEntity(user) };
 		}
 
+		/// <summary>
+		/// The web office's login for a page link: a user of the file gets a new token, any other
+		/// login the web office's error reply.
+		/// </summary>
+		private JObject WebLogin(string login)
+		{
+			if (users.All.All(user => (string)user.Attribute("login") != login))
+			{
+				return new JObject { ["Error"] = true, ["ErrorMessage"] = "Unknown user " + login };
+			}
+			return new JObject { ["Error"] = false, ["Token"] = Guid.NewGuid().ToString("N") };
+		}
+
 		/// <summary>A user of the file as the client's User entity.</summary>
 		private static JObject UserEntity(System.Xml.Linq.XElement user)
 		{
@@ -185,6 +208,8 @@ namespace BrarovoServer
 				["id"] = (string)user.Attribute("id"),
 				["deleted"] = false,
 				["login"] = (string)user.Attribute("login"),
+				// The client's User keeps the login in the field behind its LoginName.
+				["<LoginName>k__BackingField"] = (string)user.Attribute("login"),
 				["name"] = (string)user.Attribute("name")
 			};
 		}

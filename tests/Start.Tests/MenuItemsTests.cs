@@ -69,12 +69,6 @@ namespace Start.Tests
         /// <summary>Items (group/item) that still fail, with the reason; see the report.</summary>
         private static readonly HashSet<string> StillFailing = new HashSet<string>
         {
-            // They open the web service's pages: the office's web address (UocReplicationState) is
-            // not on the server stand-in, so the user gets the "no web address" message as an error.
-            "Retail/NavigationPanelMenuItemSalesForecast", "Finances/NavigationPanelMenuItemSalesForecast",
-            "GoodsAndStores/NavigationPanelMenuItemMobileInventory", "Production/NavigationPanelMenuItemElectronicOrder",
-            "Production/NavigationPanelMenuItemCookingPlan", "Reports/NavigationPanelMenuItemBraratroWebReports",
-            "DataExchange/NavigationPanelMenuItemBraratroTransportSettings",
             // The server stand-in answers the report without its column descriptions.
             "Retail/chequeReport", "Reports/chequeReport", "Staff/salaryReport", "Reports/salaryReport",
             // WPF (WindowsFormsIntegration) is not in Mono.
@@ -82,6 +76,16 @@ namespace Start.Tests
             // Under Mono a BindingSource chained by DataMember gives the parent row.
             "Administration/Brarovo.Configuration.ChequeTemplates.ChequeTemplatesTab",
         };
+
+        [Fact]
+        public void WebPageLinkCarriesTheWebOfficeToken()
+        {
+            ShownBarItems();
+            var address = Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<UocReplicationState>().BraratroWebAddress;
+            var link = Brarovo.UI.Common.ExternalLinksRepository.GetBraratroWebLink(Brarovo.UI.Common.BraratroWeb.BraratroWebLinkType.SalesForecast);
+            Assert.StartsWith(address + "/api/backoffice/goto?key=", link);
+            Assert.True(link.Length > (address + "/api/backoffice/goto?key=").Length);
+        }
 
         [Theory]
         [MemberData(nameof(ShownItems))]
@@ -115,9 +119,11 @@ namespace Start.Tests
                         .Invoke(mainControl.NavigationPanel, new[] { barItem, barItem.Tag });
                 }
                 catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception
-                    && e.InnerException.StackTrace.Contains("System.Diagnostics.Process.Start"))
+                    && (e.InnerException.StackTrace.Contains("System.Diagnostics.Process.Start")
+                        || e.InnerException.StackTrace.Contains("SafeBrowserOpener.OpenBraratroWeb")))
                 {
-                    // The command handed its address to the shell's browser, which this machine lacks.
+                    // The command handed its address to the shell's browser, which this machine lacks
+                    // (a web page's address is built in the background and its error thrown again).
                 }
                 // The work the click queued on the window is done before a marker queued after it.
                 var worked = false;
