@@ -87,6 +87,24 @@ namespace Start.Tests
             Assert.True(link.Length > (address + "/api/backoffice/goto?key=").Length);
         }
 
+        [Fact]
+        public void WebOfficeErrorReplyIsShownAsDisplayableError()
+        {
+            ShownBarItems();
+            var user = ServerSession.CurrentSession.GetCurrentUser();
+            var login = user.LoginName;
+            user.LoginName = "nobody";
+            try
+            {
+                var error = Assert.Throws<DisplayableException>(() => Brarovo.UI.Common.ExternalLinksRepository.GetBraratroWebLink(Brarovo.UI.Common.BraratroWeb.BraratroWebLinkType.SalesForecast));
+                Assert.Equal("Unknown user nobody", error.Message);
+            }
+            finally
+            {
+                user.LoginName = login;
+            }
+        }
+
         [Theory]
         [MemberData(nameof(ShownItems))]
         public void ShownMenuItemOpensWithoutError(string groupId, string itemId, int occurrence)
