@@ -78,6 +78,20 @@ namespace BrarovoServer
 				store.Put(terminal);
 				return terminal;
 			}
+			// processDocuments / undoProcessDocuments(ids): the stored documents with those ids (the keys of
+			// the id -> document type object) get their posted mark set (or cleared); each answers a valid result.
+			if (method == "processDocuments" || method == "undoProcessDocuments")
+			{
+				Guid key;
+				var posted = args.OfType<JObject>().SelectMany(a => a.Properties()).Where(p => Guid.TryParse(p.Name, out key)).Select(p => Guid.Parse(p.Name)).ToList();
+				var answers = new JObject();
+				foreach (var item in store.WithIds(posted))
+				{
+					store.SetField(item.Id, item.Type, "processed", method == "processDocuments");
+					answers[item.Id.ToString()] = new JObject { ["$type"] = "DocumentValidationResult", ["valid"] = true };
+				}
+				return answers;
+			}
 			if (Starts(method, "set") && args.Count == 2 && SetField(method, args))
 			{
 				return JValue.CreateNull();
@@ -304,7 +318,7 @@ namespace BrarovoServer
 				var service = wanted == "INCOMING_SERVICE" || wanted == "OUTGOING_SERVICE";
 				var record = new JObject
 				{
-					["$type"] = payroll ? "PayrollDocumentListRecord" : service ? "BaseServiceListRecord" : "AbstractDocumentListRecord",
+					["$type"] = payroll ? "PayrollDocumentListRecord" : service ? "BaseServiceListRecord" : "AccountingDocumentListRecord",
 					["documentID"] = item.Id.ToString(),
 					["type"] = type.DeepClone(),
 					["number"] = document["documentNumber"]?.DeepClone(),
@@ -315,6 +329,11 @@ namespace BrarovoServer
 					["deleted"] = deleted,
 					["sumToShow"] = document["sum"] != null && document["sum"].Type != JTokenType.Null ? document["sum"].DeepClone() : 0m
 				};
+				// A store document's list record also carries its amount, which group posting checks.
+				if (!payroll && !service)
+				{
+					record["amount"] = record["sumToShow"].DeepClone();
+				}
 				// A payroll's list record also carries its department and the period it pays for.
 				if (payroll)
 				{

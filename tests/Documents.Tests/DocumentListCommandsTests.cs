@@ -1,0 +1,109 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+using Brarovo.UI.Common;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraGrid.Menu;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace Documents.Tests
+{
+	/// <summary>
+	/// The commands of a document list's row menu (post, unpost) act on the server and the list
+	/// shows the new state.
+	/// </summary>
+	[Collection("server")]
+	public class DocumentListCommandsTests : IDisposable
+	{
+		private readonly ConnectedClient client;
+		private readonly Func<User> wasUser = Permission.CurrentUser;
+
+		public DocumentListCommandsTests(ConnectedClient client)
+		{
+			this.client = client;
+			StoreCommonTests.SetUpTabs();
+			// The store's settings the list reads for its closed period (the stand-in ships none).
+			if (!CafeSetup.IsCafeSetupLoaded)
+				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
+			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+			Permission.CurrentUser = () => administrator;
+			// The user confirms what the list asks.
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+		}
+
+		public void Dispose()
+		{
+			Permission.CurrentUser = wasUser;
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+		}
+
+		private static string Caption(string name)
+		{
+			var resources = typeof(AbstractDocumentManager).Assembly.GetType("Brarovo.UI.DocumentManager.Properties.Resources");
+			return (string)resources.GetProperty(name, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
+		}
+
+		/// <summary>Waits (pumping messages) until the grid lists the number; gives its row or -1.</summary>
+		private static int RowOf(GridView view, string number, Func<int, bool> state)
+		{
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (DateTime.UtcNow < deadline)
+			{
+				var rows = Enumerable.Range(0, view.RowCount).Where(i => Equals(view.GetRowCellValue(i, "Number"), number) && state(i)).ToList();
+				if (rows.Count > 0)
+					return rows[0];
+				Application.DoEvents();
+				Thread.Sleep(100);
+			}
+			return -1;
+		}
+
+		/// <summary>Right-clicks the row as the user does and clicks the row menu's item with this caption.</summary>
+		private static void ClickRowMenuItem(AbstractDocumentManager manager, GridView view, int row, string caption)
+		{
+			view.FocusedRowHandle = row;
+			var menu = new GridViewMenu(view);
+			typeof(AbstractDocumentManager).GetMethod("GenerateRowContexMenu", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(manager, new object[] { view.GetDataSourceRowIndex(row), menu });
+			var item = menu.Items.Cast<DXMenuItem>().Single(i => i.Caption == caption);
+			Assert.True(item.Enabled);
+			item.GenerateClickEvent();
+		}
+
+		private static bool Processed(GridView view, int row)
+		{
+			return Equals(view.GetRowCellValue(row, "Processed"), true);
+		}
+
+		[Fact]
+		public void PostingAnIncomingInvoiceFromItsListPostsItOnTheServerAndUnpostingUndoesIt()
+		{
+			client.SaveDocument(new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "POST-1", DateIncoming = DateTime.Today, Sum = 150m });
+			var tab = new IncomingInvoiceTab("Incoming invoices");
+			var manager = (AbstractDocumentManager)tab.CreateControl();
+			using (var window = new Form())
+			{
+				manager.Dock = DockStyle.Fill;
+				window.Controls.Add(manager);
+				window.Show();
+				Assert.True(tab.LoadData(manager));
+				var view = (GridView)ConnectedClient.GridViewOf(manager);
+				var row = RowOf(view, "POST-1", i => !Processed(view, i));
+				Assert.True(row >= 0);
+
+				ClickRowMenuItem(manager, view, row, Caption("AbstractDocumentManagerProcessCaption"));
+				row = RowOf(view, "POST-1", i => Processed(view, i));
+				Assert.True(row >= 0);
+
+				ClickRowMenuItem(manager, view, row, Caption("AbstractDocumentManagerCancelProcess"));
+				Assert.True(RowOf(view, "POST-1", i => !Processed(view, i)) >= 0);
+			}
+		}
+	}
+}
