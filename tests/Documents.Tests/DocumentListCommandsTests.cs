@@ -105,5 +105,29 @@ namespace Documents.Tests
 				Assert.True(RowOf(view, "POST-1", i => !Processed(view, i)) >= 0);
 			}
 		}
+			[Fact]
+		public void DeletingFromTheListStaysOffWhileTheLicenceRefusesTheDocumentType()
+		{
+			client.SaveDocument(new WriteoffDocument(Guid.NewGuid()) { DocumentType = DocumentType.WRITEOFF_DOCUMENT, DocumentNumber = "DEL-1", DateIncoming = DateTime.Today });
+			var tab = new WriteOffDocumentTab("Write-offs");
+			var manager = (AbstractDocumentManager)tab.CreateControl();
+			using (var window = new Form())
+			{
+				manager.Dock = DockStyle.Fill;
+				window.Controls.Add(manager);
+				window.Show();
+				Assert.True(tab.LoadData(manager));
+				var view = (GridView)ConnectedClient.GridViewOf(manager);
+				var row = RowOf(view, "DEL-1", i => true);
+				Assert.True(row >= 0);
+
+				view.FocusedRowHandle = row;
+				var menu = new GridViewMenu(view);
+				typeof(AbstractDocumentManager).GetMethod("GenerateRowContexMenu", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(manager, new object[] { view.GetDataSourceRowIndex(row), menu });
+				Assert.False(DocumentType.WRITEOFF_DOCUMENT.IsEditableByLicense());
+				Assert.False(menu.Items.Cast<DXMenuItem>().Single(i => i.Caption == Caption("AbstractDocumentManagerDelete")).Enabled);
+			}
+		}
 	}
 }
