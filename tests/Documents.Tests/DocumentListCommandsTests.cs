@@ -15,7 +15,7 @@ using Xunit;
 namespace Documents.Tests
 {
 	/// <summary>
-	/// The commands of a document list's row menu (post, unpost) act on the server and the list
+	/// The commands of a document list's row menu (post, unpost, delete, print) act on the server and the list
 	/// shows the new state.
 	/// </summary>
 	[Collection("server")]
@@ -106,6 +106,44 @@ namespace Documents.Tests
 			}
 		}
 			[Fact]
+		public void PrintingAnIncomingInvoiceFromItsListShowsItsReport()
+		{
+			client.SaveDocument(new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "PRN-1", DateIncoming = DateTime.Today, Sum = 80m });
+			var tab = new IncomingInvoiceTab("Incoming invoices");
+			var manager = (AbstractDocumentManager)tab.CreateControl();
+			using (var window = new Form())
+			{
+				manager.Dock = DockStyle.Fill;
+				window.Controls.Add(manager);
+				window.Show();
+				Assert.True(tab.LoadData(manager));
+				var view = (GridView)ConnectedClient.GridViewOf(manager);
+				var row = RowOf(view, "PRN-1", i => true);
+				Assert.True(row >= 0);
+
+				view.FocusedRowHandle = row;
+				view.SelectRow(row);
+				var menu = new GridViewMenu(view);
+				typeof(AbstractDocumentManager).GetMethod("AddMultiPrintMenuItems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { menu });
+				var reports = menu.Items.OfType<DXSubMenuItem>().Single(i => i.Caption == Caption("InternalTransferManagerReports"));
+				reports.Items.Cast<DXMenuItem>().First().GenerateClickEvent();
+
+				var deadline = DateTime.UtcNow.AddSeconds(20);
+				Form preview = null;
+				while (preview == null && DateTime.UtcNow < deadline)
+				{
+					Application.DoEvents();
+					Thread.Sleep(100);
+					// The report preview of the Stimulsoft stand-in.
+					preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm");
+				}
+				Assert.NotNull(preview);
+				Assert.Contains("PRN-1", preview.Controls.OfType<TextBox>().Single().Text);
+				preview.Dispose();
+			}
+		}
+
+		[Fact]
 		public void DeletingFromTheListStaysOffWhileTheLicenceRefusesTheDocumentType()
 		{
 			client.SaveDocument(new WriteoffDocument(Guid.NewGuid()) { DocumentType = DocumentType.WRITEOFF_DOCUMENT, DocumentNumber = "DEL-1", DateIncoming = DateTime.Today });
