@@ -85,6 +85,7 @@ namespace BrarovoServer
 			if (method == "getChequeReport" && store.OfTypes(new[] { "ChequeReport" }).Count == 0)
 			{
 				return ChequeReport();
+			}
 			// processDocuments / undoProcessDocuments(ids): the stored documents with those ids (the keys of
 			// the id -> document type object) get their posted mark set (or cleared); each answers a valid result.
 			if (method == "processDocuments" || method == "undoProcessDocuments")
