@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Brarovo.BackApi.Core;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
+using Brarovo.Framework.Common.DependencyInjection;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI;
 using Brarovo.UI.Common.Helpers;
@@ -20,30 +21,67 @@ namespace Start.Tests
     /// <summary>
     /// Every item the navigation panel shows an administrator opens its tab or dialog with no error.
     /// </summary>
+    [Collection("Menu sweep")]
     public class MenuItemsTests : StartTest
     {
         private static MainControl mainControl;
+        private static IEditionFactory sweptEdition;
 
         /// <summary>The shown items (group id, item id), read from the logged-in panel.</summary>
-        public static IEnumerable<object[]> ShownItems()
+        public static IEnumerable<object[]> ShownItems() => Rows<RmsEditionFactory>(shown: true);
+
+        /// <summary>The items the licence or the permissions hide, once each.</summary>
+        public static IEnumerable<object[]> HiddenItems() => Rows<RmsEditionFactory>(shown: false);
+
+        internal static List<object[]> Rows<TEdition>(bool shown) where TEdition : IEditionFactory, new()
         {
             // The stand-in and what the program sets before the login, as for every test.
             new ShownItemsReader();
             // An item that stands twice in a group is told apart by its place among the items of that id.
-            return ShownBarItems().GroupBy(pair => pair.Key.Name + "/" + pair.Value.Name)
+            var rows = (shown ? ShownBarItems<TEdition>() : HiddenBarItems<TEdition>()).GroupBy(pair => pair.Key.Name + "/" + pair.Value.Name)
                 .SelectMany(same => same.Select((pair, occurrence) => new object[] { pair.Key.Name, pair.Value.Name, occurrence }))
                 .Where(row => !StillFailing.Contains(row[0] + "/" + row[1])).ToList();
+            UseProgramEdition();
+            return rows;
         }
 
         private sealed class ShownItemsReader : StartTest
         {
         }
 
-        private static IEnumerable<KeyValuePair<NavBarGroup, NavBarItem>> ShownBarItems()
+        /// <summary>The edition Program registers; the other tests log in with it.</summary>
+        internal static void UseProgramEdition()
         {
-            if (mainControl == null || !ServerSession.IsConnected)
+            DiHelper.Container.RegisterType<IEditionFactory, RmsEditionFactory>();
+            EditionManager.SetEdition(EditionManager.DetermineEditionOffline());
+        }
+
+        private static IEnumerable<KeyValuePair<NavBarGroup, NavBarItem>> ShownBarItems<TEdition>() where TEdition : IEditionFactory, new()
+        {
+            return BarItems<TEdition>().Where(pair => pair.Key.Visible && pair.Value.Visible && pair.Value.Enabled);
+        }
+
+        /// <summary>Items not shown in any group, each once (an item hidden in one group and shown in another is swept there).</summary>
+        private static IEnumerable<KeyValuePair<NavBarGroup, NavBarItem>> HiddenBarItems<TEdition>() where TEdition : IEditionFactory, new()
+        {
+            var shown = new HashSet<string>(ShownBarItems<TEdition>().Select(pair => pair.Value.Name));
+            // Placeholders (no tab, no command; their condition is always false) are never shown by design.
+            return BarItems<TEdition>().Where(pair => pair.Key.Name != "defaultGroup" && !shown.Contains(pair.Value.Name) && pair.Value.Tag != null)
+                .GroupBy(pair => pair.Value.Name).Select(same => same.First());
+        }
+
+        private static IEnumerable<KeyValuePair<NavBarGroup, NavBarItem>> BarItems<TEdition>() where TEdition : IEditionFactory, new()
+        {
+            if (mainControl == null || !ServerSession.IsConnected || !(sweptEdition is TEdition)
+                || ((MainForm)MainFormInstance.MainForm).MainControl != mainControl || EditionManager.CurrentEdition.GetType() != new TEdition().CreateTSEdition().GetType())
             {
-                mainControl = MenuTests.LoggedInMainControl(administrator: true);
+                // Another build of the client registers its edition's factory; the menu is that edition's.
+                DiHelper.Container.RegisterType<IEditionFactory, TEdition>();
+                EditionManager.SetEdition(EditionManager.DetermineEditionOffline());
+                sweptEdition = new TEdition();
+                mainControl = MenuTests.LoggedInMainControl(administrator: true, reconnect: false);
+                // The main control stands in the main window, whose handle carries the calls workers hand back.
+                MainFormInstance.MainForm.Controls.Add(mainControl);
                 // The error form and unhandled errors of the message loop are noted.
                 GuiUtil.ShowErrorForm = (text, parent, skipLogging) => errors.Add(text);
                 Application.ThreadException -= OnThreadException;
@@ -53,9 +91,9 @@ namespace Start.Tests
                 var filter = (IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
                 Application.RemoveMessageFilter(filter);
             }
-            return mainControl.NavigationPanel.BarControl.Groups.Where(group => group.Visible)
+            return mainControl.NavigationPanel.BarControl.Groups
                 .SelectMany(group => group.ItemLinks.Select(link => link.Item)
-                    .Where(item => item.Visible && item.Enabled && mainControl.NavigationPanel.MenuItemsByBarItems.TryGetValue(item, out var menuItem) && menuItem is MenuItem)
+                    .Where(item => mainControl.NavigationPanel.MenuItemsByBarItems.TryGetValue(item, out var menuItem) && menuItem is MenuItem)
                     .Select(item => new KeyValuePair<NavBarGroup, NavBarItem>(group, item)));
         }
 
@@ -78,7 +116,7 @@ namespace Start.Tests
         [Fact]
         public void WebPageLinkCarriesTheWebOfficeToken()
         {
-            ShownBarItems();
+            ShownBarItems<RmsEditionFactory>().ToList();
             var address = Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<UocReplicationState>().BraratroWebAddress;
             var link = Brarovo.UI.Common.ExternalLinksRepository.GetBraratroWebLink(Brarovo.UI.Common.BraratroWeb.BraratroWebLinkType.SalesForecast);
             Assert.StartsWith(address + "/api/backoffice/goto?key=", link);
@@ -88,7 +126,7 @@ namespace Start.Tests
         [Fact]
         public void WebOfficeErrorReplyIsShownAsDisplayableError()
         {
-            ShownBarItems();
+            ShownBarItems<RmsEditionFactory>().ToList();
             var user = ServerSession.CurrentSession.GetCurrentUser();
             var login = user.LoginName;
             user.LoginName = "nobody";
@@ -107,7 +145,23 @@ namespace Start.Tests
         [MemberData(nameof(ShownItems))]
         public void ShownMenuItemOpensWithoutError(string groupId, string itemId, int occurrence)
         {
-            var barItem = ShownBarItems().Where(pair => pair.Key.Name == groupId && pair.Value.Name == itemId).ElementAt(occurrence).Value;
+            Open<RmsEditionFactory>(groupId, itemId, occurrence, shown: true);
+        }
+
+        [Theory]
+        [MemberData(nameof(HiddenItems))]
+        public void HiddenMenuItemOpensWithoutError(string groupId, string itemId, int occurrence)
+        {
+            Open<RmsEditionFactory>(groupId, itemId, occurrence, shown: false);
+        }
+
+        /// <summary>
+        /// Opens the item as its click does: a shown one through the panel's click, a hidden one
+        /// (the click refuses it) by its tab or command directly.
+        /// </summary>
+        internal static void Open<TEdition>(string groupId, string itemId, int occurrence, bool shown) where TEdition : IEditionFactory, new()
+        {
+            var barItem = (shown ? ShownBarItems<TEdition>() : HiddenBarItems<TEdition>()).Where(pair => pair.Key.Name == groupId && pair.Value.Name == itemId).ElementAt(occurrence).Value;
             // The tabs earlier items opened are closed without questions.
             while (TabManager.INSTANCE.GetCurrentTabId() != null)
                 TabManager.INSTANCE.DeleteCurrentTabWithNoCheck();
@@ -131,12 +185,20 @@ namespace Start.Tests
                 timer.Start();
                 try
                 {
-                    typeof(NavigationPanel).GetMethod("ProcessLinkItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(mainControl.NavigationPanel, new[] { barItem, barItem.Tag });
+                    var tag = barItem.Tag;
+                    while (!shown && tag is MenuItem item)
+                        tag = item.Tag;
+                    if (shown)
+                        typeof(NavigationPanel).GetMethod("ProcessLinkItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(mainControl.NavigationPanel, new[] { barItem, barItem.Tag });
+                    else if (tag is ITabPage hiddenPage)
+                        TabManager.INSTANCE.AddOrSelectPage(hiddenPage);
+                    else
+                        ((LinkClickDelegate)tag).Invoke();
                 }
-                catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception
-                    && (e.InnerException.StackTrace.Contains("System.Diagnostics.Process.Start")
-                        || e.InnerException.StackTrace.Contains("SafeBrowserOpener.OpenBraratroWeb")))
+                catch (Exception e) when ((e is TargetInvocationException ? e.InnerException : e) is System.ComponentModel.Win32Exception shell
+                    && (shell.StackTrace.Contains("System.Diagnostics.Process.Start")
+                        || shell.StackTrace.Contains("SafeBrowserOpener.OpenBraratroWeb")))
                 {
                     // The command handed its address to the shell's browser, which this machine lacks
                     // (a web page's address is built in the background and its error thrown again).

@@ -17,14 +17,16 @@ namespace Start.Tests
     /// </summary>
     public class MenuTests : StartTest
     {
-        internal static MainControl LoggedInMainControl(bool administrator = false)
+        /// <param name="reconnect">False: a live session is kept (a new connection makes a new entity cache, which the repositories already made do not follow).</param>
+        internal static MainControl LoggedInMainControl(bool administrator = false, bool reconnect = true)
         {
             // MainForm builds the main control before the login, with the empty menu.
-            if (ServerSession.IsConnected)
+            if (ServerSession.IsConnected && reconnect)
                 ServerSession.Disconnect();
             var mainControl = new MainControl();
             typeof(MainForm).GetField("mainControl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(MainFormInstance.MainForm, mainControl);
-            Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
+            if (!ServerSession.IsConnected)
+                Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
             if (administrator)
             {
                 // The shipped admin holds no permissions on the stand-in: the test makes the session's user an administrator.
@@ -58,6 +60,11 @@ namespace Start.Tests
                 ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new DeliveryConfirmationSettings(System.Guid.NewGuid()),
                     new DeliverySmsSendingSettings(System.Guid.NewGuid()) { EventSettings = new System.Collections.Generic.Dictionary<DeliverySmsSendingEventType, DeliverySmsSendingSetting>() },
                     new AutoAdditionSettings(System.Guid.NewGuid()) { Items = new System.Collections.Generic.List<AutoAdditionSettingsItem>() }).CallSync();
+                // The notification settings, the loyalty cards' settings and their default discount the server's database holds.
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new NotificationConfiguration(System.Guid.NewGuid()),
+                    new DiscountCardType(System.Guid.NewGuid()) { NameLocal = "Loyalty", IsDefaultMidaRex1 = true }, new MidaRex1Settings(System.Guid.NewGuid())).CallSync();
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new LogisticsSettings(System.Guid.NewGuid())
+                    { LogisticsSettingsItems = new System.Collections.Generic.List<LogisticsSettingsItem>(), UsersExcludedFromDistribution = new System.Collections.Generic.List<User>() }).CallSync();
                 var deliverySettings = (DeliverySettings)System.Activator.CreateInstance(typeof(DeliverySettings), System.Guid.NewGuid());
                 deliverySettings.DefaultCity = city.Id;
 #pragma warning disable 618 // the server's setup object, as the server sends it
