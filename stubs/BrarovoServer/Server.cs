@@ -171,7 +171,7 @@ namespace BrarovoServer
 
 		private JObject Connect(string login, string password)
 		{
-			var user = users.Check(login, password);
+			var user = CheckPassword(login, password);
 			if (user == null)
 			{
 				return new JObject { ["result"] = "LoginFail" };
@@ -184,6 +184,35 @@ namespace BrarovoServer
 			var id = Guid.Parse((string)user.Attribute("id"));
 			var stored = store.WithIds(new[] { id }).Select(i => i.Value).FirstOrDefault();
 			return new JObject { ["result"] = "NoError", ["session"] = token, ["user"] = stored ?? UserEntity(user) };
+		}
+
+		/// <summary>
+		/// The user of the file with this login whose password is the one given: the password hash
+		/// of the stored user (a changed password is saved there) decides, else the file's password.
+		/// </summary>
+		private System.Xml.Linq.XElement CheckPassword(string login, string password)
+		{
+			var user = users.All.FirstOrDefault(u => string.Equals((string)u.Attribute("login"), login, StringComparison.OrdinalIgnoreCase));
+			if (user == null)
+			{
+				return null;
+			}
+			var stored = store.WithIds(new[] { Guid.Parse((string)user.Attribute("id")) }).Select(i => i.Value).FirstOrDefault();
+			var hash = stored == null ? null : (string)stored["<PasswordHash>k__BackingField"];
+			if (string.IsNullOrEmpty(hash))
+			{
+				return users.Check(login, password);
+			}
+			return Sha1(password) == hash ? user : null;
+		}
+
+		/// <summary>The SHA-1 of the text's UTF-8 bytes in lower-case hex, as the client hashes passwords.</summary>
+		private static string Sha1(string text)
+		{
+			using (var sha1 = System.Security.Cryptography.SHA1.Create())
+			{
+				return string.Concat(sha1.ComputeHash(Encoding.UTF8.GetBytes(text ?? string.Empty)).Select(b => b.ToString("x2")));
+			}
 		}
 
 		/// <summary>
@@ -210,6 +239,8 @@ namespace BrarovoServer
 				["login"] = (string)user.Attribute("login"),
 				// The client's User keeps the login in the field behind its LoginName.
 				["<LoginName>k__BackingField"] = (string)user.Attribute("login"),
+				// The client checks an old password against the hash it holds.
+				["<PasswordHash>k__BackingField"] = Sha1((string)user.Attribute("password")),
 				["name"] = (string)user.Attribute("name")
 			};
 		}

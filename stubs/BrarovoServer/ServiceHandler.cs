@@ -124,6 +124,15 @@ namespace BrarovoServer
 				}
 				saved.ForEach(store.Put);
 			}
+			// updateUser(user) answers the saved user with a successful validation (the first, default type).
+			if (method == "updateUser" && saved.Count > 0)
+			{
+				return new JObject
+				{
+					["<User>k__BackingField"] = saved.Last(),
+					["<ValidationInfo>k__BackingField"] = new JObject()
+				};
+			}
 			switch (kind)
 			{
 				case "list":
