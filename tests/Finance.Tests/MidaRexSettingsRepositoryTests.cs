@@ -10,6 +10,7 @@ namespace Finance.Tests
     /// The MidaRex settings are one record: the repository finds the live one in the entity
     /// cache, ignores deleted copies, and reports the integration on only while that record says so.
     /// </summary>
+    [Collection(FinanceServerCollection.Name)]
     public class MidaRexSettingsRepositoryTests
     {
         [Fact]
