@@ -14,6 +14,15 @@ namespace DevExpress.XtraEditors
             /// <summary>Adds an item in the check state it carries.</summary>
             public new int Add(object item) { var index = base.Add(item); Attach(item, index); return index; }
             public new void Insert(int index, object item) { base.Insert(index, item); Attach(item, index); }
+            /// <summary>Adds a value in the given state; it reads back (and is listed as checked) as a CheckedListBoxItem.</summary>
+            public new int Add(object item, bool isChecked) { return Add(item, isChecked ? global::System.Windows.Forms.CheckState.Checked : global::System.Windows.Forms.CheckState.Unchecked); }
+            public new int Add(object item, global::System.Windows.Forms.CheckState check)
+            {
+                var boxItem = item as global::DevExpress.XtraEditors.Controls.CheckedListBoxItem;
+                if (boxItem == null) return Add(new global::DevExpress.XtraEditors.Controls.CheckedListBoxItem(item, check));
+                boxItem.SetCheckStateSilently(check);
+                return Add(boxItem);
+            }
             private void Attach(object item, int index)
             {
                 var control = owner as global::DevExpress.XtraEditors.CheckedListBoxControl;
@@ -49,6 +58,8 @@ namespace DevExpress.XtraEditors
         public int CheckedItemsCount { get; set; }
         public int ItemCount { get; set; }
         public global::DevExpress.XtraEditors.Controls.CheckedListBoxItem GetItem(int indexItemBelowMouse) { return default; }
+        /// <summary>The selected item's value (an item added as a CheckedListBoxItem gives its Value).</summary>
+        public new object SelectedValue { get => SelectedItem is global::DevExpress.XtraEditors.Controls.CheckedListBoxItem item ? item.Value : base.SelectedValue; set => base.SelectedValue = value; }
         public bool HotTrackItems { get; set; }
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public global::DevExpress.XtraEditors.HotTrackSelectMode HotTrackSelectMode { get; set; }

@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brarovo.Common;
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+using Brarovo.UI.Editions;
+using Brarovo.UI.StartPage;
+using DevExpress.XtraEditors;
+using DevExpress.XtraNavBar;
+using Xunit;
+using MenuItem = Brarovo.BackApi.Core.MenuItem;
+
+namespace Start.Tests
+{
+    /// <summary>
+    /// The start's own dialogs and pages: the login's server chooser with its change-server
+    /// dialog, the licence dialog as the login opens it, the about box and the fast access page.
+    /// </summary>
+    public class StartJobsTests : StartTest
+    {
+        private const BindingFlags Fields = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Fields).GetValue(owner);
+        }
+
+        /// <summary>Runs action while a timer hands each new visible form of type T to answer once.</summary>
+        private static void WithDialog<T>(Action action, Action<T> answer) where T : Form
+        {
+            var handled = new HashSet<Form>();
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    foreach (var form in Application.OpenForms.OfType<T>().Where(f => f.Visible).ToList())
+                    {
+                        if (handled.Add(form))
+                            answer(form);
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            Assert.NotEmpty(handled);
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (!condition() && DateTime.UtcNow < deadline)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void AServerAddedThroughTheChangeServerDialogIsListedWithTheStateItReports()
+        {
+            var current = Config.ServerAddr;
+            using (var login = new LoginForm())
+            {
+                login.Show();
+                var chooser = Field<ChooseServerControl>(login, "chooseServerControl");
+                WithDialog<ChangeServerForm>(
+                    () => typeof(ChooseServerControl).GetMethod("buttonAddServerConnection_Click", Fields).Invoke(chooser, new object[] { null, EventArgs.Empty }),
+                    form =>
+                    {
+                        // The user enters the stand-in under its host name and confirms.
+                        Field<Control>(form, "editAddr").Text = "localhost";
+                        Field<Control>(form, "editPort").Text = Config.ServerPort.ToString();
+                        Field<SimpleButton>(form, "buttonOK").PerformClick();
+                    });
+                var added = Config.ServersList.SingleOrDefault(server => server.ServerAddr == "localhost" && server.Port == Config.ServerPort);
+                try
+                {
+                    Assert.NotNull(added);
+                    // The chooser asks the server for its state.
+                    WaitFor(() => added.ServerState == "STARTED_SUCCESSFULLY");
+                    Assert.Equal("STARTED_SUCCESSFULLY", added.ServerState);
+                    Assert.Equal("Brarovo server stand-in", added.ServerName);
+                }
+                finally
+                {
+                    login.Close();
+                    Config.ServersList.Remove(added);
+                    Config.ServerAddr = current;
+                }
+            }
+        }
+
+        [Fact]
+        public void TheLicenceDialogTheLoginOpensOnACardErrorReportsTheRefusingServerAndTheLoginStays()
+        {
+            if (ServerSession.IsConnected)
+                ServerSession.Disconnect();
+            using (var login = new LoginForm())
+            {
+                login.Show();
+                string status = null;
+                WithDialog<SetLicenseForm>(
+                    () => typeof(LoginForm).GetMethod("OnConnectionError", Fields).Invoke(login, new object[] { ConnectionResult.CardError }),
+                    form =>
+                    {
+                        // The dialog reads the licence state; the stand-in refuses every licence call.
+                        var memo = Field<Control>(form, "memoEditStatus");
+                        WaitFor(() => !Field<Control>(form, "btnStop").Visible && memo.Text.Length > 0);
+                        status = memo.Text;
+                        Assert.False(Field<Control>(form, "btnFetchLicenseOnline").Enabled);
+                        form.Close();
+                    });
+
+                var couldNotConnect = typeof(MainForm).Assembly.GetType("Brarovo.UI.Properties.CommonBackOfficeResources", true)
+                    .GetProperty("SetLicenseFormCouldNotConnectServer", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+                Assert.Equal(couldNotConnect, status);
+                // No licence was installed: the login does not try again and stays open.
+                Assert.True(login.Visible);
+                Assert.False(ServerSession.IsConnected);
+                login.Close();
+            }
+        }
+
+        [Fact]
+        public void TheAboutItemShowsTheEditionAndVersion()
+        {
+            string edition = null;
+            WithDialog<AboutForm>(
+                () => typeof(MainForm).Assembly.GetType("Brarovo.UI.Editions.NavigationPanelFullHelper", true).GetMethod("OnShowAboutClick", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null),
+                form =>
+                {
+                    edition = Field<Control>(form, "labelControlEdition").Text;
+                    form.Close();
+                });
+
+            Assert.Equal("Talrodex Office " + VersionInfo.CurrentVersion, edition);
+        }
+
+        [Fact]
+        public void AFavouriteAddedInTheMenuIsATileOfTheFastAccessPage()
+        {
+            var mainControl = MenuTests.LoggedInMainControl(administrator: true);
+            var panel = mainControl.NavigationPanel;
+            UserConfig.Instance.FavouriteMenuItems.Clear();
+            var about = panel.BarControl.Groups.SelectMany(group => group.ItemLinks.Cast<NavBarItemLink>())
+                .First(link => panel.MenuItemsByBarItems.TryGetValue(link.Item, out var item) && (item as MenuItem)?.Tag is Delegate open && open.Method.Name == "OnShowAboutClick");
+
+            // The menu's context menu on the item: Add to favourites.
+            typeof(NavigationPanel).GetField("contextItemLink", Fields).SetValue(panel, about);
+            typeof(NavigationPanel).GetMethod("barButtonItemAddToFavourites_ItemClick", Fields).Invoke(panel, new object[] { null, null });
+            var fastAccess = panel.MenuItemsByBarItems.First(pair => (pair.Value as MenuItem)?.Tag is FastAccessPageTab).Key;
+            typeof(NavigationPanel).GetMethod("ProcessLinkItemClick", Fields).Invoke(panel, new[] { fastAccess, fastAccess.Tag });
+            var page = Assert.IsType<FastAccessPageControl>(TabManager.INSTANCE.GetCurrentControl());
+            typeof(FastAccessPageControl).GetMethod("StartPageControl_Load", Fields).Invoke(page, new object[] { page, EventArgs.Empty });
+
+            var favourites = Field<DevExpress.XtraEditors.TileGroup>(page, "tileGroupFavourites");
+            Assert.Equal(new[] { about.Caption.Trim() }, favourites.Items.Cast<DevExpress.XtraEditors.TileItem>().Where(tile => tile.Tag != null).Select(tile => tile.Elements[0].Text));
+            UserConfig.Instance.FavouriteMenuItems.Clear();
+        }
+
+        [Fact]
+        public void TheFastAccessSettingsGiveTheCheckedWidgetsOrNoneWhenAllAre()
+        {
+            var widgets = new IFastAccessPageWidget[] { new Widget("MostUsedMenuItems"), new Widget("FavouriteMenuItems") };
+            var settings = new FastAccessPageSettingsControl();
+
+            settings.SetData(widgets, true, null);
+            Assert.Null(settings.SelectedWidgetIds);
+            settings.SetData(widgets, false, new[] { "MostUsedMenuItems" });
+            Assert.Equal(new[] { "FavouriteMenuItems" }, settings.SelectedWidgetIds);
+            Assert.False(settings.ShowStartPageAfterLogin);
+        }
+
+        private sealed class Widget : IFastAccessPageWidget
+        {
+            public Widget(string id)
+            {
+                Id = id;
+            }
+
+            public string Id { get; }
+
+            public string Caption => Id;
+        }
+    }
+}
