@@ -164,6 +164,81 @@ namespace Start.Tests
         }
 
         [Fact]
+        public void TheDeviceSetUpSavesTheCardReaderPortsAndRefusesAKodosPrefixEndingInAStar()
+        {
+            // Under Mono the card processor's key filter (WPF dispatcher) throws: it is taken out of the loop.
+            Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
+            Application.RemoveMessageFilter((IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+            var config = Brarovo.UI.Common.CardProcessing.CardReaderConfig.Instance;
+            var port = config.KodosPortName;
+            var prefix = config.KodosPrefix;
+            var refused = false;
+            try
+            {
+                WithDialog<Brarovo.UI.InputConfiguration.InputConfiguration>(
+                    () => typeof(MainForm).Assembly.GetType("Brarovo.UI.Editions.NavigationPanelFullHelper", true).GetMethod("OnSetupDevices").Invoke(null, null),
+                    form =>
+                    {
+                        var save = Field<SimpleButton>(form, "btnSave");
+                        Field<Control>(form, "textKodosPrefix").Text = "K*";
+                        save.PerformClick();
+                        refused = form.Visible && config.KodosPortName == port;
+                        Field<Control>(form, "textKodosPrefix").Text = "K";
+                        Field<Control>(form, "textEditKodosPort").Text = "COM7";
+                        save.PerformClick();
+                    });
+
+                Assert.True(refused);
+                Assert.Equal("COM7", config.KodosPortName);
+                Assert.Equal("COM7", Brarovo.UI.Common.CardProcessing.CardReaderConfig.Load().KodosPortName);
+            }
+            finally
+            {
+                config.KodosPortName = port;
+                config.KodosPrefix = prefix;
+                Brarovo.UI.Common.CardProcessing.CardReaderConfig.Save();
+            }
+        }
+
+        [Fact]
+        public void TheBalanceAndWatchDogServicesOf009ReachTheServer()
+        {
+            Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
+            var data = typeof(ServerSession).Assembly;
+            var balances = (IFrontBalancesService)Activator.CreateInstance(data.GetType("Brarovo.Data.FrontBalancesService", true), true);
+            var watchDog = (IWatchDogService)Activator.CreateInstance(data.GetType("Brarovo.Data.WatchDogService", true), true);
+
+            // The server takes both calls (it answers no value).
+            Assert.Null(balances.SetStopListMode(true).CallSync());
+            Assert.Null(watchDog.Notify(new CheckResult { Message = "Disk almost full", Severity = ProblemSeverity.WARNING }).CallSync());
+            ServerSession.Disconnect();
+            Assert.Throws<BrarovoServiceConnectionException>(() => balances.SetStopListMode(false).CallSync());
+        }
+
+        [Fact]
+        public void TheStartPagesDiagnosticsWidgetShowsTheServersWatchDogResults()
+        {
+            Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
+            var keep = new RemoteMethodCaller("startTest", "saveSystemDiagnosticsResult");
+            keep.AddArg("value", typeof(SystemDiagnosticsResult));
+            keep.CreateCall<object>(new SystemDiagnosticsResult
+            {
+                WatchdogErrorsAndWarnings = new List<CheckResult> { new CheckResult { Message = "Backup is 9 days old", Severity = ProblemSeverity.ERROR } }
+            }).CallSync();
+
+            var block = new StartPageRichTextBlock();
+            using (var form = new Form())
+            {
+                form.Controls.Add(block);
+                form.Show();
+                new DiagnosticsStartPageWidget(block).Init();
+                WaitFor(() => block.RichEdit.Document.Text.Contains("Backup is 9 days old"));
+                Assert.Contains("Backup is 9 days old", block.RichEdit.Document.Text);
+            }
+            ServerSession.Disconnect();
+        }
+
+        [Fact]
         public void TheFastAccessSettingsGiveTheCheckedWidgetsOrNoneWhenAllAre()
         {
             var widgets = new IFastAccessPageWidget[] { new Widget("MostUsedMenuItems"), new Widget("FavouriteMenuItems") };

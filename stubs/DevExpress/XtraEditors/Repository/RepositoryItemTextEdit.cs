@@ -16,7 +16,8 @@ namespace DevExpress.XtraEditors.Repository
         private global::DevExpress.XtraEditors.Mask.MaskProperties maskValue;
         public global::DevExpress.XtraEditors.Mask.MaskProperties Mask { get => maskValue ?? (maskValue = new global::DevExpress.XtraEditors.Mask.MaskProperties()); set => maskValue = value; }
         protected virtual void OnPropertiesChanged() { }
-        protected virtual void FireChanged() { }
+        /// <summary>A changed property of the item is applied: the item's properties-changed step runs.</summary>
+        protected virtual void FireChanged() { OnPropertiesChanged(); }
         public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
         public virtual int MaxLength { get; set; }
         public virtual string EditorTypeName { get; set; }
