@@ -8,6 +8,7 @@ using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI;
+using Brarovo.UI.Common;
 using Brarovo.UI.Editions;
 using Brarovo.UI.StartPage;
 using DevExpress.XtraEditors;
@@ -236,6 +237,77 @@ namespace Start.Tests
                 Assert.Contains("Backup is 9 days old", block.RichEdit.Document.Text);
             }
             ServerSession.Disconnect();
+        }
+
+        [Fact]
+        public void TheChainModeItemWorksInTheDepartmentsChosenInItsDialog()
+        {
+            MenuTests.LoggedInMainControl(administrator: true);
+            MultiDepartments.Instance.SetMultiDepartmentMode(null);
+            var item = (MenuItem)typeof(MainForm).Assembly.GetType("Brarovo.UI.Editions.ChainNavigationPanelFullHelper", true)
+                .GetProperty("CorporationChangeChainMode").GetValue(null);
+            List<string> chosen = null;
+            try
+            {
+                WithDialog<ChooseDepartmentModeDialog>(
+                    () => ((Delegate)item.Tag).DynamicInvoke(),
+                    dialog =>
+                    {
+                        // Every department the user answers for is checked; the user confirms.
+                        chosen = dialog.DepartmentList.Select(department => department.NameLocal).ToList();
+                        Field<SimpleButton>(dialog, "buttonOk").PerformClick();
+                    });
+
+                Assert.Contains("Centre", chosen);
+                Assert.True(MultiDepartments.Instance.HasDepartmentFilter);
+                Assert.Equal(chosen.OrderBy(name => name), MultiDepartments.Instance.WorkingDepartments.Select(department => department.NameLocal).OrderBy(name => name));
+            }
+            finally
+            {
+                MultiDepartments.Instance.SetMultiDepartmentMode(null);
+            }
+        }
+
+        [Fact]
+        public void TheNewsFeedOfTheStartPageIsReadFromTheConfiguredAddressByPriorityThenDate()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            const string feed = "<rss><channel>"
+                + "<item><title>Old</title><pubDate>2026-12-01</pubDate><description>a</description></item>"
+                + "<item><title>New</title><pubDate>2026-12-10</pubDate><description>b</description></item>"
+                + "<item><title>Pinned</title><pubDate>2026-11-01</pubDate><description>c</description><priority>5</priority></item>"
+                + "<item><title>No date</title><description>d</description></item>"
+                + "</channel></rss>";
+            using (var listener = new System.Net.HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:" + port + "/news/");
+                listener.Start();
+                listener.BeginGetContext(result =>
+                {
+                    var context = listener.EndGetContext(result);
+                    var bytes = System.Text.Encoding.UTF8.GetBytes(feed);
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    context.Response.Close();
+                }, null);
+                var address = Config.BraratroNewsRssUrl;
+                Config.BraratroNewsRssUrl = "http://127.0.0.1:" + port + "/news/";
+                try
+                {
+                    // The start page's news source (an internal class of the client).
+                    var manager = typeof(MainForm).Assembly.GetType("Brarovo.UI.StartPage.NewsManager", true);
+                    var news = Activator.CreateInstance(manager, true);
+                    Assert.True((bool)manager.GetMethod("RefreshSync").Invoke(news, null));
+                    var loaded = (System.Collections.Generic.IEnumerable<NewsRecord>)manager.GetMethod("GetLoadedNews").Invoke(news, null);
+                    Assert.Equal(new[] { "Pinned", "New", "Old" }, loaded.Select(record => record.Title));
+                }
+                finally
+                {
+                    Config.BraratroNewsRssUrl = address;
+                }
+            }
         }
 
         [Fact]
