@@ -135,6 +135,10 @@ namespace BrarovoServer
 					{
 						return InvoiceSimpleRecords(args);
 					}
+					if (method == "getCostPricesByDepartments")
+					{
+						return new JArray((object)CostPrices(args));
+					}
 					var ofType = store.OfTypes(types).Select(i => i.Value).Where(v => v["deleted"] == null || !(bool)v["deleted"]).ToList();
 					var withIds = ofType.Where(v => ids.Contains(Store.IdOf(v))).ToList();
 					return new JArray(withIds.Count > 0 ? withIds : ofType);
@@ -485,6 +489,66 @@ namespace BrarovoServer
 					["date"] = date,
 					["counterParty"] = document["supplier"]?.DeepClone(),
 					["documentShortCaption"] = document["documentNumber"]?.DeepClone()
+				});
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// getCostPricesByDepartments(dateFrom, dateTo, departments, flag): one dictionary (a list of
+		/// key/value pairs) of a cost price change item for each product received by a stored, not
+		/// deleted incoming invoice: its cost price on each date is the sum over the amount of what
+		/// the invoices dated up to that date brought in (nothing before the first one); its sale
+		/// price on both dates is the stored product's, as the stand-in keeps no price history.
+		/// </summary>
+		private JArray CostPrices(JArray args)
+		{
+			var from = args.Count > 0 ? DateOf(args[0]) : null;
+			var to = args.Count > 1 ? DateOf(args[1]) : null;
+			var received = new List<Tuple<DateTime?, Guid, JObject, decimal, decimal>>();
+			foreach (var item in store.All())
+			{
+				var document = item.Value;
+				if (document["documentType"] == null || TypeName(document["documentType"]) != "INCOMING_INVOICE")
+					continue;
+				if (document["deleted"] != null && document["deleted"].Type == JTokenType.Boolean && (bool)document["deleted"])
+					continue;
+				var date = DateOf(document["dateIncoming"]);
+				foreach (var line in (document["items"] as JArray ?? new JArray()).OfType<JObject>())
+				{
+					var product = line["product"] as JObject;
+					if (product == null || Store.IdOf(product) == Guid.Empty)
+						continue;
+					var amount = line["amount"] != null && line["amount"].Type != JTokenType.Null ? (decimal)line["amount"] : 0m;
+					var sum = line["sum"] != null && line["sum"].Type != JTokenType.Null ? (decimal)line["sum"] : 0m;
+					received.Add(Tuple.Create(date, Store.IdOf(product), product, amount, sum));
+				}
+			}
+			var result = new JArray();
+			foreach (var byProduct in received.GroupBy(r => r.Item2))
+			{
+				var product = store.WithIds(new[] { byProduct.Key }).Where(i => i.Type == "Product").Select(i => i.Value).FirstOrDefault()
+					?? byProduct.First().Item3;
+				Func<DateTime?, JObject> costOn = date =>
+				{
+					var upTo = byProduct.Where(r => !date.HasValue || !r.Item1.HasValue || r.Item1.Value <= date.Value).ToList();
+					var amount = upTo.Sum(r => r.Item4);
+					return new JObject { ["$type"] = "EvaluableDecimalValue", ["value"] = amount != 0m ? (JToken)(upTo.Sum(r => r.Item5) / amount) : JValue.CreateNull(), ["evaluative"] = false };
+				};
+				var salePrice = product["salePrice"]?.DeepClone() ?? JValue.CreateNull();
+				result.Add(new JObject
+				{
+					["key"] = product.DeepClone(),
+					["value"] = new JObject
+					{
+						["$type"] = "CostPriceChangeItem",
+						["product"] = product.DeepClone(),
+						["department"] = null,
+						["costPriceOnDateOne"] = costOn(from),
+						["costPriceOnDateTwo"] = costOn(to),
+						["salePriceOnDateOne"] = salePrice,
+						["salePriceOnDateTwo"] = salePrice.DeepClone()
+					}
 				});
 			}
 			return result;
