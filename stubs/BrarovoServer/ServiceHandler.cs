@@ -100,6 +100,18 @@ namespace BrarovoServer
 				}
 				return answers;
 			}
+			// changePaidStatusOfScheduledPayments(payments, isPaid): the stored payments get their paid
+			// mark; each answers a result without errors.
+			if (method == "changePaidStatusOfScheduledPayments" && args.Count == 2 && args[0] is JArray)
+			{
+				var results = new JArray();
+				foreach (var payment in ((JArray)args[0]).OfType<JObject>())
+				{
+					store.SetField(Store.IdOf(payment), Store.TypeOf(payment), "paid", args[1]);
+					results.Add(new JObject { ["$type"] = "ChangePaymentStatusResult", ["errors"] = new JArray() });
+				}
+				return results;
+			}
 			if (Starts(method, "set") && args.Count == 2 && SetField(method, args))
 			{
 				return JValue.CreateNull();
@@ -134,6 +146,10 @@ namespace BrarovoServer
 					if (method == "getInvoiceDocumentSimpleRecords")
 					{
 						return InvoiceSimpleRecords(args);
+					}
+					if (method == "getScheduledPayments")
+					{
+						return ScheduledPayments(args, types);
 					}
 					if (method == "getCostPricesByDepartments")
 					{
@@ -550,6 +566,34 @@ namespace BrarovoServer
 						["salePriceOnDateTwo"] = salePrice.DeepClone()
 					}
 				});
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// getScheduledPayments(dateFrom, dateTo, paymentType, paid, departments): the stored, not
+		/// deleted scheduled payments due within the period, of the payment type and paid mark asked
+		/// (either may be null: any).
+		/// </summary>
+		private JArray ScheduledPayments(JArray args, List<string> types)
+		{
+			var from = args.Count > 0 ? DateOf(args[0]) : null;
+			var to = args.Count > 1 ? DateOf(args[1]) : null;
+			var paymentType = args.Count > 2 && args[2].Type != JTokenType.Null ? TypeName(args[2]) : null;
+			var paid = args.Count > 3 && args[3].Type == JTokenType.Boolean ? (bool?)args[3] : null;
+			var result = new JArray();
+			foreach (var payment in store.OfTypes(types).Select(i => i.Value))
+			{
+				if (payment["deleted"] != null && payment["deleted"].Type == JTokenType.Boolean && (bool)payment["deleted"])
+					continue;
+				if (paymentType != null && (payment["paymentType"] == null || payment["paymentType"].Type == JTokenType.Null || TypeName(payment["paymentType"]) != paymentType))
+					continue;
+				if (paid.HasValue && (payment["paid"] != null && payment["paid"].Type == JTokenType.Boolean && (bool)payment["paid"]) != paid.Value)
+					continue;
+				var due = DateOf(payment["dueDate"]);
+				if (due.HasValue && (from.HasValue && due.Value.Date < from.Value.Date || to.HasValue && due.Value.Date > to.Value.Date))
+					continue;
+				result.Add(payment);
 			}
 			return result;
 		}

@@ -76,6 +76,13 @@ namespace Finance.Tests
                 });
 #pragma warning restore 618
             }
+            else if (CafeSetup.INSTANCE.ChartOfAccounts.SuppliersAccount == null)
+            {
+                // Another screen's test loaded a setup first: its chart gets these accounts.
+                ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { Cash, Liabilities, Suppliers });
+                CafeSetup.INSTANCE.ChartOfAccounts.EmployeeCurrentLiabilities = Liabilities;
+                CafeSetup.INSTANCE.ChartOfAccounts.SuppliersAccount = Suppliers;
+            }
         }
 
         private static T Field<T>(object owner, string name)

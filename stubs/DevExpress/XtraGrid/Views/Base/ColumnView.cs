@@ -9,7 +9,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetPrevVisibleRow(int prevHandle) { return default; }
         public event System.Windows.Forms.KeyEventHandler KeyUp;
         public event System.Windows.Forms.KeyEventHandler KeyDown;
-        public object GetViewInfo() { return default; }
+        /// <summary>The view's layout info: a grid view's gives its column positions.</summary>
+        public object GetViewInfo() { return this is global::DevExpress.XtraGrid.Views.Grid.GridView ? new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo() : null; }
         public event System.Windows.Forms.MouseEventHandler MouseDown;
         public event System.EventHandler Click;
         public void Focus() { }

@@ -1,0 +1,98 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.Common.Office;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI.PaymentSchedule;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace Finance.Tests
+{
+    /// <summary>
+    /// The payments manager and the payment schedule of the menu over the scheduled payments the
+    /// server keeps.
+    /// </summary>
+    [Collection(FinanceServerCollection.Name)]
+    public class ScheduledPaymentsScreensTests
+    {
+        public ScheduledPaymentsScreensTests(FinanceServer server)
+        {
+            ScreenSetup.Ensure();
+            Edition.CurrentEdition = BackVisualizationMode.BACK_OFFICE;
+        }
+
+        private static AbstractScheduledPayment Save(ScheduledPaymentType type, string name, decimal sum, DateTime dueDate)
+        {
+            var payment = new AbstractScheduledPayment(Guid.NewGuid()) { PaymentType = type, Name = name, Sum = sum, DueDate = dueDate };
+            ServiceClientFactory.ScheduledPaymentService.SaveScheduledPayment(payment).CallSync();
+            return payment;
+        }
+
+        private static IList<AbstractScheduledPayment> Payments(object scheduledPaymentsControl)
+        {
+            return ScreenSetup.Field<IList<AbstractScheduledPayment>>(scheduledPaymentsControl, "payments");
+        }
+
+        [Fact]
+        public void ThePaymentsManagerShowsOutgoingPaymentsAndIncomesOnTheirOwnTabs()
+        {
+            var rent = Save(ScheduledPaymentType.SCHEDULED_OUTGOING_PAYMENT, "Rent", 300m, DateTime.Today);
+            var catering = Save(ScheduledPaymentType.SCHEDULED_INCOMING_PAYMENT, "Catering", 70m, DateTime.Today);
+
+            var control = (PaymentsManagerControl)new TypedTabPage<PaymentsManagerControl>("Payments").CreateControl();
+
+            var outgoing = Payments(ScreenSetup.Field<object>(control, "paymentsControl"));
+            var incoming = Payments(ScreenSetup.Field<object>(control, "incomesControl"));
+            Assert.Contains(outgoing, p => p.Id == rent.Id && p.Sum == 300m);
+            Assert.DoesNotContain(outgoing, p => p.Id == catering.Id);
+            Assert.Contains(incoming, p => p.Id == catering.Id);
+            Assert.DoesNotContain(incoming, p => p.Id == rent.Id);
+        }
+
+        [Fact]
+        public void MarkingAPaymentAsPaidKeepsTheMarkOnTheServer()
+        {
+            var electricity = Save(ScheduledPaymentType.SCHEDULED_OUTGOING_PAYMENT, "Electricity", 45m, DateTime.Today);
+            using (var window = new Form())
+            {
+                var control = (PaymentsManagerControl)new TypedTabPage<PaymentsManagerControl>("Payments").CreateControl();
+                control.Dock = DockStyle.Fill;
+                window.Controls.Add(control);
+                window.Show();
+                var payments = ScreenSetup.Field<object>(control, "paymentsControl");
+                var view = ScreenSetup.Field<GridView>(payments, "gridViewPayments");
+                var row = Enumerable.Range(0, view.RowCount).Single(i => ((AbstractScheduledPayment)view.GetRow(i)).Id == electricity.Id);
+                view.ClearSelection();
+                view.FocusedRowHandle = row;
+                view.SelectRow(row);
+
+                payments.GetType().GetMethod("MarkAsPaid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(payments, null);
+
+                var stored = ServiceClientFactory.ScheduledPaymentService.GetScheduledPayments(DateTime.Today, DateTime.Today, ScheduledPaymentType.SCHEDULED_OUTGOING_PAYMENT, true, null).CallSync();
+                Assert.Contains(stored, p => p.Id == electricity.Id);
+                Assert.True(Payments(payments).Single(p => p.Id == electricity.Id).Paid);
+            }
+        }
+
+        [Fact]
+        public void ThePaymentScheduleShowsAnUnpaidPaymentOnItsDueDay()
+        {
+            var due = DateTime.Today.AddDays(2);
+            Save(ScheduledPaymentType.SCHEDULED_OUTGOING_PAYMENT, "Insurance", 123m, due);
+
+            var manager = (PaymentScheduleManagerControl)new TypedTabPage<PaymentScheduleManagerControl>("Schedule").CreateControl();
+            var schedule = ScreenSetup.Field<PaymentScheduleControl>(manager, "paymentScheduleControl");
+            schedule.GetType().GetMethod("buttonRefresh_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(schedule, new object[] { null, EventArgs.Empty });
+
+            var model = ScreenSetup.Field<object>(schedule, "model");
+            var rows = ((IEnumerable)model.GetType().GetField("dataSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(model)).Cast<object>().ToList();
+            var onDueDay = rows.Select(r => (decimal?)r.GetType().GetMethod("PaymentForDate").Invoke(r, new object[] { due, false })).Where(v => v.HasValue).Sum(v => v.Value);
+            Assert.Equal(-123m, onDueDay);
+        }
+    }
+}
