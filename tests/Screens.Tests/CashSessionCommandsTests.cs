@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brarovo.Common.Licensing;
+using Brarovo.Data;
+using Brarovo.Framework.Common.Office;
+using Brarovo.Framework.UI.Common;
+using Brarovo.Licensing.Client;
+using Brarovo.UI;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace Screens.Tests
+{
+    /// <summary>
+    /// Commands of the cash sessions screen on a closed session the server keeps: its dishes, the
+    /// cash desks print and the VAT invoice print page.
+    /// </summary>
+    [Collection("Connected client")]
+    public class CashSessionCommandsTests : IDisposable
+    {
+        private readonly ConnectedClient client;
+
+        private readonly BackVisualizationMode mode = VisualConfiguration.INSTANCE.BackVisualizationMode;
+
+        public CashSessionCommandsTests(ConnectedClient client)
+        {
+            this.client = client;
+            VisualConfiguration.INSTANCE.BackVisualizationMode = BackVisualizationMode.BACK_OFFICE;
+            LicenseServiceInstance.Instance = LicenseServiceClient.CreateCustomCached(new NonCachedLicenseInformationAccessor());
+            // The main window's tab control, as the program sets it up before screens open.
+            TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+        }
+
+        public void Dispose()
+        {
+            VisualConfiguration.INSTANCE.BackVisualizationMode = mode;
+        }
+
+        private static void Keep<T>(T value)
+        {
+            var save = new RemoteMethodCaller("screensTest", "save" + typeof(T).Name);
+            save.AddArg("value", typeof(T));
+            save.CreateCall<object>(value).CallSync();
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                var found = child as T ?? Find<T>(child);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        private static void Click(CashOperationControl control, string handler)
+        {
+            typeof(CashOperationControl).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { null, null });
+        }
+
+        /// <summary>A closed session of a new cash register, kept on the server, and its order paid.</summary>
+        private CloseSessionEvent KeepSession(string number, Guid orderId)
+        {
+            var group = client.Save(new Group(Guid.NewGuid()) { Name = "Bar " + number, NameLocal = "Bar " + number });
+            var session = new CafeSessionProperties { Id = Guid.NewGuid(), Group = group, Number = int.Parse(number) };
+            var close = new CloseSessionEvent { Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 7, SessionNumber = number, Session = session };
+            Keep(close);
+            Keep(new OrderAndSessionDto
+            {
+                CloseSessionEvents = new List<CloseSessionEvent> { close },
+                TransactionMap = new Dictionary<Guid, ICollection<BrarovoEvent>>
+                {
+                    { orderId, new List<BrarovoEvent> { new OrderPaymentEvent { Id = Guid.NewGuid(), Date = DateTime.Today, OrderId = orderId, OrderNum = 81, OrderSum = 90m, Session = session, FiscalChequeNumbers = new List<string> { "3" + number } } } }
+                }
+            });
+            return close;
+        }
+
+        /// <summary>The screen as its menu item opens it, its focused row the session.</summary>
+        private static CashOperationControl OpenOn(string number)
+        {
+            var tab = new CashOperationControl.CashOperationControlTab("Cash sessions");
+            var control = (CashOperationControl)tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+            var view = (GridView)Find<GridControl>(control).MainView;
+            view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).Single(i => ((SessionItem)view.GetRow(i)).SessionNumber == number);
+            return control;
+        }
+
+        [Fact]
+        public void ShowingTheDishesOfASessionListsItsSoldItems()
+        {
+            var orderId = Guid.NewGuid();
+            KeepSession("91", orderId);
+            var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Borscht", NameLocal = "Borscht", Type = ProductType.DISH });
+            Keep(new ItemSaleEvent { Id = Guid.NewGuid(), Date = DateTime.Today, OrderId = orderId, OrderNum = 81, DishInfo = dish, DishAmount = 2m, DishSum = 90m });
+            var control = OpenOn("91");
+
+            Click(control, "barButtonShowDishes_ItemClick");
+
+            var tabs = TabManager.INSTANCE;
+            var dishes = (DishesControl)tabs.GetControlById(tabs.GetTabsIdByControlType<DishesControl>().Last());
+            var rows = (List<DishHelper>)typeof(DishesControl).GetField("listDishes", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dishes);
+            var row = Assert.Single(rows, r => r.SourceEvent.OrderId == orderId);
+            Assert.Equal("Borscht", row.DishName);
+        }
+
+        [Fact]
+        public void PrintingTheCashDesksShowsTheSessionsInThePreview()
+        {
+            KeepSession("92", Guid.NewGuid());
+            var control = OpenOn("92");
+            using (var window = new Form())
+            {
+                control.Dock = DockStyle.Fill;
+                window.Controls.Add(control);
+                window.Show();
+
+                Click(control, "barButtonItemPrint_ItemClick");
+
+                Form preview = null;
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                // The report preview of the Stimulsoft stand-in.
+                while ((preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm")) == null && DateTime.UtcNow < deadline)
+                    Application.DoEvents();
+                Assert.NotNull(preview);
+                Assert.Contains("Bar 92", preview.Controls.OfType<TextBox>().Single().Text);
+                preview.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheVatInvoicePageOfASessionListsItsOrders()
+        {
+            var orderId = Guid.NewGuid();
+            var close = KeepSession("93", orderId);
+            Keep(new OrderVatInvoiceData { OrderId = orderId, OrderNum = 81, SessionNumber = 93, Sum = 75m, SumWithVat = 90m, Date = DateTime.Today, OrderCustomerIds = new List<Guid>() });
+            var control = OpenOn("93");
+
+            Click(control, "barButtonItemPrintVatInvoice_ItemClick");
+
+            var tabs = TabManager.INSTANCE;
+            var page = tabs.GetControlById(tabs.GetTabsIdByControlType<Brarovo.UI.VatInvoice.VatInvoicePrintParamsControl>().Last());
+            var orders = ((System.Collections.IEnumerable)Find<GridControl>(page).DataSource).Cast<object>().ToList();
+            var order = Assert.Single(orders);
+            Assert.Equal(81, (int)order.GetType().GetProperty("OrderNum").GetValue(order));
+        }
+    }
+}
