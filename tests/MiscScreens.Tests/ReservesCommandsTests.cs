@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+using Brarovo.UI.Common.Helpers;
+using Brarovo.UI.Common.Managers;
+using Screens.Tests;
+using Xunit;
+
+namespace MiscScreens.Tests
+{
+	/// <summary>The dishes report a selected banquet of the reserves journal opens.</summary>
+	[Collection("Connected client")]
+	public class ReservesCommandsTests
+	{
+		private readonly ConnectedClient client;
+
+		public ReservesCommandsTests(ConnectedClient client)
+		{
+			this.client = client;
+			LayoutSaveHelperBuilder.Factory = LayoutSaveHelperBuilder.Factory ?? new RMSLayoutSaveHelperFactory();
+			TabManager.TabManagerFactory = new RMSTabManagerFactory();
+			TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+		}
+
+		private static void Keep<T>(T value)
+		{
+			var save = new RemoteMethodCaller("screensTest", "save" + typeof(T).Name);
+			save.AddArg("value", typeof(T));
+			save.CreateCall<object>(value).CallSync();
+		}
+
+		[Fact]
+		public void TheDishesOfASelectedBanquetOpenInTheDishesReport()
+		{
+			if (!EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
+				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+			if (!CafeSetup.IsCafeSetupLoaded)
+				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
+			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Pilaf", NameLocal = "Pilaf", Type = ProductType.DISH });
+			var banquet = new Reserve
+			{
+				Date = DateTime.Today.AddHours(18), IsBanquet = true, Status = ReserveStatus.NEW, OrderNumber = "43", OrderId = Guid.NewGuid(),
+				Guests = 4, DurationMinutes = 60, ReservedTables = new List<Table>(),
+				Created = new ChangeInfo(null, DateTime.Today), Modified = new ChangeInfo(null, DateTime.Today),
+				BanquetSaleItems = new List<IItemWithDishInfo> { new DishReportItem { Id = Guid.NewGuid(), DishInfo = dish, DishAmount = 5, DishDiscountSum = 500m } }
+			};
+			Keep(new ReserveDto { Reserve = banquet, PrepaySum = 0m });
+			var tab = new ReservesPageTab("Reserves");
+			var page = tab.CreateControl();
+			Assert.True(tab.LoadData(page));
+			var view = (DevExpress.XtraGrid.Views.Grid.GridView)page.GetType().GetField("gridView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+			var row = Enumerable.Range(0, view.DataRowCount).Single(i => view.GetRow(i) is ReserveRecord);
+			view.FocusedRowHandle = row;
+			view.SelectRow(row);
+
+			page.GetType().GetMethod("barButtonDishes_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, null });
+
+			var tabs = TabManager.INSTANCE;
+			var report = (DishesSalesControl)tabs.GetControlById(tabs.GetTabsIdByControlType<DishesSalesControl>().Single());
+			var model = (DishesSalesModel)typeof(DishesSalesControl).GetField("model", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(report);
+			var item = Assert.Single(model.Entities);
+			Assert.Equal("Pilaf", item.DishInfo.NameLocal);
+			Assert.Equal(5m, item.DishAmount);
+		}
+	}
+}
