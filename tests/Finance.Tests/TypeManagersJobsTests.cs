@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.UI;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Finance.Tests
+{
+    /// <summary>The payment types tab lists the cached types; the pay-in/out type editor saves a new type on the server.</summary>
+    [Collection(FinanceServerCollection.Name)]
+    public class TypeManagersJobsTests
+    {
+        public TypeManagersJobsTests(FinanceServer server)
+        {
+            ScreenSetup.Ensure();
+        }
+
+        [Fact]
+        public void ThePaymentTypesTabListsTheCachedTypesWithTheirGroup()
+        {
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[]
+            {
+                new PaymentType(Guid.NewGuid()) { Name = "Voucher box", PaymentGroup = PaymentGroup.NON_CASH, PrintCheque = true }
+            });
+
+            var manager = (PaymentTypeManager)new PaymentTypeManagerTab("Payment types").CreateControl();
+            var records = ScreenSetup.Field<System.Collections.IEnumerable>(manager, "records");
+            Func<object, string, object> value = (row, name) => row.GetType().GetProperty(name).GetValue(row);
+            ScreenSetup.WaitFor(() => records.Cast<object>().Any(r => (string)value(r, "Name") == "Voucher box"));
+
+            var record = records.Cast<object>().Single(r => (string)value(r, "Name") == "Voucher box");
+            Assert.Equal(PaymentGroup.NON_CASH.GetLocalName(), value(record, "PaymentGroupName"));
+            Assert.Equal("Voucher box", value(record, "ChequeCaption"));
+        }
+
+        [Fact]
+        public void ThePayInOutTypeEditorSavesANewTypeOnTheServer()
+        {
+            var till = new Account(Guid.NewGuid(), new LocalizableValue("Bar till"), AccountType.CASH);
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { till });
+            using (var form = new PayInOutTypeForm())
+            {
+                form.SetData(null);
+                ScreenSetup.Field<TextEdit>(form, "textEditName").Text = "Change for the till";
+                ScreenSetup.Field<BaseEdit>(form, "completionAccount").EditValue = till;
+                form.Show();
+                ScreenSetup.Field<SimpleButton>(form, "buttonSave").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            ScreenSetup.WaitFor(() => EntityManager.INSTANCE.GetAll<PayInOutType>().Any(t => t.NameLocal == "Change for the till"));
+            var saved = EntityManager.INSTANCE.GetAll<PayInOutType>().Single(t => t.NameLocal == "Change for the till");
+            Assert.Equal(till.Id, saved.Account.Id);
+            Assert.Equal(TransactionType.PAYIN, saved.Type);
+        }
+    }
+}
