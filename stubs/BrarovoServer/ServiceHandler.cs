@@ -147,6 +147,10 @@ namespace BrarovoServer
 					{
 						return InvoiceSimpleRecords(args);
 					}
+					if (method == "buildReport" && types.Contains("PurchasingReportRecord") && store.OfTypes(types).Count == 0)
+					{
+						return PurchasingRecords(args);
+					}
 					if (method == "getScheduledPayments")
 					{
 						return ScheduledPayments(args, types);
@@ -566,6 +570,63 @@ namespace BrarovoServer
 						["salePriceOnDateTwo"] = salePrice.DeepClone()
 					}
 				});
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// purchasingReport/buildReport(dateFrom, dateTo, suppliers, stores), when no records are
+		/// stored: a record for each line of a stored, not deleted incoming invoice dated from
+		/// dateFrom up to (not including) dateTo, of the suppliers and stores asked (null: any): its
+		/// document, supplier, store, product, price (per unit too, as the stand-in keeps no
+		/// containers), amount, sum and the VAT inside it.
+		/// </summary>
+		private JArray PurchasingRecords(JArray args)
+		{
+			var from = args.Count > 0 ? DateOf(args[0]) : null;
+			var to = args.Count > 1 ? DateOf(args[1]) : null;
+			Func<int, List<Guid>> idsOf = i => args.Count > i && args[i] is JArray ? ((JArray)args[i]).OfType<JObject>().Select(Store.IdOf).ToList() : null;
+			var suppliers = idsOf(2);
+			var stores = idsOf(3);
+			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
+			var result = new JArray();
+			foreach (var item in store.All())
+			{
+				var document = item.Value;
+				if (document["documentType"] == null || TypeName(document["documentType"]) != "INCOMING_INVOICE")
+					continue;
+				if (document["deleted"] != null && document["deleted"].Type == JTokenType.Boolean && (bool)document["deleted"])
+					continue;
+				var date = DateOf(document["dateIncoming"]);
+				if (date.HasValue && (from.HasValue && date.Value < from.Value || to.HasValue && date.Value >= to.Value))
+					continue;
+				var supplier = document["supplier"] as JObject;
+				if (suppliers != null && (supplier == null || !suppliers.Contains(Store.IdOf(supplier))))
+					continue;
+				foreach (var line in (document["items"] as JArray ?? new JArray()).OfType<JObject>())
+				{
+					var lineStore = line["store"] as JObject ?? document["defaultStore"] as JObject;
+					if (line["product"] as JObject == null || stores != null && (lineStore == null || !stores.Contains(Store.IdOf(lineStore))))
+						continue;
+					var amount = number(line["amount"]);
+					var sum = number(line["sum"]);
+					var price = line["price"] != null && line["price"].Type != JTokenType.Null ? (decimal)line["price"] : amount != 0m ? sum / amount : 0m;
+					result.Add(new JObject
+					{
+						["$type"] = "PurchasingReportRecord",
+						["<DocumentId>k__BackingField"] = item.Id.ToString(),
+						["<DocumentNumber>k__BackingField"] = document["documentNumber"]?.DeepClone(),
+						["<Date>k__BackingField"] = date,
+						["<Supplier>k__BackingField"] = supplier?.DeepClone(),
+						["<Store>k__BackingField"] = lineStore?.DeepClone(),
+						["<Product>k__BackingField"] = line["product"].DeepClone(),
+						["<CurrentPrice>k__BackingField"] = price,
+						["<PriceForUnit>k__BackingField"] = price,
+						["<Amount>k__BackingField"] = amount,
+						["<Sum>k__BackingField"] = sum,
+						["<VatSum>k__BackingField"] = line["sumWithoutNds"] != null && line["sumWithoutNds"].Type != JTokenType.Null ? sum - (decimal)line["sumWithoutNds"] : 0m
+					});
+				}
 			}
 			return result;
 		}
