@@ -112,6 +112,11 @@ namespace BrarovoServer
 				}
 				return results;
 			}
+			if (method == "addPayInOrOutByDepartments" && args.Count == 12)
+			{
+				AddPayInOrOut(args);
+				return JValue.CreateNull();
+			}
 			if (Starts(method, "set") && args.Count == 2 && SetField(method, args))
 			{
 				return JValue.CreateNull();
@@ -629,6 +634,45 @@ namespace BrarovoServer
 				}
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// addPayInOrOutByDepartments(cashAccount, _, payInOutType, date, counteragent, account,
+		/// sums by department, cash flow category, conception, payroll, number, comment): a register
+		/// record for each department's sum is added to the stored account record list (the one
+		/// the cash book reads back; a new one for the cash account when none is stored), positive
+		/// for a pay-in, negative for a pay-out.
+		/// </summary>
+		private void AddPayInOrOut(JArray args)
+		{
+			var list = store.OfTypes(new[] { "AccountRecordList" }).Where(i => i.Id == Guid.Empty).Select(i => i.Value).LastOrDefault()
+				?? new JObject { ["$type"] = "AccountRecordList", ["startBalance"] = 0m, ["account"] = args[0].DeepClone(), ["records"] = new JArray() };
+			var records = list["records"] as JArray ?? new JArray();
+			var type = args[2] is JObject ? args[2]["type"] : null;
+			var payIn = type != null && type.Type != JTokenType.Null && TypeName(type) == "PAYIN";
+			foreach (var pair in (args[6] as JArray ?? new JArray()).OfType<JObject>())
+			{
+				var sum = pair["value"] != null && pair["value"].Type != JTokenType.Null ? (decimal)pair["value"] : 0m;
+				records.Add(new JObject
+				{
+					["$type"] = "AccountRegisterRecord",
+					["id"] = Guid.NewGuid().ToString(),
+					["date"] = args[3].DeepClone(),
+					["number"] = args[10].DeepClone(),
+					["cashOrderNumber"] = args[10].DeepClone(),
+					["type"] = type?.DeepClone(),
+					["account"] = args[5].DeepClone(),
+					["counterAgent"] = args[4].DeepClone(),
+					["department"] = pair["key"]?.DeepClone(),
+					["cashFlowCategory"] = args[7].DeepClone(),
+					["conception"] = args[8].DeepClone(),
+					["sum"] = payIn ? sum : -sum,
+					["toFlag"] = payIn,
+					["comment"] = args[11].DeepClone()
+				});
+			}
+			list["records"] = records;
+			store.Put(list);
 		}
 
 		/// <summary>

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Finance.Tests
+{
+    /// <summary>Receiving and issuing money from the cash book: the operation reaches the server and the cash book reads it back.</summary>
+    [Collection(FinanceServerCollection.Name)]
+    public class CashBookMoneyTests
+    {
+        private static readonly Account Till = new Account(Guid.NewGuid(), new LocalizableValue("Front till"), AccountType.CASH);
+        private static readonly Account Other = new Account(Guid.NewGuid(), new LocalizableValue("Other income"), AccountType.OTHER_CURRENT_LIABILITY);
+
+        public CashBookMoneyTests(FinanceServer server)
+        {
+            ScreenSetup.Ensure();
+            // The licence client as the program sets it up (the stand-in refuses every module).
+            Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { Till, Other });
+        }
+
+        private static T Field<T>(ReceiveIssueMoney form, string name)
+        {
+            return (T)typeof(ReceiveIssueMoney).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>The dialog as the cash book opens it, filled in and confirmed.</summary>
+        private static void Confirm(ReceiveIssueMoney form, PayInOutType type, decimal sum, string comment)
+        {
+            form.SheffAccount = Till;
+            form.Show();
+            Field<BaseEdit>(form, "rcType").EditValue = type;
+            Field<BaseEdit>(form, "textEditSum").EditValue = sum;
+            Field<MemoEdit>(form, "memoComment").Text = comment;
+            Field<SimpleButton>(form, "buttonOK").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+
+        private static List<AccountRegisterRecord> CashBookRecords()
+        {
+            TabManager.INSTANCE.AddOrSelectPage(new CashBookTab("Cash book", Till, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1)));
+            var id = CashBookTab.CalcId(Till, (User)null);
+            var cashBook = (CashBook)TabManager.INSTANCE.GetControlById(id);
+            var records = ScreenSetup.Field<List<AccountRegisterRecord>>(cashBook, "records").ToList();
+            TabManager.INSTANCE.DeleteTab(id);
+            return records;
+        }
+
+        [Fact]
+        public void MoneyReceivedAndIssuedFromTheCashBookIsReadBackWithItsSign()
+        {
+            FinanceServer.Store(new AccountRecordList { Account = Till, StartBalance = 0, Records = new List<AccountRegisterRecord>() });
+            var tips = new PayInOutType(Guid.NewGuid(), new LocalizableValue("Tips in"), Other, CounteragentType.NONE, TransactionType.PAYIN, 0m, false) { ChiefAccount = Till };
+            var change = new PayInOutType(Guid.NewGuid(), new LocalizableValue("Change out"), Other, CounteragentType.NONE, TransactionType.PAYOUT, 0m, false) { ChiefAccount = Till };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { tips, change });
+
+            using (var form = new RecieveMoneyForm())
+                Confirm(form, tips, 40m, "tips of the day");
+            using (var form = new IssueMoneyForm())
+                Confirm(form, change, 15m, "change for the bar");
+
+            var records = CashBookRecords();
+            Assert.Equal(40m, records.Single(r => r.Comment == "tips of the day").Sum);
+            Assert.Equal(-15m, records.Single(r => r.Comment == "change for the bar").Sum);
+            Assert.Equal(Other.Id, records.Single(r => r.Comment == "tips of the day").Account.Id);
+        }
+    }
+}
