@@ -9,7 +9,7 @@ namespace BrarovoServer
 	/// <summary>
 	/// Answers any service method from the store. A method that changes data stores the values
 	/// with "$type" among its arguments (a value with an id under its class and id, one without as
-	/// the one value of its class; a generic wrapper is looked into); Delete/Remove and Restore/Undelete set the "deleted" mark of
+	/// the one value of its class; a generic wrapper is looked into); Delete/Remove and Restore/Undelete/UnDelete set the "deleted" mark of
 	/// the ids given. The result then is: the stored values of the result class (those with the
 	/// ids given, else all of them) for a list; the value just saved, the one with an id given, or
 	/// the only one stored, for a single value; the stored EGAIS sale events with their items for
@@ -129,7 +129,7 @@ namespace BrarovoServer
 			{
 				ids.ForEach(id => store.MarkDeleted(id, true));
 			}
-			else if (Starts(method, "restore", "undelete"))
+			else if (Starts(method, "restore", "undelete", "unDelete"))
 			{
 				ids.ForEach(id => store.MarkDeleted(id, false));
 			}
@@ -155,6 +155,11 @@ namespace BrarovoServer
 					if (method == "buildReport" && types.Contains("PurchasingReportRecord") && store.OfTypes(types).Count == 0)
 					{
 						return PurchasingRecords(args);
+					}
+					// The unseal report shows deleted events too, with their mark, so they can be restored.
+					if (method == "getUnsealEvents")
+					{
+						return new JArray(store.OfTypes(types).Select(i => i.Value));
 					}
 					if (method == "getScheduledPayments")
 					{
