@@ -125,13 +125,15 @@ namespace BrarovoServer
 			var ids = new List<Guid>();
 			CollectIds(args, ids);
 			var saved = new List<JObject>();
+			// Whether a delete or restore found what it was to mark (its answer where a yes/no is asked).
+			var marked = false;
 			if (Starts(method, "delete", "remove"))
 			{
-				ids.ForEach(id => store.MarkDeleted(id, true));
+				ids.ForEach(id => marked |= store.MarkDeleted(id, true));
 			}
 			else if (Starts(method, "restore", "undelete", "unDelete"))
 			{
-				ids.ForEach(id => store.MarkDeleted(id, false));
+				ids.ForEach(id => marked |= store.MarkDeleted(id, false));
 			}
 			else if (!Starts(method, ReadPrefixes))
 			{
@@ -194,7 +196,7 @@ namespace BrarovoServer
 				case "dictionary":
 					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args) : (JToken)new JObject();
 				case "bool":
-					return false;
+					return marked;
 				case "number":
 					return 0;
 				case "guid":

@@ -26,7 +26,7 @@ namespace Brarovo.Data
 
         private string documentRegId;
 
-        private string documentStatusStr;
+        private string documentStatusStr = string.Empty;
 
         private decimal documentSum;
 
