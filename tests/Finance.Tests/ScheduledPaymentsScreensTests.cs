@@ -94,5 +94,37 @@ namespace Finance.Tests
             var onDueDay = rows.Select(r => (decimal?)r.GetType().GetMethod("PaymentForDate").Invoke(r, new object[] { due, false })).Where(v => v.HasValue).Sum(v => v.Value);
             Assert.Equal(-123m, onDueDay);
         }
+        [Fact]
+        public void TheRequestsTabListsTheStoredRequestsAndDeletesOne()
+        {
+            var request = new AbstractScheduledPaymentRequest
+            {
+                Id = Guid.NewGuid(), Name = "Cleaning", Sum = 60m, PaymentType = ScheduledPaymentType.SCHEDULED_OUTGOING_PAYMENT,
+                Start = DateTime.Today, End = DateTime.Today.AddMonths(1), Departments = new HashSet<DepartmentEntity>()
+            };
+            ServiceClientFactory.ScheduledPaymentService.SaveScheduledPaymentRequest(request).CallSync();
+            // The user confirms the deletion.
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.OK;
+            try
+            {
+                var manager = (PaymentsManagerControl)new TypedTabPage<PaymentsManagerControl>("Payments").CreateControl();
+                var requests = ((Control)ScreenSetup.Field<DevExpress.XtraTab.XtraTabPage>(manager, "tabPaymentRequests")).Controls.Cast<Control>().Single();
+                Func<IList<AbstractScheduledPaymentRequest>> listed = () => ScreenSetup.Field<IList<AbstractScheduledPaymentRequest>>(requests, "paymentRequests");
+                Assert.Contains(listed(), r => r.Id == request.Id && r.Name == "Cleaning");
+
+                var view = ScreenSetup.Field<GridView>(requests, "gridViewPaymentRequests");
+                var row = Enumerable.Range(0, view.RowCount).Single(i => ((AbstractScheduledPaymentRequest)view.GetRow(i)).Id == request.Id);
+                view.ClearSelection();
+                view.FocusedRowHandle = row;
+                view.SelectRow(row);
+                requests.GetType().GetMethod("DeleteOrRestore", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(requests, null);
+
+                Assert.DoesNotContain(listed(), r => r.Id == request.Id && !r.Deleted);
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+            }
+        }
     }
 }
