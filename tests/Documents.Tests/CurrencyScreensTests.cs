@@ -70,5 +70,49 @@ namespace Documents.Tests
 			var rates = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Rate")).ToList();
 			Assert.Contains(91.5m, rates.OfType<decimal>());
 		}
+		[Fact]
+		public void EditingACurrencyInItsDialogSavesItOnTheServer()
+		{
+			SetMainCurrency();
+			var currency = client.Save(new CurrencyEntity(Guid.NewGuid()) { IsoName = "CHF", ShortNameForGui = "fr." });
+			var tab = new CurrencyManagerTab("Currencies");
+			var control = tab.CreateControl();
+			Assert.True(tab.LoadData(control));
+			var view = ConnectedClient.GridViewOf(control);
+			view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetRowCellValue(i, "IsoName") == "CHF");
+			view.SelectRow(view.FocusedRowHandle);
+
+			// The user changes the name shown beside sums in the dialog and confirms.
+			using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, args) =>
+				{
+					var dialog = System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.Common.Controls.Forms.CustomControlDialog>().FirstOrDefault(f => f.Visible);
+					if (dialog == null)
+						return;
+					timer.Stop();
+					var editor = Descendants(dialog).Single(c => c.GetType().Name == "CurrencyControl");
+					((DevExpress.XtraEditors.BaseEdit)editor.GetType().GetField("textShortNameForGui", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor)).EditValue = "Fr.";
+					dialog.GetType().GetMethod("buttonsPanelControl_ClickOk", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+				};
+				timer.Start();
+				control.GetType().GetMethod("btnEdit_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
+			}
+
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CurrencyEntity>(currency.Id).ShortNameForGui != "Fr." && DateTime.UtcNow < deadline)
+				System.Threading.Thread.Sleep(100);
+			Assert.Equal("Fr.", Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CurrencyEntity>(currency.Id).ShortNameForGui);
+		}
+
+		private static IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control control)
+		{
+			foreach (System.Windows.Forms.Control child in control.Controls)
+			{
+				yield return child;
+				foreach (var inner in Descendants(child))
+					yield return inner;
+			}
+		}
 	}
 }
