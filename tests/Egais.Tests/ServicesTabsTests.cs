@@ -95,5 +95,38 @@ namespace Egais.Tests
 
 			Assert.Contains(product, products);
 		}
+		[Fact]
+		public void ANewIncomingServiceIsSavedFromItsEditorAndReadsBack()
+		{
+			// The server's setup (the closed period is read from it).
+			if (!CafeSetup.IsCafeSetupLoaded)
+				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
+			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
+			{
+				CafeSetup.INSTANCE.ChartOfAccounts = new ChartOfAccounts();
+				client.Save(CafeSetup.INSTANCE);
+			}
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Window cleaning", Num = "S02", Type = ProductType.SERVICE });
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Cleaners Ltd", Supplier = true });
+			var service = new IncomingService(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_SERVICE, DocumentNumber = "IS-3", DateIncoming = DateTime.Today, Supplier = supplier };
+			service.Items = new System.Collections.Generic.List<AbstractInvoiceItem>
+			{
+				new IncomingServiceItem(Guid.NewGuid(), 1, product, 1, null, service, null, "S02", 300m, 300m, null, 300m, null)
+			};
+			var editor = new IncomingServiceForm { Dock = DockStyle.Fill };
+			using (var window = new Form())
+			{
+				window.Controls.Add(editor);
+				window.Show();
+				editor.SetData(service);
+
+				editor.OnBrarovoApply();
+			}
+
+			var saved = Assert.IsType<IncomingService>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { service.Id }).CallSync().Single());
+			Assert.Equal("IS-3", saved.DocumentNumber);
+			Assert.Equal(supplier.Id, saved.Supplier.Id);
+			Assert.Equal(product.Id, saved.Items.Single().Product.Id);
+		}
 	}
 }
