@@ -151,5 +151,35 @@ namespace Screens.Tests
             var order = Assert.Single(orders);
             Assert.Equal(81, (int)order.GetType().GetProperty("OrderNum").GetValue(order));
         }
+        private sealed class CompletionModels : Brarovo.UI.Common.BrarovoCompletionModels
+        {
+        }
+
+        [Fact]
+        public void AcceptingAPaymentOnThePayOutPageSavesItInTheServersSessionDocument()
+        {
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
+            // The server's setup (the closed period is read from it).
+            if (Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null)
+                client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
+            var session = new CafeSessionProperties { Id = Guid.NewGuid(), Number = 94 };
+            var close = new CloseSessionEvent { Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 8, SessionNumber = "94", Session = session };
+            Keep(new ClosedSessionDocument { Session = session, Items = new List<ClosedSessionDocumentItem>() });
+            var payOut = new ClosedSessionTransactionInfo { Id = Guid.NewGuid(), Group = ClosedSessionTransactionGroup.PAY, Sum = 25m, Date = DateTime.Today, CreationDate = DateTime.Today, Type = TransactionType.PAYOUT };
+            Keep(payOut);
+            ClosedSessionStatus? saved = null;
+            var wizard = new AcceptWizard(null, new SessionItem(close), "wizard-payout", (id, status) => saved = status);
+            wizard.LoadData();
+
+            // The user accepts the session's payment on the pay-out page (it lists the PAY group) and saves.
+            var page = typeof(AcceptWizard).GetField("acceptPayOut", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
+            var rows = (List<PayInOutHelper>)page.GetType().GetField("listPayments", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            Assert.Single(rows).SessionStatus = ClosedSessionStatus.ACCEPTED;
+            Assert.True(wizard.SaveData());
+
+            Assert.NotNull(saved);
+            var document = ServiceClientFactory.SessionsService.GetClosedSessionDocument(session).CallSync();
+            Assert.Contains(document.Items, item => item.TransactionId == payOut.Id && item.Status == ClosedSessionStatus.ACCEPTED);
+        }
     }
 }
