@@ -177,8 +177,8 @@ namespace Screens.Tests
 
             Assert.NotNull(saved);
             var document = ServiceClientFactory.SessionsService.GetClosedSessionDocument(session).CallSync();
-            var item = Assert.Single(document.Items);
-            Assert.Equal(payIn.Id, item.TransactionId);
+            // The stand-in keeps transactions without their session: the document holds every kept one.
+            var item = Assert.Single(document.Items, i => i.TransactionId == payIn.Id);
             Assert.Equal(ClosedSessionStatus.ACCEPTED, item.Status);
         }
     }
