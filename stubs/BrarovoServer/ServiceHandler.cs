@@ -82,6 +82,15 @@ namespace BrarovoServer
 			{
 				return SalaryReport();
 			}
+			// printInvoiceDuplicate(invoiceIds): the issued invoices of the stored VAT invoice report with those ids, to print again.
+			if (method == "printInvoiceDuplicate" && store.OfTypes(new[] { "VatInvoicePrintData" }).Count == 0)
+			{
+				var wanted = new List<Guid>();
+				CollectIds(args, wanted);
+				var items = store.OfTypes(new[] { "VatInvoiceReportData" }).SelectMany(i => (i.Value["items"] as JArray ?? new JArray()).OfType<JObject>())
+					.Where(item => item["invoiceId"] != null && item["invoiceId"].Type != JTokenType.Null && wanted.Contains(Guid.Parse((string)item["invoiceId"])));
+				return new JObject { ["$type"] = "VatInvoicePrintData", ["invoices"] = new JArray(items.Select(item => item.DeepClone())) };
+			}
 			if (method == "getChequeReport" && store.OfTypes(new[] { "ChequeReport" }).Count == 0)
 			{
 				return ChequeReport();

@@ -181,5 +181,40 @@ namespace Screens.Tests
             var document = ServiceClientFactory.SessionsService.GetClosedSessionDocument(session).CallSync();
             Assert.Contains(document.Items, item => item.TransactionId == payOut.Id && item.Status == ClosedSessionStatus.ACCEPTED);
         }
+        [Fact]
+        public void PrintingADuplicateFromTheVatInvoicesReportShowsTheInvoice()
+        {
+            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
+                client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+            Keep(new VatInvoiceReportData
+            {
+                Items = new List<VatInvoiceReportItem>
+                {
+                    new VatInvoiceReportItem { InvoiceId = Guid.NewGuid(), DocumentNumber = "VI-77", Date = DateTime.Today, Customer = new Customer { SurnameAndName = "Brown Ann" }, SumWithVat = 240m, VatSum = 40m, VatPercentages = "20%" }
+                }
+            });
+            var tab = new Brarovo.UI.VatInvoice.VatInvoicesReportTab();
+            var control = tab.CreateControl();
+            using (var window = new Form())
+            {
+                control.Dock = DockStyle.Fill;
+                window.Controls.Add(control);
+                window.Show();
+                Assert.True(tab.LoadData(control));
+                var view = (GridView)Find<GridControl>(control).MainView;
+                view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).Single(i => ((Brarovo.UI.VatInvoice.VatInvoiceReportRecord)view.GetRow(i)).DocumentNumber == "VI-77");
+
+                control.GetType().GetMethod("btnPrint_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
+
+                Form preview = null;
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                // The report preview of the Stimulsoft stand-in.
+                while ((preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm")) == null && DateTime.UtcNow < deadline)
+                    Application.DoEvents();
+                Assert.NotNull(preview);
+                Assert.Contains("VI-77", preview.Controls.OfType<TextBox>().Single().Text);
+                preview.Dispose();
+            }
+        }
     }
 }
