@@ -203,7 +203,8 @@ namespace BrarovoServer
 						return new JObject { ["$type"] = "DocumentValidationResult", ["valid"] = true };
 					return result != null ? (JToken)result : types.Count == 0 || entity || Starts(method, "try") ? JValue.CreateNull() : new JObject();
 				case "dictionary":
-					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args) : (JToken)new JObject();
+					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args)
+						: method == "getCostPricesByDocument" ? DocumentCostPrices(args) : (JToken)new JObject();
 				case "bool":
 					return marked;
 				case "number":
@@ -689,6 +690,49 @@ namespace BrarovoServer
 			}
 			list["records"] = records;
 			store.Put(list);
+		}
+
+		/// <summary>
+		/// getCostPricesByDocument(documentId): for the stored document (for a customer's return, the
+		/// outgoing invoice it returns), per product of its lines: the amount and its cost, at the
+		/// average price of what the stored, not deleted incoming invoices dated up to the document
+		/// brought in (products never received are left out); the dictionary travels as a list of
+		/// key/value pairs.
+		/// </summary>
+		private JArray DocumentCostPrices(JArray args)
+		{
+			var ids = new List<Guid>();
+			CollectIds(args, ids);
+			var document = store.WithIds(ids).Select(i => i.Value).FirstOrDefault(v => v["items"] is JArray);
+			Guid sourceId;
+			var source = document?["outgoingInvoiceId"];
+			if (source != null && source.Type == JTokenType.String && Guid.TryParse((string)source, out sourceId))
+				document = store.WithIds(new[] { sourceId }).Select(i => i.Value).FirstOrDefault() ?? document;
+			var result = new JArray();
+			if (document == null)
+				return result;
+			var date = DateOf(document["dateIncoming"]);
+			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
+			var received = store.All().Select(i => i.Value)
+				.Where(v => v["documentType"] != null && TypeName(v["documentType"]) == "INCOMING_INVOICE"
+					&& !(v["deleted"] != null && v["deleted"].Type == JTokenType.Boolean && (bool)v["deleted"])
+					&& (!date.HasValue || !DateOf(v["dateIncoming"]).HasValue || DateOf(v["dateIncoming"]).Value <= date.Value))
+				.SelectMany(v => (v["items"] as JArray ?? new JArray()).OfType<JObject>())
+				.Where(line => line["product"] is JObject).ToList();
+			foreach (var lines in (document["items"] as JArray).OfType<JObject>().Where(line => line["product"] is JObject).GroupBy(line => Store.IdOf((JObject)line["product"])))
+			{
+				var bought = received.Where(line => Store.IdOf((JObject)line["product"]) == lines.Key).ToList();
+				var boughtAmount = bought.Sum(line => number(line["amount"]));
+				if (boughtAmount == 0m)
+					continue;
+				var amount = lines.Sum(line => number(line["amount"]));
+				result.Add(new JObject
+				{
+					["key"] = store.WithIds(new[] { lines.Key }).Where(i => i.Type == "Product").Select(i => i.Value).FirstOrDefault()?.DeepClone() ?? lines.First()["product"].DeepClone(),
+					["value"] = new JObject { ["$type"] = "ProductValue", ["sum"] = amount * bought.Sum(line => number(line["sum"])) / boughtAmount, ["amount"] = amount }
+				});
+			}
+			return result;
 		}
 
 		/// <summary>

@@ -363,6 +363,10 @@ namespace Documents.Tests
 			};
 			sale.Items.Add(new OutgoingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = cake, AmountUnit = unit, Store = store, Amount = 6m, Price = 30m, Sum = 180m, NdsPercent = 10m, Invoice = sale });
 			client.SaveDocument(sale);
+			// The cakes were bought at 12 a piece: the return takes that cost.
+			var bought = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "IN-CAKE", DateIncoming = DateTime.Today.AddDays(-1), Items = new System.Collections.Generic.List<AbstractInvoiceItem>() };
+			bought.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = cake, Amount = 10m, Price = 12m, Sum = 120m });
+			client.SaveDocument(bought);
 
 			new IncomingReturnedInvoiceFactory().ShowNewInvoice();
 			var view = Assert.IsType<IncomingReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
@@ -375,6 +379,8 @@ namespace Documents.Tests
 			var line = controller.DataSource.Single(r => !r.IsEmptyRecord);
 			Assert.Equal(cake, line.InvoiceProduct);
 			Assert.Equal(6m, line.AmountInMeasureUnit);
+			Assert.Equal(12m, line.IncomePricePerUnit);
+			Assert.Equal(72m, line.IncomePriceSum);
 			Assert.Equal(sales, model.RevenueAccount);
 			Assert.Equal(store, model.DefaultStore);
 
