@@ -1,0 +1,39 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.UI.Currencies.Rates;
+using Xunit;
+
+namespace Finance.Tests
+{
+    /// <summary>A rate entered in the currency rates screen is saved on the server and read back.</summary>
+    [Collection(FinanceServerCollection.Name)]
+    public class CurrencyRatesSaveTests
+    {
+        [Fact]
+        public void ARateEnteredInTheRatesScreenIsSavedAndReadBack()
+        {
+            ScreenSetup.Ensure();
+            // The corporation's main currency, as the server's corporation holds it.
+            var corporation = Brarovo.Common.CompanySetup.Corporation;
+            corporation.Currency = corporation.Currency ?? new Currency { IsoName = "RUB", ShortNameForGui = "r." };
+            Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
+            var yen = new CurrencyEntity(Guid.NewGuid()) { IsoName = "JPY", ShortNameForGui = "y." };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { yen });
+            var tab = new CurrencyRateManagerTab("Currency rates");
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+            Func<BindingList<CurrencyRateRecord>> rows = () => (BindingList<CurrencyRateRecord>)ScreenSetup.Field<DevExpress.XtraGrid.GridControl>(control, "gridCurrencyRates").DataSource;
+
+            // The user enters a rate in the new row and saves.
+            rows().Add(new CurrencyRateRecord { Currency = yen, DateFrom = DateTime.Today, Rate = 0.61m });
+            control.GetType().GetMethod("btnSave_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
+
+            var saved = Assert.Single(rows(), r => r.Rate == 0.61m);
+            Assert.False(saved.IsNewRecord);
+            Assert.Contains(ServiceClientFactory.CurrencyRateService.GetRates(null, null, null).CallSync(), r => r.Rate == 0.61m);
+        }
+    }
+}
