@@ -216,5 +216,27 @@ namespace Screens.Tests
                 preview.Dispose();
             }
         }
+        [Fact]
+        public void TheOlapReportOfASessionPivotsItsSoldItems()
+        {
+            // The server holds the shared default layout of the sales pivot.
+            if (StoreReportManagerSetupList.INSTANCE == null)
+                client.Save(new StoreReportManagerSetupList(Guid.NewGuid())
+                {
+                    List = { [StoreReportManagerSetupType.SalesReport] = new Dictionary<string, StoreReportManagerSetup> { ["Default"] = new StoreReportManagerSetup("Default", null, null, true) } }
+                });
+            var orderId = Guid.NewGuid();
+            KeepSession("95", orderId);
+            var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Kebab", NameLocal = "Kebab", Type = ProductType.DISH });
+            Keep(new ItemSaleEvent { Id = Guid.NewGuid(), Date = DateTime.Today, OrderId = orderId, OrderNum = 81, DishInfo = dish, DishAmount = 3m, DishSum = 270m });
+            var control = OpenOn("95");
+
+            Click(control, "barButtonShowOLAPDishes_ItemClick");
+
+            var tabs = TabManager.INSTANCE;
+            var pivot = (DishesControlPivot)tabs.GetControlById(tabs.GetTabsIdByControlType<DishesControlPivot>().Last());
+            var rows = (List<DishHelper>)typeof(DishesControlPivot).GetField("listDishes", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pivot);
+            Assert.Equal("Kebab", Assert.Single(rows, r => r.SourceEvent.OrderId == orderId).DishName);
+        }
     }
 }

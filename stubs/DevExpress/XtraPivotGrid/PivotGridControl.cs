@@ -70,7 +70,8 @@ namespace DevExpress.XtraPivotGrid
                 var listIndex = shownRows.Count;
                 var values = fields.ConvertAll(f => f.UnboundType != global::DevExpress.Data.UnboundColumnType.Bound ? UnboundValue(f, listIndex) : properties.Find(f.FieldName, false)?.GetValue(row));
                 shownRows.Add(values);
-                table.Rows.Add(values.ToArray());
+                // A pivot with no fields shows no table rows (a table without columns takes none).
+                if (table.Columns.Count > 0) table.Rows.Add(values.ToArray());
             }
             shownFields = fields;
         }
