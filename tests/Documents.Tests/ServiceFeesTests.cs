@@ -12,6 +12,13 @@ namespace Documents.Tests
 	[Collection("server")]
 	public class ServiceFeesTests
 	{
+		private readonly ConnectedClient client;
+
+		public ServiceFeesTests(ConnectedClient client)
+		{
+			this.client = client;
+		}
+
 		[Fact]
 		public void ServiceFeesScreenListsAFeeAddedThroughItsService()
 		{
@@ -25,6 +32,53 @@ namespace Documents.Tests
 			var view = ConnectedClient.GridViewOf(control);
 			var names = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Name")).ToList();
 			Assert.Contains("Service 10%", names);
+		}
+		[Fact]
+		public void ANewFeeCreatedInItsDialogIsListed()
+		{
+			// The server's setup with its chart of accounts (a new fee starts on its liabilities account).
+			if (!CafeSetup.IsCafeSetupLoaded)
+				client.Save(new CafeSetup { Id = System.Guid.NewGuid(), DocSettings = new DocumentSettings(), ChartOfAccounts = new ChartOfAccounts() });
+			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
+			{
+				CafeSetup.INSTANCE.ChartOfAccounts = new ChartOfAccounts();
+				client.Save(CafeSetup.INSTANCE);
+			}
+			var card = new DiscountCardType(System.Guid.NewGuid()) { Name = "Gold card" };
+			var service = new Product(System.Guid.NewGuid()) { Name = "Service charge", Num = "SC1", Type = ProductType.SERVICE };
+			var account = new Account(System.Guid.NewGuid(), new LocalizableValue("Tips owed"), AccountType.EMPLOYEES_LIABILITY);
+			((Brarovo.Framework.Data.IRMSEntityManager)Brarovo.Framework.Data.EntityManager.INSTANCE).ApplyUpdate(new Brarovo.Framework.Data.PersistedEntity[] { card, service, account });
+			var tab = new ServiceFeeTabPage("Service fees");
+			var control = tab.CreateControl();
+			Assert.True(tab.LoadData(control));
+
+			// The user names the fee, picks its account, maps the card to the service and saves.
+			using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, args) =>
+				{
+					var dialog = System.Windows.Forms.Application.OpenForms.OfType<ServiceFeeDialog>().FirstOrDefault(f => f.Visible);
+					if (dialog == null)
+						return;
+					timer.Stop();
+					System.Func<string, object> field = name => typeof(ServiceFeeDialog).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog);
+					((DevExpress.XtraEditors.BaseEdit)field("textEditName")).EditValue = "Service 12%";
+					((DevExpress.XtraEditors.BaseEdit)field("completionAccount")).EditValue = account;
+					var records = (System.ComponentModel.BindingList<ServiceFeeDialogRecord>)field("records");
+					records.Clear();
+					records.Add(new ServiceFeeDialogRecord(card, service));
+					typeof(ServiceFeeDialog).GetMethod("buttonSave_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, new object[] { null, System.EventArgs.Empty });
+					// A refused save leaves the dialog open: it is closed so the test ends.
+					if (dialog.DialogResult != System.Windows.Forms.DialogResult.OK)
+						dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+				};
+				timer.Start();
+				control.GetType().GetMethod("buttonCreate_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, System.EventArgs.Empty });
+			}
+
+			// The list is reloaded from the server after the dialog closes.
+			var rows = (System.Collections.IEnumerable)control.GetType().GetField("records", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+			Assert.Contains("Service 12%", rows.Cast<object>().Select(r => r.GetType().GetProperty("Name").GetValue(r)));
 		}
 	}
 }
