@@ -9,7 +9,7 @@ namespace BrarovoServer
 	/// <summary>
 	/// Answers any service method from the store. A method that changes data stores the values
 	/// with "$type" among its arguments (a value with an id under its class and id, one without as
-	/// the one value of its class; a generic wrapper is looked into); Delete/Remove and Restore/Undelete set the "deleted" mark of
+	/// the one value of its class; a generic wrapper is looked into); Delete/Remove and Restore/Undelete/UnDelete set the "deleted" mark of
 	/// the ids given. The result then is: the stored values of the result class (those with the
 	/// ids given, else all of them) for a list; the value just saved, the one with an id given, or
 	/// the only one stored, for a single value; the stored EGAIS sale events with their items for
@@ -82,6 +82,15 @@ namespace BrarovoServer
 			{
 				return SalaryReport();
 			}
+			// printInvoiceDuplicate(invoiceIds): the issued invoices of the stored VAT invoice report with those ids, to print again.
+			if (method == "printInvoiceDuplicate" && store.OfTypes(new[] { "VatInvoicePrintData" }).Count == 0)
+			{
+				var wanted = new List<Guid>();
+				CollectIds(args, wanted);
+				var items = store.OfTypes(new[] { "VatInvoiceReportData" }).SelectMany(i => (i.Value["items"] as JArray ?? new JArray()).OfType<JObject>())
+					.Where(item => item["invoiceId"] != null && item["invoiceId"].Type != JTokenType.Null && wanted.Contains(Guid.Parse((string)item["invoiceId"])));
+				return new JObject { ["$type"] = "VatInvoicePrintData", ["invoices"] = new JArray(items.Select(item => item.DeepClone())) };
+			}
 			if (method == "getChequeReport" && store.OfTypes(new[] { "ChequeReport" }).Count == 0)
 			{
 				return ChequeReport();
@@ -100,6 +109,23 @@ namespace BrarovoServer
 				}
 				return answers;
 			}
+			// changePaidStatusOfScheduledPayments(payments, isPaid): the stored payments get their paid
+			// mark; each answers a result without errors.
+			if (method == "changePaidStatusOfScheduledPayments" && args.Count == 2 && args[0] is JArray)
+			{
+				var results = new JArray();
+				foreach (var payment in ((JArray)args[0]).OfType<JObject>())
+				{
+					store.SetField(Store.IdOf(payment), Store.TypeOf(payment), "paid", args[1]);
+					results.Add(new JObject { ["$type"] = "ChangePaymentStatusResult", ["errors"] = new JArray() });
+				}
+				return results;
+			}
+			if (method == "addPayInOrOutByDepartments" && args.Count == 12)
+			{
+				AddPayInOrOut(args);
+				return JValue.CreateNull();
+			}
 			if (Starts(method, "set") && args.Count == 2 && SetField(method, args))
 			{
 				return JValue.CreateNull();
@@ -108,13 +134,15 @@ namespace BrarovoServer
 			var ids = new List<Guid>();
 			CollectIds(args, ids);
 			var saved = new List<JObject>();
+			// Whether a delete or restore found what it was to mark (its answer where a yes/no is asked).
+			var marked = false;
 			if (Starts(method, "delete", "remove"))
 			{
-				ids.ForEach(id => store.MarkDeleted(id, true));
+				ids.ForEach(id => marked |= store.MarkDeleted(id, true));
 			}
-			else if (Starts(method, "restore", "undelete"))
+			else if (Starts(method, "restore", "undelete", "unDelete"))
 			{
-				ids.ForEach(id => store.MarkDeleted(id, false));
+				ids.ForEach(id => marked |= store.MarkDeleted(id, false));
 			}
 			else if (!Starts(method, ReadPrefixes))
 			{
@@ -144,6 +172,23 @@ namespace BrarovoServer
 					{
 						return InvoiceSimpleRecords(args);
 					}
+					if (method == "buildReport" && types.Contains("PurchasingReportRecord") && store.OfTypes(types).Count == 0)
+					{
+						return PurchasingRecords(args);
+					}
+					// The unseal report shows deleted events too, with their mark, so they can be restored.
+					if (method == "getUnsealEvents")
+					{
+						return new JArray(store.OfTypes(types).Select(i => i.Value));
+					}
+					if (method == "getScheduledPayments")
+					{
+						return ScheduledPayments(args, types);
+					}
+					if (method == "getCostPricesByDepartments")
+					{
+						return new JArray((object)CostPrices(args));
+					}
 					var ofType = store.OfTypes(types).Select(i => i.Value).Where(v => v["deleted"] == null || !(bool)v["deleted"]).ToList();
 					var withIds = ofType.Where(v => ids.Contains(Store.IdOf(v))).ToList();
 					return new JArray(withIds.Count > 0 ? withIds : ofType);
@@ -167,9 +212,10 @@ namespace BrarovoServer
 						return new JObject { ["$type"] = "DocumentValidationResult", ["valid"] = true };
 					return result != null ? (JToken)result : types.Count == 0 || entity || Starts(method, "try") ? JValue.CreateNull() : new JObject();
 				case "dictionary":
-					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args) : (JToken)new JObject();
+					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args)
+						: method == "getCostPricesByDocument" ? DocumentCostPrices(args) : (JToken)new JObject();
 				case "bool":
-					return false;
+					return marked;
 				case "number":
 					return 0;
 				case "guid":
@@ -495,6 +541,233 @@ namespace BrarovoServer
 					["counterParty"] = document["supplier"]?.DeepClone(),
 					["documentShortCaption"] = document["documentNumber"]?.DeepClone()
 				});
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// getCostPricesByDepartments(dateFrom, dateTo, departments, flag): one dictionary (a list of
+		/// key/value pairs) of a cost price change item for each product received by a stored, not
+		/// deleted incoming invoice: its cost price on each date is the sum over the amount of what
+		/// the invoices dated up to that date brought in (nothing before the first one); its sale
+		/// price on both dates is the stored product's, as the stand-in keeps no price history.
+		/// </summary>
+		private JArray CostPrices(JArray args)
+		{
+			var from = args.Count > 0 ? DateOf(args[0]) : null;
+			var to = args.Count > 1 ? DateOf(args[1]) : null;
+			var received = new List<Tuple<DateTime?, Guid, JObject, decimal, decimal>>();
+			foreach (var item in store.All())
+			{
+				var document = item.Value;
+				if (document["documentType"] == null || TypeName(document["documentType"]) != "INCOMING_INVOICE")
+					continue;
+				if (document["deleted"] != null && document["deleted"].Type == JTokenType.Boolean && (bool)document["deleted"])
+					continue;
+				var date = DateOf(document["dateIncoming"]);
+				foreach (var line in (document["items"] as JArray ?? new JArray()).OfType<JObject>())
+				{
+					var product = line["product"] as JObject;
+					if (product == null || Store.IdOf(product) == Guid.Empty)
+						continue;
+					var amount = line["amount"] != null && line["amount"].Type != JTokenType.Null ? (decimal)line["amount"] : 0m;
+					var sum = line["sum"] != null && line["sum"].Type != JTokenType.Null ? (decimal)line["sum"] : 0m;
+					received.Add(Tuple.Create(date, Store.IdOf(product), product, amount, sum));
+				}
+			}
+			var result = new JArray();
+			foreach (var byProduct in received.GroupBy(r => r.Item2))
+			{
+				var product = store.WithIds(new[] { byProduct.Key }).Where(i => i.Type == "Product").Select(i => i.Value).FirstOrDefault()
+					?? byProduct.First().Item3;
+				Func<DateTime?, JObject> costOn = date =>
+				{
+					var upTo = byProduct.Where(r => !date.HasValue || !r.Item1.HasValue || r.Item1.Value <= date.Value).ToList();
+					var amount = upTo.Sum(r => r.Item4);
+					return new JObject { ["$type"] = "EvaluableDecimalValue", ["value"] = amount != 0m ? (JToken)(upTo.Sum(r => r.Item5) / amount) : JValue.CreateNull(), ["evaluative"] = false };
+				};
+				var salePrice = product["salePrice"]?.DeepClone() ?? JValue.CreateNull();
+				result.Add(new JObject
+				{
+					["key"] = product.DeepClone(),
+					["value"] = new JObject
+					{
+						["$type"] = "CostPriceChangeItem",
+						["product"] = product.DeepClone(),
+						["department"] = null,
+						["costPriceOnDateOne"] = costOn(from),
+						["costPriceOnDateTwo"] = costOn(to),
+						["salePriceOnDateOne"] = salePrice,
+						["salePriceOnDateTwo"] = salePrice.DeepClone()
+					}
+				});
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// purchasingReport/buildReport(dateFrom, dateTo, suppliers, stores), when no records are
+		/// stored: a record for each line of a stored, not deleted incoming invoice dated from
+		/// dateFrom up to (not including) dateTo, of the suppliers and stores asked (null: any): its
+		/// document, supplier, store, product, price (per unit too, as the stand-in keeps no
+		/// containers), amount, sum and the VAT inside it.
+		/// </summary>
+		private JArray PurchasingRecords(JArray args)
+		{
+			var from = args.Count > 0 ? DateOf(args[0]) : null;
+			var to = args.Count > 1 ? DateOf(args[1]) : null;
+			Func<int, List<Guid>> idsOf = i => args.Count > i && args[i] is JArray ? ((JArray)args[i]).OfType<JObject>().Select(Store.IdOf).ToList() : null;
+			var suppliers = idsOf(2);
+			var stores = idsOf(3);
+			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
+			var result = new JArray();
+			foreach (var item in store.All())
+			{
+				var document = item.Value;
+				if (document["documentType"] == null || TypeName(document["documentType"]) != "INCOMING_INVOICE")
+					continue;
+				if (document["deleted"] != null && document["deleted"].Type == JTokenType.Boolean && (bool)document["deleted"])
+					continue;
+				var date = DateOf(document["dateIncoming"]);
+				if (date.HasValue && (from.HasValue && date.Value < from.Value || to.HasValue && date.Value >= to.Value))
+					continue;
+				var supplier = document["supplier"] as JObject;
+				if (suppliers != null && (supplier == null || !suppliers.Contains(Store.IdOf(supplier))))
+					continue;
+				foreach (var line in (document["items"] as JArray ?? new JArray()).OfType<JObject>())
+				{
+					var lineStore = line["store"] as JObject ?? document["defaultStore"] as JObject;
+					if (line["product"] as JObject == null || stores != null && (lineStore == null || !stores.Contains(Store.IdOf(lineStore))))
+						continue;
+					var amount = number(line["amount"]);
+					var sum = number(line["sum"]);
+					var price = line["price"] != null && line["price"].Type != JTokenType.Null ? (decimal)line["price"] : amount != 0m ? sum / amount : 0m;
+					result.Add(new JObject
+					{
+						["$type"] = "PurchasingReportRecord",
+						["<DocumentId>k__BackingField"] = item.Id.ToString(),
+						["<DocumentNumber>k__BackingField"] = document["documentNumber"]?.DeepClone(),
+						["<Date>k__BackingField"] = date,
+						["<Supplier>k__BackingField"] = supplier?.DeepClone(),
+						["<Store>k__BackingField"] = lineStore?.DeepClone(),
+						["<Product>k__BackingField"] = line["product"].DeepClone(),
+						["<CurrentPrice>k__BackingField"] = price,
+						["<PriceForUnit>k__BackingField"] = price,
+						["<Amount>k__BackingField"] = amount,
+						["<Sum>k__BackingField"] = sum,
+						["<VatSum>k__BackingField"] = line["sumWithoutNds"] != null && line["sumWithoutNds"].Type != JTokenType.Null ? sum - (decimal)line["sumWithoutNds"] : 0m
+					});
+				}
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// addPayInOrOutByDepartments(cashAccount, _, payInOutType, date, counteragent, account,
+		/// sums by department, cash flow category, conception, payroll, number, comment): a register
+		/// record for each department's sum is added to the stored account record list (the one
+		/// the cash book reads back; a new one for the cash account when none is stored), positive
+		/// for a pay-in, negative for a pay-out.
+		/// </summary>
+		private void AddPayInOrOut(JArray args)
+		{
+			var list = store.OfTypes(new[] { "AccountRecordList" }).Where(i => i.Id == Guid.Empty).Select(i => i.Value).LastOrDefault()
+				?? new JObject { ["$type"] = "AccountRecordList", ["startBalance"] = 0m, ["account"] = args[0].DeepClone(), ["records"] = new JArray() };
+			var records = list["records"] as JArray ?? new JArray();
+			var type = args[2] is JObject ? args[2]["type"] : null;
+			var payIn = type != null && type.Type != JTokenType.Null && TypeName(type) == "PAYIN";
+			foreach (var pair in (args[6] as JArray ?? new JArray()).OfType<JObject>())
+			{
+				var sum = pair["value"] != null && pair["value"].Type != JTokenType.Null ? (decimal)pair["value"] : 0m;
+				records.Add(new JObject
+				{
+					["$type"] = "AccountRegisterRecord",
+					["id"] = Guid.NewGuid().ToString(),
+					["date"] = args[3].DeepClone(),
+					["number"] = args[10].DeepClone(),
+					["cashOrderNumber"] = args[10].DeepClone(),
+					["type"] = type?.DeepClone(),
+					["account"] = args[5].DeepClone(),
+					["counterAgent"] = args[4].DeepClone(),
+					["department"] = pair["key"]?.DeepClone(),
+					["cashFlowCategory"] = args[7].DeepClone(),
+					["conception"] = args[8].DeepClone(),
+					["sum"] = payIn ? sum : -sum,
+					["toFlag"] = payIn,
+					["comment"] = args[11].DeepClone()
+				});
+			}
+			list["records"] = records;
+			store.Put(list);
+		}
+
+		/// <summary>
+		/// getCostPricesByDocument(documentId): for the stored document (for a customer's return, the
+		/// outgoing invoice it returns), per product of its lines: the amount and its cost, at the
+		/// average price of what the stored, not deleted incoming invoices dated up to the document
+		/// brought in (products never received are left out); the dictionary travels as a list of
+		/// key/value pairs.
+		/// </summary>
+		private JArray DocumentCostPrices(JArray args)
+		{
+			var ids = new List<Guid>();
+			CollectIds(args, ids);
+			var document = store.WithIds(ids).Select(i => i.Value).FirstOrDefault(v => v["items"] is JArray);
+			Guid sourceId;
+			var source = document?["outgoingInvoiceId"];
+			if (source != null && source.Type == JTokenType.String && Guid.TryParse((string)source, out sourceId))
+				document = store.WithIds(new[] { sourceId }).Select(i => i.Value).FirstOrDefault() ?? document;
+			var result = new JArray();
+			if (document == null)
+				return result;
+			var date = DateOf(document["dateIncoming"]);
+			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
+			var received = store.All().Select(i => i.Value)
+				.Where(v => v["documentType"] != null && TypeName(v["documentType"]) == "INCOMING_INVOICE"
+					&& !(v["deleted"] != null && v["deleted"].Type == JTokenType.Boolean && (bool)v["deleted"])
+					&& (!date.HasValue || !DateOf(v["dateIncoming"]).HasValue || DateOf(v["dateIncoming"]).Value <= date.Value))
+				.SelectMany(v => (v["items"] as JArray ?? new JArray()).OfType<JObject>())
+				.Where(line => line["product"] is JObject).ToList();
+			foreach (var lines in (document["items"] as JArray).OfType<JObject>().Where(line => line["product"] is JObject).GroupBy(line => Store.IdOf((JObject)line["product"])))
+			{
+				var bought = received.Where(line => Store.IdOf((JObject)line["product"]) == lines.Key).ToList();
+				var boughtAmount = bought.Sum(line => number(line["amount"]));
+				if (boughtAmount == 0m)
+					continue;
+				var amount = lines.Sum(line => number(line["amount"]));
+				result.Add(new JObject
+				{
+					["key"] = store.WithIds(new[] { lines.Key }).Where(i => i.Type == "Product").Select(i => i.Value).FirstOrDefault()?.DeepClone() ?? lines.First()["product"].DeepClone(),
+					["value"] = new JObject { ["$type"] = "ProductValue", ["sum"] = amount * bought.Sum(line => number(line["sum"])) / boughtAmount, ["amount"] = amount }
+				});
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// getScheduledPayments(dateFrom, dateTo, paymentType, paid, departments): the stored, not
+		/// deleted scheduled payments due within the period, of the payment type and paid mark asked
+		/// (either may be null: any).
+		/// </summary>
+		private JArray ScheduledPayments(JArray args, List<string> types)
+		{
+			var from = args.Count > 0 ? DateOf(args[0]) : null;
+			var to = args.Count > 1 ? DateOf(args[1]) : null;
+			var paymentType = args.Count > 2 && args[2].Type != JTokenType.Null ? TypeName(args[2]) : null;
+			var paid = args.Count > 3 && args[3].Type == JTokenType.Boolean ? (bool?)args[3] : null;
+			var result = new JArray();
+			foreach (var payment in store.OfTypes(types).Select(i => i.Value))
+			{
+				if (payment["deleted"] != null && payment["deleted"].Type == JTokenType.Boolean && (bool)payment["deleted"])
+					continue;
+				if (paymentType != null && (payment["paymentType"] == null || payment["paymentType"].Type == JTokenType.Null || TypeName(payment["paymentType"]) != paymentType))
+					continue;
+				if (paid.HasValue && (payment["paid"] != null && payment["paid"].Type == JTokenType.Boolean && (bool)payment["paid"]) != paid.Value)
+					continue;
+				var due = DateOf(payment["dueDate"]);
+				if (due.HasValue && (from.HasValue && due.Value.Date < from.Value.Date || to.HasValue && due.Value.Date > to.Value.Date))
+					continue;
+				result.Add(payment);
 			}
 			return result;
 		}
