@@ -1,0 +1,131 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Bde.Engine;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using DevExpress.XtraEditors;
+using Server.Tests;
+using TelteBex;
+using Xunit;
+
+namespace Exchange.Tests
+{
+	/// <summary>
+	/// The export to the store-house program from its dialog: the tables are copied from the
+	/// shipped templates into the chosen folder and filled from the entity cache; the test reads
+	/// them back through the BDE stand-in.
+	/// </summary>
+	[Collection("Exchange server")]
+	public class StoreHouseExportDialogTests : IDisposable
+	{
+		private static readonly Encoding Cp1251 = Encoding.GetEncoding(1251);
+		private readonly ServerStandIn server = new ServerStandIn();
+		private readonly string folder = Path.Combine(Path.GetTempPath(), "shdialog-" + Guid.NewGuid().ToString("N"));
+
+		public StoreHouseExportDialogTests()
+		{
+			var result = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
+			Assert.Equal(ConnectionResult.NoError, result);
+			UpdateManager.INSTANCE.BeginListen();
+			// The server's setup object, as the server sends it.
+#pragma warning disable 618
+			var setup = new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } };
+			ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, setup).CallSync();
+#pragma warning restore 618
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null)
+			{
+				Assert.True(DateTime.UtcNow < deadline, "no setup");
+				Thread.Sleep(100);
+			}
+		}
+
+		public void Dispose()
+		{
+			ServerSession.Disconnect();
+			server.Dispose();
+			if (Directory.Exists(folder))
+				Directory.Delete(folder, true);
+		}
+
+		/// <summary>Saves the entity on the server and waits until the entity cache has it.</summary>
+		private static T Save<T>(T entity) where T : PersistedEntity
+		{
+			var update = new RemoteMethodCaller("exchangeTest", "update" + typeof(T).Name);
+			update.AddArg("entity", typeof(T));
+			update.CreateCall<object>(entity).CallSync();
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (EntityManager.INSTANCE.Get<T>(entity.Id) == null)
+			{
+				Assert.True(DateTime.UtcNow < deadline, typeof(T).Name + " did not reach the entity cache");
+				Thread.Sleep(100);
+			}
+			return EntityManager.INSTANCE.Get<T>(entity.Id);
+		}
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		private static string Text(object value)
+		{
+			return value == null ? null : Cp1251.GetString((byte[])value).TrimEnd('\0');
+		}
+
+		[Fact]
+		public void MenuExportFromTheDialogWritesTheDishesIntoTheFolder()
+		{
+			var category = Save(new ProductCategory(Guid.NewGuid()) { Name = "Кухня", NameLocal = "Кухня" });
+			var soup = Save(new Product(Guid.NewGuid()) { NameLocal = "Борщ", Type = ProductType.DISH, Code = "12", Category = category });
+			// The store-house codes of both, kept on the server as the export keeps new ones.
+			var rk = MappingConst.R_KEEPER_TRANSFER_TYPE.Name;
+			TransferServiceClientFactory.ImportService.ImportMappingElements(new System.Collections.Generic.List<MappingElement>
+			{
+				new MappingElement(Guid.NewGuid(), rk, MappingConst.R_KEEPER_CATEGORY.Name, category.Id, "3"),
+				new MappingElement(Guid.NewGuid(), rk, MappingConst.R_KEEPER_DISH.Name, soup.Id, "10")
+			}).CallSync();
+			var mainForm = Brarovo.Framework.Common.MainFormInstance.MainForm;
+			Brarovo.Framework.Common.MainFormInstance.MainForm = new Form();
+			try
+			{
+				using (var dialog = new ExportToStoreHouseDialog())
+				{
+					var handle = dialog.Handle;
+					Field<CheckEdit>(dialog, "checkMenu").Checked = true;
+					Field<CheckEdit>(dialog, "checkSales").Checked = false;
+					Field<TextEdit>(dialog, "textEditFolderPath").EditValue = folder;
+					Field<TextEdit>(dialog, "brarovoTextDepartment").EditValue = "7";
+					// The folder does not exist yet: the dialog asks before it creates it.
+					XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+
+					// The start button.
+					typeof(ExportToStoreHouseDialog).GetMethod("buttonStart_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(dialog, new object[] { Field<SimpleButton>(dialog, "buttonStart"), EventArgs.Empty });
+
+					Assert.Equal(DialogResult.OK, dialog.DialogResult);
+				}
+			}
+			finally
+			{
+				XtraMessageBoxForm.Answer = null;
+				Brarovo.Framework.Common.MainFormInstance.MainForm.Dispose();
+				Brarovo.Framework.Common.MainFormInstance.MainForm = mainForm;
+			}
+
+			var menu = BdeTable.Open(folder, "Menu");
+			var dish = Assert.Single(menu.Records);
+			Assert.Equal(10, Convert.ToInt32(dish[0]));
+			Assert.Equal("Борщ", Text(dish[1]));
+			Assert.Equal("  12", Text(dish[3]));
+			var departs = Assert.Single(BdeTable.Open(folder, "Departs").Records);
+			Assert.Equal("7", Text(departs[0]));
+			Assert.Contains(BdeTable.Open(folder, "Categ").Records, r => Text(r[1]) == "Кухня");
+		}
+	}
+}
