@@ -100,6 +100,29 @@ namespace BrarovoServer
 				}
 				return answers;
 			}
+			// The department server's link to a master (chain) server: connecting keeps the settings
+			// given as the registered status getRemoteServerSettings answers; disconnecting keeps them
+			// unregistered; a forced replication runs only while registered.
+			if (method == "connectToMasterServer" || method == "disconnectFromMasterServer" || method == "runForcedReplication")
+			{
+				var status = store.OfTypes(new[] { "RemoteServerStatus" }).Select(i => i.Value).LastOrDefault();
+				var registered = status != null && (bool?)status["isRegistered"] == true;
+				if (method == "runForcedReplication")
+					return new JObject { ["$type"] = "BackRegistrationResult", ["status"] = registered ? "Ok" : "ServerNotAvailable" };
+				if (method == "disconnectFromMasterServer" && !registered)
+					return new JObject { ["$type"] = "SlaveServerRegistrationResult", ["registrationStatus"] = "SERVER_NOT_REGISTERED" };
+				store.Put(new JObject
+				{
+					["$type"] = "RemoteServerStatus",
+					["remoteServerSettings"] = method == "connectToMasterServer" ? args[0].DeepClone() : status["remoteServerSettings"].DeepClone(),
+					["isRegistered"] = method == "connectToMasterServer"
+				});
+				return new JObject
+				{
+					["$type"] = "SlaveServerRegistrationResult",
+					["registrationStatus"] = method == "connectToMasterServer" ? "OK_DEPARTMENT_REGISTERED" : "OK_DEPARTMENT_CREATED"
+				};
+			}
 			if (Starts(method, "set") && args.Count == 2 && SetField(method, args))
 			{
 				return JValue.CreateNull();
