@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Brarovo.Configuration.ChequeTemplates;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
+using Brarovo.Framework.Common.XmlSerialization;
 using Brarovo.UI.Common;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
@@ -110,6 +111,54 @@ namespace Configuration.Tests
             Assert.Throws<Brarovo.Framework.Common.BrarovoException>(() => controller.DeleteRecord(first));
             controller.DeleteRecord(twin);
             Assert.True(twin.IsDeleted);
+        }
+
+        /// <summary>The gallery of the web is not reached from a test: an empty one.</summary>
+        private sealed class EmptyGallery : Brarovo.Configuration.ChequeTemplates.ChequeTemplateEditForm.ChequeTemplateGallery.ChequeTemplateGalleryRepository.IChequeTemplateGalleryRepository
+        {
+            public bool HasData => false;
+            public string GetContentForRecord(Brarovo.Configuration.ChequeTemplates.ChequeTemplateEditForm.ChequeTemplateGallery.ChequeTemplateGalleryRecord record) => null;
+            public System.Collections.Generic.IEnumerable<Brarovo.Configuration.ChequeTemplates.ChequeTemplateEditForm.ChequeTemplateGallery.ChequeTemplateGalleryRecord> GetGalleryItems() => Enumerable.Empty<Brarovo.Configuration.ChequeTemplates.ChequeTemplateEditForm.ChequeTemplateGallery.ChequeTemplateGalleryRecord>();
+            public System.Collections.Generic.IEnumerable<Brarovo.Configuration.ChequeTemplates.ChequeTemplateEditForm.ChequeTemplateGallery.ChequeTemplateGalleryRecord> GetGalleryItemsOfType(ChequeType chequeType) => GetGalleryItems();
+        }
+
+        // The grid's "edit" opens the template form on a copy of the focused row; on OK the row takes the edit.
+        [Fact]
+        public void EditFormRenamesAStoredTemplateAndTheSaveReadsBack()
+        {
+            StoreSetup();
+            var stored = new ChequeTemplate(Guid.NewGuid(), new LocalizableValue("Service"), ChequeType.SERVICE, Brarovo.Front.PrintTemplates.Cheques.Xslt.Templates.ServiceCheque);
+            ServiceClientFactory.ChequeTemplateService.CreateOrUpdateTemplates(new[] { new ChequeTemplateUpdateDto(false, new ByValue<ChequeTemplate>(stored)) }.ToList(), "footer", "header", "report").CallSync();
+            WaitFor(() => EntityManager.INSTANCE.GetAll<ChequeTemplate>().Any(t => t.Id == stored.Id));
+            var controller = new ChequeTemplatesController();
+            controller.InitializeData();
+            var row = controller.ChequeTemplatesData.Records.Single();
+            controller.IsNewChequeTemplate = false;
+
+            var result = DialogResult.None;
+            using (var form = new Brarovo.Configuration.ChequeTemplates.ChequeTemplateEditForm.ChequeTemplateForm(controller, row.DeepClone(), new EmptyGallery(), new Brarovo.Common.Ui.Helpers.RasterImageHelper()))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    if (!form.Visible)
+                        return;
+                    timer.Stop();
+                    var name = (DevExpress.XtraEditors.TextEdit)typeof(Brarovo.Configuration.ChequeTemplates.ChequeTemplateEditForm.ChequeTemplateForm)
+                        .GetField("textEditName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                    name.EditValue = "Service (kitchen)";
+                    typeof(Brarovo.Configuration.ChequeTemplates.ChequeTemplateEditForm.ChequeTemplateForm)
+                        .GetMethod("ButtonOk_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                };
+                timer.Start();
+                result = form.ShowDialog();
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal("Service (kitchen)", form.Record.TemplateName);
+                controller.UpdateRecord(row.Id, form.Record);
+            }
+
+            Assert.True(controller.SaveData());
+            WaitFor(() => EntityManager.INSTANCE.Get<ChequeTemplate>(stored.Id).NameLocal == "Service (kitchen)");
         }
 
         [Fact]

@@ -27,9 +27,10 @@ namespace Brarovo.Data
         {
         }
 
+        /// <summary>The driver's name for people; a driver described by no one goes by its name.</summary>
         public string Description
         {
-            get { return description; }
+            get { return description ?? name; }
             set { description = value; }
         }
 
@@ -71,11 +72,6 @@ namespace Brarovo.Data
         public Brarovo.Framework.Common.Print.VirtualTape.Drivers.RawCommands.PrinterRawCommandOptions GetSupportedRawCommands()
         {
             return null;
-        }
-
-        public bool IsNullDriver()
-        {
-            return this is ChequePrinterNullDriver || this is PrinterNullDriver || this is ScaleNullDriver;
         }
 
         public bool IsPureVirtual()

@@ -12,5 +12,14 @@ namespace Brarovo.Data
         {
             return driver is PrinterDriver printerDriver && printerDriver.IsPureVirtual();
         }
+
+        /// <summary>
+        /// Whether the driver is the placeholder of a device not bound to hardware yet; no driver
+        /// (none chosen yet) is no placeholder.
+        /// </summary>
+        public static bool IsNullDriver(this AgentDriver driver)
+        {
+            return driver is ChequePrinterNullDriver || driver is PrinterNullDriver || driver is ScaleNullDriver;
+        }
     }
 }

@@ -59,7 +59,7 @@ namespace Brarovo.Data
                         Driver(() => new ShtrihFRFDriver { Name = "ShtrihFRFDriver" }, () => new ShtrihDriverSettings()),
                         Driver(() => new OPOSRegisterDriver { Name = "OPOSRegisterDriver" }, () => new OPOSRegisterDriverSettings()),
                         Driver(() => new CashServerDriver { Name = "CashServerDriver" }, () => new CashServerDriverSettings()),
-                        Driver(() => new ChequePrinterStub { Name = "ChequePrinterStub" }, () => new CashServerDriverSettings())
+                        Driver(() => new ChequePrinterStub { Name = "ChequePrinterStub" }, () => null)
                     }
                 },
                 new PrinterDeviceType

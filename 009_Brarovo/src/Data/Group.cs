@@ -79,8 +79,12 @@ namespace Brarovo.Data
         {
         }
 
-        public Group(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        /// <summary>A new group with its id, name and taxation settings (the other values are set later).</summary>
+        public Group(Guid id, LocalizableValue name, object arg2, object arg3, object arg4, TaxationSystemsSettings taxationSystemsSettings, object arg6)
+            : base(id)
         {
+            Name = name;
+            this.taxationSystemsSettings = taxationSystemsSettings ?? new TaxationSystemsSettings();
         }
 
         public FiscalGroupOverrideType AllowOverrideFiscalGroup

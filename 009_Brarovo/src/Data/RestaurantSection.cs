@@ -108,8 +108,12 @@ namespace Brarovo.Data
         {
         }
 
-        public RestaurantSection(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        /// <summary>A new hall with its id and name in its group (the other values are set later).</summary>
+        public RestaurantSection(Guid id, string name, Group group, object arg3, object arg4, object arg5, object arg6)
+            : base(id)
         {
+            Name = name;
+            this.group = group;
         }
 
         public List<RestaurantSection> AdjacentSections

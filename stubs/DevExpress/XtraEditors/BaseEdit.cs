@@ -76,6 +76,8 @@ namespace DevExpress.XtraEditors
                 updatingInner = true;
                 try { ShowValue(editValue); }
                 finally { updatingInner = false; }
+                // The shown text follows the value.
+                OnTextChanged(System.EventArgs.Empty);
                 OnEditValueChanged();
             }
         }
@@ -96,7 +98,7 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get => editValue == null ? string.Empty : System.Convert.ToString(editValue);
+            get => editValue == null ? string.Empty : System.Convert.ToString(editValue) ?? string.Empty;
             set => EditValue = value;
         }
         public bool IsModified { get; set; }

@@ -4,7 +4,22 @@ namespace DevExpress.XtraEditors
     public class XtraMessageBox
     {
         public static global::System.Windows.Forms.DialogResult Show(object owner, string text, string caption) => Show(owner, text, caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-        public static global::System.Windows.Forms.DialogResult Show(object owner, string text, string caption, global::System.Windows.Forms.MessageBoxButtons buttons, global::System.Windows.Forms.MessageBoxIcon icon, global::System.Windows.Forms.MessageBoxDefaultButton defaultButton) => System.Windows.Forms.MessageBox.Show(owner as System.Windows.Forms.IWin32Window, text, caption, buttons, icon, defaultButton);
+        public static global::System.Windows.Forms.DialogResult Show(object owner, string text, string caption, global::System.Windows.Forms.MessageBoxButtons buttons, global::System.Windows.Forms.MessageBoxIcon icon, global::System.Windows.Forms.MessageBoxDefaultButton defaultButton) =>
+            XtraMessageBoxForm.Answer == null ? default : XtraMessageBoxForm.Answer(new XtraMessageBoxArgs(owner as System.Windows.Forms.IWin32Window, text, caption, Results(buttons), null, (int)defaultButton / 256));
+
+        /// <summary>The answers the buttons of a standard box give, in their order.</summary>
+        private static System.Windows.Forms.DialogResult[] Results(System.Windows.Forms.MessageBoxButtons buttons)
+        {
+            switch (buttons)
+            {
+                case System.Windows.Forms.MessageBoxButtons.OKCancel: return new[] { System.Windows.Forms.DialogResult.OK, System.Windows.Forms.DialogResult.Cancel };
+                case System.Windows.Forms.MessageBoxButtons.AbortRetryIgnore: return new[] { System.Windows.Forms.DialogResult.Abort, System.Windows.Forms.DialogResult.Retry, System.Windows.Forms.DialogResult.Ignore };
+                case System.Windows.Forms.MessageBoxButtons.YesNoCancel: return new[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No, System.Windows.Forms.DialogResult.Cancel };
+                case System.Windows.Forms.MessageBoxButtons.YesNo: return new[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No };
+                case System.Windows.Forms.MessageBoxButtons.RetryCancel: return new[] { System.Windows.Forms.DialogResult.Retry, System.Windows.Forms.DialogResult.Cancel };
+                default: return new[] { System.Windows.Forms.DialogResult.OK };
+            }
+        }
         public static global::System.Windows.Forms.DialogResult Show(string text, string caption) => Show(null, text, caption);
         public static global::System.Windows.Forms.DialogResult Show(string text, string caption, global::System.Windows.Forms.MessageBoxButtons buttons) => Show(null, text, caption, buttons, System.Windows.Forms.MessageBoxIcon.None, System.Windows.Forms.MessageBoxDefaultButton.Button1);
         public static global::System.Windows.Forms.DialogResult Show(string text, string caption, global::System.Windows.Forms.MessageBoxButtons buttons, global::System.Windows.Forms.MessageBoxIcon icon) => Show(null, text, caption, buttons, icon, System.Windows.Forms.MessageBoxDefaultButton.Button1);

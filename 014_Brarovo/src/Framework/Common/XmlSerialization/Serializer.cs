@@ -477,7 +477,30 @@ namespace Brarovo.Framework.Common.XmlSerialization
                     field.SetValue(obj, Read(child, field.FieldType));
                 }
 
-                return obj;
+                var named = NamedInstance(obj);
+                Remember(id, named);
+                return named;
+            }
+
+            /// <summary>
+            /// A class made of named static instances (a private "name" field and public static
+            /// readonly fields of the class itself) reads back as the named instance, so that ==
+            /// against the constants holds; any other object is returned as read.
+            /// </summary>
+            private static object NamedInstance(object obj)
+            {
+                var type = obj.GetType();
+                var name = type.GetField("name", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (name == null || name.FieldType != typeof(string))
+                {
+                    return obj;
+                }
+
+                var value = (string)name.GetValue(obj);
+                return type.GetFields(BindingFlags.Static | BindingFlags.Public)
+                    .Where(f => f.IsInitOnly && f.FieldType == type)
+                    .Select(f => f.GetValue(null))
+                    .FirstOrDefault(i => i != null && (string)name.GetValue(i) == value) ?? obj;
             }
 
             private void Remember(string id, object obj)

@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Common.Licensing;
+using Brarovo.Configuration;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.Licensing.Client;
+using Brarovo.UI.Common.Controls;
+using Server.Tests;
+using Xunit;
+
+namespace Configuration.Tests
+{
+    // The device control tab's "add device" wizard, driven page by page as the user would,
+    // against the server stand-in (the devices themselves are outside: a virtual register is set up).
+    public class DeviceWizardTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        public DeviceWizardTests()
+        {
+            var connected = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
+            Assert.Equal(ConnectionResult.NoError, connected);
+            UpdateManager.INSTANCE.BeginListen();
+            LicenseServiceInstance.Instance = LicenseServiceClient.CreateCustomCached(new NonCachedLicenseInformationAccessor());
+            // The wizard and the messages are shown over the main window.
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+        }
+
+        public void Dispose()
+        {
+            UpdateManager.INSTANCE.StopListen();
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(20))
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(condition());
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        [Fact]
+        public void AddDeviceWizardSetsUpAVirtualCashRegisterOnTheServer()
+        {
+#pragma warning disable 618 // the server's setup object, as the server sends it
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new CafeSetup { Id = Guid.NewGuid() }).CallSync();
+#pragma warning restore 618
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null);
+            var tab = new DeviceControl.DeviceControlTab("Devices");
+            var control = (DeviceControl)tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+
+            DeviceSharedData shared = null;
+            var pagesSeen = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    var wizard = Application.OpenForms.OfType<WizardControl>().FirstOrDefault(form => form.Visible);
+                    if (wizard == null)
+                        return;
+                    var page = Enumerable.Range(0, wizard.PageCount).Select(i => wizard[i]).FirstOrDefault(p => p.Visible);
+                    if (page == null || pagesSeen.Contains(page.GetType().Name))
+                        return;
+                    pagesSeen.Add(page.GetType().Name);
+                    if (page is PageSelectService)
+                    {
+                        Field<DevExpress.XtraEditors.CheckEdit>(page, "checkEditVirtualDevice").Checked = true;
+                    }
+                    else if (page is PageSelectDevice devicePage)
+                    {
+                        shared = devicePage.sharedData;
+                        var types = Field<DevExpress.XtraEditors.RadioGroup>(page, "radioDeviceTypes");
+                        types.SelectedIndex = types.Properties.Items.Cast<DevExpress.XtraEditors.Controls.RadioGroupItem>().ToList().FindIndex(item => (int)item.Value == 0);
+                        var devices = Field<DevExpress.XtraEditors.ListBoxControl>(page, "listBoxDevices");
+                        Assert.NotEqual(0, devices.Items.Count);
+                        devices.SelectedIndex = 0;
+                    }
+                    Call(wizard, "buttonNext_Click", wizard.buttonNext, EventArgs.Empty);
+                };
+                timer.Start();
+                Call(control, "buttonAdd_Click", null, EventArgs.Empty);
+            }
+
+            Assert.Equal(new[] { "PageSelectService", "PageSelectDevice", "PageDeviceSettings" }, pagesSeen);
+            var added = shared.Device;
+            Assert.Equal(Guid.Empty, added.AgentId.GetValueOrDefault());
+            Assert.IsType<ChequePrinterStub>(added.Driver);
+            var stored = EntityManager.INSTANCE.Get<AgentDevice>(added.Id);
+            Assert.NotNull(stored);
+            Assert.Equal(added.Driver.Name, stored.Driver.Name);
+        }
+    }
+}
