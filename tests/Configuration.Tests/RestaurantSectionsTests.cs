@@ -129,5 +129,39 @@ namespace Configuration.Tests
             Call(control, "buttonDelete_ItemClick", null, null);
             WaitFor(() => EntityManager.INSTANCE.Get<Group>(group.Id).Deleted);
         }
+
+        private static T Descendant<T>(Control control) where T : Control
+        {
+            foreach (Control child in control.Controls)
+            {
+                var found = child as T ?? Descendant<T>(child);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void HallPageRenamesTheHallOnTheServer()
+        {
+            var group = new Group(Guid.NewGuid(), new LocalizableValue("Hall group"), null, null, null, new TaxationSystemsSettings(), null)
+            {
+                Department = EntityManager.INSTANCE.Get<Department>(department.Id),
+                DefaultPaymentType = EntityManager.INSTANCE.GetAllNotDeleted<PaymentType>().Single()
+            };
+            ServiceClientFactory.BrarovoSetupService.AddGroup(new ByValue<Group>(group)).CallSync();
+            var hall = new RestaurantSection(Guid.NewGuid(), "Hall", group, null, null, null, 0);
+            ServiceClientFactory.BrarovoSetupService.AddRestorauntSection(group.Id, new ByValue<RestaurantSection>(hall)).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id) != null && EntityManager.INSTANCE.Get<Group>(group.Id) != null);
+
+            var control = new RmsConfigurationTab("Restaurant").CreateControl();
+            Call(control, "FocusNode", hall.Id);
+            var page = Descendant<RestorauntSectionPropertyPage>(control);
+            var name = (DevExpress.XtraEditors.TextEdit)typeof(RestorauntSectionPropertyPage).GetField("editName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            Assert.Equal("Hall", name.Text);
+            name.Text = "Terrace";
+            Call(control, "buttonSaveProps_Click", null, EventArgs.Empty);
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id).NameLocal == "Terrace");
+        }
     }
 }

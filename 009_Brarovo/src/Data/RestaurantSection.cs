@@ -76,7 +76,7 @@ namespace Brarovo.Data
 
         private CookingPlaceSource cookingPlaceSource;
 
-        private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride;
+        private Dictionary<Product, CookingPlaceTypeSettings> cookingPlaceOverride = new Dictionary<Product, CookingPlaceTypeSettings>();
 
         private Dictionary<CookingPlaceType, CookingPlaceTypeSettings> cookingPlaceMap = new Dictionary<CookingPlaceType, CookingPlaceTypeSettings>();
 
