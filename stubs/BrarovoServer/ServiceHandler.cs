@@ -100,6 +100,15 @@ namespace BrarovoServer
 				}
 				return answers;
 			}
+			// deleteAutoAdditionSettings(settings, item): the rule is marked deleted inside the
+			// settings the client sends (the settings themselves stay), so they are stored as sent.
+			if (method == "deleteAutoAdditionSettings")
+			{
+				var settings = new List<JObject>();
+				CollectSaved(args[0], settings);
+				settings.ForEach(store.Put);
+				return JValue.CreateNull();
+			}
 			if (Starts(method, "set") && args.Count == 2 && SetField(method, args))
 			{
 				return JValue.CreateNull();
