@@ -100,6 +100,21 @@ namespace BrarovoServer
 				}
 				return answers;
 			}
+			// moveProductsAndGroups(products, groups, group): the stored products and groups get the
+			// group (none for the top) as their parent.
+			if (method == "moveProductsAndGroups" && args.Count == 3)
+			{
+				var moved = new List<Guid>();
+				CollectIds(new JArray(args[0], args[1]), moved);
+				var parent = args[2].Type == JTokenType.Object ? args[2] : JValue.CreateNull();
+				var parentId = parent.Type == JTokenType.Object ? Store.IdOf((JObject)parent) : Guid.Empty;
+				foreach (var item in store.WithIds(moved).Where(i => i.Type == "Product" || i.Type == "ProductGroup"))
+				{
+					store.SetField(item.Id, item.Type, "parent", parent);
+					store.SetField(item.Id, item.Type, "parentId", parentId.ToString());
+				}
+				return JValue.CreateNull();
+			}
 			// deleteAutoAdditionSettings(settings, item): the rule is marked deleted inside the
 			// settings the client sends (the settings themselves stay), so they are stored as sent.
 			if (method == "deleteAutoAdditionSettings")

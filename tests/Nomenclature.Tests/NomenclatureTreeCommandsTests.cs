@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI.Common;
+using Brarovo.UI.Common.Controls.ChildWindow;
+using Brarovo.UI.Common.Managers;
+using Brarovo.UI.NomenclatureManagement;
+using Brarovo.UI.NomenclatureManagement.Managers;
+using DevExpress.XtraTab;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Server.Tests;
+using Unity;
+using Xunit;
+
+namespace Nomenclature.Tests
+{
+    /// <summary>
+    /// The product tree's commands against the server stand-in: behind the licence gate the test
+    /// connects with the shipped user, works as an administrator, opens the tree tab as the panel
+    /// does, picks nodes and runs the tree's buttons and menu items.
+    /// </summary>
+    public class NomenclatureTreeCommandsTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        private readonly Form window = new Form();
+
+        private sealed class CompletionModels : BrarovoCompletionModels
+        {
+        }
+
+        public NomenclatureTreeCommandsTests()
+        {
+            Assert.Equal(ConnectionResult.NoError,
+                ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+            MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
+            UpdateManager.INSTANCE.BeginListen();
+            Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+            TabManager.TabManagerFactory = new RMSTabManagerFactory();
+            // The main window shows its tabs, so the tab's buttons take clicks.
+            var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+            window.Controls.Add(tabs);
+            window.Show();
+            TabManager.SetInstance(tabs);
+            if (ChildWindowsHelper.Instance.GetManager<ChildWindowsProductManager>() == null)
+                ChildWindowsHelper.Instance.Managers.Add(new ChildWindowsProductManager());
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+            var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+            Permission.CurrentUser = () => administrator;
+        }
+
+        public void Dispose()
+        {
+            Permission.CurrentUser = null;
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+            window.Dispose();
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        private static void Until(Func<bool> done, string message)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (!done())
+            {
+                Assert.True(DateTime.UtcNow < deadline, message);
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        private static T Save<T>(T entity) where T : PersistedEntity
+        {
+            var update = new RemoteMethodCaller("treeCommandsTest", "update" + typeof(T).Name);
+            update.AddArg("entity", typeof(T));
+            update.CreateCall<object>(entity).CallSync();
+            Until(() => EntityManager.INSTANCE.Get<T>(entity.Id) != null, typeof(T).Name + " did not arrive");
+            return EntityManager.INSTANCE.Get<T>(entity.Id);
+        }
+
+        private static NomenclatureControl Open()
+        {
+            if (!CafeSetup.IsCafeSetupLoaded)
+            {
+#pragma warning disable 618
+                Save(new CafeSetup { Id = Guid.NewGuid() });
+#pragma warning restore 618
+            }
+            var tab = new NomenclatureTab("Номенклатура");
+            TabManager.INSTANCE.AddOrSelectPage(tab);
+            return (NomenclatureControl)TabManager.INSTANCE.GetControlById(tab.GetTabPageId());
+        }
+
+        private static TreeList Tree(Control control)
+        {
+            return (TreeList)typeof(NomenclatureControl).GetField("treeList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+        }
+
+        /// <summary>Selects and focuses the node of the named record, as a click on it does.</summary>
+        private static void Pick(Control control, string name)
+        {
+            var tree = Tree(control);
+            var node = tree.GetNodeList().Single(n => ((NomenclatureListItem)tree.GetDataRecordByNode(n)).Name == name);
+            tree.Selection.Clear();
+            tree.Selection.Add(node);
+            tree.FocusedNode = node;
+        }
+
+        private static void Click(Control control, string item)
+        {
+            ((ToolStripMenuItem)typeof(NomenclatureControl).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control)).PerformClick();
+        }
+
+        /// <summary>Runs the command; the dialog it opens is answered once shown.</summary>
+        private static void WithDialog<TDialog>(Action command, Action<TDialog> answer) where TDialog : Form
+        {
+            Exception failure = null;
+            var shown = false;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    shown = true;
+                    try
+                    {
+                        answer(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
+                    if (dialog.Visible)
+                        dialog.Close();
+                };
+                timer.Start();
+                command();
+            }
+            Assert.True(shown, typeof(TDialog).Name + " did not open");
+            Assert.Null(failure);
+        }
+
+        [Fact]
+        public void DeleteAndRestoreFromTheTreeReachTheServer()
+        {
+            var salt = Save(new Product(Guid.NewGuid()) { NameLocal = "Соль", Type = ProductType.GOODS });
+            var control = Open();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.OK;
+
+            Pick(control, "Соль");
+            Click(control, "toolStripMenuItemDelete");
+            Until(() => EntityManager.INSTANCE.Get<Product>(salt.Id).Deleted, "the product was not deleted on the server");
+
+            // Shown with the deleted ones, the same command restores it.
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+            Click(control, "toolStripMenuItemShowDeleted");
+            Until(() => Tree(control).GetNodeList().Any(n => ((NomenclatureListItem)Tree(control).GetDataRecordByNode(n)).Name == "Соль"), "the deleted product is not shown");
+            Pick(control, "Соль");
+            Click(control, "toolStripMenuItemDelete");
+            Until(() => !EntityManager.INSTANCE.Get<Product>(salt.Id).Deleted, "the product was not restored on the server");
+        }
+
+        [Fact]
+        public void AProductOfADeletedGroupIsNotRestoredAlone()
+        {
+            var group = Save(new ProductGroup(Guid.NewGuid()) { NameLocal = "Старое", Deleted = true });
+            var pepper = Save(new Product(Guid.NewGuid()) { NameLocal = "Перец", Type = ProductType.GOODS, Parent = group, Deleted = true });
+            var control = Open();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+            Click(control, "toolStripMenuItemShowDeleted");
+            Until(() => Tree(control).GetNodeList().Any(n => ((NomenclatureListItem)Tree(control).GetDataRecordByNode(n)).Name == "Перец"), "the deleted product is not shown");
+
+            Pick(control, "Перец");
+            Click(control, "toolStripMenuItemDelete");
+
+            Application.DoEvents();
+            Assert.True(EntityManager.INSTANCE.Get<Product>(pepper.Id).Deleted);
+        }
+
+        [Fact]
+        public void CreateGroupSavesTheGroupFromItsEditor()
+        {
+            var corporation = new Corporation(Guid.NewGuid());
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, null, null).CallSync();
+            Until(() => EntityManager.INSTANCE.Get<Corporation>(corporation.Id) != null, "the corporation did not arrive");
+            var control = Open();
+
+            WithDialog<GroupEditor>(() => ((Button)control.Controls.Find("buttonCreateGroup", true).Single()).PerformClick(), editor =>
+            {
+                editor.Controls.Find("textEditGroupName", true).Single().Text = "Салаты";
+                ((Button)editor.Controls.Find("buttonOK", true).Single()).PerformClick();
+            });
+
+            Until(() => EntityManager.INSTANCE.GetAll<ProductGroup>(g => g.NameLocal == "Салаты" && !g.Deleted).Any(), "the new group did not come back from the server");
+        }
+
+        [Fact]
+        public void MoveTakesTheProductIntoTheChosenGroupAndRefusesAGroupHoldingItsTwin()
+        {
+            var drinks = Save(new ProductGroup(Guid.NewGuid()) { NameLocal = "Напитки" });
+            var juice = Save(new Product(Guid.NewGuid()) { NameLocal = "Сок", Type = ProductType.GOODS });
+            var control = Open();
+
+            Pick(control, "Сок");
+            WithDialog<ChooseGroup>(() => Click(control, "toolStripMenuItemMove"), dialog =>
+            {
+                dialog.FocusedItem = drinks.Id;
+                dialog.DialogResult = DialogResult.OK;
+            });
+            Until(() => EntityManager.INSTANCE.Get<Product>(juice.Id).Parent?.Id == drinks.Id, "the product was not moved on the server");
+
+            // A second "Сок" at the top cannot go where the first one already is.
+            var twin = Save(new Product(Guid.NewGuid()) { NameLocal = "Сок", Type = ProductType.GOODS });
+            Until(() => ((NomenclatureControl)control).GetItemById(twin.Id) != null, "the second product is not shown");
+            var helper = (NomenclatureHelper)typeof(NomenclatureControl).GetField("helper", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            helper.MoveNode(new List<Guid> { twin.Id }, drinks.Id);
+            Application.DoEvents();
+            Assert.Null(EntityManager.INSTANCE.Get<Product>(twin.Id).Parent);
+        }
+    }
+}
