@@ -56,6 +56,11 @@ namespace Nomenclature.Tests
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
             var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
             Permission.CurrentUser = () => administrator;
+            // Under Mono the card processor's key filter (WPF dispatcher) throws: it is taken out
+            // of the message loop, as the product card waits for cards while it is open.
+            Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
+            var filter = (IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Application.RemoveMessageFilter(filter);
         }
 
         public void Dispose()
@@ -89,10 +94,17 @@ namespace Nomenclature.Tests
 
         private static NomenclatureControl Open()
         {
+            // The server's corporation and restaurant settings, which the tree and the card read.
+            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
+            {
+                var corporation = new Corporation(Guid.NewGuid());
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, null, null).CallSync();
+                Until(() => Brarovo.Common.CompanySetup.NullableCorporation != null, "the corporation did not arrive");
+            }
             if (!CafeSetup.IsCafeSetupLoaded)
             {
 #pragma warning disable 618
-                Save(new CafeSetup { Id = Guid.NewGuid() });
+                Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) } });
 #pragma warning restore 618
             }
             var tab = new NomenclatureTab("Номенклатура");
@@ -192,9 +204,6 @@ namespace Nomenclature.Tests
         [Fact]
         public void CreateGroupSavesTheGroupFromItsEditor()
         {
-            var corporation = new Corporation(Guid.NewGuid());
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, null, null).CallSync();
-            Until(() => EntityManager.INSTANCE.Get<Corporation>(corporation.Id) != null, "the corporation did not arrive");
             var control = Open();
 
             WithDialog<GroupEditor>(() => ((Button)control.Controls.Find("buttonCreateGroup", true).Single()).PerformClick(), editor =>
@@ -228,6 +237,69 @@ namespace Nomenclature.Tests
             helper.MoveNode(new List<Guid> { twin.Id }, drinks.Id);
             Application.DoEvents();
             Assert.Null(EntityManager.INSTANCE.Get<Product>(twin.Id).Parent);
+        }
+    
+        /// <summary>Waits for the product card the command opened and returns it.</summary>
+        private static ProductEditorForm Card()
+        {
+            Until(() => Application.OpenForms.OfType<ProductEditorForm>().Any(f => f.Visible), "the product card did not open");
+            return Application.OpenForms.OfType<ProductEditorForm>().First(f => f.Visible);
+        }
+
+        private static Product SaveDish(string name)
+        {
+            var category = Save(new AccountingCategory(Guid.NewGuid()) { Name = "Кухня" });
+            var place = Save(new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Горячий цех" });
+            // The server keeps a product's name (its local name falls back to it), as the card writes it.
+            return Save(new Product(Guid.NewGuid()) { Name = name, Num = "00001", Type = ProductType.DISH, AccountingCategory = category, PlaceType = place, UseDefaultCookingTime = true });
+        }
+
+        [Fact]
+        public void EditOpensTheProductsCardAndItsSaveReachesTheServer()
+        {
+            var borscht = SaveDish("Борщ");
+            var control = Open();
+
+            Pick(control, "Борщ");
+            Click(control, "toolStripMenuItemEdit");
+            var card = Card();
+            try
+            {
+                Assert.Equal("Борщ", card.ProductEditor.MainTab.textEditName.Text);
+                card.ProductEditor.MainTab.textEditName.Text = "Борщ украинский";
+                card.ProductEditor.OnBrarovoOk();
+            }
+            finally
+            {
+                if (card.Visible)
+                    card.ProductEditor.OnBrarovoCancel();
+            }
+
+            Until(() => EntityManager.INSTANCE.Get<Product>(borscht.Id).NameLocal == "Борщ украинский", "the card's change did not reach the server");
+        }
+
+        [Fact]
+        public void CopyOpensACardOfACopyThatSavesAsANewProduct()
+        {
+            var borscht = SaveDish("Борщ");
+            var control = Open();
+
+            Pick(control, "Борщ");
+            Click(control, "toolStripMenuItemCopy");
+            var card = Card();
+            try
+            {
+                card.ProductEditor.MainTab.textEditName.Text = "Борщ зелёный";
+                card.ProductEditor.OnBrarovoOk();
+            }
+            finally
+            {
+                if (card.Visible)
+                    card.ProductEditor.OnBrarovoCancel();
+            }
+
+            Until(() => EntityManager.INSTANCE.GetAll<Product>(p => p.NameLocal == "Борщ зелёный" && p.Id != borscht.Id).Any(), "the copy did not reach the server");
+            Assert.Equal("Борщ", EntityManager.INSTANCE.Get<Product>(borscht.Id).NameLocal);
         }
     }
 }
