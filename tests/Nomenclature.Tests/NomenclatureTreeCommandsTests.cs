@@ -301,5 +301,54 @@ namespace Nomenclature.Tests
             Until(() => EntityManager.INSTANCE.GetAll<Product>(p => p.NameLocal == "Борщ зелёный" && p.Id != borscht.Id).Any(), "the copy did not reach the server");
             Assert.Equal("Борщ", EntityManager.INSTANCE.Get<Product>(borscht.Id).NameLocal);
         }
+    
+        [Fact]
+        public void ExportToExcelWritesTheTreesProductsToAWorkbook()
+        {
+            Save(new Product(Guid.NewGuid()) { Name = "Соль", Type = ProductType.GOODS });
+            var control = Open();
+            var folder = Brarovo.UI.Common.Helpers.OfficeHelper.TEMP_FOLDER_BRAROVO;
+            var before = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder, "*.xlsx") : new string[0];
+
+            // Without Excel the export names the file in a message box: it is closed as it comes up.
+            EventHandler closeMessages = (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible).ToList())
+                    box.Close();
+            };
+            Application.Idle += closeMessages;
+            try
+            {
+                Click(control, "toolStripMenuItemExportToExcel");
+            }
+            finally
+            {
+                Application.Idle -= closeMessages;
+            }
+
+            var file = System.IO.Directory.GetFiles(folder, "*.xlsx").Except(before).Single();
+            try
+            {
+                using (var zip = System.IO.Compression.ZipFile.OpenRead(file))
+                using (var reader = new System.IO.StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+                    Assert.Contains("<t>Соль</t>", reader.ReadToEnd());
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+    
+        [Fact]
+        public void TheListViewShowsTheSameProductsAsTheTree()
+        {
+            Save(new Product(Guid.NewGuid()) { Name = "Перец", Type = ProductType.GOODS });
+            var control = Open();
+
+            Click(control, "toolStripMenuItemGrid");
+
+            var grid = (Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid)typeof(NomenclatureControl).GetField("brarovoGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            Assert.Contains(((System.Collections.IEnumerable)grid.DataSource).Cast<NomenclatureListItem>(), item => item.Name == "Перец");
+        }
     }
 }
