@@ -350,5 +350,22 @@ namespace Nomenclature.Tests
             var grid = (Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid)typeof(NomenclatureControl).GetField("brarovoGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
             Assert.Contains(((System.Collections.IEnumerable)grid.DataSource).Cast<NomenclatureListItem>(), item => item.Name == "Перец");
         }
+    
+        [Fact]
+        public void SetModifiersOpensTheModifiersEditorForADishButNotForAPreparedProduct()
+        {
+            Save(new Product(Guid.NewGuid()) { Name = "Тесто", Type = ProductType.PREPARED });
+            Save(new Product(Guid.NewGuid()) { Name = "Пицца", Type = ProductType.DISH });
+            var control = Open();
+            var messages = new List<string>();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+
+            Pick(control, "Тесто");
+            Click(control, "toolStripMenuItemSetModifiers");
+            Assert.Equal(new[] { "NomenclatureHelperNoModifiersErrorMessage" }, messages);
+
+            Pick(control, "Пицца");
+            WithDialog<ModifiersEditorForm>(() => Click(control, "toolStripMenuItemSetModifiers"), editor => editor.DialogResult = DialogResult.Cancel);
+        }
     }
 }
