@@ -88,14 +88,19 @@ namespace BrarovoServer
 			}
 			// processDocuments / undoProcessDocuments(ids): the stored documents with those ids (the keys of
 			// the id -> document type object) get their posted mark set (or cleared); each answers a valid result.
-			if (method == "processDocuments" || method == "undoProcessDocuments")
+			// deleteIncomingDocuments / unDeleteIncomingDocuments(ids) set (or clear) their deleted mark the same way.
+			var deleting = method == "deleteIncomingDocuments" || method == "unDeleteIncomingDocuments";
+			if (method == "processDocuments" || method == "undoProcessDocuments" || deleting)
 			{
 				Guid key;
 				var posted = args.OfType<JObject>().SelectMany(a => a.Properties()).Where(p => Guid.TryParse(p.Name, out key)).Select(p => Guid.Parse(p.Name)).ToList();
 				var answers = new JObject();
 				foreach (var item in store.WithIds(posted))
 				{
-					store.SetField(item.Id, item.Type, "processed", method == "processDocuments");
+					if (deleting)
+						store.MarkDeleted(item.Id, method == "deleteIncomingDocuments");
+					else
+						store.SetField(item.Id, item.Type, "processed", method == "processDocuments");
 					answers[item.Id.ToString()] = new JObject { ["$type"] = "DocumentValidationResult", ["valid"] = true };
 				}
 				return answers;

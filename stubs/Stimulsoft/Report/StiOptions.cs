@@ -31,6 +31,14 @@ namespace Stimulsoft.Report
                 {
                     ReportLoaded?.Invoke(report, EventArgs.Empty);
                 }
+
+                /// <summary>Raised, with the report as sender, each time a report is sent to print.</summary>
+                public static event EventHandler PrintingReport;
+
+                internal static void InvokePrintingReport(StiReport report)
+                {
+                    PrintingReport?.Invoke(report, EventArgs.Empty);
+                }
             }
         }
 

@@ -191,6 +191,7 @@ namespace Stimulsoft.Report
                     }
                 }
 
+                StiOptions.Engine.GlobalEvents.InvokePrintingReport(this);
                 if (!IsPrinterAvailable(document.PrinterSettings))
                 {
                     // No printer on this machine: the stand-in has nowhere to send the pages.

@@ -10,7 +10,7 @@ namespace Brarovo.Framework.Common
     public static class ListExtensions
     {
         /// <summary>
-        /// Disposes every item of the list (null items are skipped) and empties it.
+        /// Disposes every item of the list (null items are skipped); the list keeps them.
         /// </summary>
         public static void DisposeItems<T>(this IList<T> list) where T : IDisposable
         {
@@ -21,7 +21,6 @@ namespace Brarovo.Framework.Common
                     item.Dispose();
                 }
             }
-            list.Clear();
         }
 
         /// <summary>

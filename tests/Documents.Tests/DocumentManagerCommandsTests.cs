@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+using Brarovo.UI.Common;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraGrid.Menu;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Documents.Tests
+{
+	/// <summary>
+	/// The row menu commands of the store document lists (part 017): printing each document
+	/// separately and restoring deleted documents.
+	/// </summary>
+	[Collection("server")]
+	public class DocumentManagerCommandsTests : IDisposable
+	{
+		private readonly ConnectedClient client;
+		private readonly Func<User> wasUser = Permission.CurrentUser;
+		private readonly Form window = new Form();
+
+		public DocumentManagerCommandsTests(ConnectedClient client)
+		{
+			this.client = client;
+			StoreCommonTests.SetUpTabs();
+			// The store's settings the list reads for its closed period (the stand-in ships none).
+			if (!CafeSetup.IsCafeSetupLoaded)
+				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
+			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+			Permission.CurrentUser = () => administrator;
+			// The user confirms what the list asks.
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+		}
+
+		public void Dispose()
+		{
+			window.Dispose();
+			Permission.CurrentUser = wasUser;
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+		}
+
+		internal static string Caption(string name)
+		{
+			var resources = typeof(AbstractDocumentManager).Assembly.GetType("Brarovo.UI.DocumentManager.Properties.Resources");
+			return (string)resources.GetProperty(name, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
+		}
+
+		/// <summary>Opens the list tab in a window as the tab manager does; gives its manager.</summary>
+		internal static AbstractDocumentManager OpenList(BaseTabPage tab, Form window)
+		{
+			var manager = (AbstractDocumentManager)tab.CreateControl();
+			manager.Dock = DockStyle.Fill;
+			window.Controls.Add(manager);
+			window.Show();
+			Assert.True(tab.LoadData(manager));
+			return manager;
+		}
+
+		/// <summary>Waits (pumping messages) until the grid lists the number in that state; gives its row or -1.</summary>
+		internal static int RowOf(GridView view, string number, Func<int, bool> state)
+		{
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (DateTime.UtcNow < deadline)
+			{
+				var rows = Enumerable.Range(0, view.RowCount).Where(i => Equals(view.GetRowCellValue(i, "Number"), number) && state(i)).ToList();
+				if (rows.Count > 0)
+					return rows[0];
+				Application.DoEvents();
+				Thread.Sleep(100);
+			}
+			return -1;
+		}
+
+		/// <summary>The row menu as the manager builds it for the focused row.</summary>
+		internal static GridViewMenu RowMenu(AbstractDocumentManager manager, GridView view)
+		{
+			var menu = new GridViewMenu(view);
+			typeof(AbstractDocumentManager).GetMethod("GenerateRowContexMenu", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(manager, new object[] { view.GetDataSourceRowIndex(view.FocusedRowHandle), menu });
+			return menu;
+		}
+
+		/// <summary>The print items of the row menu (the "print" submenu and the "reports" one).</summary>
+		internal static GridViewMenu PrintMenu(AbstractDocumentManager manager, GridView view)
+		{
+			var menu = new GridViewMenu(view);
+			typeof(AbstractDocumentManager).GetMethod("AddMultiPrintMenuItems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { menu });
+			return menu;
+		}
+
+		internal static void WaitFor(Func<bool> condition)
+		{
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (!condition() && DateTime.UtcNow < deadline)
+			{
+				Application.DoEvents();
+				Thread.Sleep(100);
+			}
+		}
+
+		[Fact]
+		public void PrintingEachWriteOffSeparatelySendsOneReportPerDocumentToThePrinter()
+		{
+			// The store and the expense account the write-off's form heads with.
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
+			foreach (var number in new[] { "SEP-1", "SEP-2" })
+				client.SaveDocument(new WriteoffDocument(Guid.NewGuid(), DateTime.Today, number, DocumentStatus.NEW, store, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT });
+			var manager = OpenList(new WriteOffDocumentTab("Write-offs"), window);
+			var view = (GridView)ConnectedClient.GridViewOf(manager);
+			var first = RowOf(view, "SEP-1", i => true);
+			var second = RowOf(view, "SEP-2", i => true);
+			Assert.True(first >= 0 && second >= 0);
+			view.ClearSelection();
+			view.FocusedRowHandle = first;
+			view.SelectRow(first);
+			view.SelectRow(second);
+
+			var printed = new List<string>();
+			EventHandler onPrint = (sender, args) => printed.Add(((Stimulsoft.Report.StiReport)sender).ReportAlias);
+			Stimulsoft.Report.StiOptions.Engine.GlobalEvents.PrintingReport += onPrint;
+			var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+			var printerDialogs = 0;
+			// The user picks the printer in the printer dialog and presses OK.
+			using (var timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, args) =>
+				{
+					foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && known.Add(f)).ToList())
+					{
+						printerDialogs++;
+						form.DialogResult = DialogResult.OK;
+					}
+				};
+				timer.Start();
+				try
+				{
+					var print = PrintMenu(manager, view).Items.OfType<DXSubMenuItem>().Single(i => i.Caption == Caption("InternalTransferManagerPrint"));
+					print.Items.Cast<DXMenuItem>().Single(i => i.Caption == DocumentType.WRITEOFF_DOCUMENT.ToString()).GenerateClickEvent();
+					WaitFor(() => printed.Count >= 2 && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "ReportMultiPrintDialog"));
+				}
+				finally
+				{
+					Stimulsoft.Report.StiOptions.Engine.GlobalEvents.PrintingReport -= onPrint;
+				}
+			}
+			Assert.Equal(1, printerDialogs);
+			Assert.Equal(2, printed.Count);
+		}
+
+		[Fact]
+		public void RestoringADeletedWriteOffFromItsListClearsItsDeletedMarkOnTheServer()
+		{
+			var id = Guid.NewGuid();
+			client.SaveDocument(new WriteoffDocument(id) { DocumentType = DocumentType.WRITEOFF_DOCUMENT, DocumentNumber = "RST-1", DateIncoming = DateTime.Today, Deleted = true });
+			var manager = OpenList(new WriteOffDocumentTab("Write-offs"), window);
+			var view = (GridView)ConnectedClient.GridViewOf(manager);
+			Func<int, bool> deleted = i => Equals(view.GetRowCellValue(i, "Deleted"), true);
+			var row = RowOf(view, "RST-1", deleted);
+			Assert.True(row >= 0);
+
+			view.FocusedRowHandle = row;
+			var restore = RowMenu(manager, view).Items.Cast<DXMenuItem>().Single(i => i.Caption == Caption("AbstractDocumentManagerCancelDeletion"));
+			Assert.True(restore.Enabled);
+			restore.GenerateClickEvent();
+
+			Assert.True(RowOf(view, "RST-1", i => !deleted(i)) >= 0);
+			var stored = ServiceClientFactory.DocumentService.GetDocument(DocumentType.WRITEOFF_DOCUMENT, id).CallSync();
+			Assert.False(stored.Deleted);
+		}
+	}
+}
