@@ -176,5 +176,72 @@ namespace Documents.Tests
 			var stored = ServiceClientFactory.DocumentService.GetDocument(DocumentType.WRITEOFF_DOCUMENT, id).CallSync();
 			Assert.False(stored.Deleted);
 		}
+			/// <summary>
+		/// Saves the document with a line of flour, selects it in its list and clicks the report in the
+		/// row menu's "reports" submenu; gives the text of the report preview that opens.
+		/// </summary>
+		private string ReportPreviewFromList(BaseTabPage tab, AbstractDocument document, string report)
+		{
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit });
+			document.DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, flour, null, 1m, 2m, unit, null, null) };
+			document.DateIncoming = DateTime.Today;
+			client.SaveDocument(document);
+			var manager = OpenList(tab, window);
+			var view = (GridView)ConnectedClient.GridViewOf(manager);
+			var row = RowOf(view, document.DocumentNumber, i => true);
+			Assert.True(row >= 0);
+			view.ClearSelection();
+			view.FocusedRowHandle = row;
+			view.SelectRow(row);
+
+			var reports = PrintMenu(manager, view).Items.OfType<DXSubMenuItem>().Single(i => i.Caption == Caption("InternalTransferManagerReports"));
+			reports.Items.Cast<DXMenuItem>().First(i => i.Caption == report).GenerateClickEvent();
+			Form preview = null;
+			// The report preview of the Stimulsoft stand-in.
+			WaitFor(() => (preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm")) != null);
+			Assert.NotNull(preview);
+			var text = preview.Controls.OfType<TextBox>().Single().Text;
+			preview.Dispose();
+			return text;
+		}
+
+		[Fact]
+		public void InternalTransferReportFromItsListShowsTheStoresAndTheLines()
+		{
+			var from = client.Save(new Store(Guid.NewGuid()) { Name = "Main store" });
+			var to = client.Save(new Store(Guid.NewGuid()) { Name = "Bar" });
+			var text = ReportPreviewFromList(new InternalTransferTab("Internal transfers"),
+				new InternalTransfer(Guid.NewGuid(), DateTime.Today, "IT-PRN", DocumentStatus.NEW, from, to) { DocumentType = DocumentType.INTERNAL_TRANSFER },
+				Caption("InternalTransferManagerPrint"));
+			Assert.Contains("IT-PRN", text);
+			Assert.Contains("Bar", text);
+			Assert.Contains("Flour", text);
+		}
+
+		[Fact]
+		public void ProductionReportFromItsListShowsTheProducedLines()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var text = ReportPreviewFromList(new ProductionDocumentTab("Production"),
+				new ProductionDocument(Guid.NewGuid(), DateTime.Today, "PR-PRN", DocumentStatus.NEW, store, null) { DocumentType = DocumentType.PRODUCTION_DOCUMENT },
+				DocumentType.PRODUCTION_DOCUMENT.ToString());
+			Assert.Contains("PR-PRN", text);
+			Assert.Contains("Flour", text);
+		}
+
+		[Fact]
+		public void DisassemblyReportFromItsListShowsTheDisassembledLines()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var piece = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pc" });
+			var chicken = client.Save(new Product(Guid.NewGuid()) { Name = "Chicken", Num = "0002", MainUnit = piece });
+			var text = ReportPreviewFromList(new DisassembleDocumentTab("Disassemblies"),
+				new DisassembleDocument(Guid.NewGuid(), DateTime.Today, "DS-PRN", DocumentStatus.NEW, store, store, chicken, null, 1m, piece) { DocumentType = DocumentType.DISASSEMBLE_DOCUMENT },
+				DocumentType.DISASSEMBLE_DOCUMENT.ToString());
+			Assert.Contains("DS-PRN", text);
+			Assert.Contains("Chicken", text);
+			Assert.Contains("Flour", text);
+		}
 	}
 }
