@@ -116,13 +116,17 @@ namespace Documents.Tests
 				client.SaveDocument(new WriteoffDocument(Guid.NewGuid(), DateTime.Today, number, DocumentStatus.NEW, store, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT });
 			var manager = OpenList(new WriteOffDocumentTab("Write-offs"), window);
 			var view = (GridView)ConnectedClient.GridViewOf(manager);
-			var first = RowOf(view, "SEP-1", i => true);
-			var second = RowOf(view, "SEP-2", i => true);
-			Assert.True(first >= 0 && second >= 0);
-			view.ClearSelection();
-			view.FocusedRowHandle = first;
-			view.SelectRow(first);
-			view.SelectRow(second);
+			Assert.True(RowOf(view, "SEP-2", i => true) >= 0 && RowOf(view, "SEP-1", i => true) >= 0);
+			// The user selects both rows (again just before the click: building the menu lets a pending list refresh run).
+			Action selectBoth = () =>
+			{
+				var first = RowOf(view, "SEP-1", i => true);
+				view.ClearSelection();
+				view.FocusedRowHandle = first;
+				view.SelectRow(first);
+				view.SelectRow(RowOf(view, "SEP-2", i => true));
+			};
+			selectBoth();
 
 			var printed = new List<string>();
 			EventHandler onPrint = (sender, args) => printed.Add(((Stimulsoft.Report.StiReport)sender).ReportAlias);
@@ -144,7 +148,9 @@ namespace Documents.Tests
 				try
 				{
 					var print = PrintMenu(manager, view).Items.OfType<DXSubMenuItem>().Single(i => i.Caption == Caption("InternalTransferManagerPrint"));
-					print.Items.Cast<DXMenuItem>().Single(i => i.Caption == DocumentType.WRITEOFF_DOCUMENT.ToString()).GenerateClickEvent();
+					var writeOffForm = print.Items.Cast<DXMenuItem>().Single(i => i.Caption == DocumentType.WRITEOFF_DOCUMENT.ToString());
+					selectBoth();
+					writeOffForm.GenerateClickEvent();
 					WaitFor(() => printed.Count >= 2 && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "ReportMultiPrintDialog"));
 				}
 				finally
@@ -183,7 +189,7 @@ namespace Documents.Tests
 		private string ReportPreviewFromList(BaseTabPage tab, AbstractDocument document, string report)
 		{
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
-			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit });
+			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, Type = ProductType.GOODS });
 			document.DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, flour, null, 1m, 2m, unit, null, null) };
 			document.DateIncoming = DateTime.Today;
 			client.SaveDocument(document);
@@ -235,7 +241,7 @@ namespace Documents.Tests
 		{
 			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
 			var piece = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pc" });
-			var chicken = client.Save(new Product(Guid.NewGuid()) { Name = "Chicken", Num = "0002", MainUnit = piece });
+			var chicken = client.Save(new Product(Guid.NewGuid()) { Name = "Chicken", Num = "0002", MainUnit = piece, Type = ProductType.GOODS });
 			var text = ReportPreviewFromList(new DisassembleDocumentTab("Disassemblies"),
 				new DisassembleDocument(Guid.NewGuid(), DateTime.Today, "DS-PRN", DocumentStatus.NEW, store, store, chicken, null, 1m, piece) { DocumentType = DocumentType.DISASSEMBLE_DOCUMENT },
 				DocumentType.DISASSEMBLE_DOCUMENT.ToString());

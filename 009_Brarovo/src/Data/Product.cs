@@ -796,9 +796,10 @@ namespace Brarovo.Data
             return default(bool);
         }
 
+        /// <summary>The product's packages that are not deleted (unless a list was set).</summary>
         public IEnumerable<Container> NonDeletedContainers
         {
-            get { return nonDeletedContainers; }
+            get { return nonDeletedContainers ?? (containers ?? new List<Container>()).Where(c => c != null && !c.Deleted); }
             set { nonDeletedContainers = value; }
         }
 

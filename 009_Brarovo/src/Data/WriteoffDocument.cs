@@ -7,8 +7,6 @@ namespace Brarovo.Data
     [DataClass("WriteoffDocument")]
     public class WriteoffDocument : AbstractDocument
     {
-        private Store store;
-
         private List<WriteoffDocumentItem> items = new List<WriteoffDocumentItem>();
 
         // Защищенный конструктор только для ORM.
@@ -33,10 +31,11 @@ namespace Brarovo.Data
             set { items = value; }
         }
 
+        /// <summary>The store the goods are written off from (the document's store).</summary>
         public Store Store
         {
-            get { return store; }
-            set { store = value; }
+            get { return DocStore; }
+            set { DocStore = value; }
         }
     }
 }
