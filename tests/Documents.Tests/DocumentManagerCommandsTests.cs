@@ -249,5 +249,56 @@ namespace Documents.Tests
 			Assert.Contains("Chicken", text);
 			Assert.Contains("Flour", text);
 		}
+			[Fact]
+		public void ShowingTheChangesOfAWriteOffOpensTheJournalOfItsEvents()
+		{
+			// As the program registers it at start.
+			Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterType<ITransactionJournal, Brarovo.UI.TransactionJournalInvoker>();
+			// The business day the journal's period starts with (the store's settings the tests keep have none).
+			if (CafeSetup.INSTANCE.BusinessDateSettings?.DayStartTime == null)
+			{
+				var setup = CafeSetup.INSTANCE;
+				setup.BusinessDateSettings = BusinessDateSettings.CreateDefault();
+				client.Save(setup);
+				WaitFor(() => CafeSetup.INSTANCE.BusinessDateSettings?.DayStartTime != null);
+			}
+			var paid = new Brarovo.Data.EventTypeMetadata { Id = "documentChanged", Name = "Document changed", Severity = 0 };
+			Keep(new Brarovo.Data.EventGroupMetadata { Id = "documents", Name = "Documents", EventTypes = new List<Brarovo.Data.EventTypeMetadata> { paid }, CommonAttributes = new List<Brarovo.Data.EventAttributeMetadata>() });
+			var eventId = Guid.NewGuid();
+			Keep(new Brarovo.Data.UserEvent { Id = eventId, EventType = "documentChanged", Date = DateTime.Now.AddHours(-1) });
+			var document = new WriteoffDocument(Guid.NewGuid()) { DocumentType = DocumentType.WRITEOFF_DOCUMENT, DocumentNumber = "JRN-1", DateIncoming = DateTime.Today };
+			client.SaveDocument(document);
+			var manager = OpenList(new WriteOffDocumentTab("Write-offs"), window);
+			var view = (GridView)ConnectedClient.GridViewOf(manager);
+			view.FocusedRowHandle = RowOf(view, "JRN-1", i => true);
+			Assert.True(view.FocusedRowHandle >= 0);
+
+			RowMenu(manager, view).Items.Cast<DXMenuItem>().Single(i => i.Caption == Caption("AbstractDocumentManagerShowChangesMenuItem")).GenerateClickEvent();
+
+			var tabId = "transactionJournalPage_" + document.Id;
+			var journal = TabManager.INSTANCE.GetControlById(tabId);
+			try
+			{
+				Assert.IsType<Brarovo.UI.VideoSpyControl.EventsJournalPage>(journal);
+				Assert.Contains(EventsList(journal).GetEventsList(), e => e.Value.Id == eventId);
+			}
+			finally
+			{
+				TabManager.INSTANCE.DeleteTab(tabId);
+			}
+		}
+
+		private static void Keep<T>(T value)
+		{
+			var save = new RemoteMethodCaller("documentsTest", "save" + typeof(T).Name);
+			save.AddArg("value", typeof(T));
+			save.CreateCall<object>(value).CallSync();
+		}
+
+		private static Brarovo.UI.VideoSpyControl.INavigationEventList EventsList(Control control)
+		{
+			return control as Brarovo.UI.VideoSpyControl.INavigationEventList
+				?? control.Controls.Cast<Control>().Select(EventsList).FirstOrDefault(list => list != null);
+		}
 	}
 }
