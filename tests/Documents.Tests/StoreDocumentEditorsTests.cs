@@ -57,6 +57,8 @@ namespace Documents.Tests
 			var known = new System.Collections.Generic.HashSet<Form>(Application.OpenForms.Cast<Form>());
 			var shown = new System.Collections.Generic.List<string>();
 			// A message the editor shows is noted and answered with its default button.
+			// A message box of the editor is noted and answered with yes.
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { shown.Add(args.Caption + ": " + args.Text); return DialogResult.Yes; };
 			using (var timer = new Timer { Interval = 100 })
 			{
 				timer.Tick += (sender, args) =>
