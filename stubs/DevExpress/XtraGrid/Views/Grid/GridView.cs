@@ -97,9 +97,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Raised by the grid on a right click: lets handlers fill the menu, then shows it.</summary>
         internal void ShowPopupMenu(System.Windows.Forms.Control control, System.Drawing.Point point)
         {
-            var e = new global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs(new global::DevExpress.XtraGrid.Menu.GridViewMenu(this), point);
-            PopupMenuShowing?.Invoke(this, e);
             var row = control is System.Windows.Forms.DataGridView table ? table.HitTest(point.X, point.Y).RowIndex : FocusedRowHandle;
+            var e = new global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs(new global::DevExpress.XtraGrid.Menu.GridViewMenu(this), point)
+            {
+                HitInfo = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { RowHandle = row, InRow = row >= 0, InDataRow = row >= 0, InRowCell = row >= 0 }
+            };
+            PopupMenuShowing?.Invoke(this, e);
             var gridMenu = new global::DevExpress.XtraGrid.Views.Grid.GridMenuEventArgs { Menu = e.Menu, Allow = e.Allow, HitInfo = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { RowHandle = row } };
             ShowGridMenu?.Invoke(this, gridMenu);
             if (e.Allow && gridMenu.Allow && e.Menu != null) e.Menu.ShowAt(control, point);
