@@ -60,8 +60,15 @@ namespace PrintTemplates.Tests
                     var tab = new PrintTemplateManagerTab(true);
                     var manager = (PrintTemplateManager)tab.CreateControl();
                     Assert.True(tab.LoadData(manager));
-                    work(manager, Field<GridView>(manager, "gridViewCustom"));
-                    tab.Closed(manager);
+                    // Shown in the main window's tab, as the menu opens it.
+                    using (var host = new Form())
+                    {
+                        manager.Dock = DockStyle.Fill;
+                        host.Controls.Add(manager);
+                        host.Show();
+                        work(manager, Field<GridView>(manager, "gridViewCustom"));
+                        tab.Closed(manager);
+                    }
                 }
                 finally
                 {
@@ -101,12 +108,12 @@ namespace PrintTemplates.Tests
         }
 
         /// <summary>Answers the next dialog of the type with the given work, from the message loop.</summary>
-        private static Timer Answer<TForm>(Action<TForm> answer) where TForm : Form
+        private static Timer Answer<TForm>(Action<TForm> answer, Func<TForm, bool> which = null) where TForm : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (sender, args) =>
             {
-                var form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+                var form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible && (which == null || which(f)));
                 if (form == null)
                     return;
                 timer.Stop();
@@ -197,6 +204,99 @@ namespace PrintTemplates.Tests
                 Assert.Equal("<StiSerializer>edited</StiSerializer>", ((TemplateRecord)view.GetFocusedRow()).TemplateData);
                 window.Close();
             }, "Receipt, short");
+        }
+
+        /// <summary>Answers the next file dialog with the path (Mono's dialog: its file name box, then its accept button).</summary>
+        private static Timer AnswerFileDialog(string path)
+        {
+            return Answer<Form>(form =>
+            {
+                var name = All(form).OfType<ComboBox>().First(box => box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown);
+                name.Text = path;
+                ((Button)form.AcceptButton).PerformClick();
+            }, form => form.AcceptButton != null && All(form).OfType<ComboBox>().Any());
+        }
+
+        private static IEnumerable<Control> All(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (var inner in All(child))
+                    yield return inner;
+            }
+        }
+
+        private static string Unpacked(string packed)
+        {
+            var report = new Stimulsoft.Report.StiReport();
+            report.LoadPackedReportFromString(packed);
+            return report.ReportSource;
+        }
+
+        private static string Packed(string source)
+        {
+            var report = new Stimulsoft.Report.StiReport();
+            report.LoadFromString(source);
+            return report.SavePackedReportToString();
+        }
+
+        [Fact]
+        public void ACustomTemplateAndTheServersVersionOfAStandardOneAreExportedToTheFileChosen()
+        {
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".mrt");
+            WithManager((manager, view) =>
+            {
+                var package = OnServer("Receipt, short");
+                package.Data = Packed("<StiSerializer>receipt</StiSerializer>");
+                Assert.True(Repository.Save(package));
+                Field<DevExpress.XtraBars.BarButtonItem>(manager, "barButtonRefresh").PerformClick();
+                Focus(view, "Receipt, short");
+                using (AnswerFileDialog(path))
+                    Field<DevExpress.XtraBars.BarButtonItem>(manager, "barButtonSaveToFile").PerformClick();
+                Assert.Equal("<StiSerializer>receipt</StiSerializer>", System.IO.File.ReadAllText(path));
+                System.IO.File.Delete(path);
+
+                // The write-off act as the server keeps it.
+                ServiceClientFactory.BinaryStorageService.Save("http://braratro.ru/back/printtemplates/WriteOffTemplate", Packed("<StiSerializer>write-off</StiSerializer>")).CallSync();
+                Field<DevExpress.XtraTab.XtraTabControl>(manager, "tabControl").SelectedTabPageIndex = 0;
+                Field<DevExpress.XtraBars.BarButtonItem>(manager, "barButtonRefresh").PerformClick();
+                var standard = Field<GridView>(manager, "gridView");
+                standard.FocusedRowHandle = Enumerable.Range(0, standard.RowCount)
+                    .Single(i => (standard.GetRow(i) as TemplateRecord)?.TemplateType == typeof(Brarovo.UI.PrintTemplates.Documents.WriteOff.WriteOffTemplateContainer));
+                using (AnswerFileDialog(path))
+                    Field<DevExpress.XtraBars.BarButtonItem>(manager, "barButtonSaveToFile").PerformClick();
+                Assert.Equal("<StiSerializer>write-off</StiSerializer>", System.IO.File.ReadAllText(path));
+            }, "Receipt, short");
+            System.IO.File.Delete(path);
+        }
+
+        [Fact]
+        public void AFileImportedIntoACustomTemplateOrAStandardOneIsStoredOnTheServer()
+        {
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".mrt");
+            System.IO.File.WriteAllText(path, "<StiSerializer>imported</StiSerializer>");
+            WithManager((manager, view) =>
+            {
+                // A custom template: the user confirms replacing its report.
+                Focus(view, "Receipt, short");
+                XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+                using (AnswerFileDialog(path))
+                    Field<DevExpress.XtraBars.BarButtonItem>(manager, "barButtonLoadFromFile").PerformClick();
+                Assert.Equal("<StiSerializer>imported</StiSerializer>", Unpacked(OnServer("Receipt, short").Data));
+
+                // A standard template: the server keeps it in place of the built-in one.
+                Field<DevExpress.XtraTab.XtraTabControl>(manager, "tabControl").SelectedTabPageIndex = 0;
+                var standard = Field<GridView>(manager, "gridView");
+                standard.FocusedRowHandle = Enumerable.Range(0, standard.RowCount)
+                    .Single(i => (standard.GetRow(i) as TemplateRecord)?.TemplateType == typeof(Brarovo.UI.PrintTemplates.Documents.WriteOff.WriteOffTemplateContainer));
+                using (AnswerFileDialog(path))
+                    Field<DevExpress.XtraBars.BarButtonItem>(manager, "barButtonLoadFromFile").PerformClick();
+                Assert.Equal("<StiSerializer>imported</StiSerializer>",
+                    Unpacked(TemplateHelper.GetBackPrintTemplateMrt(typeof(Brarovo.UI.PrintTemplates.Documents.WriteOff.WriteOffTemplateContainer))));
+                Assert.False(((TemplateRecord)standard.GetFocusedRow()).IsDefault);
+            }, "Receipt, short");
+            System.IO.File.Delete(path);
         }
     }
 }
