@@ -135,5 +135,25 @@ namespace PrintTemplates.Tests
             Assert.Contains("<td>Rice</td>", html);
             Assert.Contains("<td>7.5</td><td>30</td><td>0</td><td>30</td>", html);
         }
+
+        [Fact]
+        public void AWriteOffPrintsAsOP21AndAnInternalTransferAsTheStockmansRequestOP3()
+        {
+            var cheese = Item("Cheese", 2m);
+            var writeOff = new WriteoffDocument(Guid.NewGuid(), new DateTime(2026, 12, 7), "WO-5", DocumentStatus.NEW,
+                new Store(Guid.NewGuid()) { NameLocal = "Main store" }, new Account(Guid.NewGuid()) { NameLocal = "Spoilage" }) { DocItems = new[] { cheese } };
+            var op21 = Printed(new Op21ReportFactory(), writeOff, new Dictionary<Guid, decimal> { { cheese.Id, 16m } });
+            Assert.Contains("<td>Cheese</td>", op21);
+            // 16 for 2 kg: 8 a kg.
+            Assert.Contains("<td>8</td>", op21);
+
+            var oil = Item("Oil", 6m);
+            var transfer = new InternalTransfer(Guid.NewGuid(), new DateTime(2026, 12, 8), "IT-8", DocumentStatus.NEW,
+                new Store(Guid.NewGuid()) { NameLocal = "Main store" }, new Store(Guid.NewGuid()) { NameLocal = "Grill" }) { DocItems = new[] { oil } };
+            var op3 = Printed(new StockmanRequestReportFactory(), transfer, new Dictionary<Guid, decimal>());
+            Assert.Contains("<td>Oil</td>", op3);
+            Assert.Contains("Grill", op3);
+            Assert.Contains("IT-8", op3);
+        }
     }
 }
