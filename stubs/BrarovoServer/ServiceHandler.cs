@@ -108,13 +108,14 @@ namespace BrarovoServer
 			var ids = new List<Guid>();
 			CollectIds(args, ids);
 			var saved = new List<JObject>();
+			var marked = false;
 			if (Starts(method, "delete", "remove"))
 			{
-				ids.ForEach(id => store.MarkDeleted(id, true));
+				ids.ForEach(id => marked |= store.MarkDeleted(id, true));
 			}
 			else if (Starts(method, "restore", "undelete"))
 			{
-				ids.ForEach(id => store.MarkDeleted(id, false));
+				ids.ForEach(id => marked |= store.MarkDeleted(id, false));
 			}
 			else if (!Starts(method, ReadPrefixes))
 			{
@@ -154,13 +155,17 @@ namespace BrarovoServer
 						return new JObject { ["$type"] = "Report", ["data"] = new JArray(), ["summary"] = new JArray() };
 					// A document the stand-in has taken (or a number it has checked) is accepted.
 					// A document save or number check the stand-in does not refuse answers a valid result.
+					// A discount period or type the stand-in has taken is saved.
+					if (result == null && types.Contains("DiscountServiceResult"))
+						return new JObject { ["$type"] = "DiscountServiceResult", ["success"] = saved.Count > 0 };
 					if (result == null && types.Contains("DocumentValidationResult"))
 						return new JObject { ["$type"] = "DocumentValidationResult", ["valid"] = true };
 					return result != null ? (JToken)result : types.Count == 0 || entity || Starts(method, "try") ? JValue.CreateNull() : new JObject();
 				case "dictionary":
 					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args) : (JToken)new JObject();
 				case "bool":
-					return false;
+					// A delete or restore answers whether it found what it was asked to mark.
+					return marked;
 				case "number":
 					return 0;
 				case "guid":

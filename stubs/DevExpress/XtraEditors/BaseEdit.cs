@@ -77,6 +77,8 @@ namespace DevExpress.XtraEditors
                 try { ShowValue(editValue); }
                 finally { updatingInner = false; }
                 OnEditValueChanged();
+                // As in the library, a new value is a new text of the editor.
+                OnTextChanged(System.EventArgs.Empty);
             }
         }
 

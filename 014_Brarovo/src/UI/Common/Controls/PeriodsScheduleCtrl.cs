@@ -21,12 +21,12 @@ namespace Brarovo.UI.Common.Controls
             DayOfWeek.Friday, DayOfWeek.Saturday, DayOfWeek.Sunday
         };
 
-        private readonly DataGridView grid;
+        private readonly PeriodsGrid grid;
         private bool loading;
 
         public PeriodsScheduleCtrl()
         {
-            grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = true, AllowUserToDeleteRows = true, RowHeadersVisible = false };
+            grid = new PeriodsGrid { Dock = DockStyle.Fill, AllowUserToAddRows = true, AllowUserToDeleteRows = true, RowHeadersVisible = false };
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Begin", HeaderText = "Begin", ValueType = typeof(TimeSpan) });
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "End", HeaderText = "End", ValueType = typeof(TimeSpan) });
             foreach (var day in Days)
@@ -175,9 +175,38 @@ namespace Brarovo.UI.Common.Controls
 
         private void RaiseChanged()
         {
-            if (!loading && OnChanged != null)
+            if (!loading && !grid.Creating && OnChanged != null)
             {
                 OnChanged(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>The table; making its window or a new binding context rebinds it and drops its new-item row, which is no change of the user's.</summary>
+        private sealed class PeriodsGrid : DataGridView
+        {
+            public bool Creating { get; private set; }
+
+            protected override void OnHandleCreated(EventArgs e)
+            {
+                Rebind(() => base.OnHandleCreated(e));
+            }
+
+            protected override void OnBindingContextChanged(EventArgs e)
+            {
+                Rebind(() => base.OnBindingContextChanged(e));
+            }
+
+            private void Rebind(Action rebind)
+            {
+                Creating = true;
+                try
+                {
+                    rebind();
+                }
+                finally
+                {
+                    Creating = false;
+                }
             }
         }
     }

@@ -1,0 +1,93 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Data;
+using Brarovo.UI.Common.Schedules;
+using DevExpress.XtraGrid.Views.Grid;
+using Server.Tests;
+using Xunit;
+
+namespace UiCommon.Tests
+{
+    /// <summary>
+    /// The schedules (discount periods) screen: a schedule changed in its editor is saved on the
+    /// server, and deleting it marks it deleted there.
+    /// </summary>
+    public class SchedulesManagerTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+        private readonly Form mainForm = MainFormInstance.MainForm;
+
+        public SchedulesManagerTests()
+        {
+            MainFormInstance.MainForm = null;
+            Assert.Equal(ConnectionResult.NoError,
+                ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+            UpdateManager.INSTANCE.BeginListen();
+        }
+
+        public void Dispose()
+        {
+            UpdateManager.INSTANCE.StopListen();
+            ServerSession.Disconnect();
+            server.Dispose();
+            MainFormInstance.MainForm = mainForm;
+        }
+
+        private static void WaitFor(Func<bool> done, string what)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (!done())
+            {
+                Assert.True(DateTime.UtcNow < deadline, what);
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void AScheduleRenamedInItsEditorIsSavedAndDeletingItMarksItDeletedOnTheServer()
+        {
+            var period = new DiscountPeriod(Guid.NewGuid(), new LocalizableValue("Happy hours"));
+            period.Periods.Add(new PeriodScheduleItem(TimeSpan.FromHours(15), TimeSpan.FromHours(17), new System.Collections.Generic.HashSet<WeekDays> { WeekDays.MONDAY }));
+            Assert.True(ServiceClientFactory.DiscountService.CreateOrUpdateDiscountPeriod(new ByValue<DiscountPeriod>(period)).CallSync().Success);
+            WaitFor(() => EntityManager.INSTANCE.Contains<DiscountPeriod>(period.Id), "the period did not reach the cache");
+
+            var tab = new SchedulesManagerTab();
+            var manager = (SchedulesManager)tab.CreateControl();
+            using (var window = new Form())
+            {
+                manager.Dock = DockStyle.Fill;
+                window.Controls.Add(manager);
+                window.Show();
+                Assert.True(tab.LoadData(manager));
+                var view = Field<GridView>(manager, "gridDiscountPeriodView");
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((DiscountPeriod)view.GetRow(i)).Id == period.Id);
+
+                manager.Controls.Find("txtName", true).Single().Text = "Evening hours";
+                var save = Field<Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl>(manager, "buttonsPanelControl").ButtonSave;
+                Assert.True(save.Enabled);
+                save.button.PerformClick();
+                WaitFor(() => EntityManager.INSTANCE.Get<DiscountPeriod>(period.Id).Name == "Evening hours", "the new name did not come back");
+                Assert.Equal(TimeSpan.FromHours(15), EntityManager.INSTANCE.Get<DiscountPeriod>(period.Id).Periods.Single().Begin);
+
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((DiscountPeriod)view.GetRow(i)).Id == period.Id);
+                var delete = Field<DevExpress.XtraEditors.SimpleButton>(manager, "buttonDelete");
+                var caption = delete.Text;
+                delete.PerformClick();
+                WaitFor(() => EntityManager.INSTANCE.Get<DiscountPeriod>(period.Id).Deleted, "the period was not deleted");
+                // The button now restores the period.
+                Assert.NotEqual(caption, delete.Text);
+            }
+        }
+    }
+}
