@@ -61,6 +61,75 @@ namespace UiCommon.Tests
             Assert.NotNull(report);
             Assert.Empty(report.Data);
         }
+
+        [Fact]
+        public void AReportLayoutSavedUnderANewNameIsStoredOnTheServerAndRemovingItMarksItDeleted()
+        {
+            UpdateManager.INSTANCE.BeginListen();
+            var window = new Form();
+            try
+            {
+                // The main window's tabs, shown.
+                var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                TabManager.SetInstance(tabs);
+                TabManager.INSTANCE.AddOrSelectPage(new OLAPReportTab("Sales", OlapReports.SALES));
+                var control = TabManager.INSTANCE.GetControlById("OLAPReportTab" + OlapReports.SALES);
+                var field = (System.Reflection.FieldInfo)null;
+                Func<string, DevExpress.XtraEditors.SimpleButton> button = name =>
+                {
+                    field = control.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    return (DevExpress.XtraEditors.SimpleButton)field.GetValue(control);
+                };
+                // The layout buttons show in the setup mode (the filter button turns it on and off).
+                if (!button("buttonReportSettingSaveAs").Visible)
+                    button("buttonShowPivotFilter").PerformClick();
+
+                // The user names the new layout in its dialog.
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        var form = Application.OpenForms.OfType<OlapSettingNameForm>().FirstOrDefault(f => f.Visible);
+                        if (form == null)
+                            return;
+                        timer.Stop();
+                        form.SettingName = "Sales by dish";
+                        form.DialogResult = DialogResult.OK;
+                    };
+                    timer.Start();
+                    Assert.True(button("buttonReportSettingSaveAs").Enabled);
+                    button("buttonReportSettingSaveAs").PerformClick();
+                }
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                Func<OlapReportSetting> stored = () => EntityManager.INSTANCE.GetAll<OlapReportSetting>().FirstOrDefault(s => s.NameLocal == "Sales by dish");
+                while (stored() == null)
+                {
+                    Assert.True(DateTime.UtcNow < deadline, "the layout did not reach the server");
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Assert.Equal(OlapReports.SALES, stored().ReportType);
+                Assert.False(stored().Deleted);
+
+                // The new layout is the selected one; removing it marks it deleted on the server.
+                Assert.True(button("buttonReportSettingRemove").Enabled);
+                button("buttonReportSettingRemove").PerformClick();
+                while (!stored().Deleted)
+                {
+                    Assert.True(DateTime.UtcNow < deadline.AddSeconds(20), "the layout was not deleted");
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+            }
+            finally
+            {
+                window.Dispose();
+                UpdateManager.INSTANCE.StopListen();
+            }
+        }
     }
 
     public class BrarovoPivotGridTests

@@ -58,12 +58,13 @@ namespace Brarovo.Data
             this.reportType = reportType;
         }
 
-        /// <summary>A new preset with the given name.</summary>
+        /// <summary>A new preset with the given name: the user's own, so the user may change and remove it.</summary>
         public OlapReportSetting(string name)
             : this(Guid.NewGuid())
         {
             this.name = name;
             nameLocal = name;
+            isEditable = true;
         }
 
         public ICollection<string> AggregateFields
