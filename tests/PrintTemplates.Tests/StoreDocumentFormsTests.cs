@@ -155,5 +155,60 @@ namespace PrintTemplates.Tests
             Assert.Contains("Grill", op3);
             Assert.Contains("IT-8", op3);
         }
+
+        private static T WithItem<T>(T invoice, string product, decimal amount, decimal sum) where T : AbstractInvoiceDocument
+        {
+            invoice.DocumentNumber = "OUT-9";
+            invoice.DateIncoming = new DateTime(2026, 12, 9);
+            invoice.Supplier = new User(Guid.NewGuid()) { Name = new LocalizableValue("Buyer Ltd") };
+            invoice.Items = new List<AbstractInvoiceItem>();
+            invoice.Items.Add(new OutgoingInvoiceItem
+            {
+                Num = "1",
+                Product = new Product(Guid.NewGuid()) { Name = product, Num = "0001", MainUnit = Kg },
+                Amount = amount,
+                Store = new Store(Guid.NewGuid()) { Name = "Main store" },
+                Sum = sum,
+                SumWithoutNds = sum
+            });
+            return invoice;
+        }
+
+        [Fact]
+        public void AnOutgoingInvoicePrintsAsAnInvoiceBillAndAsAUtdWithItsRows()
+        {
+            var invoice = WithItem(new OutgoingInvoice(Guid.NewGuid()), "Honey", 3m, 45m);
+
+            var bill = Printed(new Brarovo.UI.InvoiceReportInvoiceFactory(), invoice, new Dictionary<Guid, decimal>());
+            var utd = Printed(new Brarovo.UI.UtdReportFactory(), invoice, new Dictionary<Guid, decimal>());
+
+            Assert.Contains("<td>Honey</td>", bill);
+            Assert.Contains("45", bill);
+            Assert.Contains("OUT-9", bill);
+            Assert.Contains("<td>Honey</td>", utd);
+            Assert.Contains("45", utd);
+        }
+
+        [Fact]
+        public void AProductionDocumentPrintsAsOP2AndAsAnIntakeFormWithItsRows()
+        {
+            var bread = Item("Bread", 10m);
+            var bakery = new Store(Guid.NewGuid()) { NameLocal = "Bakery" };
+            var production = new ProductionDocument(Guid.NewGuid(), new DateTime(2026, 12, 12), "PR-7", DocumentStatus.NEW, bakery, null)
+            {
+                DocItems = new[] { bread },
+                StoreFrom = bakery
+            };
+            var costs = new Dictionary<Guid, decimal> { { bread.Id, 50m } };
+
+            var op2 = Printed(new Op2ReportFactory(), production, costs);
+            var intake = Printed(new IntakeReportFactory(), production, costs);
+
+            Assert.Contains("<td>Bread</td>", op2);
+            Assert.Contains("PR-7", op2);
+            Assert.Contains("<td>Bread</td>", intake);
+            // 50 for 10 kg: 5 a kg.
+            Assert.Contains("<td>5</td>", intake);
+        }
     }
 }
