@@ -258,6 +258,9 @@ namespace BrarovoServer
 						return new JObject { ["$type"] = "Report", ["data"] = new JArray(), ["summary"] = new JArray() };
 					// A document the stand-in has taken (or a number it has checked) is accepted.
 					// A document save or number check the stand-in does not refuse answers a valid result.
+					// A discount period or type the stand-in has taken is saved.
+					if (result == null && types.Contains("DiscountServiceResult"))
+						return new JObject { ["$type"] = "DiscountServiceResult", ["success"] = saved.Count > 0 };
 					if (result == null && types.Contains("DocumentValidationResult"))
 						return new JObject { ["$type"] = "DocumentValidationResult", ["valid"] = true };
 					return result != null ? (JToken)result : types.Count == 0 || entity || Starts(method, "try") ? JValue.CreateNull() : new JObject();
@@ -265,6 +268,7 @@ namespace BrarovoServer
 					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args)
 						: method == "getCostPricesByDocument" ? DocumentCostPrices(args) : (JToken)new JObject();
 				case "bool":
+					// A delete or restore answers whether it found what it was asked to mark.
 					return marked;
 				case "number":
 					return 0;

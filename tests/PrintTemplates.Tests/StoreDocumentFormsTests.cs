@@ -135,5 +135,80 @@ namespace PrintTemplates.Tests
             Assert.Contains("<td>Rice</td>", html);
             Assert.Contains("<td>7.5</td><td>30</td><td>0</td><td>30</td>", html);
         }
+
+        [Fact]
+        public void AWriteOffPrintsAsOP21AndAnInternalTransferAsTheStockmansRequestOP3()
+        {
+            var cheese = Item("Cheese", 2m);
+            var writeOff = new WriteoffDocument(Guid.NewGuid(), new DateTime(2026, 12, 7), "WO-5", DocumentStatus.NEW,
+                new Store(Guid.NewGuid()) { NameLocal = "Main store" }, new Account(Guid.NewGuid()) { NameLocal = "Spoilage" }) { DocItems = new[] { cheese } };
+            var op21 = Printed(new Op21ReportFactory(), writeOff, new Dictionary<Guid, decimal> { { cheese.Id, 16m } });
+            Assert.Contains("<td>Cheese</td>", op21);
+            // 16 for 2 kg: 8 a kg.
+            Assert.Contains("<td>8</td>", op21);
+
+            var oil = Item("Oil", 6m);
+            var transfer = new InternalTransfer(Guid.NewGuid(), new DateTime(2026, 12, 8), "IT-8", DocumentStatus.NEW,
+                new Store(Guid.NewGuid()) { NameLocal = "Main store" }, new Store(Guid.NewGuid()) { NameLocal = "Grill" }) { DocItems = new[] { oil } };
+            var op3 = Printed(new StockmanRequestReportFactory(), transfer, new Dictionary<Guid, decimal>());
+            Assert.Contains("<td>Oil</td>", op3);
+            Assert.Contains("Grill", op3);
+            Assert.Contains("IT-8", op3);
+        }
+
+        private static T WithItem<T>(T invoice, string product, decimal amount, decimal sum) where T : AbstractInvoiceDocument
+        {
+            invoice.DocumentNumber = "OUT-9";
+            invoice.DateIncoming = new DateTime(2026, 12, 9);
+            invoice.Supplier = new User(Guid.NewGuid()) { Name = new LocalizableValue("Buyer Ltd") };
+            invoice.Items = new List<AbstractInvoiceItem>();
+            invoice.Items.Add(new OutgoingInvoiceItem
+            {
+                Num = "1",
+                Product = new Product(Guid.NewGuid()) { Name = product, Num = "0001", MainUnit = Kg },
+                Amount = amount,
+                Store = new Store(Guid.NewGuid()) { Name = "Main store" },
+                Sum = sum,
+                SumWithoutNds = sum
+            });
+            return invoice;
+        }
+
+        [Fact]
+        public void AnOutgoingInvoicePrintsAsAnInvoiceBillAndAsAUtdWithItsRows()
+        {
+            var invoice = WithItem(new OutgoingInvoice(Guid.NewGuid()), "Honey", 3m, 45m);
+
+            var bill = Printed(new Brarovo.UI.InvoiceReportInvoiceFactory(), invoice, new Dictionary<Guid, decimal>());
+            var utd = Printed(new Brarovo.UI.UtdReportFactory(), invoice, new Dictionary<Guid, decimal>());
+
+            Assert.Contains("<td>Honey</td>", bill);
+            Assert.Contains("45", bill);
+            Assert.Contains("OUT-9", bill);
+            Assert.Contains("<td>Honey</td>", utd);
+            Assert.Contains("45", utd);
+        }
+
+        [Fact]
+        public void AProductionDocumentPrintsAsOP2AndAsAnIntakeFormWithItsRows()
+        {
+            var bread = Item("Bread", 10m);
+            var bakery = new Store(Guid.NewGuid()) { NameLocal = "Bakery" };
+            var production = new ProductionDocument(Guid.NewGuid(), new DateTime(2026, 12, 12), "PR-7", DocumentStatus.NEW, bakery, null)
+            {
+                DocItems = new[] { bread },
+                StoreFrom = bakery
+            };
+            var costs = new Dictionary<Guid, decimal> { { bread.Id, 50m } };
+
+            var op2 = Printed(new Op2ReportFactory(), production, costs);
+            var intake = Printed(new IntakeReportFactory(), production, costs);
+
+            Assert.Contains("<td>Bread</td>", op2);
+            Assert.Contains("PR-7", op2);
+            Assert.Contains("<td>Bread</td>", intake);
+            // 50 for 10 kg: 5 a kg.
+            Assert.Contains("<td>5</td>", intake);
+        }
     }
 }
