@@ -130,6 +130,7 @@ namespace BrarovoServer
 			{
 				AddPayInOrOut(args);
 				return JValue.CreateNull();
+			}
 			// The department server's link to a master (chain) server: connecting keeps the settings
 			// given as the registered status getRemoteServerSettings answers; disconnecting keeps them
 			// unregistered; a forced replication runs only while registered.
@@ -152,6 +153,7 @@ namespace BrarovoServer
 					["$type"] = "SlaveServerRegistrationResult",
 					["registrationStatus"] = method == "connectToMasterServer" ? "OK_DEPARTMENT_REGISTERED" : "OK_DEPARTMENT_CREATED"
 				};
+			}
 			// moveProductsAndGroups(products, groups, group): the stored products and groups get the
 			// group (none for the top) as their parent.
 			if (method == "moveProductsAndGroups" && args.Count == 3)

@@ -81,8 +81,6 @@ namespace DevExpress.XtraEditors
                 // The shown text follows the value.
                 OnTextChanged(System.EventArgs.Empty);
                 OnEditValueChanged();
-                // As in the library, a new value is a new text of the editor.
-                OnTextChanged(System.EventArgs.Empty);
             }
         }
 
