@@ -211,14 +211,29 @@ namespace Configuration.Tests
         }
 
         [Fact]
-        public void DeliveryRestrictionsAndTerminalWorkloadTabsOpenWithNothingStored()
+        public void DeliveryRestrictionsAndTerminalWorkloadTabsListTheRegisteredTerminals()
         {
             DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+            // A registered terminal of a department and an unregistered one, kept on the server; the
+            // shared terminal cache is filled from the server's list as the terminal screens fill it.
+            var kitchen = new DeliveryTerminal(Guid.NewGuid()) { Name = "North kitchen", Registered = true, DepartmentEntityId = Guid.NewGuid() };
+            var spare = new DeliveryTerminal(Guid.NewGuid()) { Name = "Spare kitchen", DepartmentEntityId = Guid.NewGuid() };
+            Assert.True(Brarovo.Plugin.Delivery.DeliveryTerminals.DeliveryTerminalRepository.Instance.Save(kitchen).Succeed);
+            Assert.True(Brarovo.Plugin.Delivery.DeliveryTerminals.DeliveryTerminalRepository.Instance.Save(spare).Succeed);
+            Assert.True(Brarovo.Plugin.Delivery.DeliveryTerminals.DeliveryTerminalRepository.Instance.Update(true));
+            var fields = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+
             var restrictions = new DeliveryRestrictionsTabPage();
-            Assert.True(restrictions.LoadData(restrictions.CreateControl()));
+            var restrictionsControl = restrictions.CreateControl();
+            Assert.True(restrictions.LoadData(restrictionsControl));
+            var offered = ((DeliveryRestrictionsModel)restrictionsControl.GetType().GetField("model", fields).GetValue(restrictionsControl)).DeliveryTerminals;
+            Assert.Contains(offered, t => t.Id == kitchen.Id);
+            Assert.DoesNotContain(offered, t => t.Id == spare.Id);
 
             var workload = new TerminalWorkloadReportTabPage();
-            Assert.True(workload.LoadData(workload.CreateControl()));
+            var workloadControl = workload.CreateControl();
+            Assert.True(workload.LoadData(workloadControl));
+            Assert.Contains(((TerminalsWorkloadModel)workloadControl.GetType().GetField("model", fields).GetValue(workloadControl)).ActiveTerminals, t => t.Id == kitchen.Id);
         }
 
         [Fact]

@@ -43,7 +43,7 @@ namespace Finance.Tests
 
             var series = (CheckedListBoxControl)control.GetType().GetField("checkedListBoxControlData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
             Assert.Equal(5, series.Items.Count);
-            Assert.Equal(new[] { "Sales" }, series.CheckedItems.Cast<ChequeSeriesDataType>().Select(item => item.Column.Name));
+            Assert.Equal(new[] { "Sales" }, series.CheckedItems.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Select(item => ((ChequeSeriesDataType)item.Value).Column.Name));
         }
     }
 }

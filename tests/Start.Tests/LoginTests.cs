@@ -82,6 +82,8 @@ namespace Start.Tests
             program.Start();
             var ended = program.Join(TimeSpan.FromSeconds(60));
             MainFormInstance.MainForm = mainForm;
+            // The ended program's closing mark goes with it: the next test starts a program afresh.
+            MainFormInstance.IsClosing = false;
 
             Assert.True(ended, "Main did not return after the login was cancelled");
             Assert.Null(failure);

@@ -2,17 +2,23 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Brarovo.Data;
+using Brarovo.Framework.Common;
 using Brarovo.Framework.UI.Common;
+using Brarovo.UI.Common.Helpers;
+using Brarovo.UI.Common.Managers;
 using Brarovo.UI.Services;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
 using Xunit;
 
-namespace Documents.Tests
+namespace Egais.Tests
 {
 	/// <summary>
 	/// The outgoing services list's New command opens an empty outgoing service editor in a tab;
-	/// what is entered there is saved on the server stand-in and listed again.
+	/// what is entered there is saved on the server stand-in and read back.
 	/// </summary>
 	[Collection("server")]
 	public class OutgoingServiceEditorTests
@@ -22,14 +28,40 @@ namespace Documents.Tests
 		public OutgoingServiceEditorTests(ConnectedClient client)
 		{
 			this.client = client;
-			// The same start as the returned-invoice editors (tabs, licence, administrator, card filter).
-			new ReturnedInvoiceTests(client);
+			LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
+			MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
+			TabManager.TabManagerFactory = new RMSTabManagerFactory();
+			TabManager.SetInstance(new XtraTabControl());
+			// As the program sets it at start (every licence answer of the stand-in refuses).
+			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Common.Licensing.LicenseServiceInstance.Instance
+				?? Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+			// The card processor's message filter needs the WPF dispatcher, which Mono lacks.
+			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
+			Application.RemoveMessageFilter((IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter)
+				.GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
 		}
 
 		[Fact]
 		public void NewOutgoingServiceIsSavedAndReadBack()
 		{
-			new ReturnedInvoiceTests(client).SetUpCorporation();
+			// The corporation's VAT rule and main currency, which the editor reads.
+			var corporation = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Single();
+			corporation.VatAccounting = corporation.VatAccounting ?? VatAccounting.VAT_INCLUDED_IN_PRICE;
+			corporation.Currency = corporation.Currency ?? new Currency { IsoName = "RUB", ShortNameForGui = "r." };
+			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+			Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
+			// The store's settings the editor reads (the stand-in ships none).
+			if (!CafeSetup.IsCafeSetupLoaded)
+				client.Save(new CafeSetup
+				{
+					Id = Guid.NewGuid(),
+					DocSettings = new DocumentSettings(),
+					ChartOfAccounts = new ChartOfAccounts
+					{
+						RevenuesAccount = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Revenues" }),
+						SuppliersAccount = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Suppliers", CounteragentType = CounteragentType.SUPPLIER })
+					}
+				});
 			var service = client.Save(new Product(Guid.NewGuid()) { Name = "Catering", Num = "S10", Type = ProductType.SERVICE, VatPercent = 0m });
 			var revenue = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Catering revenue" });
 			var buyer = client.Save(new User(Guid.NewGuid()) { Name = "Wedding party", Client = true });
