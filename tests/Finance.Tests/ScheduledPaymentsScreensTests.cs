@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Brarovo.Data;
 using Brarovo.Framework.Common.Office;
 using Brarovo.Framework.UI.Common;
@@ -28,7 +29,7 @@ namespace Finance.Tests
 
         private static AbstractScheduledPayment Save(ScheduledPaymentType type, string name, decimal sum, DateTime dueDate)
         {
-            var payment = new AbstractScheduledPayment(Guid.NewGuid()) { PaymentType = type, Name = name, Sum = sum, DueDate = dueDate };
+            var payment = new AbstractScheduledPayment(Guid.NewGuid()) { PaymentType = type, Name = name, Sum = sum, DueDate = dueDate, Department = Brarovo.Common.CompanySetup.INSTANCE.Department };
             ServiceClientFactory.ScheduledPaymentService.SaveScheduledPayment(payment).CallSync();
             return payment;
         }
@@ -124,6 +125,47 @@ namespace Finance.Tests
             finally
             {
                 DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+            }
+        }
+        [Fact]
+        public void EditingAPaymentInItsDialogSavesItOnTheServer()
+        {
+            var water = Save(ScheduledPaymentType.SCHEDULED_OUTGOING_PAYMENT, "Water", 30m, DateTime.Today);
+            using (var window = new Form())
+            {
+                var control = (PaymentsManagerControl)new TypedTabPage<PaymentsManagerControl>("Payments").CreateControl();
+                control.Dock = DockStyle.Fill;
+                window.Controls.Add(control);
+                window.Show();
+                var payments = ScreenSetup.Field<object>(control, "paymentsControl");
+                var view = ScreenSetup.Field<GridView>(payments, "gridViewPayments");
+                var row = Enumerable.Range(0, view.RowCount).Single(i => ((AbstractScheduledPayment)view.GetRow(i)).Id == water.Id);
+                view.ClearSelection();
+                view.FocusedRowHandle = row;
+                view.SelectRow(row);
+
+                // The user changes the name and the sum in the payment's dialog and confirms.
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (sender, args) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<PaymentDialog>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        ScreenSetup.Field<DevExpress.XtraEditors.BaseEdit>(dialog, "textEditName").Text = "Water and sewage";
+                        ScreenSetup.Field<DevExpress.XtraEditors.BaseEdit>(dialog, "textEditSum").Text = "45";
+                        dialog.GetType().GetMethod("buttonOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                        if (dialog.DialogResult != DialogResult.OK)
+                            dialog.DialogResult = DialogResult.Cancel;
+                    };
+                    timer.Start();
+                    payments.GetType().GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(payments, null);
+                }
+
+                var shown = Payments(payments).Single(p => p.Id == water.Id);
+                Assert.Equal("Water and sewage", shown.Name);
+                Assert.Equal(45m, shown.Sum);
             }
         }
     }
