@@ -29,7 +29,7 @@ namespace Finance.Tests
 
         private static AbstractScheduledPayment Save(ScheduledPaymentType type, string name, decimal sum, DateTime dueDate)
         {
-            var payment = new AbstractScheduledPayment(Guid.NewGuid()) { PaymentType = type, Name = name, Sum = sum, DueDate = dueDate, Department = Brarovo.Common.CompanySetup.INSTANCE.Department };
+            var payment = new AbstractScheduledPayment(Guid.NewGuid()) { PaymentType = type, Name = name, Sum = sum, DueDate = dueDate, Department = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First() };
             ServiceClientFactory.ScheduledPaymentService.SaveScheduledPayment(payment).CallSync();
             return payment;
         }
