@@ -155,26 +155,28 @@ namespace Screens.Tests
         {
         }
 
-        [Fact]
-        public void AcceptingAPaymentOnThePayOutPageSavesItInTheServersSessionDocument()
+        [Theory]
+        [InlineData("acceptPayOut", "PAY", 94)]
+        [InlineData("acceptCashless", "PAY_OUT", 96)]
+        public void AcceptingATransactionOnItsWizardPageSavesItInTheServersSessionDocument(string pageField, string group, int number)
         {
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
             // The server's setup (the closed period is read from it).
             if (Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null)
                 client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
-            var session = new CafeSessionProperties { Id = Guid.NewGuid(), Number = 94 };
-            var close = new CloseSessionEvent { Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 8, SessionNumber = "94", Session = session };
+            var session = new CafeSessionProperties { Id = Guid.NewGuid(), Number = number };
+            var close = new CloseSessionEvent { Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 8, SessionNumber = number.ToString(), Session = session };
             Keep(new ClosedSessionDocument { Session = session, Items = new List<ClosedSessionDocumentItem>() });
-            var payOut = new ClosedSessionTransactionInfo { Id = Guid.NewGuid(), Group = ClosedSessionTransactionGroup.PAY, Sum = 25m, Date = DateTime.Today, CreationDate = DateTime.Today, Type = TransactionType.PAYOUT };
+            var payOut = new ClosedSessionTransactionInfo { Id = Guid.NewGuid(), Group = (ClosedSessionTransactionGroup)typeof(ClosedSessionTransactionGroup).GetField(group).GetValue(null), Sum = 25m, Date = DateTime.Today, CreationDate = DateTime.Today, Type = TransactionType.PAYOUT };
             Keep(payOut);
             ClosedSessionStatus? saved = null;
-            var wizard = new AcceptWizard(null, new SessionItem(close), "wizard-payout", (id, status) => saved = status);
+            var wizard = new AcceptWizard(null, new SessionItem(close), "wizard-" + group, (id, status) => saved = status);
             wizard.LoadData();
 
-            // The user accepts the session's payment on the pay-out page (it lists the PAY group) and saves.
-            var page = typeof(AcceptWizard).GetField("acceptPayOut", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
+            // The user accepts the transaction on the wizard page that lists its group (the pay-out page lists the PAY group, the cashless page pay-ins and pay-outs) and saves.
+            var page = typeof(AcceptWizard).GetField(pageField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
             var rows = (List<PayInOutHelper>)page.GetType().GetField("listPayments", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
-            Assert.Single(rows).SessionStatus = ClosedSessionStatus.ACCEPTED;
+            Assert.Single(rows, r => r.Info.Id == payOut.Id).SessionStatus = ClosedSessionStatus.ACCEPTED;
             Assert.True(wizard.SaveData());
 
             Assert.NotNull(saved);
