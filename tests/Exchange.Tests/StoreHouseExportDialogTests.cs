@@ -127,5 +127,38 @@ namespace Exchange.Tests
 			Assert.Equal("7", Text(departs[0]));
 			Assert.Contains(BdeTable.Open(folder, "Categ").Records, r => Text(r[1]) == "Кухня");
 		}
+
+		[Fact]
+		public void TheMappingEditorSavesADishsStoreHouseCodeOnTheServer()
+		{
+			var soup = Save(new Product(Guid.NewGuid()) { NameLocal = "Борщ", Type = ProductType.DISH, Code = "12" });
+			XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+			var mainForm = Brarovo.Framework.Common.MainFormInstance.MainForm;
+			Brarovo.Framework.Common.MainFormInstance.MainForm = new Form();
+			// The main form sets up the grids' layout saving at start.
+			Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory = Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory ?? new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
+			try
+			{
+				// As the import dialog's mapping button opens it: no conception, the store-house transfer.
+				using (var editor = new EditMapping(null, MappingConst.R_KEEPER_TRANSFER_TYPE.Name, false))
+				{
+					var item = Field<System.Collections.IList>(editor, "items").Cast<object>()
+						.Single(i => i.GetType().GetProperty("PersistedEntity").GetValue(i) == (object)soup);
+					item.GetType().GetProperty("ExternalId").SetValue(item, "15");
+
+					typeof(EditMapping).GetMethod("ButtonSaveClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, EventArgs.Empty });
+				}
+			}
+			finally
+			{
+				XtraMessageBoxForm.Answer = null;
+				Brarovo.Framework.Common.MainFormInstance.MainForm.Dispose();
+				Brarovo.Framework.Common.MainFormInstance.MainForm = mainForm;
+			}
+
+			var saved = Assert.Single(TransferServiceClientFactory.ImportService.GetMappingElementsWithConception(MappingConst.R_KEEPER_TRANSFER_TYPE.Name, null, null).CallSync());
+			Assert.Equal(soup.Id, saved.NativeElementId);
+			Assert.Equal("15", saved.ExternalElementId);
+		}
 	}
 }
