@@ -9,6 +9,7 @@ namespace Brarovo.Data
     {
         Create,
         Delete,
-        Edit
+        Edit,
+        Update
     }
 }
