@@ -67,8 +67,15 @@ namespace Configuration.Tests
 #pragma warning restore 618
             WaitFor(() => EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null);
             var tab = new DeviceControl.DeviceControlTab("Devices");
-            var control = (DeviceControl)tab.CreateControl();
-            Assert.True(tab.LoadData(control));
+            using (var control = (DeviceControl)tab.CreateControl())
+            {
+                Assert.True(tab.LoadData(control));
+                AddThroughTheWizard(control);
+            }
+        }
+
+        private void AddThroughTheWizard(DeviceControl control)
+        {
 
             DeviceSharedData shared = null;
             var pagesSeen = new List<string>();

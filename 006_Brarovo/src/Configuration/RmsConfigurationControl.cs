@@ -221,8 +221,8 @@ namespace Brarovo.Configuration
                                      Department = (Department)CompanySetup.INSTANCE.Department,
                                      DefaultPaymentType = initialPaymentType,
                                      ServiceMode = CompanySetup.IsBraratroLite
-                                         ? GroupServiceMode.TABLES
-                                         : GroupServiceMode.FASTFOOD
+                                         ? GroupServiceMode.TABLE_SERVICE
+                                         : GroupServiceMode.INSTANT_SERVICE
                                  };
             ServiceClientFactory.BrarovoSetupService.AddGroup(new ByValue<Group>(newGroup)).CallSync();
 
