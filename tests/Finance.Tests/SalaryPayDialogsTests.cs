@@ -61,6 +61,8 @@ namespace Finance.Tests
             bool stayedOpen;
             var done = Run<PostPenaltyForm>(dialog =>
             {
+                ScreenSetup.Field<Brarovo.UI.Common.BrarovoCorporativeObjectsChooser>(dialog, "dropDownDepartment")
+                    .CheckDepartment(Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First());
                 ScreenSetup.Field<DevExpress.XtraEditors.BaseEdit>(dialog, "cbxPenaltyTypes").EditValue = late;
                 posted = ScreenSetup.Field<System.Collections.IEnumerable>(dialog, "employeesRecords").Cast<object>()
                     .Sum(r => (decimal)r.GetType().GetProperty("PenaltyAmount").GetValue(r));
