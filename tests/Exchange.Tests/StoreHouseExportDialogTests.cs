@@ -160,5 +160,60 @@ namespace Exchange.Tests
 			Assert.Equal(soup.Id, saved.NativeElementId);
 			Assert.Equal("15", saved.ExternalElementId);
 		}
+
+		[Fact]
+		public void SalesExportFromTheDialogWritesTheDaysChequesIntoTheFolder()
+		{
+			// A closed till session of the day with one paid order, as the server keeps them.
+			var day = DateTime.Now.Date.AddDays(-1);
+			var sessionId = Guid.NewGuid();
+			var info = new CafeSessionInfo { CashNumber = 2, OperationDay = day, SessionId = sessionId };
+			var store = new RemoteMethodCaller("exchangeTest", "updateCafeSessionInfo");
+			store.AddArg("entity", typeof(CafeSessionInfo));
+			store.CreateCall<object>(info).CallSync();
+			var cash = new WriteoffPaymentType(Guid.NewGuid()) { Name = "Наличные", NameLocal = "Наличные", LocalId = 1 };
+			var register = new CashRegister(Guid.NewGuid()) { Number = 2 };
+			var order = new OrderPaymentEvent
+			{
+				Id = Guid.NewGuid(), OrderId = Guid.NewGuid(), OrderNum = 7, Date = day.AddHours(12), OpenTime = day.AddHours(12), CloseTime = day.AddHours(12.5),
+				OrderSum = 500m, TableNum = "12", NumGuests = 2, Auth = new AuthData(), CashRegister = register,
+				Session = new CafeSessionProperties { Id = sessionId }, WriteoffPaymentType = cash
+			};
+			var saveOrder = new RemoteMethodCaller("exchangeTest", "updateOrderPaymentEvent");
+			saveOrder.AddArg("entity", typeof(OrderPaymentEvent));
+			saveOrder.CreateCall<object>(order).CallSync();
+
+			var mainForm = Brarovo.Framework.Common.MainFormInstance.MainForm;
+			Brarovo.Framework.Common.MainFormInstance.MainForm = new Form();
+			try
+			{
+				using (var dialog = new ExportToStoreHouseDialog())
+				{
+					var handle = dialog.Handle;
+					Field<CheckEdit>(dialog, "checkMenu").Checked = false;
+					Field<CheckEdit>(dialog, "checkSales").Checked = true;
+					var period = Field<Brarovo.UI.Common.PeriodControl>(dialog, "periodControl");
+					period.DateFrom = day;
+					period.DateTo = day;
+					Field<TextEdit>(dialog, "textEditFolderPath").EditValue = folder;
+					Field<TextEdit>(dialog, "brarovoTextDepartment").EditValue = "7";
+					XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+
+					typeof(ExportToStoreHouseDialog).GetMethod("buttonStart_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(dialog, new object[] { Field<SimpleButton>(dialog, "buttonStart"), EventArgs.Empty });
+
+					Assert.Equal(DialogResult.OK, dialog.DialogResult);
+				}
+			}
+			finally
+			{
+				XtraMessageBoxForm.Answer = null;
+				Brarovo.Framework.Common.MainFormInstance.MainForm.Dispose();
+				Brarovo.Framework.Common.MainFormInstance.MainForm = mainForm;
+			}
+
+			var cheque = Assert.Single(BdeTable.Open(folder, "Acheck").Records);
+			Assert.Contains(500.0, cheque.OfType<double>());
+		}
 	}
 }
