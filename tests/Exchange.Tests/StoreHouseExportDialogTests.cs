@@ -161,11 +161,10 @@ namespace Exchange.Tests
 			Assert.Equal("15", saved.ExternalElementId);
 		}
 
-		[Fact]
-		public void SalesExportFromTheDialogWritesTheDaysChequesIntoTheFolder()
+		/// <summary>A closed till session of the day on till 2 with one paid order of 500, as the server keeps them.</summary>
+		private static void SaveSalesOfDay(DateTime day)
 		{
 			// A closed till session of the day with one paid order, as the server keeps them.
-			var day = DateTime.Now.Date.AddDays(-1);
 			var sessionId = Guid.NewGuid();
 			var info = new CafeSessionInfo { CashNumber = 2, OperationDay = day, SessionId = sessionId };
 			var store = new RemoteMethodCaller("exchangeTest", "updateCafeSessionInfo");
@@ -183,6 +182,14 @@ namespace Exchange.Tests
 			saveOrder.AddArg("entity", typeof(OrderPaymentEvent));
 			saveOrder.CreateCall<object>(order).CallSync();
 
+		}
+
+		[Fact]
+		public void SalesExportFromTheDialogWritesTheDaysChequesIntoTheFolder()
+		{
+			var day = DateTime.Now.Date.AddDays(-1);
+			SaveSalesOfDay(day);
+
 			var mainForm = Brarovo.Framework.Common.MainFormInstance.MainForm;
 			Brarovo.Framework.Common.MainFormInstance.MainForm = new Form();
 			try
@@ -197,6 +204,9 @@ namespace Exchange.Tests
 					period.DateTo = day;
 					Field<TextEdit>(dialog, "textEditFolderPath").EditValue = folder;
 					Field<TextEdit>(dialog, "brarovoTextDepartment").EditValue = "7";
+					// One department for every till.
+					Field<CheckEdit>(dialog, "checkOneSettings").Checked = true;
+					Field<CheckEdit>(dialog, "checkIndependentSettings").Checked = false;
 					XtraMessageBoxForm.Answer = args => DialogResult.Yes;
 
 					typeof(ExportToStoreHouseDialog).GetMethod("buttonStart_Click", BindingFlags.Instance | BindingFlags.NonPublic)
@@ -214,6 +224,56 @@ namespace Exchange.Tests
 
 			var cheque = Assert.Single(BdeTable.Open(folder, "Acheck").Records);
 			Assert.Contains(500.0, cheque.OfType<double>());
+		}
+
+		[Fact]
+		public void TheTillsOwnDepartmentIsKeptAndWrittenWithItsCheques()
+		{
+			var day = DateTime.Now.Date.AddDays(-1);
+			SaveSalesOfDay(day);
+			Save(new Group(Guid.NewGuid()) { Name = "Зал", NameLocal = "Зал", CashRegister = new CashRegister(Guid.NewGuid()) { Number = 2 } });
+			var mainForm = Brarovo.Framework.Common.MainFormInstance.MainForm;
+			Brarovo.Framework.Common.MainFormInstance.MainForm = new Form();
+			XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+			try
+			{
+				using (var dialog = new ExportToStoreHouseDialog())
+				{
+					var handle = dialog.Handle;
+					Field<CheckEdit>(dialog, "checkMenu").Checked = false;
+					Field<CheckEdit>(dialog, "checkSales").Checked = true;
+					var period = Field<Brarovo.UI.Common.PeriodControl>(dialog, "periodControl");
+					period.DateFrom = day;
+					period.DateTo = day;
+					Field<TextEdit>(dialog, "textEditFolderPath").EditValue = folder;
+					Field<TextEdit>(dialog, "brarovoTextDepartment").EditValue = "7";
+					// Each till with its own department: till 2 goes to department 9.
+					Field<CheckEdit>(dialog, "checkIndependentSettings").Checked = true;
+					Field<CheckEdit>(dialog, "checkOneSettings").Checked = false;
+					var till = Field<System.Collections.Generic.List<ExportToStoreHouseConfigurationItem>>(dialog, "cashRegisterSettings").Single(r => r.CashRegister == 2);
+					till.Checked = true;
+					till.Department = "9";
+
+					typeof(ExportToStoreHouseDialog).GetMethod("buttonStart_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(dialog, new object[] { Field<SimpleButton>(dialog, "buttonStart"), EventArgs.Empty });
+					Assert.Equal(DialogResult.OK, dialog.DialogResult);
+				}
+				// The next opening shows the till's department again.
+				using (var dialog = new ExportToStoreHouseDialog())
+				{
+					Assert.True(Field<CheckEdit>(dialog, "checkIndependentSettings").Checked);
+					Assert.Equal("9", Field<System.Collections.Generic.List<ExportToStoreHouseConfigurationItem>>(dialog, "cashRegisterSettings").Single(r => r.CashRegister == 2).Department);
+				}
+			}
+			finally
+			{
+				XtraMessageBoxForm.Answer = null;
+				Brarovo.Framework.Common.MainFormInstance.MainForm.Dispose();
+				Brarovo.Framework.Common.MainFormInstance.MainForm = mainForm;
+			}
+
+			var cheque = Assert.Single(BdeTable.Open(folder, "Acheck").Records);
+			Assert.Contains("9", cheque.OfType<byte[]>().Select(Text));
 		}
 	}
 }
