@@ -6,6 +6,7 @@
 set -eo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+mkdir -p "$HOME/Desktop"  # Mono's file dialogs fall back to the desktop folder when their last folder is gone
 dotnet build Brarovo.sln -v q -nologo -clp:NoSummary
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 rm -rf TestResults && mkdir -p TestResults
