@@ -20,6 +20,8 @@ namespace Screens.Tests
 			var home = Path.Combine(Path.GetTempPath(), "theme-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(home);
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+			// The settings may have been loaded by an earlier test of this process: no theme chosen yet.
+			Config.UiThemeNameOverride = null;
 
 			var classic = LookAndFeelManager.Instance.AvailableThemes.Single(theme => theme.Name == "Classic");
 			UiTheme shownAtOpen = null;
