@@ -164,6 +164,55 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void LoadingTheStatementsMarkedRowsSendsTheirPaymentsToTheServer()
+        {
+            var bank = new Account(Guid.NewGuid(), new LocalizableValue("Bank"), AccountType.CASH);
+            var ownPerson = new JurPerson(Guid.NewGuid()) { Inn = "7701000011", BankStatementAccountOut = bank };
+            var supplier = new User(Guid.NewGuid()) { Name = "Bakery", Supplier = true, TaxpayerIdNumber = "7702000012" };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { bank, ownPerson, supplier });
+            Edition.CurrentEdition = BackVisualizationMode.BACK_OFFICE;
+            CompanySetup.INSTANCE.Department = new DepartmentEntity(Guid.NewGuid()) { Name = "Restaurant", Parent = ownPerson };
+            var path = Path.Combine(Path.GetTempPath(), "statement-" + Guid.NewGuid() + ".txt");
+            File.WriteAllLines(path, new[]
+            {
+                "1CClientBankExchange", "ВерсияФормата=1.02", "Кодировка=Windows", "Отправитель=Банк",
+                "СекцияДокумент=Платежное поручение", "Номер=16", "Дата=03.03.2026", "Сумма=700.25",
+                "ПлательщикИНН=7701000011", "ПолучательИНН=7702000012", "ДатаСписано=03.03.2026", "КонецДокумента",
+                "КонецФайла"
+            }, Encoding.GetEncoding("windows-1251"));
+            try
+            {
+                TabManager.INSTANCE.AddOrSelectPage(new LoadBankStatementsTab("Bank statements"));
+                var form = (LoadBankStatementsForm)TabManager.INSTANCE.GetControlById("LoadBankStatementsTab");
+                Field<Control>(form, "buttonEditFilePath").Text = path;
+                using (var window = new Form())
+                {
+                    window.Controls.Add(form);
+                    window.Show();
+                    form.buttonGetData.PerformClick();
+                    var row = Field<IList<LoadBankStatementRecord>>(form, "records").Single();
+                    Assert.Same(supplier, row.BraratroCounterpart);
+                    // The user ticks the row for loading.
+                    row.ReadyToLoad = true;
+                    form.buttonLoad.PerformClick();
+
+                    Assert.Equal(Brarovo.UI.BankStatements.LoadBankStatementModels.BankStatementRecordOperationStatus.Loaded, row.Status);
+                }
+
+                var sent = new RemoteMethodCaller("financeTest", "getBankStatementTransaction").CreateCall<BankStatementTransaction>().CallSync();
+                Assert.Equal(700.25m, sent.Sum);
+                Assert.Equal(supplier.Id, sent.Counteragent.Id);
+                Assert.Equal(bank.Id, sent.Account.Id);
+                Assert.False(sent.Incoming);
+                TabManager.INSTANCE.DeleteTab("LoadBankStatementsTab");
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void TheCashBookExportSendsOnlyExpensesToTheExportTab()
         {
             var supplier = new User(Guid.NewGuid()) { Name = "Supplier" };
@@ -182,6 +231,59 @@ namespace Finance.Tests
             var form = (ExportBankStatementsForm)TabManager.INSTANCE.GetControlById(ExportBankStatementsTab.Id);
             Assert.Equal(new Guid?[] { expense.Id }, form.TransactionIds.ToArray());
             TabManager.INSTANCE.DeleteTab(ExportBankStatementsTab.Id);
+        }
+
+        [Fact]
+        public void ExportingAPaymentWritesAPaymentOrderFileIntoTheChosenFolder()
+        {
+            var ownPerson = new JurPerson(Guid.NewGuid())
+            {
+                Inn = "7701000021", SettlementAccount = "40702810000000000001", Bank = "City bank", BankCity = "Moscow",
+                Bik = "044525000", CorrespondentAccount = "30101810400000000225"
+            };
+            var supplier = new User(Guid.NewGuid())
+            {
+                Name = "Fishery", Supplier = true, TaxpayerIdNumber = "7702000022", SettlementAccount = "40702810000000000002",
+                Bank = "Sea bank", BankCity = "Murmansk", Bik = "044525001", CorrespondentAccount = "30101810400000000226"
+            };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { ownPerson, supplier });
+            var expense = new AccountingTransaction
+            {
+                Id = Guid.NewGuid(), Num = "P-8", Date = new DateTime(2026, 3, 6), Sum = -950,
+                Department = new DepartmentEntity(Guid.NewGuid()) { Name = "Restaurant", Parent = ownPerson },
+                From = new AccountingTransactionSide(Cash, supplier), To = new AccountingTransactionSide(Suppliers, supplier)
+            };
+            FinanceServer.Store(expense);
+            var folder = Path.Combine(Path.GetTempPath(), "bank-export-" + Guid.NewGuid());
+            try
+            {
+                ExportBankStatementsHelper.OpenByAccountRegisterRecords(null, new[] { new AccountRegisterRecord(expense.Id, expense.Date, "P-8", TransactionType.CUSTOM, Cash, -950) });
+                var form = (ExportBankStatementsForm)TabManager.INSTANCE.GetControlById(ExportBankStatementsTab.Id);
+                Field<Control>(form, "buttonEditFilePath").Text = folder;
+
+                // Opening the folder afterwards (Process.Start of the file viewer) is the boundary: the
+                // question is answered No.
+                var record = Field<System.Collections.IEnumerable>(form, "records").Cast<ExportBankStatementsRecord>().Single();
+                Assert.Equal(ExportBankStatementsRecordStatus.ReadyToExport, record.Status);
+                using (var window = new Form())
+                {
+                    // Shown, so that its buttons can be clicked.
+                    window.Controls.Add(form);
+                    window.Show();
+                    Field<DevExpress.XtraEditors.SimpleButton>(form, "buttonExport").PerformClick();
+                }
+
+                var file = Directory.GetFiles(folder).Single();
+                var lines = File.ReadAllLines(file, Encoding.GetEncoding("windows-1251"));
+                Assert.Contains("Сумма=950.00", lines);
+                Assert.Contains("ПолучательИНН=7702000022", lines);
+            }
+            finally
+            {
+                TabManager.INSTANCE.DeleteTab(ExportBankStatementsTab.Id);
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+            }
         }
 
         [Fact]

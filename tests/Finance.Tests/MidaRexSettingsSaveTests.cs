@@ -67,6 +67,54 @@ namespace Finance.Tests
             }
         }
 
+        [Fact]
+        public void ConnectingAskedTheLoyaltyServerAndKeepsNoPasswordWhenItCannotBeReached()
+        {
+            var discount = new DiscountCardType(Guid.NewGuid()) { IsDefaultMidaRex1 = true };
+            FinanceServer.Store(discount);
+            FinanceServer.WaitFor<DiscountCardType>(discount.Id);
+            var settings = new MidaRex1Settings(Guid.NewGuid()) { Enabled = true, MainServerAddress = "http://localhost:7005", UseDefaultMqCredentials = true };
+            ServiceClientFactory.BrarovoSetupService.UpdateMidaRex1Settings(new ByValue<MidaRex1Settings>(settings)).CallSync();
+            FinanceServer.WaitFor<MidaRex1Settings>(settings.Id);
+            // As the main form does before any screen opens.
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            var messages = new System.Collections.Generic.List<string>();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+
+            var tab = new MidaRex1SettingsTabPage("Loyalty cards", null);
+            var control = tab.CreateControl();
+            try
+            {
+                using (var form = new Form())
+                {
+                    form.Controls.Add(control);
+                    form.Show();
+                    Assert.True(tab.LoadData(control));
+                    var model = ((MidaRex1SettingsControl)control).Model;
+                    Assert.False(model.BraratroCardWasConfigured);
+                    // Without a password the save button connects: the loyalty server's WCF service
+                    // (the boundary: no such service here) is asked for the departments' passwords.
+                    Controls(control).OfType<Button>().Single(b => b.Text == model.ButtonSaveText).PerformClick();
+
+                    Assert.Contains(messages, m => m == string.Format(Brarovo.UI.Properties.Resources.CannotConnectToQuarimexServer, "braratroCard"));
+                    Assert.False(model.BraratroCardWasConfigured);
+                }
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                var saved = EntityManager.INSTANCE.Get<MidaRex1Settings>(settings.Id);
+                saved.Deleted = true;
+                ServiceClientFactory.BrarovoSetupService.UpdateMidaRex1Settings(new ByValue<MidaRex1Settings>(saved)).CallSync();
+                FinanceServer.Store(new DiscountCardType(discount.Id) { Deleted = true });
+                // Other screens find no live settings and one default discount type again.
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                while ((!EntityManager.INSTANCE.Get<MidaRex1Settings>(settings.Id).Deleted
+                    || EntityManager.INSTANCE.Get<DiscountCardType>(discount.Id).IsDefaultMidaRex1) && DateTime.UtcNow < deadline)
+                    Thread.Sleep(50);
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
         {
             foreach (Control child in parent.Controls)

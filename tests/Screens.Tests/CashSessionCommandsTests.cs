@@ -136,6 +136,33 @@ namespace Screens.Tests
         }
 
         [Fact]
+        public void TheZReportOfASessionIsWrittenAsAnHtmlFileForTheBrowser()
+        {
+            KeepSession("98", Guid.NewGuid());
+            Keep(new SessionFullReport { HtmlText = "<table><tr><td>Z-report 98: revenue 1234.50</td></tr></table>" });
+            var control = OpenOn("98");
+            var folder = Brarovo.UI.Common.Helpers.OfficeHelper.TEMP_FOLDER_BRAROVO;
+            var before = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder, "*.html") : new string[0];
+
+            // As the main form does before any screen opens.
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+
+            // The file is opened with the browser (Process.Start: the boundary; none here, so the
+            // screen reports where the file is).
+            Click(control, "barButtonZSelected_ItemClick");
+
+            var written = System.IO.Directory.GetFiles(folder, "*.html").Except(before).Single();
+            try
+            {
+                Assert.Contains("revenue 1234.50", System.IO.File.ReadAllText(written));
+            }
+            finally
+            {
+                System.IO.File.Delete(written);
+            }
+        }
+
+        [Fact]
         public void TheVatInvoicePageOfASessionListsItsOrders()
         {
             var orderId = Guid.NewGuid();
