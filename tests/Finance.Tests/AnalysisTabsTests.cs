@@ -127,6 +127,43 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void RefreshingTheGoodsAbcAnalysisGroupsTheServersSalesByTheirShare()
+        {
+            var products = new[] { 60m, 30m, 10m }.Select(sum => (Product: new Product(System.Guid.NewGuid()) { Name = "Goods " + sum, Type = ProductType.GOODS }, Sum: sum)).ToArray();
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(products.Select(p => (PersistedEntity)p.Product).ToArray());
+            Open<SalesAnalysisControl>(new FoodcostAbcXyzAnalysisTab("Goods ABC/XYZ", 117), control =>
+            {
+                var period = new DateInterval(control.Model.DateFrom, control.Model.DateTo.Date);
+                // The XYZ intervals of the period, its first and last day, half of the sales each.
+                var days = new[] { new DateInterval(control.Model.DateFrom.Date, control.Model.DateFrom.Date), new DateInterval(control.Model.DateTo.Date, control.Model.DateTo.Date) };
+                // The server's sales analysis of the period (its OLAP cube is the server's: the
+                // report is kept as the server would give it), a value of each factor per product.
+                FinanceServer.Store(new SalesAnalysisReport
+                {
+                    XyzIntervals = days.ToList(),
+                    Records = products.Select(p => new SalesAnalysisDto
+                    {
+                        ProductId = p.Product.Id,
+                        Values = SalesAnalysisFactors.Goods.CoreFactors.ToDictionary(f => f, f => (System.Collections.Generic.IDictionary<DateInterval, decimal>)new System.Collections.Generic.Dictionary<DateInterval, decimal> { { period, p.Sum }, { days[0], p.Sum / 2 }, { days[1], p.Sum / 2 } })
+                    }).ToList()
+                });
+                // The user takes every store, group and category, by product.
+                control.Model.StoreFilter = null;
+                control.Model.GroupFilter = null;
+                control.Model.CategoryFilter = null;
+                control.Model.Detalization = AnalysisDetalization.Product;
+                Assert.True(control.Model.Validate().Success);
+
+                typeof(SalesAnalysisControl).GetMethod("buttonRefresh_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, System.EventArgs.Empty });
+
+                var rows = control.Model.DataSource.OfType<AnalysisRecordProduct>().OrderByDescending(r => r.GetValue(AnalysisFactorType.SALES_COST)).ToArray();
+                Assert.Equal(products.Select(p => p.Product.Id), rows.Select(r => r.Product.Id));
+                // By the default factor, the cost of sales: running shares 60%, 90%, 100%.
+                Assert.Equal(new[] { "A", "B", "C" }, rows.Select(r => r.GetGroup(AnalysisFactorType.SALES_COST).Name));
+            });
+        }
+
+        [Fact]
         public void AbcGroupsFollowTheRunningShareOfTheFactor()
         {
             var records = new[] { 50m, 25m, 12m, 8m, 5m }.Select(sum =>

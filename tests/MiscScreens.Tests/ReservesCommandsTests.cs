@@ -34,6 +34,58 @@ namespace MiscScreens.Tests
 			save.CreateCall<object>(value).CallSync();
 		}
 
+		/// <summary>The reserves journal as its menu item opens it, the banquet's row selected.</summary>
+		private static System.Windows.Forms.UserControl OpenOnBanquet()
+		{
+			var tab = new ReservesPageTab("Reserves");
+			var page = tab.CreateControl();
+			Assert.True(tab.LoadData(page));
+			var view = (DevExpress.XtraGrid.Views.Grid.GridView)page.GetType().GetField("gridView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+			var row = Enumerable.Range(0, view.DataRowCount).Single(i => view.GetRow(i) is ReserveRecord);
+			view.FocusedRowHandle = row;
+			view.SelectRow(row);
+			return page;
+		}
+
+		private void KeepBanquet(Product dish, Store store)
+		{
+			var banquet = new Reserve
+			{
+				Date = DateTime.Today.AddHours(18), IsBanquet = true, Status = ReserveStatus.NEW, OrderNumber = "43", OrderId = Guid.NewGuid(),
+				Guests = 4, DurationMinutes = 60, ReservedTables = new List<Table>(),
+				Created = new ChangeInfo(null, DateTime.Today), Modified = new ChangeInfo(null, DateTime.Today),
+				BanquetSaleItems = new List<IItemWithDishInfo> { new DishReportItem { Id = Guid.NewGuid(), DishInfo = dish, DishAmount = 5, DishDiscountSum = 500m, Store = store } }
+			};
+			Keep(new ReserveDto { Reserve = banquet, PrepaySum = 0m });
+		}
+
+		[Fact]
+		public void TheWriteOffOfASelectedBanquetListsTheIngredientsWithTheRemainderAfterIt()
+		{
+			if (!EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
+				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+			if (!CafeSetup.IsCafeSetupLoaded)
+				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
+			var store = client.Save(new Store(Guid.NewGuid()) { Code = "K1", Parent = Brarovo.Common.CompanySetup.Corporation });
+			var rice = client.Save(new Product(Guid.NewGuid()) { Name = "Rice", NameLocal = "Rice", Type = ProductType.GOODS });
+			KeepBanquet(client.Save(new Product(Guid.NewGuid()) { Name = "Risotto", NameLocal = "Risotto", Type = ProductType.DISH }), store);
+			// The server's goods list for the dishes by their write-off strategy (it expands tech cards,
+			// which the stand-in does not keep: its answer is stored as the server would give it).
+			Keep(new GoodRecord { Product = rice, Amount = 1.5m, Remainder = 10m });
+			var page = OpenOnBanquet();
+
+			page.GetType().GetMethod("barButtonCheques_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, null });
+
+			var tabs = TabManager.INSTANCE;
+			var writeoff = tabs.GetControlById(tabs.GetTabsIdByControlType<IngredientWriteoffControl>().Last());
+			var rows = ((System.Collections.IEnumerable)typeof(IngredientWriteoffControl).GetField("goodsRecordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(writeoff)).Cast<object>().ToList();
+			var item = Assert.Single(rows);
+			Func<string, object> value = name => item.GetType().GetProperty(name).GetValue(item);
+			Assert.Equal("Rice", ((Product)value("Product")).NameLocal);
+			Assert.Equal(8.5m, value("RemainderAfter"));
+			Assert.Equal(store.Id, ((Store)value("Store")).Id);
+		}
+
 		[Fact]
 		public void TheDishesOfASelectedBanquetOpenInTheDishesReport()
 		{

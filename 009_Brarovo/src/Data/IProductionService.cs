@@ -10,7 +10,7 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IProductionService
 	{
-		IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, Dictionary<Product, decimal> productsAndAmounts, Store recordsByStore);
+		IServiceMethodCall<List<GoodRecord>> GetGoodsListConsideringWriteoffStrategy(DateTime date, Dictionary<Product, decimal> productsAndAmounts, Store recordsByStore);
 
 		IServiceMethodCall<List<GoodRecord>> GetGoodsList(DateTime dt, Dictionary<Product, decimal> orderMap, Store store);
 	}

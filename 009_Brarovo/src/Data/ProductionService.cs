@@ -26,9 +26,9 @@ namespace Brarovo.Data
 			getGoodsListCaller.AddArg("store", typeof(Store));
 		}
 
-		public IServiceMethodCall<object> GetGoodsListConsideringWriteoffStrategy(DateTime date, Dictionary<Product, decimal> productsAndAmounts, Store recordsByStore)
+		public IServiceMethodCall<List<GoodRecord>> GetGoodsListConsideringWriteoffStrategy(DateTime date, Dictionary<Product, decimal> productsAndAmounts, Store recordsByStore)
 		{
-			return getGoodsListConsideringWriteoffStrategyCaller.CreateCall<object>(new object[] { date, productsAndAmounts, recordsByStore });
+			return getGoodsListConsideringWriteoffStrategyCaller.CreateCall<List<GoodRecord>>(new object[] { date, productsAndAmounts, recordsByStore });
 		}
 
 		public IServiceMethodCall<List<GoodRecord>> GetGoodsList(DateTime dt, Dictionary<Product, decimal> orderMap, Store store)
