@@ -79,6 +79,32 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void RefreshingThePriceDynamicsShowsTheServersRowsOfGrowingPricesAboveTheSalesShare()
+        {
+            var products = new[] { "Beef", "Cheese", "Salt" }.Select(name => new Product(System.Guid.NewGuid()) { Name = name, NameLocal = name, Type = ProductType.GOODS }).ToArray();
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(products.Cast<PersistedEntity>().ToArray());
+            // The server's price dynamics of the periods (computed from its cubes: kept as the server
+            // would give it): beef dearer with 10% of the costs, cheese cheaper, salt dearer with 1%.
+            FinanceServer.Store(new FoodcostPriceDynamicsData
+            {
+                MinPrices = new System.Collections.Generic.List<FoodcostMinPriceInfo>(),
+                Records = new[] { (5m, 0.10m), (-2m, 0.20m), (1m, 0.01m) }.Select((r, i) => new FoodcostPriceDynamicsRecord { Product = products[i], AveragePriceDeltaValue = r.Item1, CostPercentResearchPeriod = r.Item2 }).ToList()
+            });
+            Open<FoodcostPriceDynamicsControl>(new TypedTabPage<FoodcostPriceDynamicsControl>("Price dynamics"), control =>
+            {
+                control.Model.DepartmentFilter = null;
+                control.Model.GroupFilter = null;
+                control.Model.ShowOnlyPriceGrow = true;
+                control.Model.UseSalesPercentFilter = true;
+                control.Model.SalesPercent = 5;
+
+                typeof(FoodcostPriceDynamicsControl).GetMethod("buttonRefresh_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, System.EventArgs.Empty });
+
+                Assert.Equal(new[] { "Beef" }, control.Model.DataSource.Select(r => r.Product.NameLocal));
+            });
+        }
+
+        [Fact]
         public void TheWhatIfScreenOpensWithItsTwoPages()
         {
             Open<FoodcostWhatIfAnalysisManager>(new TypedTabPage<FoodcostWhatIfAnalysisManager>("What if"), manager =>
