@@ -74,6 +74,23 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void ASalaryPostedInTheDepartmentIsSentForTheEmployees()
+        {
+            bool stayedOpen;
+            var done = Run<PostSalaryForm>(dialog =>
+            {
+                ScreenSetup.Field<Brarovo.UI.Common.BrarovoCorporativeObjectsChooser>(dialog, "dropDownDepartment")
+                    .CheckDepartment(Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First());
+                var row = ScreenSetup.Field<System.Collections.IEnumerable>(dialog, "employeesRecords").Cast<object>().Single();
+                row.GetType().GetProperty("Amount").SetValue(row, 900m);
+            }, out stayedOpen);
+
+            // The dialog closed and the server took the postings.
+            Assert.False(stayedOpen);
+            Assert.True(done);
+        }
+
+        [Fact]
         public void AnAdvanceWithoutAnAccountIsRefused()
         {
             bool stayedOpen;

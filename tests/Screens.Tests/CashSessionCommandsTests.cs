@@ -163,6 +163,42 @@ namespace Screens.Tests
         }
 
         [Fact]
+        public void PrintingTheOp6OfASessionShowsItsReportInThePreview()
+        {
+            KeepSession("99", Guid.NewGuid());
+            // The server's OLAP sales of the session (its cube is the server's: kept as it would answer).
+            Keep(new Report
+            {
+                Data = new List<Dictionary<string, object>>
+                {
+                    new Dictionary<string, object> { { "Department", "Bar 99" }, { "DishName", "Tea" }, { "DishCode", "17" }, { "DishMeasureUnit", "pcs" }, { "DishAmount", 3m } }
+                }
+            });
+            var control = OpenOn("99");
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            var messages = new List<string>();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+            try
+            {
+                Click(control, "barButtonItemPrintOp6_ItemClick");
+
+                Form preview = null;
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                while ((preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm")) == null && DateTime.UtcNow < deadline && messages.Count == 0)
+                    Application.DoEvents();
+                Assert.Empty(messages);
+                Assert.NotNull(preview);
+                Assert.Contains("Tea", preview.Controls.OfType<TextBox>().Single().Text);
+                preview.Dispose();
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                Keep(new Report { Data = new List<Dictionary<string, object>>() });
+            }
+        }
+
+        [Fact]
         public void TheVatInvoicePageOfASessionListsItsOrders()
         {
             var orderId = Guid.NewGuid();
