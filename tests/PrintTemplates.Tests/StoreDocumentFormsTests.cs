@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using Brarovo.Data;
 using Brarovo.UI.DocumentManager;
@@ -209,6 +210,79 @@ namespace PrintTemplates.Tests
             Assert.Contains("<td>Bread</td>", intake);
             // 50 for 10 kg: 5 a kg.
             Assert.Contains("<td>5</td>", intake);
+        }
+
+        [Fact]
+        public void ASalesDocumentPrintsAsOP12AndAsOP21WithTheServersCostOfEachRow()
+        {
+            var honey = new SalesDocumentItem
+            {
+                Id = Guid.NewGuid(),
+                Num = "1",
+                Product = new Product(Guid.NewGuid()) { Name = "Honey", Num = "0001", MainUnit = Kg },
+                Amount = 4m,
+                Sum = 60m
+            };
+            var sale = new SalesDocument(Guid.NewGuid())
+            {
+                DocumentNumber = "SD-2",
+                DateIncoming = new DateTime(2026, 12, 10),
+                DocStore = new Store(Guid.NewGuid()) { NameLocal = "Bar" },
+                Items = new List<AbstractInvoiceItem> { honey }
+            };
+            var costs = new Dictionary<Guid, decimal> { { honey.Id, 50m } };
+
+            var op12 = Printed(new Op12ReportFactory(), sale, costs);
+            var op21 = Printed(new Op21ReportFactory(), sale, costs);
+
+            // 50 for 4 kg: 12.50 a kg; sold for 60.
+            Assert.Contains("<td>Honey</td>", op12);
+            Assert.Contains("12.5", op12);
+            Assert.Contains("60", op12);
+            Assert.Contains("<td>Honey</td>", op21);
+            Assert.Contains("12.5", op21);
+        }
+
+        [Fact]
+        public void AnIncomingInvoicePrintsAsM4WithItsRowsAndSupplier()
+        {
+            var invoice = WithItem(new IncomingInvoice(Guid.NewGuid()), "Butter", 2m, 30m);
+            invoice.Supplier.Company = "Dairy Ltd";
+
+            var html = Printed(new M4ReportFactory(), invoice, new Dictionary<Guid, decimal>());
+
+            Assert.Contains("<td>Butter</td>", html);
+            Assert.Contains("30", html);
+            Assert.Contains("Dairy Ltd", html);
+        }
+
+        [Fact]
+        public void TheConsolidatedOutgoingInvoiceSumsEachProductPerRecipient()
+        {
+            var main = new Store(Guid.NewGuid()) { NameLocal = "Main store" };
+            var bar = new Store(Guid.NewGuid()) { NameLocal = "Bar" };
+            var grill = new Store(Guid.NewGuid()) { NameLocal = "Grill" };
+            var lime = new Product(Guid.NewGuid()) { Name = "Lime", Num = "0002", MainUnit = Kg };
+            var day = new DateTime(2026, 12, 11);
+            Func<Store, decimal, Brarovo.UI.ConsolidatedOutgoingInvoiceReportItem> row = (to, amount) =>
+                new Brarovo.UI.ConsolidatedOutgoingInvoiceReportItem(new OutgoingInvoiceItem { Product = lime, Amount = amount }, null, to, main, day);
+            var report = new Brarovo.UI.ConsolidateOutgoingInvoiceReport(main, day, new[] { row(bar, 2m), row(bar, 3m), row(grill, 4m) });
+
+            using (var server = new ServerStandIn())
+            {
+                Assert.Equal(ConnectionResult.NoError, ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+                try
+                {
+                    var html = TestContainer.ToHtml(new Brarovo.UI.ConsolidatedOutgoingInvoiceReportFactory().CreateReportPrinter(report));
+                    // The three rows of lime become one line: bar 2 + 3, grill 4, in all 9.
+                    Assert.Single(System.Text.RegularExpressions.Regex.Matches(html, "ModelProduct</td>").Cast<object>());
+                    Assert.Contains("<td>9</td><td>0</td>", html);
+                }
+                finally
+                {
+                    ServerSession.Disconnect();
+                }
+            }
         }
     }
 }

@@ -5,26 +5,10 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("SalesDocumentItem")]
-    public class SalesDocumentItem
+    public class SalesDocumentItem : AbstractInvoiceItem
     {
-        private Guid id;
-
-        private int amount;
-
         public SalesDocumentItem()
         {
-        }
-
-        public int Amount
-        {
-            get { return amount; }
-            set { amount = value; }
-        }
-
-        public Guid Id
-        {
-            get { return id; }
-            set { id = value; }
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Brarovo.Framework.Data
     /// when no local name is set.
     /// </summary>
     [DataClass("LocalizableNamePersistedEntity")]
-    public abstract class LocalizableNamePersistedEntity : PersistedEntity, INamed
+    public abstract class LocalizableNamePersistedEntity : PersistedEntity, INamed, IComparable
     {
         private string name;
 
@@ -38,6 +38,13 @@ namespace Brarovo.Framework.Data
         public override string ToString()
         {
             return NameLocal;
+        }
+    
+        /// <summary>Entities sort by the name shown to users.</summary>
+        public int CompareTo(object obj)
+        {
+            var other = obj as LocalizableNamePersistedEntity;
+            return other == null ? 1 : string.Compare(NameLocal, other.NameLocal, StringComparison.CurrentCulture);
         }
     }
 }
