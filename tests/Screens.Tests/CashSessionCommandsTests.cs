@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Brarovo.Common.Licensing;
 using Brarovo.Data;
 using Brarovo.Framework.Common.Office;
@@ -196,6 +197,73 @@ namespace Screens.Tests
                 DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
                 Keep(new Report { Data = new List<Dictionary<string, object>>() });
             }
+        }
+
+        [Fact]
+        public void ACardPaymentOfAChequeEditedAndSavedReachesTheServer()
+        {
+            var card = client.Save(new PaymentType(Guid.NewGuid()) { Name = "Card", NameLocal = "Card", PaymentGroup = PaymentGroup.CARD });
+            var orderId = Guid.NewGuid();
+            var close = KeepSession("89", orderId);
+            var payment = new OrderPaymentTransaction { Id = Guid.NewGuid(), Date = DateTime.Today, OrderId = orderId, PaymentType = card, Sum = 90m, Type = TransactionType.CUSTOM };
+            Keep(new OrderAndSessionDto
+            {
+                CloseSessionEvents = new List<CloseSessionEvent> { close },
+                TransactionMap = new Dictionary<Guid, ICollection<BrarovoEvent>>
+                {
+                    { orderId, new List<BrarovoEvent> { new OrderPaymentEvent { Id = Guid.NewGuid(), Date = DateTime.Today, OrderId = orderId, OrderNum = 82, OrderSum = 90m, SumCard = 90m, Session = close.Session, FiscalChequeNumbers = new List<string> { "389" } }, payment } }
+                }
+            });
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
+            // The shipped user holds no permissions: an administrator edits the cash book.
+            var user = Permission.CurrentUser;
+            Permission.CurrentUser = () => new User(Guid.NewGuid()) { Name = "Administrator", IsAdministrator = true };
+            try
+            {
+                var control = OpenOn("89");
+                Click(control, "barButtonShowCheque_ItemClick");
+                var tabs = TabManager.INSTANCE;
+                var cheques = (ChequeControl)tabs.GetControlById(tabs.GetTabsIdByControlType<ChequeControl>().Last());
+                var cheque = ((List<ChequeRecord>)typeof(ChequeControl).GetField("listCheques", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(cheques)).Single(r => r.OrderNum == 82);
+                // Opening the cheque (double click) shows its dishes and payments.
+                typeof(ChequeControl).GetMethod("OpenCheque", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cheques, new object[] { cheque });
+                var editor = (ChequeEditControl)tabs.GetControlById(tabs.GetTabsIdByControlType<ChequeEditControl>().Last());
+                var payments = Find<PaymentsControl>(editor);
+                Assert.False(payments.ReadOnly);
+                // The user selects the payment's row.
+                ((GridView)typeof(PaymentsControl).GetField("gridViewPayments", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(payments)).FocusedRowHandle = 0;
+
+                var shown = false;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    // The user writes a comment in the payment dialog and saves it.
+                    timer.Tick += (sender, args) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<EditPaymentTransactionForm>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        shown = true;
+                        ((DevExpress.XtraEditors.BaseEdit)typeof(EditPaymentTransactionForm).GetField("memoComment", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).EditValue = "Slip 4471";
+                        ((Button)typeof(EditPaymentTransactionForm).GetField("buttonSave", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                    };
+                    timer.Start();
+                    typeof(PaymentsControl).GetMethod("buttonEditPayment_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(payments, new object[] { null, EventArgs.Empty });
+                }
+                Assert.True(shown);
+                Assert.True(payments.IsChanged);
+                typeof(PaymentsControl).GetMethod("buttonSaveChanges_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(payments, new object[] { null, EventArgs.Empty });
+            }
+            finally
+            {
+                Permission.CurrentUser = user;
+            }
+
+            var get = new RemoteMethodCaller("screensTest", "getOrderPaymentTransaction");
+            get.AddArg("id", typeof(Guid));
+            var onServer = get.CreateCall<OrderPaymentTransaction>(payment.Id).CallSync();
+            Assert.Equal("Slip 4471", onServer.Comment);
+            Assert.Equal(payment.Id, onServer.Id);
         }
 
         [Fact]
