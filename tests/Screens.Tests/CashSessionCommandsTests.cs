@@ -267,6 +267,29 @@ namespace Screens.Tests
         }
 
         [Fact]
+        public void CreatingTheStoreDocumentsOfASessionWithoutSalesDocumentsSaysSo()
+        {
+            KeepSession("87", Guid.NewGuid());
+            var control = OpenOn("87");
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            var messages = new List<string>();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+            try
+            {
+                // The server generates the documents from the session's sales; it keeps none here.
+                Click(control, "barButtonCreateActs_ItemClick");
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+            }
+
+            var expected = typeof(CashOperationControl).Assembly.GetType("Brarovo.UI.Properties.Resources")
+                .GetProperty("CashOperationControlNoStoreDocumentsForSessions", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+            Assert.Equal(new[] { expected }, messages);
+        }
+
+        [Fact]
         public void TheVatInvoicePageOfASessionListsItsOrders()
         {
             var orderId = Guid.NewGuid();
