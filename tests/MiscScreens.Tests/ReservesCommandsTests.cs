@@ -67,5 +67,52 @@ namespace MiscScreens.Tests
 			Assert.Equal("Pilaf", item.DishInfo.NameLocal);
 			Assert.Equal(5m, item.DishAmount);
 		}
+
+		[Fact]
+		public void TheReservesReportOfASelectedBanquetIsWrittenAsAWorkbookWithItsDishes()
+		{
+			if (!EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
+				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+			if (!CafeSetup.IsCafeSetupLoaded)
+				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
+			var portion = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "portion" });
+			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Plov", NameLocal = "Plov", Type = ProductType.DISH, MainUnit = portion });
+			Keep(new ReserveDto
+			{
+				PrepaySum = 0m,
+				Reserve = new Reserve
+				{
+					Date = DateTime.Today.AddHours(19), IsBanquet = true, Status = ReserveStatus.NEW, OrderNumber = "44", OrderId = Guid.NewGuid(),
+					Guests = 6, DurationMinutes = 60, ReservedTables = new List<Table>(), Customer = new Customer { Id = Guid.NewGuid(), Name = "Petrov" },
+					Created = new ChangeInfo(null, DateTime.Today), Modified = new ChangeInfo(null, DateTime.Today),
+					BanquetSaleItems = new List<IItemWithDishInfo> { new DishReportItem { Id = Guid.NewGuid(), DishInfo = dish, DishAmount = 6, DishSum = 900m } }
+				}
+			});
+			var tab = new ReservesPageTab("Reserves");
+			var page = tab.CreateControl();
+			Assert.True(tab.LoadData(page));
+			var view = (DevExpress.XtraGrid.Views.Grid.GridView)page.GetType().GetField("gridView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+			var row = Enumerable.Range(0, view.DataRowCount).Single(i => view.GetRow(i) is ReserveRecord);
+			view.FocusedRowHandle = row;
+			view.SelectRow(row);
+			var folder = Brarovo.UI.Common.Helpers.OfficeHelper.TEMP_FOLDER_BRAROVO;
+			var before = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder, "*.xlsx") : new string[0];
+
+			// The main window the error about the missing program is shown over.
+			Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new System.Windows.Forms.Form();
+			// The workbook is written, then opened with the program the system names for it (none here).
+			page.GetType().GetMethod("barButtonReservesReport_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, null });
+
+			var file = System.IO.Directory.GetFiles(folder, "*.xlsx").Except(before).Single();
+			using (var zip = System.IO.Compression.ZipFile.OpenRead(file))
+			using (var reader = new System.IO.StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+			{
+				var sheet = reader.ReadToEnd();
+				Assert.Contains("Plov", sheet);
+				Assert.Contains("Petrov", sheet);
+				Assert.Contains("900", sheet);
+			}
+			System.IO.File.Delete(file);
+		}
 	}
 }

@@ -37,7 +37,7 @@ namespace Brarovo.UI.PrintTemplates.Documents.ReservesReport
         public ReservesReportTemplateContainer(ReservesReportTemplateProperties properties, IEnumerable<ReservesReportTemplateItem> items) : this()
         {
             this.bindingSourceProperties.DataSource = properties;
-            this.bindingSourceItems.DataSource = items;
+            this.bindingSourceItems.DataSource = new List<ReservesReportTemplateItem>(items);
 
             this.SetupEngineVersionV2();
 
