@@ -751,7 +751,7 @@ namespace Brarovo.UI.NomenclatureManagement
 
         private string GetDepartmentsString()
         {
-            if (departmentsFilter != null && !departmentsFilter.IsFake)
+            if (departmentsFilter != null && departmentsFilter.Department != null && !departmentsFilter.IsFake)
                 return departmentsFilter.Department.ToString();
             return MultiDepartments.Instance.WorkingDepartments.Select(item => item.ToString()).JoinWithComma();
         }

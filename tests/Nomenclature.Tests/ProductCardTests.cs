@@ -171,5 +171,30 @@ namespace Nomenclature.Tests
             Assert.Equal("Borscht", saved.NameLocal);
             Assert.Equal(category.Id, saved.AccountingCategory.Id);
         }
+
+        [Fact]
+        public void TheRecipeTabPrintsTheDishsCostPriceCard()
+        {
+            // The main window's tabs (the report opens over the current one).
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            string card = null;
+            WithCard(() => new ProductEditFactory(ProductType.DISH).MakeNewEntity("Solyanka"), form =>
+            {
+                var recipes = form.ProductEditor.AssemblyChartsTab;
+                if (!recipes.HasBeenInitialized)
+                    recipes.InitializeTab();
+                var known = Application.OpenForms.Cast<Form>().ToList();
+                typeof(ProductEditorAssemblyCharts).GetMethod("toolStripMenuItemPrintCostPriceCard_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(recipes, new object[] { null, EventArgs.Empty });
+                var preview = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "StiPreviewForm" && !known.Contains(f));
+                card = preview.Controls.OfType<TextBox>().Single().Text;
+                preview.Dispose();
+                form.ProductEditor.OnBrarovoCancel();
+            });
+
+            Assert.Contains("Solyanka", card);
+            // Outside a chain no department is chosen; a dish without VAT prints the no-VAT text.
+            Assert.Contains("ProductEditorAssemblyChartsPrintCostPriceCardWithoutNDS", card);
+        }
     }
 }
