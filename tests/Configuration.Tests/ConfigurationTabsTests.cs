@@ -253,6 +253,57 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void SmsTemplateEditorPreviewsTheSampleOrderAndKeepsTheTemplateForTheSave()
+        {
+            var stored = new Brarovo.Data.DeliverySmsSendingSettings(Guid.NewGuid());
+            ServiceClientFactory.BrarovoSetupService.UpdateDeliverySmsSendingSettings(new ByValue<Brarovo.Data.DeliverySmsSendingSettings>(stored)).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<Brarovo.Data.DeliverySmsSendingSettings>() != null);
+            var page = new DeliverySmsSendingSettingsTabPage();
+            var control = page.CreateControl();
+            Assert.True(page.LoadData(control));
+            string preview = null;
+            // The user writes a template, asks for the preview and confirms.
+            EventHandler edit = null;
+            edit = (sender, args) =>
+            {
+                var editor = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "SmsTemplateEditForm" && f.Visible);
+                if (editor == null)
+                    return;
+                Application.Idle -= edit;
+                Descendants<MemoEdit>(editor).Single().EditValue = "Заказ №@Model.Number для @Model.Customer.Name";
+                Descendants<SimpleButton>(editor).Single(b => b.Name == "btnUpdate").PerformClick();
+                // The preview the editor shows (its model's text; Mono's binding does not refresh the box).
+                var model = ((BindingSource)editor.GetType().GetField("smsEditTemplateModelBindingSource", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor)).DataSource;
+                preview = (string)model.GetType().GetProperty("PreviewData").GetValue(model);
+                Descendants<SimpleButton>(editor).Single(b => b.Name == "btnOk").PerformClick();
+                if (editor.Visible)
+                    editor.Close();
+            };
+            using (var form = new Form())
+            {
+                form.Controls.Add(control);
+                form.Show();
+                var view = (ColumnView)Descendants<GridControl>(control).Single().MainView;
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((DeliverySmsSendingSettingsListRecord)view.GetRow(i)).EventType == DeliverySmsSendingEventType.DeliveryNew);
+                Application.DoEvents();
+                Application.Idle += edit;
+                try
+                {
+                    control.GetType().GetMethod("editSmsTemplate_OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
+                }
+                finally
+                {
+                    Application.Idle -= edit;
+                }
+                Descendants<SimpleButton>(control).Single(b => b.Name == "buttonSave").PerformClick();
+            }
+
+            Assert.Equal("Заказ №105 для Анна", preview);
+            var onServer = new RemoteMethodCaller("configurationTest", "getDeliverySmsSendingSettings").CreateCall<Brarovo.Data.DeliverySmsSendingSettings>().CallSync();
+            Assert.Equal("Заказ №@Model.Number для @Model.Customer.Name", onServer.EventSettings[DeliverySmsSendingEventType.DeliveryNew].Template);
+        }
+
+        [Fact]
         public void LanguageDialogStoresTheChosenCultureWhenTheClientRestarts()
         {
             var wasConfig = CommonConfig.Instance;

@@ -43,15 +43,15 @@ namespace Brarovo.UI.Common.Controls.DeliverySmsSendingSettings.SmsTemplateEdit
         /// </summary>
         private static readonly Dictionary<DeliverySmsSendingEventType, string> eventTypeModelFiles = new Dictionary<DeliverySmsSendingEventType, string>
         {
-            {DeliverySmsSendingEventType.UNCONFIRMED, "UnconfirmedDelivery"},
-            {DeliverySmsSendingEventType.NEW, "NewDelivery"},
-            {DeliverySmsSendingEventType.COOKING_STARTED, "CookingStartedDelivery"},
-            {DeliverySmsSendingEventType.COOKING_COMPLETED, "CookingCompletedDelivery"},
-            {DeliverySmsSendingEventType.WAITING, "WaitingDelivery"},
-            {DeliverySmsSendingEventType.ON_THE_WAY, "OnWayDelivery"},
-            {DeliverySmsSendingEventType.DELIVERED, "DeliveredDelivery"},
-            {DeliverySmsSendingEventType.CLOSED, "ClosedDelivery"},
-            {DeliverySmsSendingEventType.CANCELLED, "CancelledDelivery"},
+            {DeliverySmsSendingEventType.DeliveryUnconfirmed, "UnconfirmedDelivery"},
+            {DeliverySmsSendingEventType.DeliveryNew, "NewDelivery"},
+            {DeliverySmsSendingEventType.DeliveryCookingStarted, "CookingStartedDelivery"},
+            {DeliverySmsSendingEventType.DeliveryCookingCompleted, "CookingCompletedDelivery"},
+            {DeliverySmsSendingEventType.DeliveryWaiting, "WaitingDelivery"},
+            {DeliverySmsSendingEventType.DeliveryOnWay, "OnWayDelivery"},
+            {DeliverySmsSendingEventType.DeliveryDelivered, "DeliveredDelivery"},
+            {DeliverySmsSendingEventType.DeliveryClosed, "ClosedDelivery"},
+            {DeliverySmsSendingEventType.DeliveryCancelled, "CancelledDelivery"},
             {DeliverySmsSendingEventType.DELAYED_COOKING_STARTED, "CookingStartedDelivery"}
         };
 
