@@ -267,6 +267,8 @@ namespace BrarovoServer
 						return new JObject { ["$type"] = "DocumentValidationResult", ["valid"] = true };
 					return result != null ? (JToken)result : types.Count == 0 || entity || Starts(method, "try") ? JValue.CreateNull() : new JObject();
 				case "dictionary":
+					if (method == "getPaymentGroupLoacalIds")
+						return PaymentGroupLocalIds();
 					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args)
 						: method == "getCostPricesByDocument" ? DocumentCostPrices(args) : (JToken)new JObject();
 				case "bool":
@@ -489,6 +491,27 @@ namespace BrarovoServer
 				}
 				var own = items.Where(i => i["saleEventId"] != null && i["saleEventId"].Type != JTokenType.Null && Guid.Parse((string)i["saleEventId"]) == saleEvent.Id);
 				result.Add(new JObject { ["key"] = saleEvent.Value, ["value"] = new JArray(own) });
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// The payment groups' own codes, fixed on the stand-in: each group by its place in the
+		/// alphabetical order of the client's groups (CARD 1, CASH 2, NON_CASH 3, WRITEOFF 4).
+		/// </summary>
+		private static readonly string[] PaymentGroups = { "CARD", "CASH", "NON_CASH", "WRITEOFF" };
+
+		/// <summary>
+		/// getPaymentGroupLoacalIds(): the code of each payment group that a stored payment type
+		/// (deleted ones included) belongs to.
+		/// </summary>
+		private JToken PaymentGroupLocalIds()
+		{
+			var result = new JArray();
+			var groups = store.All().Select(i => i.Value["paymentGroup"] as JObject).Where(g => g != null && Array.IndexOf(PaymentGroups, (string)g["name"]) >= 0);
+			foreach (var group in groups.GroupBy(g => (string)g["name"]).OrderBy(g => Array.IndexOf(PaymentGroups, g.Key)))
+			{
+				result.Add(new JObject { ["key"] = group.First().DeepClone(), ["value"] = Array.IndexOf(PaymentGroups, group.Key) + 1 });
 			}
 			return result;
 		}

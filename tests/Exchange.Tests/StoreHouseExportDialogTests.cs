@@ -184,12 +184,9 @@ namespace Exchange.Tests
 
 		}
 
-		[Fact]
-		public void SalesExportFromTheDialogWritesTheDaysChequesIntoTheFolder()
+		/// <summary>The sales of the day exported from the dialog with one department for every till.</summary>
+		private void ExportSalesFromTheDialog(DateTime day)
 		{
-			var day = DateTime.Now.Date.AddDays(-1);
-			SaveSalesOfDay(day);
-
 			var mainForm = Brarovo.Framework.Common.MainFormInstance.MainForm;
 			Brarovo.Framework.Common.MainFormInstance.MainForm = new Form();
 			try
@@ -221,9 +218,38 @@ namespace Exchange.Tests
 				Brarovo.Framework.Common.MainFormInstance.MainForm.Dispose();
 				Brarovo.Framework.Common.MainFormInstance.MainForm = mainForm;
 			}
+		}
+
+		[Fact]
+		public void SalesExportFromTheDialogWritesTheDaysChequesIntoTheFolder()
+		{
+			var day = DateTime.Now.Date.AddDays(-1);
+			SaveSalesOfDay(day);
+
+			ExportSalesFromTheDialog(day);
 
 			var cheque = Assert.Single(BdeTable.Open(folder, "Acheck").Records);
 			Assert.Contains(500.0, cheque.OfType<double>());
+		}
+
+		[Fact]
+		public void SalesExportPutsTheStoredPaymentTypesUnderTheirGroupsRow()
+		{
+			var day = DateTime.Now.Date.AddDays(-1);
+			SaveSalesOfDay(day);
+			Save(new PaymentType(Guid.NewGuid()) { Name = "Наличные", NameLocal = "Наличные", LocalId = 10, PaymentGroup = PaymentGroup.CASH });
+
+			ExportSalesFromTheDialog(day);
+
+			var money = BdeTable.Open(folder, "Money");
+			var column = money.Fields.Select((f, i) => new { f.Name, i }).ToDictionary(f => f.Name, f => f.i);
+			var cash = money.Records.Single(r => Convert.ToInt32(r[column["SIFR"]]) == 10);
+			Assert.Equal("Наличные", Text(cash[column["NAME"]]));
+			// Under the template's cash group row (code 2 on the server), with the flags of cash.
+			var group = money.Records.Single(r => Convert.ToInt32(r[column["PARENT"]]) == 0 && Convert.ToInt32(r[column["TIP"]]) == 2);
+			Assert.Equal(Convert.ToInt32(group[column["SIFR"]]), Convert.ToInt32(cash[column["PARENT"]]));
+			Assert.Equal(2, Convert.ToInt32(cash[column["TIP"]]));
+			Assert.Equal(0x0107, Convert.ToInt32(cash[column["FLAGS"]]));
 		}
 
 		[Fact]
