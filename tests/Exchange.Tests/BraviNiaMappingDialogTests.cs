@@ -136,6 +136,85 @@ namespace Exchange.Tests
 			Assert.Equal(PaymentGroup.CASH, created.PaymentGroup);
 		}
 
+		/// <summary>The category mapping dialog on the folder's one RK category, mapped to a stored category and saved.</summary>
+		private Func<Form> CategoryMappedInTheDialog()
+		{
+			Table("Categ", new[] { "Sifr", "Name" }, new object[] { (short)3, "Кухня" });
+			var category = Save(new ProductCategory(Guid.NewGuid()) { Name = "Кухня", NameLocal = "Кухня" });
+			var entityType = Client.GetType("TelteBex.Mapping.MappingEntityType");
+			var createMapping = entityType.GetProperty("CreateMapping").GetValue(entityType.GetField("CategoryEntity").GetValue(null));
+			Func<Form> open = () => (Form)Activator.CreateInstance(Client.GetType("TelteBex.Mapping.PersistedEntityMapping"), createMapping, folder, null);
+			using (var dialog = open())
+			{
+				var row = ((IList)Field(Field(dialog, "mappingGrid"), "mappingList")).Cast<object>().Single();
+				row.GetType().GetProperty("PersistedEntity").SetValue(row, category);
+				Call(dialog, "buttonSave_Click");
+			}
+			Assert.Single(TransferServiceClientFactory.ImportService.GetMappingElementsWithConception(MappingConst.R_KEEPER_TRANSFER_TYPE.Name, null, null).CallSync());
+			return open;
+		}
+
+		[Fact]
+		public void TheCategoryMappingDialogsDeleteAllRemovesTheMappingFromTheServer()
+		{
+			var open = CategoryMappedInTheDialog();
+			using (var dialog = open())
+			{
+				Call(dialog, "buttonDeleteAll_Click");
+				// The RK row is shown again, now without a category.
+				var row = ((IList)Field(Field(dialog, "mappingGrid"), "mappingList")).Cast<object>().Single();
+				Assert.Null(row.GetType().GetProperty("PersistedEntity").GetValue(row));
+			}
+
+			Assert.Empty(TransferServiceClientFactory.ImportService.GetMappingElementsWithConception(MappingConst.R_KEEPER_TRANSFER_TYPE.Name, null, null).CallSync());
+		}
+
+		[Fact]
+		public void TheCategoryMappingDialogsDeleteTakesTheRowsCategoryAwayOnSave()
+		{
+			var open = CategoryMappedInTheDialog();
+			using (var dialog = open())
+			{
+				var grid = Field(dialog, "mappingGrid");
+				// The user picks the (only) row, deletes its mapping and saves.
+				((DevExpress.XtraGrid.Views.Base.ColumnView)Field(grid, "gridMappingsView")).FocusedRowHandle = 0;
+				Call(dialog, "buttonDelete_Click");
+				Call(dialog, "buttonSave_Click");
+			}
+
+			Assert.Empty(TransferServiceClientFactory.ImportService.GetMappingElementsWithConception(MappingConst.R_KEEPER_TRANSFER_TYPE.Name, null, null).CallSync());
+		}
+
+		[Fact]
+		public void ThePaymentTypesMappingDialogSavesAChosenTypeAndDeletesIt()
+		{
+			Table("Money", new[] { "Sifr", "Name", "Parent" }, new object[] { (short)1, "Наличные", (short)0 }, new object[] { (short)5, "Рубли", (short)1 });
+			Table("Money_", new[] { "Sifr", "Name", "Parent" });
+			var rubles = Save(new PaymentType(Guid.NewGuid()) { Name = "Рубли", NameLocal = "Рубли", PaymentGroup = PaymentGroup.CASH });
+			var dialogType = Client.GetType("TelteBex.Mapping.PaymentTypesMapping");
+			using (var dialog = (Form)Activator.CreateInstance(dialogType, folder, null))
+			{
+				Assert.True((bool)dialogType.GetMethod("Initialize").Invoke(dialog, null));
+				var row = ((IList)Field(dialog, "mappingList")).Cast<object>().Single();
+				row.GetType().GetProperty("PaymentType").SetValue(row, rubles);
+				Call(dialog, "ButtonSaveClick");
+			}
+			var saved = Assert.Single(TransferServiceClientFactory.ImportService.GetMappingElementsWithConception(MappingConst.R_KEEPER_TRANSFER_TYPE.Name, null, null).CallSync());
+			Assert.Equal(rubles.Id, saved.NativeElementId);
+			Assert.Equal("5", saved.ExternalElementId);
+
+			using (var dialog = (Form)Activator.CreateInstance(dialogType, folder, null))
+			{
+				Assert.True((bool)dialogType.GetMethod("Initialize").Invoke(dialog, null));
+				// The user picks the (only) row, takes its type away and saves.
+				((DevExpress.XtraGrid.Views.Base.ColumnView)Field(dialog, "gridMappingsView")).FocusedRowHandle = 0;
+				Call(dialog, "ButtonDeleteClick");
+				Call(dialog, "ButtonSaveClick");
+			}
+
+			Assert.Empty(TransferServiceClientFactory.ImportService.GetMappingElementsWithConception(MappingConst.R_KEEPER_TRANSFER_TYPE.Name, null, null).CallSync());
+		}
+
 		[Fact]
 		public void TheSettingsDialogSavesTheImportSettings()
 		{
