@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Brarovo.Common;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 using Brarovo.StoreHouseInterface;
@@ -92,7 +93,7 @@ namespace Exchange.Tests
 		private static object Item(EditMapping editor, PersistedEntity entity)
 		{
 			var items = (IList)typeof(EditMapping).GetField("items", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
-			return items.Cast<object>().Single(i => i.GetType().GetProperty("PersistedEntity").GetValue(i) == (object)entity);
+			return items.Cast<object>().Single(i => (i.GetType().GetProperty("PersistedEntity").GetValue(i) as PersistedEntity)?.Id == entity.Id);
 		}
 
 		[Fact]
@@ -222,6 +223,59 @@ namespace Exchange.Tests
 			var saved = Assert.Single(OnServer());
 			Assert.Equal(soup.Id, saved.NativeElementId);
 			Assert.Equal("15", saved.ExternalElementId);
+		}
+
+		[Fact]
+		public void ImportFromTheRkFolderMapsTheDishOfTheSameName()
+		{
+			var folder = Path.Combine(Path.GetTempPath(), "rkfolder-" + Guid.NewGuid().ToString("N"));
+			var cp1251 = System.Text.Encoding.GetEncoding(1251);
+			var menu = Bde.Engine.BdeTable.Create(folder, "Menu", new[]
+			{
+				new Bde.Engine.BdeField("Sifr", Bde.Engine.BdeFieldType.Short), new Bde.Engine.BdeField("Name", Bde.Engine.BdeFieldType.Alpha, 40),
+				new Bde.Engine.BdeField("Price", Bde.Engine.BdeFieldType.Money), new Bde.Engine.BdeField("Code", Bde.Engine.BdeFieldType.Alpha, 4),
+				new Bde.Engine.BdeField("TreeType", Bde.Engine.BdeFieldType.Alpha, 1), new Bde.Engine.BdeField("Categ", Bde.Engine.BdeFieldType.Short),
+				new Bde.Engine.BdeField("Link", Bde.Engine.BdeFieldType.Short), new Bde.Engine.BdeField("Lack", Bde.Engine.BdeFieldType.Short),
+				new Bde.Engine.BdeField("Parent", Bde.Engine.BdeFieldType.Short), new Bde.Engine.BdeField("AltName", Bde.Engine.BdeFieldType.Alpha, 40),
+				new Bde.Engine.BdeField("Stream", Bde.Engine.BdeFieldType.Short)
+			});
+			menu.Records.Add(new object[] { (short)10, cp1251.GetBytes("Борщ"), 250.0, cp1251.GetBytes("  12"), cp1251.GetBytes("F"), null, (short)-1, (short)0, (short)0, null, (short)0 });
+			menu.Save();
+			// The other tables the import reads (deleted items, modifiers, streams) are empty.
+			foreach (var table in new[] { "Menu_", "Modyfy", "Modyfy_", "Streams" })
+				Bde.Engine.BdeTable.Create(folder, table, new[] { new Bde.Engine.BdeField("Sifr", Bde.Engine.BdeFieldType.Short), new Bde.Engine.BdeField("Name", Bde.Engine.BdeFieldType.Alpha, 40), new Bde.Engine.BdeField("Parent", Bde.Engine.BdeFieldType.Short),
+					new Bde.Engine.BdeField("Price", Bde.Engine.BdeFieldType.Money), new Bde.Engine.BdeField("RealPrice", Bde.Engine.BdeFieldType.Money) });
+			var soup = Save(new Product(Guid.NewGuid()) { NameLocal = "Борщ", Type = ProductType.DISH });
+			var path = SharedConfig.BraviNiaImportPath;
+			SharedConfig.BraviNiaImportPath = folder;
+			EventHandler answer = (sender, args) =>
+			{
+				// The folder dialog opens on the import folder; the user accepts it.
+				var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.AcceptButton != null && Descendants(f).OfType<TreeView>().Any());
+				if (dialog != null)
+					((Button)dialog.AcceptButton).PerformClick();
+			};
+			try
+			{
+				using (var editor = Editor())
+				{
+					var actions = (ContextMenuStrip)typeof(EditMapping).GetField("contextMenuAction", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+					Application.DoEvents();
+					Application.Idle += answer;
+					// The first entry of the group import menu: from the RK folder.
+					actions.Items[0].PerformClick();
+				}
+			}
+			finally
+			{
+				Application.Idle -= answer;
+				SharedConfig.BraviNiaImportPath = path;
+				Directory.Delete(folder, true);
+			}
+
+			var saved = Assert.Single(OnServer());
+			Assert.Equal(soup.Id, saved.NativeElementId);
+			Assert.Equal("10", saved.ExternalElementId);
 		}
 
 		private static IEnumerable<Control> Descendants(Control control)
