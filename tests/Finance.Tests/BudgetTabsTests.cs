@@ -6,12 +6,12 @@ using Xunit;
 
 namespace Finance.Tests
 {
-    /// <summary>The budget list opens a new yearly and a new monthly budget in their tabs.</summary>
+    /// <summary>The budget list opens a new yearly and a new monthly budget in their tabs; the yearly one saves on the server.</summary>
     [Collection(FinanceServerCollection.Name)]
     public class BudgetTabsTests
     {
         [Fact]
-        public void NewYearlyAndMonthlyBudgetsOpenFromTheBudgetList()
+        public void NewYearlyAndMonthlyBudgetsOpenFromTheBudgetListAndTheYearlyOneSaves()
         {
             ScreenSetup.Ensure();
             // The chart of accounts the server holds names the salary expense account.
@@ -35,8 +35,15 @@ namespace Finance.Tests
                 typeof(BudgetListView).GetMethod("barButtonItemMonth_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
 
                 var tabs = TabManager.INSTANCE;
-                Assert.Single(tabs.GetTabsIdByControlType<BudgetView>());
+                var yearly = Assert.Single(tabs.GetTabsIdByControlType<BudgetView>());
                 Assert.Single(tabs.GetTabsIdByControlType<MonthBudgetView>());
+
+                // Apply saves the new yearly budget with the comment given on the server.
+                var view = (BudgetView)tabs.GetControlById(yearly);
+                view.SetComment("Plan for the year");
+                view.OnBrarovoApply();
+                var saved = new Brarovo.Data.RemoteMethodCaller("financeTest", "getBudgetPlanDocumentListRecord").CreateCall<BudgetPlanDocumentListRecord>().CallSync();
+                Assert.Equal("Plan for the year", saved.Comment);
             }
             finally
             {
