@@ -178,6 +178,20 @@ namespace BrarovoServer
 				settings.ForEach(store.Put);
 				return JValue.CreateNull();
 			}
+			// saveCorporationSettings(request): the units, stores (inside their StoreInfo), station types
+			// and settings the request carries are stored; the request itself is kept as the last one sent.
+			if (method == "saveCorporationSettings" && args.Count == 1 && args[0] is JObject)
+			{
+				var parts = new List<JObject>();
+				foreach (var part in ((JObject)args[0]).Properties().Where(p => p.Name != "$type"))
+				{
+					CollectSaved(part.Value, parts);
+				}
+				var values = parts.SelectMany(v => Store.TypeOf(v) == "StoreInfo" ? v.Properties().Select(p => p.Value).OfType<JObject>() : new[] { v }).ToList();
+				values.ForEach(store.Put);
+				store.Put((JObject)args[0]);
+				return JValue.CreateNull();
+			}
 			if (Starts(method, "set") && args.Count == 2 && SetField(method, args))
 			{
 				return JValue.CreateNull();

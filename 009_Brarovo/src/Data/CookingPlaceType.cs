@@ -34,8 +34,11 @@ namespace Brarovo.Data
         {
         }
 
-        public CookingPlaceType(object arg0, object arg1, object arg2)
+        public CookingPlaceType(Guid id, LocalizableValue name, double defaultCookingTimeMillis)
+            : base(id)
         {
+            nameLocal = name?.Local;
+            this.defaultCookingTimeMillis = defaultCookingTimeMillis;
         }
 
         public User Committent

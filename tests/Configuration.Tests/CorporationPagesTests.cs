@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Configuration;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.UI.Common;
+using Unity;
+using Xunit;
+
+namespace Configuration.Tests
+{
+    // The pages of the corporation tab: a unit's node is focused, its page is shown, an edit is
+    // applied and the server's copy comes back into the cache.
+    public class CorporationPagesTests : IDisposable
+    {
+        private readonly Server.Tests.ServerStandIn server = new Server.Tests.ServerStandIn();
+        private readonly Department department = new Department(Guid.NewGuid()) { NameLocal = "Centre" };
+        private readonly Form host = new Form();
+
+        public CorporationPagesTests()
+        {
+            var connected = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
+            Assert.Equal(ConnectionResult.NoError, connected);
+            UpdateManager.INSTANCE.BeginListen();
+            Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+            var corporation = new Corporation(Guid.NewGuid())
+            {
+                PersonalDataProcessingSettings = new PersonalDataProcessingSettings { CustomerDataTransferType = CustomerDataTransferType.SEND },
+                AddressShowTypeSettings = new AddressShowTypeSettings(),
+                StoreAccountingSettings = new StoreAccountingSettings(),
+                Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." }
+            };
+#pragma warning disable 618 // the server's setup object, as the server sends it
+            var setup = new CafeSetup { Id = Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings() };
+#pragma warning restore 618
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, department).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new NotificationConfiguration(Guid.NewGuid())).CallSync();
+            WaitFor(() => Brarovo.Common.CompanySetup.NullableCorporation != null && EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null
+                && EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>() != null && EntityManager.INSTANCE.Get<Department>(department.Id) != null);
+            Brarovo.Common.UserConfig.SetInstance("admin");
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+        }
+
+        /// <summary>The completion models as the program registers them (its subclass adds nothing here).</summary>
+        private sealed class CompletionModels : BrarovoCompletionModels
+        {
+        }
+
+        public void Dispose()
+        {
+            host.Dispose();
+            UpdateManager.INSTANCE.StopListen();
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(20))
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.True(condition());
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>The tab's control as the tab manager shows it, loaded.</summary>
+        private CorporationControl OpenTab()
+        {
+            var tab = new CorporationControlTab("Corporation");
+            var control = (CorporationControl)tab.CreateControl();
+            control.Dock = DockStyle.Fill;
+            host.Controls.Add(control);
+            host.Show();
+            Assert.True(tab.LoadData(control));
+            return control;
+        }
+
+        private static IPropertyPage Focus(CorporationControl control, Func<PersistedEntity, bool> entity)
+        {
+            var tree = Field<CorporationObjectsControl>(control, "brarovoDataView").TreeList;
+            var node = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is IPropertyPageModel model && entity(model.Entity));
+            tree.FocusedNode = node;
+            tree.Selection.Clear();
+            tree.Selection.Add(node);
+            node.Selected = true;
+            return Field<CorporationPropertyPageSite>(control, "propertyPageSite").CurrentPage;
+        }
+
+        [Fact]
+        public void AStoreAddedUnderADepartmentIsSavedOnTheServer()
+        {
+            var control = OpenTab();
+            Focus(control, e => e.Id == department.Id);
+
+            Field<ToolStripMenuItem>(control, "toolStripMenuItemStore").PerformClick();
+            // The user then clicks the new unit to see its page.
+            var page = Focus(control, e => e is Store);
+            Assert.IsType<StorePropertyPage>(page);
+            var store = (Store)page.Model.Entity;
+            ((IBrarovoOkCancelApply)control).OnBrarovoApply();
+
+            WaitFor(() => EntityManager.INSTANCE.Get<Store>(store.Id) != null);
+            Assert.Equal(department.Id, EntityManager.INSTANCE.Get<Store>(store.Id).CEParent.Id);
+        }
+
+        [Fact]
+        public void DepartmentPageSavesTheDaysWithoutSalesLimitIntoTheNotificationSettings()
+        {
+            var control = OpenTab();
+            var page = Focus(control, e => e.Id == department.Id);
+            Assert.IsType<DepartmentPropertyPage>(page);
+
+            var limit = Field<Brarovo.Configuration.Restaurant.ErrorMesageConfigurations.DaysWithoutSalesLimitCtrl>(page, "daysWithoutSalesLimitCtrl");
+            limit.CheckControl.Checked = true;
+            ((DevExpress.XtraEditors.SpinEdit)limit.EditControl).Value = 7;
+            ((IBrarovoOkCancelApply)control).OnBrarovoApply();
+
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>().GetDaysWithoutSalesLimits(department) == 7);
+        }
+
+        [Fact]
+        public void WriteOffPlaceMapOfADepartmentSendsTheStationTypeWithTheDepartmentsStore()
+        {
+            var hot = new CookingPlaceType(Guid.NewGuid(), new LocalizableValue("Hot"), 600_000);
+            var kitchen = new Store(Guid.NewGuid()) { Name = new LocalizableValue("Kitchen"), CEParent = department, DepartmentEntity = department };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, hot).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, kitchen).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<Store>(kitchen.Id) != null && EntityManager.INSTANCE.Get<CookingPlaceType>(hot.Id) != null);
+
+            var control = OpenTab();
+            var page = Focus(control, e => e.Id == department.Id);
+            var map = Field<WriteOffPlaceMap>(page, "writeOffPlaceMap");
+            Field<DevExpress.XtraEditors.SimpleButton>(map, "buttonAddType").PerformClick();
+            ((IBrarovoOkCancelApply)control).OnBrarovoApply();
+
+            var sent = new RemoteMethodCaller("corporationSettings", "getCorporationSettingsRequest").CreateCall<CorporationSettingsRequest>().CallSync();
+            var departmentMap = sent.CookingMap[department.Id];
+            Assert.Equal(kitchen.Id, departmentMap.Single(pair => pair.Key.Id == hot.Id).Value);
+        }
+    }
+}
