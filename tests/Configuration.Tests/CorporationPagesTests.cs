@@ -19,7 +19,13 @@ namespace Configuration.Tests
     public class CorporationPagesTests : IDisposable
     {
         private readonly Server.Tests.ServerStandIn server = new Server.Tests.ServerStandIn();
-        private readonly Department department = new Department(Guid.NewGuid()) { NameLocal = "Centre" };
+        private readonly Department department = new Department(Guid.NewGuid())
+        {
+            NameLocal = "Centre",
+            BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(360) },
+            OperationalDaySettings = new OperationalDaySettings { DayCloseTime = new DayTime(1380) },
+            TimeCorrectionMap = new Dictionary<Role, DateInterval>()
+        };
         private readonly Form host = new Form();
 
         public CorporationPagesTests()
@@ -37,7 +43,8 @@ namespace Configuration.Tests
                 Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." }
             };
 #pragma warning disable 618 // the server's setup object, as the server sends it
-            var setup = new CafeSetup { Id = Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings() };
+            var setup = new CafeSetup { Id = Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings(), PbxSettings = new PbxSettings(),
+                TapiSettings = new TapiSettings(), ReservesSettings = new ReservesSettings(), TerminalsSettings = new TerminalsSettings() };
 #pragma warning restore 618
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, department).CallSync();
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new NotificationConfiguration(Guid.NewGuid())).CallSync();
@@ -149,6 +156,43 @@ namespace Configuration.Tests
             var sent = new RemoteMethodCaller("corporationSettings", "getCorporationSettingsRequest").CreateCall<CorporationSettingsRequest>().CallSync();
             var departmentMap = sent.CookingMap[department.Id];
             Assert.Equal(kitchen.Id, departmentMap.Single(pair => pair.Key.Id == hot.Id).Value);
+        }
+
+        [Fact]
+        public void SectionPageOfTheRestaurantTabRenamesTheHallOnTheServer()
+        {
+            var group = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Main"), Department = department, ServiceMode = GroupServiceMode.TABLE_SERVICE };
+            var hall = new RestaurantSection(Guid.NewGuid(), "Hall", group, null, null, null, 0);
+            // The restaurant page shown first takes the gain category every server holds.
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new CashFlowCategory(CashFlowCategory.IdCashFlowCategoryGain)).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, group).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, hall).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id) != null && EntityManager.INSTANCE.Get<CashFlowCategory>(CashFlowCategory.IdCashFlowCategoryGain) != null && EntityManager.INSTANCE.Get<Group>(group.Id) != null);
+
+            Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory = new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
+            var control = new RmsConfigurationTab("Restaurant").CreateControl();
+            control.Dock = DockStyle.Fill;
+            host.Controls.Add(control);
+            host.Show();
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(control, "treeSchema");
+            tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is IPropertyPageModel model && model.Entity.Id == hall.Id);
+            Field<DevExpress.XtraEditors.TextEdit>(FindPage<RestorauntSectionPropertyPage>(control), "editName").Text = "Terrace";
+            Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id).NameLocal == "Terrace");
+        }
+
+        private static T FindPage<T>(Control control) where T : Control
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is T found)
+                    return found;
+                var inner = FindPage<T>(child);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
         }
     }
 }
