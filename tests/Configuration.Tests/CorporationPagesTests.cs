@@ -21,7 +21,8 @@ namespace Configuration.Tests
         private readonly Server.Tests.ServerStandIn server = new Server.Tests.ServerStandIn();
         private readonly Department department = new Department(Guid.NewGuid())
         {
-            NameLocal = "Centre",
+            Name = new LocalizableValue("Centre"),
+            AccountingMethod = AccountingMethod.SLIDING_AVERAGE,
             BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(360) },
             OperationalDaySettings = new OperationalDaySettings { DayCloseTime = new DayTime(1380) },
             TimeCorrectionMap = new Dictionary<Role, DateInterval>()
@@ -42,14 +43,25 @@ namespace Configuration.Tests
                 StoreAccountingSettings = new StoreAccountingSettings(),
                 Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." }
             };
+            // The cash account the setup returns prepayments to, and the invoices' default accounts.
+            var cash = new Account(Guid.NewGuid(), new LocalizableValue("Cash"), AccountType.CASH);
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, cash).CallSync();
 #pragma warning disable 618 // the server's setup object, as the server sends it
-            var setup = new CafeSetup { Id = Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings(), PbxSettings = new PbxSettings(),
-                TapiSettings = new TapiSettings(), ReservesSettings = new ReservesSettings(), TerminalsSettings = new TerminalsSettings() };
+            var setup = new CafeSetup { PrepayReturnAccount = cash, DefaultInvoiceRevenueAccount = cash, DefaultInvoiceAccountTo = cash,
+                CleanEventsSettings = new CleanEventsSettings(), ChequePrintSettings = new ChequePrintSettings(), ReportOfQualitySettings = new ReportOfQualitySettings(), OrdermanSettings = new OrdermanSettings(), Id = Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings(), PbxSettings = new PbxSettings { VoipApplication = VoipApplication.VALUES[0], TransportProtocol = TransportProtocol.VALUES[0], NatTraversalMethod = NatTraversalMethod.VALUES[0], KeepAliveMode = KeepAliveMode.VALUES[0], ServerPort = 5060, ExpirationTime = 3600, KeepAliveInterval = 30 },
+                TapiSettings = new TapiSettings(), ReservesSettings = new ReservesSettings(), TerminalsSettings = new TerminalsSettings(),
+                PrefixBarcodeWeightGoods = 20, PrefixBarcodePieceGoods = 21, PrefixBarcodeServiceCheques = 22 };
 #pragma warning restore 618
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, department).CallSync();
+            // The department belongs to a legal entity of the corporation.
+            var jurPerson = new JurPerson(Guid.NewGuid()) { NameLocal = "Centre Ltd", CEParent = corporation };
+            department.CEParent = jurPerson;
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, jurPerson).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new NotificationConfiguration(Guid.NewGuid())).CallSync();
             WaitFor(() => Brarovo.Common.CompanySetup.NullableCorporation != null && EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null
                 && EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>() != null && EntityManager.INSTANCE.Get<Department>(department.Id) != null);
+            // Taken after login from the loaded entities, as the program does.
+            Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
             Brarovo.Common.UserConfig.SetInstance("admin");
             Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
         }
@@ -163,23 +175,42 @@ namespace Configuration.Tests
         {
             var group = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Main"), Department = department, ServiceMode = GroupServiceMode.TABLE_SERVICE };
             var hall = new RestaurantSection(Guid.NewGuid(), "Hall", group, null, null, null, 0);
-            // The restaurant page shown first takes the gain category every server holds.
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new CashFlowCategory(CashFlowCategory.IdCashFlowCategoryGain)).CallSync();
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, group).CallSync();
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, hall).CallSync();
-            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id) != null && EntityManager.INSTANCE.Get<CashFlowCategory>(CashFlowCategory.IdCashFlowCategoryGain) != null && EntityManager.INSTANCE.Get<Group>(group.Id) != null);
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id) != null && EntityManager.INSTANCE.Get<Group>(group.Id) != null);
 
-            Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory = new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
-            var control = new RmsConfigurationTab("Restaurant").CreateControl();
-            control.Dock = DockStyle.Fill;
-            host.Controls.Add(control);
-            host.Show();
+            var control = OpenRestaurantTab();
             var tree = Field<DevExpress.XtraTreeList.TreeList>(control, "treeSchema");
             tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is IPropertyPageModel model && model.Entity.Id == hall.Id);
             Field<DevExpress.XtraEditors.TextEdit>(FindPage<RestorauntSectionPropertyPage>(control), "editName").Text = "Terrace";
             Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
 
             WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id).NameLocal == "Terrace");
+        }
+
+        [Fact]
+        public void GeneralSettingsTabOfTheRestaurantPageSavesTheSetupOnTheServer()
+        {
+            var control = OpenRestaurantTab();
+            var general = FindPage<GeneralSettingsTab>(control);
+            Field<DevExpress.XtraEditors.SpinEdit>(general, "spinEditMinilmalPinLength").Value = 6;
+            Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+
+            WaitFor(() => CafeSetup.INSTANCE.MinimalPinLength == 6);
+        }
+
+        /// <summary>The restaurant tab as the menu opens it; its first node, the department, shows the restaurant page.</summary>
+        private Control OpenRestaurantTab()
+        {
+            // The restaurant page takes the gain category every server holds.
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new CashFlowCategory(CashFlowCategory.IdCashFlowCategoryGain)).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<CashFlowCategory>(CashFlowCategory.IdCashFlowCategoryGain) != null);
+            Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory = new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
+            var control = new RmsConfigurationTab("Restaurant").CreateControl();
+            control.Dock = DockStyle.Fill;
+            host.Controls.Add(control);
+            host.Show();
+            return control;
         }
 
         private static T FindPage<T>(Control control) where T : Control
