@@ -213,6 +213,41 @@ namespace Configuration.Tests
             return control;
         }
 
+        [Fact]
+        public void HallPlanDeletedFromThePlansListIsMarkedDeletedOnTheServer()
+        {
+            var hall = new RestaurantSection(Guid.NewGuid()) { Name = "Hall" };
+            var plan = new RestaurantSectionSchema(Guid.NewGuid()) { Name = "Terrace", NameLocal = "Terrace", Section = hall, Width = 800, Height = 600, Objects = new List<RestaurantSectionObject>(),
+                Modifier = ServerSession.CurrentSession.GetCurrentUser(), ColorBack = 0xFFFFFF };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, hall).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, plan).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSectionSchema>(plan.Id) != null);
+            Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory = new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
+
+            var tab = new Brarovo.UI.SchemesListGridTab("Plans");
+            var control = tab.CreateControl();
+            host.Controls.Add(control);
+            host.Show();
+            Assert.True(tab.LoadData(control));
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "viewSchemes");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => view.GetRow(i).GetType().GetProperty("Schema").GetValue(view.GetRow(i)).Equals(plan));
+            // The buttons follow the selection when the list is loaded: the user refreshes it with the plan focused.
+            Assert.True(tab.LoadData(control));
+            var asked = 0;
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { asked++; return DialogResult.Yes; };
+            try
+            {
+                Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonDelete").PerformClick();
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+            }
+
+            Assert.Equal(1, asked);
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSectionSchema>(plan.Id).Deleted);
+        }
+
         private static T FindPage<T>(Control control) where T : Control
         {
             foreach (Control child in control.Controls)
