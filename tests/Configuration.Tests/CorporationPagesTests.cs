@@ -1,0 +1,264 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Configuration;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.UI.Common;
+using Unity;
+using Xunit;
+
+namespace Configuration.Tests
+{
+    // The pages of the corporation tab: a unit's node is focused, its page is shown, an edit is
+    // applied and the server's copy comes back into the cache.
+    public class CorporationPagesTests : IDisposable
+    {
+        private readonly Server.Tests.ServerStandIn server = new Server.Tests.ServerStandIn();
+        private readonly Department department = new Department(Guid.NewGuid())
+        {
+            Name = new LocalizableValue("Centre"),
+            AccountingMethod = AccountingMethod.SLIDING_AVERAGE,
+            BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(360) },
+            OperationalDaySettings = new OperationalDaySettings { DayCloseTime = new DayTime(1380) },
+            TimeCorrectionMap = new Dictionary<Role, DateInterval>()
+        };
+        private readonly Form host = new Form();
+
+        public CorporationPagesTests()
+        {
+            var connected = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
+            Assert.Equal(ConnectionResult.NoError, connected);
+            UpdateManager.INSTANCE.BeginListen();
+            Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+            var corporation = new Corporation(Guid.NewGuid())
+            {
+                PersonalDataProcessingSettings = new PersonalDataProcessingSettings { CustomerDataTransferType = CustomerDataTransferType.SEND },
+                AddressShowTypeSettings = new AddressShowTypeSettings(),
+                StoreAccountingSettings = new StoreAccountingSettings(),
+                Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." }
+            };
+            // The cash account the setup returns prepayments to, and the invoices' default accounts.
+            var cash = new Account(Guid.NewGuid(), new LocalizableValue("Cash"), AccountType.CASH);
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, cash).CallSync();
+#pragma warning disable 618 // the server's setup object, as the server sends it
+            var setup = new CafeSetup { PrepayReturnAccount = cash, DefaultInvoiceRevenueAccount = cash, DefaultInvoiceAccountTo = cash,
+                CleanEventsSettings = new CleanEventsSettings(), ChequePrintSettings = new ChequePrintSettings(), ReportOfQualitySettings = new ReportOfQualitySettings(), OrdermanSettings = new OrdermanSettings(), Id = Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings(), PbxSettings = new PbxSettings { VoipApplication = VoipApplication.VALUES[0], TransportProtocol = TransportProtocol.VALUES[0], NatTraversalMethod = NatTraversalMethod.VALUES[0], KeepAliveMode = KeepAliveMode.VALUES[0], ServerPort = 5060, ExpirationTime = 3600, KeepAliveInterval = 30 },
+                TapiSettings = new TapiSettings(), ReservesSettings = new ReservesSettings(), TerminalsSettings = new TerminalsSettings(),
+                PrefixBarcodeWeightGoods = 20, PrefixBarcodePieceGoods = 21, PrefixBarcodeServiceCheques = 22 };
+#pragma warning restore 618
+            // The department belongs to a legal entity of the corporation.
+            var jurPerson = new JurPerson(Guid.NewGuid()) { NameLocal = "Centre Ltd", CEParent = corporation };
+            department.CEParent = jurPerson;
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, jurPerson).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new NotificationConfiguration(Guid.NewGuid())).CallSync();
+            WaitFor(() => Brarovo.Common.CompanySetup.NullableCorporation != null && EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null
+                && EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>() != null && EntityManager.INSTANCE.Get<Department>(department.Id) != null);
+            // Taken after login from the loaded entities, as the program does.
+            Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+            Brarovo.Common.UserConfig.SetInstance("admin");
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+        }
+
+        /// <summary>The completion models as the program registers them (its subclass adds nothing here).</summary>
+        private sealed class CompletionModels : BrarovoCompletionModels
+        {
+        }
+
+        public void Dispose()
+        {
+            host.Dispose();
+            UpdateManager.INSTANCE.StopListen();
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(20))
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.True(condition());
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>The tab's control as the tab manager shows it, loaded.</summary>
+        private CorporationControl OpenTab()
+        {
+            var tab = new CorporationControlTab("Corporation");
+            var control = (CorporationControl)tab.CreateControl();
+            control.Dock = DockStyle.Fill;
+            host.Controls.Add(control);
+            host.Show();
+            Assert.True(tab.LoadData(control));
+            return control;
+        }
+
+        private static IPropertyPage Focus(CorporationControl control, Func<PersistedEntity, bool> entity)
+        {
+            var tree = Field<CorporationObjectsControl>(control, "brarovoDataView").TreeList;
+            var node = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is IPropertyPageModel model && entity(model.Entity));
+            tree.FocusedNode = node;
+            tree.Selection.Clear();
+            tree.Selection.Add(node);
+            node.Selected = true;
+            return Field<CorporationPropertyPageSite>(control, "propertyPageSite").CurrentPage;
+        }
+
+        [Fact]
+        public void AStoreAddedUnderADepartmentIsSavedOnTheServer()
+        {
+            var control = OpenTab();
+            Focus(control, e => e.Id == department.Id);
+
+            Field<ToolStripMenuItem>(control, "toolStripMenuItemStore").PerformClick();
+            // The user then clicks the new unit to see its page.
+            var page = Focus(control, e => e is Store);
+            Assert.IsType<StorePropertyPage>(page);
+            var store = (Store)page.Model.Entity;
+            ((IBrarovoOkCancelApply)control).OnBrarovoApply();
+
+            WaitFor(() => EntityManager.INSTANCE.Get<Store>(store.Id) != null);
+            Assert.Equal(department.Id, EntityManager.INSTANCE.Get<Store>(store.Id).CEParent.Id);
+        }
+
+        [Fact]
+        public void DepartmentPageSavesTheDaysWithoutSalesLimitIntoTheNotificationSettings()
+        {
+            var control = OpenTab();
+            var page = Focus(control, e => e.Id == department.Id);
+            Assert.IsType<DepartmentPropertyPage>(page);
+
+            var limit = Field<Brarovo.Configuration.Restaurant.ErrorMesageConfigurations.DaysWithoutSalesLimitCtrl>(page, "daysWithoutSalesLimitCtrl");
+            limit.CheckControl.Checked = true;
+            ((DevExpress.XtraEditors.SpinEdit)limit.EditControl).Value = 7;
+            ((IBrarovoOkCancelApply)control).OnBrarovoApply();
+
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>().GetDaysWithoutSalesLimits(department) == 7);
+        }
+
+        [Fact]
+        public void WriteOffPlaceMapOfADepartmentSendsTheStationTypeWithTheDepartmentsStore()
+        {
+            var hot = new CookingPlaceType(Guid.NewGuid(), new LocalizableValue("Hot"), 600_000);
+            var kitchen = new Store(Guid.NewGuid()) { Name = new LocalizableValue("Kitchen"), CEParent = department, DepartmentEntity = department };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, hot).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, kitchen).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<Store>(kitchen.Id) != null && EntityManager.INSTANCE.Get<CookingPlaceType>(hot.Id) != null);
+
+            var control = OpenTab();
+            var page = Focus(control, e => e.Id == department.Id);
+            var map = Field<WriteOffPlaceMap>(page, "writeOffPlaceMap");
+            Field<DevExpress.XtraEditors.SimpleButton>(map, "buttonAddType").PerformClick();
+            ((IBrarovoOkCancelApply)control).OnBrarovoApply();
+
+            var sent = new RemoteMethodCaller("corporationSettings", "getCorporationSettingsRequest").CreateCall<CorporationSettingsRequest>().CallSync();
+            var departmentMap = sent.CookingMap[department.Id];
+            Assert.Equal(kitchen.Id, departmentMap.Single(pair => pair.Key.Id == hot.Id).Value);
+        }
+
+        [Fact]
+        public void SectionPageOfTheRestaurantTabRenamesTheHallOnTheServer()
+        {
+            var group = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Main"), Department = department, ServiceMode = GroupServiceMode.TABLE_SERVICE };
+            var hall = new RestaurantSection(Guid.NewGuid(), "Hall", group, null, null, null, 0);
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, group).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, hall).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id) != null && EntityManager.INSTANCE.Get<Group>(group.Id) != null);
+
+            var control = OpenRestaurantTab();
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(control, "treeSchema");
+            tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is IPropertyPageModel model && model.Entity.Id == hall.Id);
+            Field<DevExpress.XtraEditors.TextEdit>(FindPage<RestorauntSectionPropertyPage>(control), "editName").Text = "Terrace";
+            Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id).NameLocal == "Terrace");
+        }
+
+        [Fact]
+        public void GeneralSettingsTabOfTheRestaurantPageSavesTheSetupOnTheServer()
+        {
+            var control = OpenRestaurantTab();
+            var general = FindPage<GeneralSettingsTab>(control);
+            Field<DevExpress.XtraEditors.SpinEdit>(general, "spinEditMinilmalPinLength").Value = 6;
+            Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+
+            WaitFor(() => CafeSetup.INSTANCE.MinimalPinLength == 6);
+        }
+
+        /// <summary>The restaurant tab as the menu opens it; its first node, the department, shows the restaurant page.</summary>
+        private Control OpenRestaurantTab()
+        {
+            // The restaurant page takes the gain category every server holds.
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new CashFlowCategory(CashFlowCategory.IdCashFlowCategoryGain)).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<CashFlowCategory>(CashFlowCategory.IdCashFlowCategoryGain) != null);
+            Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory = new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
+            var control = new RmsConfigurationTab("Restaurant").CreateControl();
+            control.Dock = DockStyle.Fill;
+            host.Controls.Add(control);
+            host.Show();
+            return control;
+        }
+
+        [Fact]
+        public void HallPlanDeletedFromThePlansListIsMarkedDeletedOnTheServer()
+        {
+            var hall = new RestaurantSection(Guid.NewGuid()) { Name = "Hall" };
+            var plan = new RestaurantSectionSchema(Guid.NewGuid()) { Name = "Terrace", NameLocal = "Terrace", Section = hall, Width = 800, Height = 600, Objects = new List<RestaurantSectionObject>(),
+                Modifier = ServerSession.CurrentSession.GetCurrentUser(), ColorBack = 0xFFFFFF };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, hall).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, plan).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSectionSchema>(plan.Id) != null);
+            Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory = new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
+
+            var tab = new Brarovo.UI.SchemesListGridTab("Plans");
+            var control = tab.CreateControl();
+            host.Controls.Add(control);
+            host.Show();
+            Assert.True(tab.LoadData(control));
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "viewSchemes");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => view.GetRow(i).GetType().GetProperty("Schema").GetValue(view.GetRow(i)).Equals(plan));
+            // The buttons follow the selection when the list is loaded: the user refreshes it with the plan focused.
+            Assert.True(tab.LoadData(control));
+            var asked = 0;
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { asked++; return DialogResult.Yes; };
+            try
+            {
+                Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonDelete").PerformClick();
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+            }
+
+            Assert.Equal(1, asked);
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSectionSchema>(plan.Id).Deleted);
+        }
+
+        private static T FindPage<T>(Control control) where T : Control
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is T found)
+                    return found;
+                var inner = FindPage<T>(child);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+    }
+}
