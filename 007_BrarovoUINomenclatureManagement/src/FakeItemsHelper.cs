@@ -75,7 +75,7 @@ namespace Brarovo.UI.NomenclatureManagement {
 			if(IsItemComplex(ingredient)) {
 				var curIdx = assemblyItems.IndexOf(ingredient);
 				var query =
-					new AsyncCallHelper<Dictionary<AssemblyChart, AssemblyChartVersionWarning>>(control);
+					new AsyncCallHelper<IDictionary<AssemblyChart, AssemblyChartVersionWarning>>(control);
 				if(query.Call(
 						ServiceClientFactory.ProductsAssemblyChartService.GetAllAssemblyChartsForProduct(ingredient.Product)
 					)) {

@@ -436,8 +436,8 @@ namespace Brarovo.UI.NomenclatureManagement
 				if (helper.Call(mth))
 				{
 					// The saved state is reloaded from the cache so that CheckChanges compares
-					// against what the server now holds.
-					ProductGroup obj = EntityManager.INSTANCE.Get<ProductGroup>(selectedGroup.Id);
+					// against what the server now holds (the group just sent until the cache has it).
+					ProductGroup obj = EntityManager.INSTANCE.Get<ProductGroup>(selectedGroup.Id) ?? product;
 					selectedGroup = (ProductGroup)obj.DeepClone(obj.Id);
 					return true;
 				}

@@ -246,6 +246,7 @@ namespace Brarovo.UI.NomenclatureManagement
                     }
                     break;
                 case EntityEventType.UPDATE:
+                case EntityEventType.DELETE:
                 case EntityEventType.GROUP_PRODUCT_MOVED:
                     item = GetVisibleItemById( productTreeEntity.Id );
                     if ( item != null )

@@ -71,7 +71,7 @@ namespace Brarovo.UI.NomenclatureManagement.AutoAdditionSettings
             EntityModificationType modificationType;
             // The type is decided by comparing the old Deleted flag with the new one. A new item
             // or a restored one is Create, and a newly deleted one is Delete. Anything else,
-            // including re-saving a deleted item, is Update. This must run before
+            // including re-saving a deleted item, is Edit. This must run before
             // CreateOrUpdateEntity, because that method writes the new flag into the matching
             // store item.
             if (autoAdditionSettingsItem == null || (autoAdditionSettingsItem.Deleted && !record.Deleted))
@@ -84,7 +84,7 @@ namespace Brarovo.UI.NomenclatureManagement.AutoAdditionSettings
             }
             else
             {
-                modificationType = EntityModificationType.Update;
+                modificationType = EntityModificationType.Edit;
             }
 
             // Arguments are evaluated left to right. For a new entry, CreateOrUpdateEntity has

@@ -9,7 +9,6 @@ namespace Brarovo.Data
     {
         Create,
         Delete,
-        Edit,
-        Update
+        Edit
     }
 }

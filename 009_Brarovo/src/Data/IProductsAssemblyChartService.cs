@@ -16,7 +16,7 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<Dictionary<Product, ICollection<AssemblyChart>>> GetAllAssemblyCharts(DateTime now, DepartmentEntity chainOrRmsSingleDepartment);
 
-		IServiceMethodCall<Dictionary<AssemblyChart, AssemblyChartVersionWarning>> GetAllAssemblyChartsForProduct(Product product);
+		IServiceMethodCall<IDictionary<AssemblyChart, AssemblyChartVersionWarning>> GetAllAssemblyChartsForProduct(Product product);
 
 		IServiceMethodCall<AssemblyChartsTree> GetAllAssemblyChartsRecursive(AssemblyChart sourceChart);
 

@@ -19,8 +19,8 @@ namespace Brarovo.Data
 
         private bool accountable;
 
-        public static readonly ProductType DISH = new ProductType("DISH");
-        public static readonly ProductType GOODS = new ProductType("GOODS");
+        public static readonly ProductType DISH = new ProductType("DISH") { MayHaveModifiers = true };
+        public static readonly ProductType GOODS = new ProductType("GOODS") { MayHaveModifiers = true };
         public static readonly ProductType MODIFIER = new ProductType("MODIFIER");
         public static readonly ProductType OUTER = new ProductType("OUTER");
         public static readonly ProductType PREPARED = new ProductType("PREPARED");
@@ -87,6 +87,7 @@ namespace Brarovo.Data
             set { mayHaveAssemblyCharts = value; }
         }
 
+        /// <summary>Whether products of the type are sold with modifiers: dishes and goods (a reading).</summary>
         public bool MayHaveModifiers
         {
             get { return mayHaveModifiers; }

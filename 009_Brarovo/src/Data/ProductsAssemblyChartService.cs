@@ -79,9 +79,9 @@ namespace Brarovo.Data
 			return getAllAssemblyChartsCaller.CreateCall<Dictionary<Product, ICollection<AssemblyChart>>>(new object[] { now, chainOrRmsSingleDepartment });
 		}
 
-		public IServiceMethodCall<Dictionary<AssemblyChart, AssemblyChartVersionWarning>> GetAllAssemblyChartsForProduct(Product product)
+		public IServiceMethodCall<IDictionary<AssemblyChart, AssemblyChartVersionWarning>> GetAllAssemblyChartsForProduct(Product product)
 		{
-			return getAllAssemblyChartsForProductCaller.CreateCall<Dictionary<AssemblyChart, AssemblyChartVersionWarning>>(new object[] { product });
+			return getAllAssemblyChartsForProductCaller.CreateCall<IDictionary<AssemblyChart, AssemblyChartVersionWarning>>(new object[] { product });
 		}
 
 		public IServiceMethodCall<AssemblyChartsTree> GetAllAssemblyChartsRecursive(AssemblyChart sourceChart)

@@ -67,6 +67,8 @@ namespace DevExpress.XtraEditors
             get => editValue;
             set
             {
+                // A data binding shows an empty source value as DBNull; the editor holds it as no value.
+                if (value is System.DBNull) value = null;
                 if (Equals(editValue, value)) return;
                 var e = new DevExpress.XtraEditors.Controls.ChangingEventArgs(editValue, value);
                 EditValueChanging?.Invoke(this, e);

@@ -14,7 +14,7 @@ namespace DevExpress.XtraPrinting
 
         /// <summary>
         /// The printed rows of the component: for a grid, the captions of its visible columns and
-        /// then the shown text of every row's cells in those columns.
+        /// then the shown text of every row's cells in those columns; for a tree list, likewise per node.
         /// </summary>
         internal void CollectRows(System.Collections.Generic.List<string[]> rows)
         {
@@ -23,6 +23,17 @@ namespace DevExpress.XtraPrinting
             var headerRow = header.Graph.TakeRow();
             if (headerRow.Length > 0) rows.Add(headerRow);
 
+            var tree = Component as global::DevExpress.XtraTreeList.TreeList;
+            if (tree != null)
+            {
+                // A tree list: the captions of its shown columns (a tree column is hidden by a
+                // negative visible index), then every node's values in them.
+                var treeColumns = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(tree.Columns, c => c.VisibleIndex >= 0), c => c.VisibleIndex));
+                rows.Add(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(treeColumns, c => string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption)));
+                foreach (var node in tree.GetNodeList())
+                    rows.Add(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(treeColumns, c => System.Convert.ToString(node[c]) ?? string.Empty)));
+                return;
+            }
             var grid = Component as global::DevExpress.XtraGrid.GridControl;
             var view = grid?.MainView as global::DevExpress.XtraGrid.Views.Base.ColumnView;
             if (view == null) return;

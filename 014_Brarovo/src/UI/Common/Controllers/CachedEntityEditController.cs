@@ -34,14 +34,16 @@ namespace Brarovo.UI.Common.Controllers
         }
 
         /// <summary>
-        /// The same check Save makes before saving: no error on the record and the controller's
-        /// own check passes.
+        /// The check of a controller that validates its record itself: no error on the record, no
+        /// critical error on any of its properties, and the controller's own check passes.
         /// </summary>
         protected bool ValidateRecord(TRecord record)
         {
             var info = new ErrorInfo();
             record.GetError(info);
-            return !info.HasError() && CustomValidation(record);
+            return !info.HasError()
+                && !System.Linq.Enumerable.Any(record.GetAllPropertyErrors().Values, e => e.ErrorType == ErrorType.Critical)
+                && CustomValidation(record);
         }
     }
 }

@@ -1,0 +1,371 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI.Common;
+using Brarovo.UI.Common.Controls.ChildWindow;
+using Brarovo.UI.Common.Managers;
+using Brarovo.UI.NomenclatureManagement;
+using Brarovo.UI.NomenclatureManagement.Managers;
+using DevExpress.XtraTab;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Server.Tests;
+using Unity;
+using Xunit;
+
+namespace Nomenclature.Tests
+{
+    /// <summary>
+    /// The product tree's commands against the server stand-in: behind the licence gate the test
+    /// connects with the shipped user, works as an administrator, opens the tree tab as the panel
+    /// does, picks nodes and runs the tree's buttons and menu items.
+    /// </summary>
+    public class NomenclatureTreeCommandsTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        private readonly Form window = new Form();
+
+        private sealed class CompletionModels : BrarovoCompletionModels
+        {
+        }
+
+        public NomenclatureTreeCommandsTests()
+        {
+            Assert.Equal(ConnectionResult.NoError,
+                ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+            MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
+            UpdateManager.INSTANCE.BeginListen();
+            Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+            TabManager.TabManagerFactory = new RMSTabManagerFactory();
+            // The main window shows its tabs, so the tab's buttons take clicks.
+            var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+            window.Controls.Add(tabs);
+            window.Show();
+            TabManager.SetInstance(tabs);
+            if (ChildWindowsHelper.Instance.GetManager<ChildWindowsProductManager>() == null)
+                ChildWindowsHelper.Instance.Managers.Add(new ChildWindowsProductManager());
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+            var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+            Permission.CurrentUser = () => administrator;
+            // Under Mono the card processor's key filter (WPF dispatcher) throws: it is taken out
+            // of the message loop, as the product card waits for cards while it is open.
+            Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
+            var filter = (IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Application.RemoveMessageFilter(filter);
+        }
+
+        public void Dispose()
+        {
+            Permission.CurrentUser = null;
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+            window.Dispose();
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        private static void Until(Func<bool> done, string message)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (!done())
+            {
+                Assert.True(DateTime.UtcNow < deadline, message);
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        private static T Save<T>(T entity) where T : PersistedEntity
+        {
+            var update = new RemoteMethodCaller("treeCommandsTest", "update" + typeof(T).Name);
+            update.AddArg("entity", typeof(T));
+            update.CreateCall<object>(entity).CallSync();
+            Until(() => EntityManager.INSTANCE.Get<T>(entity.Id) != null, typeof(T).Name + " did not arrive");
+            return EntityManager.INSTANCE.Get<T>(entity.Id);
+        }
+
+        private static NomenclatureControl Open()
+        {
+            // The server's corporation and restaurant settings, which the tree and the card read.
+            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
+            {
+                var corporation = new Corporation(Guid.NewGuid());
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, null, null).CallSync();
+                Until(() => Brarovo.Common.CompanySetup.NullableCorporation != null, "the corporation did not arrive");
+            }
+            if (!CafeSetup.IsCafeSetupLoaded)
+            {
+#pragma warning disable 618
+                Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) } });
+#pragma warning restore 618
+            }
+            var tab = new NomenclatureTab("Номенклатура");
+            TabManager.INSTANCE.AddOrSelectPage(tab);
+            return (NomenclatureControl)TabManager.INSTANCE.GetControlById(tab.GetTabPageId());
+        }
+
+        private static TreeList Tree(Control control)
+        {
+            return (TreeList)typeof(NomenclatureControl).GetField("treeList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+        }
+
+        /// <summary>Selects and focuses the node of the named record, as a click on it does.</summary>
+        private static void Pick(Control control, string name)
+        {
+            var tree = Tree(control);
+            var node = tree.GetNodeList().Single(n => ((NomenclatureListItem)tree.GetDataRecordByNode(n)).Name == name);
+            tree.Selection.Clear();
+            tree.Selection.Add(node);
+            tree.FocusedNode = node;
+        }
+
+        private static void Click(Control control, string item)
+        {
+            ((ToolStripMenuItem)typeof(NomenclatureControl).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control)).PerformClick();
+        }
+
+        /// <summary>Runs the command; the dialog it opens is answered once shown.</summary>
+        private static void WithDialog<TDialog>(Action command, Action<TDialog> answer) where TDialog : Form
+        {
+            Exception failure = null;
+            var shown = false;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    shown = true;
+                    try
+                    {
+                        answer(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
+                    if (dialog.Visible)
+                        dialog.Close();
+                };
+                timer.Start();
+                command();
+            }
+            Assert.True(shown, typeof(TDialog).Name + " did not open");
+            Assert.Null(failure);
+        }
+
+        [Fact]
+        public void DeleteAndRestoreFromTheTreeReachTheServer()
+        {
+            var salt = Save(new Product(Guid.NewGuid()) { NameLocal = "Соль", Type = ProductType.GOODS });
+            var control = Open();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.OK;
+
+            Pick(control, "Соль");
+            Click(control, "toolStripMenuItemDelete");
+            Until(() => EntityManager.INSTANCE.Get<Product>(salt.Id).Deleted, "the product was not deleted on the server");
+
+            // Shown with the deleted ones, the same command restores it.
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+            Click(control, "toolStripMenuItemShowDeleted");
+            Until(() => Tree(control).GetNodeList().Any(n => ((NomenclatureListItem)Tree(control).GetDataRecordByNode(n)).Name == "Соль"), "the deleted product is not shown");
+            Pick(control, "Соль");
+            Click(control, "toolStripMenuItemDelete");
+            Until(() => !EntityManager.INSTANCE.Get<Product>(salt.Id).Deleted, "the product was not restored on the server");
+        }
+
+        [Fact]
+        public void AProductOfADeletedGroupIsNotRestoredAlone()
+        {
+            var group = Save(new ProductGroup(Guid.NewGuid()) { NameLocal = "Старое", Deleted = true });
+            var pepper = Save(new Product(Guid.NewGuid()) { NameLocal = "Перец", Type = ProductType.GOODS, Parent = group, Deleted = true });
+            var control = Open();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+            Click(control, "toolStripMenuItemShowDeleted");
+            Until(() => Tree(control).GetNodeList().Any(n => ((NomenclatureListItem)Tree(control).GetDataRecordByNode(n)).Name == "Перец"), "the deleted product is not shown");
+
+            Pick(control, "Перец");
+            Click(control, "toolStripMenuItemDelete");
+
+            Application.DoEvents();
+            Assert.True(EntityManager.INSTANCE.Get<Product>(pepper.Id).Deleted);
+        }
+
+        [Fact]
+        public void CreateGroupSavesTheGroupFromItsEditor()
+        {
+            var control = Open();
+
+            WithDialog<GroupEditor>(() => ((Button)control.Controls.Find("buttonCreateGroup", true).Single()).PerformClick(), editor =>
+            {
+                editor.Controls.Find("textEditGroupName", true).Single().Text = "Салаты";
+                ((Button)editor.Controls.Find("buttonOK", true).Single()).PerformClick();
+            });
+
+            Until(() => EntityManager.INSTANCE.GetAll<ProductGroup>(g => g.NameLocal == "Салаты" && !g.Deleted).Any(), "the new group did not come back from the server");
+        }
+
+        [Fact]
+        public void MoveTakesTheProductIntoTheChosenGroupAndRefusesAGroupHoldingItsTwin()
+        {
+            var drinks = Save(new ProductGroup(Guid.NewGuid()) { NameLocal = "Напитки" });
+            var juice = Save(new Product(Guid.NewGuid()) { NameLocal = "Сок", Type = ProductType.GOODS });
+            var control = Open();
+
+            Pick(control, "Сок");
+            WithDialog<ChooseGroup>(() => Click(control, "toolStripMenuItemMove"), dialog =>
+            {
+                dialog.FocusedItem = drinks.Id;
+                dialog.DialogResult = DialogResult.OK;
+            });
+            Until(() => EntityManager.INSTANCE.Get<Product>(juice.Id).Parent?.Id == drinks.Id, "the product was not moved on the server");
+
+            // A second "Сок" at the top cannot go where the first one already is.
+            var twin = Save(new Product(Guid.NewGuid()) { NameLocal = "Сок", Type = ProductType.GOODS });
+            Until(() => ((NomenclatureControl)control).GetItemById(twin.Id) != null, "the second product is not shown");
+            var helper = (NomenclatureHelper)typeof(NomenclatureControl).GetField("helper", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            helper.MoveNode(new List<Guid> { twin.Id }, drinks.Id);
+            Application.DoEvents();
+            Assert.Null(EntityManager.INSTANCE.Get<Product>(twin.Id).Parent);
+        }
+    
+        /// <summary>Waits for the product card the command opened and returns it.</summary>
+        private static ProductEditorForm Card()
+        {
+            Until(() => Application.OpenForms.OfType<ProductEditorForm>().Any(f => f.Visible), "the product card did not open");
+            return Application.OpenForms.OfType<ProductEditorForm>().First(f => f.Visible);
+        }
+
+        private static Product SaveDish(string name)
+        {
+            var category = Save(new AccountingCategory(Guid.NewGuid()) { Name = "Кухня" });
+            var place = Save(new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Горячий цех" });
+            // The server keeps a product's name (its local name falls back to it), as the card writes it.
+            return Save(new Product(Guid.NewGuid()) { Name = name, Num = "00001", Type = ProductType.DISH, AccountingCategory = category, PlaceType = place, UseDefaultCookingTime = true });
+        }
+
+        [Fact]
+        public void EditOpensTheProductsCardAndItsSaveReachesTheServer()
+        {
+            var borscht = SaveDish("Борщ");
+            var control = Open();
+
+            Pick(control, "Борщ");
+            Click(control, "toolStripMenuItemEdit");
+            var card = Card();
+            try
+            {
+                Assert.Equal("Борщ", card.ProductEditor.MainTab.textEditName.Text);
+                card.ProductEditor.MainTab.textEditName.Text = "Борщ украинский";
+                card.ProductEditor.OnBrarovoOk();
+            }
+            finally
+            {
+                if (card.Visible)
+                    card.ProductEditor.OnBrarovoCancel();
+            }
+
+            Until(() => EntityManager.INSTANCE.Get<Product>(borscht.Id).NameLocal == "Борщ украинский", "the card's change did not reach the server");
+        }
+
+        [Fact]
+        public void CopyOpensACardOfACopyThatSavesAsANewProduct()
+        {
+            var borscht = SaveDish("Борщ");
+            var control = Open();
+
+            Pick(control, "Борщ");
+            Click(control, "toolStripMenuItemCopy");
+            var card = Card();
+            try
+            {
+                card.ProductEditor.MainTab.textEditName.Text = "Борщ зелёный";
+                card.ProductEditor.OnBrarovoOk();
+            }
+            finally
+            {
+                if (card.Visible)
+                    card.ProductEditor.OnBrarovoCancel();
+            }
+
+            Until(() => EntityManager.INSTANCE.GetAll<Product>(p => p.NameLocal == "Борщ зелёный" && p.Id != borscht.Id).Any(), "the copy did not reach the server");
+            Assert.Equal("Борщ", EntityManager.INSTANCE.Get<Product>(borscht.Id).NameLocal);
+        }
+    
+        [Fact]
+        public void ExportToExcelWritesTheTreesProductsToAWorkbook()
+        {
+            Save(new Product(Guid.NewGuid()) { Name = "Соль", Type = ProductType.GOODS });
+            var control = Open();
+            var folder = Brarovo.UI.Common.Helpers.OfficeHelper.TEMP_FOLDER_BRAROVO;
+            var before = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder, "*.xlsx") : new string[0];
+
+            // Without Excel the export names the file in a message box: it is closed as it comes up.
+            EventHandler closeMessages = (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible).ToList())
+                    box.Close();
+            };
+            Application.Idle += closeMessages;
+            try
+            {
+                Click(control, "toolStripMenuItemExportToExcel");
+            }
+            finally
+            {
+                Application.Idle -= closeMessages;
+            }
+
+            var file = System.IO.Directory.GetFiles(folder, "*.xlsx").Except(before).Single();
+            try
+            {
+                using (var zip = System.IO.Compression.ZipFile.OpenRead(file))
+                using (var reader = new System.IO.StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+                    Assert.Contains("<t>Соль</t>", reader.ReadToEnd());
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+    
+        [Fact]
+        public void TheListViewShowsTheSameProductsAsTheTree()
+        {
+            Save(new Product(Guid.NewGuid()) { Name = "Перец", Type = ProductType.GOODS });
+            var control = Open();
+
+            Click(control, "toolStripMenuItemGrid");
+
+            var grid = (Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid)typeof(NomenclatureControl).GetField("brarovoGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            Assert.Contains(((System.Collections.IEnumerable)grid.DataSource).Cast<NomenclatureListItem>(), item => item.Name == "Перец");
+        }
+    
+        [Fact]
+        public void SetModifiersOpensTheModifiersEditorForADishButNotForAPreparedProduct()
+        {
+            Save(new Product(Guid.NewGuid()) { Name = "Тесто", Type = ProductType.PREPARED });
+            Save(new Product(Guid.NewGuid()) { Name = "Пицца", Type = ProductType.DISH });
+            var control = Open();
+            var messages = new List<string>();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+
+            Pick(control, "Тесто");
+            Click(control, "toolStripMenuItemSetModifiers");
+            Assert.Equal(new[] { "NomenclatureHelperNoModifiersErrorMessage" }, messages);
+
+            Pick(control, "Пицца");
+            WithDialog<ModifiersEditorForm>(() => Click(control, "toolStripMenuItemSetModifiers"), editor => editor.DialogResult = DialogResult.Cancel);
+        }
+    }
+}
