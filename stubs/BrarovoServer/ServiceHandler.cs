@@ -169,6 +169,65 @@ namespace BrarovoServer
 				}
 				return JValue.CreateNull();
 			}
+			// setProductsTags(products, changes): each stored product gets the tags changed to true
+			// and loses those changed to false (changes: a list of {key: tag, value: yes/no}).
+			if (method == "setProductsTags" && args.Count == 2)
+			{
+				var productIds = new List<Guid>();
+				CollectIds(new JArray(args[0]), productIds);
+				var changes = (args[1] as JArray ?? new JArray()).OfType<JObject>().Where(c => c["key"] is JObject).ToList();
+				foreach (var item in store.WithIds(productIds).Where(i => i.Type == "Product"))
+				{
+					var tags = new JArray((item.Value["productTags"] as JArray ?? new JArray())
+						.Where(t => !(t is JObject) || !changes.Any(c => Store.IdOf((JObject)c["key"]) == Store.IdOf((JObject)t))));
+					foreach (var change in changes.Where(c => (bool?)c["value"] == true))
+						tags.Add(change["key"].DeepClone());
+					store.SetField(item.Id, item.Type, "productTags", tags);
+				}
+				return JValue.CreateNull();
+			}
+			// fillProductGroupChildrenRecursive(group, fields, replace): the stored products and groups
+			// under the group, at any depth, take its values of the fields named (field name enum
+			// order); without replace only those that hold no value yet.
+			if (method == "fillProductGroupChildrenRecursive" && args.Count == 3 && args[0] is JObject)
+			{
+				var fieldNames = new[] { "taxCategory", "priceMarkupPercent", "isFixedPrice", "markupSettings", "category", "accountingCategory", "alcoholClass",
+					"minimalStoreBalanceLevels", "maximumStoreBalanceLevels", "defaultMaximumStoreBalanceLevel", "defaultMinimumStoreBalanceLevel" };
+				var group = store.WithIds(new[] { Store.IdOf((JObject)args[0]) }).FirstOrDefault(i => i.Type == "ProductGroup");
+				var fields = (args[1] as JArray ?? new JArray()).OfType<JObject>().Select(f => fieldNames[(int)f["fieldName"]]).ToList();
+				var tree = store.OfTypes(new[] { "Product", "ProductGroup" });
+				Func<Store.Item, Guid> parentOf = i => i.Value["parent"] is JObject ? Store.IdOf((JObject)i.Value["parent"]) : Guid.Parse((string)i.Value["parentId"] ?? Guid.Empty.ToString());
+				var under = new List<Guid> { group == null ? Guid.Empty : group.Id };
+				for (var level = 0; level < under.Count && group != null; level++)
+				{
+					foreach (var child in tree.Where(i => parentOf(i) == under[level] && !under.Contains(i.Id)))
+					{
+						under.Add(child.Id);
+						foreach (var field in fields.Where(f => child.Value.Property(f) != null && (args[2].Value<bool>() || child.Value[f].Type == JTokenType.Null)))
+							store.SetField(child.Id, child.Type, field, group.Value[field] ?? JValue.CreateNull());
+					}
+				}
+				return JValue.CreateNull();
+			}
+			// updateProductCategoryList(newNames, updated, removed): a category is made for each new
+			// name, the updated ones are kept with their new name as the local one, the removed ones
+			// are marked deleted.
+			if (method == "updateProductCategoryList" && args.Count == 3)
+			{
+				foreach (var name in (args[0] as JArray ?? new JArray()))
+					store.Put(new JObject { ["$type"] = "ProductCategory", ["id"] = Guid.NewGuid().ToString(), ["name"] = name.DeepClone(), ["nameLocal"] = name.DeepClone(), ["deleted"] = false });
+				var updated = new List<JObject>();
+				CollectSaved(args[1], updated);
+				foreach (var category in updated)
+				{
+					category["nameLocal"] = category["name"]?.DeepClone();
+					store.Put(category);
+				}
+				var removed = new List<Guid>();
+				CollectIds(args[2], removed);
+				removed.ForEach(id => store.MarkDeleted(id, true));
+				return JValue.CreateNull();
+			}
 			// deleteAutoAdditionSettings(settings, item): the rule is marked deleted inside the
 			// settings the client sends (the settings themselves stay), so they are stored as sent.
 			if (method == "deleteAutoAdditionSettings")

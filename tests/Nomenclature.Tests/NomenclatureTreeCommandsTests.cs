@@ -367,5 +367,108 @@ namespace Nomenclature.Tests
             Pick(control, "Пицца");
             WithDialog<ModifiersEditorForm>(() => Click(control, "toolStripMenuItemSetModifiers"), editor => editor.DialogResult = DialogResult.Cancel);
         }
+
+        [Fact]
+        public void SetTagsGivesTheCheckedTagToTheSelectedProduct()
+        {
+            var group = Save(new ProductTagGroup(Guid.NewGuid()) { NameLocal = "Сезон" });
+            var summer = Save(new ProductTag(Guid.NewGuid()) { NameLocal = "Лето", ProductTagGroup = group });
+            var kvass = Save(new Product(Guid.NewGuid()) { Name = "Квас", Type = ProductType.GOODS });
+            var control = Open();
+
+            Pick(control, "Квас");
+            WithDialog<Brarovo.UI.Common.Controls.Forms.CustomControlDialog>(() => Click(control, "toolStripMenuItemSetProductTags"), dialog =>
+            {
+                var tags = FindAll<ProductTagsTreeSelectionControl>(dialog).Single();
+                var tree = FindAll<TreeList>(tags).Single();
+                tree.GetNodeList().Single(n => n.ParentNode != null).CheckState = CheckState.Checked;
+                typeof(Brarovo.UI.Common.Controls.Forms.CustomControlDialog).GetMethod("buttonsPanelControl_ClickOk", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            });
+
+            Until(() => EntityManager.INSTANCE.Get<Product>(kvass.Id).ProductTags.Contains(summer), "the tag did not reach the server");
+        }
+
+        private static IEnumerable<T> FindAll<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T)
+                    yield return (T)child;
+                foreach (var inner in FindAll<T>(child))
+                    yield return inner;
+            }
+        }
+
+        /// <summary>The product as the server holds it (the client's copy is changed in place before the call).</summary>
+        private static Product Stored(Product product)
+        {
+            var get = new RemoteMethodCaller("treeCommandsTest", "getProducts");
+            get.AddArg("ids", typeof(List<Guid>));
+            return get.CreateCall<List<Product>>(new List<Guid> { product.Id }).CallSync().Single();
+        }
+
+        [Fact]
+        public void UpAndDownSwapTheProductWithItsNeighbourOnTheServer()
+        {
+            var bread = Save(new Product(Guid.NewGuid()) { Name = "Батон", Type = ProductType.GOODS, Position = 1 });
+            var rye = Save(new Product(Guid.NewGuid()) { Name = "Бородинский", Type = ProductType.GOODS, Position = 2 });
+            var control = Open();
+            // The move buttons show with the positions (a saved setting, put back at the end).
+            Click(control, "toolStripMenuItemShowPositions");
+
+            Pick(control, "Бородинский");
+            ((Button)control.Controls.Find("buttonUp", true).Single()).PerformClick();
+            Until(() => Stored(rye).Position == 1 && Stored(bread).Position == 2, "the positions did not reach the server");
+
+            // The first one cannot go further up: nothing changes.
+            Pick(control, "Бородинский");
+            ((Button)control.Controls.Find("buttonUp", true).Single()).PerformClick();
+            Application.DoEvents();
+            Assert.Equal(1, Stored(rye).Position);
+            Click(control, "toolStripMenuItemShowPositions");
+        }
+
+        [Fact]
+        public void GroupActionPassesTheGroupsCategoryToItsProducts()
+        {
+            var kitchen = Save(new AccountingCategory(Guid.NewGuid()) { Name = "Кухня" });
+            var soups = Save(new ProductGroup(Guid.NewGuid()) { NameLocal = "Супы", AccountingCategory = kitchen });
+            var shchi = Save(new Product(Guid.NewGuid()) { Name = "Щи", Type = ProductType.DISH, Parent = soups });
+            var control = Open();
+
+            Pick(control, "Супы");
+            WithDialog<GroupActionForm>(() => Click(control, "toolStripMenuItemGroupAction"), dialog =>
+            {
+                Func<string, object> field = name => typeof(GroupActionForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                ((DevExpress.XtraEditors.CheckEdit)field("checkEditAccountingCategory")).Checked = true;
+                ((Button)field("buttonOK")).PerformClick();
+            });
+
+            Until(() => Equals(EntityManager.INSTANCE.Get<Product>(shchi.Id).AccountingCategory, kitchen), "the group's category did not reach its product");
+        }
+
+        [Fact]
+        public void TheCategoriesListSavesNewRenamedAndDeletedCategories()
+        {
+            var soups = Save(new ProductCategory(Guid.NewGuid()) { Name = "Супы", NameLocal = "Супы" });
+            var old = Save(new ProductCategory(Guid.NewGuid()) { Name = "Старое", NameLocal = "Старое" });
+            var control = Open();
+
+            WithDialog<ProductCategoriesList>(() => Click(control, "toolStripMenuItemShowCategoriesList"), dialog =>
+            {
+                var list = (System.ComponentModel.IBindingList)typeof(ProductCategoriesList).GetField("list", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                var records = list.Cast<object>().ToList();
+                Func<object, string> name = record => (string)record.GetType().GetProperty("Name").GetValue(record);
+                var recordType = records[0].GetType();
+                recordType.GetProperty("Name").SetValue(records.Single(r => name(r) == "Супы"), "Первые блюда");
+                recordType.GetProperty("Deleted").SetValue(records.Single(r => name(r) == "Старое"), true);
+                recordType.GetProperty("Name").SetValue(list.AddNew(), "Выпечка");
+                ((Button)dialog.Controls.Find("buttonSave", true).Single()).PerformClick();
+            });
+
+            Until(() => EntityManager.INSTANCE.GetAll<ProductCategory>(c => c.NameLocal == "Выпечка" && !c.Deleted).Any(), "the new category did not reach the server");
+            Until(() => EntityManager.INSTANCE.Get<ProductCategory>(soups.Id).NameLocal == "Первые блюда", "the rename did not reach the server");
+            Until(() => EntityManager.INSTANCE.Get<ProductCategory>(old.Id).Deleted, "the deletion did not reach the server");
+        }
     }
 }
