@@ -228,6 +228,24 @@ namespace BrarovoServer
 				removed.ForEach(id => store.MarkDeleted(id, true));
 				return JValue.CreateNull();
 			}
+			// The assembly charts as the product card saves them: getAllAssemblyCharts(now, department)
+			// and getAllAssemblyChartsForProducts(now, products) answer each stored product (of those
+			// given) with its charts not deleted; getAllAssemblyChartsForProduct(product) its charts
+			// (with no version warning).
+			if (method == "getAllAssemblyCharts" || method == "getAllAssemblyChartsForProducts" || method == "getAllAssemblyChartsForProduct")
+			{
+				var wanted = new List<Guid>();
+				CollectIds(method == "getAllAssemblyCharts" ? new JArray() : method == "getAllAssemblyChartsForProduct" ? args : args[1], wanted);
+				var charts = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
+					.GroupBy(c => Store.IdOf((JObject)c.Value["product"])).Where(g => method == "getAllAssemblyCharts" || wanted.Contains(g.Key));
+				if (method == "getAllAssemblyChartsForProduct")
+					return new JArray(charts.SelectMany(g => g).Select(c => new JObject { ["key"] = c.Value.DeepClone(), ["value"] = null }));
+				return new JArray(charts.Select(g => new JObject
+				{
+					["key"] = store.WithIds(new[] { g.Key }).Select(p => (JToken)p.Value.DeepClone()).FirstOrDefault() ?? g.First().Value["product"].DeepClone(),
+					["value"] = new JArray(g.Select(c => c.Value.DeepClone()))
+				}));
+			}
 			// deleteAutoAdditionSettings(settings, item): the rule is marked deleted inside the
 			// settings the client sends (the settings themselves stay), so they are stored as sent.
 			if (method == "deleteAutoAdditionSettings")

@@ -470,5 +470,29 @@ namespace Nomenclature.Tests
             Until(() => EntityManager.INSTANCE.Get<ProductCategory>(soups.Id).NameLocal == "Первые блюда", "the rename did not reach the server");
             Until(() => EntityManager.INSTANCE.Get<ProductCategory>(old.Id).Deleted, "the deletion did not reach the server");
         }
+
+        [Fact]
+        public void TheAllChartsReportShowsTheChartsTheCardSaved()
+        {
+            var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "кг" });
+            var borscht = SaveDish("Борщ");
+            borscht.MainUnit = kg;
+            Save(borscht);
+            var beet = Save(new Product(Guid.NewGuid()) { Name = "Свёкла", Num = "00002", Type = ProductType.GOODS, MainUnit = kg });
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, borscht, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            chart.Items = new List<AssemblyChartItem> { new AssemblyChartItem { Product = beet, AmountIn = 0.2m } };
+            // As the product card's chart tab saves it.
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            var control = Open();
+
+            Click(control, "toolStripMenuItemPrintAllACsReport");
+
+            Form preview = null;
+            Until(() => (preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm")) != null, "the report did not open");
+            var text = preview.Controls.OfType<TextBox>().Single().Text;
+            preview.Dispose();
+            Assert.Contains("Борщ", text);
+            Assert.Contains("Свёкла", text);
+        }
     }
 }
