@@ -67,9 +67,10 @@ namespace DevExpress.XtraEditors
             get => editValue;
             set
             {
-                // A data binding shows an empty source value as DBNull; the editor holds it as no value.
-                if (value is System.DBNull) value = null;
                 if (Equals(editValue, value)) return;
+                // No value and DBNull (how a binding shows an empty source value) are the same empty
+                // value: the editor takes it without reporting a change.
+                if ((editValue == null || editValue is System.DBNull) && (value == null || value is System.DBNull)) { editValue = value; return; }
                 var e = new DevExpress.XtraEditors.Controls.ChangingEventArgs(editValue, value);
                 EditValueChanging?.Invoke(this, e);
                 if (e.Cancel) return;
