@@ -494,5 +494,30 @@ namespace Nomenclature.Tests
             Assert.Contains("Борщ", text);
             Assert.Contains("Свёкла", text);
         }
+
+        [Fact]
+        public void TheMarkupFormSetsItsMarkupForTheCheckedDepartments()
+        {
+            Open();
+            var department = new Department(Guid.NewGuid()) { NameLocal = "Centre", Parent = Brarovo.Common.CompanySetup.NullableCorporation };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
+            Until(() => EntityManager.INSTANCE.Get<Department>(department.Id) != null, "the department did not arrive");
+            // The group card's markup panel in a chain, as the card shows it.
+            var markups = new Brarovo.UI.NomenclatureManagement.Markup.ProductMarkupSettingsControl();
+            window.Controls.Add(markups);
+            markups.SetCorporateMode(true);
+            markups.SetMarkups(new Dictionary<DepartmentEntity, ProductMarkupSettings>(), 10m);
+            Assert.Equal(10m, markups.GetMarkups()[department].MarkupPercent);
+
+            var tree = (CheckedCorporationObjectControl)markups.Controls.Find("treeChainMarkup", true).Single();
+            tree.CheckItems(new[] { EntityManager.INSTANCE.Get<Department>(department.Id) });
+            WithDialog<Brarovo.UI.NomenclatureManagement.Markup.MarkupSetupGroupForm>(() => ((Button)markups.Controls.Find("buttonSetMarkup", true).Single()).PerformClick(), form =>
+            {
+                form.Markup = 25m;
+                form.DialogResult = DialogResult.OK;
+            });
+
+            Assert.Equal(25m, markups.GetMarkups()[department].MarkupPercent);
+        }
     }
 }

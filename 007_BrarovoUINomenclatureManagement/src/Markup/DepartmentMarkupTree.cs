@@ -91,7 +91,7 @@ namespace Brarovo.UI.NomenclatureManagement.Markup
 		{
 			// Rows without a department keep their null markup; the event is raised once after all
 			// checked rows change.
-			foreach (DepartmentMarkupTreeRecord item in CheckedItems.OfType<DepartmentMarkupTreeRecord>().Where(item => item.Department != null)) {
+			foreach (DepartmentMarkupTreeRecord item in ((IList)DataSource).OfType<DepartmentMarkupTreeRecord>().Where(item => item.Department != null && CheckedItems.Contains(item))) {
 				item.Markup = markup;
 			}
 			RefreshDataSource();
