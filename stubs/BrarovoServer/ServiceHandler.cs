@@ -246,6 +246,48 @@ namespace BrarovoServer
 					["value"] = new JArray(g.Select(c => c.Value.DeepClone()))
 				}));
 			}
+			// getAssemblyChartsTree(now, products, department): each given product with a stored chart,
+			// with the tree of its latest chart: under a chart, the trees of its items' products that
+			// have charts themselves.
+			if (method == "getAssemblyChartsTree" && args.Count == 3)
+			{
+				var wanted = new List<Guid>();
+				CollectIds(args[1], wanted);
+				var latest = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
+					.GroupBy(c => Store.IdOf((JObject)c.Value["product"])).ToDictionary(g => g.Key, g => g.Last().Value);
+				Func<JObject, int, JObject> node = null;
+				node = (chart, depth) => new JObject
+				{
+					["$type"] = "AssemblyChartsTreeNode",
+					["chart"] = chart.DeepClone(),
+					["children"] = new JArray((chart["items"] as JArray ?? new JArray()).OfType<JObject>()
+						.Where(item => depth < 10 && item["product"] is JObject && latest.ContainsKey(Store.IdOf((JObject)item["product"])))
+						.Select(item => node(latest[Store.IdOf((JObject)item["product"])], depth + 1)))
+				};
+				return new JArray(wanted.Where(latest.ContainsKey).Select(id => new JObject
+				{
+					["key"] = store.WithIds(new[] { id }).Select(p => (JToken)p.Value.DeepClone()).FirstOrDefault() ?? latest[id]["product"].DeepClone(),
+					["value"] = new JObject { ["$type"] = "AssemblyChartsTree", ["root"] = node(latest[id], 0) }
+				}));
+			}
+			// getBackOfficeNomenclatureUpdateCached/Forced(revision, department): a full update whose
+			// write-off strategies are those of the stored charts (a product's latest chart); the
+			// other sections stay empty (null: unchanged).
+			if (method == "getBackOfficeNomenclatureUpdateCached" || method == "getBackOfficeNomenclatureUpdateForced")
+			{
+				var charts = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
+					.GroupBy(c => Store.IdOf((JObject)c.Value["product"]));
+				return new JObject
+				{
+					["$type"] = "BackOfficeNomenclatureUpdate",
+					["fullUpdate"] = true,
+					["currentWriteoffStrategyForProducts"] = new JArray(charts.Select(g => new JObject
+					{
+						["key"] = store.WithIds(new[] { g.Key }).Select(p => (JToken)p.Value.DeepClone()).FirstOrDefault() ?? g.First().Value["product"].DeepClone(),
+						["value"] = g.Last().Value["writeoffStrategy"]?.DeepClone()
+					}))
+				};
+			}
 			// deleteAutoAdditionSettings(settings, item): the rule is marked deleted inside the
 			// settings the client sends (the settings themselves stay), so they are stored as sent.
 			if (method == "deleteAutoAdditionSettings")

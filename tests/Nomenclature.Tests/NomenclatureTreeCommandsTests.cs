@@ -519,5 +519,37 @@ namespace Nomenclature.Tests
 
             Assert.Equal(25m, markups.GetMarkups()[department].MarkupPercent);
         }
+
+        [Fact]
+        public void TheCalculationCardOfTheSelectedDishShowsItsIngredients()
+        {
+            var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "кг" });
+            var borscht = SaveDish("Борщ");
+            borscht.MainUnit = kg;
+            // A dish the server holds as one that may have charts.
+            borscht.MayHaveAssemblyCharts = true;
+            Save(borscht);
+            var beet = Save(new Product(Guid.NewGuid()) { Name = "Свёкла", Num = "00002", Type = ProductType.GOODS, MainUnit = kg });
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, borscht, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            chart.Items = new List<AssemblyChartItem> { new AssemblyChartItem { Product = beet, AmountIn = 0.2m } };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            var control = Open();
+            // The restaurant's department under its legal entity, whose officials sign the card.
+            var company = Save(new JurPerson(Guid.NewGuid()) { NameLocal = "ООО Борщ", Parent = Brarovo.Common.CompanySetup.NullableCorporation });
+            Save(new Department(Guid.NewGuid()) { NameLocal = "Центр", Parent = company });
+            Brarovo.Common.CompanySetup.UpdateCorporatiotionIfNeeded();
+
+            // The tree learns which dishes have charts from the server's nomenclature update.
+            Until(() => ((NomenclatureListItem)control.GetItemById(borscht.Id)).HasAssemblyChart, "the dish's chart is not known to the tree");
+            Pick(control, "Борщ");
+            Click(control, "toolStripMenuItemPrintInAllInOneCalculationCard");
+
+            Form preview = null;
+            Until(() => (preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm")) != null, "the report did not open");
+            var text = preview.Controls.OfType<TextBox>().Single().Text;
+            preview.Dispose();
+            Assert.Contains("Борщ", text);
+            Assert.Contains("Свёкла", text);
+        }
     }
 }
