@@ -270,18 +270,56 @@ namespace BrarovoServer
 					["value"] = new JObject { ["$type"] = "AssemblyChartsTree", ["root"] = node(latest[id], 0) }
 				}));
 			}
+			// getProductUsagesByProduct(date, product, departments): where the product goes in, from the
+			// stored charts: a node of the product holds the chart items that take it (each with its
+			// chart), and under it a node of each of those charts' products, and so on up.
+			if (method == "getProductUsagesByProduct" && args.Count == 3 && args[1] is JObject)
+			{
+				var latest = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
+					.GroupBy(c => Store.IdOf((JObject)c.Value["product"])).Select(g => g.Last().Value).ToList();
+				Func<JToken, JToken> stored = e => store.WithIds(new[] { Store.IdOf((JObject)e) }).Select(i => (JToken)i.Value.DeepClone()).FirstOrDefault() ?? e.DeepClone();
+				Func<JObject, int, JObject> node = null;
+				node = (product, depth) =>
+				{
+					var uses = latest.SelectMany(chart => (chart["items"] as JArray ?? new JArray()).OfType<JObject>()
+						.Where(item => item["product"] is JObject && Store.IdOf((JObject)item["product"]) == Store.IdOf(product))
+						.Select(item => new { chart, item })).ToList();
+					return new JObject
+					{
+						["$type"] = "AssemblyChartItemNode",
+						["id"] = Guid.NewGuid().ToString(),
+						["nodeProduct"] = stored(product),
+						["nodeItems"] = new JArray(uses.Select(u =>
+						{
+							var item = (JObject)u.item.DeepClone();
+							var chart = (JObject)u.chart.DeepClone();
+							chart["items"] = new JArray();
+							chart["product"] = stored(u.chart["product"]);
+							item["assemblyChart"] = chart;
+							return item;
+						})),
+						["nodes"] = new JArray(uses.Where(u => depth < 10).Select(u => node((JObject)u.chart["product"], depth + 1)))
+					};
+				};
+				return new JObject
+				{
+					["$type"] = "ProductEntryReport",
+					["product"] = stored(args[1]),
+					["tree"] = new JObject { ["$type"] = "AssemblyChartItemTree", ["root"] = node((JObject)args[1], 0) }
+				};
+			}
 			// getBackOfficeNomenclatureUpdateCached/Forced(revision, department): a full update whose
-			// write-off strategies are those of the stored charts (a product's latest chart); the
-			// other sections stay empty (null: unchanged).
+			// write-off strategies are those of the stored charts (a product's latest chart; none
+			// stored: no section); the other sections stay empty (null: unchanged).
 			if (method == "getBackOfficeNomenclatureUpdateCached" || method == "getBackOfficeNomenclatureUpdateForced")
 			{
 				var charts = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
-					.GroupBy(c => Store.IdOf((JObject)c.Value["product"]));
+					.GroupBy(c => Store.IdOf((JObject)c.Value["product"])).ToList();
 				return new JObject
 				{
 					["$type"] = "BackOfficeNomenclatureUpdate",
 					["fullUpdate"] = true,
-					["currentWriteoffStrategyForProducts"] = new JArray(charts.Select(g => new JObject
+					["currentWriteoffStrategyForProducts"] = charts.Count == 0 ? null : new JArray(charts.Select(g => new JObject
 					{
 						["key"] = store.WithIds(new[] { g.Key }).Select(p => (JToken)p.Value.DeepClone()).FirstOrDefault() ?? g.First().Value["product"].DeepClone(),
 						["value"] = g.Last().Value["writeoffStrategy"]?.DeepClone()

@@ -548,8 +548,30 @@ namespace Nomenclature.Tests
             Until(() => (preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm")) != null, "the report did not open");
             var text = preview.Controls.OfType<TextBox>().Single().Text;
             preview.Dispose();
+            // The kept department belongs to this test's server.
+            Brarovo.Common.CompanySetup.UpdateCorporatiotionIfNeeded();
             Assert.Contains("Борщ", text);
             Assert.Contains("Свёкла", text);
+        }
+
+        [Fact]
+        public void TheIngredientEntryReportListsTheDishesWhoseChartsTakeTheProduct()
+        {
+            var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "кг" });
+            var rice = Save(new Product(Guid.NewGuid()) { Name = "Рис", Num = "00003", Type = ProductType.GOODS, MainUnit = kg });
+            var plov = SaveDish("Плов");
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, plov, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            // As the card's chart tab keeps an item: in the product's own unit.
+            chart.Items = new List<AssemblyChartItem> { new AssemblyChartItem { Product = rice, AmountIn = 0.3m, PackageTypeAC = Container.GetEmptyContainer() } };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            Open();
+
+            var tab = new IngridientEntryTabForm("Вхождение", rice, DateTime.Today);
+            TabManager.INSTANCE.AddOrSelectPage(tab);
+            var control = TabManager.INSTANCE.GetControlById(tab.GetTabPageId());
+
+            var rows = (List<IngredientEntryRecord>)typeof(IngredientEntryControl).GetField("dataSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            Assert.Equal(plov.Id, Assert.Single(rows).SourceProduct.Id);
         }
     }
 }
