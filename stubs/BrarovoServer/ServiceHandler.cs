@@ -169,6 +169,163 @@ namespace BrarovoServer
 				}
 				return JValue.CreateNull();
 			}
+			// setProductsTags(products, changes): each stored product gets the tags changed to true
+			// and loses those changed to false (changes: a list of {key: tag, value: yes/no}).
+			if (method == "setProductsTags" && args.Count == 2)
+			{
+				var productIds = new List<Guid>();
+				CollectIds(new JArray(args[0]), productIds);
+				var changes = (args[1] as JArray ?? new JArray()).OfType<JObject>().Where(c => c["key"] is JObject).ToList();
+				foreach (var item in store.WithIds(productIds).Where(i => i.Type == "Product"))
+				{
+					var tags = new JArray((item.Value["productTags"] as JArray ?? new JArray())
+						.Where(t => !(t is JObject) || !changes.Any(c => Store.IdOf((JObject)c["key"]) == Store.IdOf((JObject)t))));
+					foreach (var change in changes.Where(c => (bool?)c["value"] == true))
+						tags.Add(change["key"].DeepClone());
+					store.SetField(item.Id, item.Type, "productTags", tags);
+				}
+				return JValue.CreateNull();
+			}
+			// fillProductGroupChildrenRecursive(group, fields, replace): the stored products and groups
+			// under the group, at any depth, take its values of the fields named (field name enum
+			// order); without replace only those that hold no value yet.
+			if (method == "fillProductGroupChildrenRecursive" && args.Count == 3 && args[0] is JObject)
+			{
+				var fieldNames = new[] { "taxCategory", "priceMarkupPercent", "isFixedPrice", "markupSettings", "category", "accountingCategory", "alcoholClass",
+					"minimalStoreBalanceLevels", "maximumStoreBalanceLevels", "defaultMaximumStoreBalanceLevel", "defaultMinimumStoreBalanceLevel" };
+				var group = store.WithIds(new[] { Store.IdOf((JObject)args[0]) }).FirstOrDefault(i => i.Type == "ProductGroup");
+				var fields = (args[1] as JArray ?? new JArray()).OfType<JObject>().Select(f => fieldNames[(int)f["fieldName"]]).ToList();
+				var tree = store.OfTypes(new[] { "Product", "ProductGroup" });
+				Func<Store.Item, Guid> parentOf = i => i.Value["parent"] is JObject ? Store.IdOf((JObject)i.Value["parent"]) : Guid.Parse((string)i.Value["parentId"] ?? Guid.Empty.ToString());
+				var under = new List<Guid> { group == null ? Guid.Empty : group.Id };
+				for (var level = 0; level < under.Count && group != null; level++)
+				{
+					foreach (var child in tree.Where(i => parentOf(i) == under[level] && !under.Contains(i.Id)))
+					{
+						under.Add(child.Id);
+						foreach (var field in fields.Where(f => child.Value.Property(f) != null && (args[2].Value<bool>() || child.Value[f].Type == JTokenType.Null)))
+							store.SetField(child.Id, child.Type, field, group.Value[field] ?? JValue.CreateNull());
+					}
+				}
+				return JValue.CreateNull();
+			}
+			// updateProductCategoryList(newNames, updated, removed): a category is made for each new
+			// name, the updated ones are kept with their new name as the local one, the removed ones
+			// are marked deleted.
+			if (method == "updateProductCategoryList" && args.Count == 3)
+			{
+				foreach (var name in (args[0] as JArray ?? new JArray()))
+					store.Put(new JObject { ["$type"] = "ProductCategory", ["id"] = Guid.NewGuid().ToString(), ["name"] = name.DeepClone(), ["nameLocal"] = name.DeepClone(), ["deleted"] = false });
+				var updated = new List<JObject>();
+				CollectSaved(args[1], updated);
+				foreach (var category in updated)
+				{
+					category["nameLocal"] = category["name"]?.DeepClone();
+					store.Put(category);
+				}
+				var removed = new List<Guid>();
+				CollectIds(args[2], removed);
+				removed.ForEach(id => store.MarkDeleted(id, true));
+				return JValue.CreateNull();
+			}
+			// The assembly charts as the product card saves them: getAllAssemblyCharts(now, department)
+			// and getAllAssemblyChartsForProducts(now, products) answer each stored product (of those
+			// given) with its charts not deleted; getAllAssemblyChartsForProduct(product) its charts
+			// (with no version warning).
+			if (method == "getAllAssemblyCharts" || method == "getAllAssemblyChartsForProducts" || method == "getAllAssemblyChartsForProduct")
+			{
+				var wanted = new List<Guid>();
+				CollectIds(method == "getAllAssemblyCharts" ? new JArray() : method == "getAllAssemblyChartsForProduct" ? args : args[1], wanted);
+				var charts = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
+					.GroupBy(c => Store.IdOf((JObject)c.Value["product"])).Where(g => method == "getAllAssemblyCharts" || wanted.Contains(g.Key));
+				if (method == "getAllAssemblyChartsForProduct")
+					return new JArray(charts.SelectMany(g => g).Select(c => new JObject { ["key"] = c.Value.DeepClone(), ["value"] = null }));
+				return new JArray(charts.Select(g => new JObject
+				{
+					["key"] = store.WithIds(new[] { g.Key }).Select(p => (JToken)p.Value.DeepClone()).FirstOrDefault() ?? g.First().Value["product"].DeepClone(),
+					["value"] = new JArray(g.Select(c => c.Value.DeepClone()))
+				}));
+			}
+			// getAssemblyChartsTree(now, products, department): each given product with a stored chart,
+			// with the tree of its latest chart: under a chart, the trees of its items' products that
+			// have charts themselves.
+			if (method == "getAssemblyChartsTree" && args.Count == 3)
+			{
+				var wanted = new List<Guid>();
+				CollectIds(args[1], wanted);
+				var latest = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
+					.GroupBy(c => Store.IdOf((JObject)c.Value["product"])).ToDictionary(g => g.Key, g => g.Last().Value);
+				Func<JObject, int, JObject> node = null;
+				node = (chart, depth) => new JObject
+				{
+					["$type"] = "AssemblyChartsTreeNode",
+					["chart"] = chart.DeepClone(),
+					["children"] = new JArray((chart["items"] as JArray ?? new JArray()).OfType<JObject>()
+						.Where(item => depth < 10 && item["product"] is JObject && latest.ContainsKey(Store.IdOf((JObject)item["product"])))
+						.Select(item => node(latest[Store.IdOf((JObject)item["product"])], depth + 1)))
+				};
+				return new JArray(wanted.Where(latest.ContainsKey).Select(id => new JObject
+				{
+					["key"] = store.WithIds(new[] { id }).Select(p => (JToken)p.Value.DeepClone()).FirstOrDefault() ?? latest[id]["product"].DeepClone(),
+					["value"] = new JObject { ["$type"] = "AssemblyChartsTree", ["root"] = node(latest[id], 0) }
+				}));
+			}
+			// getProductUsagesByProduct(date, product, departments): where the product goes in, from the
+			// stored charts: a node of the product holds the chart items that take it (each with its
+			// chart), and under it a node of each of those charts' products, and so on up.
+			if (method == "getProductUsagesByProduct" && args.Count == 3 && args[1] is JObject)
+			{
+				var latest = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
+					.GroupBy(c => Store.IdOf((JObject)c.Value["product"])).Select(g => g.Last().Value).ToList();
+				Func<JToken, JToken> stored = e => store.WithIds(new[] { Store.IdOf((JObject)e) }).Select(i => (JToken)i.Value.DeepClone()).FirstOrDefault() ?? e.DeepClone();
+				Func<JObject, int, JObject> node = null;
+				node = (product, depth) =>
+				{
+					var uses = latest.SelectMany(chart => (chart["items"] as JArray ?? new JArray()).OfType<JObject>()
+						.Where(item => item["product"] is JObject && Store.IdOf((JObject)item["product"]) == Store.IdOf(product))
+						.Select(item => new { chart, item })).ToList();
+					return new JObject
+					{
+						["$type"] = "AssemblyChartItemNode",
+						["id"] = Guid.NewGuid().ToString(),
+						["nodeProduct"] = stored(product),
+						["nodeItems"] = new JArray(uses.Select(u =>
+						{
+							var item = (JObject)u.item.DeepClone();
+							var chart = (JObject)u.chart.DeepClone();
+							chart["items"] = new JArray();
+							chart["product"] = stored(u.chart["product"]);
+							item["assemblyChart"] = chart;
+							return item;
+						})),
+						["nodes"] = new JArray(uses.Where(u => depth < 10).Select(u => node((JObject)u.chart["product"], depth + 1)))
+					};
+				};
+				return new JObject
+				{
+					["$type"] = "ProductEntryReport",
+					["product"] = stored(args[1]),
+					["tree"] = new JObject { ["$type"] = "AssemblyChartItemTree", ["root"] = node((JObject)args[1], 0) }
+				};
+			}
+			// getBackOfficeNomenclatureUpdateCached/Forced(revision, department): a full update whose
+			// write-off strategies are those of the stored charts (a product's latest chart; none
+			// stored: no section); the other sections stay empty (null: unchanged).
+			if (method == "getBackOfficeNomenclatureUpdateCached" || method == "getBackOfficeNomenclatureUpdateForced")
+			{
+				var charts = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
+					.GroupBy(c => Store.IdOf((JObject)c.Value["product"])).ToList();
+				return new JObject
+				{
+					["$type"] = "BackOfficeNomenclatureUpdate",
+					["fullUpdate"] = true,
+					["currentWriteoffStrategyForProducts"] = charts.Count == 0 ? null : new JArray(charts.Select(g => new JObject
+					{
+						["key"] = store.WithIds(new[] { g.Key }).Select(p => (JToken)p.Value.DeepClone()).FirstOrDefault() ?? g.First().Value["product"].DeepClone(),
+						["value"] = g.Last().Value["writeoffStrategy"]?.DeepClone()
+					}))
+				};
+			}
 			// deleteAutoAdditionSettings(settings, item): the rule is marked deleted inside the
 			// settings the client sends (the settings themselves stay), so they are stored as sent.
 			if (method == "deleteAutoAdditionSettings")

@@ -1,0 +1,577 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+using Brarovo.Data;
+using Brarovo.Framework.Common;
+using Brarovo.Framework.Data;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI.Common;
+using Brarovo.UI.Common.Controls.ChildWindow;
+using Brarovo.UI.Common.Managers;
+using Brarovo.UI.NomenclatureManagement;
+using Brarovo.UI.NomenclatureManagement.Managers;
+using DevExpress.XtraTab;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Server.Tests;
+using Unity;
+using Xunit;
+
+namespace Nomenclature.Tests
+{
+    /// <summary>
+    /// The product tree's commands against the server stand-in: behind the licence gate the test
+    /// connects with the shipped user, works as an administrator, opens the tree tab as the panel
+    /// does, picks nodes and runs the tree's buttons and menu items.
+    /// </summary>
+    public class NomenclatureTreeCommandsTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        private readonly Form window = new Form();
+
+        private sealed class CompletionModels : BrarovoCompletionModels
+        {
+        }
+
+        public NomenclatureTreeCommandsTests()
+        {
+            Assert.Equal(ConnectionResult.NoError,
+                ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+            MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
+            UpdateManager.INSTANCE.BeginListen();
+            Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+            TabManager.TabManagerFactory = new RMSTabManagerFactory();
+            // The main window shows its tabs, so the tab's buttons take clicks.
+            var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+            window.Controls.Add(tabs);
+            window.Show();
+            TabManager.SetInstance(tabs);
+            if (ChildWindowsHelper.Instance.GetManager<ChildWindowsProductManager>() == null)
+                ChildWindowsHelper.Instance.Managers.Add(new ChildWindowsProductManager());
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+            var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+            Permission.CurrentUser = () => administrator;
+            // Under Mono the card processor's key filter (WPF dispatcher) throws: it is taken out
+            // of the message loop, as the product card waits for cards while it is open.
+            Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
+            var filter = (IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Application.RemoveMessageFilter(filter);
+        }
+
+        public void Dispose()
+        {
+            Permission.CurrentUser = null;
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+            window.Dispose();
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        private static void Until(Func<bool> done, string message)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (!done())
+            {
+                Assert.True(DateTime.UtcNow < deadline, message);
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        private static T Save<T>(T entity) where T : PersistedEntity
+        {
+            var update = new RemoteMethodCaller("treeCommandsTest", "update" + typeof(T).Name);
+            update.AddArg("entity", typeof(T));
+            update.CreateCall<object>(entity).CallSync();
+            Until(() => EntityManager.INSTANCE.Get<T>(entity.Id) != null, typeof(T).Name + " did not arrive");
+            return EntityManager.INSTANCE.Get<T>(entity.Id);
+        }
+
+        private static NomenclatureControl Open()
+        {
+            // The server's corporation and restaurant settings, which the tree and the card read.
+            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
+            {
+                var corporation = new Corporation(Guid.NewGuid());
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, null, null).CallSync();
+                Until(() => Brarovo.Common.CompanySetup.NullableCorporation != null, "the corporation did not arrive");
+            }
+            if (!CafeSetup.IsCafeSetupLoaded)
+            {
+#pragma warning disable 618
+                Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) } });
+#pragma warning restore 618
+            }
+            var tab = new NomenclatureTab("Номенклатура");
+            TabManager.INSTANCE.AddOrSelectPage(tab);
+            return (NomenclatureControl)TabManager.INSTANCE.GetControlById(tab.GetTabPageId());
+        }
+
+        private static TreeList Tree(Control control)
+        {
+            return (TreeList)typeof(NomenclatureControl).GetField("treeList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+        }
+
+        /// <summary>Selects and focuses the node of the named record, as a click on it does.</summary>
+        private static void Pick(Control control, string name)
+        {
+            var tree = Tree(control);
+            var node = tree.GetNodeList().Single(n => ((NomenclatureListItem)tree.GetDataRecordByNode(n)).Name == name);
+            tree.Selection.Clear();
+            tree.Selection.Add(node);
+            tree.FocusedNode = node;
+        }
+
+        private static void Click(Control control, string item)
+        {
+            ((ToolStripMenuItem)typeof(NomenclatureControl).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control)).PerformClick();
+        }
+
+        /// <summary>Runs the command; the dialog it opens is answered once shown.</summary>
+        private static void WithDialog<TDialog>(Action command, Action<TDialog> answer) where TDialog : Form
+        {
+            Exception failure = null;
+            var shown = false;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    shown = true;
+                    try
+                    {
+                        answer(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
+                    if (dialog.Visible)
+                        dialog.Close();
+                };
+                timer.Start();
+                command();
+            }
+            Assert.True(shown, typeof(TDialog).Name + " did not open");
+            Assert.Null(failure);
+        }
+
+        [Fact]
+        public void DeleteAndRestoreFromTheTreeReachTheServer()
+        {
+            var salt = Save(new Product(Guid.NewGuid()) { NameLocal = "Соль", Type = ProductType.GOODS });
+            var control = Open();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.OK;
+
+            Pick(control, "Соль");
+            Click(control, "toolStripMenuItemDelete");
+            Until(() => EntityManager.INSTANCE.Get<Product>(salt.Id).Deleted, "the product was not deleted on the server");
+
+            // Shown with the deleted ones, the same command restores it.
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+            Click(control, "toolStripMenuItemShowDeleted");
+            Until(() => Tree(control).GetNodeList().Any(n => ((NomenclatureListItem)Tree(control).GetDataRecordByNode(n)).Name == "Соль"), "the deleted product is not shown");
+            Pick(control, "Соль");
+            Click(control, "toolStripMenuItemDelete");
+            Until(() => !EntityManager.INSTANCE.Get<Product>(salt.Id).Deleted, "the product was not restored on the server");
+        }
+
+        [Fact]
+        public void AProductOfADeletedGroupIsNotRestoredAlone()
+        {
+            var group = Save(new ProductGroup(Guid.NewGuid()) { NameLocal = "Старое", Deleted = true });
+            var pepper = Save(new Product(Guid.NewGuid()) { NameLocal = "Перец", Type = ProductType.GOODS, Parent = group, Deleted = true });
+            var control = Open();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+            Click(control, "toolStripMenuItemShowDeleted");
+            Until(() => Tree(control).GetNodeList().Any(n => ((NomenclatureListItem)Tree(control).GetDataRecordByNode(n)).Name == "Перец"), "the deleted product is not shown");
+
+            Pick(control, "Перец");
+            Click(control, "toolStripMenuItemDelete");
+
+            Application.DoEvents();
+            Assert.True(EntityManager.INSTANCE.Get<Product>(pepper.Id).Deleted);
+        }
+
+        [Fact]
+        public void CreateGroupSavesTheGroupFromItsEditor()
+        {
+            var control = Open();
+
+            WithDialog<GroupEditor>(() => ((Button)control.Controls.Find("buttonCreateGroup", true).Single()).PerformClick(), editor =>
+            {
+                editor.Controls.Find("textEditGroupName", true).Single().Text = "Салаты";
+                ((Button)editor.Controls.Find("buttonOK", true).Single()).PerformClick();
+            });
+
+            Until(() => EntityManager.INSTANCE.GetAll<ProductGroup>(g => g.NameLocal == "Салаты" && !g.Deleted).Any(), "the new group did not come back from the server");
+        }
+
+        [Fact]
+        public void MoveTakesTheProductIntoTheChosenGroupAndRefusesAGroupHoldingItsTwin()
+        {
+            var drinks = Save(new ProductGroup(Guid.NewGuid()) { NameLocal = "Напитки" });
+            var juice = Save(new Product(Guid.NewGuid()) { NameLocal = "Сок", Type = ProductType.GOODS });
+            var control = Open();
+
+            Pick(control, "Сок");
+            WithDialog<ChooseGroup>(() => Click(control, "toolStripMenuItemMove"), dialog =>
+            {
+                dialog.FocusedItem = drinks.Id;
+                dialog.DialogResult = DialogResult.OK;
+            });
+            Until(() => EntityManager.INSTANCE.Get<Product>(juice.Id).Parent?.Id == drinks.Id, "the product was not moved on the server");
+
+            // A second "Сок" at the top cannot go where the first one already is.
+            var twin = Save(new Product(Guid.NewGuid()) { NameLocal = "Сок", Type = ProductType.GOODS });
+            Until(() => ((NomenclatureControl)control).GetItemById(twin.Id) != null, "the second product is not shown");
+            var helper = (NomenclatureHelper)typeof(NomenclatureControl).GetField("helper", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            helper.MoveNode(new List<Guid> { twin.Id }, drinks.Id);
+            Application.DoEvents();
+            Assert.Null(EntityManager.INSTANCE.Get<Product>(twin.Id).Parent);
+        }
+    
+        /// <summary>Waits for the product card the command opened and returns it.</summary>
+        private static ProductEditorForm Card()
+        {
+            Until(() => Application.OpenForms.OfType<ProductEditorForm>().Any(f => f.Visible), "the product card did not open");
+            return Application.OpenForms.OfType<ProductEditorForm>().First(f => f.Visible);
+        }
+
+        private static Product SaveDish(string name)
+        {
+            var category = Save(new AccountingCategory(Guid.NewGuid()) { Name = "Кухня" });
+            var place = Save(new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Горячий цех" });
+            // The server keeps a product's name (its local name falls back to it), as the card writes it.
+            return Save(new Product(Guid.NewGuid()) { Name = name, Num = "00001", Type = ProductType.DISH, AccountingCategory = category, PlaceType = place, UseDefaultCookingTime = true });
+        }
+
+        [Fact]
+        public void EditOpensTheProductsCardAndItsSaveReachesTheServer()
+        {
+            var borscht = SaveDish("Борщ");
+            var control = Open();
+
+            Pick(control, "Борщ");
+            Click(control, "toolStripMenuItemEdit");
+            var card = Card();
+            try
+            {
+                Assert.Equal("Борщ", card.ProductEditor.MainTab.textEditName.Text);
+                card.ProductEditor.MainTab.textEditName.Text = "Борщ украинский";
+                card.ProductEditor.OnBrarovoOk();
+            }
+            finally
+            {
+                if (card.Visible)
+                    card.ProductEditor.OnBrarovoCancel();
+            }
+
+            Until(() => EntityManager.INSTANCE.Get<Product>(borscht.Id).NameLocal == "Борщ украинский", "the card's change did not reach the server");
+        }
+
+        [Fact]
+        public void CopyOpensACardOfACopyThatSavesAsANewProduct()
+        {
+            var borscht = SaveDish("Борщ");
+            var control = Open();
+
+            Pick(control, "Борщ");
+            Click(control, "toolStripMenuItemCopy");
+            var card = Card();
+            try
+            {
+                card.ProductEditor.MainTab.textEditName.Text = "Борщ зелёный";
+                card.ProductEditor.OnBrarovoOk();
+            }
+            finally
+            {
+                if (card.Visible)
+                    card.ProductEditor.OnBrarovoCancel();
+            }
+
+            Until(() => EntityManager.INSTANCE.GetAll<Product>(p => p.NameLocal == "Борщ зелёный" && p.Id != borscht.Id).Any(), "the copy did not reach the server");
+            Assert.Equal("Борщ", EntityManager.INSTANCE.Get<Product>(borscht.Id).NameLocal);
+        }
+    
+        [Fact]
+        public void ExportToExcelWritesTheTreesProductsToAWorkbook()
+        {
+            Save(new Product(Guid.NewGuid()) { Name = "Соль", Type = ProductType.GOODS });
+            var control = Open();
+            var folder = Brarovo.UI.Common.Helpers.OfficeHelper.TEMP_FOLDER_BRAROVO;
+            var before = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder, "*.xlsx") : new string[0];
+
+            // Without Excel the export names the file in a message box: it is closed as it comes up.
+            EventHandler closeMessages = (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible).ToList())
+                    box.Close();
+            };
+            Application.Idle += closeMessages;
+            try
+            {
+                Click(control, "toolStripMenuItemExportToExcel");
+            }
+            finally
+            {
+                Application.Idle -= closeMessages;
+            }
+
+            var file = System.IO.Directory.GetFiles(folder, "*.xlsx").Except(before).Single();
+            try
+            {
+                using (var zip = System.IO.Compression.ZipFile.OpenRead(file))
+                using (var reader = new System.IO.StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+                    Assert.Contains("<t>Соль</t>", reader.ReadToEnd());
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+    
+        [Fact]
+        public void TheListViewShowsTheSameProductsAsTheTree()
+        {
+            Save(new Product(Guid.NewGuid()) { Name = "Перец", Type = ProductType.GOODS });
+            var control = Open();
+
+            Click(control, "toolStripMenuItemGrid");
+
+            var grid = (Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid)typeof(NomenclatureControl).GetField("brarovoGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            Assert.Contains(((System.Collections.IEnumerable)grid.DataSource).Cast<NomenclatureListItem>(), item => item.Name == "Перец");
+        }
+    
+        [Fact]
+        public void SetModifiersOpensTheModifiersEditorForADishButNotForAPreparedProduct()
+        {
+            Save(new Product(Guid.NewGuid()) { Name = "Тесто", Type = ProductType.PREPARED });
+            Save(new Product(Guid.NewGuid()) { Name = "Пицца", Type = ProductType.DISH });
+            var control = Open();
+            var messages = new List<string>();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+
+            Pick(control, "Тесто");
+            Click(control, "toolStripMenuItemSetModifiers");
+            Assert.Equal(new[] { "NomenclatureHelperNoModifiersErrorMessage" }, messages);
+
+            Pick(control, "Пицца");
+            WithDialog<ModifiersEditorForm>(() => Click(control, "toolStripMenuItemSetModifiers"), editor => editor.DialogResult = DialogResult.Cancel);
+        }
+
+        [Fact]
+        public void SetTagsGivesTheCheckedTagToTheSelectedProduct()
+        {
+            var group = Save(new ProductTagGroup(Guid.NewGuid()) { NameLocal = "Сезон" });
+            var summer = Save(new ProductTag(Guid.NewGuid()) { NameLocal = "Лето", ProductTagGroup = group });
+            var kvass = Save(new Product(Guid.NewGuid()) { Name = "Квас", Type = ProductType.GOODS });
+            var control = Open();
+
+            Pick(control, "Квас");
+            WithDialog<Brarovo.UI.Common.Controls.Forms.CustomControlDialog>(() => Click(control, "toolStripMenuItemSetProductTags"), dialog =>
+            {
+                var tags = FindAll<ProductTagsTreeSelectionControl>(dialog).Single();
+                var tree = FindAll<TreeList>(tags).Single();
+                tree.GetNodeList().Single(n => n.ParentNode != null).CheckState = CheckState.Checked;
+                typeof(Brarovo.UI.Common.Controls.Forms.CustomControlDialog).GetMethod("buttonsPanelControl_ClickOk", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            });
+
+            Until(() => EntityManager.INSTANCE.Get<Product>(kvass.Id).ProductTags.Contains(summer), "the tag did not reach the server");
+        }
+
+        private static IEnumerable<T> FindAll<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T)
+                    yield return (T)child;
+                foreach (var inner in FindAll<T>(child))
+                    yield return inner;
+            }
+        }
+
+        /// <summary>The product as the server holds it (the client's copy is changed in place before the call).</summary>
+        private static Product Stored(Product product)
+        {
+            var get = new RemoteMethodCaller("treeCommandsTest", "getProducts");
+            get.AddArg("ids", typeof(List<Guid>));
+            return get.CreateCall<List<Product>>(new List<Guid> { product.Id }).CallSync().Single();
+        }
+
+        [Fact]
+        public void UpAndDownSwapTheProductWithItsNeighbourOnTheServer()
+        {
+            var bread = Save(new Product(Guid.NewGuid()) { Name = "Батон", Type = ProductType.GOODS, Position = 1 });
+            var rye = Save(new Product(Guid.NewGuid()) { Name = "Бородинский", Type = ProductType.GOODS, Position = 2 });
+            var control = Open();
+            // The move buttons show with the positions (a saved setting, put back at the end).
+            Click(control, "toolStripMenuItemShowPositions");
+
+            Pick(control, "Бородинский");
+            ((Button)control.Controls.Find("buttonUp", true).Single()).PerformClick();
+            Until(() => Stored(rye).Position == 1 && Stored(bread).Position == 2, "the positions did not reach the server");
+
+            // The first one cannot go further up: nothing changes.
+            Pick(control, "Бородинский");
+            ((Button)control.Controls.Find("buttonUp", true).Single()).PerformClick();
+            Application.DoEvents();
+            Assert.Equal(1, Stored(rye).Position);
+            Click(control, "toolStripMenuItemShowPositions");
+        }
+
+        [Fact]
+        public void GroupActionPassesTheGroupsCategoryToItsProducts()
+        {
+            var kitchen = Save(new AccountingCategory(Guid.NewGuid()) { Name = "Кухня" });
+            var soups = Save(new ProductGroup(Guid.NewGuid()) { NameLocal = "Супы", AccountingCategory = kitchen });
+            var shchi = Save(new Product(Guid.NewGuid()) { Name = "Щи", Type = ProductType.DISH, Parent = soups });
+            var control = Open();
+
+            Pick(control, "Супы");
+            WithDialog<GroupActionForm>(() => Click(control, "toolStripMenuItemGroupAction"), dialog =>
+            {
+                Func<string, object> field = name => typeof(GroupActionForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                ((DevExpress.XtraEditors.CheckEdit)field("checkEditAccountingCategory")).Checked = true;
+                ((Button)field("buttonOK")).PerformClick();
+            });
+
+            Until(() => Equals(EntityManager.INSTANCE.Get<Product>(shchi.Id).AccountingCategory, kitchen), "the group's category did not reach its product");
+        }
+
+        [Fact]
+        public void TheCategoriesListSavesNewRenamedAndDeletedCategories()
+        {
+            var soups = Save(new ProductCategory(Guid.NewGuid()) { Name = "Супы", NameLocal = "Супы" });
+            var old = Save(new ProductCategory(Guid.NewGuid()) { Name = "Старое", NameLocal = "Старое" });
+            var control = Open();
+
+            WithDialog<ProductCategoriesList>(() => Click(control, "toolStripMenuItemShowCategoriesList"), dialog =>
+            {
+                var list = (System.ComponentModel.IBindingList)typeof(ProductCategoriesList).GetField("list", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                var records = list.Cast<object>().ToList();
+                Func<object, string> name = record => (string)record.GetType().GetProperty("Name").GetValue(record);
+                var recordType = records[0].GetType();
+                recordType.GetProperty("Name").SetValue(records.Single(r => name(r) == "Супы"), "Первые блюда");
+                recordType.GetProperty("Deleted").SetValue(records.Single(r => name(r) == "Старое"), true);
+                recordType.GetProperty("Name").SetValue(list.AddNew(), "Выпечка");
+                ((Button)dialog.Controls.Find("buttonSave", true).Single()).PerformClick();
+            });
+
+            Until(() => EntityManager.INSTANCE.GetAll<ProductCategory>(c => c.NameLocal == "Выпечка" && !c.Deleted).Any(), "the new category did not reach the server");
+            Until(() => EntityManager.INSTANCE.Get<ProductCategory>(soups.Id).NameLocal == "Первые блюда", "the rename did not reach the server");
+            Until(() => EntityManager.INSTANCE.Get<ProductCategory>(old.Id).Deleted, "the deletion did not reach the server");
+        }
+
+        [Fact]
+        public void TheAllChartsReportShowsTheChartsTheCardSaved()
+        {
+            var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "кг" });
+            var borscht = SaveDish("Борщ");
+            borscht.MainUnit = kg;
+            Save(borscht);
+            var beet = Save(new Product(Guid.NewGuid()) { Name = "Свёкла", Num = "00002", Type = ProductType.GOODS, MainUnit = kg });
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, borscht, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            chart.Items = new List<AssemblyChartItem> { new AssemblyChartItem { Product = beet, AmountIn = 0.2m } };
+            // As the product card's chart tab saves it.
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            var control = Open();
+
+            Click(control, "toolStripMenuItemPrintAllACsReport");
+
+            Form preview = null;
+            Until(() => (preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm")) != null, "the report did not open");
+            var text = preview.Controls.OfType<TextBox>().Single().Text;
+            preview.Dispose();
+            Assert.Contains("Борщ", text);
+            Assert.Contains("Свёкла", text);
+        }
+
+        [Fact]
+        public void TheMarkupFormSetsItsMarkupForTheCheckedDepartments()
+        {
+            Open();
+            var department = new Department(Guid.NewGuid()) { NameLocal = "Centre", Parent = Brarovo.Common.CompanySetup.NullableCorporation };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
+            Until(() => EntityManager.INSTANCE.Get<Department>(department.Id) != null, "the department did not arrive");
+            // The group card's markup panel in a chain, as the card shows it.
+            var markups = new Brarovo.UI.NomenclatureManagement.Markup.ProductMarkupSettingsControl();
+            window.Controls.Add(markups);
+            markups.SetCorporateMode(true);
+            markups.SetMarkups(new Dictionary<DepartmentEntity, ProductMarkupSettings>(), 10m);
+            Assert.Equal(10m, markups.GetMarkups()[department].MarkupPercent);
+
+            var tree = (CheckedCorporationObjectControl)markups.Controls.Find("treeChainMarkup", true).Single();
+            tree.CheckItems(new[] { EntityManager.INSTANCE.Get<Department>(department.Id) });
+            WithDialog<Brarovo.UI.NomenclatureManagement.Markup.MarkupSetupGroupForm>(() => ((Button)markups.Controls.Find("buttonSetMarkup", true).Single()).PerformClick(), form =>
+            {
+                form.Markup = 25m;
+                form.DialogResult = DialogResult.OK;
+            });
+
+            Assert.Equal(25m, markups.GetMarkups()[department].MarkupPercent);
+        }
+
+        [Fact]
+        public void TheCalculationCardOfTheSelectedDishShowsItsIngredients()
+        {
+            var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "кг" });
+            var borscht = SaveDish("Борщ");
+            borscht.MainUnit = kg;
+            // A dish the server holds as one that may have charts.
+            borscht.MayHaveAssemblyCharts = true;
+            Save(borscht);
+            var beet = Save(new Product(Guid.NewGuid()) { Name = "Свёкла", Num = "00002", Type = ProductType.GOODS, MainUnit = kg });
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, borscht, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            chart.Items = new List<AssemblyChartItem> { new AssemblyChartItem { Product = beet, AmountIn = 0.2m } };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            var control = Open();
+            // The restaurant's department under its legal entity, whose officials sign the card.
+            var company = Save(new JurPerson(Guid.NewGuid()) { NameLocal = "ООО Борщ", Parent = Brarovo.Common.CompanySetup.NullableCorporation });
+            Save(new Department(Guid.NewGuid()) { NameLocal = "Центр", Parent = company });
+            Brarovo.Common.CompanySetup.UpdateCorporatiotionIfNeeded();
+
+            // The tree learns which dishes have charts from the server's nomenclature update.
+            Until(() => ((NomenclatureListItem)control.GetItemById(borscht.Id)).HasAssemblyChart, "the dish's chart is not known to the tree");
+            Pick(control, "Борщ");
+            Click(control, "toolStripMenuItemPrintInAllInOneCalculationCard");
+
+            Form preview = null;
+            Until(() => (preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm")) != null, "the report did not open");
+            var text = preview.Controls.OfType<TextBox>().Single().Text;
+            preview.Dispose();
+            // The kept department belongs to this test's server.
+            Brarovo.Common.CompanySetup.UpdateCorporatiotionIfNeeded();
+            Assert.Contains("Борщ", text);
+            Assert.Contains("Свёкла", text);
+        }
+
+        [Fact]
+        public void TheIngredientEntryReportListsTheDishesWhoseChartsTakeTheProduct()
+        {
+            var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "кг" });
+            var rice = Save(new Product(Guid.NewGuid()) { Name = "Рис", Num = "00003", Type = ProductType.GOODS, MainUnit = kg });
+            var plov = SaveDish("Плов");
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, plov, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            // As the card's chart tab keeps an item: in the product's own unit.
+            chart.Items = new List<AssemblyChartItem> { new AssemblyChartItem { Product = rice, AmountIn = 0.3m, PackageTypeAC = Container.GetEmptyContainer() } };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            Open();
+
+            var tab = new IngridientEntryTabForm("Вхождение", rice, DateTime.Today);
+            TabManager.INSTANCE.AddOrSelectPage(tab);
+            var control = TabManager.INSTANCE.GetControlById(tab.GetTabPageId());
+
+            var rows = (List<IngredientEntryRecord>)typeof(IngredientEntryControl).GetField("dataSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            Assert.Equal(plov.Id, Assert.Single(rows).SourceProduct.Id);
+        }
+    }
+}
