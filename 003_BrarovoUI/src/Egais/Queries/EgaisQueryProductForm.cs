@@ -576,10 +576,10 @@ namespace Brarovo.UI.Egais.Queries
             this.buttonsPanelControl.ButtonApply.Type = Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl.ButtonType.Apply;
             this.buttonsPanelControl.ButtonApply.Visible = false;
             this.buttonsPanelControl.ButtonCancel.Enabled = true;
-            this.buttonsPanelControl.ButtonCancel.Type = Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl.ButtonType.Close;
+            this.buttonsPanelControl.ButtonCancel.Type = Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl.ButtonType.Cancel;
             this.buttonsPanelControl.ButtonCancel.Visible = false;
             this.buttonsPanelControl.ButtonClose.Enabled = true;
-            this.buttonsPanelControl.ButtonClose.Type = Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl.ButtonType.Cancel;
+            this.buttonsPanelControl.ButtonClose.Type = Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl.ButtonType.Close;
             this.buttonsPanelControl.ButtonClose.Visible = false;
             this.buttonsPanelControl.ButtonExitWithoutSave.Enabled = true;
             this.buttonsPanelControl.ButtonExitWithoutSave.Type = Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl.ButtonType.ExitWithoutSave;
