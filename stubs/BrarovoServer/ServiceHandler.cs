@@ -265,6 +265,9 @@ namespace BrarovoServer
 						return new JObject { ["$type"] = "DiscountServiceResult", ["success"] = saved.Count > 0 };
 					if (result == null && types.Contains("DocumentValidationResult"))
 						return new JObject { ["$type"] = "DocumentValidationResult", ["valid"] = true };
+					// An EGAIS waybill the stand-in has taken is saved.
+					if (result == null && types.Contains("EgaisInvoiceSaveResult"))
+						return new JObject { ["$type"] = "EgaisInvoiceSaveResult", ["invoiceSaved"] = saved.Count > 0 };
 					return result != null ? (JToken)result : types.Count == 0 || entity || Starts(method, "try") ? JValue.CreateNull() : new JObject();
 				case "dictionary":
 					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args)

@@ -23,14 +23,14 @@ namespace Brarovo.Data
 			fillSupplierProductsCaller.AddArg("date", typeof(DateTime));
 		}
 
-		public IServiceMethodCall<object> GetEgaisInvoice(Guid openedDocumentId)
+		public IServiceMethodCall<EgaisAbstractInvoice> GetEgaisInvoice(Guid openedDocumentId)
 		{
-			return getEgaisInvoiceCaller.CreateCall<object>(new object[] { openedDocumentId });
+			return getEgaisInvoiceCaller.CreateCall<EgaisAbstractInvoice>(new object[] { openedDocumentId });
 		}
 
-		public IServiceMethodCall<object> FillSupplierProducts(object arg0, DateTime date)
+		public IServiceMethodCall<EgaisAbstractInvoice> FillSupplierProducts(object arg0, DateTime date)
 		{
-			return fillSupplierProductsCaller.CreateCall<object>(new object[] { arg0, date });
+			return fillSupplierProductsCaller.CreateCall<EgaisAbstractInvoice>(new object[] { arg0, date });
 		}
 	}
 }

@@ -10,8 +10,8 @@ namespace Brarovo.Data
 	/// </summary>
 	public interface IEgaisInvoicesService
 	{
-		IServiceMethodCall<object> GetEgaisInvoice(Guid openedDocumentId);
+		IServiceMethodCall<EgaisAbstractInvoice> GetEgaisInvoice(Guid openedDocumentId);
 
-		IServiceMethodCall<object> FillSupplierProducts(object arg0, DateTime date);
+		IServiceMethodCall<EgaisAbstractInvoice> FillSupplierProducts(object arg0, DateTime date);
 	}
 }
