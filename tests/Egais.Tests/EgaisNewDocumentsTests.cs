@@ -50,6 +50,7 @@ namespace Egais.Tests
 		[InlineData("barButtonItemNewQueryMarkBalance_ItemClick", "Brarovo.UI.EGAIS.Queries.EgaisQueryMarkBalanceForm")]
 		[InlineData("barButtonItemNewActFixMark_ItemClick", "Brarovo.UI.Egais.InternalDocuments.EgaisMarkFixForm")]
 		[InlineData("barButtonItemNewUnFixMark_ItemClick", "Brarovo.UI.Egais.InternalDocuments.EgaisMarkFixForm")]
+		[InlineData("barButtonItemNewBalanceResponce_ItemClick", "Brarovo.UI.Egais.Balances.EgaisBalancesForm")]
 		[InlineData("barButtonItemNewRequestRepeal_ItemClick", "Brarovo.UI.Egais.InternalDocuments.EgaisRequestRepealForm")]
 		public void ANewDocumentOpensInItsEditor(string handler, string editor)
 		{
