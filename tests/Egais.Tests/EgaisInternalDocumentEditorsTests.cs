@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Brarovo.Common;
@@ -10,18 +11,19 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Managers;
 using Brarovo.UI.Egais;
+using Brarovo.UI.Egais.InternalDocuments;
 using Brarovo.UI.Egais.Queries;
 using Xunit;
 
 namespace Egais.Tests
 {
-	/// <summary>The EGAIS query editors: a filled query is saved on the server and reads back.</summary>
+	/// <summary>The EGAIS internal document editors: a filled document is saved on the server and reads back.</summary>
 	[Collection("server")]
-	public class EgaisQueryFormsTests
+	public class EgaisInternalDocumentEditorsTests
 	{
 		private const string FsRarId = "030000555555";
 
-		public EgaisQueryFormsTests()
+		public EgaisInternalDocumentEditorsTests()
 		{
 			LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
 			MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
@@ -64,6 +66,27 @@ namespace Egais.Tests
 			var stored = (EgaisQueryProduct)ServiceClientFactory.EgaisDocumentsService.GetEgaisDocument(EgaisDocumentTypes.EGAIS_QUERY_PRODUCT, query.Id).CallSync();
 			Assert.Equal(FsRarId, stored.SourceRarId);
 			Assert.Equal("0000000000077777", stored.Parameters[EgaisQueryParameter.BY_CODE.Code]);
+		}
+
+		[Fact]
+		public void AStoredTransferFromTheShopIsRenumberedInItsEditorAndSavedWithItsLine()
+		{
+			var transfer = new EgaisShopTransfer(Guid.NewGuid(), CompanySetup.INSTANCE.Department.Id, "TR-1", EgaisInternalDocumentStatus.NO_ACK) { DateIncoming = DateTime.Today, Direction = EgaisShopTransferDirection.FROM_SHOP, DocumentRegId = FsRarId };
+			transfer.Items.Add(new EgaisShopTransferItem { IsCorrect = true, BRegId = "FB-000000000000001" });
+			var store = new RemoteMethodCaller("egaisTest", "storeEgaisShopTransfer");
+			store.AddArg("value", typeof(EgaisShopTransfer));
+			store.CreateCall<object>(transfer).CallSync();
+			EgaisDocumentHelper.OpenDocument(EgaisDocumentHelper.GetDocumentFromServer(EgaisDocumentTypes.EGAIS_SHOP_TRANSFER, transfer.Id));
+			var form = (EgaisShopTransferForm)TabManager.INSTANCE.GetControlById(transfer.Id.ToString());
+			form.DocumentNumber = "TR-2";
+
+			Click(form, "buttonsPanelControl_ClickSave");
+
+			var stored = (EgaisShopTransfer)ServiceClientFactory.EgaisDocumentsService.GetEgaisDocument(EgaisDocumentTypes.EGAIS_SHOP_TRANSFER, transfer.Id).CallSync();
+			Assert.Equal("TR-2", stored.DocumentNumber);
+			Assert.Equal(EgaisShopTransferDirection.FROM_SHOP, stored.Direction);
+			Assert.Equal(FsRarId, stored.SourceRarId);
+			Assert.Equal("FB-000000000000001", ((EgaisShopTransferItem)stored.Items.Single()).BRegId);
 		}
 	}
 }
