@@ -91,6 +91,23 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void AnEarningOfTheChosenTypeIsPostedForTheEmployees()
+        {
+            bool stayedOpen;
+            var done = Run<PostEarningForm>(dialog =>
+            {
+                ScreenSetup.Field<Brarovo.UI.Common.BrarovoCorporativeObjectsChooser>(dialog, "dropDownDepartment")
+                    .CheckDepartment(Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First());
+                ScreenSetup.Field<DevExpress.XtraEditors.BaseEdit>(dialog, "cbxEarningTypes").EditValue = new PenaltyOrBonusType(Guid.NewGuid()) { NameLocal = "Night shift" };
+                var row = ScreenSetup.Field<System.Collections.IEnumerable>(dialog, "employeesRecords").Cast<object>().Single();
+                row.GetType().GetProperty("Amount").SetValue(row, 300m);
+            }, out stayedOpen);
+
+            Assert.False(stayedOpen);
+            Assert.True(done);
+        }
+
+        [Fact]
         public void AnAdvanceWithoutAnAccountIsRefused()
         {
             bool stayedOpen;
