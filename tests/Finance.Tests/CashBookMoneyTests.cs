@@ -8,6 +8,7 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI;
 using DevExpress.XtraEditors;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Finance.Tests
 {
@@ -70,6 +71,47 @@ namespace Finance.Tests
             Assert.Equal(40m, records.Single(r => r.Comment == "tips of the day").Sum);
             Assert.Equal(-15m, records.Single(r => r.Comment == "change for the bar").Sum);
             Assert.Equal(Other.Id, records.Single(r => r.Comment == "tips of the day").Account.Id);
+        }
+
+        [Fact]
+        public void RecomputingSalariesFromTheCashBookTellsTheUserItIsDone()
+        {
+            FinanceServer.Store(new AccountRecordList { Account = Till, StartBalance = 0, Records = new List<AccountRegisterRecord>() });
+            TabManager.INSTANCE.AddOrSelectPage(new CashBookTab("Cash book", Till, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1)));
+            var id = CashBookTab.CalcId(Till, (User)null);
+            var cashBook = (CashBook)TabManager.INSTANCE.GetControlById(id);
+            var messages = new List<string>();
+            var recomputed = false;
+            XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+            try
+            {
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    // The user confirms the recomputation date the dialog offers.
+                    timer.Tick += (sender, args) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<RecomputeForm>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        dialog.AcceptButton.PerformClick();
+                        recomputed = dialog.DialogResult == DialogResult.OK;
+                        if (!recomputed)
+                            dialog.DialogResult = DialogResult.Cancel;
+                    };
+                    timer.Start();
+                    typeof(CashBook).GetMethod("cashBookActionsControl_Recompute", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cashBook, null);
+                }
+            }
+            finally
+            {
+                XtraMessageBoxForm.Answer = null;
+                TabManager.INSTANCE.DeleteTab(id);
+            }
+
+            // The server took the recomputation and the user is told so.
+            Assert.True(recomputed);
+            Assert.Single(messages);
         }
     }
 }
