@@ -58,7 +58,7 @@ namespace Egais.Tests
 			}).CallSync();
 			EgaisDocumentHelper.ResetEgaisEntities();
 			var messages = new List<string>();
-			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Icon == System.Drawing.SystemIcons.Information ? "information" : args.Text); return DialogResult.OK; };
 			string proposed = null;
 			var tab = new EgaisUtmReferenceTabPage("UTM");
 			var control = tab.CreateControl();
@@ -90,7 +90,39 @@ namespace Egais.Tests
 			}
 
 			Assert.Equal("WayBill_v4", proposed);
-			Assert.Single(messages);
+			Assert.Equal(new[] { "information" }, messages);
+		}
+
+		[Fact]
+		public void CheckingTheWaybillFormatAsksTheRegistryAboutTheConnectionsOrganization()
+		{
+			var store = new RemoteMethodCaller("egaisTest", "storeEgaisEntitiesUpdate");
+			store.AddArg("value", typeof(EgaisEntitiesUpdate));
+			store.CreateCall<object>(new EgaisEntitiesUpdate
+			{
+				Organizations = new List<EgaisOrganizationEntity> { new EgaisOrganizationEntity { Id = Guid.NewGuid(), ClientRegId = FsRarId, FullName = "Wine bar", OrgInfoV2 = new EgaisOrganizationInfo { ClientRegId = FsRarId, Inn = "7701000002" } } },
+				Products = new List<EgaisProductEntity>(),
+				ReplyFormAs = new List<EgaisReplyFormA>()
+			}).CallSync();
+			EgaisDocumentHelper.ResetEgaisEntities();
+			var messages = new List<string>();
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Icon == System.Drawing.SystemIcons.Information ? "information" : args.Text); return DialogResult.OK; };
+			var tab = new EgaisUtmReferenceTabPage("UTM");
+			var control = tab.CreateControl();
+			using (var window = new Form())
+			{
+				control.Dock = DockStyle.Fill;
+				window.Controls.Add(control);
+				window.Show();
+				Assert.True(tab.LoadData(control));
+				var view = ConnectedClient.GridViewOf(control);
+				view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetRowCellValue(i, "RarId") == FsRarId);
+
+				control.GetType().GetMethod("buttonCheckTtnFormat_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { null, null });
+			}
+
+			// The request went to the server and the user is told it was sent.
+			Assert.Equal(new[] { "information" }, messages);
 		}
 	}
 }
