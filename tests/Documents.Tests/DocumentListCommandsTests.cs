@@ -55,7 +55,9 @@ namespace Documents.Tests
 			var deadline = DateTime.UtcNow.AddSeconds(20);
 			while (DateTime.UtcNow < deadline)
 			{
-				var rows = Enumerable.Range(0, view.RowCount).Where(i => Equals(view.GetRowCellValue(i, "Number"), number) && state(i)).ToList();
+				// The list's background load refills the rows between BeginDataUpdate and
+				// EndDataUpdate (both run here, on the UI thread): read them only outside it.
+				var rows = view.IsDataUpdating ? new System.Collections.Generic.List<int>() : Enumerable.Range(0, view.RowCount).Where(i => Equals(view.GetRowCellValue(i, "Number"), number) && state(i)).ToList();
 				if (rows.Count > 0)
 					return rows[0];
 				Application.DoEvents();

@@ -163,6 +163,15 @@ namespace Documents.Tests
 			var records = (BindingList<InvoiceRecord>)typeof(InvoiceFormControl)
 				.GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
 			var line = records.Single(r => r.Product != null);
+			// The editor fetches the stores' balances in the background and shows the line's stock
+			// after it (0 + 2 incoming): wait for that before the window closes under it.
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (line.ChangeAfter == 0m && DateTime.UtcNow < deadline)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Assert.Equal(2m, line.ChangeAfter);
 			Assert.Equal("Flour", line.Product.Name);
 			Assert.Equal(2m, line.InCount);
 			Assert.Equal(120m, line.InPrice);

@@ -8,8 +8,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public void Focus() { }
         private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsSelection optionsSelectionValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsSelection OptionsSelection { get => optionsSelectionValue ?? (optionsSelectionValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsSelection()); set => optionsSelectionValue = value; }
-        public void EndDataUpdate() { }
-        public void BeginDataUpdate() { }
+        public new void EndDataUpdate() { base.EndDataUpdate(); }
+        public new void BeginDataUpdate() { base.BeginDataUpdate(); }
         private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsView optionsViewValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsView OptionsView { get => optionsViewValue ?? (optionsViewValue = new global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsView()); set => optionsViewValue = value; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.BandedGridViewOptionsMenu optionsMenuValue;

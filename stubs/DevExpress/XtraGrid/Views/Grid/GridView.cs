@@ -144,8 +144,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get => appearanceLazyValue ?? (appearanceLazyValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewAppearances()); set => appearanceLazyValue = value; }
         public void ApplyFocusedCellCustomColor() { }
         public void ExpandAllGroups() { }
-        public void EndDataUpdate() { }
-        public void BeginDataUpdate() { }
+        private int dataUpdates;
+        /// <summary>Between BeginDataUpdate and EndDataUpdate the data source is being refilled (often from a background task).</summary>
+        public bool IsDataUpdating => dataUpdates > 0;
+        public void EndDataUpdate() { if (dataUpdates > 0) dataUpdates--; }
+        public void BeginDataUpdate() { dataUpdates++; }
         public void ShowEditor() { }
         public void HideEditor() { }
         public bool IsValidDataRow(int rowHandle) => IsValidRowHandle(rowHandle) && !IsGroupRow(rowHandle);
