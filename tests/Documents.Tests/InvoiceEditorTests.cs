@@ -143,6 +143,21 @@ namespace Documents.Tests
 			Assert.Contains("SD-1", numbers);
 		}
 
+		/// <summary>
+		/// The editor fetches the stores' balances in the background and then shows the line's stock
+		/// after it (0 + 2 incoming): waits for that, so the editor is not closed under that work.
+		/// </summary>
+		private static void WaitForBalances(InvoiceRecord line)
+		{
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (line.ChangeAfter == 0m && DateTime.UtcNow < deadline)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Assert.Equal(2m, line.ChangeAfter);
+		}
+
 		[Fact]
 		public void EditorShowsTheItemsOfTheStoredInvoice()
 		{
@@ -163,15 +178,7 @@ namespace Documents.Tests
 			var records = (BindingList<InvoiceRecord>)typeof(InvoiceFormControl)
 				.GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
 			var line = records.Single(r => r.Product != null);
-			// The editor fetches the stores' balances in the background and shows the line's stock
-			// after it (0 + 2 incoming): wait for that before the window closes under it.
-			var deadline = DateTime.UtcNow.AddSeconds(20);
-			while (line.ChangeAfter == 0m && DateTime.UtcNow < deadline)
-			{
-				Application.DoEvents();
-				Thread.Sleep(50);
-			}
-			Assert.Equal(2m, line.ChangeAfter);
+			WaitForBalances(line);
 			Assert.Equal("Flour", line.Product.Name);
 			Assert.Equal(2m, line.InCount);
 			Assert.Equal(120m, line.InPrice);
@@ -204,6 +211,7 @@ namespace Documents.Tests
 			var records = (BindingList<InvoiceRecord>)typeof(InvoiceFormControl)
 				.GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
 			Assert.Equal("Flour", records.Single(r => r.Product != null).Product.Name);
+			WaitForBalances(records.Single(r => r.Product != null));
 			TabManager.INSTANCE.DeleteTab(stored.Id.ToString());
 			RemoveAddedDepartment();
 		}
