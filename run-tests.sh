@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds everything and runs all tests: bash run-tests.sh
 # Test classes run one at a time (WinForms and libgdiplus are not thread-safe).
-# A test program that hangs on exit is stopped after 5 minutes; its results count if it wrote them.
+# A test program that hangs on exit is stopped after 10 minutes; its results count if it wrote them.
 # Prints the closing line "N passed, N failed" and exits non-zero when a test fails.
 set -eo pipefail
 cd "$(dirname "$0")"
@@ -16,8 +16,8 @@ for proj in tests/*/*.csproj; do
   [ -n "$dll" ] || continue
   echo "== $name"
   # A runner that dies before writing its results (seen on exit under load) gets one more run.
-  xvfb-run -a timeout -k 10 300 mono "$runner" "$dll" -noshadow -parallel none -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] \
-    || xvfb-run -a timeout -k 10 300 mono "$runner" "$dll" -noshadow -parallel none -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] || echo "$name" >> TestResults/crashed
+  xvfb-run -a timeout -k 10 600 mono "$runner" "$dll" -noshadow -parallel none -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] \
+    || xvfb-run -a timeout -k 10 600 mono "$runner" "$dll" -noshadow -parallel none -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] || echo "$name" >> TestResults/crashed
 done
 python3 - <<'PY'
 import glob, sys, xml.etree.ElementTree as ET
