@@ -166,13 +166,13 @@ namespace Brarovo.UI
                 // In chain filtered mode, only stores that belong to one of the chain departments
                 // are listed; accounts that are not stores are always listed. When accountFilter
                 // stays null, no filter is applied.
-                accountFilter = (Account acc) => !(acc is Store) || availableStores.Contains((object)acc as Store);
+                accountFilter = (Account acc) => !(acc is Store) || availableStores.Contains(acc as Store);
             }
             else if (VisualConfiguration.INSTANCE.IsRMS)
             {
                 accountFilter = (Account acc) =>
                     {
-                        var store = (object)acc as Store;
+                        var store = acc as Store;
                         // In RMS mode, a store is listed only if it is used for internal transfers
                         // or belongs to the current department.
                         return store == null || store.IsUsedForInternalTransfers || store.DepartmentEntity == CompanySetup.INSTANCE.Department;

@@ -25,7 +25,7 @@ namespace Brarovo.UI
             {
                 return null;
             }
-            var store = new Store(Guid.NewGuid()) { Name = newName.Trim() };
+            var store = new Store(Guid.NewGuid()) { Name = new LocalizableValue(newName.Trim()) };
             return Save(store) ? store : null;
         }
 
@@ -39,7 +39,7 @@ namespace Brarovo.UI
             {
                 return;
             }
-            entity.Name = newName.Trim();
+            entity.Name = new LocalizableValue(newName.Trim());
             entity.NameLocal = null;
             Save(entity);
         }
@@ -47,7 +47,7 @@ namespace Brarovo.UI
         private static bool Save(Store store)
         {
             var call = ServiceClientFactory.CorporationService.SaveCorporatedEntities(
-                new List<ByValue<CorporatedEntity>> { new ByValue<CorporatedEntity>(store) },
+                new List<ByValue<PersistedEntity>> { new ByValue<PersistedEntity>(store) },
                 new List<object>(),
                 new Dictionary<Guid, Dictionary<CookingPlaceType, Guid>>());
             return new AsyncCallHelper(MainFormInstance.MainForm).Call(call);

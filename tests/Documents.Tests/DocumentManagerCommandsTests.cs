@@ -110,7 +110,7 @@ namespace Documents.Tests
 		public void PrintingEachWriteOffSeparatelySendsOneReportPerDocumentToThePrinter()
 		{
 			// The store and the expense account the write-off's form heads with.
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
 			foreach (var number in new[] { "SEP-1", "SEP-2" })
 				client.SaveDocument(new WriteoffDocument(Guid.NewGuid(), DateTime.Today, number, DocumentStatus.NEW, store, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT });
@@ -215,8 +215,8 @@ namespace Documents.Tests
 		[Fact]
 		public void InternalTransferReportFromItsListShowsTheStoresAndTheLines()
 		{
-			var from = client.Save(new Store(Guid.NewGuid()) { Name = "Main store" });
-			var to = client.Save(new Store(Guid.NewGuid()) { Name = "Bar" });
+			var from = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var to = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bar" });
 			var text = ReportPreviewFromList(new InternalTransferTab("Internal transfers"),
 				new InternalTransfer(Guid.NewGuid(), DateTime.Today, "IT-PRN", DocumentStatus.NEW, from, to) { DocumentType = DocumentType.INTERNAL_TRANSFER },
 				Caption("InternalTransferManagerPrint"));
@@ -228,7 +228,7 @@ namespace Documents.Tests
 		[Fact]
 		public void ProductionReportFromItsListShowsTheProducedLines()
 		{
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			var text = ReportPreviewFromList(new ProductionDocumentTab("Production"),
 				new ProductionDocument(Guid.NewGuid(), DateTime.Today, "PR-PRN", DocumentStatus.NEW, store, null) { DocumentType = DocumentType.PRODUCTION_DOCUMENT },
 				DocumentType.PRODUCTION_DOCUMENT.ToString());
@@ -239,7 +239,7 @@ namespace Documents.Tests
 		[Fact]
 		public void DisassemblyReportFromItsListShowsTheDisassembledLines()
 		{
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			var piece = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pc" });
 			var chicken = client.Save(new Product(Guid.NewGuid()) { Name = "Chicken", Num = "0002", MainUnit = piece, Type = ProductType.GOODS });
 			var text = ReportPreviewFromList(new DisassembleDocumentTab("Disassemblies"),

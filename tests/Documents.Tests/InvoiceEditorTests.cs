@@ -80,7 +80,7 @@ namespace Documents.Tests
 		private IncomingInvoice StoredInvoice(string number)
 		{
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Main store" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
 			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
 			var invoice = new IncomingInvoice(Guid.NewGuid())
 			{

@@ -31,7 +31,7 @@ namespace Documents.Tests
 		private static T WithItem<T>(T invoice, string product, decimal amount, decimal sum) where T : AbstractInvoiceDocument
 		{
 			var unit = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
-			var store = new Store(Guid.NewGuid()) { Name = "Main store" };
+			var store = new Store(Guid.NewGuid()) { NameLocal = "Main store" };
 			invoice.DocumentNumber = "T-12";
 			invoice.DateIncoming = new DateTime(2026, 12, 1);
 			invoice.Items = new System.Collections.Generic.List<AbstractInvoiceItem>();

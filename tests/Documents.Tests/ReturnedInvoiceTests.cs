@@ -106,7 +106,7 @@ namespace Documents.Tests
 		{
 			SetUpCorporation();
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Main store" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
 			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
 			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Mill", Supplier = true });
 
@@ -165,7 +165,7 @@ namespace Documents.Tests
 		{
 			SetUpCorporation();
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Bar" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bar" });
 			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Juice", Num = "0002", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
 			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Wholesale buyer", Supplier = true });
 
@@ -214,7 +214,7 @@ namespace Documents.Tests
 		{
 			SetUpCorporation();
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "l" });
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			product = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", Num = "0003", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
 			supplier = client.Save(new User(Guid.NewGuid()) { Name = "Dairy", Supplier = true });
 			var invoice = new ReturnedInvoice(Guid.NewGuid(), DateTime.Today, number, DocumentStatus.NEW, supplier, null, null,
@@ -267,7 +267,7 @@ namespace Documents.Tests
 		{
 			SetUpCorporation();
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Cold store" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Cold store" });
 			var fish = client.Save(new Product(Guid.NewGuid()) { Name = "Fish", Num = "0004", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
 			var ice = client.Save(new Product(Guid.NewGuid()) { Name = "Ice", Num = "0005", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
 			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Fishery", Supplier = true });
@@ -311,7 +311,7 @@ namespace Documents.Tests
 		{
 			SetUpCorporation();
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Dry store" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Dry store" });
 			var rice = client.Save(new Product(Guid.NewGuid()) { Name = "Rice", Num = "0006", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
 			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Grain trader", Supplier = true });
 			var purchase = new IncomingInvoice(Guid.NewGuid())
@@ -351,7 +351,7 @@ namespace Documents.Tests
 		{
 			SetUpCorporation();
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Shop" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Shop" });
 			var cake = client.Save(new Product(Guid.NewGuid()) { Name = "Cake", Num = "0007", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
 			var buyer = client.Save(new User(Guid.NewGuid()) { Name = "Cafe next door", Supplier = true });
 			var sales = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Sales" });

@@ -107,7 +107,7 @@ namespace Documents.Tests
 		[Fact]
 		public void WriteOffOpensFromItsListInTheWriteOffEditor()
 		{
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			var document = new WriteoffDocument(Guid.NewGuid()) { DocumentType = DocumentType.WRITEOFF_DOCUMENT, DocumentNumber = "WO-OPEN", DateIncoming = DateTime.Today, Store = store };
 			var editor = Assert.IsType<WriteOffForm>(OpenFromList(new WriteOffDocumentTab("Write-offs"), document));
 			Assert.Equal("WO-OPEN", editor.DocumentNumber);
@@ -138,7 +138,7 @@ namespace Documents.Tests
 		[Fact]
 		public void AnOpenDocumentIsSelectedAgainWhileItsCopyGetsItsOwnTab()
 		{
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Bar" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bar" });
 			var document = new WriteoffDocument(Guid.NewGuid()) { DocumentType = DocumentType.WRITEOFF_DOCUMENT, DocumentNumber = "WO-TWICE", DateIncoming = DateTime.Today, Store = store };
 			client.SaveDocument(document);
 			var tabs = TabManager.INSTANCE.GetTabsIdByControlType<WriteOffForm>().Count;

@@ -42,7 +42,7 @@ namespace Documents.Tests
 		/// Stores the document with a line of flour, opens it in its editor tab, changes the comment
 		/// and applies; gives the document the server then holds.
 		/// </summary>
-		private AbstractDocument EditAndApply(AbstractDocument document, DocumentType type)
+		private AbstractDocument EditAndApply(AbstractDocument document, DocumentType type, Action<IncomingDocumentsEditor> fill = null)
 		{
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
 			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, Type = ProductType.GOODS });
@@ -74,6 +74,7 @@ namespace Documents.Tests
 				{
 					Assert.Equal(document.DocumentNumber, editor.DocumentNumber);
 					editor.DocumentComment = "checked by the chef";
+					fill?.Invoke(editor);
 					editor.OnBrarovoApply();
 				}
 				finally
@@ -94,11 +95,48 @@ namespace Documents.Tests
 		[Fact]
 		public void WriteOffEditorSavesTheChangedWriteOff()
 		{
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
 			var saved = EditAndApply(new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "WO-ED", DocumentStatus.NEW, store, account), DocumentType.WRITEOFF_DOCUMENT);
 			AssertSavedWithItsLine(saved);
 			Assert.Equal(store.Id, saved.DocStore.Id);
+		}
+
+		[Fact]
+		public void InternalTransferEditorSavesTheStoreToAsItsAccount()
+		{
+			var from = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var to = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bar" });
+			var saved = EditAndApply(new InternalTransfer(Guid.NewGuid(), DateTime.Today, "IT-ED", DocumentStatus.NEW, from, to), DocumentType.INTERNAL_TRANSFER);
+			AssertSavedWithItsLine(saved);
+			Assert.Equal(to.Id, saved.DocAccount.Id);
+			Assert.Equal(to.Id, saved.DocStoreTo.Id);
+		}
+
+		[Fact]
+		public void ProductionEditorSavesTheChangedProduction()
+		{
+			var from = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bakery" });
+			var to = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Shop" });
+			var saved = EditAndApply(new ProductionDocument(Guid.NewGuid(), DateTime.Today, "PR-ED", DocumentStatus.NEW, from, to) { DocStoreTo = to }, DocumentType.PRODUCTION_DOCUMENT);
+			AssertSavedWithItsLine(saved);
+			Assert.Equal(to.Id, saved.DocAccount.Id);
+		}
+
+		[Fact]
+		public void TransformationAndDisassemblyEditorsSaveTheChangedDocument()
+		{
+			var from = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Cellar" });
+			var to = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Grill" });
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
+			var dough = client.Save(new Product(Guid.NewGuid()) { Name = "Dough", Num = "0002", MainUnit = unit, Type = ProductType.GOODS });
+			var transformed = EditAndApply(new TransformationDocument(Guid.NewGuid(), DateTime.Today, "TR-ED", DocumentStatus.NEW, from, to, dough, null, 1m, unit), DocumentType.TRANSFORMATION_DOCUMENT);
+			AssertSavedWithItsLine(transformed);
+			Assert.Equal(to.Id, transformed.DocAccount.Id);
+			var disassembled = EditAndApply(new DisassembleDocument(Guid.NewGuid(), DateTime.Today, "DS-ED", DocumentStatus.NEW, from, to, dough, null, 1m, unit), DocumentType.DISASSEMBLE_DOCUMENT,
+				editor => editor.Records.Single(r => r.Product != null).MainProductAmountPercent = 100m);
+			AssertSavedWithItsLine(disassembled);
+			Assert.Equal(to.Id, disassembled.DocAccount.Id);
 		}
 	}
 }

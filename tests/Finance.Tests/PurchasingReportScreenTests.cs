@@ -22,7 +22,7 @@ namespace Finance.Tests
             var corporation = Brarovo.Common.CompanySetup.Corporation;
             corporation.VatAccounting = corporation.VatAccounting ?? VatAccounting.VAT_INCLUDED_IN_PRICE;
             var supplier = new User(Guid.NewGuid()) { Name = "Mill", Supplier = true };
-            var warehouse = new Store(Guid.NewGuid()) { Name = "Dry store" };
+            var warehouse = new Store(Guid.NewGuid()) { NameLocal = "Dry store" };
             ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { supplier, warehouse });
             var product = new Product(Guid.NewGuid()) { Name = "Rye flour", Num = "PR1", Type = ProductType.GOODS };
             var invoice = new IncomingInvoice(Guid.NewGuid())

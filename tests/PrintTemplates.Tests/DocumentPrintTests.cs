@@ -25,7 +25,7 @@ namespace PrintTemplates.Tests
             var unit = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
             var flour = new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit };
             var document = new WriteoffDocument(Guid.NewGuid(), new DateTime(2026, 12, 1), "17", DocumentStatus.NEW,
-                new Store(Guid.NewGuid()) { Name = "Main store" }, new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
+                new Store(Guid.NewGuid()) { NameLocal = "Main store" }, new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
             document.DocItems = new[]
             {
                 new IncomingDocumentItem(Guid.NewGuid(), 1, flour, null, 1m, 2.5m, unit, null, null) { Sum = 30m },

@@ -167,7 +167,7 @@ namespace PrintTemplates.Tests
                 Num = "1",
                 Product = new Product(Guid.NewGuid()) { Name = product, Num = "0001", MainUnit = Kg },
                 Amount = amount,
-                Store = new Store(Guid.NewGuid()) { Name = "Main store" },
+                Store = new Store(Guid.NewGuid()) { NameLocal = "Main store" },
                 Sum = sum,
                 SumWithoutNds = sum
             });

@@ -121,10 +121,15 @@ namespace Brarovo.Data
             }
         }
 
-        public string NameLocal
+        public override string NameLocal
         {
-            get { return nameLocal; }
+            get { return string.IsNullOrEmpty(nameLocal) ? name : nameLocal; }
             set { nameLocal = value; }
+        }
+
+        public override string ToString()
+        {
+            return NameLocal;
         }
 
         public Account Parent

@@ -32,7 +32,7 @@ namespace Brarovo.Data
         public static CorporatedEntity CorporatedParent(this PersistedEntity entity, Func<CorporatedEntity, bool> predicate)
         {
             var corporated = entity as CorporatedEntity;
-            for (var parent = corporated != null ? corporated.Parent : null; parent != null; parent = parent.Parent)
+            for (var parent = corporated != null ? corporated.Parent : (entity as ICorporatedEntityProps)?.CEParent as CorporatedEntity; parent != null; parent = parent.Parent)
             {
                 if (predicate(parent))
                 {

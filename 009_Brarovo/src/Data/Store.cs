@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("Store")]
-    public class Store : DepartmentEntity
+    public class Store : Account, ICorporatedEntityProps, INamed
     {
         private object storeForAutoTransfer;
 
@@ -37,13 +37,39 @@ namespace Brarovo.Data
         {
             Name = name;
             AccountType = accountType;
+            Type = accountType;
             CEDescription = description;
-            Parent = parent;
+            CEParent = parent;
         }
 
+        /// <summary>A copy of source under a new id: every field of the store and of its account is copied (lists as new lists).</summary>
         public Store(Store source)
-            : base(source)
+            : base(Brarovo.Framework.Common.GuidGenerator.Next())
         {
+            foreach (var type in new[] { typeof(Store), typeof(Account) })
+                foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    var value = field.GetValue(source);
+                    if (value != null && field.FieldType.IsGenericType && field.FieldType.GetGenericTypeDefinition() == typeof(List<>))
+                        value = Activator.CreateInstance(field.FieldType, value);
+                    field.SetValue(this, value);
+                }
+        }
+
+        private string ceDescription;
+
+        /// <summary>The description the chain structure shows for the store.</summary>
+        public string CEDescription
+        {
+            get { return ceDescription; }
+            set { ceDescription = value; }
+        }
+
+        /// <summary>The store's place in the chain structure: the department entity it hangs on.</summary>
+        public PersistedEntity CEParent
+        {
+            get { return departmentEntity; }
+            set { departmentEntity = value as DepartmentEntity; }
         }
 
         /// <summary>The account kind the store keeps its goods on.</summary>
@@ -68,6 +94,12 @@ namespace Brarovo.Data
         public Department GetDepartment()
         {
             return departmentEntity as Department;
+        }
+
+        /// <summary>The legal person of the store's department (null when it has none).</summary>
+        public JurPerson GetJurPerson()
+        {
+            return departmentEntity == null ? null : departmentEntity.GetJurPerson();
         }
 
         public DepartmentEntity GetDepartmentEntity()
@@ -117,7 +149,7 @@ namespace Brarovo.Data
         }
 
         /// <summary>This store as a sequence of one.</summary>
-        public new IEnumerable<Store> AsSequence()
+        public IEnumerable<Store> AsSequence()
         {
             return new[] { this };
         }

@@ -30,10 +30,10 @@ namespace Brarovo.UI.Common
                 return DialogResult.Cancel;
             }
             var saved = store ?? new Store(Guid.NewGuid());
-            saved.Name = newName.Trim();
+            saved.Name = new LocalizableValue(newName.Trim());
             saved.NameLocal = null;
             var call = ServiceClientFactory.CorporationService.SaveCorporatedEntities(
-                new List<ByValue<CorporatedEntity>> { new ByValue<CorporatedEntity>(saved) },
+                new List<ByValue<PersistedEntity>> { new ByValue<PersistedEntity>(saved) },
                 new List<object>(),
                 new Dictionary<Guid, Dictionary<CookingPlaceType, Guid>>());
             return new AsyncCallHelper(owner as Control ?? MainFormInstance.MainForm).Call(call) ? DialogResult.OK : DialogResult.Cancel;
