@@ -11,7 +11,7 @@ namespace Data.Tests
         {
             var jurPerson = new JurPerson(Guid.NewGuid());
             var department = new Department(Guid.NewGuid()) { Parent = jurPerson };
-            var store = new Store(Guid.NewGuid()) { Parent = department };
+            var store = new Store(Guid.NewGuid()) { CEParent = department };
 
             Assert.Same(CorporatedEntityType.STORE, store.CorporatedType());
             Assert.Same(jurPerson, store.CorporatedParent(e => e.CorporatedType() == CorporatedEntityType.JURPERSON));

@@ -105,6 +105,46 @@ namespace Documents.Tests
 				Assert.True(RowOf(view, "POST-1", i => !Processed(view, i)) >= 0);
 			}
 		}
+
+		[Fact]
+		public void PostingTwoSelectedInvoicesAtOncePostsBothAndItsResultsDialogIsAnswered()
+		{
+			client.SaveDocument(new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "GRP-1", DateIncoming = DateTime.Today, Sum = 10m });
+			client.SaveDocument(new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "GRP-2", DateIncoming = DateTime.Today, Sum = 20m });
+			var tab = new IncomingInvoiceTab("Incoming invoices");
+			var manager = (AbstractDocumentManager)tab.CreateControl();
+			using (var window = new Form())
+			using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+			{
+				manager.Dock = DockStyle.Fill;
+				window.Controls.Add(manager);
+				window.Show();
+				Assert.True(tab.LoadData(manager));
+				var view = (GridView)ConnectedClient.GridViewOf(manager);
+				var first = RowOf(view, "GRP-1", i => !Processed(view, i));
+				var second = RowOf(view, "GRP-2", i => !Processed(view, i));
+				Assert.True(first >= 0 && second >= 0);
+				// A results dialog the posting shows is closed as the user does.
+				var answered = new System.Collections.Generic.List<string>();
+				timer.Tick += (sender, args) =>
+				{
+					foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+					{
+						answered.Add(form.Name);
+						form.DialogResult = DialogResult.Cancel;
+					}
+				};
+				timer.Start();
+
+				view.ClearSelection();
+				view.SelectRow(first);
+				view.SelectRow(second);
+				ClickRowMenuItem(manager, view, first, Caption("AbstractDocumentManagerProcessCaption"));
+				Assert.True(RowOf(view, "GRP-1", i => Processed(view, i)) >= 0);
+				Assert.True(RowOf(view, "GRP-2", i => Processed(view, i)) >= 0);
+			}
+		}
+
 			[Fact]
 		public void PrintingAnIncomingInvoiceFromItsListShowsItsReport()
 		{
