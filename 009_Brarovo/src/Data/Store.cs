@@ -11,8 +11,6 @@ namespace Brarovo.Data
 
         private bool shouldBeUsedForInternalTransfers;
 
-        private List<User> responsibleUsers = new List<User>();
-
         private List<Role> responsibleRoles = new List<Role>();
 
         private DepartmentEntity npeParent;
@@ -20,8 +18,6 @@ namespace Brarovo.Data
         private bool isUsedForInternalTransfers;
 
         private DepartmentEntity departmentEntity;
-
-        private string code;
 
         public Store()
         {
@@ -78,12 +74,6 @@ namespace Brarovo.Data
         /// <summary>The supplier that stands for this store in internal transfers.</summary>
         public User RepresentativeSupplier { get; set; }
 
-        public string Code
-        {
-            get { return code; }
-            set { code = value; }
-        }
-
         public DepartmentEntity DepartmentEntity
         {
             get { return departmentEntity; }
@@ -128,12 +118,6 @@ namespace Brarovo.Data
         {
             get { return responsibleRoles; }
             set { responsibleRoles = value; }
-        }
-
-        public List<User> ResponsibleUsers
-        {
-            get { return responsibleUsers; }
-            set { responsibleUsers = value; }
         }
 
         public bool ShouldBeUsedForInternalTransfers
