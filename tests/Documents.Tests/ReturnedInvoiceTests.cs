@@ -204,7 +204,11 @@ namespace Documents.Tests
 			new IncomingReturnedInvoiceFactory().ShowInvoice(saved, saved.IsAutomatic.GetValueOrDefault());
 			var reopened = ControllerOf(Assert.IsType<IncomingReturnedInvoiceView>(TabManager.INSTANCE.GetControlById(saved.Id.ToString())));
 			Assert.Equal(CounteragentType.SUPPLIER, ((IncomingReturnedInvoiceModel)reopened.GetInvoiceModel()).CounteragentType);
-			Assert.Equal(150m, reopened.DataSource.Single(r => !r.IsEmptyRecord).RecordSum);
+			var row = reopened.DataSource.Single(r => !r.IsEmptyRecord);
+			Assert.Equal(150m, row.RecordSum);
+			// A stored line's sum follows a changed price.
+			row.Price = 60m;
+			Assert.Equal(180m, row.RecordSum);
 			TabManager.INSTANCE.DeleteAllTabs();
 			Assert.Contains("IRET-1", ListedNumbers(new IncomingReturnedInvoiceTabPage("Returns from customers")));
 		}

@@ -656,6 +656,7 @@ namespace Brarovo.UI.Invoices
             {
                 this.DoActionWithoutHandlers(() =>
                 {
+                    record.CurrentDocumentType = invoiceModel.DocumentType;
                     // A pasted or loaded row is forced onto the default store so the default-store
                     // invariant checked in SetData holds.
                     if (invoiceModel.DefaultStore != null && record.RecordStore != invoiceModel.DefaultStore)

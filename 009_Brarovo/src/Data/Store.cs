@@ -26,6 +26,7 @@ namespace Brarovo.Data
         public Store(Guid id)
             : base(id)
         {
+            Type = AccountType.INVENTORY_ASSETS;
         }
 
         public Store(Guid id, LocalizableValue name, AccountType accountType, string description, CorporatedEntity parent)

@@ -51,8 +51,8 @@ namespace Brarovo.Common.Models
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        /// <summary>The type of the document the row belongs to (null for rows made from a saved item).</summary>
-        public DocumentType CurrentDocumentType { get; private set; }
+        /// <summary>The type of the document the row belongs to (rows made from a saved item get it when the controller registers them).</summary>
+        public DocumentType CurrentDocumentType { get; set; }
 
         /// <summary>The saved item the row was made from (null for a new row).</summary>
         public AbstractInvoiceItem Item { get; set; }

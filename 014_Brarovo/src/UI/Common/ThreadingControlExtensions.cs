@@ -53,8 +53,8 @@ namespace Brarovo.UI.Common
         public static void InvokeIfNeeded(this Control ctrl, Action doit)
         {
             // Disposing is checked first so that no marshalling is attempted on a control that is
-            // being torn down.
-            if (MainFormInstance.IsClosing || ctrl.Disposing)
+            // being torn down or is gone (Mono asks for an Invoke on a disposed control).
+            if (MainFormInstance.IsClosing || ctrl.Disposing || ctrl.IsDisposed)
             {
                 return;
             }
