@@ -213,6 +213,40 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void ExportingAWriteOffListToExcelWritesItsRowsToAWorkbook()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
+			client.SaveDocument(new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "XLS-1", DocumentStatus.NEW, store, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT });
+			var manager = OpenList(new WriteOffDocumentTab("Write-offs"), window);
+			Assert.True(RowOf((GridView)ConnectedClient.GridViewOf(manager), "XLS-1", i => true) >= 0);
+			// The list is the current tab, as the menu opens it: the workbook takes the tab's caption.
+			TabManager.INSTANCE.AddOrSelectPage(manager, "Write-offs", "write-offs");
+			try
+			{
+				var folder = new System.IO.DirectoryInfo(Brarovo.UI.Common.Helpers.OfficeHelper.TEMP_FOLDER_BRAROVO);
+				var started = DateTime.Now.AddSeconds(-1);
+
+				((DevExpress.XtraBars.BarItem)typeof(AbstractDocumentManager).GetField("barButtonItemExcel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(manager)).PerformClick();
+
+				// The workbook goes to the client's export folder (there is no Excel here to open it).
+				var file = folder.GetFiles("*.xlsx").Where(f => f.LastWriteTime >= started).OrderBy(f => f.LastWriteTime).Last();
+				using (var zip = System.IO.Compression.ZipFile.OpenRead(file.FullName))
+				{
+					var text = string.Concat(zip.Entries.Where(e => e.FullName.StartsWith("xl/")).Select(e => new System.IO.StreamReader(e.Open()).ReadToEnd()));
+					Assert.Contains("XLS-1", text);
+					Assert.Contains("Write-offs", text);
+				}
+				Assert.StartsWith("Write-offs", file.Name);
+				file.Delete();
+			}
+			finally
+			{
+				TabManager.INSTANCE.DeleteTab(manager);
+			}
+		}
+
+		[Fact]
 		public void InternalTransferReportFromItsListShowsTheStoresAndTheLines()
 		{
 			var from = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
