@@ -145,6 +145,63 @@ namespace Documents.Tests
 			}
 		}
 
+		[Fact]
+		public void GroupEditingTwoSelectedSalesDocumentsGivesBothTheStoreChosenInItsDialog()
+		{
+			// The corporation's settings the list reads.
+			new ReturnedInvoiceTests(client).SetUpCorporation();
+			var kitchen = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var bar = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bar" });
+			var documents = new[] { "GRE-1", "GRE-2" }.Select(number => new SalesDocument(Guid.NewGuid())
+				{ DocumentType = DocumentType.SALES_DOCUMENT, DocumentNumber = number, DateIncoming = DateTime.Today, DefaultStore = kitchen }).ToList();
+			documents.ForEach(client.SaveDocument);
+			var tab = new SalesDocumentTabPage("Sales documents");
+			var manager = (AbstractDocumentManager)tab.CreateControl();
+			using (var window = new Form())
+			using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+			{
+				manager.Dock = DockStyle.Fill;
+				window.Controls.Add(manager);
+				window.Show();
+				Assert.True(tab.LoadData(manager));
+				var view = (GridView)ConnectedClient.GridViewOf(manager);
+				var first = RowOf(view, "GRE-1", i => true);
+				var second = RowOf(view, "GRE-2", i => true);
+				// In the dialog the user picks the bar as the store and saves.
+				string title = null;
+				timer.Tick += (sender, args) =>
+				{
+					var dialog = Application.OpenForms.OfType<GroupDocumentsEditorForm>().FirstOrDefault(f => f.Visible && title == null);
+					if (dialog == null)
+						return;
+					title = dialog.Text;
+					var container = AllControls(dialog).OfType<SalesDocumentParamsContainer>().Single();
+					((DevExpress.XtraEditors.BaseEdit)typeof(SalesDocumentParamsContainer).GetField("completionDefaultStore", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(container)).EditValue = bar;
+					((Button)typeof(GroupDocumentsEditorForm).GetField("buttonSave", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+				};
+				timer.Start();
+
+				view.ClearSelection();
+				view.SelectRow(first);
+				view.SelectRow(second);
+				ClickRowMenuItem(manager, view, first, Caption("AbstractDocumentManagerGroupDocumentEditMenuItem"));
+				Assert.Contains("GRE-1", title);
+				Assert.Contains("GRE-2", title);
+			}
+			var saved = ServiceClientFactory.DocumentService.GetDocumentsByIds(documents.Select(d => d.Id).ToArray()).CallSync();
+			Assert.Equal(new[] { bar.Id, bar.Id }, saved.Select(d => ((SalesDocument)d).DefaultStore.Id));
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> AllControls(Control control)
+		{
+			foreach (Control child in control.Controls)
+			{
+				yield return child;
+				foreach (var inner in AllControls(child))
+					yield return inner;
+			}
+		}
+
 			[Fact]
 		public void PrintingAnIncomingInvoiceFromItsListShowsItsReport()
 		{
