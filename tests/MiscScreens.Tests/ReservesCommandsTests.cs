@@ -66,7 +66,7 @@ namespace MiscScreens.Tests
 				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
 			if (!CafeSetup.IsCafeSetupLoaded)
 				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
-			var store = client.Save(new Store(Guid.NewGuid()) { Code = "K1", Parent = Brarovo.Common.CompanySetup.Corporation });
+			var store = client.Save(new Store(Guid.NewGuid()) { Code = "K1", CEParent = Brarovo.Common.CompanySetup.Corporation });
 			var rice = client.Save(new Product(Guid.NewGuid()) { Name = "Rice", NameLocal = "Rice", Type = ProductType.GOODS });
 			KeepBanquet(client.Save(new Product(Guid.NewGuid()) { Name = "Risotto", NameLocal = "Risotto", Type = ProductType.DISH }), store);
 			// The server's goods list for the dishes by their write-off strategy (it expands tech cards,
