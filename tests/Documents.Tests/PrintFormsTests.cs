@@ -58,7 +58,7 @@ namespace Documents.Tests
 		{
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
 			var cake = new Product(Guid.NewGuid()) { Name = "Honey cake", NameLocal = "Honey cake", Num = "0007", MainUnit = unit, Type = ProductType.DISH, ExpirationDate = 72 };
-			var store = new Store(Guid.NewGuid()) { NameLocal = "Pastry shop" };
+			var store = new Store(Guid.NewGuid()) { Name = new LocalizableValue("Pastry shop") };
 			var record = new IncomingDocumentRecord(cake) { ContainerAmount = 6m };
 			// The last certificate number printed is kept in the store's settings.
 			Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>().ReportOfQualitySettings = new ReportOfQualitySettings(40, "40", "SEZ-1", "CC-9");

@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [RootEntity, DataClass("Store")]
-    public class Store : Account, ICorporatedEntityProps, INamed
+    public class Store : Account, ICorporatedEntityProps, INamed, IComparable
     {
         private object storeForAutoTransfer;
 
@@ -137,6 +137,12 @@ namespace Brarovo.Data
         public IEnumerable<Store> AsSequence()
         {
             return new[] { this };
+        }
+
+        /// <summary>Stores sort by their name (lists of recipients are ordered by store).</summary>
+        public int CompareTo(object obj)
+        {
+            return string.Compare(NameLocal, (obj as Account)?.NameLocal, StringComparison.CurrentCulture);
         }
     }
 }
