@@ -110,7 +110,7 @@ namespace Documents.Tests
 		public void PrintingEachWriteOffSeparatelySendsOneReportPerDocumentToThePrinter()
 		{
 			// The store and the expense account the write-off's form heads with.
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
 			foreach (var number in new[] { "SEP-1", "SEP-2" })
 				client.SaveDocument(new WriteoffDocument(Guid.NewGuid(), DateTime.Today, number, DocumentStatus.NEW, store, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT });
@@ -213,10 +213,44 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void ExportingAWriteOffListToExcelWritesItsRowsToAWorkbook()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
+			client.SaveDocument(new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "XLS-1", DocumentStatus.NEW, store, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT });
+			var manager = OpenList(new WriteOffDocumentTab("Write-offs"), window);
+			Assert.True(RowOf((GridView)ConnectedClient.GridViewOf(manager), "XLS-1", i => true) >= 0);
+			// The list is the current tab, as the menu opens it: the workbook takes the tab's caption.
+			TabManager.INSTANCE.AddOrSelectPage(manager, "Write-offs", "write-offs");
+			try
+			{
+				var folder = new System.IO.DirectoryInfo(Brarovo.UI.Common.Helpers.OfficeHelper.TEMP_FOLDER_BRAROVO);
+				var started = DateTime.Now.AddSeconds(-1);
+
+				((DevExpress.XtraBars.BarItem)typeof(AbstractDocumentManager).GetField("barButtonItemExcel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(manager)).PerformClick();
+
+				// The workbook goes to the client's export folder (there is no Excel here to open it).
+				var file = folder.GetFiles("*.xlsx").Where(f => f.LastWriteTime >= started).OrderBy(f => f.LastWriteTime).Last();
+				using (var zip = System.IO.Compression.ZipFile.OpenRead(file.FullName))
+				{
+					var text = string.Concat(zip.Entries.Where(e => e.FullName.StartsWith("xl/")).Select(e => new System.IO.StreamReader(e.Open()).ReadToEnd()));
+					Assert.Contains("XLS-1", text);
+					Assert.Contains("Write-offs", text);
+				}
+				Assert.StartsWith("Write-offs", file.Name);
+				file.Delete();
+			}
+			finally
+			{
+				TabManager.INSTANCE.DeleteTab(manager);
+			}
+		}
+
+		[Fact]
 		public void InternalTransferReportFromItsListShowsTheStoresAndTheLines()
 		{
-			var from = client.Save(new Store(Guid.NewGuid()) { Name = "Main store" });
-			var to = client.Save(new Store(Guid.NewGuid()) { Name = "Bar" });
+			var from = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var to = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bar" });
 			var text = ReportPreviewFromList(new InternalTransferTab("Internal transfers"),
 				new InternalTransfer(Guid.NewGuid(), DateTime.Today, "IT-PRN", DocumentStatus.NEW, from, to) { DocumentType = DocumentType.INTERNAL_TRANSFER },
 				Caption("InternalTransferManagerPrint"));
@@ -228,7 +262,7 @@ namespace Documents.Tests
 		[Fact]
 		public void ProductionReportFromItsListShowsTheProducedLines()
 		{
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			var text = ReportPreviewFromList(new ProductionDocumentTab("Production"),
 				new ProductionDocument(Guid.NewGuid(), DateTime.Today, "PR-PRN", DocumentStatus.NEW, store, null) { DocumentType = DocumentType.PRODUCTION_DOCUMENT },
 				DocumentType.PRODUCTION_DOCUMENT.ToString());
@@ -239,7 +273,7 @@ namespace Documents.Tests
 		[Fact]
 		public void DisassemblyReportFromItsListShowsTheDisassembledLines()
 		{
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			var piece = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pc" });
 			var chicken = client.Save(new Product(Guid.NewGuid()) { Name = "Chicken", Num = "0002", MainUnit = piece, Type = ProductType.GOODS });
 			var text = ReportPreviewFromList(new DisassembleDocumentTab("Disassemblies"),
