@@ -204,6 +204,17 @@ namespace BrarovoServer
 				}
 				saved.ForEach(store.Put);
 			}
+			// duplicateDocument(type, id) answers a new, unposted copy of the stored document (not stored until saved).
+			if (method == "duplicateDocument")
+			{
+				var original = store.OfTypes(types).Where(i => ids.Contains(i.Id)).Select(i => i.Value).FirstOrDefault();
+				if (original == null)
+					return JValue.CreateNull();
+				var copy = (JObject)original.DeepClone();
+				copy[copy["id"] != null ? "id" : "Id"] = Guid.NewGuid().ToString();
+				copy["processed"] = false;
+				return copy;
+			}
 			// updateUser(user) answers the saved user with a successful validation (the first, default type).
 			if (method == "updateUser" && saved.Count > 0)
 			{
