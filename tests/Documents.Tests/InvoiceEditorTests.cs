@@ -40,7 +40,7 @@ namespace Documents.Tests
 		private Department addedDepartment;
 
 		/// <summary>Takes the department added for the editor away again, so other screens see the office as before.</summary>
-		internal void RemoveAddedDepartment()
+		private void RemoveAddedDepartment()
 		{
 			if (addedDepartment == null)
 				return;
@@ -53,7 +53,7 @@ namespace Documents.Tests
 			addedDepartment = null;
 		}
 
-		internal void SetUpCorporation()
+		private void SetUpCorporation()
 		{
 			var corporation = Brarovo.Common.CompanySetup.Corporation ?? new Corporation(Guid.NewGuid()) { Name = "Corporation" };
 			corporation.VatAccounting = corporation.VatAccounting ?? VatAccounting.VAT_INCLUDED_IN_PRICE;

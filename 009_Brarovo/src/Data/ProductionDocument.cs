@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -31,7 +32,8 @@ namespace Brarovo.Data
 
         public List<AbstractProductWithUnitDocumentItem> Items
         {
-            get { return items; }
+            // The editor keeps the produced lines in DocItems.
+            get { return items ?? DocItems.Select(item => new AbstractProductWithUnitDocumentItem { Num = item.Number, Product = item.Product, ContainerId = item.ContainerId, Amount = item.Amount }).ToList(); }
             set { items = value; }
         }
 

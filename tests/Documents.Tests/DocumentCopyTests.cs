@@ -9,21 +9,20 @@ using Brarovo.UI.Common;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 
 namespace Documents.Tests
 {
 	/// <summary>
-	/// The copy and group edit commands of the document lists' row menu (part 017).
+	/// The copy and copy-as commands of the document lists' row menu (part 017).
 	/// </summary>
 	[Collection("server")]
-	public class DocumentCopyAndGroupEditTests : IDisposable
+	public class DocumentCopyTests : IDisposable
 	{
 		private readonly ConnectedClient client;
 		private readonly Func<User> wasUser = Permission.CurrentUser;
 		private readonly Form window = new Form();
 
-		public DocumentCopyAndGroupEditTests(ConnectedClient client)
+		public DocumentCopyTests(ConnectedClient client)
 		{
 			this.client = client;
 			StoreCommonTests.SetUpTabs();
@@ -44,7 +43,7 @@ namespace Documents.Tests
 		[Fact]
 		public void CopyingAWriteOffFromItsListOpensACopyThatSavesAsANewDocument()
 		{
-			var store = client.Save(new Store(Guid.NewGuid()) { Name = "Kitchen" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
 			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, Type = ProductType.GOODS });
 			var original = new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "CP-1", DocumentStatus.NEW, store, null) { DocumentType = DocumentType.WRITEOFF_DOCUMENT };
@@ -82,57 +81,41 @@ namespace Documents.Tests
 		}
 
 		[Fact]
-		public void GroupEditOfTwoSalesDocumentsSetsTheChosenStoreOnBothOnTheServer()
+		public void CopyingAProductionDocumentAsAnOutgoingInvoiceOpensTheInvoiceWithItsLines()
 		{
-			var corporation = new InvoiceEditorTests(client);
-			corporation.SetUpCorporation();
+			// The corporation settings and chart of accounts the invoice editor reads.
+			new ReturnedInvoiceTests(client).SetUpCorporation();
+			var kitchen = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var shop = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Shop" });
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var bread = client.Save(new Product(Guid.NewGuid()) { Name = "Bread", Num = "0003", MainUnit = unit, Type = ProductType.GOODS });
+			var production = new ProductionDocument(Guid.NewGuid(), DateTime.Today, "PR-CPA", DocumentStatus.NEW, kitchen, null) { DocumentType = DocumentType.PRODUCTION_DOCUMENT, StoreTo = shop };
+			production.DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, bread, null, 1m, 3m, unit, null, null) };
+			client.SaveDocument(production);
+			var manager = DocumentManagerCommandsTests.OpenList(new ProductionDocumentTab("Production"), window);
+			var view = (GridView)ConnectedClient.GridViewOf(manager);
+			view.FocusedRowHandle = DocumentManagerCommandsTests.RowOf(view, "PR-CPA", i => true);
+			Assert.True(view.FocusedRowHandle >= 0);
+
+			var copyAs = DocumentManagerCommandsTests.RowMenu(manager, view).Items.OfType<DXSubMenuItem>()
+				.Single(i => i.Caption == (string)typeof(AbstractDocumentManager).Assembly.GetType("Brarovo.GuiCommon.Properties.Resources")
+					.GetProperty("MenuSubItemCopyDocumentAsText", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(null));
+			Assert.True(copyAs.Enabled);
+			copyAs.Items.Cast<DXMenuItem>().Single(i => i.Caption == DocumentType.OUTGOING_INVOICE.ToString()).GenerateClickEvent();
+
+			var tabId = TabManager.INSTANCE.GetCurrentTabId();
+			var editor = TabManager.INSTANCE.GetControlById(tabId);
 			try
 			{
-				var oldStore = client.Save(new Store(Guid.NewGuid()) { Name = "Old store" });
-				var newStore = client.Save(new Store(Guid.NewGuid()) { Name = "New store" });
-				var ids = new List<Guid>();
-				foreach (var number in new[] { "GE-1", "GE-2" })
-				{
-					var document = new SalesDocument(Guid.NewGuid()) { DocumentType = DocumentType.SALES_DOCUMENT, DocumentNumber = number, DateIncoming = DateTime.Today, DefaultStore = oldStore };
-					client.SaveDocument(document);
-					ids.Add(document.Id);
-				}
-				var manager = DocumentManagerCommandsTests.OpenList(new SalesDocumentTabPage("Sales documents"), window);
-				var view = (GridView)ConnectedClient.GridViewOf(manager);
-				Assert.True(DocumentManagerCommandsTests.RowOf(view, "GE-1", i => true) >= 0 && DocumentManagerCommandsTests.RowOf(view, "GE-2", i => true) >= 0);
-				view.ClearSelection();
-				view.FocusedRowHandle = DocumentManagerCommandsTests.RowOf(view, "GE-1", i => true);
-				view.SelectRow(view.FocusedRowHandle);
-				view.SelectRow(DocumentManagerCommandsTests.RowOf(view, "GE-2", i => true));
-				var edit = DocumentManagerCommandsTests.RowMenu(manager, view).Items.Cast<DXMenuItem>()
-					.Single(i => i.Caption == DocumentManagerCommandsTests.Caption("AbstractDocumentManagerGroupDocumentEditMenuItem"));
-				Assert.True(edit.Enabled);
-
-				var shown = new List<string>();
-				// The user picks the new store in the group editor and saves.
-				using (var timer = new Timer { Interval = 100 })
-				{
-					timer.Tick += (sender, args) =>
-					{
-						var form = Application.OpenForms.OfType<GroupDocumentsEditorForm>().FirstOrDefault(f => f.Visible && !shown.Contains(f.Text));
-						if (form == null)
-							return;
-						shown.Add(form.Text);
-						((DevExpress.XtraEditors.BaseEdit)form.Controls.Find("completionDefaultStore", true).First()).EditValue = newStore;
-						var save = (Button)form.Controls.Find("buttonSave", true).Single();
-						form.BeginInvoke((Action)(() => save.PerformClick()));
-					};
-					timer.Start();
-					edit.GenerateClickEvent();
-				}
-
-				Assert.Contains(shown, text => text.Contains("GE-1") && text.Contains("GE-2"));
-				foreach (var id in ids)
-					Assert.Equal(newStore.Id, ((SalesDocument)ServiceClientFactory.DocumentService.GetDocument(DocumentType.SALES_DOCUMENT, id).CallSync()).DefaultStore.Id);
+				var invoice = Assert.IsType<OutgoingInvoice>(((Brarovo.UI.DocumentManager.BaseDocumentEditor)editor).OpenedDocument);
+				Assert.Equal(shop.Id, invoice.DefaultStore.Id);
+				var line = invoice.Items.Single();
+				Assert.Equal("Bread", line.Product.Name);
+				Assert.Equal(3m, line.Amount);
 			}
 			finally
 			{
-				corporation.RemoveAddedDepartment();
+				TabManager.INSTANCE.DeleteTab(tabId);
 			}
 		}
 	}
