@@ -46,7 +46,8 @@ namespace Documents.Tests
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
 			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, Type = ProductType.GOODS });
-			var original = new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "CP-1", DocumentStatus.NEW, store, null) { DocumentType = DocumentType.WRITEOFF_DOCUMENT };
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
+			var original = new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "CP-1", DocumentStatus.NEW, store, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT };
 			original.DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, flour, null, 1m, 2m, unit, null, null) };
 			client.SaveDocument(original);
 			var manager = DocumentManagerCommandsTests.OpenList(new WriteOffDocumentTab("Write-offs"), window);
@@ -69,8 +70,26 @@ namespace Documents.Tests
 				var copied = editor.OpenedDocument;
 				Assert.NotEqual(original.Id, copied.Id);
 				Assert.Equal(store.Id, copied.DocStore.Id);
-				editor.OnBrarovoApply();
-				var saved = ServiceClientFactory.DocumentService.GetDocument(DocumentType.WRITEOFF_DOCUMENT, copied.Id).CallSync();
+				var shown = new List<string>();
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { shown.Add(args.Text); return DialogResult.Yes; };
+				var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+				using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+				{
+					timer.Tick += (sender, args) =>
+					{
+						foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && known.Add(f)).ToList())
+						{
+							shown.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+							form.Close();
+						}
+					};
+					timer.Start();
+					editor.OnBrarovoApply();
+				}
+				Assert.Empty(shown);
+				// The saved copy is a document of its own.
+				Assert.NotEqual(original.Id, editor.OpenedDocument.Id);
+				var saved = ServiceClientFactory.DocumentService.GetDocument(DocumentType.WRITEOFF_DOCUMENT, editor.OpenedDocument.Id).CallSync();
 				Assert.Equal("Flour", saved.DocItems.Single().Product.Name);
 				Assert.False(ServiceClientFactory.DocumentService.GetDocument(DocumentType.WRITEOFF_DOCUMENT, original.Id).CallSync().Deleted);
 			}
@@ -97,11 +116,7 @@ namespace Documents.Tests
 			view.FocusedRowHandle = DocumentManagerCommandsTests.RowOf(view, "PR-CPA", i => true);
 			Assert.True(view.FocusedRowHandle >= 0);
 
-			var copyAs = DocumentManagerCommandsTests.RowMenu(manager, view).Items.OfType<DXSubMenuItem>()
-				.Single(i => i.Caption == (string)typeof(AbstractDocumentManager).Assembly.GetType("Brarovo.GuiCommon.Properties.Resources")
-					.GetProperty("MenuSubItemCopyDocumentAsText", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(null));
-			Assert.True(copyAs.Enabled);
-			copyAs.Items.Cast<DXMenuItem>().Single(i => i.Caption == DocumentType.OUTGOING_INVOICE.ToString()).GenerateClickEvent();
+			CopyAsMenu(manager, view).Items.Cast<DXMenuItem>().Single(i => i.Caption == DocumentType.OUTGOING_INVOICE.ToString()).GenerateClickEvent();
 
 			var tabId = TabManager.INSTANCE.GetCurrentTabId();
 			var editor = TabManager.INSTANCE.GetControlById(tabId);
@@ -117,6 +132,47 @@ namespace Documents.Tests
 			{
 				TabManager.INSTANCE.DeleteTab(tabId);
 			}
+		}
+			[Fact]
+		public void CopyingAnIncomingInvoiceAsAnInternalTransferOpensTheTransferIntoTheInvoicesStore()
+		{
+			new ReturnedInvoiceTests(client).SetUpCorporation();
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var salt = client.Save(new Product(Guid.NewGuid()) { Name = "Salt", Num = "0004", MainUnit = unit, Type = ProductType.GOODS });
+			var invoice = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "II-CPA", DateIncoming = DateTime.Today, DefaultStore = store, Items = new List<AbstractInvoiceItem>() };
+			invoice.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = salt, AmountUnit = unit, Store = store, Amount = 4m, Price = 10m, Sum = 40m });
+			client.SaveDocument(invoice);
+			var manager = DocumentManagerCommandsTests.OpenList(new IncomingInvoiceTab("Incoming invoices"), window);
+			var view = (GridView)ConnectedClient.GridViewOf(manager);
+			view.FocusedRowHandle = DocumentManagerCommandsTests.RowOf(view, "II-CPA", i => true);
+			Assert.True(view.FocusedRowHandle >= 0);
+
+			CopyAsMenu(manager, view).Items.Cast<DXMenuItem>().Single(i => i.Caption == DocumentType.INTERNAL_TRANSFER.ToString()).GenerateClickEvent();
+
+			var tabId = TabManager.INSTANCE.GetCurrentTabId();
+			try
+			{
+				var transfer = Assert.IsType<InternalTransfer>(((Brarovo.UI.DocumentManager.BaseDocumentEditor)TabManager.INSTANCE.GetControlById(tabId)).OpenedDocument);
+				Assert.Equal(store.Id, transfer.StoreTo.Id);
+				var line = transfer.DocItems.Single();
+				Assert.Equal("Salt", line.Product.Name);
+				Assert.Equal(4m, line.Amount);
+			}
+			finally
+			{
+				TabManager.INSTANCE.DeleteTab(tabId);
+			}
+		}
+
+		/// <summary>The "copy as" submenu of the focused row's menu.</summary>
+		private static DXSubMenuItem CopyAsMenu(AbstractDocumentManager manager, GridView view)
+		{
+			var caption = (string)typeof(AbstractDocumentManager).Assembly.GetType("Brarovo.GuiCommon.Properties.Resources")
+				.GetProperty("MenuSubItemCopyDocumentAsText", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+			var menu = DocumentManagerCommandsTests.RowMenu(manager, view).Items.OfType<DXSubMenuItem>().Single(i => i.Caption == caption);
+			Assert.True(menu.Enabled);
+			return menu;
 		}
 	}
 }

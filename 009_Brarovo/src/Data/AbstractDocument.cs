@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -123,7 +124,14 @@ namespace Brarovo.Data
         /// <summary>The rows of a store document (kept as a list of the rows given).</summary>
         public IEnumerable<IncomingDocumentItem> DocItems
         {
-            get { return docItems ?? (docItems = new List<IncomingDocumentItem>()); }
+            get
+            {
+                // An invoice keeps its rows in Items.
+                var invoice = this as AbstractInvoiceDocument;
+                if ((docItems == null || docItems.Count == 0) && invoice != null && invoice.Items != null && invoice.Items.Count > 0)
+                    return invoice.Items.Select((item, i) => new IncomingDocumentItem(item.Id, i + 1, item.Product, null, 1m, item.Amount, item.AmountUnit, item.ContainerId, null)).ToList();
+                return docItems ?? (docItems = new List<IncomingDocumentItem>());
+            }
             set { docItems = value == null ? null : new List<IncomingDocumentItem>(value); }
         }
 
