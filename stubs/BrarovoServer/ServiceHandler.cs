@@ -215,6 +215,25 @@ namespace BrarovoServer
 				copy["processed"] = false;
 				return copy;
 			}
+			// duplicateAndProcessNontypedDocumentsByIds(ids, storeMap) stores a posted copy of each stored
+			// document, its stores replaced as the map (key/value pairs of stores) says.
+			if (method == "duplicateAndProcessNontypedDocumentsByIds" && args.Count == 2)
+			{
+				var documentIds = new List<Guid>();
+				CollectIds(args[0], documentIds);
+				var map = (args[1] as JArray ?? new JArray()).OfType<JObject>().Where(p => p["key"] is JObject && p["value"] is JObject)
+					.ToDictionary(p => Store.IdOf((JObject)p["key"]), p => (JObject)p["value"]);
+				foreach (var original in store.WithIds(documentIds))
+				{
+					var copy = (JObject)original.Value.DeepClone();
+					copy[copy["id"] != null ? "id" : "Id"] = Guid.NewGuid().ToString();
+					copy["processed"] = true;
+					foreach (var reference in copy.Descendants().OfType<JProperty>().Where(p => p.Value is JObject && map.ContainsKey(Store.IdOf((JObject)p.Value))).ToList())
+						reference.Value = map[Store.IdOf((JObject)reference.Value)].DeepClone();
+					store.Put(copy);
+				}
+				return JValue.CreateNull();
+			}
 			// updateUser(user) answers the saved user with a successful validation (the first, default type).
 			if (method == "updateUser" && saved.Count > 0)
 			{

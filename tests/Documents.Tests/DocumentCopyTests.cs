@@ -165,6 +165,67 @@ namespace Documents.Tests
 			}
 		}
 
+		[Fact]
+		public void ExtendedCopyOfAWriteOffPostsACopyAtTheStoreChosenForItsStore()
+		{
+			// The chain's department under its corporation, which the dialog's department chooser roots its tree in.
+			new StoreCommonTests(client);
+			var department = client.Save(new Department(Guid.NewGuid()) { Name = "Chain restaurant", Parent = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Single() });
+			try
+			{
+				ExtendedCopyOfAWriteOff();
+			}
+			finally
+			{
+				department.Deleted = true;
+				client.Save(department);
+			}
+		}
+
+		private void ExtendedCopyOfAWriteOff()
+		{
+			var kitchen = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var bar = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bar" });
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
+			client.SaveDocument(new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "EC-1", DocumentStatus.NEW, kitchen, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT });
+			var manager = DocumentManagerCommandsTests.OpenList(new WriteOffDocumentTab("Write-offs"), window);
+			var view = (GridView)ConnectedClient.GridViewOf(manager);
+			view.FocusedRowHandle = DocumentManagerCommandsTests.RowOf(view, "EC-1", i => true);
+			Assert.True(view.FocusedRowHandle >= 0);
+
+			// The user maps the kitchen to the bar (every other store to itself) and presses Copy.
+			var copyDialogs = 0;
+			using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, args) =>
+				{
+					var dialog = Application.OpenForms.OfType<ExtendedCopyDialog>().FirstOrDefault(f => f.Visible);
+					if (dialog == null)
+						return;
+					timer.Stop();
+					copyDialogs++;
+					var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+					foreach (var record in (System.Collections.IEnumerable)typeof(ExtendedCopyDialog).GetField("records", flags).GetValue(dialog))
+					{
+						var from = (Store)record.GetType().GetProperty("StoreFrom").GetValue(record);
+						record.GetType().GetProperty("StoreTo").SetValue(record, from.Id == kitchen.Id ? bar : from);
+					}
+					var copy = (Button)typeof(ExtendedCopyDialog).GetField("buttonCopy", flags).GetValue(dialog);
+					dialog.BeginInvoke((Action)(() => copy.PerformClick()));
+				};
+				timer.Start();
+				// The chain office's row menu offers it when it works with several departments; run as its click does.
+				typeof(AbstractDocumentManager).GetMethod("ExtendedCopy", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(manager, null);
+			}
+
+			Assert.Equal(1, copyDialogs);
+			var copies = ServiceClientFactory.DocumentService.GetIncomingDocumentsRecords(DateTime.MinValue, DateTime.MaxValue, DocumentType.WRITEOFF_DOCUMENT).CallSync()
+				.Where(r => r.Number == "EC-1").Select(r => ServiceClientFactory.DocumentService.GetDocument(DocumentType.WRITEOFF_DOCUMENT, r.DocumentID).CallSync()).ToList();
+			Assert.Equal(2, copies.Count);
+			var posted = copies.Single(d => d.DocStore.Id == bar.Id);
+			Assert.True(posted.Processed);
+		}
+
 		/// <summary>The "copy as" submenu of the focused row's menu.</summary>
 		private static DXSubMenuItem CopyAsMenu(AbstractDocumentManager manager, GridView view)
 		{
