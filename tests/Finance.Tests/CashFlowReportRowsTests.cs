@@ -1,0 +1,43 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Brarovo.Data;
+using Brarovo.UI.CashFlow;
+using Xunit;
+
+namespace Finance.Tests
+{
+    /// <summary>The cash flow report computes its rows from the server's cash flow data.</summary>
+    [Collection(FinanceServerCollection.Name)]
+    public class CashFlowReportRowsTests
+    {
+        public CashFlowReportRowsTests(FinanceServer server)
+        {
+            ScreenSetup.Ensure();
+        }
+
+        [Fact]
+        public void EachAccountGivesIncomingOutgoingAndBothBalanceRows()
+        {
+            var report = new Report { Data = new List<Dictionary<string, object>>() };
+            report.Data.Add(new Dictionary<string, object>
+            {
+                ["Account.Name"] = "Bar till",
+                ["StartBalance.Money.Plain"] = 100m,
+                ["Sum.Incoming"] = 500m,
+                ["Sum.Outgoing"] = 200m,
+                ["FinalBalance.Money.Plain"] = 400m
+            });
+            FinanceServer.Store(report);
+            var tab = new CashFlowReportTab("Cash flow");
+            var control = tab.CreateControl();
+
+            Assert.True(tab.LoadData(control));
+
+            var sums = ScreenSetup.Field<IEnumerable>(control, "reportRecords").Cast<object>()
+                .Select(r => (decimal)r.GetType().GetField("sum").GetValue(r)).ToList();
+            Assert.Equal(new[] { 500m, -200m, 100m, 400m }, sums);
+        }
+    }
+}
