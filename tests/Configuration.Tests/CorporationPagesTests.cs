@@ -189,6 +189,25 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void GroupPageOfTheRestaurantTabSavesTheTableServiceSettingsOnTheServer()
+        {
+            var group = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Main"), Department = department, ServiceMode = GroupServiceMode.TABLE_SERVICE };
+            var hall = new RestaurantSection(Guid.NewGuid(), "Hall", group, null, null, null, 0);
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, group).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, hall).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id) != null && EntityManager.INSTANCE.Get<Group>(group.Id) != null);
+
+            var control = OpenRestaurantTab();
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(control, "treeSchema");
+            tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is IPropertyPageModel model && model.Entity.Id == group.Id);
+            var panel = FindPage<TableServiceSetupPanel>(FindPage<GroupPropertyPage>(control));
+            Field<DevExpress.XtraEditors.CheckEdit>(panel, "checkBindOrdersToClientCards").Checked = true;
+            Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+
+            WaitFor(() => EntityManager.INSTANCE.Get<Group>(group.Id).TableServiceSettings?.ClientCardBindingMode == true);
+        }
+
+        [Fact]
         public void GeneralSettingsTabOfTheRestaurantPageSavesTheSetupOnTheServer()
         {
             var control = OpenRestaurantTab();
