@@ -78,6 +78,35 @@ namespace BrarovoServer
 				store.Put(terminal);
 				return terminal;
 			}
+			// The pairing codes of the external cash registers, kept per register id:
+			// getTokens(registers) lists each register with its code and expiry (none without a code);
+			// refreshCashRegisterToken(register) stores a new code valid for a day and answers it;
+			// deleteCashRegisterToken(register) removes the register's code.
+			if (method == "getTokens" && args.Count == 1)
+			{
+				var tokens = new JArray();
+				foreach (var register in (args[0] as JArray ?? new JArray()).OfType<JObject>())
+				{
+					tokens.Add(new JObject { ["key"] = register, ["value"] = Token(Store.IdOf(register)) });
+				}
+				return tokens;
+			}
+			if (method == "refreshCashRegisterToken" && args.Count == 1 && args[0] is JObject)
+			{
+				var id = Store.IdOf((JObject)args[0]);
+				store.Put(new JObject
+				{
+					["$type"] = "CashRegisterToken",
+					["id"] = id.ToString(),
+					["code"] = new Random().Next(100000, 1000000).ToString(),
+					["expires"] = DateTime.Now.AddDays(1).ToString("o")
+				});
+				return Token(id);
+			}
+			if (method == "deleteCashRegisterToken" && args.Count == 1 && args[0] is JObject)
+			{
+				return store.SetField(Store.IdOf((JObject)args[0]), "CashRegisterToken", "deleted", true);
+			}
 			if (method == "selectSalaryReportByDepartments" && store.OfTypes(new[] { "SalaryReport" }).Count == 0)
 			{
 				return SalaryReport();
@@ -297,6 +326,21 @@ namespace BrarovoServer
 				default:
 					return JValue.CreateNull();
 			}
+		}
+
+		/// <summary>The stored code of a register and its expiry as the client's Pair; null when it has none.</summary>
+		private JToken Token(Guid registerId)
+		{
+			var token = store.OfTypes(new[] { "CashRegisterToken" }).Where(i => i.Id == registerId).Select(i => i.Value)
+				.FirstOrDefault(v => v["deleted"] == null || !(bool)v["deleted"]);
+			if (token == null)
+				return JValue.CreateNull();
+			return new JObject
+			{
+				["$type"] = "Pair",
+				["<First>k__BackingField"] = token["code"].DeepClone(),
+				["<Second>k__BackingField"] = new JObject { ["$type"] = "System.DateTime, mscorlib", ["$value"] = token["expires"].DeepClone() }
+			};
 		}
 
 		/// <summary>

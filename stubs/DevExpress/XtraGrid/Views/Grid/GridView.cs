@@ -18,7 +18,31 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { if (GridControl != null) GridControl.DataSource = value; else dataSource = value; }
         }
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point point) { return default; }
+        /// <summary>
+        /// What lies under a point: a header row, then the rows one below the other (RowHeight, 20
+        /// when unset), the visible columns side by side by their widths (75 when unset).
+        /// </summary>
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point point)
+        {
+            var height = RowHeight > 0 ? RowHeight : 20;
+            var info = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { RowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle };
+            var left = 0;
+            foreach (var column in VisibleColumns)
+            {
+                var width = column.Width > 0 ? column.Width : 75;
+                if (point.X >= left && point.X < left + width) { info.Column = column; break; }
+                left += width;
+            }
+            if (point.Y >= 0 && point.Y < height) { info.InColumn = info.InColumnPanel = info.Column != null; return info; }
+            var index = point.Y < 0 ? -1 : (point.Y - height) / height;
+            if (index >= 0 && index < RowCount)
+            {
+                info.RowHandle = GetVisibleRowHandle(index);
+                info.InRow = info.InDataRow = info.IsValid = true;
+                info.InRowCell = info.Column != null;
+            }
+            return info;
+        }
         public System.Collections.Generic.List<object> GetChildRowsInGroup<T0>(int visibleRowHandle) { return default; }
         public bool GetRowExpanded(int visibleRowHandle) { return default; }
         public int GetVisibleRowHandle(int i) => i >= 0 && i < RowCount ? i : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
@@ -59,7 +83,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event System.EventHandler EndSorting;
         public event System.Windows.Forms.MouseEventHandler MouseUp;
         public event DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
-        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(int x, int y) { return default; }
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new global::System.Drawing.Point(x, y)); }
         public bool IsEditorFocused { get; set; }
         public new bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public global::DevExpress.Utils.ImageCollection Images { get; set; }
