@@ -74,6 +74,29 @@ namespace Configuration.Tests
             }
         }
 
+        [Fact]
+        public void FiscalRegisterSheetOfTheSettingsPageKeepsAnEditedPortThatTheServerStores()
+        {
+            var register = (CashRegister)DeviceHierarchy.DeviceTypes.First(type => type.JavaDevice == "CashRegister")
+                .CreateDevice(Guid.NewGuid(), null, new ShtrihFRFDriver { Name = "ShtrihFRFDriver" }, "Fiscal register");
+            register.Settings = register.Settings as ShtrihDriverSettings ?? new ShtrihDriverSettings { PortNumber = 1, BaudRate = 115200 };
+            var shared = new DeviceSharedData { Device = register, Driver = register.Driver };
+            using (var wizard = new WizardControl())
+            {
+                var page = new PageDeviceSettings(shared);
+                wizard.AddPage(page);
+                // The wizard enters the settings page with its Next button.
+                page.OnActivate(true);
+                var sheet = page.panelCustom.Controls.OfType<FRSheet>().Single();
+                Field<DevExpress.XtraEditors.SpinEdit>(sheet, "spinPortNumber").Value = 5;
+                Assert.Equal(5, ((ShtrihDriverSettings)register.Settings).PortNumber);
+                // The wizard's finish sends the device with its settings to the server.
+                ServiceClientFactory.AgentService.SetupDevice(new ByValue<AgentDevice>(shared.Device)).CallSync();
+            }
+
+            WaitFor(() => (EntityManager.INSTANCE.Get<CashRegister>(register.Id)?.Settings as ShtrihDriverSettings)?.PortNumber == 5);
+        }
+
         private void AddThroughTheWizard(DeviceControl control)
         {
 

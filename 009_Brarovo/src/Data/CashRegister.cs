@@ -41,7 +41,7 @@ namespace Brarovo.Data
 
         private bool checkCashDrawer;
 
-        private List<CashDrawerHolder> cashDrawers;
+        private List<CashDrawerHolder> cashDrawers = new List<CashDrawerHolder>();
 
         // Защищенный конструктор только для ORM.
         protected CashRegister()
