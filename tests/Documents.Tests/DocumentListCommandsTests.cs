@@ -57,9 +57,16 @@ namespace Documents.Tests
 			{
 				// The list's background load refills the rows between BeginDataUpdate and
 				// EndDataUpdate (both run here, on the UI thread): read them only outside it.
-				var rows = view.IsDataUpdating ? new System.Collections.Generic.List<int>() : Enumerable.Range(0, view.RowCount).Where(i => Equals(view.GetRowCellValue(i, "Number"), number) && state(i)).ToList();
-				if (rows.Count > 0)
-					return rows[0];
+				// A refill on a background thread can shorten the list while it is read: read again.
+				try
+				{
+					var rows = view.IsDataUpdating ? new System.Collections.Generic.List<int>() : Enumerable.Range(0, view.RowCount).Where(i => Equals(view.GetRowCellValue(i, "Number"), number) && state(i)).ToList();
+					if (rows.Count > 0)
+						return rows[0];
+				}
+				catch (IndexOutOfRangeException)
+				{
+				}
 				Application.DoEvents();
 				Thread.Sleep(100);
 			}

@@ -70,9 +70,16 @@ namespace Documents.Tests
 			var deadline = DateTime.UtcNow.AddSeconds(20);
 			while (DateTime.UtcNow < deadline)
 			{
-				var rows = Enumerable.Range(0, view.RowCount).Where(i => Equals(view.GetRowCellValue(i, "Number"), number) && state(i)).ToList();
-				if (rows.Count > 0)
-					return rows[0];
+				// A refill on a background thread can shorten the list while it is read: read again.
+				try
+				{
+					var rows = Enumerable.Range(0, view.RowCount).Where(i => Equals(view.GetRowCellValue(i, "Number"), number) && state(i)).ToList();
+					if (rows.Count > 0)
+						return rows[0];
+				}
+				catch (IndexOutOfRangeException)
+				{
+				}
 				Application.DoEvents();
 				Thread.Sleep(100);
 			}
