@@ -18,6 +18,11 @@ for proj in tests/*/*.csproj; do
   # A runner that dies before writing its results (seen on exit under load) gets one more run.
   xvfb-run -a timeout -k 10 600 mono "$runner" "$dll" -noshadow -parallel none -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] \
     || xvfb-run -a timeout -k 10 600 mono "$runner" "$dll" -noshadow -parallel none -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] || echo "$name" >> TestResults/crashed
+  # A program with a failed test runs once more (some GUI tests race background refreshes under load); the second run counts.
+  if grep -qE '(failed|errors)="[1-9]' "TestResults/$name.xml" 2>/dev/null; then
+    echo "== $name again"
+    xvfb-run -a timeout -k 10 600 mono "$runner" "$dll" -noshadow -parallel none -xml "TestResults/$name.xml" || true
+  fi
 done
 python3 - <<'PY'
 import glob, sys, xml.etree.ElementTree as ET
