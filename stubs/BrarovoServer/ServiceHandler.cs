@@ -124,6 +124,10 @@ namespace BrarovoServer
 			{
 				return ChequeReport();
 			}
+			if (method == "calculatePricesForCategory" && args.Count == 2)
+			{
+				return CategoryPrices(args);
+			}
 			// processDocuments / undoProcessDocuments(ids): the stored documents with those ids (the keys of
 			// the id -> document type object) get their posted mark set (or cleared); each answers a valid result.
 			// deleteIncomingDocuments / unDeleteIncomingDocuments(ids) set (or clear) their deleted mark the same way.
@@ -1067,6 +1071,32 @@ namespace BrarovoServer
 					["key"] = store.WithIds(new[] { lines.Key }).Where(i => i.Type == "Product").Select(i => i.Value).FirstOrDefault()?.DeepClone() ?? lines.First()["product"].DeepClone(),
 					["value"] = new JObject { ["$type"] = "ProductValue", ["sum"] = amount * bought.Sum(line => number(line["sum"])) / boughtAmount, ["amount"] = amount }
 				});
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// calculatePricesForCategory(prices, strategy): each price of the list of key/value pairs
+		/// with the strategy's markup in percent, rounded to its precision (MATH: to the nearest,
+		/// UP: upwards; no precision, no rounding), under the same keys.
+		/// </summary>
+		private static JArray CategoryPrices(JArray args)
+		{
+			Func<JToken, string, JToken> field = (o, name) => (o as JObject)?.Properties().FirstOrDefault(p =>
+				string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase) || string.Equals(p.Name, "<" + name + ">k__BackingField", StringComparison.OrdinalIgnoreCase))?.Value;
+			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
+			var markup = number(field(args[1], "markupPercent"));
+			var rule = field(args[1], "roundRule");
+			var precision = number(field(rule, "precision"));
+			var mode = field(rule, "roundMode");
+			var up = mode != null && mode.Type != JTokenType.Null && TypeName(mode) == "UP";
+			var result = new JArray();
+			foreach (var pair in (args[0] as JArray ?? new JArray()).OfType<JObject>())
+			{
+				var price = number(pair["value"]) * (100m + markup) / 100m;
+				if (precision > 0m)
+					price = (up ? Math.Ceiling(price / precision) : Math.Round(price / precision, MidpointRounding.AwayFromZero)) * precision;
+				result.Add(new JObject { ["key"] = pair["key"].DeepClone(), ["value"] = price });
 			}
 			return result;
 		}

@@ -128,5 +128,56 @@ namespace Documents.Tests
 				}
 			}
 		}
+
+		[Fact]
+		public void CalculatingForAPriceCategoryPutsTheMarkedUpRoundedPricesInTheCategoryColumn()
+		{
+			if (!CafeSetup.IsCafeSetupLoaded) client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
+			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+			var added = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any() ? null : client.Save(new Department(Guid.NewGuid()) { Name = "Restaurant" });
+			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+			var category = client.Save(new ClientPriceCategory(Guid.NewGuid()) { NameLocal = "Staff" });
+			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Dumplings", Num = "D-19", Type = ProductType.DISH });
+			try
+			{
+				var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new System.Collections.Generic.List<Product> { dish });
+				var cell = editor.Records.Single(r => !r.IsEmptyRecord).DepartmentPriceList.Single(d => d.IsDepartmentable);
+				cell.ApplyIncluded(true);
+				cell.ApplyPrice(99m);
+				var tabs = (DevExpress.XtraTab.XtraTabControl)typeof(MenuChangesDocumentEditor)
+					.GetField("tcCategories", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
+				tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => Equals(p.Tag, category));
+
+				// The dialog asks for the markup (10 %) and the rounding (to the nearest 5).
+				System.EventHandler answer = (sender, e) =>
+				{
+					foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.MenuManagement.PricingStrategyParamsDialog>().Where(f => f.Visible).ToList())
+					{
+						dialog.MarkupPercent = 10m;
+						((System.Windows.Forms.NumericUpDown)dialog.Controls["precision"]).Value = 5m;
+						dialog.AcceptButton.PerformClick();
+					}
+				};
+				System.Windows.Forms.Application.Idle += answer;
+				((System.Windows.Forms.ToolStripMenuItem)typeof(MenuChangesDocumentEditor)
+					.GetField("toolStripMenuCalculateForCategory", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor)).PerformClick();
+				System.Windows.Forms.Application.Idle -= answer;
+
+				// 99 + 10 % = 108.9, to the nearest 5: 110; the base price stays.
+				Assert.Equal(110m, cell.CategoryPrice);
+				Assert.Equal(99m, cell.Price);
+			}
+			finally
+			{
+				category.Deleted = true;
+				client.Save(category);
+				if (added != null)
+				{
+					added.Deleted = true;
+					client.Save(added);
+					Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+				}
+			}
+		}
 	}
 }
