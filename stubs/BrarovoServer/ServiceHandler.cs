@@ -128,6 +128,14 @@ namespace BrarovoServer
 			{
 				return CategoryPrices(args);
 			}
+			if (method == "getAvailableColumns" && args.Count == 1)
+			{
+				return OlapColumns(TypeName(args[0]));
+			}
+			if (method == "buildReport" && args.Count == 6 && args[0].Type != JTokenType.Null && Array.IndexOf(OlapReportTypes, TypeName(args[0])) >= 0 && store.OfTypes(new[] { "Report" }).Count == 0)
+			{
+				return OlapRows(args);
+			}
 			// processDocuments / undoProcessDocuments(ids): the stored documents with those ids (the keys of
 			// the id -> document type object) get their posted mark set (or cleared); each answers a valid result.
 			// deleteIncomingDocuments / unDeleteIncomingDocuments(ids) set (or clear) their deleted mark the same way.
@@ -1073,6 +1081,47 @@ namespace BrarovoServer
 				});
 			}
 			return result;
+		}
+
+		private static readonly string[] OlapReportTypes = { "DELIVERIES", "SALES", "STOCK", "TRANSACTIONS" };
+
+		/// <summary>
+		/// getAvailableColumns(reportType): the OLAP fields the client names itself: the department
+		/// (to group and filter by), and for deliveries whether an order is a delivery.
+		/// </summary>
+		private static JObject OlapColumns(string reportType)
+		{
+			var columns = new JObject();
+			Func<string, JObject> column = name => new JObject
+			{
+				["$type"] = "OlapReportColumn", ["id"] = Guid.NewGuid().ToString(), ["name"] = name, ["type"] = "COLUMN_TYPE_COMMON",
+				["groupingAllowed"] = true, ["filteringAllowed"] = true, ["aggregationAllowed"] = false, ["tags"] = new JArray()
+			};
+			columns["Department"] = column("Department");
+			if (reportType == "DELIVERIES")
+				columns["Delivery.IsDelivery"] = column("Delivery.IsDelivery");
+			return columns;
+		}
+
+		/// <summary>
+		/// buildReport(reportType, summary, rowFields, columnFields, aggregateFields, filters) of an
+		/// OLAP report: grouped by the department alone, a row for each stored, not deleted
+		/// department with its name; grouped by a field the stand-in does not know, no rows (no
+		/// sales or stock are kept).
+		/// </summary>
+		private JObject OlapRows(JArray args)
+		{
+			var fields = new[] { args[2], args[3] }.OfType<JArray>().SelectMany(a => a.Select(f => (string)f)).Distinct().ToList();
+			var data = new JArray();
+			if (fields.Count > 0 && fields.All(f => f == "Department"))
+			{
+				foreach (var department in store.OfTypes(new[] { "Department" }).Select(i => i.Value)
+					.Where(v => !(v["deleted"] != null && v["deleted"].Type == JTokenType.Boolean && (bool)v["deleted"])))
+				{
+					data.Add(new JObject { ["Department"] = (department["name"] ?? department["nameLocal"])?.DeepClone() });
+				}
+			}
+			return new JObject { ["$type"] = "Report", ["data"] = data, ["summary"] = new JArray() };
 		}
 
 		/// <summary>

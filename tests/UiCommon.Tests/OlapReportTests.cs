@@ -130,6 +130,44 @@ namespace UiCommon.Tests
                 UpdateManager.INSTANCE.StopListen();
             }
         }
+
+        [Fact]
+        public void RefreshingTheSalesReportGroupedByDepartmentShowsARowForEachStoredDepartment()
+        {
+            var update = new RemoteMethodCaller("olapTest", "updateDepartment");
+            update.AddArg("entity", typeof(Department));
+            update.CreateCall<object>(new Department(Guid.NewGuid()) { Name = "Riverside" }).CallSync();
+            var window = new Form();
+            try
+            {
+                var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                TabManager.SetInstance(tabs);
+                TabManager.INSTANCE.AddOrSelectPage(new OLAPReportTab("Sales", OlapReports.SALES));
+                var control = TabManager.INSTANCE.GetControlById("OLAPReportTab" + OlapReports.SALES);
+                Func<string, object> member = name => control.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var pivot = (PivotGridControl)member("pivotCtrlOLAPReport");
+
+                // The server's columns became the pivot's fields; the user drags the department to the rows and refreshes.
+                var department = pivot.Fields.Cast<PivotGridField>().Single(f => f.FieldName == "Department");
+                department.Area = PivotArea.RowArea;
+                ((DevExpress.XtraEditors.SimpleButton)member("buttonOLAPReportRefresh")).PerformClick();
+
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                while (!Equals(pivot.GetFieldValue(department, 0), "Riverside"))
+                {
+                    Assert.True(DateTime.UtcNow < deadline, "the report showed no row of the stored department");
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+            }
+            finally
+            {
+                window.Dispose();
+            }
+        }
     }
 
     public class BrarovoPivotGridTests
