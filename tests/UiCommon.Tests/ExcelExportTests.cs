@@ -34,7 +34,7 @@ namespace UiCommon.Tests
         }
 
         /// <summary>The texts of the sheet's cells, row by row.</summary>
-        private static List<string[]> ReadSheet(string file, int sheet)
+        internal static List<string[]> ReadSheet(string file, int sheet)
         {
             using (var zip = ZipFile.OpenRead(file))
             using (var reader = new StreamReader(zip.GetEntry("xl/worksheets/sheet" + sheet + ".xml").Open()))

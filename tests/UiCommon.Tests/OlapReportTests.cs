@@ -156,12 +156,24 @@ namespace UiCommon.Tests
                 ((DevExpress.XtraEditors.SimpleButton)member("buttonOLAPReportRefresh")).PerformClick();
 
                 var deadline = DateTime.UtcNow.AddSeconds(20);
-                while (!Equals(pivot.GetFieldValue(department, 0), "Riverside"))
+                // The fill runs in the background and clears its re-entry mark on the UI thread when it ends.
+                while (!Equals(pivot.GetFieldValue(department, 0), "Riverside") || (bool)member("preventFillPivotData"))
                 {
                     Assert.True(DateTime.UtcNow < deadline, "the report showed no row of the stored department");
                     Application.DoEvents();
                     Thread.Sleep(50);
                 }
+
+                // The Excel button writes the shown rows to a workbook in the client's temporary folder
+                // (without Excel the file is named in a message box, which shows nothing here).
+                var before = DateTime.Now.AddSeconds(-1);
+                MainFormInstance.MainForm = window;
+                var export = member("excelExportControl");
+                ((DevExpress.XtraEditors.SimpleButton)export.GetType().GetField("Button", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(export)).PerformClick();
+                var file = new System.IO.DirectoryInfo(Brarovo.UI.Common.Helpers.OfficeHelper.TEMP_FOLDER_BRAROVO).GetFiles("*.xlsx")
+                    .Where(f => f.LastWriteTime >= before).OrderBy(f => f.LastWriteTime).Last().FullName;
+                Assert.Contains(ExcelExportTests.ReadSheet(file, 1), row => row.Contains("Riverside"));
+                System.IO.File.Delete(file);
             }
             finally
             {

@@ -234,5 +234,12 @@ namespace DevExpress.XtraPivotGrid
         {
             return rowIndex >= 0 && rowIndex < shownRows.Count && columnIndex >= 0 && columnIndex < shownRows[rowIndex].Count ? shownRows[rowIndex][columnIndex] : null;
         }
+
+        /// <summary>For printing and export: the captions of the shown fields, then each shown row's values.</summary>
+        internal void CollectRows(System.Collections.Generic.List<string[]> rows)
+        {
+            rows.Add(shownFields.ConvertAll(f => string.IsNullOrEmpty(f.Caption) ? f.FieldName : f.Caption).ToArray());
+            foreach (var row in shownRows) rows.Add(row.ConvertAll(v => System.Convert.ToString(v) ?? string.Empty).ToArray());
+        }
     }
 }

@@ -34,6 +34,12 @@ namespace DevExpress.XtraPrinting
                     rows.Add(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(treeColumns, c => System.Convert.ToString(node[c]) ?? string.Empty)));
                 return;
             }
+            if (Component is global::DevExpress.XtraPivotGrid.PivotGridControl pivot)
+            {
+                // A pivot grid: the table it shows.
+                pivot.CollectRows(rows);
+                return;
+            }
             var grid = Component as global::DevExpress.XtraGrid.GridControl;
             var view = grid?.MainView as global::DevExpress.XtraGrid.Views.Base.ColumnView;
             if (view == null) return;
