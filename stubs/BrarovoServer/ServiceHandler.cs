@@ -124,6 +124,18 @@ namespace BrarovoServer
 			{
 				return ChequeReport();
 			}
+			if (method == "calculatePricesForCategory" && args.Count == 2)
+			{
+				return CategoryPrices(args);
+			}
+			if (method == "getAvailableColumns" && args.Count == 1)
+			{
+				return OlapColumns(TypeName(args[0]));
+			}
+			if (method == "buildReport" && args.Count == 6 && args[0].Type != JTokenType.Null && Array.IndexOf(OlapReportTypes, TypeName(args[0])) >= 0 && store.OfTypes(new[] { "Report" }).Count == 0)
+			{
+				return OlapRows(args);
+			}
 			// processDocuments / undoProcessDocuments(ids): the stored documents with those ids (the keys of
 			// the id -> document type object) get their posted mark set (or cleared); each answers a valid result.
 			// deleteIncomingDocuments / unDeleteIncomingDocuments(ids) set (or clear) their deleted mark the same way.
@@ -1067,6 +1079,73 @@ namespace BrarovoServer
 					["key"] = store.WithIds(new[] { lines.Key }).Where(i => i.Type == "Product").Select(i => i.Value).FirstOrDefault()?.DeepClone() ?? lines.First()["product"].DeepClone(),
 					["value"] = new JObject { ["$type"] = "ProductValue", ["sum"] = amount * bought.Sum(line => number(line["sum"])) / boughtAmount, ["amount"] = amount }
 				});
+			}
+			return result;
+		}
+
+		private static readonly string[] OlapReportTypes = { "DELIVERIES", "SALES", "STOCK", "TRANSACTIONS" };
+
+		/// <summary>
+		/// getAvailableColumns(reportType): the OLAP fields the client names itself: the department
+		/// (to group and filter by), and for deliveries whether an order is a delivery.
+		/// </summary>
+		private static JObject OlapColumns(string reportType)
+		{
+			var columns = new JObject();
+			Func<string, JObject> column = name => new JObject
+			{
+				["$type"] = "OlapReportColumn", ["id"] = Guid.NewGuid().ToString(), ["name"] = name, ["type"] = "COLUMN_TYPE_COMMON",
+				["groupingAllowed"] = true, ["filteringAllowed"] = true, ["aggregationAllowed"] = false, ["tags"] = new JArray()
+			};
+			columns["Department"] = column("Department");
+			if (reportType == "DELIVERIES")
+				columns["Delivery.IsDelivery"] = column("Delivery.IsDelivery");
+			return columns;
+		}
+
+		/// <summary>
+		/// buildReport(reportType, summary, rowFields, columnFields, aggregateFields, filters) of an
+		/// OLAP report: grouped by the department alone, a row for each stored, not deleted
+		/// department with its name; grouped by a field the stand-in does not know, no rows (no
+		/// sales or stock are kept).
+		/// </summary>
+		private JObject OlapRows(JArray args)
+		{
+			var fields = new[] { args[2], args[3] }.OfType<JArray>().SelectMany(a => a.Select(f => (string)f)).Distinct().ToList();
+			var data = new JArray();
+			if (fields.Count > 0 && fields.All(f => f == "Department"))
+			{
+				foreach (var department in store.OfTypes(new[] { "Department" }).Select(i => i.Value)
+					.Where(v => !(v["deleted"] != null && v["deleted"].Type == JTokenType.Boolean && (bool)v["deleted"])))
+				{
+					data.Add(new JObject { ["Department"] = (department["name"] ?? department["nameLocal"])?.DeepClone() });
+				}
+			}
+			return new JObject { ["$type"] = "Report", ["data"] = data, ["summary"] = new JArray() };
+		}
+
+		/// <summary>
+		/// calculatePricesForCategory(prices, strategy): each price of the list of key/value pairs
+		/// with the strategy's markup in percent, rounded to its precision (MATH: to the nearest,
+		/// UP: upwards; no precision, no rounding), under the same keys.
+		/// </summary>
+		private static JArray CategoryPrices(JArray args)
+		{
+			Func<JToken, string, JToken> field = (o, name) => (o as JObject)?.Properties().FirstOrDefault(p =>
+				string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase) || string.Equals(p.Name, "<" + name + ">k__BackingField", StringComparison.OrdinalIgnoreCase))?.Value;
+			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
+			var markup = number(field(args[1], "markupPercent"));
+			var rule = field(args[1], "roundRule");
+			var precision = number(field(rule, "precision"));
+			var mode = field(rule, "roundMode");
+			var up = mode != null && mode.Type != JTokenType.Null && TypeName(mode) == "UP";
+			var result = new JArray();
+			foreach (var pair in (args[0] as JArray ?? new JArray()).OfType<JObject>())
+			{
+				var price = number(pair["value"]) * (100m + markup) / 100m;
+				if (precision > 0m)
+					price = (up ? Math.Ceiling(price / precision) : Math.Round(price / precision, MidpointRounding.AwayFromZero)) * precision;
+				result.Add(new JObject { ["key"] = pair["key"].DeepClone(), ["value"] = price });
 			}
 			return result;
 		}
