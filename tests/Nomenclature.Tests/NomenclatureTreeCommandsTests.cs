@@ -521,6 +521,39 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void TheStoreLevelsFormSetsItsLevelsForTheTickedStore()
+        {
+            Open();
+            var department = new Department(Guid.NewGuid()) { NameLocal = "Centre", Parent = Brarovo.Common.CompanySetup.NullableCorporation };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
+            Until(() => EntityManager.INSTANCE.Get<Department>(department.Id) != null, "the department did not arrive");
+            var store = Save(new Store(Guid.NewGuid()) { NameLocal = "Bar store", CEParent = EntityManager.INSTANCE.Get<Department>(department.Id), DepartmentEntity = EntityManager.INSTANCE.Get<Department>(department.Id), NpeParent = EntityManager.INSTANCE.Get<Department>(department.Id) });
+            var group = Save(new Product(Guid.NewGuid()) { Name = "Drinks", Num = "00010", Type = ProductType.GOODS });
+            // The group card's store levels panel, as the card fills it.
+            var levels = new Brarovo.UI.NomenclatureManagement.Markup.StoreLevelsSettingsControl();
+            window.Controls.Add(levels);
+            typeof(Brarovo.UI.NomenclatureManagement.Markup.StoreLevelsSettingsControl).GetMethod("FillLevels", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(levels, new object[] { group });
+            var tree = (TreeList)levels.Controls.Find("storeLevelsTree", true).Single();
+            var node = tree.GetNodeList().Single(n => Equals(tree.GetDataRecordByNode(n).GetType().GetMethod("GetStore").Invoke(tree.GetDataRecordByNode(n), null), store));
+
+            // A click on the row's check image (below the header row, at the node's level) ticks the store.
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree,
+                new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Level * 18 + 4, 20 + tree.GetVisibleIndexByNode(node) * 20 + 4, 0) });
+            var button = (Control)levels.Controls.Find("buttonSetMarkup", true).Single();
+            Assert.True(button.Enabled);
+            WithDialog<Brarovo.UI.NomenclatureManagement.Markup.StoreLevelsSetupGroupForm>(() => ((Button)button).PerformClick(), form =>
+            {
+                ((DevExpress.XtraEditors.BaseEdit)form.Controls.Find("textMinimum", true).Single()).EditValue = 2m;
+                ((DevExpress.XtraEditors.BaseEdit)form.Controls.Find("textMaximum", true).Single()).EditValue = 10m;
+                form.DialogResult = DialogResult.OK;
+            });
+            levels.SaveLevels(group);
+
+            Assert.Equal(2m, group.MinimumValueForStore(store));
+            Assert.Equal(10m, group.MaximumValueForStore(store));
+        }
+
+        [Fact]
         public void TheCalculationCardOfTheSelectedDishShowsItsIngredients()
         {
             var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "кг" });

@@ -30,7 +30,46 @@ namespace DevExpress.XtraTreeList
         public void LayoutChanged() { }
         private global::DevExpress.XtraTreeList.TreeListNodesIterator nodesIteratorValue;
         public global::DevExpress.XtraTreeList.TreeListNodesIterator NodesIterator { get => nodesIteratorValue ?? (nodesIteratorValue = new global::DevExpress.XtraTreeList.TreeListNodesIterator(this)); set => nodesIteratorValue = value; }
-        public global::DevExpress.XtraTreeList.TreeListHitInfo CalcHitInfo(global::System.Drawing.Point pointClient) { return default; }
+        /// <summary>
+        /// What lies under a point: a header row (ColumnPanelRowHeight, 20 when unset), then the shown
+        /// nodes one below the other (20 each); across a row: the level indent (18 a
+        /// level), the select image and state image (16 each, when their lists are set), then the
+        /// visible columns side by side by their widths (75 when unset).
+        /// </summary>
+        public global::DevExpress.XtraTreeList.TreeListHitInfo CalcHitInfo(global::System.Drawing.Point pointClient)
+        {
+            var header = ColumnPanelRowHeight > 0 ? ColumnPanelRowHeight : 20;
+            const int height = 20;
+            var info = new global::DevExpress.XtraTreeList.TreeListHitInfo { HitInfoType = global::DevExpress.XtraTreeList.HitInfoType.Empty };
+            var shown = GetNodeList().FindAll(n => n.Visible && (n.ParentNode == null || IsShown(n.ParentNode)));
+            var index = pointClient.Y < header ? -1 : (pointClient.Y - header) / height;
+            if (pointClient.Y >= header && index < shown.Count) info.Node = shown[index];
+            var left = info.Node == null ? 0 : info.Node.Level * 18;
+            if (info.Node != null && pointClient.X < left) return info;
+            if (info.Node != null && SelectImageList != null)
+            {
+                if (pointClient.X < left + 16) { info.HitInfoType = global::DevExpress.XtraTreeList.HitInfoType.SelectImage; return info; }
+                left += 16;
+            }
+            if (info.Node != null && StateImageList != null)
+            {
+                if (pointClient.X < left + 16) { info.HitInfoType = global::DevExpress.XtraTreeList.HitInfoType.StateImage; return info; }
+                left += 16;
+            }
+            var columns = Columns.FindAll(c => c.Visible);
+            columns.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex));
+            foreach (var column in columns)
+            {
+                var width = column.Width > 0 ? column.Width : 75;
+                if (pointClient.X >= left && pointClient.X < left + width) { info.Column = column; break; }
+                left += width;
+            }
+            if (pointClient.Y >= 0 && pointClient.Y < header) info.HitInfoType = info.Column != null ? global::DevExpress.XtraTreeList.HitInfoType.Column : info.HitInfoType;
+            else if (info.Node != null) info.HitInfoType = info.Column != null ? global::DevExpress.XtraTreeList.HitInfoType.Cell : global::DevExpress.XtraTreeList.HitInfoType.Row;
+            else if (pointClient.Y >= header) info.HitInfoType = global::DevExpress.XtraTreeList.HitInfoType.EmptyRow;
+            return info;
+        }
+        private static bool IsShown(global::DevExpress.XtraTreeList.Nodes.TreeListNode node) => node.Visible && node.Expanded && (node.ParentNode == null || IsShown(node.ParentNode));
         public event DevExpress.XtraTreeList.GetStateImageEventHandler GetStateImage;
         public object StateImageList { get; set; }
         public event global::DevExpress.XtraTreeList.CustomColumnDataEventHandler CustomUnboundColumnData;
