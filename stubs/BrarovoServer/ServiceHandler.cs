@@ -443,6 +443,10 @@ namespace BrarovoServer
 					["<ValidationInfo>k__BackingField"] = new JObject()
 				};
 			}
+			if (method == "buildInventoryReport")
+			{
+				return InventoryReport(args);
+			}
 			switch (kind)
 			{
 				case "list":
@@ -500,6 +504,8 @@ namespace BrarovoServer
 						return new JObject { ["$type"] = "EgaisInvoiceSaveResult", ["invoiceSaved"] = saved.Count > 0 };
 					return result != null ? (JToken)result : types.Count == 0 || entity || Starts(method, "try") ? JValue.CreateNull() : new JObject();
 				case "dictionary":
+					if (method == "getIncomingDocumentsRecordsByParams")
+						return RecordsByTypes(args);
 					if (method == "getPaymentGroupLoacalIds")
 						return PaymentGroupLocalIds();
 					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args)
@@ -516,6 +522,57 @@ namespace BrarovoServer
 				default:
 					return JValue.CreateNull();
 			}
+		}
+
+		/// <summary>
+		/// getIncomingDocumentsRecordsByParams(from, to, types, departments, statuses, flag): the list
+		/// records of the stored, not deleted documents of each asked type dated in the period, as
+		/// key/value pairs (type, records).
+		/// </summary>
+		private JToken RecordsByTypes(JArray args)
+		{
+			var result = new JArray();
+			foreach (var type in args.Count > 2 ? args[2] as JArray ?? new JArray() : new JArray())
+			{
+				var records = ((JArray)DocumentRecords(new JArray { args[0], args[1], type.DeepClone() }))
+					.Where(r => r["deleted"] == null || r["deleted"].Type != JTokenType.Boolean || !(bool)r["deleted"]);
+				result.Add(new JObject { ["key"] = type.DeepClone(), ["value"] = new JArray(records) });
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// buildInventoryReport(…, documentIds): what the chosen stored documents wrote off, per
+		/// document store: each line's product (as stored) with its amount in liters (amount times
+		/// the product's unit capacity, 1 when unset). The stand-in keeps no EGAIS balances.
+		/// </summary>
+		private JToken InventoryReport(JArray args)
+		{
+			var ids = new List<Guid>();
+			if (args.Count > 7)
+				CollectIds(args[7], ids);
+			var byStore = new Dictionary<Guid, Tuple<JObject, JArray>>();
+			foreach (var item in store.WithIds(ids))
+			{
+				var documentStore = item.Value["docStore"] as JObject;
+				if (documentStore == null)
+					continue;
+				var storeId = Store.IdOf(documentStore);
+				if (!byStore.ContainsKey(storeId))
+					byStore[storeId] = Tuple.Create(store.WithIds(new[] { storeId }).Select(i => i.Value).FirstOrDefault() ?? documentStore, new JArray());
+				foreach (var line in (item.Value["items"] as JArray ?? new JArray()).OfType<JObject>().Where(l => l["product"] is JObject))
+				{
+					var product = store.WithIds(new[] { Store.IdOf((JObject)line["product"]) }).Where(i => i.Type == "Product").Select(i => i.Value).FirstOrDefault() ?? (JObject)line["product"];
+					var amount = line["amount"] != null && line["amount"].Type != JTokenType.Null ? (decimal)line["amount"] : 0m;
+					var capacity = product["unitCapacity"] != null && product["unitCapacity"].Type != JTokenType.Null && (decimal)product["unitCapacity"] != 0m ? (decimal)product["unitCapacity"] : 1m;
+					byStore[storeId].Item2.Add(new JObject { ["$type"] = "EgaisInventoryReportInternalItem", ["product"] = product.DeepClone(), ["amountInLiters"] = amount * capacity });
+				}
+			}
+			return new JObject
+			{
+				["$type"] = "EgaisInventoryReport",
+				["internalWriteoffs"] = new JArray(byStore.Values.Select(v => new JObject { ["key"] = v.Item1.DeepClone(), ["value"] = v.Item2 }))
+			};
 		}
 
 		/// <summary>The stored code of a register and its expiry as the client's Pair; null when it has none.</summary>

@@ -11,12 +11,21 @@ namespace Brarovo.Data
 
         private Guid internalDocumentId;
 
+        private string internalDocumentNumber;
+
+        private DateTime internalDocumentDate;
+
         public EgaisShopWriteoffLink()
         {
         }
 
-        public EgaisShopWriteoffLink(object arg0, object arg1, object arg2, object arg3, object arg4)
+        /// <summary>A link to an internal document: its type, id, number and date (the link's own id is not kept).</summary>
+        public EgaisShopWriteoffLink(Guid id, DocumentType internalDocumentType, Guid internalDocumentId, string internalDocumentNumber, DateTime internalDocumentDate)
         {
+            this.internalDocumentType = internalDocumentType;
+            this.internalDocumentId = internalDocumentId;
+            this.internalDocumentNumber = internalDocumentNumber;
+            this.internalDocumentDate = internalDocumentDate;
         }
 
         public Guid InternalDocumentId
@@ -29,6 +38,18 @@ namespace Brarovo.Data
         {
             get { return internalDocumentType; }
             set { internalDocumentType = value; }
+        }
+
+        public string InternalDocumentNumber
+        {
+            get { return internalDocumentNumber; }
+            set { internalDocumentNumber = value; }
+        }
+
+        public DateTime InternalDocumentDate
+        {
+            get { return internalDocumentDate; }
+            set { internalDocumentDate = value; }
         }
     }
 }

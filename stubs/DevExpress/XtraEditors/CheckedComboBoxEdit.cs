@@ -6,7 +6,11 @@ namespace DevExpress.XtraEditors
         public event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawListBoxItem;
         public void SetEditValue(object value) { EditValue = value; }
         public void RefreshEditValue() { }
-        public void CheckAll() { }
+        /// <summary>Checks every item.</summary>
+        public void CheckAll()
+        {
+            foreach (var item in Properties.Items) item.CheckState = global::System.Windows.Forms.CheckState.Checked;
+        }
         public void ShowPopup() { }
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit();

@@ -14,6 +14,8 @@ namespace DevExpress.XtraEditors
             /// <summary>Adds an item in the check state it carries.</summary>
             public new int Add(object item) { var index = base.Add(item); Attach(item, index); return index; }
             public new void Insert(int index, object item) { base.Insert(index, item); Attach(item, index); }
+            /// <summary>Adds the items one by one, each in the check state it carries.</summary>
+            public new void AddRange(object[] items) { foreach (var item in items) Add(item); }
             /// <summary>Adds a value in the given state; it reads back (and is listed as checked) as a CheckedListBoxItem.</summary>
             public new int Add(object item, bool isChecked) { return Add(item, isChecked ? global::System.Windows.Forms.CheckState.Checked : global::System.Windows.Forms.CheckState.Unchecked); }
             public new int Add(object item, global::System.Windows.Forms.CheckState check)
@@ -87,6 +89,13 @@ namespace DevExpress.XtraEditors
         {
             var index = base.Items.IndexOf(item);
             if (index >= 0 && GetItemCheckState(index) != item.CheckState) SetItemCheckState(index, item.CheckState);
+        }
+        private global::System.Windows.Forms.SelectionMode selectionMode = global::System.Windows.Forms.SelectionMode.One;
+        /// <summary>The selection mode set; the underlying check list selects one item at most.</summary>
+        public new global::System.Windows.Forms.SelectionMode SelectionMode
+        {
+            get => selectionMode;
+            set { selectionMode = value; base.SelectionMode = value == global::System.Windows.Forms.SelectionMode.None ? value : global::System.Windows.Forms.SelectionMode.One; }
         }
     }
 }
