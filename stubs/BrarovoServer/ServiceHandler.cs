@@ -443,7 +443,8 @@ namespace BrarovoServer
 					["<ValidationInfo>k__BackingField"] = new JObject()
 				};
 			}
-			if (method == "buildInventoryReport")
+			// A report on chosen internal documents is computed from them; else a stored report is answered as before.
+			if (method == "buildInventoryReport" && args.Count > 7 && args[7] is JArray chosen && chosen.Count > 0)
 			{
 				return InventoryReport(args);
 			}

@@ -29,6 +29,8 @@ namespace Egais.Tests
 
 		private readonly BackVisualizationMode mode = VisualConfiguration.INSTANCE.BackVisualizationMode;
 
+		private readonly DepartmentEntity companyDepartment = CompanySetup.INSTANCE.Department;
+
 		public EgaisFillWriteoffTests(ConnectedClient client)
 		{
 			this.client = client;
@@ -44,6 +46,7 @@ namespace Egais.Tests
 		public void Dispose()
 		{
 			VisualConfiguration.INSTANCE.BackVisualizationMode = mode;
+			CompanySetup.INSTANCE.Department = companyDepartment;
 		}
 
 		private static void Invoke(object target, string handler)
@@ -62,6 +65,8 @@ namespace Egais.Tests
 			var department = client.Save(new Department(Guid.NewGuid())
 			{
 				NameLocal = "Bar",
+				// Under the company's one corporation.
+				Parent = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAll<Corporation>().First(),
 				EgaisConnectionsSettings = new EgaisConnectionsSettings { Connections = new List<EgaisConnectionSettings> { new EgaisConnectionSettings { FsRarId = FsRarId, Name = "UTM" } } }
 			});
 			CompanySetup.INSTANCE.Department = department;
