@@ -555,6 +555,58 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void DirectPrintOfTheSelectedDishsChartAsksForThePrinterAndPrintsItsIngredients()
+        {
+            var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+            var soup = SaveDish("Soup");
+            soup.MainUnit = kg;
+            soup.MayHaveAssemblyCharts = true;
+            Save(soup);
+            var beet = Save(new Product(Guid.NewGuid()) { Name = "Beet", Num = "00002", Type = ProductType.GOODS, MainUnit = kg });
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, soup, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            chart.Items = new List<AssemblyChartItem> { new AssemblyChartItem { Product = beet, AmountIn = 0.2m } };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            var control = Open();
+            Until(() => ((NomenclatureListItem)control.GetItemById(soup.Id)).HasAssemblyChart, "the dish's chart is not known to the tree");
+            Pick(control, "Soup");
+
+            var printed = new List<string>();
+            EventHandler onPrint = (sender, args) =>
+            {
+                using (var html = new System.IO.MemoryStream())
+                {
+                    ((Stimulsoft.Report.StiReport)sender).ExportDocument(Stimulsoft.Report.StiExportFormat.Html, html, null);
+                    printed.Add(System.Text.Encoding.UTF8.GetString(html.ToArray()));
+                }
+            };
+            Stimulsoft.Report.StiOptions.Engine.GlobalEvents.PrintingReport += onPrint;
+            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var printerDialogs = 0;
+            // The printer dialog (Windows Forms' own) is answered OK once shown.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            try
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && known.Add(f)).ToList())
+                    {
+                        printerDialogs++;
+                        form.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                Click(control, "toolStripPrintGroupAC");
+                Until(() => printed.Count > 0 && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "ReportMultiPrintDialog"), "the chart was not printed");
+            }
+            finally
+            {
+                Stimulsoft.Report.StiOptions.Engine.GlobalEvents.PrintingReport -= onPrint;
+            }
+            Assert.Equal(1, printerDialogs);
+            Assert.Contains("Beet", Assert.Single(printed));
+        }
+
+        [Fact]
         public void TheIngredientEntryReportListsTheDishesWhoseChartsTakeTheProduct()
         {
             var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "кг" });

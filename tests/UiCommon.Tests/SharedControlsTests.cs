@@ -178,6 +178,52 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void StorePanelAddsTheRoleChosenInItsDialogOnceOnly()
+        {
+            var cook = new Role(Guid.NewGuid()) { NameLocal = "Cook" };
+            Load(cook);
+            var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+            Permission.CurrentUser = () => administrator;
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new System.Windows.Forms.Form();
+            var store = new Store(Guid.NewGuid()) { NameLocal = "Bar" };
+            var panel = new Brarovo.UI.Common.Stores.StoreCommonPanel();
+            var changed = 0;
+            panel.EditValueChanged += (sender, args) => changed++;
+            panel.SetData(store);
+            var add = (System.Windows.Forms.Button)panel.Controls.Find("btnAddResponsibleRole", true).Single();
+            var onClick = typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var dialogs = 0;
+            // The user picks the cook in the dialog and presses Add.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    var dialog = System.Windows.Forms.Application.OpenForms.OfType<ChooseUserOrRole>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    dialogs++;
+                    ((DevExpress.XtraEditors.BaseEdit)dialog.Controls.Find("rcRoleOrUser", true).Single()).EditValue = EntityManager.INSTANCE.Get<Role>(cook.Id);
+                    onClick.Invoke(dialog.Controls.Find("btnAdd", true).Single(), new object[] { EventArgs.Empty });
+                };
+                timer.Start();
+                try
+                {
+                    onClick.Invoke(add, new object[] { EventArgs.Empty });
+                    // The same role a second time is refused.
+                    onClick.Invoke(add, new object[] { EventArgs.Empty });
+                }
+                finally
+                {
+                    Permission.CurrentUser = null;
+                }
+            }
+
+            Assert.Equal(2, dialogs);
+            Assert.Equal(new[] { cook.Id }, store.ResponsibleRoles.Select(r => r.Id));
+            Assert.Equal(1, changed);
+        }
+
+        [Fact]
         public void JournalPresetFiltersReadBackTheCachedEmployeeAndDropAnUnknownOne()
         {
             var anna = new User(Guid.NewGuid()) { NameLocal = "Anna" };

@@ -8,7 +8,7 @@ namespace DevExpress.XtraGrid.Columns
         public global::DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
         public object ColumnHandle { get; set; }
         public global::DevExpress.XtraGrid.Views.Base.ColumnView View { get; set; }
-        public int GroupIndex { get; set; }
+        public int GroupIndex { get; set; } = -1;
         public global::DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public global::DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public int Width { get; set; }

@@ -4,7 +4,17 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnCollection : System.Collections.Generic.List<DevExpress.XtraGrid.Columns.GridColumn>
     {
         public GridColumnCollection() { }
-        public GridColumnCollection(global::DevExpress.XtraGrid.Views.Base.ColumnView view) { }
+        public GridColumnCollection(global::DevExpress.XtraGrid.Views.Base.ColumnView view) { this.view = view; }
+
+        private readonly global::DevExpress.XtraGrid.Views.Base.ColumnView view;
+
+        /// <summary>A column added to a view's collection belongs to that view.</summary>
+        public new void Add(global::DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            if (view != null && column != null) column.View = view;
+            base.Add(column);
+        }
+        public new void AddRange(System.Collections.Generic.IEnumerable<global::DevExpress.XtraGrid.Columns.GridColumn> columns) { foreach (var column in columns) Add(column); }
 
         public global::DevExpress.XtraGrid.Columns.GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
 

@@ -8,7 +8,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool ShowCaption { get; set; }
         public bool AllowIncrementalSearch { get; set; }
         public global::DevExpress.Utils.DefaultBoolean Printable { get; set; }
-        public bool ShowInCustomizationForm { get; set; }
+        public bool ShowInCustomizationForm { get; set; } = true;
         public bool AllowMove { get; set; }
         public global::DevExpress.Utils.DefaultBoolean AllowMerge { get; set; }
         public bool FixedWidth { get; set; }
