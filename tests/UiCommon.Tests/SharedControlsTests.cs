@@ -224,6 +224,38 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void AStationTypeThatProductsUseIsNotRemovedAndItsProductsAreListed()
+        {
+            var hot = new CookingPlaceType(Guid.NewGuid(), new LocalizableValue("Hot"), 600_000);
+            var cold = new CookingPlaceType(Guid.NewGuid(), new LocalizableValue("Cold"), 600_000);
+            Load(hot, cold, new Product(Guid.NewGuid()) { NameLocal = "Soup", PlaceType = hot });
+            var types = new Brarovo.Configuration.CookingPlaceTypes();
+            types.Refresh();
+            string[] listed = null;
+            using (var owner = new System.Windows.Forms.Form())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                // The error dialog is read and closed once shown.
+                timer.Tick += (sender, args) =>
+                {
+                    var dialog = System.Windows.Forms.Application.OpenForms.OfType<DeleteCookingPlaceMapErrorDialog>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    listed = ((DevExpress.XtraEditors.ListBoxControl)dialog.Controls.Find("listBoxControl", true).Single()).Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                    dialog.Close();
+                };
+                timer.Start();
+
+                Assert.False(types.Remove(owner, types.Items.Single(t => t.Id == hot.Id)));
+                Assert.True(types.Remove(owner, types.Items.Single(t => t.Id == cold.Id)));
+            }
+
+            Assert.Equal(new[] { "Soup" }, listed);
+            Assert.Equal(new[] { hot.Id }, types.Items.Select(t => t.Id));
+            Assert.True(types.IsChanged);
+        }
+
+        [Fact]
         public void JournalPresetFiltersReadBackTheCachedEmployeeAndDropAnUnknownOne()
         {
             var anna = new User(Guid.NewGuid()) { NameLocal = "Anna" };
