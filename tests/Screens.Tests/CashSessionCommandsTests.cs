@@ -338,6 +338,53 @@ namespace Screens.Tests
             Assert.Contains(document.Items, item => item.TransactionId == payOut.Id && item.Status == ClosedSessionStatus.ACCEPTED);
         }
         [Fact]
+        public void AConceptionChosenForSelectedCashlessRowsIsSavedWithThem()
+        {
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
+            if (Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null)
+                client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
+            var bar = client.Save(new Conception(Guid.NewGuid()) { NameLocal = "Bar" });
+            var expenses = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Expenses", Code = "7.01" });
+            var session = new CafeSessionProperties { Id = Guid.NewGuid(), Number = 97 };
+            var close = new CloseSessionEvent { Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 8, SessionNumber = "97", Session = session };
+            Keep(new ClosedSessionDocument { Session = session, Items = new List<ClosedSessionDocumentItem>() });
+            var payOuts = Enumerable.Range(0, 2).Select(i => new ClosedSessionTransactionInfo { Id = Guid.NewGuid(), Group = ClosedSessionTransactionGroup.PAY_OUT, Sum = 25m + i, Date = DateTime.Today, CreationDate = DateTime.Today, Type = TransactionType.PAYOUT, Account = expenses }).ToList();
+            payOuts.ForEach(Keep);
+            var wizard = new AcceptWizard(null, new SessionItem(close), "wizard-conception", (id, status) => { });
+            wizard.LoadData();
+            var page = typeof(AcceptWizard).GetField("acceptCashless", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
+            var view = (GridView)page.GetType().GetField("gridViewCashless", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            var rows = (List<PayInOutHelper>)page.GetType().GetField("listPayments", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+
+            // Both rows selected, the row menu's "conception" item (after "account"), the conception chosen in its dialog.
+            view.SelectRow(0);
+            view.SelectRow(1);
+            var menu = new DevExpress.XtraGrid.Menu.GridViewMenu(view);
+            page.GetType().GetMethod("gridViewCashless_ShowGridMenu", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(page, new object[] { view, new PopupMenuShowingEventArgs(menu, System.Drawing.Point.Empty) { MenuType = GridMenuType.Row } });
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    var form = Application.OpenForms.OfType<Brarovo.UI.Common.CompletionSelectValueForm>().FirstOrDefault(f => f.Visible);
+                    if (form == null)
+                        return;
+                    timer.Stop();
+                    form.Value = Brarovo.Framework.Data.EntityManager.INSTANCE.Get<Conception>(bar.Id);
+                    form.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                menu.Items.Cast<DevExpress.Utils.Menu.DXMenuItem>().ElementAt(1).GenerateClickEvent();
+            }
+            Assert.All(rows, r => Assert.Equal(bar.Id, r.Conception.Id));
+            rows.ForEach(r => r.SessionStatus = ClosedSessionStatus.ACCEPTED);
+            Assert.True(wizard.SaveData());
+
+            var document = ServiceClientFactory.SessionsService.GetClosedSessionDocument(session).CallSync();
+            Assert.All(payOuts, p => Assert.Equal(bar.Id, document.Items.Single(item => item.TransactionId == p.Id).ConceptionOverride.Value.Id));
+        }
+
+        [Fact]
         public void PrintingADuplicateFromTheVatInvoicesReportShowsTheInvoice()
         {
             if (Brarovo.Common.CompanySetup.NullableCorporation == null)
