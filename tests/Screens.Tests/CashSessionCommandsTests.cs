@@ -354,11 +354,14 @@ namespace Screens.Tests
             wizard.LoadData();
             var page = typeof(AcceptWizard).GetField("acceptCashless", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
             var view = (GridView)page.GetType().GetField("gridViewCashless", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
-            var rows = (List<PayInOutHelper>)page.GetType().GetField("listPayments", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            var ids = payOuts.Select(p => p.Id).ToList();
+            var rows = ((List<PayInOutHelper>)page.GetType().GetField("listPayments", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).Where(r => ids.Contains(r.Info.Id)).ToList();
+            Assert.Equal(2, rows.Count);
 
             // Both rows selected, the row menu's "conception" item (after "account"), the conception chosen in its dialog.
-            view.SelectRow(0);
-            view.SelectRow(1);
+            view.ClearSelection();
+            foreach (var row in Enumerable.Range(0, view.DataRowCount).Where(i => rows.Contains(view.GetRow(i))))
+                view.SelectRow(row);
             var menu = new DevExpress.XtraGrid.Menu.GridViewMenu(view);
             page.GetType().GetMethod("gridViewCashless_ShowGridMenu", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(page, new object[] { view, new PopupMenuShowingEventArgs(menu, System.Drawing.Point.Empty) { MenuType = GridMenuType.Row } });

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 using Brarovo.Framework.Common.DependencyInjection;
@@ -99,6 +100,40 @@ namespace Screens.Tests
 			var rows = ((System.Collections.IEnumerable)Find<Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid>(page).DataSource).Cast<EventHelper>();
 			var shown = Assert.Single(rows, e => e.Value.Id == eventId);
 			Assert.Equal("18", shown.Value.GetAttributeString("orderNum"));
+		}
+
+		[Fact]
+		public void APresetAddedOnTheJournalIsSavedOnTheServerAndChosen()
+		{
+			// The server's event types, which the page lists.
+			var paid = new EventTypeMetadata { Id = "orderPaid", Name = "Order paid", Severity = 0 };
+			Keep(new EventGroupMetadata { Id = "orders", Name = "Orders", EventTypes = new List<EventTypeMetadata> { paid }, CommonAttributes = new List<EventAttributeMetadata>() });
+			var terminal = client.Save(new Terminal(Guid.NewGuid()));
+			// The main window the page's messages show over.
+			Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+			var page = new TransactionJournalPageTab("Journal", terminal).CreateControl();
+			var field = (Func<object, string, object>)((owner, name) => owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner));
+			var presets = (BrarovoCompletion)field(page, "completionPreset");
+
+			// The "add" item of the preset bar; the user names the preset in its editor and presses OK.
+			using (var timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += (sender, e) =>
+				{
+					var editor = Application.OpenForms.OfType<PresetEditor>().FirstOrDefault(f => f.Visible);
+					if (editor == null)
+						return;
+					timer.Stop();
+					((Control)field(editor, "textBoxName")).Text = "Night shift";
+					((DevExpress.XtraEditors.SimpleButton)field(editor, "sbOk")).PerformClick();
+				};
+				timer.Start();
+				((DevExpress.XtraBars.BarButtonItem)field(page, "barButtonAdd")).PerformClick();
+			}
+
+			var preset = Assert.IsType<EventsJournalPreset>(presets.EditValue);
+			Assert.Equal("Night shift", preset.NameLocal);
+			Assert.Same(EntityManager.INSTANCE.Get<EventsJournalPreset>(preset.Id), preset);
 		}
 
 		private static T Find<T>(Control control) where T : Control

@@ -6,6 +6,6 @@ namespace DevExpress.XtraEditors.Drawing
         private global::DevExpress.XtraEditors.Controls.EditorButton buttonValue;
         public global::DevExpress.XtraEditors.Controls.EditorButton Button { get => buttonValue ?? (buttonValue = new global::DevExpress.XtraEditors.Controls.EditorButton()); set => buttonValue = value; }
         public EditorButtonObjectInfoArgs() { }
-        public EditorButtonObjectInfoArgs(global::DevExpress.XtraEditors.Controls.EditorButton editorButton, global::DevExpress.Utils.AppearanceObject appearanceObject, object @object) { }
+        public EditorButtonObjectInfoArgs(global::DevExpress.XtraEditors.Controls.EditorButton editorButton, global::DevExpress.Utils.AppearanceObject appearanceObject, object @object) { buttonValue = editorButton; }
     }
 }
