@@ -378,6 +378,10 @@ namespace BrarovoServer
 				store.Put((JObject)args[0]);
 				return JValue.CreateNull();
 			}
+			if (method == "whatIf" && args.Count == 7)
+			{
+				return WhatIf(args);
+			}
 			if (Starts(method, "set") && args.Count == 2 && SetField(method, args))
 			{
 				return JValue.CreateNull();
@@ -1097,6 +1101,84 @@ namespace BrarovoServer
 				result.Add(payment);
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// foodcostAnalysis/whatIf(dateFrom, dateTo, departments, products, dishes, pricesSource,
+		/// transactionSources), from the stored incoming invoices and assembly charts: for each product
+		/// asked, the amount and sum received in the period (its cost), its last price and supplier,
+		/// the profit at its sale price and the number of latest charts that take it; for each dish
+		/// asked with a chart, its ingredients per dish, its cost at the ingredients' average prices
+		/// of the period, its sale price and the markup of that price over the cost (no sales kept:
+		/// no amount or sum sold).
+		/// </summary>
+		private JObject WhatIf(JArray args)
+		{
+			var from = DateOf(args[0]);
+			var to = DateOf(args[1]);
+			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
+			var lines = store.All().Select(i => i.Value)
+				.Where(v => v["documentType"] != null && TypeName(v["documentType"]) == "INCOMING_INVOICE" && (bool?)v["deleted"] != true)
+				.Where(v => !DateOf(v["dateIncoming"]).HasValue || (!from.HasValue || DateOf(v["dateIncoming"]).Value >= from.Value) && (!to.HasValue || DateOf(v["dateIncoming"]).Value <= to.Value))
+				.OrderBy(v => DateOf(v["dateIncoming"]) ?? DateTime.MinValue)
+				.SelectMany(v => (v["items"] as JArray ?? new JArray()).OfType<JObject>().Where(line => line["product"] is JObject).Select(line => new { line, supplier = v["supplier"] }))
+				.ToList();
+			var charts = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
+				.GroupBy(c => Store.IdOf((JObject)c.Value["product"])).ToDictionary(g => g.Key, g => g.Last().Value);
+			Func<Guid, JToken> product = id => store.WithIds(new[] { id }).Where(i => i.Type == "Product").Select(i => (JToken)i.Value.DeepClone()).FirstOrDefault();
+			Func<Guid, decimal> averagePrice = id =>
+			{
+				var bought = lines.Where(l => Store.IdOf((JObject)l.line["product"]) == id).ToList();
+				var amount = bought.Sum(l => number(l.line["amount"]));
+				return amount == 0m ? 0m : bought.Sum(l => number(l.line["sum"])) / amount;
+			};
+			var ids = new List<Guid>();
+			CollectIds(args[3], ids);
+			var records = new JArray();
+			foreach (var id in ids.Distinct().Where(i => product(i) != null))
+			{
+				var bought = lines.Where(l => Store.IdOf((JObject)l.line["product"]) == id).ToList();
+				var last = bought.LastOrDefault();
+				var amount = bought.Sum(l => number(l.line["amount"]));
+				var cost = bought.Sum(l => number(l.line["sum"]));
+				var stored = product(id);
+				records.Add(new JObject
+				{
+					["$type"] = "FoodcostWhatIfRecord",
+					["product"] = stored,
+					["amount"] = amount,
+					["cost"] = cost,
+					["lastPrice"] = last == null ? JValue.CreateNull() : (JToken)(last.line["price"] != null && last.line["price"].Type != JTokenType.Null ? number(last.line["price"]) : number(last.line["sum"]) / number(last.line["amount"])),
+					["lastPriceSupplier"] = last?.supplier?.DeepClone() ?? JValue.CreateNull(),
+					["profit"] = amount * number(stored["salePrice"]) - cost,
+					["reentrance"] = charts.Values.Count(c => (c["items"] as JArray ?? new JArray()).OfType<JObject>().Any(item => item["product"] is JObject && Store.IdOf((JObject)item["product"]) == id))
+				});
+			}
+			var dishIds = new List<Guid>();
+			CollectIds(args[4], dishIds);
+			var dishRecords = new JArray();
+			foreach (var id in dishIds.Distinct().Where(i => charts.ContainsKey(i) && product(i) != null))
+			{
+				var chart = charts[id];
+				var assembled = number(chart["assembledAmount"]) == 0m ? 1m : number(chart["assembledAmount"]);
+				var items = (chart["items"] as JArray ?? new JArray()).OfType<JObject>().Where(item => item["product"] is JObject)
+					.GroupBy(item => Store.IdOf((JObject)item["product"])).Select(g => new { id = g.Key, amount = g.Sum(item => number(item["amountIn"])) / assembled }).ToList();
+				var cost = items.Sum(item => item.amount * averagePrice(item.id));
+				var stored = product(id);
+				var price = stored["salePrice"] != null && stored["salePrice"].Type != JTokenType.Null ? (decimal?)number(stored["salePrice"]) : null;
+				dishRecords.Add(new JObject
+				{
+					["$type"] = "FoodcostWhatIfDishRecord",
+					["dish"] = new JObject { ["$type"] = "ProductSizeKey", ["product"] = stored, ["productSize"] = null },
+					["ingredients"] = new JArray(items.Select(item => new JObject { ["key"] = product(item.id) ?? new JObject { ["$type"] = "Product", ["id"] = item.id.ToString() }, ["value"] = item.amount })),
+					["cost"] = cost,
+					["lastPrice"] = price,
+					["markup"] = price.HasValue && cost != 0m ? (JToken)((price.Value - cost) / cost) : JValue.CreateNull(),
+					["amount"] = 0m,
+					["sum"] = 0m
+				});
+			}
+			return new JObject { ["$type"] = "FoodcostWhatIfData", ["records"] = records, ["dishRecords"] = dishRecords };
 		}
 
 		/// <summary>A date, whether it is kept as a date or as the text the client sent (dates are read as text).</summary>

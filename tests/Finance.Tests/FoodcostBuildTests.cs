@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.UI.Foodcost;
+using Xunit;
+
+namespace Finance.Tests
+{
+    /// <summary>
+    /// The foodcost builds over the server stand-in: the what-if analysis the wizard opens, the
+    /// could-save calculation, and the min prices and dish reentrance of the price dynamics.
+    /// </summary>
+    [Collection(FinanceServerCollection.Name)]
+    public class FoodcostBuildTests
+    {
+        private static Product Save(string name, ProductType type, decimal salePrice)
+        {
+            var product = new Product(Guid.NewGuid()) { Name = name, NameLocal = name, Num = "FB-" + Guid.NewGuid().ToString("N").Substring(0, 6), Type = type, SalePrice = salePrice };
+            FinanceServer.Store(product);
+            return FinanceServer.WaitFor<Product>(product.Id);
+        }
+
+        private static void Receive(Product product, DateTime date, decimal amount, decimal sum, User supplier)
+        {
+            var invoice = new IncomingInvoice(Guid.NewGuid())
+            {
+                DocumentType = DocumentType.INCOMING_INVOICE,
+                DocumentNumber = "FB-" + date.Ticks,
+                DateIncoming = date,
+                Supplier = supplier,
+                Items = new List<AbstractInvoiceItem>()
+            };
+            invoice.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = product, Amount = amount, Price = sum / amount, Sum = sum });
+            ServiceClientFactory.DocumentService.SaveOrUpdateDocument(invoice, null).CallSync();
+        }
+
+        private static void Click(object control, string handler)
+        {
+            control.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void TheWhatIfAnalysisShowsTheGoodsReceivedInThePeriodAndTheCostOfTheirDishes()
+        {
+            ScreenSetup.Ensure();
+            var supplier = new User(Guid.NewGuid()) { Name = "Meat farm" };
+            var beef = Save("Beef what-if", ProductType.GOODS, 600m);
+            var steak = Save("Steak what-if", ProductType.DISH, 300m);
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-30), null, steak, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            chart.Items = new List<AssemblyChartItem> { new AssemblyChartItem { Product = beef, AmountIn = 0.25m } };
+            ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync();
+            // Before the period (not counted), then 2 kg at 400 and 2 kg at 500 within it.
+            Receive(beef, DateTime.Today.AddDays(-40), 1m, 100m, supplier);
+            Receive(beef, DateTime.Today.AddDays(-5), 2m, 800m, supplier);
+            Receive(beef, DateTime.Today.AddDays(-2), 2m, 1000m, supplier);
+            // What the wizard's pages leave in its model when it finishes.
+            var wizard = new FoodcostWizardModel();
+            wizard.Set(WhatIfPeriodPage.DateFromProperty, DateTime.Today.AddDays(-10));
+            wizard.Set(WhatIfPeriodPage.DateToProperty, DateTime.Today);
+            wizard.Set(WhatIfFiltersPage.WhatIfDiscoverGoodsEnabled, true);
+            wizard.Set<bool?>(WhatIfFiltersPage.WhatIfDiscoverDishesEnabled, true);
+            wizard.Set<IEnumerable<ProductSizeKey>>(WhatIfProductsPage.WhatIfSelectedGoods, new[] { new ProductSizeKey(beef) });
+            wizard.Set<IEnumerable<ProductSizeKey>>(WhatIfProductsPage.WhatIfSelectedDishes, new[] { new ProductSizeKey(steak) });
+
+            using (var control = new FoodcostWhatIfControl())
+            {
+                control.Model = new FoodcostWhatIfModel(control, wizard);
+                Click(control, "buttonRefresh_Click");
+
+                Assert.True(control.Model.Consistent);
+                var goods = control.Model.IngredientsModel.DataSource.Single(r => r.HasProduct);
+                Assert.Equal(beef.Id, goods.Product.Id);
+                Assert.Equal(4m, goods.Amount);
+                Assert.Equal(1800m, goods.Cost);
+                Assert.Equal(500m, goods.LastPriceValue);
+                Assert.Equal("Meat farm", goods.LastPriceSupplier.Name);
+                Assert.Equal(1, goods.Reentrance);
+                // A quarter of a kilo at the period's average of 450 a kilo, sold at 300.
+                var dish = Assert.IsType<FoodcostWhatIfDishGridRecord>(control.Model.DishesModel.DataSource.Single(r => r.HasProduct));
+                Assert.Equal(112.5m, dish.Cost);
+                Assert.Equal(300m, dish.LastPriceValue);
+                Assert.Equal((300m - 112.5m) / 112.5m, dish.LastMarkupValue);
+            }
+        }
+
+        [Fact]
+        public void TheCouldSaveCalculationGetsTheServersAnswerForValidPeriods()
+        {
+            ScreenSetup.Ensure();
+            using (var control = new FoodcostCouldSaveControl())
+            {
+                control.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+
+                Assert.NotNull(control.Data);
+            }
+        }
+    }
+}
