@@ -96,6 +96,77 @@ namespace Finance.Tests
 
                 Assert.NotNull(control.Data);
             }
+            // A base period that ends before it begins is not sent.
+            using (var control = new FoodcostCouldSaveControl())
+            {
+                var layout = control.Controls.OfType<TableLayoutPanel>().Single();
+                layout.Controls.OfType<DevExpress.XtraEditors.DateEdit>().ElementAt(1).DateTime = DateTime.Today.AddYears(-5);
+                layout.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+
+                Assert.Null(control.Data);
+            }
+        }
+
+        [Fact]
+        public void SelectingAProductOfThePriceDynamicsShowsItsMinPricesAndTheDishesItGoesIn()
+        {
+            ScreenSetup.Ensure();
+            var cream = Save("Cream dynamics", ProductType.GOODS, 0m);
+            var cake = Save("Cake dynamics", ProductType.DISH, 90m);
+            var soup = Save("Soup dynamics", ProductType.DISH, 70m);
+            var cheap = new User(Guid.NewGuid()) { Name = "Dairy" };
+            var dear = new User(Guid.NewGuid()) { Name = "Market" };
+            // The server's price dynamics of the periods (computed from its cubes: kept as the server
+            // would give it): the suppliers' prices of cream, and the dishes it goes in with its share
+            // of their cost.
+            FinanceServer.Store(new FoodcostPriceDynamicsData
+            {
+                MinPrices = new List<FoodcostMinPriceInfo>
+                {
+                    new FoodcostMinPriceInfo { Product = cream, Supplier = dear, Price = 120m, PricePerUnit = 120m },
+                    new FoodcostMinPriceInfo { Product = cream, Supplier = cheap, Price = 100m, PricePerUnit = 100m }
+                },
+                Records = new List<FoodcostPriceDynamicsRecord>
+                {
+                    new FoodcostPriceDynamicsRecord
+                    {
+                        Product = cream, AveragePriceDeltaValue = 3m, CostPercentResearchPeriod = 0.5m,
+                        Dishes = new List<FoodcostReentranceRecord>
+                        {
+                            new FoodcostReentranceRecord { Ingredient = cream, Dish = new ProductSizeKey(cake), IngredientCostPercent = 0.30m, IngredientAmountInDish = 0.1m },
+                            new FoodcostReentranceRecord { Ingredient = cream, Dish = new ProductSizeKey(soup), IngredientCostPercent = 0.02m, IngredientAmountInDish = 0.01m }
+                        }
+                    }
+                }
+            });
+            var page = new Brarovo.Framework.UI.Common.TypedTabPage<FoodcostPriceDynamicsControl>("Price dynamics");
+            Brarovo.Framework.UI.Common.TabManager.INSTANCE.AddOrSelectPage(page);
+            var control = (FoodcostPriceDynamicsControl)Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetControlById(page.GetTabPageId());
+            try
+            {
+                control.Model.DepartmentFilter = null;
+                control.Model.GroupFilter = null;
+                control.Model.ShowOnlyPriceGrow = false;
+                control.Model.UseSalesPercentFilter = false;
+                Click(control, "buttonRefresh_Click");
+
+                var grid = ScreenSetup.Field<Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridView>(control, "gridViewMain");
+                grid.SelectRow(control.Model.DataSource.ToList().FindIndex(r => r.Product.Id == cream.Id));
+                control.GetType().GetMethod("gridViewMain_SelectionChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { grid, null });
+
+                // The cheapest offer first.
+                var minPrices = ScreenSetup.Field<FoodcostMinPricesControl>(control, "minPricesControl");
+                Assert.Equal(new[] { "Dairy", "Market" }, minPrices.Model.DataSource.Select(p => p.Supplier.Name));
+                var reentrance = ScreenSetup.Field<FoodcostReentranceControl>(control, "reentranceControl");
+                Assert.Equal(new[] { cake.Id, soup.Id }, reentrance.Model.DataSource.Select(r => r.Dish.Product.Id));
+                // Only the dishes where cream is over 5% of the cost.
+                ScreenSetup.Field<DevExpress.XtraEditors.CheckEdit>(reentrance, "checkEditUseCostPercentFilter").Checked = true;
+                Assert.Equal(new[] { cake.Id }, reentrance.Model.DataSource.Select(r => r.Dish.Product.Id));
+            }
+            finally
+            {
+                Brarovo.Framework.UI.Common.TabManager.INSTANCE.DeleteTab(page.GetTabPageId());
+            }
         }
     }
 }
