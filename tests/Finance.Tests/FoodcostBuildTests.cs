@@ -4,7 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Brarovo.Data;
+using Brarovo.BackApi.Core;
 using Brarovo.UI.Foodcost;
+using Brarovo.UI.SalesAnalysis;
 using Xunit;
 
 namespace Finance.Tests
@@ -162,6 +164,55 @@ namespace Finance.Tests
                 // Only the dishes where cream is over 5% of the cost.
                 ScreenSetup.Field<DevExpress.XtraEditors.CheckEdit>(reentrance, "checkEditUseCostPercentFilter").Checked = true;
                 Assert.Equal(new[] { cake.Id }, reentrance.Model.DataSource.Select(r => r.Dish.Product.Id));
+
+                // The ABC analysis of the selected dishes' groups over the research period.
+                var dishes = ScreenSetup.Field<Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridView>(reentrance, "gridViewReentrance");
+                dishes.SelectRow(0);
+                Click(reentrance, "labelAbcAnalysis_Click");
+                var analysis = Assert.IsType<SalesAnalysisControl>(Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetControlById("SalesAnalysisControl"));
+                Assert.Equal(new[] { ProductTreeEntity.RootGroup }, analysis.Model.GroupFilter);
+                Assert.Equal(control.Model.DatePeriods.GetDateFrom(PriceDynamicsStandardPeriodType.Research), analysis.Model.DateFrom);
+            }
+            finally
+            {
+                Brarovo.Framework.UI.Common.TabManager.INSTANCE.DeleteTab(page.GetTabPageId());
+                Brarovo.Framework.UI.Common.TabManager.INSTANCE.DeleteTab("SalesAnalysisControl");
+            }
+        }
+
+        [Fact]
+        public void RefreshingTheDishAbcAnalysisGroupsTheServersDishSalesByTheirShare()
+        {
+            ScreenSetup.Ensure();
+            var dishes = new[] { 70m, 20m, 10m }.Select(sum => (Product: Save("Dish abc " + sum, ProductType.DISH, sum), Sum: sum)).ToArray();
+            var page = new Brarovo.Framework.UI.Common.TypedTabPage<SalesAnalysisControl>("ABC/XYZ", null, SalesAnalysisControlMode.DishAnalysis.ToString());
+            Brarovo.Framework.UI.Common.TabManager.INSTANCE.AddOrSelectPage(page);
+            try
+            {
+                var control = (SalesAnalysisControl)Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetControlById(page.GetTabPageId());
+                var period = new DateInterval(control.Model.DateFrom, control.Model.DateTo.Date);
+                var days = new[] { new DateInterval(control.Model.DateFrom.Date, control.Model.DateFrom.Date), new DateInterval(control.Model.DateTo.Date, control.Model.DateTo.Date) };
+                // The server's dish sales of the period (its OLAP cube is the server's: the report is
+                // kept as the server would give it), a value of each factor per dish.
+                FinanceServer.Store(new SalesAnalysisReport
+                {
+                    XyzIntervals = days.ToList(),
+                    Records = dishes.Select(d => new SalesAnalysisDto
+                    {
+                        ProductId = d.Product.Id,
+                        Values = SalesAnalysisFactors.Dishes.CoreFactors.ToDictionary(f => f, f => (IDictionary<DateInterval, decimal>)new Dictionary<DateInterval, decimal> { { period, d.Sum }, { days[0], d.Sum / 2 }, { days[1], d.Sum / 2 } })
+                    }).ToList()
+                });
+                control.Model.StoreFilter = null;
+                control.Model.GroupFilter = null;
+                control.Model.CategoryFilter = null;
+                control.Model.Detalization = AnalysisDetalization.Product;
+                Click(control, "buttonRefresh_Click");
+
+                var rows = control.Model.DataSource.OfType<AnalysisRecordProduct>().OrderByDescending(r => r.GetValue(AnalysisFactorType.SUM)).ToArray();
+                Assert.Equal(dishes.Select(d => d.Product.Id), rows.Select(r => r.Product.Id));
+                // By the sum: running shares 70%, 90%, 100%.
+                Assert.Equal(new[] { "A", "B", "C" }, rows.Select(r => r.GetGroup(AnalysisFactorType.SUM).Name));
             }
             finally
             {
