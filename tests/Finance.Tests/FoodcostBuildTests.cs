@@ -89,6 +89,45 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void UsingTheSuppliersPricesSetsTheGoodsNewPricesAndTheProfitChange()
+        {
+            ScreenSetup.Ensure();
+            var supplier = new User(Guid.NewGuid()) { Name = "Fish farm" };
+            var salmon = Save("Salmon what-if", ProductType.GOODS, 0m);
+            Receive(salmon, DateTime.Today.AddDays(-3), 2m, 1000m, supplier);
+            // The supplier's price list of today: salmon at 550.
+            var priceList = new SupplierPriceList(Guid.NewGuid(), DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), supplier);
+            priceList.AddPriceItem(new SupplierPriceListItem(Guid.NewGuid(), salmon, Guid.Empty, salmon) { CostPrice = 550m });
+            ServiceClientFactory.SupplierPriceListService.UpdatePriceLists(new List<SupplierPriceList> { priceList }, false, false).CallSync();
+            var wizard = new FoodcostWizardModel();
+            wizard.Set(WhatIfPeriodPage.DateFromProperty, DateTime.Today.AddDays(-10));
+            wizard.Set(WhatIfPeriodPage.DateToProperty, DateTime.Today);
+            wizard.Set(WhatIfFiltersPage.WhatIfDiscoverGoodsEnabled, true);
+            wizard.Set<IEnumerable<ProductSizeKey>>(WhatIfProductsPage.WhatIfSelectedGoods, new[] { new ProductSizeKey(salmon) });
+            var corporation = Brarovo.Common.CompanySetup.Corporation;
+            var vatAccounting = corporation.VatAccounting;
+            corporation.VatAccounting = VatAccounting.VAT_INCLUDED_IN_PRICE;
+            try
+            {
+                using (var control = new FoodcostWhatIfControl())
+                {
+                    control.Model = new FoodcostWhatIfModel(control, wizard);
+                    var goodsControl = ScreenSetup.Field<FoodcostWhatIfIngredientsControl>(control, "ingredientsControl");
+                    ScreenSetup.Field<Brarovo.UI.Common.BrarovoCompletion>(goodsControl, "completionSupplier").EditValue = supplier;
+                    Click(goodsControl, "ButtonUseSupplierPrice_Click");
+
+                    Assert.Equal(550m, control.Model.IngredientsModel.DataSource.Single(r => r.HasProduct).ManualPrice.Value);
+                    // 2 kg bought for 1000 would cost 1100.
+                    Assert.Equal(-100m, control.Model.DeltaProfit);
+                }
+            }
+            finally
+            {
+                corporation.VatAccounting = vatAccounting;
+            }
+        }
+
+        [Fact]
         public void TheCouldSaveCalculationGetsTheServersAnswerForValidPeriods()
         {
             ScreenSetup.Ensure();
