@@ -128,6 +128,55 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void TheWhatIfAnalysisIsExportedToAWorkbookWithItsGoodsRows()
+        {
+            ScreenSetup.Ensure();
+            var pepper = Save("Pepper what-if", ProductType.GOODS, 0m);
+            Receive(pepper, DateTime.Today.AddDays(-3), 3m, 90m, new User(Guid.NewGuid()) { Name = "Spices" });
+            var wizard = new FoodcostWizardModel();
+            wizard.Set(WhatIfPeriodPage.DateFromProperty, DateTime.Today.AddDays(-10));
+            wizard.Set(WhatIfPeriodPage.DateToProperty, DateTime.Today);
+            wizard.Set(WhatIfFiltersPage.WhatIfDiscoverGoodsEnabled, true);
+            wizard.Set<IEnumerable<ProductSizeKey>>(WhatIfProductsPage.WhatIfSelectedGoods, new[] { new ProductSizeKey(pepper) });
+            var started = DateTime.Now.AddSeconds(-1);
+            var id = Guid.NewGuid().ToString();
+            using (var control = new FoodcostWhatIfControl())
+            {
+                control.Model = new FoodcostWhatIfModel(control, wizard);
+                // In its tab, as the wizard opens it.
+                Brarovo.Framework.UI.Common.TabManager.INSTANCE.AddOrSelectPage(new FoodcostWhatIfAnalysisManager(control), "What if", id, null);
+                // Without Excel the export names the file in a message box: it is closed as it comes up.
+                EventHandler closeMessages = (sender, e) =>
+                {
+                    foreach (var box in Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible).ToList())
+                        box.Close();
+                };
+                Application.Idle += closeMessages;
+                try
+                {
+                    Click(control, "ExcelExportControl_ButtonClick");
+                }
+                finally
+                {
+                    Application.Idle -= closeMessages;
+                    Brarovo.Framework.UI.Common.TabManager.INSTANCE.DeleteTab(id);
+                }
+            }
+
+            var file = new System.IO.DirectoryInfo(Brarovo.UI.Common.Helpers.OfficeHelper.TEMP_FOLDER_BRAROVO).GetFiles("What if *.xlsx")
+                .Where(f => f.LastWriteTime >= started).OrderByDescending(f => f.LastWriteTime).First();
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(file.FullName))
+            using (var reader = new System.IO.StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+            {
+                var sheet = reader.ReadToEnd();
+                var cells = System.Text.RegularExpressions.Regex.Matches(sheet, "<t>(.*?)</t>").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToList();
+                // Its row: product, (size, unit), supplier and last price, (markup), amount received.
+                Assert.Equal(new[] { "Pepper what-if", "", "", "Spices", "30.0", "", "3.0" }, cells.Skip(cells.IndexOf("Pepper what-if")).Take(7));
+            }
+            file.Delete();
+        }
+
+        [Fact]
         public void TheCouldSaveCalculationGetsTheServersAnswerForValidPeriods()
         {
             ScreenSetup.Ensure();
