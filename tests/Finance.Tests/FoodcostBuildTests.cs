@@ -163,7 +163,7 @@ namespace Finance.Tests
                 }
             }
 
-            var file = new System.IO.DirectoryInfo(Brarovo.UI.Common.Helpers.OfficeHelper.TEMP_FOLDER_BRAROVO).GetFiles("What if *.xlsx")
+            var file = new System.IO.DirectoryInfo(Brarovo.UI.Common.Helpers.OfficeHelper.TEMP_FOLDER_BRAROVO).GetFiles("What if*.xlsx")
                 .Where(f => f.LastWriteTime >= started).OrderByDescending(f => f.LastWriteTime).First();
             using (var zip = System.IO.Compression.ZipFile.OpenRead(file.FullName))
             using (var reader = new System.IO.StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
