@@ -89,6 +89,47 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void FinishingTheWizardsWhatIfPagesOpensTheAnalysisOfTheChosenGoods()
+        {
+            ScreenSetup.Ensure();
+            var nutmeg = Save("Nutmeg what-if", ProductType.GOODS, 0m);
+            Receive(nutmeg, DateTime.Today.AddDays(-4), 5m, 50m, new User(Guid.NewGuid()) { Name = "Spice house" });
+            var page = new Brarovo.Framework.UI.Common.TypedTabPage<FoodcostWizardControl>("Foodcost wizard");
+            Brarovo.Framework.UI.Common.TabManager.INSTANCE.AddOrSelectPage(page);
+            var wizard = (FoodcostWizardControl)Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetControlById(page.GetTabPageId());
+            Func<Control> current = () => (Control)typeof(FoodcostWizardControl).GetProperty("CurrentPage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
+            string opened = null;
+            try
+            {
+                ScreenSetup.Field<DevExpress.XtraEditors.CheckEdit>(current(), "radioButtonWhatIfPrices").Checked = true;
+                Click(wizard, "buttonNext_Click");
+                // Goods only, of every department.
+                ScreenSetup.Field<DevExpress.XtraEditors.CheckEdit>(current(), "checkEditDishes").Checked = false;
+                Click(wizard, "buttonNext_Click");
+                // Nutmeg typed into the goods list's empty row.
+                ScreenSetup.Field<IList<WizardProductRecord>>(current(), "dataSource").Single(r => !r.HasProduct).Product = nutmeg;
+                Click(wizard, "buttonNext_Click");
+                ScreenSetup.Field<Brarovo.UI.WorkingTime.SelectTimeControl>(current(), "periodControl").SetDate(Brarovo.UI.Common.DateTimeInterval.Custom, DateTime.Today.AddDays(-10), DateTime.Today);
+                Click(wizard, "buttonNext_Click");
+
+                opened = Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetCurrentTabId();
+                var manager = Assert.IsType<FoodcostWhatIfAnalysisManager>(Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetControlById(opened));
+                var analysis = ScreenSetup.Field<DevExpress.XtraTab.XtraTabPage>(manager, "tabPageWhatIf").Controls.OfType<FoodcostWhatIfControl>().Single();
+                var goods = analysis.Model.IngredientsModel.DataSource.Single(r => r.HasProduct);
+                Assert.Equal(nutmeg.Id, goods.Product.Id);
+                Assert.Equal(5m, goods.Amount);
+                Assert.Equal(10m, goods.LastPriceValue);
+                Assert.Equal("Spice house", goods.LastPriceSupplier.Name);
+            }
+            finally
+            {
+                Brarovo.Framework.UI.Common.TabManager.INSTANCE.DeleteTab(page.GetTabPageId());
+                if (opened != null)
+                    Brarovo.Framework.UI.Common.TabManager.INSTANCE.DeleteTab(opened);
+            }
+        }
+
+        [Fact]
         public void UsingTheSuppliersPricesSetsTheGoodsNewPricesAndTheProfitChange()
         {
             ScreenSetup.Ensure();
