@@ -310,6 +310,58 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void ThePriceDynamicsIsExportedWithTheMinPricesOfTheSelectedGoods()
+        {
+            ScreenSetup.Ensure();
+            var butter = Save("Butter dynamics", ProductType.GOODS, 0m);
+            // The server's price dynamics of the periods, kept as the server would give it.
+            FinanceServer.Store(new FoodcostPriceDynamicsData
+            {
+                MinPrices = new List<FoodcostMinPriceInfo> { new FoodcostMinPriceInfo { Product = butter, Supplier = new User(Guid.NewGuid()) { Name = "Creamery" }, Price = 80m, PricePerUnit = 80m } },
+                Records = new List<FoodcostPriceDynamicsRecord> { new FoodcostPriceDynamicsRecord { Product = butter, AveragePriceDeltaValue = 4m, CostPercentResearchPeriod = 0.3m, Dishes = new List<FoodcostReentranceRecord>() } }
+            });
+            var page = new Brarovo.Framework.UI.Common.TypedTabPage<FoodcostPriceDynamicsControl>("Price dynamics");
+            Brarovo.Framework.UI.Common.TabManager.INSTANCE.AddOrSelectPage(page);
+            var started = DateTime.Now.AddSeconds(-1);
+            EventHandler closeMessages = (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible).ToList())
+                    box.Close();
+            };
+            try
+            {
+                var control = (FoodcostPriceDynamicsControl)Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetControlById(page.GetTabPageId());
+                control.Model.DepartmentFilter = null;
+                control.Model.GroupFilter = null;
+                control.Model.ShowOnlyPriceGrow = false;
+                control.Model.UseSalesPercentFilter = false;
+                Click(control, "buttonRefresh_Click");
+                var grid = ScreenSetup.Field<Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridView>(control, "gridViewMain");
+                grid.SelectRow(0);
+                control.GetType().GetMethod("gridViewMain_SelectionChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { grid, null });
+                // Without Excel the export names the file in a message box: it is closed as it comes up.
+                Application.Idle += closeMessages;
+                Click(control, "excelExportControl_ButtonClick");
+            }
+            finally
+            {
+                Application.Idle -= closeMessages;
+                Brarovo.Framework.UI.Common.TabManager.INSTANCE.DeleteTab(page.GetTabPageId());
+            }
+
+            var file = new System.IO.DirectoryInfo(Brarovo.UI.Common.Helpers.OfficeHelper.TEMP_FOLDER_BRAROVO).GetFiles("Price dynamics*.xlsx")
+                .Where(f => f.LastWriteTime >= started).OrderByDescending(f => f.LastWriteTime).First();
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(file.FullName))
+            using (var reader = new System.IO.StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+            {
+                var sheet = reader.ReadToEnd();
+                Assert.Contains("<t>Butter dynamics</t>", sheet);
+                Assert.Contains("<t>Creamery</t>", sheet);
+            }
+            file.Delete();
+        }
+
+        [Fact]
         public void RefreshingTheDishAbcAnalysisGroupsTheServersDishSalesByTheirShare()
         {
             ScreenSetup.Ensure();
