@@ -130,6 +130,41 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void FinishingTheWizardsPriceDynamicsPagesOpensTheServersPriceDynamics()
+        {
+            ScreenSetup.Ensure();
+            var flour = Save("Flour dynamics", ProductType.GOODS, 0m);
+            // The server's price dynamics of the periods, kept as the server would give it.
+            FinanceServer.Store(new FoodcostPriceDynamicsData
+            {
+                MinPrices = new List<FoodcostMinPriceInfo>(),
+                Records = new List<FoodcostPriceDynamicsRecord> { new FoodcostPriceDynamicsRecord { Product = flour, AveragePriceDeltaValue = 2m, CostPercentResearchPeriod = 0.4m, Dishes = new List<FoodcostReentranceRecord>() } }
+            });
+            var page = new Brarovo.Framework.UI.Common.TypedTabPage<FoodcostWizardControl>("Foodcost wizard");
+            Brarovo.Framework.UI.Common.TabManager.INSTANCE.AddOrSelectPage(page);
+            var wizard = (FoodcostWizardControl)Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetControlById(page.GetTabPageId());
+            Func<Control> current = () => (Control)typeof(FoodcostWizardControl).GetProperty("CurrentPage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
+            string opened = null;
+            try
+            {
+                ScreenSetup.Field<DevExpress.XtraEditors.CheckEdit>(current(), "radioButtonPriceDynamics").Checked = true;
+                // The view, filter and period pages as they come.
+                for (var step = 0; step < 4; step++)
+                    Click(wizard, "buttonNext_Click");
+
+                opened = Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetCurrentTabId();
+                var control = Assert.IsType<FoodcostPriceDynamicsControl>(Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetControlById(opened));
+                Assert.Equal(new[] { flour.Id }, control.Model.DataSource.Select(r => r.Product.Id));
+            }
+            finally
+            {
+                Brarovo.Framework.UI.Common.TabManager.INSTANCE.DeleteTab(page.GetTabPageId());
+                if (opened != null)
+                    Brarovo.Framework.UI.Common.TabManager.INSTANCE.DeleteTab(opened);
+            }
+        }
+
+        [Fact]
         public void UsingTheSuppliersPricesSetsTheGoodsNewPricesAndTheProfitChange()
         {
             ScreenSetup.Ensure();
