@@ -75,6 +75,40 @@ namespace Documents.Tests
 			return (ColumnView)grid.MainView;
 		}
 
+		/// <summary>
+		/// Waits (pumping messages) until the column's values the grid lists satisfy the check; gives them
+		/// (the last read at the deadline). The list's background load refills the rows between
+		/// BeginDataUpdate and EndDataUpdate, and a refill on a background thread can shorten the list
+		/// while it is read: such a read is read again.
+		/// </summary>
+		public static System.Collections.Generic.List<object> ValuesOf(ColumnView view, string field, Func<System.Collections.Generic.List<object>, bool> done)
+		{
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			var values = new System.Collections.Generic.List<object>();
+			while (true)
+			{
+				try
+				{
+					if (!(view is DevExpress.XtraGrid.Views.Grid.GridView grid && grid.IsDataUpdating))
+					{
+						values = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, field)).ToList();
+						if (done(values))
+							return values;
+					}
+				}
+				catch (IndexOutOfRangeException)
+				{
+				}
+				catch (ArgumentOutOfRangeException)
+				{
+				}
+				if (DateTime.UtcNow > deadline)
+					return values;
+				Application.DoEvents();
+				Thread.Sleep(100);
+			}
+		}
+
 		private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
 		{
 			foreach (Control child in control.Controls)

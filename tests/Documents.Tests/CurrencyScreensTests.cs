@@ -49,7 +49,7 @@ namespace Documents.Tests
 			Assert.True(tab.LoadData(control));
 
 			var view = ConnectedClient.GridViewOf(control);
-			var names = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "IsoName")).ToList();
+			var names = ConnectedClient.ValuesOf(view, "IsoName", listed => listed.Contains("EUR"));
 			Assert.Contains("RUB", names);
 			Assert.Contains("EUR", names);
 		}
@@ -67,7 +67,7 @@ namespace Documents.Tests
 			Assert.True(tab.LoadData(control));
 
 			var view = ConnectedClient.GridViewOf(control);
-			var rates = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Rate")).ToList();
+			var rates = ConnectedClient.ValuesOf(view, "Rate", listed => listed.Contains(91.5m));
 			Assert.Contains(91.5m, rates.OfType<decimal>());
 		}
 		[Fact]
@@ -79,7 +79,7 @@ namespace Documents.Tests
 			var control = tab.CreateControl();
 			Assert.True(tab.LoadData(control));
 			var view = ConnectedClient.GridViewOf(control);
-			view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetRowCellValue(i, "IsoName") == "CHF");
+			view.FocusedRowHandle = ConnectedClient.ValuesOf(view, "IsoName", listed => listed.Contains("CHF")).IndexOf("CHF");
 			view.SelectRow(view.FocusedRowHandle);
 
 			// The user changes the name shown beside sums in the dialog and confirms.

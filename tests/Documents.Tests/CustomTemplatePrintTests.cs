@@ -60,13 +60,7 @@ namespace Documents.Tests
 				window.Show();
 				Assert.True(tab.LoadData(manager));
 				var view = (GridView)ConnectedClient.GridViewOf(manager);
-				var deadline = DateTime.UtcNow.AddSeconds(20);
-				var row = -1;
-				while (row < 0 && DateTime.UtcNow < deadline)
-				{
-					Application.DoEvents();
-					row = Enumerable.Range(0, view.RowCount).Where(i => Equals(view.GetRowCellValue(i, "Number"), "TPL-1")).DefaultIfEmpty(-1).First();
-				}
+				var row = DocumentManagerCommandsTests.RowOf(view, "TPL-1", i => true);
 				Assert.True(row >= 0);
 				view.FocusedRowHandle = row;
 				view.SelectRow(row);
@@ -78,7 +72,8 @@ namespace Documents.Tests
 				items.Single(item => item.Caption == package.Name).GenerateClickEvent();
 
 				Form preview = null;
-				while (preview == null && DateTime.UtcNow < deadline.AddSeconds(20))
+				var deadline = DateTime.UtcNow.AddSeconds(20);
+				while (preview == null && DateTime.UtcNow < deadline)
 				{
 					Application.DoEvents();
 					Thread.Sleep(50);

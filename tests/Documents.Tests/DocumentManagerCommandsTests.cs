@@ -70,10 +70,11 @@ namespace Documents.Tests
 			var deadline = DateTime.UtcNow.AddSeconds(20);
 			while (DateTime.UtcNow < deadline)
 			{
-				// A refill on a background thread can shorten the list while it is read: read again.
+				// A refill on a background thread can shorten the list while it is read: read again;
+				// one between BeginDataUpdate and EndDataUpdate (on the UI thread) is read once it ends.
 				try
 				{
-					var rows = Enumerable.Range(0, view.RowCount).Where(i => Equals(view.GetRowCellValue(i, "Number"), number) && state(i)).ToList();
+					var rows = view.IsDataUpdating ? new System.Collections.Generic.List<int>() : Enumerable.Range(0, view.RowCount).Where(i => Equals(view.GetRowCellValue(i, "Number"), number) && state(i)).ToList();
 					if (rows.Count > 0)
 						return rows[0];
 				}

@@ -106,14 +106,7 @@ namespace Documents.Tests
 			window.Controls.Add(control);
 			window.Show();
 			Assert.True(tab.LoadData(control));
-			var view = ConnectedClient.GridViewOf(control);
-			var deadline = DateTime.UtcNow.AddSeconds(20);
-			while (view.RowCount == 0 && DateTime.UtcNow < deadline)
-			{
-				Application.DoEvents();
-				Thread.Sleep(100);
-			}
-			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			var numbers = ConnectedClient.ValuesOf(ConnectedClient.GridViewOf(control), "Number", listed => listed.Contains("INV-1"));
 			window.Dispose();
 			Assert.Contains("INV-1", numbers);
 		}
@@ -130,14 +123,7 @@ namespace Documents.Tests
 			window.Controls.Add(control);
 			window.Show();
 			Assert.True(tab.LoadData(control));
-			var view = ConnectedClient.GridViewOf(control);
-			var deadline = DateTime.UtcNow.AddSeconds(20);
-			while (view.RowCount == 0 && DateTime.UtcNow < deadline)
-			{
-				Application.DoEvents();
-				Thread.Sleep(100);
-			}
-			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			var numbers = ConnectedClient.ValuesOf(ConnectedClient.GridViewOf(control), "Number", listed => listed.Contains("SD-1"));
 			window.Dispose();
 			RemoveAddedDepartment();
 			Assert.Contains("SD-1", numbers);

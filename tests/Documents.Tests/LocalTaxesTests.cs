@@ -33,7 +33,7 @@ namespace Documents.Tests
 			var control = new LocalTaxTabPage("Local taxes").CreateControl();
 
 			var view = ConnectedClient.GridViewOf(control);
-			var names = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Name")).ToList();
+			var names = ConnectedClient.ValuesOf(view, "Name", listed => listed.Contains("Resort fee"));
 			Assert.Contains("Resort fee", names);
 		}
 

@@ -136,11 +136,11 @@ namespace Documents.Tests
 			Assert.Equal(120m, item.Sum);
 			TabManager.INSTANCE.DeleteAllTabs();
 			// The menu's list of returns shows it.
-			Assert.Contains("RET-1", ListedNumbers(new ReturnedInvoiceTabPage("Returns")));
+			Assert.Contains("RET-1", ListedNumbers(new ReturnedInvoiceTabPage("Returns"), "RET-1"));
 		}
 
-		/// <summary>The document numbers the list tab shows, opened in a window as the tab manager opens it.</summary>
-		private static System.Collections.Generic.List<object> ListedNumbers(BaseTabPage tab)
+		/// <summary>The document numbers the list tab shows (once it lists the number), opened in a window as the tab manager opens it.</summary>
+		private static System.Collections.Generic.List<object> ListedNumbers(BaseTabPage tab, string number)
 		{
 			var control = tab.CreateControl();
 			var window = new Form();
@@ -148,14 +148,7 @@ namespace Documents.Tests
 			window.Controls.Add(control);
 			window.Show();
 			Assert.True(tab.LoadData(control));
-			var view = ConnectedClient.GridViewOf(control);
-			var deadline = DateTime.UtcNow.AddSeconds(20);
-			while (view.RowCount == 0 && DateTime.UtcNow < deadline)
-			{
-				Application.DoEvents();
-				Thread.Sleep(100);
-			}
-			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			var numbers = ConnectedClient.ValuesOf(ConnectedClient.GridViewOf(control), "Number", listed => listed.Contains(number));
 			window.Dispose();
 			return numbers;
 		}
@@ -210,7 +203,7 @@ namespace Documents.Tests
 			row.Price = 60m;
 			Assert.Equal(180m, row.RecordSum);
 			TabManager.INSTANCE.DeleteAllTabs();
-			Assert.Contains("IRET-1", ListedNumbers(new IncomingReturnedInvoiceTabPage("Returns from customers")));
+			Assert.Contains("IRET-1", ListedNumbers(new IncomingReturnedInvoiceTabPage("Returns from customers"), "IRET-1"));
 		}
 
 		/// <summary>A return of 4 l of milk to the dairy, stored on the server and read back, opened in its editor.</summary>

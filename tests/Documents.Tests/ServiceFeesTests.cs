@@ -30,7 +30,7 @@ namespace Documents.Tests
 			Assert.True(tab.LoadData(control));
 
 			var view = ConnectedClient.GridViewOf(control);
-			var names = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Name")).ToList();
+			var names = ConnectedClient.ValuesOf(view, "Name", listed => listed.Contains("Service 10%"));
 			Assert.Contains("Service 10%", names);
 		}
 		[Fact]

@@ -89,16 +89,9 @@ namespace Documents.Tests
 			window.Show();
 			Assert.True(tab.LoadData(manager));
 			var view = ConnectedClient.GridViewOf(manager);
-			var deadline = DateTime.UtcNow.AddSeconds(20);
-			Func<int> rowOfDocument = () => Enumerable.Range(0, view.RowCount)
-				.Where(i => Equals(view.GetRowCellValue(i, "Number"), document.DocumentNumber)).DefaultIfEmpty(-1).First();
-			while (rowOfDocument() < 0)
-			{
-				Assert.True(DateTime.UtcNow < deadline, document.DocumentNumber + " is not listed");
-				Application.DoEvents();
-				Thread.Sleep(100);
-			}
-			view.FocusedRowHandle = rowOfDocument();
+			var row = DocumentManagerCommandsTests.RowOf((DevExpress.XtraGrid.Views.Grid.GridView)view, document.DocumentNumber, i => true);
+			Assert.True(row >= 0, document.DocumentNumber + " is not listed");
+			view.FocusedRowHandle = row;
 			manager.buttonOpen.PerformClick();
 			window.Dispose();
 			return TabManager.INSTANCE.GetControlById(document.Id.ToString());

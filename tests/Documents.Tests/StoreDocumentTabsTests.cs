@@ -35,11 +35,11 @@ namespace Documents.Tests
 			document.DocumentNumber = number;
 			document.DateIncoming = DateTime.Today;
 			client.SaveDocument(document);
-			return NumbersListed(tab);
+			return NumbersListed(tab, number);
 		}
 
-		/// <summary>Opens the tab and gives the document numbers its grid lists.</summary>
-		private static System.Collections.Generic.List<object> NumbersListed(BaseTabPage tab)
+		/// <summary>Opens the tab and gives the document numbers its grid lists (once it lists the number).</summary>
+		private static System.Collections.Generic.List<object> NumbersListed(BaseTabPage tab, string number)
 		{
 			var control = tab.CreateControl();
 			// Shown in a window as the tab manager shows it: the manager reads its settings when it loads.
@@ -48,14 +48,7 @@ namespace Documents.Tests
 			window.Controls.Add(control);
 			window.Show();
 			Assert.True(tab.LoadData(control));
-			var view = ConnectedClient.GridViewOf(control);
-			var deadline = DateTime.UtcNow.AddSeconds(20);
-			while (view.RowCount == 0 && DateTime.UtcNow < deadline)
-			{
-				Application.DoEvents();
-				Thread.Sleep(100);
-			}
-			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			var numbers = ConnectedClient.ValuesOf(ConnectedClient.GridViewOf(control), "Number", listed => listed.Contains(number));
 			window.Dispose();
 			return numbers;
 		}
@@ -124,7 +117,7 @@ namespace Documents.Tests
 			keep.AddArg("value", typeof(AbstractDocumentListRecord));
 			keep.CreateCall<object>(order).CallSync();
 
-			Assert.Contains("PO-7", NumbersListed(new OrderTab("Production orders")));
+			Assert.Contains("PO-7", NumbersListed(new OrderTab("Production orders"), "PO-7"));
 		}
 
 		[Fact]

@@ -41,7 +41,7 @@ namespace Documents.Tests
 			Assert.True(tab.LoadData(control));
 
 			var view = ConnectedClient.GridViewOf(control);
-			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			var numbers = ConnectedClient.ValuesOf(view, "Number", listed => listed.Contains("IN-UNPAID-1"));
 			Assert.Contains("IN-UNPAID-1", numbers);
 			Assert.DoesNotContain("OUT-UNPAID-1", numbers);
 			var row = numbers.IndexOf("IN-UNPAID-1");
@@ -59,7 +59,7 @@ namespace Documents.Tests
 			Assert.True(tab.LoadData(control));
 
 			var view = ConnectedClient.GridViewOf(control);
-			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			var numbers = ConnectedClient.ValuesOf(view, "Number", listed => listed.Contains("OUT-UNPAID-2"));
 			Assert.Contains("OUT-UNPAID-2", numbers);
 			Assert.DoesNotContain("IN-UNPAID-1", numbers);
 			Assert.Equal(70m, view.GetRowCellValue(numbers.IndexOf("OUT-UNPAID-2"), "SumToPay"));

@@ -118,6 +118,19 @@ namespace Nomenclature.Tests
             Assert.Null(failure);
         }
 
+        /// <summary>
+        /// Waits until the cache holds the settings the server sent back after a save (the editor
+        /// looks its rule up among the cached settings' items), then presses Refresh and focuses
+        /// the product's rule as the user does.
+        /// </summary>
+        private static void RefreshedAfterUpdate(Control control, AutoAdditionSettings saved, string product)
+        {
+            Until(() => !ReferenceEquals(AutoAdditionSettings.Instance, saved), "the saved settings did not come back to the cache");
+            ((Button)control.Controls.Find("buttonRefresh", true).Single()).PerformClick();
+            var grid = (BrarovoGrid)control.Controls.Find("brarovoGridAutoAdditionSettings", true).Single();
+            ((DevExpress.XtraGrid.Views.Base.ColumnView)grid.MainView).FocusedRowHandle = Array.FindIndex(Rows(control), r => r.Product == product);
+        }
+
         private static DevExpress.XtraEditors.BaseEdit Editor(Form form, string name)
         {
             return (DevExpress.XtraEditors.BaseEdit)form.Controls.Find(name, true).Single();
@@ -134,6 +147,7 @@ namespace Nomenclature.Tests
             Assert.True(tab.LoadData(control));
 
             // Add: a rule of bread per person reaches the server and shows in the list.
+            var cached = AutoAdditionSettings.Instance;
             WithEditor(control, "buttonAdd", form =>
             {
                 Editor(form, "brarovoCompletionProduct").EditValue = bread;
@@ -144,13 +158,13 @@ namespace Nomenclature.Tests
             Assert.Contains(Rows(control), r => r.Product == "Хлеб" && r.Quantity == 2m && !r.Deleted);
 
             // Edit: after a refresh the focused rule's quantity changes on the server.
-            ((Button)control.Controls.Find("buttonRefresh", true).Single()).PerformClick();
-            var grid = (BrarovoGrid)control.Controls.Find("brarovoGridAutoAdditionSettings", true).Single();
-            ((DevExpress.XtraGrid.Views.Base.ColumnView)grid.MainView).FocusedRowHandle = Array.FindIndex(Rows(control), r => r.Product == "Хлеб");
+            RefreshedAfterUpdate(control, cached, "Хлеб");
+            cached = AutoAdditionSettings.Instance;
             WithEditor(control, "buttonEdit", form => Editor(form, "spinEditQuantity").EditValue = 3m);
             Until(() => StoredRule(settings, i => i.Product.Id == bread.Id && i.Quantity == 3m), "the edited rule did not come back from the server");
 
             // Delete: asked and confirmed, the rule stays stored with its deleted mark.
+            RefreshedAfterUpdate(control, cached, "Хлеб");
             DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
             try
             {
