@@ -45,13 +45,16 @@ namespace Nomenclature.Tests
             server.Dispose();
         }
 
-        /// <summary>Stores the entity on the server and waits until the cache has it.</summary>
+        /// <summary>
+        /// Stores the entity on the server and waits until the cache's update has brought it (Get
+        /// would load it at once, and the update coming later would replace it under the editor).
+        /// </summary>
         private static T Save<T>(T entity) where T : PersistedEntity
         {
             var update = new RemoteMethodCaller("autoAdditionTest", "update" + typeof(T).Name);
             update.AddArg("entity", typeof(T));
             update.CreateCall<object>(entity).CallSync();
-            Until(() => EntityManager.INSTANCE.Get<T>(entity.Id) != null, typeof(T).Name + " did not arrive");
+            Until(() => EntityManager.INSTANCE.GetAll<T>(e => e.Id == entity.Id).Count > 0, typeof(T).Name + " did not arrive");
             return EntityManager.INSTANCE.Get<T>(entity.Id);
         }
 
