@@ -78,9 +78,8 @@ namespace Brarovo.UI.NomenclatureManagement
         private AssemblyChart FindAssemblyChart(DateTime date)
         {
             // End-exclusive test matches half-open intervals; SingleOrDefault throws if two charts
-            // overlap at this date. A null DateFrom or DateTo makes the comparison false, so such
-            // a chart is never found.
-            return source.SingleOrDefault(chart => chart.DateFrom <= date && chart.DateTo > date);
+            // overlap at this date. Open dates count as MinDate/MaxDate, as in SplitCharts.
+            return source.SingleOrDefault(chart => (chart.DateFrom ?? DateTimeServerConstants.MinDate) <= date && (chart.DateTo ?? DateTimeServerConstants.MaxDate) > date);
         }
 
         #region Поля

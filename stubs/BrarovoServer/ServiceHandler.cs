@@ -260,11 +260,11 @@ namespace BrarovoServer
 			// The assembly charts as the product card saves them: getAllAssemblyCharts(now, department)
 			// and getAllAssemblyChartsForProducts(now, products) answer each stored product (of those
 			// given) with its charts not deleted; getAllAssemblyChartsForProduct(product) its charts
-			// (with no version warning).
-			if (method == "getAllAssemblyCharts" || method == "getAllAssemblyChartsForProducts" || method == "getAllAssemblyChartsForProduct")
+			// (with no version warning); getLoadedAssemblyCharts(dishes) as getAllAssemblyChartsForProducts.
+			if (method == "getAllAssemblyCharts" || method == "getAllAssemblyChartsForProducts" || method == "getAllAssemblyChartsForProduct" || method == "getLoadedAssemblyCharts")
 			{
 				var wanted = new List<Guid>();
-				CollectIds(method == "getAllAssemblyCharts" ? new JArray() : method == "getAllAssemblyChartsForProduct" ? args : args[1], wanted);
+				CollectIds(method == "getAllAssemblyCharts" ? new JArray() : method == "getAllAssemblyChartsForProduct" || method == "getLoadedAssemblyCharts" ? args : args[1], wanted);
 				var charts = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
 					.GroupBy(c => Store.IdOf((JObject)c.Value["product"])).Where(g => method == "getAllAssemblyCharts" || wanted.Contains(g.Key));
 				if (method == "getAllAssemblyChartsForProduct")

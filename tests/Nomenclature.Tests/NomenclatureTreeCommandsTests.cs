@@ -573,5 +573,61 @@ namespace Nomenclature.Tests
             var rows = (List<IngredientEntryRecord>)typeof(IngredientEntryControl).GetField("dataSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
             Assert.Equal(plov.Id, Assert.Single(rows).SourceProduct.Id);
         }
+            [Fact]
+        public void TheIngredientEntryReportSetsTheLossOfTheProductInTheCheckedDishesCharts()
+        {
+            var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "кг" });
+            var beet = Save(new Product(Guid.NewGuid()) { Name = "Свёкла", Num = "00004", Type = ProductType.GOODS, MainUnit = kg });
+            var borscht = SaveDish("Борщ");
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, borscht, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            chart.Items = new List<AssemblyChartItem> { new AssemblyChartItem { Product = beet, AmountIn = 0.2m, AmountInMU = 0.2m, PackageTypeAC = Container.GetEmptyContainer() } };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            Open();
+            var tab = new IngridientEntryTabForm("Вхождение", beet, DateTime.Today);
+            TabManager.INSTANCE.AddOrSelectPage(tab);
+            var control = TabManager.INSTANCE.GetControlById(tab.GetTabPageId());
+            var rows = (List<IngredientEntryRecord>)typeof(IngredientEntryControl).GetField("dataSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            Assert.Single(rows).IsRowChecked = true;
+
+            // The loss dialog: a cold loss of 12% from the chart's first day on, the amounts recalculated
+            // from the gross amount; OK saves the charts.
+            Exception failure = null;
+            var shown = false;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    var dialog = Application.OpenForms.OfType<IngredientEntryLossEditDialog>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    shown = true;
+                    try
+                    {
+                        Func<string, object> field = name => typeof(IngredientEntryLossEditDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                        ((DevExpress.XtraEditors.CheckEdit)field("checkEditFromDate")).Checked = true;
+                        ((DevExpress.XtraEditors.DateEdit)field("dateEditFromDate")).DateTime = DateTime.Today.AddDays(-1);
+                        ((DevExpress.XtraEditors.CheckEdit)field("checkEditColdLoss")).Checked = true;
+                        ((DevExpress.XtraEditors.CheckEdit)field("checkEditRecalcDirect")).Checked = true;
+                        ((DevExpress.XtraEditors.BaseEdit)field("txtColdLoss")).EditValue = 12m;
+                        ((DevExpress.XtraEditors.SimpleButton)field("btOk")).PerformClick();
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                    if (dialog.Visible)
+                        dialog.Close();
+                };
+                timer.Start();
+                typeof(IngredientEntryControl).GetMethod("btEdit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Null(failure);
+            Assert.True(shown);
+
+            var saved = ServiceClientFactory.ProductsAssemblyChartService.GetAllAssemblyChartsForProduct(borscht).CallSync().Keys;
+            // 0.2 kg gross less 12% is 0.176 kg after cold processing.
+            Assert.Contains(saved, c => c.DateFrom == DateTime.Today.AddDays(-1) && c.Items.Single().AmountMiddleMU == 0.176m);
+        }
     }
 }

@@ -196,5 +196,69 @@ namespace Nomenclature.Tests
             // Outside a chain no department is chosen; a dish without VAT prints the no-VAT text.
             Assert.Contains("ProductEditorAssemblyChartsPrintCostPriceCardWithoutNDS", card);
         }
+            [Fact]
+        public void ABarcodeAddedOnTheUnitsTabIsSavedWithTheProduct()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var category = new AccountingCategory(Guid.NewGuid()) { Name = "Drinks" };
+            var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Bar" };
+            Save(category);
+            Save(place);
+            // The server's main unit, which the units tab offers.
+            if (MeasureUnit.GetMainMeasureUnit() == null)
+                Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg", MainUnit = true });
+            var product = WithCard(() => new ProductEditFactory().MakeNewEntity("Kvass"), form =>
+            {
+                // A changed card asks before it closes: on a failure it is hidden, which ends its dialog.
+                try
+                {
+                    AddBarcodeAndSave(form, category, place);
+                }
+                catch
+                {
+                    form.Hide();
+                    throw;
+                }
+            });
+
+            Assert.NotNull(product);
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (EntityManager.INSTANCE.Get<Product>(product.Id) == null && DateTime.UtcNow < deadline)
+                Application.DoEvents();
+            var saved = EntityManager.INSTANCE.Get<Product>(product.Id);
+            Assert.Equal(new[] { "4600000000017" }, saved.Barcodes.Keys);
+        }
+
+        private static void AddBarcodeAndSave(ProductEditorForm form, AccountingCategory category, CookingPlaceType place)
+        {
+            var main = form.ProductEditor.MainTab;
+            Combo(main, "comboBoxBuhCategory").EditValue = EntityManager.INSTANCE.Get<AccountingCategory>(category.Id);
+            Combo(main, "comboBoxCookingPlace").EditValue = EntityManager.INSTANCE.Get<CookingPlaceType>(place.Id);
+            main.checkUseDefaultCookingTime.Checked = true;
+            var units = form.ProductEditor.MeasureUnitsTab;
+            if (!units.HasBeenInitialized)
+                units.InitializeTab();
+            // The add dialog: a barcode typed, Add pressed.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    var dialog = Application.OpenForms.OfType<ProductEditorBarcodeAddDialog>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    ((DevExpress.XtraEditors.BaseEdit)typeof(ProductEditorBarcodeAddDialog).GetField("textEditBarcode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).EditValue = "4600000000017";
+                    ((DevExpress.XtraEditors.SimpleButton)typeof(ProductEditorBarcodeAddDialog).GetField("buttonAdd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    if (dialog.Visible)
+                        dialog.Close();
+                };
+                timer.Start();
+                typeof(ProductEditorBarcode).GetMethod("buttonAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(units.ProductEditorBarcode, new object[] { null, EventArgs.Empty });
+            }
+            form.ProductEditor.OnBrarovoOk();
+            if (form.Visible)
+                form.ProductEditor.OnBrarovoCancel();
+        }
     }
 }

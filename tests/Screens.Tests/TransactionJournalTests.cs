@@ -185,7 +185,48 @@ namespace Screens.Tests
 				settings.PlayerSettings = before;
 			}
 		}
+			[Fact]
+		public void AnIpCameraAddedFromTheLiveVideoMenuIsListedAndKeptInTheVideoSettings()
+		{
+			var settingsFile = Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath;
+			Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath = System.IO.Path.GetTempFileName();
+			var tab = new LiveVideoPageTab("Live video");
+			var page = tab.CreateControl();
+			Assert.True(tab.LoadData(page));
+			var grid = Find<Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid>(page);
+			var before = ((System.Collections.IEnumerable)grid.DataSource).Cast<object>().Count();
+			// The dialog: an address typed, OK.
+			EventHandler answer = (sender, e) =>
+			{
+				var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "AddIPCameraDlg" && f.Visible);
+				if (dialog == null)
+					return;
+				Func<string, object> field = name => dialog.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+				((DevExpress.XtraEditors.ComboBoxEdit)field("comboBoxURL")).EditValue = "http://127.0.0.1/mjpg/video.mjpg";
+				((DevExpress.XtraEditors.SimpleButton)field("sbOk")).PerformClick();
+			};
+			Application.Idle += answer;
+			try
+			{
+				var menu = new DevExpress.XtraGrid.Views.Grid.GridMenuEventArgs();
+				page.GetType().GetMethod("gridView_ShowGridMenu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, menu });
+				menu.Menu.Items[0].GenerateClickEvent();
+
+				var rows = ((System.Collections.IEnumerable)grid.DataSource).Cast<object>().ToList();
+				Assert.Equal(before + 1, rows.Count);
+				Assert.Equal("http://127.0.0.1/mjpg/video.mjpg", rows.Last().GetType().GetProperty("IpCameraUrl").GetValue(rows.Last()));
+				var kept = Assert.Single(Brarovo.UI.VideoUtils.Settings.VideoSettings.Instance.IpCameras);
+				Assert.Equal(20, kept.Fps);
+				Assert.Contains("video.mjpg", System.IO.File.ReadAllText(Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath));
+			}
+			finally
+			{
+				Application.Idle -= answer;
+				Assert.True(tab.Closed(page));
+				Brarovo.UI.VideoUtils.Settings.VideoSettings.Instance.IpCameras.Clear();
+				System.IO.File.Delete(Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath);
+				Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath = settingsFile;
+			}
+		}
 	}
-
-
 }
