@@ -573,8 +573,12 @@ namespace Nomenclature.Tests
             var rows = (List<IngredientEntryRecord>)typeof(IngredientEntryControl).GetField("dataSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
             Assert.Equal(plov.Id, Assert.Single(rows).SourceProduct.Id);
         }
-            [Fact]
-        public void TheIngredientEntryReportSetsTheLossOfTheProductInTheCheckedDishesCharts()
+            /// <summary>
+        /// Borscht's chart takes 0.2 kg of beet from yesterday on; the ingredient entry report of
+        /// the beet lists it, its row checked, and the command's dialog is answered by the given
+        /// action (fields by name), then OK.
+        /// </summary>
+        private Product RunIngredientEntryCommand<TDialog>(string command, Action<Func<string, object>> answer) where TDialog : Form
         {
             var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "кг" });
             var beet = Save(new Product(Guid.NewGuid()) { Name = "Свёкла", Num = "00004", Type = ProductType.GOODS, MainUnit = kg });
@@ -589,27 +593,24 @@ namespace Nomenclature.Tests
             var rows = (List<IngredientEntryRecord>)typeof(IngredientEntryControl).GetField("dataSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
             Assert.Single(rows).IsRowChecked = true;
 
-            // The loss dialog: a cold loss of 12% from the chart's first day on, the amounts recalculated
-            // from the gross amount; OK saves the charts.
             Exception failure = null;
             var shown = false;
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (sender, args) =>
                 {
-                    var dialog = Application.OpenForms.OfType<IngredientEntryLossEditDialog>().FirstOrDefault(f => f.Visible);
+                    var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible);
                     if (dialog == null)
                         return;
                     timer.Stop();
                     shown = true;
                     try
                     {
-                        Func<string, object> field = name => typeof(IngredientEntryLossEditDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                        Func<string, object> field = name => typeof(TDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
                         ((DevExpress.XtraEditors.CheckEdit)field("checkEditFromDate")).Checked = true;
                         ((DevExpress.XtraEditors.DateEdit)field("dateEditFromDate")).DateTime = DateTime.Today.AddDays(-1);
-                        ((DevExpress.XtraEditors.CheckEdit)field("checkEditColdLoss")).Checked = true;
                         ((DevExpress.XtraEditors.CheckEdit)field("checkEditRecalcDirect")).Checked = true;
-                        ((DevExpress.XtraEditors.BaseEdit)field("txtColdLoss")).EditValue = 12m;
+                        answer(field);
                         ((DevExpress.XtraEditors.SimpleButton)field("btOk")).PerformClick();
                     }
                     catch (Exception e)
@@ -620,14 +621,41 @@ namespace Nomenclature.Tests
                         dialog.Close();
                 };
                 timer.Start();
-                typeof(IngredientEntryControl).GetMethod("btEdit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, EventArgs.Empty });
+                typeof(IngredientEntryControl).GetMethod(command, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, EventArgs.Empty });
             }
             Assert.Null(failure);
             Assert.True(shown);
+            return borscht;
+        }
+
+        [Fact]
+        public void TheIngredientEntryReportSetsTheLossOfTheProductInTheCheckedDishesCharts()
+        {
+            // A cold loss of 12% from the chart's first day on, the amounts recalculated from the gross amount.
+            var borscht = RunIngredientEntryCommand<IngredientEntryLossEditDialog>("btEdit_Click", field =>
+            {
+                ((DevExpress.XtraEditors.CheckEdit)field("checkEditColdLoss")).Checked = true;
+                ((DevExpress.XtraEditors.BaseEdit)field("txtColdLoss")).EditValue = 12m;
+            });
 
             var saved = ServiceClientFactory.ProductsAssemblyChartService.GetAllAssemblyChartsForProduct(borscht).CallSync().Keys;
             // 0.2 kg gross less 12% is 0.176 kg after cold processing.
             Assert.Contains(saved, c => c.DateFrom == DateTime.Today.AddDays(-1) && c.Items.Single().AmountMiddleMU == 0.176m);
+        }
+
+        [Fact]
+        public void TheIngredientEntryReportReplacesTheProductInTheCheckedDishesCharts()
+        {
+            var carrot = Save(new Product(Guid.NewGuid()) { Name = "Морковь", Num = "00005", Type = ProductType.GOODS });
+            // The beet is replaced by carrot at twice the amount.
+            var borscht = RunIngredientEntryCommand<IngredientEntryChangeDialog>("btChange_Click", field =>
+            {
+                ((DevExpress.XtraEditors.BaseEdit)field("rcProduct")).EditValue = EntityManager.INSTANCE.Get<Product>(carrot.Id);
+                ((DevExpress.XtraEditors.BaseEdit)field("txtKoef")).EditValue = 2m;
+            });
+
+            var saved = ServiceClientFactory.ProductsAssemblyChartService.GetAllAssemblyChartsForProduct(borscht).CallSync().Keys;
+            Assert.Contains(saved, c => c.DateFrom == DateTime.Today.AddDays(-1) && c.Items.Single().Product.Id == carrot.Id && c.Items.Single().AmountInMU == 0.4m);
         }
     }
 }
