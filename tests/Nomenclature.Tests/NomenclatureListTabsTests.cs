@@ -212,5 +212,30 @@ namespace Nomenclature.Tests
             });
             Arrives<OuterEconomicActivityNomenclatureCode>(c => c.OuterEanCode == "2009" && c.NameLocal == "Соки");
         }
+            [Fact]
+        public void GroupEditingTwoForeignTradeCodesMarksBothOnTheServer()
+        {
+            var juice = Save(new OuterEconomicActivityNomenclatureCode(Guid.NewGuid()) { OuterEanCode = "2009", NameLocal = "Соки" },
+                c => ServiceClientFactory.ProductsService.CreateOrUpdateOuterEconomicActivityNomenclatureCode(new ByValue<OuterEconomicActivityNomenclatureCode>(c)));
+            var water = Save(new OuterEconomicActivityNomenclatureCode(Guid.NewGuid()) { OuterEanCode = "2201", NameLocal = "Воды" },
+                c => ServiceClientFactory.ProductsService.CreateOrUpdateOuterEconomicActivityNomenclatureCode(new ByValue<OuterEconomicActivityNomenclatureCode>(c)));
+            var control = (OuterEconomicActivityNomenclatureControl)Open(new OuterEconomicActivityNomenclatureTab("Codes"));
+            var selected = control.Model.Items.Where(c => c.Id == juice.Id || c.Id == water.Id).ToList();
+
+            // The group dialog of the selected codes: "marked" (undecided at first) clicked twice,
+            // to unmarked and then to marked; OK.
+            WithDialog<OuterEconomicActivityProductGroupEditDialog>(
+                () => typeof(OuterEconomicActivityNomenclatureControl).GetMethod("GroupUpdateCodes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { selected }),
+                dialog =>
+                {
+                    var marked = (CheckBox)dialog.Controls.Find("checkIsMarked", true).Single();
+                    marked.Checked = false;
+                    marked.Checked = true;
+                    Press(dialog, "buttonOk");
+                });
+
+            Arrives<OuterEconomicActivityNomenclatureCode>(c => c.Id == juice.Id && c.IsMarked);
+            Arrives<OuterEconomicActivityNomenclatureCode>(c => c.Id == water.Id && c.IsMarked);
+        }
     }
 }
