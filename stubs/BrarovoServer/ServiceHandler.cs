@@ -160,6 +160,17 @@ namespace BrarovoServer
 				AddPayInOrOut(args);
 				return JValue.CreateNull();
 			}
+			// The cash book's saved records go into the account record list it reads back.
+			if (method == "updateRegisterRecords" && args.Count == 3)
+			{
+				UpdateRegisterRecords(args);
+				return JValue.CreateNull();
+			}
+			if (method == "addPenaltyOrBonusTransactionForListEmployees" && args.Count == 5)
+			{
+				AddPenaltyOrBonus(args);
+				return JValue.CreateNull();
+			}
 			// The department server's link to a master (chain) server: connecting keeps the settings
 			// given as the registered status getRemoteServerSettings answers; disconnecting keeps them
 			// unregistered; a forced replication runs only while registered.
@@ -502,6 +513,11 @@ namespace BrarovoServer
 				case "dictionary":
 					if (method == "getPaymentGroupLoacalIds")
 						return PaymentGroupLocalIds();
+					// The payment strategies of a department: one for each stored employee (key/value pairs).
+					if (method == "getPaymentStrategiesForDepartment")
+						return new JArray(store.OfTypes(new[] { "User" }).Select(i => i.Value)
+							.Where(u => u["employee"] != null && u["employee"].Type == JTokenType.Boolean && (bool)u["employee"] && !(u["deleted"] != null && u["deleted"].Type == JTokenType.Boolean && (bool)u["deleted"]))
+							.Select(u => new JObject { ["key"] = u.DeepClone(), ["value"] = new JObject { ["$type"] = "PaymentStrategy", ["employee"] = u.DeepClone() } }));
 					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args)
 						: method == "getCostPricesByDocument" ? DocumentCostPrices(args) : (JToken)new JObject();
 				case "bool":
@@ -1025,6 +1041,70 @@ namespace BrarovoServer
 				});
 			}
 			list["records"] = records;
+			store.Put(list);
+		}
+
+		private JObject StoredRecordList(JToken account)
+		{
+			var list = store.OfTypes(new[] { "AccountRecordList" }).Where(i => i.Id == Guid.Empty).Select(i => i.Value).LastOrDefault()
+				?? new JObject { ["$type"] = "AccountRecordList", ["startBalance"] = 0m, ["account"] = account.DeepClone(), ["records"] = new JArray() };
+			if (!(list["records"] is JArray))
+				list["records"] = new JArray();
+			return list;
+		}
+
+		/// <summary>
+		/// updateRegisterRecords(account, modified, created): in the stored account record list each
+		/// modified record replaces the one with its id, each created one is added.
+		/// </summary>
+		private void UpdateRegisterRecords(JArray args)
+		{
+			var list = StoredRecordList(args[0]);
+			var records = (JArray)list["records"];
+			foreach (var record in new[] { args[1], args[2] }.OfType<JArray>().SelectMany(a => a.OfType<JObject>()))
+			{
+				var id = Store.IdOf(record);
+				var old = records.OfType<JObject>().FirstOrDefault(r => id != Guid.Empty && Store.IdOf(r) == id);
+				var copy = (JObject)record.DeepClone();
+				copy["created"] = false;
+				copy["modified"] = false;
+				if (old != null)
+					old.Replace(copy);
+				else
+					records.Add(copy);
+			}
+			store.Put(list);
+		}
+
+		/// <summary>
+		/// addPenaltyOrBonusTransactionForListEmployees(userPays, dateInfo, type, comment, department):
+		/// a record per employee (key/value pairs of user and sum) is added to the stored account
+		/// record list, negative for a penalty, positive for a bonus, dated as the date info says.
+		/// </summary>
+		private void AddPenaltyOrBonus(JArray args)
+		{
+			var type = args[2] as JObject;
+			var penalty = type != null && type["penaltyOrBonus"] != null && type["penaltyOrBonus"].Type == JTokenType.Boolean && (bool)type["penaltyOrBonus"];
+			var date = args[1] is JObject ? ((JObject)args[1]).Properties().Select(p => p.Value).FirstOrDefault(v => DateOf(v) != null) : null;
+			var list = StoredRecordList(JValue.CreateNull());
+			var records = (JArray)list["records"];
+			foreach (var pair in (args[0] as JArray ?? new JArray()).OfType<JObject>())
+			{
+				var sum = pair["value"] != null && pair["value"].Type != JTokenType.Null ? (decimal)pair["value"] : 0m;
+				records.Add(new JObject
+				{
+					["$type"] = "AccountRegisterRecord",
+					["id"] = Guid.NewGuid().ToString(),
+					["date"] = date?.DeepClone(),
+					["type"] = new JObject { ["$type"] = "TransactionType", ["name"] = penalty ? "PENALTY" : "BONUS" },
+					["counterAgent"] = pair["key"]?.DeepClone(),
+					["department"] = args[4].DeepClone(),
+					["penaltyOrBonusType"] = args[2].DeepClone(),
+					["sum"] = penalty ? -sum : sum,
+					["toFlag"] = !penalty,
+					["comment"] = args[3].DeepClone()
+				});
+			}
 			store.Put(list);
 		}
 

@@ -175,13 +175,12 @@ namespace Brarovo.Data
 
         public bool IsCreatedOrModified
         {
-            get { return isCreatedOrModified; }
-            set { isCreatedOrModified = value; }
+            get { return created || modified; }
         }
 
         public bool IsEmptyRow
         {
-            get { return isEmptyRow; }
+            get { return isEmptyRow || created && sum.GetValueOrDefault() == 0; }
             set { isEmptyRow = value; }
         }
 
