@@ -132,8 +132,8 @@ namespace Finance.Tests
         {
             var bank = new Account(Guid.NewGuid(), new LocalizableValue("Bank"), AccountType.CASH);
             var reserve = new Account(Guid.NewGuid(), new LocalizableValue("Reserve bank"), AccountType.CASH) { IsEditableCashBook = true };
-            var ownPerson = new JurPerson(Guid.NewGuid()) { Inn = "7701000021", BankStatementAccountOut = bank };
-            var supplier = new User(Guid.NewGuid()) { Name = "Fishery", Supplier = true, TaxpayerIdNumber = "7702000022" };
+            var ownPerson = new JurPerson(Guid.NewGuid()) { Inn = "7701000031", BankStatementAccountOut = bank };
+            var supplier = new User(Guid.NewGuid()) { Name = "Salmon farm", Supplier = true, TaxpayerIdNumber = "7702000032" };
             ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { bank, reserve, ownPerson, supplier });
             Edition.CurrentEdition = BackVisualizationMode.BACK_OFFICE;
             CompanySetup.INSTANCE.Department = new DepartmentEntity(Guid.NewGuid()) { Name = "Restaurant", Parent = ownPerson };
@@ -142,7 +142,7 @@ namespace Finance.Tests
             {
                 "1CClientBankExchange", "ВерсияФормата=1.02", "Кодировка=Windows", "Отправитель=Банк",
                 "СекцияДокумент=Платежное поручение", "Номер=17", "Дата=04.03.2026", "Сумма=310.00",
-                "ПлательщикИНН=7701000021", "ПолучательИНН=7702000022", "ДатаСписано=04.03.2026", "КонецДокумента",
+                "ПлательщикИНН=7701000031", "ПолучательИНН=7702000032", "ДатаСписано=04.03.2026", "КонецДокумента",
                 "КонецФайла"
             }, Encoding.GetEncoding("windows-1251"));
             try
@@ -250,6 +250,37 @@ namespace Finance.Tests
 
             Assert.Contains(ScreenSetup.Field<IList<PayrollItem>>(editor, "documentItems"), item => item.Employee.Id == barman.Id);
             TabManager.INSTANCE.DeleteTab(TabManager.INSTANCE.GetCurrentTabId());
+        }
+
+        [Fact]
+        public void GroupEditingPaymentsToExportGivesThemThePaymentDateChosen()
+        {
+            var cash = new Account(Guid.NewGuid(), new LocalizableValue("Export cash"), AccountType.CASH);
+            var suppliers = new Account(Guid.NewGuid(), new LocalizableValue("Export suppliers"), AccountType.OTHER_CURRENT_LIABILITY);
+            var supplier = new User(Guid.NewGuid()) { Name = "Vegetables", Supplier = true, TaxpayerIdNumber = "7702000042" };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { cash, suppliers, supplier });
+            var expense = new AccountingTransaction
+            {
+                Id = Guid.NewGuid(), Num = "P-9", Date = new DateTime(2026, 3, 9), Sum = -120,
+                From = new AccountingTransactionSide(cash, supplier), To = new AccountingTransactionSide(suppliers, supplier)
+            };
+            FinanceServer.Store(expense);
+            ExportBankStatementsHelper.OpenByAccountRegisterRecords(null, new[] { new AccountRegisterRecord(expense.Id, expense.Date, "P-9", TransactionType.CUSTOM, cash, -120) });
+            var form = (ExportBankStatementsForm)TabManager.INSTANCE.GetControlById(ExportBankStatementsTab.Id);
+            var tree = ScreenSetup.Field<DevExpress.XtraTreeList.TreeList>(form, "treeList");
+            tree.Selection.AddRange(tree.GetNodeList());
+            var date = new DateTime(2026, 3, 12);
+
+            Answering("CustomControlDialog", dialog =>
+            {
+                var edit = AllControls(dialog).OfType<Brarovo.UI.BankStatements.GroupEdit.ExportBankStatementRecordGroupEditControl>().First();
+                ScreenSetup.Field<DateEdit>(edit, "dateEditPaymentDate").EditValue = date;
+                Invoke(dialog, "buttonsPanelControl_ClickOk", null, EventArgs.Empty);
+            }, () => Invoke(form, "barButtonItemGroupEdit_ItemClick", null, null));
+
+            var record = ScreenSetup.Field<System.Collections.IEnumerable>(form, "records").Cast<ExportBankStatementsRecord>().Single();
+            Assert.Equal(date, record.PaymentDate);
+            TabManager.INSTANCE.DeleteTab(ExportBankStatementsTab.Id);
         }
 
         private static IEnumerable<Control> AllControls(Control parent)
