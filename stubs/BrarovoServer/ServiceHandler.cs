@@ -120,6 +120,10 @@ namespace BrarovoServer
 					.Where(item => item["invoiceId"] != null && item["invoiceId"].Type != JTokenType.Null && wanted.Contains(Guid.Parse((string)item["invoiceId"])));
 				return new JObject { ["$type"] = "VatInvoicePrintData", ["invoices"] = new JArray(items.Select(item => item.DeepClone())) };
 			}
+			if (method == "createAndPrintInvoice" && args.Count == 2)
+			{
+				return CreateVatInvoices(args);
+			}
 			if (method == "getChequeReport" && store.OfTypes(new[] { "ChequeReport" }).Count == 0)
 			{
 				return ChequeReport();
@@ -1042,6 +1046,56 @@ namespace BrarovoServer
 			}
 			list["records"] = records;
 			store.Put(list);
+		}
+
+		/// <summary>
+		/// createAndPrintInvoice(ordersWithCustomers, perOrder): issues VAT invoices for the stored
+		/// orders given (key/value pairs of order id and customer), one per order or one for all,
+		/// numbered on from the invoices of the stored VAT invoice report, which lists them
+		/// afterwards; the orders are marked with their invoice. Answers the invoices to print.
+		/// </summary>
+		private JObject CreateVatInvoices(JArray args)
+		{
+			var pairs = args[0] is JObject ? ((JObject)args[0]).Properties().Where(p => !p.Name.StartsWith("$")).Select(p => new JObject { ["key"] = p.Name, ["value"] = p.Value })
+				: (args[0] as JArray ?? new JArray()).OfType<JObject>();
+			var customers = pairs.Where(p => p["key"] != null && p["key"].Type == JTokenType.String).ToDictionary(p => Guid.Parse((string)p["key"]), p => p["value"]);
+			var orders = store.OfTypes(new[] { "OrderVatInvoiceData" }).Select(i => i.Value)
+				.Where(o => o["orderId"] != null && o["orderId"].Type == JTokenType.String && customers.ContainsKey(Guid.Parse((string)o["orderId"]))).ToList();
+			var report = store.OfTypes(new[] { "VatInvoiceReportData" }).Select(i => i.Value).LastOrDefault()
+				?? new JObject { ["$type"] = "VatInvoiceReportData", ["items"] = new JArray() };
+			var items = report["items"] as JArray ?? new JArray();
+			var perOrder = args[1].Type == JTokenType.Boolean && (bool)args[1];
+			var invoices = new JArray();
+			foreach (var group in perOrder ? orders.Select(o => new List<JObject> { o }) : orders.Count > 0 ? new[] { orders } : new List<JObject>[0])
+			{
+				var id = Guid.NewGuid();
+				var number = (items.Count + 1).ToString();
+				var customer = customers[Guid.Parse((string)group[0]["orderId"])];
+				Func<JObject, string, decimal> sum = (o, field) => o[field] != null && o[field].Type != JTokenType.Null ? (decimal)o[field] : 0m;
+				var withVat = group.Sum(o => sum(o, "sumWithVat"));
+				var invoice = new JObject
+				{
+					["$type"] = "VatInvoiceReportItem",
+					["invoiceId"] = id.ToString(),
+					["documentNumber"] = number,
+					["date"] = group[0]["date"]?.DeepClone(),
+					["customer"] = customer?.DeepClone(),
+					["sumWithVat"] = withVat,
+					["vatSum"] = withVat - group.Sum(o => sum(o, "sum"))
+				};
+				items.Add(invoice);
+				invoices.Add(invoice.DeepClone());
+				foreach (var order in group)
+				{
+					order["vatInvoiceId"] = id.ToString();
+					order["vatInvoiceNumber"] = number;
+					order["vatInvoiceCustomerId"] = customer is JObject ? Store.IdOf((JObject)customer).ToString() : null;
+					store.Put(order);
+				}
+			}
+			report["items"] = items;
+			store.Put(report);
+			return new JObject { ["$type"] = "VatInvoicePrintData", ["invoices"] = invoices };
 		}
 
 		private JObject StoredRecordList(JToken account)

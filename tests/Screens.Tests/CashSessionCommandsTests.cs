@@ -305,6 +305,51 @@ namespace Screens.Tests
             var order = Assert.Single(orders);
             Assert.Equal(81, (int)order.GetType().GetProperty("OrderNum").GetValue(order));
         }
+        [Fact]
+        public void PrintingTheVatInvoiceOfAnOrderForTheCustomerChosenIssuesTheInvoice()
+        {
+            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
+                client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+            if (!CafeSetup.IsCafeSetupLoaded)
+                client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
+            var orderId = Guid.NewGuid();
+            KeepSession("94", orderId);
+            Keep(new OrderVatInvoiceData { OrderId = orderId, OrderNum = 82, SessionNumber = 94, Sum = 100m, SumWithVat = 120m, Date = DateTime.Today, OrderCustomerIds = new List<Guid>() });
+            var control = OpenOn("94");
+            Click(control, "barButtonItemPrintVatInvoice_ItemClick");
+            var tabs = TabManager.INSTANCE;
+            var page = (Brarovo.UI.VatInvoice.VatInvoicePrintParamsControl)tabs.GetControlById(tabs.GetTabsIdByControlType<Brarovo.UI.VatInvoice.VatInvoicePrintParamsControl>().Last());
+            var view = (GridView)Find<GridControl>(page).MainView;
+            view.FocusedRowHandle = 0;
+
+            // The order has no customer yet: the user picks one in the dialog the print opens.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "CustomControlDialog" && f.Visible);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    var choose = Find<Brarovo.UI.VatInvoice.ChooseCustomerControl>(dialog);
+                    ((DevExpress.XtraEditors.BaseEdit)typeof(Brarovo.UI.VatInvoice.ChooseCustomerControl).GetField("completionCustomer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(choose)).EditValue = new Customer { SurnameAndName = "Green Tom" };
+                    dialog.GetType().GetMethod("buttonsPanelControl_ClickOk", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                };
+                timer.Start();
+                page.GetType().GetMethod("btnPrint_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
+            }
+
+            Form preview = null;
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while ((preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm")) == null && DateTime.UtcNow < deadline)
+                Application.DoEvents();
+            Assert.NotNull(preview);
+            preview.Dispose();
+            // The page reads the orders again: the order has its invoice now.
+            var order = view.GetRow(0);
+            Assert.NotNull(order.GetType().GetProperty("VatInvoiceId").GetValue(order));
+            Assert.False(string.IsNullOrEmpty((string)order.GetType().GetProperty("VatInvoiceNumber").GetValue(order)));
+        }
         private sealed class CompletionModels : Brarovo.UI.Common.BrarovoCompletionModels
         {
         }
