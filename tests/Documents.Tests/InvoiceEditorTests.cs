@@ -217,6 +217,34 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void TheSupplierOrderOfAnEdiInvoiceOpensFromItsEditor()
+		{
+			SetUpCorporation();
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Dairy farm", Supplier = true });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var invoice = new EdiIncomingInvoice
+			{
+				Id = Guid.NewGuid(), DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "EDI-1", DateIncoming = DateTime.Today,
+				Supplier = supplier, DefaultStore = store, Items = new List<AbstractInvoiceItem>(), EdiId = "E-1",
+				EdiOrder = new EdiOrderDocument { Id = Guid.NewGuid(), Number = "ORD-5", DateIncoming = DateTime.Today, Seller = supplier, Items = new List<EdiOrderItem> { new EdiOrderItem { Num = "1" } } }
+			};
+			client.SaveDocument(invoice);
+			StoreCommonTests.SetUpTabs();
+			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(invoice.Id);
+			var editor = (IncomingInvoiceForm)TabManager.INSTANCE.GetControlById(invoice.Id.ToString());
+
+			typeof(IncomingInvoiceForm).GetMethod("BarButtonItemOpenExternalOrderOnItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+
+			var order = (EdiExternalOrderForm)TabManager.INSTANCE.GetControlById(invoice.EdiOrder.Id.ToString());
+			Assert.Equal("ORD-5", order.Order.Number);
+			Assert.Equal(supplier.Id, order.Order.Seller.Id);
+			Assert.Single(order.Order.Items);
+			TabManager.INSTANCE.DeleteTab(invoice.EdiOrder.Id.ToString());
+			TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
+			RemoveAddedDepartment();
+		}
+
+		[Fact]
 		public void LineKeepsItsVatInsideTheSumAndFollowsTheEditedField()
 		{
 			var line = new InvoiceRecord { Nds = 20m, PackageAmount = 2m, Price = 60m };
