@@ -170,6 +170,15 @@ namespace BrarovoServer
 				UpdateRegisterRecords(args);
 				return JValue.CreateNull();
 			}
+			// deleteRegisterRecord(id): the record leaves the stored account record list.
+			if (method == "deleteRegisterRecord" && args.Count == 1 && args[0].Type == JTokenType.String)
+			{
+				var list = StoredRecordList(JValue.CreateNull());
+				var id = Guid.Parse((string)args[0]);
+				((JArray)list["records"]).OfType<JObject>().Where(r => Store.IdOf(r) == id).ToList().ForEach(r => r.Remove());
+				store.Put(list);
+				return JValue.CreateNull();
+			}
 			if (method == "addPenaltyOrBonusTransactionForListEmployees" && args.Count == 5)
 			{
 				AddPenaltyOrBonus(args);
@@ -1133,7 +1142,8 @@ namespace BrarovoServer
 		/// <summary>
 		/// addPenaltyOrBonusTransactionForListEmployees(userPays, dateInfo, type, comment, department):
 		/// a record per employee (key/value pairs of user and sum) is added to the stored account
-		/// record list, negative for a penalty, positive for a bonus, dated as the date info says.
+		/// record list, positive for a penalty, negative for a bonus (as the cash book reads them
+		/// back into its penalty form), dated as the date info says.
 		/// </summary>
 		private void AddPenaltyOrBonus(JArray args)
 		{
@@ -1154,8 +1164,8 @@ namespace BrarovoServer
 					["counterAgent"] = pair["key"]?.DeepClone(),
 					["department"] = args[4].DeepClone(),
 					["penaltyOrBonusType"] = args[2].DeepClone(),
-					["sum"] = penalty ? -sum : sum,
-					["toFlag"] = !penalty,
+					["sum"] = penalty ? sum : -sum,
+					["toFlag"] = penalty,
 					["comment"] = args[3].DeepClone()
 				});
 			}

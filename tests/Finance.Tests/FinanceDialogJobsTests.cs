@@ -207,15 +207,8 @@ namespace Finance.Tests
             ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { debts, cook, late });
             FinanceServer.Store(new AccountRecordList { Account = debts, StartBalance = 0, Records = new List<AccountRegisterRecord>() });
 
-            // The cash book opens from the menu with the account dialog: the employee's debts.
-            Answering("AccountDialog", dialog =>
-            {
-                ((AccountDialog)dialog).AccountFor = debts;
-                ((AccountDialog)dialog).UserFor = cook;
-                ScreenSetup.Field<SimpleButton>(dialog, "sbOk").PerformClick();
-            }, () => TabManager.INSTANCE.AddOrSelectPage(new CashBookTab("Cash book")));
+            var cashBook = OpenEmployeesCashBook(debts, cook);
             var id = CashBookTab.CalcId(debts, cook);
-            var cashBook = (CashBook)TabManager.INSTANCE.GetControlById(id);
 
             Answering("PenaltyOrBonusForm", form =>
             {
@@ -225,7 +218,7 @@ namespace Finance.Tests
             }, () => Invoke(cashBook, "cashBookActionsControl_SetPenalty"));
 
             var penalty = ScreenSetup.Field<List<AccountRegisterRecord>>(cashBook, "records").Single(r => r.Type == TransactionType.PENALTY);
-            Assert.Equal(-120m, penalty.Sum);
+            Assert.Equal(120m, penalty.Sum);
             Assert.Equal(cook.Id, penalty.CounterAgent.Id);
             TabManager.INSTANCE.DeleteTab(id);
         }
@@ -281,6 +274,45 @@ namespace Finance.Tests
             var record = ScreenSetup.Field<System.Collections.IEnumerable>(form, "records").Cast<ExportBankStatementsRecord>().Single();
             Assert.Equal(date, record.PaymentDate);
             TabManager.INSTANCE.DeleteTab(ExportBankStatementsTab.Id);
+        }
+
+        /// <summary>The cash book as the menu opens it with the account dialog: the employee's account.</summary>
+        private static CashBook OpenEmployeesCashBook(Account account, User employee)
+        {
+            Answering("AccountDialog", dialog =>
+            {
+                ((AccountDialog)dialog).AccountFor = account;
+                ((AccountDialog)dialog).UserFor = employee;
+                ScreenSetup.Field<SimpleButton>(dialog, "sbOk").PerformClick();
+            }, () => TabManager.INSTANCE.AddOrSelectPage(new CashBookTab("Cash book")));
+            return (CashBook)TabManager.INSTANCE.GetControlById(CashBookTab.CalcId(account, employee));
+        }
+
+        [Fact]
+        public void APenaltyEditedFromTheCashBookReplacesTheOldOne()
+        {
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterType<IFinanceCommon, FinanceCommon>();
+            var debts = new Account(Guid.NewGuid(), new LocalizableValue("Waiters' debts"), AccountType.EMPLOYEES_LIABILITY) { CounteragentType = CounteragentType.EMPLOYEE };
+            var waiter = new User(Guid.NewGuid()) { Name = "Gleb", Employee = true };
+            var broken = new PenaltyOrBonusType(Guid.NewGuid()) { NameLocal = "Broken glass", PenaltyOrBonus = true };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { debts, waiter, broken });
+            var old = new AccountRegisterRecord(Guid.NewGuid(), DateTime.Today, "", TransactionType.PENALTY, debts, 50m) { CounterAgent = waiter, PenaltyOrBonusType = broken, ToFlag = true };
+            FinanceServer.Store(new AccountRecordList { Account = debts, StartBalance = 0, Records = new List<AccountRegisterRecord> { old } });
+            var cashBook = OpenEmployeesCashBook(debts, waiter);
+            var grid = ScreenSetup.Field<DevExpress.XtraGrid.Views.Grid.GridView>(cashBook, "gvCashBook");
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(row => (grid.GetRow(row) as AccountRegisterRecord)?.Id == old.Id);
+
+            // A double click opens the penalty in its form, with its sum; the user raises it.
+            Answering("PenaltyOrBonusForm", form =>
+            {
+                Assert.Equal(50m, ((PenaltyOrBonusForm)form).Sum);
+                ((PenaltyOrBonusForm)form).Sum = 80m;
+                ((PenaltyOrBonusForm)form).AcceptButton.PerformClick();
+            }, () => Invoke(cashBook, "gcCashBook_DoubleClick", null, EventArgs.Empty));
+
+            var penalty = ScreenSetup.Field<List<AccountRegisterRecord>>(cashBook, "records").Single(r => r.Type == TransactionType.PENALTY);
+            Assert.Equal(80m, penalty.Sum);
+            TabManager.INSTANCE.DeleteTab(CashBookTab.CalcId(debts, waiter));
         }
 
         private static IEnumerable<Control> AllControls(Control parent)
