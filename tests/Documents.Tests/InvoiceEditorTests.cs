@@ -245,6 +245,67 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void TheOutgoingInvoiceEditorSavesTheChangedLine()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Bread", Num = "0002", Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
+			var invoice = new OutgoingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.OUTGOING_INVOICE, DocumentNumber = "OUT-2", DateIncoming = DateTime.Today, DefaultStore = store,
+				AccountTo = client.Save(new Account(Guid.NewGuid(), new LocalizableValue("Cost of sales"), AccountType.COST_OF_GOODS_SOLD)),
+				RevenueAccount = client.Save(new Account(Guid.NewGuid(), new LocalizableValue("Sales revenue"), AccountType.INCOME)),
+				Items = new List<AbstractInvoiceItem>()
+			};
+			invoice.Items.Add(new OutgoingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = product, AmountUnit = unit, Store = store, Amount = 2m, Price = 60m, Sum = 120m, SumWithoutNds = 100m, NdsPercent = 20m });
+			client.SaveDocument(invoice);
+			StoreCommonTests.SetUpTabs();
+			// The server's setup always holds a chart of accounts.
+			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
+				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
+			var wasUser = Permission.CurrentUser;
+			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+			Permission.CurrentUser = () => administrator;
+			try
+			{
+				SaveChangedOutgoingLine(invoice);
+			}
+			finally
+			{
+				Permission.CurrentUser = wasUser;
+				RemoveAddedDepartment();
+			}
+
+			var item = ((OutgoingInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.OUTGOING_INVOICE, invoice.Id).CallSync()).Items.Single();
+			Assert.Equal(3m, item.Amount);
+			Assert.Equal(180m, item.Sum);
+		}
+
+		private static void SaveChangedOutgoingLine(OutgoingInvoice invoice)
+		{
+			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(invoice.Id);
+			var editor = (OutgoingInvoiceForm)TabManager.INSTANCE.GetControlById(invoice.Id.ToString());
+			var line = ((BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor))
+				.Single(r => r.Product != null);
+			// The store balances are read in the background and shown before the user edits.
+			var balance = typeof(InvoiceFormControl).GetField("balance", BindingFlags.Instance | BindingFlags.NonPublic);
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (balance.GetValue(editor) == null && DateTime.UtcNow < deadline)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Assert.NotNull(balance.GetValue(editor));
+			Application.DoEvents();
+
+			line.InCount = 3m;
+			line.ActualAmount = 3m;
+			Assert.True(editor.Save(false));
+			TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
+		}
+
+		[Fact]
 		public void LineKeepsItsVatInsideTheSumAndFollowsTheEditedField()
 		{
 			var line = new InvoiceRecord { Nds = 20m, PackageAmount = 2m, Price = 60m };
