@@ -383,6 +383,47 @@ namespace Screens.Tests
             Assert.Contains(document.Items, item => item.TransactionId == payOut.Id && item.Status == ClosedSessionStatus.ACCEPTED);
         }
         [Fact]
+        public void AConceptionSetForSelectedCashlessTransactionsIsSavedInTheSessionDocument()
+        {
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
+            if (Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null)
+                client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
+            var bar = client.Save(new Conception(Guid.NewGuid(), new LocalizableValue("Terrace"), "Terrace"));
+            var session = new CafeSessionProperties { Id = Guid.NewGuid(), Number = 97 };
+            var close = new CloseSessionEvent { Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 8, SessionNumber = "97", Session = session };
+            Keep(new ClosedSessionDocument { Session = session, Items = new List<ClosedSessionDocumentItem>() });
+            var payOut = new ClosedSessionTransactionInfo { Id = Guid.NewGuid(), Group = ClosedSessionTransactionGroup.PAY_OUT, Sum = 30m, Date = DateTime.Today, CreationDate = DateTime.Today, Type = TransactionType.PAYOUT };
+            Keep(payOut);
+            var wizard = new AcceptWizard(null, new SessionItem(close), "wizard-conception", (id, status) => { });
+            wizard.LoadData();
+            var page = typeof(AcceptWizard).GetField("acceptCashless", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
+            var view = (GridView)page.GetType().GetField("gridViewCashless", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            var row = Enumerable.Range(0, view.RowCount).Single(i => ((PayInOutHelper)view.GetRow(i)).Info.Id == payOut.Id);
+            view.SelectRow(row);
+
+            // The row menu's "set conception" asks for the value in a dialog.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    var dialog = Application.OpenForms.OfType<Brarovo.UI.Common.CompletionSelectValueForm>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    dialog.Value = bar;
+                    dialog.AcceptButton.PerformClick();
+                };
+                timer.Start();
+                page.GetType().GetMethod("SetConceptionForSelectedRecords", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, null);
+            }
+            var helper = (PayInOutHelper)view.GetRow(row);
+            helper.SessionStatus = ClosedSessionStatus.ACCEPTED;
+            Assert.True(wizard.SaveData());
+
+            var item = ServiceClientFactory.SessionsService.GetClosedSessionDocument(session).CallSync().Items.Single(i => i.TransactionId == payOut.Id);
+            Assert.Equal(bar.Id, item.ConceptionOverride.Value.Id);
+        }
+        [Fact]
         public void PrintingADuplicateFromTheVatInvoicesReportShowsTheInvoice()
         {
             if (Brarovo.Common.CompanySetup.NullableCorporation == null)
