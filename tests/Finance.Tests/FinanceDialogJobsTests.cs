@@ -21,9 +21,9 @@ using Timer = System.Windows.Forms.Timer;
 namespace Finance.Tests
 {
     /// <summary>
-    /// Dialogs of the finance screens (part 003) opened from their screen's command: a new account
-    /// from the chart of accounts, group editing in the cash book, the bank statement rows' bulk
-    /// editor and the payment export settings.
+    /// Dialogs and commands of the finance screens (part 003) run from their screen: a new account
+    /// from the chart of accounts; the cash book's group editing, penalties and views; the payroll's
+    /// employee fetch; the bank statement rows' bulk editor; the payment export settings and group edit.
     /// </summary>
     [Collection(FinanceServerCollection.Name)]
     public class FinanceDialogJobsTests
@@ -274,6 +274,33 @@ namespace Finance.Tests
             var record = ScreenSetup.Field<System.Collections.IEnumerable>(form, "records").Cast<ExportBankStatementsRecord>().Single();
             Assert.Equal(date, record.PaymentDate);
             TabManager.INSTANCE.DeleteTab(ExportBankStatementsTab.Id);
+        }
+
+        [Fact]
+        public void TheCashBooksUserDetailsViewLeavesOutTheIncomingBalanceRow()
+        {
+            var till = new Account(Guid.NewGuid(), new LocalizableValue("View till"), AccountType.CASH);
+            var income = new Account(Guid.NewGuid(), new LocalizableValue("View income"), AccountType.OTHER_CURRENT_LIABILITY);
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { till, income });
+            FinanceServer.Store(new AccountRecordList
+            {
+                Account = till, StartBalance = 40,
+                Records = new List<AccountRegisterRecord> { new AccountRegisterRecord(Guid.NewGuid(), DateTime.Today, "V-1", TransactionType.CUSTOM, income, 10m) { ToFlag = true } }
+            });
+            TabManager.INSTANCE.AddOrSelectPage(new CashBookTab("Cash book", till, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1)));
+            var id = CashBookTab.CalcId(till, (User)null);
+            var cashBook = (CashBook)TabManager.INSTANCE.GetControlById(id);
+            var views = ScreenSetup.Field<ComboBoxEdit>(cashBook, "cbView");
+            Func<List<AccountRegisterRecord>> records = () => ScreenSetup.Field<List<AccountRegisterRecord>>(cashBook, "records");
+            Assert.Equal(40m, records()[0].Balance);
+
+            views.SelectedItem = views.Properties.Items.OfType<Brarovo.UI.CashBookViewModes.CashBookUserDetailsView>().Single();
+            Assert.Equal(new[] { "V-1" }, records().Select(r => r.Number));
+
+            views.SelectedItem = views.Properties.Items.OfType<Brarovo.UI.CashBookViewModes.CashBookView>().First();
+            Assert.Equal(40m, records()[0].Balance);
+            Assert.Equal("V-1", records()[1].Number);
+            TabManager.INSTANCE.DeleteTab(id);
         }
 
         /// <summary>The cash book as the menu opens it with the account dialog: the employee's account.</summary>
