@@ -27,6 +27,9 @@ namespace BrarovoServer
 
 		private readonly Store store;
 
+		/// <summary>What has been paid on each document (by id) through the payment dialogs.</summary>
+		private readonly Dictionary<Guid, decimal> paidSums = new Dictionary<Guid, decimal>();
+
 		public ServiceHandler(Store store)
 		{
 			this.store = store;
@@ -163,6 +166,25 @@ namespace BrarovoServer
 			{
 				AddPayInOrOut(args);
 				return JValue.CreateNull();
+			}
+			// setPaymentsForInvoices/setPaymentsForOutgoingDocuments(items, print): each item's sum is
+			// paid on its document, which owes that much less in the unpaid documents afterwards.
+			if ((method == "setPaymentsForInvoices" || method == "setPaymentsForOutgoingDocuments") && args.Count == 2)
+			{
+				foreach (var item in (args[0] as JArray ?? new JArray()).OfType<JObject>())
+				{
+					var document = (item["document"] ?? item["<Document>k__BackingField"]) as JObject;
+					var sum = item["sum"] ?? item["<Sum>k__BackingField"];
+					if (document == null || sum == null || sum.Type == JTokenType.Null)
+						continue;
+					lock (paidSums)
+					{
+						decimal paid;
+						paidSums.TryGetValue(Store.IdOf(document), out paid);
+						paidSums[Store.IdOf(document)] = paid + (decimal)sum;
+					}
+				}
+				return new JArray();
 			}
 			// The cash book's saved records go into the account record list it reads back.
 			if (method == "updateRegisterRecords" && args.Count == 3)
@@ -705,8 +727,8 @@ namespace BrarovoServer
 
 		/// <summary>
 		/// getAllUnpaidDocuments(dateFrom, dateTo, supplier, departments, incoming): the stored
-		/// incoming (or outgoing) invoices and services dated in the period, not deleted, each with
-		/// its whole sum to pay, because the stand-in keeps no payments; what buyers owe (outgoing)
+		/// incoming (or outgoing) invoices and services dated in the period, not deleted and not paid
+		/// in full, each with its sum less what the payment dialogs paid on it; what buyers owe (outgoing)
 		/// comes negative, as the client turns it round. The dictionary travels as a list of
 		/// key/value pairs.
 		/// </summary>
@@ -739,6 +761,14 @@ namespace BrarovoServer
 				var sum = document["sum"] != null && document["sum"].Type != JTokenType.Null ? (decimal)document["sum"]
 					: (document["items"] as JArray ?? new JArray()).OfType<JObject>()
 						.Where(i => i["sum"] != null && i["sum"].Type != JTokenType.Null).Sum(i => (decimal)i["sum"]);
+				decimal paid;
+				lock (paidSums)
+					paidSums.TryGetValue(item.Id, out paid);
+				if (paid != 0m && paid >= sum)
+				{
+					continue;
+				}
+				sum -= paid;
 				result.Add(new JObject
 				{
 					["key"] = document,

@@ -64,5 +64,63 @@ namespace Documents.Tests
 			Assert.DoesNotContain("IN-UNPAID-1", numbers);
 			Assert.Equal(70m, view.GetRowCellValue(numbers.IndexOf("OUT-UNPAID-2"), "SumToPay"));
 		}
+
+		private static System.Reflection.FieldInfo FieldOf(Type type, string name)
+		{
+			for (; type != null; type = type.BaseType)
+			{
+				var field = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+				if (field != null)
+					return field;
+			}
+			return null;
+		}
+
+		[Fact]
+		public void PayingAnUnpaidInvoiceFromItsListTakesItOffTheList()
+		{
+			if (Brarovo.Common.Licensing.LicenseServiceInstance.Instance == null)
+				Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+			// The server's setup, as after login.
+			if (!CafeSetup.IsCafeSetupLoaded)
+				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
+			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
+				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
+			var till = client.Save(new Account(Guid.NewGuid(), new LocalizableValue("Pay till"), AccountType.CASH));
+			Save(new IncomingInvoice(Guid.NewGuid()), DocumentType.INCOMING_INVOICE, "IN-UNPAID-3", 200m);
+			var tab = new UnpaidInvoicesTab("Unpaid invoices");
+			var control = tab.CreateControl();
+			Assert.True(tab.LoadData(control));
+			var record = ((System.Collections.IEnumerable)FieldOf(control.GetType(), "records").GetValue(control)).Cast<object>()
+				.Single(r => (string)r.GetType().GetProperty("Number").GetValue(r) == "IN-UNPAID-3");
+			record.GetType().GetProperty("ReadyToPay").SetValue(record, true);
+
+			// The payment dialog opens with the invoice; the user picks the account and pays.
+			var paid = false;
+			using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, args) =>
+				{
+					var dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "PayForInvoices" && f.Visible);
+					if (dialog == null)
+						return;
+					timer.Stop();
+					((DevExpress.XtraEditors.BaseEdit)FieldOf(dialog.GetType(), "brarovoCompletionAccount").GetValue(dialog)).EditValue = till;
+					dialog.GetType().GetMethod("btnPay_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+					paid = dialog.DialogResult == System.Windows.Forms.DialogResult.OK;
+					if (!paid)
+						dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+				};
+				timer.Start();
+				control.GetType().GetMethod("OnPayClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, null);
+			}
+			Assert.True(paid);
+
+			var again = new UnpaidInvoicesTab("Unpaid invoices");
+			var reloaded = again.CreateControl();
+			Assert.True(again.LoadData(reloaded));
+			var view = ConnectedClient.GridViewOf(reloaded);
+			Assert.DoesNotContain("IN-UNPAID-3", Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")));
+		}
 	}
 }
