@@ -27,6 +27,9 @@ namespace BrarovoServer
 
 		private readonly Store store;
 
+		/// <summary>What has been paid on each document (by id) through the payment dialogs.</summary>
+		private readonly Dictionary<Guid, decimal> paidSums = new Dictionary<Guid, decimal>();
+
 		public ServiceHandler(Store store)
 		{
 			this.store = store;
@@ -120,6 +123,10 @@ namespace BrarovoServer
 					.Where(item => item["invoiceId"] != null && item["invoiceId"].Type != JTokenType.Null && wanted.Contains(Guid.Parse((string)item["invoiceId"])));
 				return new JObject { ["$type"] = "VatInvoicePrintData", ["invoices"] = new JArray(items.Select(item => item.DeepClone())) };
 			}
+			if (method == "createAndPrintInvoice" && args.Count == 2)
+			{
+				return CreateVatInvoices(args);
+			}
 			if (method == "getChequeReport" && store.OfTypes(new[] { "ChequeReport" }).Count == 0)
 			{
 				return ChequeReport();
@@ -170,6 +177,45 @@ namespace BrarovoServer
 			if (method == "addPayInOrOutByDepartments" && args.Count == 12)
 			{
 				AddPayInOrOut(args);
+				return JValue.CreateNull();
+			}
+			// setPaymentsForInvoices/setPaymentsForOutgoingDocuments(items, print): each item's sum is
+			// paid on its document, which owes that much less in the unpaid documents afterwards.
+			if ((method == "setPaymentsForInvoices" || method == "setPaymentsForOutgoingDocuments") && args.Count == 2)
+			{
+				foreach (var item in (args[0] as JArray ?? new JArray()).OfType<JObject>())
+				{
+					var document = (item["document"] ?? item["<Document>k__BackingField"]) as JObject;
+					var sum = item["sum"] ?? item["<Sum>k__BackingField"];
+					if (document == null || sum == null || sum.Type == JTokenType.Null)
+						continue;
+					lock (paidSums)
+					{
+						decimal paid;
+						paidSums.TryGetValue(Store.IdOf(document), out paid);
+						paidSums[Store.IdOf(document)] = paid + (decimal)sum;
+					}
+				}
+				return new JArray();
+			}
+			// The cash book's saved records go into the account record list it reads back.
+			if (method == "updateRegisterRecords" && args.Count == 3)
+			{
+				UpdateRegisterRecords(args);
+				return JValue.CreateNull();
+			}
+			// deleteRegisterRecord(id): the record leaves the stored account record list.
+			if (method == "deleteRegisterRecord" && args.Count == 1 && args[0].Type == JTokenType.String)
+			{
+				var list = StoredRecordList(JValue.CreateNull());
+				var id = Guid.Parse((string)args[0]);
+				((JArray)list["records"]).OfType<JObject>().Where(r => Store.IdOf(r) == id).ToList().ForEach(r => r.Remove());
+				store.Put(list);
+				return JValue.CreateNull();
+			}
+			if (method == "addPenaltyOrBonusTransactionForListEmployees" && args.Count == 5)
+			{
+				AddPenaltyOrBonus(args);
 				return JValue.CreateNull();
 			}
 			// The department server's link to a master (chain) server: connecting keeps the settings
@@ -525,6 +571,11 @@ namespace BrarovoServer
 						return RecordsByTypes(args);
 					if (method == "getPaymentGroupLoacalIds")
 						return PaymentGroupLocalIds();
+					// The payment strategies of a department: one for each stored employee (key/value pairs).
+					if (method == "getPaymentStrategiesForDepartment")
+						return new JArray(store.OfTypes(new[] { "User" }).Select(i => i.Value)
+							.Where(u => u["employee"] != null && u["employee"].Type == JTokenType.Boolean && (bool)u["employee"] && !(u["deleted"] != null && u["deleted"].Type == JTokenType.Boolean && (bool)u["deleted"]))
+							.Select(u => new JObject { ["key"] = u.DeepClone(), ["value"] = new JObject { ["$type"] = "PaymentStrategy", ["employee"] = u.DeepClone() } }));
 					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args)
 						: method == "getCostPricesByDocument" ? DocumentCostPrices(args) : (JToken)new JObject();
 				case "bool":
@@ -750,8 +801,8 @@ namespace BrarovoServer
 
 		/// <summary>
 		/// getAllUnpaidDocuments(dateFrom, dateTo, supplier, departments, incoming): the stored
-		/// incoming (or outgoing) invoices and services dated in the period, not deleted, each with
-		/// its whole sum to pay, because the stand-in keeps no payments; what buyers owe (outgoing)
+		/// incoming (or outgoing) invoices and services dated in the period, not deleted and not paid
+		/// in full, each with its sum less what the payment dialogs paid on it; what buyers owe (outgoing)
 		/// comes negative, as the client turns it round. The dictionary travels as a list of
 		/// key/value pairs.
 		/// </summary>
@@ -784,6 +835,14 @@ namespace BrarovoServer
 				var sum = document["sum"] != null && document["sum"].Type != JTokenType.Null ? (decimal)document["sum"]
 					: (document["items"] as JArray ?? new JArray()).OfType<JObject>()
 						.Where(i => i["sum"] != null && i["sum"].Type != JTokenType.Null).Sum(i => (decimal)i["sum"]);
+				decimal paid;
+				lock (paidSums)
+					paidSums.TryGetValue(item.Id, out paid);
+				if (paid != 0m && paid >= sum)
+				{
+					continue;
+				}
+				sum -= paid;
 				result.Add(new JObject
 				{
 					["key"] = document,
@@ -1099,6 +1158,121 @@ namespace BrarovoServer
 				});
 			}
 			list["records"] = records;
+			store.Put(list);
+		}
+
+		/// <summary>
+		/// createAndPrintInvoice(ordersWithCustomers, perOrder): issues VAT invoices for the stored
+		/// orders given (key/value pairs of order id and customer), one per order or one for all,
+		/// numbered on from the invoices of the stored VAT invoice report, which lists them
+		/// afterwards; the orders are marked with their invoice. Answers the invoices to print.
+		/// </summary>
+		private JObject CreateVatInvoices(JArray args)
+		{
+			var pairs = args[0] is JObject ? ((JObject)args[0]).Properties().Where(p => !p.Name.StartsWith("$")).Select(p => new JObject { ["key"] = p.Name, ["value"] = p.Value })
+				: (args[0] as JArray ?? new JArray()).OfType<JObject>();
+			var customers = pairs.Where(p => p["key"] != null && p["key"].Type == JTokenType.String).ToDictionary(p => Guid.Parse((string)p["key"]), p => p["value"]);
+			var orders = store.OfTypes(new[] { "OrderVatInvoiceData" }).Select(i => i.Value)
+				.Where(o => o["orderId"] != null && o["orderId"].Type == JTokenType.String && customers.ContainsKey(Guid.Parse((string)o["orderId"]))).ToList();
+			var report = store.OfTypes(new[] { "VatInvoiceReportData" }).Select(i => i.Value).LastOrDefault()
+				?? new JObject { ["$type"] = "VatInvoiceReportData", ["items"] = new JArray() };
+			var items = report["items"] as JArray ?? new JArray();
+			var perOrder = args[1].Type == JTokenType.Boolean && (bool)args[1];
+			var invoices = new JArray();
+			foreach (var group in perOrder ? orders.Select(o => new List<JObject> { o }) : orders.Count > 0 ? new[] { orders } : new List<JObject>[0])
+			{
+				var id = Guid.NewGuid();
+				var number = (items.Count + 1).ToString();
+				var customer = customers[Guid.Parse((string)group[0]["orderId"])];
+				Func<JObject, string, decimal> sum = (o, field) => o[field] != null && o[field].Type != JTokenType.Null ? (decimal)o[field] : 0m;
+				var withVat = group.Sum(o => sum(o, "sumWithVat"));
+				var invoice = new JObject
+				{
+					["$type"] = "VatInvoiceReportItem",
+					["invoiceId"] = id.ToString(),
+					["documentNumber"] = number,
+					["date"] = group[0]["date"]?.DeepClone(),
+					["customer"] = customer?.DeepClone(),
+					["sumWithVat"] = withVat,
+					["vatSum"] = withVat - group.Sum(o => sum(o, "sum"))
+				};
+				items.Add(invoice);
+				invoices.Add(invoice.DeepClone());
+				foreach (var order in group)
+				{
+					order["vatInvoiceId"] = id.ToString();
+					order["vatInvoiceNumber"] = number;
+					order["vatInvoiceCustomerId"] = customer is JObject ? Store.IdOf((JObject)customer).ToString() : null;
+					store.Put(order);
+				}
+			}
+			report["items"] = items;
+			store.Put(report);
+			return new JObject { ["$type"] = "VatInvoicePrintData", ["invoices"] = invoices };
+		}
+
+		private JObject StoredRecordList(JToken account)
+		{
+			var list = store.OfTypes(new[] { "AccountRecordList" }).Where(i => i.Id == Guid.Empty).Select(i => i.Value).LastOrDefault()
+				?? new JObject { ["$type"] = "AccountRecordList", ["startBalance"] = 0m, ["account"] = account.DeepClone(), ["records"] = new JArray() };
+			if (!(list["records"] is JArray))
+				list["records"] = new JArray();
+			return list;
+		}
+
+		/// <summary>
+		/// updateRegisterRecords(account, modified, created): in the stored account record list each
+		/// modified record replaces the one with its id, each created one is added.
+		/// </summary>
+		private void UpdateRegisterRecords(JArray args)
+		{
+			var list = StoredRecordList(args[0]);
+			var records = (JArray)list["records"];
+			foreach (var record in new[] { args[1], args[2] }.OfType<JArray>().SelectMany(a => a.OfType<JObject>()))
+			{
+				var id = Store.IdOf(record);
+				var old = records.OfType<JObject>().FirstOrDefault(r => id != Guid.Empty && Store.IdOf(r) == id);
+				var copy = (JObject)record.DeepClone();
+				copy["created"] = false;
+				copy["modified"] = false;
+				if (old != null)
+					old.Replace(copy);
+				else
+					records.Add(copy);
+			}
+			store.Put(list);
+		}
+
+		/// <summary>
+		/// addPenaltyOrBonusTransactionForListEmployees(userPays, dateInfo, type, comment, department):
+		/// a record per employee (key/value pairs of user and sum) is added to the stored account
+		/// record list, positive for a penalty, negative for a bonus (as the cash book reads them
+		/// back into its penalty form), dated as the date info says.
+		/// </summary>
+		private void AddPenaltyOrBonus(JArray args)
+		{
+			var type = args[2] as JObject;
+			var penalty = type != null && type["penaltyOrBonus"] != null && type["penaltyOrBonus"].Type == JTokenType.Boolean && (bool)type["penaltyOrBonus"];
+			var date = args[1] is JObject ? ((JObject)args[1]).Properties().Select(p => p.Value).FirstOrDefault(v => DateOf(v) != null) : null;
+			var list = StoredRecordList(JValue.CreateNull());
+			var records = (JArray)list["records"];
+			foreach (var pair in (args[0] as JArray ?? new JArray()).OfType<JObject>())
+			{
+				var sum = pair["value"] != null && pair["value"].Type != JTokenType.Null ? (decimal)pair["value"] : 0m;
+				records.Add(new JObject
+				{
+					["$type"] = "AccountRegisterRecord",
+					["id"] = Guid.NewGuid().ToString(),
+					["date"] = date?.DeepClone(),
+					["type"] = new JObject { ["$type"] = "TransactionType", ["name"] = penalty ? "PENALTY" : "BONUS" },
+					["counterAgent"] = pair["key"]?.DeepClone(),
+					["department"] = args[4].DeepClone(),
+					["penaltyOrBonusType"] = args[2].DeepClone(),
+					["sum"] = penalty ? sum : -sum,
+					["toFlag"] = penalty,
+					["comment"] = args[3].DeepClone()
+				});
+			}
 			store.Put(list);
 		}
 
