@@ -124,6 +124,32 @@ namespace BrarovoServer
 			{
 				return ChequeReport();
 			}
+			// addStoreReportManagerSetup(name, layout, user, isShared, reportType) and
+			// removeStoreReportManagerSetup(name, reportType): the saved report layouts are kept in the
+			// one StoreReportManagerSetupList, by report kind and name.
+			if ((method == "addStoreReportManagerSetup" && args.Count == 5) || (method == "removeStoreReportManagerSetup" && args.Count == 2))
+			{
+				var setupList = store.OfTypes(new[] { "StoreReportManagerSetupList" }).Select(i => (JObject)i.Value.DeepClone()).FirstOrDefault()
+					?? new JObject { ["$type"] = "StoreReportManagerSetupList", ["id"] = Guid.NewGuid().ToString(), ["deleted"] = false };
+				var byKind = setupList["list"] as JObject ?? new JObject();
+				var kindKey = args[args.Count - 1].ToString();
+				var ofKind = byKind[kindKey] as JObject ?? new JObject();
+				if (method == "addStoreReportManagerSetup")
+					ofKind[(string)args[0]] = new JObject
+					{
+						["$type"] = "StoreReportManagerSetup",
+						["<Name>k__BackingField"] = args[0].DeepClone(),
+						["<LayoutXML>k__BackingField"] = args[1].DeepClone(),
+						["<UserCreator>k__BackingField"] = args[2].DeepClone(),
+						["<IsShared>k__BackingField"] = args[3].DeepClone()
+					};
+				else
+					ofKind.Remove((string)args[0]);
+				byKind[kindKey] = ofKind;
+				setupList["list"] = byKind;
+				store.Put(setupList);
+				return JValue.CreateNull();
+			}
 			if (method == "calculatePricesForCategory" && args.Count == 2)
 			{
 				return CategoryPrices(args);

@@ -79,6 +79,30 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void TheBandChooserOverThePriceDynamicsBandHeadersHidesTheChosenBand()
+        {
+            Open<FoodcostPriceDynamicsControl>(new TypedTabPage<FoodcostPriceDynamicsControl>("Price dynamics"), control =>
+            {
+                System.Func<string, object> member = name => typeof(FoodcostPriceDynamicsControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var view = (DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)member("gridViewMain");
+                var chooser = member("bandChooser");
+                var menu = (System.Windows.Forms.ContextMenuStrip)chooser.GetType().GetField("menu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(chooser);
+                // A right click on the first band's header opens the chooser with a checked item for each column's band.
+                typeof(FoodcostPriceDynamicsControl).GetMethod("GridViewMain_MouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(control, new object[] { null, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Right, 1, 5, 5, 0) });
+                var item = (System.Windows.Forms.ToolStripMenuItem)menu.Items[0];
+                var band = ((DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn)view.Columns[0]).OwnerBand;
+                Assert.True(item.Checked);
+
+                item.PerformClick();
+
+                Assert.False(band.Visible);
+                Assert.Equal(PriceDynamicsView.Custom, Assert.Single(control.Model.View));
+                menu.Close();
+            });
+        }
+
+        [Fact]
         public void RefreshingThePriceDynamicsShowsTheServersRowsOfGrowingPricesAboveTheSalesShare()
         {
             var products = new[] { "Beef", "Cheese", "Salt" }.Select(name => new Product(System.Guid.NewGuid()) { Name = name, NameLocal = name, Type = ProductType.GOODS }).ToArray();

@@ -16,8 +16,8 @@ namespace Brarovo.Data
 
 		IServiceMethodCall<List<OP1ReportData>> GetCalculationCardReports(DepartmentEntity department, List<Product> printedProducts, DateTime dateFrom, DateTime dateTo);
 
-		IServiceMethodCall<object> RemoveStoreReportManagerSetup(string name, object reportType);
+		IServiceMethodCall<object> RemoveStoreReportManagerSetup(string name, StoreReportManagerSetupType reportType);
 
-		IServiceMethodCall<object> AddStoreReportManagerSetup(object name, string saveLayout, User userCreator, object isShared, object reportType);
+		IServiceMethodCall<object> AddStoreReportManagerSetup(string name, string saveLayout, User userCreator, bool isShared, StoreReportManagerSetupType reportType);
 	}
 }

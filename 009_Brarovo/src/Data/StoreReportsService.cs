@@ -38,13 +38,13 @@ namespace Brarovo.Data
 			getCalculationCardReportsCaller.AddArg("dateTo", typeof(DateTime));
 			removeStoreReportManagerSetupCaller = new RemoteMethodCaller("storeReports", "removeStoreReportManagerSetup");
 			removeStoreReportManagerSetupCaller.AddArg("name", typeof(string));
-			removeStoreReportManagerSetupCaller.AddArg("reportType", typeof(object));
+			removeStoreReportManagerSetupCaller.AddArg("reportType", typeof(StoreReportManagerSetupType));
 			addStoreReportManagerSetupCaller = new RemoteMethodCaller("storeReports", "addStoreReportManagerSetup");
-			addStoreReportManagerSetupCaller.AddArg("name", typeof(object));
+			addStoreReportManagerSetupCaller.AddArg("name", typeof(string));
 			addStoreReportManagerSetupCaller.AddArg("saveLayout", typeof(string));
 			addStoreReportManagerSetupCaller.AddArg("userCreator", typeof(User));
-			addStoreReportManagerSetupCaller.AddArg("isShared", typeof(object));
-			addStoreReportManagerSetupCaller.AddArg("reportType", typeof(object));
+			addStoreReportManagerSetupCaller.AddArg("isShared", typeof(bool));
+			addStoreReportManagerSetupCaller.AddArg("reportType", typeof(StoreReportManagerSetupType));
 		}
 
 		public IServiceMethodCall<CounteragentReport> GetCounteragentReport(DateTime dateFrom, DateTime dateTo, User user)
@@ -62,12 +62,12 @@ namespace Brarovo.Data
 			return getCalculationCardReportsCaller.CreateCall<List<OP1ReportData>>(new object[] { department, printedProducts, dateFrom, dateTo });
 		}
 
-		public IServiceMethodCall<object> RemoveStoreReportManagerSetup(string name, object reportType)
+		public IServiceMethodCall<object> RemoveStoreReportManagerSetup(string name, StoreReportManagerSetupType reportType)
 		{
 			return removeStoreReportManagerSetupCaller.CreateCall<object>(new object[] { name, reportType });
 		}
 
-		public IServiceMethodCall<object> AddStoreReportManagerSetup(object name, string saveLayout, User userCreator, object isShared, object reportType)
+		public IServiceMethodCall<object> AddStoreReportManagerSetup(string name, string saveLayout, User userCreator, bool isShared, StoreReportManagerSetupType reportType)
 		{
 			return addStoreReportManagerSetupCaller.CreateCall<object>(new object[] { name, saveLayout, userCreator, isShared, reportType });
 		}

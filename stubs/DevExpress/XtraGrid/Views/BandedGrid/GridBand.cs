@@ -7,7 +7,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool HasChildren { get; set; }
         public bool NotIn(global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandPriceWithVat, global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandPriceWithoutVat) { return default; }
         public int Index { get; set; }
-        public bool Visible { get; set; }
+        public bool Visible { get; set; } = true;
         public int ImageIndex { get; set; }
         public string Caption { get; set; }
         public void ChangeBandsVisibility(global::DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBandPriceWithoutVat) { }
