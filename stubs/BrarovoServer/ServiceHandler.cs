@@ -150,6 +150,15 @@ namespace BrarovoServer
 				store.Put(setupList);
 				return JValue.CreateNull();
 			}
+			// uniqueValues / actualUniqueValues(reportType, fields, filters) of an OLAP report: the
+			// stored department names, for the department field when asked.
+			if ((method == "uniqueValues" || method == "actualUniqueValues") && args.Count == 3)
+			{
+				var unique = new JObject();
+				if ((args[1] as JArray ?? new JArray()).Any(f => (string)f == "Department"))
+					unique["Department"] = new JArray(DepartmentNames(null));
+				return unique;
+			}
 			if (method == "calculatePricesForCategory" && args.Count == 2)
 			{
 				return CategoryPrices(args);
@@ -1203,13 +1212,29 @@ namespace BrarovoServer
 			var data = new JArray();
 			if (fields.Count > 0 && fields.All(f => f == "Department"))
 			{
-				foreach (var department in store.OfTypes(new[] { "Department" }).Select(i => i.Value)
-					.Where(v => !(v["deleted"] != null && v["deleted"].Type == JTokenType.Boolean && (bool)v["deleted"])))
+				foreach (var name in DepartmentNames(args[5]))
 				{
-					data.Add(new JObject { ["Department"] = (department["name"] ?? department["nameLocal"])?.DeepClone() });
+					data.Add(new JObject { ["Department"] = name });
 				}
 			}
 			return new JObject { ["$type"] = "Report", ["data"] = data, ["summary"] = new JArray() };
+		}
+
+		/// <summary>
+		/// The names of the stored, not deleted departments that the OLAP filters (field name ->
+		/// criteria) let through: an include criteria of the department keeps the names it holds,
+		/// an exclude criteria drops them.
+		/// </summary>
+		private List<JToken> DepartmentNames(JToken filters)
+		{
+			var criteria = (filters as JObject)?["Department"] as JObject;
+			var listed = criteria?["values"] as JArray ?? criteria?["values"]?["$values"] as JArray;
+			var type = criteria == null ? null : Store.TypeOf(criteria);
+			return store.OfTypes(new[] { "Department" }).Select(i => i.Value)
+				.Where(v => !(v["deleted"] != null && v["deleted"].Type == JTokenType.Boolean && (bool)v["deleted"]))
+				.Select(v => (v["name"] ?? v["nameLocal"])?.DeepClone())
+				.Where(name => listed == null || (type == "FilterExcludeValuesCriteria") != listed.Any(value => JToken.DeepEquals(value, name)))
+				.ToList();
 		}
 
 		/// <summary>

@@ -180,6 +180,61 @@ namespace UiCommon.Tests
                 window.Dispose();
             }
         }
+
+        [Fact]
+        public void UncheckingADepartmentInTheFieldsFilterPopupHidesItsRow()
+        {
+            var update = new RemoteMethodCaller("olapTest", "updateDepartment");
+            update.AddArg("entity", typeof(Department));
+            update.CreateCall<object>(new Department(Guid.NewGuid()) { Name = "Harbour" }).CallSync();
+            update.CreateCall<object>(new Department(Guid.NewGuid()) { Name = "Riverside" }).CallSync();
+            var window = new Form();
+            try
+            {
+                var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                TabManager.SetInstance(tabs);
+                TabManager.INSTANCE.AddOrSelectPage(new OLAPReportTab("Sales", OlapReports.SALES));
+                var control = (OlapReportControl)TabManager.INSTANCE.GetControlById("OLAPReportTab" + OlapReports.SALES);
+                Func<string, object> member = name => typeof(OlapReportControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var pivot = (PivotGridControl)member("pivotCtrlOLAPReport");
+                var department = pivot.Fields.Cast<PivotGridField>().Single(f => f.FieldName == "Department");
+                department.Area = PivotArea.RowArea;
+                var refresh = (DevExpress.XtraEditors.SimpleButton)member("buttonOLAPReportRefresh");
+                refresh.PerformClick();
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                Func<string, bool> shown = name => Enumerable.Range(0, 3).Any(row => Equals(pivot.GetFieldValue(department, row), name));
+                while (!shown("Riverside") || !shown("Harbour") || (bool)member("preventFillPivotData"))
+                {
+                    Assert.True(DateTime.UtcNow < deadline, "the report did not show both departments");
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+
+                // The department's filter popup lists the server's departments; the user unchecks one and confirms.
+                Assert.True(control.TryShowFilterPopupAt(department, new System.Drawing.Rectangle(0, 0, 10, 10)));
+                var popup = Application.OpenForms.OfType<DevExpress.XtraEditors.Popup.BlobBasePopupForm>().Single(f => f.Visible);
+                var list = popup.Controls.OfType<OlapListFilterEditor>().Single().Controls.OfType<CheckedListBox>().Single();
+                var riverside = list.Items.Cast<DevExpress.XtraPivotGrid.Data.PivotGridFilterItem>().ToList().FindIndex(i => Equals(i.Value, "Riverside"));
+                list.SetItemChecked(riverside, false);
+                popup.OkButton.PerformClick();
+                if (!((DevExpress.XtraEditors.CheckEdit)member("checkAutoUpdate")).Checked)
+                    refresh.PerformClick();
+
+                while (shown("Riverside") || !shown("Harbour") || (bool)member("preventFillPivotData"))
+                {
+                    Assert.True(DateTime.UtcNow < deadline.AddSeconds(20), "the filtered report still showed the unchecked department");
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+            }
+            finally
+            {
+                window.Dispose();
+            }
+        }
     }
 
     public class BrarovoPivotGridTests

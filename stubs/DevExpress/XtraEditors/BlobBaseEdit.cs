@@ -11,6 +11,8 @@ namespace DevExpress.XtraEditors
             PopupForm?.Show();
         }
         protected virtual void ClosePopup(global::DevExpress.XtraEditors.PopupCloseMode closeMode) { PopupForm?.Close(); }
+        /// <summary>Closes the popup as its buttons do.</summary>
+        internal void CloseUp(global::DevExpress.XtraEditors.PopupCloseMode closeMode) { ClosePopup(closeMode); }
         protected virtual global::DevExpress.XtraEditors.Popup.PopupBaseForm CreatePopupForm() { return default; }
         public global::DevExpress.XtraEditors.ViewInfo.BlobBaseEditViewInfo GetViewInfo() => new global::DevExpress.XtraEditors.ViewInfo.BlobBaseEditViewInfo { ContentRect = PopupForm == null ? global::System.Drawing.Rectangle.Empty : PopupForm.ClientRectangle };
     }

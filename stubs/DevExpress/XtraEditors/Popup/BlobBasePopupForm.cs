@@ -5,7 +5,15 @@ namespace DevExpress.XtraEditors.Popup
     public class BlobBasePopupForm : global::DevExpress.XtraEditors.Popup.PopupBaseForm
     {
         public BlobBasePopupForm() { }
-        public BlobBasePopupForm(global::DevExpress.XtraEditors.BlobBaseEdit ownerEdit) { OwnerEdit = ownerEdit; }
+        /// <summary>The OK button at the bottom closes the popup normally (the editor takes its value).</summary>
+        public BlobBasePopupForm(global::DevExpress.XtraEditors.BlobBaseEdit ownerEdit)
+        {
+            OwnerEdit = ownerEdit;
+            OkButton.Text = "OK";
+            OkButton.Dock = global::System.Windows.Forms.DockStyle.Bottom;
+            OkButton.Click += (sender, e) => ownerEdit.CloseUp(global::DevExpress.XtraEditors.PopupCloseMode.Normal);
+            Controls.Add(OkButton);
+        }
         public global::DevExpress.XtraEditors.BlobBaseEdit OwnerEdit { get; private set; }
         public global::DevExpress.XtraEditors.SimpleButton OkButton { get; } = new global::DevExpress.XtraEditors.SimpleButton();
         protected virtual global::System.Drawing.Size MinFormSize { get; set; }
