@@ -98,6 +98,8 @@ namespace Brarovo.Data
 				request.ContentType = "application/json; charset=utf-8";
 				request.Timeout = (int)(timeout ?? DefaultTimeout).TotalMilliseconds;
 				request.ReadWriteTimeout = request.Timeout;
+				// One connection per call: Mono may keep a call waiting on a pooled connection the server has closed.
+				request.KeepAlive = false;
 				if (headers != null)
 				{
 					foreach (var header in headers)
