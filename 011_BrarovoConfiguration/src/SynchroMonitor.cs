@@ -137,10 +137,6 @@ namespace Brarovo.Configuration
 
         public bool LoadData()
         {
-            // Listener threads load on the UI thread before taking the lock: holding it while
-            // waiting for the UI thread would block a load started there.
-            if (InvokeRequired)
-                return (bool) Invoke(new Func<bool>(LoadData));
             lock (lockObj)
             {
                 return DoLoadData();
@@ -151,7 +147,8 @@ namespace Brarovo.Configuration
         private bool DoLoadData()
         {
             // Loads may start on a background thread from the entity listener. They are re-run on
-            // the UI thread through Invoke, which blocks the caller until the grid is rebuilt.
+            // the UI thread through Invoke, which blocks the caller until the grid is rebuilt, so
+            // the lock is held for the whole load.
             if (InvokeRequired)
                 return (bool) Invoke(new Func<bool>(DoLoadData));
             gridViewSynchroMonitor.BeginDataUpdate();
