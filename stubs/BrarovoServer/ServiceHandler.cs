@@ -124,6 +124,10 @@ namespace BrarovoServer
 			{
 				return ChequeReport();
 			}
+			if (method == "getCalculationCardReports" && args.Count == 4 && store.OfTypes(new[] { "OP1ReportData" }).Count == 0)
+			{
+				return CalculationCards(args);
+			}
 			if (method == "calculatePricesForCategory" && args.Count == 2)
 			{
 				return CategoryPrices(args);
@@ -1316,6 +1320,99 @@ namespace BrarovoServer
 				});
 			}
 			return new JObject { ["$type"] = "FoodcostWhatIfData", ["records"] = records, ["dishRecords"] = dishRecords };
+		}
+
+		/// <summary>
+		/// getCalculationCardReports(department, products, dateFrom, dateTo), from the stored assembly
+		/// charts and incoming invoices: for each product asked with a chart valid in the period, a card
+		/// with one period per such chart (from its start, or the period's): the norm of each ingredient
+		/// for 10 of the dish's unit when it is the main unit, else for 100 dishes (the card's heading),
+		/// its cost price as the average price of the invoices dated up to the period's end, the sum of
+		/// the norm at that price, the dish's sale price for that output and the markup over the sum.
+		/// </summary>
+		private JArray CalculationCards(JArray args)
+		{
+			var from = DateOf(args[2]);
+			var to = DateOf(args[3]);
+			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
+			var lines = store.All().Select(i => i.Value)
+				.Where(v => v["documentType"] != null && TypeName(v["documentType"]) == "INCOMING_INVOICE" && (bool?)v["deleted"] != true)
+				.Where(v => !to.HasValue || !DateOf(v["dateIncoming"]).HasValue || DateOf(v["dateIncoming"]).Value.Date <= to.Value.Date)
+				.SelectMany(v => (v["items"] as JArray ?? new JArray()).OfType<JObject>().Where(line => line["product"] is JObject)).ToList();
+			Func<Guid, decimal> price = id =>
+			{
+				var bought = lines.Where(l => Store.IdOf((JObject)l["product"]) == id).ToList();
+				var amount = bought.Sum(l => number(l["amount"]));
+				return amount == 0m ? 0m : bought.Sum(l => number(l["sum"])) / amount;
+			};
+			Func<Guid, JObject> product = id => store.WithIds(new[] { id }).Where(i => i.Type == "Product").Select(i => (JObject)i.Value.DeepClone()).FirstOrDefault();
+			var ids = new List<Guid>();
+			CollectIds(args[1], ids);
+			var result = new JArray();
+			var first = 1;
+			foreach (var id in ids.Distinct())
+			{
+				var dish = product(id);
+				var charts = store.OfTypes(new[] { "AssemblyChart" }).Select(c => c.Value)
+					.Where(c => (bool?)c["deleted"] != true && c["product"] is JObject && Store.IdOf((JObject)c["product"]) == id)
+					.Where(c => (!to.HasValue || !DateOf(c["dateFrom"]).HasValue || DateOf(c["dateFrom"]).Value.Date <= to.Value.Date)
+						&& (!from.HasValue || !DateOf(c["dateTo"]).HasValue || DateOf(c["dateTo"]).Value.Date >= from.Value.Date))
+					.OrderBy(c => DateOf(c["dateFrom"]) ?? DateTime.MinValue).ToList();
+				if (dish == null || charts.Count == 0)
+					continue;
+				var output = dish["mainUnit"] is JObject unit && (bool?)unit["mainUnit"] == true ? 10m : 100m;
+				var periods = new JArray();
+				var itemsByProduct = new Dictionary<Guid, JObject[]>();
+				for (var i = 0; i < charts.Count; i++)
+				{
+					var chart = charts[i];
+					var assembled = number(chart["assembledAmount"]) == 0m ? 1m : number(chart["assembledAmount"]);
+					var sum = 0m;
+					var count = 0;
+					foreach (var ingredient in (chart["items"] as JArray ?? new JArray()).OfType<JObject>().Where(item => item["product"] is JObject)
+						.GroupBy(item => Store.IdOf((JObject)item["product"])))
+					{
+						var norm = ingredient.Sum(item => number(item["amountIn"])) / assembled * output;
+						var cost = price(ingredient.Key);
+						sum += norm * cost;
+						if (!itemsByProduct.ContainsKey(ingredient.Key))
+							itemsByProduct[ingredient.Key] = new JObject[charts.Count];
+						itemsByProduct[ingredient.Key][i] = new JObject
+						{
+							["$type"] = "OP1AssemblyChartItemProperties",
+							["<Number>k__BackingField"] = ++count,
+							["<Product>k__BackingField"] = product(ingredient.Key) ?? (JObject)ingredient.First()["product"].DeepClone(),
+							["<Norm>k__BackingField"] = norm,
+							["<CostPrice>k__BackingField"] = cost,
+							["<Sum>k__BackingField"] = norm * cost
+						};
+					}
+					var start = DateOf(chart["dateFrom"]);
+					var salePrice = number(dish["salePrice"]) * output;
+					periods.Add(new JObject
+					{
+						["$type"] = "OP1AssemblyChartProperties",
+						["<DateFrom>k__BackingField"] = from.HasValue && (!start.HasValue || start.Value < from.Value) ? from.Value : start,
+						["<Sum>k__BackingField"] = sum,
+						["<AddPriceSum>k__BackingField"] = salePrice - sum,
+						["<SalePrice>k__BackingField"] = salePrice,
+						["<ProductOut>k__BackingField"] = output
+					});
+				}
+				result.Add(new JObject
+				{
+					["$type"] = "OP1ReportData",
+					["firstNumber"] = first++,
+					["product"] = dish,
+					["propertiesList"] = periods,
+					["itemsListMap"] = new JArray(itemsByProduct.Select(p => new JObject
+					{
+						["key"] = product(p.Key) ?? new JObject { ["$type"] = "Product", ["id"] = p.Key.ToString() },
+						["value"] = new JArray(p.Value.Select(v => (JToken)v ?? JValue.CreateNull()))
+					}))
+				});
+			}
+			return result;
 		}
 
 		/// <summary>A date, whether it is kept as a date or as the text the client sent (dates are read as text).</summary>

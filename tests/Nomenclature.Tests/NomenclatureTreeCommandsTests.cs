@@ -588,6 +588,47 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void TheCalculationCardForAPeriodCostsTheChartAtTheReceivedPrices()
+        {
+            var portion = Save(new MeasureUnit(Guid.NewGuid()) { Name = "portion" });
+            var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+            var soup = SaveDish("Fish soup");
+            soup.MainUnit = portion;
+            soup.SalePrice = 15m;
+            soup.MayHaveAssemblyCharts = true;
+            Save(soup);
+            var perch = Save(new Product(Guid.NewGuid()) { Name = "Perch", Num = "00003", Type = ProductType.GOODS, MainUnit = kg });
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, soup, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            chart.Items = new List<AssemblyChartItem> { new AssemblyChartItem { Product = perch, AmountIn = 0.2m } };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            // 10 kg of perch received for 500: 50 a kilo.
+            var invoice = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "CC-1", DateIncoming = DateTime.Today.AddDays(-1), Items = new List<AbstractInvoiceItem>() };
+            invoice.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = perch, Amount = 10m, Price = 50m, Sum = 500m });
+            ServiceClientFactory.DocumentService.SaveOrUpdateDocument(invoice, null).CallSync();
+            var control = Open();
+            // The restaurant's department under its legal entity, whose officials sign the card.
+            var company = Save(new JurPerson(Guid.NewGuid()) { NameLocal = "Fish Ltd", Parent = Brarovo.Common.CompanySetup.NullableCorporation, AccountantName = "Ann", TechnologistName = "Tom", WorksManagerName = "Walt", LeaderName = "Lee" });
+            Save(new Department(Guid.NewGuid()) { NameLocal = "Quay", Parent = company });
+            Brarovo.Common.CompanySetup.UpdateCorporatiotionIfNeeded();
+            Until(() => ((NomenclatureListItem)control.GetItemById(soup.Id)).HasAssemblyChart, "the dish's chart is not known to the tree");
+            Pick(control, "Fish soup");
+
+            // Today's card, shown before printing.
+            WithDialog<CalculationCardForPeriodPropertiesDialog>(() => Click(control, "toolStripMenuItemPrintInAllInOneCalculationCardForPeriod"),
+                dialog => ((DevExpress.XtraEditors.SimpleButton)typeof(CalculationCardPrintPropertiesDialogBase).GetField("buttonReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick());
+            Form preview = null;
+            Until(() => (preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm")) != null, "the report did not open");
+            var text = preview.Controls.OfType<TextBox>().Single().Text;
+            preview.Dispose();
+            Assert.Contains("Fish soup", text);
+            Assert.Contains("Perch", text);
+            // For 100 portions: 20 kg of perch at 50 is 1000; sold at 1500.
+            Assert.Contains(50m.ToString("N2"), text);
+            Assert.Contains(1000m.ToString("N2"), text);
+            Assert.Contains(1500m.ToString("N2"), text);
+        }
+
+        [Fact]
         public void DirectPrintOfTheSelectedDishsChartAsksForThePrinterAndPrintsItsIngredients()
         {
             var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });

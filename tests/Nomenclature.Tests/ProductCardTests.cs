@@ -260,5 +260,74 @@ namespace Nomenclature.Tests
             if (form.Visible)
                 form.ProductEditor.OnBrarovoCancel();
         }
+            [Fact]
+        public void AProductAddedOnTheSupplierInfoTabIsSavedInTheSuppliersPriceList()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var category = new AccountingCategory(Guid.NewGuid()) { Name = "Groceries" };
+            var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Store" };
+            var supplier = new User(Guid.NewGuid()) { Name = "Mill", Supplier = true };
+            var flour = new Product(Guid.NewGuid()) { Name = "Mill flour", Num = "M-1", Type = ProductType.OUTER };
+            Save(category);
+            Save(place);
+            Save(supplier);
+            Save(flour);
+            // The supplier's price list of this month, stored through the client's session.
+            var stored = new SupplierPriceList(Guid.NewGuid(), DateTime.Today.AddDays(-1), DateTime.Today.AddDays(30), EntityManager.INSTANCE.Get<User>(supplier.Id));
+            ServiceClientFactory.SupplierPriceListService.UpdatePriceLists(new System.Collections.Generic.List<SupplierPriceList> { stored }, false, true).CallSync();
+
+            var product = WithCard(() => new ProductEditFactory().MakeNewEntity("Flour"), form =>
+            {
+                try
+                {
+                    var main = form.ProductEditor.MainTab;
+                    Combo(main, "comboBoxBuhCategory").EditValue = EntityManager.INSTANCE.Get<AccountingCategory>(category.Id);
+                    Combo(main, "comboBoxCookingPlace").EditValue = EntityManager.INSTANCE.Get<CookingPlaceType>(place.Id);
+                    main.checkUseDefaultCookingTime.Checked = true;
+                    var suppliers = form.ProductEditor.SupplierInfoTab;
+                    if (!suppliers.HasBeenInitialized)
+                        suppliers.InitializeTab();
+                    // The add dialog opens on the supplier's row: the supplier's product and its price, OK.
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        timer.Tick += (sender, args) =>
+                        {
+                            var dialog = Application.OpenForms.OfType<SupplierInfoAddOrEditDialog>().FirstOrDefault(f => f.Visible);
+                            if (dialog == null)
+                                return;
+                            timer.Stop();
+                            Field<BrarovoCompletion>(dialog, "brarovoCompletionProduct").EditValue = EntityManager.INSTANCE.Get<Product>(flour.Id);
+                            Field<DevExpress.XtraEditors.BaseEdit>(dialog, "textEditPrice").EditValue = 45m;
+                            Field<DevExpress.XtraEditors.SimpleButton>(dialog, "simpleButtonOk").PerformClick();
+                            if (dialog.Visible)
+                                dialog.Close();
+                        };
+                        timer.Start();
+                        typeof(ProductEditorSupplierInfo).GetMethod("buttonAddSupplierInfo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(suppliers, new object[] { null, EventArgs.Empty });
+                    }
+                    form.ProductEditor.OnBrarovoOk();
+                    if (form.Visible)
+                        form.ProductEditor.OnBrarovoCancel();
+                }
+                catch
+                {
+                    form.Hide();
+                    throw;
+                }
+            });
+
+            Assert.NotNull(product);
+            var list = Assert.Single(ServiceClientFactory.SupplierPriceListService.GetBySuppliersAndDate(new System.Collections.Generic.List<Guid> { supplier.Id }, DateTime.Today).CallSync());
+            var item = Assert.Single(list.AllNotDeletedItems());
+            Assert.Equal(product.Id, item.NativeProduct.Id);
+            Assert.Equal(flour.Id, item.SupplierProduct.Id);
+            Assert.Equal(45m, item.CostPrice);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
     }
 }

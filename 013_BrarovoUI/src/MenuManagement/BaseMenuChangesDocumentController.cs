@@ -563,7 +563,7 @@ namespace Brarovo.UI.MenuManagement
 						var sameProductsDeps = Document.Items
 							.ToList()
 							.Where(i => sameDayDoc.Items
-								.Exists(j => i.Product == j.Product && i.Departments.Select(dep => dep.Id)
+								.Exists(j => Equals(i.Product, j.Product) && i.Departments.Select(dep => dep.Id)
 									.Intersect(j.Departments.Select(dep => dep.Id)).Any()))
 							.Select(i => i.Product)
 							.Distinct()

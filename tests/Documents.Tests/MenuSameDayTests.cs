@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brarovo.Data;
+using Brarovo.UI;
+using Xunit;
+
+namespace Documents.Tests
+{
+	[Collection("server")]
+	public class MenuSameDayTests
+	{
+		private readonly ConnectedClient client;
+
+		public MenuSameDayTests(ConnectedClient client)
+		{
+			this.client = client;
+			// The editor waits for cards; under Mono the card processor's filter is taken out of the loop.
+			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
+			var filter = (System.Windows.Forms.IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter)
+				.GetField("filter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+			System.Windows.Forms.Application.RemoveMessageFilter(filter);
+		}
+
+		private static TreeMenuChangeDocument Posted(string number, DateTime day, Product dish, Department department)
+		{
+			var doc = new TreeMenuChangeDocument(Guid.NewGuid(), day, number, DocumentStatus.PROCESSED, DateTime.MaxValue) { Processed = true, Date = day };
+			var item = new TreeMenuChangeDocumentItem(Guid.NewGuid(), doc, 0, dish, null, true, 100m, new CachedSwitchable<TaxCategory>(false, null), new HashSet<DepartmentEntity>());
+			item.Departments.Add(department);
+			doc.Items = new List<TreeMenuChangeDocumentItem> { item };
+			return doc;
+		}
+
+		[Fact]
+		public void SavingAPostedMenuChangeForADayAndDepartmentAnotherAlreadyPricesIsRefused()
+		{
+			if (!CafeSetup.IsCafeSetupLoaded) client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
+			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+			var added = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any() ? null : client.Save(new Department(Guid.NewGuid()) { Name = "Restaurant" });
+			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+			var department = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First();
+			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Okroshka", Num = "D-31", Type = ProductType.DISH });
+			var day = DateTime.Today.AddDays(9);
+			try
+			{
+				// A posted menu change already prices the dish in the department on that day.
+				client.SaveDocument(Posted("MC-31", day, dish, department));
+				var second = Posted("MC-32", day, dish, department);
+				client.SaveDocument(second);
+
+				// The second one, opened and saved, names the dish and the day and is not saved.
+				var editor = new MenuChangesDocumentEditor(second.Id);
+				var told = new List<string>();
+				DateTime? toldDay = null;
+				bool saved;
+				using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+				{
+					timer.Tick += (sender, e) =>
+					{
+						// The dialog only informs: OK.
+						foreach (var error in System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.MenuManagement.ErrorSameDayDocuments>().Where(f => f.Visible).ToList())
+						{
+							told.AddRange(error.Products.Select(p => p.Name));
+							toldDay = error.Date;
+							error.AcceptButton.PerformClick();
+						}
+					};
+					timer.Start();
+					saved = editor.SaveDocument(true);
+				}
+				Assert.False(saved);
+				Assert.Equal(new[] { "Okroshka" }, told);
+				Assert.Equal(day, toldDay);
+			}
+			finally
+			{
+				if (added != null)
+				{
+					added.Deleted = true;
+					client.Save(added);
+					Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+				}
+			}
+		}
+	}
+}
