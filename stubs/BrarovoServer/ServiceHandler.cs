@@ -165,6 +165,7 @@ namespace BrarovoServer
 				if ((args[1] as JArray ?? new JArray()).Any(f => (string)f == "Department"))
 					unique["Department"] = new JArray(DepartmentNames(null));
 				return unique;
+			}
 			if (method == "getCalculationCardReports" && args.Count == 4 && store.OfTypes(new[] { "OP1ReportData" }).Count == 0)
 			{
 				return CalculationCards(args);
