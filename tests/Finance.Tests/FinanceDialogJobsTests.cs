@@ -81,10 +81,12 @@ namespace Finance.Tests
                 ScreenSetup.Field<Control>(form, "teName").Text = "Night safe";
                 ScreenSetup.Field<SimpleButton>(form, "sbSave").PerformClick();
             }, () => Invoke(chart, "sbAddAccount_Click", null, EventArgs.Empty));
+            // Closed before the server's update reaches it: the balance refresh the update starts
+            // comes back on a worker thread and races the tree (see README).
+            chart.Dispose();
 
             ScreenSetup.WaitFor(() => EntityManager.INSTANCE.GetAllNotDeleted<Account>().Any(a => a.NameLocal == "Night safe"));
             Assert.Equal(AccountType.CASH, EntityManager.INSTANCE.GetAllNotDeleted<Account>().Single(a => a.NameLocal == "Night safe").Type);
-            chart.Dispose();
         }
 
         [Fact]
