@@ -135,6 +135,70 @@ namespace BrarovoServer
 			{
 				return CategoryPrices(args);
 			}
+			// getDocumentItemsPricing(documentId, parameters): each line of the stored document priced
+			// from its cost (the last stored incoming price of its product, else its own price) with the
+			// markup asked; sellOutgoingInvoices(ids, parameters) stores those prices on each invoice and posts it.
+			if (method == "getDocumentItemsPricing" && args.Count == 2 && args[0].Type == JTokenType.String)
+			{
+				var answer = new JObject();
+				foreach (var document in store.WithIds(new[] { Guid.Parse((string)args[0]) }))
+					foreach (var line in (document.Value["items"] as JArray ?? new JArray()).OfType<JObject>())
+						answer[Store.IdOf(line).ToString()] = LinePricing(line, args[1]);
+				return answer;
+			}
+			if (method == "sellOutgoingInvoices" && args.Count == 2)
+			{
+				var sold = new List<Guid>();
+				CollectIds(new JArray(args[0]), sold);
+				var answers = new JObject();
+				foreach (var document in store.WithIds(sold))
+				{
+					foreach (var line in (document.Value["items"] as JArray ?? new JArray()).OfType<JObject>())
+					{
+						var pricing = LinePricing(line, args[1]);
+						var amount = line["amount"] != null && line["amount"].Type != JTokenType.Null ? (decimal)line["amount"] : 0m;
+						line["sum"] = pricing["<TotalPrice>k__BackingField"];
+						line["price"] = amount != 0m ? Math.Round((decimal)pricing["<TotalPrice>k__BackingField"] / amount, 2) : 0m;
+						line["ndsPercent"] = pricing["<NdsPercent>k__BackingField"];
+					}
+					document.Value["processed"] = true;
+					store.Put(document.Value);
+					answers[document.Id.ToString()] = new JObject { ["$type"] = "DocumentValidationResult", ["valid"] = true };
+				}
+				return answers;
+			}
+			// getGoodsListConsideringWriteoffStrategy(date, productsAndAmounts, store): the goods written
+			// off for each product sold: the ingredients of its latest stored assembly chart per one
+			// assembled, times the amount sold (a product without a chart is written off itself).
+			if (method == "getGoodsListConsideringWriteoffStrategy" && args.Count == 3)
+			{
+				Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
+				var charts = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
+					.GroupBy(c => Store.IdOf((JObject)c.Value["product"])).ToDictionary(g => g.Key, g => g.Last().Value);
+				var goods = new List<Tuple<JToken, decimal>>();
+				foreach (var pair in (args[1] as JArray ?? new JArray()).OfType<JObject>().Where(p => p["key"] is JObject))
+				{
+					var sold = Store.IdOf((JObject)pair["key"]);
+					if (!charts.ContainsKey(sold))
+					{
+						goods.Add(Tuple.Create(pair["key"], number(pair["value"])));
+						continue;
+					}
+					var assembled = number(charts[sold]["assembledAmount"]) == 0m ? 1m : number(charts[sold]["assembledAmount"]);
+					foreach (var item in (charts[sold]["items"] as JArray ?? new JArray()).OfType<JObject>().Where(i => i["product"] is JObject))
+						goods.Add(Tuple.Create(item["product"], number(item["amountIn"]) / assembled * number(pair["value"])));
+				}
+				return new JArray(goods.GroupBy(g => Store.IdOf((JObject)g.Item1)).Select((g, index) => new JObject
+				{
+					["$type"] = "GoodRecord",
+					["number"] = index + 1,
+					["product"] = store.WithIds(new[] { g.Key }).Select(i => (JToken)i.Value.DeepClone()).FirstOrDefault() ?? g.First().Item1.DeepClone(),
+					["amount"] = g.Sum(x => x.Item2),
+					["costForOne"] = 0m,
+					["costWhole"] = 0m,
+					["containerAmount"] = 0m
+				}));
+			}
 			if (method == "getAvailableColumns" && args.Count == 1)
 			{
 				return OlapColumns(TypeName(args[0]));
@@ -1384,6 +1448,40 @@ namespace BrarovoServer
 				result.Add(new JObject { ["key"] = pair["key"].DeepClone(), ["value"] = price });
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// The price of a document line: its cost (amount times the last stored incoming price of its
+		/// product, else its own price) with the custom markup in percent, rounded as the rule says
+		/// (see CategoryPrices); the VAT percent asked, else the line's.
+		/// </summary>
+		private JObject LinePricing(JObject line, JToken parameters)
+		{
+			Func<JToken, string, JToken> field = (o, name) => (o as JObject)?.Properties().FirstOrDefault(p =>
+				string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase) || string.Equals(p.Name, "<" + name + ">k__BackingField", StringComparison.OrdinalIgnoreCase))?.Value;
+			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
+			var amount = number(line["amount"]);
+			var unitCost = number(line["price"]);
+			if (line["product"] is JObject)
+			{
+				var productId = Store.IdOf((JObject)line["product"]);
+				var incoming = store.OfTypes(new[] { "IncomingInvoice" }).SelectMany(i => (i.Value["items"] as JArray ?? new JArray()).OfType<JObject>())
+					.LastOrDefault(i => i["product"] is JObject && Store.IdOf((JObject)i["product"]) == productId && number(i["amount"]) != 0m);
+				if (incoming != null)
+					unitCost = number(incoming["sum"]) / number(incoming["amount"]);
+			}
+			var netCost = Math.Round(unitCost * amount, 2);
+			var prices = new JArray(new JObject { ["key"] = "line", ["value"] = netCost });
+			var strategy = new JObject { ["markupPercent"] = number(field(parameters, "customMarkupPercent")), ["roundRule"] = field(parameters, "roundRule")?.DeepClone() };
+			var total = (decimal)CategoryPrices(new JArray(prices, strategy))[0]["value"];
+			var nds = field(parameters, "customNdsPercent");
+			return new JObject
+			{
+				["$type"] = "PricingInfo",
+				["<TotalPrice>k__BackingField"] = total,
+				["<NdsPercent>k__BackingField"] = nds != null && nds.Type != JTokenType.Null ? number(nds) : number(line["ndsPercent"]),
+				["<NetCost>k__BackingField"] = netCost
+			};
 		}
 
 		/// <summary>

@@ -292,6 +292,97 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void CalculatePricesMarksUpTheLastIncomingCostOfEachLine()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Rye", Num = "0003", Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
+			var incoming = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "IN-7", DateIncoming = DateTime.Today, DefaultStore = store, Items = new List<AbstractInvoiceItem>() };
+			incoming.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = product, AmountUnit = unit, Store = store, Amount = 4m, Price = 25m, Sum = 100m, NdsPercent = 20m });
+			client.SaveDocument(incoming);
+			var invoice = new OutgoingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.OUTGOING_INVOICE, DocumentNumber = "OUT-7", DateIncoming = DateTime.Today, DefaultStore = store, Status = DocumentStatus.PROCESSED,
+				AccountTo = client.Save(new Account(Guid.NewGuid(), new LocalizableValue("Cost of sales"), AccountType.COST_OF_GOODS_SOLD)),
+				RevenueAccount = client.Save(new Account(Guid.NewGuid(), new LocalizableValue("Sales revenue"), AccountType.INCOME)),
+				Items = new List<AbstractInvoiceItem>()
+			};
+			invoice.Items.Add(new OutgoingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = product, AmountUnit = unit, Store = store, Amount = 2m, Price = 60m, Sum = 120m, SumWithoutNds = 100m, NdsPercent = 20m });
+			client.SaveDocument(invoice);
+			StoreCommonTests.SetUpTabs();
+			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
+				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
+			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(invoice.Id);
+			var editor = (OutgoingInvoiceForm)TabManager.INSTANCE.GetControlById(invoice.Id.ToString());
+			var line = ((BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor))
+				.Single(r => r.Product != null);
+			var balance = typeof(InvoiceFormControl).GetField("balance", BindingFlags.Instance | BindingFlags.NonPublic);
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (balance.GetValue(editor) == null && DateTime.UtcNow < deadline)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			// The user types a markup of 50 % in the pricing dialog and presses OK.
+			using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, args) =>
+				{
+					var dialog = Application.OpenForms.OfType<Brarovo.UI.Pricing.PricingOptionsDialog>().FirstOrDefault(f => f.Visible);
+					if (dialog == null)
+						return;
+					timer.Stop();
+					var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+					((DevExpress.XtraEditors.BaseEdit)typeof(Brarovo.UI.Pricing.PricingOptionsDialog).GetField("cmbMarkup", flags).GetValue(dialog)).EditValue = "50";
+					dialog.BeginInvoke((Action)(() => typeof(Brarovo.UI.Pricing.PricingOptionsDialog).GetMethod("buttonOK_Click", flags).Invoke(dialog, new object[] { null, EventArgs.Empty })));
+				};
+				timer.Start();
+				typeof(InvoiceFormControl).GetMethod("barButtonItemCalcPrices_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+			}
+			TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
+			RemoveAddedDepartment();
+			// Cost 2 x 25 = 50, plus 50 %.
+			Assert.Equal(75m, line.InPrice);
+			Assert.Equal(37.5m, line.Price);
+			Assert.Equal(50m, line.CostPriceSummary.Value);
+		}
+
+		[Fact]
+		public void ShowIngredientsListsTheChartIngredientsOfTheSoldDishes()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Wheat flour", Num = "0004", Type = ProductType.GOODS, MainUnit = unit });
+			var pancake = client.Save(new Product(Guid.NewGuid()) { Name = "Pancake", Num = "0005", Type = ProductType.DISH, MainUnit = unit });
+			var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, pancake, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 2m };
+			chart.Items = new List<AssemblyChartItem> { new AssemblyChartItem { Product = flour, AmountIn = 0.4m } };
+			ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync();
+			var sale = new SalesDocument(Guid.NewGuid()) { DocumentType = DocumentType.SALES_DOCUMENT, DocumentNumber = "SD-7", DateIncoming = DateTime.Today, DocStore = store, DefaultStore = store, Items = new List<AbstractInvoiceItem>() };
+			sale.Items.Add(new SalesDocumentItem { Id = Guid.NewGuid(), Num = "1", Product = pancake, AmountUnit = unit, Store = store, Amount = 3m, Price = 10m, Sum = 30m });
+			client.SaveDocument(sale);
+			StoreCommonTests.SetUpTabs();
+			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
+				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
+			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(sale.Id);
+			var editor = (SalesDocumentControl)TabManager.INSTANCE.GetControlById(sale.Id.ToString());
+
+			typeof(SalesDocumentControl).GetMethod("miShowIngredientsForSelected_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, EventArgs.Empty });
+
+			var tabId = TabManager.INSTANCE.GetCurrentTabId();
+			var written = (System.Collections.IList)typeof(IngredientWriteoffControl).GetField("goodsRecordList", BindingFlags.Instance | BindingFlags.NonPublic)
+				.GetValue(TabManager.INSTANCE.GetControlById(tabId));
+			TabManager.INSTANCE.DeleteTab(tabId);
+			TabManager.INSTANCE.DeleteTab(sale.Id.ToString());
+			RemoveAddedDepartment();
+			// 0.4 kg of flour for 2 pancakes, 3 sold: 0.6 kg.
+			var row = written.Cast<object>().Single();
+			Assert.Equal("Wheat flour", ((Product)row.GetType().GetProperty("Product").GetValue(row)).Name);
+			Assert.Equal(0.6m, (decimal?)row.GetType().GetProperty("Amount").GetValue(row));
+		}
+
+		[Fact]
 		public void LineKeepsItsVatInsideTheSumAndFollowsTheEditedField()
 		{
 			var line = new InvoiceRecord { Nds = 20m, PackageAmount = 2m, Price = 60m };
