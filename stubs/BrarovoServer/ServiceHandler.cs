@@ -996,9 +996,11 @@ namespace BrarovoServer
 				var deleted = document["deleted"] != null && document["deleted"].Type == JTokenType.Boolean && (bool)document["deleted"];
 				var payroll = wanted == "PAYROLL";
 				var service = wanted == "INCOMING_SERVICE" || wanted == "OUTGOING_SERVICE";
+				// An outgoing invoice's list record is the one its list's selling actions take.
+				var outgoing = wanted == "OUTGOING_INVOICE";
 				var record = new JObject
 				{
-					["$type"] = payroll ? "PayrollDocumentListRecord" : service ? "BaseServiceListRecord" : "AccountingDocumentListRecord",
+					["$type"] = payroll ? "PayrollDocumentListRecord" : service ? "BaseServiceListRecord" : outgoing ? "OutgoingDocumentListRecord" : "AccountingDocumentListRecord",
 					["documentID"] = item.Id.ToString(),
 					["type"] = type.DeepClone(),
 					["number"] = document["documentNumber"]?.DeepClone(),
@@ -1010,7 +1012,7 @@ namespace BrarovoServer
 					["sumToShow"] = document["sum"] != null && document["sum"].Type != JTokenType.Null ? document["sum"].DeepClone() : 0m
 				};
 				// A store document's list record also carries its amount, which group posting checks.
-				if (!payroll && !service)
+				if (!payroll && !service && !outgoing)
 				{
 					record["amount"] = record["sumToShow"].DeepClone();
 				}

@@ -382,6 +382,61 @@ namespace Documents.Tests
 			Assert.Equal(0.6m, (decimal?)row.GetType().GetProperty("Amount").GetValue(row));
 		}
 
+		/// <summary>Answers the pricing dialog the action opens with a markup of 50 % while the action runs.</summary>
+		private static void WithMarkupOf50(Action action)
+		{
+			using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, args) =>
+				{
+					var dialog = Application.OpenForms.OfType<Brarovo.UI.Pricing.PricingOptionsDialog>().FirstOrDefault(f => f.Visible);
+					if (dialog == null)
+						return;
+					timer.Stop();
+					var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+					((DevExpress.XtraEditors.BaseEdit)typeof(Brarovo.UI.Pricing.PricingOptionsDialog).GetField("cmbMarkup", flags).GetValue(dialog)).EditValue = "50";
+					dialog.BeginInvoke((Action)(() => typeof(Brarovo.UI.Pricing.PricingOptionsDialog).GetMethod("buttonOK_Click", flags).Invoke(dialog, new object[] { null, EventArgs.Empty })));
+				};
+				timer.Start();
+				action();
+			}
+		}
+
+		[Fact]
+		public void SellByMarkupStoresTheMarkedUpPricesOnTheChosenOutgoingInvoice()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Oats", Num = "0006", Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
+			var incoming = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "IN-8", DateIncoming = DateTime.Today, DefaultStore = store, Items = new List<AbstractInvoiceItem>() };
+			incoming.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = product, AmountUnit = unit, Store = store, Amount = 4m, Price = 25m, Sum = 100m, NdsPercent = 20m });
+			client.SaveDocument(incoming);
+			var invoice = new OutgoingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.OUTGOING_INVOICE, DocumentNumber = "OUT-8", DateIncoming = DateTime.Today, DefaultStore = store, Items = new List<AbstractInvoiceItem>() };
+			invoice.Items.Add(new OutgoingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = product, AmountUnit = unit, Store = store, Amount = 2m, Price = 60m, Sum = 120m, NdsPercent = 20m });
+			client.SaveDocument(invoice);
+			var tab = new IncomingInvoiceTab("Invoices");
+			var control = (IncomingInvoiceGrid)tab.CreateControl();
+			var window = new Form();
+			control.Dock = DockStyle.Fill;
+			window.Controls.Add(control);
+			window.Show();
+			Assert.True(tab.LoadData(control));
+			var view = ConnectedClient.GridViewOf(control);
+			Assert.Contains("OUT-8", ConnectedClient.ValuesOf(view, "Number", listed => listed.Contains("OUT-8")));
+			var row = Enumerable.Range(0, view.RowCount).Select(i => view.GetRow(i)).OfType<OutgoingDocumentListRecord>().First(r => r.DocumentID == invoice.Id);
+			// The user chose the invoice's row and its menu's "sell by markup".
+			typeof(IncomingInvoiceGrid).GetField("recordsToSell", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, new[] { row });
+			WithMarkupOf50(() => typeof(IncomingInvoiceGrid).GetMethod("SellByMarkup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null));
+			window.Dispose();
+			RemoveAddedDepartment();
+
+			var item = ((OutgoingInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.OUTGOING_INVOICE, invoice.Id).CallSync()).Items.Single();
+			// Cost 2 x 25 = 50, plus 50 %.
+			Assert.Equal(75m, item.Sum);
+			Assert.Equal(37.5m, item.Price);
+		}
+
 		[Fact]
 		public void LineKeepsItsVatInsideTheSumAndFollowsTheEditedField()
 		{
