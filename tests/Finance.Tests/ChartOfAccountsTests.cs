@@ -28,6 +28,8 @@ namespace Finance.Tests
             Assert.Equal("Petty cash", cashNode["Name"]);
             Assert.True(cashNode.Visible);
             Assert.False(nodes.Single(node => Equals(node["PubId"], old.Id)).Visible);
+            // Closed, so that the accounts later tests store do not start its balance refresh (see README).
+            chart.Dispose();
         }
     }
 }
