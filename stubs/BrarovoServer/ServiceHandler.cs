@@ -208,8 +208,9 @@ namespace BrarovoServer
 			}
 			// getGoodsListConsideringWriteoffStrategy(date, productsAndAmounts, store): the goods written
 			// off for each product sold: the ingredients of its latest stored assembly chart per one
-			// assembled, times the amount sold (a product without a chart is written off itself).
-			if (method == "getGoodsListConsideringWriteoffStrategy" && args.Count == 3)
+			// assembled, times the amount sold (a product without a chart is written off itself);
+			// a stored goods list is answered as it is.
+			if (method == "getGoodsListConsideringWriteoffStrategy" && args.Count == 3 && store.OfTypes(new[] { "GoodRecord" }).Count == 0)
 			{
 				Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
 				var charts = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
