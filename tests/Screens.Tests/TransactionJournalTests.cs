@@ -263,5 +263,90 @@ namespace Screens.Tests
 				Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath = settingsFile;
 			}
 		}
+
+		/// <summary>The live video page with one URL-only IP camera kept in a settings file of its own; its row's menu.</summary>
+		private static DevExpress.XtraGrid.Menu.GridViewMenu IpCameraRowMenu(LiveVideoPageTab tab, out UserControl page, out Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid grid)
+		{
+			Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath = System.IO.Path.GetTempFileName();
+			Brarovo.UI.VideoUtils.Settings.VideoSettings.Instance.IpCameras.Add(new Brarovo.UI.VideoUtils.Settings.IPCameraSettings { Url = "http://127.0.0.1/mjpg/video.mjpg", Model = "Axis" });
+			page = tab.CreateControl();
+			Assert.True(tab.LoadData(page));
+			grid = Find<Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid>(page);
+			var row = ((System.Collections.IEnumerable)grid.DataSource).Cast<object>().Count() - 1;
+			var menu = new DevExpress.XtraGrid.Views.Grid.GridMenuEventArgs
+			{
+				MenuType = DevExpress.XtraGrid.Views.Grid.GridMenuType.Row,
+				HitInfo = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { RowHandle = row, InRow = true }
+			};
+			page.GetType().GetMethod("gridView_ShowGridMenu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, menu });
+			return menu.Menu;
+		}
+
+		private static void CloseIpCameraPage(LiveVideoPageTab tab, UserControl page, string settingsFile)
+		{
+			Assert.True(tab.Closed(page));
+			Brarovo.UI.VideoUtils.Settings.VideoSettings.Instance.IpCameras.Clear();
+			System.IO.File.Delete(Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath);
+			Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath = settingsFile;
+		}
+
+		[Fact]
+		public void EditingAnIpCameraFromItsRowMenuKeepsTheNewAddressAndFrameRate()
+		{
+			var settingsFile = Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath;
+			var tab = new LiveVideoPageTab("Live video");
+			UserControl page = null;
+			// The dialog shows the kept camera; a new address and 10 frames a second, OK.
+			EventHandler answer = (sender, e) =>
+			{
+				var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "AddIPCameraDlg" && f.Visible);
+				if (dialog == null)
+					return;
+				Func<string, object> field = name => dialog.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+				Assert.Equal("http://127.0.0.1/mjpg/video.mjpg", ((DevExpress.XtraEditors.ComboBoxEdit)field("comboBoxURL")).EditValue);
+				((DevExpress.XtraEditors.ComboBoxEdit)field("comboBoxURL")).EditValue = "http://127.0.0.1/axis-cgi/mjpg/video.cgi";
+				((DevExpress.XtraEditors.ComboBoxEdit)field("comboBoxFPS")).EditValue = 10;
+				((DevExpress.XtraEditors.SimpleButton)field("sbOk")).PerformClick();
+			};
+			Application.Idle += answer;
+			try
+			{
+				var menu = IpCameraRowMenu(tab, out page, out var grid);
+				menu.Items[1].GenerateClickEvent();
+
+				var row = ((System.Collections.IEnumerable)grid.DataSource).Cast<object>().Last();
+				Assert.Equal("http://127.0.0.1/axis-cgi/mjpg/video.cgi", row.GetType().GetProperty("IpCameraUrl").GetValue(row));
+				var kept = Assert.Single(Brarovo.UI.VideoUtils.Settings.VideoSettings.Instance.IpCameras);
+				Assert.Equal(10, kept.Fps);
+				Assert.Contains("video.cgi", System.IO.File.ReadAllText(Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath));
+			}
+			finally
+			{
+				Application.Idle -= answer;
+				CloseIpCameraPage(tab, page, settingsFile);
+			}
+		}
+
+		[Fact]
+		public void DeletingAnIpCameraFromItsRowMenuDropsItFromTheListAndTheVideoSettings()
+		{
+			var settingsFile = Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath;
+			var tab = new LiveVideoPageTab("Live video");
+			UserControl page = null;
+			try
+			{
+				var menu = IpCameraRowMenu(tab, out page, out var grid);
+				var before = ((System.Collections.IEnumerable)grid.DataSource).Cast<object>().Count();
+				menu.Items[2].GenerateClickEvent();
+
+				Assert.Equal(before - 1, ((System.Collections.IEnumerable)grid.DataSource).Cast<object>().Count());
+				Assert.Empty(Brarovo.UI.VideoUtils.Settings.VideoSettings.Instance.IpCameras);
+				Assert.DoesNotContain("video.mjpg", System.IO.File.ReadAllText(Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath));
+			}
+			finally
+			{
+				CloseIpCameraPage(tab, page, settingsFile);
+			}
+		}
 	}
 }
