@@ -170,6 +170,10 @@ namespace BrarovoServer
 			{
 				return CalculationCards(args);
 			}
+			if (method == "getPriceListUpdate" && args.Count == 7 && store.OfTypes(new[] { "PriceListUpdateDto" }).Count == 0)
+			{
+				return PriceListUpdate(args);
+			}
 			if (method == "calculatePricesForCategory" && args.Count == 2)
 			{
 				return CategoryPrices(args);
@@ -1741,6 +1745,63 @@ namespace BrarovoServer
 		}
 
 		/// <summary>A date, whether it is kept as a date or as the text the client sent (dates are read as text).</summary>
+		/// <summary>
+		/// getPriceListUpdate(number, arg1, date, flag, departments, products, priceListIds): for each
+		/// line of a stored, processed, not deleted menu change document (a price list) whose product is
+		/// among those asked (all when none are), one entry per department of the line, keyed by
+		/// department and product, with the line's price and inclusion from the document's date to its
+		/// end date: current when the date asked falls in it, next when it begins later.
+		/// </summary>
+		private JObject PriceListUpdate(JArray args)
+		{
+			var date = DateOf(args[2]) ?? DateTime.Now;
+			var products = new List<Guid>();
+			CollectIds(args[5], products);
+			var current = new JArray();
+			var next = new JArray();
+			foreach (var document in store.All().Select(i => i.Value))
+			{
+				if (document["documentType"] == null || document["documentType"].Type == JTokenType.Null || TypeName(document["documentType"]) != "MENU_CHANGE"
+					|| document["status"] == null || document["status"].Type == JTokenType.Null || TypeName(document["status"]) != "PROCESSED"
+					|| (document["deleted"] != null && document["deleted"].Type == JTokenType.Boolean && (bool)document["deleted"]))
+					continue;
+				var from = DateOf(document["dateIncoming"]) ?? DateTime.MinValue;
+				var to = DateOf(document["dateTo"]) ?? DateTime.MaxValue;
+				if (to <= date)
+					continue;
+				foreach (var line in (document["items"] as JArray ?? new JArray()).OfType<JObject>())
+				{
+					var product = line["product"] as JObject;
+					if (product == null || (products.Count > 0 && !products.Contains(Store.IdOf(product))))
+						continue;
+					foreach (var department in (line["departments"] as JArray ?? new JArray()).OfType<JObject>())
+					{
+						var entry = new JObject
+						{
+							["key"] = new JObject
+							{
+								["$type"] = "PriceListItemKey",
+								["department"] = store.WithIds(new[] { Store.IdOf(department) }).Select(i => i.Value).FirstOrDefault()?.DeepClone() ?? department.DeepClone(),
+								["product"] = store.WithIds(new[] { Store.IdOf(product) }).Where(i => i.Type == "Product").Select(i => i.Value).FirstOrDefault()?.DeepClone() ?? product.DeepClone(),
+								["productSize"] = line["productSize"]?.DeepClone(),
+								["priceCategory"] = null
+							},
+							["value"] = new JObject
+							{
+								["$type"] = "PriceListItemDto",
+								["price"] = line["newPrice"]?.DeepClone(),
+								["included"] = line["including"]?.DeepClone() ?? false,
+								["dateFrom"] = from.ToString("o"),
+								["dateTo"] = to.ToString("o")
+							}
+						};
+						(from <= date ? current : next).Add(entry);
+					}
+				}
+			}
+			return new JObject { ["$type"] = "PriceListUpdateDto", ["currentPrices"] = current, ["nextPrices"] = next };
+		}
+
 		private static DateTime? DateOf(JToken token)
 		{
 			DateTime date;

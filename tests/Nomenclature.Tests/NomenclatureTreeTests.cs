@@ -294,5 +294,45 @@ namespace Nomenclature.Tests
 
             Assert.IsType<IngredientEntryControl>(control);
         }
+
+        [Fact]
+        public void ThePricePanelOfTheChainShowsAProductsPricesFromTheProcessedPriceLists()
+        {
+            var department = new Department(Guid.NewGuid()) { NameLocal = "Арбат" };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
+            Arrived(department);
+            var dish = SaveProduct("Солянка", ProductType.DISH);
+            // Processed price lists: 150 since yesterday, 170 from the day after tomorrow.
+            foreach (var list in new[] { Tuple.Create(-1, 150m), Tuple.Create(2, 170m) })
+            {
+                var document = new TreeMenuChangeDocument(Guid.NewGuid(), DateTime.Today.AddDays(list.Item1), "PL" + list.Item1, DocumentStatus.PROCESSED, DateTime.MaxValue);
+                document.Items = new List<TreeMenuChangeDocumentItem> { new TreeMenuChangeDocumentItem(Guid.NewGuid(), document, 1, dish, null, true, list.Item2, null, new HashSet<DepartmentEntity> { department }) };
+                ServiceClientFactory.DocumentService.SaveOrUpdateDocument(document, null).CallSync();
+            }
+            var control = (NomenclatureControl)Open(new NomenclatureTab("Номенклатура"));
+            var mode = Brarovo.UI.VisualConfiguration.INSTANCE.BackVisualizationMode;
+            Brarovo.UI.VisualConfiguration.INSTANCE.BackVisualizationMode = Brarovo.Framework.Common.Office.BackVisualizationMode.SuperNettop;
+            try
+            {
+                // The chain's head office focuses the dish; the panel, once shown, loads its prices.
+                var tree = All(control).OfType<TreeList>().First();
+                tree.FocusedNode = NodesByName(control)["Солянка"];
+                Func<object, string, object> field = (owner, name) => owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+                var focused = (Product)field(control, "lastFocusedProduct");
+                Assert.Equal(dish.Id, focused.Id);
+                var panel = (PriceListForProduct)field(control, "priceListForProduct");
+                panel.SetProduct(focused);
+
+                var row = ((IEnumerable)field(panel, "records")).Cast<object>().Single(r => ((DepartmentEntity)r.GetType().GetProperty("Section").GetValue(r)).Id == department.Id);
+                Assert.Equal(150m, row.GetType().GetProperty("CurrentPrice").GetValue(row));
+                Assert.Equal(170m, row.GetType().GetProperty("FuturePrice").GetValue(row));
+                Assert.Equal(DateTime.Today.AddDays(2), row.GetType().GetProperty("FuturePriceDate").GetValue(row));
+                Assert.Equal(CheckState.Checked, row.GetType().GetProperty("Checked").GetValue(row));
+            }
+            finally
+            {
+                Brarovo.UI.VisualConfiguration.INSTANCE.BackVisualizationMode = mode;
+            }
+        }
     }
 }
