@@ -277,6 +277,10 @@ namespace BrarovoServer
 				}
 				return results;
 			}
+			if (method == "fillBudgetPlanWithFactsNew" && args.Count == 3 && args[0] is JObject)
+			{
+				return BudgetPlanWithFacts((JObject)args[0], args[2].Type == JTokenType.Boolean && (bool)args[2]);
+			}
 			if (method == "addPayInOrOutByDepartments" && args.Count == 12)
 			{
 				AddPayInOrOut(args);
@@ -1738,6 +1742,68 @@ namespace BrarovoServer
 				});
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// fillBudgetPlanWithFactsNew(budget, departments, factLastYear): the monthly budget sent, each
+		/// item with its actual value from the register records of the stored account record lists
+		/// dated on the item's day of the budget's month (and, when factLastYear, the same day a year
+		/// earlier), of the item's department: for an item naming an account, the sum of that
+		/// account's records; for revenue, the sum of the positive records (pay-ins), for the orders
+		/// count their number, for the average bill the revenue over that number.
+		/// </summary>
+		private JObject BudgetPlanWithFacts(JObject budget, bool factLastYear)
+		{
+			var plan = (JObject)budget.DeepClone();
+			var start = DateOf(Field(plan, "startDate")) ?? DateTime.Today;
+			var records = store.OfTypes(new[] { "AccountRecordList" }).SelectMany(i => (i.Value["records"] as JArray ?? new JArray()).OfType<JObject>()).ToList();
+			foreach (var item in (Field(plan, "items") as JArray ?? new JArray()).OfType<JObject>())
+			{
+				var day = Field(item, "periodInBudget");
+				var department = Field(item, "department") as JObject;
+				var counter = Field(item, "counterAccount") as JContainer;
+				var itemAccount = counter == null ? null : counter.DescendantsAndSelf().OfType<JProperty>().Where(p => p.Name == "account" || p.Name == "<Account>k__BackingField").Select(p => p.Value).OfType<JObject>().FirstOrDefault();
+				var itemType = counter == null ? null : counter.DescendantsAndSelf().OfType<JProperty>().Where(p => p.Name == "itemType" || p.Name == "<ItemType>k__BackingField").Select(p => p.Value.Type == JTokenType.Integer && (int)p.Value >= 0 && (int)p.Value < BudgetNodeTypes.Length ? BudgetNodeTypes[(int)p.Value] : TypeName(p.Value)).FirstOrDefault();
+				Func<int, decimal> fact = years =>
+				{
+					var date = start.AddYears(-years);
+					if (day != null && day.Type == JTokenType.Integer && (int)day >= 1 && (int)day <= DateTime.DaysInMonth(date.Year, date.Month))
+						date = new DateTime(date.Year, date.Month, (int)day);
+					var ofDay = records.Where(r => DateOf(r["date"])?.Date == date.Date
+						&& (department == null || r["department"] is JObject && Store.IdOf((JObject)r["department"]) == Store.IdOf(department))).ToList();
+					Func<JObject, decimal> sum = r => r["sum"] != null && r["sum"].Type != JTokenType.Null ? (decimal)r["sum"] : 0m;
+					if (itemAccount != null)
+						return ofDay.Where(r => r["account"] is JObject && Store.IdOf((JObject)r["account"]) == Store.IdOf(itemAccount)).Sum(sum);
+					var income = ofDay.Where(r => sum(r) > 0).ToList();
+					if (itemType == "ORDERS_COUNT")
+						return income.Count;
+					if (itemType == "AVERAGE_BILL")
+						return income.Count == 0 ? 0m : Math.Round(income.Sum(sum) / income.Count, 2);
+					return income.Sum(sum);
+				};
+				SetField(item, "factValue", fact(0));
+				if (factLastYear)
+					SetField(item, "factValueLastYear", fact(1));
+			}
+			return plan;
+		}
+
+		/// <summary>The budget item types in the client's order (an item's type travels as its number).</summary>
+		private static readonly string[] BudgetNodeTypes =
+		{
+			"ACCOUNT", "AVERAGE_BILL", "AverageCheque", "COLLECTION", "ChequesNum", "GROUP", "Income", "ORDERS_COUNT", "REVENUE", "SyntheticGroup"
+		};
+
+		/// <summary>A field of a value, under its own name or as an auto-property's field.</summary>
+		private static JToken Field(JObject value, string name)
+		{
+			return value[name] ?? value["<" + char.ToUpperInvariant(name[0]) + name.Substring(1) + ">k__BackingField"];
+		}
+
+		private static void SetField(JObject value, string name, decimal number)
+		{
+			var backing = "<" + char.ToUpperInvariant(name[0]) + name.Substring(1) + ">k__BackingField";
+			value[value[name] == null && value[backing] != null ? backing : name] = number;
 		}
 
 		/// <summary>A date, whether it is kept as a date or as the text the client sent (dates are read as text).</summary>
