@@ -10,18 +10,31 @@ mkdir -p "$HOME/Desktop"  # Mono's file dialogs fall back to the desktop folder 
 dotnet build Brarovo.sln -v q -nologo -clp:NoSummary
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 rm -rf TestResults && mkdir -p TestResults
+# Runs one test program into TestResults/NAME.xml. Mono's crash report after a native crash (libgdiplus
+# sometimes frees a font twice) can hang; the run is then stopped at once instead of after 10 minutes.
+run_tests() {
+  xvfb-run -a timeout -k 10 600 mono "$runner" "$2" -noshadow -parallel none -xml "TestResults/$1.xml" > "TestResults/$1.log" 2>&1 &
+  local pid=$! rc=0
+  while kill -0 $pid 2>/dev/null; do
+    grep -q "Native Crash Reporting" "TestResults/$1.log" && pkill -KILL -f -- "-xml TestResults/$1.xml" || true
+    sleep 2
+  done
+  wait $pid || rc=$?
+  cat "TestResults/$1.log"
+  return $rc
+}
 for proj in tests/*/*.csproj; do
   name=$(basename "$proj" .csproj)
   dll=$(ls "$(dirname "$proj")"/bin/Debug/net48/"$name".dll 2>/dev/null || true)
   [ -n "$dll" ] || continue
   echo "== $name"
-  # A runner that dies before writing its results (seen on exit under load) gets one more run.
-  xvfb-run -a timeout -k 10 600 mono "$runner" "$dll" -noshadow -parallel none -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] \
-    || xvfb-run -a timeout -k 10 600 mono "$runner" "$dll" -noshadow -parallel none -xml "TestResults/$name.xml" || [ -s "TestResults/$name.xml" ] || echo "$name" >> TestResults/crashed
+  # A runner that dies before writing its results (seen on exit and in libgdiplus under load) gets two more runs.
+  run_tests "$name" "$dll" || [ -s "TestResults/$name.xml" ] || run_tests "$name" "$dll" || [ -s "TestResults/$name.xml" ] \
+    || run_tests "$name" "$dll" || [ -s "TestResults/$name.xml" ] || echo "$name" >> TestResults/crashed
   # A program with a failed test runs once more (some GUI tests race background refreshes under load); the second run counts.
   if grep -qE '(failed|errors)="[1-9]' "TestResults/$name.xml" 2>/dev/null; then
     echo "== $name again"
-    xvfb-run -a timeout -k 10 600 mono "$runner" "$dll" -noshadow -parallel none -xml "TestResults/$name.xml" || true
+    run_tests "$name" "$dll" || true
   fi
 done
 python3 - <<'PY'
