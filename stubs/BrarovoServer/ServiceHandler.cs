@@ -286,6 +286,11 @@ namespace BrarovoServer
 			{
 				return BudgetPlanWithFacts((JObject)args[0], args[2].Type == JTokenType.Boolean && (bool)args[2]);
 			}
+			// fillBudgetPlanWithFacts(budget, departments, factLastYear): the yearly budget, facts per month.
+			if (method == "fillBudgetPlanWithFacts" && args.Count == 3 && args[0] is JObject)
+			{
+				return BudgetPlanWithFacts((JObject)args[0], args[2].Type == JTokenType.Boolean && (bool)args[2], true);
+			}
 			if (method == "addPayInOrOutByDepartments" && args.Count == 12)
 			{
 				AddPayInOrOut(args);
@@ -1755,9 +1760,10 @@ namespace BrarovoServer
 		/// dated on the item's day of the budget's month (and, when factLastYear, the same day a year
 		/// earlier), of the item's department: for an item naming an account, the sum of that
 		/// account's records; for revenue, the sum of the positive records (pay-ins), for the orders
-		/// count their number, for the average bill the revenue over that number.
+		/// count their number, for the average bill the revenue over that number. For the yearly
+		/// budget (byMonth) an item's period is its month of the budget's year.
 		/// </summary>
-		private JObject BudgetPlanWithFacts(JObject budget, bool factLastYear)
+		private JObject BudgetPlanWithFacts(JObject budget, bool factLastYear, bool byMonth = false)
 		{
 			var plan = (JObject)budget.DeepClone();
 			var start = DateOf(Field(plan, "startDate")) ?? DateTime.Today;
@@ -1772,9 +1778,10 @@ namespace BrarovoServer
 				Func<int, decimal> fact = years =>
 				{
 					var date = start.AddYears(-years);
-					if (day != null && day.Type == JTokenType.Integer && (int)day >= 1 && (int)day <= DateTime.DaysInMonth(date.Year, date.Month))
+					if (!byMonth && day != null && day.Type == JTokenType.Integer && (int)day >= 1 && (int)day <= DateTime.DaysInMonth(date.Year, date.Month))
 						date = new DateTime(date.Year, date.Month, (int)day);
-					var ofDay = records.Where(r => DateOf(r["date"])?.Date == date.Date
+					var month = byMonth && day != null && day.Type == JTokenType.Integer && (int)day >= 1 && (int)day <= 12 ? (int)day : date.Month;
+					var ofDay = records.Where(r => byMonth ? DateOf(r["date"])?.Year == date.Year && DateOf(r["date"])?.Month == month : DateOf(r["date"])?.Date == date.Date
 						&& (department == null || r["department"] is JObject && Store.IdOf((JObject)r["department"]) == Store.IdOf(department))).ToList();
 					Func<JObject, decimal> sum = r => r["sum"] != null && r["sum"].Type != JTokenType.Null ? (decimal)r["sum"] : 0m;
 					if (itemAccount != null)
