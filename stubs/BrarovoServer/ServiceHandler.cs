@@ -1781,7 +1781,7 @@ namespace BrarovoServer
 					if (!byMonth && day != null && day.Type == JTokenType.Integer && (int)day >= 1 && (int)day <= DateTime.DaysInMonth(date.Year, date.Month))
 						date = new DateTime(date.Year, date.Month, (int)day);
 					var month = byMonth && day != null && day.Type == JTokenType.Integer && (int)day >= 1 && (int)day <= 12 ? (int)day : date.Month;
-					var ofDay = records.Where(r => byMonth ? DateOf(r["date"])?.Year == date.Year && DateOf(r["date"])?.Month == month : DateOf(r["date"])?.Date == date.Date
+					var ofDay = records.Where(r => (byMonth ? DateOf(r["date"])?.Year == date.Year && DateOf(r["date"])?.Month == month : DateOf(r["date"])?.Date == date.Date)
 						&& (department == null || r["department"] is JObject && Store.IdOf((JObject)r["department"]) == Store.IdOf(department))).ToList();
 					Func<JObject, decimal> sum = r => r["sum"] != null && r["sum"].Type != JTokenType.Null ? (decimal)r["sum"] : 0m;
 					if (itemAccount != null)
