@@ -197,6 +197,54 @@ namespace Nomenclature.Tests
             Assert.Contains("ProductEditorAssemblyChartsPrintCostPriceCardWithoutNDS", card);
         }
             [Fact]
+        public void TheRecipeTabPrintsTheDishsChartForTheYieldChosen()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var kg = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
+            Save(kg);
+            var kvass = new Product(Guid.NewGuid()) { Name = "Kvass", NameLocal = "Kvass", Num = "00031", Type = ProductType.DISH, MainUnit = kg, MayHaveAssemblyCharts = true };
+            Save(kvass);
+            var malt = new Product(Guid.NewGuid()) { Name = "Malt", NameLocal = "Malt", Num = "00032", Type = ProductType.GOODS, MainUnit = kg };
+            Save(malt);
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, kvass, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            chart.Items = new System.Collections.Generic.List<AssemblyChartItem> { new AssemblyChartItem { Product = malt, AmountIn = 0.25m, AmountMiddle = 0.25m, AmountOut = 0.25m } };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            string printed = null;
+            WithCard(() => { new ProductEditFactory(ProductType.DISH).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(kvass.Id)); return 0; }, form =>
+            {
+                var recipes = form.ProductEditor.AssemblyChartsTab;
+                if (!recipes.HasBeenInitialized)
+                    recipes.InitializeTab();
+                var known = Application.OpenForms.Cast<Form>().ToList();
+                // The yield dialog is answered with 4 (four times the chart's output).
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (sender, args) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<AssemblyChartsYieldDialog>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        dialog.textEditValue.EditValue = 4m;
+                        dialog.DialogResult = DialogResult.OK;
+                    };
+                    timer.Start();
+                    typeof(ProductEditorAssemblyCharts).GetMethod("toolStripMenuItemByValueAC_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(recipes, new object[] { null, EventArgs.Empty });
+                }
+                var preview = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "StiPreviewForm" && !known.Contains(f));
+                printed = preview.Controls.OfType<TextBox>().Single().Text;
+                preview.Dispose();
+                form.ProductEditor.OnBrarovoCancel();
+            });
+
+            Assert.Contains("Kvass", printed);
+            Assert.Contains("Malt", printed);
+            // The chart is printed for the yield asked (its own output is 1 kg).
+            Assert.Contains("4 kg", printed);
+        }
+
+        [Fact]
         public void ABarcodeAddedOnTheUnitsTabIsSavedWithTheProduct()
         {
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
