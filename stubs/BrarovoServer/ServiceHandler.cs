@@ -1440,9 +1440,13 @@ namespace BrarovoServer
 
 		private static readonly string[] OlapReportTypes = { "DELIVERIES", "SALES", "STOCK", "TRANSACTIONS" };
 
+		/// <summary>The day of a transaction, the field the reserves' transactions report groups by.</summary>
+		private const string TransactionDayField = "DateTime.Typed";
+
 		/// <summary>
 		/// getAvailableColumns(reportType): the OLAP fields the client names itself: the department
-		/// (to group and filter by), and for deliveries whether an order is a delivery.
+		/// (to group and filter by), for deliveries whether an order is a delivery, and for
+		/// transactions their day (a date field).
 		/// </summary>
 		private static JObject OlapColumns(string reportType)
 		{
@@ -1455,14 +1459,20 @@ namespace BrarovoServer
 			columns["Department"] = column("Department");
 			if (reportType == "DELIVERIES")
 				columns["Delivery.IsDelivery"] = column("Delivery.IsDelivery");
+			if (reportType == "TRANSACTIONS")
+			{
+				columns[TransactionDayField] = column(TransactionDayField);
+				columns[TransactionDayField]["type"] = "Date";
+			}
 			return columns;
 		}
 
 		/// <summary>
 		/// buildReport(reportType, summary, rowFields, columnFields, aggregateFields, filters) of an
 		/// OLAP report: grouped by the department alone, a row for each stored, not deleted
-		/// department with its name; grouped by a field the stand-in does not know, no rows (no
-		/// sales or stock are kept).
+		/// department with its name; transactions grouped by their day alone, a row for each day
+		/// that a stored, not deleted document is dated, within the date range filter of that
+		/// field; grouped by a field the stand-in does not know, no rows (no sales or stock are kept).
 		/// </summary>
 		private JObject OlapRows(JArray args)
 		{
@@ -1473,6 +1483,22 @@ namespace BrarovoServer
 				foreach (var name in DepartmentNames(args[5]))
 				{
 					data.Add(new JObject { ["Department"] = name });
+				}
+			}
+			else if (TypeName(args[0]) == "TRANSACTIONS" && fields.Count > 0 && fields.All(f => f == TransactionDayField))
+			{
+				var range = (args[5] as JObject)?[TransactionDayField] as JObject;
+				var from = DateOf(range?["from"]);
+				var to = DateOf(range?["to"]);
+				Func<string, bool> included = name => range?[name] != null && range[name].Type == JTokenType.Boolean && (bool)range[name];
+				var days = store.All().Select(i => i.Value)
+					.Where(v => !(v["deleted"] != null && v["deleted"].Type == JTokenType.Boolean && (bool)v["deleted"]))
+					.Select(v => DateOf(v["dateIncoming"])).Where(d => d.HasValue).Select(d => d.Value.Date).Distinct()
+					.Where(d => (!from.HasValue || d > from.Value || included("includeLow") && d == from.Value)
+						&& (!to.HasValue || d < to.Value || included("includeHigh") && d == to.Value));
+				foreach (var day in days.OrderBy(d => d))
+				{
+					data.Add(new JObject { [TransactionDayField] = day });
 				}
 			}
 			return new JObject { ["$type"] = "Report", ["data"] = data, ["summary"] = new JArray() };

@@ -235,6 +235,64 @@ namespace UiCommon.Tests
                 window.Dispose();
             }
         }
+
+        [Fact]
+        public void ARangeSetInTheDateFieldsFilterPopupKeepsOnlyTheDaysInIt()
+        {
+            var early = DateTime.Today.AddDays(-20);
+            var late = DateTime.Today.AddDays(-2);
+            var update = new RemoteMethodCaller("olapTest", "updateDocument");
+            update.AddArg("document", typeof(IncomingInvoice));
+            update.CreateCall<object>(new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "OL-1", DateIncoming = early }).CallSync();
+            update.CreateCall<object>(new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "OL-2", DateIncoming = late }).CallSync();
+            var window = new Form();
+            try
+            {
+                var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                TabManager.SetInstance(tabs);
+                TabManager.INSTANCE.AddOrSelectPage(new OLAPReportTab("Transactions", OlapReports.TRANSACTIONS));
+                var control = (OlapReportControl)TabManager.INSTANCE.GetControlById("OLAPReportTab" + OlapReports.TRANSACTIONS);
+                Func<object, string, object> member = (owner, name) => owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+                var pivot = (PivotGridControl)member(control, "pivotCtrlOLAPReport");
+                var day = pivot.Fields.Cast<PivotGridField>().Single(f => f.FieldName == "DateTime.Typed");
+                day.Area = PivotArea.RowArea;
+                var refresh = (DevExpress.XtraEditors.SimpleButton)member(control, "buttonOLAPReportRefresh");
+                refresh.PerformClick();
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                Func<DateTime, bool> shown = date => Enumerable.Range(0, 3).Select(row => pivot.GetFieldValue(day, row))
+                    .Any(value => value != null && DateTime.Parse(value.ToString(), System.Globalization.CultureInfo.InvariantCulture).Date == date);
+                while (!shown(early) || !shown(late) || (bool)member(control, "preventFillPivotData"))
+                {
+                    Assert.True(DateTime.UtcNow < deadline, "the report did not show both days");
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+
+                // The date field's filter popup edits a period; the user sets one around the later day and confirms.
+                Assert.True(control.TryShowFilterPopupAt(day, new System.Drawing.Rectangle(0, 0, 10, 10)));
+                var popup = Application.OpenForms.OfType<DevExpress.XtraEditors.Popup.BlobBasePopupForm>().Single(f => f.Visible);
+                var period = (Brarovo.UI.Common.PeriodControl)member(popup.Controls.OfType<OlapDateRangeFilterEditor>().Single(), "periodControl");
+                period.DateFrom = late.AddDays(-1);
+                period.DateTo = late;
+                popup.OkButton.PerformClick();
+                if (!((DevExpress.XtraEditors.CheckEdit)member(control, "checkAutoUpdate")).Checked)
+                    refresh.PerformClick();
+
+                while (shown(early) || !shown(late) || (bool)member(control, "preventFillPivotData"))
+                {
+                    Assert.True(DateTime.UtcNow < deadline.AddSeconds(20), "the filtered report still showed the day outside the period");
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+            }
+            finally
+            {
+                window.Dispose();
+            }
+        }
     }
 
     public class BrarovoPivotGridTests
