@@ -237,6 +237,78 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void DeliveryZonesImportedFromACsvFileBindTheStoredStreetsHouses()
+        {
+            DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+            var city = new City(Guid.NewGuid(), "Riverside");
+            var street = new Street(Guid.NewGuid(), "Mill road", city);
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, city).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, street).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<City>(city.Id) != null && EntityManager.INSTANCE.Get<Street>(street.Id) != null);
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            System.IO.File.WriteAllText(file, "zone,city,street_name,postal_code,start_number,end_number,street_filter_type\r\n"
+                + "North,riverside,Mill road,101000,1,15,1\r\n");
+            var restrictions = new DeliveryRestrictionsTabPage();
+            var restrictionsControl = restrictions.CreateControl();
+            Assert.True(restrictions.LoadData(restrictionsControl));
+            var model = (DeliveryRestrictionsModel)restrictionsControl.GetType().GetField("model", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(restrictionsControl);
+
+            // The zones editor the "edit zones" button opens: its import dialog is given the file, and
+            // once the imported zone is listed the editor is saved.
+            var importClicked = false;
+            var saved = false;
+            EventHandler answer = (sender, args) =>
+            {
+                var import = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DeliveryZonesImportForm" && f.Visible);
+                var editor = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DeliveryZonesEditControl" && f.Visible);
+                if (import != null)
+                {
+                    Descendants<DevExpress.XtraEditors.TextEdit>(import).Single(t => t.Name == "textEditFilePath").Text = file;
+                    import.DialogResult = DialogResult.OK;
+                }
+                else if (editor != null && !importClicked)
+                {
+                    importClicked = true;
+                    editor.BeginInvoke((Action)(() => Descendants<Button>(editor).Single(b => b.Name == "btnImport").PerformClick()));
+                }
+                else if (editor != null && !saved && ((DeliveryZonesListEditModel)editor.GetType().GetField("model", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor)).Zones.Any(z => z.Name == "North"))
+                {
+                    saved = true;
+                    editor.BeginInvoke((Action)(() => Descendants<Button>(editor).Single(b => b.Name == "btnSave").PerformClick()));
+                }
+            };
+            var deadline = DateTime.Now.AddSeconds(30);
+            EventHandler timeout = (sender, args) =>
+            {
+                if (DateTime.Now > deadline)
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                }
+            };
+            Application.Idle += answer;
+            Application.Idle += timeout;
+            try
+            {
+                Descendants<Button>(restrictionsControl).Single(b => b.Name == "buttonEditDeliveryZones").PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= answer;
+                Application.Idle -= timeout;
+                System.IO.File.Delete(file);
+            }
+
+            var binding = model.DeliveryZones.Single(z => z.Name == "North").AddressBindings.Single();
+            Assert.Equal(street.Id, binding.Street.Id);
+            Assert.Equal("101000", binding.Index);
+            Assert.Equal(new object[] { 1, 15, HousesRangeType.ODD, false },
+                new object[] { binding.Houses.StartingNumber, binding.Houses.MaxNumber, binding.Houses.Type, binding.Houses.IsUnlimited });
+        }
+
+        [Fact]
         public void FrontReportsTabListsTheStoredReports()
         {
             var report = new FrontReport(Guid.NewGuid(), new LocalizableValue("Shift sales"))

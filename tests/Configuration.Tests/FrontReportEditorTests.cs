@@ -98,5 +98,38 @@ namespace Configuration.Tests
             Assert.True(Field<DevExpress.XtraEditors.SimpleButton>(editor, "buttonSave").Enabled);
             Assert.Null(EntityManager.INSTANCE.Get<FrontReport>(editor.ReportId));
         }
+
+        [Fact]
+        public void AReportExportedToAFileIsImportedIntoANewReportAndSaved()
+        {
+            var stored = new FrontReport(Guid.NewGuid(), new LocalizableValue("Shift sales"))
+            {
+                CategoryName = new LocalizableValue("Sales"),
+                ReportType = ReportType.REGULAR,
+                ReportSource = ReportSource.CUSTOM_TEMPLATE_REPORT,
+                ReportRequirements = ReportRequirements.VALUES.Last(),
+                Template = "<p>Total: @Model</p>",
+                Pages = new System.Collections.Generic.List<ReportParametersPage>
+                {
+                    new ReportParametersPage("Period", "Choose the period") { Parameters = new System.Collections.Generic.List<ReportParameter> { new StringReportParameter { Name = "from", Label = "From" } } }
+                }
+            };
+            // What the export writes to the chosen file (the file dialog's first filter: a whole report).
+            var file = (string)typeof(FrontReportEditor).GetMethod("TryExportReport", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(new FrontReportEditor(stored, () => { }), new object[0]);
+
+            var reloads = 0;
+            var editor = new FrontReportEditor(null, () => reloads++);
+            typeof(FrontReportEditor).GetMethod("TryImportReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { file });
+            Click(editor, "ButtonSave_Click");
+
+            Assert.Equal(1, reloads);
+            WaitFor(() => EntityManager.INSTANCE.Get<FrontReport>(editor.ReportId) != null);
+            var added = EntityManager.INSTANCE.Get<FrontReport>(editor.ReportId);
+            Assert.NotEqual(stored.Id, added.Id);
+            Assert.Equal(new[] { "Shift sales", "Sales", "<p>Total: @Model</p>" }, new[] { added.NameLocal, added.CategoryName.Local, added.Template });
+            Assert.Equal(ReportRequirements.VALUES.Last(), added.ReportRequirements);
+            Assert.Equal("From", added.GetPagesNullSafe().Single(page => page.Name == "Period").Parameters.Single(parameter => parameter.Name == "from").Label);
+        }
     }
 }

@@ -94,7 +94,7 @@ namespace Brarovo.Common.Csv
         public float GetFloat(int i) => inner.GetFloat(i);
         public Guid GetGuid(int i) => inner.GetGuid(i);
         public short GetInt16(int i) => inner.GetInt16(i);
-        public int GetInt32(int i) => inner.GetInt32(i);
+        public int GetInt32(int i) => int.Parse(inner.GetString(i), System.Globalization.CultureInfo.InvariantCulture);
         public long GetInt64(int i) => inner.GetInt64(i);
         public string GetName(int i) => inner.GetName(i);
         public int GetOrdinal(string name) => inner.GetOrdinal(name);

@@ -43,7 +43,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
 
       citiesCompletion.DataSource = CitiesRepository.Instance.NotDeletedCities.OrderBy(c => c.Name).Memoize();
       streetBindingSource.DataSource = BrdCommonEntitiesManager.Instance.GetAllStreets()
-        .WhereNotDeleted().OrderBy(s => s.Name).Memoize();
+        .WhereNotDeleted().OrderBy(s => s.Name).ToList();
 
       brarovoGrid1.MenuItemsFactory = itemsFactory;
 
