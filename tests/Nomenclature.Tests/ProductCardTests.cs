@@ -278,7 +278,47 @@ namespace Nomenclature.Tests
             Assert.Equal(new[] { "4600000000017" }, saved.Barcodes.Keys);
         }
 
-        private static void AddBarcodeAndSave(ProductEditorForm form, AccountingCategory category, CookingPlaceType place)
+        [Fact]
+        public void ABarcodeGeneratedOnTheUnitsTabHoldsTheArticleAndTheCountAndIsSaved()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var category = new AccountingCategory(Guid.NewGuid()) { Name = "Drinks" };
+            var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Bar" };
+            Save(category);
+            Save(place);
+            if (MeasureUnit.GetMainMeasureUnit() == null)
+                Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg", MainUnit = true });
+            Assert.Equal(0, CafeSetup.INSTANCE.PrefixBarcodePieceGoods);
+            var product = WithCard(() => new ProductEditFactory().MakeNewEntity("Mors"), form =>
+            {
+                try
+                {
+                    // The article typed on the main tab; the added row (one piece of the main unit)
+                    // focused and its generate button pressed.
+                    form.ProductEditor.MainTab.Num = "42";
+                    AddBarcodeAndSave(form, category, place, barcodes =>
+                    {
+                        ((DevExpress.XtraGrid.Views.Base.ColumnView)typeof(ProductEditorBarcode).GetField("gridViewBarcode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(barcodes)).FocusedRowHandle = 0;
+                        typeof(ProductEditorBarcode).GetMethod("generateBarcode_ButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(barcodes, new object[] { null, null });
+                    });
+                }
+                catch
+                {
+                    form.Hide();
+                    throw;
+                }
+            });
+
+            Assert.NotNull(product);
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (EntityManager.INSTANCE.Get<Product>(product.Id) == null && DateTime.UtcNow < deadline)
+                Application.DoEvents();
+            // "2", the piece goods prefix 0, the article 00042, one piece 00001 and the check digit.
+            Assert.Equal(new[] { "2000042000011" }, EntityManager.INSTANCE.Get<Product>(product.Id).Barcodes.Keys);
+        }
+
+        private static void AddBarcodeAndSave(ProductEditorForm form, AccountingCategory category, CookingPlaceType place, Action<ProductEditorBarcode> beforeSave = null)
         {
             var main = form.ProductEditor.MainTab;
             Combo(main, "comboBoxBuhCategory").EditValue = EntityManager.INSTANCE.Get<AccountingCategory>(category.Id);
@@ -304,6 +344,7 @@ namespace Nomenclature.Tests
                 timer.Start();
                 typeof(ProductEditorBarcode).GetMethod("buttonAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(units.ProductEditorBarcode, new object[] { null, EventArgs.Empty });
             }
+            beforeSave?.Invoke(units.ProductEditorBarcode);
             form.ProductEditor.OnBrarovoOk();
             if (form.Visible)
                 form.ProductEditor.OnBrarovoCancel();
