@@ -136,6 +136,46 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void NumerationDialogOfADepartmentOffersNoTemplateWhileTheLicenceRefusesTheDocumentTypes()
+        {
+            // A template of the corporation for incoming invoices, kept on the server.
+            var settings = new DocumentNumberingSettings(Guid.NewGuid(), Brarovo.Common.CompanySetup.Corporation, DocumentType.INCOMING_INVOICE) { Template = "IN-#" };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, settings).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<DocumentNumberingSettings>(settings.Id) != null);
+            var control = OpenTab();
+            var page = Focus(control, e => e.Id == department.Id);
+            object rows = null;
+            for (var type = page.GetType(); rows == null; type = type.BaseType)
+                rows = type.GetField("rows", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(page);
+            MethodInfo press = null;
+            for (var type = rows.GetType(); press == null; type = type.BaseType)
+                press = type.GetMethod("documentNumerationSettings_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+
+            // The numeration row's button opens the dialog; it lists what it offers and is closed with OK.
+            int? offered = null;
+            EventHandler answer = (sender, args) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DocumentNumerationSettingsEditForm" && f.Visible);
+                if (dialog == null || offered != null)
+                    return;
+                offered = ((DevExpress.XtraGrid.Views.Base.ColumnView)FindPage<DevExpress.XtraGrid.GridControl>(dialog).MainView).RowCount;
+                dialog.BeginInvoke((Action)(() => Field<DevExpress.XtraEditors.SimpleButton>(dialog, "buttonOk").PerformClick()));
+            };
+            Application.Idle += answer;
+            try
+            {
+                press.Invoke(rows, new object[] { null, null });
+            }
+            finally
+            {
+                Application.Idle -= answer;
+            }
+
+            Assert.Equal(0, offered);
+            Assert.False((bool)page.Model.CorporationObjects.GetType().GetProperty("IsChanged").GetValue(page.Model.CorporationObjects));
+        }
+
+        [Fact]
         public void DepartmentPageSavesTheDaysWithoutSalesLimitIntoTheNotificationSettings()
         {
             var control = OpenTab();
