@@ -129,10 +129,27 @@ namespace Configuration.Tests
             var page = Focus(control, e => e is Store);
             Assert.IsType<StorePropertyPage>(page);
             var store = (Store)page.Model.Entity;
-            ((IBrarovoOkCancelApply)control).OnBrarovoApply();
+            // Saved with the Apply button of the tab's bottom panel.
+            Field<BrarovoRefreshOkCancelApplyPanel>(control, "panelRefreshOkCancelApply").ButtonApply.PerformClick();
 
             WaitFor(() => EntityManager.INSTANCE.Get<Store>(store.Id) != null);
             Assert.Equal(department.Id, EntityManager.INSTANCE.Get<Store>(store.Id).CEParent.Id);
+        }
+
+        [Fact]
+        public void SearchBoxOfTheTabFocusesTheUnitsWhoseNameHoldsTheTextOneAfterAnother()
+        {
+            var control = OpenTab();
+            var toolbar = Field<BrarovoDataViewSearchControl>(control, "brarovoSearchToolbar");
+            var tree = Field<CorporationObjectsControl>(control, "brarovoDataView").TreeList;
+            Func<string> focused = () => ((CorporationControlRecord)tree.GetDataRecordByNode(tree.FocusedNode)).Name;
+
+            // Typing finds the first unit down the tree, the legal entity; "next" goes on to its department.
+            Field<Brarovo.Framework.UI.Common.BrarovoTextEdit>(toolbar, "textEditSearch").Text = "centre";
+            Assert.Equal("Centre Ltd", focused());
+            Field<DevExpress.XtraEditors.SimpleButton>(toolbar, "buttonNext").PerformClick();
+            Assert.Equal("Centre", focused());
+            Assert.True(toolbar.HasSearchResult);
         }
 
         [Fact]

@@ -74,6 +74,54 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void MoneyReceivedThroughTheCashBooksActionsMenuShowsInTheBookAtOnce()
+        {
+            // A till whose book the server lets the user edit.
+            var bar = new Account(Guid.NewGuid(), new LocalizableValue("Bar till"), AccountType.CASH) { IsEditableCashBook = true };
+            var deposit = new PayInOutType(Guid.NewGuid(), new LocalizableValue("Deposit in"), Other, CounteragentType.NONE, TransactionType.PAYIN, 0m, false) { ChiefAccount = bar };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { bar, deposit });
+            FinanceServer.Store(new AccountRecordList { Account = bar, StartBalance = 0, Records = new List<AccountRegisterRecord>() });
+            TabManager.INSTANCE.AddOrSelectPage(new CashBookTab("Cash book", bar, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1)));
+            var id = CashBookTab.CalcId(bar, (User)null);
+            var cashBook = (CashBook)TabManager.INSTANCE.GetControlById(id);
+            var actions = ScreenSetup.Field<Brarovo.UI.Common.CashBookActionsControl>(cashBook, "cashBookActionsControl");
+            var shown = false;
+            try
+            {
+                Assert.True(actions.ButtonRecieveMoney.Enabled);
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    // The user fills in the dialog the menu item opens and confirms it.
+                    timer.Tick += (sender, args) =>
+                    {
+                        var form = Application.OpenForms.OfType<RecieveMoneyForm>().FirstOrDefault(f => f.Visible);
+                        if (form == null)
+                            return;
+                        timer.Stop();
+                        shown = true;
+                        Field<BaseEdit>(form, "rcType").EditValue = deposit;
+                        Field<BaseEdit>(form, "textEditSum").EditValue = 70m;
+                        Field<MemoEdit>(form, "memoComment").Text = "deposit from the menu";
+                        Field<SimpleButton>(form, "buttonOK").PerformClick();
+                        if (form.Visible && form.DialogResult == DialogResult.None)
+                            form.DialogResult = DialogResult.Cancel;
+                    };
+                    timer.Start();
+                    actions.ButtonRecieveMoney.PerformClick();
+                }
+
+                // The book reloaded from the server shows the new operation.
+                Assert.True(shown);
+                var records = ScreenSetup.Field<List<AccountRegisterRecord>>(cashBook, "records");
+                Assert.Equal(70m, records.Single(r => r.Comment == "deposit from the menu").Sum);
+            }
+            finally
+            {
+                TabManager.INSTANCE.DeleteTab(id);
+            }
+        }
+
+        [Fact]
         public void RecomputingSalariesFromTheCashBookTellsTheUserItIsDone()
         {
             FinanceServer.Store(new AccountRecordList { Account = Till, StartBalance = 0, Records = new List<AccountRegisterRecord>() });
