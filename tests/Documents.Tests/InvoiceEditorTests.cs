@@ -203,6 +203,56 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void TheCountATerminalLeftIsLoadedIntoTheInvoiceFromItsMenuAndTheFileArchived()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var num = "T-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			var sugar = client.Save(new Product(Guid.NewGuid()) { Name = "Sugar", Num = num, Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
+			var invoice = new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "INV-T", DateIncoming = DateTime.Today, DefaultStore = store, Items = new List<AbstractInvoiceItem>()
+			};
+			client.SaveDocument(invoice);
+			StoreCommonTests.SetUpTabs();
+			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(invoice.Id);
+			var editor = (IncomingInvoiceForm)TabManager.INSTANCE.GetControlById(invoice.Id.ToString());
+
+			// The terminal's input folder holds the file it counted: barcode;number;name;package;plan;counted. Its name
+			// is the invoice files' mask (the resource's placeholder value names no document number).
+			var input = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "terminal-" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(input);
+			System.IO.File.WriteAllText(System.IO.Path.Combine(input, "IncomingInvoiceFileMaskForDataTerminalFolder"), ";" + num + ";Sugar;;;7\n");
+			var driver = Brarovo.Common.DataTerminalDriverConfig.INSTANCE.CleverenceDriver;
+			var messages = new List<string>();
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+			driver.IsActive = true;
+			driver.InputPath = input;
+			try
+			{
+				((DevExpress.XtraBars.BarButtonItem)typeof(InvoiceFormControl).GetField("barButtonItemLoadCsv", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).PerformClick();
+
+				Assert.Empty(messages);
+				var records = (BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+				var line = records.Single(r => r.Product != null);
+				Assert.Equal(sugar.Id, line.Product.Id);
+				Assert.Equal(7m, line.ActualAmount);
+				Assert.True(System.IO.File.Exists(System.IO.Path.Combine(input, "LoadFromCsvHandlerBraratroArchive", "IncomingInvoiceFileMaskForDataTerminalFolder")));
+				Assert.False(System.IO.File.Exists(System.IO.Path.Combine(input, "IncomingInvoiceFileMaskForDataTerminalFolder")));
+			}
+			finally
+			{
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				driver.IsActive = false;
+				driver.InputPath = null;
+				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
+				System.IO.Directory.Delete(input, true);
+				RemoveAddedDepartment();
+			}
+		}
+
+		[Fact]
 		public void TheSupplierOrderOfAnEdiInvoiceOpensFromItsEditor()
 		{
 			SetUpCorporation();
