@@ -253,6 +253,56 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void UnloadingTheInvoiceToTheTerminalFromItsMenuLeavesTheBarcodesOfTheStoredProductsForIt()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var num = "T-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			var salt = client.Save(new Product(Guid.NewGuid())
+			{
+				Name = "Salt", Num = num, Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m,
+				Barcodes = new Dictionary<string, BarcodeContainer> { { "4600000000055", new BarcodeContainer("4600000000055", BarcodeKind.Gtin) } }
+			});
+			var invoice = new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "INV-U", DateIncoming = DateTime.Today, DefaultStore = store, Items = new List<AbstractInvoiceItem>()
+			};
+			invoice.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = salt, AmountUnit = unit, Store = store, Amount = 5m, Price = 10m, Sum = 50m, SumWithoutNds = 41.67m, NdsPercent = 20m });
+			client.SaveDocument(invoice);
+			StoreCommonTests.SetUpTabs();
+			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(invoice.Id);
+			var editor = (IncomingInvoiceForm)TabManager.INSTANCE.GetControlById(invoice.Id.ToString());
+
+			var output = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "terminal-" + Guid.NewGuid().ToString("N"));
+			var driver = Brarovo.Common.DataTerminalDriverConfig.INSTANCE.CleverenceDriver;
+			var messages = new List<string>();
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+			driver.IsActive = true;
+			driver.OutputPath = output;
+			try
+			{
+				((DevExpress.XtraBars.BarButtonItem)typeof(InvoiceFormControl).GetField("barButtonItemUnloadToCsv", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).PerformClick();
+
+				// The user is told the result once; the terminal's folder keeps the nomenclature, the document
+				// file having gone to the device.
+				Assert.Single(messages);
+				Assert.Contains("4600000000055;" + num + ";Salt;;1", System.IO.File.ReadAllLines(System.IO.Path.Combine(output, Brarovo.Common.Csv.CsvProductConverter.NomenclatureFileName)));
+				Assert.Equal(new[] { Brarovo.Common.Csv.CsvProductConverter.NomenclatureFileName }, System.IO.Directory.GetFiles(output).Select(System.IO.Path.GetFileName));
+			}
+			finally
+			{
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				driver.IsActive = false;
+				driver.OutputPath = null;
+				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
+				if (System.IO.Directory.Exists(output))
+					System.IO.Directory.Delete(output, true);
+				RemoveAddedDepartment();
+			}
+		}
+
+		[Fact]
 		public void TheSupplierOrderOfAnEdiInvoiceOpensFromItsEditor()
 		{
 			SetUpCorporation();
