@@ -122,6 +122,39 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void MoneyDatedBeforeTheOpenPeriodIsRefusedAndNeverReachesTheServer()
+        {
+            FinanceServer.Store(new AccountRecordList { Account = Till, StartBalance = 0, Records = new List<AccountRegisterRecord>() });
+            var tips = new PayInOutType(Guid.NewGuid(), new LocalizableValue("Late tips in"), Other, CounteragentType.NONE, TransactionType.PAYIN, 0m, false) { ChiefAccount = Till };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { tips });
+            var messages = new List<string>();
+            XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+            try
+            {
+                using (var form = new RecieveMoneyForm())
+                {
+                    form.SheffAccount = Till;
+                    form.Show();
+                    Field<BaseEdit>(form, "rcType").EditValue = tips;
+                    Field<BaseEdit>(form, "textEditSum").EditValue = 25m;
+                    Field<MemoEdit>(form, "memoComment").Text = "dated in the closed period";
+                    // The day before the setup's period start: the period is closed up to it.
+                    Field<BaseEdit>(form, "brarovoDateEdit").EditValue = CafeSetup.INSTANCE.PeriodStartDate.Value.AddDays(-1);
+                    Field<SimpleButton>(form, "buttonOK").PerformClick();
+                    Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                }
+            }
+            finally
+            {
+                XtraMessageBoxForm.Answer = null;
+            }
+
+            // The user is told why, and the book holds nothing of it.
+            Assert.Single(messages);
+            Assert.DoesNotContain(CashBookRecords(), r => r.Comment == "dated in the closed period");
+        }
+
+        [Fact]
         public void RecomputingSalariesFromTheCashBookTellsTheUserItIsDone()
         {
             FinanceServer.Store(new AccountRecordList { Account = Till, StartBalance = 0, Records = new List<AccountRegisterRecord>() });
