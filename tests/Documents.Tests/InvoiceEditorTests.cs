@@ -538,6 +538,82 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void OutgoingInvoicesChosenInTheListAreUnloadedToTheTerminalWithTheirLines()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var num = "T-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			var pepper = client.Save(new Product(Guid.NewGuid())
+			{
+				Name = "Pepper", Num = num, Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m,
+				Barcodes = new Dictionary<string, BarcodeContainer> { { "4600000000062", new BarcodeContainer("4600000000062", BarcodeKind.Gtin) } }
+			});
+			var invoice = new OutgoingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.OUTGOING_INVOICE, DocumentNumber = "OUT-T", DateIncoming = DateTime.Today, DefaultStore = store, Items = new List<AbstractInvoiceItem>() };
+			invoice.Items.Add(new OutgoingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = pepper, AmountUnit = unit, Store = store, Amount = 3m, Price = 10m, Sum = 30m, NdsPercent = 20m });
+			client.SaveDocument(invoice);
+			StoreCommonTests.SetUpTabs();
+			var tab = new IncomingInvoiceTab("Invoices");
+			var control = (IncomingInvoiceGrid)tab.CreateControl();
+			var window = new Form();
+			control.Dock = DockStyle.Fill;
+			window.Controls.Add(control);
+			window.Show();
+			Assert.True(tab.LoadData(control));
+			var view = ConnectedClient.GridViewOf(control);
+			Assert.Contains("OUT-T", ConnectedClient.ValuesOf(view, "Number", listed => listed.Contains("OUT-T")));
+			view.ClearSelection();
+			view.SelectRow(Enumerable.Range(0, view.RowCount).First(i => (view.GetRow(i) as OutgoingDocumentListRecord)?.DocumentID == invoice.Id));
+
+			// The terminal's exchange program stands in as a script that copies the terminal's folder to the device.
+			var output = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "terminal-" + Guid.NewGuid().ToString("N"));
+			var device = output + "-device";
+			System.IO.Directory.CreateDirectory(output);
+			System.IO.Directory.CreateDirectory(device);
+			var exchange = output + ".sh";
+			System.IO.File.WriteAllText(exchange, "#!/bin/sh\ncp \"" + output + "\"/* \"" + device + "\"/\n");
+			System.Diagnostics.Process.Start("chmod", "+x " + exchange).WaitForExit();
+			var driver = Brarovo.Common.DataTerminalDriverConfig.INSTANCE.CleverenceDriver;
+			var messages = new List<string>();
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+			driver.IsActive = true;
+			driver.OutputPath = output;
+			driver.ExePath = exchange;
+			// The outgoing invoice's editor, as it opens for an administrator (the server's setup always holds a chart of accounts).
+			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
+				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
+			var wasUser = Permission.CurrentUser;
+			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+			Permission.CurrentUser = () => administrator;
+			try
+			{
+				// The list's operations menu: "upload to the terminal".
+				var operations = (DevExpress.XtraBars.PopupMenu)typeof(Brarovo.UI.Common.AbstractDocumentManager).GetField("popupMenuOperations", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+				operations.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(link => link.Item).Single(item => item.Caption == "UploadToTerminalMenuTitle").PerformClick();
+
+				// The user is told the result once; the device got the invoice's line: the plan, and a count of nothing yet.
+				Assert.Single(messages);
+				var document = System.IO.File.ReadAllLines(System.IO.Path.Combine(device, "IncomingInvoiceFileMaskForDataTerminalFolder.csv"));
+				Assert.Equal(new[] { "4600000000062;" + num + ";Pepper;;3;0" }, document);
+			}
+			finally
+			{
+				Permission.CurrentUser = wasUser;
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				driver.IsActive = false;
+				driver.OutputPath = null;
+				driver.ExePath = null;
+				if (TabManager.INSTANCE.ContainsTab(invoice.Id.ToString()))
+					TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
+				window.Dispose();
+				System.IO.Directory.Delete(output, true);
+				System.IO.Directory.Delete(device, true);
+				System.IO.File.Delete(exchange);
+				RemoveAddedDepartment();
+			}
+		}
+
+		[Fact]
 		public void LineKeepsItsVatInsideTheSumAndFollowsTheEditedField()
 		{
 			var line = new InvoiceRecord { Nds = 20m, PackageAmount = 2m, Price = 60m };
