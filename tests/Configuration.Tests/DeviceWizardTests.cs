@@ -97,6 +97,34 @@ namespace Configuration.Tests
             WaitFor(() => (EntityManager.INSTANCE.Get<CashRegister>(register.Id)?.Settings as ShtrihDriverSettings)?.PortNumber == 5);
         }
 
+        [Fact]
+        public void CashDrawerAddedOnTheFiscalRegisterSheetIsStoredWithTheRegister()
+        {
+            var drawer = new CashDrawerDevice(Guid.NewGuid()) { Name = new LocalizableValue("Bar drawer") };
+            ServiceClientFactory.AgentService.SetupDevice(new ByValue<AgentDevice>(drawer)).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<CashDrawerDevice>(drawer.Id) != null);
+            var register = (CashRegister)DeviceHierarchy.DeviceTypes.First(type => type.JavaDevice == "CashRegister")
+                .CreateDevice(Guid.NewGuid(), null, new ShtrihFRFDriver { Name = "ShtrihFRFDriver" }, "Fiscal register");
+            register.Settings = register.Settings as ShtrihDriverSettings ?? new ShtrihDriverSettings { PortNumber = 1, BaudRate = 115200 };
+            var shared = new DeviceSharedData { Device = register, Driver = register.Driver };
+            using (var wizard = new WizardControl())
+            {
+                var page = new PageDeviceSettings(shared);
+                wizard.AddPage(page);
+                page.OnActivate(true);
+                var drawers = Field<Brarovo.UI.Common.CashDrawerChoosingControl>(page.panelCustom.Controls.OfType<FRSheet>().Single(), "cashDrawerChoosingControl");
+                // The user adds a row and picks the stored drawer among the free ones the row offers.
+                Call(drawers, "buttonAdd_Click", null, EventArgs.Empty);
+                var offered = Field<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(drawers, "cbCashDrawer").Items.OfType<CashDrawerDevice>().Single(d => d.Id == drawer.Id);
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(drawers, "gvCashDrawerDevice");
+                view.SetRowCellValue(view.FocusedRowHandle, "CashDrawer", offered);
+                // The wizard's finish sends the device with its settings to the server.
+                ServiceClientFactory.AgentService.SetupDevice(new ByValue<AgentDevice>(shared.Device)).CallSync();
+            }
+
+            WaitFor(() => EntityManager.INSTANCE.Get<CashRegister>(register.Id)?.CashDrawers.Any(holder => holder.CashDrawerDevice?.Id == drawer.Id) == true);
+        }
+
         private void AddThroughTheWizard(DeviceControl control)
         {
 

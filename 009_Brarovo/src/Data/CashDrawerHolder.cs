@@ -26,5 +26,11 @@ namespace Brarovo.Data
             get { return rank; }
             set { rank = value; }
         }
+
+        /// <summary>The drawer held, by its device's id (empty for the register's own drawer): the same drawer gives the same text.</summary>
+        public override string ToString()
+        {
+            return cashDrawerDevice == null ? string.Empty : cashDrawerDevice.Id.ToString();
+        }
     }
 }
