@@ -153,6 +153,23 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void LogoDeletedOnTheCorporationPageIsSentToTheServerAsARemoval()
+        {
+            var control = OpenTab();
+            var page = Focus(control, e => e is Corporation);
+            var chooser = Field<BrarovoImageControl>(page, "logoChooser");
+            // The page shows the corporation's logo, as its load puts the server's image there.
+            chooser.Image = new System.Drawing.Bitmap(3, 2);
+
+            Field<DevExpress.XtraEditors.SimpleButton>(chooser, "buttonDelete").PerformClick();
+            Field<BrarovoRefreshOkCancelApplyPanel>(control, "panelRefreshOkCancelApply").ButtonApply.PerformClick();
+
+            var sent = new RemoteMethodCaller("corporationSettings", "getCorporationSettingsRequest").CreateCall<CorporationSettingsRequest>().CallSync();
+            Assert.True(sent.CorporationIcon.Remove);
+            Assert.Null(chooser.Image);
+        }
+
+        [Fact]
         public void DepartmentPageSavesTheDaysWithoutSalesLimitIntoTheNotificationSettings()
         {
             var control = OpenTab();
