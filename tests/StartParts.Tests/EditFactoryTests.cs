@@ -91,6 +91,40 @@ namespace StartParts.Tests
         }
 
         [Fact]
+        public void AnEmployeeAddedWithThePlusButtonOfTheEmployeeBoxIsSavedOnTheServer()
+        {
+            var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+            Permission.CurrentUser = () => administrator;
+            try
+            {
+                // The employee box as the program's completion models build it; the user enters the empty box
+                // (its button then offers to add), presses "+" and names the employee.
+                var box = new BrarovoCompletion();
+                box.Properties.DataModel = new BackOfficeCompletionModels().CreateEmployee(null);
+                typeof(Control).GetMethod("OnEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+                var plus = box.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Plus);
+                var name = "Petrov " + Guid.NewGuid().ToString("N").Substring(0, 4);
+                AnswerNameDialog(name, () =>
+                {
+                    box.PerformClick(plus);
+                    return 0;
+                });
+
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                while (!EntityManager.INSTANCE.GetAll<User>(u => u.Name == name).Any())
+                {
+                    Assert.True(DateTime.UtcNow < deadline, "the new employee did not come back from the server");
+                    Thread.Sleep(100);
+                }
+                Assert.Equal(UserType.EMPLOYEE, EntityManager.INSTANCE.GetAll<User>(u => u.Name == name).Single().UserType);
+            }
+            finally
+            {
+                Permission.CurrentUser = null;
+            }
+        }
+
+        [Fact]
         public void NewPenaltyTypeIsAPenaltyAndNewBonusTypeIsNot()
         {
             var penalty = AnswerNameDialog("Late", () => new PenaltyTypeFormFactory().MakeNewEntity(""));

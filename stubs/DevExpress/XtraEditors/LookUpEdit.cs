@@ -74,7 +74,6 @@ namespace DevExpress.XtraEditors
         public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         /// <summary>The editor or a part of it has the focus.</summary>
         public bool EditorContainsFocus => ContainsFocus;
-        protected virtual void OnClickButton(global::DevExpress.XtraEditors.Drawing.EditorButtonObjectInfoArgs e) { }
         protected virtual void OnPopupClosed(global::DevExpress.XtraEditors.PopupCloseMode closeMode) { }
         protected virtual bool NeedUpdateDisplayText(global::DevExpress.XtraEditors.PopupCloseMode closeMode) { return default; }
     }

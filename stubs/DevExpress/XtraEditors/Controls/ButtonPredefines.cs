@@ -1,14 +1,15 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors.Controls
 {
+    /// <summary>The kinds of editor buttons; the client takes 1 for the edit button (Ellipsis) and 4 for the add button (Plus).</summary>
     public enum ButtonPredefines
     {
         Up,
-        Delete,
+        Ellipsis,
         Close,
         Combo,
         Plus,
         OK,
-        Ellipsis,
+        Delete,
     }
 }
