@@ -468,6 +468,48 @@ namespace Screens.Tests
             }
         }
         [Fact]
+        public void PrintingFromTheVatInvoicesReportPrintsTheTickedInvoicesRatherThanTheFocusedOne()
+        {
+            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
+                client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+            Keep(new VatInvoiceReportData
+            {
+                Items = new[] { "VI-81", "VI-82", "VI-83" }.Select(number => new VatInvoiceReportItem
+                {
+                    InvoiceId = Guid.NewGuid(), DocumentNumber = number, Date = DateTime.Today, Customer = new Customer { SurnameAndName = "Brown Ann" }, SumWithVat = 120m, VatSum = 20m, VatPercentages = "20%"
+                }).ToList()
+            });
+            var tab = new Brarovo.UI.VatInvoice.VatInvoicesReportTab();
+            var control = tab.CreateControl();
+            using (var window = new Form())
+            {
+                control.Dock = DockStyle.Fill;
+                window.Controls.Add(control);
+                window.Show();
+                Assert.True(tab.LoadData(control));
+                var view = (GridView)Find<GridControl>(control).MainView;
+                Func<string, int> row = number => Enumerable.Range(0, view.DataRowCount).Single(i => ((Brarovo.UI.VatInvoice.VatInvoiceReportRecord)view.GetRow(i)).DocumentNumber == number);
+                // The user ticks the first and the last invoice; the middle one keeps the focus.
+                view.SetRowCellValue(row("VI-81"), "IsChecked", true);
+                view.SetRowCellValue(row("VI-83"), "IsChecked", true);
+                view.FocusedRowHandle = row("VI-82");
+
+                control.GetType().GetMethod("btnPrint_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
+
+                Form preview = null;
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                while ((preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm")) == null && DateTime.UtcNow < deadline)
+                    Application.DoEvents();
+                Assert.NotNull(preview);
+                var printed = preview.Controls.OfType<TextBox>().Single().Text;
+                preview.Dispose();
+                Assert.Contains("VI-81", printed);
+                Assert.Contains("VI-83", printed);
+                Assert.DoesNotContain("VI-82", printed);
+            }
+        }
+
+        [Fact]
         public void TheOlapReportOfASessionPivotsItsSoldItems()
         {
             // The server holds the shared default layout of the sales pivot.
