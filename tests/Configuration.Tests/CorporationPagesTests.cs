@@ -129,7 +129,8 @@ namespace Configuration.Tests
             var page = Focus(control, e => e is Store);
             Assert.IsType<StorePropertyPage>(page);
             var store = (Store)page.Model.Entity;
-            ((IBrarovoOkCancelApply)control).OnBrarovoApply();
+            // Saved with the Apply button of the tab's bottom panel.
+            Field<BrarovoRefreshOkCancelApplyPanel>(control, "panelRefreshOkCancelApply").ButtonApply.PerformClick();
 
             WaitFor(() => EntityManager.INSTANCE.Get<Store>(store.Id) != null);
             Assert.Equal(department.Id, EntityManager.INSTANCE.Get<Store>(store.Id).CEParent.Id);
@@ -173,6 +174,39 @@ namespace Configuration.Tests
 
             Assert.Equal(0, offered);
             Assert.False((bool)page.Model.CorporationObjects.GetType().GetProperty("IsChanged").GetValue(page.Model.CorporationObjects));
+        }
+
+        [Fact]
+        public void SearchBoxOfTheTabFocusesTheUnitsWhoseNameHoldsTheTextOneAfterAnother()
+        {
+            var control = OpenTab();
+            var toolbar = Field<BrarovoDataViewSearchControl>(control, "brarovoSearchToolbar");
+            var tree = Field<CorporationObjectsControl>(control, "brarovoDataView").TreeList;
+            Func<string> focused = () => ((CorporationControlRecord)tree.GetDataRecordByNode(tree.FocusedNode)).Name;
+
+            // Typing finds the first unit down the tree, the legal entity; "next" goes on to its department.
+            Field<Brarovo.Framework.UI.Common.BrarovoTextEdit>(toolbar, "textEditSearch").Text = "centre";
+            Assert.Equal("Centre Ltd", focused());
+            Field<DevExpress.XtraEditors.SimpleButton>(toolbar, "buttonNext").PerformClick();
+            Assert.Equal("Centre", focused());
+            Assert.True(toolbar.HasSearchResult);
+        }
+
+        [Fact]
+        public void LogoDeletedOnTheCorporationPageIsSentToTheServerAsARemoval()
+        {
+            var control = OpenTab();
+            var page = Focus(control, e => e is Corporation);
+            var chooser = Field<BrarovoImageControl>(page, "logoChooser");
+            // The page shows the corporation's logo, as its load puts the server's image there.
+            chooser.Image = new System.Drawing.Bitmap(3, 2);
+
+            Field<DevExpress.XtraEditors.SimpleButton>(chooser, "buttonDelete").PerformClick();
+            Field<BrarovoRefreshOkCancelApplyPanel>(control, "panelRefreshOkCancelApply").ButtonApply.PerformClick();
+
+            var sent = new RemoteMethodCaller("corporationSettings", "getCorporationSettingsRequest").CreateCall<CorporationSettingsRequest>().CallSync();
+            Assert.True(sent.CorporationIcon.Remove);
+            Assert.Null(chooser.Image);
         }
 
         [Fact]
