@@ -132,6 +132,62 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void AStoredLayoutChosenInTheListPutsItsFieldsInPlaceAndSaveStoresTheFieldsMovedSince()
+        {
+            // The server keeps the user's own layout of the sales report, grouped by department in rows.
+            var stored = new OlapReportSetting("Departments") { ReportType = OlapReports.SALES, Owner = ServerSession.CurrentSession.GetCurrentUser() };
+            stored.GroupByRowFields.Add("Department");
+            ServiceClientFactory.OlapReportService.SaveOrUpdateOlapReportPreset(new ByValue<OlapReportSetting>(stored)).CallSync();
+            UpdateManager.INSTANCE.BeginListen();
+            var window = new Form();
+            try
+            {
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                while (!EntityManager.INSTANCE.Contains<OlapReportSetting>(stored.Id))
+                {
+                    Assert.True(DateTime.UtcNow < deadline, "the stored layout did not reach the cache");
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                TabManager.SetInstance(tabs);
+                TabManager.INSTANCE.AddOrSelectPage(new OLAPReportTab("Sales", OlapReports.SALES));
+                var control = (OlapReportControl)TabManager.INSTANCE.GetControlById("OLAPReportTab" + OlapReports.SALES);
+                Func<string, object> member = name => typeof(OlapReportControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var pivot = (PivotGridControl)member("pivotCtrlOLAPReport");
+                var department = pivot.Fields.Cast<PivotGridField>().Single(f => f.FieldName == "Department");
+                Assert.Equal(PivotArea.FilterArea, department.Area);
+
+                // The user chooses the stored layout in the list: its field goes to the rows.
+                var combo = (DevExpress.XtraEditors.ComboBoxEdit)member("comboReportSetting");
+                combo.SelectedItem = combo.Properties.Items.Cast<OlapReportSetting>().Single(s => s.Id == stored.Id);
+                Assert.Equal(PivotArea.RowArea, department.Area);
+
+                // The user moves the field to the columns and saves the layout over itself.
+                department.Area = PivotArea.ColumnArea;
+                var save = (DevExpress.XtraEditors.SimpleButton)member("buttonReportSettingSave");
+                Assert.True(save.Enabled);
+                save.PerformClick();
+                while (!EntityManager.INSTANCE.Get<OlapReportSetting>(stored.Id).GroupByColFields.Contains("Department"))
+                {
+                    Assert.True(DateTime.UtcNow < deadline.AddSeconds(20), "the saved layout did not come back from the server");
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Assert.Empty(EntityManager.INSTANCE.Get<OlapReportSetting>(stored.Id).GroupByRowFields);
+                Assert.Equal(1, EntityManager.INSTANCE.GetAll<OlapReportSetting>().Count(s => s.NameLocal == "Departments"));
+            }
+            finally
+            {
+                window.Dispose();
+                UpdateManager.INSTANCE.StopListen();
+            }
+        }
+
+        [Fact]
         public void RefreshingTheSalesReportGroupedByDepartmentShowsARowForEachStoredDepartment()
         {
             var update = new RemoteMethodCaller("olapTest", "updateDepartment");
