@@ -1,4 +1,8 @@
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
 using Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridClipboard;
 using DevExpress.XtraGrid;
@@ -64,6 +68,55 @@ namespace UiCommon.Tests
 
             var row = Assert.Single(data.DataSource);
             Assert.Equal(2m, Assert.Single(row).Value);
+        }
+        /// <summary>A grid of lines with the clipboard menu, set up as a screen's designer does.</summary>
+        private static BrarovoGrid ClipboardGrid(BindingList<Line> lines)
+        {
+            var view = new BrarovoGridView();
+            var grid = new BrarovoGrid { Dock = DockStyle.Fill, ShowContextMenu = true, ShowClipboardMenu = true };
+            grid.BeginInit();
+            grid.MainView = view;
+            view.Columns.Add(new BrarovoGridColumn { FieldName = "Name", BoundedDataId = "name", Visible = true, VisibleIndex = 0 });
+            view.Columns.Add(new BrarovoGridColumn { FieldName = "Amount", BoundedDataId = "amount", Visible = true, VisibleIndex = 1 });
+            grid.EndInit();
+            grid.DataSource = lines;
+            return grid;
+        }
+
+        /// <summary>A right click released over the row (the view's rows start under a 20 px header, 20 px each), then the menu's item.</summary>
+        private static void ClickMenuItem(BrarovoGrid grid, int row, ActionType action)
+        {
+            var table = grid.Controls.OfType<DataGridView>().Single();
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 20 + row * 20 + 5, 0) });
+            var menu = (ContextMenuStrip)typeof(BrarovoGrid).GetField("menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+            menu.Items.OfType<BrarovoGridToolStripMenuItem>().Single(i => i.Action == action).PerformClick();
+            menu.Close();
+        }
+
+        [Fact]
+        public void RowsCopiedFromOneGridsMenuArePastedAtTheEndOfAnother()
+        {
+            var source = new BindingList<Line> { new Line { Name = "flour", Amount = 2m }, new Line { Name = "salt", Amount = 0.5m } };
+            var target = new BindingList<Line> { new Line { Name = "sugar", Amount = 1m } };
+            using (var window = new Form { Width = 400, Height = 300 })
+            {
+                var from = ClipboardGrid(source);
+                var to = ClipboardGrid(target);
+                var split = new SplitContainer { Dock = DockStyle.Fill };
+                split.Panel1.Controls.Add(from);
+                split.Panel2.Controls.Add(to);
+                window.Controls.Add(split);
+                window.Show();
+
+                ((GridView)from.MainView).FocusedRowHandle = 1;
+                ClickMenuItem(from, 1, ActionType.COPY);
+                ClickMenuItem(to, 0, ActionType.PASTE);
+            }
+
+            Assert.Equal(new[] { "sugar", "salt" }, target.Select(l => l.Name));
+            Assert.Equal(0.5m, target[1].Amount);
+            Assert.Equal(2, source.Count);
         }
     }
 }

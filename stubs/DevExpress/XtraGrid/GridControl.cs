@@ -49,6 +49,8 @@ namespace DevExpress.XtraGrid
             };
             table.MouseUp += (s, e) =>
             {
+                // A button released over the rows is the view's mouse-up too.
+                (mainView as global::DevExpress.XtraGrid.Views.Grid.GridView)?.RaiseMouseUp(e);
                 if (e.Button == System.Windows.Forms.MouseButtons.Right && mainView is global::DevExpress.XtraGrid.Views.Grid.GridView grid)
                     grid.ShowPopupMenu(table, e.Location);
             };

@@ -82,6 +82,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event System.EventHandler StartSorting;
         public event System.EventHandler EndSorting;
         public event System.Windows.Forms.MouseEventHandler MouseUp;
+        internal void RaiseMouseUp(System.Windows.Forms.MouseEventArgs e) => MouseUp?.Invoke(this, e);
         public event DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new global::System.Drawing.Point(x, y)); }
         public bool IsEditorFocused { get; set; }
