@@ -105,6 +105,45 @@ namespace Documents.Tests
 			Assert.Equal("Fr.", Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CurrencyEntity>(currency.Id).ShortNameForGui);
 		}
 
+		[Fact]
+		public void DeleteInTheCurrencyListsContextMenuMarksTheCurrencyDeletedOnTheServer()
+		{
+			SetMainCurrency();
+			var currency = client.Save(new CurrencyEntity(Guid.NewGuid()) { IsoName = "SEK", ShortNameForGui = "kr." });
+			var tab = new CurrencyManagerTab("Currencies");
+			var control = tab.CreateControl();
+			using (var window = new System.Windows.Forms.Form())
+			{
+				window.Controls.Add(control);
+				window.Show();
+				Assert.True(tab.LoadData(control));
+				var view = ConnectedClient.GridViewOf(control);
+				view.FocusedRowHandle = ConnectedClient.ValuesOf(view, "IsoName", listed => listed.Contains("SEK")).IndexOf("SEK");
+
+				// The right click over the list opens its command menu; the user confirms the deletion.
+				var menu = (Brarovo.UI.Common.Popup.CommandPopupMenu)view.GridControl.ContextMenuStrip;
+				menu.Show(view.GridControl, new System.Drawing.Point(5, 5));
+				var delete = menu.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Name == "DeleteOrRestore");
+				Assert.True(delete.Enabled);
+				Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new System.Windows.Forms.Form();
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => System.Windows.Forms.DialogResult.Yes;
+				try
+				{
+					delete.PerformClick();
+				}
+				finally
+				{
+					DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+					menu.Close();
+				}
+			}
+
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (!Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CurrencyEntity>(currency.Id).Deleted && DateTime.UtcNow < deadline)
+				System.Threading.Thread.Sleep(100);
+			Assert.True(Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CurrencyEntity>(currency.Id).Deleted);
+		}
+
 		private static IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control control)
 		{
 			foreach (System.Windows.Forms.Control child in control.Controls)
