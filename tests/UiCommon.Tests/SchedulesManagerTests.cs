@@ -89,5 +89,51 @@ namespace UiCommon.Tests
                 Assert.NotEqual(caption, delete.Text);
             }
         }
+        [Fact]
+        public void AScheduleNamedAndGivenAPeriodInTheAddDialogIsSavedOnTheServerAndListed()
+        {
+            var tab = new SchedulesManagerTab();
+            var manager = (SchedulesManager)tab.CreateControl();
+            using (var window = new Form())
+            {
+                manager.Dock = DockStyle.Fill;
+                window.Controls.Add(manager);
+                window.Show();
+                Assert.True(tab.LoadData(manager));
+
+                // The user names the schedule, enters a period from 11:00 to 14:00 on Fridays and confirms.
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<Brarovo.UI.Common.Controls.Forms.CustomControlDialog>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        var editor = dialog.Controls.Find("txtName", true).Single();
+                        editor.Text = "Lunch";
+                        var periods = dialog.Controls.Find("periodsScheduleCtrl", true).Single().Controls.OfType<DataGridView>().Single();
+                        var row = periods.Rows[periods.Rows.Add()];
+                        row.Cells["Begin"].Value = TimeSpan.FromHours(11);
+                        row.Cells["End"].Value = TimeSpan.FromHours(14);
+                        row.Cells["Friday"].Value = true;
+                        Field<Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl>(dialog, "buttonsPanelControl").ButtonOk.button.PerformClick();
+                    };
+                    timer.Start();
+                    Field<DevExpress.XtraEditors.SimpleButton>(manager, "buttonAdd").PerformClick();
+                }
+
+                WaitFor(() => EntityManager.INSTANCE.GetAllNotDeleted<DiscountPeriod>().Any(p => p.Name == "Lunch"), "the new schedule did not reach the server");
+                var stored = EntityManager.INSTANCE.GetAllNotDeleted<DiscountPeriod>().Single(p => p.Name == "Lunch");
+                var period = Assert.Single(stored.Periods);
+                Assert.Equal(TimeSpan.FromHours(11), period.Begin);
+                Assert.Equal(TimeSpan.FromHours(14), period.End);
+                Assert.Equal(new[] { WeekDays.FRIDAY }, period.DaysOfWeek.ToArray());
+                // The list shows it once refreshed.
+                Field<DevExpress.XtraEditors.SimpleButton>(manager, "buttonRefresh").PerformClick();
+                var view = Field<GridView>(manager, "gridDiscountPeriodView");
+                Assert.Contains(Enumerable.Range(0, view.RowCount).Select(i => (DiscountPeriod)view.GetRow(i)), p => p.Id == stored.Id);
+            }
+        }
     }
 }
