@@ -188,6 +188,52 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void CtrlShiftF3ShowsTheReportsParametersWithItsRowFieldInTheCodeDialog()
+        {
+            var window = new Form();
+            try
+            {
+                var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                TabManager.SetInstance(tabs);
+                TabManager.INSTANCE.AddOrSelectPage(new OLAPReportTab("Sales", OlapReports.SALES));
+                var control = (OlapReportControl)TabManager.INSTANCE.GetControlById("OLAPReportTab" + OlapReports.SALES);
+                var pivot = (PivotGridControl)typeof(OlapReportControl).GetField("pivotCtrlOLAPReport", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                pivot.Fields.Cast<PivotGridField>().Single(f => f.FieldName == "Department").Area = PivotArea.RowArea;
+
+                // The shortcut the tab offers opens the dialog; its text is read and the dialog closed.
+                string shown = null;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<CodeDialog>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        shown = dialog.Controls.Find("memoCode", true).Single().Text;
+                        dialog.Close();
+                    };
+                    timer.Start();
+                    Assert.Contains(Keys.Control | Keys.Shift | Keys.F3, control.SupportedKeys());
+                    control.HandleShortcut(Keys.Control | Keys.Shift | Keys.F3);
+                }
+
+                var lines = shown.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None).Select(l => l.Trim()).ToList();
+                Assert.Contains("Тип: SALES", lines);
+                var rows = lines.FindIndex(l => l.Contains("Поля группировки (строки)"));
+                Assert.True(rows >= 0, shown);
+                Assert.StartsWith("Department", lines.Skip(rows + 1).First(l => l.Length > 0));
+            }
+            finally
+            {
+                window.Dispose();
+            }
+        }
+
+        [Fact]
         public void RefreshingTheSalesReportGroupedByDepartmentShowsARowForEachStoredDepartment()
         {
             var update = new RemoteMethodCaller("olapTest", "updateDepartment");
