@@ -234,6 +234,39 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void TextTypedInTheFieldSearchKeepsOnlyTheMatchingFieldsInTheFieldList()
+        {
+            var window = new Form();
+            try
+            {
+                var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                TabManager.SetInstance(tabs);
+                TabManager.INSTANCE.AddOrSelectPage(new OLAPReportTab("Transactions", OlapReports.TRANSACTIONS));
+                var control = (OlapReportControl)TabManager.INSTANCE.GetControlById("OLAPReportTab" + OlapReports.TRANSACTIONS);
+                Func<string, object> member = name => typeof(OlapReportControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var list = (OlapFieldListBox)member("listBoxFields");
+                Func<string[]> listed = () => list.Items.Cast<PivotGridField>().Select(f => f.FieldName).OrderBy(n => n).ToArray();
+                Assert.Equal(new[] { "DateTime.Typed", "Department" }, listed());
+
+                // Ctrl+F puts the cursor in the search box; the user types part of a caption.
+                control.HandleShortcut(Keys.Control | Keys.F);
+                var search = (DevExpress.XtraEditors.TextEdit)member("textEditFieldFilter");
+                search.Text = "depart";
+                Assert.Equal(new[] { "Department" }, listed());
+
+                search.Text = "";
+                Assert.Equal(new[] { "DateTime.Typed", "Department" }, listed());
+            }
+            finally
+            {
+                window.Dispose();
+            }
+        }
+
+        [Fact]
         public void RefreshingTheSalesReportGroupedByDepartmentShowsARowForEachStoredDepartment()
         {
             var update = new RemoteMethodCaller("olapTest", "updateDepartment");
