@@ -218,6 +218,18 @@ namespace Configuration.Tests
             WaitFor(() => CafeSetup.INSTANCE.MinimalPinLength == 6);
         }
 
+        [Fact]
+        public void WorkingSessionTabOfTheRestaurantPageSavesTheSteadySalaryHoursOnTheServer()
+        {
+            var control = OpenRestaurantTab();
+            var sessions = FindPage<WorkingSessionSettingsTab>(control);
+            var salary = Field<Brarovo.UI.Common.Controls.Corporation.SteadySalaryControl>(sessions, "steadySalaryControl");
+            ((DevExpress.XtraEditors.SpinEdit)salary.Controls.Find("spinWorkingHoursPerMonth", true).Single()).Value = 168;
+            Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<SalarySettings>()?.WorkingHoursPerMonth == 168m);
+        }
+
         /// <summary>The restaurant tab as the menu opens it; its first node, the department, shows the restaurant page.</summary>
         private Control OpenRestaurantTab()
         {
