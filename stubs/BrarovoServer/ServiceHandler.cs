@@ -567,7 +567,12 @@ namespace BrarovoServer
 			var saved = new List<JObject>();
 			// Whether a delete or restore found what it was to mark (its answer where a yes/no is asked).
 			var marked = false;
-			if (Starts(method, "delete", "remove"))
+			// deleteOrRestore...(entity, delete): marks the entity deleted or not as its flag says.
+			if (Starts(method, "deleteOrRestore") && args.Count == 2 && args[1].Type == JTokenType.Boolean)
+			{
+				ids.ForEach(id => marked |= store.MarkDeleted(id, (bool)args[1]));
+			}
+			else if (Starts(method, "delete", "remove"))
 			{
 				ids.ForEach(id => marked |= store.MarkDeleted(id, true));
 			}

@@ -106,10 +106,11 @@ namespace Documents.Tests
 		}
 
 		[Fact]
-		public void DeleteInTheCurrencyListsContextMenuMarksTheCurrencyDeletedOnTheServer()
+		public void TheCurrencyListsContextMenuDeletesACurrencyAndThenOffersToRestoreIt()
 		{
 			SetMainCurrency();
 			var currency = client.Save(new CurrencyEntity(Guid.NewGuid()) { IsoName = "SEK", ShortNameForGui = "kr." });
+			Func<bool> deleted = () => Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CurrencyEntity>(currency.Id).Deleted;
 			var tab = new CurrencyManagerTab("Currencies");
 			var control = tab.CreateControl();
 			using (var window = new System.Windows.Forms.Form())
@@ -118,18 +119,31 @@ namespace Documents.Tests
 				window.Show();
 				Assert.True(tab.LoadData(control));
 				var view = ConnectedClient.GridViewOf(control);
-				view.FocusedRowHandle = ConnectedClient.ValuesOf(view, "IsoName", listed => listed.Contains("SEK")).IndexOf("SEK");
-
-				// The right click over the list opens its command menu; the user confirms the deletion.
 				var menu = (Brarovo.UI.Common.Popup.CommandPopupMenu)view.GridControl.ContextMenuStrip;
-				menu.Show(view.GridControl, new System.Drawing.Point(5, 5));
-				var delete = menu.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Name == "DeleteOrRestore");
-				Assert.True(delete.Enabled);
+				// The right click over the focused currency opens the list's command menu; its item is clicked.
+				Func<System.Windows.Forms.ToolStripItem> openMenu = () =>
+				{
+					view.FocusedRowHandle = ConnectedClient.ValuesOf(view, "IsoName", listed => listed.Contains("SEK")).IndexOf("SEK");
+					menu.Show(view.GridControl, new System.Drawing.Point(5, 5));
+					return menu.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Name == "DeleteOrRestore");
+				};
 				Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new System.Windows.Forms.Form();
 				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => System.Windows.Forms.DialogResult.Yes;
 				try
 				{
-					delete.PerformClick();
+					var item = openMenu();
+					Assert.True(item.Enabled);
+					item.PerformClick();
+					menu.Close();
+					Until(deleted);
+
+					// Shown with the deleted ones, the same item reads Restore and restores it.
+					((DevExpress.XtraEditors.CheckEdit)Descendants(control).Single(c => c.Name == "chkShowDeleted")).Checked = true;
+					control.GetType().GetMethod("btnRefresh_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
+					item = openMenu();
+					Assert.Equal("Restore", item.Text);
+					item.PerformClick();
+					Until(() => !deleted());
 				}
 				finally
 				{
@@ -137,11 +151,17 @@ namespace Documents.Tests
 					menu.Close();
 				}
 			}
+		}
 
+		private static void Until(Func<bool> done)
+		{
 			var deadline = DateTime.UtcNow.AddSeconds(20);
-			while (!Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CurrencyEntity>(currency.Id).Deleted && DateTime.UtcNow < deadline)
+			while (!done() && DateTime.UtcNow < deadline)
+			{
+				System.Windows.Forms.Application.DoEvents();
 				System.Threading.Thread.Sleep(100);
-			Assert.True(Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CurrencyEntity>(currency.Id).Deleted);
+			}
+			Assert.True(done());
 		}
 
 		private static IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control control)
