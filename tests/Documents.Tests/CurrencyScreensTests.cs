@@ -105,6 +105,65 @@ namespace Documents.Tests
 			Assert.Equal("Fr.", Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CurrencyEntity>(currency.Id).ShortNameForGui);
 		}
 
+		[Fact]
+		public void TheCurrencyListsContextMenuDeletesACurrencyAndThenOffersToRestoreIt()
+		{
+			SetMainCurrency();
+			var currency = client.Save(new CurrencyEntity(Guid.NewGuid()) { IsoName = "SEK", ShortNameForGui = "kr." });
+			Func<bool> deleted = () => Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CurrencyEntity>(currency.Id).Deleted;
+			var tab = new CurrencyManagerTab("Currencies");
+			var control = tab.CreateControl();
+			using (var window = new System.Windows.Forms.Form())
+			{
+				window.Controls.Add(control);
+				window.Show();
+				Assert.True(tab.LoadData(control));
+				var view = ConnectedClient.GridViewOf(control);
+				var menu = (Brarovo.UI.Common.Popup.CommandPopupMenu)view.GridControl.ContextMenuStrip;
+				// The right click over the focused currency opens the list's command menu; its item is clicked.
+				Func<System.Windows.Forms.ToolStripItem> openMenu = () =>
+				{
+					view.FocusedRowHandle = ConnectedClient.ValuesOf(view, "IsoName", listed => listed.Contains("SEK")).IndexOf("SEK");
+					menu.Show(view.GridControl, new System.Drawing.Point(5, 5));
+					return menu.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Name == "DeleteOrRestore");
+				};
+				Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new System.Windows.Forms.Form();
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => System.Windows.Forms.DialogResult.Yes;
+				try
+				{
+					var item = openMenu();
+					Assert.True(item.Enabled);
+					item.PerformClick();
+					menu.Close();
+					Until(deleted);
+
+					// Shown with the deleted ones, the same item reads Restore and restores it.
+					((DevExpress.XtraEditors.CheckEdit)Descendants(control).Single(c => c.Name == "chkShowDeleted")).Checked = true;
+					control.GetType().GetMethod("btnRefresh_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
+					item = openMenu();
+					Assert.Equal("Restore", item.Text);
+					item.PerformClick();
+					Until(() => !deleted());
+				}
+				finally
+				{
+					DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+					menu.Close();
+				}
+			}
+		}
+
+		private static void Until(Func<bool> done)
+		{
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (!done() && DateTime.UtcNow < deadline)
+			{
+				System.Windows.Forms.Application.DoEvents();
+				System.Threading.Thread.Sleep(100);
+			}
+			Assert.True(done());
+		}
+
 		private static IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control control)
 		{
 			foreach (System.Windows.Forms.Control child in control.Controls)

@@ -132,6 +132,141 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void AStoredLayoutChosenInTheListPutsItsFieldsInPlaceAndSaveStoresTheFieldsMovedSince()
+        {
+            // The server keeps the user's own layout of the sales report, grouped by department in rows.
+            var stored = new OlapReportSetting("Departments") { ReportType = OlapReports.SALES, Owner = ServerSession.CurrentSession.GetCurrentUser() };
+            stored.GroupByRowFields.Add("Department");
+            ServiceClientFactory.OlapReportService.SaveOrUpdateOlapReportPreset(new ByValue<OlapReportSetting>(stored)).CallSync();
+            UpdateManager.INSTANCE.BeginListen();
+            var window = new Form();
+            try
+            {
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                while (!EntityManager.INSTANCE.Contains<OlapReportSetting>(stored.Id))
+                {
+                    Assert.True(DateTime.UtcNow < deadline, "the stored layout did not reach the cache");
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                TabManager.SetInstance(tabs);
+                TabManager.INSTANCE.AddOrSelectPage(new OLAPReportTab("Sales", OlapReports.SALES));
+                var control = (OlapReportControl)TabManager.INSTANCE.GetControlById("OLAPReportTab" + OlapReports.SALES);
+                Func<string, object> member = name => typeof(OlapReportControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var pivot = (PivotGridControl)member("pivotCtrlOLAPReport");
+                var department = pivot.Fields.Cast<PivotGridField>().Single(f => f.FieldName == "Department");
+                Assert.Equal(PivotArea.FilterArea, department.Area);
+
+                // The user chooses the stored layout in the list: its field goes to the rows.
+                var combo = (DevExpress.XtraEditors.ComboBoxEdit)member("comboReportSetting");
+                combo.SelectedItem = combo.Properties.Items.Cast<OlapReportSetting>().Single(s => s.Id == stored.Id);
+                Assert.Equal(PivotArea.RowArea, department.Area);
+
+                // The user moves the field to the columns and saves the layout over itself.
+                department.Area = PivotArea.ColumnArea;
+                var save = (DevExpress.XtraEditors.SimpleButton)member("buttonReportSettingSave");
+                Assert.True(save.Enabled);
+                save.PerformClick();
+                while (!EntityManager.INSTANCE.Get<OlapReportSetting>(stored.Id).GroupByColFields.Contains("Department"))
+                {
+                    Assert.True(DateTime.UtcNow < deadline.AddSeconds(20), "the saved layout did not come back from the server");
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Assert.Empty(EntityManager.INSTANCE.Get<OlapReportSetting>(stored.Id).GroupByRowFields);
+                Assert.Equal(1, EntityManager.INSTANCE.GetAll<OlapReportSetting>().Count(s => s.NameLocal == "Departments"));
+            }
+            finally
+            {
+                window.Dispose();
+                UpdateManager.INSTANCE.StopListen();
+            }
+        }
+
+        [Fact]
+        public void CtrlShiftF3ShowsTheReportsParametersWithItsRowFieldInTheCodeDialog()
+        {
+            var window = new Form();
+            try
+            {
+                var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                TabManager.SetInstance(tabs);
+                TabManager.INSTANCE.AddOrSelectPage(new OLAPReportTab("Sales", OlapReports.SALES));
+                var control = (OlapReportControl)TabManager.INSTANCE.GetControlById("OLAPReportTab" + OlapReports.SALES);
+                var pivot = (PivotGridControl)typeof(OlapReportControl).GetField("pivotCtrlOLAPReport", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                pivot.Fields.Cast<PivotGridField>().Single(f => f.FieldName == "Department").Area = PivotArea.RowArea;
+
+                // The shortcut the tab offers opens the dialog; its text is read and the dialog closed.
+                string shown = null;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<CodeDialog>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        shown = dialog.Controls.Find("memoCode", true).Single().Text;
+                        dialog.Close();
+                    };
+                    timer.Start();
+                    Assert.Contains(Keys.Control | Keys.Shift | Keys.F3, control.SupportedKeys());
+                    control.HandleShortcut(Keys.Control | Keys.Shift | Keys.F3);
+                }
+
+                var lines = shown.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None).Select(l => l.Trim()).ToList();
+                Assert.Contains("Тип: SALES", lines);
+                var rows = lines.FindIndex(l => l.Contains("Поля группировки (строки)"));
+                Assert.True(rows >= 0, shown);
+                Assert.StartsWith("Department", lines.Skip(rows + 1).First(l => l.Length > 0));
+            }
+            finally
+            {
+                window.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TextTypedInTheFieldSearchKeepsOnlyTheMatchingFieldsInTheFieldList()
+        {
+            var window = new Form();
+            try
+            {
+                var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                TabManager.SetInstance(tabs);
+                TabManager.INSTANCE.AddOrSelectPage(new OLAPReportTab("Transactions", OlapReports.TRANSACTIONS));
+                var control = (OlapReportControl)TabManager.INSTANCE.GetControlById("OLAPReportTab" + OlapReports.TRANSACTIONS);
+                Func<string, object> member = name => typeof(OlapReportControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var list = (OlapFieldListBox)member("listBoxFields");
+                Func<string[]> listed = () => list.Items.Cast<PivotGridField>().Select(f => f.FieldName).OrderBy(n => n).ToArray();
+                Assert.Equal(new[] { "DateTime.Typed", "Department" }, listed());
+
+                // Ctrl+F puts the cursor in the search box; the user types part of a caption.
+                control.HandleShortcut(Keys.Control | Keys.F);
+                var search = (DevExpress.XtraEditors.TextEdit)member("textEditFieldFilter");
+                search.Text = "depart";
+                Assert.Equal(new[] { "Department" }, listed());
+
+                search.Text = "";
+                Assert.Equal(new[] { "DateTime.Typed", "Department" }, listed());
+            }
+            finally
+            {
+                window.Dispose();
+            }
+        }
+
+        [Fact]
         public void RefreshingTheSalesReportGroupedByDepartmentShowsARowForEachStoredDepartment()
         {
             var update = new RemoteMethodCaller("olapTest", "updateDepartment");
