@@ -189,6 +189,43 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void TheStoreButtonOfTheSectionPageRenamesTheChosenStoreOnTheServer()
+        {
+            var group = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Main"), Department = department, ServiceMode = GroupServiceMode.TABLE_SERVICE };
+            var hall = new RestaurantSection(Guid.NewGuid(), "Hall", group, null, null, null, 0);
+            var store = new Store(Guid.NewGuid()) { Name = new LocalizableValue("Bar store"), CEParent = department, DepartmentEntity = department };
+            foreach (var entity in new PersistedEntity[] { group, hall, store })
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, entity).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id) != null && EntityManager.INSTANCE.Get<Group>(group.Id) != null && EntityManager.INSTANCE.Get<Store>(store.Id) != null);
+
+            var control = OpenRestaurantTab();
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(control, "treeSchema");
+            tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is IPropertyPageModel model && model.Entity.Id == hall.Id);
+            var combo = Field<DevExpress.XtraEditors.ComboBoxEdit>(FindPage<RestorauntSectionPropertyPage>(control), "comboStore");
+            combo.SelectedItem = combo.Properties.Items.Cast<object>().Single(item => Equals(item.GetType().GetField("Store").GetValue(item), EntityManager.INSTANCE.Get<Store>(store.Id)));
+
+            // The user presses the combo's "..." button and types the new name into the name dialog.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<InputBoxDialog>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    dialog.TextEdit.EditValue = "Cellar";
+                    typeof(InputBoxDialog).GetMethod("buttonOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                };
+                timer.Start();
+                combo.PerformClick(combo.Properties.Buttons[1]);
+            }
+
+            var get = new RemoteMethodCaller("configurationTest", "getStore");
+            get.AddArg("id", typeof(Guid));
+            Assert.Equal("Cellar", get.CreateCall<Store>(store.Id).CallSync().NameLocal);
+        }
+
+        [Fact]
         public void GroupPageOfTheRestaurantTabSavesTheTableServiceSettingsOnTheServer()
         {
             var group = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Main"), Department = department, ServiceMode = GroupServiceMode.TABLE_SERVICE };

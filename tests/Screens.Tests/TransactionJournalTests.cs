@@ -136,6 +136,53 @@ namespace Screens.Tests
 			Assert.Same(EntityManager.INSTANCE.Get<EventsJournalPreset>(preset.Id), preset);
 		}
 
+		/// <summary>The preset as the server holds it (the client's copy is changed in place before the call).</summary>
+		private static EventsJournalPreset Stored(EventsJournalPreset preset)
+		{
+			var get = new RemoteMethodCaller("screensTest", "getEventsJournalPreset");
+			get.AddArg("id", typeof(Guid));
+			return get.CreateCall<EventsJournalPreset>(preset.Id).CallSync();
+		}
+
+		[Fact]
+		public void TheJournalsSaveButtonKeepsTheChosenEmployeeInThePresetOnTheServer()
+		{
+			// The server's event types, which the page lists.
+			Keep(new EventGroupMetadata { Id = "orders", Name = "Orders", EventTypes = new List<EventTypeMetadata> { new EventTypeMetadata { Id = "orderPaid", Name = "Order paid", Severity = 0 } }, CommonAttributes = new List<EventAttributeMetadata>() });
+			var anna = client.Save(new User(Guid.NewGuid()) { Name = "Anna of the journal", Employee = true });
+			var preset = client.Save(new EventsJournalPreset(Guid.NewGuid(), new LocalizableValue("Cashiers"), false) { Filters = new Dictionary<string, string>() });
+			Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+			var page = new TransactionJournalPageTab("Journal").CreateControl();
+			var field = (Func<string, object>)(name => page.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(page));
+
+			// The user chooses the preset, then the employee filter, and presses the bar's "save".
+			((BrarovoCompletion)field("completionPreset")).EditValue = preset;
+			((BrarovoCompletion)field("completionEmployee")).EditValue = anna;
+			((DevExpress.XtraBars.BarButtonItem)field("barButtonSave")).PerformClick();
+
+			Assert.Equal(anna.Id.ToString(), Stored(preset).Filters[typeof(User).Name]);
+		}
+
+		[Fact]
+		public void DeletingAPresetFromTheJournalMarksItDeletedOnTheServerAndChoosesTheDefaultOne()
+		{
+			// The server's event types, which the page lists.
+			Keep(new EventGroupMetadata { Id = "orders", Name = "Orders", EventTypes = new List<EventTypeMetadata> { new EventTypeMetadata { Id = "orderPaid", Name = "Order paid", Severity = 0 } }, CommonAttributes = new List<EventAttributeMetadata>() });
+			var standard = EntityManager.INSTANCE.GetAllNotDeleted<EventsJournalPreset>().FirstOrDefault(p => p.System)
+				?? client.Save(new EventsJournalPreset(Guid.NewGuid(), new LocalizableValue("Standard"), true));
+			var preset = client.Save(new EventsJournalPreset(Guid.NewGuid(), new LocalizableValue("Old shift"), false));
+			Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+			var page = new TransactionJournalPageTab("Journal").CreateControl();
+			var field = (Func<string, object>)(name => page.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(page));
+			var presets = (BrarovoCompletion)field("completionPreset");
+
+			presets.EditValue = preset;
+			((DevExpress.XtraBars.BarButtonItem)field("barButtonDelete")).PerformClick();
+
+			Assert.True(Stored(preset).Deleted);
+			Assert.Equal(standard.Id, Assert.IsType<EventsJournalPreset>(presets.EditValue).Id);
+		}
+
 		private static T Find<T>(Control control) where T : Control
 		{
 			return control as T ?? control.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(found => found != null);
