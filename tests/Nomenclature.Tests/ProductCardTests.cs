@@ -173,6 +173,43 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void AGroupPickedInTheCardsGroupPopupIsTheSavedProductsGroup()
+        {
+            var category = new AccountingCategory(Guid.NewGuid()) { Name = "Food" };
+            var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Kitchen" };
+            var soups = new ProductGroup(Guid.NewGuid()) { NameLocal = "Soups" };
+            Save(category);
+            Save(place);
+            Save(new ProductGroup(Guid.NewGuid()) { NameLocal = "Salads" });
+            Save(soups);
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var product = WithCard(
+                () => new ProductEditFactory().MakeNewEntity("Ukha"),
+                form =>
+                {
+                    var main = form.ProductEditor.MainTab;
+                    Combo(main, "comboBoxBuhCategory").EditValue = EntityManager.INSTANCE.Get<AccountingCategory>(category.Id);
+                    Combo(main, "comboBoxCookingPlace").EditValue = EntityManager.INSTANCE.Get<CookingPlaceType>(place.Id);
+                    main.checkUseDefaultCookingTime.Checked = true;
+                    // In the group popup the user focuses the group and presses Enter.
+                    var chooser = Field<NomenclatureGroupsChooser>(main, "nomenclatureGroupsChooser");
+                    var tree = Field<DevExpress.XtraTreeList.TreeList>(chooser, "treeList");
+                    tree.FocusedNode = tree.FindNodeByKeyID(soups.Id);
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { new KeyEventArgs(Keys.Return) });
+                    form.ProductEditor.OnBrarovoOk();
+                    if (form.Visible)
+                        form.ProductEditor.OnBrarovoCancel();
+                });
+
+            Assert.NotNull(product);
+            var get = new RemoteMethodCaller("productCardTest", "getProducts");
+            get.AddArg("ids", typeof(System.Collections.Generic.List<Guid>));
+            var stored = get.CreateCall<System.Collections.Generic.List<Product>>(new System.Collections.Generic.List<Guid> { product.Id }).CallSync().Single();
+            Assert.Equal(soups.Id, stored.Parent.Id);
+        }
+
+        [Fact]
         public void TheRecipeTabPrintsTheDishsCostPriceCard()
         {
             // The main window's tabs (the report opens over the current one).
