@@ -197,9 +197,18 @@ namespace Nomenclature.Tests
                     var tree = Field<DevExpress.XtraTreeList.TreeList>(chooser, "treeList");
                     tree.FocusedNode = tree.FindNodeByKeyID(soups.Id);
                     typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { new KeyEventArgs(Keys.Return) });
-                    form.ProductEditor.OnBrarovoOk();
-                    if (form.Visible)
-                        form.ProductEditor.OnBrarovoCancel();
+                    try
+                    {
+                        form.ProductEditor.OnBrarovoOk();
+                    }
+                    finally
+                    {
+                        // A card that did not save is closed, its changes given up.
+                        DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+                        if (form.Visible)
+                            form.ProductEditor.OnBrarovoCancel();
+                        DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                    }
                 });
 
             Assert.NotNull(product);
