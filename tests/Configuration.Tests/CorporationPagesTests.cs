@@ -255,6 +255,19 @@ namespace Configuration.Tests
             WaitFor(() => CafeSetup.INSTANCE.MinimalPinLength == 6);
         }
 
+        [Fact]
+        public void TheWorkingSessionsTabSavesTheDayAfterTheLastClosedDayAsTheSalaryClosingDate()
+        {
+            var control = OpenRestaurantTab();
+            var period = FindPage<WorkingSessionsPeriodControl>(FindPage<WorkingSessionSettingsTab>(control));
+            // The user picks the last day of the closed salary period.
+            Field<BrarovoDateEdit>(period, "dtSalaryPeriodClosingDate").EditValue = new DateTime(2026, 3, 10);
+            Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+
+            var onServer = new RemoteMethodCaller("configurationTest", "getSalarySettings").CreateCall<SalarySettings>().CallSync();
+            Assert.Equal(new DateTime(2026, 3, 11), onServer.SalaryPeriodClosingDate);
+        }
+
         /// <summary>The restaurant tab as the menu opens it; its first node, the department, shows the restaurant page.</summary>
         private Control OpenRestaurantTab()
         {
