@@ -164,6 +164,38 @@ namespace Screens.Tests
 		}
 
 		[Fact]
+		public void APresetRenamedInItsEditorFromTheJournalIsSavedOnTheServer()
+		{
+			// The server's event types, which the page lists.
+			Keep(new EventGroupMetadata { Id = "orders", Name = "Orders", EventTypes = new List<EventTypeMetadata> { new EventTypeMetadata { Id = "orderPaid", Name = "Order paid", Severity = 0 } }, CommonAttributes = new List<EventAttributeMetadata>() });
+			var preset = client.Save(new EventsJournalPreset(Guid.NewGuid(), new LocalizableValue("Evenings"), false));
+			Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+			var page = new TransactionJournalPageTab("Journal").CreateControl();
+			var field = (Func<object, string, object>)((owner, name) => owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner));
+			((BrarovoCompletion)field(page, "completionPreset")).EditValue = preset;
+
+			// The "edit" item of the preset bar; the user renames the preset in its editor and presses OK.
+			using (var timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += (sender, e) =>
+				{
+					var editor = Application.OpenForms.OfType<PresetEditor>().FirstOrDefault(f => f.Visible);
+					if (editor == null)
+						return;
+					timer.Stop();
+					((Control)field(editor, "textBoxName")).Text = "Late evenings";
+					((DevExpress.XtraEditors.SimpleButton)field(editor, "sbOk")).PerformClick();
+					if (editor.Visible)
+						editor.Close();
+				};
+				timer.Start();
+				((DevExpress.XtraBars.BarButtonItem)field(page, "barButtonEdit")).PerformClick();
+			}
+
+			Assert.Equal("Late evenings", Stored(preset).NameLocal);
+		}
+
+		[Fact]
 		public void DeletingAPresetFromTheJournalMarksItDeletedOnTheServerAndChoosesTheDefaultOne()
 		{
 			// The server's event types, which the page lists.
