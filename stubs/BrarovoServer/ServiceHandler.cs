@@ -43,6 +43,8 @@ namespace BrarovoServer
 		{
 			// ABC analysis recommendations are a server option that is off by default.
 			{ "analysis-abc-recommendations-enabled", "false" },
+			// Saved pictures (logos, product images) may be up to 5 MB.
+			{ "saved-image-max-size-mb", "5" },
 		};
 
 		public JToken Answer(string method, JArray args, string kind, string resultTypes, bool entity)

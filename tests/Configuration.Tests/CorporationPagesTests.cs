@@ -210,6 +210,57 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void LogoChosenFromAFileOnTheCorporationPageIsSentToTheServer()
+        {
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".png");
+            using (var picture = new System.Drawing.Bitmap(7, 5))
+                picture.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            var control = OpenTab();
+            var page = Focus(control, e => e is Corporation);
+            var chooser = Field<BrarovoImageControl>(page, "logoChooser");
+
+            // The choose button opens the file dialog; the file's name is typed into its name box and accepted.
+            var answered = false;
+            EventHandler answer = (sender, args) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.AcceptButton != null && NameBox(f) != null);
+                if (dialog == null || answered)
+                    return;
+                answered = true;
+                NameBox(dialog).Text = path;
+                dialog.BeginInvoke((Action)(() => ((Button)dialog.AcceptButton).PerformClick()));
+            };
+            Application.Idle += answer;
+            try
+            {
+                Field<DevExpress.XtraEditors.SimpleButton>(chooser, "buttonChoose").PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= answer;
+            }
+            Assert.Equal(new System.Drawing.Size(7, 5), chooser.Image.Size);
+            Field<BrarovoRefreshOkCancelApplyPanel>(control, "panelRefreshOkCancelApply").ButtonApply.PerformClick();
+
+            var sent = new RemoteMethodCaller("corporationSettings", "getCorporationSettingsRequest").CreateCall<CorporationSettingsRequest>().CallSync();
+            Assert.False(sent.CorporationIcon.Remove);
+            Assert.Equal(new System.Drawing.Size(7, 5), Brarovo.Common.Ui.Helpers.ImageHelper.FromBase64String(sent.CorporationIcon.ImageBase64).Image.Size);
+            System.IO.File.Delete(path);
+        }
+
+        /// <summary>The file name box of Mono's file dialog (a plain editable combo box).</summary>
+        private static ComboBox NameBox(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                var found = child.GetType() == typeof(ComboBox) && ((ComboBox)child).DropDownStyle == ComboBoxStyle.DropDown ? (ComboBox)child : NameBox(child);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        [Fact]
         public void DepartmentPageSavesTheDaysWithoutSalesLimitIntoTheNotificationSettings()
         {
             var control = OpenTab();
