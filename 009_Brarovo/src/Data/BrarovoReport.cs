@@ -52,12 +52,22 @@ namespace Brarovo.Data
             set { rows = value ?? new List<DataSetRow>(); }
         }
 
-        /// <summary>The value of the row in the column; null when the row has none.</summary>
+        private static readonly ColumnType[] DateColumnTypes = { ColumnType.Date, ColumnType.DateTime, ColumnType.COLUMN_TYPE_DATE_INTERVAL,
+            ColumnType.COLUMN_TYPE_DATE_TIME_INTERVAL, ColumnType.COLUMN_TYPE_DATE_WITH_DAY_OF_WEEK, ColumnType.COLUMN_TYPE_YEAR, ColumnType.COLUMN_TYPE_YEAR_MONTH };
+
+        /// <summary>
+        /// The value of the row in the column; null when the row has none. Row values travel as
+        /// objects, so a date arrives as its text: in a date column it is given back as a DateTime.
+        /// </summary>
         public object GetValue(DataSetRow row, DataSetColumn column)
         {
             object value;
+            DateTime date;
             if (row == null || column == null || !row.Values.TryGetValue(column.Id, out value))
                 return null;
+            if (value is string && Array.IndexOf(DateColumnTypes, column.Type) >= 0
+                && DateTime.TryParse((string)value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind, out date))
+                return date;
             return value;
         }
 
