@@ -219,11 +219,11 @@ namespace Documents.Tests
 			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(invoice.Id);
 			var editor = (IncomingInvoiceForm)TabManager.INSTANCE.GetControlById(invoice.Id.ToString());
 
-			// The terminal's input folder holds the file it counted: barcode;number;name;package;plan;counted. Its name
-			// is the invoice files' mask (the resource's placeholder value names no document number).
+			// The terminal's input folder holds the file it counted: barcode;number;name;package;plan;counted. It is
+			// named after the invoice's number.
 			var input = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "terminal-" + Guid.NewGuid().ToString("N"));
 			System.IO.Directory.CreateDirectory(input);
-			System.IO.File.WriteAllText(System.IO.Path.Combine(input, "IncomingInvoiceFileMaskForDataTerminalFolder"), ";" + num + ";Sugar;;;7\n");
+			System.IO.File.WriteAllText(System.IO.Path.Combine(input, "INV-T.csv"), ";" + num + ";Sugar;;;7\n");
 			var driver = Brarovo.Common.DataTerminalDriverConfig.INSTANCE.CleverenceDriver;
 			var messages = new List<string>();
 			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
@@ -238,8 +238,136 @@ namespace Documents.Tests
 				var line = records.Single(r => r.Product != null);
 				Assert.Equal(sugar.Id, line.Product.Id);
 				Assert.Equal(7m, line.ActualAmount);
-				Assert.True(System.IO.File.Exists(System.IO.Path.Combine(input, "LoadFromCsvHandlerBraratroArchive", "IncomingInvoiceFileMaskForDataTerminalFolder")));
-				Assert.False(System.IO.File.Exists(System.IO.Path.Combine(input, "IncomingInvoiceFileMaskForDataTerminalFolder")));
+				Assert.True(System.IO.File.Exists(System.IO.Path.Combine(input, "LoadFromCsvHandlerBraratroArchive", "INV-T.csv")));
+				Assert.False(System.IO.File.Exists(System.IO.Path.Combine(input, "INV-T.csv")));
+			}
+			finally
+			{
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				driver.IsActive = false;
+				driver.InputPath = null;
+				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
+				System.IO.Directory.Delete(input, true);
+				RemoveAddedDepartment();
+			}
+		}
+
+		[Fact]
+		public void FilesTheTerminalLeftForTwoInvoicesOfTheListAreLoadedIntoThemFromTheListMenu()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var num = "T-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			var sugar = client.Save(new Product(Guid.NewGuid()) { Name = "Sugar", Num = num, Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
+			var invoices = new[] { "B1-", "B2-" }.Select(prefix => new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = prefix + num, DateIncoming = DateTime.Today, DefaultStore = store, Items = new List<AbstractInvoiceItem>()
+			}).ToList();
+			invoices.ForEach(invoice => client.SaveDocument(invoice));
+			StoreCommonTests.SetUpTabs();
+			var tab = new IncomingInvoiceTab("Invoices");
+			var control = (IncomingInvoiceGrid)tab.CreateControl();
+			var window = new Form();
+			control.Dock = DockStyle.Fill;
+			window.Controls.Add(control);
+			window.Show();
+			Assert.True(tab.LoadData(control));
+			ConnectedClient.ValuesOf(ConnectedClient.GridViewOf(control), "Number", listed => invoices.All(i => listed.Contains(i.DocumentNumber)));
+
+			// The terminal left a file for each invoice, named after its number: 7 counted for the first, 4 for the second.
+			var input = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "terminal-" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(input);
+			System.IO.File.WriteAllText(System.IO.Path.Combine(input, invoices[0].DocumentNumber + ".csv"), ";" + num + ";Sugar;;;7\n");
+			System.IO.File.WriteAllText(System.IO.Path.Combine(input, invoices[1].DocumentNumber + ".csv"), ";" + num + ";Sugar;;;4\n");
+			var driver = Brarovo.Common.DataTerminalDriverConfig.INSTANCE.CleverenceDriver;
+			var messages = new List<string>();
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+			driver.IsActive = true;
+			driver.InputPath = input;
+			try
+			{
+				// The list's operations menu: "load from the terminal".
+				var operations = (DevExpress.XtraBars.PopupMenu)typeof(Brarovo.UI.Common.AbstractDocumentManager).GetField("popupMenuOperations", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+				operations.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(link => link.Item).Single(item => item.Caption == "LoadFromTerminalMenuTitle").PerformClick();
+
+				Assert.Empty(messages);
+				var counted = invoices.Select(invoice => ((BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic)
+					.GetValue(TabManager.INSTANCE.GetControlById(invoice.Id.ToString()))).Single(r => r.Product != null)).ToList();
+				Assert.Equal(new[] { sugar.Id, sugar.Id }, counted.Select(line => line.Product.Id));
+				Assert.Equal(new decimal?[] { 7m, 4m }, counted.Select(line => line.ActualAmount));
+				Assert.Empty(System.IO.Directory.GetFiles(input));
+			}
+			finally
+			{
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				driver.IsActive = false;
+				driver.InputPath = null;
+				foreach (var invoice in invoices.Where(i => TabManager.INSTANCE.ContainsTab(i.Id.ToString())))
+					TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
+				window.Dispose();
+				System.IO.Directory.Delete(input, true);
+				RemoveAddedDepartment();
+			}
+		}
+
+		[Fact]
+		public void OfTwoFilesTheTerminalLeftForTheInvoiceTheOneTheUserPicksIsLoaded()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var num = "T-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			var sugar = client.Save(new Product(Guid.NewGuid()) { Name = "Sugar", Num = num, Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
+			var invoice = new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "INV-C", DateIncoming = DateTime.Today, DefaultStore = store, Items = new List<AbstractInvoiceItem>()
+			};
+			client.SaveDocument(invoice);
+			StoreCommonTests.SetUpTabs();
+			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(invoice.Id);
+			var editor = (IncomingInvoiceForm)TabManager.INSTANCE.GetControlById(invoice.Id.ToString());
+
+			// Two counts of the invoice, in files named as its unloads name them (number, store code, time).
+			var input = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "terminal-" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(input);
+			System.IO.File.WriteAllText(System.IO.Path.Combine(input, "INV-C-  12-14-2026 10-00-00.csv"), ";" + num + ";Sugar;;;7\n");
+			System.IO.File.WriteAllText(System.IO.Path.Combine(input, "INV-C-  12-15-2026 10-00-00.csv"), ";" + num + ";Sugar;;;4\n");
+			var driver = Brarovo.Common.DataTerminalDriverConfig.INSTANCE.CleverenceDriver;
+			var messages = new List<string>();
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+			driver.IsActive = true;
+			driver.InputPath = input;
+			var listed = new List<object>();
+			try
+			{
+				// The user ticks the later file in the chooser and presses its choose button.
+				using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+				{
+					timer.Tick += (sender, args) =>
+					{
+						var chooser = Application.OpenForms.OfType<Brarovo.UI.Common.ChooseItemFromListControl>().FirstOrDefault(f => f.Visible);
+						if (chooser == null)
+							return;
+						timer.Stop();
+						var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+						var list = (DevExpress.XtraEditors.CheckedListBoxControl)typeof(Brarovo.UI.Common.ChooseItemFromListControl).GetField("checkedList", flags).GetValue(chooser);
+						listed.AddRange(Enumerable.Range(0, list.Items.Count).Select(i => list.Items[i].Value));
+						list.SetItemChecked(listed.IndexOf("INV-C-  12-15-2026 10-00-00.csv"), true);
+						var choose = (DevExpress.XtraEditors.SimpleButton)typeof(Brarovo.UI.Common.ChooseItemFromListControl).GetField("sbChoose", flags).GetValue(chooser);
+						chooser.BeginInvoke((Action)(() => choose.PerformClick()));
+					};
+					timer.Start();
+					((DevExpress.XtraBars.BarButtonItem)typeof(InvoiceFormControl).GetField("barButtonItemLoadCsv", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).PerformClick();
+				}
+
+				Assert.Empty(messages);
+				Assert.Equal(new object[] { "INV-C-  12-14-2026 10-00-00.csv", "INV-C-  12-15-2026 10-00-00.csv" }, listed.OrderBy(name => name));
+				var records = (BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+				var line = records.Single(r => r.Product != null);
+				Assert.Equal(sugar.Id, line.Product.Id);
+				Assert.Equal(4m, line.ActualAmount);
+				Assert.Equal(new[] { "INV-C-  12-14-2026 10-00-00.csv" }, System.IO.Directory.GetFiles(input).Select(System.IO.Path.GetFileName));
 			}
 			finally
 			{
@@ -593,7 +721,7 @@ namespace Documents.Tests
 
 				// The user is told the result once; the device got the invoice's line: the plan, and a count of nothing yet.
 				Assert.Single(messages);
-				var document = System.IO.File.ReadAllLines(System.IO.Path.Combine(device, "IncomingInvoiceFileMaskForDataTerminalFolder.csv"));
+				var document = System.IO.File.ReadAllLines(System.IO.Path.Combine(device, "OUT-T.csv"));
 				Assert.Equal(new[] { "4600000000062;" + num + ";Pepper;;3;0" }, document);
 			}
 			finally

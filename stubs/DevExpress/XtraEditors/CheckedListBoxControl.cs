@@ -7,8 +7,10 @@ namespace DevExpress.XtraEditors
         /// <summary>The items; each reads back as a CheckedListBoxItem whose Value is the added object.</summary>
         public new global::DevExpress.XtraEditors.CheckedListBoxControl.ItemCollection Items => (global::DevExpress.XtraEditors.CheckedListBoxControl.ItemCollection)base.Items;
         protected override global::System.Windows.Forms.ListBox.ObjectCollection CreateItemCollection() { return new global::DevExpress.XtraEditors.CheckedListBoxControl.ItemCollection(this); }
-        public class ItemCollection : global::System.Windows.Forms.CheckedListBox.ObjectCollection
+        public class ItemCollection : global::System.Windows.Forms.CheckedListBox.ObjectCollection, System.Collections.IEnumerable
         {
+            /// <summary>Lists the items as CheckedListBoxItems, each in the state the list shows.</summary>
+            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { for (var i = 0; i < Count; i++) yield return this[i]; }
             private readonly global::System.Windows.Forms.CheckedListBox owner;
             public ItemCollection(global::System.Windows.Forms.CheckedListBox owner) : base(owner) { this.owner = owner; }
             /// <summary>Adds an item in the check state it carries.</summary>
@@ -48,7 +50,7 @@ namespace DevExpress.XtraEditors
             }
             public new global::DevExpress.XtraEditors.Controls.CheckedListBoxItem this[int index]
             {
-                get { var item = base[index]; return item as global::DevExpress.XtraEditors.Controls.CheckedListBoxItem ?? new global::DevExpress.XtraEditors.Controls.CheckedListBoxItem { Value = item }; }
+                get { var item = base[index]; return item as global::DevExpress.XtraEditors.Controls.CheckedListBoxItem ?? new global::DevExpress.XtraEditors.Controls.CheckedListBoxItem(item, owner.GetItemCheckState(index)); }
                 set { base[index] = value; }
             }
         }
