@@ -238,7 +238,7 @@ namespace Finance.Tests
             Answering("FetchEmployeesDialog", dialog =>
             {
                 var list = ScreenSetup.Field<CheckedListBoxControl>(dialog, "listEmployees");
-                var offered = ((CheckedListBox)list).Items.Cast<object>().ToList();
+                var offered = list.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Select(item => item.Value).ToList();
                 list.SetItemChecked(offered.FindIndex(u => ((User)u).Id == barman.Id), true);
                 dialog.AcceptButton.PerformClick();
             }, () => Invoke(editor, "btnAddEmployees_Click", null, EventArgs.Empty));
