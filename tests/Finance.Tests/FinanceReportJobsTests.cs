@@ -220,5 +220,52 @@ namespace Finance.Tests
                 .Select(r => (decimal)r.GetType().GetField("sum").GetValue(r)).ToList();
             Assert.Equal(new[] { 500m, -200m, 100m, 400m }, records);
         }
+
+        [Fact]
+        public void EnterOnAnAccountsBalanceCellOpensItsCashBookForTheColumnsPeriod()
+        {
+            // As the program registers the finance screens' opener.
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterType<Brarovo.UI.Common.IFinanceCommon, FinanceCommon>();
+            // The licence client as the program sets it up (the stand-in refuses every module).
+            Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+            var bank = new Account(Guid.NewGuid(), new LocalizableValue("Current account"), AccountType.CASH);
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { bank });
+            FinanceServer.Store(new AccountRecordList
+            {
+                Account = bank,
+                StartBalance = 40m,
+                Records = new List<AccountRegisterRecord> { new AccountRegisterRecord(Guid.NewGuid(), new DateTime(2026, 2, 10), "B-1", TransactionType.CUSTOM, bank, 60m) }
+            });
+            var report = new BalanceReport { IdColumn = new ReportColumn { Id = Guid.NewGuid(), Name = "Id", Type = ColumnType.COLUMN_TYPE_COMMON, Displayable = false } };
+            var name = new ReportColumn { Id = Guid.NewGuid(), Name = "Account", Type = ColumnType.COLUMN_TYPE_COMMON, Displayable = true, ShowHeader = true };
+            var february = new BalanceDataColumn { Id = Guid.NewGuid(), Name = "February", Type = ColumnType.COLUMN_TYPE_SUM, Displayable = true, ShowHeader = true, DateFrom = new DateTime(2026, 2, 1), DateTo = new DateTime(2026, 2, 28) };
+            report.Columns.Add(report.IdColumn);
+            report.Columns.Add(name);
+            report.Columns.Add(february);
+            var row = new ReportRow { Id = Guid.NewGuid() };
+            row.Values[report.IdColumn.Id] = bank.Id;
+            row.Values[name.Id] = "Current account";
+            row.Values[february.Id] = 100m;
+            report.Rows.Add(row);
+            FinanceServer.Store(report);
+            var tab = new BalanceSheetGridTab("Balance sheet");
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+
+            // The user moves to the account's February cell and presses Enter.
+            var table = ScreenSetup.Field<Brarovo.UI.Common.ReportControl>(control, "reportControl").GridControl.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+            table.CurrentCell = table.Rows[0].Cells[1];
+            typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(table, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Return) });
+
+            var id = CashBookTab.CalcId(bank, (User)null);
+            var cashBook = (CashBook)Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetControlById(id);
+            Assert.NotNull(cashBook);
+            var period = ScreenSetup.Field<DateInterval>(cashBook, "dateInterval");
+            Assert.Equal(new DateTime(2026, 2, 1), period.From.Value.Date);
+            Assert.Equal(new DateTime(2026, 2, 28), period.To.Value.Date);
+            Assert.Equal("B-1", ScreenSetup.Field<List<AccountRegisterRecord>>(cashBook, "records").Last().Number);
+            Brarovo.Framework.UI.Common.TabManager.INSTANCE.DeleteTab(id);
+        }
     }
 }

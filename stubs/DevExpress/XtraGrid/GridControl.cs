@@ -29,6 +29,7 @@ namespace DevExpress.XtraGrid
         private global::DevExpress.XtraGrid.Views.Base.BaseView mainView;
         private object dataSource;
         private bool showing;
+        private System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> shownColumns = new System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn>();
 
         public GridControl()
         {
@@ -45,8 +46,14 @@ namespace DevExpress.XtraGrid
             table.CurrentCellChanged += (s, e) =>
             {
                 if (!showing && table.CurrentCell != null && mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view)
+                {
                     view.FocusedRowHandle = table.CurrentCell.RowIndex;
+                    // The cell the user moves to is the view's focused cell: its column too.
+                    if (table.CurrentCell.ColumnIndex < shownColumns.Count) view.FocusedColumn = shownColumns[table.CurrentCell.ColumnIndex];
+                }
             };
+            // A key pressed on the rows is the view's key-down too.
+            table.KeyDown += (s, e) => (mainView as global::DevExpress.XtraGrid.Views.Base.ColumnView)?.RaiseKeyDown(e);
             table.MouseUp += (s, e) =>
             {
                 // A button released over the rows is the view's mouse-up too.
@@ -104,6 +111,7 @@ namespace DevExpress.XtraGrid
                 var columns = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(view.Columns, c => c.Visible), c => c.VisibleIndex));
                 table.Rows.Clear();
                 table.Columns.Clear();
+                shownColumns = columns;
                 foreach (var column in columns)
                     table.Columns.Add(column.FieldName ?? column.Name ?? string.Empty, string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption);
                 // With no visible column (e.g. all grouped or hidden) there is nothing to show.

@@ -9,6 +9,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetPrevVisibleRow(int prevHandle) { return default; }
         public event System.Windows.Forms.KeyEventHandler KeyUp;
         public event System.Windows.Forms.KeyEventHandler KeyDown;
+        internal void RaiseKeyDown(System.Windows.Forms.KeyEventArgs e) => KeyDown?.Invoke(this, e);
         /// <summary>The view's layout info: a grid view's gives its column positions.</summary>
         public object GetViewInfo() { return this is global::DevExpress.XtraGrid.Views.Grid.GridView ? new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo() : null; }
         public event System.Windows.Forms.MouseEventHandler MouseDown;
