@@ -40,8 +40,11 @@ namespace Nomenclature.Tests
 
         public NomenclatureTreeCommandsTests()
         {
+            // As the login form does, the cache's updates are raised on the window's thread.
             Assert.Equal(ConnectionResult.NoError,
-                ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+                ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", new Brarovo.Common.Synchronizer(window), CancellationToken.None).Second);
+            // A department kept from an earlier test's server would narrow the tree to it.
+            Brarovo.Common.CompanySetup.UpdateCorporatiotionIfNeeded();
             MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
             UpdateManager.INSTANCE.BeginListen();
             Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
