@@ -172,6 +172,9 @@ namespace Nomenclature.Tests
         {
             var salt = Save(new Product(Guid.NewGuid()) { NameLocal = "Соль", Type = ProductType.GOODS });
             var control = Open();
+            // The tree of a restaurant with its department (the department mode's visibility checks).
+            Save(new Department(Guid.NewGuid()) { NameLocal = "Центр", Parent = Brarovo.Common.CompanySetup.NullableCorporation });
+            Brarovo.Common.CompanySetup.UpdateCorporatiotionIfNeeded();
             DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.OK;
 
             Pick(control, "Соль");

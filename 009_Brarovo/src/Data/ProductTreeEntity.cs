@@ -219,11 +219,11 @@ namespace Brarovo.Data
 
         /// <summary>
         /// Whether the entity is shown in the department; the model keeps no per-department
-        /// hiding, so every entity that is not deleted is visible.
+        /// hiding, so every entity is visible (callers filter deleted ones themselves).
         /// </summary>
         public bool IsVisibleFor(DepartmentEntity department)
         {
-            return !Deleted;
+            return true;
         }
 
         /// <summary>True when the group is one of the entity's parents up the tree.</summary>
