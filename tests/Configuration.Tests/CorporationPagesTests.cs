@@ -447,7 +447,7 @@ namespace Configuration.Tests
             }
             finally
             {
-                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
             }
 
             Assert.Equal(1, asked);

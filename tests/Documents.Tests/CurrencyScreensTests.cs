@@ -147,7 +147,7 @@ namespace Documents.Tests
 				}
 				finally
 				{
-					DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+					DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 					menu.Close();
 				}
 			}

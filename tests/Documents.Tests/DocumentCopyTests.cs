@@ -37,7 +37,7 @@ namespace Documents.Tests
 		{
 			window.Dispose();
 			Permission.CurrentUser = wasUser;
-			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 		}
 
 		[Fact]

@@ -40,7 +40,7 @@ namespace Documents.Tests
 		public void Dispose()
 		{
 			Permission.CurrentUser = wasUser;
-			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 		}
 
 		private static string Caption(string name)

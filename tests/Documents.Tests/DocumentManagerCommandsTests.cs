@@ -44,7 +44,7 @@ namespace Documents.Tests
 		{
 			window.Dispose();
 			Permission.CurrentUser = wasUser;
-			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 		}
 
 		internal static string Caption(string name)

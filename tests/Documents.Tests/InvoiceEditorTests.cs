@@ -243,7 +243,7 @@ namespace Documents.Tests
 			}
 			finally
 			{
-				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 				driver.IsActive = false;
 				driver.InputPath = null;
 				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
@@ -300,7 +300,7 @@ namespace Documents.Tests
 			}
 			finally
 			{
-				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 				driver.IsActive = false;
 				driver.InputPath = null;
 				foreach (var invoice in invoices.Where(i => TabManager.INSTANCE.ContainsTab(i.Id.ToString())))
@@ -371,7 +371,7 @@ namespace Documents.Tests
 			}
 			finally
 			{
-				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 				driver.IsActive = false;
 				driver.InputPath = null;
 				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
@@ -420,7 +420,7 @@ namespace Documents.Tests
 			}
 			finally
 			{
-				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 				driver.IsActive = false;
 				driver.OutputPath = null;
 				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
@@ -727,7 +727,7 @@ namespace Documents.Tests
 			finally
 			{
 				Permission.CurrentUser = wasUser;
-				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 				driver.IsActive = false;
 				driver.OutputPath = null;
 				driver.ExePath = null;

@@ -35,7 +35,7 @@ namespace Documents.Tests
 		public void Dispose()
 		{
 			Permission.CurrentUser = wasUser;
-			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 		}
 
 		/// <summary>

@@ -43,7 +43,7 @@ namespace Egais.Tests
 
 		public void Dispose()
 		{
-			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 		}
 
 		private static void Click(Control grid, string handler)

@@ -42,7 +42,7 @@ namespace Egais.Tests
 
 		public void Dispose()
 		{
-			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 		}
 
 		[Fact]

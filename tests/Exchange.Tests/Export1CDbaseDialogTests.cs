@@ -32,7 +32,7 @@ namespace Exchange.Tests
 
 		public void Dispose()
 		{
-			XtraMessageBoxForm.Answer = null;
+			XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 			Brarovo.Framework.Common.MainFormInstance.MainForm.Dispose();
 			Brarovo.Framework.Common.MainFormInstance.MainForm = mainForm;
 		}

@@ -113,7 +113,7 @@ namespace Exchange.Tests
 			}
 			finally
 			{
-				XtraMessageBoxForm.Answer = null;
+				XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 				Brarovo.Framework.Common.MainFormInstance.MainForm.Dispose();
 				Brarovo.Framework.Common.MainFormInstance.MainForm = mainForm;
 			}
@@ -151,7 +151,7 @@ namespace Exchange.Tests
 			}
 			finally
 			{
-				XtraMessageBoxForm.Answer = null;
+				XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 				Brarovo.Framework.Common.MainFormInstance.MainForm.Dispose();
 				Brarovo.Framework.Common.MainFormInstance.MainForm = mainForm;
 			}
@@ -214,7 +214,7 @@ namespace Exchange.Tests
 			}
 			finally
 			{
-				XtraMessageBoxForm.Answer = null;
+				XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 				Brarovo.Framework.Common.MainFormInstance.MainForm.Dispose();
 				Brarovo.Framework.Common.MainFormInstance.MainForm = mainForm;
 			}
@@ -293,7 +293,7 @@ namespace Exchange.Tests
 			}
 			finally
 			{
-				XtraMessageBoxForm.Answer = null;
+				XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 				Brarovo.Framework.Common.MainFormInstance.MainForm.Dispose();
 				Brarovo.Framework.Common.MainFormInstance.MainForm = mainForm;
 			}

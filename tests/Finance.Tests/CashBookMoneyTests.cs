@@ -146,7 +146,7 @@ namespace Finance.Tests
             }
             finally
             {
-                XtraMessageBoxForm.Answer = null;
+                XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
             }
 
             // The user is told why, and the book holds nothing of it.
@@ -186,7 +186,7 @@ namespace Finance.Tests
             }
             finally
             {
-                XtraMessageBoxForm.Answer = null;
+                XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
                 TabManager.INSTANCE.DeleteTab(id);
             }
 

@@ -102,7 +102,7 @@ namespace Finance.Tests
             }
             finally
             {
-                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
                 var saved = EntityManager.INSTANCE.Get<MidaRex1Settings>(settings.Id);
                 saved.Deleted = true;
                 ServiceClientFactory.BrarovoSetupService.UpdateMidaRex1Settings(new ByValue<MidaRex1Settings>(saved)).CallSync();

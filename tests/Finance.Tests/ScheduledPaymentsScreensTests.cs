@@ -124,7 +124,7 @@ namespace Finance.Tests
             }
             finally
             {
-                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
             }
         }
         [Fact]

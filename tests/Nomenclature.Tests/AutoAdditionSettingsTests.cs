@@ -175,7 +175,7 @@ namespace Nomenclature.Tests
             }
             finally
             {
-                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
             }
             Until(() => StoredRule(settings, i => i.Product.Id == bread.Id && i.Deleted), "the deleted rule did not come back from the server");
             Assert.False(Stored(settings).Deleted);

@@ -35,7 +35,7 @@ namespace Nomenclature.Tests
 
         public void Dispose()
         {
-            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
             ServerSession.Disconnect();
             server.Dispose();
         }

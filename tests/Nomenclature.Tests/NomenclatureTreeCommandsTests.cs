@@ -69,7 +69,7 @@ namespace Nomenclature.Tests
         public void Dispose()
         {
             Permission.CurrentUser = null;
-            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
             window.Dispose();
             ServerSession.Disconnect();
             server.Dispose();

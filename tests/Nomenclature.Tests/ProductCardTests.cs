@@ -207,7 +207,7 @@ namespace Nomenclature.Tests
                         DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
                         if (form.Visible)
                             form.ProductEditor.OnBrarovoCancel();
-                        DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                        DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
                     }
                 });
 

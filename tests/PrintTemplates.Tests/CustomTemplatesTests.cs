@@ -72,7 +72,7 @@ namespace PrintTemplates.Tests
                 }
                 finally
                 {
-                    XtraMessageBoxForm.Answer = null;
+                    XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
                     ServerSession.Disconnect();
                 }
             }

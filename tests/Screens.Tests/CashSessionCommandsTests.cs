@@ -194,7 +194,7 @@ namespace Screens.Tests
             }
             finally
             {
-                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
                 Keep(new Report { Data = new List<Dictionary<string, object>>() });
             }
         }
@@ -281,7 +281,7 @@ namespace Screens.Tests
             }
             finally
             {
-                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
             }
 
             var expected = typeof(CashOperationControl).Assembly.GetType("Brarovo.UI.Properties.Resources")

@@ -4,8 +4,24 @@ namespace DevExpress.XtraEditors
     public class XtraMessageBox
     {
         public static global::System.Windows.Forms.DialogResult Show(object owner, string text, string caption) => Show(owner, text, caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-        public static global::System.Windows.Forms.DialogResult Show(object owner, string text, string caption, global::System.Windows.Forms.MessageBoxButtons buttons, global::System.Windows.Forms.MessageBoxIcon icon, global::System.Windows.Forms.MessageBoxDefaultButton defaultButton) =>
-            XtraMessageBoxForm.Answer == null ? default : XtraMessageBoxForm.Answer(new XtraMessageBoxArgs(owner as System.Windows.Forms.IWin32Window, text, caption, Results(buttons), null, (int)defaultButton / 256));
+        public static global::System.Windows.Forms.DialogResult Show(object owner, string text, string caption, global::System.Windows.Forms.MessageBoxButtons buttons, global::System.Windows.Forms.MessageBoxIcon icon, global::System.Windows.Forms.MessageBoxDefaultButton defaultButton)
+        {
+            using (var form = new XtraMessageBoxForm())
+                return form.ShowMessageBoxDialog(new XtraMessageBoxArgs(owner as System.Windows.Forms.IWin32Window, text, caption, Results(buttons), Icon(icon), (int)defaultButton / 256));
+        }
+
+        /// <summary>The system icon a standard box shows for its icon kind (none for None).</summary>
+        private static System.Drawing.Icon Icon(System.Windows.Forms.MessageBoxIcon icon)
+        {
+            switch (icon)
+            {
+                case System.Windows.Forms.MessageBoxIcon.Error: return System.Drawing.SystemIcons.Error;
+                case System.Windows.Forms.MessageBoxIcon.Question: return System.Drawing.SystemIcons.Question;
+                case System.Windows.Forms.MessageBoxIcon.Warning: return System.Drawing.SystemIcons.Warning;
+                case System.Windows.Forms.MessageBoxIcon.Information: return System.Drawing.SystemIcons.Information;
+                default: return null;
+            }
+        }
 
         /// <summary>The answers the buttons of a standard box give, in their order.</summary>
         private static System.Windows.Forms.DialogResult[] Results(System.Windows.Forms.MessageBoxButtons buttons)
