@@ -22,7 +22,6 @@ namespace DevExpress.XtraBars
         public global::DevExpress.XtraBars.BarButtonItemItemAppearance ItemAppearance { get => itemAppearanceValue ?? (itemAppearanceValue = new global::DevExpress.XtraBars.BarButtonItemItemAppearance()); set => itemAppearanceValue = value; }
         private global::DevExpress.XtraBars.BarButtonItemImageOptions imageOptionsValue;
         public global::DevExpress.XtraBars.BarButtonItemImageOptions ImageOptions { get => imageOptionsValue ?? (imageOptionsValue = new global::DevExpress.XtraBars.BarButtonItemImageOptions()); set => imageOptionsValue = value; }
-        public bool Enabled { get; set; }
         public global::DevExpress.Utils.DefaultBoolean ShowItemShortcut { get; set; }
         public global::DevExpress.XtraBars.BarShortcut ItemShortcut { get; set; }
     }

@@ -1,8 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraBars
 {
-    public class BarManagerBars
+    public class BarManagerBars : System.Collections.Generic.List<DevExpress.XtraBars.Bar>
     {
-        public void AddRange(global::DevExpress.XtraBars.Bar[] bar) { }
     }
 }

@@ -1,8 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraBars
 {
-    public class BarManagerDockControls
+    /// <summary>The manager's dock controls, in the order the designer adds them: top, bottom, left, right.</summary>
+    public class BarManagerDockControls : System.Collections.Generic.List<DevExpress.XtraBars.BarDockControl>
     {
-        public void Add(global::DevExpress.XtraBars.BarDockControl barDockControlTop) { }
     }
 }

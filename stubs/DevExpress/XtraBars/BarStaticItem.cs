@@ -12,5 +12,7 @@ namespace DevExpress.XtraBars
         public global::DevExpress.XtraBars.BarItemPaintStyle PaintStyle { get; set; }
         public global::DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
         public global::DevExpress.XtraBars.BarStaticItemSize AutoSize { get; set; }
+
+        protected override System.Windows.Forms.ToolStripItem CreateBarEntry() => new System.Windows.Forms.ToolStripLabel();
     }
 }

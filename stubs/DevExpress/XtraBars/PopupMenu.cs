@@ -43,7 +43,7 @@ namespace DevExpress.XtraBars
 
         public void PopupUnder(object owner, global::System.Windows.Forms.Control control) => ShowPopup(control.PointToScreen(new System.Drawing.Point(0, control.Height)));
 
-        /// <summary>Shows the linked items as a context menu at the screen point; a click on an entry clicks its bar item.</summary>
+        /// <summary>Shows the linked items as a context menu at the screen point (sub-items as sub-menus); a click on an enabled entry clicks its bar item.</summary>
         public void ShowPopup(global::System.Drawing.Point point)
         {
             var cancel = new System.ComponentModel.CancelEventArgs();
@@ -52,18 +52,7 @@ namespace DevExpress.XtraBars
             OnPopup();
             HidePopup();
             strip = new System.Windows.Forms.ContextMenuStrip();
-            var items = new System.Collections.Generic.List<(global::DevExpress.XtraBars.BarItem item, bool group)>();
-            foreach (var info in LinksPersistInfo) items.Add((info.Item, info.BeginGroup));
-            foreach (var link in ItemLinks) items.Add((link.Item, false));
-            foreach (var (item, group) in items)
-            {
-                if (item == null || item.Visibility == global::DevExpress.XtraBars.BarItemVisibility.Never) continue;
-                if (group && strip.Items.Count > 0) strip.Items.Add(new System.Windows.Forms.ToolStripSeparator());
-                var entry = new System.Windows.Forms.ToolStripMenuItem(item.Caption);
-                var clicked = item;
-                entry.Click += (s, e) => clicked.PerformClick();
-                strip.Items.Add(entry);
-            }
+            global::DevExpress.XtraBars.BarItem.AddEntries(strip.Items, LinksPersistInfo, ItemLinks, true);
             strip.Show(point);
         }
 

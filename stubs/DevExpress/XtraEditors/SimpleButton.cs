@@ -21,7 +21,8 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get; set; }
         private global::DevExpress.LookAndFeel.UserLookAndFeel lookAndFeelValue;
         public global::DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get => lookAndFeelValue ?? (lookAndFeelValue = new global::DevExpress.LookAndFeel.UserLookAndFeel()); set => lookAndFeelValue = value; }
-        public global::System.Drawing.Point GetMenuLocation() { return default; }
+        /// <summary>Where a menu of the button opens: under its left edge, in its parent's coordinates.</summary>
+        public global::System.Drawing.Point GetMenuLocation() => new global::System.Drawing.Point(Left, Bottom);
         public global::DevExpress.XtraLayout.LayoutControl StyleController { get; set; }
         public global::DevExpress.XtraEditors.ImageLocation ImageLocation { get; set; }
         public global::DevExpress.Utils.ToolTipIconType ToolTipIconType { get; set; }
