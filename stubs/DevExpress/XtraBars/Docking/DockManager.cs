@@ -1,10 +1,17 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraBars.Docking
 {
+    /// <summary>Keeps the form's dock panels; at the end of initialization each panel is placed at its side (see DockPanel).</summary>
     public class DockManager : System.ComponentModel.Component, System.ComponentModel.ISupportInitialize
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
-        void System.ComponentModel.ISupportInitialize.EndInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit()
+        {
+            foreach (var panel in RootPanels) panel.ApplyDock();
+            foreach (var container in AutoHideContainers)
+                foreach (System.Windows.Forms.Control child in container.Controls)
+                    (child as global::DevExpress.XtraBars.Docking.DockPanel)?.ApplyDock();
+        }
         public event global::DevExpress.XtraBars.Docking.DockPanelCancelEventHandler StartDocking;
         public event global::DevExpress.XtraBars.Docking.ActivePanelChangedEventHandler ActivePanelChanged;
         public global::DevExpress.XtraBars.BarManager MenuManager { get; set; }

@@ -1,8 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraBars.Docking
 {
-    public class DockManagerAutoHideContainers
+    public class DockManagerAutoHideContainers : System.Collections.Generic.List<global::DevExpress.XtraBars.Docking.AutoHideContainer>
     {
-        public void AddRange(global::DevExpress.XtraBars.Docking.AutoHideContainer[] autoHideContainer) { }
+        public new void AddRange(global::DevExpress.XtraBars.Docking.AutoHideContainer[] autoHideContainer) { base.AddRange(autoHideContainer); }
     }
 }
