@@ -33,8 +33,34 @@ namespace DevExpress.XtraTab
             set
             {
                 SelectedTab = value;
+                ShowSelectedPage();
                 if (shownPage != SelectedTabPage) OnSelectedIndexChanged(System.EventArgs.Empty);
             }
+        }
+
+        /// <summary>
+        /// Once the control is created (as Windows Forms shows its pages), shows the selected page
+        /// alone: under Mono the control keeps showing the page it showed when a page is inserted
+        /// before it.
+        /// </summary>
+        private void ShowSelectedPage()
+        {
+            if (!IsHandleCreated) return;
+            var selected = SelectedTab;
+            foreach (System.Windows.Forms.Control page in base.TabPages)
+                page.Visible = page == selected;
+        }
+
+        protected override void OnControlAdded(System.Windows.Forms.ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            ShowSelectedPage();
+        }
+
+        protected override void OnHandleCreated(System.EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            ShowSelectedPage();
         }
 
         protected override void OnSelecting(System.Windows.Forms.TabControlCancelEventArgs e)
@@ -48,6 +74,7 @@ namespace DevExpress.XtraTab
         protected override void OnSelectedIndexChanged(System.EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
+            ShowSelectedPage();
             if (shownPage == SelectedTabPage) return;
             var previous = shownPage;
             shownPage = SelectedTabPage;
