@@ -6,7 +6,7 @@ namespace DevExpress.XtraLayout
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public void EndUpdate() { }
-        public void AddItem(global::DevExpress.XtraLayout.LayoutControlItem layoutControlItemEditor) { }
+        public void AddItem(global::DevExpress.XtraLayout.LayoutControlItem layoutControlItemEditor) { Items.Add(layoutControlItemEditor); }
         private global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroup optionsTableLayoutGroupValue;
         public global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroup OptionsTableLayoutGroup { get => optionsTableLayoutGroupValue ?? (optionsTableLayoutGroupValue = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroup()); set => optionsTableLayoutGroupValue = value; }
         public void BeginUpdate() { }
@@ -23,7 +23,7 @@ namespace DevExpress.XtraLayout
         public int Width { get; set; }
         public global::DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public global::DevExpress.XtraLayout.Utils.LayoutMode LayoutMode { get; set; }
-        public void Remove(global::DevExpress.XtraLayout.BaseLayoutItem item) { }
+        public void Remove(global::DevExpress.XtraLayout.BaseLayoutItem item) { Items.Remove(item); }
         public global::DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }
         public global::DevExpress.XtraLayout.Utils.LayoutVisibility Visibility { get; set; }
     }

@@ -3,6 +3,6 @@ namespace DevExpress.XtraLayout
 {
     public class LayoutControlGroupItems : System.Collections.Generic.List<DevExpress.XtraLayout.BaseLayoutItem>
     {
-        public void AddRange(global::DevExpress.XtraLayout.BaseLayoutItem[] baseLayoutItem) { }
+        public new void AddRange(global::DevExpress.XtraLayout.BaseLayoutItem[] baseLayoutItem) { base.AddRange(baseLayoutItem); }
     }
 }

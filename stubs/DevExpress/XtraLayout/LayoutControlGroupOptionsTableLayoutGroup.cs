@@ -5,7 +5,7 @@ namespace DevExpress.XtraLayout
     {
         private global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupColumnDefinitions columnDefinitionsValue;
         public global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupColumnDefinitions ColumnDefinitions { get => columnDefinitionsValue ?? (columnDefinitionsValue = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupColumnDefinitions()); set => columnDefinitionsValue = value; }
-        public void AddRow() { }
+        public void AddRow() { RowDefinitions.Add(new global::DevExpress.XtraLayout.RowDefinition { SizeType = global::System.Windows.Forms.SizeType.AutoSize }); }
         private global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupRowDefinitions rowDefinitionsValue;
         public global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupRowDefinitions RowDefinitions { get => rowDefinitionsValue ?? (rowDefinitionsValue = new global::DevExpress.XtraLayout.LayoutControlGroupOptionsTableLayoutGroupRowDefinitions()); set => rowDefinitionsValue = value; }
     }

@@ -1,8 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraLayout
 {
-    public class LayoutControlGroupOptionsTableLayoutGroupColumnDefinitions
+    public class LayoutControlGroupOptionsTableLayoutGroupColumnDefinitions : System.Collections.Generic.List<global::DevExpress.XtraLayout.ColumnDefinition>
     {
-        public void AddRange(global::DevExpress.XtraLayout.ColumnDefinition[] columnDefinition) { }
+        public new void AddRange(global::DevExpress.XtraLayout.ColumnDefinition[] columnDefinition) { base.AddRange(columnDefinition); }
     }
 }

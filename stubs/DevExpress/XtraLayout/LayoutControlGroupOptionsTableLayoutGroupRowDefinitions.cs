@@ -1,9 +1,8 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraLayout
 {
-    public class LayoutControlGroupOptionsTableLayoutGroupRowDefinitions
+    public class LayoutControlGroupOptionsTableLayoutGroupRowDefinitions : System.Collections.Generic.List<global::DevExpress.XtraLayout.RowDefinition>
     {
-        public void AddRange(global::DevExpress.XtraLayout.RowDefinition[] rowDefinition) { }
-        public void Clear() { }
+        public new void AddRange(global::DevExpress.XtraLayout.RowDefinition[] rowDefinition) { base.AddRange(rowDefinition); }
     }
 }

@@ -6,7 +6,9 @@ namespace DevExpress.XtraLayout
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public bool Enabled { get; set; }
-        public void RestoreFromCustomization() { }
+        /// <summary>Shows the item hidden by its layout control's HideItem again.</summary>
+        public void RestoreFromCustomization() { HiddenByLayout = false; Control?.Parent?.PerformLayout(); }
+        internal bool HiddenByLayout { get; set; }
         private global::DevExpress.XtraLayout.LayoutControlItemDataBindings dataBindingsValue;
         public global::DevExpress.XtraLayout.LayoutControlItemDataBindings DataBindings { get => dataBindingsValue ?? (dataBindingsValue = new global::DevExpress.XtraLayout.LayoutControlItemDataBindings()); set => dataBindingsValue = value; }
         public bool Visible { get; set; }
@@ -20,6 +22,8 @@ namespace DevExpress.XtraLayout
         public int TextToControlDistance { get; set; }
         public System.Windows.Forms.Control Control { get; set; }
         public global::DevExpress.Utils.Locations TextLocation { get; set; }
-        public global::DevExpress.XtraLayout.Utils.LayoutVisibility Visibility { get; set; }
+        private global::DevExpress.XtraLayout.Utils.LayoutVisibility visibility;
+        /// <summary>Never hides the item's control and caption; a change lays the layout control out again.</summary>
+        public global::DevExpress.XtraLayout.Utils.LayoutVisibility Visibility { get => visibility; set { visibility = value; Control?.Parent?.PerformLayout(); } }
     }
 }
