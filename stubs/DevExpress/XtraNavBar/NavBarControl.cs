@@ -8,27 +8,22 @@ using DevExpress.Utils;
 namespace DevExpress.XtraNavBar
 {
     /// <summary>
-    /// A navigation bar on a UserControl: its groups and their visible links are shown in a tree
-    /// (rebuilt after each EndUpdate); clicking a link's node raises LinkClicked, expanding or
-    /// collapsing a group's node raises GroupExpanded/GroupCollapsed.
+    /// A navigation bar drawn on a UserControl: each visible group is a caption row, and an
+    /// expanded group's visible links are rows under it (a disabled link greyed); it scrolls when
+    /// the rows do not fit. A click raises the control's MouseClick, and a left click on an enabled
+    /// link raises LinkClicked; CalcHitInfo names the group caption or link under a point. A change
+    /// of a group's Expanded raises GroupExpanded/GroupCollapsed.
     /// </summary>
     public class NavBarControl : UserControl, ISearchControlClient, System.ComponentModel.ISupportInitialize
     {
-        private readonly TreeView tree = new TreeView { Dock = DockStyle.Fill, HideSelection = false, ShowLines = false };
         private int updateCount;
-        private bool filling;
 
         public NavBarControl()
         {
             Groups = new NavBarGroupCollection(this);
-            Controls.Add(tree);
-            tree.NodeMouseClick += (s, e) =>
-            {
-                if (e.Button == MouseButtons.Left && e.Node.Tag is NavBarItemLink link)
-                    link.PerformClick();
-            };
-            tree.AfterExpand += (s, e) => OnNodeExpandedChanged(e.Node, true);
-            tree.AfterCollapse += (s, e) => OnNodeExpandedChanged(e.Node, false);
+            SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
+            BackColor = System.Drawing.SystemColors.Window;
+            AutoScroll = true;
         }
 
         public event NavBarLinkEventHandler LinkClicked;
@@ -57,20 +52,22 @@ namespace DevExpress.XtraNavBar
         /// <summary>The group or link under a point of the control.</summary>
         public NavBarHitInfo CalcHitInfo(System.Drawing.Point location)
         {
-            var node = tree.GetNodeAt(tree.PointToClient(PointToScreen(location)));
             var info = new NavBarHitInfo();
-            if (node?.Tag is NavBarGroup group)
+            foreach (var row in Rows())
             {
-                info.Group = group;
-                info.InGroupCaption = true;
-                info.HitTest = NavBarHitTest.GroupCaption;
-            }
-            else if (node?.Tag is NavBarItemLink link)
-            {
-                info.Link = link;
-                info.Group = link.Group;
-                info.InLink = true;
-                info.HitTest = NavBarHitTest.Link;
+                if (!row.Bounds.Contains(location)) continue;
+                info.Group = row.Group;
+                if (row.Link == null)
+                {
+                    info.InGroupCaption = true;
+                    info.HitTest = NavBarHitTest.GroupCaption;
+                }
+                else
+                {
+                    info.Link = row.Link;
+                    info.InLink = true;
+                    info.HitTest = NavBarHitTest.Link;
+                }
             }
             return info;
         }
@@ -81,8 +78,7 @@ namespace DevExpress.XtraNavBar
         {
             if (updateCount > 0)
                 updateCount--;
-            if (updateCount == 0)
-                RefreshTree();
+            OnContentChanged();
         }
 
         public void BeginInit() { }
@@ -100,60 +96,92 @@ namespace DevExpress.XtraNavBar
 
         internal void OnGroupExpandedChanged(NavBarGroup group)
         {
-            if (updateCount == 0 && !filling)
-            {
-                var node = tree.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Tag == group);
-                if (node != null && node.IsExpanded != group.Expanded)
-                {
-                    if (group.Expanded) node.Expand(); else node.Collapse();
-                    return;
-                }
-            }
-            if (!filling)
-                (group.Expanded ? GroupExpanded : GroupCollapsed)?.Invoke(this, new NavBarGroupEventArgs(group));
+            OnContentChanged();
+            (group.Expanded ? GroupExpanded : GroupCollapsed)?.Invoke(this, new NavBarGroupEventArgs(group));
         }
 
         internal void OnContentChanged()
         {
-            if (updateCount == 0)
-                RefreshTree();
-        }
-
-        private void OnNodeExpandedChanged(TreeNode node, bool expanded)
-        {
-            if (filling || !(node.Tag is NavBarGroup group) || group.Expanded == expanded)
+            if (updateCount > 0)
                 return;
-            group.Expanded = expanded;
+            var height = Rows().Sum(row => row.Bounds.Height);
+            if (AutoScrollMinSize.Height != height)
+                AutoScrollMinSize = new System.Drawing.Size(0, height);
+            Invalidate();
         }
 
-        /// <summary>Shows the visible groups with their visible links.</summary>
-        private void RefreshTree()
+        private int RowHeight => Font.Height + 8;
+
+        /// <summary>The rows shown, in the control's coordinates (scrolling counted).</summary>
+        private List<Row> Rows()
         {
-            filling = true;
-            tree.BeginUpdate();
-            try
+            var rows = new List<Row>();
+            var y = AutoScrollPosition.Y;
+            foreach (var group in Groups.Where(g => g.Visible))
             {
-                tree.Nodes.Clear();
-                foreach (var group in Groups.Where(g => g.Visible))
+                rows.Add(new Row(new System.Drawing.Rectangle(0, y, ClientSize.Width, RowHeight), group, null));
+                y += RowHeight;
+                if (!group.Expanded)
+                    continue;
+                foreach (var link in group.VisibleItemLinks)
                 {
-                    var groupNode = tree.Nodes.Add(group.Caption ?? string.Empty);
-                    groupNode.Tag = group;
-                    foreach (var link in group.VisibleItemLinks)
-                    {
-                        var node = groupNode.Nodes.Add(link.Caption ?? string.Empty);
-                        node.Tag = link;
-                        if (!link.Enabled)
-                            node.ForeColor = System.Drawing.SystemColors.GrayText;
-                    }
-                    if (group.Expanded)
-                        groupNode.Expand();
+                    rows.Add(new Row(new System.Drawing.Rectangle(0, y, ClientSize.Width, RowHeight), group, link));
+                    y += RowHeight;
                 }
             }
-            finally
+            return rows;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            using (var bold = new System.Drawing.Font(Font, System.Drawing.FontStyle.Bold))
             {
-                tree.EndUpdate();
-                filling = false;
+                foreach (var row in Rows())
+                {
+                    var text = row.Link == null ? (row.Group.Expanded ? "- " : "+ ") + row.Group.Caption : row.Link.Caption;
+                    var bounds = row.Link == null ? row.Bounds : new System.Drawing.Rectangle(row.Bounds.X + 16, row.Bounds.Y, row.Bounds.Width - 16, row.Bounds.Height);
+                    if (row.Link == null)
+                        e.Graphics.FillRectangle(System.Drawing.SystemBrushes.Control, row.Bounds);
+                    var color = row.Link != null && !row.Link.Enabled ? System.Drawing.SystemColors.GrayText : System.Drawing.SystemColors.ControlText;
+                    TextRenderer.DrawText(e.Graphics, text ?? string.Empty, row.Link == null ? bold : Font, bounds, color,
+                        TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+                }
             }
+        }
+
+        protected override void OnScroll(ScrollEventArgs se)
+        {
+            base.OnScroll(se);
+            Invalidate();
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            Invalidate();
+        }
+
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            var hit = CalcHitInfo(e.Location);
+            base.OnMouseClick(e);
+            if (e.Button == MouseButtons.Left && hit.InLink)
+                hit.Link.PerformClick();
+        }
+
+        private sealed class Row
+        {
+            public Row(System.Drawing.Rectangle bounds, NavBarGroup group, NavBarItemLink link)
+            {
+                Bounds = bounds;
+                Group = group;
+                Link = link;
+            }
+
+            public System.Drawing.Rectangle Bounds { get; }
+            public NavBarGroup Group { get; }
+            public NavBarItemLink Link { get; }
         }
 
         /// <summary>Builds a contains-criterion of the search text.</summary>

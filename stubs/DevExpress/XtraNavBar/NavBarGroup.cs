@@ -16,7 +16,8 @@ namespace DevExpress.XtraNavBar
 
         public NavBarControl NavBar { get; internal set; }
         public string Name { get; set; }
-        public string Caption { get; set; }
+        private string caption;
+        public string Caption { get => caption; set { caption = value; NavBar?.OnContentChanged(); } }
         public string Hint { get; set; }
         public object Tag { get; set; }
         public System.Drawing.Image SmallImage { get; set; }

@@ -8,7 +8,8 @@ namespace DevExpress.XtraNavBar
         private bool visible = true;
 
         public string Name { get; set; }
-        public string Caption { get; set; }
+        private string caption;
+        public string Caption { get => caption; set { caption = value; foreach (var link in Links) link.Group.NavBar?.OnContentChanged(); } }
         public object Tag { get; set; }
         public bool Enabled { get; set; } = true;
         public System.Drawing.Image SmallImage { get; set; }
