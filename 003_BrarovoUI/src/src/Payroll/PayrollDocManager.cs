@@ -20,6 +20,7 @@ namespace Brarovo.UI.src.Payroll
         public PayrollDocManager()
             : base(DocumentType.PAYROLL)
         {
+            UniqueLayoutName = typeof(PayrollDocManager).Name;
         }
 
         /// <summary>
