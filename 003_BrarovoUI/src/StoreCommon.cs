@@ -14,8 +14,9 @@ using Brarovo.Framework.Common;
 namespace Brarovo.UI
 {
     /// <summary>
-    /// Opens store documents in their editor tabs (registered in Program as IDocStoreCommon).
-    /// Documents whose editor is not part of the client throw NotSupportedException.
+    /// Opens store documents in their editor tabs and the store reports filtered for a product
+    /// (registered in Program as IDocStoreCommon). Documents whose editor is not part of the client
+    /// throw NotSupportedException.
     /// </summary>
     public class StoreCommon : IDocStoreCommon
     {
@@ -116,6 +117,10 @@ namespace Brarovo.UI
                 editor = new DisassembleDocumentForm();
                 helpIndex = 219;
             }
+            else if (document is IncomingInventory)
+                editor = new InventoryManager.InventoryForm();
+            else if (document is PreparedRegisterDocument)
+                editor = new PreparedRegisters.PreparedRegisterForm();
             else
                 throw new NotSupportedException("No editor for " + document.DocumentType);
             editor.SetData(document);
@@ -182,24 +187,66 @@ namespace Brarovo.UI
                 product, date));
         }
 
-        // Not part of the client: no inventory, prepared register or EDI-order-by-id opener, and the report tabs take no product or store filter.
+        /// <summary>The detail move of a product: its goods move in the store (all stores when none) over the period.</summary>
+        public void OpenDetailMoveReport(Product product, Store store, DateTime dateFrom, DateTime dateTo)
+        {
+            OpenDetailMoveReport(product, store == null ? Enumerable.Empty<Store>() : new[] { store }, dateFrom, dateTo);
+        }
+
+        /// <summary>The detail move of a product: its goods move in the stores (all stores when none) over the period.</summary>
+        public void OpenDetailMoveReport(Product product, IEnumerable<Store> stores, DateTime dateFrom, DateTime dateTo)
+        {
+            TabManager.INSTANCE.AddOrSelectPage(new global::Finances.GoodsMove.GoodsMoveTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemReportGoodsMove, product, stores, dateFrom, dateTo));
+        }
+
+        /// <summary>The goods move of the product over the report's own period (the last month).</summary>
+        public void OpenGoodsMoveReportForProduct(Product product)
+        {
+            OpenGoodsMoveReportForProduct(product, Enumerable.Empty<Store>());
+        }
+
+        public void OpenGoodsMoveReportForProduct(Product product, IEnumerable<Store> storesFilter)
+        {
+            OpenDetailMoveReport(product, storesFilter, DateTime.Today.AddMonths(-1), DateTime.Today);
+        }
+
+        public void OpenSalesReportForProduct(Product product)
+        {
+            TabManager.INSTANCE.AddOrSelectPage(SalesReportTab.CreateSpecifyingProduct(product));
+        }
+
+        public void OpenStoreBalanceManager(DateTime reportDate, IReadOnlyCollection<Product> products, IEnumerable<Store> stores)
+        {
+            TabManager.INSTANCE.AddOrSelectPage(new Reports.StoreBalance.StoreBalanceManagerTab(Properties.CommonBackOfficeResources.NavigationPanelMenuItemReportStoreBalance, reportDate, products, stores));
+        }
+
+        public void CreatePreparedRegisterFromDocuments(IEnumerable<Guid> documentIds, DateTime date, IWin32Window parent = null)
+        {
+            PreparedRegisters.PreparedRegisterCreator.CreateAndOpenForStoreDocuments(documentIds, date, parent);
+        }
+
+        public void CreatePreparedRegisterForRecords(IEnumerable<IDocumentRecordWithProductSize> records, DateTime date, DepartmentEntity department, IWin32Window parent = null)
+        {
+            PreparedRegisters.PreparedRegisterCreator.CreateAndOpenForRecords(records, date, department, parent);
+        }
+
+        /// <summary>A copy of the register (its lines too) in a new editor tab, saved as a new document.</summary>
+        public void OpenPreparedRegisterAsNew(PreparedRegisterDocument preparedRegister)
+        {
+            var copy = (PreparedRegisterDocument)preparedRegister.DeepClone(GuidGenerator.Next());
+            copy.IsDuplicate = true;
+            OpenDocument(copy);
+        }
+
+        // Nothing in the client calls these, but for OpenExternalOrder(Guid) (the EDI invoice list): no service call loads an EDI order by its id.
         public void OpenInventory(IncomingInventory inventory) { throw new NotSupportedException(); }
-        public void OpenStoreBalanceManager(DateTime reportDate, IReadOnlyCollection<Product> products, IEnumerable<Store> stores) { throw new NotSupportedException(); }
-        public void OpenSalesReportForProduct(Product product) { throw new NotSupportedException(); }
-        public void OpenGoodsMoveReportForProduct(Product product) { throw new NotSupportedException(); }
-        public void OpenGoodsMoveReportForProduct(Product product, IEnumerable<Store> storesFilter) { throw new NotSupportedException(); }
         public void OpenInvoicesForProduct(Product product, DateTime from, DateTime to) { throw new NotSupportedException(); }
-        public void OpenDetailMoveReport(Product product, Store store, DateTime dateFrom, DateTime dateTo) { throw new NotSupportedException(); }
-        public void OpenDetailMoveReport(Product product, IEnumerable<Store> stores, DateTime dateFrom, DateTime dateTo) { throw new NotSupportedException(); }
         public void OpenInventory(Guid id) { throw new NotSupportedException(); }
         public void OpenUpdateOrCreateStore() { throw new NotSupportedException(); }
         public void OpenUpdateOrCreateStore(Store store) { throw new NotSupportedException(); }
         public void OpenGoodsMoveReportForDatePeriodAndStores(DateTime from, DateTime to, IList<Store> stores) { throw new NotSupportedException(); }
         public void OpenExternalOrder(Guid id) { throw new NotSupportedException(); }
         public void CreateNewPreparedRegister() { throw new NotSupportedException(); }
-        public void CreatePreparedRegisterFromDocuments(IEnumerable<Guid> documentIds, DateTime date, IWin32Window parent = null) { throw new NotSupportedException(); }
-        public void CreatePreparedRegisterForRecords(IEnumerable<IDocumentRecordWithProductSize> records, DateTime date, DepartmentEntity department, IWin32Window parent = null) { throw new NotSupportedException(); }
         public void OpenPreparedRegister(PreparedRegisterDocument preparedRegister) { throw new NotSupportedException(); }
-        public void OpenPreparedRegisterAsNew(PreparedRegisterDocument preparedRegister) { throw new NotSupportedException(); }
     }
 }

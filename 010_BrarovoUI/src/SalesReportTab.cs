@@ -7,13 +7,14 @@ namespace Brarovo.UI
 {
     /// <summary>
     /// The sales report: the items sold in the cash sessions of the chosen period (or in the
-    /// sessions given), as the server lists them.
+    /// sessions given), as the server lists them; opened for a product, only its sales.
     /// </summary>
     public class SalesReportTab : EntityListTab<ItemSaleEvent>
     {
         private readonly DateTime dateFrom;
         private readonly DateTime dateTo;
         private readonly List<Guid> sessionIds;
+        private Product product;
 
         private SalesReportTab(DateTime dateFrom, DateTime dateTo, List<Guid> sessionIds)
             : base(Properties.CommonBackOfficeResources.NavigationPanelMenuItemReportSalesOlap)
@@ -42,6 +43,12 @@ namespace Brarovo.UI
             return new SalesReportTab(DateTime.Today, DateTime.Today, ids);
         }
 
+        /// <summary>The sales of the product in today's sessions, for the chosen period.</summary>
+        public static SalesReportTab CreateSpecifyingProduct(Product product)
+        {
+            return new SalesReportTab(DateTime.Today, DateTime.Today, null) { product = product };
+        }
+
         protected override void Setup(EntityListControl<ItemSaleEvent> control)
         {
             if (sessionIds == null)
@@ -53,7 +60,8 @@ namespace Brarovo.UI
 
         protected override IEnumerable<ItemSaleEvent> LoadRecords()
         {
-            return sessionIds == null ? SalesOfPeriod(ListControl.DateFrom, ListControl.DateTo) : SalesOfSessions(sessionIds);
+            var sales = sessionIds == null ? SalesOfPeriod(ListControl.DateFrom, ListControl.DateTo) : SalesOfSessions(sessionIds);
+            return product == null || sales == null ? sales : sales.Where(s => s.DishInfo != null && s.DishInfo.Id == product.Id);
         }
 
         /// <summary>The items sold in the sessions of the operational days from..to; null when a call fails.</summary>
@@ -74,7 +82,7 @@ namespace Brarovo.UI
 
         public override string GetTabPageId()
         {
-            return sessionIds == null ? GetType().Name : GetType().Name + string.Join(",", sessionIds);
+            return sessionIds != null ? GetType().Name + string.Join(",", sessionIds) : product != null ? GetType().Name + product.Id : GetType().Name;
         }
 
         protected override string[] Fields

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
 using Brarovo.Data;
+using Brarovo.UI.Common;
 
 namespace Brarovo.UI
 {
     /// <summary>
-    /// The production orders of the chosen days that the prepared register is made from, as the server lists them.
+    /// The prepared registers of the chosen days, as the server lists them; a register opens in its editor.
     /// </summary>
     public class PreparedRegisterTab : EntityListTab<AbstractDocumentListRecord>
     {
@@ -22,7 +23,13 @@ namespace Brarovo.UI
 
         protected override IEnumerable<AbstractDocumentListRecord> LoadRecords()
         {
-            return ServiceClientFactory.DocumentService.GetIncomingDocumentsRecords(ListControl.DateFrom, ListControl.DateTo, DocumentType.PRODUCTION_ORDER).CallSync();
+            return ServiceClientFactory.DocumentService.GetIncomingDocumentsRecords(ListControl.DateFrom, ListControl.DateTo, DocumentType.PREPARED_REGISTER).CallSync();
+        }
+
+        protected override void Open(AbstractDocumentListRecord record)
+        {
+            if (record.DocumentID.HasValue)
+                StoreCommonInstance.INSTANCE.OpenDocument(DocumentType.PREPARED_REGISTER, record.DocumentID.Value);
         }
 
         protected override string[] Fields

@@ -212,6 +212,15 @@ namespace BrarovoServer
 				}
 				return answers;
 			}
+			// createPreparedRegisterDocument(date, department, productAmounts): a new prepared register
+			// (not stored until saved) of the department on that date, a line for each product with its amount.
+			if (method == "createPreparedRegisterDocument" && args.Count == 3)
+			{
+				var lines = new JArray();
+				foreach (var pair in (args[2] as JArray ?? new JArray()).OfType<JObject>().Where(p => p["key"] is JObject))
+					lines.Add(new JObject { ["$type"] = "AbstractProductWithUnitDocumentItem", ["num"] = lines.Count + 1, ["product"] = pair["key"].DeepClone(), ["amount"] = pair["value"].DeepClone() });
+				return new JObject { ["$type"] = "PreparedRegisterDocument", ["dateIncoming"] = args[0].DeepClone(), ["department"] = args[1].DeepClone(), ["items"] = lines };
+			}
 			// getGoodsListConsideringWriteoffStrategy(date, productsAndAmounts, store): the goods written
 			// off for each product sold: the ingredients of its latest stored assembly chart per one
 			// assembled, times the amount sold (a product without a chart is written off itself);

@@ -154,10 +154,10 @@ namespace Documents.Tests
 		[Fact]
 		public void ADocumentWithoutAnEditorInTheClientIsRefused()
 		{
-			var inventory = new IncomingInventory(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVENTORY, DocumentNumber = "INV-OPEN", DateIncoming = DateTime.Today };
-			client.SaveDocument(inventory);
-			Assert.Throws<NotSupportedException>(() => StoreCommonInstance.INSTANCE.OpenDocument(DocumentType.INCOMING_INVENTORY, inventory.Id));
-			Assert.False(TabManager.INSTANCE.ContainsTab(inventory.Id.ToString()));
+			var order = new IncomingCashOrder { DocumentNumber = "ICO-OPEN", DateIncoming = DateTime.Today };
+			client.SaveDocument(order);
+			Assert.Throws<NotSupportedException>(() => StoreCommonInstance.INSTANCE.OpenDocument(DocumentType.INCOMING_CASH_ORDER, order.Id));
+			Assert.False(TabManager.INSTANCE.ContainsTab(order.Id.ToString()));
 		}
 	}
 }

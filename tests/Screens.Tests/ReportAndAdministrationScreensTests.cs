@@ -94,14 +94,6 @@ namespace Screens.Tests
 		}
 
 		[Fact]
-		public void PreparedRegisterShowsTheProductionOrders()
-		{
-			Document(DocumentType.PRODUCTION_ORDER, "PO-1");
-
-			Assert.Contains(ConnectedClient.Open(new PreparedRegisterTab("Prepared register")).Records, r => r.Number == "PO-1");
-		}
-
-		[Fact]
 		public void ConsolidatedOrderShowsTheProductionOrders()
 		{
 			Document(DocumentType.PRODUCTION_ORDER, "PO-2");

@@ -9,24 +9,46 @@ namespace Finances.GoodsMove
 {
     /// <summary>
     /// The goods move of the stores in the chosen period: for each store and product, the balance
-    /// the server gives for the start and for the end of the period.
+    /// the server gives for the start and for the end of the period; opened for a product, only its
+    /// rows in the stores given (all stores when none are given).
     /// </summary>
     public class GoodsMoveTab : EntityListTab<GoodsMoveRecord>
     {
+        private readonly Product product;
+        private readonly List<Store> stores = new List<Store>();
+        private readonly DateTime dateFrom = DateTime.Today.AddMonths(-1);
+        private readonly DateTime dateTo = DateTime.Today;
+
         public GoodsMoveTab(string tabName)
             : base(tabName)
         {
         }
 
+        /// <summary>The move of the product in the stores (all when none) over the period.</summary>
+        public GoodsMoveTab(string tabName, Product product, IEnumerable<Store> stores, DateTime dateFrom, DateTime dateTo)
+            : base(tabName)
+        {
+            this.product = product;
+            this.stores.AddRange(stores.Where(s => s != null));
+            this.dateFrom = dateFrom;
+            this.dateTo = dateTo;
+        }
+
         protected override void Setup(EntityListControl<GoodsMoveRecord> control)
         {
-            control.AddPeriod(DateTime.Today.AddMonths(-1), DateTime.Today);
+            control.AddPeriod(dateFrom, dateTo);
             control.AddButton("buttonRefresh", () => control.Reload());
         }
 
         protected override IEnumerable<GoodsMoveRecord> LoadRecords()
         {
-            return MovesOfStores(ListControl.DateFrom, ListControl.DateTo);
+            return MovesOfStores(ListControl.DateFrom, ListControl.DateTo)
+                .Where(r => (product == null || r.Product.Id == product.Id) && (stores.Count == 0 || stores.Any(s => s.Id == r.Store.Id)));
+        }
+
+        public override string GetTabPageId()
+        {
+            return product == null ? base.GetTabPageId() : base.GetTabPageId() + product.Id + string.Join(",", stores.Select(s => s.Id));
         }
 
         /// <summary>

@@ -43,6 +43,7 @@ namespace Brarovo.Data
         public static readonly DocumentType PAYROLL = new DocumentType("PAYROLL");
         public static readonly DocumentType PRODUCTION_DOCUMENT = new DocumentType("PRODUCTION_DOCUMENT");
         public static readonly DocumentType PRODUCTION_ORDER = new DocumentType("PRODUCTION_ORDER");
+        public static readonly DocumentType PREPARED_REGISTER = new DocumentType("PREPARED_REGISTER");
         public static readonly DocumentType RETURNED_INVOICE = new DocumentType("RETURNED_INVOICE");
         public static readonly DocumentType SALES_DOCUMENT = new DocumentType("SALES_DOCUMENT");
         public static readonly DocumentType TRANSFORMATION_DOCUMENT = new DocumentType("TRANSFORMATION_DOCUMENT");
@@ -136,6 +137,7 @@ namespace Brarovo.Data
             { INCOMING_SERVICE, new[] { Permission.CAN_VIEW_SERVICES, Permission.CAN_CREATE_AND_EDIT_SERVICES, Permission.CAN_CREATE_AND_EDIT_SERVICES } },
             { OUTGOING_SERVICE, new[] { Permission.CAN_VIEW_SERVICES, Permission.CAN_CREATE_AND_EDIT_SERVICES, Permission.CAN_CREATE_AND_EDIT_SERVICES } },
             { PAYROLL, new[] { Permission.CAN_VIEW_EMPLOYEES_PAYROLL, Permission.CAN_EDIT_EMPLOYEES_PAYROLL, Permission.CAN_EDIT_EMPLOYEES_PAYROLL } },
+            { PREPARED_REGISTER, new[] { Permission.CAN_ACCESS_CONSOLIDATED_ORDERS } },
         };
 
         private bool HasPermission(int kind)

@@ -6,5 +6,8 @@ namespace Brarovo.Data
 {
     public interface IDocumentRecordWithProductSize
     {
+        Product Product { get; }
+
+        decimal Amount { get; }
     }
 }

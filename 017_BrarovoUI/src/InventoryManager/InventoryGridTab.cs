@@ -20,7 +20,7 @@ namespace Brarovo.UI.InventoryManager
         public override UserControl CreateControl()
         {
             // The layout and tab settings are kept under the tab id.
-            return new AbstractDocumentManager(DocumentType.INCOMING_INVENTORY) { UniqueLayoutName = Id };
+            return new InventoryDocumentManager { UniqueLayoutName = Id };
         }
 
         public override string GetTabPageId()

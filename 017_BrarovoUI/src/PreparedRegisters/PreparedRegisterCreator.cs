@@ -11,15 +11,16 @@ using Brarovo.UI.Properties;
 namespace Brarovo.UI.PreparedRegisters
 {
     /// <summary>
-    /// Builds prepared registers from outgoing invoices: the products of the invoices are summed
+    /// Builds prepared registers from documents or a document's lines: the products are summed
     /// by the department of their store, the server makes one register a department, and each one
     /// that has items opens as a new document.
     /// </summary>
     public static class PreparedRegisterCreator
     {
+        /// <summary>From outgoing invoices: each line counts for the department of its store (else the invoice's).</summary>
         public static void CreateAndOpenForDocuments(IEnumerable<Guid> documentIds, DateTime date, IWin32Window owner)
         {
-            var amountsByDepartment = new Dictionary<Department, Dictionary<Product, decimal>>();
+            var lines = new List<Tuple<Department, Product, decimal>>();
             foreach (var id in documentIds.Distinct())
             {
                 var load = new AsyncCallHelper<AbstractDocument>();
@@ -31,23 +32,46 @@ namespace Brarovo.UI.PreparedRegisters
                 foreach (var item in invoice.Items.Where(i => i.Product != null))
                 {
                     var store = item.Store ?? invoice.DefaultStore;
-                    var department = store != null ? store.GetDepartment() : null;
-                    if (department == null)
-                        continue;
-                    Dictionary<Product, decimal> amounts;
-                    if (!amountsByDepartment.TryGetValue(department, out amounts))
-                        amountsByDepartment[department] = amounts = new Dictionary<Product, decimal>();
-                    decimal amount;
-                    amounts.TryGetValue(item.Product, out amount);
-                    amounts[item.Product] = amount + item.Amount;
+                    lines.Add(Tuple.Create(store != null ? store.GetDepartment() : null, item.Product, item.Amount));
                 }
             }
+            CreateAndOpen(lines, date, owner);
+        }
 
+        /// <summary>From store documents (e.g. production acts): their lines count for the department of the document's store.</summary>
+        public static void CreateAndOpenForStoreDocuments(IEnumerable<Guid> documentIds, DateTime date, IWin32Window owner)
+        {
+            var load = new AsyncCallHelper<ICollection<AbstractDocument>>();
+            if (!load.Call(ServiceClientFactory.DocumentService.GetDocumentsByIds(documentIds.Distinct().ToArray())))
+                return;
+            CreateAndOpen(from document in load.Value ?? new List<AbstractDocument>()
+                          where document != null && document.DocStore != null
+                          from item in document.DocItems
+                          where item.Product != null
+                          select Tuple.Create(document.DocStore.GetDepartment(), item.Product, item.Amount), date, owner);
+        }
+
+        /// <summary>Builds one prepared register of the department from the products of the editor's lines and opens it as a new document.</summary>
+        public static void CreateAndOpenForRecords(IEnumerable<InvoiceRecord> records, DateTime date, DepartmentEntity department, IWin32Window owner)
+        {
+            CreateAndOpen(records.Where(r => r != null && r.Product != null).Select(r => Tuple.Create(department as Department, r.Product, r.InCount)), date, owner);
+        }
+
+        /// <summary>Builds one prepared register of the department from the products of a store document's lines and opens it as a new document.</summary>
+        public static void CreateAndOpenForRecords(IEnumerable<IDocumentRecordWithProductSize> records, DateTime date, DepartmentEntity department, IWin32Window owner)
+        {
+            CreateAndOpen(records.Where(r => r != null && r.Product != null).Select(r => Tuple.Create(department as Department, r.Product, r.Amount)), date, owner);
+        }
+
+        /// <summary>One register for each department of the lines (department, product, amount), the amounts of a product summed.</summary>
+        private static void CreateAndOpen(IEnumerable<Tuple<Department, Product, decimal>> lines, DateTime date, IWin32Window owner)
+        {
             var opened = false;
-            foreach (var pair in amountsByDepartment)
+            foreach (var department in lines.Where(l => l.Item1 != null).GroupBy(l => l.Item1))
             {
+                var amounts = department.GroupBy(l => l.Item2).ToDictionary(g => g.Key, g => g.Sum(l => l.Item3));
                 var create = new AsyncCallHelper<PreparedRegisterDocument>();
-                if (!create.Call(ServiceClientFactory.PreparedRegisterService.CreatePreparedRegisterDocument(date, pair.Key, pair.Value)))
+                if (!create.Call(ServiceClientFactory.PreparedRegisterService.CreatePreparedRegisterDocument(date, department.Key, amounts)))
                     continue;
                 if (create.Value == null || create.Value.Items.IsEmpty())
                     continue;
@@ -56,27 +80,6 @@ namespace Brarovo.UI.PreparedRegisters
             }
             if (!opened)
                 GuiUtil.ShowInfoMessage(owner, Resources.PreparedRegisterHasNoItemsMessage);
-        }
-
-        /// <summary>Builds one prepared register of the department from the products of the editor's lines and opens it as a new document.</summary>
-        public static void CreateAndOpenForRecords(IEnumerable<InvoiceRecord> records, DateTime date, DepartmentEntity department, IWin32Window owner)
-        {
-            var amounts = new Dictionary<Product, decimal>();
-            foreach (var record in records.Where(r => r != null && r.Product != null))
-            {
-                decimal amount;
-                amounts.TryGetValue(record.Product, out amount);
-                amounts[record.Product] = amount + record.InCount;
-            }
-            var create = new AsyncCallHelper<PreparedRegisterDocument>();
-            if (!create.Call(ServiceClientFactory.PreparedRegisterService.CreatePreparedRegisterDocument(date, department as Department, amounts)))
-                return;
-            if (create.Value == null || create.Value.Items.IsEmpty())
-            {
-                GuiUtil.ShowInfoMessage(owner, Resources.PreparedRegisterHasNoItemsMessage);
-                return;
-            }
-            ((IStoreCommon)StoreCommonInstance.INSTANCE).OpenPreparedRegisterAsNew(create.Value);
         }
     }
 }
