@@ -214,6 +214,57 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void TheTopDishesIngredientsOpenInTheStoreBalancesOfTheAnalysedStoresAtThePeriodsEnd()
+        {
+            DiHelper.Container.RegisterType<IDocStoreCommon, Brarovo.UI.StoreCommon>();
+            var dishes = new[] { 60m, 25m, 15m }.Select(sum => (Product: new Product(System.Guid.NewGuid()) { Name = "Dish " + sum, Type = ProductType.DISH }, Sum: sum)).ToArray();
+            foreach (var dish in dishes)
+            {
+                FinanceServer.Store(dish.Product);
+                FinanceServer.WaitFor<Product>(dish.Product.Id);
+            }
+            var store = new Store(System.Guid.NewGuid()) { NameLocal = "Kitchen" };
+            FinanceServer.Store(store);
+            store = FinanceServer.WaitFor<Store>(store.Id);
+            // What every store holds on the stand-in. The stand-in names each dish its own top ingredient.
+            FinanceServer.Store(new StoreBalance { Amounts = dishes.ToDictionary(d => d.Product, d => d.Sum / 10) });
+            Open<SalesAnalysisControl>(new TypedTabPage<SalesAnalysisControl>("ABC/XYZ", null, SalesAnalysisControlMode.DishAnalysis.ToString()), control =>
+            {
+                var period = new DateInterval(control.Model.DateFrom, control.Model.DateTo.Date);
+                var days = new[] { new DateInterval(control.Model.DateFrom.Date, control.Model.DateFrom.Date), new DateInterval(control.Model.DateTo.Date, control.Model.DateTo.Date) };
+                // The server's sales of the period: the cost a tenth of the sum, so the profit follows the sum too.
+                FinanceServer.Store(new SalesAnalysisReport
+                {
+                    XyzIntervals = days.ToList(),
+                    Records = dishes.Select(d => new SalesAnalysisDto
+                    {
+                        ProductId = d.Product.Id,
+                        Values = SalesAnalysisFactors.Dishes.CoreFactors.ToDictionary(f => f, f => (System.Collections.Generic.IDictionary<DateInterval, decimal>)new System.Collections.Generic.Dictionary<DateInterval, decimal>
+                        {
+                            { period, f == AnalysisFactorType.COST ? d.Sum / 10 : d.Sum }, { days[0], d.Sum / 2 }, { days[1], d.Sum / 2 }
+                        })
+                    }).ToList()
+                });
+                control.Model.StoreFilter = new[] { store };
+                control.Model.GroupFilter = null;
+                control.Model.CategoryFilter = null;
+                control.Model.Detalization = AnalysisDetalization.Product;
+                typeof(SalesAnalysisControl).GetMethod("buttonRefresh_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, System.EventArgs.Empty });
+
+                typeof(SalesAnalysisControl).GetMethod("barButtonTopIngredients_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, null });
+
+                // Only the dish in group A by amount, sum and profit (60% of each), in the analysed store, at the period's end.
+                var balances = Assert.IsType<Brarovo.UI.EntityListControl<Brarovo.UI.Reports.StoreBalance.StoreBalanceRecord>>(TabManager.INSTANCE.GetControlById(TabManager.INSTANCE.GetCurrentTabId()));
+                var row = Assert.Single(balances.Records);
+                Assert.Equal(dishes[0].Product.Id, row.Product.Id);
+                Assert.Equal(store.Id, row.Store.Id);
+                Assert.Equal(6m, row.Amount);
+                Assert.Equal(control.Model.DateTo.Date, balances.DateFrom.Date);
+                TabManager.INSTANCE.DeleteTab(balances);
+            });
+        }
+
+        [Fact]
         public void AbcGroupsFollowTheRunningShareOfTheFactor()
         {
             var records = new[] { 50m, 25m, 12m, 8m, 5m }.Select(sum =>

@@ -86,6 +86,70 @@ namespace MiscScreens.Tests
 			Assert.Equal(store.Id, ((Store)value("Store")).Id);
 		}
 
+		private sealed class CompletionModels : Brarovo.UI.Common.BrarovoCompletionModels
+		{
+		}
+
+		/// <summary>The corporation and restaurant settings the reserves read, and StoreCommon and the completion models as the program registers them.</summary>
+		private void SetUpRestaurant()
+		{
+			Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterType<Brarovo.UI.Common.IDocStoreCommon, Brarovo.UI.StoreCommon>();
+			Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
+			if (!EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
+				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+			if (!CafeSetup.IsCafeSetupLoaded)
+				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
+		}
+
+		[Fact]
+		public void TheGoodsMoveOfAnIngredientOfASelectedBanquetsWriteOffIsItsMoveInTheBanquetsStore()
+		{
+			SetUpRestaurant();
+			var store = client.Save(new Store(Guid.NewGuid()) { Code = "K2", CEParent = Brarovo.Common.CompanySetup.Corporation });
+			client.Save(new Store(Guid.NewGuid()) { Code = "K3", CEParent = Brarovo.Common.CompanySetup.Corporation });
+			var rice = client.Save(new Product(Guid.NewGuid()) { Name = "Rice", NameLocal = "Rice", Type = ProductType.GOODS });
+			var salt = client.Save(new Product(Guid.NewGuid()) { Name = "Salt", NameLocal = "Salt", Type = ProductType.GOODS });
+			KeepBanquet(client.Save(new Product(Guid.NewGuid()) { Name = "Risotto", NameLocal = "Risotto", Type = ProductType.DISH }), store);
+			Keep(new GoodRecord { Product = rice, Amount = 1.5m, Remainder = 10m });
+			// What every store holds on the stand-in.
+			Keep(new StoreBalance { Amounts = new Dictionary<Product, decimal> { { rice, 10m }, { salt, 4m } } });
+			var page = OpenOnBanquet();
+			page.GetType().GetMethod("barButtonCheques_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, null });
+			var tabs = TabManager.INSTANCE;
+			var writeoff = tabs.GetControlById(tabs.GetTabsIdByControlType<IngredientWriteoffControl>().Last());
+			((DevExpress.XtraGrid.Views.Base.ColumnView)typeof(IngredientWriteoffControl).GetField("gridViewIngredients", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(writeoff)).FocusedRowHandle = 0;
+
+			typeof(IngredientWriteoffControl).GetMethod("miGoodsMove_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(writeoff, new object[] { null, EventArgs.Empty });
+
+			// The rice in the banquet's store, from the end of its closed period to the write-off's day.
+			var moves = Assert.IsType<EntityListControl<Finances.GoodsMove.GoodsMoveRecord>>(tabs.GetControlById(tabs.GetCurrentTabId()));
+			var move = Assert.Single(moves.Records);
+			Assert.Equal(rice.Id, move.Product.Id);
+			Assert.Equal(store.Id, move.Store.Id);
+			Assert.Equal(Brarovo.UI.Common.ClosePeriodUtil.GetClosePeriodEndDate(store.GetDepartmentEntity()).Date, moves.DateFrom.Date);
+			Assert.Equal(DateTime.Today, moves.DateTo.Date);
+		}
+
+		[Fact]
+		public void APreparedRegisterOfASelectedBanquetsDishesOpensAsANewRegister()
+		{
+			SetUpRestaurant();
+			var pilaf = client.Save(new Product(Guid.NewGuid()) { Name = "Pilaf", NameLocal = "Pilaf", Type = ProductType.DISH });
+			KeepBanquet(pilaf, null);
+			var page = OpenOnBanquet();
+
+			page.GetType().GetMethod("barButtonItemPreparedRegister_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, null });
+
+			var tabs = TabManager.INSTANCE;
+			var register = (Brarovo.UI.PreparedRegisters.PreparedRegisterForm)tabs.GetControlById(tabs.GetTabsIdByControlType<Brarovo.UI.PreparedRegisters.PreparedRegisterForm>().Single());
+			var lines = (DevExpress.XtraGrid.Views.Base.ColumnView)register.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+			Assert.Equal(1, lines.RowCount);
+			Assert.Equal(pilaf.Id, ((Product)lines.GetRowCellValue(0, "Product")).Id);
+			Assert.Equal(5m, lines.GetRowCellValue(0, "Amount"));
+			// A new register: not on the server until it is saved.
+			Assert.True(register.IsChanged);
+		}
+
 		[Fact]
 		public void TheDishesOfASelectedBanquetOpenInTheDishesReport()
 		{

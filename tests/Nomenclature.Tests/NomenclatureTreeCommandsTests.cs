@@ -789,5 +789,69 @@ namespace Nomenclature.Tests
             var saved = ServiceClientFactory.ProductsAssemblyChartService.GetAllAssemblyChartsForProduct(borscht).CallSync().Keys;
             Assert.Contains(saved, c => c.DateFrom == DateTime.Today.AddDays(-1) && c.Items.Single().Product.Id == carrot.Id && c.Items.Single().AmountInMU == 0.4m);
         }
+
+        /// <summary>Keeps a value on the server as its own data would be (one without an id is the one value of its class).</summary>
+        private static void Keep<T>(T value)
+        {
+            var save = new RemoteMethodCaller("treeCommandsTest", "save" + typeof(T).Name);
+            save.AddArg("value", typeof(T));
+            save.CreateCall<object>(value).CallSync();
+        }
+
+        /// <summary>The list the tree's command opened in the current tab.</summary>
+        private static Brarovo.UI.EntityListControl<T> OpenedList<T>() where T : class
+        {
+            return Assert.IsType<Brarovo.UI.EntityListControl<T>>(TabManager.INSTANCE.GetControlById(TabManager.INSTANCE.GetCurrentTabId()));
+        }
+
+        [Fact]
+        public void MovingsOfAProductOpenItsGoodsMoveOfTheLastMonthInEachStore()
+        {
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterType<IDocStoreCommon, Brarovo.UI.StoreCommon>();
+            var flour = Save(new Product(Guid.NewGuid()) { Name = "Мука", Type = ProductType.GOODS });
+            var salt = Save(new Product(Guid.NewGuid()) { Name = "Соль", Type = ProductType.GOODS });
+            // What every store holds on the stand-in.
+            Keep(new StoreBalance { Amounts = new Dictionary<Product, decimal> { { flour, 5m }, { salt, 2m } } });
+            var control = Open();
+
+            // Without stores: the goods move of the product, with nothing to list.
+            Pick(control, "Мука");
+            Click(control, "toolStripMenuItemShowMovings");
+            var moves = OpenedList<Finances.GoodsMove.GoodsMoveRecord>();
+            Assert.Empty(moves.Records);
+            Assert.Equal(DateTime.Today.AddMonths(-1), moves.DateFrom.Date);
+            TabManager.INSTANCE.DeleteTab(moves);
+
+            // With stores: the product's move in each of them.
+            var kitchen = Save(new Store(Guid.NewGuid()) { NameLocal = "Кухня" });
+            var bar = Save(new Store(Guid.NewGuid()) { NameLocal = "Бар" });
+            Pick(control, "Мука");
+            Click(control, "toolStripMenuItemShowMovings");
+            moves = OpenedList<Finances.GoodsMove.GoodsMoveRecord>();
+            Assert.Equal(new[] { bar.Id, kitchen.Id }.OrderBy(id => id), moves.Records.Select(r => r.Store.Id).OrderBy(id => id));
+            Assert.All(moves.Records, r => Assert.Equal(flour.Id, r.Product.Id));
+            Assert.Equal(DateTime.Today.AddMonths(-1), moves.DateFrom.Date);
+        }
+
+        [Fact]
+        public void TheSalesReportOfAProductListsOnlyItsSales()
+        {
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterType<IDocStoreCommon, Brarovo.UI.StoreCommon>();
+            var borscht = Save(new Product(Guid.NewGuid()) { Name = "Борщ", Type = ProductType.DISH });
+            var tea = Save(new Product(Guid.NewGuid()) { Name = "Чай", Type = ProductType.DISH });
+            // Today's session and what it sold (the server's sales).
+            var session = Guid.NewGuid();
+            Keep(new CafeSessionInfo { SessionId = session, OperationDay = DateTime.Today });
+            Keep(new ItemSaleEvent { Id = Guid.NewGuid(), DishInfo = borscht, DishAmount = 2, DishSum = 300m, Session = new CafeSessionProperties { Id = session } });
+            Keep(new ItemSaleEvent { Id = Guid.NewGuid(), DishInfo = tea, DishAmount = 1, DishSum = 50m, Session = new CafeSessionProperties { Id = session } });
+            var control = Open();
+
+            Pick(control, "Борщ");
+            Click(control, "toolStripMenuItemSalesReport");
+
+            var sale = Assert.Single(OpenedList<ItemSaleEvent>().Records);
+            Assert.Equal(borscht.Id, sale.DishInfo.Id);
+            Assert.Equal(300m, sale.DishSum);
+        }
     }
 }
