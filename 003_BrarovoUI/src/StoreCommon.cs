@@ -235,6 +235,9 @@ namespace Brarovo.UI
         {
             var copy = (PreparedRegisterDocument)preparedRegister.DeepClone(GuidGenerator.Next());
             copy.IsDuplicate = true;
+            // Without a number of its own the register takes the next free one, as a new document does.
+            if (string.IsNullOrEmpty(copy.DocumentNumber))
+                copy.DocumentNumber = DocumentNumbers.NextDocumentNumber(DocumentType.PREPARED_REGISTER);
             OpenDocument(copy);
         }
 
