@@ -37,8 +37,19 @@ namespace Documents.Tests
 			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
 		}
 
+		/// <summary>A department this test added (taken out again at its end: other tests count the departments).</summary>
+		private Department addedDepartment;
+
 		public void Dispose()
 		{
+			if (addedDepartment != null)
+			{
+				addedDepartment.Deleted = true;
+				client.Save(addedDepartment);
+				var deadline = DateTime.UtcNow.AddSeconds(20);
+				while (Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any(d => d.Id == addedDepartment.Id) && DateTime.UtcNow < deadline)
+					System.Threading.Thread.Sleep(100);
+			}
 			Permission.CurrentUser = wasUser;
 			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
 		}
@@ -52,7 +63,8 @@ namespace Documents.Tests
 		/// <summary>A production act of the department's store with a line of bread (3).</summary>
 		private ProductionDocument ProductionAct(string number, Product bread)
 		{
-			var department = client.Save(new Department(Guid.NewGuid()) { NameLocal = "Bakery" });
+			var department = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().FirstOrDefault()
+				?? (addedDepartment = client.Save(new Department(Guid.NewGuid()) { NameLocal = "Bakery" }));
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Oven", DepartmentEntity = department });
 			var act = new ProductionDocument(Guid.NewGuid(), DateTime.Today, number, DocumentStatus.NEW, store, null)
 			{
@@ -142,7 +154,7 @@ namespace Documents.Tests
 		public void APreparedRegisterOfAProductionActFromItsListIsSavedListedAgainAndOpensFromIt()
 		{
 			var bread = Goods("Bread");
-			ProductionAct("PR-REG", bread);
+			var act = ProductionAct("PR-REG", bread);
 			var tab = new ProductionDocumentTab("Production");
 			var manager = (AbstractDocumentManager)tab.CreateControl();
 			PreparedRegisterForm register;
@@ -176,7 +188,7 @@ namespace Documents.Tests
 			registers.OpenFocused();
 			var opened = Assert.IsType<PreparedRegisterForm>(TabManager.INSTANCE.GetControlById(register.OpenedDocument.Id.ToString()));
 			AssertOneLineOfBread(opened, bread);
-			Assert.Equal("Bakery", ((PreparedRegisterDocument)opened.OpenedDocument).Department.NameLocal);
+			Assert.Equal(act.DocStore.GetDepartment().Id, ((PreparedRegisterDocument)opened.OpenedDocument).Department.Id);
 			TabManager.INSTANCE.DeleteTab(opened);
 			TabManager.INSTANCE.DeleteTab(register);
 		}
