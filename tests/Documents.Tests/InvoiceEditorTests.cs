@@ -520,6 +520,103 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void ANewOutgoingInvoiceAndANewSalesDocumentAreSavedWithTwoLinesAndListedWithTheirSums()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var products = new[] { "Barley", "Millet" }.Select((name, i) => client.Save(new Product(Guid.NewGuid()) { Name = name, Num = "001" + i, Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m })).ToList();
+			var buyer = client.Save(new User(Guid.NewGuid()) { Name = "Canteen", Client = true });
+			var accountTo = client.Save(new Account(Guid.NewGuid(), new LocalizableValue("Cost of sales"), AccountType.COST_OF_GOODS_SOLD));
+			var revenue = client.Save(new Account(Guid.NewGuid(), new LocalizableValue("Sales revenue"), AccountType.INCOME));
+			StoreCommonTests.SetUpTabs();
+			// The server's setup always holds a chart of accounts.
+			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
+			{
+				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
+				client.Save(CafeSetup.INSTANCE);
+			}
+			var wasUser = Permission.CurrentUser;
+			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+			Permission.CurrentUser = () => administrator;
+			try
+			{
+				// The invoice list's "new outgoing invoice" and the sales list's "new": the user picks the buyer, the
+				// accounts and the store, enters two lines (2 x 30 and 3 x 40) and saves.
+				var invoices = (IncomingInvoiceGrid)new IncomingInvoiceTab("Invoices").CreateControl();
+				((DevExpress.XtraBars.BarButtonItem)typeof(IncomingInvoiceGrid).GetField("barButtonOutgointInvoice", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(invoices)).PerformClick();
+				var invoice = SaveNewDocument("OUT-NEW", buyer, accountTo, revenue, store, products);
+				var sales = (SalesDocumentGrid)new SalesDocumentTabPage("Sales documents").CreateControl();
+				sales.buttonNew.PerformClick();
+				var sale = SaveNewDocument("SD-NEW", null, accountTo, revenue, store, products);
+
+				var storedInvoice = (OutgoingInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.OUTGOING_INVOICE, invoice.Id).CallSync();
+				Assert.Equal(new[] { 60m, 120m }, storedInvoice.Items.OfType<OutgoingInvoiceItem>().Select(item => item.Sum ?? 0m));
+				Assert.Equal(accountTo.Id, storedInvoice.AccountTo.Id);
+				Assert.Equal(revenue.Id, storedInvoice.RevenueAccount.Id);
+				var storedSale = (SalesDocument)ServiceClientFactory.DocumentService.GetDocument(DocumentType.SALES_DOCUMENT, sale.Id).CallSync();
+				Assert.Equal(new[] { 60m, 120m }, storedSale.Items.OfType<SalesDocumentItem>().Select(item => item.Sum ?? 0m));
+				Assert.Equal(accountTo.Id, storedSale.AccountTo.Id);
+				Assert.Equal(180m, ListedSum(new IncomingInvoiceTab("Invoices"), "OUT-NEW"));
+				Assert.Equal(180m, ListedSum(new SalesDocumentTabPage("Sales documents"), "SD-NEW"));
+			}
+			finally
+			{
+				Permission.CurrentUser = wasUser;
+				RemoveAddedDepartment();
+			}
+		}
+
+		/// <summary>Fills the new document's editor (the current tab) with the header and a line of 2 x 30 and one of 3 x 40, and saves it.</summary>
+		private static AbstractDocument SaveNewDocument(string number, User buyer, Account accountTo, Account revenue, Store store, IList<Product> products)
+		{
+			var editor = (InvoiceFormControl)TabManager.INSTANCE.GetCurrentControl();
+			var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+			Func<string, DevExpress.XtraEditors.BaseEdit> box = name => (DevExpress.XtraEditors.BaseEdit)typeof(InvoiceFormControl).GetField(name, flags).GetValue(editor);
+			box("textEditDocNum").EditValue = number;
+			box("completionDefaultStore").EditValue = store;
+			// A sales document names no buyer; an outgoing invoice's buyer is a client.
+			if (buyer != null)
+			{
+				box("brarovoCompletionSupplierType").EditValue = CounteragentType.CLIENT;
+				box("completionSupplier").EditValue = buyer;
+			}
+			box("completionAccountTo").EditValue = accountTo;
+			box("completionRevenueAccount").EditValue = revenue;
+			var records = (BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", flags).GetValue(editor);
+			for (var i = 0; i < 2; i++)
+			{
+				// The editor's blank line takes the product; the editor gives a new blank line after it.
+				var line = records.Single(r => r.IsEmptyRecord);
+				line.Product = products[i];
+				line.Store = store;
+				line.InCount = 2m + i;
+				line.InPrice = (2m + i) * (30m + 10m * i);
+				typeof(InvoiceFormControl).GetMethod("AddEmptyRow", flags).Invoke(editor, null);
+			}
+			AbstractDocument saved;
+			Assert.True(editor.Save(out saved, false));
+			TabManager.INSTANCE.DeleteTab(editor);
+			return saved;
+		}
+
+		/// <summary>The sum the tab's list shows for the document of that number.</summary>
+		private static decimal ListedSum(BaseTabPage tab, string number)
+		{
+			var control = tab.CreateControl();
+			var window = new Form();
+			control.Dock = DockStyle.Fill;
+			window.Controls.Add(control);
+			window.Show();
+			Assert.True(tab.LoadData(control));
+			var view = ConnectedClient.GridViewOf(control);
+			var row = ConnectedClient.ValuesOf(view, "Number", listed => listed.Contains(number)).IndexOf(number);
+			var sum = (decimal)view.GetRowCellValue(row, "SumToShow");
+			window.Dispose();
+			return sum;
+		}
+
+		[Fact]
 		public void CalculatePricesMarksUpTheLastIncomingCostOfEachLine()
 		{
 			SetUpCorporation();

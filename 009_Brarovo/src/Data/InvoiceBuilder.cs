@@ -33,9 +33,15 @@ namespace Brarovo.Data
                 document = new OutgoingService(id) { RevenueDebitAccount = revenueDebitAccount };
             else if (Equals(documentType, DocumentType.INCOMING_INVOICE))
                 document = new IncomingInvoice(id);
+            else if (Equals(documentType, DocumentType.OUTGOING_INVOICE))
+                document = new OutgoingInvoice(id) { RevenueAccount = revenueAccount, RevenueDebitAccount = revenueDebitAccount, AccountTo = accountTo };
+            else if (Equals(documentType, DocumentType.SALES_DOCUMENT))
+                document = new SalesDocument(id) { RevenueAccount = revenueAccount, RevenueDebitAccount = revenueDebitAccount, AccountTo = accountTo };
             else
                 throw new NotSupportedException("Document type " + documentType + " is not built by InvoiceBuilder");
 
+            // No document built here has a field for the suppliers' account.
+            document.DocumentType = documentType;
             document.DateIncoming = date;
             document.Status = status;
             document.DocumentNumber = documentNumber;
@@ -59,7 +65,9 @@ namespace Brarovo.Data
             {
                 var item = document is BaseService
                     ? new IncomingServiceItem { Account = record.Account }
-                    : document is IncomingInvoice ? new IncomingInvoiceItem() : new AbstractInvoiceItem();
+                    : document is IncomingInvoice ? new IncomingInvoiceItem()
+                    : document is OutgoingInvoice ? new OutgoingInvoiceItem()
+                    : document is SalesDocument ? new SalesDocumentItem() : new AbstractInvoiceItem();
                 item.Id = record.ItemId.HasValue && record.ItemId.Value != Guid.Empty ? record.ItemId.Value : Guid.NewGuid();
                 item.Num = (record.Num > 0 ? record.Num : num).ToString();
                 item.Invoice = document;
