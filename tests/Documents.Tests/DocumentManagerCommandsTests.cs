@@ -141,14 +141,15 @@ namespace Documents.Tests
 			Stimulsoft.Report.StiOptions.Engine.GlobalEvents.PrintingReport += onPrint;
 			var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
 			var printerDialogs = 0;
-			// The user picks the printer in the printer dialog and presses OK.
+			// The user picks the printer in the printer dialog and presses OK (and OK on each message that no printer is installed).
 			using (var timer = new Timer { Interval = 100 })
 			{
 				timer.Tick += (sender, args) =>
 				{
 					foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && known.Add(f)).ToList())
 					{
-						printerDialogs++;
+						if (form.GetType().Name != "MessageBoxForm")
+							printerDialogs++;
 						form.DialogResult = DialogResult.OK;
 					}
 				};

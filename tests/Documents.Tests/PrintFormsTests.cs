@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -74,8 +76,8 @@ namespace Documents.Tests
 			Assert.Contains("SEZ-1", text);
 		}
 
-		[Fact]
-		public void TheActOfServicesListsTheServicesWithTheirSumAndNoVat()
+		/// <summary>The act of services of an outgoing service, as the service list's print command prints it.</summary>
+		private static void PrintActOfServices()
 		{
 			var catering = new Product(Guid.NewGuid()) { Name = "Catering", NameLocal = "Catering", Num = "S10", Type = ProductType.SERVICE };
 			var service = new OutgoingService(Guid.NewGuid())
@@ -87,15 +89,96 @@ namespace Documents.Tests
 					new ServiceItem { Num = "1", Product = catering, Amount = 2m, Price = 1500m, Sum = 3000m, SumWithoutDiscount = 3000m, SumWithoutNds = 3000m }
 				}
 			};
-			var print = typeof(Brarovo.UI.Services.ServicesGrid).Assembly.GetType("Brarovo.UI.Services.ServiceCommon").GetMethod("OnPrintForm");
+			typeof(Brarovo.UI.Services.ServicesGrid).Assembly.GetType("Brarovo.UI.Services.ServiceCommon").GetMethod("OnPrintForm").Invoke(null, new object[] { service });
+		}
 
-			var text = Preview(() => print.Invoke(null, new object[] { service }));
+		[Fact]
+		public void TheActOfServicesListsTheServicesWithTheirSumAndNoVat()
+		{
+			var text = Preview(PrintActOfServices);
 
 			Assert.Contains("Catering", text);
 			Assert.Contains("3000", text);
 			// Without VAT the sum prints with the no-VAT wording; the buyer signs as the customer.
 			Assert.Contains("ServiceReportNoVat", text);
 			Assert.Contains("Wedding party", text);
+		}
+
+		[Fact]
+		public void ThePreviewPrintsAndExportsWhatItShowsToTheFileChosen()
+		{
+			var known = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "StiPreviewForm").ToList();
+			PrintActOfServices();
+			Form preview = null;
+			DocumentManagerCommandsTests.WaitFor(() => (preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm" && !known.Contains(f))) != null);
+			var commands = preview.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().ToDictionary(item => item.Text);
+			var html = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".html");
+			var xlsx = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+			try
+			{
+				// The user exports to HTML and to Excel, typing the file's name in the file dialog.
+				using (AnswerFileDialog(html))
+					commands["Export to HTML..."].PerformClick();
+				using (AnswerFileDialog(xlsx))
+					commands["Export to Excel (xlsx)..."].PerformClick();
+				Assert.Contains("<td>Catering</td>", File.ReadAllText(html));
+				Assert.Contains("<td>3000</td>", File.ReadAllText(html));
+				using (var workbook = System.IO.Compression.ZipFile.OpenRead(xlsx))
+					Assert.Contains(workbook.Entries, entry => new StreamReader(entry.Open()).ReadToEnd().Contains("<t>Catering</t>"));
+
+				// The user prints: the printer dialog is answered OK, and the user is told that no printer is installed.
+				var answered = new HashSet<Form>();
+				var told = new List<string>();
+				using (var timer = new Timer { Interval = 100 })
+				{
+					timer.Tick += (sender, args) =>
+					{
+						foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && answered.Add(f)).ToList())
+						{
+							// Mono's message box keeps its text in a field of its own.
+							told.Add(form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) as string);
+							form.DialogResult = DialogResult.OK;
+						}
+					};
+					timer.Start();
+					commands["Print..."].PerformClick();
+				}
+				Assert.Equal(2, answered.Count);
+				Assert.Contains("No printer is installed: \"ServiceReportTemplateTitle\" was not printed.", told);
+			}
+			finally
+			{
+				preview.Dispose();
+				File.Delete(html);
+				File.Delete(xlsx);
+			}
+		}
+
+		/// <summary>Answers the next file dialog with the path (Mono's dialog: its file name box, then its accept button).</summary>
+		private static Timer AnswerFileDialog(string path)
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (sender, args) =>
+			{
+				var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.AcceptButton != null && Descendants(f).OfType<ComboBox>().Any());
+				if (dialog == null)
+					return;
+				timer.Stop();
+				Descendants(dialog).OfType<ComboBox>().First(box => box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				((Button)dialog.AcceptButton).PerformClick();
+			};
+			timer.Start();
+			return timer;
+		}
+
+		private static IEnumerable<Control> Descendants(Control control)
+		{
+			foreach (Control child in control.Controls)
+			{
+				yield return child;
+				foreach (var inner in Descendants(child))
+					yield return inner;
+			}
 		}
 	}
 }

@@ -662,7 +662,7 @@ namespace Nomenclature.Tests
             Stimulsoft.Report.StiOptions.Engine.GlobalEvents.PrintingReport += onPrint;
             var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var printerDialogs = 0;
-            // The printer dialog (Windows Forms' own) is answered OK once shown.
+            // The printer dialog (Windows Forms' own) is answered OK once shown, as is the message that no printer is installed.
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             try
             {
@@ -670,7 +670,8 @@ namespace Nomenclature.Tests
                 {
                     foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && known.Add(f)).ToList())
                     {
-                        printerDialogs++;
+                        if (form.GetType().Name != "MessageBoxForm")
+                            printerDialogs++;
                         form.DialogResult = DialogResult.OK;
                     }
                 };

@@ -2,8 +2,8 @@
 // it is given (ReportSource, bytes, a file or a packed string) and the data registered with RegData
 // and RegBusinessObject. Render lays the data out as plain tables (one page per report or
 // sub-report); Show opens them in a simple viewer window, Print sends them as text to a printer
-// when the machine has one, and ExportDocument writes them as HTML or as an xlsx workbook. It lays
-// out no template bands.
+// when the machine has one (else it tells the user so), and ExportDocument writes them as HTML or
+// as an xlsx workbook. It lays out no template bands.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -194,7 +194,7 @@ namespace Stimulsoft.Report
                 StiOptions.Engine.GlobalEvents.InvokePrintingReport(this);
                 if (!IsPrinterAvailable(document.PrinterSettings))
                 {
-                    // No printer on this machine: the stand-in has nowhere to send the pages.
+                    TellNoPrinter();
                     return;
                 }
 
@@ -211,6 +211,24 @@ namespace Stimulsoft.Report
                     e.HasMorePages = lines.Count > 0;
                 };
                 document.Print();
+            }
+        }
+
+        /// <summary>
+        /// Tells the user that the report was not printed, there being no printer on this machine; over
+        /// the last open window, on its thread (the client also prints from a worker thread).
+        /// </summary>
+        private void TellNoPrinter()
+        {
+            var text = "No printer is installed: \"" + ReportAlias + "\" was not printed.";
+            var owner = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Visible && form.IsHandleCreated);
+            if (owner != null && owner.InvokeRequired)
+            {
+                owner.Invoke((Action)(() => MessageBox.Show(owner, text, "Print", MessageBoxButtons.OK, MessageBoxIcon.Warning)));
+            }
+            else
+            {
+                MessageBox.Show(owner, text, "Print", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
