@@ -299,6 +299,54 @@ namespace Screens.Tests
 				settings.PlayerSettings = before;
 			}
 		}
+		[Fact]
+		public void TheAdvancedVideoSettingsSaveAnAgentOnItsComputedAddress()
+		{
+			// A computer's agent with its addresses (the loopback and the network's), a camera on it.
+			var agent = client.Save(new Agent(Guid.NewGuid()) { NameLocal = "Hall computer", Addresses = new List<string> { "127.0.0.1", "192.168.0.17" } });
+			var camera = client.Save(new Camera(Guid.NewGuid()) { NameLocal = "Hall camera", AgentId = agent.Id });
+			// Cameras other tests left on agents the server does not know are taken away (the dialog lists their agents by name).
+			foreach (var stray in EntityManager.INSTANCE.GetAllNotDeleted<Camera>().Where(c => c.AgentId.HasValue && EntityManager.INSTANCE.Get<Agent>(c.AgentId.Value) == null).ToList())
+			{
+				stray.Deleted = true;
+				client.Save(stray);
+			}
+			var control = new VideoCameraControl();
+			var messages = new List<string>();
+			// In the dialog, the agent stands on its computed address (as by default); OK.
+			EventHandler answer = (sender, e) =>
+			{
+				foreach (var dialog in Application.OpenForms.OfType<AdvancedVideoSettings>().Where(f => f.Visible).ToList())
+				{
+					dialog.AcceptButton.PerformClick();
+					if (!dialog.IsDisposed)
+						dialog.Close();
+				}
+			};
+			var path = Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath;
+			Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xml");
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+			try
+			{
+				Application.Idle += answer;
+				((DevExpress.XtraEditors.SimpleButton)typeof(VideoCameraControl)
+					.GetField("buttonAdvanced", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control)).PerformClick();
+				Application.Idle -= answer;
+
+				// Saved without the address error; the agent is reached on its network address.
+				Assert.Empty(messages);
+				Assert.Equal("http://192.168.0.17:8090", Brarovo.UI.VideoUtils.Settings.AgentHelper.GetAgentUrl(agent.Id));
+			}
+			finally
+			{
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+				System.IO.File.Delete(Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath);
+				Brarovo.UI.VideoUtils.Settings.VideoSettings.FilePath = path;
+				camera.Deleted = true;
+				client.Save(camera);
+			}
+		}
+
 			[Fact]
 		public void AnIpCameraAddedFromTheLiveVideoMenuIsListedAndKeptInTheVideoSettings()
 		{

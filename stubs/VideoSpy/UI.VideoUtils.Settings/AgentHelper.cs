@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 
@@ -11,10 +12,31 @@ namespace Brarovo.UI.VideoUtils.Settings
     {
         private static readonly Dictionary<Guid, string> Urls = new Dictionary<Guid, string>();
 
-        /// <summary>Disabled gives no address, Manual the address typed in; agents report no computed address here.</summary>
+        /// <summary>The port of an agent address that names none.</summary>
+        public const int DefaultAgentPort = 8090;
+
+        private static readonly Regex Ipv4Address = new Regex(@"^(?:http://)?((?:\d+\.){3}\d+)(?::(\d+))?/?$");
+
+        /// <summary>
+        /// Disabled gives no address, Manual the address typed in; CalculatedIp one of the agent's
+        /// addresses (in the entity cache) that is an IPv4 address ("a.b.c.d", "a.b.c.d:port" or
+        /// "http://a.b.c.d:port"), the first not on the loopback, else the first, as http://a.b.c.d:port (the
+        /// form a typed address must have), with the default port where the address names none; none
+        /// when the agent has no such address.
+        /// </summary>
         public static string CalculateUrl(AgentAddressType type, Guid agentId, string manualUrl)
         {
-            return type == AgentAddressType.Manual ? manualUrl : null;
+            if (type == AgentAddressType.Manual)
+                return manualUrl;
+            var agent = type == AgentAddressType.CalculatedIp ? EntityManager.INSTANCE.Get<Agent>(agentId) : null;
+            var address = (agent == null || agent.Addresses == null ? new List<string>() : agent.Addresses)
+                .Select(a => Ipv4Address.Match((a ?? string.Empty).Trim()))
+                .Where(m => m.Success)
+                .OrderBy(m => m.Groups[1].Value.StartsWith("127."))
+                .FirstOrDefault();
+            if (address == null)
+                return null;
+            return "http://" + address.Groups[1].Value + ":" + (address.Groups[2].Success ? address.Groups[2].Value : DefaultAgentPort.ToString());
         }
 
         public static string GetAgentUrl(Guid agentId)
