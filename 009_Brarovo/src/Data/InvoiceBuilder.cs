@@ -22,6 +22,10 @@ namespace Brarovo.Data
             get { return documentType; }
         }
 
+        /// <summary>
+        /// A new document of the builder's type with the header, accounts, store and lines given; the
+        /// suppliers' account is not kept, as none of these documents has a field for it.
+        /// </summary>
         public AbstractInvoiceDocument CreateInvoice(Guid id, DateTime date, DocumentStatus status, string documentNumber, User supplier,
             Account revenueAccount, Account revenueDebitAccount, Account suppliersAccount, Account accountTo, Store defaultStore,
             IList<InvoiceRecord> records = null)
@@ -40,7 +44,6 @@ namespace Brarovo.Data
             else
                 throw new NotSupportedException("Document type " + documentType + " is not built by InvoiceBuilder");
 
-            // No document built here has a field for the suppliers' account.
             document.DocumentType = documentType;
             document.DateIncoming = date;
             document.Status = status;
