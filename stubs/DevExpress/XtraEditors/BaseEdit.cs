@@ -26,6 +26,9 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>An in-place editor of a grid cell edits with the cell's repository item as its properties.</summary>
+        internal void UseProperties(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { properties = item; }
+
         public bool IsDesignMode => DesignMode;
         /// <summary>Enter moves the focus to the next control.</summary>
         public bool EnterMoveNextControl { get; set; }

@@ -9,7 +9,9 @@ namespace DevExpress.XtraGrid.Columns
         public object ColumnHandle { get; set; }
         public global::DevExpress.XtraGrid.Views.Base.ColumnView View { get; set; }
         public int GroupIndex { get; set; } = -1;
-        public global::DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        private global::DevExpress.Data.ColumnSortOrder sortOrder;
+        /// <summary>The column's sort order; the view sorts its rows again when it changes.</summary>
+        public global::DevExpress.Data.ColumnSortOrder SortOrder { get => sortOrder; set { if (sortOrder == value) return; sortOrder = value; View?.SortChanged(); } }
         public global::DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public int Width { get; set; }
         private global::DevExpress.XtraGrid.GridColumnSummaryItem summaryItemValue;

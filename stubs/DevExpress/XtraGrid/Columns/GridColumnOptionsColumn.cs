@@ -14,7 +14,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool FixedWidth { get; set; }
         public bool AllowSize { get; set; }
         public global::DevExpress.Utils.DefaultBoolean AllowSort { get; set; }
-        public bool AllowFocus { get; set; }
+        public bool AllowFocus { get; set; } = true;
         public global::DevExpress.Utils.DefaultBoolean AllowGroup { get; set; }
     }
 }

@@ -5,6 +5,6 @@ namespace DevExpress.XtraGrid.Columns
     public class OptionsColumn
     {
         public bool ReadOnly { get; set; }
-        public bool AllowEdit { get; set; }
+        public bool AllowEdit { get; set; } = true;
     }
 }

@@ -6,7 +6,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public event global::DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventHandler CustomDrawGroupRow;
-        public event global::DevExpress.XtraGrid.Views.Grid.GridMenuEventHandler ShowGridMenu;
         private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsSelection optionsSelectionValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsSelection OptionsSelection { get => optionsSelectionValue ?? (optionsSelectionValue = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsSelection()); set => optionsSelectionValue = value; }
         private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsView optionsViewValue;
@@ -32,11 +31,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         private global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsCustomization optionsCustomizationValue;
         public global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridViewOptionsCustomization()); set => optionsCustomizationValue = value; }
         public void ExpandAllGroups() { }
-        public void HideEditor() { }
-        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
-        public void PostEditor() { }
-        private global::DevExpress.XtraEditors.BaseEdit activeEditorValue;
-        public global::DevExpress.XtraEditors.BaseEdit ActiveEditor { get => activeEditorValue ?? (activeEditorValue = new global::DevExpress.XtraEditors.BaseEdit()); set => activeEditorValue = value; }
         public void BestFitColumns() { }
+        internal override bool MultiSelectOption => OptionsSelection.MultiSelect;
     }
 }

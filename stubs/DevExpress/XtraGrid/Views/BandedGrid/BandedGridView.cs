@@ -25,62 +25,60 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public int CalcColumnBestWidth(global::DevExpress.XtraGrid.Columns.GridColumn column) { return column.Width; }
         public bool IsValidDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }
         /// <summary>
-        /// What lies under a point: first the band headers, a row (RowHeight, 20 when unset) for each
-        /// level of visible bands, the bands side by side by their widths (their visible columns'
-        /// and children's widths, 75 a column when unset); below them what the grid view finds.
+        /// What lies under a point, as the grid view finds it; the header row stands for the band headers
+        /// too: a point on it is on the column's band, and on the band alone when the column headers are hidden.
         /// </summary>
         public new global::DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo CalcHitInfo(global::System.Drawing.Point point)
         {
-            var height = RowHeight > 0 ? RowHeight : 20;
-            var levels = 0;
-            for (var bands = VisibleBands(Bands); bands.Count > 0; bands = System.Linq.Enumerable.ToList(System.Linq.Enumerable.SelectMany(bands, b => VisibleBands(b.Children))))
-                levels++;
-            var info = new global::DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo { RowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle };
-            if (point.Y >= 0 && point.Y < levels * height)
+            var below = base.CalcHitInfo(point);
+            var info = new global::DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo
             {
-                var level = point.Y / height;
-                var row = VisibleBands(Bands);
-                var left = 0;
-                for (var depth = 0; depth <= level && row.Count > 0; depth++)
+                RowHandle = below.RowHandle, Column = below.Column, InColumn = below.InColumn, InColumnPanel = below.InColumnPanel, InRow = below.InRow,
+                InDataRow = below.InDataRow, InRowCell = below.InRowCell, IsValid = below.IsValid, HitPoint = below.HitPoint,
+                HitTest = (global::DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitTest)(int)below.HitTest,
+            };
+            ((global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo)info).HitTest = below.HitTest;
+            if (below.InColumnPanel && below.Column?.OwnerBand != null)
+            {
+                info.Band = below.Column.OwnerBand;
+                info.InBandPanel = true;
+                if (!OptionsView.ShowColumnHeaders)
                 {
-                    GridBand found = null;
-                    foreach (var band in row)
-                    {
-                        var width = BandWidth(band);
-                        if (point.X >= left && point.X < left + width) { found = band; break; }
-                        left += width;
-                    }
-                    if (found == null) break;
-                    info.Band = found;
-                    row = VisibleBands(found.Children);
+                    info.Column = null;
+                    info.InColumn = info.InColumnPanel = false;
+                    info.HitTest = global::DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitTest.Band;
+                    ((global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo)info).HitTest = global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.None;
                 }
-                info.InBandPanel = info.IsValid = info.Band != null;
-                info.HitTest = info.Band != null ? global::DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitTest.Band : global::DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitTest.None;
-                return info;
             }
-            var below = base.CalcHitInfo(new global::System.Drawing.Point(point.X, point.Y - levels * height));
-            info.RowHandle = below.RowHandle;
-            info.Column = below.Column;
-            info.InColumn = below.InColumn;
-            info.InColumnPanel = below.InColumnPanel;
-            info.InRow = below.InRow;
-            info.InDataRow = below.InDataRow;
-            info.InRowCell = below.InRowCell;
-            info.IsValid = below.IsValid;
             return info;
         }
+
+        internal override object HitInfo(global::System.Drawing.Point location) => CalcHitInfo(location);
+
+        /// <summary>The columns of the visible bands, band after band (a band's columns, then its child bands'), each band's visible columns by their visible index.</summary>
+        internal override System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> ShownColumns()
+        {
+            if (Bands.Count == 0) return base.ShownColumns();
+            var shown = new System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn>();
+            void Walk(GridBandCollection bands)
+            {
+                foreach (var band in VisibleBands(bands))
+                {
+                    shown.AddRange(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<global::DevExpress.XtraGrid.Columns.GridColumn>(band.Columns), c => c.Visible && base.Columns.Contains(c) && !shown.Contains(c)), c => c.VisibleIndex));
+                    Walk(band.Children);
+                }
+            }
+            Walk(Bands);
+            return shown;
+        }
+        internal override bool EditableOption => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
+        internal override bool MultiSelectOption => OptionsSelection.MultiSelect;
+        internal override bool ColumnAutoWidthOption => OptionsView.ColumnAutoWidth;
+        internal override bool AllowSortOption => OptionsCustomization.AllowSort;
+
         private static System.Collections.Generic.List<GridBand> VisibleBands(GridBandCollection bands)
         {
             return bands == null ? new System.Collections.Generic.List<GridBand>() : System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<GridBand>(bands), b => b.Visible));
-        }
-        private static int BandWidth(GridBand band)
-        {
-            var width = 0;
-            foreach (global::DevExpress.XtraGrid.Columns.GridColumn column in band.Columns)
-                if (column.Visible) width += column.Width > 0 ? column.Width : 75;
-            foreach (var child in VisibleBands(band.Children))
-                width += BandWidth(child);
-            return width;
         }
         public int FixedLineWidth { get; set; }
         public bool SupportSorting { get; set; }

@@ -3,7 +3,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     public class BandedGridViewOptionsBehavior : global::DevExpress.XtraGrid.Views.Grid.GridOptionsBehavior
     {
-        public bool Editable { get; set; }
+        public bool Editable { get; set; } = true;
         public bool AutoPopulateColumns { get; set; }
         public global::DevExpress.Data.CacheRowValuesMode CacheValuesOnRowUpdating { get; set; }
         public global::DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }

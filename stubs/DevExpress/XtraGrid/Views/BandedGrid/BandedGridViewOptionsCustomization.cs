@@ -7,7 +7,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool AllowFilter { get; set; }
         public bool AllowColumnResizing { get; set; }
         public bool AllowColumnMoving { get; set; }
-        public bool AllowSort { get; set; }
+        public bool AllowSort { get; set; } = true;
         public bool AllowBandMoving { get; set; } = true;
         public bool AllowChangeColumnParent { get; set; }
         public bool AllowQuickHideColumns { get; set; } = true;

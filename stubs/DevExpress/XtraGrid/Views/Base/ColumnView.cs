@@ -10,6 +10,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public event System.Windows.Forms.KeyEventHandler KeyUp;
         public event System.Windows.Forms.KeyEventHandler KeyDown;
         internal void RaiseKeyDown(System.Windows.Forms.KeyEventArgs e) => KeyDown?.Invoke(this, e);
+        internal void RaiseKeyUp(System.Windows.Forms.KeyEventArgs e) => KeyUp?.Invoke(this, e);
+        internal void RaiseKeyPress(System.Windows.Forms.KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
+        internal void RaiseMouseDown(System.Windows.Forms.MouseEventArgs e) => MouseDown?.Invoke(this, e);
+        internal void RaiseClick(System.EventArgs e) => Click?.Invoke(this, e);
+        internal void RaiseDoubleClick(System.EventArgs e) => DoubleClick?.Invoke(this, e);
         /// <summary>The view's layout info: a grid view's gives its column positions.</summary>
         public object GetViewInfo() { return this is global::DevExpress.XtraGrid.Views.Grid.GridView ? new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo() : null; }
         public event System.Windows.Forms.MouseEventHandler MouseDown;
@@ -29,10 +34,11 @@ namespace DevExpress.XtraGrid.Views.Base
         private global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection sortInfoValue;
         public global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection SortInfo { get => sortInfoValue ?? (sortInfoValue = new global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection()); set => sortInfoValue = value; }
         public void LayoutChanged() { }
-        public void CloseEditor() { }
-        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return default; }
+        /// <summary>What lies under a point of the grid (a grid view tells).</summary>
+        public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point location) { return HitInfo(location) as global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo; }
         public event DevExpress.XtraGrid.Views.Base.CustomColumnSortEventHandler CustomColumnSort;
         private int focusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+        /// <summary>The selected rows, by their index in the data source (a sort keeps them).</summary>
         private readonly System.Collections.Generic.HashSet<int> selectedRows = new System.Collections.Generic.HashSet<int>();
         private int updateCount;
 
@@ -78,6 +84,125 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int RowCount => Rows.Count;
 
+        private int[] order;
+        private int[] handles;
+        private bool ordering;
+        private int sortLock;
+
+        /// <summary>The columns the grid shows, in their order: the visible ones by their visible index.</summary>
+        internal virtual System.Collections.Generic.List<global::DevExpress.XtraGrid.Columns.GridColumn> ShownColumns() => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+
+        /// <summary>The rows are read and sorted again on the next use (the data or the sort changed).</summary>
+        internal void InvalidateOrder() { order = null; handles = null; }
+
+        /// <summary>
+        /// The data source index of each row handle: the rows sorted by the columns with a sort order (by
+        /// their sort index; a custom-sorted column asks CustomColumnSort, a look-up column compares its
+        /// display text), equal rows in data source order; null when no column is sorted.
+        /// </summary>
+        private int[] Order()
+        {
+            if (ordering) return order;
+            var keys = SortedColumns.OrderBy(c => c.SortIndex).ToList();
+            if (keys.Count == 0) return order = handles = null;
+            var count = RowCount;
+            if (order != null && order.Length == count) return order;
+            ordering = true;
+            try
+            {
+                var rows = Rows;
+                var sorted = Enumerable.Range(0, count).ToList();
+                sorted.Sort((a, b) =>
+                {
+                    foreach (var column in keys)
+                    {
+                        var result = CompareCells(rows, a, b, column);
+                        if (result != 0) return column.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? -result : result;
+                    }
+                    return a.CompareTo(b);
+                });
+                handles = new int[count];
+                for (var handle = 0; handle < count; handle++) handles[sorted[handle]] = handle;
+                return order = sorted.ToArray();
+            }
+            finally { ordering = false; }
+        }
+
+        private int CompareCells(System.Collections.IList rows, int a, int b, global::DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            object first = CellValue(a, column), second = CellValue(b, column);
+            if (column.SortMode == global::DevExpress.XtraGrid.ColumnSortMode.Custom && CustomColumnSort != null)
+            {
+                var e = new DevExpress.XtraGrid.Views.Base.CustomColumnSortEventArgs
+                {
+                    Column = column, Value1 = first as System.IComparable, Value2 = second as System.IComparable, RowObject1 = rows[a], RowObject2 = rows[b],
+                    ListSourceRowIndex1 = a, ListSourceRowIndex2 = b, SortOrder = column.SortOrder,
+                };
+                CustomColumnSort(this, e);
+                if (e.Handled) return e.Result;
+            }
+            if (column.SortMode == global::DevExpress.XtraGrid.ColumnSortMode.DisplayText || column.ColumnEdit is global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase)
+                return string.Compare(DisplayText(column, first), DisplayText(column, second), System.StringComparison.CurrentCulture);
+            if (first == null || first is System.DBNull) return second == null || second is System.DBNull ? 0 : -1;
+            if (second == null || second is System.DBNull) return 1;
+            if (first.GetType() == second.GetType() && first is System.IComparable comparable) return comparable.CompareTo(second);
+            return string.Compare(System.Convert.ToString(first), System.Convert.ToString(second), System.StringComparison.CurrentCulture);
+        }
+
+        /// <summary>Sorts by a clicked column header (unless sorting is off): ascending first, then the other way; Shift adds the column to the sort, Ctrl takes it out.</summary>
+        internal void SortByHeader(global::DevExpress.XtraGrid.Columns.GridColumn column, System.Windows.Forms.Keys modifiers)
+        {
+            if (!AllowSortOption || column.OptionsColumn.AllowSort == global::DevExpress.Utils.DefaultBoolean.False) return;
+            sortLock++;
+            try
+            {
+                if (modifiers == System.Windows.Forms.Keys.Control) column.SortOrder = DevExpress.Data.ColumnSortOrder.None;
+                else
+                {
+                    if (modifiers != System.Windows.Forms.Keys.Shift)
+                    {
+                        foreach (var other in Columns) if (other != column) other.SortOrder = DevExpress.Data.ColumnSortOrder.None;
+                        column.SortIndex = 0;
+                    }
+                    else if (column.SortOrder == DevExpress.Data.ColumnSortOrder.None) column.SortIndex = SortedColumns.Count;
+                    column.SortOrder = column.SortOrder == DevExpress.Data.ColumnSortOrder.Ascending ? DevExpress.Data.ColumnSortOrder.Descending : DevExpress.Data.ColumnSortOrder.Ascending;
+                }
+            }
+            finally { sortLock--; }
+            Resort();
+        }
+
+        /// <summary>Whether the view lets the user sort (a grid view's customization options tell).</summary>
+        internal virtual bool AllowSortOption => true;
+
+        /// <summary>A column's sort order changed: the rows are sorted again, the focused row staying on its record.</summary>
+        internal void SortChanged() { if (sortLock == 0) Resort(); }
+
+        internal void BeginSortChange() => sortLock++;
+
+        internal void EndSortChange() { if (sortLock > 0 && --sortLock == 0) Resort(); }
+
+        private void Resort()
+        {
+            var focused = IsValidRowHandle(FocusedRowHandle) ? DataIndex(FocusedRowHandle) : -1;
+            RaiseStartSorting();
+            InvalidateOrder();
+            GridControl?.ShowRows();
+            if (focused >= 0) FocusedRowHandle = GetRowHandle(focused);
+            RaiseEndSorting();
+        }
+
+        internal virtual void RaiseStartSorting() { }
+        internal virtual void RaiseEndSorting() { }
+
+        /// <summary>The data source index of the row handle (-1 for none).</summary>
+        private int DataIndex(int rowHandle)
+        {
+            if (!IsValidRowHandle(rowHandle)) return -1;
+            var sorted = Order();
+            return sorted == null || rowHandle >= sorted.Length ? rowHandle : sorted[rowHandle];
+        }
+
         public int DataRowCount => Rows.Count;
         /// <summary>Whether the focused row is the last row.</summary>
         public bool IsLastRow => RowCount > 0 && FocusedRowHandle == RowCount - 1;
@@ -94,6 +219,9 @@ namespace DevExpress.XtraGrid.Views.Base
                     BeforeLeaveRow(this, allow);
                     if (!allow.Allow) return;
                 }
+                // The open editor posts its value first; a value it refuses keeps the focus.
+                CloseActiveEditor();
+                if (HasActiveEditor) return;
                 var previous = focusedRowHandle;
                 focusedRowHandle = value;
                 FocusedRowChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(previous, value));
@@ -103,7 +231,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
 
-        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Rows[rowHandle] : null;
+        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Rows[DataIndex(rowHandle)] : null;
 
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
 
@@ -111,18 +239,27 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public System.Data.DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
 
-        public int GetDataSourceRowIndex(int rowHandle) => rowHandle;
+        public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? DataIndex(rowHandle) : rowHandle;
 
-        public int GetRowHandle(int dataSourceIndex) => dataSourceIndex;
-
-        public object GetRowCellValue(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column)
+        public int GetRowHandle(int dataSourceIndex)
         {
-            var row = GetRow(rowHandle);
+            var sorted = Order();
+            if (sorted == null) return dataSourceIndex;
+            return dataSourceIndex >= 0 && dataSourceIndex < handles.Length ? handles[dataSourceIndex] : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+        }
+
+        public object GetRowCellValue(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => IsValidRowHandle(rowHandle) ? CellValue(DataIndex(rowHandle), column) : null;
+
+        /// <summary>The value of a column for the row at a data source index.</summary>
+        private object CellValue(int dataIndex, global::DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            var rows = Rows;
+            var row = dataIndex >= 0 && dataIndex < rows.Count ? rows[dataIndex] : null;
             if (row == null || column == null) return null;
             // A field of the row with the column's name binds the column whatever its unbound type says.
             if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound && !HasField(row, column.FieldName))
             {
-                var e = new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs(column, rowHandle, row, null, true);
+                var e = new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs(column, dataIndex, row, null, true);
                 CustomUnboundColumnData?.Invoke(this, e);
                 return e.Value;
             }
@@ -139,7 +276,27 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
 
-        public string GetRowCellDisplayText(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => System.Convert.ToString(GetRowCellValue(rowHandle, column));
+        /// <summary>The text a cell shows: a look-up column's display text, else the value in the column's display format; a grid view lets CustomColumnDisplayText change it.</summary>
+        public string GetRowCellDisplayText(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            var value = GetRowCellValue(rowHandle, column);
+            return CustomDisplayText(column, GetDataSourceRowIndex(rowHandle), value, DisplayText(column, value));
+        }
+
+        internal virtual string CustomDisplayText(global::DevExpress.XtraGrid.Columns.GridColumn column, int dataIndex, object value, string text) => text;
+
+        private static string DisplayText(global::DevExpress.XtraGrid.Columns.GridColumn column, object value)
+        {
+            if (column?.ColumnEdit is global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookUp) return lookUp.GetDisplayText(value);
+            var format = column == null || string.IsNullOrEmpty(column.DisplayFormat.FormatString) ? column?.ColumnEdit?.DisplayFormat : column.DisplayFormat;
+            var pattern = format?.FormatString;
+            if (!string.IsNullOrEmpty(pattern) && value != null && !(value is string))
+            {
+                try { return pattern.Contains("{") ? string.Format(pattern, value) : value is System.IFormattable formattable ? formattable.ToString(pattern, null) : System.Convert.ToString(value); }
+                catch (System.FormatException) { }
+            }
+            return System.Convert.ToString(value);
+        }
 
         public void SetRowCellValue(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column, object value)
         {
@@ -147,7 +304,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (row == null || column == null) return;
             // A field of the row with the column's name binds the column whatever its unbound type says.
             if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound && !HasField(row, column.FieldName))
-                CustomUnboundColumnData?.Invoke(this, new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs(column, rowHandle, row, value, false));
+                CustomUnboundColumnData?.Invoke(this, new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs(column, DataIndex(rowHandle), row, value, false));
             else
                 WriteField(row, column.FieldName, value);
             CellValueChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(rowHandle, column, value));
@@ -165,27 +322,55 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var rows = Rows;
             if (!IsValidRowHandle(rowHandle) || rows.IsReadOnly || rows.IsFixedSize) return;
-            rows.RemoveAt(rowHandle);
+            var index = DataIndex(rowHandle);
+            rows.RemoveAt(index);
+            InvalidateOrder();
+            selectedRows.Remove(index);
+            foreach (var selected in selectedRows.Where(i => i > index).ToList()) { selectedRows.Remove(selected); selectedRows.Add(selected - 1); }
             if (focusedRowHandle >= RowCount) FocusedRowHandle = RowCount - 1;
             GridControl?.ShowRows();
         }
 
         public void SelectRow(int rowHandle)
         {
-            if (IsValidRowHandle(rowHandle)) selectedRows.Add(rowHandle);
+            if (IsValidRowHandle(rowHandle) && selectedRows.Add(DataIndex(rowHandle))) SelectionShown(rowHandle);
         }
 
-        public void UnselectRow(int rowHandle) => selectedRows.Remove(rowHandle);
+        public void UnselectRow(int rowHandle)
+        {
+            if (IsValidRowHandle(rowHandle) && selectedRows.Remove(DataIndex(rowHandle))) SelectionShown(rowHandle);
+        }
 
-        public bool IsRowSelected(int rowHandle) => selectedRows.Contains(rowHandle) || (selectedRows.Count == 0 && rowHandle == FocusedRowHandle);
+        public bool IsRowSelected(int rowHandle) => IsValidRowHandle(rowHandle) && selectedRows.Contains(DataIndex(rowHandle)) || (selectedRows.Count == 0 && rowHandle == FocusedRowHandle);
 
-        public void ClearSelection() => selectedRows.Clear();
+        public void ClearSelection()
+        {
+            if (selectedRows.Count == 0) return;
+            selectedRows.Clear();
+            SelectionShown(DevExpress.XtraGrid.GridControl.InvalidRowHandle);
+        }
+
+        /// <summary>The user selected these rows (handles) in the grid.</summary>
+        internal void TakeSelection(System.Collections.Generic.IEnumerable<int> rowHandles)
+        {
+            var taken = new System.Collections.Generic.HashSet<int>(rowHandles.Where(IsValidRowHandle).Select(DataIndex));
+            if (taken.SetEquals(selectedRows)) return;
+            selectedRows.Clear();
+            selectedRows.UnionWith(taken);
+            SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs { Action = System.ComponentModel.CollectionChangeAction.Refresh, ControllerRow = DevExpress.XtraGrid.GridControl.InvalidRowHandle });
+        }
+
+        private void SelectionShown(int rowHandle)
+        {
+            GridControl?.ShowSelection();
+            SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs { Action = System.ComponentModel.CollectionChangeAction.Refresh, ControllerRow = rowHandle });
+        }
 
         public int SelectedRowsCount => GetSelectedRows().Length;
 
         public int[] GetSelectedRows()
         {
-            if (selectedRows.Count > 0) return selectedRows.Where(IsValidRowHandle).OrderBy(x => x).ToArray();
+            if (selectedRows.Count > 0) return selectedRows.Where(i => i < RowCount).Select(GetRowHandle).Where(IsValidRowHandle).OrderBy(x => x).ToArray();
             return IsValidRowHandle(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0];
         }
 
@@ -217,13 +402,53 @@ namespace DevExpress.XtraGrid.Views.Base
             var property = System.ComponentModel.TypeDescriptor.GetProperties(row).Find(fieldName, false);
             if (property != null && !property.IsReadOnly) property.SetValue(row, value);
         }
+
+        /// <summary>The type of a column's values: its field's type, else its unbound type (null when unknown).</summary>
+        internal System.Type ValueType(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            var row = GetRow(rowHandle);
+            var property = row == null || string.IsNullOrEmpty(column?.FieldName) ? null : System.ComponentModel.TypeDescriptor.GetProperties(row).Find(column.FieldName, false);
+            if (property != null) return property.PropertyType;
+            switch (column?.UnboundType)
+            {
+                case DevExpress.Data.UnboundColumnType.Boolean: return typeof(bool);
+                case DevExpress.Data.UnboundColumnType.Decimal: return typeof(decimal);
+                case DevExpress.Data.UnboundColumnType.Integer: return typeof(int);
+                case DevExpress.Data.UnboundColumnType.DateTime: return typeof(System.DateTime);
+                case DevExpress.Data.UnboundColumnType.String: return typeof(string);
+                default: return null;
+            }
+        }
         public string Name { get; set; }
         public DevExpress.XtraGrid.Views.Base.ScrollVisibility VertScrollVisibility { get; set; }
         public event global::DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+        internal void RaiseValidatingEditor(global::DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e) => ValidatingEditor?.Invoke(this, e);
         public void UpdateTotalSummary() => GridControl?.ShowRows();
-        public bool IsEditing { get; set; }
+        private bool isEditing;
+        /// <summary>Whether a cell editor is open.</summary>
+        public bool IsEditing { get => isEditing || HasActiveEditor; set => isEditing = value; }
+        /// <summary>Whether the view has an open cell editor (a grid view may).</summary>
+        internal virtual bool HasActiveEditor => false;
+        internal virtual void CloseActiveEditor() { }
         public string GetFocusedRowCellDisplayText(global::DevExpress.XtraGrid.Columns.GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
-        public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
+        private global::DevExpress.XtraGrid.Columns.GridColumn focusedColumn;
+        /// <summary>The focused cell's column; moving to another column posts the open editor's value first.</summary>
+        public global::DevExpress.XtraGrid.Columns.GridColumn FocusedColumn
+        {
+            get => focusedColumn;
+            set
+            {
+                if (focusedColumn == value) return;
+                CloseActiveEditor();
+                if (HasActiveEditor) return;
+                var previous = focusedColumn;
+                focusedColumn = value;
+                FocusedColumnMoved(previous, value);
+                GridControl?.ShowFocusedRow();
+            }
+        }
+
+        internal virtual void FocusedColumnMoved(global::DevExpress.XtraGrid.Columns.GridColumn previous, global::DevExpress.XtraGrid.Columns.GridColumn column) { }
         public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
         public bool IsValidFocusedDataRow() => IsValidRowHandle(FocusedRowHandle) && IsDataRow(FocusedRowHandle);
     

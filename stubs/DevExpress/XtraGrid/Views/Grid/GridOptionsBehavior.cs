@@ -9,7 +9,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AutoExpandAllGroups { get; set; }
         public bool ReadOnly { get; set; }
         public bool KeepFocusedRowOnUpdate { get; set; }
-        public bool Editable { get; set; }
+        public bool Editable { get; set; } = true;
         public bool AutoPopulateColumns { get; set; }
         public bool AllowIncrementalSearch { get; set; }
         public global::DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }

@@ -11,10 +11,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.Utils.DefaultBoolean ShowHorizontalLines { get; set; }
         public bool ShowGroupExpandCollapseButtons { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool ShowColumnHeaders { get; set; }
+        public bool ShowColumnHeaders { get; set; } = true;
         public bool RowAutoHeight { get; set; }
         public bool ShowDetailButtons { get; set; }
-        public bool ColumnAutoWidth { get; set; }
+        public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowIndicator { get; set; }
         public bool AllowCellMerge { get; set; }
         public bool ShowFooter { get; set; }

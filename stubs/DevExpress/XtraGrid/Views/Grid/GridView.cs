@@ -18,31 +18,47 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { if (GridControl != null) GridControl.DataSource = value; else dataSource = value; }
         }
         public event global::DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        internal override string CustomDisplayText(global::DevExpress.XtraGrid.Columns.GridColumn column, int dataIndex, object value, string text)
+        {
+            if (CustomColumnDisplayText == null) return text;
+            var e = new global::DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs { Column = column, ListSourceRowIndex = dataIndex, Value = value, DisplayText = text };
+            CustomColumnDisplayText(this, e);
+            return e.DisplayText;
+        }
         /// <summary>
-        /// What lies under a point: a header row, then the rows one below the other (RowHeight, 20
-        /// when unset), the visible columns side by side by their widths (75 when unset).
+        /// What lies under a point of the grid, as the grid shows it: the header row (a column), the rows
+        /// one below the other from the top row shown, the visible columns side by side by their widths
+        /// from the horizontal scroll position; below the last row, the empty space.
         /// </summary>
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(global::System.Drawing.Point point)
         {
-            var height = RowHeight > 0 ? RowHeight : 20;
-            var info = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { RowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle };
-            var left = 0;
-            foreach (var column in VisibleColumns)
+            var info = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { RowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle, HitTest = global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.None };
+            info.HitPoint.X = point.X;
+            info.HitPoint.Y = point.Y;
+            if (GridControl == null) return info;
+            GridControl.HitTest(point, out var row, out var column, out var inHeader);
+            info.Column = column;
+            if (inHeader)
             {
-                var width = column.Width > 0 ? column.Width : 75;
-                if (point.X >= left && point.X < left + width) { info.Column = column; break; }
-                left += width;
+                info.InColumn = info.InColumnPanel = info.IsValid = true;
+                info.HitTest = column != null ? global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.Column : global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.None;
             }
-            if (point.Y >= 0 && point.Y < height) { info.InColumn = info.InColumnPanel = info.Column != null; return info; }
-            var index = point.Y < 0 ? -1 : (point.Y - height) / height;
-            if (index >= 0 && index < RowCount)
+            else if (IsValidRowHandle(row))
             {
-                info.RowHandle = GetVisibleRowHandle(index);
+                info.RowHandle = row;
                 info.InRow = info.InDataRow = info.IsValid = true;
-                info.InRowCell = info.Column != null;
+                info.InRowCell = column != null;
+                info.HitTest = global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell;
+            }
+            else if (row == -1)
+            {
+                info.IsValid = true;
+                info.HitTest = global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.EmptyRow;
             }
             return info;
         }
+
+        internal override object HitInfo(global::System.Drawing.Point location) => CalcHitInfo(location);
         public System.Collections.Generic.List<object> GetChildRowsInGroup<T0>(int visibleRowHandle) { return default; }
         public bool GetRowExpanded(int visibleRowHandle) { return default; }
         public int GetVisibleRowHandle(int i) => i >= 0 && i < RowCount ? i : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
@@ -69,28 +85,154 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         /// <summary>The cells selected with SelectCell, in selection order.</summary>
         public global::DevExpress.XtraGrid.Views.Base.GridCell[] GetSelectedCells() { return selectedCells.ToArray(); }
-        public void EndSort() { }
-        public void BeginSort() { }
+        /// <summary>Sort changes made between BeginSort and EndSort sort the rows once, at EndSort.</summary>
+        public void EndSort() => EndSortChange();
+        public void BeginSort() => BeginSortChange();
         public event global::DevExpress.XtraGrid.Views.Base.RowObjectEventHandler RowUpdated;
         public event global::System.EventHandler ShownEditor;
         public event global::DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler InitNewRow;
-        public void CloseEditor() { }
-        public void PostEditor() { }
+        /// <summary>Posts the open editor's value and closes the editor (a refused value keeps it open).</summary>
+        public override void CloseEditor() { if (PostEditor()) HideEditor(); }
+
+        /// <summary>
+        /// Posts the open editor's value (when changed) to the cell: ValidatingEditor may change or refuse it
+        /// (a refused or unconvertible value raises InvalidValueException and stays in the editor), then the
+        /// cell takes it and CellValueChanged is raised.
+        /// </summary>
+        public bool PostEditor()
+        {
+            var editor = ActiveEditor;
+            if (editor == null || !editor.IsModified || !IsValidRowHandle(editingRow)) return true;
+            var e = new global::DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs { Value = editor.EditValue, Valid = true };
+            RaiseValidatingEditor(e);
+            object value = null;
+            if (e.Valid && !TryConvert(e.Value, ValueType(editingRow, editingColumn), out value)) { e.Valid = false; e.ErrorText = "Invalid value"; }
+            if (!e.Valid)
+            {
+                var invalid = new global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs { ErrorText = e.ErrorText };
+                RaiseInvalidValueException(invalid);
+                editor.ErrorText = invalid.ErrorText;
+                return false;
+            }
+            editor.IsModified = false;
+            SetRowCellValue(editingRow, editingColumn, value);
+            return true;
+        }
+
+        /// <summary>The value as the column's type takes it (an empty text is no value).</summary>
+        private static bool TryConvert(object value, System.Type type, out object result)
+        {
+            result = value;
+            if (type == null || value == null || type.IsInstanceOfType(value)) return true;
+            var target = System.Nullable.GetUnderlyingType(type) ?? type;
+            if (value is System.DBNull || value is string text && text.Trim().Length == 0) { result = null; return !type.IsValueType || target != type; }
+            try
+            {
+                var converter = System.ComponentModel.TypeDescriptor.GetConverter(target);
+                result = value is string && converter.CanConvertFrom(typeof(string)) ? converter.ConvertFromString(null, System.Globalization.CultureInfo.CurrentCulture, (string)value)
+                    : value is System.IConvertible && typeof(System.IConvertible).IsAssignableFrom(target) ? System.Convert.ChangeType(value, target, System.Globalization.CultureInfo.CurrentCulture) : value;
+                return target.IsInstanceOfType(result);
+            }
+            catch (System.Exception ex) when (ex is System.FormatException || ex is System.InvalidCastException || ex is System.OverflowException || ex is System.NotSupportedException || ex is System.ArgumentException) { return false; }
+        }
         public void UpdateCurrentRow() { }
         private global::DevExpress.XtraGrid.Views.Grid.GridOptionsPrint optionsPrintValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridOptionsPrint OptionsPrint { get => optionsPrintValue ?? (optionsPrintValue = new global::DevExpress.XtraGrid.Views.Grid.GridOptionsPrint()); set => optionsPrintValue = value; }
         public event System.EventHandler StartSorting;
         public event System.EventHandler EndSorting;
+        internal override void RaiseStartSorting() => StartSorting?.Invoke(this, System.EventArgs.Empty);
+        internal override void RaiseEndSorting() => EndSorting?.Invoke(this, System.EventArgs.Empty);
         public event System.Windows.Forms.MouseEventHandler MouseUp;
         internal void RaiseMouseUp(System.Windows.Forms.MouseEventArgs e) => MouseUp?.Invoke(this, e);
+        internal void RaiseMouseMove(System.Windows.Forms.MouseEventArgs e) => MouseMove?.Invoke(this, e);
+        internal void RaiseRowClick(global::DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e) => RowClick?.Invoke(this, e);
         public event DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new global::System.Drawing.Point(x, y)); }
-        public bool IsEditorFocused { get; set; }
+        public bool IsEditorFocused => ActiveEditor != null && ActiveEditor.ContainsFocus;
         public new bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public global::DevExpress.Utils.ImageCollection Images { get; set; }
         public void AddElementVisibleFilter() { }
         public global::DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        /// <summary>The editor open in the focused cell, or null.</summary>
         public global::DevExpress.XtraEditors.BaseEdit ActiveEditor { get; set; }
+        private int editingRow = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+        private global::DevExpress.XtraGrid.Columns.GridColumn editingColumn;
+
+        internal override bool HasActiveEditor => ActiveEditor != null;
+        internal override void CloseActiveEditor() => CloseEditor();
+
+        /// <summary>Whether the view's options let cells be edited (a banded view reads its own options).</summary>
+        internal virtual bool EditableOption => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
+        internal virtual bool MultiSelectOption => OptionsSelection.MultiSelect;
+        internal virtual bool ColumnAutoWidthOption => OptionsView.ColumnAutoWidth;
+        internal override bool AllowSortOption => OptionsCustomization.AllowSort;
+
+        /// <summary>The editor of a cell: what CustomRowCellEdit gives, else the column's, else a check box for true/false values, else a text editor.</summary>
+        private global::DevExpress.XtraEditors.Repository.RepositoryItem CellEdit(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            var e = new global::DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs { RowHandle = rowHandle, Column = column, RepositoryItem = column?.ColumnEdit };
+            if (IsValidRowHandle(rowHandle)) CustomRowCellEdit?.Invoke(this, e);
+            if (e.RepositoryItem != null) return e.RepositoryItem;
+            var type = column == null ? null : ValueType(rowHandle, column);
+            return type == typeof(bool) || type == typeof(bool?) ? new global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit() : (global::DevExpress.XtraEditors.Repository.RepositoryItem)new global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+        }
+
+        /// <summary>Whether the column's cells show check boxes (a check box editor, or true/false values).</summary>
+        internal bool IsCheckColumn(global::DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            if (column == null) return false;
+            if (column.ColumnEdit != null) return column.ColumnEdit is global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit;
+            var type = ValueType(RowCount > 0 ? 0 : DevExpress.XtraGrid.GridControl.InvalidRowHandle, column);
+            return type == typeof(bool) || type == typeof(bool?);
+        }
+
+        /// <summary>Whether a check box cell is ticked: its value is the editor's checked value, or true.</summary>
+        internal bool IsChecked(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            var value = GetRowCellValue(rowHandle, column);
+            var check = column.ColumnEdit as global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit;
+            return check?.ValueChecked != null ? Equals(value, check.ValueChecked) : value is bool b && b;
+        }
+
+        private bool CanEdit(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) =>
+            IsValidRowHandle(rowHandle) && column != null && EditableOption && column.OptionsColumn.AllowEdit && column.OptionsColumn.AllowFocus && !column.OptionsColumn.ReadOnly;
+
+        /// <summary>Ticks or clears the focused check box cell through its editor (shown, changed, posted and closed).</summary>
+        internal void ToggleCheck()
+        {
+            ShowEditor();
+            if (!(ActiveEditor is global::DevExpress.XtraEditors.CheckEdit editor)) return;
+            var check = editor.Properties;
+            var on = IsChecked(editingRow, editingColumn);
+            editor.EditValue = check.ValueChecked != null && check.ValueUnchecked != null ? (on ? check.ValueUnchecked : check.ValueChecked) : (object)!on;
+            CloseEditor();
+        }
+
+        /// <summary>A key pressed in the open editor: the view's; then Enter posts and closes it, Escape closes it unposted, Tab and Up/Down post and move to the next cell or row.</summary>
+        internal void EditorKeyDown(System.Windows.Forms.KeyEventArgs e)
+        {
+            RaiseKeyDown(e);
+            if (e.Handled || ActiveEditor == null) return;
+            switch (e.KeyCode)
+            {
+                case System.Windows.Forms.Keys.Enter: CloseEditor(); break;
+                case System.Windows.Forms.Keys.Escape: HideEditor(); break;
+                case System.Windows.Forms.Keys.Tab:
+                    var columns = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(ShownColumns(), c => c.OptionsColumn.AllowFocus));
+                    var next = columns.IndexOf(FocusedColumn) + (e.Shift ? -1 : 1);
+                    CloseEditor();
+                    if (ActiveEditor == null && next >= 0 && next < columns.Count) FocusedColumn = columns[next];
+                    break;
+                case System.Windows.Forms.Keys.Up:
+                case System.Windows.Forms.Keys.Down:
+                    var row = FocusedRowHandle + (e.KeyCode == System.Windows.Forms.Keys.Up ? -1 : 1);
+                    CloseEditor();
+                    if (ActiveEditor == null && IsValidRowHandle(row)) FocusedRowHandle = row;
+                    break;
+                default: return;
+            }
+            e.Handled = true;
+        }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewDataController dataControllerValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewDataController DataController { get => dataControllerValue ?? (dataControllerValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewDataController { View = this }); set => dataControllerValue = value; }
         public void EndSelection() { }
@@ -112,6 +254,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event global::DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler ValidateRow;
         public event global::DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler InvalidRowException;
         public event global::DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler FocusedColumnChanged;
+        internal override void FocusedColumnMoved(global::DevExpress.XtraGrid.Columns.GridColumn previous, global::DevExpress.XtraGrid.Columns.GridColumn column) =>
+            FocusedColumnChanged?.Invoke(this, new global::DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventArgs { FocusedColumn = column, PrevFocusedColumn = previous });
         public void MakeRowVisible(int rowHandle) { }
         public void MakeRowVisible(int rowHandle, bool invalidate) { }
         private global::DevExpress.XtraGrid.Views.Grid.GridOptionsHint optionsHintValue;
@@ -119,18 +263,29 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void CancelUpdateCurrentRow() { }
         public event global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler PopupMenuShowing;
 
-        /// <summary>Raised by the grid on a right click: lets handlers fill the menu, then shows it.</summary>
+        /// <summary>
+        /// Raised by the grid on a right click: lets handlers fill the menu (a row's menu for a row, a column's
+        /// for a header, with what lies under the point), then shows it. Asked from elsewhere than the rows,
+        /// the menu is the focused row's.
+        /// </summary>
         internal void ShowPopupMenu(System.Windows.Forms.Control control, System.Drawing.Point point)
         {
-            var row = control is System.Windows.Forms.DataGridView table ? table.HitTest(point.X, point.Y).RowIndex : FocusedRowHandle;
-            var e = new global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs(new global::DevExpress.XtraGrid.Menu.GridViewMenu(this), point)
+            global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hit;
+            if (GridControl != null && control?.Parent == GridControl)
+                hit = CalcHitInfo(new System.Drawing.Point(point.X + control.Left, point.Y + control.Top));
+            else
             {
-                HitInfo = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { RowHandle = row, InRow = row >= 0, InDataRow = row >= 0, InRowCell = row >= 0 }
-            };
+                var row = FocusedRowHandle;
+                var valid = IsValidRowHandle(row);
+                hit = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { RowHandle = row, Column = FocusedColumn, InRow = valid, InDataRow = valid, InRowCell = valid, IsValid = valid,
+                    HitTest = valid ? global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell : global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.None };
+            }
+            var type = hit.InRow ? global::DevExpress.XtraGrid.Views.Grid.GridMenuType.Row : hit.InColumnPanel ? global::DevExpress.XtraGrid.Views.Grid.GridMenuType.Column : global::DevExpress.XtraGrid.Views.Grid.GridMenuType.User;
+            var e = new global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs(new global::DevExpress.XtraGrid.Menu.GridViewMenu(this) { MenuType = type }, point) { HitInfo = hit, MenuType = type };
             PopupMenuShowing?.Invoke(this, e);
-            var gridMenu = new global::DevExpress.XtraGrid.Views.Grid.GridMenuEventArgs { Menu = e.Menu, Allow = e.Allow, HitInfo = new global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { RowHandle = row } };
+            var gridMenu = new global::DevExpress.XtraGrid.Views.Grid.GridMenuEventArgs { Menu = e.Menu, Allow = e.Allow, HitInfo = hit, MenuType = type, Point = point };
             ShowGridMenu?.Invoke(this, gridMenu);
-            if (e.Allow && gridMenu.Allow && e.Menu != null) e.Menu.ShowAt(control, point);
+            if (e.Allow && gridMenu.Allow && gridMenu.Menu != null) gridMenu.Menu.ShowAt(control, point);
         }
         private global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind optionsFindValue;
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind OptionsFind { get => optionsFindValue ?? (optionsFindValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsFind()); set => optionsFindValue = value; }
@@ -174,8 +329,42 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool IsDataUpdating => dataUpdates > 0;
         public void EndDataUpdate() { if (dataUpdates > 0) dataUpdates--; }
         public void BeginDataUpdate() { dataUpdates++; }
-        public void ShowEditor() { }
-        public void HideEditor() { }
+        /// <summary>
+        /// Opens the editor of the focused cell when the view and the column let it be edited and no
+        /// ShowingEditor handler refuses: the cell's repository editor, over the cell, with the cell's value;
+        /// each change of its value raises CellValueChanging; ShownEditor follows.
+        /// </summary>
+        public void ShowEditor()
+        {
+            if (ActiveEditor != null) CloseEditor();
+            var rowHandle = FocusedRowHandle;
+            var column = FocusedColumn;
+            if (ActiveEditor != null || GridControl == null || !CanEdit(rowHandle, column)) return;
+            var showing = new System.ComponentModel.CancelEventArgs();
+            ShowingEditor?.Invoke(this, showing);
+            if (showing.Cancel) return;
+            var editor = global::DevExpress.Utils.InPlaceEditor.Create(CellEdit(rowHandle, column));
+            editor.EditValue = GetRowCellValue(rowHandle, column);
+            editor.IsModified = false;
+            editor.EditValueChanged += (sender, e) =>
+            {
+                if (ActiveEditor == editor) CellValueChanging?.Invoke(this, new global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(editingRow, editingColumn, editor.EditValue));
+            };
+            editingRow = rowHandle;
+            editingColumn = column;
+            ActiveEditor = editor;
+            GridControl.OpenEditor(editor, rowHandle, column, !(editor is global::DevExpress.XtraEditors.CheckEdit));
+            ShownEditor?.Invoke(this, System.EventArgs.Empty);
+        }
+
+        /// <summary>Closes the open editor without posting its value.</summary>
+        public override void HideEditor()
+        {
+            if (ActiveEditor == null) return;
+            ActiveEditor = null;
+            GridControl?.CloseEditor();
+            HiddenEditor?.Invoke(this, System.EventArgs.Empty);
+        }
         public bool IsValidDataRow(int rowHandle) => IsValidRowHandle(rowHandle) && !IsGroupRow(rowHandle);
         public string GetFocusedDisplayText() => FocusedColumn != null ? GetRowCellDisplayText(FocusedRowHandle, FocusedColumn) : string.Empty;
         private global::DevExpress.XtraGrid.Views.Grid.GridOptionsClipboard optionsClipboardValue;
@@ -203,7 +392,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BeginInit() { }
         public void EndInit() { }
         /// <summary>The row shown at the top of the view.</summary>
-        public int TopRowIndex { get; set; }
+        public int TopRowIndex { get => GridControl != null ? System.Math.Max(0, GridControl.TopRow) : 0; set { if (GridControl != null) GridControl.TopRow = value; } }
         /// <summary>A data row of the view counts as visible; any other handle as hidden.</summary>
         public global::DevExpress.XtraGrid.Views.Grid.RowVisibleState IsRowVisible(int rowHandle)
         {
@@ -230,17 +419,25 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (Rows is System.ComponentModel.IBindingList bindingList && bindingList.AllowNew)
             {
                 bindingList.AddNew();
-                FocusedRowHandle = bindingList.Count - 1;
+                InvalidateOrder();
+                var rowHandle = GetRowHandle(bindingList.Count - 1);
+                InitNewRow?.Invoke(this, new global::DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs { RowHandle = rowHandle });
+                GridControl?.ShowRows();
+                FocusedRowHandle = rowHandle;
                 RaiseRowCountChanged();
             }
         }
         /// <summary>Removes the selected rows from the bound list.</summary>
         public void DeleteSelectedRows()
         {
-            var rows = GetSelectedRows();
-            if (rows == null || !(GridControl?.DataSource is System.Collections.IList list)) return;
+            var rows = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(GetSelectedRows(), GetDataSourceRowIndex));
+            if (rows.Count == 0 || !(GridControl?.DataSource is System.Collections.IList list)) return;
+            ClearSelection();
             foreach (var row in System.Linq.Enumerable.OrderByDescending(rows, r => r))
                 if (row >= 0 && row < list.Count) list.RemoveAt(row);
+            InvalidateOrder();
+            if (FocusedRowHandle >= RowCount) FocusedRowHandle = RowCount - 1;
+            GridControl?.ShowRows();
             RaiseRowCountChanged();
         }
         /// <summary>The text editor of the find panel.</summary>
@@ -267,7 +464,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected void RaiseColumnFilterChanged() { ColumnFilterChanged?.Invoke(this, System.EventArgs.Empty); }
         public event global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
         protected void RaiseInvalidValueException(global::DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e) { InvalidValueException?.Invoke(this, e); }
-        public object EditingValue { get; set; }
+        /// <summary>The value in the open editor.</summary>
+        public object EditingValue { get => ActiveEditor?.EditValue; set { if (ActiveEditor != null) ActiveEditor.EditValue = value; } }
         public event global::DevExpress.XtraGrid.Views.Base.DragObjectDropEventHandler DragObjectDrop;
         public event System.EventHandler ColumnChanged;
         public event global::DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventHandler CustomDrawGroupRow;

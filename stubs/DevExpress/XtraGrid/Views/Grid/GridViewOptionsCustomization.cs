@@ -4,7 +4,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridViewOptionsCustomization
     {
         public bool AllowColumnResizing { get; set; }
-        public bool AllowSort { get; set; }
+        public bool AllowSort { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; }
         public bool AllowGroup { get; set; }
         public bool AllowColumnMoving { get; set; }

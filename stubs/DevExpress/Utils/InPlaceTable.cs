@@ -1,0 +1,121 @@
+// Stand-in for the DevExpress WinForms library (not served by NuGet): the table on which the stand-in's
+// grid, tree list and vertical grid show their rows (a DataGridView whose cells the owner edits itself).
+namespace DevExpress.Utils
+{
+    /// <summary>
+    /// A read-only DataGridView with a 20-pixel header and 20-pixel rows: the owner shows its rows in it,
+    /// hears mouse and keys before the table acts on them and edits cells with its own editors.
+    /// </summary>
+    internal class InPlaceTable : System.Windows.Forms.DataGridView
+    {
+        public InPlaceTable()
+        {
+            Dock = System.Windows.Forms.DockStyle.Fill;
+            ReadOnly = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            AllowUserToResizeRows = false;
+            RowHeadersVisible = false;
+            SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            MultiSelect = false;
+            ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            ColumnHeadersHeight = 20;
+            RowTemplate.Height = 20;
+            BorderStyle = System.Windows.Forms.BorderStyle.None;
+            BackgroundColor = System.Drawing.SystemColors.Window;
+            EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+        }
+
+        /// <summary>Raised for a button pressed over the table, before the table moves its current cell; a handled press stops there.</summary>
+        public event System.EventHandler<System.Windows.Forms.HandledMouseEventArgs> BeforeMouseDown;
+        /// <summary>Raised for a key pressed in the table before the table acts on it; a handled key stops there.</summary>
+        public event System.Windows.Forms.KeyEventHandler BeforeKeyDown;
+        public event System.Windows.Forms.KeyPressEventHandler BeforeKeyPress;
+        public event System.Windows.Forms.KeyEventHandler BeforeKeyUp;
+
+        /// <summary>Every key but Alt chords and Escape is the table's own (as a grid keeps Enter, Tab and the arrows).</summary>
+        protected override bool IsInputKey(System.Windows.Forms.Keys keyData)
+        {
+            return (keyData & System.Windows.Forms.Keys.Alt) == 0 && (keyData & System.Windows.Forms.Keys.KeyCode) != System.Windows.Forms.Keys.Escape || base.IsInputKey(keyData);
+        }
+
+        protected override void OnMouseDown(System.Windows.Forms.MouseEventArgs e)
+        {
+            var args = new System.Windows.Forms.HandledMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+            BeforeMouseDown?.Invoke(this, args);
+            if (!args.Handled) base.OnMouseDown(e);
+        }
+
+        protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
+        {
+            BeforeKeyDown?.Invoke(this, e);
+            if (!e.Handled) base.OnKeyDown(e);
+        }
+
+        protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
+        {
+            BeforeKeyPress?.Invoke(this, e);
+            if (!e.Handled) base.OnKeyPress(e);
+        }
+
+        protected override void OnKeyUp(System.Windows.Forms.KeyEventArgs e)
+        {
+            BeforeKeyUp?.Invoke(this, e);
+            if (!e.Handled) base.OnKeyUp(e);
+        }
+
+        /// <summary>The top of the rows: below the header when it is shown.</summary>
+        public int RowsTop => ColumnHeadersVisible ? ColumnHeadersHeight : 0;
+
+        /// <summary>The shown row under a point of the table (-1 for none), from the row heights and the vertical scroll position.</summary>
+        public int RowAt(int y)
+        {
+            if (y < RowsTop) return -1;
+            var top = RowsTop;
+            for (var row = System.Math.Max(0, FirstDisplayedScrollingRowIndex); row < Rows.Count; row++)
+            {
+                if (!Rows[row].Visible) continue;
+                if (y < top + Rows[row].Height) return row;
+                top += Rows[row].Height;
+            }
+            return -1;
+        }
+
+        /// <summary>The column under a point of the table (-1 for none), from the column widths and the horizontal scroll position.</summary>
+        public int ColumnAt(int x)
+        {
+            var left = (RowHeadersVisible ? RowHeadersWidth : 0) - HorizontalScrollingOffset;
+            foreach (var column in ShownColumns())
+            {
+                if (x >= left && x < left + column.Width) return column.Index;
+                left += column.Width;
+            }
+            return -1;
+        }
+
+        /// <summary>Where a cell lies in the table (an empty rectangle when the row is not shown).</summary>
+        public System.Drawing.Rectangle CellBounds(int row, int columnIndex)
+        {
+            if (row < 0 || row >= Rows.Count || columnIndex < 0 || columnIndex >= Columns.Count) return System.Drawing.Rectangle.Empty;
+            var top = RowsTop;
+            var first = System.Math.Max(0, FirstDisplayedScrollingRowIndex);
+            if (row < first) return System.Drawing.Rectangle.Empty;
+            for (var i = first; i < row; i++) if (Rows[i].Visible) top += Rows[i].Height;
+            var left = (RowHeadersVisible ? RowHeadersWidth : 0) - HorizontalScrollingOffset;
+            foreach (var column in ShownColumns())
+            {
+                if (column.Index == columnIndex) return new System.Drawing.Rectangle(left, top, column.Width, Rows[row].Height);
+                left += column.Width;
+            }
+            return System.Drawing.Rectangle.Empty;
+        }
+
+        private System.Collections.Generic.List<System.Windows.Forms.DataGridViewColumn> ShownColumns()
+        {
+            var columns = new System.Collections.Generic.List<System.Windows.Forms.DataGridViewColumn>();
+            foreach (System.Windows.Forms.DataGridViewColumn column in Columns) if (column.Visible) columns.Add(column);
+            columns.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            return columns;
+        }
+    }
+}
