@@ -25,6 +25,7 @@ namespace Brarovo.Configuration
             groupControlProps = new GroupControl { Dock = DockStyle.Fill };
             propertyGrid = new PropertyGridControl { Dock = DockStyle.Fill };
             groupControlProps.Controls.Add(propertyGrid);
+            propertyGrid.CellValueChanged += (sender, e) => rows.SetModelChanged(e.Row);
             Controls.Add(groupControlProps);
             // Pages put their own groups (stores, budget, settings) on this panel below the grid.
             panelControlSettings = new PanelControl { Dock = DockStyle.Bottom };
@@ -66,6 +67,8 @@ namespace Brarovo.Configuration
             rows = CreateRows();
             rowList.Clear();
             rows.GetRows(rowList);
+            propertyGrid.Rows.Clear();
+            propertyGrid.Rows.AddRange(rowList);
         }
 
         protected virtual PropertyPageRows CreateRows()
@@ -79,6 +82,7 @@ namespace Brarovo.Configuration
                 DoInitialize();
             if (rows == null)
                 InitializeRows();
+            propertyGrid.SelectedObject = model;
             rows.Update();
         }
     }

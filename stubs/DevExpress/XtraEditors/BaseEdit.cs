@@ -26,6 +26,9 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>An editor made without a size is 100 by 20 (a text editor's default size).</summary>
+        protected override System.Drawing.Size DefaultSize => new System.Drawing.Size(100, 20);
+
         /// <summary>An in-place editor of a grid cell edits with the cell's repository item as its properties.</summary>
         internal void UseProperties(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { properties = item; }
 

@@ -313,7 +313,7 @@ namespace DevExpress.XtraGrid
                 {
                     table.Rows[row].Height = table.RowTemplate.Height;
                     for (var i = 0; i < columns.Count; i++)
-                        table.Rows[row].Cells[i].Value = checks[i] ? (object)grid.IsChecked(row, columns[i]) : view.GetRowCellDisplayText(row, columns[i]);
+                        table.Rows[row].Cells[i].Value = checks[i] ? (object)grid.IsChecked(row, columns[i]) : view.ShownText(row, columns[i]);
                 }
                 ShowFocusedRow();
                 ShowSelection();

@@ -14,5 +14,6 @@ namespace DevExpress.XtraTreeList
         Column,
         Cell,
         PreviewCell,
+        Button,
     }
 }

@@ -14,10 +14,10 @@ namespace DevExpress.XtraTreeList
         public bool EnableFiltering { get; set; }
         public bool PopulateServiceColumns { get; set; }
         public bool DragNodes { get; set; }
-        public bool AllowExpandOnDblClick { get; set; }
+        public bool AllowExpandOnDblClick { get; set; } = true;
         public bool ResizeNodes { get; set; }
         public bool KeepSelectedOnClick { get; set; }
-        public bool Editable { get; set; }
+        public bool Editable { get; set; } = true;
         public bool AutoSelectAllInEditor { get; set; }
     }
 }

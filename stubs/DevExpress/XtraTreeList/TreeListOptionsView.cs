@@ -10,11 +10,11 @@ namespace DevExpress.XtraTreeList
         public bool ShowHorzLines { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
-        public bool AutoWidth { get; set; }
+        public bool AutoWidth { get; set; } = true;
         public bool ShowRoot { get; set; }
         public bool ShowButtons { get; set; }
         public bool ShowIndicator { get; set; }
-        public bool ShowColumns { get; set; }
+        public bool ShowColumns { get; set; } = true;
         public bool ShowSummaryFooter { get; set; }
         public bool AutoCalcPreviewLineCount { get; set; }
         public bool ShowPreview { get; set; }

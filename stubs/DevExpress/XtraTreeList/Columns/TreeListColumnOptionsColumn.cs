@@ -5,12 +5,12 @@ namespace DevExpress.XtraTreeList.Columns
     {
         public bool ShowInCustomizationForm { get; set; }
         public bool AllowSize { get; set; }
-        public bool AllowFocus { get; set; }
+        public bool AllowFocus { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool FixedWidth { get; set; }
         public bool AllowMoveToCustomizationForm { get; set; }
         public bool AllowMove { get; set; }
-        public bool AllowEdit { get; set; }
+        public bool AllowEdit { get; set; } = true;
         public bool AllowSort { get; set; }
     }
 }

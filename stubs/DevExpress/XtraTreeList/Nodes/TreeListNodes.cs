@@ -17,13 +17,25 @@ namespace DevExpress.XtraTreeList.Nodes
         {
             item.Owner = this;
             base.InsertItem(index, item);
+            Tree?.ShowNodes();
         }
 
         protected override void RemoveItem(int index)
         {
             this[index].Owner = null;
             base.RemoveItem(index);
+            Tree?.ShowNodes();
         }
+
+        protected override void ClearItems()
+        {
+            foreach (var node in this) node.Owner = null;
+            base.ClearItems();
+            Tree?.ShowNodes();
+        }
+
+        /// <summary>The tree the collection's nodes are shown in.</summary>
+        private global::DevExpress.XtraTreeList.TreeList Tree => TreeList ?? ParentNode?.TreeList;
         public void ForEach(System.Action<object> @object) { }
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode LastNode => Count > 0 ? this[Count - 1] : null;
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode FirstNode => Count > 0 ? this[0] : null;

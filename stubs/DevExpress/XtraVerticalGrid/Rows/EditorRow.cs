@@ -3,10 +3,10 @@ namespace DevExpress.XtraVerticalGrid.Rows
 {
     public class EditorRow : global::DevExpress.XtraVerticalGrid.Rows.BaseRow
     {
-        private global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties propertiesValue;
-        public global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties Properties { get => propertiesValue ?? (propertiesValue = new global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties()); set => propertiesValue = value; }
-        public bool Enabled { get; set; }
-        public bool Visible { get; set; }
+        public new global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties Properties { get => (global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties)base.Properties; set => base.Properties = value; }
+        protected override global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties CreateProperties() => new global::DevExpress.XtraVerticalGrid.Rows.EditorRowProperties();
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
         private global::DevExpress.Utils.AppearanceObject appearanceValue;
         public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
     }

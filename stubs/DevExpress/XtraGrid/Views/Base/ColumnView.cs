@@ -276,8 +276,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
 
-        /// <summary>The text a cell shows: a look-up column's display text, else the value in the column's display format; a grid view lets CustomColumnDisplayText change it.</summary>
-        public string GetRowCellDisplayText(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column)
+        public string GetRowCellDisplayText(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => System.Convert.ToString(GetRowCellValue(rowHandle, column));
+
+        /// <summary>The text the grid shows in a cell: a look-up column's display text, else the value in the column's display format; a grid view lets CustomColumnDisplayText change it.</summary>
+        internal string ShownText(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column)
         {
             var value = GetRowCellValue(rowHandle, column);
             return CustomDisplayText(column, GetDataSourceRowIndex(rowHandle), value, DisplayText(column, value));
@@ -287,7 +289,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private static string DisplayText(global::DevExpress.XtraGrid.Columns.GridColumn column, object value)
         {
-            if (column?.ColumnEdit is global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookUp) return lookUp.GetDisplayText(value);
+            var shown = (column?.ColumnEdit as global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase)?.GetDisplayText(value);
+            if (!string.IsNullOrEmpty(shown)) return shown;
             var format = column == null || string.IsNullOrEmpty(column.DisplayFormat.FormatString) ? column?.ColumnEdit?.DisplayFormat : column.DisplayFormat;
             var pattern = format?.FormatString;
             if (!string.IsNullOrEmpty(pattern) && value != null && !(value is string))
