@@ -64,6 +64,27 @@ namespace DevExpress.Utils
             if (!e.Handled) base.OnKeyUp(e);
         }
 
+        /// <summary>Whether the columns share the table's width by their fill weights (the table's own fill mode is not used: Mono loses its horizontal scroll bar after leaving it).</summary>
+        public bool FillWidth { get; set; }
+
+        /// <summary>Gives the columns their shares of the width when they fill it.</summary>
+        public void FitColumns()
+        {
+            if (!FillWidth) return;
+            var columns = ShownColumns();
+            var weights = 0f;
+            foreach (var column in columns) weights += column.FillWeight;
+            var width = ClientSize.Width - (RowHeadersVisible ? RowHeadersWidth : 0) - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0) - 2;
+            if (weights <= 0 || width <= 0) return;
+            foreach (var column in columns) column.Width = System.Math.Max(column.MinimumWidth, (int)(width * column.FillWeight / weights));
+        }
+
+        protected override void OnSizeChanged(System.EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            FitColumns();
+        }
+
         /// <summary>The top of the rows: below the header when it is shown.</summary>
         public int RowsTop => ColumnHeadersVisible ? ColumnHeadersHeight : 0;
 

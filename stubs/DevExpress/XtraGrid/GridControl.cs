@@ -43,7 +43,7 @@ namespace DevExpress.XtraGrid
             {
                 if (!showing && table.CurrentCell != null && mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view)
                 {
-                    view.FocusedRowHandle = table.CurrentCell.RowIndex;
+                    view.FocusedRowHandle = HandleOf(table.CurrentCell.RowIndex);
                     // The cell the user moves to is the view's focused cell: its column too.
                     if (table.CurrentCell.ColumnIndex < shownColumns.Count) view.FocusedColumn = shownColumns[table.CurrentCell.ColumnIndex];
                 }
@@ -52,7 +52,7 @@ namespace DevExpress.XtraGrid
             {
                 if (showing || !(mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view) || !table.MultiSelect) return;
                 var rows = new System.Collections.Generic.List<int>();
-                foreach (System.Windows.Forms.DataGridViewRow row in table.SelectedRows) rows.Add(row.Index);
+                foreach (System.Windows.Forms.DataGridViewRow row in table.SelectedRows) rows.Add(HandleOf(row.Index));
                 view.TakeSelection(rows);
             };
             table.BeforeMouseDown += TableMouseDown;
@@ -109,8 +109,9 @@ namespace DevExpress.XtraGrid
         private void TableMouseDown(object sender, System.Windows.Forms.HandledMouseEventArgs e)
         {
             var view = mainView as global::DevExpress.XtraGrid.Views.Grid.GridView;
-            var row = table.RowAt(e.Y);
-            downOnFocusedRow = row >= 0 && table.CurrentCell != null && table.CurrentCell.RowIndex == row;
+            var tableRow = table.RowAt(e.Y);
+            downOnFocusedRow = tableRow >= 0 && table.CurrentCell != null && table.CurrentCell.RowIndex == tableRow;
+            var row = tableRow < 0 ? tableRow : HandleOf(tableRow);
             // An open editor posts its value before the focus moves; a value it refuses keeps it open.
             view?.CloseEditor();
             if (view?.ActiveEditor != null) { e.Handled = true; return; }
@@ -192,7 +193,7 @@ namespace DevExpress.XtraGrid
         /// <summary>Shows the editor over the cell (a check box is edited in place, with its editor unseen).</summary>
         internal void OpenEditor(global::DevExpress.XtraEditors.BaseEdit editor, int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column, bool shown)
         {
-            var bounds = table.CellBounds(rowHandle, shownColumns.IndexOf(column));
+            var bounds = table.CellBounds(TableRowOf(rowHandle), shownColumns.IndexOf(column));
             bounds.Offset(table.Location);
             editing.Open(editor, bounds, shown && !bounds.IsEmpty);
         }
@@ -213,7 +214,17 @@ namespace DevExpress.XtraGrid
             inHeader = table.ColumnHeadersVisible && y >= 0 && y < table.ColumnHeadersHeight && x >= 0 && x < table.Width;
             row = inHeader ? -1 : y >= 0 && x >= 0 && x < table.Width && y < table.Height ? table.RowAt(y) : -2;
             if (row == -1 && !inHeader) row = -2;
+            if (row >= 0) row = HandleOf(row);
         }
+
+        /// <summary>The place in the table of the new item row (-1 when not shown), and of the first data row.</summary>
+        private int newItemRow = -1;
+        private int firstDataRow;
+
+        /// <summary>The row handle of a table row (the new item row's handle for it).</summary>
+        private int HandleOf(int tableRow) => tableRow == newItemRow ? NewItemRowHandle : tableRow - firstDataRow;
+
+        private int TableRowOf(int rowHandle) => rowHandle == NewItemRowHandle ? newItemRow : rowHandle < 0 ? -1 : rowHandle + firstDataRow;
 
         /// <summary>The row (-1 for none) shown at the top of the rows.</summary>
         internal int TopRow
@@ -294,27 +305,34 @@ namespace DevExpress.XtraGrid
                 shownColumns = columns;
                 table.ColumnHeadersVisible = grid == null || grid.OptionsView.ShowColumnHeaders || HeaderIsBand;
                 table.MultiSelect = grid != null && grid.MultiSelectOption;
-                table.AutoSizeColumnsMode = autoWidth ? System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill : System.Windows.Forms.DataGridViewAutoSizeColumnsMode.None;
+                table.FillWidth = autoWidth;
                 for (var i = 0; i < columns.Count; i++)
                 {
                     var column = columns[i];
                     var band = HeaderIsBand ? column.OwnerBand : null;
                     table.Columns[i].HeaderText = band != null ? band.Caption : string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption;
-                    if (autoWidth) table.Columns[i].FillWeight = column.Width > 0 ? column.Width : 75;
+                    table.Columns[i].FillWeight = column.Width > 0 ? column.Width : 75;
                     table.Columns[i].HeaderCell.SortGlyphDirection = column.SortOrder == global::DevExpress.Data.ColumnSortOrder.Ascending ? System.Windows.Forms.SortOrder.Ascending
                         : column.SortOrder == global::DevExpress.Data.ColumnSortOrder.Descending ? System.Windows.Forms.SortOrder.Descending : System.Windows.Forms.SortOrder.None;
                 }
                 // With no visible column (e.g. all grouped or hidden) there is nothing to show.
                 var count = columns.Count > 0 ? view.RowCount : 0;
+                // An editable view over a list that takes new items shows the new item row, where typing adds a row.
+                var newItems = columns.Count > 0 && grid != null ? grid.NewItemRowPosition : global::DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
+                firstDataRow = newItems == global::DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Top ? 1 : 0;
+                newItemRow = newItems == global::DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None ? -1 : newItems == global::DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Top ? 0 : count;
+                if (newItemRow >= 0) count++;
                 table.RowTemplate.Height = grid != null && grid.RowHeight > 0 ? grid.RowHeight : 20;
                 while (table.Rows.Count > count) table.Rows.RemoveAt(table.Rows.Count - 1);
                 if (table.Rows.Count < count) table.Rows.Add(count - table.Rows.Count);
                 for (var row = 0; row < count; row++)
                 {
                     table.Rows[row].Height = table.RowTemplate.Height;
+                    var handle = HandleOf(row);
                     for (var i = 0; i < columns.Count; i++)
-                        table.Rows[row].Cells[i].Value = checks[i] ? (object)grid.IsChecked(row, columns[i]) : view.ShownText(row, columns[i]);
+                        table.Rows[row].Cells[i].Value = handle == NewItemRowHandle ? (checks[i] ? (object)false : string.Empty) : checks[i] ? (object)grid.IsChecked(handle, columns[i]) : view.ShownText(handle, columns[i]);
                 }
+                table.FitColumns();
                 ShowFocusedRow();
                 ShowSelection();
             }
@@ -324,7 +342,7 @@ namespace DevExpress.XtraGrid
         internal void ShowFocusedRow()
         {
             if (!(mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view)) return;
-            var handle = view.FocusedRowHandle;
+            var handle = TableRowOf(view.FocusedRowHandle);
             if (handle < 0 || handle >= table.Rows.Count || table.Columns.Count == 0) return;
             var column = System.Math.Max(0, shownColumns.IndexOf(view.FocusedColumn));
             var wasShowing = showing;
@@ -347,7 +365,7 @@ namespace DevExpress.XtraGrid
             try
             {
                 foreach (System.Windows.Forms.DataGridViewRow row in table.Rows)
-                    if (row.Selected != view.IsRowSelected(row.Index)) row.Selected = !row.Selected;
+                    if (row.Selected != view.IsRowSelected(HandleOf(row.Index))) row.Selected = !row.Selected;
             }
             finally { showing = wasShowing; }
         }

@@ -724,12 +724,13 @@ namespace DevExpress.XtraTreeList
                 table.ColumnHeadersVisible = OptionsView.ShowColumns;
                 table.ColumnHeadersHeight = ColumnPanelRowHeight > 0 ? ColumnPanelRowHeight : 20;
                 table.MultiSelect = OptionsSelection.MultiSelect;
-                table.AutoSizeColumnsMode = OptionsView.AutoWidth ? System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill : System.Windows.Forms.DataGridViewAutoSizeColumnsMode.None;
+                table.FillWidth = OptionsView.AutoWidth;
                 for (var i = 0; i < columns.Count; i++)
                 {
                     table.Columns[i].HeaderText = string.IsNullOrEmpty(columns[i].Caption) ? columns[i].FieldName : columns[i].Caption;
-                    if (OptionsView.AutoWidth) table.Columns[i].FillWeight = columns[i].Width > 0 ? columns[i].Width : 75;
+                    table.Columns[i].FillWeight = columns[i].Width > 0 ? columns[i].Width : 75;
                 }
+                table.FitColumns();
                 var nodes = new System.Collections.Generic.List<global::DevExpress.XtraTreeList.Nodes.TreeListNode>();
                 void Add(global::DevExpress.XtraTreeList.Nodes.TreeListNodes level)
                 {

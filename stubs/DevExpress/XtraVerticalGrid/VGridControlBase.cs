@@ -197,7 +197,8 @@ namespace DevExpress.XtraVerticalGrid
                 while (table.Columns.Count < records + 1)
                     table.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable, Width = table.Columns.Count == 0 ? 150 : 120 });
                 table.Columns[0].DefaultCellStyle.BackColor = System.Drawing.SystemColors.Control;
-                table.AutoSizeColumnsMode = records == 1 ? System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill : System.Windows.Forms.DataGridViewAutoSizeColumnsMode.None;
+                table.FillWidth = records == 1;
+                table.FitColumns();
                 while (table.Rows.Count > rows.Count) table.Rows.RemoveAt(table.Rows.Count - 1);
                 if (table.Rows.Count < rows.Count) table.Rows.Add(rows.Count - table.Rows.Count);
                 for (var r = 0; r < rows.Count; r++)

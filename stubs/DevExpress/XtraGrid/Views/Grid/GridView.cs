@@ -50,6 +50,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 info.InRowCell = column != null;
                 info.HitTest = global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell;
             }
+            else if (row == DevExpress.XtraGrid.GridControl.NewItemRowHandle)
+            {
+                info.RowHandle = row;
+                info.InRow = info.IsValid = true;
+                info.InRowCell = column != null;
+                info.HitTest = global::DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell;
+            }
             else if (row == -1)
             {
                 info.IsValid = true;
@@ -166,6 +173,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal virtual bool MultiSelectOption => OptionsSelection.MultiSelect;
         internal virtual bool ColumnAutoWidthOption => OptionsView.ColumnAutoWidth;
         internal override bool AllowSortOption => OptionsCustomization.AllowSort;
+
+        /// <summary>Where the new item row stands: none unless the view is editable and its list takes new items.</summary>
+        internal global::DevExpress.XtraGrid.Views.Grid.NewItemRowPosition NewItemRowPosition =>
+            EditableOption && Rows is System.ComponentModel.IBindingList list && list.AllowNew ? OptionsView.NewItemRowPosition : global::DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
 
         /// <summary>The editor of a cell: what CustomRowCellEdit gives, else the column's, else a check box for true/false values, else a text editor.</summary>
         private global::DevExpress.XtraEditors.Repository.RepositoryItem CellEdit(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column)
@@ -337,6 +348,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ShowEditor()
         {
             if (ActiveEditor != null) CloseEditor();
+            // Editing the new item row adds the row (InitNewRow fills it) and edits it.
+            if (ActiveEditor == null && FocusedRowHandle == DevExpress.XtraGrid.GridControl.NewItemRowHandle && NewItemRowPosition != global::DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None) AddNewRow();
             var rowHandle = FocusedRowHandle;
             var column = FocusedColumn;
             if (ActiveEditor != null || GridControl == null || !CanEdit(rowHandle, column)) return;
