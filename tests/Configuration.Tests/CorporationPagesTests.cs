@@ -276,6 +276,24 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void DepartmentCodeTypedIntoThePagesPropertyGridIsSavedOnTheServer()
+        {
+            var control = OpenTab();
+            var page = Focus(control, e => e.Id == department.Id);
+            var grid = Field<DevExpress.XtraVerticalGrid.PropertyGridControl>(page, "propertyGrid");
+
+            // The user edits the code's row of the page's grid and applies.
+            grid.FocusedRow = grid.Rows["Entity.DepartmentId"];
+            grid.ShowEditor();
+            grid.EditingValue = "D-17";
+            grid.CloseEditor();
+            Assert.True(page.Model.IsChanged);
+            ((IBrarovoOkCancelApply)control).OnBrarovoApply();
+
+            WaitFor(() => EntityManager.INSTANCE.Get<Department>(department.Id).DepartmentId == "D-17");
+        }
+
+        [Fact]
         public void WriteOffPlaceMapOfADepartmentSendsTheStationTypeWithTheDepartmentsStore()
         {
             var hot = new CookingPlaceType(Guid.NewGuid(), new LocalizableValue("Hot"), 600_000);

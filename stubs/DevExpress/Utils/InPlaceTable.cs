@@ -85,6 +85,23 @@ namespace DevExpress.Utils
             FitColumns();
         }
 
+        /// <summary>Makes a cell the current one; a table too low for the row shows none (Mono's table fails to scroll to it).</summary>
+        public void ShowCurrent(int row, int column)
+        {
+            if (row < 0 || row >= Rows.Count || column < 0 || column >= Columns.Count) return;
+            if (CurrentCell != null && CurrentCell.RowIndex == row && CurrentCell.ColumnIndex == column) return;
+            if (ClientSize.Height - RowsTop < Rows[row].Height) return;
+            CurrentCell = Rows[row].Cells[column];
+        }
+
+        /// <summary>Makes the table hold that many rows (the current cell leaves the rows taken away first: Mono keeps it otherwise).</summary>
+        public void SetRowCount(int count)
+        {
+            if (CurrentCell != null && CurrentCell.RowIndex >= count) CurrentCell = null;
+            while (Rows.Count > count) Rows.RemoveAt(Rows.Count - 1);
+            if (Rows.Count < count) Rows.Add(count - Rows.Count);
+        }
+
         /// <summary>The top of the rows: below the header when it is shown.</summary>
         public int RowsTop => ColumnHeadersVisible ? ColumnHeadersHeight : 0;
 

@@ -86,6 +86,7 @@ namespace DevExpress.XtraGrid
                     (mainView as global::DevExpress.XtraGrid.Views.Base.ColumnView)?.SortByHeader(shownColumns[e.ColumnIndex], ModifierKeys);
             };
             table.Scroll += (s, e) => (mainView as global::DevExpress.XtraGrid.Views.Grid.GridView)?.CloseEditor();
+            table.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
             table.BeforeKeyDown += (s, e) => RowsKeyDown(e);
             table.BeforeKeyPress += (s, e) => RowsKeyPress(e);
             table.BeforeKeyUp += (s, e) =>
@@ -323,8 +324,7 @@ namespace DevExpress.XtraGrid
                 newItemRow = newItems == global::DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None ? -1 : newItems == global::DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Top ? 0 : count;
                 if (newItemRow >= 0) count++;
                 table.RowTemplate.Height = grid != null && grid.RowHeight > 0 ? grid.RowHeight : 20;
-                while (table.Rows.Count > count) table.Rows.RemoveAt(table.Rows.Count - 1);
-                if (table.Rows.Count < count) table.Rows.Add(count - table.Rows.Count);
+                table.SetRowCount(count);
                 for (var row = 0; row < count; row++)
                 {
                     table.Rows[row].Height = table.RowTemplate.Height;
@@ -349,8 +349,7 @@ namespace DevExpress.XtraGrid
             showing = true;
             try
             {
-                if (table.CurrentCell == null || table.CurrentCell.RowIndex != handle || table.CurrentCell.ColumnIndex != column)
-                    table.CurrentCell = table.Rows[handle].Cells[column];
+                table.ShowCurrent(handle, column);
                 ShowSelection();
             }
             finally { showing = wasShowing; }

@@ -744,8 +744,7 @@ namespace DevExpress.XtraTreeList
                 Add(Nodes);
                 shownNodes = nodes;
                 var count = columns.Count > 0 ? nodes.Count : 0;
-                while (table.Rows.Count > count) table.Rows.RemoveAt(table.Rows.Count - 1);
-                if (table.Rows.Count < count) table.Rows.Add(count - table.Rows.Count);
+                table.SetRowCount(count);
                 for (var row = 0; row < count; row++)
                 {
                     for (var i = 0; i < columns.Count; i++) table.Rows[row].Cells[i].Value = ShownValue(nodes[row], columns[i], i == 0);
@@ -766,8 +765,7 @@ namespace DevExpress.XtraTreeList
             showing = true;
             try
             {
-                if (row >= 0 && column < table.Columns.Count && (table.CurrentCell == null || table.CurrentCell.RowIndex != row || table.CurrentCell.ColumnIndex != column))
-                    table.CurrentCell = table.Rows[row].Cells[column];
+                table.ShowCurrent(row, column);
                 ShowSelection();
             }
             finally { showing = wasShowing; }

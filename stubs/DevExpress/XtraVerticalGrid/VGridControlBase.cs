@@ -193,14 +193,14 @@ namespace DevExpress.XtraVerticalGrid
                 Add(System.Linq.Enumerable.OfType<global::DevExpress.XtraVerticalGrid.Rows.BaseRow>(Rows));
                 shownRows = rows;
                 var records = System.Math.Max(1, RecordCount);
+                if (table.CurrentCell != null && table.CurrentCell.ColumnIndex > records) table.CurrentCell = null;
                 while (table.Columns.Count > records + 1) table.Columns.RemoveAt(table.Columns.Count - 1);
                 while (table.Columns.Count < records + 1)
                     table.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable, Width = table.Columns.Count == 0 ? 150 : 120 });
                 table.Columns[0].DefaultCellStyle.BackColor = System.Drawing.SystemColors.Control;
                 table.FillWidth = records == 1;
                 table.FitColumns();
-                while (table.Rows.Count > rows.Count) table.Rows.RemoveAt(table.Rows.Count - 1);
-                if (table.Rows.Count < rows.Count) table.Rows.Add(rows.Count - table.Rows.Count);
+                table.SetRowCount(rows.Count);
                 for (var r = 0; r < rows.Count; r++)
                 {
                     var row = rows[r];
@@ -211,7 +211,10 @@ namespace DevExpress.XtraVerticalGrid
                     for (var c = 1; c <= records; c++)
                     {
                         if (check != cells[c] is System.Windows.Forms.DataGridViewCheckBoxCell)
+                        {
+                            if (table.CurrentCell == cells[c]) table.CurrentCell = null;
                             cells[c] = check ? (System.Windows.Forms.DataGridViewCell)new System.Windows.Forms.DataGridViewCheckBoxCell() : new System.Windows.Forms.DataGridViewTextBoxCell();
+                        }
                         cells[c].Value = row is global::DevExpress.XtraVerticalGrid.Rows.EditorRow editor ? Shown(editor, c - 1, check) : null;
                     }
                 }
@@ -222,11 +225,13 @@ namespace DevExpress.XtraVerticalGrid
 
         private void ShowFocus()
         {
+            if (showing) return;
+            ShowRows(false);
             var row = shownRows.IndexOf(focusedBaseRow);
             var column = System.Math.Min(focusedRecordIndex + 1, table.Columns.Count - 1);
-            if (row < 0 || column < 1 || showing) return;
+            if (row < 0 || row >= table.Rows.Count || column < 1) return;
             showing = true;
-            try { if (table.CurrentCell == null || table.CurrentCell.RowIndex != row || table.CurrentCell.ColumnIndex != column) table.CurrentCell = table.Rows[row].Cells[column]; }
+            try { table.ShowCurrent(row, column); }
             finally { showing = false; }
         }
 
@@ -271,7 +276,7 @@ namespace DevExpress.XtraVerticalGrid
         /// Opens the editor of the focused value cell (an enabled, not read-only editor row): the row's
         /// repository editor over the cell with the value; each change of its value raises CellValueChanging.
         /// </summary>
-        internal void ShowEditor()
+        public void ShowEditor()
         {
             CloseEditor();
             var row = FocusedBaseRow as global::DevExpress.XtraVerticalGrid.Rows.EditorRow;
