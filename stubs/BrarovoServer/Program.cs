@@ -8,7 +8,8 @@ namespace BrarovoServer
 	/// <summary>
 	/// BrarovoServer.exe [--port 8080] [--data data/users.xml] [--version TEXT] [--web URL]: serves
 	/// http://localhost:PORT/brarovo/ until the process is stopped. The office's web address (--web)
-	/// is by default the stand-in's own http://localhost:PORT/brarovo/web, which answers its login.
+	/// is by default the stand-in's own http://localhost:PORT/brarovo/web, which answers its login;
+	/// the version (--version) by default its own build's, the client's.
 	/// </summary>
 	public static class Program
 	{

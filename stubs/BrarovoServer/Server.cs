@@ -35,7 +35,9 @@ namespace BrarovoServer
 		public Server(int port, UserStore users, string version, string web = null)
 		{
 			this.users = users;
-			this.version = version;
+			// Without a version given, the version of its own build (as the client shows its own): the
+			// stand-in and the client are built from one solution, which stamps the same version on both.
+			this.version = version ?? typeof(Server).Assembly.GetName().Version.ToString(2);
 			services = new ServiceHandler(store);
 			Prefix = "http://localhost:" + port + "/brarovo/";
 			listener.Prefixes.Add(Prefix);
@@ -121,7 +123,7 @@ namespace BrarovoServer
 				case "session/connect":
 					return Connect((string)body["login"], (string)body["password"]);
 				case "web/api/backoffice/auth":
-					return WebLogin((string)body["login"]);
+					return WebLogin((string)body["login"], (string)body["password"]);
 			}
 			var token = headers["X-Session"];
 			lock (sessions)
@@ -216,14 +218,22 @@ namespace BrarovoServer
 		}
 
 		/// <summary>
-		/// The web office's login for a page link: a user of the file gets a new token, any other
-		/// login the web office's error reply.
+		/// The web office's login for a page link, whose password is the user's password hash (as
+		/// the client holds it): a user of the file with that hash gets a new token, any other login
+		/// or password the web office's error reply.
 		/// </summary>
-		private JObject WebLogin(string login)
+		private JObject WebLogin(string login, string password)
 		{
-			if (users.All.All(user => (string)user.Attribute("login") != login))
+			var user = users.All.FirstOrDefault(u => (string)u.Attribute("login") == login);
+			if (user == null)
 			{
 				return new JObject { ["Error"] = true, ["ErrorMessage"] = "Unknown user " + login };
+			}
+			var stored = store.WithIds(new[] { Guid.Parse((string)user.Attribute("id")) }).Select(i => i.Value).FirstOrDefault();
+			var hash = stored == null ? null : (string)stored["<PasswordHash>k__BackingField"];
+			if ((string.IsNullOrEmpty(hash) ? Sha1((string)user.Attribute("password")) : hash) != password)
+			{
+				return new JObject { ["Error"] = true, ["ErrorMessage"] = "Wrong password of " + login };
 			}
 			return new JObject { ["Error"] = false, ["Token"] = Guid.NewGuid().ToString("N") };
 		}

@@ -17,7 +17,7 @@ namespace BrarovoServer
 	/// (nothing for a try... method, which may find nothing).
 	/// The client names the result's kind and classes in the X-Result-* headers.
 	/// </summary>
-	public class ServiceHandler
+	public partial class ServiceHandler
 	{
 		private static readonly string[] ReadPrefixes =
 		{
@@ -53,6 +53,11 @@ namespace BrarovoServer
 			if (method == "getServerProperty" && args.Count > 0 && ServerProperties.TryGetValue((string)args[0] ?? string.Empty, out property))
 			{
 				return property;
+			}
+			var own = AnswerPictures(method, args) ?? AnswerMoney(method, args) ?? AnswerRecords(method, args);
+			if (own != null)
+			{
+				return own;
 			}
 			// The delivery terminals come with their deleted ones, which the terminal list shows and restores.
 			if (method == "getAllDeliveryTerminals")
@@ -114,7 +119,7 @@ namespace BrarovoServer
 			}
 			if (method == "selectSalaryReportByDepartments" && store.OfTypes(new[] { "SalaryReport" }).Count == 0)
 			{
-				return SalaryReport();
+				return SalaryReport(args);
 			}
 			// printInvoiceDuplicate(invoiceIds): the issued invoices of the stored VAT invoice report with those ids, to print again.
 			if (method == "printInvoiceDuplicate" && store.OfTypes(new[] { "VatInvoicePrintData" }).Count == 0)
@@ -297,25 +302,6 @@ namespace BrarovoServer
 			{
 				AddPayInOrOut(args);
 				return JValue.CreateNull();
-			}
-			// setPaymentsForInvoices/setPaymentsForOutgoingDocuments(items, print): each item's sum is
-			// paid on its document, which owes that much less in the unpaid documents afterwards.
-			if ((method == "setPaymentsForInvoices" || method == "setPaymentsForOutgoingDocuments") && args.Count == 2)
-			{
-				foreach (var item in (args[0] as JArray ?? new JArray()).OfType<JObject>())
-				{
-					var document = (item["document"] ?? item["<Document>k__BackingField"]) as JObject;
-					var sum = item["sum"] ?? item["<Sum>k__BackingField"];
-					if (document == null || sum == null || sum.Type == JTokenType.Null)
-						continue;
-					lock (paidSums)
-					{
-						decimal paid;
-						paidSums.TryGetValue(Store.IdOf(document), out paid);
-						paidSums[Store.IdOf(document)] = paid + (decimal)sum;
-					}
-				}
-				return new JArray();
 			}
 			// The cash book's saved records go into the account record list it reads back.
 			if (method == "updateRegisterRecords" && args.Count == 3)
@@ -835,10 +821,11 @@ namespace BrarovoServer
 		/// <summary>
 		/// selectSalaryReportByDepartments(interval, departments, showAll), when no salary report is
 		/// stored: the salary columns and a
-		/// row per stored, not deleted user (id, name, code); the stand-in keeps no attendance,
-		/// rates or payments, so the sums are 0.
+		/// row per stored, not deleted user (id, name, code), with the advances and payments paid to
+		/// the user in the interval (the ADVANCE and PAYOUT register records of the user, as paid
+		/// sums); the stand-in keeps no attendance or rates, so the other sums are 0.
 		/// </summary>
-		private JObject SalaryReport()
+		private JObject SalaryReport(JArray args)
 		{
 			var columns = new List<KeyValuePair<string, JObject>>
 			{
@@ -868,6 +855,8 @@ namespace BrarovoServer
 				};
 				foreach (var sum in columns.Skip(4))
 					values[ids[sum.Key]] = 0m;
+				values[ids["AdvanceColumn"]] = PaidToEmployee(user, "ADVANCE", args);
+				values[ids["PaymentsColumn"]] = PaidToEmployee(user, "PAYOUT", args);
 				rows.Add(new JObject { ["$type"] = "ReportRow", ["values"] = values });
 			}
 			return Report("SalaryReport", columns, rows);
@@ -1252,8 +1241,8 @@ namespace BrarovoServer
 		/// addPayInOrOutByDepartments(cashAccount, _, payInOutType, date, counteragent, account,
 		/// sums by department, cash flow category, conception, payroll, number, comment): a register
 		/// record for each department's sum is added to the stored account record list (the one
-		/// the cash book reads back; a new one for the cash account when none is stored), positive
-		/// for a pay-in, negative for a pay-out.
+		/// the cash book reads back; a new one for the cash account when none is stored), in the
+		/// cash account's register, positive for a pay-in, negative for a pay-out.
 		/// </summary>
 		private void AddPayInOrOut(JArray args)
 		{
@@ -1269,6 +1258,7 @@ namespace BrarovoServer
 				{
 					["$type"] = "AccountRegisterRecord",
 					["id"] = Guid.NewGuid().ToString(),
+					["registerAccount"] = args[0].DeepClone(),
 					["date"] = args[3].DeepClone(),
 					["number"] = args[10].DeepClone(),
 					["cashOrderNumber"] = args[10].DeepClone(),
@@ -1348,7 +1338,8 @@ namespace BrarovoServer
 
 		/// <summary>
 		/// updateRegisterRecords(account, modified, created): in the stored account record list each
-		/// modified record replaces the one with its id, each created one is added.
+		/// modified record replaces the one with its id (in the register it was in), each created one
+		/// is added to the account's register.
 		/// </summary>
 		private void UpdateRegisterRecords(JArray args)
 		{
@@ -1361,6 +1352,8 @@ namespace BrarovoServer
 				var copy = (JObject)record.DeepClone();
 				copy["created"] = false;
 				copy["modified"] = false;
+				if (old == null || old.Property("registerAccount") != null)
+					copy["registerAccount"] = old == null ? args[0].DeepClone() : old["registerAccount"].DeepClone();
 				if (old != null)
 					old.Replace(copy);
 				else

@@ -125,6 +125,48 @@ namespace Configuration.Tests
             WaitFor(() => EntityManager.INSTANCE.Get<CashRegister>(register.Id)?.CashDrawers.Any(holder => holder.CashDrawerDevice?.Id == drawer.Id) == true);
         }
 
+        [Fact]
+        public void AComputerAddedOnTheServicePageIsListedAsItsAgent()
+        {
+            var page = new PageSelectService(new DeviceSharedData(), null);
+            var wizard = new WizardControl();
+            wizard.AddPage(page);
+            // The wizard enters its first page.
+            page.OnActivate(true);
+            var messages = new List<string>();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+            try
+            {
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    // The user names the computer and confirms.
+                    timer.Tick += (sender, args) =>
+                    {
+                        var form = Application.OpenForms.OfType<Brarovo.Configuration.Devices.ComputerParametersForm>().FirstOrDefault(f => f.Visible);
+                        if (form == null)
+                            return;
+                        timer.Stop();
+                        Field<DevExpress.XtraEditors.TextEdit>(form, "editName").Text = "BAR-PC";
+                        Field<DevExpress.XtraEditors.SimpleButton>(form, "sbOk").PerformClick();
+                    };
+                    timer.Start();
+                    Call(page, "buttonAdd_Click", null, EventArgs.Empty);
+                }
+                WaitFor(() => EntityManager.INSTANCE.GetAllNotDeleted<Agent>().Any(agent => agent.NameLocal == "BAR-PC"));
+                Call(page, "buttonRefresh_Click", null, EventArgs.Empty);
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                wizard.Dispose();
+            }
+
+            Assert.Empty(messages);
+            var computers = Field<DevExpress.XtraEditors.ImageListBoxControl>(page, "listComputers");
+            // Listed under its name (an agent that has reported no addresses yet is marked as such).
+            Assert.Contains(Enumerable.Range(0, computers.Items.Count), i => computers.Items[i].Value.ToString().StartsWith("BAR-PC"));
+        }
+
         private void AddThroughTheWizard(DeviceControl control)
         {
 

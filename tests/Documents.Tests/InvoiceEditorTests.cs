@@ -185,6 +185,53 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void ANewInvoiceOpensWithTheNextFreeNumberAndATakenNumberIsRefused()
+		{
+			SetUpCorporation();
+			client.SaveDocument(new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "970001", DateIncoming = DateTime.Today, Items = new List<AbstractInvoiceItem>()
+			});
+			StoreCommonTests.SetUpTabs();
+
+			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenNewInvoice();
+
+			var editor = (IncomingInvoiceForm)TabManager.INSTANCE.GetCurrentControl();
+			var number = ((DevExpress.XtraEditors.TextEdit)typeof(InvoiceFormControl).GetField("textEditDocNum", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).Text;
+			TabManager.INSTANCE.DeleteTab(TabManager.INSTANCE.GetCurrentTabId());
+			RemoveAddedDepartment();
+			Assert.Equal("970002", number);
+			var repeated = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "970001", DateIncoming = DateTime.Today };
+			var validation = ServiceClientFactory.DocumentService.ValidateDocumentNumber(repeated).CallSync();
+			Assert.False(validation.Valid);
+			Assert.Equal("970002", validation.OtherSuggestedNumber);
+		}
+
+		[Fact]
+		public void TheStoreBalanceListsWhatTheProcessedInvoicesBroughtInLessWhatWasWrittenOff()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Cellar" });
+			var wine = client.Save(new Product(Guid.NewGuid()) { Name = "Wine", Type = ProductType.GOODS });
+			Func<DocumentStatus, decimal, IncomingInvoice> invoice = (status, amount) => new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "W-" + amount, DateIncoming = DateTime.Today.AddDays(-2), Status = status, DefaultStore = store,
+				Items = new List<AbstractInvoiceItem> { new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = wine, Amount = amount, Sum = amount * 10m } }
+			};
+			client.SaveDocument(invoice(DocumentStatus.PROCESSED, 12m));
+			client.SaveDocument(invoice(DocumentStatus.NEW, 100m));
+			var writeoff = new WriteoffDocument(Guid.NewGuid(), DateTime.Today.AddDays(-1), "WO-W", DocumentStatus.PROCESSED, store, null) { DocumentType = DocumentType.WRITEOFF_DOCUMENT };
+			writeoff.Items.Add(new WriteoffDocumentItem { Product = wine, Amount = 5m });
+			client.SaveDocument(writeoff);
+
+			var tab = new Brarovo.UI.Reports.StoreBalance.StoreBalanceManagerTab("Store balances");
+			var control = (EntityListControl<Brarovo.UI.Reports.StoreBalance.StoreBalanceRecord>)tab.CreateControl();
+			Assert.True(tab.LoadData(control));
+
+			Assert.Equal(7m, control.Records.Single(r => r.Store.Id == store.Id).Amount);
+			Assert.Equal(wine.Id, control.Records.Single(r => r.Store.Id == store.Id).Product.Id);
+		}
+
+		[Fact]
 		public void StoreCommonOpensTheStoredIncomingInvoiceInItsEditorTab()
 		{
 			SetUpCorporation();

@@ -213,6 +213,52 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void AStatementsPaymentIsOfferedTheUnpaidInvoiceOfItsSupplier()
+        {
+            var bank = new Account(Guid.NewGuid(), new LocalizableValue("Bank"), AccountType.CASH);
+            var ownPerson = new JurPerson(Guid.NewGuid()) { Inn = "7701000041", BankStatementAccountOut = bank };
+            var supplier = new User(Guid.NewGuid()) { Name = "Creamery", Supplier = true, TaxpayerIdNumber = "7702000052" };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { bank, ownPerson, supplier });
+            var invoice = new IncomingInvoice(Guid.NewGuid())
+            {
+                DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "CR-1", DateIncoming = new DateTime(2026, 3, 1), Supplier = supplier, Sum = 300m,
+                Items = new List<AbstractInvoiceItem>()
+            };
+            FinanceServer.Store(invoice);
+            Edition.CurrentEdition = BackVisualizationMode.BACK_OFFICE;
+            CompanySetup.INSTANCE.Department = new DepartmentEntity(Guid.NewGuid()) { Name = "Restaurant", Parent = ownPerson };
+            var path = Path.Combine(Path.GetTempPath(), "statement-" + Guid.NewGuid() + ".txt");
+            File.WriteAllLines(path, new[]
+            {
+                "1CClientBankExchange", "ВерсияФормата=1.02", "Кодировка=Windows", "Отправитель=Банк",
+                "СекцияДокумент=Платежное поручение", "Номер=17", "Дата=05.03.2026", "Сумма=300",
+                "ПлательщикИНН=7701000041", "ПолучательИНН=7702000052", "ДатаСписано=05.03.2026", "КонецДокумента",
+                "КонецФайла"
+            }, Encoding.GetEncoding("windows-1251"));
+            try
+            {
+                TabManager.INSTANCE.AddOrSelectPage(new LoadBankStatementsTab("Bank statements"));
+                var form = (LoadBankStatementsForm)TabManager.INSTANCE.GetControlById("LoadBankStatementsTab");
+                Field<Control>(form, "buttonEditFilePath").Text = path;
+                using (var window = new Form())
+                {
+                    window.Controls.Add(form);
+                    window.Show();
+                    form.buttonGetData.PerformClick();
+                }
+
+                var offered = Field<IList<LoadBankStatementRecord>>(form, "records").Single().AvailableBraratroDocumentList;
+                Assert.Equal(new[] { invoice.Id }, offered.Select(document => document.DocumentId));
+                Assert.Equal(300m, offered.Single().SumToPay);
+                TabManager.INSTANCE.DeleteTab("LoadBankStatementsTab");
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void TheCashBookExportSendsOnlyExpensesToTheExportTab()
         {
             var supplier = new User(Guid.NewGuid()) { Name = "Supplier" };
@@ -306,10 +352,12 @@ namespace Finance.Tests
             penalty.Type = TransactionType.PENALTY;
             var bonus = Record("B-1", new DateTime(2026, 3, 4), 300);
             bonus.Type = TransactionType.BONUS;
+            var salary = Record("S-1", new DateTime(2026, 3, 5), 1000);
+            penalty.CounterAgent = bonus.CounterAgent = salary.CounterAgent = cook;
             FinanceServer.Store(new AccountRecordList
             {
                 Account = Liabilities,
-                Records = new List<AccountRegisterRecord> { penalty, bonus, Record("S-1", new DateTime(2026, 3, 5), 1000) }
+                Records = new List<AccountRegisterRecord> { penalty, bonus, salary }
             });
 
             FinanceCommonInstance.INSTANCE.OpenPenaltyOrBonusForUser(cook, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), true);
@@ -324,12 +372,11 @@ namespace Finance.Tests
         public void TheVerificationActTakesIncomeAsDebitAndExpenseAsCredit()
         {
             var supplier = new User(Guid.NewGuid()) { Name = "Dairy" };
-            FinanceServer.Store(new AccountRecordList
-            {
-                Account = Suppliers,
-                StartBalance = -100,
-                Records = new List<AccountRegisterRecord> { Record("P-1", new DateTime(2026, 3, 2), 250), Record("D-1", new DateTime(2026, 3, 1), -400) }
-            });
+            // The supplier's records: one before the act's period (the previous month on), two in it.
+            var from = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1);
+            var records = new List<AccountRegisterRecord> { Record("O-1", from.AddDays(-1), -100), Record("P-1", DateTime.Today.AddDays(-1), 250), Record("D-1", DateTime.Today.AddDays(-2), -400) };
+            records.ForEach(r => r.CounterAgent = supplier);
+            FinanceServer.Store(new AccountRecordList { Account = Suppliers, Records = records });
 
             TabManager.INSTANCE.AddOrSelectPage(new VerificationActTab(supplier));
 

@@ -128,6 +128,39 @@ namespace Finance.Tests
             }
         }
         [Fact]
+        public void PaymentsGeneratedFromARequestAreDueEachMonthOfItsPeriod()
+        {
+            var request = new ScheduledPaymentRequest(Guid.NewGuid(), DateTime.Today, "Security", DateTime.Today, DateTime.Today.AddMonths(2), 80m)
+            {
+                Period = new ScheduledPeriod(ScheduledPeriodType.MONTH, 1),
+                Departments = new HashSet<DepartmentEntity> { Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First() }
+            };
+            ServiceClientFactory.ScheduledPaymentService.SaveScheduledPaymentRequest(request).CallSync();
+            // The user confirms the generation.
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+            try
+            {
+                var manager = (PaymentsManagerControl)new TypedTabPage<PaymentsManagerControl>("Payments").CreateControl();
+                var requests = ((Control)ScreenSetup.Field<DevExpress.XtraTab.XtraTabPage>(manager, "tabPaymentRequests")).Controls.Cast<Control>().Single();
+                var view = ScreenSetup.Field<GridView>(requests, "gridViewPaymentRequests");
+                var row = Enumerable.Range(0, view.RowCount).Single(i => ((AbstractScheduledPaymentRequest)view.GetRow(i)).Id == request.Id);
+                view.ClearSelection();
+                view.FocusedRowHandle = row;
+                view.SelectRow(row);
+                requests.GetType().GetMethod("GeneratePayments", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(requests, null);
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+            }
+
+            var generated = ServiceClientFactory.ScheduledPaymentService.GetScheduledPayments(DateTime.Today, DateTime.Today.AddMonths(2), ScheduledPaymentType.SCHEDULED_OUTGOING_PAYMENT, false, null)
+                .CallSync().Where(p => p.Name == "Security").ToList();
+            Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddMonths(1), DateTime.Today.AddMonths(2) }, generated.Select(p => p.DueDate.Date).OrderBy(d => d));
+            Assert.All(generated, p => Assert.Equal(80m, p.Sum));
+        }
+
+        [Fact]
         public void EditingAPaymentInItsDialogSavesItOnTheServer()
         {
             var water = Save(ScheduledPaymentType.SCHEDULED_OUTGOING_PAYMENT, "Water", 30m, DateTime.Today);

@@ -129,15 +129,22 @@ namespace Start.Tests
             ShownBarItems<RmsEditionFactory>().ToList();
             var user = ServerSession.CurrentSession.GetCurrentUser();
             var login = user.LoginName;
+            var hash = user.PasswordHash;
             user.LoginName = "nobody";
             try
             {
                 var error = Assert.Throws<DisplayableException>(() => Brarovo.UI.Common.ExternalLinksRepository.GetBraratroWebLink(Brarovo.UI.Common.BraratroWeb.BraratroWebLinkType.SalesForecast));
                 Assert.Equal("Unknown user nobody", error.Message);
+                // The user's login with a password that is not his is refused too.
+                user.LoginName = login;
+                user.PasswordHash = "not the password";
+                error = Assert.Throws<DisplayableException>(() => Brarovo.UI.Common.ExternalLinksRepository.GetBraratroWebLink(Brarovo.UI.Common.BraratroWeb.BraratroWebLinkType.SalesForecast));
+                Assert.Equal("Wrong password of " + login, error.Message);
             }
             finally
             {
                 user.LoginName = login;
+                user.PasswordHash = hash;
             }
         }
 

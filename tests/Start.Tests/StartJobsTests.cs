@@ -97,6 +97,27 @@ namespace Start.Tests
         }
 
         [Fact]
+        public void TheServerChooserShowsTheStandInStartedAsTheClientsVersion()
+        {
+            using (var login = new LoginForm())
+            {
+                login.Show();
+                var chooser = Field<ChooseServerControl>(login, "chooseServerControl");
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(chooser, "gridViewServers");
+                var status = Field<DevExpress.XtraGrid.Columns.GridColumn>(chooser, "gridColumnStatus");
+                var standIn = Config.ServersList.First(server => server.ServerAddr == Config.ServerAddr && server.Port == Config.ServerPort);
+                // The chooser asks the server for its state and version.
+                WaitFor(() => standIn.ServerState == "STARTED_SUCCESSFULLY");
+                var row = view.GetRowHandle(((System.Collections.IList)view.DataSource).IndexOf(standIn));
+
+                var started = typeof(MainForm).Assembly.GetType("Brarovo.UI.Properties.CommonBackOfficeResources", true)
+                    .GetProperty("ServerStateSuccessfullyStarted", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+                Assert.Equal(started, view.GetRowCellValue(row, status));
+                login.Close();
+            }
+        }
+
+        [Fact]
         public void TheLicenceDialogTheLoginOpensOnACardErrorReportsTheRefusingServerAndTheLoginStays()
         {
             if (ServerSession.IsConnected)

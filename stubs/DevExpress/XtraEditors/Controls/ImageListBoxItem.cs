@@ -1,11 +1,10 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors.Controls
 {
-    public class ImageListBoxItem
+    public class ImageListBoxItem : ListBoxItem
     {
         public ImageListBoxItem() { }
         public ImageListBoxItem(object value, int imageIndex) { Value = value; ImageIndex = imageIndex; }
-        public object Value { get; set; }
         public int ImageIndex { get; set; }
         public override string ToString() => Value?.ToString() ?? string.Empty;
     }

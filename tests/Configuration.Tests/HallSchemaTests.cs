@@ -1,0 +1,66 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Brarovo.Data;
+using Brarovo.Framework.Data;
+using Brarovo.UI;
+using Server.Tests;
+using Xunit;
+
+namespace Configuration.Tests
+{
+    // The table schema of a hall, created in its dialog as the schema list's "new" opens it,
+    // against the server stand-in.
+    public class HallSchemaTests : IDisposable
+    {
+        private readonly ServerStandIn server = new ServerStandIn();
+
+        public HallSchemaTests()
+        {
+            var connected = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
+            Assert.Equal(ConnectionResult.NoError, connected);
+            UpdateManager.INSTANCE.BeginListen();
+        }
+
+        public void Dispose()
+        {
+            UpdateManager.INSTANCE.StopListen();
+            ServerSession.Disconnect();
+            server.Dispose();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void ASchemaCreatedForAHallIsKeptUnderItsName()
+        {
+            var hall = new RestaurantSection(Guid.NewGuid()) { NameLocal = "Terrace" };
+            hall.Tables.Add(new Table(Guid.NewGuid(), new LocalizableValue("T1"), 1, 0));
+            var update = new RemoteMethodCaller("configurationTest", "updateRestaurantSection");
+            update.AddArg("section", typeof(RestaurantSection));
+            update.CreateCall<object>(hall).CallSync();
+            var watch = Stopwatch.StartNew();
+            while (EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id) == null && watch.Elapsed < TimeSpan.FromSeconds(20))
+                Thread.Sleep(100);
+
+            using (var dialog = new CreateNewSchema())
+            {
+                dialog.Show();
+                // The user picks the hall, names the schema and presses Create.
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(dialog, "comboBoxSection").EditValue = EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id);
+                Field<DevExpress.XtraEditors.MemoEdit>(dialog, "textEditName").Text = "Summer layout";
+                Field<DevExpress.XtraEditors.SimpleButton>(dialog, "buttonCreate").PerformClick();
+
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                var schema = EntityManager.INSTANCE.Get<RestaurantSectionSchema>(dialog.SchemaID);
+                Assert.Equal("Summer layout", schema.Name);
+                Assert.Equal(hall.Id, schema.Section.Id);
+            }
+        }
+    }
+}
