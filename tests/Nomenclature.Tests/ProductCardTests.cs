@@ -291,6 +291,49 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void TheRestaurantsProductCardOpensItsChartForEditing()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var kg = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
+            Save(kg);
+            var mors = new Product(Guid.NewGuid()) { Name = "Mors", NameLocal = "Mors", Num = "00041", Type = ProductType.DISH, MainUnit = kg, MayHaveAssemblyCharts = true };
+            Save(mors);
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, mors, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            // A restaurant's back office, which asks its server whether the charts are edited there.
+            var edition = Brarovo.Framework.Common.Office.Edition.CurrentEdition;
+            Brarovo.Framework.Common.Office.Edition.CurrentEdition = Brarovo.Framework.Common.Office.BackVisualizationMode.BACK_OFFICE;
+            var messages = new System.Collections.Generic.List<string>();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.No; };
+            AssemblyChartRecord edited = null;
+            try
+            {
+                WithCard(() => { new ProductEditFactory(ProductType.DISH).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(mors.Id)); return 0; }, form =>
+                {
+                    var recipes = form.ProductEditor.AssemblyChartsTab;
+                    if (!recipes.HasBeenInitialized)
+                        recipes.InitializeTab();
+                    // The user picks the chart and presses Edit.
+                    recipes.gridViewCharts.FocusedRowHandle = 0;
+                    ((DevExpress.XtraBars.BarCheckItem)typeof(ProductEditorAssemblyCharts).GetField("barCheckItemEdit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(recipes)).Checked = true;
+                    typeof(ProductEditorAssemblyCharts).GetMethod("barCheckItemEdit_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(recipes, new object[] { null, null });
+                    edited = form.ProductEditor.Data.SelectedForEditAssemblyChartRecord;
+                    form.ProductEditor.OnBrarovoCancel();
+                });
+            }
+            finally
+            {
+                Brarovo.Framework.Common.Office.Edition.CurrentEdition = edition;
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+            }
+
+            // No "changes are made in the chain only": the chart is open for editing.
+            Assert.Empty(messages);
+            Assert.Equal(chart.Id, edited.Id);
+        }
+
+        [Fact]
         public void ABarcodeAddedOnTheUnitsTabIsSavedWithTheProduct()
         {
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
