@@ -50,7 +50,7 @@ namespace BrarovoServer
 					var document = (JObject)args[0];
 					var type = NameOf(document["documentType"]);
 					var number = (string)document["documentNumber"];
-					var taken = DocumentsOfType(type).Any(d => Store.IdOf(d) != Store.IdOf(document) && (string)d["documentNumber"] == number);
+					var taken = !string.IsNullOrEmpty(number) && DocumentsOfType(type).Any(d => Store.IdOf(d) != Store.IdOf(document) && (string)d["documentNumber"] == number);
 					return new JObject
 					{
 						["$type"] = "DocumentValidationResult",

@@ -1366,19 +1366,21 @@ namespace BrarovoServer
 		/// addPenaltyOrBonusTransactionForListEmployees(userPays, dateInfo, type, comment, department):
 		/// a record per employee (key/value pairs of user and sum) is added to the stored account
 		/// record list, positive for a penalty, negative for a bonus (as the cash book reads them
-		/// back into its penalty form), dated as the date info says.
+		/// back into its penalty form), dated as the date info says, in the register of the employees'
+		/// account of the stored setup's chart (without a stored setup, of the list's account).
 		/// </summary>
 		private void AddPenaltyOrBonus(JArray args)
 		{
 			var type = args[2] as JObject;
 			var penalty = type != null && type["penaltyOrBonus"] != null && type["penaltyOrBonus"].Type == JTokenType.Boolean && (bool)type["penaltyOrBonus"];
 			var date = args[1] is JObject ? ((JObject)args[1]).Properties().Select(p => p.Value).FirstOrDefault(v => DateOf(v) != null) : null;
-			var list = StoredRecordList(JValue.CreateNull());
+			var employees = ChartAccount("employeeCurrentLiabilities");
+			var list = StoredRecordList(employees);
 			var records = (JArray)list["records"];
 			foreach (var pair in (args[0] as JArray ?? new JArray()).OfType<JObject>())
 			{
 				var sum = pair["value"] != null && pair["value"].Type != JTokenType.Null ? (decimal)pair["value"] : 0m;
-				records.Add(new JObject
+				var record = new JObject
 				{
 					["$type"] = "AccountRegisterRecord",
 					["id"] = Guid.NewGuid().ToString(),
@@ -1390,7 +1392,10 @@ namespace BrarovoServer
 					["sum"] = penalty ? sum : -sum,
 					["toFlag"] = penalty,
 					["comment"] = args[3].DeepClone()
-				});
+				};
+				if (employees.Type != JTokenType.Null)
+					record["registerAccount"] = employees.DeepClone();
+				records.Add(record);
 			}
 			store.Put(list);
 		}
