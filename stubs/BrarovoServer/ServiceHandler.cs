@@ -15,7 +15,8 @@ namespace BrarovoServer
 	/// the only one stored, for a single value; the stored EGAIS sale events with their items for
 	/// getSaleEvents; otherwise the empty value of the result's kind
 	/// (nothing for a try... method, which may find nothing).
-	/// The client names the result's kind and classes in the X-Result-* headers.
+	/// The client names the result's kind and classes in the X-Result-* headers. Pictures, money
+	/// and the answers worked out of stored records (ServiceHandler.Pictures/Money/Records) come first.
 	/// </summary>
 	public partial class ServiceHandler
 	{
