@@ -15,9 +15,10 @@ namespace BrarovoServer
 	/// the only one stored, for a single value; the stored EGAIS sale events with their items for
 	/// getSaleEvents; otherwise the empty value of the result's kind
 	/// (nothing for a try... method, which may find nothing).
-	/// The client names the result's kind and classes in the X-Result-* headers.
+	/// The client names the result's kind and classes in the X-Result-* headers. Pictures, money
+	/// and the answers worked out of stored records (ServiceHandler.Pictures/Money/Records) come first.
 	/// </summary>
-	public class ServiceHandler
+	public partial class ServiceHandler
 	{
 		private static readonly string[] ReadPrefixes =
 		{
@@ -53,6 +54,11 @@ namespace BrarovoServer
 			if (method == "getServerProperty" && args.Count > 0 && ServerProperties.TryGetValue((string)args[0] ?? string.Empty, out property))
 			{
 				return property;
+			}
+			var own = AnswerPictures(method, args) ?? AnswerMoney(method, args) ?? AnswerRecords(method, args);
+			if (own != null)
+			{
+				return own;
 			}
 			// The delivery terminals come with their deleted ones, which the terminal list shows and restores.
 			if (method == "getAllDeliveryTerminals")
@@ -114,7 +120,7 @@ namespace BrarovoServer
 			}
 			if (method == "selectSalaryReportByDepartments" && store.OfTypes(new[] { "SalaryReport" }).Count == 0)
 			{
-				return SalaryReport();
+				return SalaryReport(args);
 			}
 			// printInvoiceDuplicate(invoiceIds): the issued invoices of the stored VAT invoice report with those ids, to print again.
 			if (method == "printInvoiceDuplicate" && store.OfTypes(new[] { "VatInvoicePrintData" }).Count == 0)
@@ -306,25 +312,6 @@ namespace BrarovoServer
 			{
 				AddPayInOrOut(args);
 				return JValue.CreateNull();
-			}
-			// setPaymentsForInvoices/setPaymentsForOutgoingDocuments(items, print): each item's sum is
-			// paid on its document, which owes that much less in the unpaid documents afterwards.
-			if ((method == "setPaymentsForInvoices" || method == "setPaymentsForOutgoingDocuments") && args.Count == 2)
-			{
-				foreach (var item in (args[0] as JArray ?? new JArray()).OfType<JObject>())
-				{
-					var document = (item["document"] ?? item["<Document>k__BackingField"]) as JObject;
-					var sum = item["sum"] ?? item["<Sum>k__BackingField"];
-					if (document == null || sum == null || sum.Type == JTokenType.Null)
-						continue;
-					lock (paidSums)
-					{
-						decimal paid;
-						paidSums.TryGetValue(Store.IdOf(document), out paid);
-						paidSums[Store.IdOf(document)] = paid + (decimal)sum;
-					}
-				}
-				return new JArray();
 			}
 			// The cash book's saved records go into the account record list it reads back.
 			if (method == "updateRegisterRecords" && args.Count == 3)
@@ -844,10 +831,11 @@ namespace BrarovoServer
 		/// <summary>
 		/// selectSalaryReportByDepartments(interval, departments, showAll), when no salary report is
 		/// stored: the salary columns and a
-		/// row per stored, not deleted user (id, name, code); the stand-in keeps no attendance,
-		/// rates or payments, so the sums are 0.
+		/// row per stored, not deleted user (id, name, code), with the advances and payments paid to
+		/// the user in the interval (the ADVANCE and PAYOUT register records of the user, as paid
+		/// sums); the stand-in keeps no attendance or rates, so the other sums are 0.
 		/// </summary>
-		private JObject SalaryReport()
+		private JObject SalaryReport(JArray args)
 		{
 			var columns = new List<KeyValuePair<string, JObject>>
 			{
@@ -877,6 +865,8 @@ namespace BrarovoServer
 				};
 				foreach (var sum in columns.Skip(4))
 					values[ids[sum.Key]] = 0m;
+				values[ids["AdvanceColumn"]] = PaidToEmployee(user, "ADVANCE", args);
+				values[ids["PaymentsColumn"]] = PaidToEmployee(user, "PAYOUT", args);
 				rows.Add(new JObject { ["$type"] = "ReportRow", ["values"] = values });
 			}
 			return Report("SalaryReport", columns, rows);
@@ -1261,8 +1251,8 @@ namespace BrarovoServer
 		/// addPayInOrOutByDepartments(cashAccount, _, payInOutType, date, counteragent, account,
 		/// sums by department, cash flow category, conception, payroll, number, comment): a register
 		/// record for each department's sum is added to the stored account record list (the one
-		/// the cash book reads back; a new one for the cash account when none is stored), positive
-		/// for a pay-in, negative for a pay-out.
+		/// the cash book reads back; a new one for the cash account when none is stored), in the
+		/// cash account's register, positive for a pay-in, negative for a pay-out.
 		/// </summary>
 		private void AddPayInOrOut(JArray args)
 		{
@@ -1278,6 +1268,7 @@ namespace BrarovoServer
 				{
 					["$type"] = "AccountRegisterRecord",
 					["id"] = Guid.NewGuid().ToString(),
+					["registerAccount"] = args[0].DeepClone(),
 					["date"] = args[3].DeepClone(),
 					["number"] = args[10].DeepClone(),
 					["cashOrderNumber"] = args[10].DeepClone(),
@@ -1357,7 +1348,8 @@ namespace BrarovoServer
 
 		/// <summary>
 		/// updateRegisterRecords(account, modified, created): in the stored account record list each
-		/// modified record replaces the one with its id, each created one is added.
+		/// modified record replaces the one with its id (in the register it was in), each created one
+		/// is added to the account's register.
 		/// </summary>
 		private void UpdateRegisterRecords(JArray args)
 		{
@@ -1370,6 +1362,8 @@ namespace BrarovoServer
 				var copy = (JObject)record.DeepClone();
 				copy["created"] = false;
 				copy["modified"] = false;
+				if (old == null || old.Property("registerAccount") != null)
+					copy["registerAccount"] = old == null ? args[0].DeepClone() : old["registerAccount"].DeepClone();
 				if (old != null)
 					old.Replace(copy);
 				else
@@ -1382,19 +1376,21 @@ namespace BrarovoServer
 		/// addPenaltyOrBonusTransactionForListEmployees(userPays, dateInfo, type, comment, department):
 		/// a record per employee (key/value pairs of user and sum) is added to the stored account
 		/// record list, positive for a penalty, negative for a bonus (as the cash book reads them
-		/// back into its penalty form), dated as the date info says.
+		/// back into its penalty form), dated as the date info says, in the register of the employees'
+		/// account of the stored setup's chart (without a stored setup, of the list's account).
 		/// </summary>
 		private void AddPenaltyOrBonus(JArray args)
 		{
 			var type = args[2] as JObject;
 			var penalty = type != null && type["penaltyOrBonus"] != null && type["penaltyOrBonus"].Type == JTokenType.Boolean && (bool)type["penaltyOrBonus"];
 			var date = args[1] is JObject ? ((JObject)args[1]).Properties().Select(p => p.Value).FirstOrDefault(v => DateOf(v) != null) : null;
-			var list = StoredRecordList(JValue.CreateNull());
+			var employees = ChartAccount("employeeCurrentLiabilities");
+			var list = StoredRecordList(employees);
 			var records = (JArray)list["records"];
 			foreach (var pair in (args[0] as JArray ?? new JArray()).OfType<JObject>())
 			{
 				var sum = pair["value"] != null && pair["value"].Type != JTokenType.Null ? (decimal)pair["value"] : 0m;
-				records.Add(new JObject
+				var record = new JObject
 				{
 					["$type"] = "AccountRegisterRecord",
 					["id"] = Guid.NewGuid().ToString(),
@@ -1406,7 +1402,10 @@ namespace BrarovoServer
 					["sum"] = penalty ? sum : -sum,
 					["toFlag"] = penalty,
 					["comment"] = args[3].DeepClone()
-				});
+				};
+				if (employees.Type != JTokenType.Null)
+					record["registerAccount"] = employees.DeepClone();
+				records.Add(record);
 			}
 			store.Put(list);
 		}
