@@ -83,21 +83,7 @@ namespace Documents.Tests
 			view.SelectRow(view.FocusedRowHandle);
 
 			// The user changes the name shown beside sums in the dialog and confirms.
-			using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-			{
-				timer.Tick += (sender, args) =>
-				{
-					var dialog = System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.Common.Controls.Forms.CustomControlDialog>().FirstOrDefault(f => f.Visible);
-					if (dialog == null)
-						return;
-					timer.Stop();
-					var editor = Descendants(dialog).Single(c => c.GetType().Name == "CurrencyControl");
-					((DevExpress.XtraEditors.BaseEdit)editor.GetType().GetField("textShortNameForGui", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor)).EditValue = "Fr.";
-					dialog.GetType().GetMethod("buttonsPanelControl_ClickOk", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
-				};
-				timer.Start();
-				control.GetType().GetMethod("btnEdit_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
-			}
+			ConfirmDialog(control, "btnEdit_Click", "textShortNameForGui", "Fr.");
 
 			var deadline = DateTime.UtcNow.AddSeconds(20);
 			while (Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CurrencyEntity>(currency.Id).ShortNameForGui != "Fr." && DateTime.UtcNow < deadline)
@@ -150,6 +136,38 @@ namespace Documents.Tests
 					DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
 					menu.Close();
 				}
+			}
+		}
+
+		[Fact]
+		public void ACurrencyCreatedInItsDialogIsStoredOnTheServer()
+		{
+			SetMainCurrency();
+			var tab = new CurrencyManagerTab("Currencies");
+			var control = tab.CreateControl();
+			Assert.True(tab.LoadData(control));
+			ConfirmDialog(control, "btnCreate_Click", "textIsoName", "NOK", "textShortNameForGui", "kr.");
+			Until(() => Brarovo.Framework.Data.EntityManager.INSTANCE.GetAll<CurrencyEntity>().Any(c => c.IsoName == "NOK" && c.Id != Guid.Empty));
+		}
+
+		// Clicks the screen's button, types the values into the currency dialog's fields and confirms it.
+		private static void ConfirmDialog(System.Windows.Forms.Control control, string button, params string[] fieldsAndValues)
+		{
+			using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, args) =>
+				{
+					var dialog = System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.Common.Controls.Forms.CustomControlDialog>().FirstOrDefault(f => f.Visible);
+					if (dialog == null)
+						return;
+					timer.Stop();
+					var editor = Descendants(dialog).Single(c => c.GetType().Name == "CurrencyControl");
+					for (var i = 0; i < fieldsAndValues.Length; i += 2)
+						((DevExpress.XtraEditors.BaseEdit)editor.GetType().GetField(fieldsAndValues[i], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor)).EditValue = fieldsAndValues[i + 1];
+					dialog.GetType().GetMethod("buttonsPanelControl_ClickOk", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+				};
+				timer.Start();
+				control.GetType().GetMethod(button, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
 			}
 		}
 

@@ -27,8 +27,9 @@ namespace Brarovo.Data
 
         public string Code { get; set; }
 
-        // Without an id: for the ORM and for a new currency made in the currency editor.
+        // A new currency, made in the currency editor, under a new id (the ORM sets the stored one).
         public CurrencyEntity()
+            : base(Guid.NewGuid())
         {
         }
 
