@@ -21,8 +21,15 @@ namespace Brarovo.Data
         {
         }
 
-        public AgentDeviceInfo(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5)
+        /// <summary>A device of an agent: its id, model, status, state and state code, and its settings.</summary>
+        public AgentDeviceInfo(Guid? id, string model, string status, string state, int? stateCode, DeviceSettings settings)
         {
+            this.id = id;
+            this.model = model;
+            this.status = status;
+            State = state;
+            this.stateCode = stateCode;
+            this.settings = settings;
         }
 
         public Guid? Id

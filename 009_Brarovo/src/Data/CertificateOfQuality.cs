@@ -27,8 +27,23 @@ namespace Brarovo.Data
         {
         }
 
-        public CertificateOfQuality(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11)
+        /// <summary>
+        /// A quality certificate: the image's type, dates and picture, then the supplier, the storage
+        /// period and its unit, the lowest and highest storage temperature, the document, the issuer
+        /// and the number.
+        /// </summary>
+        public CertificateOfQuality(ProductImageType type, DateTime? dateStart, DateTime? dateEnd, SavedImageInfo image, User supplier, int period, PeriodType periodType,
+            int mitT, int maxT, string document, string issuer, string number)
+            : base(type, dateStart, dateEnd, image)
         {
+            this.supplier = supplier;
+            this.period = period;
+            this.periodType = periodType;
+            this.mitT = mitT;
+            this.maxT = maxT;
+            this.document = document;
+            this.issuer = issuer;
+            this.number = number;
         }
 
         public string Document

@@ -127,9 +127,10 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
-        public bool NeedStrikeOut(object arg0, object arg1)
+        /// <summary>Whether the drawn cell of the column shows the package struck out: when the package is deleted.</summary>
+        public bool NeedStrikeOut(DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e, DevExpress.XtraGrid.Columns.GridColumn column)
         {
-            return default(bool);
+            return Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridExtentions.NeedStrikeOut(e, this, column);
         }
 
         public string Num

@@ -15,11 +15,11 @@ namespace Brarovo.Data
 
         private Account account;
 
-        public static readonly CounteragentType CLIENT = new CounteragentType("CLIENT");
+        public static readonly CounteragentType CLIENT = new CounteragentType("CLIENT") { IsClient = true };
         public static readonly CounteragentType COUNTERAGENT = new CounteragentType("COUNTERAGENT");
-        public static readonly CounteragentType EMPLOYEE = new CounteragentType("EMPLOYEE");
+        public static readonly CounteragentType EMPLOYEE = new CounteragentType("EMPLOYEE") { IsEmployee = true };
         public static readonly CounteragentType NONE = new CounteragentType("NONE");
-        public static readonly CounteragentType SUPPLIER = new CounteragentType("SUPPLIER");
+        public static readonly CounteragentType SUPPLIER = new CounteragentType("SUPPLIER") { IsSupplier = true };
 
         private readonly string name;
 

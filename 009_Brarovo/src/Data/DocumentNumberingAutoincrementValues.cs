@@ -15,8 +15,10 @@ namespace Brarovo.Data
         {
         }
 
-        public DocumentNumberingAutoincrementValues(object arg0)
+        /// <summary>The document counters of a corporation entity.</summary>
+        public DocumentNumberingAutoincrementValues(CorporatedEntity corporatedEntity)
         {
+            this.corporatedEntity = corporatedEntity;
         }
 
         public Dictionary<DocumentType, int> AutoincrementValuesByType

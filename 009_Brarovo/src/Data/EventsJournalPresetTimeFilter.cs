@@ -15,7 +15,7 @@ namespace Brarovo.Data
         public static readonly EventsJournalPresetTimeFilter LAST_DAY = new EventsJournalPresetTimeFilter("LAST_DAY");
         public static readonly EventsJournalPresetTimeFilter LAST_MONTH = new EventsJournalPresetTimeFilter("LAST_MONTH");
         public static readonly EventsJournalPresetTimeFilter LAST_WEEK = new EventsJournalPresetTimeFilter("LAST_WEEK");
-        public static readonly EventsJournalPresetTimeFilter OFFSET_MINUTES = new EventsJournalPresetTimeFilter("OFFSET_MINUTES");
+        public static readonly EventsJournalPresetTimeFilter OFFSET_MINUTES = new EventsJournalPresetTimeFilter("OFFSET_MINUTES") { Offest = true };
 
         private readonly string name;
 
@@ -29,6 +29,7 @@ namespace Brarovo.Data
             return name;
         }
 
+        /// <summary>Whether the filter counts back a number of minutes from now (the preset keeps them as its offset).</summary>
         public bool Offest
         {
             get { return offest; }

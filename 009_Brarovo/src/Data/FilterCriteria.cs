@@ -11,9 +11,10 @@ namespace Brarovo.Data
         {
         }
 
-        public bool IsValueChecked(object arg0)
+        /// <summary>Whether the filter lets the value through (one that names no values lets every value through).</summary>
+        public virtual bool IsValueChecked(object value)
         {
-            return default(bool);
+            return true;
         }
     }
 }

@@ -21,5 +21,11 @@ namespace Brarovo.Data
         {
             Values = new List<object>(values);
         }
+
+        /// <summary>Every value but those of the set passes.</summary>
+        public override bool IsValueChecked(object value)
+        {
+            return !Contains(value);
+        }
     }
 }

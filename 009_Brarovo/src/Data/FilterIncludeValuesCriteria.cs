@@ -20,5 +20,11 @@ namespace Brarovo.Data
         {
             Values = new List<object>(values);
         }
+
+        /// <summary>Only the values of the set pass.</summary>
+        public override bool IsValueChecked(object value)
+        {
+            return Contains(value);
+        }
     }
 }

@@ -18,5 +18,11 @@ namespace Brarovo.Data
             get { return this.value; }
             set { this.value = value; }
         }
+
+        /// <summary>Only the one value passes.</summary>
+        public override bool IsValueChecked(object value)
+        {
+            return Equals(this.value, value);
+        }
     }
 }

@@ -18,5 +18,11 @@ namespace Brarovo.Data
             get { return values; }
             set { values = value; }
         }
+
+        /// <summary>Whether the value is among the values of the set.</summary>
+        protected bool Contains(object value)
+        {
+            return values != null && values.Contains(value);
+        }
     }
 }

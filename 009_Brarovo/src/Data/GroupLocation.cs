@@ -23,8 +23,13 @@ namespace Brarovo.Data
         {
         }
 
-        public GroupLocation(object arg0, object arg1, object arg2)
+        /// <summary>A group location with its id, name and location code.</summary>
+        public GroupLocation(Guid id, LocalizableValue name, string locationId)
+            : base(id)
         {
+            this.name = name;
+            nameLocal = name;
+            this.locationId = locationId;
         }
 
         public string LocationId

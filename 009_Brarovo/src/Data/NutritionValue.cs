@@ -33,8 +33,10 @@ namespace Brarovo.Data
         {
         }
 
-        public NutritionValue(object arg0)
+        /// <summary>The food value of a product size (null: of the product without sizes).</summary>
+        public NutritionValue(ProductSize productSize)
         {
+            this.productSize = productSize;
         }
 
         public decimal? CarbohydrateAmount
@@ -43,8 +45,16 @@ namespace Brarovo.Data
             set { carbohydrateAmount = value; }
         }
 
-        public void CopyValuesFrom(object arg0)
+        /// <summary>Takes the amounts and the calculation weight of the source (none when it is null); the size and departments stay.</summary>
+        public void CopyValuesFrom(NutritionValue source)
         {
+            if (source == null)
+                return;
+            carbohydrateAmount = source.carbohydrateAmount;
+            energyAmount = source.energyAmount;
+            fatAmount = source.fatAmount;
+            fiberAmount = source.fiberAmount;
+            nutritionCalculationWeight = source.nutritionCalculationWeight;
         }
 
         public HashSet<DepartmentEntity> Departments

@@ -17,10 +17,14 @@ namespace Brarovo.Data
 
         private string dateOlapField;
 
-        public static readonly OlapReports DELIVERIES = new OlapReports("DELIVERIES");
-        public static readonly OlapReports SALES = new OlapReports("SALES");
-        public static readonly OlapReports STOCK = new OlapReports("STOCK");
-        public static readonly OlapReports TRANSACTIONS = new OlapReports("TRANSACTIONS");
+        /// <summary>The date fields: the sales' operational day (the cash balance report filters the sales by it), the transactions' day (the reserves' report groups by it).</summary>
+        private const string OperDayField = "SessionID.OperDay";
+        private const string TransactionDayField = "DateTime.Typed";
+
+        public static readonly OlapReports DELIVERIES = new OlapReports("DELIVERIES") { DateOlapField = OperDayField };
+        public static readonly OlapReports SALES = new OlapReports("SALES") { DateOlapField = OperDayField, DeletedWithWriteoffOlapField = "DeletedWithWriteoff", Permission = Permission.CAN_ACCESS_SALES_REPORTS };
+        public static readonly OlapReports STOCK = new OlapReports("STOCK") { DateOlapField = TransactionDayField };
+        public static readonly OlapReports TRANSACTIONS = new OlapReports("TRANSACTIONS") { DateOlapField = TransactionDayField, Permission = Permission.CAN_VIEW_OLAP_TRANSACTIONS_REPORT };
 
         private readonly string name;
 

@@ -38,7 +38,7 @@ namespace Brarovo.Data
 
         public string LocalName
         {
-            get { return localName; }
+            get { return GetLocalName(); }
             set { localName = value; }
         }
     }

@@ -19,6 +19,10 @@ namespace Brarovo.Data
 
         private DateTime? dateFrom;
 
+        private Dictionary<Guid, decimal> pricesForCategories;
+
+        private Dictionary<Guid, bool> includedForCategories;
+
         public PriceListItem()
         {
         }
@@ -35,10 +39,25 @@ namespace Brarovo.Data
             set { department = value; }
         }
 
-        /// <summary>The price for a client price category; the item keeps no category prices, so it is the item's price (0 when unset).</summary>
+        /// <summary>The price for a client price category (by its id), as the price-list update carries them.</summary>
+        public Dictionary<Guid, decimal> PricesForCategories
+        {
+            get { return pricesForCategories; }
+            set { pricesForCategories = value; }
+        }
+
+        /// <summary>The menu inclusion for a client price category (by its id).</summary>
+        public Dictionary<Guid, bool> IncludedForCategories
+        {
+            get { return includedForCategories; }
+            set { includedForCategories = value; }
+        }
+
+        /// <summary>The price for a client price category: its own price when the item has one, else the item's price (0 when unset).</summary>
         public decimal GetPriceForCategory(ClientPriceCategory category)
         {
-            return Price ?? 0m;
+            decimal price;
+            return category != null && pricesForCategories != null && pricesForCategories.TryGetValue(category.Id, out price) ? price : Price ?? 0m;
         }
 
         public bool Included
@@ -53,10 +72,11 @@ namespace Brarovo.Data
             set { isFlyerProgram = value; }
         }
 
-        /// <summary>The menu inclusion for a client price category; the item keeps none per category, so it is Included.</summary>
+        /// <summary>The menu inclusion for a client price category: its own when the item has one, else Included.</summary>
         public bool IsIncludedForCategory(ClientPriceCategory category)
         {
-            return Included;
+            bool included;
+            return category != null && includedForCategories != null && includedForCategories.TryGetValue(category.Id, out included) ? included : Included;
         }
 
         public decimal? Price

@@ -375,9 +375,10 @@ namespace Brarovo.Data
             set { canChangeAmountCookedDish = value; }
         }
 
+        /// <summary>Whether the product may have sizes: when its type may (or the server said so).</summary>
         public bool CanHaveSize
         {
-            get { return canHaveSize; }
+            get { return canHaveSize || (Type != null && Type.CanHaveSize); }
             set { canHaveSize = value; }
         }
 
@@ -791,9 +792,10 @@ namespace Brarovo.Data
             set { nameKitchen = value; }
         }
 
-        public bool NeedStrikeOut(object arg0)
+        /// <summary>Whether the drawn cell shows the product struck out: any cell, when the product is deleted.</summary>
+        public bool NeedStrikeOut(DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
-            return default(bool);
+            return Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridExtentions.NeedStrikeOut(e, this);
         }
 
         /// <summary>The product's packages that are not deleted (unless a list was set).</summary>
@@ -918,9 +920,10 @@ namespace Brarovo.Data
             set { salePrice = value; }
         }
 
+        /// <summary>The product's own scale, else its modifier schema's.</summary>
         public ProductScale ScaleOfProductOrModifierSchema
         {
-            get { return scaleOfProductOrModifierSchema; }
+            get { return productScale ?? (ModifierSchema != null ? ModifierSchema.ProductScale : null); }
             set { scaleOfProductOrModifierSchema = value; }
         }
 

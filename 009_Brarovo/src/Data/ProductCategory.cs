@@ -28,8 +28,13 @@ namespace Brarovo.Data
             NameLocal = name;
         }
 
-        public ProductCategory(object arg0, object arg1, object arg2)
+        /// <summary>A new category as the menu import makes it: id, name and its number in the outside program.</summary>
+        public ProductCategory(Guid id, string name, long localId)
+            : base(id)
         {
+            Name = name;
+            NameLocal = name;
+            LocalId = localId;
         }
 
         public string Name

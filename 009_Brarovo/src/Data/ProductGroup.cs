@@ -90,12 +90,26 @@ namespace Brarovo.Data
             Type = type;
         }
 
-        public ProductGroup(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6)
+        /// <summary>
+        /// A new group as the nomenclature tree and the menu imports make it: id, name, description,
+        /// article number, parent group, fast code and type.
+        /// </summary>
+        public ProductGroup(Guid id, string name, string description, string num, ProductGroup parent, string code, ProductGroupType type)
+            : base(id)
         {
+            Name = name;
+            Description = description;
+            Num = num;
+            Parent = parent;
+            Code = code;
+            Type = type;
         }
 
-        public ProductGroup(object arg0, object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7)
+        /// <summary>A new group as the menu imports make it, with its number in the outside program.</summary>
+        public ProductGroup(Guid id, string name, string description, string num, ProductGroup parent, string code, ProductGroupType type, long localId)
+            : this(id, name, description, num, parent, code, type)
         {
+            LocalId = localId;
         }
 
         public AccountingCategory AccountingCategory

@@ -19,8 +19,13 @@ namespace Brarovo.Data
         {
         }
 
-        public ProductImage(object arg0, object arg1, object arg2, object arg3)
+        /// <summary>An image of the product: its type, the dates it is valid from and to, and the stored picture.</summary>
+        public ProductImage(ProductImageType type, DateTime? dateStart, DateTime? dateEnd, SavedImageInfo image)
         {
+            this.type = type;
+            this.dateStart = dateStart;
+            this.dateEnd = dateEnd;
+            this.image = image;
         }
 
         public DateTime? DateEnd

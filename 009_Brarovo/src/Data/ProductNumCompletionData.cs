@@ -9,9 +9,10 @@ namespace Brarovo.Data
     {
         private Product product;
 
-        public static ProductNumCompletionData SameOrNew(object arg0, object arg1)
+        /// <summary>The given item when it holds the product, else a new item for the product.</summary>
+        public static ProductNumCompletionData SameOrNew(ProductNumCompletionData data, Product product)
         {
-            return default(ProductNumCompletionData);
+            return data != null && Equals(data.product, product) ? data : new ProductNumCompletionData { Product = product };
         }
 
 

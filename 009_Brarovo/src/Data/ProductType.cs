@@ -19,11 +19,11 @@ namespace Brarovo.Data
 
         private bool accountable;
 
-        public static readonly ProductType DISH = new ProductType("DISH") { MayHaveModifiers = true };
-        public static readonly ProductType GOODS = new ProductType("GOODS") { MayHaveModifiers = true };
-        public static readonly ProductType MODIFIER = new ProductType("MODIFIER");
+        public static readonly ProductType DISH = new ProductType("DISH") { MayHaveModifiers = true, CanHaveSize = true, MayHaveAssemblyChart = true, MayHaveAssemblyCharts = true };
+        public static readonly ProductType GOODS = new ProductType("GOODS") { MayHaveModifiers = true, CanHaveSize = true };
+        public static readonly ProductType MODIFIER = new ProductType("MODIFIER") { CanHaveSize = true, MayHaveAssemblyChart = true, MayHaveAssemblyCharts = true };
         public static readonly ProductType OUTER = new ProductType("OUTER");
-        public static readonly ProductType PREPARED = new ProductType("PREPARED");
+        public static readonly ProductType PREPARED = new ProductType("PREPARED") { MayHaveAssemblyChart = true, MayHaveAssemblyCharts = true };
         public static readonly ProductType RATE = new ProductType("RATE");
         public static readonly ProductType SERVICE = new ProductType("SERVICE");
         /// <summary>Every product type.</summary>
@@ -54,6 +54,7 @@ namespace Brarovo.Data
             return new[] { this };
         }
 
+        /// <summary>Whether products of the type may have a scale of sizes and a modifier schema: dishes, goods and modifiers (a reading).</summary>
         public bool CanHaveSize
         {
             get { return canHaveSize; }
@@ -75,6 +76,7 @@ namespace Brarovo.Data
             return Array.IndexOf(values, this) >= 0;
         }
 
+        /// <summary>Whether products of the type are made by an assembly chart: the <see cref="TypesWithAssemblyChart"/>.</summary>
         public bool MayHaveAssemblyChart
         {
             get { return mayHaveAssemblyChart; }

@@ -19,8 +19,11 @@ namespace Brarovo.Data
         {
         }
 
-        public Region(object arg0, object arg1)
+        /// <summary>A delivery region with its id and name.</summary>
+        public Region(Guid id, string name)
+            : base(id)
         {
+            NameLocal = name;
         }
 
         public string NameLocal

@@ -26,8 +26,11 @@ namespace Brarovo.Data
         {
         }
 
-        public SalarySettings(object arg0, object arg1)
+        /// <summary>The salary settings with their id and the way schedules are created.</summary>
+        public SalarySettings(Guid id, CreationScheduleType creationScheduleType)
+            : base(id)
         {
+            this.creationScheduleType = creationScheduleType;
         }
 
         public CreationScheduleType CreationScheduleType

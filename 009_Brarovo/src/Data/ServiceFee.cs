@@ -57,9 +57,13 @@ namespace Brarovo.Data
             set { deleted = value; }
         }
 
+        /// <summary>Whether the service of some discount type is shown in none of that discount type's departments.</summary>
         public bool HasEntryWithVisibilityMismatch()
         {
-            return default(bool);
+            foreach (var entry in serviceByDiscountType ?? new Dictionary<DiscountType, Product>())
+                if (entry.Key != null && entry.Value != null && !entry.Value.IsVisibleForAnyDepartment(entry.Key.Departments))
+                    return true;
+            return false;
         }
 
         public DateTime Modified

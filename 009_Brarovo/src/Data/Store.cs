@@ -98,9 +98,14 @@ namespace Brarovo.Data
             return departmentEntity;
         }
 
+        /// <summary>
+        /// A store of this server's own department (or hanging on no department; any store while
+        /// no department is known).
+        /// </summary>
         public bool IsLocalStore()
         {
-            return default(bool);
+            var own = Brarovo.Common.CompanySetup.INSTANCE.Department;
+            return departmentEntity == null || own == null || departmentEntity.Equals(own);
         }
 
         public bool IsUsedForInternalTransfers

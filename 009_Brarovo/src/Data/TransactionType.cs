@@ -41,7 +41,7 @@ namespace Brarovo.Data
 
         public string LocalShortName
         {
-            get { return localShortName; }
+            get { return GetLocalShortName(); }
             set { localShortName = value; }
         }
 

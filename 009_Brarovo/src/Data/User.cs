@@ -165,9 +165,14 @@ namespace Brarovo.Data
             set { allowInvoiceIncomeNotInPriceList = value; }
         }
 
+        /// <summary>
+        /// Whether the user may be picked on this restaurant's server: assigned to no department, or
+        /// to this server's own one (any user while no department is known).
+        /// </summary>
         public bool AllowToUseInRMS()
         {
-            return default(bool);
+            var own = Brarovo.Common.CompanySetup.INSTANCE.Department;
+            return assignedToDepartments == null || assignedToDepartments.Count == 0 || own == null || assignedToDepartments.Contains(own);
         }
 
         public IEnumerable<User> AsSequence()

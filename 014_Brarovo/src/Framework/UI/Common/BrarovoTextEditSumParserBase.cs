@@ -88,7 +88,8 @@ namespace Brarovo.Framework.UI.Common
         }
 
         /// <summary>
-        /// The number rounded to the type's decimal places; an empty text gives null.
+        /// The number rounded to the type's decimal places; an empty text gives null, or 0 where
+        /// the editor takes no empty value (as the integer parser reads what it cannot read).
         /// </summary>
         protected override object GetValueInternal(object value)
         {
@@ -100,7 +101,7 @@ namespace Brarovo.Framework.UI.Common
 
             if (value == null)
             {
-                return null;
+                return AllowNullForNumber == DefaultBoolean.False ? (object)0m : null;
             }
 
             try
