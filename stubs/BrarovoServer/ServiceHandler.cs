@@ -172,6 +172,10 @@ namespace BrarovoServer
 			{
 				return CalculationCards(args);
 			}
+			if (method == "mergeNutritionValues" && args.Count == 2 && args[1] is JObject)
+			{
+				return MergeNutritionValues(args[0] as JArray ?? (args[0] as JObject)?["$values"] as JArray ?? new JArray(), (JObject)args[1]);
+			}
 			if (method == "getPriceListUpdate" && args.Count == 7 && store.OfTypes(new[] { "PriceListUpdateDto" }).Count == 0)
 			{
 				return PriceListUpdate(args);
@@ -1856,8 +1860,9 @@ namespace BrarovoServer
 		/// getPriceListUpdate(number, arg1, date, flag, departments, products, priceListIds): for each
 		/// line of a stored, processed, not deleted menu change document (a price list) whose product is
 		/// among those asked (all when none are), one entry per department of the line, keyed by
-		/// department and product, with the line's price and inclusion from the document's date to its
-		/// end date: current when the date asked falls in it, next when it begins later.
+		/// department and product, with the line's price and inclusion (and those of its price
+		/// categories, by category id) from the document's date to its end date: current when the
+		/// date asked falls in it, next when it begins later.
 		/// </summary>
 		private JObject PriceListUpdate(JArray args)
 		{
@@ -1898,6 +1903,8 @@ namespace BrarovoServer
 								["$type"] = "PriceListItemDto",
 								["price"] = line["newPrice"]?.DeepClone(),
 								["included"] = line["including"]?.DeepClone() ?? false,
+								["pricesForCategories"] = ByCategoryId(line["pricesForCategories"]),
+								["includedForCategories"] = ByCategoryId(line["includeForCategories"]),
 								["dateFrom"] = from.ToString("o"),
 								["dateTo"] = to.ToString("o")
 							}
@@ -1907,6 +1914,32 @@ namespace BrarovoServer
 				}
 			}
 			return new JObject { ["$type"] = "PriceListUpdateDto", ["currentPrices"] = current, ["nextPrices"] = next };
+		}
+
+		/// <summary>
+		/// mergeNutritionValues(values, value): a product's food values with the value given in place
+		/// of the one of the same size and departments (added when there is none).
+		/// </summary>
+		private static JArray MergeNutritionValues(JArray values, JObject merged)
+		{
+			Func<JToken, string> keyOf = value =>
+			{
+				var size = value["productSize"] as JObject;
+				var departments = value["departments"] as JArray ?? (value["departments"] as JObject)?["$values"] as JArray ?? new JArray();
+				return (size == null ? Guid.Empty : Store.IdOf(size)) + ":" + string.Join(",", departments.OfType<JObject>().Select(d => Store.IdOf(d).ToString()).OrderBy(id => id));
+			};
+			var result = new JArray(values.Where(value => value is JObject && keyOf(value) != keyOf(merged)).Select(value => value.DeepClone()));
+			result.Add(merged.DeepClone());
+			return result;
+		}
+
+		/// <summary>The values of a dictionary keyed by price categories (key/value pairs) under the categories' ids.</summary>
+		private static JObject ByCategoryId(JToken pairs)
+		{
+			var byId = new JObject();
+			foreach (var pair in (pairs as JArray ?? new JArray()).OfType<JObject>().Where(p => p["key"] is JObject))
+				byId[Store.IdOf((JObject)pair["key"]).ToString()] = pair["value"]?.DeepClone();
+			return byId;
 		}
 
 		private static DateTime? DateOf(JToken token)
