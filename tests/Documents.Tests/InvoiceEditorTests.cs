@@ -741,6 +741,130 @@ namespace Documents.Tests
 			}
 		}
 
+		/// <summary>The entries a picker of the editor offers: its list less what its filters hide.</summary>
+		private static List<T> Offered<T>(object editor, string picker)
+		{
+			var box = (Brarovo.UI.Common.BrarovoCompletion)typeof(InvoiceFormControl).GetField(picker, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+			var model = box.Properties.DataModel;
+			return model.Data.OfType<T>().Where(item => model.Contains(item)).ToList();
+		}
+
+		[Fact]
+		public void TheIncomingInvoiceIsSavedWithTheSupplierAndStorePickedFromItsPickers()
+		{
+			SetUpCorporation();
+			var suffix = Guid.NewGuid().ToString("N").Substring(0, 6);
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var mill = client.Save(new User(Guid.NewGuid()) { Name = "Mill " + suffix, Supplier = true });
+			var cook = client.Save(new User(Guid.NewGuid()) { Name = "Cook " + suffix, Employee = true });
+			var pantry = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Pantry " + suffix, DepartmentEntity = Brarovo.Common.CompanySetup.INSTANCE.Department });
+			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "F-" + suffix, Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
+			var invoice = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "INV-P", DateIncoming = DateTime.Today, Items = new List<AbstractInvoiceItem>() };
+			invoice.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = flour, AmountUnit = unit, Amount = 2m, Price = 60m, Sum = 120m, SumWithoutNds = 100m, NdsPercent = 20m });
+			client.SaveDocument(invoice);
+			StoreCommonTests.SetUpTabs();
+			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(invoice.Id);
+			var editor = (IncomingInvoiceForm)TabManager.INSTANCE.GetControlById(invoice.Id.ToString());
+			try
+			{
+				var suppliers = Offered<User>(editor, "completionSupplier");
+				var stores = Offered<Store>(editor, "completionDefaultStore");
+				Assert.Contains(suppliers, user => user.Id == mill.Id);
+				Assert.DoesNotContain(suppliers, user => user.Id == cook.Id);
+				Assert.Contains(stores, store => store.Id == pantry.Id);
+
+				// The user picks the supplier, ticks "one store for all lines" and picks the store.
+				((DevExpress.XtraEditors.BaseEdit)typeof(InvoiceFormControl).GetField("completionSupplier", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).EditValue = suppliers.Single(user => user.Id == mill.Id);
+				((DevExpress.XtraEditors.CheckEdit)typeof(InvoiceFormControl).GetField("checkDefaultStore", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).Checked = true;
+				((DevExpress.XtraEditors.BaseEdit)typeof(InvoiceFormControl).GetField("completionDefaultStore", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).EditValue = stores.Single(store => store.Id == pantry.Id);
+				var messages = new List<string>();
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+				var ok = editor.Save(false);
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				Assert.True(ok, string.Join("; ", messages));
+			}
+			finally
+			{
+				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
+				RemoveAddedDepartment();
+			}
+
+			var saved = (IncomingInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.INCOMING_INVOICE, invoice.Id).CallSync();
+			Assert.Equal(mill.Id, saved.Supplier.Id);
+			Assert.Equal(pantry.Id, saved.DefaultStore.Id);
+		}
+
+		[Fact]
+		public void TheOutgoingInvoiceOffersItsClientsAsBuyersWhenClientsArePicked()
+		{
+			SetUpCorporation();
+			var suffix = Guid.NewGuid().ToString("N").Substring(0, 6);
+			var guest = client.Save(new User(Guid.NewGuid()) { Name = "Guest " + suffix, Client = true });
+			var cook = client.Save(new User(Guid.NewGuid()) { Name = "Cook " + suffix, Employee = true });
+			var invoice = new OutgoingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.OUTGOING_INVOICE, DocumentNumber = "OUT-B", DateIncoming = DateTime.Today, Items = new List<AbstractInvoiceItem>() };
+			client.SaveDocument(invoice);
+			StoreCommonTests.SetUpTabs();
+			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
+				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
+			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(invoice.Id);
+			var editor = (OutgoingInvoiceForm)TabManager.INSTANCE.GetControlById(invoice.Id.ToString());
+			try
+			{
+				((DevExpress.XtraEditors.BaseEdit)typeof(InvoiceFormControl).GetField("brarovoCompletionSupplierType", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).EditValue = CounteragentType.CLIENT;
+
+				var buyers = Offered<User>(editor, "completionSupplier");
+				Assert.Contains(buyers, user => user.Id == guest.Id);
+				Assert.DoesNotContain(buyers, user => user.Id == cook.Id);
+			}
+			finally
+			{
+				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
+				RemoveAddedDepartment();
+			}
+		}
+
+		[Fact]
+		public void PricesOfTheBuyersPriceCategoryFromTheProcessedMenuAreAppliedToTheOutgoingInvoice()
+		{
+			SetUpCorporation();
+			var suffix = Guid.NewGuid().ToString("N").Substring(0, 6);
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bar " + suffix });
+			var lemonade = client.Save(new Product(Guid.NewGuid()) { Name = "Lemonade " + suffix, Num = "L-" + suffix, Type = ProductType.DISH, MainUnit = unit, VatPercent = 20m });
+			var staff = client.Save(new ClientPriceCategory(Guid.NewGuid()) { NameLocal = "Staff " + suffix });
+			var buyer = client.Save(new User(Guid.NewGuid()) { Name = "Canteen " + suffix, Supplier = true, PriceCategory = staff });
+			// The menu of the server's department since yesterday: 100 for everybody, 80 for the staff category.
+			var menu = new TreeMenuChangeDocument(Guid.NewGuid(), DateTime.Today.AddDays(-1), "MC-" + suffix, DocumentStatus.PROCESSED, DateTime.MaxValue) { DocumentType = DocumentType.MENU_CHANGE };
+			var line = new TreeMenuChangeDocumentItem(Guid.NewGuid(), menu, 1, lemonade, null, true, 100m, null, new HashSet<DepartmentEntity> { Brarovo.Common.CompanySetup.INSTANCE.Department });
+			line.PricesForCategories[staff] = 80m;
+			line.IncludeForCategories[staff] = true;
+			menu.Items = new List<TreeMenuChangeDocumentItem> { line };
+			client.SaveDocument(menu);
+			var invoice = new OutgoingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.OUTGOING_INVOICE, DocumentNumber = "OUT-P", DateIncoming = DateTime.Today, DefaultStore = store, Supplier = buyer, Items = new List<AbstractInvoiceItem>()
+			};
+			invoice.Items.Add(new OutgoingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = lemonade, AmountUnit = unit, Store = store, Amount = 2m, Price = 10m, Sum = 20m, NdsPercent = 20m });
+			client.SaveDocument(invoice);
+			StoreCommonTests.SetUpTabs();
+			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
+				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
+			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(invoice.Id);
+			var editor = (OutgoingInvoiceForm)TabManager.INSTANCE.GetControlById(invoice.Id.ToString());
+			var record = ((BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).Single(r => r.Product != null);
+			try
+			{
+				// "Prices from the price list" of the editor's menu.
+				typeof(OutgoingInvoiceForm).GetMethod("barButtonItemCalcPricesByPriceList_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+			}
+			finally
+			{
+				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
+				RemoveAddedDepartment();
+			}
+			Assert.Equal(80m, record.Price);
+		}
+
 		[Fact]
 		public void LineKeepsItsVatInsideTheSumAndFollowsTheEditedField()
 		{

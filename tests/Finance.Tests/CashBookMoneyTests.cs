@@ -55,6 +55,29 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void TheIssueMoneyDialogOffersTheEmployeesForAnEmployeesType()
+        {
+            var waiter = new User(Guid.NewGuid()) { Name = "Waiter " + Guid.NewGuid().ToString("N").Substring(0, 4), Employee = true };
+            var farm = new User(Guid.NewGuid()) { Name = "Farm", Supplier = true };
+            var advance = new PayInOutType(Guid.NewGuid(), new LocalizableValue("Advance to staff"), Other, CounteragentType.EMPLOYEE, TransactionType.PAYOUT, 0m, false) { ChiefAccount = Till };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { waiter, farm, advance });
+
+            using (var form = new IssueMoneyForm())
+            {
+                form.SheffAccount = Till;
+                form.Show();
+                Field<BaseEdit>(form, "rcType").EditValue = advance;
+
+                var employees = Field<Brarovo.UI.Common.BrarovoCompletion>(form, "rcUser");
+                var model = employees.Properties.DataModel;
+                var offered = model.Data.OfType<User>().Where(user => model.Contains(user)).ToList();
+                Assert.True(employees.Enabled);
+                Assert.Contains(waiter, offered);
+                Assert.DoesNotContain(farm, offered);
+            }
+        }
+
+        [Fact]
         public void MoneyReceivedAndIssuedFromTheCashBookIsReadBackWithItsSign()
         {
             FinanceServer.Store(new AccountRecordList { Account = Till, StartBalance = 0, Records = new List<AccountRegisterRecord>() });

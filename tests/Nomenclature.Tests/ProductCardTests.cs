@@ -141,6 +141,79 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void ADishsCardOffersAScaleAndModifierSchemasAndKeepsItsFoodValuesPerSize()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var kg = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
+            var portions = new ProductScale(Guid.NewGuid(), new LocalizableValue("Portions"), null);
+            var small = new ProductSize(Guid.NewGuid(), new LocalizableValue("Small"), portions, 1, new LocalizableValue("S"));
+            var large = new ProductSize(Guid.NewGuid(), new LocalizableValue("Large"), portions, 2, new LocalizableValue("L"));
+            var sauces = new ModifierSchema(Guid.NewGuid(), new LocalizableValue("Sauces"), false);
+            Save(kg);
+            Save(portions);
+            Save(small);
+            Save(large);
+            Save(sauces);
+            // A dish in two sizes, with the food values of each (and the weight they were worked out for).
+            var pelmeni = new Product(Guid.NewGuid())
+            {
+                Name = "Pelmeni", NameLocal = "Pelmeni", Num = "00041", Type = ProductType.DISH, MainUnit = kg, ProductScale = portions,
+                NutritionValues = new System.Collections.Generic.List<NutritionValue>
+                {
+                    new NutritionValue { ProductSize = small, FatAmount = 10m, FiberAmount = 5m, CarbohydrateAmount = 20m, EnergyAmount = 190m, NutritionCalculationWeight = 0.3m },
+                    new NutritionValue { ProductSize = large, FatAmount = 12m, FiberAmount = 6m, CarbohydrateAmount = 22m, EnergyAmount = 220m, NutritionCalculationWeight = 0.5m }
+                }
+            };
+            Save(pelmeni);
+            bool schemaOffered = false, scaleOffered = false, sizeOffered = false;
+            object largeFatShown = null;
+            System.Collections.Generic.List<NutritionValue> kept = null;
+            WithCard(() => { new ProductEditFactory(ProductType.DISH).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(pelmeni.Id)); return 0; }, form =>
+            {
+                try
+                {
+                    var schemas = Field<BrarovoCompletion>(form.ProductEditor.MainTab, "completionModifierSchema");
+                    schemaOffered = schemas.Enabled && !schemas.Properties.ReadOnly && schemas.Properties.DataModel.Data.OfType<ModifierSchema>().Any(schema => schema.Id == sauces.Id);
+                    var scaleTab = form.ProductEditor.ScaleTab;
+                    if (!scaleTab.HasBeenInitialized)
+                        scaleTab.InitializeTab();
+                    var scales = Field<BrarovoCompletion>(Field<ScaleEditorControl>(scaleTab, "scaleEditorControl"), "completionScale");
+                    scaleOffered = scales.Enabled && !scales.Properties.ReadOnly && scales.Properties.DataModel.Data.OfType<ProductScale>().Any(scale => scale.Id == portions.Id);
+                    var food = form.ProductEditor.FoodValueTab;
+                    if (!food.HasBeenInitialized)
+                        food.InitializeTab();
+                    var sizes = Field<BrarovoCompletion>(food, "brarovoCompletionProductSize");
+                    sizeOffered = sizes.Enabled;
+                    // The user picks the large size, raises its fat to 15 and goes back to the small one.
+                    sizes.EditValue = EntityManager.INSTANCE.Get<ProductSize>(large.Id);
+                    largeFatShown = Field<DevExpress.XtraEditors.BaseEdit>(food, "textEditFat").EditValue;
+                    Field<DevExpress.XtraEditors.BaseEdit>(food, "textEditFat").EditValue = 15m;
+                    sizes.EditValue = EntityManager.INSTANCE.Get<ProductSize>(small.Id);
+                    var data = typeof(ProductEditorTab).GetProperty("Data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(food);
+                    kept = ((Product)data.GetType().GetProperty("Product").GetValue(data)).NutritionValues;
+                }
+                finally
+                {
+                    // The changed card is closed, its changes given up.
+                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+                    form.ProductEditor.OnBrarovoCancel();
+                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                }
+            });
+
+            Assert.True(schemaOffered);
+            Assert.True(scaleOffered);
+            Assert.True(sizeOffered);
+            Assert.Equal(12m, largeFatShown);
+            Assert.Equal(10m, kept.Single(value => value.ProductSize.Id == small.Id).FatAmount);
+            var largeValue = kept.Single(value => value.ProductSize.Id == large.Id);
+            Assert.Equal(15m, largeValue.FatAmount);
+            Assert.Equal(22m, largeValue.CarbohydrateAmount);
+            Assert.Equal(0.5m, largeValue.NutritionCalculationWeight);
+        }
+
+        [Fact]
         public void NewProductCardSavesTheProductOnTheServer()
         {
             var category = new AccountingCategory(Guid.NewGuid()) { Name = "Food" };
