@@ -143,7 +143,7 @@ namespace Brarovo.UI
 			gridColumnNumber = new GridColumn { Name = "gridColumnNumber", Caption = "gridColumnNumber" };
 			gridColumnInclude = new GridColumn { Name = "gridColumnInclude", Caption = "gridColumnInclude", FieldName = "Included" };
 			gridColumnIncludedInCategory = new GridColumn { Name = "gridColumnIncludedInCategory", Caption = "gridColumnIncludedInCategory", FieldName = "IncludedInCategory" };
-			gridColumnArt = new GridColumn { Name = "gridColumnArt", Caption = "gridColumnArt", FieldName = "Code" };
+			gridColumnArt = new GridColumn { Name = "gridColumnArt", Caption = "gridColumnArt", FieldName = "ProductNum" };
 			gridColumnBarcode = new GridColumn { Name = "gridColumnBarcode", Caption = "gridColumnBarcode", FieldName = "Barcode" };
 			gridColumnProduct = new GridColumn { Name = "gridColumnProduct", Caption = "gridColumnProduct", FieldName = "Product" };
 			gridColumnProductSize = new GridColumn { Name = "gridColumnProductSize", Caption = "gridColumnProductSize", FieldName = "Size" };

@@ -1952,11 +1952,12 @@ namespace BrarovoServer
 			return token.Type == JTokenType.String && DateTime.TryParse((string)token, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind, out date) ? date : (DateTime?)null;
 		}
 
-		/// <summary>The name of an enumeration value, whether it travels as a string or as an object holding it.</summary>
+		/// <summary>The name of an enumeration value, whether it travels as a string or as an object holding it (its "name", else its first text).</summary>
 		private static string TypeName(JToken type)
 		{
 			return type.Type == JTokenType.String ? (string)type
-				: type.Type == JTokenType.Object ? ((JObject)type).Properties().Where(p => p.Value.Type == JTokenType.String && !p.Name.StartsWith("$")).Select(p => (string)p.Value).FirstOrDefault() : null;
+				: type.Type == JTokenType.Object ? ((JObject)type).Properties().Where(p => p.Value.Type == JTokenType.String && !p.Name.StartsWith("$"))
+					.OrderBy(p => p.Name == "name" ? 0 : 1).Select(p => (string)p.Value).FirstOrDefault() : null;
 		}
 
 		private static bool Starts(string method, params string[] prefixes)

@@ -154,7 +154,7 @@ namespace Configuration.Tests
         }
 
         [Fact]
-        public void DeliverySettingsTabListsTheStoredCancelCauses()
+        public void DeliverySettingsTabListsTheStoredCancelCausesAndSavesANewRegion()
         {
             var cause = new DeliveryCancelCause(Guid.NewGuid(), new LocalizableValue("Customer left"));
             Assert.True(CancelCauseRepository.Instance.UpdateCancelCauses(new List<ByValue<DeliveryCancelCause>> { new ByValue<DeliveryCancelCause>(cause) }).Succeed);
@@ -177,7 +177,13 @@ namespace Configuration.Tests
 
             model.MarketingSourceRequired = true;
             model.DeliveryBillCount = 3;
+            // A delivery region added in the regions list.
+            controller.AddEmptyRegion(model);
+            var region = model.DeliveryRegions.Last();
+            region.Name = " Riverside north ";
             Assert.True(controller.Save(model).Succeed);
+            WaitFor(() => EntityManager.INSTANCE.Get<Region>(region.Id) != null);
+            Assert.Equal("Riverside north", EntityManager.INSTANCE.Get<Region>(region.Id).NameLocal);
             var onServer = new RemoteMethodCaller("configurationTest", "getDeliverySettings").CreateCall<Brarovo.Data.DeliverySettings>().CallSync();
             Assert.True(onServer.MarketingSourceRequired);
             Assert.Equal(3, onServer.DeliveryBillCount);

@@ -370,6 +370,28 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void AGroupLocationAddedInTheLocationsDialogIsSavedWithItsNameAndCode()
+        {
+            // The dialog the group page's "+" of the location box opens; the user fills in the new row and presses OK.
+            using (var form = new GroupLocationForm())
+            {
+                form.Show();
+                var records = (System.Collections.IList)Field<object>(form, "recordList");
+                var row = Activator.CreateInstance(typeof(GroupLocationForm).GetNestedType("Record", BindingFlags.NonPublic), true);
+                row.GetType().GetProperty("Name").SetValue(row, "Terrace");
+                row.GetType().GetProperty("ID").SetValue(row, "T1");
+                row.GetType().GetProperty("Active").SetValue(row, Brarovo.GuiCommon.Properties.Resources.YesButtonCaption);
+                records.Add(row);
+                typeof(GroupLocationForm).GetMethod("buttonOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+
+            WaitFor(() => EntityManager.INSTANCE.GetAll<GroupLocation>().Any(l => l.LocationId == "T1"));
+            var saved = EntityManager.INSTANCE.GetAll<GroupLocation>().Single(l => l.LocationId == "T1");
+            Assert.NotEqual(Guid.Empty, saved.Id);
+            Assert.Equal("Terrace", saved.NameLocal);
+        }
+
+        [Fact]
         public void GeneralSettingsTabOfTheRestaurantPageSavesTheSetupOnTheServer()
         {
             var control = OpenRestaurantTab();
@@ -381,15 +403,20 @@ namespace Configuration.Tests
         }
 
         [Fact]
-        public void WorkingSessionTabOfTheRestaurantPageSavesTheSteadySalaryHoursOnTheServer()
+        public void WorkingSessionTabOfTheRestaurantPageSavesTheSteadySalaryHoursInTheServersSalarySettings()
         {
+            // The server's salary settings.
+            var stored = new SalarySettings(Guid.NewGuid(), CreationScheduleType.MANUAL) { WorkingHoursPerMonth = 160m };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, stored).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<SalarySettings>(stored.Id) != null);
             var control = OpenRestaurantTab();
             var sessions = FindPage<WorkingSessionSettingsTab>(control);
             var salary = Field<Brarovo.UI.Common.Controls.Corporation.SteadySalaryControl>(sessions, "steadySalaryControl");
             ((DevExpress.XtraEditors.SpinEdit)salary.Controls.Find("spinWorkingHoursPerMonth", true).Single()).Value = 168;
             Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
 
-            WaitFor(() => EntityManager.INSTANCE.GetSingleton<SalarySettings>()?.WorkingHoursPerMonth == 168m);
+            WaitFor(() => EntityManager.INSTANCE.Get<SalarySettings>(stored.Id)?.WorkingHoursPerMonth == 168m);
+            Assert.Single(EntityManager.INSTANCE.GetAll<SalarySettings>());
         }
 
         [Fact]

@@ -49,6 +49,11 @@ namespace Documents.Tests
 				var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new System.Collections.Generic.List<Product> { dish });
 				editor.SetDocumentNumber("MC-90");
 				var record = editor.Records.Single(r => !r.IsEmptyRecord);
+				// The row shows the dish's article in its code column.
+				var rows = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MenuChangesDocumentEditor).GetField("viewItems", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
+				var column = (DevExpress.XtraGrid.Columns.GridColumn)typeof(MenuChangesDocumentEditor).GetField("gridColumnArt", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
+				var code = (ProductNumCompletionData)rows.GetRowCellValue(editor.Records.IndexOf(record), column);
+				Assert.Equal("D-17", code.Product.Num);
 				// The restaurant's cell of the row: included, at the new price.
 				var cell = record.DepartmentPriceList.Single(d => d.IsDepartmentable);
 				cell.ApplyIncluded(true);

@@ -20,9 +20,13 @@ namespace Documents.Tests
 		}
 
 		[Fact]
-		public void ServiceFeesScreenListsAFeeAddedThroughItsService()
+		public void ServiceFeesScreenListsAFeeAddedThroughItsServiceMarkedWhenItsServiceIsNotShownForTheDiscount()
 		{
+			// The fee charges its service for a card type that is given in no department.
+			var card = new DiscountCardType(System.Guid.NewGuid()) { Name = "Staff card", Departments = new System.Collections.Generic.List<Department>() };
+			var service = new Product(System.Guid.NewGuid()) { Name = "Service charge", Num = "SC0", Type = ProductType.SERVICE };
 			var fee = new ServiceFee { Name = "Service 10%", Strategy = ServiceFeeStrategy.SERVICE_CHARGE };
+			fee.ServiceByDiscountType[card] = service;
 			ServiceClientFactory.ServiceFeeService.AddServiceFee(new ByValue<ServiceFee>(fee)).CallSync();
 
 			var tab = new ServiceFeeTabPage("Service fees");
@@ -32,6 +36,8 @@ namespace Documents.Tests
 			var view = ConnectedClient.GridViewOf(control);
 			var names = ConnectedClient.ValuesOf(view, "Name", listed => listed.Contains("Service 10%"));
 			Assert.Contains("Service 10%", names);
+			var row = (ServiceFeeGridRecord)view.GetRow(names.IndexOf("Service 10%"));
+			Assert.True(row.HasInvalidRecords);
 		}
 		[Fact]
 		public void ANewFeeCreatedInItsDialogIsListed()

@@ -208,9 +208,11 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
-        public void CreateGroupSavesTheGroupFromItsEditor()
+        public void CreateGroupSavesTheGroupFromItsEditorUnderTheFocusedGroup()
         {
+            var kitchen = Save(new ProductGroup(Guid.NewGuid()) { NameLocal = "Кухня " + Guid.NewGuid().ToString("N").Substring(0, 4) });
             var control = Open();
+            Pick(control, kitchen.NameLocal);
 
             WithDialog<GroupEditor>(() => ((Button)control.Controls.Find("buttonCreateGroup", true).Single()).PerformClick(), editor =>
             {
@@ -219,6 +221,10 @@ namespace Nomenclature.Tests
             });
 
             Until(() => EntityManager.INSTANCE.GetAll<ProductGroup>(g => g.NameLocal == "Салаты" && !g.Deleted).Any(), "the new group did not come back from the server");
+            var salads = EntityManager.INSTANCE.GetAll<ProductGroup>(g => g.NameLocal == "Салаты" && !g.Deleted).Single();
+            Assert.NotEqual(Guid.Empty, salads.Id);
+            Assert.Equal(kitchen.Id, salads.Parent.Id);
+            Assert.Equal(ProductGroupType.ASSORTMENT, salads.Type);
         }
 
         [Fact]

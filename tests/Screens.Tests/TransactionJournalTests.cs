@@ -164,11 +164,13 @@ namespace Screens.Tests
 		}
 
 		[Fact]
-		public void APresetRenamedInItsEditorFromTheJournalIsSavedOnTheServer()
+		public void APresetRenamedInItsEditorFromTheJournalIsSavedOnTheServerWithItsMinutes()
 		{
 			// The server's event types, which the page lists.
 			Keep(new EventGroupMetadata { Id = "orders", Name = "Orders", EventTypes = new List<EventTypeMetadata> { new EventTypeMetadata { Id = "orderPaid", Name = "Order paid", Severity = 0 } }, CommonAttributes = new List<EventAttributeMetadata>() });
-			var preset = client.Save(new EventsJournalPreset(Guid.NewGuid(), new LocalizableValue("Evenings"), false));
+			// A preset of the last 30 minutes.
+			var preset = client.Save(new EventsJournalPreset(Guid.NewGuid(), new LocalizableValue("Evenings"), false) { PeriodFilter = EventsJournalPresetTimeFilter.OFFSET_MINUTES, PeriodFilterOffset = 30 });
+			string minutesShown = null;
 			Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
 			var page = new TransactionJournalPageTab("Journal").CreateControl();
 			var field = (Func<object, string, object>)((owner, name) => owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner));
@@ -184,6 +186,8 @@ namespace Screens.Tests
 						return;
 					timer.Stop();
 					((Control)field(editor, "textBoxName")).Text = "Late evenings";
+					minutesShown = ((Control)field(editor, "textTime")).Text;
+					((Control)field(editor, "textTime")).Text = "45";
 					((DevExpress.XtraEditors.SimpleButton)field(editor, "sbOk")).PerformClick();
 					if (editor.Visible)
 						editor.Close();
@@ -192,7 +196,9 @@ namespace Screens.Tests
 				((DevExpress.XtraBars.BarButtonItem)field(page, "barButtonEdit")).PerformClick();
 			}
 
+			Assert.Equal("30", minutesShown);
 			Assert.Equal("Late evenings", Stored(preset).NameLocal);
+			Assert.Equal(45, Stored(preset).PeriodFilterOffset);
 		}
 
 		[Fact]

@@ -71,6 +71,22 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void ACounterSetForADepartmentIsSavedAndReadBackForIt()
+        {
+            var department = new CorporatedEntity(Guid.NewGuid());
+            var record = DocumentNumerationRecord.Convert(new DocumentNumberingSettings(Guid.NewGuid(), department, DocumentType.INCOMING_INVOICE) { Template = "#" });
+            record.CurrentIncrementValue = 41;
+            var counters = new DocumentNumerationAutoincrementRepository();
+            counters.AddAutoincrement(department, record);
+
+            Assert.True(counters.SaveChanged());
+
+            var reread = new DocumentNumerationAutoincrementRepository();
+            reread.Initialize();
+            Assert.Equal(41, reread.GetAutoincrementValues(department).AutoincrementValuesByType[DocumentType.INCOMING_INVOICE]);
+        }
+
+        [Fact]
         public void ATemplateOfAnotherDepartmentIsNotChangedOrSaved()
         {
             var department = new CorporatedEntity(Guid.NewGuid());

@@ -317,7 +317,7 @@ namespace UiCommon.Tests
         }
 
         [Fact]
-        public void UncheckingADepartmentInTheFieldsFilterPopupHidesItsRow()
+        public void UncheckingADepartmentInTheFieldsFilterPopupHidesItsRowAndThePopupReopensWithItUnticked()
         {
             var update = new RemoteMethodCaller("olapTest", "updateDepartment");
             update.AddArg("entity", typeof(Department));
@@ -364,6 +364,15 @@ namespace UiCommon.Tests
                     Application.DoEvents();
                     Thread.Sleep(50);
                 }
+
+                // Opened again, the popup shows the filter as it stands: only the unchecked department unticked.
+                Assert.True(control.TryShowFilterPopupAt(department, new System.Drawing.Rectangle(0, 0, 10, 10)));
+                popup = Application.OpenForms.OfType<DevExpress.XtraEditors.Popup.BlobBasePopupForm>().Single(f => f.Visible);
+                list = popup.Controls.OfType<OlapListFilterEditor>().Single().Controls.OfType<CheckedListBox>().Single();
+                var ticked = list.Items.Cast<DevExpress.XtraPivotGrid.Data.PivotGridFilterItem>().Select((item, index) => new { item.Value, Ticked = list.GetItemChecked(index) }).ToList();
+                popup.OkButton.PerformClick();
+                Assert.Contains(ticked, item => Equals(item.Value, "Harbour") && item.Ticked);
+                Assert.Contains(ticked, item => Equals(item.Value, "Riverside") && !item.Ticked);
             }
             finally
             {
@@ -394,6 +403,10 @@ namespace UiCommon.Tests
                 var pivot = (PivotGridControl)member(control, "pivotCtrlOLAPReport");
                 var day = pivot.Fields.Cast<PivotGridField>().Single(f => f.FieldName == "DateTime.Typed");
                 day.Area = PivotArea.RowArea;
+                // The report's period takes in both days.
+                var reportPeriod = (Brarovo.UI.Common.PeriodControl)member(control, "periodCtrlOLAPReportPeriod");
+                reportPeriod.DateFrom = early.AddDays(-1);
+                reportPeriod.DateTo = DateTime.Today;
                 var refresh = (DevExpress.XtraEditors.SimpleButton)member(control, "buttonOLAPReportRefresh");
                 refresh.PerformClick();
                 var deadline = DateTime.UtcNow.AddSeconds(20);
@@ -422,6 +435,52 @@ namespace UiCommon.Tests
                     Application.DoEvents();
                     Thread.Sleep(50);
                 }
+            }
+            finally
+            {
+                window.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheTransactionsReportShowsOnlyTheDaysOfItsPeriod()
+        {
+            var early = DateTime.Today.AddDays(-20);
+            var late = DateTime.Today.AddDays(-2);
+            var update = new RemoteMethodCaller("olapTest", "updateDocument");
+            update.AddArg("document", typeof(IncomingInvoice));
+            update.CreateCall<object>(new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "OP-1", DateIncoming = early }).CallSync();
+            update.CreateCall<object>(new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "OP-2", DateIncoming = late }).CallSync();
+            var window = new Form();
+            try
+            {
+                var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                TabManager.SetInstance(tabs);
+                TabManager.INSTANCE.AddOrSelectPage(new OLAPReportTab("Transactions", OlapReports.TRANSACTIONS));
+                var control = (OlapReportControl)TabManager.INSTANCE.GetControlById("OLAPReportTab" + OlapReports.TRANSACTIONS);
+                Func<object, string, object> member = (owner, name) => owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+                var pivot = (PivotGridControl)member(control, "pivotCtrlOLAPReport");
+                var day = pivot.Fields.Cast<PivotGridField>().Single(f => f.FieldName == "DateTime.Typed");
+                day.Area = PivotArea.RowArea;
+
+                // The user sets the report's period to the days around the later document and refreshes.
+                var period = (Brarovo.UI.Common.PeriodControl)member(control, "periodCtrlOLAPReportPeriod");
+                period.DateFrom = late.AddDays(-1);
+                period.DateTo = late.AddDays(1);
+                ((DevExpress.XtraEditors.SimpleButton)member(control, "buttonOLAPReportRefresh")).PerformClick();
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                Func<List<DateTime>> shown = () => Enumerable.Range(0, 3).Select(row => pivot.GetFieldValue(day, row)).Where(value => value != null)
+                    .Select(value => DateTime.Parse(value.ToString(), System.Globalization.CultureInfo.InvariantCulture).Date).ToList();
+                while (!shown().Contains(late) || (bool)member(control, "preventFillPivotData"))
+                {
+                    Assert.True(DateTime.UtcNow < deadline, "the report did not show the day in its period");
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Assert.Equal(new[] { late }, shown());
             }
             finally
             {

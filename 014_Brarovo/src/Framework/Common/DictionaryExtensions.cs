@@ -43,13 +43,14 @@ namespace Brarovo.Framework.Common
         }
 
         /// <summary>
-        /// Adds every pair to the dictionary; a key that is already there throws, as Add does.
+        /// Puts every pair into the dictionary; a key that is already there takes the pair's value
+        /// (the OLAP report lays its grid filters over its date filter this way).
         /// </summary>
         public static void AddRange<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, IEnumerable<KeyValuePair<TKey, TValue>> pairs)
         {
             foreach (var pair in pairs)
             {
-                dictionary.Add(pair.Key, pair.Value);
+                dictionary[pair.Key] = pair.Value;
             }
         }
 
