@@ -21,7 +21,7 @@ namespace Finance.Tests
         }
 
         [Fact]
-        public void TheConsolidatedCashBookRunsTheBalanceOfTheServersCashRecords()
+        public void TheConsolidatedCashBookRunsTheBalanceOfTheServersCashRecordsAndNamesTheirTypes()
         {
             var till = new Account(Guid.NewGuid(), new LocalizableValue("Bar till"), AccountType.CASH);
             ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { till });
@@ -43,6 +43,7 @@ namespace Finance.Tests
             Assert.Equal(3, rows.Count);
             Assert.Equal(100m, rows[0].SummaryBalance);
             Assert.Equal("7", rows[1].InnerAccountRegisterRecord.Number);
+            Assert.Equal(TransactionType.CUSTOM.GetLocalShortName(), rows[1].TransactionTypeName);
             Assert.Equal(ConsolidatedCashBookRecord.RecType.FinalSummary, rows[2].RecordType);
             Assert.Equal(150m, rows[2].AccountDetails.Single(d => d.Key.Id == till.Id).Value.Balance);
         }

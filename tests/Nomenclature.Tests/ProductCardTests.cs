@@ -214,6 +214,99 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void AQualityCertificateCreatedOnTheImagesTabIsSavedWithItsDatesAndSupplier()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var category = new AccountingCategory(Guid.NewGuid()) { Name = "Groceries" };
+            var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Store" };
+            var dairy = new User(Guid.NewGuid()) { Name = "Dairy", Supplier = true };
+            Save(category);
+            Save(place);
+            Save(dairy);
+            var cream = new Product(Guid.NewGuid()) { Name = "Cream", NameLocal = "Cream", Num = "00051", Type = ProductType.GOODS, AccountingCategory = category, PlaceType = place, UseDefaultCookingTime = true };
+            Save(cream);
+            WithCard(() => { new ProductEditFactory(ProductType.GOODS).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(cream.Id)); return 0; }, form =>
+            {
+                // The user creates a certificate on the images tab (today to tomorrow), names its supplier and saves
+                // the card, answering yes to keeping it without a scanned page.
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+                try
+                {
+                    var images = Field<ProductEditorImages>(form.ProductEditor, "photoTab");
+                    if (!images.HasBeenInitialized)
+                        images.InitializeTab();
+                    typeof(ProductEditorImages).GetMethod("barButtonItemCreate_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(images, new object[] { null, null });
+                    var properties = Field<Control>(images, "imagePropertiesControl");
+                    Field<BrarovoCompletion>(properties, "rcSupplier").EditValue = EntityManager.INSTANCE.Get<User>(dairy.Id);
+                    form.ProductEditor.OnBrarovoOk();
+                    if (form.Visible)
+                        form.ProductEditor.OnBrarovoCancel();
+                }
+                finally
+                {
+                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                }
+            });
+
+            var get = new RemoteMethodCaller("productCardTest", "getProducts");
+            get.AddArg("ids", typeof(System.Collections.Generic.List<Guid>));
+            var stored = get.CreateCall<System.Collections.Generic.List<Product>>(new System.Collections.Generic.List<Guid> { cream.Id }).CallSync().Single();
+            var certificate = Assert.IsType<CertificateOfQuality>(Assert.Single(stored.Images));
+            Assert.Equal(ProductImageType.CERTIFICATE_OF_QUALITY, certificate.Type);
+            Assert.Equal(DateTime.Today, certificate.DateStart);
+            Assert.Equal(DateTime.Today.AddDays(1), certificate.DateEnd);
+            Assert.Equal(dairy.Id, ((User)certificate.Supplier).Id);
+        }
+
+        [Fact]
+        public void TheRecipeGridStrikesOutTheDeletedIngredientOnly()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var kg = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
+            Save(kg);
+            var compote = new Product(Guid.NewGuid()) { Name = "Compote", NameLocal = "Compote", Num = "00061", Type = ProductType.DISH, MainUnit = kg };
+            var apples = new Product(Guid.NewGuid()) { Name = "Apples", NameLocal = "Apples", Num = "00062", Type = ProductType.GOODS, MainUnit = kg };
+            var pears = new Product(Guid.NewGuid()) { Name = "Pears", NameLocal = "Pears", Num = "00063", Type = ProductType.GOODS, MainUnit = kg, Deleted = true };
+            Save(compote);
+            Save(apples);
+            Save(pears);
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, compote, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            chart.Items = new System.Collections.Generic.List<AssemblyChartItem>
+            {
+                new AssemblyChartItem { Product = apples, AmountIn = 0.2m, AmountMiddle = 0.2m, AmountOut = 0.2m },
+                new AssemblyChartItem { Product = pears, AmountIn = 0.1m, AmountMiddle = 0.1m, AmountOut = 0.1m }
+            };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            var struck = new System.Collections.Generic.Dictionary<string, bool>();
+            WithCard(() => { new ProductEditFactory(ProductType.DISH).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(compote.Id)); return 0; }, form =>
+            {
+                var recipes = form.ProductEditor.AssemblyChartsTab;
+                if (!recipes.HasBeenInitialized)
+                    recipes.InitializeTab();
+                // The grid draws each ingredient's product cell.
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(recipes, "gridViewDetails");
+                var column = Field<DevExpress.XtraGrid.Columns.GridColumn>(recipes, "gridColumnProduct");
+                var draw = typeof(ProductEditorAssemblyCharts).GetMethod("gridViewDetails_CustomDrawCell", BindingFlags.NonPublic | BindingFlags.Instance);
+                for (var row = 0; row < view.RowCount; row++)
+                {
+                    var item = view.GetRow(row) as AssemblyChartItem;
+                    if (item?.Product == null)
+                        continue;
+                    var cell = new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs { RowHandle = row, Column = column, CellValue = item.Product };
+                    cell.Appearance.Font = Control.DefaultFont;
+                    draw.Invoke(recipes, new object[] { view, cell });
+                    struck[item.Product.NameLocal] = cell.Appearance.Font.Strikeout;
+                }
+                form.ProductEditor.OnBrarovoCancel();
+            });
+
+            Assert.False(struck["Apples"]);
+            Assert.True(struck["Pears"]);
+        }
+
+        [Fact]
         public void NewProductCardSavesTheProductOnTheServer()
         {
             var category = new AccountingCategory(Guid.NewGuid()) { Name = "Food" };

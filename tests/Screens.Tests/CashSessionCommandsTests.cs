@@ -234,6 +234,7 @@ namespace Screens.Tests
                 ((GridView)typeof(PaymentsControl).GetField("gridViewPayments", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(payments)).FocusedRowHandle = 0;
 
                 var shown = false;
+                string groupShown = null;
                 using (var timer = new Timer { Interval = 100 })
                 {
                     // The user writes a comment in the payment dialog and saves it.
@@ -244,6 +245,9 @@ namespace Screens.Tests
                             return;
                         timer.Stop();
                         shown = true;
+                        // The type picker shows each type's payment group beside it.
+                        var types = ((Brarovo.UI.Common.BrarovoCompletion)typeof(EditPaymentTransactionForm).GetField("completionType", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Properties.DataModel;
+                        groupShown = types.Columns.Single(c => c.Name == "PaymentType.PaymentGroup").GetText(types.Data.OfType<PaymentType>().Single(t => t.Id == card.Id));
                         ((DevExpress.XtraEditors.BaseEdit)typeof(EditPaymentTransactionForm).GetField("memoComment", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).EditValue = "Slip 4471";
                         ((Button)typeof(EditPaymentTransactionForm).GetField("buttonSave", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
                     };
@@ -251,6 +255,7 @@ namespace Screens.Tests
                     typeof(PaymentsControl).GetMethod("buttonEditPayment_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(payments, new object[] { null, EventArgs.Empty });
                 }
                 Assert.True(shown);
+                Assert.Equal(PaymentGroup.CARD.GetLocalName(), groupShown);
                 Assert.True(payments.IsChanged);
                 typeof(PaymentsControl).GetMethod("buttonSaveChanges_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(payments, new object[] { null, EventArgs.Empty });
             }

@@ -127,12 +127,6 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
-        /// <summary>Whether the drawn cell of the column shows the package struck out: when the package is deleted.</summary>
-        public bool NeedStrikeOut(DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e, DevExpress.XtraGrid.Columns.GridColumn column)
-        {
-            return Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridExtentions.NeedStrikeOut(e, this, column);
-        }
-
         public string Num
         {
             get { return num; }

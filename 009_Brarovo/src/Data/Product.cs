@@ -792,12 +792,6 @@ namespace Brarovo.Data
             set { nameKitchen = value; }
         }
 
-        /// <summary>Whether the drawn cell shows the product struck out: any cell, when the product is deleted.</summary>
-        public bool NeedStrikeOut(DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
-        {
-            return Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridExtentions.NeedStrikeOut(e, this);
-        }
-
         /// <summary>The product's packages that are not deleted (unless a list was set).</summary>
         public IEnumerable<Container> NonDeletedContainers
         {

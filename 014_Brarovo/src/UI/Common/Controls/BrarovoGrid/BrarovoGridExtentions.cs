@@ -102,6 +102,14 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
       return (column == null || e.Column == column) && entity != null && entity.Deleted;
     }
 
+    /// <summary>
+    /// The same rule asked of the item shown (which may be none): true for the drawn cell of the
+    /// given column (any cell when no column is given) when the item is deleted.
+    /// </summary>
+    public static bool NeedStrikeOut (this IDeletable entity, RowCellCustomDrawEventArgs e, GridColumn column = null) {
+      return e.NeedStrikeOut(entity, column);
+    }
+
     public static void StrikeOutIf (this RowCellCustomDrawEventArgs e, bool strikeOut) {
       if (strikeOut)
         e.Appearance.Font = new Font(e.Appearance.Font ?? System.Windows.Forms.Control.DefaultFont, (e.Appearance.Font ?? System.Windows.Forms.Control.DefaultFont).Style | FontStyle.Strikeout);
