@@ -22,8 +22,11 @@ namespace MiscScreens.Tests
 		private static readonly Encoding Cp1251 = Encoding.GetEncoding(1251);
 		private readonly string folder = Path.Combine(Path.GetTempPath(), "rk-import-" + Guid.NewGuid().ToString("N"));
 
+		private readonly ConnectedClient client;
+
 		public BraviNiaImportDialogTests(ConnectedClient client)
 		{
+			this.client = client;
 			Directory.CreateDirectory(folder);
 			foreach (var name in new[] { "Categ", "Categ_" })
 			{
@@ -41,7 +44,9 @@ namespace MiscScreens.Tests
 				new BdeField("Parent", BdeFieldType.Short), new BdeField("AltName", BdeFieldType.Alpha, 40),
 				new BdeField("Stream", BdeFieldType.Short)
 			});
-			menu.Records.Add(new object[] { (short)10, Text("Борщ"), 250.0, Text("12"), Text("F"), (short)3, (short)-1, (short)0, (short)0, null, (short)0 });
+			menu.Records.Add(new object[] { (short)10, Text("Борщ"), 250.0, Text("12"), Text("F"), (short)3, (short)-1, (short)0, (short)20, null, (short)0 });
+			// The menu's group of soups, which holds the borscht.
+			menu.Records.Add(new object[] { (short)20, Text("Супы"), 0.0, Text("7"), Text("T"), (short)3, (short)-1, (short)0, (short)0, null, (short)0 });
 			menu.Save();
 			var deletedMenu = BdeTable.Create(folder, "Menu_", new[]
 			{
@@ -108,6 +113,47 @@ namespace MiscScreens.Tests
 			// Deleted dishes are sent too, with the dish that replaces them.
 			Assert.Equal(10, sent.MenuItemsDeleted[11].Replace);
 			Assert.False(sent.LoadDeleted);
+		}
+
+		[Fact]
+		public void MenuImportThroughTheMappingSavesTheFoldersCategoryAndGroupWithTheirNames()
+		{
+			// The portion unit the imported dishes are measured in.
+			client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "порц" });
+			var mainForm = Brarovo.Framework.Common.MainFormInstance.MainForm;
+			Brarovo.Framework.Common.MainFormInstance.MainForm = new System.Windows.Forms.Form();
+			var advanced = Brarovo.StoreHouseInterface.MappingSettings.Instance.AdvancedImport;
+			Brarovo.StoreHouseInterface.MappingSettings.Instance.AdvancedImport = false;
+			var messages = new System.Collections.Generic.List<string>();
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return System.Windows.Forms.DialogResult.Yes; };
+			try
+			{
+				using (var dialog = new ImportFromBraviNiaDialog())
+				{
+					Field<TextEdit>(dialog, "textEditFolderPath").EditValue = folder;
+					Field<CheckEdit>(dialog, "checkEditCookType").Checked = true;
+					typeof(ImportFromBraviNiaDialog).GetMethod("ButtonImportMenuClick", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(dialog, new object[] { Field<SimpleButton>(dialog, "buttonImportMenu"), EventArgs.Empty });
+				}
+			}
+			finally
+			{
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				Brarovo.StoreHouseInterface.MappingSettings.Instance.AdvancedImport = advanced;
+				Brarovo.Framework.Common.MainFormInstance.MainForm.Dispose();
+				Brarovo.Framework.Common.MainFormInstance.MainForm = mainForm;
+			}
+
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			Func<ProductGroup> soups = () => Brarovo.Framework.Data.EntityManager.INSTANCE.GetAll<ProductGroup>(g => g.Name == "Супы").FirstOrDefault();
+			while (soups() == null && DateTime.UtcNow < deadline)
+				System.Threading.Thread.Sleep(100);
+			Assert.True(soups() != null, string.Join("; ", messages));
+			Assert.NotEqual(Guid.Empty, soups().Id);
+			Assert.Equal("7", soups().Code);
+			Assert.Equal(ProductGroupType.DISHES, soups().Type);
+			// New entities get their numbers from the server; the folder's ones stay in the mapping.
+			Assert.Contains(Brarovo.Framework.Data.EntityManager.INSTANCE.GetAll<ProductCategory>(), c => c.Name == "Кухня" && c.NameLocal == "Кухня");
 		}
 	}
 }
