@@ -10,6 +10,7 @@ using Brarovo.Configuration;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 using Brarovo.Licensing.Client;
+using Brarovo.UI.Common.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using Server.Tests;
@@ -62,6 +63,11 @@ namespace Configuration.Tests
             }
         }
 
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
         private static T Stored<T>(T device) where T : AgentDevice
         {
             ServiceClientFactory.AgentService.SetupDevice(new ByValue<AgentDevice>(device)).CallSync();
@@ -110,6 +116,68 @@ namespace Configuration.Tests
 
             // A deleted device does not hold its name.
             Assert.Equal("Scale (1)", GenerateName(driver));
+        }
+
+        [Fact]
+        public void ACashServerTheAgentReportsIsAttachedOnTheServerAsItsRowDescribesIt()
+        {
+#pragma warning disable 618 // the server's setup object, as the server sends it
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new CafeSetup { Id = Guid.NewGuid() }).CallSync();
+#pragma warning restore 618
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null);
+            // A computer whose agent runs a cash server the server does not know yet.
+            var agent = new Agent(Guid.NewGuid());
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, agent).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<Agent>(agent.Id) != null);
+            var cashServerId = Guid.NewGuid();
+            var keep = new RemoteMethodCaller("deviceTest", "saveAgentInfo");
+            keep.AddArg("info", typeof(AgentInfo));
+            keep.CreateCall<object>(new AgentInfo
+            {
+                AgentId = agent.Id,
+                AgentDevices = new List<AgentDeviceInfo> { new AgentDeviceInfo(cashServerId, "CashServerDriver", "Working", "Ready", 4, new CashServerDriverSettings { FriendlyName = "Front cash server" }) }
+            }).CallSync();
+
+            var page = new DeviceControl.DeviceControlTab("Devices");
+            var control = (DeviceControl)page.CreateControl();
+            Assert.True(page.LoadData(control));
+            var row = Field<List<DeviceHelper>>(control, "deviceList").Single(helper => helper.DeviceId == cashServerId);
+            Assert.True(row.NotRegisterCashServer);
+            // The user opens the row's settings, agrees to register it and finishes the settings wizard.
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.OK;
+            try
+            {
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (sender, args) =>
+                    {
+                        var wizard = Application.OpenForms.OfType<WizardControl>().FirstOrDefault(form => form.Visible);
+                        if (wizard == null)
+                            return;
+                        timer.Stop();
+                        typeof(WizardControl).GetMethod("buttonNext_Click", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(wizard, new object[] { wizard.buttonNext, EventArgs.Empty });
+                    };
+                    timer.Start();
+                    typeof(DeviceControl).GetMethod("ConfigureAgentDevice", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { row });
+                }
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                control.Dispose();
+            }
+
+            var get = new RemoteMethodCaller("deviceTest", "getAgentDeviceInfo");
+            get.AddArg("id", typeof(Guid));
+            var attached = get.CreateCall<AgentDeviceInfo>(cashServerId).CallSync();
+            // The device is attached as its row described it.
+            Assert.Equal(cashServerId, attached.Id);
+            Assert.Equal(row.DeviceModel, attached.Model);
+            Assert.Equal(row.Status, attached.Status);
+            Assert.Equal(row.State, attached.State);
+            Assert.Equal(row.StateCode, attached.StateCode);
+            Assert.IsType<CashServerDriverSettings>(attached.Settings);
         }
     }
 }
