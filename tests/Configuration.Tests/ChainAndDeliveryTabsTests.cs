@@ -154,7 +154,7 @@ namespace Configuration.Tests
         }
 
         [Fact]
-        public void DeliverySettingsTabListsTheStoredCancelCausesAndSavesANewRegion()
+        public void DeliverySettingsTabListsTheStoredCancelCauses()
         {
             var cause = new DeliveryCancelCause(Guid.NewGuid(), new LocalizableValue("Customer left"));
             Assert.True(CancelCauseRepository.Instance.UpdateCancelCauses(new List<ByValue<DeliveryCancelCause>> { new ByValue<DeliveryCancelCause>(cause) }).Succeed);
