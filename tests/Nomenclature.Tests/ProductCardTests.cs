@@ -141,6 +141,172 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void ADishsCardOffersAScaleAndModifierSchemasAndKeepsItsFoodValuesPerSize()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var kg = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
+            var portions = new ProductScale(Guid.NewGuid(), new LocalizableValue("Portions"), null);
+            var small = new ProductSize(Guid.NewGuid(), new LocalizableValue("Small"), portions, 1, new LocalizableValue("S"));
+            var large = new ProductSize(Guid.NewGuid(), new LocalizableValue("Large"), portions, 2, new LocalizableValue("L"));
+            var sauces = new ModifierSchema(Guid.NewGuid(), new LocalizableValue("Sauces"), false);
+            Save(kg);
+            Save(portions);
+            Save(small);
+            Save(large);
+            Save(sauces);
+            // A dish in two sizes, with the food values of each (and the weight they were worked out for).
+            var pelmeni = new Product(Guid.NewGuid())
+            {
+                Name = "Pelmeni", NameLocal = "Pelmeni", Num = "00041", Type = ProductType.DISH, MainUnit = kg, ProductScale = portions,
+                NutritionValues = new System.Collections.Generic.List<NutritionValue>
+                {
+                    new NutritionValue { ProductSize = small, FatAmount = 10m, FiberAmount = 5m, CarbohydrateAmount = 20m, EnergyAmount = 190m, NutritionCalculationWeight = 0.3m },
+                    new NutritionValue { ProductSize = large, FatAmount = 12m, FiberAmount = 6m, CarbohydrateAmount = 22m, EnergyAmount = 220m, NutritionCalculationWeight = 0.5m }
+                }
+            };
+            Save(pelmeni);
+            bool schemaOffered = false, scaleOffered = false, sizeOffered = false;
+            object largeFatShown = null;
+            System.Collections.Generic.List<NutritionValue> kept = null;
+            WithCard(() => { new ProductEditFactory(ProductType.DISH).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(pelmeni.Id)); return 0; }, form =>
+            {
+                try
+                {
+                    var schemas = Field<BrarovoCompletion>(form.ProductEditor.MainTab, "completionModifierSchema");
+                    schemaOffered = schemas.Enabled && !schemas.Properties.ReadOnly && schemas.Properties.DataModel.Data.OfType<ModifierSchema>().Any(schema => schema.Id == sauces.Id);
+                    var scaleTab = form.ProductEditor.ScaleTab;
+                    if (!scaleTab.HasBeenInitialized)
+                        scaleTab.InitializeTab();
+                    var scales = Field<BrarovoCompletion>(Field<ScaleEditorControl>(scaleTab, "scaleEditorControl"), "completionScale");
+                    scaleOffered = scales.Enabled && !scales.Properties.ReadOnly && scales.Properties.DataModel.Data.OfType<ProductScale>().Any(scale => scale.Id == portions.Id);
+                    var food = form.ProductEditor.FoodValueTab;
+                    if (!food.HasBeenInitialized)
+                        food.InitializeTab();
+                    var sizes = Field<BrarovoCompletion>(food, "brarovoCompletionProductSize");
+                    sizeOffered = sizes.Enabled;
+                    // The user picks the large size, raises its fat to 15 and goes back to the small one.
+                    sizes.EditValue = EntityManager.INSTANCE.Get<ProductSize>(large.Id);
+                    largeFatShown = Field<DevExpress.XtraEditors.BaseEdit>(food, "textEditFat").EditValue;
+                    Field<DevExpress.XtraEditors.BaseEdit>(food, "textEditFat").EditValue = 15m;
+                    sizes.EditValue = EntityManager.INSTANCE.Get<ProductSize>(small.Id);
+                    var data = typeof(ProductEditorTab).GetProperty("Data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(food);
+                    kept = ((Product)data.GetType().GetProperty("Product").GetValue(data)).NutritionValues;
+                }
+                finally
+                {
+                    // The changed card is closed, its changes given up.
+                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+                    form.ProductEditor.OnBrarovoCancel();
+                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                }
+            });
+
+            Assert.True(schemaOffered);
+            Assert.True(scaleOffered);
+            Assert.True(sizeOffered);
+            Assert.Equal(12m, largeFatShown);
+            Assert.Equal(10m, kept.Single(value => value.ProductSize.Id == small.Id).FatAmount);
+            var largeValue = kept.Single(value => value.ProductSize.Id == large.Id);
+            Assert.Equal(15m, largeValue.FatAmount);
+            Assert.Equal(22m, largeValue.CarbohydrateAmount);
+            Assert.Equal(0.5m, largeValue.NutritionCalculationWeight);
+        }
+
+        [Fact]
+        public void AQualityCertificateCreatedOnTheImagesTabIsSavedWithItsDatesAndSupplier()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var category = new AccountingCategory(Guid.NewGuid()) { Name = "Groceries" };
+            var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Store" };
+            var dairy = new User(Guid.NewGuid()) { Name = "Dairy", Supplier = true };
+            Save(category);
+            Save(place);
+            Save(dairy);
+            var cream = new Product(Guid.NewGuid()) { Name = "Cream", NameLocal = "Cream", Num = "00051", Type = ProductType.GOODS, AccountingCategory = category, PlaceType = place, UseDefaultCookingTime = true };
+            Save(cream);
+            WithCard(() => { new ProductEditFactory(ProductType.GOODS).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(cream.Id)); return 0; }, form =>
+            {
+                // The user creates a certificate on the images tab (today to tomorrow), names its supplier and saves
+                // the card, answering yes to keeping it without a scanned page.
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+                try
+                {
+                    var images = Field<ProductEditorImages>(form.ProductEditor, "photoTab");
+                    if (!images.HasBeenInitialized)
+                        images.InitializeTab();
+                    typeof(ProductEditorImages).GetMethod("barButtonItemCreate_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(images, new object[] { null, null });
+                    var properties = Field<Control>(images, "imagePropertiesControl");
+                    Field<BrarovoCompletion>(properties, "rcSupplier").EditValue = EntityManager.INSTANCE.Get<User>(dairy.Id);
+                    form.ProductEditor.OnBrarovoOk();
+                    if (form.Visible)
+                        form.ProductEditor.OnBrarovoCancel();
+                }
+                finally
+                {
+                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                }
+            });
+
+            var get = new RemoteMethodCaller("productCardTest", "getProducts");
+            get.AddArg("ids", typeof(System.Collections.Generic.List<Guid>));
+            var stored = get.CreateCall<System.Collections.Generic.List<Product>>(new System.Collections.Generic.List<Guid> { cream.Id }).CallSync().Single();
+            var certificate = Assert.IsType<CertificateOfQuality>(Assert.Single(stored.Images));
+            Assert.Equal(ProductImageType.CERTIFICATE_OF_QUALITY, certificate.Type);
+            Assert.Equal(DateTime.Today, certificate.DateStart);
+            Assert.Equal(DateTime.Today.AddDays(1), certificate.DateEnd);
+            Assert.Equal(dairy.Id, ((User)certificate.Supplier).Id);
+        }
+
+        [Fact]
+        public void TheRecipeGridStrikesOutTheDeletedIngredientOnly()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var kg = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
+            Save(kg);
+            var compote = new Product(Guid.NewGuid()) { Name = "Compote", NameLocal = "Compote", Num = "00061", Type = ProductType.DISH, MainUnit = kg };
+            var apples = new Product(Guid.NewGuid()) { Name = "Apples", NameLocal = "Apples", Num = "00062", Type = ProductType.GOODS, MainUnit = kg };
+            var pears = new Product(Guid.NewGuid()) { Name = "Pears", NameLocal = "Pears", Num = "00063", Type = ProductType.GOODS, MainUnit = kg, Deleted = true };
+            Save(compote);
+            Save(apples);
+            Save(pears);
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, compote, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            chart.Items = new System.Collections.Generic.List<AssemblyChartItem>
+            {
+                new AssemblyChartItem { Product = apples, AmountIn = 0.2m, AmountMiddle = 0.2m, AmountOut = 0.2m },
+                new AssemblyChartItem { Product = pears, AmountIn = 0.1m, AmountMiddle = 0.1m, AmountOut = 0.1m }
+            };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            var struck = new System.Collections.Generic.Dictionary<string, bool>();
+            WithCard(() => { new ProductEditFactory(ProductType.DISH).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(compote.Id)); return 0; }, form =>
+            {
+                var recipes = form.ProductEditor.AssemblyChartsTab;
+                if (!recipes.HasBeenInitialized)
+                    recipes.InitializeTab();
+                // The grid draws each ingredient's product cell.
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(recipes, "gridViewDetails");
+                var column = Field<DevExpress.XtraGrid.Columns.GridColumn>(recipes, "gridColumnProduct");
+                var draw = typeof(ProductEditorAssemblyCharts).GetMethod("gridViewDetails_CustomDrawCell", BindingFlags.NonPublic | BindingFlags.Instance);
+                for (var row = 0; row < view.RowCount; row++)
+                {
+                    var item = view.GetRow(row) as AssemblyChartItem;
+                    if (item?.Product == null)
+                        continue;
+                    var cell = new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs { RowHandle = row, Column = column, CellValue = item.Product };
+                    cell.Appearance.Font = Control.DefaultFont;
+                    draw.Invoke(recipes, new object[] { view, cell });
+                    struck[item.Product.NameLocal] = cell.Appearance.Font.Strikeout;
+                }
+                form.ProductEditor.OnBrarovoCancel();
+            });
+
+            Assert.False(struck["Apples"]);
+            Assert.True(struck["Pears"]);
+        }
+
+        [Fact]
         public void NewProductCardSavesTheProductOnTheServer()
         {
             var category = new AccountingCategory(Guid.NewGuid()) { Name = "Food" };

@@ -127,11 +127,6 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
-        public bool NeedStrikeOut(object arg0, object arg1)
-        {
-            return default(bool);
-        }
-
         public string Num
         {
             get { return num; }

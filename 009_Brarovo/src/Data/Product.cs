@@ -375,9 +375,10 @@ namespace Brarovo.Data
             set { canChangeAmountCookedDish = value; }
         }
 
+        /// <summary>Whether the product may have sizes: when its type may (or the server said so).</summary>
         public bool CanHaveSize
         {
-            get { return canHaveSize; }
+            get { return canHaveSize || (Type != null && Type.CanHaveSize); }
             set { canHaveSize = value; }
         }
 
@@ -791,11 +792,6 @@ namespace Brarovo.Data
             set { nameKitchen = value; }
         }
 
-        public bool NeedStrikeOut(object arg0)
-        {
-            return default(bool);
-        }
-
         /// <summary>The product's packages that are not deleted (unless a list was set).</summary>
         public IEnumerable<Container> NonDeletedContainers
         {
@@ -918,9 +914,10 @@ namespace Brarovo.Data
             set { salePrice = value; }
         }
 
+        /// <summary>The product's own scale, else its modifier schema's.</summary>
         public ProductScale ScaleOfProductOrModifierSchema
         {
-            get { return scaleOfProductOrModifierSchema; }
+            get { return productScale ?? (ModifierSchema != null ? ModifierSchema.ProductScale : null); }
             set { scaleOfProductOrModifierSchema = value; }
         }
 
