@@ -206,6 +206,41 @@ namespace Documents.Tests
 			Assert.Contains("IRET-1", ListedNumbers(new IncomingReturnedInvoiceTabPage("Returns from customers"), "IRET-1"));
 		}
 
+		[Fact]
+		public void AReturnedLineOfASizedProductIsSavedWithTheFactorOfItsSize()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Pizza bar" });
+			var large = client.Save(new ProductSize(Guid.NewGuid()));
+			var pizza = new Product(Guid.NewGuid()) { Name = "Pizza", Num = "0008", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS, DefaultSize = large };
+			pizza.ProductSizeFactors = new ProductSizeFactors();
+			pizza.ProductSizeFactors.Factors[large] = new System.Collections.Generic.Dictionary<decimal, decimal> { { 0m, 1.5m } };
+			client.Save(pizza);
+
+			new IncomingReturnedInvoiceFactory().ShowNewInvoice();
+			var view = Assert.IsType<IncomingReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
+			var controller = ControllerOf(view);
+			var model = (IncomingReturnedInvoiceModel)controller.GetInvoiceModel();
+			model.Counteragent = client.Save(new User(Guid.NewGuid()) { Name = "Pizza buyer", Supplier = true });
+			model.InvoiceNumber = "IRET-2";
+			model.DefaultStore = store;
+			var line = controller.DataSource.Single();
+			// The product comes with its default size, and the line with that size's factor.
+			line.InvoiceProduct = pizza;
+			line.ProductContainer = Container.GetMeasureUnitContainer(unit);
+			line.AmountInContainer = 2m;
+			line.Price = 30m;
+			Assert.Equal(1.5m, line.AmountFactor);
+
+			view.OnBrarovoApply();
+
+			var item = (IncomingReturnedInvoiceItem)Assert.IsType<IncomingReturnedInvoice>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single()).Items.Single();
+			Assert.Equal(large.Id, item.ProductSize.Id);
+			Assert.Equal(1.5m, item.AmountFactor);
+			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
 		/// <summary>A return of 4 l of milk to the dairy, stored on the server and read back, opened in its editor.</summary>
 		private ReturnedInvoiceView OpenStoredReturn(string number, out Product product, out User supplier)
 		{

@@ -1,5 +1,6 @@
 // Stand-in: one row of an invoice grid (the view record the invoice controllers edit and convert to and from AbstractInvoiceItem).
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using Container = Brarovo.Data.Container;
 using Brarovo.Data;
@@ -228,12 +229,18 @@ namespace Brarovo.Common.Models
         }
 
         /// <summary>
-        /// Recomputes the factor from the chosen size to the measure unit. The stand-in data carries no
-        /// per-size factors, so every row (with or without a size) gets 1.
+        /// Recomputes the factor of the chosen size: the product's factor of the highest threshold
+        /// not above the amount (1 without a size or factors for it).
         /// </summary>
         public void UpdateAmountFactor()
         {
-            AmountFactor = 1m;
+            var factor = 1m;
+            Dictionary<decimal, decimal> factors;
+            if (InvoiceProduct?.ProductSizeFactors != null && ProductSize != null
+                && InvoiceProduct.ProductSizeFactors.Factors.TryGetValue(ProductSize, out factors) && factors != null)
+                foreach (var pair in factors.Where(f => f.Key <= AmountInMeasureUnit).OrderBy(f => f.Key))
+                    factor = pair.Value;
+            AmountFactor = factor;
         }
 
         /// <summary>Stops change notices (the controller mutes rows while it recalculates one); they are not replayed.</summary>
