@@ -116,6 +116,33 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void ARefreshedListKeepsTheFocusOnTheSameDocument()
+		{
+			var first = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "KEEP-1", DateIncoming = DateTime.Today, Sum = 10m };
+			client.SaveDocument(first);
+			client.SaveDocument(new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "KEEP-2", DateIncoming = DateTime.Today, Sum = 20m });
+			var tab = new IncomingInvoiceTab("Incoming invoices");
+			var manager = (AbstractDocumentManager)tab.CreateControl();
+			using (var window = new Form())
+			{
+				manager.Dock = DockStyle.Fill;
+				window.Controls.Add(manager);
+				window.Show();
+				Assert.True(tab.LoadData(manager));
+				var view = (GridView)ConnectedClient.GridViewOf(manager);
+				view.FocusedRowHandle = RowOf(view, "KEEP-1", i => true);
+				// Changed elsewhere, the first invoice now comes after the second in the list.
+				first.Sum = 15m;
+				client.SaveDocument(first);
+
+				((DevExpress.XtraEditors.SimpleButton)typeof(AbstractDocumentManager).GetField("buttonRefresh", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(manager)).PerformClick();
+
+				Assert.True(RowOf(view, "KEEP-1", i => i > RowOf(view, "KEEP-2", j => true)) >= 0);
+				Assert.Equal("KEEP-1", view.GetFocusedRowCellValue("Number"));
+			}
+		}
+
+		[Fact]
 		public void PostingTwoSelectedInvoicesAtOncePostsBothAndItsResultsDialogIsAnswered()
 		{
 			client.SaveDocument(new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "GRP-1", DateIncoming = DateTime.Today, Sum = 10m });

@@ -134,6 +134,44 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     public void SetIdColumns (IEnumerable<GridColumnSortInfo> columns) {
       idColumns = columns.ToList();
     }
+
+    /// <summary>The focused record (first), then the selected ones, with their IdColumns values, noted while the rows are refilled.</summary>
+    private List<KeyValuePair<object, object[]>> keptRows;
+
+    /// <summary>
+    /// Begins a refill of the rows; the focused and selected records are noted, to be found again
+    /// among the new rows when it ends.
+    /// </summary>
+    public new void BeginDataUpdate () {
+      if (!IsDataUpdating && (OnGetActualObject != null || idColumns.Count > 0))
+        keptRows = new[] { FocusedRowHandle }.Concat(GetSelectedRows()).Where(IsValidRowHandle)
+          .Select(row => new KeyValuePair<object, object[]>(GetRow(row), idColumns.Select(c => GetRowCellValue(row, c.Column)).ToArray())).ToList();
+      base.BeginDataUpdate();
+    }
+
+    /// <summary>
+    /// Ends the refill: the noted records are focused and selected again as the rows that stand for
+    /// them, the ones OnGetActualObject gives or else the ones with the same IdColumns values.
+    /// </summary>
+    public new void EndDataUpdate () {
+      base.EndDataUpdate();
+      if (IsDataUpdating || keptRows == null) return;
+      var rows = keptRows.Select(FindActualRow).ToList();
+      keptRows = null;
+      if (rows.Count == 0) return;
+      ClearSelection();
+      if (IsValidRowHandle(rows[0])) FocusedRowHandle = rows[0];
+      foreach (var row in rows.Skip(1).Where(IsValidRowHandle)) SelectRow(row);
+    }
+
+    private int FindActualRow (KeyValuePair<object, object[]> kept) {
+      var actual = OnGetActualObject != null ? OnGetActualObject(kept.Key) : null;
+      for (var row = 0; row < RowCount; row++)
+        if (OnGetActualObject != null ? actual != null && ReferenceEquals(GetRow(row), actual)
+            : idColumns.Select(c => GetRowCellValue(row, c.Column)).SequenceEqual(kept.Value))
+          return row;
+      return DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+    }
     /// <summary>True for the handle of a row of data (not a group row, not the new-item row).</summary>
     public bool IsValidDataRow (int rowHandle) {
       return IsDataRow(rowHandle);
