@@ -105,6 +105,26 @@ namespace Exchange.Tests
 		}
 
 		[Fact]
+		public void AfterTheNextLoginARegisteredServerKeepsTheChainsScheduleLocked()
+		{
+			ServiceClientFactory.ReplicationSlaveServerService.ConnectToMasterServer(new RemoteServerSettings("http://127.0.0.1:9080/brarovo", "chain", "secret"), "12").CallSync();
+			ServerSession.Disconnect();
+			try
+			{
+				Assert.Equal(ConnectionResult.NoError, ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+				using (var schedule = new Brarovo.UI.Common.DepartmentSchedule.DepartmentScheduleControl())
+				{
+					schedule.UpdateUiByModel(null, null);
+					Assert.False(schedule.Enabled);
+				}
+			}
+			finally
+			{
+				Brarovo.Common.CompanySetup.IsReplicationConfigured = false;
+			}
+		}
+
+		[Fact]
 		public void ManualTransferReplicatesARegisteredServer()
 		{
 			ServiceClientFactory.ReplicationSlaveServerService.ConnectToMasterServer(new RemoteServerSettings("http://127.0.0.1:9080/brarovo", "chain", "secret"), "12").CallSync();

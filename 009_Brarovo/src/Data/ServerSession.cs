@@ -101,6 +101,9 @@ namespace Brarovo.Data
 						currentSession = new ServerSession(url, user);
 					}
 					ServiceTransport.SetSession(url, (string)answer["session"]);
+					// A restaurant's server registered with a chain's server takes its settings from the chain.
+					CompanySetup.IsReplicationConfigured = CompanySetup.IsReplicationEnabled
+						&& ServiceClientFactory.ReplicationSlaveServerService.GetRemoteServerSettings().CallSync().IsRegistered;
 					// Permissions are checked against the logged-in user (unless a caller has set its own source).
 					if (Permission.CurrentUser == null)
 						Permission.CurrentUser = () => CurrentSession == null ? null : CurrentSession.GetCurrentUser();
