@@ -54,6 +54,11 @@ namespace BrarovoServer
 			{
 				return property;
 			}
+			// The server's clock: its own time, in milliseconds since 1970-01-01 UTC.
+			if (method == "getServerUnixTimeInMillis")
+			{
+				return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+			}
 			// The delivery terminals come with their deleted ones, which the terminal list shows and restores.
 			if (method == "getAllDeliveryTerminals")
 			{

@@ -240,6 +240,33 @@ namespace Start.Tests
         }
 
         [Fact]
+        public void TheTimeDiagnosticsStopTheUiOnlyWhereAllowedAndForAServerClockADayAway()
+        {
+            Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
+            var shown = new List<string>();
+            XtraMessageBoxForm.Answer = args => { shown.Add(args.Text); return DialogResult.OK; };
+            typeof(ServerDateTime).GetField("prevCheckTickCount", Fields).SetValue(ServerDateTime.Instance, -1);
+            try
+            {
+                // The stand-in tells its own time, this machine's.
+                Brarovo.UI.StartupDiagnostics.ServerBackTimeDiagnostics.WriteTimeDiagnosticsToLogs(true);
+                Assert.Empty(shown);
+                // The server's clock as just read, two days behind.
+                typeof(ServerDateTime).GetField("serverNow", Fields).SetValue(ServerDateTime.Instance, DateTime.Now.AddDays(-2));
+                Brarovo.UI.StartupDiagnostics.ServerBackTimeDiagnostics.WriteTimeDiagnosticsToLogs(false);
+                Assert.Empty(shown);
+                Brarovo.UI.StartupDiagnostics.ServerBackTimeDiagnostics.WriteTimeDiagnosticsToLogs(true);
+                Assert.Single(shown);
+            }
+            finally
+            {
+                XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+                typeof(ServerDateTime).GetField("prevCheckTickCount", Fields).SetValue(ServerDateTime.Instance, -1);
+                ServerSession.Disconnect();
+            }
+        }
+
+        [Fact]
         public void TheChainModeItemWorksInTheDepartmentsChosenInItsDialog()
         {
             MenuTests.LoggedInMainControl(administrator: true);

@@ -1378,5 +1378,11 @@ namespace Brarovo.UI.Properties {
                 return ResourceManager.GetString("WrongLoginOrPassword", resourceCulture);
             }
         }
+        
+        internal static string ServerBackTimeDiagnosticsTimeDifference {
+            get {
+                return ResourceManager.GetString("ServerBackTimeDiagnosticsTimeDifference", resourceCulture);
+            }
+        }
     }
 }
