@@ -103,6 +103,36 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void ProcessingAWriteOffWithAZeroAmountLineAsksFirst()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, Type = ProductType.GOODS });
+			var document = new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "WO-ZERO", DocumentStatus.NEW, store, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT };
+			document.DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, flour, null, 1m, 0m, unit, null, null) };
+			client.SaveDocument(document);
+			StoreCommonInstance.INSTANCE.OpenDocument(DocumentType.WRITEOFF_DOCUMENT, document.Id);
+			var editor = (IncomingDocumentsEditor)TabManager.INSTANCE.GetControlById(document.Id.ToString());
+			var asked = new System.Collections.Generic.List<string>();
+			var answer = DialogResult.No;
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { asked.Add(args.Text); return answer; };
+			editor.CheckEditProcessed.Checked = true;
+
+			// Refused, the write-off is not saved; confirmed, it is saved processed.
+			editor.OnBrarovoApply();
+			Assert.Equal(DocumentStatus.NEW, ServiceClientFactory.DocumentService.GetDocument(DocumentType.WRITEOFF_DOCUMENT, document.Id).CallSync().Status);
+			answer = DialogResult.Yes;
+			editor.OnBrarovoApply();
+			TabManager.INSTANCE.DeleteTab(document.Id.ToString());
+
+			var zeroAmounts = typeof(IncomingDocumentsEditor).Assembly.GetType("Brarovo.UI.DocumentManager.Properties.Resources")
+				.GetProperty("ErrorMessageCantProcessZeroAmounts", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+			Assert.Equal(new[] { zeroAmounts, zeroAmounts }, asked);
+			Assert.Equal(DocumentStatus.PROCESSED, ServiceClientFactory.DocumentService.GetDocument(DocumentType.WRITEOFF_DOCUMENT, document.Id).CallSync().Status);
+		}
+
+		[Fact]
 		public void InternalTransferEditorSavesTheStoreToAsItsAccount()
 		{
 			var from = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });

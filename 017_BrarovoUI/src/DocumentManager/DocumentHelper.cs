@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Brarovo.Data;
 using Brarovo.UI.Common.Helpers;
@@ -6,6 +7,7 @@ using Brarovo.UI.DocumentManager.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
 
 namespace Brarovo.UI.DocumentManager
 {
@@ -59,13 +61,20 @@ namespace Brarovo.UI.DocumentManager
         }
 
         /// <summary>
-        /// Before a save: a document that is to be processed needs a checked document date; one that
-        /// is not processed passes.
+        /// Before a save: a document that is to be processed with a line of a product whose amount
+        /// (checkedColumn) is empty or zero is processed only when the user says yes, as a document
+        /// list refuses to process zero amounts; it also needs a checked document date. One that is
+        /// not processed passes.
         /// </summary>
         public static bool CheckIfProcess(IWin32Window owner, CheckEdit checkEditProcessed, GridColumn checkedColumn, GridControl grid, GridColumn productColumn, IConfirmableDocumentDateContainer container)
         {
             if (checkEditProcessed == null || !checkEditProcessed.Checked)
                 return true;
+            var view = (ColumnView)grid.MainView;
+            var zeroAmount = Enumerable.Range(0, view.RowCount).Any(row => view.GetRowCellValue(row, productColumn) != null
+                && Convert.ToDecimal(view.GetRowCellValue(row, checkedColumn) ?? 0m) == 0m);
+            if (zeroAmount && GuiUtil.ShowYesNoMessageBox(owner, Resources.ErrorMessageCantProcessZeroAmounts) != DialogResult.Yes)
+                return false;
             return CheckDocumentDate(owner, container);
         }
 
