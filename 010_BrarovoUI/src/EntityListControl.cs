@@ -118,11 +118,15 @@ namespace Brarovo.UI
             get { return view.GetFocusedRow() as T; }
         }
 
+        /// <summary>Opens the focused record; the list is then loaded again, so that it shows what the opener saved.</summary>
         public void OpenFocused()
         {
             var record = FocusedRecord;
             if (record != null && open != null)
+            {
                 open(record);
+                Reload();
+            }
         }
     }
 }

@@ -20,6 +20,12 @@ namespace StoreCommon
             return EntityManager.INSTANCE.GetAllNotDeleted<Store>();
         }
 
+        /// <summary>A store opens in its editor.</summary>
+        protected override void Open(Store record)
+        {
+            new StoreEditorFactory().ShowEntityEditor(record);
+        }
+
         protected override string[] Fields
         {
             get { return new[] { "Name", "Code" }; }

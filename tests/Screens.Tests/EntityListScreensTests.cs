@@ -102,6 +102,34 @@ namespace Screens.Tests
 		}
 
 		[Fact]
+		public void AStoreOpensInItsEditorAndTheListShowsTheNewName()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Back room" });
+			Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new System.Windows.Forms.Form();
+			var list = ConnectedClient.Open(new StoreListTab("Stores"));
+			list.View.FocusedRowHandle = list.Records.IndexOf(list.Records.Single(s => s.Id == store.Id));
+
+			// The row's double click opens the store's name dialog, where the user types the new name.
+			using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+			{
+				timer.Tick += (sender, args) =>
+				{
+					var dialog = System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.Common.InputBoxDialog>().FirstOrDefault();
+					if (dialog == null)
+						return;
+					timer.Stop();
+					dialog.TextEdit.EditValue = "Cold room";
+					typeof(Brarovo.UI.Common.InputBoxDialog).GetMethod("buttonOk_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+						.Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+				};
+				timer.Start();
+				list.OpenFocused();
+			}
+
+			Assert.Equal("Cold room", list.Records.Single(s => s.Id == store.Id).NameLocal);
+		}
+
+		[Fact]
 		public void PriceCategoriesShowTheSavedCategory()
 		{
 			var category = client.Save(new ClientPriceCategory(Guid.NewGuid()) { NameLocal = "Staff prices" });

@@ -19,6 +19,12 @@ namespace Brarovo.UI.Users
             return EntityManager.INSTANCE.GetAllNotDeleted<PenaltyOrBonusType>(type => !type.PenaltyOrBonus);
         }
 
+        /// <summary>A bonus type opens in its editor.</summary>
+        protected override void Open(PenaltyOrBonusType record)
+        {
+            new BonusTypeFormFactory().ShowEntityEditor(record);
+        }
+
         protected override string[] Fields
         {
             get { return new[] { "NameLocal" }; }

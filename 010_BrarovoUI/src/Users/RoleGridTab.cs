@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
+using Brarovo.Framework.Common;
 
 namespace Brarovo.UI.Users
 {
@@ -17,6 +18,16 @@ namespace Brarovo.UI.Users
         protected override IEnumerable<Role> LoadRecords()
         {
             return EntityManager.INSTANCE.GetAllNotDeleted<Role>();
+        }
+
+        /// <summary>A role opens in the role card.</summary>
+        protected override void Open(Role record)
+        {
+            using (var dialog = new RoleCardDialog())
+            {
+                dialog.SetData(record);
+                dialog.ShowDialog(MainFormInstance.MainForm);
+            }
         }
 
         protected override string[] Fields

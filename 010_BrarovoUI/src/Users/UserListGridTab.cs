@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
+using Brarovo.Framework.Common;
 
 namespace Brarovo.UI.Users
 {
@@ -17,6 +18,16 @@ namespace Brarovo.UI.Users
         protected override IEnumerable<User> LoadRecords()
         {
             return EntityManager.INSTANCE.GetAllNotDeleted<User>(user => user.Employee);
+        }
+
+        /// <summary>An employee opens in the employee card.</summary>
+        protected override void Open(User record)
+        {
+            using (var dialog = new UserCardDialog())
+            {
+                dialog.UserCardView.SetData(UserType.EMPLOYEE, record);
+                dialog.ShowDialog(MainFormInstance.MainForm);
+            }
         }
 
         protected override string[] Fields

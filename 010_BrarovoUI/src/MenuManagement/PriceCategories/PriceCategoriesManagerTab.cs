@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
+using System.Windows.Forms;
+using Brarovo.Framework.Common;
+using Brarovo.UI.MenuManagement.PriceCategoriesManager;
 
 namespace Brarovo.UI.MenuManagement.PriceCategories
 {
@@ -17,6 +20,14 @@ namespace Brarovo.UI.MenuManagement.PriceCategories
         protected override IEnumerable<ClientPriceCategory> LoadRecords()
         {
             return EntityManager.INSTANCE.GetAllNotDeleted<ClientPriceCategory>();
+        }
+
+        /// <summary>A price category opens in its editor; the entered name is saved.</summary>
+        protected override void Open(ClientPriceCategory record)
+        {
+            var dialog = PriceCategoryEditorDialog.CreateDialogToEditCategory(record);
+            if (dialog.ShowDialog(MainFormInstance.MainForm) == DialogResult.OK)
+                PriceCategoriesManagerModel.UpdateCategory(dialog.Result);
         }
 
         protected override string[] Fields
