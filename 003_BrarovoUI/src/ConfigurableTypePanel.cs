@@ -132,6 +132,7 @@ namespace Brarovo.UI
                 { DocumentType.INCOMING_INVENTORY, new IncomingInventoryDocumentSettingsEditor(this, commonDocumentSettingsPanel) },
                 { DocumentType.TRANSFORMATION_DOCUMENT, new TransformationDocumentSettingsEditor(this, transformationDocumentPanel) },
                 { DocumentType.INCOMING_RETURNED_INVOICE, new IncomingReturnedInvoiceDocumentSettingsEditor(this, commonDocumentSettingsPanel) },
+                { DocumentType.INCOMING_INVOICE, new IncomingInvoiceDocumentSettingsEditor(this, incomingInvoiceSettingsSubPanel) },
             };
             // All editors start hidden. The designer adds both shared panels as visible, and only
             // the current editor should show its controls.

@@ -76,6 +76,7 @@ namespace Brarovo.UI
         private LabelControl labelDocumentType;
         private ComboBoxEdit cbDocumentType;
         private MidaRex1SettingsPanel midaRex1SettingsPanel;
+        private BraratroNetSettingsPanel braratroNetSettingsPanel;
         private TableLayoutPanel tableLayout;
         private TableLayoutPanel tableLayoutCounteragentType;
         private TableLayoutPanel tableLayoutNominal;
@@ -188,6 +189,7 @@ namespace Brarovo.UI
             this.tabExtraSettings = new DevExpress.XtraTab.XtraTabPage();
             this.midaRex1SettingsPanel = new Brarovo.UI.MidaRex1SettingsPanel();
             this.braratroCardSettingsPanel = new Brarovo.UI.BraratroCardSettingsPanel();
+            this.braratroNetSettingsPanel = new Brarovo.UI.BraratroNetSettingsPanel();
             this.chkUseInDeliveryForCounteragents = new DevExpress.XtraEditors.CheckEdit();
             this.labelDocumentType = new DevExpress.XtraEditors.LabelControl();
             this.cbDocumentType = new DevExpress.XtraEditors.ComboBoxEdit();
@@ -962,6 +964,7 @@ namespace Brarovo.UI
             // 
             this.tabExtraSettings.Controls.Add(this.midaRex1SettingsPanel);
             this.tabExtraSettings.Controls.Add(this.braratroCardSettingsPanel);
+            this.tabExtraSettings.Controls.Add(this.braratroNetSettingsPanel);
             this.tabExtraSettings.Name = "tabExtraSettings";
             resources.ApplyResources(this.tabExtraSettings, "tabExtraSettings");
             // 
@@ -974,6 +977,11 @@ namespace Brarovo.UI
             // 
             resources.ApplyResources(this.braratroCardSettingsPanel, "braratroCardSettingsPanel");
             this.braratroCardSettingsPanel.Name = "braratroCardSettingsPanel";
+            // 
+            // braratroNetSettingsPanel
+            // 
+            resources.ApplyResources(this.braratroNetSettingsPanel, "braratroNetSettingsPanel");
+            this.braratroNetSettingsPanel.Name = "braratroNetSettingsPanel";
             // 
             // chkUseInDeliveryForCounteragents
             // 

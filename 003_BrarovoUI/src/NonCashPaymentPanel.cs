@@ -182,8 +182,8 @@ namespace Brarovo.UI
 
         /// <summary>
         /// Filled by ValidateAdditionalSettings and returned by
-        /// GetDepartmentsWithInvalidSpecificSettings; it stays empty unless MidaRex1 was
-        /// validated.
+        /// GetDepartmentsWithInvalidSpecificSettings; it stays empty unless MidaRex1 or
+        /// BraratroNet was validated.
         /// </summary>
         private List<DepartmentEntity> departmentsWithInvalidSettings = new List<DepartmentEntity>();
 
@@ -602,12 +602,14 @@ namespace Brarovo.UI
             {
                 var isJetton = authType.PaymentSystem.NameLocal == JETTON_SYSTEM_NAME;
                 var isMidaRex1 = authType.PaymentSystem.NameLocal == BRARATRO_CARD_51_SYSTEM_NAME;
+                var isBraratroNet = authType.PaymentSystem.NameLocal == BRARATRO_NET_SYSTEM_NAME;
                 this.braratroCardSettingsPanel.Visible = isJetton;
                 this.midaRex1SettingsPanel.Visible = isMidaRex1;
+                this.braratroNetSettingsPanel.Visible = isBraratroNet;
 
-                // The extra tab is shown only for the two systems that have a settings panel on
-                // it. With the credit entry, its visibility is left as it was.
-                this.tabExtraSettings.PageVisible = isJetton | isMidaRex1;
+                // The extra tab is shown only for the systems that have a settings panel on it.
+                // With the credit entry, its visibility is left as it was.
+                this.tabExtraSettings.PageVisible = isJetton | isMidaRex1 | isBraratroNet;
             }
 
             // Raised before the height recalculation so that handlers see the final visibility of
@@ -825,6 +827,8 @@ namespace Brarovo.UI
                         getDepartments
                     );
                 }
+                if (nonCashPaymentType.PaymentSystem?.NameLocal == BRARATRO_NET_SYSTEM_NAME)
+                    this.braratroNetSettingsPanel.SetData(nonCashPaymentType);
 
                 checkCanDisplayChange.Checked = nonCashPaymentType.CanDisplayChange;
             }
@@ -1133,12 +1137,21 @@ namespace Brarovo.UI
                     return error;
                 }
             }
+            else if (item.PaymentSystem != null && item.PaymentSystem.NameLocal == BRARATRO_NET_SYSTEM_NAME)
+            {
+                string error;
+                departmentsWithInvalidSettings = braratroNetSettingsPanel.ValidateSettings(out error);
+                if (!string.IsNullOrEmpty(error))
+                {
+                    return error;
+                }
+            }
 
             return string.Empty;
         }
 
         /// <summary>
-        /// Saves the settings panels for MidaRex1 and Jetton. Other systems have nothing extra
+        /// Saves the settings panels for MidaRex1, Jetton and BraratroNet. Other systems have nothing extra
         /// and get an empty string.
         /// </summary>
         internal string SaveAdditionalSettings(string paymentSystemName, PaymentType type)
@@ -1154,6 +1167,14 @@ namespace Brarovo.UI
             else if (paymentSystemName == JETTON_SYSTEM_NAME)
             {
                 var error = braratroCardSettingsPanel.SaveData();
+                if (!string.IsNullOrEmpty(error))
+                {
+                    return error;
+                }
+            }
+            else if (paymentSystemName == BRARATRO_NET_SYSTEM_NAME)
+            {
+                var error = braratroNetSettingsPanel.SaveData((NonCashPaymentType) type);
                 if (!string.IsNullOrEmpty(error))
                 {
                     return error;

@@ -277,6 +277,14 @@ namespace Brarovo.UI
             var call = ServiceClientFactory.AccountingService.CreateOrUpdatePaymentTypes(toSave);
             if (!new AsyncCallHelper(this).Call(call))
                 return;
+            // The non-cash panel's settings of the type's payment system refer to the saved type.
+            var nonCashPanel = currentPanel as NonCashPaymentPanel;
+            var settingsError = nonCashPanel?.SaveAdditionalSettings(nonCashPanel.PaymentSystem?.NameLocal, type);
+            if (!string.IsNullOrEmpty(settingsError))
+            {
+                GuiUtil.ShowErrorMessage(this, settingsError);
+                return;
+            }
 
             paymentType = type;
             DialogResult = DialogResult.OK;

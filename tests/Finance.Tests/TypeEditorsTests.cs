@@ -69,6 +69,78 @@ namespace Finance.Tests
         }
     
         [Fact]
+        public void AConfigurableTypeThatMakesIncomingInvoicesOpensWithItsSupplierAndStore()
+        {
+            var supplier = new User(Guid.NewGuid()) { Name = "Farm", Supplier = true };
+            var store = new Store(Guid.NewGuid()) { NameLocal = "Farm store" };
+            var type = new ConfigurablePaymentType(Guid.NewGuid()) { Name = "Paid in produce", DocumentProcessor = new IncomingInvoiceProcessor(true) { StoreTo = store, Supplier = supplier } };
+
+            using (var form = new PaymentTypeForm())
+            {
+                form.SetData(type);
+                form.Show();
+                var panel = Field<Panel>(form, "panelHost").Controls.OfType<ConfigurableTypePanel>().Single();
+                var settings = Field<Brarovo.UI.src.PaymentTypes.Panels.SubPanels.IncomingInvoiceSettingsPanel>(panel, "incomingInvoiceSettingsSubPanel");
+
+                Assert.Equal(DocumentType.INCOMING_INVOICE, Field<ComboBoxEdit>(panel, "comboBoxEditDocTypes").EditValue);
+                Assert.True(settings.Visible);
+                Assert.Equal(supplier, settings.Supplier);
+                Assert.Equal(store, settings.Store);
+                Assert.True(settings.UseSalePrice);
+            }
+        }
+
+        [Fact]
+        public void ANonCashTypeOfTheLoyaltyNetworkShowsAndSavesItsBraratroNetSettings()
+        {
+            var card = new Product(Guid.NewGuid()) { Name = "Loyalty card", Type = ProductType.GOODS };
+            var topUp = new Product(Guid.NewGuid()) { Name = "Loyalty top-up", Type = ProductType.GOODS };
+            var system = new PaymentSystem(Guid.NewGuid()) { NameLocal = PaymentSystemNames.BraratroNet, ReplenishProduct = topUp };
+            system.ActivationProducts.Add(card);
+            var revenue = new Account(Guid.NewGuid()) { NameLocal = "Loyalty revenue" };
+            foreach (var entity in new PersistedEntity[] { card, topUp, system, revenue, new BraratroNetSettings(Guid.NewGuid()) })
+            {
+                FinanceServer.Store(entity);
+                ScreenSetup.WaitFor(() => EntityManager.INSTANCE.Get<PersistedEntity>(entity.Id) != null);
+            }
+            // As the program sets it at start (every licence answer of the stand-in refuses).
+            Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+            var messages = new System.Collections.Generic.List<string>();
+            XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+            try
+            {
+                using (var form = new PaymentTypeForm())
+                {
+                    form.SetData(PaymentGroup.NON_CASH);
+                    form.SetName("Loyalty points");
+                    form.Show();
+                    var panel = Field<Panel>(form, "panelHost").Controls.OfType<NonCashPaymentPanel>().Single();
+                    // The user picks the loyalty network, whose settings show on the extra tab.
+                    var authTypes = Field<ComboBoxEdit>(panel, "cbAuthType");
+                    authTypes.EditValue = authTypes.Properties.Items.Cast<object>().Single(i => Equals(i.GetType().GetProperty("PaymentSystem").GetValue(i), system));
+                    var extraTab = Field<DevExpress.XtraTab.XtraTabPage>(panel, "tabExtraSettings");
+                    Assert.True(extraTab.PageVisible);
+                    Field<DevExpress.XtraTab.XtraTabControl>(panel, "tabControlSettings").SelectedTabPage = extraTab;
+                    var settings = Field<BraratroNetSettingsPanel>(panel, "braratroNetSettingsPanel");
+                    Assert.True(settings.Visible);
+                    Field<TextEdit>(settings, "textBraratroNetServerAddr").Text = "http://127.0.0.1:9900/loyalty";
+                    Field<BaseEdit>(panel, "rcRevenueAccount").EditValue = revenue;
+                    Field<BaseEdit>(panel, "rcAdvanceAccount").EditValue = revenue;
+                    Field<Button>(form, "buttonOk").PerformClick();
+                    Assert.Empty(messages);
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+            }
+            finally
+            {
+                XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+            }
+
+            var saved = WaitForNamed<BraratroNetSettings>(s => s.RelatedType != null && s.BraratroNetServiceAddress == "http://127.0.0.1:9900/loyalty");
+            Assert.Equal("Loyalty points", saved.RelatedType.Name);
+        }
+
+        [Fact]
         public void DeleteInTheRemovalTypesTabMarksTheTypeDeletedOnTheServer()
         {
             var type = new RemovalType(Guid.NewGuid(), new LocalizableValue("Dropped on the floor"), null, false);
