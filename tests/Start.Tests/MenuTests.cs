@@ -63,6 +63,8 @@ namespace Start.Tests
                 // The notification settings, the loyalty cards' settings and their default discount the server's database holds.
                 ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new NotificationConfiguration(System.Guid.NewGuid()),
                     new DiscountCardType(System.Guid.NewGuid()) { NameLocal = "Loyalty", IsDefaultMidaRex1 = true }, new MidaRex1Settings(System.Guid.NewGuid())).CallSync();
+                // The loyalty network's common settings (of no payment type), which the non-cash payment types' editor reads.
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new BraratroNetSettings(System.Guid.NewGuid())).CallSync();
                 ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new LogisticsSettings(System.Guid.NewGuid())
                     { LogisticsSettingsItems = new System.Collections.Generic.List<LogisticsSettingsItem>(), UsersExcludedFromDistribution = new System.Collections.Generic.List<User>() }).CallSync();
                 var deliverySettings = (DeliverySettings)System.Activator.CreateInstance(typeof(DeliverySettings), System.Guid.NewGuid());
