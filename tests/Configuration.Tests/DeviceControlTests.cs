@@ -164,7 +164,7 @@ namespace Configuration.Tests
             }
             finally
             {
-                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = Configuration.Tests.UnansweredMessageBoxes.Answer;
                 control.Dispose();
             }
 

@@ -157,7 +157,7 @@ namespace Configuration.Tests
             }
             finally
             {
-                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = Configuration.Tests.UnansweredMessageBoxes.Answer;
                 wizard.Dispose();
             }
 

@@ -51,7 +51,7 @@ namespace Documents.Tests
 					System.Threading.Thread.Sleep(100);
 			}
 			Permission.CurrentUser = wasUser;
-			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = Documents.Tests.UnansweredMessageBoxes.Answer;
 		}
 
 		private Product Goods(string name)

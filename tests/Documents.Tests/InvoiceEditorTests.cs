@@ -924,7 +924,7 @@ namespace Documents.Tests
 				var messages = new List<string>();
 				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
 				var ok = editor.Save(false);
-				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = Documents.Tests.UnansweredMessageBoxes.Answer;
 				Assert.True(ok, string.Join("; ", messages));
 			}
 			finally

@@ -151,7 +151,7 @@ namespace Finance.Tests
             }
             finally
             {
-                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = Finance.Tests.UnansweredMessageBoxes.Answer;
             }
 
             var generated = ServiceClientFactory.ScheduledPaymentService.GetScheduledPayments(DateTime.Today, DateTime.Today.AddMonths(2), ScheduledPaymentType.SCHEDULED_OUTGOING_PAYMENT, false, null)

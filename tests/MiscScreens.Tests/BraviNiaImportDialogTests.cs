@@ -138,7 +138,7 @@ namespace MiscScreens.Tests
 			}
 			finally
 			{
-				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = MiscScreens.Tests.UnansweredMessageBoxes.Answer;
 				Brarovo.StoreHouseInterface.MappingSettings.Instance.AdvancedImport = advanced;
 				Brarovo.Framework.Common.MainFormInstance.MainForm.Dispose();
 				Brarovo.Framework.Common.MainFormInstance.MainForm = mainForm;

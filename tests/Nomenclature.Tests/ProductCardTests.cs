@@ -198,7 +198,7 @@ namespace Nomenclature.Tests
                     // The changed card is closed, its changes given up.
                     DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
                     form.ProductEditor.OnBrarovoCancel();
-                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = Nomenclature.Tests.UnansweredMessageBoxes.Answer;
                 }
             });
 
@@ -245,7 +245,7 @@ namespace Nomenclature.Tests
                 }
                 finally
                 {
-                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = Nomenclature.Tests.UnansweredMessageBoxes.Answer;
                 }
             });
 
@@ -491,7 +491,7 @@ namespace Nomenclature.Tests
             finally
             {
                 Brarovo.Framework.Common.Office.Edition.CurrentEdition = edition;
-                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = Nomenclature.Tests.UnansweredMessageBoxes.Answer;
             }
 
             // No "changes are made in the chain only": the chart is open for editing.
