@@ -17,7 +17,8 @@ namespace DevExpress.XtraGrid.Columns
         private global::DevExpress.XtraGrid.GridColumnSummaryItem summaryItemValue;
         public global::DevExpress.XtraGrid.GridColumnSummaryItem SummaryItem { get => summaryItemValue ?? (summaryItemValue = new global::DevExpress.XtraGrid.GridColumnSummaryItem()); set => summaryItemValue = value; }
         public object Tag { get; set; }
-        public int AbsoluteIndex { get; set; }
+        /// <summary>The column's place in its view's columns.</summary>
+        public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
         public void ClearFilter() { }
         private global::DevExpress.XtraGrid.Columns.ColumnFilterInfo filterInfoValue;
         public global::DevExpress.XtraGrid.Columns.ColumnFilterInfo FilterInfo { get => filterInfoValue ?? (filterInfoValue = new global::DevExpress.XtraGrid.Columns.ColumnFilterInfo()); set => filterInfoValue = value; }
