@@ -5,7 +5,7 @@ namespace DevExpress.XtraEditors
     {
         public event DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
         public System.Drawing.Size CalcBestSize() { return GetPreferredSize(System.Drawing.Size.Empty); }
-        public void SelectAll() { }
+        public void SelectAll() { (Inner as System.Windows.Forms.TextBoxBase)?.SelectAll(); }
         private object editValue;
         private global::DevExpress.XtraEditors.Repository.RepositoryItem properties;
 
@@ -32,8 +32,12 @@ namespace DevExpress.XtraEditors
 
         /// <summary>Handles a key press as if typed into the editor.</summary>
         public void SendKey(object message, System.Windows.Forms.KeyPressEventArgs e) { OnKeyPress(e); }
-        /// <summary>Handles a key as if pressed in the editor.</summary>
-        public void SendKey(System.Windows.Forms.KeyEventArgs e) { OnKeyDown(e); }
+        /// <summary>Handles a key as if pressed in the editor; a Tab nothing handles moves the focus on.</summary>
+        public void SendKey(System.Windows.Forms.KeyEventArgs e)
+        {
+            OnKeyDown(e);
+            if (!e.Handled && e.KeyCode == System.Windows.Forms.Keys.Tab) MoveFocus(!e.Shift);
+        }
         /// <summary>The selected part of the shown text.</summary>
         /// <summary>The text shown in the editor; setting it sets the value.</summary>
         public string EditText { get => Inner != null ? Inner.Text : System.Convert.ToString(EditValue) ?? string.Empty; set => EditValue = value; }
@@ -54,7 +58,78 @@ namespace DevExpress.XtraEditors
             {
                 Inner.Dock = System.Windows.Forms.DockStyle.Fill;
                 Controls.Add(Inner);
+                // The inner control takes the focus, the keys and the mouse; the editor (and its
+                // Properties) raise them as their own, so the editor's overrides see what the user does.
+                SetStyle(System.Windows.Forms.ControlStyles.Selectable, false);
+                Inner.KeyDown += (s, e) =>
+                {
+                    OnKeyDown(e);
+                    if (!e.Handled && e.KeyCode == System.Windows.Forms.Keys.Return && e.Modifiers == System.Windows.Forms.Keys.None && EnterMoveNextControl && !(Inner is System.Windows.Forms.TextBox box && box.Multiline)) { e.Handled = true; MoveFocus(true); }
+                };
+                Inner.KeyUp += (s, e) => OnKeyUp(e);
+                Inner.KeyPress += (s, e) => OnKeyPress(e);
+                Inner.MouseDown += (s, e) => OnMouseDown(ToEditor(e));
+                Inner.MouseUp += (s, e) => OnMouseUp(ToEditor(e));
+                Inner.MouseWheel += (s, e) => OnMouseWheel(ToEditor(e));
+                Inner.Click += (s, e) => OnClick(e);
+                Inner.DoubleClick += (s, e) => OnDoubleClick(e);
+                Inner.GotFocus += (s, e) => OnGotFocus(e);
+                Inner.LostFocus += (s, e) => OnLostFocus(e);
             }
+        }
+
+        private System.Windows.Forms.MouseEventArgs ToEditor(System.Windows.Forms.MouseEventArgs e) => new System.Windows.Forms.MouseEventArgs(e.Button, e.Clicks, e.X + Inner.Left, e.Y + Inner.Top, e.Delta);
+
+        /// <summary>The focus given to the editor itself went on to its inner control.</summary>
+        private bool focusPassedOn;
+
+        /// <summary>Focus given to the editor itself goes on to its inner control, which reports it: the editor gets no focus events of its own.</summary>
+        protected override void WndProc(ref System.Windows.Forms.Message m)
+        {
+            const int setFocus = 0x0007, killFocus = 0x0008;
+            if (m.Msg == setFocus && Inner != null && Inner.CanFocus) { focusPassedOn = true; Inner.Focus(); return; }
+            if (m.Msg == killFocus && focusPassedOn) { focusPassedOn = false; return; }
+            base.WndProc(ref m);
+        }
+
+        /// <summary>Moves the focus to the next (or previous) control of the form, as Tab does.</summary>
+        protected void MoveFocus(bool forward)
+        {
+            var container = (System.Windows.Forms.Control)FindForm() ?? Parent;
+            container?.SelectNextControl(Inner != null && Inner.ContainsFocus ? Inner : this, forward, true, true, true);
+        }
+
+        /// <summary>The editor is focused when its inner control is.</summary>
+        public override bool Focused => base.Focused || (Inner != null && Inner.Focused);
+
+        protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e) { base.OnKeyDown(e); Properties.RaiseKeyDown(this, e); }
+        protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e) { base.OnKeyPress(e); Properties.RaiseKeyPress(this, e); }
+        protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e) { base.OnMouseUp(e); Properties.RaiseMouseUp(this, e); }
+        protected override void OnClick(System.EventArgs e) { base.OnClick(e); Properties.RaiseClick(this, e); }
+        protected override void OnEnter(System.EventArgs e) { base.OnEnter(e); Properties.RaiseEnter(this, e); }
+
+        /// <summary>Called when a property of the editor's Properties that the inner control shows has changed.</summary>
+        protected internal virtual void OnPropertiesChanged()
+        {
+            updatingInner = true;
+            try { ShowValue(editValue); }
+            finally { updatingInner = false; }
+        }
+
+        /// <summary>The created control shows its Properties (set before the editor owned them, or given to it whole).</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            OnPropertiesChanged();
+        }
+
+        /// <summary>The text shown for a value: CustomDisplayText of the editor and of its Properties may replace it.</summary>
+        protected string GetDisplayText(object value, string text)
+        {
+            var e = new DevExpress.XtraEditors.Controls.CustomDisplayTextEventArgs(value, text);
+            (Properties as DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)?.RaiseCustomDisplayText(this, e);
+            CustomDisplayText?.Invoke(this, e);
+            return e.DisplayText;
         }
 
         /// <summary>The Windows Forms control that shows the value.</summary>
@@ -90,7 +165,8 @@ namespace DevExpress.XtraEditors
         /// <summary>Shows the value in the inner control.</summary>
         protected virtual void ShowValue(object value)
         {
-            if (Inner != null) Inner.Text = value == null ? string.Empty : System.Convert.ToString(value);
+            var text = value == null ? string.Empty : System.Convert.ToString(value);
+            if (Inner != null && Inner.Text != text) Inner.Text = text;
         }
 
         /// <summary>Called by the inner control when the user changes the value.</summary>

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors
 {
+    /// <summary>A text box with the editor's buttons beside it; clicking one raises ButtonPressed and ButtonClick.</summary>
     public class ButtonEdit : DevExpress.XtraEditors.TextEdit
     {
         public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonClick;
@@ -21,5 +22,68 @@ namespace DevExpress.XtraEditors
         public event System.EventHandler Modified;
         public event System.EventHandler PropertiesChanged;
         public event DevExpress.XtraEditors.Controls.ButtonPressedEventHandler ButtonPressed;
+
+        /// <summary>Whether the button gets a control of its own; the drop-down of a control that has one of its own gets none.</summary>
+        protected virtual bool ShowsButton(DevExpress.XtraEditors.Controls.EditorButton button) => true;
+
+        /// <summary>The buttons' controls, in the order of the buttons.</summary>
+        private readonly System.Collections.Generic.List<System.Windows.Forms.Button> buttonControls = new System.Collections.Generic.List<System.Windows.Forms.Button>();
+
+        /// <summary>Shows the buttons beside the text (a control per editor button, in their order); a text editor style other than Standard leaves the text read-only.</summary>
+        protected internal override void OnPropertiesChanged()
+        {
+            var buttons = Properties.Buttons;
+            for (var i = 0; i < buttons.Count; i++)
+            {
+                if (i == buttonControls.Count)
+                {
+                    var control = new ButtonControl { Width = 22 };
+                    control.Click += (s, e) => PerformClick((DevExpress.XtraEditors.Controls.EditorButton)((System.Windows.Forms.Control)s).Tag);
+                    buttonControls.Add(control);
+                    Controls.Add(control);
+                }
+                var button = buttons[i];
+                var shown = buttonControls[i];
+                shown.Tag = button;
+                shown.Text = ButtonText(button);
+                shown.Enabled = button.Enabled;
+                shown.Dock = button.IsLeft ? System.Windows.Forms.DockStyle.Left : System.Windows.Forms.DockStyle.Right;
+                shown.Visible = button.Visible && ShowsButton(button);
+            }
+            while (buttonControls.Count > buttons.Count)
+            {
+                var extra = buttonControls[buttonControls.Count - 1];
+                buttonControls.Remove(extra);
+                Controls.Remove(extra);
+                extra.Dispose();
+            }
+            base.OnPropertiesChanged();
+            if (Inner is System.Windows.Forms.TextBox box && Properties.TextEditStyle != DevExpress.XtraEditors.Controls.TextEditStyles.Standard) box.ReadOnly = true;
+        }
+
+        private static string ButtonText(DevExpress.XtraEditors.Controls.EditorButton button)
+        {
+            switch (button.Kind)
+            {
+                case DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis: return "...";
+                case DevExpress.XtraEditors.Controls.ButtonPredefines.Combo: return "▼";
+                case DevExpress.XtraEditors.Controls.ButtonPredefines.Up: return "▲";
+                case DevExpress.XtraEditors.Controls.ButtonPredefines.Plus: return "+";
+                case DevExpress.XtraEditors.Controls.ButtonPredefines.OK: return "OK";
+                case DevExpress.XtraEditors.Controls.ButtonPredefines.Close:
+                case DevExpress.XtraEditors.Controls.ButtonPredefines.Delete: return "×";
+                default: return string.IsNullOrEmpty(button.Caption) ? "..." : button.Caption;
+            }
+        }
+
+        /// <summary>An editor button: clicking it leaves the focus in the editor.</summary>
+        private sealed class ButtonControl : System.Windows.Forms.Button
+        {
+            public ButtonControl()
+            {
+                SetStyle(System.Windows.Forms.ControlStyles.Selectable, false);
+                TabStop = false;
+            }
+        }
     }
 }

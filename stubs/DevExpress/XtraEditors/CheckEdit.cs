@@ -40,6 +40,8 @@ namespace DevExpress.XtraEditors
             var box = (System.Windows.Forms.CheckBox)Inner;
             box.CheckState = CheckState;
             box.Text = Properties.Caption;
+            // A read-only check box is not ticked by a click or the space bar.
+            box.AutoCheck = !Properties.ReadOnly;
         }
 
         protected override void OnEditValueChanged()

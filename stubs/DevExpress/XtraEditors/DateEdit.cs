@@ -1,11 +1,10 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors
 {
+    /// <summary>A date picker: its calendar drops down from its arrow; the mask's format shows the date (with the time for "g"); no value shows an empty field, and Delete empties it unless AllowNullInput is False.</summary>
     public class DateEdit : DevExpress.XtraEditors.PopupBaseEdit
     {
         public bool AssertDate() { return DateTime != global::System.DateTime.MinValue; }
-        public event global::System.EventHandler Popup;
-        public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         public global::System.DateTime DateTime
         {
             get => EditValue is global::System.DateTime date ? date : global::System.DateTime.MinValue;
@@ -13,19 +12,68 @@ namespace DevExpress.XtraEditors
         }
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
+
+        private System.Windows.Forms.DateTimePicker Picker => (System.Windows.Forms.DateTimePicker)Inner;
+        private bool showing;
+
         protected override System.Windows.Forms.Control CreateInner()
         {
             var picker = new System.Windows.Forms.DateTimePicker { Format = System.Windows.Forms.DateTimePickerFormat.Short };
-            picker.ValueChanged += (s, e) => TakeValue(picker.Value);
-            picker.DropDown += (s, e) => Popup?.Invoke(this, global::System.EventArgs.Empty);
-            picker.CloseUp += (s, e) => Closed?.Invoke(this, new global::DevExpress.XtraEditors.Controls.ClosedEventArgs());
+            picker.ValueChanged += (s, e) => { if (!showing) TakeValue(picker.Value); };
+            picker.DropDown += (s, e) => { WatchCalendar(picker); OnOwnPopupOpened(); };
+            picker.CloseUp += (s, e) => CalendarClosed();
             return picker;
+        }
+
+        private System.Windows.Forms.MonthCalendar calendar;
+
+        /// <summary>Mono's picker raises no CloseUp and nothing for a click on the date it already shows: its drop-down calendar tells both.</summary>
+        private void WatchCalendar(System.Windows.Forms.DateTimePicker picker)
+        {
+            var dropped = typeof(System.Windows.Forms.DateTimePicker).GetField("month_calendar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(picker) as System.Windows.Forms.MonthCalendar;
+            if (dropped == null || dropped == calendar) return;
+            calendar = dropped;
+            calendar.DateSelected += (s, e) => { if (EditValue == null || EditValue is global::System.DBNull) TakeValue(e.Start.Date + picker.Value.TimeOfDay); };
+            calendar.VisibleChanged += (s, e) => { if (!calendar.Visible) CalendarClosed(); };
+        }
+
+        /// <summary>The calendar closed; where no calendar tells the date picked, the date shown in the calendar of an empty field is its value.</summary>
+        private void CalendarClosed()
+        {
+            if (!IsPopupOpen) return;
+            if (calendar == null && (EditValue == null || EditValue is global::System.DBNull)) TakeValue(Picker.Value);
+            ClosePopup();
         }
 
         protected override void ShowValue(object value)
         {
-            if (value is global::System.DateTime date && date >= System.Windows.Forms.DateTimePicker.MinimumDateTime && date <= System.Windows.Forms.DateTimePicker.MaximumDateTime)
-                ((System.Windows.Forms.DateTimePicker)Inner).Value = date;
+            var date = value is global::System.DateTime d && d >= System.Windows.Forms.DateTimePicker.MinimumDateTime && d <= System.Windows.Forms.DateTimePicker.MaximumDateTime ? d : (global::System.DateTime?)null;
+            showing = true;
+            try
+            {
+                Picker.Value = date ?? global::System.DateTime.Today;
+                var mask = string.IsNullOrEmpty(Properties.Mask.EditMask) ? Properties.EditMask : Properties.Mask.EditMask;
+                var format = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat;
+                Picker.Format = date == null || mask == "g" || mask == "G" || mask == "t" || !string.IsNullOrEmpty(mask) && mask.Length > 1 ? System.Windows.Forms.DateTimePickerFormat.Custom
+                    : mask == "D" ? System.Windows.Forms.DateTimePickerFormat.Long : mask == "T" ? System.Windows.Forms.DateTimePickerFormat.Time : System.Windows.Forms.DateTimePickerFormat.Short;
+                Picker.CustomFormat = date == null ? " " : mask == "g" ? format.ShortDatePattern + " " + format.ShortTimePattern
+                    : mask == "G" ? format.ShortDatePattern + " " + format.LongTimePattern : mask == "t" ? format.ShortTimePattern : mask;
+            }
+            finally { showing = false; }
+        }
+
+        /// <summary>The picker's own arrow opens the calendar; the Combo button gets no control of its own.</summary>
+        protected override bool ShowsButton(DevExpress.XtraEditors.Controls.EditorButton button) => button.Kind != DevExpress.XtraEditors.Controls.ButtonPredefines.Combo;
+        protected override bool HasOwnPopup => true;
+
+        /// <summary>Delete (or Backspace) empties the field unless AllowNullInput is False.</summary>
+        protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled || e.KeyCode != System.Windows.Forms.Keys.Delete && e.KeyCode != System.Windows.Forms.Keys.Back) return;
+            if (Properties.AllowNullInput == global::DevExpress.Utils.DefaultBoolean.False || Properties.ReadOnly) return;
+            e.Handled = true;
+            EditValue = null;
         }
     }
 }

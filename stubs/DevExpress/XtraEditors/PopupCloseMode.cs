@@ -5,5 +5,7 @@ namespace DevExpress.XtraEditors
     {
         Normal,
         Cancel,
+        /// <summary>Closed because the focus left the editor.</summary>
+        Immediate,
     }
 }

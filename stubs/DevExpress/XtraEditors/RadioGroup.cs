@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors
 {
+    /// <summary>A radio button per item (in Properties.Columns columns, or one row); the one chosen gives the value.</summary>
     public class RadioGroup : DevExpress.XtraEditors.BaseEdit
     {
         public event global::System.EventHandler SelectedIndexChanged;
@@ -16,8 +17,81 @@ namespace DevExpress.XtraEditors
                 if (selectedIndex == value) return;
                 selectedIndex = value;
                 if (value >= 0 && value < Properties.Items.Count) EditValue = Properties.Items[value].Value;
+                ShowValue(EditValue);
                 SelectedIndexChanged?.Invoke(this, global::System.EventArgs.Empty);
             }
+        }
+
+        private readonly System.Collections.Generic.List<System.Windows.Forms.RadioButton> buttons = new System.Collections.Generic.List<System.Windows.Forms.RadioButton>();
+        private bool showing;
+
+        protected override System.Windows.Forms.Control CreateInner()
+        {
+            var panel = new System.Windows.Forms.Panel();
+            panel.Layout += (s, e) => PlaceButtons();
+            return panel;
+        }
+
+        /// <summary>A value given to the editor chooses the item that has it.</summary>
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            var index = IndexOfValue(EditValue);
+            if (index >= 0) SelectedIndex = index;
+        }
+
+        private int IndexOfValue(object value)
+        {
+            for (var i = 0; i < Properties.Items.Count; i++)
+                if (Equals(Properties.Items[i].Value, value)) return i;
+            return -1;
+        }
+
+        /// <summary>A radio button for each item, with its description.</summary>
+        protected internal override void OnPropertiesChanged()
+        {
+            var items = Properties.Items;
+            while (buttons.Count < items.Count)
+            {
+                var button = new System.Windows.Forms.RadioButton { AutoCheck = true };
+                var index = buttons.Count;
+                button.CheckedChanged += (s, e) => { if (!showing && button.Checked) SelectedIndex = index; };
+                buttons.Add(button);
+                Inner.Controls.Add(button);
+            }
+            while (buttons.Count > items.Count)
+            {
+                var extra = buttons[buttons.Count - 1];
+                buttons.Remove(extra);
+                extra.Dispose();
+            }
+            for (var i = 0; i < items.Count; i++)
+            {
+                buttons[i].Text = items[i].Description;
+                buttons[i].Enabled = items[i].Enabled;
+                buttons[i].AutoCheck = !Properties.ReadOnly;
+            }
+            PlaceButtons();
+            base.OnPropertiesChanged();
+        }
+
+        private void PlaceButtons()
+        {
+            if (buttons.Count == 0) return;
+            var columns = Properties.Columns > 0 ? System.Math.Min(Properties.Columns, buttons.Count) : buttons.Count;
+            var rows = (buttons.Count + columns - 1) / columns;
+            var cell = new System.Drawing.Size(Inner.ClientSize.Width / columns, System.Math.Max(Inner.ClientSize.Height / rows, 1));
+            for (var i = 0; i < buttons.Count; i++)
+                buttons[i].Bounds = new System.Drawing.Rectangle(i % columns * cell.Width, i / columns * cell.Height, cell.Width, cell.Height);
+        }
+
+        protected override void ShowValue(object value)
+        {
+            var index = IndexOfValue(value);
+            if (index < 0) index = selectedIndex;
+            showing = true;
+            try { for (var i = 0; i < buttons.Count; i++) buttons[i].Checked = i == index; }
+            finally { showing = false; }
         }
     }
 }

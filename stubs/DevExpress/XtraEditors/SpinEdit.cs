@@ -18,6 +18,8 @@ namespace DevExpress.XtraEditors
             base.OnEditValueChanged();
             ValueChanged?.Invoke(this, System.EventArgs.Empty);
         }
+        /// <summary>The up-down control has its own spin buttons; the editor's buttons get no controls.</summary>
+        protected override bool ShowsButton(DevExpress.XtraEditors.Controls.EditorButton button) => false;
         protected override System.Windows.Forms.Control CreateInner()
         {
             var box = new System.Windows.Forms.NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 2 };

@@ -8,7 +8,8 @@ namespace DevExpress.XtraEditors
         public bool In(global::DevExpress.XtraEditors.TextEdit textEditCompany, global::DevExpress.XtraEditors.TextEdit textEditCar, global::DevExpress.XtraEditors.TextEdit textEditTrailer, global::DevExpress.XtraEditors.TextEdit textEditCustomer, global::DevExpress.XtraEditors.TextEdit textEditDriver, global::DevExpress.XtraEditors.TextEdit textEditForwarder) { return default; }
         public bool In(global::DevExpress.XtraEditors.TextEdit textEditType, global::DevExpress.XtraEditors.TextEdit textEditTransportRegNumber) { return default; }
         public bool In(global::DevExpress.XtraEditors.ComboBoxEdit comboBoxChangeOwnership, global::DevExpress.XtraEditors.ComboBoxEdit comboBoxEditTransportType) { return default; }
-        public void ClosePopup() { }
+        /// <summary>Closes the editor's popup; a plain text editor has none.</summary>
+        public virtual void ClosePopup() { }
         public bool IsEditorActive { get; set; }
         /// <summary>Validates the editor; the stand-in accepts every value.</summary>
         public virtual bool DoValidate() { return true; }
@@ -22,32 +23,60 @@ namespace DevExpress.XtraEditors
             get => Inner is System.Windows.Forms.TextBox box ? box.SelectionLength : 0;
             set { if (Inner is System.Windows.Forms.TextBox box) box.SelectionLength = value; }
         }
-        protected void UpdateDisplayText() { }
+        /// <summary>Shows the editor's value again.</summary>
+        protected void UpdateDisplayText() { base.OnPropertiesChanged(); }
         public bool ShowToolTips { get; set; }
-        public void SelectAll() { }
+        public new void SelectAll() { base.SelectAll(); }
         /// <summary>Clears the selection, leaving the caret where the selection started.</summary>
         public void DeselectAll() { SelectionLength = 0; }
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
         public virtual string EditorTypeName { get; set; }
-        private bool readOnly;
 
-        public bool ReadOnly
-        {
-            get => readOnly;
-            set
-            {
-                readOnly = value;
-                if (Inner is System.Windows.Forms.TextBox box) box.ReadOnly = value;
-                else if (Inner != null) Inner.Enabled = !value;
-            }
-        }
+        public bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
 
         protected override System.Windows.Forms.Control CreateInner()
         {
             var box = new System.Windows.Forms.TextBox { BorderStyle = System.Windows.Forms.BorderStyle.None };
             box.TextChanged += (s, e) => TakeValue(box.Text);
             return box;
+        }
+
+        /// <summary>The text box shows the password character, the read-only state and the length limit of the Properties.</summary>
+        protected internal override void OnPropertiesChanged()
+        {
+            if (Inner is System.Windows.Forms.TextBox box)
+            {
+                box.PasswordChar = Properties.PasswordChar;
+                box.ReadOnly = Properties.ReadOnly;
+                box.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
+            }
+            else if (Inner != null) Inner.Enabled = !Properties.ReadOnly;
+            base.OnPropertiesChanged();
+        }
+
+        /// <summary>A typed character the numeric mask does not allow is refused.</summary>
+        protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (e.Handled || char.IsControl(e.KeyChar) || Properties.Mask.MaskType != global::DevExpress.XtraEditors.Mask.MaskType.Numeric) return;
+            var separator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            e.Handled = !(char.IsDigit(e.KeyChar) || e.KeyChar == '-' || separator.IndexOf(e.KeyChar) >= 0 && MaskAllowsDecimals(Properties.Mask.EditMask));
+        }
+
+        /// <summary>Whether a numeric mask ("n2", "f", "#,##0.00") takes decimals; "n0", "d" and integer patterns take none.</summary>
+        private static bool MaskAllowsDecimals(string mask)
+        {
+            if (string.IsNullOrEmpty(mask)) return true;
+            if (char.IsLetter(mask[0]) && mask.Length <= 3)
+                return char.ToLowerInvariant(mask[0]) != 'd' && (mask.Length == 1 || int.TryParse(mask.Substring(1), out var digits) && digits > 0);
+            return mask.Contains(".");
+        }
+
+        protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            Properties.RaiseValidating(this, e);
         }
     }
 }

@@ -1,9 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.Data.Filtering
 {
-    public class CriteriaOperatorCollection
+    public class CriteriaOperatorCollection : System.Collections.Generic.List<global::DevExpress.Data.Filtering.CriteriaOperator>
     {
-        public void Add(global::DevExpress.Data.Filtering.CriteriaOperator criteriaOperator) { }
-        public void AddRange(global::System.Collections.Generic.IEnumerable<global::DevExpress.Data.Filtering.CriteriaOperator> criteriaOperator) { }
     }
 }

@@ -8,5 +8,13 @@ namespace DevExpress.Data.Filtering
         public global::DevExpress.Data.Filtering.CriteriaOperator[] Operands { get; }
         public FunctionOperator() { }
         public FunctionOperator(string @string, global::DevExpress.Data.Filtering.OperandProperty operandProperty) { }
+        /// <summary>Contains: whether the first operand's text holds the second's (case ignored); a custom function the stand-in does not run gives no value.</summary>
+        internal override object Evaluate(System.Func<string, object> field)
+        {
+            if (Operands == null || Operands.Length != 2) return null;
+            var text = System.Convert.ToString(Operands[0].Evaluate(field));
+            var part = System.Convert.ToString(Operands[1].Evaluate(field));
+            return text != null && part != null && text.IndexOf(part, System.StringComparison.CurrentCultureIgnoreCase) >= 0;
+        }
     }
 }

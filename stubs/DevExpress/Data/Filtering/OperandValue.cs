@@ -7,5 +7,7 @@ namespace DevExpress.Data.Filtering
         public OperandValue(object value) { Value = value; }
 
         public object Value { get; }
+        internal override object Evaluate(System.Func<string, object> field) { return Value; }
+        public override string ToString() => Value is string text ? "'" + text.Replace("'", "''") + "'" : Value == null ? "null" : System.Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture);
     }
 }

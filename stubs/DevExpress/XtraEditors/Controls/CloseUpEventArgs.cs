@@ -5,5 +5,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public object Value { get; set; }
         public global::DevExpress.XtraEditors.PopupCloseMode CloseMode { get; set; }
+        /// <summary>Whether the editor takes the value.</summary>
+        public bool AcceptValue { get; set; }
     }
 }

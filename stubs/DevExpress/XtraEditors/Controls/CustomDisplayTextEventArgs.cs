@@ -3,7 +3,7 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class CustomDisplayTextEventArgs : System.EventArgs
     {
-        public CustomDisplayTextEventArgs(object @object, string text) { }
+        public CustomDisplayTextEventArgs(object @object, string text) { Value = @object; DisplayText = text; }
         public string DisplayText { get; set; }
         public object Value { get; set; }
     }

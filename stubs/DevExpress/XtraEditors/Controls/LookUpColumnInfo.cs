@@ -27,16 +27,16 @@ namespace DevExpress.XtraEditors.Controls
         {
             FieldName = name;
         }
-        public bool Visible { get; set; }
+        public bool Visible { get; set; } = true;
         public string Caption { get; set; }
         public LookUpColumnInfo(string nAME_FIELD, int firstColumnWidth)
         {
             FieldName = nAME_FIELD;
             Width = firstColumnWidth;
         }
-        public LookUpColumnInfo(string @string, string @string2, int @int, global::DevExpress.Utils.FormatType formatType, string @string3, bool @bool, global::DevExpress.Utils.HorzAlignment horzAlignment, global::DevExpress.Data.ColumnSortOrder columnSortOrder) { }
-        public LookUpColumnInfo(string @string, string @string2, int @int, global::DevExpress.Utils.FormatType formatType, string @string3, bool @bool, global::DevExpress.Utils.HorzAlignment horzAlignment) { }
+        public LookUpColumnInfo(string @string, string @string2, int @int, global::DevExpress.Utils.FormatType formatType, string @string3, bool @bool, global::DevExpress.Utils.HorzAlignment horzAlignment, global::DevExpress.Data.ColumnSortOrder columnSortOrder) : this(@string, @string2, @int) { Visible = @bool; Alignment = horzAlignment; }
+        public LookUpColumnInfo(string @string, string @string2, int @int, global::DevExpress.Utils.FormatType formatType, string @string3, bool @bool, global::DevExpress.Utils.HorzAlignment horzAlignment) : this(@string, @string2, @int) { Visible = @bool; Alignment = horzAlignment; }
         public LookUpColumnInfo() { }
-        public LookUpColumnInfo(string @string, string recieveIssueMoneyDialogPayrollsListColumnCaptionPeriod, int @int, global::DevExpress.Utils.FormatType dateTime, string @string2) { }
+        public LookUpColumnInfo(string @string, string recieveIssueMoneyDialogPayrollsListColumnCaptionPeriod, int @int, global::DevExpress.Utils.FormatType dateTime, string @string2) : this(@string, recieveIssueMoneyDialogPayrollsListColumnCaptionPeriod, @int) { }
     }
 }

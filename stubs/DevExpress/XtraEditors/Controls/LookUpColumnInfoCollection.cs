@@ -3,6 +3,7 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class LookUpColumnInfoCollection : System.Collections.Generic.List<DevExpress.XtraEditors.Controls.LookUpColumnInfo>
     {
-        public void Assign(global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection lookUpColumnInfoCollection) { }
+        /// <summary>Takes the other collection's columns.</summary>
+        public void Assign(global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection lookUpColumnInfoCollection) { Clear(); AddRange(lookUpColumnInfoCollection); }
     }
 }

@@ -13,7 +13,7 @@ namespace DevExpress.XtraEditors.Controls
             Value = @int;
             Description = payInOutTypeFormSurgeryWithdrawal;
         }
-        public bool Enabled { get; set; }
+        public bool Enabled { get; set; } = true;
         public RadioGroupItem(string @string, string @string2)
         {
             Value = @string;

@@ -11,6 +11,12 @@ namespace DevExpress.XtraEditors.Controls
         public bool Contains(DevExpress.XtraEditors.Controls.RadioGroupItem item) { return List.Contains(item); }
         public int IndexOf(DevExpress.XtraEditors.Controls.RadioGroupItem item) { return List.IndexOf(item); }
         public void ForEach(System.Action<DevExpress.XtraEditors.Controls.RadioGroupItem> action) { foreach (DevExpress.XtraEditors.Controls.RadioGroupItem item in List) action(item); }
+        /// <summary>Raised when an item is added, removed or replaced.</summary>
+        internal event System.EventHandler Changed;
+        protected override void OnInsertComplete(int index, object value) { Changed?.Invoke(this, System.EventArgs.Empty); }
+        protected override void OnRemoveComplete(int index, object value) { Changed?.Invoke(this, System.EventArgs.Empty); }
+        protected override void OnSetComplete(int index, object oldValue, object newValue) { Changed?.Invoke(this, System.EventArgs.Empty); }
+        protected override void OnClearComplete() { Changed?.Invoke(this, System.EventArgs.Empty); }
         public void EndUpdate() { }
         public void BeginUpdate() { }
 

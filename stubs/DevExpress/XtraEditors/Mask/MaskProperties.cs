@@ -4,8 +4,11 @@ namespace DevExpress.XtraEditors.Mask
     public class MaskProperties
     {
         public bool UseMaskAsDisplayFormat { get; set; }
-        public string EditMask { get; set; }
-        public global::DevExpress.XtraEditors.Mask.MaskType MaskType { get; set; }
+        private string editMask;
+        private global::DevExpress.XtraEditors.Mask.MaskType maskType = global::DevExpress.XtraEditors.Mask.MaskType.None;
+        public string EditMask { get => editMask; set { editMask = value; AfterChange?.Invoke(this, System.EventArgs.Empty); } }
+        public global::DevExpress.XtraEditors.Mask.MaskType MaskType { get => maskType; set { maskType = value; AfterChange?.Invoke(this, System.EventArgs.Empty); } }
+        /// <summary>Raised after the mask's type or edit mask changed.</summary>
         public event System.EventHandler AfterChange;
         public char PlaceHolder { get; set; }
         public bool IgnoreMaskBlank { get; set; }
@@ -13,6 +16,18 @@ namespace DevExpress.XtraEditors.Mask
         public global::DevExpress.XtraEditors.Mask.AutoCompleteType AutoComplete { get; set; }
         public bool SaveLiteral { get; set; }
         public bool ShowPlaceHolders { get; set; }
-        public void Assign(global::DevExpress.XtraEditors.Mask.MaskProperties mask) { }
+        /// <summary>Takes the other mask's settings.</summary>
+        public void Assign(global::DevExpress.XtraEditors.Mask.MaskProperties mask)
+        {
+            UseMaskAsDisplayFormat = mask.UseMaskAsDisplayFormat;
+            PlaceHolder = mask.PlaceHolder;
+            IgnoreMaskBlank = mask.IgnoreMaskBlank;
+            BeepOnError = mask.BeepOnError;
+            AutoComplete = mask.AutoComplete;
+            SaveLiteral = mask.SaveLiteral;
+            ShowPlaceHolders = mask.ShowPlaceHolders;
+            editMask = mask.EditMask;
+            MaskType = mask.MaskType;
+        }
     }
 }

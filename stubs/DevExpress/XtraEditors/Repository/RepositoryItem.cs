@@ -12,7 +12,10 @@ namespace DevExpress.XtraEditors.Repository
         private global::DevExpress.Utils.FormatInfo displayFormatValue;
         public global::DevExpress.Utils.FormatInfo DisplayFormat { get => displayFormatValue ?? (displayFormatValue = new global::DevExpress.Utils.FormatInfo()); set => displayFormatValue = value; }
         public event System.EventHandler Click;
-        public bool ReadOnly { get; set; }
+        private bool readOnly;
+        public bool ReadOnly { get => readOnly; set { readOnly = value; OnOwnerPropertiesChanged(); } }
+        /// <summary>Shows a changed property in the editor that owns this item.</summary>
+        internal void OnOwnerPropertiesChanged() { OwnerEdit?.OnPropertiesChanged(); }
         public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
         public event System.EventHandler EditValueChanged;
         public bool AutoHeight { get; set; }
@@ -32,6 +35,11 @@ namespace DevExpress.XtraEditors.Repository
         public event System.Windows.Forms.KeyEventHandler KeyDown;
         public event System.EventHandler Enter;
         public event System.Windows.Forms.MouseEventHandler MouseUp;
+        internal void RaiseKeyPress(object editor, System.Windows.Forms.KeyPressEventArgs e) => KeyPress?.Invoke(editor, e);
+        internal void RaiseKeyDown(object editor, System.Windows.Forms.KeyEventArgs e) => KeyDown?.Invoke(editor, e);
+        internal void RaiseEnter(object editor, System.EventArgs e) => Enter?.Invoke(editor, e);
+        internal void RaiseMouseUp(object editor, System.Windows.Forms.MouseEventArgs e) => MouseUp?.Invoke(editor, e);
+        internal void RaiseClick(object editor, System.EventArgs e) => Click?.Invoke(editor, e);
         private int updateCount;
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (updateCount > 0) updateCount--; }

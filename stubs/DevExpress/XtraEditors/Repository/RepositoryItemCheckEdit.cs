@@ -22,7 +22,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowGrayed { get; set; }
         public void EndInit() { }
         public void BeginInit() { }
-        public string Caption { get; set; }
+        private string caption;
+        public string Caption { get => caption; set { caption = value; OnOwnerPropertiesChanged(); } }
         public global::DevExpress.XtraEditors.Controls.StyleIndeterminate NullStyle { get; set; }
     }
 }

@@ -5,7 +5,10 @@ namespace DevExpress.XtraEditors.Repository
     {
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
+        /// <summary>The text shows the checked items; it is not typed.</summary>
+        public RepositoryItemCheckedComboBoxEdit() { TextEditStyle = global::DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor; }
         public event global::System.ComponentModel.CancelEventHandler QueryPopUp;
+        internal override void RaisePopupQuery(object editor, System.ComponentModel.CancelEventArgs e) => QueryPopUp?.Invoke(editor, e);
         public string ValueMember { get; set; }
         public bool SelectAllItemVisible { get; set; }
         public string DisplayMember { get; set; }

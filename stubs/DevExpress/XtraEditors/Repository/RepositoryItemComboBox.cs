@@ -9,6 +9,13 @@ namespace DevExpress.XtraEditors.Repository
         public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         public bool ImmediatePopup { get; set; }
         public event global::DevExpress.XtraEditors.CustomItemDisplayTextEventHandler CustomItemDisplayText;
+        /// <summary>The text an item is listed with, as CustomItemDisplayText gives it.</summary>
+        internal string GetItemText(object editor, object value, string text)
+        {
+            var e = new global::DevExpress.XtraEditors.CustomItemDisplayTextEventArgs { Value = value, DisplayText = text };
+            CustomItemDisplayText?.Invoke(editor, e);
+            return e.DisplayText;
+        }
         public void EndInit() { }
         public void BeginInit() { }
         public event global::System.ComponentModel.CancelEventHandler QueryPopUp;
@@ -22,6 +29,9 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoComplete { get; set; }
         public bool Sorted { get; set; }
         public event global::System.EventHandler Popup;
+        internal override void RaisePopupQuery(object editor, System.ComponentModel.CancelEventArgs e) => QueryPopUp?.Invoke(editor, e);
+        internal override void RaisePopupOpened(object editor) => Popup?.Invoke(editor, System.EventArgs.Empty);
+        internal override void RaisePopupClosed(object editor, DevExpress.XtraEditors.Controls.ClosedEventArgs e) => Closed?.Invoke(editor, e);
         private global::DevExpress.XtraEditors.Controls.ComboBoxItemCollection itemsValue;
         public global::DevExpress.XtraEditors.Controls.ComboBoxItemCollection Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraEditors.Controls.ComboBoxItemCollection()); set => itemsValue = value; }
         public global::DevExpress.Utils.DefaultBoolean ShowToolTipForTrimmedText { get; set; }

@@ -5,8 +5,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         /// <summary>The date shown as empty.</summary>
         public object NullDate { get; set; }
-        /// <summary>Whether the calendar opens while the editor is read-only.</summary>
-        public global::DevExpress.Utils.DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
         /// <summary>The event's value as a date: a date text is parsed, other values converted; today when it is no date.</summary>
         protected System.DateTime ConvertToDateTime(global::DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs e)
         {

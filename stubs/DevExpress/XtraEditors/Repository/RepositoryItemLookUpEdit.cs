@@ -6,7 +6,6 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public bool ShowLines { get; set; }
-        public System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.EditorButton> Buttons { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraEditors.Controls.EditorButton>();
         public bool HotTrackItems { get; set; }
         public int DropDownRows { get; set; }
         private global::DevExpress.XtraEditors.Controls.LookUpColumnInfoCollection columnsValue;
@@ -14,6 +13,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowHeader { get; set; }
         public int SortColumnIndex { get; set; }
         public virtual void Assign(global::DevExpress.XtraEditors.Repository.RepositoryItem item) { }
+        /// <summary>A field of a row: its property, or the data adapter's unbound data for it.</summary>
+        internal override object GetFieldValue(int index, object row, string field) => DataAdapter.GetFieldValue(index, row, field);
         protected virtual void RaiseCustomDrawCell(global::DevExpress.XtraEditors.Controls.LookUpCustomDrawCellArgs e) { }
         public bool PopupSizeable { get; set; }
         public int PopupWidth { get; set; }
@@ -24,6 +25,7 @@ namespace DevExpress.XtraEditors.Repository
             /// <summary>Raised after the drop-down list of an editor of this item closes.</summary>
         public event global::DevExpress.XtraEditors.Controls.ClosedEventHandler Closed;
         public void RaiseClosed(object sender, global::DevExpress.XtraEditors.Controls.ClosedEventArgs e) { Closed?.Invoke(sender, e); }
+        internal override void RaisePopupClosed(object editor, global::DevExpress.XtraEditors.Controls.ClosedEventArgs e) => RaiseClosed(editor, e);
         private global::DevExpress.Utils.AppearanceObject appearanceDropDownValue, appearanceDropDownHeaderValue;
         public global::DevExpress.Utils.AppearanceObject AppearanceDropDown { get => appearanceDropDownValue ?? (appearanceDropDownValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceDropDownValue = value; }
         public global::DevExpress.Utils.AppearanceObject AppearanceDropDownHeader { get => appearanceDropDownHeaderValue ?? (appearanceDropDownHeaderValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceDropDownHeaderValue = value; }

@@ -3,7 +3,9 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemMemoEdit : DevExpress.XtraEditors.Repository.RepositoryItemTextEdit
     {
-        public global::System.Windows.Forms.ScrollBars ScrollBars { get; set; }
-        public bool WordWrap { get; set; }
+        private global::System.Windows.Forms.ScrollBars scrollBars = global::System.Windows.Forms.ScrollBars.Vertical;
+        private bool wordWrap = true;
+        public global::System.Windows.Forms.ScrollBars ScrollBars { get => scrollBars; set { scrollBars = value; OnOwnerPropertiesChanged(); } }
+        public bool WordWrap { get => wordWrap; set { wordWrap = value; OnOwnerPropertiesChanged(); } }
     }
 }

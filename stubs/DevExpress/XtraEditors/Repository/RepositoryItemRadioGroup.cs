@@ -6,8 +6,14 @@ namespace DevExpress.XtraEditors.Repository
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public event System.EventHandler SelectedIndexChanged;
-        public int Columns { get; set; }
+        private int columns;
+        /// <summary>The items' columns; 0 puts them all in one row.</summary>
+        public int Columns { get => columns; set { columns = value; OnOwnerPropertiesChanged(); } }
         private global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection itemsValue;
-        public global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection()); set => itemsValue = value; }
+        public global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection Items
+        {
+            get { if (itemsValue == null) Items = new global::DevExpress.XtraEditors.Controls.RadioGroupItemCollection(); return itemsValue; }
+            set { itemsValue = value; if (value != null) value.Changed += (s, e) => OnOwnerPropertiesChanged(); OnOwnerPropertiesChanged(); }
+        }
     }
 }
