@@ -37,7 +37,7 @@ namespace DevExpress.XtraEditors
             {
                 if (i == buttonControls.Count)
                 {
-                    var control = new ButtonControl { Width = 22 };
+                    var control = new ButtonControl();
                     control.Click += (s, e) => PerformClick((DevExpress.XtraEditors.Controls.EditorButton)((System.Windows.Forms.Control)s).Tag);
                     buttonControls.Add(control);
                     Controls.Add(control);
@@ -59,6 +59,18 @@ namespace DevExpress.XtraEditors
             }
             base.OnPropertiesChanged();
             if (Inner is System.Windows.Forms.TextBox box && Properties.TextEditStyle != DevExpress.XtraEditors.Controls.TextEditStyles.Standard) box.ReadOnly = true;
+        }
+
+        /// <summary>The buttons share out the editor's width, 22 pixels each at most, leaving the text at least 16 (an editor laid out too narrow gets narrower buttons).</summary>
+        protected override void OnLayout(System.Windows.Forms.LayoutEventArgs levent)
+        {
+            var shown = buttonControls.FindAll(b => b.Tag is DevExpress.XtraEditors.Controls.EditorButton button && button.Visible && ShowsButton(button));
+            if (shown.Count > 0)
+            {
+                var width = System.Math.Min(22, System.Math.Max(0, (ClientSize.Width - 16) / shown.Count));
+                shown.ForEach(b => b.Width = width);
+            }
+            base.OnLayout(levent);
         }
 
         private static string ButtonText(DevExpress.XtraEditors.Controls.EditorButton button)

@@ -132,7 +132,7 @@ namespace DevExpress.XtraEditors
             else if (e.KeyChar == '\b' && start > 0) text = text.Remove(--start, 1);
             if (e.KeyChar != '\b') text = text.Insert(start++, e.KeyChar.ToString());
             box.Text = text;
-            box.Select(start, 0);
+            Select(start, 0);
         }
 
         /// <summary>Up and Down (Page Up and Page Down) move through the open list; with the list closed they step the value. Ctrl+A selects the text.</summary>

@@ -62,6 +62,7 @@ namespace DevExpress.XtraEditors
                 window.Controls.Add(content);
                 content.Visible = true;
                 window.ShowUnder(this, size);
+                System.Windows.Forms.Application.AddMessageFilter(outsideClicks = new OutsideClicks(this));
             }
             RaisePopup();
         }
@@ -101,6 +102,7 @@ namespace DevExpress.XtraEditors
             var closeUp = new global::DevExpress.XtraEditors.Controls.CloseUpEventArgs { Value = accept ? GetPopupValue() : EditValue, CloseMode = closeMode, AcceptValue = accept };
             CloseUp?.Invoke(this, closeUp);
             IsPopupOpen = false;
+            if (outsideClicks != null) { System.Windows.Forms.Application.RemoveMessageFilter(outsideClicks); outsideClicks = null; }
             if (window != null && window.Visible)
             {
                 var content = window.Controls.Count > 0 ? window.Controls[0] : null;
@@ -131,6 +133,25 @@ namespace DevExpress.XtraEditors
             {
                 if (IsPopupOpen && window != null && window.Visible && !EditorContainsFocus && System.Windows.Forms.Form.ActiveForm != window) ClosePopup(global::DevExpress.XtraEditors.PopupCloseMode.Immediate);
             }));
+        }
+
+        private OutsideClicks outsideClicks;
+
+        /// <summary>While the drop-down is open, a mouse button pressed on a window of the program outside it and the editor closes it.</summary>
+        private sealed class OutsideClicks : System.Windows.Forms.IMessageFilter
+        {
+            private readonly PopupBaseEdit edit;
+            public OutsideClicks(PopupBaseEdit edit) { this.edit = edit; }
+            public bool PreFilterMessage(ref System.Windows.Forms.Message m)
+            {
+                const int leftDown = 0x201, rightDown = 0x204, middleDown = 0x207, ncLeftDown = 0xA1, ncRightDown = 0xA4;
+                if (m.Msg != leftDown && m.Msg != rightDown && m.Msg != middleDown && m.Msg != ncLeftDown && m.Msg != ncRightDown) return false;
+                var target = System.Windows.Forms.Control.FromHandle(m.HWnd);
+                // Windows of no form (the list of a combo box in the drop-down) belong to the drop-down.
+                if (target == null || !(target.TopLevelControl is System.Windows.Forms.Form form) || form == edit.window || target == edit || edit.Contains(target)) return false;
+                edit.BeginInvoke((System.Action)(() => edit.ClosePopup(global::DevExpress.XtraEditors.PopupCloseMode.Immediate)));
+                return false;
+            }
         }
 
         protected override void OnLostFocus(global::System.EventArgs e)
@@ -170,6 +191,7 @@ namespace DevExpress.XtraEditors
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && outsideClicks != null) { System.Windows.Forms.Application.RemoveMessageFilter(outsideClicks); outsideClicks = null; }
             if (disposing && window != null)
             {
                 if (window.Controls.Count > 0) { var content = window.Controls[0]; window.Controls.Remove(content); ReleasePopupContent(content); }

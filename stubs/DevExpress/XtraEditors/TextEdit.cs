@@ -16,12 +16,12 @@ namespace DevExpress.XtraEditors
         public int SelectionStart
         {
             get => Inner is System.Windows.Forms.TextBox box ? box.SelectionStart : 0;
-            set { if (Inner is System.Windows.Forms.TextBox box) box.SelectionStart = value; }
+            set { if (SelectableBox is System.Windows.Forms.TextBox box) box.SelectionStart = value; }
         }
         public int SelectionLength
         {
             get => Inner is System.Windows.Forms.TextBox box ? box.SelectionLength : 0;
-            set { if (Inner is System.Windows.Forms.TextBox box) box.SelectionLength = value; }
+            set { if (SelectableBox is System.Windows.Forms.TextBox box) box.SelectionLength = value; }
         }
         /// <summary>Shows the editor's value again.</summary>
         protected void UpdateDisplayText() { base.OnPropertiesChanged(); }

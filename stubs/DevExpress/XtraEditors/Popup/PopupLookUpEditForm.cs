@@ -77,9 +77,10 @@ namespace DevExpress.XtraEditors.Popup
             View.Columns.Clear();
             View.HeaderStyle = lookUp != null && lookUp.ShowHeader ? System.Windows.Forms.ColumnHeaderStyle.Nonclickable : System.Windows.Forms.ColumnHeaderStyle.None;
             var total = 0;
-            columns.ForEach(c => total += c.Width > 0 ? c.Width : 100);
+            // Column widths share the list's width in proportion (20 for a column that names none).
+            columns.ForEach(c => total += c.Width > 0 ? c.Width : 20);
             var width = System.Math.Max(owner.Width, lookUp?.PopupWidth ?? 0) - 24;
-            foreach (var column in columns) View.Columns.Add(column.Caption ?? string.Empty, width * (column.Width > 0 ? column.Width : 100) / total);
+            foreach (var column in columns) View.Columns.Add(column.Caption ?? string.Empty, width * (column.Width > 0 ? column.Width : 20) / total);
             foreach (var index in owner.VisibleRows())
             {
                 var row = rows[index];
