@@ -5,9 +5,7 @@ namespace DevExpress.XtraEditors
     {
         public event DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler CustomDisplayText;
         public System.Drawing.Size CalcBestSize() { return GetPreferredSize(System.Drawing.Size.Empty); }
-        public void SelectAll() { SelectableBox?.SelectAll(); }
-        /// <summary>The text box whose text can be selected; none while it is narrower than 3 pixels (Mono's text box then loops scrolling to the caret).</summary>
-        internal System.Windows.Forms.TextBoxBase SelectableBox => Inner is System.Windows.Forms.TextBoxBase box && box.Width >= 3 ? box : null;
+        public void SelectAll() { (Inner as System.Windows.Forms.TextBoxBase)?.SelectAll(); }
         private object editValue;
         private global::DevExpress.XtraEditors.Repository.RepositoryItem properties;
 
@@ -44,7 +42,7 @@ namespace DevExpress.XtraEditors
         /// <summary>The text shown in the editor; setting it sets the value.</summary>
         public string EditText { get => Inner != null ? Inner.Text : System.Convert.ToString(EditValue) ?? string.Empty; set => EditValue = value; }
         /// <summary>Selects part of the shown text.</summary>
-        public void Select(int start, int length) { SelectableBox?.Select(start, length); }
+        public void Select(int start, int length) { (Inner as System.Windows.Forms.TextBoxBase)?.Select(start, length); }
         public string SelectedText => (Inner as System.Windows.Forms.TextBoxBase)?.SelectedText ?? string.Empty;
 
         protected virtual global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItem();

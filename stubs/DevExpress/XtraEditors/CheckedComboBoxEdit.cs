@@ -70,7 +70,7 @@ namespace DevExpress.XtraEditors
 
         protected override void ReleasePopupContent(System.Windows.Forms.Control content) { }
 
-        protected override object GetPopupValue() => CheckedValue();
+        protected override object GetPopupValue(object value) => CheckedValue();
 
         /// <summary>Shows the checked items' texts, as CustomDisplayText gives them.</summary>
         protected override void ShowValue(object value)

@@ -47,7 +47,8 @@ namespace DevExpress.XtraEditors
 
         protected override System.Windows.Forms.Control CreateInner()
         {
-            var box = new System.Windows.Forms.ComboBox();
+            // Narrower than its arrow and a few pixels of text, Mono's combo box loops scrolling its text box to the caret.
+            var box = new System.Windows.Forms.ComboBox { MinimumSize = new System.Drawing.Size(40, 0) };
             box.SelectedIndexChanged += (s, e) => { if (!showing && box.SelectedIndex >= 0) TakeValue(ItemValue(ItemList[box.SelectedIndex])); };
             box.TextChanged += (s, e) =>
             {
@@ -110,6 +111,6 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>The value of the item selected in the list.</summary>
-        protected override object GetPopupValue() => Box.SelectedIndex >= 0 && Box.SelectedIndex < ItemList.Count ? ItemValue(ItemList[Box.SelectedIndex]) : EditValue;
+        protected override object GetPopupValue(object value) => Box.SelectedIndex >= 0 && Box.SelectedIndex < ItemList.Count ? ItemValue(ItemList[Box.SelectedIndex]) : value;
     }
 }

@@ -57,7 +57,7 @@ namespace DevExpress.XtraEditors
 
         protected override System.Windows.Forms.Control CreateInner()
         {
-            var box = new System.Windows.Forms.TextBox { BorderStyle = System.Windows.Forms.BorderStyle.None };
+            var box = new System.Windows.Forms.TextBox { BorderStyle = System.Windows.Forms.BorderStyle.None, MinimumSize = MinimumTextSize };
             box.TextChanged += (s, e) => { if (!showing) OnEditTextChanged(); };
             return box;
         }
@@ -99,7 +99,7 @@ namespace DevExpress.XtraEditors
             if (Item is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUp)
             {
                 lookUp.DataAdapter.FilterPrefix = string.Empty;
-                lookUp.DataAdapter.RefreshData();
+                lookUp.DataAdapter.Filter();
             }
             List.ShowRows();
             List.SelectedIndex = EditValue == null ? -1 : VisibleRows().IndexOf(Item.IndexOfValue(EditValue));
@@ -115,7 +115,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>The value of the row selected in the list; the editor's value when none is.</summary>
-        protected override object GetPopupValue() => List.SelectedIndex >= 0 ? List.CurrentValue : EditValue;
+        protected override object GetPopupValue(object value) => List.SelectedIndex >= 0 ? List.CurrentValue : value;
 
         /// <summary>Keys typed (or Backspace) go into the text, the list opening to show what they find.</summary>
         protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)

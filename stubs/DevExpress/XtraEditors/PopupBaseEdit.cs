@@ -32,8 +32,8 @@ namespace DevExpress.XtraEditors
         protected virtual System.Drawing.Size GetPopupSize(System.Windows.Forms.Control content) => new System.Drawing.Size(System.Math.Max(Width, content.Width), content.Height);
         /// <summary>The drop-down's content goes back where it came from.</summary>
         protected virtual void ReleasePopupContent(System.Windows.Forms.Control content) { }
-        /// <summary>The value the drop-down leaves when it closes accepting its value.</summary>
-        protected virtual object GetPopupValue() => EditValue;
+        /// <summary>The value the drop-down leaves when it closes accepting its value, the editor's value being <paramref name="value"/>.</summary>
+        protected virtual object GetPopupValue(object value) => value;
         /// <summary>Whether the control has a drop-down of its own (a combo box, a date picker), which its own keys open and close.</summary>
         protected virtual bool HasOwnPopup => false;
         /// <summary>Opens the drop-down of the control itself (a combo box, a date picker).</summary>
@@ -51,7 +51,7 @@ namespace DevExpress.XtraEditors
             if (content == null) ShowOwnPopup(true);
             else
             {
-                if (window == null)
+                if (window == null || window.IsDisposed)
                 {
                     window = new global::DevExpress.XtraEditors.Popup.PopupBaseForm { KeyPreview = true };
                     window.Deactivate += (s, e) => CloseWhenFocusLeaves();
@@ -99,7 +99,8 @@ namespace DevExpress.XtraEditors
             QueryCloseUp?.Invoke(this, query);
             if (query.Cancel) return;
             var accept = closeMode != global::DevExpress.XtraEditors.PopupCloseMode.Cancel;
-            var closeUp = new global::DevExpress.XtraEditors.Controls.CloseUpEventArgs { Value = accept ? GetPopupValue() : EditValue, CloseMode = closeMode, AcceptValue = accept };
+            var value = EditValue;
+            var closeUp = new global::DevExpress.XtraEditors.Controls.CloseUpEventArgs { Value = accept ? GetPopupValue(value) : value, CloseMode = closeMode, AcceptValue = accept };
             CloseUp?.Invoke(this, closeUp);
             IsPopupOpen = false;
             if (outsideClicks != null) { System.Windows.Forms.Application.RemoveMessageFilter(outsideClicks); outsideClicks = null; }
@@ -112,7 +113,8 @@ namespace DevExpress.XtraEditors
                 if (hadFocus) { FindForm()?.Activate(); Focus(); }
             }
             else ShowOwnPopup(false);
-            if (closeUp.AcceptValue) EditValue = closeUp.Value;
+            // The value the drop-down leaves as it was is not given again.
+            if (closeUp.AcceptValue && !ReferenceEquals(closeUp.Value, value)) EditValue = closeUp.Value;
             OnPopupClosed(closeMode);
             if (NeedUpdateDisplayText(closeMode)) UpdateDisplayText();
             var closed = new global::DevExpress.XtraEditors.Controls.ClosedEventArgs { CloseMode = closeMode };

@@ -27,9 +27,9 @@ namespace DevExpress.XtraEditors
         protected override void ReleasePopupContent(System.Windows.Forms.Control content) { (content as global::DevExpress.XtraEditors.PopupContainerControl)?.LeavePopup(); }
 
         /// <summary>The value the drop-down leaves, as QueryResultValue gives it.</summary>
-        protected override object GetPopupValue()
+        protected override object GetPopupValue(object value)
         {
-            var e = new global::DevExpress.XtraEditors.Controls.QueryResultValueEventArgs { Value = EditValue };
+            var e = new global::DevExpress.XtraEditors.Controls.QueryResultValueEventArgs { Value = value };
             QueryResultValue?.Invoke(this, e);
             return e.Value;
         }

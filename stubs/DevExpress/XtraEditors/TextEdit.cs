@@ -16,12 +16,12 @@ namespace DevExpress.XtraEditors
         public int SelectionStart
         {
             get => Inner is System.Windows.Forms.TextBox box ? box.SelectionStart : 0;
-            set { if (SelectableBox is System.Windows.Forms.TextBox box) box.SelectionStart = value; }
+            set { if (Inner is System.Windows.Forms.TextBox box) box.SelectionStart = value; }
         }
         public int SelectionLength
         {
             get => Inner is System.Windows.Forms.TextBox box ? box.SelectionLength : 0;
-            set { if (SelectableBox is System.Windows.Forms.TextBox box) box.SelectionLength = value; }
+            set { if (Inner is System.Windows.Forms.TextBox box) box.SelectionLength = value; }
         }
         /// <summary>Shows the editor's value again.</summary>
         protected void UpdateDisplayText() { base.OnPropertiesChanged(); }
@@ -35,9 +35,12 @@ namespace DevExpress.XtraEditors
 
         public bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
 
+        /// <summary>Narrower than 3 pixels, Mono's text box loops scrolling to the caret: an editor laid out narrower lets its text box stand out.</summary>
+        internal static readonly System.Drawing.Size MinimumTextSize = new System.Drawing.Size(3, 0);
+
         protected override System.Windows.Forms.Control CreateInner()
         {
-            var box = new System.Windows.Forms.TextBox { BorderStyle = System.Windows.Forms.BorderStyle.None };
+            var box = new System.Windows.Forms.TextBox { BorderStyle = System.Windows.Forms.BorderStyle.None, MinimumSize = MinimumTextSize };
             box.TextChanged += (s, e) => TakeValue(box.Text);
             return box;
         }

@@ -17,23 +17,42 @@ namespace DevExpress.XtraEditors.Controls
         /// <summary>The value of a field that is no property of the row.</summary>
         protected virtual object GetUnboundData(string propName, int index, object value) { return null; }
 
+        private readonly System.Collections.Generic.List<int> visibleRows = new System.Collections.Generic.List<int>();
+        /// <summary>The rows were not filtered since the data or the filter changed.</summary>
+        private bool stale = true;
+
         /// <summary>The data source's rows the list shows, by their place in the data source.</summary>
-        internal System.Collections.Generic.List<int> VisibleRows { get; } = new System.Collections.Generic.List<int>();
+        internal System.Collections.Generic.List<int> VisibleRows
+        {
+            get
+            {
+                if (stale) Filter();
+                return visibleRows;
+            }
+        }
 
         /// <summary>Reads the data source again and filters it.</summary>
         public void RefreshData() { Refilter(); }
 
-        /// <summary>Keeps the rows that meet the filter criteria and shows them in the open list.</summary>
+        /// <summary>Filters the rows again: at once while the list is open, else when it is next shown.</summary>
         protected void Refilter()
+        {
+            stale = true;
+            if (Item.OwnerEdit is global::DevExpress.XtraEditors.LookUpEditBase edit && edit.IsPopupOpen) Filter();
+        }
+
+        /// <summary>Keeps the rows that meet the filter criteria and shows them in the open list.</summary>
+        internal void Filter()
         {
             var criteria = CreateFilterCriteria();
             var rows = Item.GetRows();
-            VisibleRows.Clear();
+            visibleRows.Clear();
             for (var i = 0; i < rows.Count; i++)
             {
                 var index = i;
-                if (global::DevExpress.Data.Filtering.CriteriaOperator.Fits(criteria, name => GetFieldValue(index, rows[index], name))) VisibleRows.Add(i);
+                if (global::DevExpress.Data.Filtering.CriteriaOperator.Fits(criteria, name => GetFieldValue(index, rows[index], name))) visibleRows.Add(i);
             }
+            stale = false;
             (Item.OwnerEdit as global::DevExpress.XtraEditors.LookUpEditBase)?.ShowPopupRows();
         }
 
