@@ -110,6 +110,17 @@ namespace DevExpress.XtraEditors
             if (Box.DroppedDown != show) Box.DroppedDown = show;
         }
 
+        /// <summary>The combo box lets its text go first: Mono's combo box, disposed before it was shown, scrolls its text box to the caret and waits for a window that never draws.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Inner != null && !Inner.IsDisposed)
+            {
+                showing = true;
+                Box.Text = string.Empty;
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>The value of the item selected in the list.</summary>
         protected override object GetPopupValue(object value) => Box.SelectedIndex >= 0 && Box.SelectedIndex < ItemList.Count ? ItemValue(ItemList[Box.SelectedIndex]) : value;
     }

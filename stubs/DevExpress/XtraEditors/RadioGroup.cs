@@ -40,8 +40,10 @@ namespace DevExpress.XtraEditors
             if (index >= 0) SelectedIndex = index;
         }
 
+        /// <summary>The chosen item when it has the value, else the first that has it; -1 when none has.</summary>
         private int IndexOfValue(object value)
         {
+            if (selectedIndex >= 0 && selectedIndex < Properties.Items.Count && Equals(Properties.Items[selectedIndex].Value, value)) return selectedIndex;
             for (var i = 0; i < Properties.Items.Count; i++)
                 if (Equals(Properties.Items[i].Value, value)) return i;
             return -1;

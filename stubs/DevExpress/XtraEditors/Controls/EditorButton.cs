@@ -28,8 +28,8 @@ namespace DevExpress.XtraEditors.Controls
             Kind = buttonPredefines;
         }
         public EditorButton() { }
-        /// <summary>The place in the editor's buttons; -1 for a button in none.</summary>
-        public int Index { get; internal set; } = -1;
+        /// <summary>The place in the editor's buttons; -1 for a button in none (the stand-in's collection sets none).</summary>
+        public int Index { get; set; } = -1;
         public string ToolTip { get; set; } = string.Empty;
         private global::DevExpress.Utils.AppearanceObject appearanceValue;
         public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }

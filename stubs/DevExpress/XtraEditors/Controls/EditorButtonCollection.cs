@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors.Controls
 {
-    /// <summary>An editor's buttons: each knows its place, and a change is shown in the editor.</summary>
+    /// <summary>An editor's buttons: a change is shown in the editor.</summary>
     public class EditorButtonCollection : System.Collections.Generic.List<DevExpress.XtraEditors.Controls.EditorButton>
     {
         /// <summary>Raised when a button is added, removed or changed.</summary>
@@ -14,10 +14,6 @@ namespace DevExpress.XtraEditors.Controls
         public new void Clear() { ForEach(button => button.Changed -= ButtonChanged); base.Clear(); OnChanged(); }
         private void Attach(DevExpress.XtraEditors.Controls.EditorButton button) { button.Changed -= ButtonChanged; button.Changed += ButtonChanged; }
         private void ButtonChanged(object sender, System.EventArgs e) => Changed?.Invoke(this, e);
-        private void OnChanged()
-        {
-            for (var i = 0; i < Count; i++) this[i].Index = i;
-            Changed?.Invoke(this, System.EventArgs.Empty);
-        }
+        private void OnChanged() { Changed?.Invoke(this, System.EventArgs.Empty); }
     }
 }
