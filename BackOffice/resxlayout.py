@@ -1,0 +1,802 @@
+#!/usr/bin/env python3
+"""Writes the layout that `resources.ApplyResources(control, "name")` reads into the .resx of every
+designer-built form and control: Location, Size, Dock, Anchor, AutoSize, TabIndex, a table layout's
+LayoutSettings (columns, rows, cells), ColumnCount/RowCount, a split container's splitter and the
+form's ClientSize ($this.Size for a control). Other entries of a .resx are kept as they are.
+
+It reads each InitializeComponent: the controls and their types, their parents (Controls.Add/AddRange,
+with the column and row a TableLayoutPanel gets; Panel1/Panel2; tab pages) and what the code sets
+itself (a property the code sets gets no entry). One rule for every file:
+- a TableLayoutPanel has as many columns and rows as its cells name; rows are sized to their content,
+  rows holding a large control share what is left, columns share the width; each child fills its cell;
+- elsewhere children stack from the top in designer order, a line's height for labels, editors,
+  buttons and check boxes, a few hundred pixels for grids, trees, tab controls, memo and rich edits,
+  charts and lists, a container as high as what it holds; the first-added large control stretches
+  with its parent (it fills the parent when nothing else stacks there); controls docked by the code
+  (or by their kind: strips, bar dock controls) keep their edge;
+- labels size to their text; a form's client size holds its content.
+Run again whenever a designer file changes:  python3 BackOffice/resxlayout.py [file.resx ...]"""
+import os, re, sys, glob, html
+
+HERE = os.path.dirname(os.path.abspath(__file__))
+ROOT = os.path.dirname(HERE)
+
+# --- reading the sources -------------------------------------------------------------------------
+
+def read(path):
+    with open(path, encoding='utf-8-sig', errors='replace') as f:
+        return f.read()
+
+def strip_comments(s):
+    out, i, n = [], 0, len(s)
+    while i < n:
+        c = s[i]
+        if c == '/' and s.startswith('//', i):
+            j = s.find('\n', i)
+            i = n if j < 0 else j
+        elif c == '/' and s.startswith('/*', i):
+            j = s.find('*/', i + 2)
+            i = n if j < 0 else j + 2
+        elif c == '@' and s.startswith('@"', i):
+            j = i + 2
+            while j < n:
+                if s[j] == '"':
+                    if s.startswith('""', j): j += 2; continue
+                    break
+                j += 1
+            out.append(s[i:j + 1]); i = j + 1
+        elif c in '"\'':
+            j = i + 1
+            while j < n and s[j] != c:
+                j += 2 if s[j] == '\\' else 1
+            out.append(s[i:j + 1]); i = j + 1
+        else:
+            out.append(c); i += 1
+    return ''.join(out)
+
+def method_body(s, start):
+    """The text between the braces that open at or after start."""
+    i = s.find('{', start)
+    depth, j = 0, i
+    while j < len(s):
+        c = s[j]
+        if c in '"\'':
+            k = j + 1
+            while k < len(s) and s[k] != c:
+                k += 2 if s[k] == '\\' else 1
+            j = k
+        elif c == '{': depth += 1
+        elif c == '}':
+            depth -= 1
+            if depth == 0: return s[i + 1:j]
+        j += 1
+    return s[i + 1:]
+
+def statements(body):
+    out, cur, depth, i = [], [], 0, 0
+    while i < len(body):
+        c = body[i]
+        if c in '"\'':
+            k = i + 1
+            while k < len(body) and body[k] != c:
+                k += 2 if body[k] == '\\' else 1
+            cur.append(body[i:k + 1]); i = k + 1; continue
+        if c in '({[': depth += 1
+        elif c in ')}]': depth -= 1
+        if c == ';' and depth == 0:
+            out.append(' '.join(''.join(cur).split())); cur = []
+        else:
+            cur.append(c)
+        i += 1
+    return out
+
+CLASS_DECL = re.compile(r'\b(?:class|struct)\s+(\w+)\s*(?:<[^>{]*>)?\s*(?::\s*([^{]+))?\{')
+
+def all_sources():
+    files = glob.glob(os.path.join(ROOT, '0*_*', '**', '*.cs'), recursive=True)
+    files += glob.glob(os.path.join(ROOT, 'stubs', '**', '*.cs'), recursive=True)
+    return [f for f in files if os.sep + 'bin' + os.sep not in f and os.sep + 'obj' + os.sep not in f]
+
+def namespace_at(s, pos):
+    ns = None
+    for m in re.finditer(r'\bnamespace\s+([\w.]+)', s):
+        if m.start() < pos: ns = m.group(1)
+    return ns
+
+# --- kinds of controls ---------------------------------------------------------------------------
+
+# The first name met walking up a control's base classes decides its kind.
+KINDS = {
+    'Form': 'container', 'UserControl': 'container', 'ContainerControl': 'container', 'ScrollableControl': 'container',
+    'Panel': 'container', 'SplitterPanel': 'container', 'ControlContainer': 'container', 'PopupContainerControl': 'container',
+    'GroupBox': 'group', 'GroupControl': 'group',
+    'TabPage': 'page', 'TabControl': 'tabs',
+    'TableLayoutPanel': 'table', 'FlowLayoutPanel': 'flow', 'SplitContainer': 'split',
+    'StatusStrip': 'status', 'ToolStrip': 'strip', 'StatusBar': 'status',
+    'BarDockControl': 'bardock', 'AutoHideContainer': 'autohide', 'DockPanel': 'dockpanel', 'LayoutControl': 'layout',
+    'Splitter': 'splitter', 'SplitterControl': 'splitter',
+    'Label': 'label',
+    'Button': 'button', 'CheckBox': 'check', 'RadioButton': 'check', 'CheckEdit': 'check',
+    'RadioGroup': 'radio',
+    'MemoEdit': 'big', 'RichTextBox': 'big', 'ListBox': 'big', 'ListView': 'big', 'TreeView': 'big', 'DataGridView': 'big',
+    'WebBrowser': 'big', 'PropertyGrid': 'big', 'Chart': 'big', 'ChartControl': 'big', 'GridControl': 'big', 'TreeList': 'big',
+    'PivotGridControl': 'big', 'VGridControl': 'big', 'PropertyGridControl': 'big', 'RichEditControl': 'big',
+    'SchedulerControl': 'big', 'ListBoxControl': 'big', 'BaseListBoxControl': 'big', 'CheckedListBoxControl': 'big',
+    'BaseCheckedListBoxControl': 'big', 'ImageListBoxControl': 'big', 'ElementHost': 'big', 'NavBarControl': 'big',
+    'GanttControl': 'big', 'PrintControl': 'big', 'DocumentViewer': 'big', 'StiViewerControl': 'big',
+    'PictureBox': 'box', 'PictureEdit': 'box', 'MonthCalendar': 'box',
+    'TextBox': 'line', 'MaskedTextBox': 'line', 'ComboBox': 'line', 'DateTimePicker': 'line', 'UpDownBase': 'line',
+    'ProgressBar': 'line', 'TrackBar': 'line', 'ScrollBar': 'line', 'BaseEdit': 'line', 'BaseControl': 'line',
+    'Control': 'line',
+}
+STRETCHY_KINDS = {'big', 'tabs', 'split', 'layout'}
+# Kinds that are laid out in designer code as containers of their own children.
+CONTAINER_KINDS = {'container', 'group', 'page', 'tabs', 'table', 'flow', 'split', 'layout', 'autohide', 'dockpanel'}
+
+M = 3            # margin around and between stacked controls
+CHAR_W = 7       # width of a character of the default font
+LINE_H = {'label': 13, 'line': 20, 'button': 23, 'check': 20, 'strip': 25, 'status': 22}
+BIG = (400, 250)
+GROUP_TOP = 20   # a group's caption
+TAB_HEAD = 26    # a tab control's page headers
+
+def text_width(text):
+    return CHAR_W * len(text) + 4
+
+class Node:
+    def __init__(self, field):
+        self.field = field
+        self.key = None          # the name ApplyResources reads (None: the control reads no resources)
+        self.type = None
+        self.name = field        # the control's Name
+        self.parent = None
+        self.children = []
+        self.cell = None         # (column, row) in a table
+        self.code = {}           # properties the code sets: name -> text of the value
+        self.spans = [1, 1]      # column span, row span set by the code
+        self.items = 0           # radio group items
+        self.kind = None
+        self.out = {}            # entries written: property -> (type, value)
+
+class Designer:
+    """One InitializeComponent: the class it builds and its controls."""
+    def __init__(self, path, cls, full, body):
+        self.path, self.cls, self.full = path, cls, full
+        self.nodes = {}
+        self.root = Node('this'); self.root.key = '$this'; self.nodes['this'] = self.root
+        self.bar_docks = []
+        self.layout_items = {}   # item field -> dict(control=, Location=, Size=, TextVisible=, TextSize=)
+        self.layout_roots = {}   # layout control field -> root group field
+        self.styles_code = set()
+        self.parse(body)
+
+    def node(self, ref):
+        ref = ref.strip()
+        if ref.startswith('this.'): ref = ref[5:]
+        if ref not in self.nodes: self.nodes[ref] = Node(ref)
+        return self.nodes[ref]
+
+    def add_child(self, parent, child, cell=None):
+        if child.parent is not None and child in child.parent.children:
+            child.parent.children.remove(child)
+        child.parent = parent
+        parent.children.append(child)
+        if cell is not None: child.cell = cell
+
+    def parse(self, body):
+        REF = r'((?:this\.)?\w+|this)'
+        for st in statements(strip_comments(body)):
+            m = re.match(REF + r'\s*=\s*new\s+([\w.]+)\s*\(', st)
+            if m:
+                n = self.node(m.group(1)); n.type = m.group(2).split('.')[-1]
+                continue
+            m = re.match(r'\w+\.ApplyResources\(\s*' + REF + r'\s*,\s*"([^"]+)"\s*\)$', st)
+            if m:
+                self.node(m.group(1)).key = m.group(2)
+                continue
+            m = re.match(REF + r'((?:\.Panel[12])?)\.Controls\.Add\(\s*' + REF + r'\s*(?:,\s*(\d+)\s*,\s*(\d+)\s*)?\)$', st)
+            if m:
+                parent = self.panel(m.group(1), m.group(2))
+                cell = (int(m.group(4)), int(m.group(5))) if m.group(4) else None
+                self.add_child(parent, self.node(m.group(3)), cell)
+                continue
+            m = re.match(REF + r'((?:\.Panel[12])?)\.(?:Controls|TabPages)\.AddRange\(\s*new\s+[\w.]+\s*\[\s*\]\s*\{(.*)\}\s*\)$', st)
+            if m:
+                parent = self.panel(m.group(1), m.group(2))
+                for ref in m.group(3).split(','):
+                    if ref.strip(): self.add_child(parent, self.node(ref))
+                continue
+            m = re.match(REF + r'\.TabPages\.Add\(\s*' + REF + r'\s*\)$', st)
+            if m:
+                self.add_child(self.node(m.group(1)), self.node(m.group(2)))
+                continue
+            m = re.match(REF + r'\.Set(ColumnSpan|RowSpan|Column|Row)\(\s*' + REF + r'\s*,\s*(\d+)\s*\)$', st)
+            if m:
+                c = self.node(m.group(3)); v = int(m.group(4)); what = m.group(2)
+                if what == 'ColumnSpan': c.spans[0] = v
+                elif what == 'RowSpan': c.spans[1] = v
+                else:
+                    col, row = c.cell or (0, 0)
+                    c.cell = (v, row) if what == 'Column' else (col, v)
+                continue
+            m = re.match(REF + r'\.(ColumnStyles|RowStyles)\.Add\(', st)
+            if m:
+                self.styles_code.add(self.node(m.group(1)).field)
+                continue
+            m = re.match(REF + r'\.DockControls\.Add\(\s*' + REF + r'\s*\)$', st)
+            if m:
+                self.bar_docks.append(self.node(m.group(2)).field)
+                continue
+            m = re.match(REF + r'\.Properties\.Items\.AddRange\(\s*new\s+[\w.]+\s*\[\s*\]\s*\{(.*)\}\s*\)$', st)
+            if m:
+                self.node(m.group(1)).items += len(re.findall(r'\bnew\b', m.group(2)))
+                continue
+            m = re.match(REF + r'\.Properties\.Items\.Add\(', st)
+            if m:
+                self.node(m.group(1)).items += 1
+                continue
+            m = re.match(REF + r'\.(\w+)\s*=\s*(.+)$', st)
+            if m:
+                target, prop, value = m.group(1), m.group(2), m.group(3)
+                t = target[5:] if target.startswith('this.') else target
+                if prop == 'Root' and t in self.nodes:
+                    self.layout_roots[t] = re.sub(r'^this\.', '', value.strip())
+                if prop == 'Control' and re.match(r'(this\.)?\w+$', value):
+                    self.layout_items.setdefault(t, {})['control'] = re.sub(r'^this\.', '', value)
+                if prop in ('Location', 'Size', 'TextVisible', 'TextSize'):
+                    self.layout_items.setdefault(t, {})[prop] = value
+                n = self.node(target)
+                if prop == 'Name':
+                    mm = re.match(r'"([^"]*)"$', value)
+                    if mm: n.name = mm.group(1)
+                else:
+                    n.code[prop] = value
+
+    def panel(self, ref, sub):
+        owner = self.node(ref)
+        if not sub: return owner
+        key = owner.field + sub
+        if key not in self.nodes:
+            p = Node(key); p.kind = 'splitpanel'; p.owner = owner
+            self.nodes[key] = p
+        return self.nodes[key]
+
+# --- the class tree ------------------------------------------------------------------------------
+
+class World:
+    def __init__(self):
+        self.bases = {}        # simple class name -> base simple name
+        self.designers = {}    # simple class name -> Designer
+        self.sizes = {}        # simple class name -> (w, h, stretchy) computed
+        self.busy = set()
+
+    def base_of(self, name):
+        return self.bases.get(name)
+
+    def chain(self, name):
+        seen = []
+        while name and name not in seen and len(seen) < 40:
+            seen.append(name)
+            name = self.bases.get(name)
+        return seen
+
+    def kind(self, typename):
+        for t in self.chain(typename):
+            if t in KINDS: return KINDS[t]
+        return 'line'
+
+    def is_form(self, cls):
+        return 'Form' in self.chain(cls) or 'XtraForm' in self.chain(cls)
+
+    def own_size(self, typename):
+        """A control class with its own designer: the size its designer gives it."""
+        for t in self.chain(typename):
+            d = self.designers.get(t)
+            if d is None: continue
+            if t in self.busy: return None
+            if t not in self.sizes:
+                self.busy.add(t)
+                try:
+                    self.sizes[t] = Layout(self, d).size()
+                finally:
+                    self.busy.discard(t)
+            return self.sizes[t]
+        return None
+
+def parse_size(value):
+    m = re.search(r'Size\(\s*(-?\d+)\s*,\s*(-?\d+)\s*\)', value or '')
+    return (int(m.group(1)), int(m.group(2))) if m else None
+
+def parse_point(value):
+    m = re.search(r'Point\(\s*(-?\d+)\s*,\s*(-?\d+)\s*\)', value or '')
+    return (int(m.group(1)), int(m.group(2))) if m else None
+
+def dock_value(value):
+    m = re.search(r'\.(Top|Bottom|Left|Right|Fill|None)\b', value or '')
+    return m.group(1) if m else None
+
+# --- the rule ------------------------------------------------------------------------------------
+
+class Layout:
+    def __init__(self, world, d):
+        self.w, self.d = world, d
+        for n in d.nodes.values():
+            if n.kind is None:
+                n.kind = world.kind(n.type) if n.type else ('container' if n.children else 'line')
+            if n.kind == 'line' and n.children: n.kind = 'container'
+        d.root.kind = 'table' if world.kind(d.cls) == 'table' else 'container'
+        if d.root.kind == 'container' and world.kind(d.cls) == 'group': d.root.kind = 'group'
+        self.memo = {}
+
+    def size(self):
+        return self.pref(self.d.root)
+
+    # preferred size and whether the control stretches with its parent
+    def pref(self, n):
+        if n.field in self.memo: return self.memo[n.field]
+        self.memo[n.field] = (100, 20, False)
+        r = self.pref_core(n)
+        code = parse_size(n.code.get('Size')) or parse_size(n.code.get('ClientSize')) or parse_size(n.code.get('OriginalSize'))
+        if code:
+            r = (code[0], code[1], r[2])
+        elif 'Width' in n.code or 'Height' in n.code:
+            w = int(n.code['Width']) if re.fullmatch(r'\d+', n.code.get('Width', '')) else r[0]
+            h = int(n.code['Height']) if re.fullmatch(r'\d+', n.code.get('Height', '')) else r[1]
+            r = (w, h, r[2])
+        self.memo[n.field] = r
+        return r
+
+    def text(self, n):
+        return (n.key or n.field) + '.Text'
+
+    def pref_core(self, n):
+        k = n.kind
+        if n is not self.d.root and n.type:
+            own = self.w.own_size(n.type)
+            if own and not n.children: return own
+        if k == 'label': return (text_width(self.text(n)), LINE_H['label'], False)
+        if k == 'button': return (max(75, text_width(self.text(n)) + 12), LINE_H['button'], False)
+        if k == 'check': return (text_width(self.text(n)) + 20, LINE_H['check'], False)
+        if k == 'radio': return (200, max(1, n.items) * 22 + 4, False)
+        if k in ('strip', 'status'): return (200, LINE_H[k], False)
+        if k == 'box': return (100, 100, False)
+        if k == 'splitter': return (4, 4, False)
+        if k == 'big': return (BIG[0], BIG[1], True)
+        if k == 'line':
+            if n.code.get('Multiline', '').strip() == 'true': return (BIG[0], BIG[1], True)
+            return (200, LINE_H['line'], False)
+        if k == 'bardock': return (0, 0, False)
+        if k == 'tabs':
+            w, h, s = 200, 100, False
+            for p in n.children:
+                pw, ph, ps = self.pref(p)
+                w, h, s = max(w, pw), max(h, ph), s or ps
+            return (w + 8, h + TAB_HEAD + 4, True)
+        if k == 'split':
+            p1, p2 = self.split_panels(n)
+            a, b = self.pref(p1), self.pref(p2)
+            if self.side_by_side(n): return (a[0] + b[0] + 4, max(a[1], b[1]), True)
+            return (max(a[0], b[0]), a[1] + b[1] + 4, True)
+        if k == 'table': return self.table(n)[0]
+        if k == 'flow':
+            w = sum(self.pref(c)[0] + 2 * M for c in n.children) or 200
+            h = max([self.pref(c)[1] + 2 * M for c in n.children] or [LINE_H['button'] + 2 * M])
+            return (w, h, False)
+        if k == 'layout':
+            root = self.d.layout_roots.get(n.field)
+            size = parse_size(self.d.layout_items.get(root, {}).get('Size')) if root else None
+            if size: return (size[0], size[1], True)
+        if k == 'autohide':
+            w = max([self.pref(c)[0] for c in n.children] or [200])
+            return (w, 100, False)
+        # containers: docked children at their edges, the others stacked
+        return self.stack(n, None)[0]
+
+    def split_panels(self, n):
+        p1 = self.d.nodes.get(n.field + '.Panel1') or Node(n.field + '.Panel1')
+        p2 = self.d.nodes.get(n.field + '.Panel2') or Node(n.field + '.Panel2')
+        for p in (p1, p2): p.kind = 'splitpanel'
+        return p1, p2
+
+    def side_by_side(self, n):
+        o = n.code.get('Orientation', '')
+        if 'Horizontal' in o: return False
+        h = n.code.get('Horizontal', '').strip()
+        return h != 'false'
+
+    def dock_of(self, n):
+        """The edge a child keeps whatever the rule: docked by the code or by its kind."""
+        if 'Dock' in n.code:
+            d = dock_value(n.code['Dock'])
+            return None if d in (None, 'None') else d
+        if n.kind == 'strip': return 'Top'
+        if n.kind == 'status': return 'Bottom'
+        if n.kind == 'bardock':
+            order = self.d.bar_docks
+            if n.field in order and order.index(n.field) < 4: return ('Top', 'Bottom', 'Left', 'Right')[order.index(n.field)]
+            for side in ('Top', 'Bottom', 'Left', 'Right'):
+                if n.field.endswith(side): return side
+            return 'Top'
+        if n.kind == 'autohide':
+            for c in n.children:
+                d = dock_value(c.code.get('Dock'))
+                if d in ('Top', 'Bottom', 'Left', 'Right'): return d
+            return 'Left'
+        if n.kind == 'splitter': return 'Left'
+        return None
+
+    def placed_by_code(self, n):
+        return 'Location' in n.code or 'Bounds' in n.code
+
+    def stacking(self, n):
+        kids = [c for c in n.children if c.kind != 'page' or n.kind != 'tabs']
+        docked = [c for c in kids if self.dock_of(c)]
+        stacked = [c for c in kids if c not in docked and not self.placed_by_code(c)]
+        return docked, stacked
+
+    def inset(self, n):
+        top = GROUP_TOP if n.kind == 'group' else 0
+        return top
+
+    def stack(self, n, size):
+        """Returns ((w, h, stretchy), placements) for a plain container; placements are filled when
+        size (the container's actual client size) is given."""
+        docked, stacked = self.stacking(n)
+        top = self.inset(n)
+        dw = dh = 0
+        for c in docked:
+            cw, ch, _ = self.pref(c)
+            if self.dock_of(c) in ('Top', 'Bottom'): dh += ch
+            elif self.dock_of(c) in ('Left', 'Right'): dw += cw
+        filler = next((c for c in stacked if self.pref(c)[2]), None)
+        fill = self.fills(n, filler, docked, stacked)
+        if fill:
+            fw, fh, _ = self.pref(filler)
+            w, h = fw + dw, fh + dh + top
+        else:
+            w = max([self.pref(c)[0] + 2 * M for c in stacked] or [0]) + dw
+            h = sum(self.pref(c)[1] + M for c in stacked) + (M if stacked else 0) + dh + top
+        for c in n.children:
+            if self.placed_by_code(c):
+                p = parse_point(c.code.get('Location')) or (0, 0)
+                cw, ch, _ = self.pref(c)
+                w, h = max(w, p[0] + cw), max(h, p[1] + ch)
+        if not n.children:
+            w, h = 200, 100
+        w = max(w, 100)
+        stretchy = filler is not None or (not n.children and n.kind in ('container', 'group', 'splitpanel'))
+        if size is None: return (w, h, stretchy), None
+        # placements
+        W, H = size
+        x0, y0, x1, y1 = 0, top, W, H
+        place = {}
+        for c in reversed([c for c in n.children if c in docked]):
+            cw, ch, _ = self.pref(c)
+            side = self.dock_of(c)
+            if side == 'Top': place[c.field] = (side, (x0, y0, x1 - x0, ch)); y0 += ch
+            elif side == 'Bottom': place[c.field] = (side, (x0, y1 - ch, x1 - x0, ch)); y1 -= ch
+            elif side == 'Left': place[c.field] = (side, (x0, y0, cw, y1 - y0)); x0 += cw
+            elif side == 'Right': place[c.field] = (side, (x1 - cw, y0, cw, y1 - y0)); x1 -= cw
+            else: place[c.field] = (side, (x0, y0, x1 - x0, y1 - y0))
+        if fill:
+            place[filler.field] = ('Fill', (x0, y0, x1 - x0, y1 - y0))
+            return (w, h, stretchy), place
+        heights = [self.pref(c)[1] for c in stacked]
+        total = sum(h_ + M for h_ in heights) + M
+        extra = max(0, (y1 - y0) - total)
+        y = y0 + M
+        after = False
+        for c, ch in zip(stacked, heights):
+            cw = self.pref(c)[0]
+            wide = c.kind not in ('label', 'button', 'check', 'box')
+            if c is filler: ch += extra
+            width = (x1 - x0 - 2 * M) if wide else cw
+            if c is filler: anchor = 'Top, Bottom, Left, Right'
+            elif after: anchor = 'Bottom, Left, Right' if wide else 'Bottom, Left'
+            else: anchor = 'Top, Left, Right' if wide else 'Top, Left'
+            if c is filler: after = True
+            place[c.field] = (anchor, (x0 + M, y, width, ch))
+            y += ch + M
+        return (w, h, stretchy), place
+
+    def fills(self, n, filler, docked, stacked):
+        if filler is None or stacked != [filler]: return False
+        kids = n.children
+        return all(kids.index(filler) < kids.index(c) for c in docked)
+
+    def table(self, n):
+        """((w, h, stretchy), columns, rows, cells) of a table layout panel."""
+        kids = n.children
+        cells, free = {}, []
+        for c in kids:
+            if c.cell is not None: cells[c.field] = c.cell
+            else: free.append(c)
+        ncols = max([cells[c.field][0] + c.spans[0] for c in kids if c.field in cells] + [1])
+        cc = re.fullmatch(r'\d+', n.code.get('ColumnCount', '') or '')
+        if cc: ncols = max(ncols, int(cc.group(0)))
+        used = set(cells.values())
+        pos = 0
+        for c in free:  # a child added with no cell takes the next free one
+            while (pos % ncols, pos // ncols) in used: pos += 1
+            cells[c.field] = (pos % ncols, pos // ncols); used.add(cells[c.field]); pos += 1
+        nrows = max([cells[c.field][1] + c.spans[1] for c in kids] + [1])
+        rc = re.fullmatch(r'\d+', n.code.get('RowCount', '') or '')
+        if rc: nrows = max(nrows, int(rc.group(0)))
+        colw = [0] * ncols
+        rowh = [0] * nrows
+        rowstretch = [False] * nrows
+        for c in kids:
+            col, row = cells[c.field]
+            cw, ch, cs = self.pref(c)
+            span = max(1, min(c.spans[0], ncols - col))
+            for i in range(col, col + span):
+                colw[i] = max(colw[i], (cw + 2 * M) // span)
+            rspan = max(1, min(c.spans[1], nrows - row))
+            for j in range(row, row + rspan):
+                rowh[j] = max(rowh[j], (ch + 2 * M) // rspan)
+                if cs: rowstretch[j] = True
+        share = max(colw + [50])
+        w = share * ncols
+        h = sum(rowh)
+        # rows are sized to their content, so a table does not stretch
+        return (w, max(h, 20), False), ncols, nrows, cells, rowh, rowstretch
+
+# --- writing the entries -------------------------------------------------------------------------
+
+T_POINT = 'System.Drawing.Point, System.Drawing'
+T_SIZE = 'System.Drawing.Size, System.Drawing'
+T_DOCK = 'System.Windows.Forms.DockStyle, System.Windows.Forms'
+T_ANCHOR = 'System.Windows.Forms.AnchorStyles, System.Windows.Forms'
+T_BOOL = 'System.Boolean, mscorlib'
+T_INT = 'System.Int32, mscorlib'
+T_TLS = 'binary'  # a TableLayoutSettings, binary-serialized: Mono takes only a deserialized one
+# The entries this script owns; whatever else a .resx holds stays.
+OWNED = ('Location', 'Size', 'ClientSize', 'Dock', 'Anchor', 'AutoSize', 'TabIndex', 'LayoutSettings',
+         'ColumnCount', 'RowCount', 'SplitterDistance', 'SplitterPosition')
+
+class Writer:
+    def __init__(self, world, d):
+        self.w, self.d, self.L = world, d, Layout(world, d)
+
+    def put(self, n, prop, typ, value):
+        if n.key is None or prop in n.code: return
+        if prop in ('Location', 'Size') and ('Bounds' in n.code): return
+        n.out[prop] = (typ, value)
+
+    def bounds(self, n, rect, dock=None, anchor=None):
+        x, y, w, h = rect
+        if dock: self.put(n, 'Dock', T_DOCK, dock)
+        if anchor: self.put(n, 'Anchor', T_ANCHOR, anchor)
+        self.put(n, 'Location', T_POINT, '%d, %d' % (x, y))
+        if n.kind == 'label' and not dock:
+            self.put(n, 'AutoSize', T_BOOL, 'True')
+        self.put(n, 'Size', T_SIZE, '%d, %d' % (max(w, 0), max(h, 0)))
+        self.arrange(n, (max(w, 0), max(h, 0)))
+
+    def run(self):
+        root = self.d.root
+        w, h, _ = self.L.pref(root)
+        code = parse_size(root.code.get('ClientSize')) or parse_size(root.code.get('Size'))
+        if code: w, h = code
+        else: self.put(root, 'ClientSize' if self.w.is_form(self.d.cls) else 'Size', T_SIZE, '%d, %d' % (w, h))
+        self.arrange(root, (w, h))
+        return (w, h)
+
+    def arrange(self, n, size):
+        L = self.L
+        W, H = size
+        k = n.kind
+        if k == 'table': return self.arrange_table(n, size)
+        if k == 'tabs':
+            for i, p in enumerate(n.children):
+                self.put(p, 'TabIndex', T_INT, str(i))
+                self.put(p, 'Location', T_POINT, '4, 22')
+                self.put(p, 'Size', T_SIZE, '%d, %d' % (max(W - 8, 0), max(H - TAB_HEAD - 4, 0)))
+                self.arrange(p, (max(W - 8, 0), max(H - TAB_HEAD - 4, 0)))
+            return
+        if k == 'split':
+            p1, p2 = L.split_panels(n)
+            a, b = L.pref(p1), L.pref(p2)
+            side = L.side_by_side(n)
+            dist = a[0] if side else a[1]
+            total = W if side else H
+            if a[2] and not b[2]: dist = max(total - (b[0] if side else b[1]) - 4, 0)
+            prop = 'SplitterPosition' if 'SplitContainerControl' in self.w.chain(n.type) else 'SplitterDistance'
+            if 'SplitterPosition' not in n.code and 'SplitterDistance' not in n.code:
+                self.put(n, prop, T_INT, str(dist))
+            else:
+                dist = int(re.sub(r'\D', '', n.code.get('SplitterPosition') or n.code.get('SplitterDistance')) or dist)
+            s1 = (dist, H) if side else (W, dist)
+            s2 = (max(W - dist - 4, 0), H) if side else (W, max(H - dist - 4, 0))
+            self.arrange(p1, s1); self.arrange(p2, s2)
+            return
+        if k == 'flow':
+            for i, c in enumerate(n.children):
+                cw, ch, _ = L.pref(c)
+                self.put(c, 'TabIndex', T_INT, str(i))
+                self.put(c, 'Size', T_SIZE, '%d, %d' % (cw, ch))
+                if c.kind == 'label': self.put(c, 'AutoSize', T_BOOL, 'True')
+                self.arrange(c, (cw, ch))
+            return
+        if k == 'layout' and self.arrange_layout(n, size): return
+        if not n.children: return
+        _, place = L.stack(n, size)
+        order = 0
+        for c in n.children:
+            if c.field not in place:
+                if L.placed_by_code(c):
+                    self.arrange(c, L.pref(c)[:2])
+                continue
+        # tab order follows the places from the top
+        placed = sorted([c for c in n.children if c.field in place], key=lambda c: (place[c.field][1][1], place[c.field][1][0]))
+        for c in placed:
+            how, rect = place[c.field]
+            if how in ('Top', 'Bottom', 'Left', 'Right', 'Fill'):
+                self.bounds(c, rect, dock=None if c.kind in ('strip', 'status') else how)
+            else:
+                self.bounds(c, rect, anchor=how)
+            self.put(c, 'TabIndex', T_INT, str(order)); order += 1
+
+    def arrange_layout(self, n, size):
+        """A layout control: each control at its layout item's place."""
+        done = False
+        for item in self.d.layout_items.values():
+            c = item.get('control')
+            if not c or c not in self.d.nodes or self.d.nodes[c].parent is not n: continue
+            c = self.d.nodes[c]
+            p, s = parse_point(item.get('Location')), parse_size(item.get('Size'))
+            if not p or not s: continue
+            tw = 0
+            if item.get('TextVisible', 'true').strip() != 'false' and c.kind not in ('button', 'check', 'label', 'big', 'tabs'):
+                ts = parse_size(item.get('TextSize'))
+                tw = (ts[0] + 5) if ts else 0
+            self.bounds(c, (p[0] + tw + 2, p[1] + 2, max(s[0] - tw - 4, 0), max(s[1] - 4, 0)))
+            done = True
+        if done:
+            for i, c in enumerate(n.children): self.put(c, 'TabIndex', T_INT, str(i))
+        return done
+
+    def arrange_table(self, n, size):
+        L = self.L
+        (pw, ph, _), ncols, nrows, cells, rowh, rowstretch = L.table(n)
+        W, H = size
+        colw = W / ncols
+        heights = rowh
+        ys = [sum(heights[:j]) for j in range(nrows)]
+        xml = ['<TableLayoutSettings><Controls>']
+        for c in n.children:
+            col, row = cells[c.field]
+            cs, rs = max(1, min(c.spans[0], ncols - col)), max(1, min(c.spans[1], nrows - row))
+            xml.append('<Control Name="%s" Row="%d" RowSpan="%d" Column="%d" ColumnSpan="%d" />' % (c.name, row, rs, col, cs))
+        xml.append('</Controls><Columns Styles="%s" /><Rows Styles="%s" /></TableLayoutSettings>' % (
+            ','.join('Percent,%s' % fmt(100.0 / ncols) for _ in range(ncols)),
+            ','.join('AutoSize,0' for s in rowstretch)))
+        if n.field not in self.d.styles_code:
+            self.put(n, 'LayoutSettings', T_TLS, ''.join(xml))
+            self.put(n, 'ColumnCount', T_INT, str(ncols))
+            self.put(n, 'RowCount', T_INT, str(nrows))
+        for c in n.children:
+            col, row = cells[c.field]
+            cs, rs = max(1, min(c.spans[0], ncols - col)), max(1, min(c.spans[1], nrows - row))
+            x, y = int(col * colw), int(ys[row])
+            w, h = int(colw * cs), int(sum(heights[row:row + rs]))
+            self.bounds(c, (x + M, y + M, max(w - 2 * M, 0), max(h - 2 * M, 0)), dock='Fill')
+            self.put(c, 'TabIndex', T_INT, str(row * ncols + col))
+
+def fmt(v):
+    s = ('%.2f' % v).rstrip('0').rstrip('.')
+    return s
+
+# --- .resx files ---------------------------------------------------------------------------------
+
+DATA = re.compile(r'[ \t]*<data name="([^"]*)"[^>]*?(?:/>|>.*?</data>)[ \t]*\r?\n?', re.S)
+
+def write_resx(path, entries):
+    text = read(path)
+    keys = set(entries)
+    def drop(m):
+        name = m.group(1)
+        return '' if name in keys or owned(name, entries) else m.group(0)
+    text = DATA.sub(drop, text)
+    add = []
+    for name in sorted(entries):
+        typ, value = entries[name]
+        if typ == T_TLS:
+            add.append('  <data name="%s" mimetype="application/x-microsoft.net.object.binary.base64">\n    <value>%s</value>\n  </data>\n' % (
+                html.escape(name), serialized_settings(value)))
+            continue
+        add.append('  <data name="%s" type="%s">\n    <value>%s</value>\n  </data>\n' % (
+            html.escape(name), typ, html.escape(value, quote=False)))
+    i = text.rfind('</root>')
+    new = text[:i] + ''.join(add) + text[i:]
+    if new != read(path):
+        with open(path, 'w', encoding='utf-8') as f:
+            f.write(new)
+        return True
+    return False
+
+def serialized_settings(xml):
+    """A TableLayoutSettings in the binary serialization format (MS-NRBF): the class with its one
+    member SerializedString, which holds the settings' XML."""
+    import base64, struct
+    def lps(t):
+        b, n, out = t.encode('utf-8'), len(t.encode('utf-8')), bytearray()
+        while True:
+            if n < 0x80: out.append(n); break
+            out.append((n & 0x7f) | 0x80); n >>= 7
+        return bytes(out) + b
+    data = (b'\x00' + struct.pack('<iiii', 1, -1, 1, 0)
+            + b'\x0c' + struct.pack('<i', 2) + lps('System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089')
+            + b'\x05' + struct.pack('<i', 1) + lps('System.Windows.Forms.TableLayoutSettings') + struct.pack('<i', 1)
+            + lps('SerializedString') + b'\x01' + struct.pack('<i', 2)
+            + b'\x06' + struct.pack('<i', 3) + lps(xml)
+            + b'\x0b')
+    return base64.b64encode(data).decode('ascii')
+
+OWNED_NAMES = set()
+def owned(name, entries):
+    """An owned layout entry of a control this script lays out (written again or dropped)."""
+    if '.' not in name: return False
+    obj, prop = name.rsplit('.', 1)
+    return prop in OWNED and obj in OWNED_NAMES
+
+def csproj_resx():
+    """Manifest name (Namespace.Class) -> .resx path, as BackOffice.csproj embeds them."""
+    out = {}
+    for m in re.finditer(r'<EmbeddedResource Include="\$\(Root\)([^"]+\.resx)" LogicalName="([^"]+)\.resources"', read(os.path.join(HERE, 'BackOffice.csproj'))):
+        out[m.group(2)] = os.path.join(ROOT, m.group(1).replace('\\', os.sep))
+    return out
+
+def listed(name):
+    p = os.path.join(HERE, name)
+    return {l.strip() for l in open(p) if l.strip()} if os.path.exists(p) else set()
+
+def main(only):
+    world = World()
+    resx = csproj_resx()
+    skipped = listed('excluded.txt') | listed('left-out.txt')
+    found = []
+    for f in all_sources():
+        s = strip_comments(read(f))
+        for m in CLASS_DECL.finditer(s):
+            if m.group(2):
+                bases = [b.strip() for b in re.split(r',(?![^<]*>)', m.group(2))]
+                first = re.match(r'[\w.]*', bases[0].strip()).group(0).split('.')[-1]
+                if first and not (re.match(r'I[A-Z]', first) and first not in ('ImageListBoxControl',)):
+                    world.bases.setdefault(m.group(1), first)
+        rel = os.path.relpath(f, ROOT).replace(os.sep, '/')
+        if rel in skipped or not rel.startswith('0') or 'InitializeComponent' not in s: continue
+        for m in re.finditer(r'void\s+InitializeComponent\s*\(\s*\)', s):
+            body = method_body(s, m.end())
+            t = re.search(r'ComponentResourceManager\(\s*typeof\(\s*([\w.]+)\s*\)\s*\)', body)
+            cls = None
+            for c in CLASS_DECL.finditer(s):
+                if c.start() < m.start(): cls = c.group(1)
+            if not cls: continue
+            d = Designer(rel, cls, None, body)
+            if t:
+                name = t.group(1)
+                ns = namespace_at(s, m.start())
+                for full in ([ns + '.' + name] if ns else []) + [name]:
+                    if full in resx: d.full = full; break
+            world.designers.setdefault(cls, d)
+            found.append(d)
+    written = 0
+    for d in found:
+        if not d.full: continue
+        path = resx[d.full]
+        if only and os.path.relpath(path, ROOT) not in only and path not in only: continue
+        w = Writer(world, d)
+        w.run()
+        entries = {}
+        OWNED_NAMES.clear()
+        for n in d.nodes.values():
+            if n.key is None: continue
+            OWNED_NAMES.add(n.key)
+            for prop, (typ, value) in n.out.items():
+                entries[n.key + '.' + prop] = (typ, value)
+        if write_resx(path, entries): written += 1
+    print('%d designers with a .resx, %d .resx written' % (sum(1 for d in found if d.full), written))
+
+if __name__ == '__main__':
+    main(set(a for a in sys.argv[1:]))
