@@ -57,6 +57,11 @@ def strip_comments(s):
 def method_body(s, start):
     """The text between the braces that open at or after start."""
     i = s.find('{', start)
+    return s[i + 1:block_end(s, i)]
+
+def block_end(s, start):
+    """The index of the brace that closes the one opening at or after start."""
+    i = s.find('{', start)
     depth, j = 0, i
     while j < len(s):
         c = s[j]
@@ -68,9 +73,9 @@ def method_body(s, start):
         elif c == '{': depth += 1
         elif c == '}':
             depth -= 1
-            if depth == 0: return s[i + 1:j]
+            if depth == 0: return j
         j += 1
-    return s[i + 1:]
+    return len(s)
 
 def statements(body):
     out, cur, depth, i = [], [], 0, 0
@@ -82,7 +87,7 @@ def statements(body):
                 k += 2 if body[k] == '\\' else 1
             cur.append(body[i:k + 1]); i = k + 1; continue
         if c in '({[': depth += 1
-        elif c in ')}]': depth -= 1
+        elif c in ')}]': depth = max(depth - 1, 0)
         if c == ';' and depth == 0:
             out.append(' '.join(''.join(cur).split())); cur = []
         else:
@@ -134,8 +139,8 @@ STRETCHY_KINDS = {'big', 'tabs', 'split', 'layout'}
 CONTAINER_KINDS = {'container', 'group', 'page', 'tabs', 'table', 'flow', 'split', 'layout', 'autohide', 'dockpanel'}
 
 M = 3            # margin around and between stacked controls
-CHAR_W = 7       # width of a character of the default font
-LINE_H = {'label': 13, 'line': 20, 'button': 23, 'check': 20, 'strip': 25, 'status': 22}
+CHAR_W = 6       # width of a character of the default font
+LINE_H = {'label': 17, 'line': 20, 'button': 23, 'check': 20, 'strip': 25, 'status': 22}
 BIG = (400, 250)
 GROUP_TOP = 20   # a group's caption
 TAB_HEAD = 26    # a tab control's page headers
@@ -160,15 +165,21 @@ class Node:
 
 class Designer:
     """One InitializeComponent: the class it builds and its controls."""
-    def __init__(self, path, cls, full, body):
+    def __init__(self, path, cls, full, bodies):
+        """bodies: the InitializeComponent of each base class with one, then the class's own."""
         self.path, self.cls, self.full = path, cls, full
         self.nodes = {}
-        self.root = Node('this'); self.root.key = '$this'; self.nodes['this'] = self.root
+        self.root = Node('this'); self.nodes['this'] = self.root
         self.bar_docks = []
         self.layout_items = {}   # item field -> dict(control=, Location=, Size=, TextVisible=, TextSize=)
         self.layout_roots = {}   # layout control field -> root group field
+        self.layout_parent = {}  # layout item field -> the group holding it
         self.styles_code = set()
-        self.parse(body)
+        self.names = set()       # the names its .resx holds
+        self.base_keys = set()   # fields a base class's InitializeComponent applies resources to
+        for i, body in enumerate(bodies):
+            self.own = i == len(bodies) - 1
+            self.parse(body)
 
     def node(self, ref):
         ref = ref.strip()
@@ -186,13 +197,19 @@ class Designer:
     def parse(self, body):
         REF = r'((?:this\.)?\w+|this)'
         for st in statements(strip_comments(body)):
+            # members of the class itself may be written without "this." or with "base."
+            st = re.sub(r'^base\.', 'this.', st)
+            if re.match(r'(Controls\.|(ClientSize|Size|AutoSize|Dock|Padding|MinimumSize|MaximumSize|Location|AutoScroll|Name)\s*=)', st):
+                st = 'this.' + st
             m = re.match(REF + r'\s*=\s*new\s+([\w.]+)\s*\(', st)
             if m:
                 n = self.node(m.group(1)); n.type = m.group(2).split('.')[-1]
                 continue
             m = re.match(r'\w+\.ApplyResources\(\s*' + REF + r'\s*,\s*"([^"]+)"\s*\)$', st)
             if m:
-                self.node(m.group(1)).key = m.group(2)
+                n = self.node(m.group(1))
+                if self.own: n.key = m.group(2)
+                else: self.base_keys.add(n.field)
                 continue
             m = re.match(REF + r'((?:\.Panel[12])?)\.Controls\.Add\(\s*' + REF + r'\s*(?:,\s*(\d+)\s*,\s*(\d+)\s*)?\)$', st)
             if m:
@@ -223,6 +240,11 @@ class Designer:
             if m:
                 self.styles_code.add(self.node(m.group(1)).field)
                 continue
+            m = re.match(REF + r'\.Items\.AddRange\(\s*new\s+[\w.]+\s*\[\s*\]\s*\{(.*)\}\s*\)$', st)
+            if m and 'LayoutItem' in st:
+                for ref in m.group(2).split(','):
+                    if ref.strip(): self.layout_parent[re.sub(r'^this\.', '', ref.strip())] = self.node(m.group(1)).field
+                continue
             m = re.match(REF + r'\.DockControls\.Add\(\s*' + REF + r'\s*\)$', st)
             if m:
                 self.bar_docks.append(self.node(m.group(2)).field)
@@ -243,7 +265,7 @@ class Designer:
                     self.layout_roots[t] = re.sub(r'^this\.', '', value.strip())
                 if prop == 'Control' and re.match(r'(this\.)?\w+$', value):
                     self.layout_items.setdefault(t, {})['control'] = re.sub(r'^this\.', '', value)
-                if prop in ('Location', 'Size', 'TextVisible', 'TextSize'):
+                if prop in ('Location', 'Size', 'TextVisible', 'TextSize', 'GroupBordersVisible'):
                     self.layout_items.setdefault(t, {})[prop] = value
                 n = self.node(target)
                 if prop == 'Name':
@@ -269,6 +291,35 @@ class World:
         self.designers = {}    # simple class name -> Designer
         self.sizes = {}        # simple class name -> (w, h, stretchy) computed
         self.busy = set()
+        self.methods = {}      # namespace.class -> InitializeComponent* method name -> body
+        self.simple = {}       # class -> namespace.class of the first class of that name with a designer
+        self.files = {}        # class -> (file, namespace) of its InitializeComponent
+        self.ctor_sizes = {}   # class -> the size its constructor sets
+        self.fields = {}       # class -> field -> declared type
+        self.outputs = {}      # class -> field -> entries its .resx holds
+
+    def body(self, cls, name='InitializeComponent', depth=0):
+        """The method's body with the InitializeComponent* parts it calls put in their place."""
+        methods = self.methods.get(cls, {})
+        body = methods.get(name, '')
+        if depth > 5: return body
+        return re.sub(r'\b(?:this\.)?(InitializeComponent\w+)\s*\(\s*\)\s*;',
+                      lambda m: self.body(cls, m.group(1), depth + 1) + ';' if m.group(1) in methods else m.group(0), body)
+
+    def base_outputs(self, cls):
+        """The entries the nearest base class with a designer writes for its controls."""
+        for t in self.chain(cls)[1:]:
+            d = self.designers.get(t)
+            if d is None: continue
+            if t not in self.outputs:
+                self.outputs[t] = {}
+                w = Writer(self, d)
+                w.run()
+                out = dict(self.base_outputs(t))
+                out.update({n.field: dict(n.out) for n in d.nodes.values() if n.out})
+                self.outputs[t] = out
+            return self.outputs[t]
+        return {}
 
     def base_of(self, name):
         return self.bases.get(name)
@@ -293,6 +344,7 @@ class World:
         for t in self.chain(typename):
             d = self.designers.get(t)
             if d is None: continue
+            if not d.root.children and not ('Size' in d.root.code or 'ClientSize' in d.root.code): continue
             if t in self.busy: return None
             if t not in self.sizes:
                 self.busy.add(t)
@@ -321,6 +373,9 @@ class Layout:
     def __init__(self, world, d):
         self.w, self.d = world, d
         for n in d.nodes.values():
+            if n.type is None:
+                n.type = next((world.fields[t][n.field] for t in world.chain(d.cls) if n.field in world.fields.get(t, {})), None)
+        for n in d.nodes.values():
             if n.kind is None:
                 n.kind = world.kind(n.type) if n.type else ('container' if n.children else 'line')
             if n.kind == 'line' and n.children: n.kind = 'container'
@@ -343,6 +398,9 @@ class Layout:
             w = int(n.code['Width']) if re.fullmatch(r'\d+', n.code.get('Width', '')) else r[0]
             h = int(n.code['Height']) if re.fullmatch(r'\d+', n.code.get('Height', '')) else r[1]
             r = (w, h, r[2])
+        lo, hi = parse_size(n.code.get('MinimumSize')), parse_size(n.code.get('MaximumSize'))
+        if lo: r = (max(r[0], lo[0]), max(r[1], lo[1]), r[2])
+        if hi: r = (min(r[0], hi[0]) if hi[0] else r[0], min(r[1], hi[1]) if hi[1] else r[1], r[2])
         self.memo[n.field] = r
         return r
 
@@ -354,6 +412,8 @@ class Layout:
         if n is not self.d.root and n.type:
             own = self.w.own_size(n.type)
             if own and not n.children: return own
+            for t in self.w.chain(n.type):
+                if t in self.w.ctor_sizes: return self.w.ctor_sizes[t] + (k in STRETCHY_KINDS,)
         if k == 'label': return (text_width(self.text(n)), LINE_H['label'], False)
         if k == 'button': return (max(75, text_width(self.text(n)) + 12), LINE_H['button'], False)
         if k == 'check': return (text_width(self.text(n)) + 20, LINE_H['check'], False)
@@ -438,6 +498,23 @@ class Layout:
         top = GROUP_TOP if n.kind == 'group' else 0
         return top
 
+    def lines(self, stacked):
+        """The stacked children as lines: a label next to an editor in designer order shares its
+        line (the label before the editor), every other child stands on a line of its own."""
+        out, i = [], 0
+        editor = lambda c: c.kind in ('line', 'radio') and not self.pref(c)[2]
+        while i < len(stacked):
+            c = stacked[i]
+            nxt = stacked[i + 1] if i + 1 < len(stacked) else None
+            after = stacked[i + 2] if i + 2 < len(stacked) else None
+            if nxt is not None and c.kind == 'label' and editor(nxt):
+                out.append((c, nxt)); i += 2
+            elif nxt is not None and editor(c) and nxt.kind == 'label' and not (after is not None and editor(after)):
+                out.append((nxt, c)); i += 2
+            else:
+                out.append((c,)); i += 1
+        return out
+
     def stack(self, n, size):
         """Returns ((w, h, stretchy), placements) for a plain container; placements are filled when
         size (the container's actual client size) is given."""
@@ -450,12 +527,16 @@ class Layout:
             elif self.dock_of(c) in ('Left', 'Right'): dw += cw
         filler = next((c for c in stacked if self.pref(c)[2]), None)
         fill = self.fills(n, filler, docked, stacked)
+        lines = self.lines(stacked)
+        lw = max([self.pref(l[0])[0] for l in lines if len(l) == 2] or [0])   # the labels' column
+        def line_w(l): return self.pref(l[0])[0] if len(l) == 1 else lw + M + self.pref(l[1])[0]
+        def line_h(l): return max(self.pref(c)[1] for c in l)
         if fill:
             fw, fh, _ = self.pref(filler)
             w, h = fw + dw, fh + dh + top
         else:
-            w = max([self.pref(c)[0] + 2 * M for c in stacked] or [0]) + dw
-            h = sum(self.pref(c)[1] + M for c in stacked) + (M if stacked else 0) + dh + top
+            w = max([line_w(l) + 2 * M for l in lines] or [0]) + dw
+            h = sum(line_h(l) + M for l in lines) + (M if lines else 0) + dh + top
         for c in n.children:
             if self.placed_by_code(c):
                 p = parse_point(c.code.get('Location')) or (0, 0)
@@ -481,22 +562,26 @@ class Layout:
         if fill:
             place[filler.field] = ('Fill', (x0, y0, x1 - x0, y1 - y0))
             return (w, h, stretchy), place
-        heights = [self.pref(c)[1] for c in stacked]
-        total = sum(h_ + M for h_ in heights) + M
+        total = sum(line_h(l) + M for l in lines) + M
         extra = max(0, (y1 - y0) - total)
         y = y0 + M
         after = False
-        for c, ch in zip(stacked, heights):
-            cw = self.pref(c)[0]
-            wide = c.kind not in ('label', 'button', 'check', 'box')
-            if c is filler: ch += extra
-            width = (x1 - x0 - 2 * M) if wide else cw
-            if c is filler: anchor = 'Top, Bottom, Left, Right'
-            elif after: anchor = 'Bottom, Left, Right' if wide else 'Bottom, Left'
-            else: anchor = 'Top, Left, Right' if wide else 'Top, Left'
-            if c is filler: after = True
-            place[c.field] = (anchor, (x0 + M, y, width, ch))
-            y += ch + M
+        for l in lines:
+            lh = line_h(l)
+            if filler in l: lh += extra
+            x = x0 + M
+            for c in l:
+                cw, ch, _ = self.pref(c)
+                wide = c.kind not in ('label', 'button', 'check', 'box')
+                if c is l[-1] and wide: width = x1 - M - x
+                else: width = cw
+                if c is filler: anchor = 'Top, Bottom, Left, Right'
+                elif after: anchor = 'Bottom, Left, Right' if wide else 'Bottom, Left'
+                else: anchor = 'Top, Left, Right' if wide else 'Top, Left'
+                place[c.field] = (anchor, (x, y + (lh - ch) // 2 if c.kind == 'label' and len(l) == 2 else y, width, lh if c is filler else ch))
+                x += lw + M if len(l) == 2 and c is l[0] else width + M
+            if filler in l: after = True
+            y += lh + M
         return (w, h, stretchy), place
 
     def fills(self, n, filler, docked, stacked):
@@ -535,11 +620,11 @@ class Layout:
             for j in range(row, row + rspan):
                 rowh[j] = max(rowh[j], (ch + 2 * M) // rspan)
                 if cs: rowstretch[j] = True
-        share = max(colw + [50])
-        w = share * ncols
+        colw = [max(c, 20) for c in colw]
+        w = sum(colw)
         h = sum(rowh)
         # rows are sized to their content, so a table does not stretch
-        return (w, max(h, 20), False), ncols, nrows, cells, rowh, rowstretch
+        return (w, max(h, 20), False), ncols, nrows, cells, rowh, colw
 
 # --- writing the entries -------------------------------------------------------------------------
 
@@ -556,12 +641,29 @@ OWNED = ('Location', 'Size', 'ClientSize', 'Dock', 'Anchor', 'AutoSize', 'TabInd
 
 class Writer:
     def __init__(self, world, d):
-        self.w, self.d, self.L = world, d, Layout(world, d)
+        self.w, self.d = world, d
+        # a control a base class lays out keeps the base's layout (the code of the base sets it)
+        base = world.base_outputs(d.cls) if d.base_keys else {}
+        self.base = base
+        for f in d.base_keys:
+            n = d.nodes[f]
+            for prop, (typ, value) in base.get(f, {}).items():
+                if n.key is not None: continue
+                if typ == T_POINT: n.code[prop] = 'new Point(%s)' % value
+                elif typ == T_SIZE: n.code[prop] = 'new Size(%s)' % value
+                elif typ == T_DOCK: n.code[prop] = 'DockStyle.' + value
+                else: n.code[prop] = value
+        self.L = Layout(world, d)
 
     def put(self, n, prop, typ, value):
         if n.key is None or prop in n.code: return
         if prop in ('Location', 'Size') and ('Bounds' in n.code): return
         n.out[prop] = (typ, value)
+
+    def autosize(self, n):
+        """A label sizes to its text; one whose text the resources do not hold keeps its size."""
+        if n.key and n.key + '.Text' in self.d.names:
+            self.put(n, 'AutoSize', T_BOOL, 'True')
 
     def bounds(self, n, rect, dock=None, anchor=None):
         x, y, w, h = rect
@@ -569,11 +671,17 @@ class Writer:
         if anchor: self.put(n, 'Anchor', T_ANCHOR, anchor)
         self.put(n, 'Location', T_POINT, '%d, %d' % (x, y))
         if n.kind == 'label' and not dock:
-            self.put(n, 'AutoSize', T_BOOL, 'True')
+            self.autosize(n)
         self.put(n, 'Size', T_SIZE, '%d, %d' % (max(w, 0), max(h, 0)))
         self.arrange(n, (max(w, 0), max(h, 0)))
 
     def run(self):
+        # a control the code places elsewhere (outside InitializeComponent) gets its size only
+        for n in self.d.nodes.values():
+            if n.parent is None and n is not self.d.root and n.type and any(t in KINDS for t in self.w.chain(n.type)):
+                w, h, _ = self.L.pref(n)
+                self.put(n, 'Size', T_SIZE, '%d, %d' % (w, h))
+                if n.kind == 'label': self.autosize(n)
         root = self.d.root
         w, h, _ = self.L.pref(root)
         code = parse_size(root.code.get('ClientSize')) or parse_size(root.code.get('Size'))
@@ -615,7 +723,7 @@ class Writer:
                 cw, ch, _ = L.pref(c)
                 self.put(c, 'TabIndex', T_INT, str(i))
                 self.put(c, 'Size', T_SIZE, '%d, %d' % (cw, ch))
-                if c.kind == 'label': self.put(c, 'AutoSize', T_BOOL, 'True')
+                if c.kind == 'label': self.autosize(c)
                 self.arrange(c, (cw, ch))
             return
         if k == 'layout' and self.arrange_layout(n, size): return
@@ -640,12 +748,25 @@ class Writer:
     def arrange_layout(self, n, size):
         """A layout control: each control at its layout item's place."""
         done = False
-        for item in self.d.layout_items.values():
+        items = self.d.layout_items
+        def origin(field, depth=0):
+            """Where a layout item's group places it: the groups' places added up."""
+            group = self.d.layout_parent.get(field)
+            if group is None or depth > 10: return (0, 0)
+            g = items.get(group, {})
+            gx, gy = origin(group, depth + 1)
+            gp = parse_point(g.get('Location')) or (0, 0)
+            caption = g.get('TextVisible', 'true').strip() != 'false' and g.get('GroupBordersVisible', 'true').strip() != 'false'
+            if group in self.d.layout_roots.values(): gp, caption = (0, 0), False
+            return (gx + gp[0] + (2 if caption else 0), gy + gp[1] + (20 if caption else 0))
+        for field, item in items.items():
             c = item.get('control')
             if not c or c not in self.d.nodes or self.d.nodes[c].parent is not n: continue
             c = self.d.nodes[c]
             p, s = parse_point(item.get('Location')), parse_size(item.get('Size'))
             if not p or not s: continue
+            o = origin(field)
+            p = (p[0] + o[0], p[1] + o[1])
             tw = 0
             if item.get('TextVisible', 'true').strip() != 'false' and c.kind not in ('button', 'check', 'label', 'big', 'tabs'):
                 ts = parse_size(item.get('TextSize'))
@@ -658,9 +779,11 @@ class Writer:
 
     def arrange_table(self, n, size):
         L = self.L
-        (pw, ph, _), ncols, nrows, cells, rowh, rowstretch = L.table(n)
+        (pw, ph, _), ncols, nrows, cells, rowh, colw = L.table(n)
         W, H = size
-        colw = W / ncols
+        # columns share the width in proportion to what they hold
+        shares = [c / float(sum(colw)) for c in colw]
+        xs = [W * sum(shares[:i]) for i in range(ncols + 1)]
         heights = rowh
         ys = [sum(heights[:j]) for j in range(nrows)]
         xml = ['<TableLayoutSettings><Controls>']
@@ -669,8 +792,8 @@ class Writer:
             cs, rs = max(1, min(c.spans[0], ncols - col)), max(1, min(c.spans[1], nrows - row))
             xml.append('<Control Name="%s" Row="%d" RowSpan="%d" Column="%d" ColumnSpan="%d" />' % (c.name, row, rs, col, cs))
         xml.append('</Controls><Columns Styles="%s" /><Rows Styles="%s" /></TableLayoutSettings>' % (
-            ','.join('Percent,%s' % fmt(100.0 / ncols) for _ in range(ncols)),
-            ','.join('AutoSize,0' for s in rowstretch)))
+            ','.join('Percent,%s' % fmt(100.0 * sh) for sh in shares),
+            ','.join('AutoSize,0' for _ in rowh)))
         if n.field not in self.d.styles_code:
             self.put(n, 'LayoutSettings', T_TLS, ''.join(xml))
             self.put(n, 'ColumnCount', T_INT, str(ncols))
@@ -678,8 +801,8 @@ class Writer:
         for c in n.children:
             col, row = cells[c.field]
             cs, rs = max(1, min(c.spans[0], ncols - col)), max(1, min(c.spans[1], nrows - row))
-            x, y = int(col * colw), int(ys[row])
-            w, h = int(colw * cs), int(sum(heights[row:row + rs]))
+            x, y = int(xs[col]), int(ys[row])
+            w, h = int(xs[col + cs] - xs[col]), int(sum(heights[row:row + rs]))
             self.bounds(c, (x + M, y + M, max(w - 2 * M, 0), max(h - 2 * M, 0)), dock='Fill')
             self.put(c, 'TabIndex', T_INT, str(row * ncols + col))
 
@@ -751,7 +874,8 @@ def listed(name):
     p = os.path.join(HERE, name)
     return {l.strip() for l in open(p) if l.strip()} if os.path.exists(p) else set()
 
-def main(only):
+def load():
+    """Reads every source: the class tree and each InitializeComponent with the .resx it fills."""
     world = World()
     resx = csproj_resx()
     skipped = listed('excluded.txt') | listed('left-out.txt')
@@ -764,23 +888,60 @@ def main(only):
                 first = re.match(r'[\w.]*', bases[0].strip()).group(0).split('.')[-1]
                 if first and not (re.match(r'I[A-Z]', first) and first not in ('ImageListBoxControl',)):
                     world.bases.setdefault(m.group(1), first)
+        decls = [(c.start(), block_end(s, c.end() - 1), c.group(1)) for c in CLASS_DECL.finditer(s)]
+        def owner(pos):
+            """The innermost class around pos."""
+            cls = None
+            for start, end, name in decls:
+                if start < pos < end: cls = name
+            return cls
+        # the declared types of fields (controls a base class or other code creates)
+        for m in re.finditer(r'^[ \t]*(?:(?:private|protected|internal|public|readonly|new)\s+)+(?:global::)?([\w.]+)\s+(\w+)\s*;', s, re.M):
+            cls = owner(m.start())
+            if cls: world.fields.setdefault(cls, {}).setdefault(m.group(2), m.group(1).split('.')[-1])
+        # a class's own size, as its constructor sets it
+        for m in re.finditer(r'\bpublic\s+(\w+)\s*\(\s*\)\s*(?::\s*\w+\s*\([^)]*\)\s*)?\{', s):
+            if owner(m.start()) != m.group(1): continue
+            body = method_body(s, m.end() - 1)
+            w = re.search(r'(?<![\w.])(?:this\.)?Width\s*=\s*(\d+)\s*;', body)
+            h = re.search(r'(?<![\w.])(?:this\.)?Height\s*=\s*(\d+)\s*;', body)
+            sz = re.search(r'(?<![\w.])(?:this\.)?Size\s*=\s*(new\s+[\w.]*Size\([^)]*\))', body)
+            if sz and parse_size(sz.group(1)): world.ctor_sizes[m.group(1)] = parse_size(sz.group(1))
+            elif w and h: world.ctor_sizes[m.group(1)] = (int(w.group(1)), int(h.group(1)))
         rel = os.path.relpath(f, ROOT).replace(os.sep, '/')
         if rel in skipped or not rel.startswith('0') or 'InitializeComponent' not in s: continue
-        for m in re.finditer(r'void\s+InitializeComponent\s*\(\s*\)', s):
-            body = method_body(s, m.end())
-            t = re.search(r'ComponentResourceManager\(\s*typeof\(\s*([\w.]+)\s*\)\s*\)', body)
-            cls = None
-            for c in CLASS_DECL.finditer(s):
-                if c.start() < m.start(): cls = c.group(1)
+        for m in re.finditer(r'void\s+(InitializeComponent\w*)\s*\(\s*\)', s):
+            cls = owner(m.start())
             if not cls: continue
-            d = Designer(rel, cls, None, body)
-            if t:
-                name = t.group(1)
-                ns = namespace_at(s, m.start())
-                for full in ([ns + '.' + name] if ns else []) + [name]:
-                    if full in resx: d.full = full; break
-            world.designers.setdefault(cls, d)
-            found.append(d)
+            ns = namespace_at(s, m.start())
+            key = (ns or '') + '.' + cls
+            world.simple.setdefault(cls, key)
+            methods = world.methods.setdefault(key, {})
+            if m.group(1) in methods: continue
+            methods[m.group(1)] = method_body(s, m.end())
+            if m.group(1) == 'InitializeComponent':
+                world.files[key] = (rel, ns, cls)
+    for key in world.methods:
+        if 'InitializeComponent' not in world.methods[key]: continue
+        rel, ns, cls = world.files[key]
+        bases = [world.simple.get(b) for b in reversed(world.chain(cls)[1:])]
+        bodies = [world.body(b) for b in bases if b and 'InitializeComponent' in world.methods.get(b, {})]
+        body = world.body(key)
+        d = Designer(rel, cls, None, bodies + [body])
+        t = re.search(r'ComponentResourceManager\(\s*typeof\s*\(\s*([\w.]+)\s*\)\s*\)', body)
+        if t:
+            name = t.group(1)
+            for full in ([ns + '.' + name] if ns else []) + [name]:
+                if full in resx:
+                    d.full = full
+                    d.names = set(re.findall(r'<data name="([^"]*)"', read(resx[full])))
+                    break
+        if world.simple[cls] == key: world.designers[cls] = d
+        found.append(d)
+    return world, found, resx
+
+def main(only):
+    world, found, resx = load()
     written = 0
     for d in found:
         if not d.full: continue
@@ -795,6 +956,13 @@ def main(only):
             OWNED_NAMES.add(n.key)
             for prop, (typ, value) in n.out.items():
                 entries[n.key + '.' + prop] = (typ, value)
+        # a control the base class docks or anchors and this class lays out again gets the defaults back
+        base = w.base
+        for n in d.nodes.values():
+            if n.key is None or n.field not in base: continue
+            for prop, default in (('Dock', (T_DOCK, 'None')), ('Anchor', (T_ANCHOR, 'Top, Left')), ('AutoSize', (T_BOOL, 'False'))):
+                if prop in base[n.field] and prop not in n.out and prop not in n.code:
+                    entries[n.key + '.' + prop] = default
         if write_resx(path, entries): written += 1
     print('%d designers with a .resx, %d .resx written' % (sum(1 for d in found if d.full), written))
 
