@@ -49,11 +49,11 @@ namespace Resources.Tests
             var resources = new ResourceManager("Brarovo.UI.Egais.Controls.EgaisStatusLabel", Client);
             Assert.IsType<Font>(resources.GetObject("labelStatusText.Appearance.Font"));
             Assert.Equal(Color.Empty, (Color)resources.GetObject("labelStatusText.Appearance.ForeColor"));
-            // ApplyResources walks the whole set; every entry must read back.
+            // ApplyResources walks the whole set, the generated layout too; every entry must read back.
             var count = 0;
             foreach (DictionaryEntry entry in resources.GetResourceSet(CultureInfo.InvariantCulture, true, true))
                 count++;
-            Assert.Equal(5, count);
+            Assert.Equal(21, count);
         }
 
         [Fact]

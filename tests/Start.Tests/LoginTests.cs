@@ -90,6 +90,33 @@ namespace Start.Tests
         }
 
         [Fact]
+        public void LoginFormShowsItsFieldsAndButtonsEachAtItsOwnPlace()
+        {
+            // The form's places and sizes come from its .resx: the login and password fields and the
+            // buttons stand inside the form, none over another, and Tab leads from login to password.
+            var fields = BindingFlags.Instance | BindingFlags.NonPublic;
+            using (var loginForm = new LoginForm())
+            {
+                loginForm.Show();
+                Application.DoEvents();
+                var shown = new[] { "textLogin", "textPassword", "buttonLogin", "buttonClose", "buttonDetails" }
+                    .Select(name => (Control)typeof(LoginForm).GetField(name, fields).GetValue(loginForm)).ToArray();
+                var client = loginForm.RectangleToScreen(loginForm.ClientRectangle);
+                var places = shown.Select(c => c.RectangleToScreen(c.ClientRectangle)).ToArray();
+                Assert.All(shown, c => Assert.True(c.Visible, c.Name));
+                Assert.All(places, place => Assert.True(!place.IsEmpty && client.Contains(place), place + " in " + client));
+                Assert.All(places, place => Assert.Single(places, other => other.IntersectsWith(place)));
+
+                // The next control in tab order that takes the focus, outside the login field itself.
+                var next = loginForm.GetNextControl(shown[0], true);
+                while (next != null && (shown[0].Contains(next) || !next.CanSelect || !next.TabStop))
+                    next = loginForm.GetNextControl(next, true);
+                Assert.True(next == shown[1] || shown[1].Contains(next), next?.Name);
+                loginForm.Close();
+            }
+        }
+
+        [Fact]
         public void WrongPasswordIsRefusedAsAnInvalidLogin()
         {
             if (ServerSession.IsConnected)
