@@ -543,7 +543,8 @@ class Layout:
                 cw, ch, _ = self.pref(c)
                 w, h = max(w, p[0] + cw), max(h, p[1] + ch)
         if not n.children:
-            w, h = 200, 100
+            # an empty container holds what the code puts in it later: a large control's size
+            w, h = BIG
         w = max(w, 100)
         stretchy = filler is not None or (not n.children and n.kind in ('container', 'group', 'splitpanel'))
         if size is None: return (w, h, stretchy), None
