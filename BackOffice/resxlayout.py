@@ -8,13 +8,17 @@ It reads each InitializeComponent: the controls and their types, their parents (
 with the column and row a TableLayoutPanel gets; Panel1/Panel2; tab pages) and what the code sets
 itself (a property the code sets gets no entry). One rule for every file:
 - a TableLayoutPanel has as many columns and rows as its cells name; rows are sized to their content,
-  rows holding a large control share what is left, columns share the width; each child fills its cell;
-- elsewhere children stack from the top in designer order, a line's height for labels, editors,
-  buttons and check boxes, a few hundred pixels for grids, trees, tab controls, memo and rich edits,
-  charts and lists, a container as high as what it holds; the first-added large control stretches
-  with its parent (it fills the parent when nothing else stacks there); controls docked by the code
-  (or by their kind: strips, bar dock controls) keep their edge;
-- labels size to their text; a form's client size holds its content.
+  columns share the width in proportion to what they hold; each child fills its cell;
+- elsewhere controls docked by the code (or by their kind: strips, bar dock controls, an auto-hide
+  container) keep their edge and the others stack from the top in designer order, a label next to an
+  editor sharing its line; a line's height for labels, editors, buttons and check boxes, a few hundred
+  pixels for grids, trees, tab controls, memo and rich edits, charts and lists, a container as high as
+  what it holds (an empty one, which holds what the code adds later, as large as a grid); the
+  first-added large control stretches with its parent (it fills the parent when nothing else stacks
+  there); a layout control's children stand at their layout items' places;
+- labels size to their text; a form's client size holds its content; the tab order follows the places.
+The controls a base class lays out keep the base's layout; sizes a control class's constructor sets,
+and minimum and maximum sizes, count as set by the code.
 Run again whenever a designer file changes:  python3 BackOffice/resxlayout.py [file.resx ...]"""
 import os, re, sys, glob, html
 
