@@ -225,7 +225,8 @@ namespace Brarovo.UI.StartPage
         {
             // The tile control takes focus on hover only while the main form is the foreground
             // window, so passing the mouse over it does not pull focus from another application.
-            if (GetForegroundWindow() == MainFormInstance.MainForm.Handle)
+            // (Mono's Windows Forms has no GetForegroundWindow: there the main form is the active form.)
+            if (Type.GetType("Mono.Runtime") == null ? GetForegroundWindow() == MainFormInstance.MainForm.Handle : Form.ActiveForm == MainFormInstance.MainForm)
             {
                 tileControl.Focus();
             }
