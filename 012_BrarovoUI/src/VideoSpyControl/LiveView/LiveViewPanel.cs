@@ -28,8 +28,8 @@ namespace Brarovo.UI.VideoSpyControl.LiveView
                     mdiForm = new Form();
 
                     // Puts this panel's MdiClient into the form's private MDI client field, so MDI
-                    // children of MdiForm show inside this panel.
-                    typeof(Form).GetField("ctlClient", System.Reflection.BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mdiForm, ctlClient);
+                    // children of MdiForm show inside this panel (Mono's Windows Forms names it mdi_container).
+                    typeof(Form).GetField(System.Type.GetType("Mono.Runtime") == null ? "ctlClient" : "mdi_container", System.Reflection.BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mdiForm, ctlClient);
                 }
 
                 return mdiForm;
