@@ -1,150 +1,160 @@
-// Stand-in for the video-management server the client logs into. It runs in the client's process
-// and is found by its host and port (a loopback address). It keeps users, entities and branch
-// groups, checks user name and password, and refuses every licence.
+// Stand-in for the video-management server the client logs into. It listens on a host and port and
+// answers the client's calls, one JSON object a line each way: a request names its call ("Call") and
+// an answer that fails carries the server's error number ("Error") and text ("Message"). It keeps
+// the installation (users, entities, branch groups) and the events the clients send in its site
+// file, checks user name and password, and refuses every licence.
 namespace VmsServer
 {
     using System;
     using System.Collections.Generic;
+    using System.IO;
     using System.Linq;
+    using System.Net;
+    using System.Net.Sockets;
+    using System.Threading;
+    using Newtonsoft.Json;
+    using Newtonsoft.Json.Linq;
 
-    public class Server : IDisposable
+    public class Server
     {
         /// <summary>
-        /// Licence errors of the server: no licence installed, licence key refused.
+        /// Errors of the server: no such call, not logged in, wrong user or password, no licence
+        /// installed, licence key refused.
         /// </summary>
+        public const int NotFound = -100;
+        public const int NotAuthenticated = -200;
+        public const int InvalidLoginCredentials = -201;
         public const int LicenseNotInstalled = -20901;
         public const int LicenseRefused = -20902;
+        public const string Version = "4.2.0";
 
-        private static readonly Dictionary<string, Server> Running = new Dictionary<string, Server>(StringComparer.OrdinalIgnoreCase);
-        private long _nextId = 1000;
+        private string _file;
 
-        public Server(string host, int port)
-        {
-            Host = host;
-            Port = port;
-            InstallationID = Guid.NewGuid();
-            Version = "4.2.0";
-            ProductID = "VMS-" + InstallationID.ToString("N").Substring(0, 12).ToUpperInvariant();
-        }
-
-        public string Host { get; private set; }
-        public int Port { get; private set; }
-        public Guid InstallationID { get; private set; }
-        public string ProductID { get; private set; }
-        public string Version { get; set; }
-
-        /// <summary>
-        /// Added to this machine's clock when the client asks for the server time.
-        /// </summary>
-        public TimeSpan ClockOffset { get; set; }
-
+        public Guid InstallationID { get; set; }
         public List<ServerUser> Users { get; } = new List<ServerUser>();
         public List<ServerEntity> Entities { get; } = new List<ServerEntity>();
         public List<BranchGroupRecord> BranchGroups { get; } = new List<BranchGroupRecord>();
 
         /// <summary>
-        /// Licence keys sent to this server (all refused).
+        /// The events the clients sent, each with its type ("Type"), the user who sent it ("User")
+        /// and the event's fields ("Event").
         /// </summary>
-        public int RefusedLicenseUploads { get; private set; }
-
-        public DateTime Now
-        {
-            get { return DateTime.Now + ClockOffset; }
-        }
+        public List<JObject> Events { get; } = new List<JObject>();
 
         /// <summary>
-        /// A server with the first user (admin/admin) and a small site: the installation root, a
-        /// folder with two cameras and a camera at the root.
+        /// The product id the user needs for an offline activation.
         /// </summary>
-        public static Server CreateDefault(string host, int port)
+        [JsonIgnore]
+        public string ProductID
         {
-            var server = new Server(host, port);
-            server.Users.Add(new ServerUser { Name = "admin", Password = "admin" });
-            ServerEntity root = server.AddEntity("Installation", 1, 0);
-            ServerEntity folder = server.AddEntity("Building A", 2, root.ID);
-            server.AddEntity("Entrance", 11, folder.ID);
-            server.AddEntity("Parking", 11, folder.ID);
-            server.AddEntity("Lobby", 11, root.ID);
+            get { return "VMS-" + InstallationID.ToString("N").Substring(0, 12).ToUpperInvariant(); }
+        }
+
+        public static Server Load(string file)
+        {
+            var server = JsonConvert.DeserializeObject<Server>(File.ReadAllText(file));
+            server._file = file;
             return server;
         }
 
         /// <summary>
-        /// Finds the server started at this host and port, or null.
+        /// Serves the clients that connect, each on a thread of its own; one call is answered at a time.
         /// </summary>
-        public static Server Find(string host, int port)
+        public void Listen(string host, int port)
         {
-            lock (Running)
+            IPAddress address = Dns.GetHostAddresses(host).First(a => a.AddressFamily == AddressFamily.InterNetwork);
+            var listener = new TcpListener(address, port);
+            listener.Start();
+            Console.WriteLine("Listening on " + host + ":" + port);
+            while (true)
             {
-                Server server;
-                return Running.TryGetValue(host + ":" + port, out server) ? server : null;
+                TcpClient client = listener.AcceptTcpClient();
+                new Thread(() => Serve(client)) { IsBackground = true }.Start();
             }
         }
 
-        public void Start()
+        private void Serve(TcpClient client)
         {
-            lock (Running)
+            using (client)
+            using (var reader = new StreamReader(client.GetStream()))
+            using (var writer = new StreamWriter(client.GetStream()) { AutoFlush = true })
             {
-                Running[Host + ":" + Port] = this;
-            }
-        }
-
-        public void Dispose()
-        {
-            lock (Running)
-            {
-                Server server;
-                if (Running.TryGetValue(Host + ":" + Port, out server) && server == this)
+                ServerUser user = null;
+                string line;
+                while ((line = ReadLine(reader)) != null)
                 {
-                    Running.Remove(Host + ":" + Port);
+                    JObject answer;
+                    lock (this)
+                    {
+                        answer = Answer(JObject.Parse(line), ref user);
+                    }
+                    writer.WriteLine(answer.ToString(Formatting.None));
                 }
             }
         }
 
-        public ServerEntity AddEntity(string name, long type, long parentId)
+        private static string ReadLine(StreamReader reader)
         {
-            var entity = new ServerEntity { ID = _nextId++, Name = name, Type = type, ParentID = parentId, MediaID = type };
-            Entities.Add(entity);
-            return entity;
+            try
+            {
+                return reader.ReadLine();
+            }
+            catch (IOException)
+            {
+                return null;
+            }
         }
 
-        public ServerEntity Root
+        private JObject Answer(JObject request, ref ServerUser user)
         {
-            get { return Entities.First(e => e.ParentID == 0); }
+            string call = (string)request["Call"];
+            if (call == "Login")
+            {
+                user = Users.FirstOrDefault(u => u.Name == (string)request["User"] && u.Password == (string)request["Password"]);
+                return user == null
+                    ? Fail(InvalidLoginCredentials, "Wrong user name or password.")
+                    : JObject.FromObject(new { InstallationID, Version, user.Name, user.Profiles, user.ReadableEntities });
+            }
+            if (user == null)
+            {
+                return Fail(NotAuthenticated, "Not logged in.");
+            }
+            switch (call)
+            {
+                case "CheckPassword":
+                    return user.Password == (string)request["Password"] ? new JObject() : Fail(InvalidLoginCredentials, "Wrong password.");
+                case "Time":
+                    return new JObject { ["Now"] = DateTime.Now };
+                case "Entities":
+                    return new JObject { ["Entities"] = JArray.FromObject(Entities) };
+                case "BranchGroups":
+                    return new JObject { ["BranchGroups"] = JArray.FromObject(BranchGroups) };
+                case "License":
+                    return Refuse(LicenseNotInstalled, "No licence is installed.");
+                case "UploadLicense":
+                    return Refuse(LicenseRefused, "The licence key was refused.");
+                case "Event":
+                    Events.Add(new JObject { ["Type"] = request["Type"], ["User"] = user.Name, ["Event"] = request["Event"] });
+                    File.WriteAllText(_file, JsonConvert.SerializeObject(this, Formatting.Indented));
+                    return new JObject();
+                default:
+                    return Fail(NotFound, "Unknown call " + call + ".");
+            }
         }
 
-        public ServerEntity GetEntity(long id)
+        private static JObject Fail(int error, string message)
         {
-            return Entities.FirstOrDefault(e => e.ID == id);
-        }
-
-        public List<ServerEntity> GetChildren(long id)
-        {
-            return Entities.Where(e => e.ParentID == id).ToList();
+            return new JObject { ["Error"] = error, ["Message"] = message };
         }
 
         /// <summary>
-        /// The user with this name and password, or null.
+        /// A licence answer: refused, with the product id to activate.
         /// </summary>
-        public ServerUser Authenticate(string user, string password)
+        private JObject Refuse(int error, string message)
         {
-            return Users.FirstOrDefault(u => u.Name == user && u.Password == password);
-        }
-
-        /// <summary>
-        /// The licence of this installation: there is none.
-        /// </summary>
-        public LicenseAnswer CheckLicense()
-        {
-            return new LicenseAnswer { Accepted = false, ErrorNumber = LicenseNotInstalled, Message = "No licence is installed.", ProductID = ProductID };
-        }
-
-        /// <summary>
-        /// Takes a licence key file: every key is refused.
-        /// </summary>
-        public LicenseAnswer UploadLicense(Guid installationId, byte[] key)
-        {
-            RefusedLicenseUploads++;
-            return new LicenseAnswer { Accepted = false, ErrorNumber = LicenseRefused, Message = "The licence key was refused.", ProductID = ProductID };
+            JObject answer = Fail(error, message);
+            answer["ProductID"] = ProductID;
+            return answer;
         }
     }
 }

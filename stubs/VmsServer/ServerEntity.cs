@@ -7,12 +7,11 @@ namespace VmsServer
         public string Name { get; set; }
 
         /// <summary>
-        /// The entity type as the client numbers it.
+        /// The entity type as the client numbers it; it is also the entity's media id.
         /// </summary>
         public long Type { get; set; }
 
         public long ParentID { get; set; }
-        public long MediaID { get; set; }
         public int Status { get; set; }
         public bool Enabled { get; set; } = true;
     }
