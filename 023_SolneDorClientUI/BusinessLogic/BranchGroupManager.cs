@@ -1,6 +1,7 @@
 namespace SolneDor.BusinessLogic
 {
     using System;
+    using Newtonsoft.Json.Linq;
     using SolneDor.Base;
 
     public static class BranchGroupManager
@@ -16,12 +17,13 @@ namespace SolneDor.BusinessLogic
                 return new MethodResult<BranchGroupRelation>(new Error(ErrorCode.Not_Authenticated));
             }
             var relation = new BranchGroupRelation(installationID);
-            foreach (VmsServer.BranchGroupRecord group in installation.Server.BranchGroups)
+            foreach (JToken group in installation.Connection.Call("BranchGroups")["BranchGroups"])
             {
-                relation.GroupEntries.Add(new BranchGroupRelationGroupEntry { GroupID = group.GroupID, Name = group.Name, ParentGroupID = group.ParentGroupID });
-                foreach (long branchID in group.BranchIDs)
+                var entry = group.ToObject<BranchGroupRelationGroupEntry>();
+                relation.GroupEntries.Add(entry);
+                foreach (long branchID in group["BranchIDs"].ToObject<long[]>())
                 {
-                    relation.BranchToGroup[branchID] = group.GroupID;
+                    relation.BranchToGroup[branchID] = entry.GroupID;
                 }
             }
             return new MethodResult<BranchGroupRelation>(relation);

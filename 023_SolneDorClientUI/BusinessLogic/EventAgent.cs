@@ -1,6 +1,7 @@
 namespace SolneDor.BusinessLogic
 {
     using System;
+    using SolneDor.Base;
     using SolneDor.BusinessLogic.HeavyweightEvents;
 
     /// <summary>
@@ -8,10 +9,13 @@ namespace SolneDor.BusinessLogic
     /// </summary>
     public class EventAgent
     {
+        private static readonly ILogger Log = LoggerFactory.GetLogger(typeof(EventAgent));
+        private readonly ServerConnection _connection;
         private readonly Profile _profile;
 
-        public EventAgent(Profile profile)
+        public EventAgent(ServerConnection connection, Profile profile)
         {
+            _connection = connection;
             _profile = profile;
         }
 
@@ -26,10 +30,15 @@ namespace SolneDor.BusinessLogic
         }
 
         /// <summary>
-        /// Sends an event to the server. The stand-in server keeps no events, so nothing is sent.
+        /// Sends an event to the server, which keeps it.
         /// </summary>
         public void Announce(VideoSourceArchiveOperation archiveOperation)
         {
+            Error error = ServerConnection.ErrorOf(_connection.Call("Event", new { Type = nameof(VideoSourceArchiveOperation), Event = archiveOperation }));
+            if (error != Error.OK)
+            {
+                Log.Warn("Announce", "Event " + archiveOperation.EventID + " refused: " + error);
+            }
         }
     }
 }

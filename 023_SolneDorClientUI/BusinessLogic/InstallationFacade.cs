@@ -1,25 +1,29 @@
 namespace SolneDor.BusinessLogic
 {
     using System;
+    using Newtonsoft.Json.Linq;
     using SolneDor.Base.UserTracking;
     using SolneDor.BusinessLogic.Analysis.Events;
 
     /// <summary>
-    /// A connected installation with all its agents.
+    /// A connected installation with all its agents, which share its server connection.
     /// </summary>
     public class InstallationFacade : Installation, IDisposable
     {
-        internal InstallationFacade(VmsServer.Server server, VmsServer.ServerUser user, Profile profile)
-            : base(server.InstallationID, new EntityAgent(server, user))
+        /// <summary>
+        /// An installation over its connection, with the server's answer to the login.
+        /// </summary>
+        internal InstallationFacade(ServerConnection connection, JObject login, Profile profile)
+            : base((Guid)login["InstallationID"], new EntityAgent(connection, login))
         {
-            Server = server;
-            EventAgent = new EventAgent(profile);
-            LicenseAgent = new LicenseAgent(server);
-            AuthAgent = new AuthAgent(user);
-            RecognitionAgent = new RecognitionAgent();
+            Connection = connection;
+            EventAgent = new EventAgent(connection, profile);
+            LicenseAgent = new LicenseAgent(connection);
+            AuthAgent = new AuthAgent(connection, (string)login["Name"]);
+            RecognitionAgent = new RecognitionAgent(connection);
         }
 
-        internal VmsServer.Server Server { get; private set; }
+        internal ServerConnection Connection { get; private set; }
 
         public EventAgent EventAgent { get; private set; }
         public LicenseAgent LicenseAgent { get; private set; }
@@ -35,6 +39,7 @@ namespace SolneDor.BusinessLogic
         public void Dispose()
         {
             EntityAgent.Dispose();
+            Connection.Dispose();
             InstallationManager.GetInstance().Remove(this);
         }
     }

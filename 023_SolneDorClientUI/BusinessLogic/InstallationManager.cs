@@ -3,12 +3,13 @@ namespace SolneDor.BusinessLogic
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using Newtonsoft.Json.Linq;
     using SolneDor.Base;
     using SolneDor.Base.Protocol;
 
     /// <summary>
     /// The installations the client is logged into. Login connects to the server at the given host
-    /// and port, checks the credentials, lets the user pick a profile and checks the server's licence.
+    /// and port, logs in with the credentials, lets the user pick a profile and checks the server's licence.
     /// An installation without a valid licence is kept in InstallationsWithLicenseProblems (with its
     /// product id) and the login fails with the licence error.
     /// </summary>
@@ -43,27 +44,30 @@ namespace SolneDor.BusinessLogic
 
         public MethodResult<Guid> Init(ClientLoginInfo loginInfo)
         {
-            VmsServer.Server server = VmsServer.Server.Find(loginInfo.Host, loginInfo.Port);
-            if (server == null)
+            ServerConnection connection = ServerConnection.Open(loginInfo.Host, loginInfo.Port);
+            if (connection == null)
             {
                 return new MethodResult<Guid>(new Error(ErrorCode.Troubled_Connection_Auth, "No server at " + loginInfo.Host + ":" + loginInfo.Port));
             }
 
-            VmsServer.ServerUser user = server.Authenticate(loginInfo.User, loginInfo.Password);
-            if (user == null)
+            JObject login = connection.Call("Login", new { loginInfo.User, loginInfo.Password });
+            Error loginError = ServerConnection.ErrorOf(login);
+            if (loginError != Error.OK)
             {
-                return new MethodResult<Guid>(new Error(ErrorCode.Invalid_Login_Credentials));
+                connection.Dispose();
+                return new MethodResult<Guid>(loginError);
             }
 
-            loginInfo.InstallationID = server.InstallationID;
-            var profiles = new List<Profile> { new Profile { Name = user.ProfileName } };
+            loginInfo.InstallationID = (Guid)login["InstallationID"];
+            List<Profile> profiles = login["Profiles"].ToObject<List<Profile>>();
             Profile profile = loginInfo.GetProfile != null ? loginInfo.GetProfile(profiles) : profiles[0];
             if (profile == null)
             {
+                connection.Dispose();
                 return new MethodResult<Guid>(new Error(ErrorCode.Login_Canceled));
             }
 
-            var installation = new InstallationFacade(server, user, profile);
+            var installation = new InstallationFacade(connection, login, profile);
             lock (_installations)
             {
                 _installations[installation.InstallationID] = installation;

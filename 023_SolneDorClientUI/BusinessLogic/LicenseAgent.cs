@@ -1,5 +1,6 @@
 namespace SolneDor.BusinessLogic
 {
+    using Newtonsoft.Json.Linq;
     using SolneDor.Base;
 
     /// <summary>
@@ -7,11 +8,11 @@ namespace SolneDor.BusinessLogic
     /// </summary>
     public class LicenseAgent
     {
-        private readonly VmsServer.Server _server;
+        private readonly ServerConnection _connection;
 
-        public LicenseAgent(VmsServer.Server server)
+        public LicenseAgent(ServerConnection connection)
         {
-            _server = server;
+            _connection = connection;
         }
 
         /// <summary>
@@ -19,7 +20,7 @@ namespace SolneDor.BusinessLogic
         /// </summary>
         public License CurrentLicense
         {
-            get { return _server.CheckLicense().Accepted ? new License() : null; }
+            get { return ServerConnection.ErrorOf(_connection.Call("License")) == Error.OK ? new License() : null; }
         }
 
         /// <summary>
@@ -27,9 +28,9 @@ namespace SolneDor.BusinessLogic
         /// </summary>
         public Error CheckLicense(out string productID)
         {
-            VmsServer.LicenseAnswer answer = _server.CheckLicense();
-            productID = answer.ProductID;
-            return answer.Accepted ? Error.OK : new Error((ErrorCode)answer.ErrorNumber, answer.Message);
+            JObject answer = _connection.Call("License");
+            productID = (string)answer["ProductID"];
+            return ServerConnection.ErrorOf(answer);
         }
     }
 }

@@ -19,8 +19,7 @@ namespace SolneDor.BusinessLogic
             {
                 return new Error(ErrorCode.Not_Authenticated);
             }
-            VmsServer.LicenseAnswer answer = installation.Server.UploadLicense(installationID, key);
-            return answer.Accepted ? Error.OK : new Error((ErrorCode)answer.ErrorNumber, answer.Message);
+            return ServerConnection.ErrorOf(installation.Connection.Call("UploadLicense", new { InstallationID = installationID, Key = key }));
         }
 
         public void Dispose()

@@ -1,22 +1,25 @@
 namespace SolneDor.Base.UserTracking
 {
     using System;
+    using SolneDor.BusinessLogic;
 
     /// <summary>
     /// The logged-in user of an installation.
     /// </summary>
     public class AuthAgent
     {
-        private readonly VmsServer.ServerUser _user;
+        private readonly ServerConnection _connection;
+        private readonly string _userName;
 
-        public AuthAgent(VmsServer.ServerUser user)
+        public AuthAgent(ServerConnection connection, string userName)
         {
-            _user = user;
+            _connection = connection;
+            _userName = userName;
         }
 
         public long CurrentUserID
         {
-            get { return Math.Abs((long)_user.Name.GetHashCode()); }
+            get { return Math.Abs((long)_userName.GetHashCode()); }
         }
 
         public string CurrentUserActiveDirectoryName
@@ -26,12 +29,15 @@ namespace SolneDor.Base.UserTracking
 
         public string GetCurrentUserName()
         {
-            return _user.Name;
+            return _userName;
         }
 
+        /// <summary>
+        /// Asks the server whether this is the user's password.
+        /// </summary>
         public bool IsCurrentUserPassword(string password)
         {
-            return _user.Password == password;
+            return ServerConnection.ErrorOf(_connection.Call("CheckPassword", new { Password = password })) == Error.OK;
         }
     }
 }

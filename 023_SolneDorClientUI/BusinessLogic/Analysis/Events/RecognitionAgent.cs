@@ -1,5 +1,6 @@
 namespace SolneDor.BusinessLogic.Analysis.Events
 {
+    using System.IO;
     using SolneDor.Base;
     using SolneDor.BusinessLogic.HeavyweightEvents;
 
@@ -8,13 +9,27 @@ namespace SolneDor.BusinessLogic.Analysis.Events
     /// </summary>
     public class RecognitionAgent
     {
+        private readonly ServerConnection _connection;
+
+        public RecognitionAgent(ServerConnection connection)
+        {
+            _connection = connection;
+        }
+
         /// <summary>
-        /// Sends a recognition event to the server. The stand-in server has no recognition, so the
-        /// event is refused.
+        /// Sends a recognition event to the server, which keeps it. False when the server refuses
+        /// it or cannot be reached.
         /// </summary>
         public bool TrySendLPREventData(LPREventData data)
         {
-            return false;
+            try
+            {
+                return ServerConnection.ErrorOf(_connection.Call("Event", new { Type = nameof(LPREventData), Event = data })) == Error.OK;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
         }
     }
 }
