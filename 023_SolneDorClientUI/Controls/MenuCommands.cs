@@ -7,6 +7,7 @@ namespace SolneDor.Controls
     using System.Windows.Input;
     using SolneDor.Base;
     using SolneDor.BusinessLogic;
+    using SolneDor.ClientUI;
 
     /// <summary>
     /// Commands of the client's menus and the dialogs they open.
@@ -35,11 +36,22 @@ namespace SolneDor.Controls
         });
 
         /// <summary>
-        /// Lets the user pick a profile; with one profile it is taken without asking.
+        /// Shows the profile window over its view model; true when the user confirmed with OK.
+        /// </summary>
+        public static Func<ProfileViewModel, bool?> ShowProfileWindow { get; set; } = viewModel => VmsDialogs.ShowDialog(new ProfileWindow { DataContext = viewModel });
+
+        /// <summary>
+        /// Lets the user pick a profile; with one profile it is taken without asking. Null when the
+        /// user closes the window without OK.
         /// </summary>
         public static Profile ShowProfileDialog(List<Profile> profiles)
         {
-            return profiles.FirstOrDefault();
+            if (profiles.Count < 2)
+            {
+                return profiles.FirstOrDefault();
+            }
+            var viewModel = new ProfileViewModel(profiles);
+            return ShowProfileWindow(viewModel) == true ? viewModel.SelectedProfile : null;
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ namespace SolneDor.Controls.ViewModels
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
+    using System.IO;
     using System.Linq;
     using System.Windows.Input;
     using SolneDor.Base;
@@ -25,7 +26,7 @@ namespace SolneDor.Controls.ViewModels
         {
             MainWindow = new VmsMainWindowViewModel();
             Windows = new List<VmsWindowViewModel>();
-            ShowHelpCommand = new RelayCommand(topic => Log.Info("ShowHelp", "Help topic " + topic));
+            ShowHelpCommand = new RelayCommand(topic => ShowHelp((string)topic));
             _currentDisplayMode = DisplayMode.Surveillance;
         }
 
@@ -77,6 +78,22 @@ namespace SolneDor.Controls.ViewModels
         public static bool IsWinDebugRunning()
         {
             return Process.GetProcesses().Any(p => p.ProcessName.StartsWith("windbg", StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// Opens the topic's page in the Help folder beside the program (Help\0071000.html for the
+        /// topic 0071000) with the program the system opens such pages with.
+        /// </summary>
+        private static void ShowHelp(string topic)
+        {
+            string page = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", topic + ".html");
+            if (!File.Exists(page))
+            {
+                Log.Warn("ShowHelp", "No help page " + page);
+                VmsDialogs.ShowInfo("No help page for topic " + topic, page);
+                return;
+            }
+            Process.Start(page);
         }
 
         /// <summary>
