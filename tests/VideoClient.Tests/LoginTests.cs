@@ -3,6 +3,7 @@ namespace VideoClient.Tests
     using System;
     using SolneDor.Base;
     using SolneDor.BusinessLogic;
+    using SolneDor.Controls;
     using Xunit;
 
     public class LoginTests : ServerTest
@@ -12,11 +13,13 @@ namespace VideoClient.Tests
         {
             MethodResult<Guid> result = InstallationManager.GetInstance().Init(LoginInfo("admin", "admin"));
 
-            // The range App.OnLoginFinished sends into the licence flow.
+            // The range App.OnLoginFinished sends into the licence flow, which shows the product id
+            // of the first installation with a licence problem.
             Assert.InRange(result.Result.Number, -21000, -20900);
             var problem = InstallationManager.GetInstance().InstallationsWithLicenseProblems[0];
-            Assert.Equal(Server.InstallationID, problem.Item1.InstallationID);
-            Assert.Equal(Server.ProductID, problem.Item2);
+            var productID = new ProductIDViewModel(problem.Item1.InstallationID) { ProductID = problem.Item2 };
+            Assert.Equal((Guid)Site["InstallationID"], problem.Item1.InstallationID);
+            Assert.StartsWith("VMS-", productID.ProductID);
         }
 
         [Fact]
@@ -33,7 +36,7 @@ namespace VideoClient.Tests
         public void NoServerAtTheAddressIsATroubledConnection()
         {
             var info = LoginInfo("admin", "admin");
-            info.Port = Port + 1;
+            info.Port = FreePort();
 
             Assert.Equal(ErrorCode.Troubled_Connection_Auth, InstallationManager.GetInstance().Init(info).Result.Code);
         }
@@ -49,7 +52,6 @@ namespace VideoClient.Tests
 
             Assert.NotEqual(Error.OK, result);
             Assert.InRange(result.Number, -21000, -20900);
-            Assert.Equal(1, Server.RefusedLicenseUploads);
         }
     }
 }

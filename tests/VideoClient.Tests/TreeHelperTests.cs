@@ -1,15 +1,16 @@
 namespace VideoClient.Tests
 {
+    using System;
     using System.Collections.Generic;
     using System.Linq;
+    using Newtonsoft.Json.Linq;
     using SolneDor.Base.Configuration;
     using SolneDor.ClientUI.TreeHelper;
     using Xunit;
 
     /// <summary>
     /// The camera tree of the manual reference image comparison, built from the stand-in server's
-    /// site: the root "Installation" with the folder "Building A" (cameras Entrance, Parking) and
-    /// the camera Lobby.
+    /// shipped site.
     /// </summary>
     public class TreeHelperTests : ServerTest
     {
@@ -62,7 +63,7 @@ namespace VideoClient.Tests
             Child(tree.Roots[0], "Building A").IsExpanded = true;
             tree.Save();
 
-            var again = new ManualReferenceTreeViewModel(Server.InstallationID);
+            var again = new ManualReferenceTreeViewModel((Guid)Site["InstallationID"]);
 
             Assert.Equal(new[] { "Lobby" }, again.MarkedCameras.Select(c => c.Name));
             Assert.Equal(1, again.NumberOfMarkedCameras);
@@ -73,7 +74,7 @@ namespace VideoClient.Tests
         [Fact]
         public void CamerasInADisabledFolderAreLeftOut()
         {
-            Server.Entities.Single(e => e.Name == "Building A").Enabled = false;
+            Entity("Building A")["Enabled"] = false;
 
             ManualReferenceTreeViewModel tree = CreateTree();
 
@@ -83,11 +84,10 @@ namespace VideoClient.Tests
         [Fact]
         public void BranchHangsUnderItsBranchGroupBeforeTheFolders()
         {
-            VmsServer.ServerEntity branch = Server.AddEntity("Branch North", 40, Server.Root.ID);
-            Server.AddEntity("Gate", 11, branch.ID);
-            var group = new VmsServer.BranchGroupRecord { GroupID = 900, Name = "North", ParentGroupID = Server.Root.ID };
-            group.BranchIDs.Add(branch.ID);
-            Server.BranchGroups.Add(group);
+            var entities = (JArray)Site["Entities"];
+            entities.Add(new JObject { ["ID"] = 2000, ["Name"] = "Branch North", ["Type"] = 40, ["ParentID"] = 1000 });
+            entities.Add(new JObject { ["ID"] = 2001, ["Name"] = "Gate", ["Type"] = 11, ["ParentID"] = 2000 });
+            ((JArray)Site["BranchGroups"]).Add(new JObject { ["GroupID"] = 900, ["Name"] = "North", ["ParentGroupID"] = 1000, ["BranchIDs"] = new JArray(2000) });
 
             ManualReferenceTreeViewModel tree = CreateTree();
 
