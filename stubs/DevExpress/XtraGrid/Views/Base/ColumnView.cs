@@ -111,8 +111,9 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 var rows = Rows;
-                var sorted = Enumerable.Range(0, count).ToList();
-                sorted.Sort((a, b) =>
+                // Ordered as a stable sort that takes a comparison it is given as it comes (a custom sort
+                // need not be consistent).
+                var sorted = Enumerable.Range(0, count).OrderBy(i => i, System.Collections.Generic.Comparer<int>.Create((a, b) =>
                 {
                     foreach (var column in keys)
                     {
@@ -120,7 +121,7 @@ namespace DevExpress.XtraGrid.Views.Base
                         if (result != 0) return column.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? -result : result;
                     }
                     return a.CompareTo(b);
-                });
+                })).ToList();
                 handles = new int[count];
                 for (var handle = 0; handle < count; handle++) handles[sorted[handle]] = handle;
                 return order = sorted.ToArray();
