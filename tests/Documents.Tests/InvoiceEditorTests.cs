@@ -29,11 +29,6 @@ namespace Documents.Tests
 			this.client = client;
 			LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
 			MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
-			// The card processor's message filter needs the WPF dispatcher, which Mono lacks: it is
-			// installed once and taken out of the loop, so editors waiting for cards do not install it.
-			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
-			Application.RemoveMessageFilter((IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter)
-				.GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
 		}
 
 		/// <summary>The corporation's settings the editor reads (the shipped corporation names none): VAT inside prices, a main currency.</summary>

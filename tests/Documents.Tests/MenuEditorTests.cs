@@ -14,12 +14,6 @@ namespace Documents.Tests
 		public MenuEditorTests(ConnectedClient client)
 		{
 			this.client = client;
-			// The editor waits for cards; the card processor's message filter hands every message on to
-			// the WPF dispatcher, which Mono does not have: the filter is installed once and taken out again.
-			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
-			var filter = (System.Windows.Forms.IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter)
-				.GetField("filter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-			System.Windows.Forms.Application.RemoveMessageFilter(filter);
 		}
 
 		[Fact]

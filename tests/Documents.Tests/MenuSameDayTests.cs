@@ -15,11 +15,6 @@ namespace Documents.Tests
 		public MenuSameDayTests(ConnectedClient client)
 		{
 			this.client = client;
-			// The editor waits for cards; under Mono the card processor's filter is taken out of the loop.
-			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
-			var filter = (System.Windows.Forms.IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter)
-				.GetField("filter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-			System.Windows.Forms.Application.RemoveMessageFilter(filter);
 		}
 
 		private static TreeMenuChangeDocument Posted(string number, DateTime day, Product dish, Department department)

@@ -39,10 +39,6 @@ namespace Documents.Tests
 				?? Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
 			// The shipped user holds no permissions; the editors check them on save.
 			Permission.CurrentUser = () => new User(Guid.NewGuid()) { Name = "Administrator", IsAdministrator = true };
-			// The card processor's message filter needs the WPF dispatcher, which Mono lacks.
-			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
-			Application.RemoveMessageFilter((IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter)
-				.GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
 		}
 
 		/// <summary>The corporation's settings the editors read (the stand-in ships none): VAT inside prices, a main currency, the setup.</summary>

@@ -64,9 +64,6 @@ namespace Documents.Tests
 		{
 			LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
 			MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
-			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
-			Application.RemoveMessageFilter((IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter)
-				.GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
 			if (tabsSetUp)
 				return;
 			TabManager.TabManagerFactory = new RMSTabManagerFactory();

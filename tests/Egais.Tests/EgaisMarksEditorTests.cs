@@ -14,9 +14,6 @@ namespace Egais.Tests
 	{
 		public EgaisMarksEditorTests()
 		{
-			// The card processor's keys filter rests on WPF, which Mono does not have: installed once and taken out.
-			KeysFilter.Subscribe();
-			Application.RemoveMessageFilter((IMessageFilter)typeof(KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
 		}
 
 		[Fact]

@@ -35,10 +35,6 @@ namespace Egais.Tests
 			// As the program sets it at start (every licence answer of the stand-in refuses).
 			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Common.Licensing.LicenseServiceInstance.Instance
 				?? Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
-			// The card processor's message filter needs the WPF dispatcher, which Mono lacks.
-			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
-			Application.RemoveMessageFilter((IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter)
-				.GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
 		}
 
 		[Fact]

@@ -59,11 +59,6 @@ namespace Nomenclature.Tests
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
             var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
             Permission.CurrentUser = () => administrator;
-            // Under Mono the card processor's key filter (WPF dispatcher) throws: it is taken out
-            // of the message loop, as the product card waits for cards while it is open.
-            Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
-            var filter = (IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Application.RemoveMessageFilter(filter);
         }
 
         public void Dispose()

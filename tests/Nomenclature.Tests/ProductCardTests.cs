@@ -57,11 +57,6 @@ namespace Nomenclature.Tests
             // The server's restaurant settings (the card's department filters read them).
             if (!CafeSetup.IsCafeSetupLoaded)
                 Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) } });
-            // Under Mono the card processor's key filter (WPF dispatcher) throws: it is taken out
-            // of the message loop, as the card waits for cards while it is open.
-            Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
-            var filter = (IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Application.RemoveMessageFilter(filter);
         }
 
         public void Dispose()

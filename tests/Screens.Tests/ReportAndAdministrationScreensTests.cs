@@ -159,10 +159,6 @@ namespace Screens.Tests
 			Keep(new StoreBalance { Store = store, Amounts = new Dictionary<Product, decimal> { { sugar, 7m } } });
 			if (!CafeSetup.IsCafeSetupLoaded) client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
 			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
-			// The editor waits for cards: the card processor's filter needs WPF, which Mono lacks.
-			Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
-			Application.RemoveMessageFilter((IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter)
-				.GetField("filter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null));
 			Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
 			Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
 

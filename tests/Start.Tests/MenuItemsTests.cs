@@ -86,10 +86,6 @@ namespace Start.Tests
                 GuiUtil.ShowErrorForm = (text, parent, skipLogging) => errors.Add(text);
                 Application.ThreadException -= OnThreadException;
                 Application.ThreadException += OnThreadException;
-                // Under Mono the card processor's key filter (WPF dispatcher) throws: it is taken out of the loop.
-                Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
-                var filter = (IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                Application.RemoveMessageFilter(filter);
             }
             return mainControl.NavigationPanel.BarControl.Groups
                 .SelectMany(group => group.ItemLinks.Select(link => link.Item)

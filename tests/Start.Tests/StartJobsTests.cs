@@ -188,9 +188,6 @@ namespace Start.Tests
         [Fact]
         public void TheDeviceSetUpSavesTheCardReaderPortsAndRefusesAKodosPrefixEndingInAStar()
         {
-            // Under Mono the card processor's key filter (WPF dispatcher) throws: it is taken out of the loop.
-            Brarovo.UI.Common.CardProcessing.KeysFilter.Subscribe();
-            Application.RemoveMessageFilter((IMessageFilter)typeof(Brarovo.UI.Common.CardProcessing.KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
             var config = Brarovo.UI.Common.CardProcessing.CardReaderConfig.Instance;
             var port = config.KodosPortName;
             var prefix = config.KodosPrefix;

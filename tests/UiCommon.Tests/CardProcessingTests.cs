@@ -21,12 +21,6 @@ namespace UiCommon.Tests
         {
             MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
             CardProcessor.INSTANCE.CreateKeyProcessor(Loader.GetBackOfficeProcessors(), CardReaderConfig.Instance, ReaderDevicesConfig.Instance);
-            // The card processor's message filter hands every message on to the WPF dispatcher,
-            // which Mono does not have: the filter is installed once and taken out of the loop
-            // again, so screens that wait for cards do not install it.
-            KeysFilter.Subscribe();
-            var filter = (IMessageFilter)typeof(KeysFilter).GetField("filter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Application.RemoveMessageFilter(filter);
         }
 
         /// <summary>Runs the action once, soon after the dialog has come up.</summary>

@@ -13,8 +13,8 @@ namespace Brarovo.UI.Common.CardProcessing
 
         public static void Subscribe()
         {
-            // Only one filter is ever installed.
-            if (filter != null)
+            // Only one filter is ever installed; none under Mono, which has no WPF dispatcher to hand messages to.
+            if (filter != null || System.Type.GetType("Mono.Runtime") != null)
                 return;
             filter = new KeysFilter();
             Application.AddMessageFilter(filter);
