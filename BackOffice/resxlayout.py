@@ -146,6 +146,7 @@ M = 3            # margin around and between stacked controls
 CHAR_W = 6       # width of a character of the default font
 LINE_H = {'label': 17, 'line': 20, 'button': 23, 'check': 20, 'strip': 25, 'status': 22}
 BIG = (400, 250)
+DATE_W = 100     # a date editor: the date and its button
 GROUP_TOP = 20   # a group's caption
 TAB_HEAD = 26    # a tab control's page headers
 
@@ -428,6 +429,7 @@ class Layout:
         if k == 'big': return (BIG[0], BIG[1], True)
         if k == 'line':
             if n.code.get('Multiline', '').strip() == 'true': return (BIG[0], BIG[1], True)
+            if n.type and {'DateEdit', 'DateTimePicker'} & set(self.w.chain(n.type)): return (DATE_W, LINE_H['line'], False)
             return (200, LINE_H['line'], False)
         if k == 'bardock': return (0, 0, False)
         if k == 'tabs':

@@ -691,6 +691,9 @@ namespace BrarovoServer
 						return new JObject { ["$type"] = "DiscountServiceResult", ["success"] = saved.Count > 0 };
 					if (result == null && types.Contains("DocumentValidationResult"))
 						return new JObject { ["$type"] = "DocumentValidationResult", ["valid"] = true };
+					// The system diagnostics find nothing to report: no watchdog results, no warnings.
+					if (result == null && types.Contains("SystemDiagnosticsResult"))
+						return new JObject { ["$type"] = "SystemDiagnosticsResult", ["watchdogErrorsAndWarnings"] = new JArray() };
 					// An EGAIS waybill the stand-in has taken is saved.
 					if (result == null && types.Contains("EgaisInvoiceSaveResult"))
 						return new JObject { ["$type"] = "EgaisInvoiceSaveResult", ["invoiceSaved"] = saved.Count > 0 };

@@ -61,6 +61,10 @@ namespace DevExpress.XtraEditors
             return box;
         }
 
+        // Mono's combo box keeps the height its font gives it, so the editor is at least that high.
+        protected override void SetBoundsCore(int x, int y, int width, int height, System.Windows.Forms.BoundsSpecified specified)
+            => base.SetBoundsCore(x, y, width, Inner is System.Windows.Forms.ComboBox box ? System.Math.Max(height, box.PreferredHeight) : height, specified);
+
         /// <summary>The combo box lists the items as they are now.</summary>
         private void ShowItems()
         {

@@ -29,13 +29,13 @@ namespace DevExpress.XtraEditors
                 Panel1Collapsed = value == global::DevExpress.XtraEditors.SplitPanelVisibility.Panel2;
             }
         }
-        private int splitterPosition = -1;
+        private int splitterPosition = 100;
         private bool placingSplitter;
         private int Length => Orientation == System.Windows.Forms.Orientation.Vertical ? Width : Height;
 
         /// <summary>
         /// The splitter's distance from the fixed panel's side (Panel2's when it is the fixed one,
-        /// else Panel1's); kept as set and applied again whenever the control's size changes.
+        /// else Panel1's), 100 until set; kept as set and applied again whenever the control's size changes.
         /// </summary>
         public int SplitterPosition
         {
