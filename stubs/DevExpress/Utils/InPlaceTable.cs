@@ -85,12 +85,12 @@ namespace DevExpress.Utils
             FitColumns();
         }
 
-        /// <summary>Makes a cell the current one; a table too low for the row shows none (Mono's table fails to scroll to it).</summary>
+        /// <summary>Makes a cell the current one; a table too low for the row (below the header and the horizontal scroll bar) shows none (Mono's table fails to scroll to it).</summary>
         public void ShowCurrent(int row, int column)
         {
             if (row < 0 || row >= Rows.Count || column < 0 || column >= Columns.Count) return;
             if (CurrentCell != null && CurrentCell.RowIndex == row && CurrentCell.ColumnIndex == column) return;
-            if (ClientSize.Height - RowsTop < Rows[row].Height) return;
+            if (ClientSize.Height - RowsTop - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0) < Rows[row].Height) return;
             CurrentCell = Rows[row].Cells[column];
         }
 
