@@ -788,9 +788,16 @@ class Writer:
         L = self.L
         (pw, ph, _), ncols, nrows, cells, rowh, colw = L.table(n)
         W, H = size
-        # columns share the width in proportion to what they hold
-        shares = [c / float(sum(colw)) for c in colw]
-        xs = [W * sum(shares[:i]) for i in range(ncols + 1)]
+        # a column holding a control of its own design keeps its width; the others share the rest
+        # in proportion to what they hold
+        fixed = [any(cells[c.field][0] == i and c.spans[0] == 1 and c.kind == 'container' and self.w.own_size(c.type)
+                     for c in n.children) for i in range(ncols)]
+        if all(fixed): fixed = [False] * ncols
+        rest = max(W - sum(w for w, f in zip(colw, fixed) if f), 0)
+        flexible = float(sum(w for w, f in zip(colw, fixed) if not f))
+        widths = [w if f else rest * w / flexible for w, f in zip(colw, fixed)]
+        shares = [0 if f else w / flexible for w, f in zip(colw, fixed)]
+        xs = [sum(widths[:i]) for i in range(ncols + 1)]
         heights = rowh
         ys = [sum(heights[:j]) for j in range(nrows)]
         xml = ['<TableLayoutSettings><Controls>']
@@ -799,7 +806,7 @@ class Writer:
             cs, rs = max(1, min(c.spans[0], ncols - col)), max(1, min(c.spans[1], nrows - row))
             xml.append('<Control Name="%s" Row="%d" RowSpan="%d" Column="%d" ColumnSpan="%d" />' % (c.name, row, rs, col, cs))
         xml.append('</Controls><Columns Styles="%s" /><Rows Styles="%s" /></TableLayoutSettings>' % (
-            ','.join('Percent,%s' % fmt(100.0 * sh) for sh in shares),
+            ','.join('AutoSize,0' if f else 'Percent,%s' % fmt(100.0 * sh) for sh, f in zip(shares, fixed)),
             ','.join('AutoSize,0' for _ in rowh)))
         if n.field not in self.d.styles_code:
             self.put(n, 'LayoutSettings', T_TLS, ''.join(xml))
