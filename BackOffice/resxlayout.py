@@ -788,10 +788,11 @@ class Writer:
         L = self.L
         (pw, ph, _), ncols, nrows, cells, rowh, colw = L.table(n)
         W, H = size
-        # a column holding a control of its own design keeps its width; the others share the rest
+        # a column holding only controls of their own design keeps its width; the others share the rest
         # in proportion to what they hold
-        fixed = [any(cells[c.field][0] == i and c.spans[0] == 1 and c.kind == 'container' and self.w.own_size(c.type)
-                     for c in n.children) for i in range(ncols)]
+        def designed(c): return c.kind == 'container' and self.w.own_size(c.type) is not None
+        def covering(i): return [c for c in n.children if cells[c.field][0] <= i < cells[c.field][0] + c.spans[0]]
+        fixed = [bool(covering(i)) and all(designed(c) for c in covering(i)) for i in range(ncols)]
         if all(fixed): fixed = [False] * ncols
         rest = max(W - sum(w for w, f in zip(colw, fixed) if f), 0)
         flexible = float(sum(w for w, f in zip(colw, fixed) if not f))
@@ -806,7 +807,7 @@ class Writer:
             cs, rs = max(1, min(c.spans[0], ncols - col)), max(1, min(c.spans[1], nrows - row))
             xml.append('<Control Name="%s" Row="%d" RowSpan="%d" Column="%d" ColumnSpan="%d" />' % (c.name, row, rs, col, cs))
         xml.append('</Controls><Columns Styles="%s" /><Rows Styles="%s" /></TableLayoutSettings>' % (
-            ','.join('AutoSize,0' if f else 'Percent,%s' % fmt(100.0 * sh) for sh, f in zip(shares, fixed)),
+            ','.join('Absolute,%d' % w if f else 'Percent,%s' % fmt(100.0 * sh) for sh, f, w in zip(shares, fixed, colw)),
             ','.join('AutoSize,0' for _ in rowh)))
         if n.field not in self.d.styles_code:
             self.put(n, 'LayoutSettings', T_TLS, ''.join(xml))
