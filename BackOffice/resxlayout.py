@@ -7,15 +7,30 @@ form's ClientSize ($this.Size for a control). Other entries of a .resx are kept 
 It reads each InitializeComponent: the controls and their types, their parents (Controls.Add/AddRange,
 with the column and row a TableLayoutPanel gets; Panel1/Panel2; tab pages) and what the code sets
 itself (a property the code sets gets no entry). One rule for every file:
-- a TableLayoutPanel has as many columns and rows as its cells name; rows are sized to their content,
-  columns share the width in proportion to what they hold; each child fills its cell;
+- a TableLayoutPanel has as many columns and rows as its cells name; a column holding only controls
+  of their own design keeps their width, the others share the rest in proportion to what they hold;
+  rows are as high as what they hold needs at the width its cells get; each child fills its cell
+  (without margins where the code makes the table too low for them);
 - elsewhere controls docked by the code (or by their kind: strips, bar dock controls, an auto-hide
-  container) keep their edge and the others stack from the top in designer order, a label next to an
-  editor sharing its line; a line's height for labels, editors, buttons and check boxes, a few hundred
-  pixels for grids, trees, tab controls, memo and rich edits, charts and lists, a container as high as
-  what it holds (an empty one, which holds what the code adds later, as large as a grid); the
-  first-added large control stretches with its parent (it fills the parent when nothing else stacks
-  there); a layout control's children stand at their layout items' places;
+  container) keep their edge and the others stack from the top in the order they were made (the
+  reverse of the designer's, which adds the last made first), a label next to the editor made after
+  it, buttons made one after another in a row as far as the width allows; a line's height for labels,
+  editors, buttons and check boxes, a few hundred pixels for grids, trees, tab controls, memo and rich
+  edits, charts and lists, a container as high as what it holds (an empty one, which holds what the
+  code adds later, as large as a grid; a tab control whose pages hold nothing and get nothing from
+  the code is a strip of tabs);
+- the first-added large control takes the room left (it fills the parent when nothing else stacks
+  there, and so does a container alone in its parent or a control alone in a class); other large
+  controls, and containers holding them, take a few rows (MIN_H); when the first-added large control
+  was also added first of all and the others stand on lines of their own, they are docked at the
+  top (as Windows Forms docks them) and it fills the rest, so that what the code hides leaves its
+  room; a container too low for its lines but wide enough stands them in columns;
+- heights are taken at the width a control gets (a flow of controls wraps, so do rows of buttons and
+  the controls of a class of its own design; one whose code sets VerticalLayout has a caption and
+  editor a line); a control is laid out no wider than a screen's tab page (HOST_W);
+- a layout control's children stand at their layout items' places; a popup container, shown in its
+  drop-down only, takes no place; a control class of the parts with no designer is as large as what
+  its code adds;
 - labels size to their text; a form's client size holds its content; the tab order follows the places.
 The controls a base class lays out keep the base's layout; sizes a control class's constructor sets,
 and minimum and maximum sizes, count as set by the code.
@@ -117,7 +132,7 @@ def namespace_at(s, pos):
 # The first name met walking up a control's base classes decides its kind.
 KINDS = {
     'Form': 'container', 'UserControl': 'container', 'ContainerControl': 'container', 'ScrollableControl': 'container',
-    'Panel': 'container', 'SplitterPanel': 'container', 'ControlContainer': 'container', 'PopupContainerControl': 'container',
+    'Panel': 'container', 'SplitterPanel': 'container', 'ControlContainer': 'container', 'PopupContainerControl': 'popup',
     'GroupBox': 'group', 'GroupControl': 'group',
     'TabPage': 'page', 'TabControl': 'tabs',
     'TableLayoutPanel': 'table', 'FlowLayoutPanel': 'flow', 'SplitContainer': 'split',
@@ -128,7 +143,7 @@ KINDS = {
     'Button': 'button', 'CheckBox': 'check', 'RadioButton': 'check', 'CheckEdit': 'check',
     'RadioGroup': 'radio',
     'MemoEdit': 'big', 'RichTextBox': 'big', 'ListBox': 'big', 'ListView': 'big', 'TreeView': 'big', 'DataGridView': 'big',
-    'WebBrowser': 'big', 'PropertyGrid': 'big', 'Chart': 'big', 'ChartControl': 'big', 'GridControl': 'big', 'TreeList': 'big',
+    'WebBrowser': 'big', 'CheckedListBox': 'big', 'MdiClient': 'big', 'DataGrid': 'big', 'PropertyGrid': 'big', 'Chart': 'big', 'ChartControl': 'big', 'GridControl': 'big', 'TreeList': 'big',
     'PivotGridControl': 'big', 'VGridControl': 'big', 'PropertyGridControl': 'big', 'RichEditControl': 'big',
     'SchedulerControl': 'big', 'ListBoxControl': 'big', 'BaseListBoxControl': 'big', 'CheckedListBoxControl': 'big',
     'BaseCheckedListBoxControl': 'big', 'ImageListBoxControl': 'big', 'ElementHost': 'big', 'NavBarControl': 'big',
@@ -140,18 +155,24 @@ KINDS = {
 }
 STRETCHY_KINDS = {'big', 'tabs', 'split', 'layout'}
 # Kinds that are laid out in designer code as containers of their own children.
-CONTAINER_KINDS = {'container', 'group', 'page', 'tabs', 'table', 'flow', 'split', 'layout', 'autohide', 'dockpanel'}
+CONTAINER_KINDS = {'container', 'popup', 'group', 'page', 'tabs', 'table', 'flow', 'split', 'layout', 'autohide', 'dockpanel'}
 
 M = 3            # margin around and between stacked controls
 CHAR_W = 6       # width of a character of the default font
 LINE_H = {'label': 17, 'line': 20, 'button': 23, 'check': 20, 'strip': 25, 'status': 22}
 BIG = (400, 250)
+HOST_W = 988     # a screen's tab page in the main window (1270 px wide)
+MIN_H = 120      # a large control that does not take the room left: a few rows
 DATE_W = 100     # a date editor: the date and its button
 GROUP_TOP = 20   # a group's caption
 TAB_HEAD = 26    # a tab control's page headers
 
 def text_width(text):
     return CHAR_W * len(text) + 4
+
+# Properties of the class itself the code may set with "new" (not controls it creates).
+OWN_PROPS = {'this.' + p for p in ('Size', 'ClientSize', 'MinimumSize', 'MaximumSize', 'Location', 'Padding', 'Margin',
+                                   'AutoScaleDimensions', 'AutoScrollMinSize', 'Font', 'Bounds')}
 
 class Node:
     def __init__(self, field):
@@ -207,7 +228,7 @@ class Designer:
             if re.match(r'(Controls\.|(ClientSize|Size|AutoSize|Dock|Padding|MinimumSize|MaximumSize|Location|AutoScroll|Name)\s*=)', st):
                 st = 'this.' + st
             m = re.match(REF + r'\s*=\s*new\s+([\w.]+)\s*\(', st)
-            if m:
+            if m and m.group(1) not in OWN_PROPS:
                 n = self.node(m.group(1)); n.type = m.group(2).split('.')[-1]
                 continue
             m = re.match(r'\w+\.ApplyResources\(\s*' + REF + r'\s*,\s*"([^"]+)"\s*\)$', st)
@@ -222,7 +243,7 @@ class Designer:
                 cell = (int(m.group(4)), int(m.group(5))) if m.group(4) else None
                 self.add_child(parent, self.node(m.group(3)), cell)
                 continue
-            m = re.match(REF + r'((?:\.Panel[12])?)\.(?:Controls|TabPages)\.AddRange\(\s*new\s+[\w.]+\s*\[\s*\]\s*\{(.*)\}\s*\)$', st)
+            m = re.match(REF + r'((?:\.Panel[12])?)\.(?:Controls|TabPages)\.AddRange\(\s*new\s*(?:[\w.]+\s*)?\[\s*\]\s*\{(.*)\}\s*\)$', st)
             if m:
                 parent = self.panel(m.group(1), m.group(2))
                 for ref in m.group(3).split(','):
@@ -300,6 +321,7 @@ class World:
         self.simple = {}       # class -> namespace.class of the first class of that name with a designer
         self.files = {}        # class -> (file, namespace) of its InitializeComponent
         self.ctor_sizes = {}   # class -> the size its constructor sets
+        self.class_src = {}    # class of the parts -> the text of its declarations (all partial parts)
         self.fields = {}       # class -> field -> declared type
         self.outputs = {}      # class -> field -> entries its .resx holds
 
@@ -344,6 +366,76 @@ class World:
     def is_form(self, cls):
         return 'Form' in self.chain(cls) or 'XtraForm' in self.chain(cls)
 
+    def code_size(self, typename):
+        """A control class of the parts with no designer, which adds its children in its own code:
+        the size of what it adds (editors, buttons and check boxes a line each, side by side when
+        docked Fill, Left or Right; a flow of them one line), None when it adds a grid, list or table
+        (a host); one that adds nothing draws itself on a line."""
+        if self.kind(typename) not in ('container', 'group'): return None
+        src = []
+        for t in self.chain(typename):
+            if t in KINDS or t in self.designers or t not in self.class_src: break
+            src.append(self.class_src[t])
+        if not src: return None
+        src = ' '.join(src)
+        made = {m.group(1): (m.group(2).split('.')[-1], m.group(3) or '')
+                for m in re.finditer(r'(\w+)\s*=\s*new\s+([\w.]+)\s*(?:\([^)]*\))?\s*(\{[^{}]*\})?', src)}
+        for m in re.finditer(r'(\w+)\.Dock\s*=\s*(?:System\.Windows\.Forms\.)?DockStyle\.(\w+)', src):
+            if m.group(1) in made: made[m.group(1)] = (made[m.group(1)][0], made[m.group(1)][1] + ' Dock = DockStyle.' + m.group(2))
+        def added(owner):
+            """What the code adds to owner; None when it adds what this cannot name."""
+            out = []
+            for m in re.finditer(r'(?<![\w.])' + owner + r'Controls\.(?:Add\(([^,)]*)|AddRange\(\s*new\s*[\w.]*\s*\[\s*\]\s*\{([^}]*)\})', src):
+                out += [r.strip() for r in (m.group(1) or m.group(2)).split(',') if r.strip()]
+            return out if all(r in made for r in out) else None
+        def line(ref):
+            kind = self.kind(made[ref][0])
+            if kind in ('big', 'table', 'container', 'group', 'tabs', 'split', 'layout'): return None
+            if kind == 'flow':
+                kids = [line(r) for r in added(ref + r'\.') or [None]]
+                if None in kids: return None
+                return (sum(k[0] for k in kids) or 200, max([k[1] for k in kids] or [LINE_H['button']]) + 2 * M)
+            w = re.search(r'\bWidth\s*=\s*(\d+)', made[ref][1])
+            date = {'DateEdit', 'DateTimePicker'} & set(self.chain(made[ref][0]))
+            return (int(w.group(1)) if w else 75 if kind == 'button' else DATE_W if date else 200, LINE_H.get(kind, LINE_H['line']))
+        kids = added(r'(?:this\.)?')
+        if kids is None: return None
+        if not kids: return (200, LINE_H['line'], False)
+        sizes = [line(r) for r in kids]
+        if None in sizes: return None
+        docks = [dock_value(made[r][1]) for r in kids]
+        side = [s for s, d in zip(sizes, docks) if d in ('Fill', 'Left', 'Right')]
+        rows = [s for s, d in zip(sizes, docks) if d not in ('Fill', 'Left', 'Right')]
+        w = max([sum(s[0] for s in side)] + [s[0] for s in rows])
+        h = sum(s[1] for s in rows) + max([s[1] for s in side] or [0])
+        return (max(w, 100), h, False)
+
+    def own_height_at(self, typename, w):
+        """A control class with its own designer: the height it needs at width w."""
+        for t in self.chain(typename):
+            d = self.designers.get(t)
+            if d is None or t in self.busy: continue
+            if self.own_size(t) is None: return None
+            self.busy.add(t)
+            try:
+                return Layout(self, d).height_at(d.root, w)
+            finally:
+                self.busy.discard(t)
+        return None
+
+    def own_compact(self, typename):
+        """A control class with its own designer: its compact height (see Layout.compact)."""
+        for t in self.chain(typename):
+            d = self.designers.get(t)
+            if d is None or t in self.busy: continue
+            if self.own_size(t) is None: return None
+            self.busy.add(t)
+            try:
+                return Layout(self, d).compact(d.root)
+            finally:
+                self.busy.discard(t)
+        return None
+
     def own_size(self, typename):
         """A control class with its own designer: the size its designer gives it."""
         for t in self.chain(typename):
@@ -387,6 +479,8 @@ class Layout:
         d.root.kind = 'table' if world.kind(d.cls) == 'table' else 'container'
         if d.root.kind == 'container' and world.kind(d.cls) == 'group': d.root.kind = 'group'
         self.memo = {}
+        self.cmemo = {}
+        self.hmemo = {}
 
     def size(self):
         return self.pref(self.d.root)
@@ -416,9 +510,19 @@ class Layout:
         k = n.kind
         if n is not self.d.root and n.type:
             own = self.w.own_size(n.type)
+            if own and not n.children and n.code.get('VerticalLayout', '').strip() == 'true':
+                # the code breaks its flow of captions and editors after each editor
+                flows = [f for f in self.w.designers[self.w.chain(n.type)[0]].nodes.values() if f.kind == 'flow'] if self.w.chain(n.type)[0] in self.w.designers else []
+                if flows:
+                    L = Layout(self.w, self.w.designers[self.w.chain(n.type)[0]])
+                    kids = flows[0].children
+                    pairs = [kids[i:i + 2] for i in range(0, len(kids), 2)]
+                    return (max(sum(L.pref(c)[0] + 2 * M for c in p) for p in pairs),
+                            sum(max(L.pref(c)[1] + 2 * M for c in p) for p in pairs), own[2])
             if own and not n.children: return own
             for t in self.w.chain(n.type):
                 if t in self.w.ctor_sizes: return self.w.ctor_sizes[t] + (k in STRETCHY_KINDS,)
+            if not n.children and self.w.code_size(n.type): return self.w.code_size(n.type)
         if k == 'label': return (text_width(self.text(n)), LINE_H['label'], False)
         if k == 'button': return (max(75, text_width(self.text(n)) + 12), LINE_H['button'], False)
         if k == 'check': return (text_width(self.text(n)) + 20, LINE_H['check'], False)
@@ -433,6 +537,9 @@ class Layout:
             return (200, LINE_H['line'], False)
         if k == 'bardock': return (0, 0, False)
         if k == 'tabs':
+            if n.children and all(self.strip_page(p) for p in n.children):
+                # pages that hold nothing and that the code fills with nothing: a strip of tabs
+                return (max(200, sum(text_width(self.text(p)) + 12 for p in n.children)), TAB_HEAD + 4, False)
             w, h, s = 200, 100, False
             for p in n.children:
                 pw, ph, ps = self.pref(p)
@@ -457,6 +564,13 @@ class Layout:
             return (w, 100, False)
         # containers: docked children at their edges, the others stacked
         return self.stack(n, None)[0]
+
+    def strip_page(self, n):
+        """A tab page that holds nothing and that the class's code fills with nothing."""
+        if n.kind != 'page' or n.children: return False
+        src = ' '.join(self.w.class_src.get(t, '') for t in self.w.chain(self.d.cls))
+        f = re.escape(n.field)
+        return not re.search(r'(?<![\w.])(?:this\.)?%s\.Controls\.Add|\bParent\s*=\s*(?:this\.)?%s\b' % (f, f), src)
 
     def split_panels(self, n):
         p1 = self.d.nodes.get(n.field + '.Panel1') or Node(n.field + '.Panel1')
@@ -497,16 +611,17 @@ class Layout:
     def stacking(self, n):
         kids = [c for c in n.children if c.kind != 'page' or n.kind != 'tabs']
         docked = [c for c in kids if self.dock_of(c)]
-        stacked = [c for c in kids if c not in docked and not self.placed_by_code(c)]
+        stacked = [c for c in kids if c not in docked and not self.placed_by_code(c) and c.kind != 'popup']
         return docked, stacked
 
     def inset(self, n):
-        top = GROUP_TOP if n.kind == 'group' else 0
+        top = GROUP_TOP if n.kind == 'group' and n.code.get('ShowCaption', '').strip() != 'false' else 0
         return top
 
-    def lines(self, stacked):
+    def lines(self, stacked, width=None):
         """The stacked children as lines: a label next to an editor in designer order shares its
-        line (the label before the editor), every other child stands on a line of its own."""
+        line (the label before the editor), buttons following each other share a row as far as the
+        width allows, every other child stands on a line of its own."""
         out, i = [], 0
         editor = lambda c: c.kind in ('line', 'radio') and not self.pref(c)[2]
         while i < len(stacked):
@@ -514,16 +629,40 @@ class Layout:
             nxt = stacked[i + 1] if i + 1 < len(stacked) else None
             after = stacked[i + 2] if i + 2 < len(stacked) else None
             if nxt is not None and c.kind == 'label' and editor(nxt):
-                out.append((c, nxt)); i += 2
+                out.append(('pair', c, nxt)); i += 2
             elif nxt is not None and editor(c) and nxt.kind == 'label' and not (after is not None and editor(after)):
-                out.append((nxt, c)); i += 2
+                out.append(('pair', nxt, c)); i += 2
+            elif c.kind == 'button':
+                row, rw = [c], self.pref(c)[0]
+                while i + len(row) < len(stacked) and stacked[i + len(row)].kind == 'button':
+                    bw = self.pref(stacked[i + len(row)])[0]
+                    if width is not None and rw + M + bw > width - 2 * M: break
+                    row.append(stacked[i + len(row)]); rw += M + bw
+                out.append(('row',) + tuple(row)); i += len(row)
             else:
-                out.append((c,)); i += 1
+                out.append(('row', c)); i += 1
         return out
 
-    def stack(self, n, size):
+    def compact(self, n):
+        """The height a large control or a container holding one takes when it is not the one
+        that takes the room left: a large control MIN_H, a container what it holds so."""
+        if n.field in self.cmemo: return self.cmemo[n.field]
+        self.cmemo[n.field] = h = self.pref(n)[1]
+        if self.pref(n)[2] and not ({'Size', 'ClientSize', 'Height', 'MinimumSize'} & set(n.code)):
+            if n.kind == 'big' or (not n.children and n.kind in ('container', 'group', 'splitpanel', 'page')):
+                own = self.w.own_compact(n.type) if n.type and not n.children else None
+                h = min(h, own if own is not None else MIN_H)
+            elif n.kind in ('container', 'group', 'splitpanel', 'page', 'popup'):
+                h = min(h, self.stack(n, None, True)[0][1])
+            elif n.kind == 'tabs':
+                h = min(h, max([self.compact(p) for p in n.children] + [MIN_H]) + TAB_HEAD + 4)
+        self.cmemo[n.field] = h
+        return h
+
+    def stack(self, n, size, compact=False, width=None):
         """Returns ((w, h, stretchy), placements) for a plain container; placements are filled when
-        size (the container's actual client size) is given."""
+        size (the container's actual client size) is given. With compact, its filler too takes its
+        compact height; with a width (or a size), the height is what its children need at it."""
         docked, stacked = self.stacking(n)
         top = self.inset(n)
         dw = dh = 0
@@ -531,15 +670,27 @@ class Layout:
             cw, ch, _ = self.pref(c)
             if self.dock_of(c) in ('Top', 'Bottom'): dh += ch
             elif self.dock_of(c) in ('Left', 'Right'): dw += cw
-        filler = next((c for c in stacked if self.pref(c)[2]), None)
+        filler = stretches = next((c for c in stacked if self.pref(c)[2]), None)
+        if filler is None and len(stacked) == 1 and (stacked[0].kind in CONTAINER_KINDS or n is self.d.root):
+            filler = stacked[0]   # a container alone in its parent, or a control alone in a class, takes all its room
         fill = self.fills(n, filler, docked, stacked)
-        lines = self.lines(stacked)
-        lw = max([self.pref(l[0])[0] for l in lines if len(l) == 2] or [0])   # the labels' column
-        def line_w(l): return self.pref(l[0])[0] if len(l) == 1 else lw + M + self.pref(l[1])[0]
-        def line_h(l): return max(self.pref(c)[1] for c in l)
+        first = filler is not None and stacked[0] is filler
+        stacked = stacked[::-1]   # from the top in the order the controls were made
+        avail = None if size is None and width is None else (size[0] if size else width) - dw
+        def hgt(c, cw=None):
+            if self.pref(c)[2] and (compact or c is not filler): return self.compact(c)
+            return self.pref(c)[1] if cw is None or c is stretches else self.height_at(c, cw)
+        lines = self.lines(stacked, avail)
+        pairs = [l for l in lines if l[0] == 'pair']
+        lw = max([self.pref(l[1])[0] for l in pairs] or [0])   # the labels' column
+        def line_w(l): return lw + M + self.pref(l[2])[0] if l[0] == 'pair' else sum(self.pref(c)[0] + M for c in l[1:]) - M
+        def line_h(l):
+            if avail is None or len(l) > 2 and l[0] == 'row': return max(hgt(c) for c in l[1:])
+            if l[0] == 'pair': return max(hgt(l[1]), hgt(l[2], avail - 2 * M - lw - M))
+            return hgt(l[1], avail - 2 * M)
         if fill:
-            fw, fh, _ = self.pref(filler)
-            w, h = fw + dw, fh + dh + top
+            fw, _, _ = self.pref(filler)
+            w, h = fw + dw, hgt(filler, avail) + dh + top
         else:
             w = max([line_w(l) + 2 * M for l in lines] or [0]) + dw
             h = sum(line_h(l) + M for l in lines) + (M if lines else 0) + dh + top
@@ -550,9 +701,9 @@ class Layout:
                 w, h = max(w, p[0] + cw), max(h, p[1] + ch)
         if not n.children:
             # an empty container holds what the code puts in it later: a large control's size
-            w, h = BIG
+            w, h = (100, 0) if self.strip_page(n) else BIG
         w = max(w, 100)
-        stretchy = filler is not None or (not n.children and n.kind in ('container', 'group', 'splitpanel'))
+        stretchy = stretches is not None or (not n.children and n.kind in ('container', 'group', 'splitpanel', 'page') and not self.strip_page(n))
         if size is None: return (w, h, stretchy), None
         # placements
         W, H = size
@@ -569,26 +720,60 @@ class Layout:
         if fill:
             place[filler.field] = ('Fill', (x0, y0, x1 - x0, y1 - y0))
             return (w, h, stretchy), place
-        total = sum(line_h(l) + M for l in lines) + M
-        extra = max(0, (y1 - y0) - total)
-        y = y0 + M
+        if first and all(len(l) == 2 for l in lines):
+            # the filler made first with single controls above it: docked, as Windows Forms docks
+            # them (the last added at the top), so that what the code hides leaves its room
+            for l in lines[:-1]:
+                ch = hgt(l[1], x1 - x0)
+                place[l[1].field] = ('Top', (x0, y0, x1 - x0, ch)); y0 += ch
+            place[filler.field] = ('Fill', (x0, y0, x1 - x0, max(y1 - y0, 0)))
+            return (w, h, stretchy), place
+        if filler is None and len(lines) > 1 and sum(line_h(l) + M for l in lines) + M > y1 - y0:
+            # too low for its lines and wide enough: the lines stand in columns, as few as hold them
+            colw = max(line_w(l) for l in lines) + 2 * M
+            for k in range(2, max((x1 - x0) // colw, 1) + 1):
+                per = -(-len(lines) // k)
+                cols = [lines[i:i + per] for i in range(0, len(lines), per)]
+                if max(sum(line_h(l) + M for l in col) for col in cols) + M <= y1 - y0 or k == (x1 - x0) // colw:
+                    for j, col in enumerate(cols):
+                        y = y0 + M
+                        for l in col:
+                            x = x0 + j * colw + M
+                            for c in l[1:]:
+                                wide = c.kind not in ('label', 'button', 'check', 'box')
+                                width = x0 + (j + 1) * colw - M - x if c is l[-1] and wide else self.pref(c)[0]
+                                ch = hgt(c, width)
+                                place[c.field] = ('Top, Left', (x, y + (line_h(l) - ch) // 2 if c.kind == 'label' and l[0] == 'pair' else y, width, ch))
+                                x += lw + M if l[0] == 'pair' and c is l[1] else width + M
+                            y += line_h(l) + M
+                    return (w, h, stretchy), place
+        # margins go where the room is too small for them (a child of a size the code fixes)
+        my = M if sum(line_h(l) + M for l in lines) + M <= y1 - y0 or filler is not None else 0
+        total = sum(line_h(l) + my for l in lines) + my
+        # the filler takes the room left, or gives what is missing (down to nothing)
+        extra = (y1 - y0) - total if filler is not None else max(0, (y1 - y0) - total)
+        y = y0 + my
         after = False
         for l in lines:
             lh = line_h(l)
-            if filler in l: lh += extra
-            x = x0 + M
-            for c in l:
-                cw, ch, _ = self.pref(c)
+            if filler in l: lh = max(lh + extra, 0)
+            # margins go where there is no room for them; the filler stands flush with the sides,
+            # as a docked control would
+            mx = M if line_w(l) + 2 * M <= x1 - x0 and filler not in l else 0
+            x = x0 + mx
+            for c in l[1:]:
+                cw = self.pref(c)[0]
                 wide = c.kind not in ('label', 'button', 'check', 'box')
-                if c is l[-1] and wide: width = x1 - M - x
+                if c is l[-1] and wide: width = x1 - mx - x
                 else: width = cw
+                ch = hgt(c, width)
                 if c is filler: anchor = 'Top, Bottom, Left, Right'
                 elif after: anchor = 'Bottom, Left, Right' if wide else 'Bottom, Left'
                 else: anchor = 'Top, Left, Right' if wide else 'Top, Left'
-                place[c.field] = (anchor, (x, y + (lh - ch) // 2 if c.kind == 'label' and len(l) == 2 else y, width, lh if c is filler else ch))
-                x += lw + M if len(l) == 2 and c is l[0] else width + M
+                place[c.field] = (anchor, (x, y + (lh - ch) // 2 if c.kind == 'label' and l[0] == 'pair' else y, width, lh if c is filler else ch))
+                x += lw + M if l[0] == 'pair' and c is l[1] else width + M
             if filler in l: after = True
-            y += lh + M
+            y += lh + my
         return (w, h, stretchy), place
 
     def fills(self, n, filler, docked, stacked):
@@ -633,6 +818,57 @@ class Layout:
         # rows are sized to their content, so a table does not stretch
         return (w, max(h, 20), False), ncols, nrows, cells, rowh, colw
 
+    def table_widths(self, n, W):
+        """The columns' widths at width W, whether each is fixed, and the others' shares: a column
+        holding only controls of their own design keeps its width, the others share the rest in
+        proportion to what they hold."""
+        _, ncols, _, cells, _, colw = self.table(n)
+        def designed(c): return c.kind == 'container' and self.w.own_size(c.type) is not None
+        def covering(i): return [c for c in n.children if cells[c.field][0] <= i < cells[c.field][0] + c.spans[0]]
+        fixed = [bool(covering(i)) and all(designed(c) for c in covering(i)) for i in range(ncols)]
+        if all(fixed): fixed = [False] * ncols
+        rest = max(W - sum(w for w, f in zip(colw, fixed) if f), 0)
+        flexible = float(sum(w for w, f in zip(colw, fixed) if not f))
+        widths = [w if f else rest * w / flexible for w, f in zip(colw, fixed)]
+        shares = [0 if f else w / flexible for w, f in zip(colw, fixed)]
+        return widths, fixed, shares
+
+    def table_rows(self, n, widths):
+        """The rows' heights when the columns have these widths: each row as high as what it holds
+        is at the width its cells give it."""
+        _, ncols, nrows, cells, rowh, _ = self.table(n)
+        rows = [0] * nrows
+        for c in n.children:
+            col, row = cells[c.field]
+            cs, rs = max(1, min(c.spans[0], ncols - col)), max(1, min(c.spans[1], nrows - row))
+            h = self.height_at(c, int(sum(widths[col:col + cs])) - 2 * M) + 2 * M
+            for j in range(row, row + rs): rows[j] = max(rows[j], h // rs)
+        return rows
+
+    def height_at(self, n, w):
+        """The height n needs at width w: its preferred height, more where what it holds wraps
+        (a flow of controls, a table, a row of buttons, a control of its own design so laid out)."""
+        key = (n.field, w)
+        if key in self.hmemo: return self.hmemo[key]
+        pw, ph, _ = self.pref(n)
+        self.hmemo[key] = h = ph
+        if w < pw and not ({'Size', 'ClientSize', 'Height', 'MaximumSize'} & set(n.code)):
+            if n.kind == 'flow':
+                x, lines = 0, 1
+                for c in n.children:
+                    cw = self.pref(c)[0] + 2 * M
+                    if x and x + cw > w: lines, x = lines + 1, 0
+                    x += cw
+                h = lines * max([self.pref(c)[1] + 2 * M for c in n.children] or [ph])
+            elif n.kind == 'table':
+                h = sum(self.table_rows(n, self.table_widths(n, w)[0]))
+            elif n.type and not n.children and self.w.own_size(n.type) is not None:
+                h = self.w.own_height_at(n.type, w) or ph
+            elif n.kind in ('container', 'group', 'page', 'splitpanel') and n.children:
+                h = self.stack(n, None, width=w)[0][1]
+        self.hmemo[key] = h = max(h, ph)
+        return h
+
 # --- writing the entries -------------------------------------------------------------------------
 
 T_POINT = 'System.Drawing.Point, System.Drawing'
@@ -641,9 +877,10 @@ T_DOCK = 'System.Windows.Forms.DockStyle, System.Windows.Forms'
 T_ANCHOR = 'System.Windows.Forms.AnchorStyles, System.Windows.Forms'
 T_BOOL = 'System.Boolean, mscorlib'
 T_INT = 'System.Int32, mscorlib'
+T_PADDING = 'System.Windows.Forms.Padding, System.Windows.Forms'
 T_TLS = 'binary'  # a TableLayoutSettings, binary-serialized: Mono takes only a deserialized one
 # The entries this script owns; whatever else a .resx holds stays.
-OWNED = ('Location', 'Size', 'ClientSize', 'Dock', 'Anchor', 'AutoSize', 'TabIndex', 'LayoutSettings',
+OWNED = ('Location', 'Size', 'ClientSize', 'Dock', 'Anchor', 'AutoSize', 'TabIndex', 'LayoutSettings', 'Margin',
          'ColumnCount', 'RowCount', 'SplitterDistance', 'SplitterPosition')
 
 class Writer:
@@ -693,7 +930,11 @@ class Writer:
         w, h, _ = self.L.pref(root)
         code = parse_size(root.code.get('ClientSize')) or parse_size(root.code.get('Size'))
         if code: w, h = code
-        else: self.put(root, 'ClientSize' if self.w.is_form(self.d.cls) else 'Size', T_SIZE, '%d, %d' % (w, h))
+        else:
+            if w > HOST_W and not self.w.is_form(self.d.cls):
+                # a control is laid out no wider than a screen's tab page, as wide as it will be shown
+                w, h = HOST_W, self.L.height_at(root, HOST_W)
+            self.put(root, 'ClientSize' if self.w.is_form(self.d.cls) else 'Size', T_SIZE, '%d, %d' % (w, h))
         self.arrange(root, (w, h))
         return (w, h)
 
@@ -741,6 +982,8 @@ class Writer:
             if c.field not in place:
                 if L.placed_by_code(c):
                     self.arrange(c, L.pref(c)[:2])
+                elif c.kind == 'popup':   # shown in its drop-down only, at its own size
+                    self.bounds(c, (0, 0) + L.pref(c)[:2])
                 continue
         # tab order follows the places from the top
         placed = sorted([c for c in n.children if c.field in place], key=lambda c: (place[c.field][1][1], place[c.field][1][0]))
@@ -786,20 +1029,15 @@ class Writer:
 
     def arrange_table(self, n, size):
         L = self.L
-        (pw, ph, _), ncols, nrows, cells, rowh, colw = L.table(n)
+        (pw, ph, _), ncols, nrows, cells, _, colw = L.table(n)
         W, H = size
-        # a column holding only controls of their own design keeps its width; the others share the rest
-        # in proportion to what they hold
-        def designed(c): return c.kind == 'container' and self.w.own_size(c.type) is not None
-        def covering(i): return [c for c in n.children if cells[c.field][0] <= i < cells[c.field][0] + c.spans[0]]
-        fixed = [bool(covering(i)) and all(designed(c) for c in covering(i)) for i in range(ncols)]
-        if all(fixed): fixed = [False] * ncols
-        rest = max(W - sum(w for w, f in zip(colw, fixed) if f), 0)
-        flexible = float(sum(w for w, f in zip(colw, fixed) if not f))
-        widths = [w if f else rest * w / flexible for w, f in zip(colw, fixed)]
-        shares = [0 if f else w / flexible for w, f in zip(colw, fixed)]
+        widths, fixed, shares = L.table_widths(n, W)
         xs = [sum(widths[:i]) for i in range(ncols + 1)]
-        heights = rowh
+        rowh = L.table_rows(n, widths)
+        # a table the code makes too low for its rows' margins holds its controls without them
+        tight = sum(rowh) > H + 1
+        heights = [r - 2 * M for r in rowh] if tight else rowh
+        m = 0 if tight else M
         ys = [sum(heights[:j]) for j in range(nrows)]
         xml = ['<TableLayoutSettings><Controls>']
         for c in n.children:
@@ -818,7 +1056,8 @@ class Writer:
             cs, rs = max(1, min(c.spans[0], ncols - col)), max(1, min(c.spans[1], nrows - row))
             x, y = int(xs[col]), int(ys[row])
             w, h = int(xs[col + cs] - xs[col]), int(sum(heights[row:row + rs]))
-            self.bounds(c, (x + M, y + M, max(w - 2 * M, 0), max(h - 2 * M, 0)), dock='Fill')
+            if tight: self.put(c, 'Margin', T_PADDING, '0, 0, 0, 0')
+            self.bounds(c, (x + m, y + m, max(w - 2 * m, 0), max(h - 2 * m, 0)), dock='Fill')
             self.put(c, 'TabIndex', T_INT, str(row * ncols + col))
 
 def fmt(v):
@@ -904,6 +1143,9 @@ def load():
                 if first and not (re.match(r'I[A-Z]', first) and first not in ('ImageListBoxControl',)):
                     world.bases.setdefault(m.group(1), first)
         decls = [(c.start(), block_end(s, c.end() - 1), c.group(1)) for c in CLASS_DECL.finditer(s)]
+        if os.path.relpath(f, ROOT).startswith('0'):
+            for start, end, name in decls:
+                world.class_src[name] = world.class_src.get(name, '') + s[start:end]
         def owner(pos):
             """The innermost class around pos."""
             cls = None

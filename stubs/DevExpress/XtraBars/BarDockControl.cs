@@ -1,9 +1,14 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraBars
 {
-    /// <summary>One side of a form where bars stand: as high (or wide) as the bars it holds.</summary>
+    /// <summary>
+    /// One side of a form where bars stand: as high (or wide) as the bars it holds, and hidden while
+    /// it holds none (under Mono a window is at least a pixel wide, which would cover its neighbours).
+    /// </summary>
     public class BarDockControl : System.Windows.Forms.Control
     {
+        public BarDockControl() { Visible = false; }
+
         public global::DevExpress.XtraBars.BarManager Manager { get; set; }
 
         /// <summary>Stands at the side and holds the strips, the first one topmost (leftmost at a left or right side).</summary>
@@ -23,6 +28,7 @@ namespace DevExpress.XtraBars
             }
             if (vertical) Width = thickness;
             else Height = thickness;
+            Visible = strips.Count > 0;
         }
     }
 }

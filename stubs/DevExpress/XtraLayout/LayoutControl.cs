@@ -11,7 +11,8 @@ namespace DevExpress.XtraLayout
     /// Location and Size (less the item's Padding), after its caption (a label as wide as the
     /// item's TextSize, or above the control with TextLocation Top) while TextVisible. Item places
     /// count from their group's Padding, or, where the code sets none, from where the group's Size
-    /// centres them. A table group places its items by column and row (a column as wide as its
+    /// centres them; an item that overlaps a shown item above it stands below that one, as
+    /// DevExpress keeps items apart. A table group places its items by column and row (a column as wide as its
     /// definition or, sized to content, its widest control; a row likewise). Items that are Never
     /// visible or hidden by HideItem are not shown; the control scrolls to what lies beyond it.
     /// </summary>
@@ -57,17 +58,28 @@ namespace DevExpress.XtraLayout
         {
             visible &= group.Visibility != LayoutVisibility.Never;
             if (group.LayoutMode == LayoutMode.Table) { PlaceTable(group, origin, visible); return; }
+            // Items never overlap: one that overlaps a shown item above it stands below that one.
+            var places = new Dictionary<BaseLayoutItem, Rectangle>();
             int right = 0, bottom = 0;
-            foreach (var item in group.Items)
+            foreach (var item in System.Linq.Enumerable.OrderBy(group.Items, i => i.Location.Y * 100000 + i.Location.X))
             {
-                right = System.Math.Max(right, item.Location.X + item.Size.Width);
-                bottom = System.Math.Max(bottom, item.Location.Y + item.Size.Height);
+                var at = new Rectangle(item.Location, item.Size);
+                var shownItem = item is LayoutControlItem controlItem ? controlItem.Visibility != LayoutVisibility.Never && !controlItem.HiddenByLayout
+                    : !(item is LayoutControlGroup inner) || inner.Visibility != LayoutVisibility.Never;
+                while (shownItem && System.Linq.Enumerable.Any(places.Values, p => p.IntersectsWith(at)))
+                    at.Y = System.Linq.Enumerable.Max(System.Linq.Enumerable.Where(places.Values, p => p.IntersectsWith(at)), p => p.Bottom);
+                if (shownItem) places[item] = at;
+                right = System.Math.Max(right, at.Right);
+                bottom = System.Math.Max(bottom, at.Bottom);
             }
-            var inner = group.PaddingSet
+            var start = group.PaddingSet
                 ? new Point(origin.X + group.Padding.Left, origin.Y + group.Padding.Top)
                 : new Point(origin.X + System.Math.Max(0, (group.Size.Width - right) / 2), origin.Y + System.Math.Max(0, (group.Size.Height - bottom) / 2));
             foreach (var item in group.Items)
-                Place(item, new Rectangle(inner.X + item.Location.X, inner.Y + item.Location.Y, item.Size.Width, item.Size.Height), visible);
+            {
+                var at = places.TryGetValue(item, out var moved) ? moved : new Rectangle(item.Location, item.Size);
+                Place(item, new Rectangle(start.X + at.X, start.Y + at.Y, at.Width, at.Height), visible);
+            }
         }
 
         private void PlaceTable(LayoutControlGroup group, Point origin, bool visible)

@@ -57,6 +57,30 @@ namespace DevExpress.XtraTab
             ShowSelectedPage();
         }
 
+        /// <summary>
+        /// Shown again, a docked control first takes the place its parent docks it at (a hidden one
+        /// keeps the size it had): under Mono a panel whose window is created takes its children's
+        /// anchor distances anew, so pages created at a stale size would keep it.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (value && !Visible && Parent != null && Dock == System.Windows.Forms.DockStyle.Fill)
+            {
+                var area = Parent.DisplayRectangle;
+                for (var i = Parent.Controls.Count - 1; i > Parent.Controls.GetChildIndex(this); i--)
+                {
+                    var c = Parent.Controls[i];
+                    if (!c.Visible) continue;
+                    if (c.Dock == System.Windows.Forms.DockStyle.Top) { area.Y += c.Height; area.Height -= c.Height; }
+                    if (c.Dock == System.Windows.Forms.DockStyle.Bottom) area.Height -= c.Height;
+                    if (c.Dock == System.Windows.Forms.DockStyle.Left) { area.X += c.Width; area.Width -= c.Width; }
+                    if (c.Dock == System.Windows.Forms.DockStyle.Right) area.Width -= c.Width;
+                }
+                Bounds = area;
+            }
+            base.SetVisibleCore(value);
+        }
+
         protected override void OnHandleCreated(System.EventArgs e)
         {
             base.OnHandleCreated(e);
