@@ -130,6 +130,26 @@ namespace Nomenclature.Tests
             Assert.Equal(before, EntityManager.INSTANCE.GetAll<Product>().Count());
         }
 
+        [Fact]
+        public void NewProductCardShowsItsNameFieldWithinTheMainPage()
+        {
+            System.Drawing.Rectangle field = System.Drawing.Rectangle.Empty, page = System.Drawing.Rectangle.Empty;
+            WithCard(
+                () => new ProductEditFactory().MakeNewEntity("Beetroot"),
+                form =>
+                {
+                    Application.DoEvents();
+                    var name = form.ProductEditor.MainTab.textEditName;
+                    var tabPage = form.ProductEditor.MainTab.Parent;
+                    field = tabPage.RectangleToClient(name.Parent.RectangleToScreen(name.Bounds));
+                    page = tabPage.ClientRectangle;
+                    form.ProductEditor.OnBrarovoCancel();
+                });
+
+            Assert.False(field.IsEmpty);
+            Assert.True(page.Contains(field), field + " lies outside the page " + page);
+        }
+
         private static DevExpress.XtraEditors.ComboBoxEdit Combo(ProductEditorMain main, string name)
         {
             return (DevExpress.XtraEditors.ComboBoxEdit)typeof(ProductEditorMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
