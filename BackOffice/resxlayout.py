@@ -7,10 +7,13 @@ form's ClientSize ($this.Size for a control). Other entries of a .resx are kept 
 It reads each InitializeComponent: the controls and their types, their parents (Controls.Add/AddRange,
 with the column and row a TableLayoutPanel gets; Panel1/Panel2; tab pages) and what the code sets
 itself (a property the code sets gets no entry). One rule for every file:
-- a TableLayoutPanel has as many columns and rows as its cells name; a column holding only controls
-  of their own design keeps their width, the others share the rest in proportion to what they hold;
-  rows are as high as what they hold needs at the width its cells get; each child fills its cell
-  (without margins where the code makes the table too low for them);
+- a TableLayoutPanel has as many columns and rows as its cells name; a column whose own controls keep
+  their width (controls of their own design, captions, buttons, check boxes, tables of them) has the
+  widest of them while the others still get what they hold (else captions, buttons and check boxes
+  share the shortfall), the others share the rest in proportion to what they hold, and a control of
+  that kind spanning columns gets its width from the other shared ones; rows are as high as what
+  they hold needs at the width its cells get, a row holding a large control takes the room left;
+  each child fills its cell (without margins where the code makes the table too low for them);
 - elsewhere controls docked by the code (or by their kind: strips, bar dock controls, an auto-hide
   container) keep their edge and the others stack from the top in the order they were made (the
   reverse of the designer's, which adds the last made first), a label next to the editor made after
@@ -27,7 +30,13 @@ itself (a property the code sets gets no entry). One rule for every file:
   room; a container too low for its lines but wide enough stands them in columns;
 - heights are taken at the width a control gets (a flow of controls wraps, so do rows of buttons and
   the controls of a class of its own design; one whose code sets VerticalLayout has a caption and
-  editor a line); a control is laid out no wider than a screen's tab page (HOST_W);
+  editor a line); a window or control is laid out no wider than a screen's tab page (HOST_W);
+- a split container's panels are laid out as the splitter makes them, which the entry sets even
+  where the code sets it too (the designer sets it after adding the panels' controls, which take
+  their anchor distances from the panels as they are then); a border takes its pixels from the
+  client area; captions in a flow of captions and editors are as wide as the widest;
+- a control that even at its most compact is higher than a tab page (HOST_H) and whose controls
+  cannot be docked scrolls, its controls standing at the top and left at their heights;
 - a layout control's children stand at their layout items' places; a popup container, shown in its
   drop-down only, takes no place; a control class of the parts with no designer is as large as what
   its code adds;
@@ -158,17 +167,18 @@ STRETCHY_KINDS = {'big', 'tabs', 'split', 'layout'}
 CONTAINER_KINDS = {'container', 'popup', 'group', 'page', 'tabs', 'table', 'flow', 'split', 'layout', 'autohide', 'dockpanel'}
 
 M = 3            # margin around and between stacked controls
-CHAR_W = 6       # width of a character of the default font
+CHAR_W = 6.2     # width of a character of the default font (Mono's)
 LINE_H = {'label': 17, 'line': 20, 'button': 23, 'check': 20, 'strip': 25, 'status': 22}
 BIG = (400, 250)
-HOST_W = 988     # a screen's tab page in the main window (1270 px wide)
+HOST_W, HOST_H = 988, 891   # a screen's tab page in the main window (1270x1000 px)
 MIN_H = 120      # a large control that does not take the room left: a few rows
+COMBO_H = 21     # Mono's combo box
 DATE_W = 100     # a date editor: the date and its button
 GROUP_TOP = 20   # a group's caption
 TAB_HEAD = 26    # a tab control's page headers
 
 def text_width(text):
-    return CHAR_W * len(text) + 4
+    return int(CHAR_W * len(text)) + 4
 
 # Properties of the class itself the code may set with "new" (not controls it creates).
 OWN_PROPS = {'this.' + p for p in ('Size', 'ClientSize', 'MinimumSize', 'MaximumSize', 'Location', 'Padding', 'Margin',
@@ -225,7 +235,7 @@ class Designer:
         for st in statements(strip_comments(body)):
             # members of the class itself may be written without "this." or with "base."
             st = re.sub(r'^base\.', 'this.', st)
-            if re.match(r'(Controls\.|(ClientSize|Size|AutoSize|Dock|Padding|MinimumSize|MaximumSize|Location|AutoScroll|Name)\s*=)', st):
+            if re.match(r'(Controls\.|(ClientSize|Size|AutoSize|Dock|Padding|MinimumSize|MaximumSize|Location|AutoScroll|BorderStyle|Name)\s*=)', st):
                 st = 'this.' + st
             m = re.match(REF + r'\s*=\s*new\s+([\w.]+)\s*\(', st)
             if m and m.group(1) not in OWN_PROPS:
@@ -374,7 +384,8 @@ class World:
         if self.kind(typename) not in ('container', 'group'): return None
         src = []
         for t in self.chain(typename):
-            if t in KINDS or t in self.designers or t not in self.class_src: break
+            d = self.designers.get(t)
+            if t in KINDS or t not in self.class_src or d is not None and (d.root.children or 'Size' in d.root.code): break
             src.append(self.class_src[t])
         if not src: return None
         src = ' '.join(src)
@@ -481,6 +492,8 @@ class Layout:
         self.memo = {}
         self.cmemo = {}
         self.hmemo = {}
+        self.stretch_rows = {}   # table -> whether each row holds a large control
+        self.scrolls = False     # the class scrolls: its controls stand at the top and left
 
     def size(self):
         return self.pref(self.d.root)
@@ -523,7 +536,12 @@ class Layout:
             for t in self.w.chain(n.type):
                 if t in self.w.ctor_sizes: return self.w.ctor_sizes[t] + (k in STRETCHY_KINDS,)
             if not n.children and self.w.code_size(n.type): return self.w.code_size(n.type)
-        if k == 'label': return (text_width(self.text(n)), LINE_H['label'], False)
+        if k == 'label':
+            if n.parent is not None and n.parent.kind == 'flow':
+                # captions in a flow of captions and editors are as wide as the widest, so that
+                # editors put in a column after them line up
+                return (max(text_width(self.text(c)) for c in n.parent.children if c.kind == 'label'), LINE_H['label'], False)
+            return (text_width(self.text(n)), LINE_H['label'], False)
         if k == 'button': return (max(75, text_width(self.text(n)) + 12), LINE_H['button'], False)
         if k == 'check': return (text_width(self.text(n)) + 20, LINE_H['check'], False)
         if k == 'radio': return (200, max(1, n.items) * 22 + 4, False)
@@ -534,6 +552,7 @@ class Layout:
         if k == 'line':
             if n.code.get('Multiline', '').strip() == 'true': return (BIG[0], BIG[1], True)
             if n.type and {'DateEdit', 'DateTimePicker'} & set(self.w.chain(n.type)): return (DATE_W, LINE_H['line'], False)
+            if n.type and {'ComboBox', 'ComboBoxEdit'} & set(self.w.chain(n.type)): return (200, COMBO_H, False)
             return (200, LINE_H['line'], False)
         if k == 'bardock': return (0, 0, False)
         if k == 'tabs':
@@ -550,7 +569,9 @@ class Layout:
             a, b = self.pref(p1), self.pref(p2)
             if self.side_by_side(n): return (a[0] + b[0] + 4, max(a[1], b[1]), True)
             return (max(a[0], b[0]), a[1] + b[1] + 4, True)
-        if k == 'table': return self.table(n)[0]
+        if k == 'table':
+            (w, h, s) = self.table(n)[0]
+            return (w, max(h, sum(self.table_rows(n, self.table_widths(n, w)[0]))), s)
         if k == 'flow':
             w = sum(self.pref(c)[0] + 2 * M for c in n.children) or 200
             h = max([self.pref(c)[1] + 2 * M for c in n.children] or [LINE_H['button'] + 2 * M])
@@ -656,6 +677,9 @@ class Layout:
                 h = min(h, self.stack(n, None, True)[0][1])
             elif n.kind == 'tabs':
                 h = min(h, max([self.compact(p) for p in n.children] + [MIN_H]) + TAB_HEAD + 4)
+            elif n.kind == 'table':
+                rows, stretch = self.table(n)[4], self.stretch_rows[n.field]
+                h = min(h, sum(min(r, MIN_H + 2 * M) if st else r for r, st in zip(rows, stretch)))
         self.cmemo[n.field] = h
         return h
 
@@ -675,10 +699,12 @@ class Layout:
             filler = stacked[0]   # a container alone in its parent, or a control alone in a class, takes all its room
         fill = self.fills(n, filler, docked, stacked)
         first = filler is not None and stacked[0] is filler
+        scroll = n is self.d.root and self.scrolls
+        if scroll: filler = stretches = None; first = fill = False
         stacked = stacked[::-1]   # from the top in the order the controls were made
         avail = None if size is None and width is None else (size[0] if size else width) - dw
         def hgt(c, cw=None):
-            if self.pref(c)[2] and (compact or c is not filler): return self.compact(c)
+            if self.pref(c)[2] and not scroll and (compact or c is not filler): return self.compact(c)
             return self.pref(c)[1] if cw is None or c is stretches else self.height_at(c, cw)
         lines = self.lines(stacked, avail)
         pairs = [l for l in lines if l[0] == 'pair']
@@ -767,7 +793,8 @@ class Layout:
                 if c is l[-1] and wide: width = x1 - mx - x
                 else: width = cw
                 ch = hgt(c, width)
-                if c is filler: anchor = 'Top, Bottom, Left, Right'
+                if scroll: anchor = 'Top, Left'
+                elif c is filler: anchor = 'Top, Bottom, Left, Right'
                 elif after: anchor = 'Bottom, Left, Right' if wide else 'Bottom, Left'
                 else: anchor = 'Top, Left, Right' if wide else 'Top, Left'
                 place[c.field] = (anchor, (x, y + (lh - ch) // 2 if c.kind == 'label' and l[0] == 'pair' else y, width, lh if c is filler else ch))
@@ -807,7 +834,7 @@ class Layout:
             cw, ch, cs = self.pref(c)
             span = max(1, min(c.spans[0], ncols - col))
             for i in range(col, col + span):
-                colw[i] = max(colw[i], (cw + 2 * M) // span)
+                colw[i] = max(colw[i], -(-(cw + 2 * M) // span))
             rspan = max(1, min(c.spans[1], nrows - row))
             for j in range(row, row + rspan):
                 rowh[j] = max(rowh[j], (ch + 2 * M) // rspan)
@@ -815,23 +842,47 @@ class Layout:
         colw = [max(c, 20) for c in colw]
         w = sum(colw)
         h = sum(rowh)
-        # rows are sized to their content, so a table does not stretch
-        return (w, max(h, 20), False), ncols, nrows, cells, rowh, colw
+        # rows are sized to their content; a row holding a large control takes the room left
+        self.stretch_rows[n.field] = rowstretch
+        return (w, max(h, 20), any(rowstretch)), ncols, nrows, cells, rowh, colw
 
     def table_widths(self, n, W):
         """The columns' widths at width W, whether each is fixed, and the others' shares: a column
-        holding only controls of their own design keeps its width, the others share the rest in
+        whose own controls (those not spanning others) keep their widths (see rigid) has the widest
+        of them, while the others still get what they hold; the others share the rest in
         proportion to what they hold."""
         _, ncols, _, cells, _, colw = self.table(n)
-        def designed(c): return c.kind == 'container' and self.w.own_size(c.type) is not None
-        def covering(i): return [c for c in n.children if cells[c.field][0] <= i < cells[c.field][0] + c.spans[0]]
-        fixed = [bool(covering(i)) and all(designed(c) for c in covering(i)) for i in range(ncols)]
+        def alone(i): return [c for c in n.children if cells[c.field][0] == i and min(c.spans[0], ncols - i) <= 1]
+        own = [max([self.pref(c)[0] + 2 * M for c in alone(i)] or [0]) for i in range(ncols)]
+        fixed = [bool(alone(i)) and all(self.rigid(c) for c in alone(i)) for i in range(ncols)]
+        if W - sum(w for w, f in zip(own, fixed) if f) < sum(w for w, f in zip(colw, fixed) if not f):
+            # too narrow for all: captions, buttons and check boxes share the shortfall too
+            fixed = [f and not all(c.kind in ('label', 'check', 'button') for c in alone(i)) for i, f in enumerate(fixed)]
         if all(fixed): fixed = [False] * ncols
-        rest = max(W - sum(w for w, f in zip(colw, fixed) if f), 0)
-        flexible = float(sum(w for w, f in zip(colw, fixed) if not f))
-        widths = [w if f else rest * w / flexible for w, f in zip(colw, fixed)]
-        shares = [0 if f else w / flexible for w, f in zip(colw, fixed)]
+        rest = max(W - sum(w for w, f in zip(own, fixed) if f), 0)
+        flexible = float(sum(w for w, f in zip(colw, fixed) if not f)) or 1.0
+        widths = [o if f else rest * w / flexible for o, w, f in zip(own, colw, fixed)]
+        # a control keeping its width across columns gets it from the other shared columns
+        for c in n.children:
+            col = cells[c.field][0]
+            span = range(col, col + max(1, min(c.spans[0], ncols - col)))
+            need = self.pref(c)[0] + 2 * M - sum(widths[i] for i in span)
+            inside = [i for i in span if not fixed[i]]
+            outside = [i for i in range(ncols) if i not in span and not fixed[i] and widths[i] > 0]
+            if len(span) > 1 and self.rigid(c) and need > 0 and inside and outside:
+                give = min(need, sum(widths[i] for i in outside))
+                total = float(sum(widths[i] for i in outside))
+                for i in outside: widths[i] -= give * widths[i] / total
+                for i in inside: widths[i] += give / len(inside)
+        shared = float(sum(w for w, f in zip(widths, fixed) if not f)) or 1.0
+        shares = [0 if f else w / shared for w, f in zip(widths, fixed)]
         return widths, fixed, shares
+
+    def rigid(self, c):
+        """A control that keeps its width in a table: one of its own design, a label, a button, a
+        check box, or a table of such."""
+        if c.kind == 'container' and self.w.own_size(c.type) is not None or c.kind in ('label', 'check', 'button'): return True
+        return c.kind == 'table' and bool(c.children) and all(self.rigid(k) for k in c.children)
 
     def table_rows(self, n, widths):
         """The rows' heights when the columns have these widths: each row as high as what it holds
@@ -852,8 +903,10 @@ class Layout:
         if key in self.hmemo: return self.hmemo[key]
         pw, ph, _ = self.pref(n)
         self.hmemo[key] = h = ph
-        if w < pw and not ({'Size', 'ClientSize', 'Height', 'MaximumSize'} & set(n.code)):
-            if n.kind == 'flow':
+        if (w < pw or n.kind == 'table') and not ({'Size', 'ClientSize', 'Height', 'MaximumSize'} & set(n.code)):
+            if n.kind == 'label':
+                h = -(-pw // max(w, 1)) * ph   # its text wraps
+            elif n.kind == 'flow':
                 x, lines = 0, 1
                 for c in n.children:
                     cw = self.pref(c)[0] + 2 * M
@@ -880,7 +933,7 @@ T_INT = 'System.Int32, mscorlib'
 T_PADDING = 'System.Windows.Forms.Padding, System.Windows.Forms'
 T_TLS = 'binary'  # a TableLayoutSettings, binary-serialized: Mono takes only a deserialized one
 # The entries this script owns; whatever else a .resx holds stays.
-OWNED = ('Location', 'Size', 'ClientSize', 'Dock', 'Anchor', 'AutoSize', 'TabIndex', 'LayoutSettings', 'Margin',
+OWNED = ('Location', 'Size', 'ClientSize', 'Dock', 'Anchor', 'AutoSize', 'AutoScroll', 'TabIndex', 'LayoutSettings', 'Margin',
          'ColumnCount', 'RowCount', 'SplitterDistance', 'SplitterPosition')
 
 class Writer:
@@ -927,12 +980,23 @@ class Writer:
                 self.put(n, 'Size', T_SIZE, '%d, %d' % (w, h))
                 if n.kind == 'label': self.autosize(n)
         root = self.d.root
+        L = self.L
+        docked, stacked = L.stacking(root)
+        if (not self.w.is_form(self.d.cls) and 'AutoScroll' not in root.code and stacked and not L.fills(root, stacked[0], docked, stacked)
+                and not (L.pref(stacked[0])[2] and all(len(l) == 2 for l in L.lines(stacked[::-1])))
+                and L.stack(root, None, True)[0][1] > HOST_H):
+            # a control that even at its most compact is higher than a screen's tab page and whose
+            # controls cannot be docked scrolls, its controls standing at the top at their heights
+            L.scrolls = True
+            L.memo.clear(); L.cmemo.clear(); L.hmemo.clear()
+            self.put(root, 'AutoScroll', T_BOOL, 'True')
         w, h, _ = self.L.pref(root)
         code = parse_size(root.code.get('ClientSize')) or parse_size(root.code.get('Size'))
         if code: w, h = code
         else:
-            if w > HOST_W and not self.w.is_form(self.d.cls):
-                # a control is laid out no wider than a screen's tab page, as wide as it will be shown
+            if w > HOST_W:
+                # a window or control is laid out no wider than a screen's tab page, as wide as it
+                # will be shown
                 w, h = HOST_W, self.L.height_at(root, HOST_W)
             self.put(root, 'ClientSize' if self.w.is_form(self.d.cls) else 'Size', T_SIZE, '%d, %d' % (w, h))
         self.arrange(root, (w, h))
@@ -941,6 +1005,10 @@ class Writer:
     def arrange(self, n, size):
         L = self.L
         W, H = size
+        border = re.search(r'\bBorderStyle\.(FixedSingle|Fixed3D)\b', n.code.get('BorderStyle', ''))
+        if border:   # the border takes its pixels from the client area
+            b = 2 if border.group(1) == 'FixedSingle' else 4
+            size = W, H = max(W - b, 0), max(H - b, 0)
         k = n.kind
         if k == 'table': return self.arrange_table(n, size)
         if k == 'tabs':
@@ -957,11 +1025,18 @@ class Writer:
             dist = a[0] if side else a[1]
             total = W if side else H
             if a[2] and not b[2]: dist = max(total - (b[0] if side else b[1]) - 4, 0)
-            prop = 'SplitterPosition' if 'SplitContainerControl' in self.w.chain(n.type) else 'SplitterDistance'
-            if 'SplitterPosition' not in n.code and 'SplitterDistance' not in n.code:
-                self.put(n, prop, T_INT, str(dist))
+            dx = 'SplitContainerControl' in self.w.chain(n.type)
+            prop = 'SplitterPosition' if dx else 'SplitterDistance'
+            code = re.sub(r'\D', '', n.code.get('SplitterPosition') or n.code.get('SplitterDistance') or '')
+            if code:
+                # the designer sets the splitter after adding the panels' controls, which take their
+                # anchor distances from the panels as they are then: the entry sets it before, as the
+                # code will (a DevExpress splitter stands that far from its fixed panel)
+                if n.key: n.out[prop] = (T_INT, code)
+                dist = int(code)
+                if dx and 'Panel2' in n.code.get('FixedPanel', ''): dist = max(total - dist - 4, 0)
             else:
-                dist = int(re.sub(r'\D', '', n.code.get('SplitterPosition') or n.code.get('SplitterDistance')) or dist)
+                self.put(n, prop, T_INT, str(dist))
             s1 = (dist, H) if side else (W, dist)
             s2 = (max(W - dist - 4, 0), H) if side else (W, max(H - dist - 4, 0))
             self.arrange(p1, s1); self.arrange(p2, s2)
@@ -971,7 +1046,7 @@ class Writer:
                 cw, ch, _ = L.pref(c)
                 self.put(c, 'TabIndex', T_INT, str(i))
                 self.put(c, 'Size', T_SIZE, '%d, %d' % (cw, ch))
-                if c.kind == 'label': self.autosize(c)
+                if c.kind == 'label': self.put(c, 'AutoSize', T_BOOL, 'False')
                 self.arrange(c, (cw, ch))
             return
         if k == 'layout' and self.arrange_layout(n, size): return
@@ -1034,8 +1109,13 @@ class Writer:
         widths, fixed, shares = L.table_widths(n, W)
         xs = [sum(widths[:i]) for i in range(ncols + 1)]
         rowh = L.table_rows(n, widths)
+        stretch = L.stretch_rows[n.field]
+        if any(stretch):
+            # the rows holding large controls share what is left, or give what is missing
+            left = (H - sum(rowh)) / float(sum(stretch))
+            rowh = [max(int(r + left), 0) if st else r for r, st in zip(rowh, stretch)]
         # a table the code makes too low for its rows' margins holds its controls without them
-        tight = sum(rowh) > H + 1
+        tight = sum(rowh) > H + 1 and not any(stretch)
         heights = [r - 2 * M for r in rowh] if tight else rowh
         m = 0 if tight else M
         ys = [sum(heights[:j]) for j in range(nrows)]
@@ -1045,8 +1125,8 @@ class Writer:
             cs, rs = max(1, min(c.spans[0], ncols - col)), max(1, min(c.spans[1], nrows - row))
             xml.append('<Control Name="%s" Row="%d" RowSpan="%d" Column="%d" ColumnSpan="%d" />' % (c.name, row, rs, col, cs))
         xml.append('</Controls><Columns Styles="%s" /><Rows Styles="%s" /></TableLayoutSettings>' % (
-            ','.join('Absolute,%d' % w if f else 'Percent,%s' % fmt(100.0 * sh) for sh, f, w in zip(shares, fixed, colw)),
-            ','.join('AutoSize,0' for _ in rowh)))
+            ','.join('Absolute,%d' % w if f else 'Percent,%s' % fmt(100.0 * sh) for sh, f, w in zip(shares, fixed, widths)),
+            ','.join('Percent,%s' % fmt(100.0 / sum(stretch)) if st else 'AutoSize,0' for st in stretch)))
         if n.field not in self.d.styles_code:
             self.put(n, 'LayoutSettings', T_TLS, ''.join(xml))
             self.put(n, 'ColumnCount', T_INT, str(ncols))

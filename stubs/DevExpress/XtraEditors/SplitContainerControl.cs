@@ -66,9 +66,10 @@ namespace DevExpress.XtraEditors
         public new global::DevExpress.XtraEditors.SplitFixedPanel FixedPanel { get => base.FixedPanel == System.Windows.Forms.FixedPanel.Panel2 ? global::DevExpress.XtraEditors.SplitFixedPanel.Panel2 : global::DevExpress.XtraEditors.SplitFixedPanel.None; set { base.FixedPanel = value == global::DevExpress.XtraEditors.SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None; PlaceSplitter(); } }
     
         // Each side holds a SplitGroupPanel filling the Windows Forms panel, so the designer's
-        // Panel1/Panel2 calls reach a panel that also carries an appearance.
+        // Panel1/Panel2 calls reach a panel that also carries an appearance. It fills it from the
+        // start: the controls the designer adds take their anchor distances from its size.
         private global::DevExpress.XtraEditors.SplitGroupPanel panel1Value, panel2Value;
-        public new global::DevExpress.XtraEditors.SplitGroupPanel Panel1 { get { if (panel1Value == null) { panel1Value = new global::DevExpress.XtraEditors.SplitGroupPanel { Dock = System.Windows.Forms.DockStyle.Fill }; base.Panel1.Controls.Add(panel1Value); } return panel1Value; } }
-        public new global::DevExpress.XtraEditors.SplitGroupPanel Panel2 { get { if (panel2Value == null) { panel2Value = new global::DevExpress.XtraEditors.SplitGroupPanel { Dock = System.Windows.Forms.DockStyle.Fill }; base.Panel2.Controls.Add(panel2Value); } return panel2Value; } }
+        public new global::DevExpress.XtraEditors.SplitGroupPanel Panel1 { get { if (panel1Value == null) { panel1Value = new global::DevExpress.XtraEditors.SplitGroupPanel { Dock = System.Windows.Forms.DockStyle.Fill }; base.Panel1.Controls.Add(panel1Value); panel1Value.Bounds = base.Panel1.ClientRectangle; } return panel1Value; } }
+        public new global::DevExpress.XtraEditors.SplitGroupPanel Panel2 { get { if (panel2Value == null) { panel2Value = new global::DevExpress.XtraEditors.SplitGroupPanel { Dock = System.Windows.Forms.DockStyle.Fill }; base.Panel2.Controls.Add(panel2Value); panel2Value.Bounds = base.Panel2.ClientRectangle; } return panel2Value; } }
     }
 }

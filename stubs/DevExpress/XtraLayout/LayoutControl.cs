@@ -58,7 +58,24 @@ namespace DevExpress.XtraLayout
         {
             visible &= group.Visibility != LayoutVisibility.Never;
             if (group.LayoutMode == LayoutMode.Table) { PlaceTable(group, origin, visible); return; }
-            // Items never overlap: one that overlaps a shown item above it stands below that one.
+            var places = Arrange(group, out var used);
+            var start = group.PaddingSet
+                ? new Point(origin.X + group.Padding.Left, origin.Y + group.Padding.Top)
+                : new Point(origin.X + System.Math.Max(0, (group.Size.Width - used.Width) / 2), origin.Y + System.Math.Max(0, (group.Size.Height - used.Height) / 2));
+            foreach (var item in group.Items)
+            {
+                var at = places.TryGetValue(item, out var moved) ? moved : new Rectangle(item.Location, item.Size);
+                Place(item, new Rectangle(start.X + at.X, start.Y + at.Y, at.Width, at.Height), visible);
+            }
+        }
+
+        /// <summary>
+        /// The places of a group's shown items and the room they take. Items never overlap: one that
+        /// overlaps a shown item above it stands below that one, and a group is as high as its
+        /// items so placed need.
+        /// </summary>
+        private static Dictionary<BaseLayoutItem, Rectangle> Arrange(LayoutControlGroup group, out Size used)
+        {
             var places = new Dictionary<BaseLayoutItem, Rectangle>();
             int right = 0, bottom = 0;
             foreach (var item in System.Linq.Enumerable.OrderBy(group.Items, i => i.Location.Y * 100000 + i.Location.X))
@@ -66,20 +83,19 @@ namespace DevExpress.XtraLayout
                 var at = new Rectangle(item.Location, item.Size);
                 var shownItem = item is LayoutControlItem controlItem ? controlItem.Visibility != LayoutVisibility.Never && !controlItem.HiddenByLayout
                     : !(item is LayoutControlGroup inner) || inner.Visibility != LayoutVisibility.Never;
+                if (item is LayoutControlGroup subgroup && subgroup.LayoutMode != LayoutMode.Table && shownItem)
+                {
+                    Arrange(subgroup, out var inside);
+                    at.Height = System.Math.Max(at.Height, inside.Height + (subgroup.PaddingSet ? subgroup.Padding.Top + subgroup.Padding.Bottom : 0));
+                }
                 while (shownItem && System.Linq.Enumerable.Any(places.Values, p => p.IntersectsWith(at)))
                     at.Y = System.Linq.Enumerable.Max(System.Linq.Enumerable.Where(places.Values, p => p.IntersectsWith(at)), p => p.Bottom);
                 if (shownItem) places[item] = at;
                 right = System.Math.Max(right, at.Right);
                 bottom = System.Math.Max(bottom, at.Bottom);
             }
-            var start = group.PaddingSet
-                ? new Point(origin.X + group.Padding.Left, origin.Y + group.Padding.Top)
-                : new Point(origin.X + System.Math.Max(0, (group.Size.Width - right) / 2), origin.Y + System.Math.Max(0, (group.Size.Height - bottom) / 2));
-            foreach (var item in group.Items)
-            {
-                var at = places.TryGetValue(item, out var moved) ? moved : new Rectangle(item.Location, item.Size);
-                Place(item, new Rectangle(start.X + at.X, start.Y + at.Y, at.Width, at.Height), visible);
-            }
+            used = new Size(right, bottom);
+            return places;
         }
 
         private void PlaceTable(LayoutControlGroup group, Point origin, bool visible)
