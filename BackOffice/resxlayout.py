@@ -11,7 +11,8 @@ itself (a property the code sets gets no entry). One rule for every file:
   their width (controls of their own design, captions, buttons, check boxes, tables of them) has the
   widest of them while the others still get what they hold (else captions, buttons and check boxes
   share the shortfall), the others share the rest in proportion to what they hold, and a control of
-  that kind spanning columns gets its width from the other shared ones; rows are as high as what
+  that kind spanning columns gets its width from the other shared ones (one the code spans over
+  another control's cell keeps to the columns before it); rows are as high as what
   they hold needs at the width its cells get, a row holding a large control takes the room left;
   each child fills its cell (without margins where the code makes the table too low for them);
 - elsewhere controls docked by the code (or by their kind: strips, bar dock controls, an auto-hide
@@ -832,7 +833,7 @@ class Layout:
         for c in kids:
             col, row = cells[c.field]
             cw, ch, cs = self.pref(c)
-            span = max(1, min(c.spans[0], ncols - col))
+            span = self.reach(n, c, cells, ncols, nrows)
             for i in range(col, col + span):
                 colw[i] = max(colw[i], -(-(cw + 2 * M) // span))
             rspan = max(1, min(c.spans[1], nrows - row))
@@ -845,6 +846,17 @@ class Layout:
         # rows are sized to their content; a row holding a large control takes the room left
         self.stretch_rows[n.field] = rowstretch
         return (w, max(h, 20), any(rowstretch)), ncols, nrows, cells, rowh, colw
+
+    def reach(self, n, c, cells, ncols, nrows):
+        """How many columns a child really takes: its span, up to the first column of it where
+        another control of its rows stands (the code spans it over that control's cell)."""
+        col, row = cells[c.field]
+        span = max(1, min(c.spans[0], ncols - col))
+        rows = set(range(row, row + max(1, min(c.spans[1], nrows - row))))
+        for i in range(col + 1, col + span):
+            if any(cells[o.field][0] == i and cells[o.field][1] in rows for o in n.children if o is not c):
+                return i - col
+        return span
 
     def table_widths(self, n, W):
         """The columns' widths at width W, whether each is fixed, and the others' shares: a column
@@ -865,14 +877,14 @@ class Layout:
         # a control keeping its width across columns gets it from the other shared columns
         for c in n.children:
             col = cells[c.field][0]
-            span = range(col, col + max(1, min(c.spans[0], ncols - col)))
+            span = range(col, col + self.reach(n, c, cells, ncols, self.table(n)[2]))
             need = self.pref(c)[0] + 2 * M - sum(widths[i] for i in span)
             inside = [i for i in span if not fixed[i]]
-            outside = [i for i in range(ncols) if i not in span and not fixed[i] and widths[i] > 0]
-            if len(span) > 1 and self.rigid(c) and need > 0 and inside and outside:
-                give = min(need, sum(widths[i] for i in outside))
-                total = float(sum(widths[i] for i in outside))
-                for i in outside: widths[i] -= give * widths[i] / total
+            spare = dict((i, widths[i] - own[i]) for i in range(ncols) if i not in span and not fixed[i] and widths[i] > own[i])
+            if len(span) > 1 and self.rigid(c) and need > 0 and inside and spare:
+                give = min(need, sum(spare.values()))
+                total = float(sum(spare.values()))
+                for i in spare: widths[i] -= give * spare[i] / total
                 for i in inside: widths[i] += give / len(inside)
         shared = float(sum(w for w, f in zip(widths, fixed) if not f)) or 1.0
         shares = [0 if f else w / shared for w, f in zip(widths, fixed)]
@@ -880,8 +892,8 @@ class Layout:
 
     def rigid(self, c):
         """A control that keeps its width in a table: one of its own design, a label, a button, a
-        check box, or a table of such."""
-        if c.kind == 'container' and self.w.own_size(c.type) is not None or c.kind in ('label', 'check', 'button'): return True
+        check box, a radio group, or a table of such."""
+        if c.kind == 'container' and self.w.own_size(c.type) is not None or c.kind in ('label', 'check', 'button', 'radio'): return True
         return c.kind == 'table' and bool(c.children) and all(self.rigid(k) for k in c.children)
 
     def table_rows(self, n, widths):
@@ -1135,9 +1147,13 @@ class Writer:
             col, row = cells[c.field]
             cs, rs = max(1, min(c.spans[0], ncols - col)), max(1, min(c.spans[1], nrows - row))
             x, y = int(xs[col]), int(ys[row])
-            w, h = int(xs[col + cs] - xs[col]), int(sum(heights[row:row + rs]))
+            reach = L.reach(n, c, cells, ncols, nrows)
+            w, h = int(xs[col + reach] - xs[col]), int(sum(heights[row:row + rs]))
             if tight: self.put(c, 'Margin', T_PADDING, '0, 0, 0, 0')
-            self.bounds(c, (x + m, y + m, max(w - 2 * m, 0), max(h - 2 * m, 0)), dock='Fill')
+            if reach < cs:   # spanned over another control's cell: it keeps to the columns before it
+                self.bounds(c, (x + m, y + m, max(w - 2 * m, 0), max(h - 2 * m, 0)), anchor='Top, Left')
+            else:
+                self.bounds(c, (x + m, y + m, max(w - 2 * m, 0), max(h - 2 * m, 0)), dock='Fill')
             self.put(c, 'TabIndex', T_INT, str(row * ncols + col))
 
 def fmt(v):
