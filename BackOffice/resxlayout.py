@@ -8,7 +8,7 @@ It reads each InitializeComponent: the controls and their types, their parents (
 with the column and row a TableLayoutPanel gets; Panel1/Panel2; tab pages) and what the code sets
 itself (a property the code sets gets no entry). One rule for every file:
 - a TableLayoutPanel has as many columns and rows as its cells name; a column whose own controls keep
-  their width (controls of their own design, captions, buttons, check boxes, tables of them) has the
+  their width (controls of their own design, captions, buttons, check boxes, radio groups, tables of them) has the
   widest of them while the others still get what they hold (else captions, buttons and check boxes
   share the shortfall), the others share the rest in proportion to what they hold, and a control of
   that kind spanning columns gets its width from the other shared ones (one the code spans over
