@@ -13,7 +13,8 @@ itself (a property the code sets gets no entry). One rule for every file:
   share the shortfall), the others share the rest in proportion to what they hold, and a control of
   that kind spanning columns gets its width from the other shared ones (one the code spans over
   another control's cell keeps to the columns before it); rows are as high as what
-  they hold needs at the width its cells get, a row holding a large control takes the room left;
+  they hold needs at the width its cells get, a row holding a large control takes the room left
+  (so does an empty row between others in a table the class's code adds controls to);
   each child fills its cell (without margins where the code makes the table too low for them);
 - elsewhere controls docked by the code (or by their kind: strips, bar dock controls, an auto-hide
   container) keep their edge and the others stack from the top in the order they were made (the
@@ -28,10 +29,12 @@ itself (a property the code sets gets no entry). One rule for every file:
   controls, and containers holding them, take a few rows (MIN_H); when the first-added large control
   was also added first of all and the others stand on lines of their own, they are docked at the
   top (as Windows Forms docks them) and it fills the rest, so that what the code hides leaves its
-  room; a container too low for its lines but wide enough stands them in columns;
+  room; a container too low for its lines but wide enough stands them in columns, and with no
+  large control a table on a line of its own gives what is missing; a control of its own design
+  that does not stretch keeps its width on its line;
 - heights are taken at the width a control gets (a flow of controls wraps, so do rows of buttons and
   the controls of a class of its own design; one whose code sets VerticalLayout has a caption and
-  editor a line); a window or control is laid out no wider than a screen's tab page (HOST_W);
+  editor a line, one whose code sets ShowTime wider date editors); a window or control is laid out no wider than a screen's tab page (HOST_W);
 - a split container's panels are laid out as the splitter makes them, which the entry sets even
   where the code sets it too (the designer sets it after adding the panels' controls, which take
   their anchor distances from the panels as they are then); a border takes its pixels from the
@@ -533,6 +536,9 @@ class Layout:
                     pairs = [kids[i:i + 2] for i in range(0, len(kids), 2)]
                     return (max(sum(L.pref(c)[0] + 2 * M for c in p) for p in pairs),
                             sum(max(L.pref(c)[1] + 2 * M for c in p) for p in pairs), own[2])
+            if own and not n.children and n.code.get('ShowTime', '').strip() == 'true':
+                # the code widens its two date editors for the time (the period row's 24 pixels each)
+                return (own[0] + 2 * 24, own[1], own[2])
             if own and not n.children: return own
             for t in self.w.chain(n.type):
                 if t in self.w.ctor_sizes: return self.w.ctor_sizes[t] + (k in STRETCHY_KINDS,)
@@ -767,7 +773,7 @@ class Layout:
                         for l in col:
                             x = x0 + j * colw + M
                             for c in l[1:]:
-                                wide = c.kind not in ('label', 'button', 'check', 'box')
+                                wide = self.wide(c)
                                 width = x0 + (j + 1) * colw - M - x if c is l[-1] and wide else self.pref(c)[0]
                                 ch = hgt(c, width)
                                 place[c.field] = ('Top, Left', (x, y + (line_h(l) - ch) // 2 if c.kind == 'label' and l[0] == 'pair' else y, width, ch))
@@ -779,21 +785,26 @@ class Layout:
         total = sum(line_h(l) + my for l in lines) + my
         # the filler takes the room left, or gives what is missing (down to nothing)
         extra = (y1 - y0) - total if filler is not None else max(0, (y1 - y0) - total)
+        # with no filler, a table on a line of its own gives what is missing (it lays its rows out
+        # without their margins)
+        squeezed = next((l[1] for l in reversed(lines) if len(l) == 2 and l[1].kind == 'table'), None) if filler is None and total > y1 - y0 else None
         y = y0 + my
         after = False
         for l in lines:
             lh = line_h(l)
             if filler in l: lh = max(lh + extra, 0)
+            if squeezed in l: lh = max(lh - (total - (y1 - y0)), 0)
             # margins go where there is no room for them; the filler stands flush with the sides,
             # as a docked control would
             mx = M if line_w(l) + 2 * M <= x1 - x0 and filler not in l else 0
             x = x0 + mx
             for c in l[1:]:
                 cw = self.pref(c)[0]
-                wide = c.kind not in ('label', 'button', 'check', 'box')
+                wide = self.wide(c)
                 if c is l[-1] and wide: width = x1 - mx - x
+                elif c.kind == 'container': width = max(min(cw, x1 - mx - x), 0)
                 else: width = cw
-                ch = hgt(c, width)
+                ch = lh if c is squeezed else hgt(c, width)
                 if scroll: anchor = 'Top, Left'
                 elif c is filler: anchor = 'Top, Bottom, Left, Right'
                 elif after: anchor = 'Bottom, Left, Right' if wide else 'Bottom, Left'
@@ -803,6 +814,12 @@ class Layout:
             if filler in l: after = True
             y += lh + my
         return (w, h, stretchy), place
+
+    def wide(self, c):
+        """A control that takes the width of its line: not a caption, button, check box, picture,
+        nor a control of its own design that does not stretch (it keeps its designed width)."""
+        if c.kind in ('label', 'button', 'check', 'box'): return False
+        return not (c.kind == 'container' and not c.children and self.w.own_size(c.type) is not None and not self.pref(c)[2])
 
     def fills(self, n, filler, docked, stacked):
         if filler is None or stacked != [filler]: return False
@@ -840,6 +857,14 @@ class Layout:
             for j in range(row, row + rspan):
                 rowh[j] = max(rowh[j], (ch + 2 * M) // rspan)
                 if cs: rowstretch[j] = True
+        # an empty row between rows holding controls, in a table the class's code adds controls to,
+        # holds what the code puts there: a host
+        held = [j for j in range(nrows) if rowh[j] > 0]
+        src = ' '.join(self.w.class_src.get(t, '') for t in self.w.chain(self.d.cls))
+        adds = len(re.findall(r'(?<![\w.])(?:this\.)?%s\.Controls\.Add\(' % re.escape(n.field), src))
+        for j in range(nrows):
+            if adds > len(kids) and rowh[j] == 0 and held and held[0] < j < held[-1] and not any(cells[c.field][1] <= j < cells[c.field][1] + c.spans[1] for c in kids):
+                rowh[j], rowstretch[j] = MIN_H, True
         colw = [max(c, 20) for c in colw]
         w = sum(colw)
         h = sum(rowh)
@@ -928,7 +953,7 @@ class Layout:
             elif n.kind == 'table':
                 h = sum(self.table_rows(n, self.table_widths(n, w)[0]))
             elif n.type and not n.children and self.w.own_size(n.type) is not None:
-                h = self.w.own_height_at(n.type, w) or ph
+                h = self.w.own_height_at(n.type, w - (pw - self.w.own_size(n.type)[0])) or ph
             elif n.kind in ('container', 'group', 'page', 'splitpanel') and n.children:
                 h = self.stack(n, None, width=w)[0][1]
         self.hmemo[key] = h = max(h, ph)
