@@ -2,7 +2,8 @@
 """Writes the layout that `resources.ApplyResources(control, "name")` reads into the .resx of every
 designer-built form and control: Location, Size, Dock, Anchor, AutoSize, TabIndex, a table layout's
 LayoutSettings (columns, rows, cells), ColumnCount/RowCount, a split container's splitter and the
-form's ClientSize ($this.Size for a control). Other entries of a .resx are kept as they are.
+form's ClientSize ($this.Size for a control). Other entries of a .resx are kept as they are, but a mask
+or display format that holds its own name (a placeholder, no format) is emptied: the editor's default.
 
 It reads each InitializeComponent: the controls and their types, their parents (Controls.Add/AddRange,
 with the column and row a TableLayoutPanel gets; Panel1/Panel2; tab pages) and what the code sets
@@ -955,6 +956,59 @@ def load():
         found.append(d)
     return world, found, resx
 
+# --- masks and formats ---------------------------------------------------------------------------
+
+# The argument that takes a display format: GridColumnSummaryItem(type, field, format),
+# GridGroupSummaryItem(type, field, column, format), LookUpColumnInfo(field, caption, width, formatType, format, ...).
+FORMAT_ARGS = {'GridColumnSummaryItem': (2, 3), 'GridGroupSummaryItem': (3, 4), 'LookUpColumnInfo': (4, 5)}
+READ = r'\w+\.GetString\(\s*"([^"]+)"\s*\)'
+
+def arguments(s, i):
+    """The arguments of the call whose '(' stands at i."""
+    out, depth, start = [], 0, i + 1
+    for j in range(i, len(s)):
+        c = s[j]
+        if c in '([{': depth += 1
+        elif c in ')]}':
+            depth -= 1
+            if depth == 0: return out + [s[start:j]]
+        elif c == ',' and depth == 1:
+            out.append(s[start:j]); start = j + 1
+    return out
+
+def format_reads(body):
+    """The names the designer code reads from its .resx into a mask or a display format."""
+    names = set(re.findall(r'\.(?:EditMask|DisplayFormat|FormatString|CustomFormat)\s*=\s*' + READ, body))
+    for m in re.finditer(r'\bnew\s+(?:[\w.]+\.)?(%s)\s*\(' % '|'.join(FORMAT_ARGS), body):
+        args = arguments(body, m.end() - 1)
+        at, least = FORMAT_ARGS[m.group(1)]
+        if len(args) >= least:
+            names.update(re.findall(r'^\s*' + READ + r'\s*$', args[at]))
+    return names
+
+def clear_formats(resx, only):
+    """Empties each mask or format entry that holds its own name, in the .resx of the class that the
+    code reading it names in ComponentResourceManager(typeof(...))."""
+    reads = {}
+    for f in all_sources():
+        s = strip_comments(read(f))
+        for m in re.finditer(r'ComponentResourceManager\s*\(\s*typeof\s*\(\s*(?:global::)?([\w.]+)\s*\)\s*\)', s):
+            ns, name = namespace_at(s, m.start()), m.group(1)
+            full = name if name in resx else (ns or '') + '.' + name
+            if full in resx: reads.setdefault(full, set()).update(format_reads(s))
+    written = 0
+    for full, names in reads.items():
+        path = resx[full]
+        if only and os.path.relpath(path, ROOT) not in only and path not in only: continue
+        text = read(path)
+        new = re.sub(r'(<data name="([^"]*)"[^>]*>\s*<value>)([^<]*)(</value>)',
+                     lambda m: m.group(1) + m.group(4) if m.group(2) in names and html.unescape(m.group(3)) == m.group(2) else m.group(0), text)
+        if new == text: continue
+        with open(path, 'w', encoding='utf-8') as f:
+            f.write(new)
+        written += 1
+    return written
+
 def main(only):
     world, found, resx = load()
     written = 0
@@ -979,7 +1033,8 @@ def main(only):
                 if prop in base[n.field] and prop not in n.out and prop not in n.code:
                     entries[n.key + '.' + prop] = default
         if write_resx(path, entries): written += 1
-    print('%d designers with a .resx, %d .resx written' % (sum(1 for d in found if d.full), written))
+    print('%d designers with a .resx, %d .resx written, masks and formats emptied in %d' % (
+        sum(1 for d in found if d.full), written, clear_formats(resx, only)))
 
 if __name__ == '__main__':
     main(set(a for a in sys.argv[1:]))

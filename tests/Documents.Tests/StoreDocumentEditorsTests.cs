@@ -103,6 +103,36 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void WriteOffEditorShowsItsDateAsADate()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
+			var document = new WriteoffDocument(Guid.NewGuid(), new DateTime(2026, 3, 14), "WO-DATE", DocumentStatus.NEW, store, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT };
+			client.SaveDocument(document);
+			StoreCommonInstance.INSTANCE.OpenDocument(DocumentType.WRITEOFF_DOCUMENT, document.Id);
+			var editor = (IncomingDocumentsEditor)TabManager.INSTANCE.GetControlById(document.Id.ToString());
+			// The editor shown in a window, as its tab shows it.
+			var holder = editor.Parent;
+			using (var window = new Form())
+			{
+				window.Controls.Add(editor);
+				window.Show();
+				try
+				{
+					// The date editor shows the date in the format of its mask (from the editor's resources).
+					var shown = editor.Controls.Find("dateEditDate", true).Single().Controls.OfType<DateTimePicker>().Single().Text;
+					Assert.True(DateTime.TryParse(shown, out var date), shown);
+					Assert.Equal(document.DateIncoming, date);
+				}
+				finally
+				{
+					holder.Controls.Add(editor);
+					TabManager.INSTANCE.DeleteTab(document.Id.ToString());
+				}
+			}
+		}
+
+		[Fact]
 		public void ProcessingAWriteOffWithAZeroAmountLineAsksFirst()
 		{
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
