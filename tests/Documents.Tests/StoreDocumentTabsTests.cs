@@ -63,6 +63,24 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void WriteOffListShowsItsColumnsAtTheirCaptionsWidthAndScrollsSideways()
+		{
+			var tab = new WriteOffDocumentTab("Write-offs");
+			var control = tab.CreateControl();
+			using (var window = new Form { ClientSize = new System.Drawing.Size(988, 891) })
+			{
+				control.Dock = DockStyle.Fill;
+				window.Controls.Add(control);
+				window.Show();
+				Assert.True(tab.LoadData(control));
+				var table = ConnectedClient.GridViewOf(control).GridControl.Controls.OfType<DataGridView>().Single();
+				var columns = table.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+				Assert.All(columns, c => Assert.True(c.Width >= TextRenderer.MeasureText(c.HeaderText, table.ColumnHeadersDefaultCellStyle.Font ?? table.Font).Width, c.HeaderText));
+				Assert.True(columns.Sum(c => c.Width) > table.ClientSize.Width);
+			}
+		}
+
+		[Fact]
 		public void InternalTransferTabListsTheStoredTransfers()
 		{
 			Assert.Contains("IT-1", NumbersListed(new InternalTransferTab("Transfers"), new InternalTransfer(Guid.NewGuid()), DocumentType.INTERNAL_TRANSFER, "IT-1"));

@@ -67,16 +67,40 @@ namespace DevExpress.Utils
         /// <summary>Whether the columns share the table's width by their fill weights (the table's own fill mode is not used: Mono loses its horizontal scroll bar after leaving it).</summary>
         public bool FillWidth { get; set; }
 
-        /// <summary>Gives the columns their shares of the width when they fill it.</summary>
+        /// <summary>
+        /// Gives the columns their shares of the width when they fill it, none narrower than its caption (with the
+        /// headers shown): a column whose share is narrower keeps its caption's width and the others share the rest;
+        /// columns whose captions do not fit make the table scroll sideways.
+        /// </summary>
         public void FitColumns()
         {
             if (!FillWidth) return;
-            var columns = ShownColumns();
-            var weights = 0f;
-            foreach (var column in columns) weights += column.FillWeight;
+            var sharing = ShownColumns();
             var width = ClientSize.Width - (RowHeadersVisible ? RowHeadersWidth : 0) - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0) - 2;
-            if (weights <= 0 || width <= 0) return;
-            foreach (var column in columns) column.Width = System.Math.Max(column.MinimumWidth, (int)(width * column.FillWeight / weights));
+            if (sharing.Count == 0 || width <= 0) return;
+            var narrowest = new System.Collections.Generic.Dictionary<System.Windows.Forms.DataGridViewColumn, int>();
+            foreach (var column in sharing) narrowest[column] = System.Math.Max(column.MinimumWidth, CaptionWidth(column));
+            var narrow = new System.Collections.Generic.List<System.Windows.Forms.DataGridViewColumn>();
+            float weights, left;
+            do
+            {
+                weights = 0f;
+                left = width;
+                foreach (var column in sharing) weights += column.FillWeight;
+                foreach (var column in narrow) left -= narrowest[column];
+                var share = left / weights;
+                narrow.AddRange(sharing.FindAll(c => share * c.FillWeight < narrowest[c]));
+            }
+            while (sharing.RemoveAll(narrow.Contains) > 0 && sharing.Count > 0);
+            foreach (var column in narrow) column.Width = narrowest[column];
+            foreach (var column in sharing) column.Width = (int)(left * column.FillWeight / weights);
+        }
+
+        /// <summary>About the width a column's caption takes in the header (none while the headers are hidden).</summary>
+        private int CaptionWidth(System.Windows.Forms.DataGridViewColumn column)
+        {
+            if (!ColumnHeadersVisible || string.IsNullOrEmpty(column.HeaderText)) return 0;
+            return System.Windows.Forms.TextRenderer.MeasureText(column.HeaderText, ColumnHeadersDefaultCellStyle.Font ?? Font).Width + 12;
         }
 
         protected override void OnSizeChanged(System.EventArgs e)
