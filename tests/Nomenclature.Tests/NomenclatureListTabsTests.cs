@@ -176,6 +176,37 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void ConceptionsTabDeletesAConceptionNoDepartmentUses()
+        {
+            // A department saved with no list of conceptions comes back holding an empty one.
+            Save(new Department(Guid.NewGuid()) { NameLocal = "Centre", Conceptions = null },
+                d => ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, d));
+            var grill = Save(new Conception(Guid.NewGuid()) { Name = "Гриль", NameLocal = "Гриль", Code = "G" },
+                c => ServiceClientFactory.BrarovoSetupService.UpdateConception(new ByValue<Conception>(c)));
+            var sushi = Save(new Conception(Guid.NewGuid()) { Name = "Суши", NameLocal = "Суши", Code = "S" },
+                c => ServiceClientFactory.BrarovoSetupService.UpdateConception(new ByValue<Conception>(c)));
+            var control = Open(new Conceptions.ConceptionsTab("Conceptions"));
+            var view = (DevExpress.XtraGrid.Views.Base.ColumnView)All(control).OfType<BrarovoGrid>().First().MainView;
+
+            // Actions → Delete, Yes in the question box.
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+            try
+            {
+                view.FocusedRowHandle = Array.FindIndex(Rows<Conception>(control), c => c.Id == grill.Id);
+                Press(control, "buttonActions");
+                ((ToolStripMenuItem)typeof(Conceptions).GetField("toolStripMenuItemDelete", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control)).PerformClick();
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+            }
+
+            Arrives<Conception>(c => c.Id == grill.Id && c.Deleted);
+            Application.DoEvents();
+            Assert.Contains(Rows<Conception>(control), c => c.Id == sushi.Id && !c.Deleted);
+        }
+
+        [Fact]
         public void AutoAdditionTabShowsTheServersRules()
         {
             var bread = Save(new Product(Guid.NewGuid()) { NameLocal = "Хлеб", Type = ProductType.GOODS },

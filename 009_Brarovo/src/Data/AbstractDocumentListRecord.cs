@@ -12,7 +12,7 @@ namespace Brarovo.Data
 
         private decimal sumToShow;
 
-        private List<Store> storesList;
+        private List<Store> storesList = new List<Store>();
 
         private bool processed;
 

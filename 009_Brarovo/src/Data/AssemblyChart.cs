@@ -26,7 +26,7 @@ namespace Brarovo.Data
 
         private ChangeInfo modifiedInfo;
 
-        private List<AssemblyChartItem> items;
+        private List<AssemblyChartItem> items = new List<AssemblyChartItem>();
 
         private Guid id;
 

@@ -12,6 +12,6 @@ namespace Brarovo.Data
     {
         public AssemblyChartSaveStatus Status { get; set; }
 
-        public List<Product> Cycle { get; set; }
+        public List<Product> Cycle { get; set; } = new List<Product>();
     }
 }

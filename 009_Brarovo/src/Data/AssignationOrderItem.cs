@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private Guid id;
 
-        private List<AssignationOrderItemModifier> modifiers;
+        private List<AssignationOrderItemModifier> modifiers = new List<AssignationOrderItemModifier>();
 
         private string product;
 

@@ -19,7 +19,7 @@ namespace Brarovo.Data
 
         private bool isCourierDelivery;
 
-        private List<AssignationOrderItem> orderItems;
+        private List<AssignationOrderItem> orderItems = new List<AssignationOrderItem>();
 
         private Guid? selectedDeliveryTerminalId;
 

@@ -7,9 +7,9 @@ namespace Brarovo.Data
     [DataClass("BanquetDeliveryDishesReportInfo")]
     public class BanquetDeliveryDishesReportInfo
     {
-        private Dictionary<ReserveDto, List<ItemSaleEvent>> banquets;
+        private Dictionary<ReserveDto, List<ItemSaleEvent>> banquets = new Dictionary<ReserveDto, List<ItemSaleEvent>>();
 
-        private Dictionary<DeliveryDto, List<ItemSaleEvent>> deliveries;
+        private Dictionary<DeliveryDto, List<ItemSaleEvent>> deliveries = new Dictionary<DeliveryDto, List<ItemSaleEvent>>();
 
         public BanquetDeliveryDishesReportInfo()
         {

@@ -7,15 +7,15 @@ namespace Brarovo.Data
     [DataClass("BraviNiaMenu")]
     public class BraviNiaMenu
     {
-        private Dictionary<int, BraviNiaItem> categories;
+        private Dictionary<int, BraviNiaItem> categories = new Dictionary<int, BraviNiaItem>();
 
-        private Dictionary<int, BraviNiaItem> modifiers;
+        private Dictionary<int, BraviNiaItem> modifiers = new Dictionary<int, BraviNiaItem>();
 
-        private Dictionary<int, BraviNiaItem> menuItemsDeleted;
+        private Dictionary<int, BraviNiaItem> menuItemsDeleted = new Dictionary<int, BraviNiaItem>();
 
-        private Dictionary<int, BraviNiaItem> menuItems;
+        private Dictionary<int, BraviNiaItem> menuItems = new Dictionary<int, BraviNiaItem>();
 
-        private Dictionary<int, BraviNiaItem> streams;
+        private Dictionary<int, BraviNiaItem> streams = new Dictionary<int, BraviNiaItem>();
 
         private bool loadCookingPlaceFromMenu;
 

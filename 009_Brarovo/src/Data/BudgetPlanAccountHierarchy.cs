@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private BudgetPlanAccountHierarchyNode rootNode;
 
-        private Dictionary<BudgetPlanAccountHierarchyNode, List<BudgetPlanAccountHierarchyNode>> result;
+        private Dictionary<BudgetPlanAccountHierarchyNode, List<BudgetPlanAccountHierarchyNode>> result = new Dictionary<BudgetPlanAccountHierarchyNode, List<BudgetPlanAccountHierarchyNode>>();
 
         public BudgetPlanAccountHierarchy()
         {

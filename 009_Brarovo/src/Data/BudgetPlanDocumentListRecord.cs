@@ -45,6 +45,6 @@ namespace Brarovo.Data
 
         public DateTime? StartDate { get; set; }
 
-        public List<BudgetPlanDocumentItemListRecord> Items { get; set; }
+        public List<BudgetPlanDocumentItemListRecord> Items { get; set; } = new List<BudgetPlanDocumentItemListRecord>();
     }
 }

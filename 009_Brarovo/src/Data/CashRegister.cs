@@ -17,7 +17,7 @@ namespace Brarovo.Data
 
         private bool printNds;
 
-        private List<PaymentTypeToRegisterIdMapping> paymentTypeToRegisterIdMappings;
+        private List<PaymentTypeToRegisterIdMapping> paymentTypeToRegisterIdMappings = new List<PaymentTypeToRegisterIdMapping>();
 
         private int number;
 

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private string reportHeader;
 
-        private Dictionary<ChequeType, ChequeTemplate> mainTemplates;
+        private Dictionary<ChequeType, ChequeTemplate> mainTemplates = new Dictionary<ChequeType, ChequeTemplate>();
 
         private string billHeader;
 

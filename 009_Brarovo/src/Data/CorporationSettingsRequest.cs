@@ -9,25 +9,25 @@ namespace Brarovo.Data
     {
         private VatAccounting vatAccounting;
 
-        private List<StoreInfo> stores;
+        private List<StoreInfo> stores = new List<StoreInfo>();
 
         private ByValue<SalarySettings> salarySettings;
 
-        private List<ByValue<ReplicationConfig>> replicationsConfigs;
+        private List<ByValue<ReplicationConfig>> replicationsConfigs = new List<ByValue<ReplicationConfig>>();
 
-        private List<DepartmentPeriodCloseTask> periodCloseTasksToSchedule;
+        private List<DepartmentPeriodCloseTask> periodCloseTasksToSchedule = new List<DepartmentPeriodCloseTask>();
 
-        private List<Guid> periodCloseTasksToRemove;
+        private List<Guid> periodCloseTasksToRemove = new List<Guid>();
 
         private ByValue<NotificationConfiguration> notificationConfiguration;
 
-        private Dictionary<Guid, Dictionary<OfficialEmployeeRole, ImageChangeRequest>> jurPersonsImageChanges;
+        private Dictionary<Guid, Dictionary<OfficialEmployeeRole, ImageChangeRequest>> jurPersonsImageChanges = new Dictionary<Guid, Dictionary<OfficialEmployeeRole, ImageChangeRequest>>();
 
         private bool incomingInvoiceIsInvoiceRequired;
 
-        private List<ByValue<CorporatedEntity>> entities;
+        private List<ByValue<CorporatedEntity>> entities = new List<ByValue<CorporatedEntity>>();
 
-        private List<ByValue<DocumentNumberingSettings>> documentNumberingSettings;
+        private List<ByValue<DocumentNumberingSettings>> documentNumberingSettings = new List<ByValue<DocumentNumberingSettings>>();
 
         private DocumentNumberingAutoincrementValues[] documentNumberingAutoincrementValues;
 
@@ -41,11 +41,11 @@ namespace Brarovo.Data
 
         private ImageChangeRequest corporationBackgroundImage;
 
-        private List<ByValue<CookingPlaceType>> cookingPlaceTypes;
+        private List<ByValue<CookingPlaceType>> cookingPlaceTypes = new List<ByValue<CookingPlaceType>>();
 
-        private Dictionary<Guid, Dictionary<CookingPlaceType, Guid>> cookingMap;
+        private Dictionary<Guid, Dictionary<CookingPlaceType, Guid>> cookingMap = new Dictionary<Guid, Dictionary<CookingPlaceType, Guid>>();
 
-        private List<Guid> budgetAccountsToDisableId;
+        private List<Guid> budgetAccountsToDisableId = new List<Guid>();
 
         public CorporationSettingsRequest()
         {

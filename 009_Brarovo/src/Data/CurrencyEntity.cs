@@ -21,7 +21,7 @@ namespace Brarovo.Data
 
         public bool ShowCurrencyAfterSum { get; set; }
 
-        public List<int> Denominations { get; set; }
+        public List<int> Denominations { get; set; } = new List<int>();
 
         public decimal MinimumDenomination { get; set; }
 

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("CustomEnumReportParameter")]
     public class CustomEnumReportParameter : ReportParameter
     {
-        private List<CustomEnumReportParameterValue> values;
+        private List<CustomEnumReportParameterValue> values = new List<CustomEnumReportParameterValue>();
 
         public CustomEnumReportParameter()
         {

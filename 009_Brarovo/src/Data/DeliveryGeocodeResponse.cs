@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private decimal? longitude;
 
-        private List<string> zones;
+        private List<string> zones = new List<string>();
 
         public DeliveryGeocodeResponse()
         {

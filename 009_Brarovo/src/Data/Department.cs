@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private string version;
 
-        private Dictionary<Role, DateInterval> timeCorrectionMap;
+        private Dictionary<Role, DateInterval> timeCorrectionMap = new Dictionary<Role, DateInterval>();
 
         private RestaurantSection section;
 

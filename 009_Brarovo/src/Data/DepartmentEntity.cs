@@ -33,7 +33,7 @@ namespace Brarovo.Data
 
         private string crmId;
 
-        private List<Conception> conceptions;
+        private List<Conception> conceptions = new List<Conception>();
 
         private string category5;
 

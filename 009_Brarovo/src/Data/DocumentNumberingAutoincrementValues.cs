@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private CorporatedEntity corporatedEntity;
 
-        private Dictionary<DocumentType, int> autoincrementValuesByType;
+        private Dictionary<DocumentType, int> autoincrementValuesByType = new Dictionary<DocumentType, int>();
 
         public DocumentNumberingAutoincrementValues()
         {

@@ -52,7 +52,7 @@ namespace Brarovo.Data
 
         private List<EgaisMarkBox> marksByBox = new List<EgaisMarkBox>();
 
-        private List<EgaisMark> marksNotConfirmed;
+        private List<EgaisMark> marksNotConfirmed = new List<EgaisMark>();
 
         private bool isProductABeer;
 

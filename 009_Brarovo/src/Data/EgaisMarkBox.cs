@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("EgaisMarkBox")]
     public class EgaisMarkBox
     {
-        private List<EgaisMark> marks;
+        private List<EgaisMark> marks = new List<EgaisMark>();
 
         private string boxNumber;
 

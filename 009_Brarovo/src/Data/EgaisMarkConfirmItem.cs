@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private int num;
 
-        private List<EgaisMark> marks;
+        private List<EgaisMark> marks = new List<EgaisMark>();
 
         private int markCount;
 

@@ -13,9 +13,9 @@ namespace Brarovo.Data
 
         private string id;
 
-        private List<EventTypeMetadata> eventTypes;
+        private List<EventTypeMetadata> eventTypes = new List<EventTypeMetadata>();
 
-        private List<EventAttributeMetadata> commonAttributes;
+        private List<EventAttributeMetadata> commonAttributes = new List<EventAttributeMetadata>();
 
         public EventGroupMetadata()
         {

@@ -15,7 +15,7 @@ namespace Brarovo.Data
 
         private string number;
 
-        private List<ExternalDocumentItem> items;
+        private List<ExternalDocumentItem> items = new List<ExternalDocumentItem>();
 
         private DateTime incomingDate;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -62,6 +63,11 @@ namespace Brarovo.Data
 				property.Readable = true;
 				property.Writable = true;
 				property.Ignored = false;
+				if (property.PropertyType != typeof(string) && typeof(IEnumerable).IsAssignableFrom(property.PropertyType))
+				{
+					// A missing list is neither written nor read: the value keeps the empty list it starts with.
+					property.NullValueHandling = NullValueHandling.Ignore;
+				}
 				if (!taken.Add(property.PropertyName))
 				{
 					// A base class has a field of the same name: this one is told apart by its class.

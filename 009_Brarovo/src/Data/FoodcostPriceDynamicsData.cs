@@ -7,9 +7,9 @@ namespace Brarovo.Data
     [DataClass("FoodcostPriceDynamicsData")]
     public class FoodcostPriceDynamicsData
     {
-        private IReadOnlyCollection<FoodcostPriceDynamicsRecord> records;
+        private IReadOnlyCollection<FoodcostPriceDynamicsRecord> records = new List<FoodcostPriceDynamicsRecord>();
 
-        private ICollection<FoodcostMinPriceInfo> minPrices;
+        private ICollection<FoodcostMinPriceInfo> minPrices = new List<FoodcostMinPriceInfo>();
 
         public FoodcostPriceDynamicsData()
         {

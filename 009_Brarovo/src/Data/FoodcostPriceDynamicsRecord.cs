@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("FoodcostPriceDynamicsRecord")]
     public class FoodcostPriceDynamicsRecord
     {
-        private ICollection<FoodcostRecommendation> recommendations;
+        private ICollection<FoodcostRecommendation> recommendations = new List<FoodcostRecommendation>();
 
         private Product product;
 
@@ -15,7 +15,7 @@ namespace Brarovo.Data
 
         private User lastPriceSupplier;
 
-        private IReadOnlyCollection<FoodcostReentranceRecord> dishes;
+        private IReadOnlyCollection<FoodcostReentranceRecord> dishes = new List<FoodcostReentranceRecord>();
 
         private decimal costPercentResearchPeriod;
 

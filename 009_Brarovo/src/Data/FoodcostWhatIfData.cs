@@ -7,9 +7,9 @@ namespace Brarovo.Data
     [DataClass("FoodcostWhatIfData")]
     public class FoodcostWhatIfData
     {
-        private IReadOnlyCollection<FoodcostWhatIfRecord> records;
+        private IReadOnlyCollection<FoodcostWhatIfRecord> records = new List<FoodcostWhatIfRecord>();
 
-        private IReadOnlyCollection<FoodcostWhatIfDishRecord> dishRecords;
+        private IReadOnlyCollection<FoodcostWhatIfDishRecord> dishRecords = new List<FoodcostWhatIfDishRecord>();
 
         public FoodcostWhatIfData()
         {

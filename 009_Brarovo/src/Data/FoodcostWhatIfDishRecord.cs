@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         private decimal? lastPrice;
 
-        private IDictionary<Product, decimal> ingredients;
+        private IDictionary<Product, decimal> ingredients = new Dictionary<Product, decimal>();
 
         private ProductSizeKey dish;
 

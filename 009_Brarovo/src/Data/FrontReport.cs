@@ -17,7 +17,7 @@ namespace Brarovo.Data
 
         private bool printOnCafeSessionClose;
 
-        private List<ReportParametersPage> pages;
+        private List<ReportParametersPage> pages = new List<ReportParametersPage>();
 
         private string nameLocal;
 

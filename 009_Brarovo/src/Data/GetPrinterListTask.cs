@@ -18,7 +18,7 @@ namespace Brarovo.Data
             WithPrintableArea = withPrintableArea;
         }
 
-        public List<string> PrinterNames { get; set; }
+        public List<string> PrinterNames { get; set; } = new List<string>();
 
         public bool WithPrintableArea { get; set; }
     }

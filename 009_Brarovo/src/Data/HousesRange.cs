@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private int startingNumber;
 
-        private List<string> specificNumbers;
+        private List<string> specificNumbers = new List<string>();
 
         private int maxNumber;
 

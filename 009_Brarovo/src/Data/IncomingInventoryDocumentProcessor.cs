@@ -10,7 +10,7 @@ namespace Brarovo.Data
     [DataClass("IncomingInventoryDocumentProcessor")]
     public class IncomingInventoryDocumentProcessor : AbstractDocumentProcessor
     {
-        private List<Store> fromStores;
+        private List<Store> fromStores = new List<Store>();
         private bool fromProductCookingPlaceType;
 
         public IncomingInventoryDocumentProcessor()

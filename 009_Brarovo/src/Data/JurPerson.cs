@@ -37,7 +37,7 @@ namespace Brarovo.Data
 
         private string correspondentAccount;
 
-        private List<Conception> conceptions;
+        private List<Conception> conceptions = new List<Conception>();
 
         private string company;
 

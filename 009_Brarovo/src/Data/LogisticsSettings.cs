@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [RootEntity, DataClass("LogisticsSettings")]
     public class LogisticsSettings : PersistedEntity
     {
-        private List<User> usersExcludedFromDistribution;
+        private List<User> usersExcludedFromDistribution = new List<User>();
 
         private bool printCourierRouteList;
 
@@ -17,7 +17,7 @@ namespace Brarovo.Data
 
         private int maxCourierWeight;
 
-        private List<LogisticsSettingsItem> logisticsSettingsItems;
+        private List<LogisticsSettingsItem> logisticsSettingsItems = new List<LogisticsSettingsItem>();
 
         private bool isEnabled;
 

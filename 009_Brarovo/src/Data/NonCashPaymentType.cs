@@ -33,7 +33,7 @@ namespace Brarovo.Data
 
         private int epitomeDefualtNumber;
 
-        private Dictionary<Guid, decimal> epitomeCategoryMapping;
+        private Dictionary<Guid, decimal> epitomeCategoryMapping = new Dictionary<Guid, decimal>();
 
         private int edelweissDepartmentCode;
 

@@ -21,9 +21,9 @@ namespace Brarovo.Data
 
         private string smtpHost;
 
-        private Dictionary<ProblemSeverity, long> minimumPeriod;
+        private Dictionary<ProblemSeverity, long> minimumPeriod = new Dictionary<ProblemSeverity, long>();
 
-        private Dictionary<ProblemSeverity, int> maximumNotificationsPerDay;
+        private Dictionary<ProblemSeverity, int> maximumNotificationsPerDay = new Dictionary<ProblemSeverity, int>();
 
         private bool httpNotificationEnabled;
 

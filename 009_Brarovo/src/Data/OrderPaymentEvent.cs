@@ -57,7 +57,7 @@ namespace Brarovo.Data
 
         private OrderDiscount increase;
 
-        private List<string> fiscalChequeNumbers;
+        private List<string> fiscalChequeNumbers = new List<string>();
 
         private OrderDiscount discount;
 

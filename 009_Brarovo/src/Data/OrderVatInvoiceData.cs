@@ -25,7 +25,7 @@ namespace Brarovo.Data
 
         private Guid? orderId;
 
-        private List<Guid> orderCustomerIds;
+        private List<Guid> orderCustomerIds = new List<Guid>();
 
         private DateTime? date;
 

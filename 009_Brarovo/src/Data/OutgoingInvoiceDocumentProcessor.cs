@@ -12,10 +12,10 @@ namespace Brarovo.Data
     {
         private Account revenueAccount;
         private Account accountTo;
-        private List<Store> fromStores;
+        private List<Store> fromStores = new List<Store>();
         private bool fromProductCookingPlaceType;
-        private List<User> toCustomers;
-        private List<ClientPriceCategory> toPriceCategories;
+        private List<User> toCustomers = new List<User>();
+        private List<ClientPriceCategory> toPriceCategories = new List<ClientPriceCategory>();
         private bool toPredefinedCustomersList;
 
         public OutgoingInvoiceDocumentProcessor()

@@ -19,9 +19,9 @@ namespace Brarovo.Data
 
         private DateTime? dateFrom;
 
-        private Dictionary<Guid, decimal> pricesForCategories;
+        private Dictionary<Guid, decimal> pricesForCategories = new Dictionary<Guid, decimal>();
 
-        private Dictionary<Guid, bool> includedForCategories;
+        private Dictionary<Guid, bool> includedForCategories = new Dictionary<Guid, bool>();
 
         public PriceListItem()
         {

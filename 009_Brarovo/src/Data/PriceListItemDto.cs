@@ -9,11 +9,11 @@ namespace Brarovo.Data
     {
         private TaxCategory taxCategory;
 
-        private Dictionary<Guid, decimal> pricesForCategories;
+        private Dictionary<Guid, decimal> pricesForCategories = new Dictionary<Guid, decimal>();
 
         private decimal? price;
 
-        private Dictionary<Guid, bool> includedForCategories;
+        private Dictionary<Guid, bool> includedForCategories = new Dictionary<Guid, bool>();
 
         private bool included;
 

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private ProductType productType;
 
-        private Dictionary<Guid, decimal> nutritionComponents;
+        private Dictionary<Guid, decimal> nutritionComponents = new Dictionary<Guid, decimal>();
 
         private CookingType cookingType;
 

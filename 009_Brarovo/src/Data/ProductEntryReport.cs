@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         private Dictionary<Product, EvaluableDecimalValue> costPrices = new Dictionary<Product, EvaluableDecimalValue>();
 
-        private Dictionary<Product, PriceListItem> priceListItems;
+        private Dictionary<Product, PriceListItem> priceListItems = new Dictionary<Product, PriceListItem>();
 
         public ProductEntryReport()
         {

@@ -26,11 +26,11 @@ namespace Brarovo.Data
 
         private DateTime modified;
 
-        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> minimalStoreBalanceLevels = new Dictionary<Store, StoreLevelValue>();
 
-        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels;
+        private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels = new Dictionary<Store, StoreLevelValue>();
 
-        private IDictionary<DepartmentEntity, ProductMarkupSettings> markupSettings;
+        private IDictionary<DepartmentEntity, ProductMarkupSettings> markupSettings = new Dictionary<DepartmentEntity, ProductMarkupSettings>();
 
         private bool isFixedPrice;
 

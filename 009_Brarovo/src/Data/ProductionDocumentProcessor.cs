@@ -10,9 +10,9 @@ namespace Brarovo.Data
     [DataClass("ProductionDocumentProcessor")]
     public class ProductionDocumentProcessor : AbstractDocumentProcessor
     {
-        private List<Store> fromStores;
+        private List<Store> fromStores = new List<Store>();
         private bool fromProductCookingPlaceType;
-        private List<Store> toStores;
+        private List<Store> toStores = new List<Store>();
         private bool toProductCookingPlaceType;
 
         public ProductionDocumentProcessor()

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("PurchasesDeviationsReportItem")]
     public class PurchasesDeviationsReportItem
     {
-        private List<PurchasesDeviationsReportReceivedItem> receivedPurchases;
+        private List<PurchasesDeviationsReportReceivedItem> receivedPurchases = new List<PurchasesDeviationsReportReceivedItem>();
 
         private ProductContainerKey productContainerKey;
 

@@ -11,7 +11,7 @@ namespace Brarovo.Data
 
         private decimal price;
 
-        private List<string> invoiceNums;
+        private List<string> invoiceNums = new List<string>();
 
         private IEnumerable<Guid> invoiceIds;
 

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("RateSchedule")]
     public class RateSchedule
     {
-        private ICollection<Rate> rates;
+        private ICollection<Rate> rates = new List<Rate>();
 
         public RateSchedule()
         {

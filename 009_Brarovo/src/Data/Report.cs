@@ -7,9 +7,9 @@ namespace Brarovo.Data
     [DataClass("Report")]
     public class Report
     {
-        private Dictionary<Dictionary<string, object>, Dictionary<string, object>> summary;
+        private Dictionary<Dictionary<string, object>, Dictionary<string, object>> summary = new Dictionary<Dictionary<string, object>, Dictionary<string, object>>();
 
-        private List<Dictionary<string, object>> data;
+        private List<Dictionary<string, object>> data = new List<Dictionary<string, object>>();
 
         public Report()
         {

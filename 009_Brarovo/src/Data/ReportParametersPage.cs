@@ -15,7 +15,7 @@ namespace Brarovo.Data
 
         private string prompt;
 
-        private List<ReportParameter> parameters;
+        private List<ReportParameter> parameters = new List<ReportParameter>();
 
         public ReportParametersPage()
         {

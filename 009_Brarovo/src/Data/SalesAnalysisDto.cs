@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("SalesAnalysisDto")]
     public class SalesAnalysisDto
     {
-        private IDictionary<AnalysisFactorType, IDictionary<DateInterval, decimal>> values;
+        private IDictionary<AnalysisFactorType, IDictionary<DateInterval, decimal>> values = new Dictionary<AnalysisFactorType, IDictionary<DateInterval, decimal>>();
 
         private Guid? productId;
 

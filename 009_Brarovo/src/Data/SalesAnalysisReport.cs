@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private ICollection<DateInterval> xyzIntervals;
 
-        private List<SalesAnalysisDto> records;
+        private List<SalesAnalysisDto> records = new List<SalesAnalysisDto>();
 
         public SalesAnalysisReport()
         {

@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("StubDocument")]
     public class StubDocument : AbstractDocument
     {
-        private HashSet<DepartmentEntity> departments;
+        private HashSet<DepartmentEntity> departments = new HashSet<DepartmentEntity>();
 
         public StubDocument()
             : base(Guid.NewGuid())

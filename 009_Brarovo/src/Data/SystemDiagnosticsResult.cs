@@ -7,7 +7,7 @@ namespace Brarovo.Data
     [DataClass("SystemDiagnosticsResult")]
     public class SystemDiagnosticsResult
     {
-        private ICollection<CheckResult> watchdogErrorsAndWarnings;
+        private ICollection<CheckResult> watchdogErrorsAndWarnings = new List<CheckResult>();
 
         private bool warnWriteOffDocuments;
 

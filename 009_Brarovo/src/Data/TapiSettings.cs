@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private string phoneFormat;
 
-        private Dictionary<string, string> observableLines;
+        private Dictionary<string, string> observableLines = new Dictionary<string, string>();
 
         private string linesFilterRegex;
 

@@ -12,9 +12,9 @@ namespace Brarovo.Data
     {
         private Product product;
         private ItemOperation operation;
-        private List<Store> fromStores;
+        private List<Store> fromStores = new List<Store>();
         private bool fromProductCookingPlaceType;
-        private List<Store> toStores;
+        private List<Store> toStores = new List<Store>();
         private bool toProductCookingPlaceType;
 
         public TransformationDocumentProcessor()

@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         private DateTime? nullableDateTo;
 
-        private List<TreeMenuChangeDocumentItem> items;
+        private List<TreeMenuChangeDocumentItem> items = new List<TreeMenuChangeDocumentItem>();
 
         private bool? deletePreviousMenu;
 

@@ -13,7 +13,7 @@ namespace Brarovo.Data
 
         private Product product;
 
-        private Dictionary<ClientPriceCategory, decimal> pricesForCategories;
+        private Dictionary<ClientPriceCategory, decimal> pricesForCategories = new Dictionary<ClientPriceCategory, decimal>();
 
         private int num;
 
@@ -25,11 +25,11 @@ namespace Brarovo.Data
 
         private bool including;
 
-        private Dictionary<ClientPriceCategory, bool> includeForCategories;
+        private Dictionary<ClientPriceCategory, bool> includeForCategories = new Dictionary<ClientPriceCategory, bool>();
 
         private TreeMenuChangeDocument document;
 
-        private HashSet<DepartmentEntity> departments;
+        private HashSet<DepartmentEntity> departments = new HashSet<DepartmentEntity>();
 
         private Guid containerId;
 

@@ -25,7 +25,7 @@ namespace Brarovo.Data
 
         private string settlementAccount;
 
-        private ISet<Role> roles;
+        private ISet<Role> roles = new HashSet<Role>();
 
         private string role;
 
@@ -324,7 +324,7 @@ namespace Brarovo.Data
             return IsAdministrator || (permissionCodes != null && permission != null && permissionCodes.Contains(permission.Code));
         }
 
-        private HashSet<string> permissionCodes;
+        private HashSet<string> permissionCodes = new HashSet<string>();
 
         /// <summary>The codes of the permissions the server granted this user.</summary>
         public HashSet<string> PermissionCodes

@@ -11,9 +11,9 @@ namespace Brarovo.Data
     [DataClass("WeekScheduleInfo")]
     public class WeekScheduleInfo
     {
-        private Dictionary<WeekDays, List<LocalTimeInterval>> days;
+        private Dictionary<WeekDays, List<LocalTimeInterval>> days = new Dictionary<WeekDays, List<LocalTimeInterval>>();
 
-        private Dictionary<DateTime, List<LocalTimeInterval>> specialDays;
+        private Dictionary<DateTime, List<LocalTimeInterval>> specialDays = new Dictionary<DateTime, List<LocalTimeInterval>>();
 
         public WeekScheduleInfo()
         {

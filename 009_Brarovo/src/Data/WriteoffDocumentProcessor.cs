@@ -11,7 +11,7 @@ namespace Brarovo.Data
     public class WriteoffDocumentProcessor : AbstractDocumentProcessor
     {
         private Account account;
-        private List<Store> fromStores;
+        private List<Store> fromStores = new List<Store>();
         private bool fromProductCookingPlaceType;
 
         public WriteoffDocumentProcessor()
