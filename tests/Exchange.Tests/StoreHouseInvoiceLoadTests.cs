@@ -77,7 +77,7 @@ namespace Exchange.Tests
             Assert.Equal(2m, items[0].Amount);
             Assert.Equal("kg", items[0].MeasureUnitCode);
             // Rows of a document not loaded are left out; so is every other document when one id is asked for.
-            Assert.Null(invoices.Single(i => i.Number == "8").Items);
+            Assert.Empty(invoices.Single(i => i.Number == "8").Items);
             Assert.Equal("8", Assert.Single(InvoiceHelper.LoadInvoices(folder, null, 8, null, null)).Number);
         }
 
