@@ -1,9 +1,11 @@
 // Stand-in for the client's own server: the HTTP side (sessions, entity sync, service calls).
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Newtonsoft.Json;
@@ -14,11 +16,12 @@ namespace BrarovoServer
 	/// <summary>
 	/// Answers the client's transport: every request is a POST of JSON to http://localhost:PORT/brarovo/
 	/// plus "session/connect", "session/disconnect", "serverInfo", "entities/updates",
-	/// "entities/byIds" or "service/method"; every answer is {"result": ...} or {"error": ...}.
+	/// "entities/byIds" or "service/method"; every answer is {"result": ...} or {"error": ...}. Also
+	/// the start page's news feed at "news".
 	/// </summary>
 	public class Server
 	{
-		private readonly HttpListener listener = new HttpListener();
+		private readonly TcpListener listener;
 
 		private readonly UserStore users;
 
@@ -40,8 +43,7 @@ namespace BrarovoServer
 			this.version = version ?? typeof(Server).Assembly.GetName().Version.ToString(2);
 			services = new ServiceHandler(store);
 			Prefix = "http://localhost:" + port + "/brarovo/";
-			listener.Prefixes.Add(Prefix);
-			listener.Prefixes.Add("http://127.0.0.1:" + port + "/brarovo/");
+			listener = new TcpListener(IPAddress.Loopback, port);
 			foreach (var user in users.All)
 			{
 				// The users are entities of the client too.
@@ -55,6 +57,43 @@ namespace BrarovoServer
 				["deleted"] = false,
 				["braratroWebAddress"] = web ?? Prefix + "web"
 			});
+			// What every server holds from its installation: the entities of database.json beside the users file.
+			foreach (var entity in Database(Path.Combine(users.Folder, "database.json")))
+			{
+				store.Put(entity);
+			}
+		}
+
+		/// <summary>
+		/// The entities of the data file, a JSON array of them as the client sends them (none without
+		/// the file). Each is written once: where another entity holds it, it stands as its "$type" and
+		/// "id" alone, and is filled in here.
+		/// </summary>
+		private static IEnumerable<JObject> Database(string file)
+		{
+			if (!File.Exists(file))
+			{
+				return Enumerable.Empty<JObject>();
+			}
+			using (var reader = new JsonTextReader(File.OpenText(file)) { DateParseHandling = DateParseHandling.None, FloatParseHandling = FloatParseHandling.Decimal })
+			{
+				var entities = JArray.Load(reader).OfType<JObject>().ToList();
+				return entities.Select(entity => Filled(entity, entities)).ToList();
+			}
+		}
+
+		private static JObject Filled(JObject entity, List<JObject> entities)
+		{
+			var copy = (JObject)entity.DeepClone();
+			foreach (var reference in copy.Descendants().OfType<JObject>().Where(o => o.Count == 2 && o["$type"] != null && o["id"] != null).ToList())
+			{
+				var held = entities.FirstOrDefault(e => e != entity && (string)e["$type"] == (string)reference["$type"] && (string)e["id"] == (string)reference["id"]);
+				if (held != null)
+				{
+					reference.Replace(Filled(held, entities));
+				}
+			}
+			return copy;
 		}
 
 		public string Prefix { get; private set; }
@@ -67,47 +106,121 @@ namespace BrarovoServer
 
 		private void Listen()
 		{
-			while (listener.IsListening)
+			while (true)
 			{
-				HttpListenerContext context;
+				TcpClient client;
 				try
 				{
-					context = listener.GetContext();
+					client = listener.AcceptTcpClient();
 				}
-				catch (HttpListenerException)
+				catch (SocketException)
 				{
 					return;
 				}
-				ThreadPool.QueueUserWorkItem(_ => Handle(context));
+				ThreadPool.QueueUserWorkItem(_ => Handle(client));
 			}
 		}
 
-		private void Handle(HttpListenerContext context)
+		/// <summary>
+		/// One request of a connection, answered and closed: the request line, the headers up to an
+		/// empty line and the body of their Content-Length; a request with none has an empty body, which
+		/// is a call with no arguments. The news feed is answered as RSS, a path outside /brarovo/ is
+		/// not found, the rest as JSON.
+		/// </summary>
+		private void Handle(TcpClient client)
 		{
-			JObject answer;
 			try
 			{
-				string text;
-				using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+				using (client)
+				using (var stream = client.GetStream())
 				{
-					text = reader.ReadToEnd();
+					client.ReceiveTimeout = 60000;
+					var head = new List<string>();
+					for (var line = ReadLine(stream); !string.IsNullOrEmpty(line); line = ReadLine(stream))
+					{
+						head.Add(line);
+					}
+					if (head.Count == 0)
+					{
+						return;
+					}
+					var headers = new NameValueCollection();
+					foreach (var line in head.Skip(1).Where(l => l.IndexOf(':') > 0))
+					{
+						headers[line.Substring(0, line.IndexOf(':')).Trim()] = line.Substring(line.IndexOf(':') + 1).Trim();
+					}
+					if (string.Equals(headers["Expect"], "100-continue", StringComparison.OrdinalIgnoreCase))
+					{
+						Write(stream, "HTTP/1.1 100 Continue\r\n\r\n", new byte[0]);
+					}
+					var body = new byte[int.Parse(headers["Content-Length"] ?? "0")];
+					for (int read = 0, count; read < body.Length; read += count)
+					{
+						if ((count = stream.Read(body, read, body.Length - read)) == 0)
+						{
+							return;
+						}
+					}
+					var target = head[0].Split(' ');
+					var path = Uri.UnescapeDataString((target.Length > 1 ? target[1] : "/").Split('?')[0]);
+					if (!path.StartsWith("/brarovo/"))
+					{
+						Write(stream, "HTTP/1.1 404 Not Found\r\nContent-Length: 0\r\nConnection: close\r\n\r\n", new byte[0]);
+						return;
+					}
+					path = path.Substring("/brarovo/".Length).Trim('/');
+					var news = path == "news";
+					var answer = Encoding.UTF8.GetBytes(news ? News() : Answer(path, Encoding.UTF8.GetString(body), headers).ToString(Formatting.None));
+					Write(stream, "HTTP/1.1 200 OK\r\nContent-Type: " + (news ? "application/rss+xml" : "application/json") + "; charset=utf-8\r\nContent-Length: "
+						+ answer.Length + "\r\nConnection: close\r\n\r\n", answer);
 				}
-				var body = string.IsNullOrWhiteSpace(text) ? new JObject() : Parse(text);
-				var path = context.Request.Url.AbsolutePath.Substring("/brarovo/".Length).Trim('/');
-				answer = Answer(path, body, context.Request.Headers);
 			}
 			catch (Exception e)
 			{
-				answer = new JObject { ["error"] = e.Message, ["internal"] = true };
+				// A caller gone or a request that is no HTTP: the connection ends, the server runs on.
+				Console.Error.WriteLine("Request not answered: " + e.Message);
 			}
-			var bytes = Encoding.UTF8.GetBytes(answer.ToString(Formatting.None));
-			context.Response.ContentType = "application/json; charset=utf-8";
-			context.Response.ContentLength64 = bytes.Length;
-			context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-			context.Response.OutputStream.Close();
 		}
 
-		private JObject Answer(string path, JObject body, System.Collections.Specialized.NameValueCollection headers)
+		/// <summary>A line of the request's head (up to CR LF), read byte by byte so that the body stays in the stream.</summary>
+		private static string ReadLine(Stream stream)
+		{
+			var line = new StringBuilder();
+			for (var b = stream.ReadByte(); b >= 0 && b != '\n'; b = stream.ReadByte())
+			{
+				line.Append((char)b);
+			}
+			return line.ToString().TrimEnd('\r');
+		}
+
+		private static void Write(Stream stream, string head, byte[] body)
+		{
+			var bytes = Encoding.ASCII.GetBytes(head);
+			stream.Write(bytes, 0, bytes.Length);
+			stream.Write(body, 0, body.Length);
+		}
+
+		/// <summary>The start page's news feed: the RSS of news.xml beside the users file, an empty feed without one.</summary>
+		private string News()
+		{
+			var file = Path.Combine(users.Folder, "news.xml");
+			return File.Exists(file) ? File.ReadAllText(file) : "<rss><channel></channel></rss>";
+		}
+
+		/// <summary>The answer to a request's JSON body (an empty body is an empty request).</summary>
+		private JObject Answer(string path, string text, NameValueCollection headers)
+		{
+			try
+			{
+				return Answer(path, string.IsNullOrWhiteSpace(text) ? new JObject() : Parse(text), headers);
+			}
+			catch (Exception e)
+			{
+				return new JObject { ["error"] = e.Message, ["internal"] = true };
+			}
+		}
+
+		private JObject Answer(string path, JObject body, NameValueCollection headers)
 		{
 			switch (path)
 			{

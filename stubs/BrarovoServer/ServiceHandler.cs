@@ -943,8 +943,8 @@ namespace BrarovoServer
 		/// </summary>
 		private JToken UnpaidDocuments(JArray args)
 		{
-			var from = args.Count > 0 && args[0].Type == JTokenType.Date ? (DateTime?)args[0] : null;
-			var to = args.Count > 1 && args[1].Type == JTokenType.Date ? (DateTime?)args[1] : null;
+			var from = args.Count > 0 ? DateOf(args[0]) : null;
+			var to = args.Count > 1 ? DateOf(args[1]) : null;
 			var incoming = args.Count < 5 || args[4].Type != JTokenType.Boolean || (bool)args[4];
 			var kinds = incoming ? IncomingDocumentTypes : OutgoingDocumentTypes;
 			var result = new JArray();
@@ -962,7 +962,7 @@ namespace BrarovoServer
 				{
 					continue;
 				}
-				var date = document["dateIncoming"] != null && document["dateIncoming"].Type == JTokenType.Date ? (DateTime?)document["dateIncoming"] : null;
+				var date = DateOf(document["dateIncoming"]);
 				if (date.HasValue && (from.HasValue && date.Value < from.Value.Date || to.HasValue && date.Value.Date > to.Value))
 				{
 					continue;

@@ -1,6 +1,7 @@
 // Stand-in for the client's own server: the users that may log in, from a plain XML file.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -13,15 +14,19 @@ namespace BrarovoServer
 	{
 		private readonly List<XElement> users;
 
-		private UserStore(List<XElement> users)
+		private UserStore(List<XElement> users, string folder)
 		{
 			this.users = users;
+			Folder = folder;
 		}
 
 		public static UserStore Load(string path)
 		{
-			return new UserStore(XDocument.Load(path).Root.Elements("user").ToList());
+			return new UserStore(XDocument.Load(path).Root.Elements("user").ToList(), Path.GetDirectoryName(Path.GetFullPath(path)));
 		}
+
+		/// <summary>The folder of the users file, which holds the server's other data files.</summary>
+		public string Folder { get; private set; }
 
 		public IEnumerable<XElement> All
 		{

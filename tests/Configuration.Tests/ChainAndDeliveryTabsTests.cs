@@ -118,11 +118,6 @@ namespace Configuration.Tests
         public void SynchroMonitorListsTheDepartmentsReplicatedInThePeriod()
         {
             // The departments chooser stands on the one corporation of the office, the department's parent.
-            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
-            {
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new Corporation(Guid.NewGuid()), null, null).CallSync();
-                WaitFor(() => Brarovo.Common.CompanySetup.NullableCorporation != null);
-            }
             var department = new Department(Guid.NewGuid()) { NameLocal = "Replicated", Parent = Brarovo.Common.CompanySetup.NullableCorporation };
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
             WaitFor(() => EntityManager.INSTANCE.Get<Department>(department.Id) != null);
@@ -159,16 +154,6 @@ namespace Configuration.Tests
             var cause = new DeliveryCancelCause(Guid.NewGuid(), new LocalizableValue("Customer left"));
             Assert.True(CancelCauseRepository.Instance.UpdateCancelCauses(new List<ByValue<DeliveryCancelCause>> { new ByValue<DeliveryCancelCause>(cause) }).Succeed);
             WaitFor(() => CancelCauseRepository.Instance.Data.ContainsKey(cause.Id));
-            var city = new City(Guid.NewGuid(), "Riverside");
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, city).CallSync();
-            WaitFor(() => EntityManager.INSTANCE.Get<City>(city.Id) != null);
-            var settings = (Brarovo.Data.DeliverySettings)Activator.CreateInstance(typeof(Brarovo.Data.DeliverySettings), Guid.NewGuid());
-            settings.DefaultCity = city.Id;
-#pragma warning disable 618 // the server's setup object, as the server sends it
-            var setup = new CafeSetup { Id = Guid.NewGuid(), DeliverySettings = settings };
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, setup).CallSync();
-#pragma warning restore 618
-            WaitFor(() => EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null);
 
             var controller = new DeliverySettingsController(DeliverySettingsRepository.Instance, Brarovo.UI.BRDCustomers.Cities.CitiesRepository.Instance, CancelCauseRepository.Instance);
             var model = controller.CreateDeliverySettingsModel();
@@ -187,7 +172,8 @@ namespace Configuration.Tests
             var onServer = new RemoteMethodCaller("configurationTest", "getDeliverySettings").CreateCall<Brarovo.Data.DeliverySettings>().CallSync();
             Assert.True(onServer.MarketingSourceRequired);
             Assert.Equal(3, onServer.DeliveryBillCount);
-            Assert.Equal(city.Id, onServer.DefaultCity);
+            // The server's city, the default its delivery settings name.
+            Assert.Equal(EntityManager.INSTANCE.GetAll<City>().Single(c => c.Name == "Riverside").Id, onServer.DefaultCity);
         }
 
         [Fact]
@@ -268,18 +254,11 @@ namespace Configuration.Tests
         {
             DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
             var tax = new LocalTax(Guid.NewGuid()) { NameLocal = "City tax" };
-            // The server's own corporation (a new one where it holds none) gets the tax in its second slot.
-            var corporation = Brarovo.Common.CompanySetup.Corporation ?? new Corporation(Guid.NewGuid());
+            // The server's corporation gets the tax in its second slot.
+            var corporation = Brarovo.Common.CompanySetup.Corporation;
             corporation.LocalTaxSettings = new LocalTaxSettings { LocalTax2 = tax };
-            StoreDepartment("Centre");
-            // The server always holds the predefined income category.
-            var gain = new CashFlowCategory(CashFlowCategory.IdCashFlowCategoryGain);
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, tax, gain).CallSync();
-#pragma warning disable 618 // the server's setup object, as the server sends it
-            var setup = new CafeSetup { Id = Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings() };
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, setup).CallSync();
-#pragma warning restore 618
-            WaitFor(() => Brarovo.Common.CompanySetup.Corporation?.LocalTaxSettings != null && EntityManager.INSTANCE.Get<CashFlowCategory>(gain.Id) != null && EntityManager.INSTANCE.Get<LocalTax>(tax.Id) != null && EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null);
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, tax, null).CallSync();
+            WaitFor(() => Brarovo.Common.CompanySetup.Corporation?.LocalTaxSettings != null && EntityManager.INSTANCE.Get<LocalTax>(tax.Id) != null);
 
             // The user's own settings are taken after login, as the main window does.
             Brarovo.Common.UserConfig.SetInstance("admin");

@@ -55,13 +55,12 @@ namespace Configuration.Tests
             return null;
         }
 
+        /// <summary>The server's setup gets the cheques' header, footer and report header.</summary>
         private static void StoreSetup()
         {
-#pragma warning disable 618 // the server's setup object, as the server sends it
-            var setup = new CafeSetup { Id = Guid.NewGuid(), ChequePrintSettings = new ChequePrintSettings { BillHeader = "header", BillFooter = "footer", ReportHeader = "report", MainTemplates = new System.Collections.Generic.Dictionary<ChequeType, ChequeTemplate>() } };
+            var setup = EntityManager.INSTANCE.GetSingleton<CafeSetup>();
+            setup.ChequePrintSettings = new ChequePrintSettings { BillHeader = "header", BillFooter = "footer", ReportHeader = "report", MainTemplates = new System.Collections.Generic.Dictionary<ChequeType, ChequeTemplate>() };
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, setup).CallSync();
-#pragma warning restore 618
-            WaitFor(() => EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null);
         }
 
         // The tab's grid itself is not bound here: under Mono a BindingSource chained to another

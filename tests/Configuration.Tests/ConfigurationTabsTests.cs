@@ -79,7 +79,8 @@ namespace Configuration.Tests
         [Fact]
         public void ConfirmationTabShowsTheStoredRulesInHoursAndSavesThemBackInMinutes()
         {
-            var stored = new DeliveryConfirmationSettings(Guid.NewGuid())
+            // The server's settings record, with these rules.
+            var stored = new DeliveryConfirmationSettings(DeliveryConfirmationSettings.Instance.Id)
             {
                 IsConfirmationEnabled = true,
                 ConfirmAllowedIntervalInMinutes = 100,
@@ -147,7 +148,7 @@ namespace Configuration.Tests
         public void LogisticsTabShowsTheStoredSettingsAndSavesAnEdit()
         {
             DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
-            var stored = new LogisticsSettings(Guid.NewGuid())
+            var stored = new LogisticsSettings(EntityManager.INSTANCE.GetSingleton<LogisticsSettings>().Id)
             {
                 MaxCourierWeight = 15,
                 OrderUnloadingTimeInMinute = 10,
@@ -156,7 +157,7 @@ namespace Configuration.Tests
                 UsersExcludedFromDistribution = new List<User>()
             };
             ServiceClientFactory.BrarovoSetupService.UpdateLogisticsSettings(new ByValue<LogisticsSettings>(stored)).CallSync();
-            WaitFor(() => EntityManager.INSTANCE.GetSingleton<LogisticsSettings>() != null);
+            WaitFor(() => EntityManager.INSTANCE.GetSingleton<LogisticsSettings>().MaxCourierWeight == 15);
 
             var page = new LogisticsSettingsTabPage();
             var control = page.CreateControl();
@@ -225,10 +226,6 @@ namespace Configuration.Tests
             [Fact]
         public void SmsSendingTabListsEveryEventAndSavesASwitchedOnTemplateToTheServer()
         {
-            var stored = new Brarovo.Data.DeliverySmsSendingSettings(Guid.NewGuid());
-            ServiceClientFactory.BrarovoSetupService.UpdateDeliverySmsSendingSettings(new ByValue<Brarovo.Data.DeliverySmsSendingSettings>(stored)).CallSync();
-            WaitFor(() => EntityManager.INSTANCE.GetSingleton<Brarovo.Data.DeliverySmsSendingSettings>() != null);
-
             var page = new DeliverySmsSendingSettingsTabPage();
             var control = page.CreateControl();
             Assert.True(page.LoadData(control));
@@ -255,9 +252,6 @@ namespace Configuration.Tests
         [Fact]
         public void SmsTemplateEditorPreviewsTheSampleOrderAndKeepsTheTemplateForTheSave()
         {
-            var stored = new Brarovo.Data.DeliverySmsSendingSettings(Guid.NewGuid());
-            ServiceClientFactory.BrarovoSetupService.UpdateDeliverySmsSendingSettings(new ByValue<Brarovo.Data.DeliverySmsSendingSettings>(stored)).CallSync();
-            WaitFor(() => EntityManager.INSTANCE.GetSingleton<Brarovo.Data.DeliverySmsSendingSettings>() != null);
             var page = new DeliverySmsSendingSettingsTabPage();
             var control = page.CreateControl();
             Assert.True(page.LoadData(control));
@@ -341,7 +335,7 @@ namespace Configuration.Tests
         [Fact]
         public void NotificationTabShowsTheStoredSettingsAndSavesEdits()
         {
-            var stored = new NotificationConfiguration(Guid.NewGuid())
+            var stored = new NotificationConfiguration(EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>().Id)
             {
                 SmtpHost = "mail.local", SmtpPort = 25, To = "chef@local", Subject = "Alarm",
                 MaximumNotificationsPerDay = new Dictionary<ProblemSeverity, int> { { ProblemSeverity.ERROR, 5 } },
@@ -372,7 +366,7 @@ namespace Configuration.Tests
         [Fact]
         public void NotificationTabRefusesAnEnabledMailWithoutReceivers()
         {
-            Assert.True(Brarovo.Configuration.NotificationConfigurationHelper.SaveConfiguration(new NotificationConfiguration(Guid.NewGuid()) { SmtpHost = "mail.local", SmtpPort = 25, Subject = "Alarm" }));
+            Assert.True(Brarovo.Configuration.NotificationConfigurationHelper.SaveConfiguration(new NotificationConfiguration(EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>().Id) { SmtpHost = "mail.local", SmtpPort = 25, Subject = "Alarm" }));
             WaitFor(() => EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>()?.SmtpHost == "mail.local");
             // The error message is owned by the main form.
             Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();

@@ -19,14 +19,7 @@ namespace Configuration.Tests
     public class CorporationPagesTests : IDisposable
     {
         private readonly Server.Tests.ServerStandIn server = new Server.Tests.ServerStandIn();
-        private readonly Department department = new Department(Guid.NewGuid())
-        {
-            Name = new LocalizableValue("Centre"),
-            AccountingMethod = AccountingMethod.SLIDING_AVERAGE,
-            BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(360) },
-            OperationalDaySettings = new OperationalDaySettings { DayCloseTime = new DayTime(1380) },
-            TimeCorrectionMap = new Dictionary<Role, DateInterval>()
-        };
+        private readonly Department department;
         private readonly Form host = new Form();
 
         public CorporationPagesTests()
@@ -36,30 +29,32 @@ namespace Configuration.Tests
             UpdateManager.INSTANCE.BeginListen();
             Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
-            var corporation = new Corporation(Guid.NewGuid())
-            {
-                PersonalDataProcessingSettings = new PersonalDataProcessingSettings { CustomerDataTransferType = CustomerDataTransferType.SEND },
-                AddressShowTypeSettings = new AddressShowTypeSettings(),
-                StoreAccountingSettings = new StoreAccountingSettings(),
-                Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." }
-            };
+            // The server's corporation, setup and department get the settings these pages show and save.
+            var corporation = Brarovo.Common.CompanySetup.Corporation;
+            corporation.PersonalDataProcessingSettings = new PersonalDataProcessingSettings { CustomerDataTransferType = CustomerDataTransferType.SEND };
             // The cash account the setup returns prepayments to, and the invoices' default accounts.
             var cash = new Account(Guid.NewGuid(), new LocalizableValue("Cash"), AccountType.CASH);
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, cash).CallSync();
-#pragma warning disable 618 // the server's setup object, as the server sends it
-            var setup = new CafeSetup { PrepayReturnAccount = cash, DefaultInvoiceRevenueAccount = cash, DefaultInvoiceAccountTo = cash,
-                CleanEventsSettings = new CleanEventsSettings(), ChequePrintSettings = new ChequePrintSettings(), ReportOfQualitySettings = new ReportOfQualitySettings(), OrdermanSettings = new OrdermanSettings(), Id = Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings(), PbxSettings = new PbxSettings { VoipApplication = VoipApplication.VALUES[0], TransportProtocol = TransportProtocol.VALUES[0], NatTraversalMethod = NatTraversalMethod.VALUES[0], KeepAliveMode = KeepAliveMode.VALUES[0], ServerPort = 5060, ExpirationTime = 3600, KeepAliveInterval = 30 },
-                TapiSettings = new TapiSettings(), ReservesSettings = new ReservesSettings(), TerminalsSettings = new TerminalsSettings(),
-                PrefixBarcodeWeightGoods = 20, PrefixBarcodePieceGoods = 21, PrefixBarcodeServiceCheques = 22 };
-#pragma warning restore 618
+            var setup = EntityManager.INSTANCE.GetSingleton<CafeSetup>();
+            setup.PrepayReturnAccount = setup.DefaultInvoiceRevenueAccount = setup.DefaultInvoiceAccountTo = cash;
+            setup.CleanEventsSettings = new CleanEventsSettings();
+            setup.ReportOfQualitySettings = new ReportOfQualitySettings();
+            setup.OrdermanSettings = new OrdermanSettings();
+            setup.PbxSettings = new PbxSettings { VoipApplication = VoipApplication.VALUES[0], TransportProtocol = TransportProtocol.VALUES[0], NatTraversalMethod = NatTraversalMethod.VALUES[0], KeepAliveMode = KeepAliveMode.VALUES[0], ServerPort = 5060, ExpirationTime = 3600, KeepAliveInterval = 30 };
+            setup.PrefixBarcodeWeightGoods = 20;
+            setup.PrefixBarcodePieceGoods = 21;
+            setup.PrefixBarcodeServiceCheques = 22;
+            department = EntityManager.INSTANCE.GetAllNotDeleted<Department>().Single();
+            department.Name = new LocalizableValue("Centre");
+            department.AccountingMethod = AccountingMethod.SLIDING_AVERAGE;
+            department.OperationalDaySettings = new OperationalDaySettings { DayCloseTime = new DayTime(1380) };
+            department.TimeCorrectionMap = new Dictionary<Role, DateInterval>();
             // The department belongs to a legal entity of the corporation.
             var jurPerson = new JurPerson(Guid.NewGuid()) { NameLocal = "Centre Ltd", CEParent = corporation };
             department.CEParent = jurPerson;
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, jurPerson).CallSync();
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new NotificationConfiguration(Guid.NewGuid())).CallSync();
-            WaitFor(() => Brarovo.Common.CompanySetup.NullableCorporation != null && EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null
-                && EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>() != null && EntityManager.INSTANCE.Get<Department>(department.Id) != null);
+            WaitFor(() => EntityManager.INSTANCE.Get<JurPerson>(jurPerson.Id) != null && !ReferenceEquals(EntityManager.INSTANCE.Get<Department>(department.Id), department));
             // Taken after login from the loaded entities, as the program does.
             Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
             Brarovo.Common.UserConfig.SetInstance("admin");
@@ -453,9 +448,6 @@ namespace Configuration.Tests
         /// <summary>The restaurant tab as the menu opens it; its first node, the department, shows the restaurant page.</summary>
         private Control OpenRestaurantTab()
         {
-            // The restaurant page takes the gain category every server holds.
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new CashFlowCategory(CashFlowCategory.IdCashFlowCategoryGain)).CallSync();
-            WaitFor(() => EntityManager.INSTANCE.Get<CashFlowCategory>(CashFlowCategory.IdCashFlowCategoryGain) != null);
             Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory = new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
             var control = new RmsConfigurationTab("Restaurant").CreateControl();
             control.Dock = DockStyle.Fill;

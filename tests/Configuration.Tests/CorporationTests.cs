@@ -77,24 +77,6 @@ namespace Configuration.Tests
         [Fact]
         public void CorporationTabOpensAndListsTheDepartments()
         {
-            var department = new Department(Guid.NewGuid()) { NameLocal = "Centre" };
-            // The settings the server sends with its corporation.
-            var corporation = new Corporation(Guid.NewGuid())
-            {
-                PersonalDataProcessingSettings = new PersonalDataProcessingSettings(),
-                AddressShowTypeSettings = new AddressShowTypeSettings(),
-                StoreAccountingSettings = new StoreAccountingSettings(),
-                Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." }
-            };
-#pragma warning disable 618 // the server's setup object, as the server sends it
-            var setup = new CafeSetup { Id = Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings() };
-#pragma warning restore 618
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, department).CallSync();
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new NotificationConfiguration(Guid.NewGuid())).CallSync();
-            var watch = System.Diagnostics.Stopwatch.StartNew();
-            while ((Brarovo.Common.CompanySetup.NullableCorporation == null || Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null || Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>() == null || Brarovo.Framework.Data.EntityManager.INSTANCE.Get<Department>(department.Id) == null) && watch.Elapsed < TimeSpan.FromSeconds(20))
-                System.Threading.Thread.Sleep(100);
-
             // The user's own settings are taken after login, as the main window does.
             Brarovo.Common.UserConfig.SetInstance("admin");
             Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
@@ -109,7 +91,8 @@ namespace Configuration.Tests
                     .Select(model => model.Entity)
                     .ToList();
                 Assert.Contains(entities, entity => entity is Corporation);
-                Assert.Contains(entities, entity => entity is Department && ((Department)entity).Id == department.Id);
+                // The server's department.
+                Assert.Contains(entities, entity => entity is Department && ((Department)entity).NameLocal == "Centre");
             }
         }
 

@@ -121,10 +121,6 @@ namespace Configuration.Tests
         [Fact]
         public void ACashServerTheAgentReportsIsAttachedOnTheServerAsItsRowDescribesIt()
         {
-#pragma warning disable 618 // the server's setup object, as the server sends it
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new CafeSetup { Id = Guid.NewGuid() }).CallSync();
-#pragma warning restore 618
-            WaitFor(() => EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null);
             // A computer whose agent runs a cash server the server does not know yet.
             var agent = new Agent(Guid.NewGuid());
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, agent).CallSync();

@@ -62,10 +62,6 @@ namespace Configuration.Tests
         [Fact]
         public void AddDeviceWizardSetsUpAVirtualCashRegisterOnTheServer()
         {
-#pragma warning disable 618 // the server's setup object, as the server sends it
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new CafeSetup { Id = Guid.NewGuid() }).CallSync();
-#pragma warning restore 618
-            WaitFor(() => EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null);
             var tab = new DeviceControl.DeviceControlTab("Devices");
             using (var control = (DeviceControl)tab.CreateControl())
             {

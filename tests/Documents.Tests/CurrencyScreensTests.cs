@@ -25,16 +25,6 @@ namespace Documents.Tests
 		private void SetMainCurrency()
 		{
 			// The main form takes the main currency from the corporation after login.
-			var corporation = Brarovo.Common.CompanySetup.NullableCorporation;
-			if (corporation == null)
-			{
-				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation", Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." } });
-			}
-			else if (corporation.Currency == null)
-			{
-				// The stand-in's shipped corporation names no currency: the one the user would set.
-				corporation.Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." };
-			}
 			Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
 		}
 

@@ -29,8 +29,6 @@ namespace Documents.Tests
 		{
 			this.client = client;
 			StoreCommonTests.SetUpTabs();
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
 			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
 			Permission.CurrentUser = () => administrator;
 		}

@@ -31,9 +31,6 @@ namespace Documents.Tests
 		{
 			this.client = client;
 			StoreCommonTests.SetUpTabs();
-			// The store's settings the list reads for its closed period (the stand-in ships none).
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
 			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
 			Permission.CurrentUser = () => administrator;
 			// The user confirms what the list asks.

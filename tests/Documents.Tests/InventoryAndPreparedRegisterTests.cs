@@ -30,26 +30,13 @@ namespace Documents.Tests
 		{
 			this.client = client;
 			StoreCommonTests.SetUpTabs();
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
 			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
 			Permission.CurrentUser = () => administrator;
 			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
 		}
 
-		/// <summary>A department this test added (taken out again at its end: other tests count the departments).</summary>
-		private Department addedDepartment;
-
 		public void Dispose()
 		{
-			if (addedDepartment != null)
-			{
-				addedDepartment.Deleted = true;
-				client.Save(addedDepartment);
-				var deadline = DateTime.UtcNow.AddSeconds(20);
-				while (Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any(d => d.Id == addedDepartment.Id) && DateTime.UtcNow < deadline)
-					System.Threading.Thread.Sleep(100);
-			}
 			Permission.CurrentUser = wasUser;
 			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = Documents.Tests.UnansweredMessageBoxes.Answer;
 		}
@@ -63,8 +50,7 @@ namespace Documents.Tests
 		/// <summary>A production act of the department's store with a line of bread (3).</summary>
 		private ProductionDocument ProductionAct(string number, Product bread)
 		{
-			var department = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().FirstOrDefault()
-				?? (addedDepartment = client.Save(new Department(Guid.NewGuid()) { NameLocal = "Bakery" }));
+			var department = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First();
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Oven", DepartmentEntity = department });
 			var act = new ProductionDocument(Guid.NewGuid(), DateTime.Today, number, DocumentStatus.NEW, store, null)
 			{

@@ -31,45 +31,16 @@ namespace Documents.Tests
 			MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
 		}
 
-		/// <summary>The corporation's settings the editor reads (the shipped corporation names none): VAT inside prices, a main currency.</summary>
-		private Department addedDepartment;
-
-		/// <summary>Takes the department added for the editor away again, so other screens see the office as before.</summary>
-		private void RemoveAddedDepartment()
-		{
-			if (addedDepartment == null)
-				return;
-			addedDepartment.Deleted = true;
-			client.Save(addedDepartment);
-			var deadline = DateTime.UtcNow.AddSeconds(20);
-			while (Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any(d => d.Id == addedDepartment.Id) && DateTime.UtcNow < deadline)
-				Thread.Sleep(100);
-			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
-			addedDepartment = null;
-		}
-
 		private void SetUpCorporation()
 		{
-			var corporation = Brarovo.Common.CompanySetup.Corporation ?? new Corporation(Guid.NewGuid()) { Name = "Corporation" };
-			corporation.VatAccounting = corporation.VatAccounting ?? VatAccounting.VAT_INCLUDED_IN_PRICE;
-			corporation.Currency = corporation.Currency ?? new Currency { IsoName = "RUB", ShortNameForGui = "r." };
-			client.Save(corporation);
-			var deadline = DateTime.UtcNow.AddSeconds(20);
-			while ((Brarovo.Common.CompanySetup.Corporation == null || Brarovo.Common.CompanySetup.Corporation.VatAccounting == null) && DateTime.UtcNow < deadline)
-				Thread.Sleep(100);
+			// As the program sets it at start: amounts in the corporation's main currency.
 			Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
-			// The restaurant's department (the stand-in ships none) with its distribution of additional expenses.
-			if (!Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any())
-				addedDepartment = client.Save(new Department(Guid.NewGuid()) { Name = "Restaurant", DefaultDistributionAlgorithm = DistributionAlgorithmType.DISTRIBUTION_NOT_SPECIFIED });
+			// The departments' distribution of additional expenses, which the editor reads.
 			foreach (var department in Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Where(d => d.DefaultDistributionAlgorithm == null).ToList())
 			{
 				department.DefaultDistributionAlgorithm = DistributionAlgorithmType.DISTRIBUTION_NOT_SPECIFIED;
 				client.Save(department);
 			}
-			if (Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
-			// As the main form does after login.
-			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
 		}
 
 		private IncomingInvoice StoredInvoice(string number)
@@ -120,7 +91,6 @@ namespace Documents.Tests
 			Assert.True(tab.LoadData(control));
 			var numbers = ConnectedClient.ValuesOf(ConnectedClient.GridViewOf(control), "Number", listed => listed.Contains("SD-1"));
 			window.Dispose();
-			RemoveAddedDepartment();
 			Assert.Contains("SD-1", numbers);
 		}
 
@@ -171,7 +141,6 @@ namespace Documents.Tests
 			line.ActualAmount = 3m;
 			Assert.True(editor.Save(false));
 			window.Dispose();
-			RemoveAddedDepartment();
 
 			var saved = (IncomingInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.INCOMING_INVOICE, stored.Id).CallSync();
 			var item = saved.Items.Single();
@@ -194,7 +163,6 @@ namespace Documents.Tests
 			var editor = (IncomingInvoiceForm)TabManager.INSTANCE.GetCurrentControl();
 			var number = ((DevExpress.XtraEditors.TextEdit)typeof(InvoiceFormControl).GetField("textEditDocNum", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).Text;
 			TabManager.INSTANCE.DeleteTab(TabManager.INSTANCE.GetCurrentTabId());
-			RemoveAddedDepartment();
 			Assert.Equal("970002", number);
 			var repeated = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "970001", DateIncoming = DateTime.Today };
 			var validation = ServiceClientFactory.DocumentService.ValidateDocumentNumber(repeated).CallSync();
@@ -241,7 +209,6 @@ namespace Documents.Tests
 			Assert.Equal("Flour", records.Single(r => r.Product != null).Product.Name);
 			WaitForBalances(records.Single(r => r.Product != null));
 			TabManager.INSTANCE.DeleteTab(stored.Id.ToString());
-			RemoveAddedDepartment();
 		}
 
 		[Fact]
@@ -290,7 +257,6 @@ namespace Documents.Tests
 				driver.InputPath = null;
 				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
 				System.IO.Directory.Delete(input, true);
-				RemoveAddedDepartment();
 			}
 		}
 
@@ -349,7 +315,6 @@ namespace Documents.Tests
 					TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
 				window.Dispose();
 				System.IO.Directory.Delete(input, true);
-				RemoveAddedDepartment();
 			}
 		}
 
@@ -418,7 +383,6 @@ namespace Documents.Tests
 				driver.InputPath = null;
 				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
 				System.IO.Directory.Delete(input, true);
-				RemoveAddedDepartment();
 			}
 		}
 
@@ -468,7 +432,6 @@ namespace Documents.Tests
 				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
 				if (System.IO.Directory.Exists(output))
 					System.IO.Directory.Delete(output, true);
-				RemoveAddedDepartment();
 			}
 		}
 
@@ -497,7 +460,6 @@ namespace Documents.Tests
 			Assert.Single(order.Order.Items);
 			TabManager.INSTANCE.DeleteTab(invoice.EdiOrder.Id.ToString());
 			TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
-			RemoveAddedDepartment();
 		}
 
 		[Fact]
@@ -517,9 +479,6 @@ namespace Documents.Tests
 			invoice.Items.Add(new OutgoingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = product, AmountUnit = unit, Store = store, Amount = 2m, Price = 60m, Sum = 120m, SumWithoutNds = 100m, NdsPercent = 20m });
 			client.SaveDocument(invoice);
 			StoreCommonTests.SetUpTabs();
-			// The server's setup always holds a chart of accounts.
-			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
-				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
 			var wasUser = Permission.CurrentUser;
 			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
 			Permission.CurrentUser = () => administrator;
@@ -530,7 +489,6 @@ namespace Documents.Tests
 			finally
 			{
 				Permission.CurrentUser = wasUser;
-				RemoveAddedDepartment();
 			}
 
 			var item = ((OutgoingInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.OUTGOING_INVOICE, invoice.Id).CallSync()).Items.Single();
@@ -572,12 +530,6 @@ namespace Documents.Tests
 			var accountTo = client.Save(new Account(Guid.NewGuid(), new LocalizableValue("Cost of sales"), AccountType.COST_OF_GOODS_SOLD));
 			var revenue = client.Save(new Account(Guid.NewGuid(), new LocalizableValue("Sales revenue"), AccountType.INCOME));
 			StoreCommonTests.SetUpTabs();
-			// The server's setup always holds a chart of accounts.
-			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
-			{
-				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
-				client.Save(CafeSetup.INSTANCE);
-			}
 			var wasUser = Permission.CurrentUser;
 			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
 			Permission.CurrentUser = () => administrator;
@@ -605,7 +557,6 @@ namespace Documents.Tests
 			finally
 			{
 				Permission.CurrentUser = wasUser;
-				RemoveAddedDepartment();
 			}
 		}
 
@@ -678,8 +629,6 @@ namespace Documents.Tests
 			invoice.Items.Add(new OutgoingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = product, AmountUnit = unit, Store = store, Amount = 2m, Price = 60m, Sum = 120m, SumWithoutNds = 100m, NdsPercent = 20m });
 			client.SaveDocument(invoice);
 			StoreCommonTests.SetUpTabs();
-			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
-				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
 			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(invoice.Id);
 			var editor = (OutgoingInvoiceForm)TabManager.INSTANCE.GetControlById(invoice.Id.ToString());
 			var line = ((BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor))
@@ -708,7 +657,6 @@ namespace Documents.Tests
 				typeof(InvoiceFormControl).GetMethod("barButtonItemCalcPrices_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
 			}
 			TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
-			RemoveAddedDepartment();
 			// Cost 2 x 25 = 50, plus 50 %.
 			Assert.Equal(75m, line.InPrice);
 			Assert.Equal(37.5m, line.Price);
@@ -730,8 +678,6 @@ namespace Documents.Tests
 			sale.Items.Add(new SalesDocumentItem { Id = Guid.NewGuid(), Num = "1", Product = pancake, AmountUnit = unit, Store = store, Amount = 3m, Price = 10m, Sum = 30m });
 			client.SaveDocument(sale);
 			StoreCommonTests.SetUpTabs();
-			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
-				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
 			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(sale.Id);
 			var editor = (SalesDocumentControl)TabManager.INSTANCE.GetControlById(sale.Id.ToString());
 
@@ -742,7 +688,6 @@ namespace Documents.Tests
 				.GetValue(TabManager.INSTANCE.GetControlById(tabId));
 			TabManager.INSTANCE.DeleteTab(tabId);
 			TabManager.INSTANCE.DeleteTab(sale.Id.ToString());
-			RemoveAddedDepartment();
 			// 0.4 kg of flour for 2 pancakes, 3 sold: 0.6 kg.
 			var row = written.Cast<object>().Single();
 			Assert.Equal("Wheat flour", ((Product)row.GetType().GetProperty("Product").GetValue(row)).Name);
@@ -796,7 +741,6 @@ namespace Documents.Tests
 			typeof(IncomingInvoiceGrid).GetField("recordsToSell", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, new[] { row });
 			WithMarkupOf50(() => typeof(IncomingInvoiceGrid).GetMethod("SellByMarkup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null));
 			window.Dispose();
-			RemoveAddedDepartment();
 
 			var item = ((OutgoingInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.OUTGOING_INVOICE, invoice.Id).CallSync()).Items.Single();
 			// Cost 2 x 25 = 50, plus 50 %.
@@ -846,9 +790,6 @@ namespace Documents.Tests
 			driver.IsActive = true;
 			driver.OutputPath = output;
 			driver.ExePath = exchange;
-			// The outgoing invoice's editor, as it opens for an administrator (the server's setup always holds a chart of accounts).
-			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
-				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
 			var wasUser = Permission.CurrentUser;
 			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
 			Permission.CurrentUser = () => administrator;
@@ -876,7 +817,6 @@ namespace Documents.Tests
 				System.IO.Directory.Delete(output, true);
 				System.IO.Directory.Delete(device, true);
 				System.IO.File.Delete(exchange);
-				RemoveAddedDepartment();
 			}
 		}
 
@@ -925,7 +865,6 @@ namespace Documents.Tests
 			finally
 			{
 				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
-				RemoveAddedDepartment();
 			}
 
 			var saved = (IncomingInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.INCOMING_INVOICE, invoice.Id).CallSync();
@@ -943,8 +882,6 @@ namespace Documents.Tests
 			var invoice = new OutgoingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.OUTGOING_INVOICE, DocumentNumber = "OUT-B", DateIncoming = DateTime.Today, Items = new List<AbstractInvoiceItem>() };
 			client.SaveDocument(invoice);
 			StoreCommonTests.SetUpTabs();
-			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
-				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
 			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(invoice.Id);
 			var editor = (OutgoingInvoiceForm)TabManager.INSTANCE.GetControlById(invoice.Id.ToString());
 			try
@@ -958,7 +895,6 @@ namespace Documents.Tests
 			finally
 			{
 				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
-				RemoveAddedDepartment();
 			}
 		}
 
@@ -986,8 +922,6 @@ namespace Documents.Tests
 			invoice.Items.Add(new OutgoingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = lemonade, AmountUnit = unit, Store = store, Amount = 2m, Price = 10m, Sum = 20m, NdsPercent = 20m });
 			client.SaveDocument(invoice);
 			StoreCommonTests.SetUpTabs();
-			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
-				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
 			Brarovo.UI.Common.StoreCommonInstance.INSTANCE.OpenDocument(invoice.Id);
 			var editor = (OutgoingInvoiceForm)TabManager.INSTANCE.GetControlById(invoice.Id.ToString());
 			var record = ((BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).Single(r => r.Product != null);
@@ -999,7 +933,6 @@ namespace Documents.Tests
 			finally
 			{
 				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
-				RemoveAddedDepartment();
 			}
 			Assert.Equal(80m, record.Price);
 		}

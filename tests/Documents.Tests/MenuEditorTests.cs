@@ -19,7 +19,6 @@ namespace Documents.Tests
 		[Fact]
 		public void TheEditorOpensOnAStoredMenuChangesDocument()
 		{
-			if (!CafeSetup.IsCafeSetupLoaded) client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
 			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
 			var id = Guid.NewGuid();
 			var doc = new TreeMenuChangeDocument(id, DateTime.Today.AddDays(3), "MC-77", DocumentStatus.NEW, DateTime.MaxValue) { Items = new System.Collections.Generic.List<TreeMenuChangeDocumentItem>() };
@@ -32,51 +31,35 @@ namespace Documents.Tests
 		[Fact]
 		public void ANewMenuChangesDocumentWithAPriceIsSavedOnTheServer()
 		{
-			if (!CafeSetup.IsCafeSetupLoaded) client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
 			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
-			// The restaurant's department (the stand-in ships none): the menu changes its prices.
-			var added = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any() ? null : client.Save(new Department(Guid.NewGuid()) { Name = "Restaurant" });
-			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
 			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Borscht", Num = "D-17", Type = ProductType.DISH });
-			try
-			{
-				var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new System.Collections.Generic.List<Product> { dish });
-				editor.SetDocumentNumber("MC-90");
-				var record = editor.Records.Single(r => !r.IsEmptyRecord);
-				// The row shows the dish's article in its code column.
-				var rows = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MenuChangesDocumentEditor).GetField("viewItems", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
-				var column = (DevExpress.XtraGrid.Columns.GridColumn)typeof(MenuChangesDocumentEditor).GetField("gridColumnArt", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
-				var code = (ProductNumCompletionData)rows.GetRowCellValue(editor.Records.IndexOf(record), column);
-				Assert.Equal("D-17", code.Product.Num);
-				// The restaurant's cell of the row: included, at the new price.
-				var cell = record.DepartmentPriceList.Single(d => d.IsDepartmentable);
-				cell.ApplyIncluded(true);
-				cell.ApplyPrice(120m);
+			var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new System.Collections.Generic.List<Product> { dish });
+			editor.SetDocumentNumber("MC-90");
+			var record = editor.Records.Single(r => !r.IsEmptyRecord);
+			// The row shows the dish's article in its code column.
+			var rows = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MenuChangesDocumentEditor).GetField("viewItems", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
+			var column = (DevExpress.XtraGrid.Columns.GridColumn)typeof(MenuChangesDocumentEditor).GetField("gridColumnArt", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
+			var code = (ProductNumCompletionData)rows.GetRowCellValue(editor.Records.IndexOf(record), column);
+			Assert.Equal("D-17", code.Product.Num);
+			// The restaurant's cell of the row: included, at the new price.
+			var cell = record.DepartmentPriceList.Single(d => d.IsDepartmentable);
+			cell.ApplyIncluded(true);
+			cell.ApplyPrice(120m);
 
-				// The dish has no cooking place: the editor asks for one before saving; OK goes on.
-				var asked = new System.Collections.Generic.List<string>();
-				System.EventHandler answer = (sender, e) =>
-				{
-					foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.MenuManagement.SelectCookingPlace>().Where(f => f.Visible).ToList())
-					{
-						asked.AddRange(dialog.Products.Select(p => p.Name));
-						dialog.AcceptButton.PerformClick();
-					}
-				};
-				System.Windows.Forms.Application.Idle += answer;
-				Assert.True(editor.SaveDocument(true));
-				System.Windows.Forms.Application.Idle -= answer;
-				Assert.Equal(new[] { "Borscht" }, asked);
-			}
-			finally
+			// The dish has no cooking place: the editor asks for one before saving; OK goes on.
+			var asked = new System.Collections.Generic.List<string>();
+			System.EventHandler answer = (sender, e) =>
 			{
-				if (added != null)
+				foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.MenuManagement.SelectCookingPlace>().Where(f => f.Visible).ToList())
 				{
-					added.Deleted = true;
-					client.Save(added);
-					Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+					asked.AddRange(dialog.Products.Select(p => p.Name));
+					dialog.AcceptButton.PerformClick();
 				}
-			}
+			};
+			System.Windows.Forms.Application.Idle += answer;
+			Assert.True(editor.SaveDocument(true));
+			System.Windows.Forms.Application.Idle -= answer;
+			Assert.Equal(new[] { "Borscht" }, asked);
 
 			var listed = ServiceClientFactory.DocumentService.GetIncomingDocumentsRecords(DateTime.MinValue, DateTime.MaxValue, DocumentType.MENU_CHANGE).CallSync()
 				.Single(r => r.Number == "MC-90");
@@ -90,51 +73,33 @@ namespace Documents.Tests
 		[Fact]
 		public void FillingThePriceColumnWithTheNomenclaturePricesPricesTheIncludedRows()
 		{
-			if (!CafeSetup.IsCafeSetupLoaded) client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
 			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
-			var added = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any() ? null : client.Save(new Department(Guid.NewGuid()) { Name = "Restaurant" });
-			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
 			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Pancakes", Num = "D-18", Type = ProductType.DISH, DefaultSalePrice = 250m });
-			try
-			{
-				var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new System.Collections.Generic.List<Product> { dish });
-				var cell = editor.Records.Single(r => !r.IsEmptyRecord).DepartmentPriceList.Single(d => d.IsDepartmentable);
-				cell.ApplyIncluded(true);
+			var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new System.Collections.Generic.List<Product> { dish });
+			var cell = editor.Records.Single(r => !r.IsEmptyRecord).DepartmentPriceList.Single(d => d.IsDepartmentable);
+			cell.ApplyIncluded(true);
 
-				// The dialog asks which prices fill the column: the nomenclature's.
-				System.EventHandler answer = (sender, e) =>
-				{
-					foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.MenuManagement.FillPriceColumnDialog>().Where(f => f.Visible).ToList())
-					{
-						dialog.SelectedKind = Brarovo.UI.MenuManagement.FillPriceKind.NomenclaturePrice;
-						dialog.AcceptButton.PerformClick();
-					}
-				};
-				System.Windows.Forms.Application.Idle += answer;
-				((System.Windows.Forms.ToolStripMenuItem)typeof(MenuChangesDocumentEditor)
-					.GetField("toolStripMenuFillPriceColumn", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor)).PerformClick();
-				System.Windows.Forms.Application.Idle -= answer;
-
-				Assert.Equal(250m, cell.Price);
-			}
-			finally
+			// The dialog asks which prices fill the column: the nomenclature's.
+			System.EventHandler answer = (sender, e) =>
 			{
-				if (added != null)
+				foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.MenuManagement.FillPriceColumnDialog>().Where(f => f.Visible).ToList())
 				{
-					added.Deleted = true;
-					client.Save(added);
-					Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+					dialog.SelectedKind = Brarovo.UI.MenuManagement.FillPriceKind.NomenclaturePrice;
+					dialog.AcceptButton.PerformClick();
 				}
-			}
+			};
+			System.Windows.Forms.Application.Idle += answer;
+			((System.Windows.Forms.ToolStripMenuItem)typeof(MenuChangesDocumentEditor)
+				.GetField("toolStripMenuFillPriceColumn", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor)).PerformClick();
+			System.Windows.Forms.Application.Idle -= answer;
+
+			Assert.Equal(250m, cell.Price);
 		}
 
 		[Fact]
 		public void CalculatingForAPriceCategoryPutsTheMarkedUpRoundedPricesInTheCategoryColumn()
 		{
-			if (!CafeSetup.IsCafeSetupLoaded) client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
 			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
-			var added = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any() ? null : client.Save(new Department(Guid.NewGuid()) { Name = "Restaurant" });
-			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
 			var category = client.Save(new ClientPriceCategory(Guid.NewGuid()) { NameLocal = "Staff" });
 			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Dumplings", Num = "D-19", Type = ProductType.DISH });
 			try
@@ -170,12 +135,6 @@ namespace Documents.Tests
 			{
 				category.Deleted = true;
 				client.Save(category);
-				if (added != null)
-				{
-					added.Deleted = true;
-					client.Save(added);
-					Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
-				}
 			}
 		}
 	}

@@ -29,53 +29,38 @@ namespace Documents.Tests
 		[Fact]
 		public void SavingAPostedMenuChangeForADayAndDepartmentAnotherAlreadyPricesIsRefused()
 		{
-			if (!CafeSetup.IsCafeSetupLoaded) client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
 			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
-			var added = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any() ? null : client.Save(new Department(Guid.NewGuid()) { Name = "Restaurant" });
-			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
 			var department = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First();
 			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Okroshka", Num = "D-31", Type = ProductType.DISH });
 			var day = DateTime.Today.AddDays(9);
-			try
-			{
-				// A posted menu change already prices the dish in the department on that day.
-				client.SaveDocument(Posted("MC-31", day, dish, department));
-				var second = Posted("MC-32", day, dish, department);
-				client.SaveDocument(second);
+			// A posted menu change already prices the dish in the department on that day.
+			client.SaveDocument(Posted("MC-31", day, dish, department));
+			var second = Posted("MC-32", day, dish, department);
+			client.SaveDocument(second);
 
-				// The second one, opened and saved, names the dish and the day and is not saved.
-				var editor = new MenuChangesDocumentEditor(second.Id);
-				var told = new List<string>();
-				DateTime? toldDay = null;
-				bool saved;
-				using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-				{
-					timer.Tick += (sender, e) =>
-					{
-						// The dialog only informs: OK.
-						foreach (var error in System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.MenuManagement.ErrorSameDayDocuments>().Where(f => f.Visible).ToList())
-						{
-							told.AddRange(error.Products.Select(p => p.Name));
-							toldDay = error.Date;
-							error.AcceptButton.PerformClick();
-						}
-					};
-					timer.Start();
-					saved = editor.SaveDocument(true);
-				}
-				Assert.False(saved);
-				Assert.Equal(new[] { "Okroshka" }, told);
-				Assert.Equal(day, toldDay);
-			}
-			finally
+			// The second one, opened and saved, names the dish and the day and is not saved.
+			var editor = new MenuChangesDocumentEditor(second.Id);
+			var told = new List<string>();
+			DateTime? toldDay = null;
+			bool saved;
+			using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
 			{
-				if (added != null)
+				timer.Tick += (sender, e) =>
 				{
-					added.Deleted = true;
-					client.Save(added);
-					Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
-				}
+					// The dialog only informs: OK.
+					foreach (var error in System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.MenuManagement.ErrorSameDayDocuments>().Where(f => f.Visible).ToList())
+					{
+						told.AddRange(error.Products.Select(p => p.Name));
+						toldDay = error.Date;
+						error.AcceptButton.PerformClick();
+					}
+				};
+				timer.Start();
+				saved = editor.SaveDocument(true);
 			}
+			Assert.False(saved);
+			Assert.Equal(new[] { "Okroshka" }, told);
+			Assert.Equal(day, toldDay);
 		}
 	}
 }

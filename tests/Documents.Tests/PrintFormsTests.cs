@@ -24,8 +24,6 @@ namespace Documents.Tests
 		{
 			this.client = client;
 			StoreCommonTests.SetUpTabs();
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
 		}
 
 		/// <summary>Runs the print, pressing OK in the dialog of type <paramref name="dialog"/> when it opens; gives the preview's text.</summary>

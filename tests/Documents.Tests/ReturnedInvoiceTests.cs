@@ -41,32 +41,10 @@ namespace Documents.Tests
 			Permission.CurrentUser = () => new User(Guid.NewGuid()) { Name = "Administrator", IsAdministrator = true };
 		}
 
-		/// <summary>The corporation's settings the editors read (the stand-in ships none): VAT inside prices, a main currency, the setup.</summary>
+		/// <summary>As the program sets it at start: amounts in the corporation's main currency.</summary>
 		internal void SetUpCorporation()
 		{
-			var corporation = Brarovo.Common.CompanySetup.Corporation ?? new Corporation(Guid.NewGuid()) { Name = "Corporation" };
-			corporation.VatAccounting = corporation.VatAccounting ?? VatAccounting.VAT_INCLUDED_IN_PRICE;
-			corporation.Currency = corporation.Currency ?? new Currency { IsoName = "RUB", ShortNameForGui = "r." };
-			client.Save(corporation);
-			var deadline = DateTime.UtcNow.AddSeconds(20);
-			while ((Brarovo.Common.CompanySetup.Corporation == null || Brarovo.Common.CompanySetup.Corporation.VatAccounting == null) && DateTime.UtcNow < deadline)
-				Thread.Sleep(100);
 			Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
-			var setup = Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>() ?? new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() };
-			if (setup.ChartOfAccounts == null)
-			{
-				setup.ChartOfAccounts = new ChartOfAccounts
-				{
-					OtherIncome = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Other income" }),
-					CostOfGoodsSold = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Cost of goods sold" }),
-					RevenuesAccount = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Revenues" }),
-					SuppliersAccount = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Suppliers", CounteragentType = CounteragentType.SUPPLIER })
-				};
-				client.Save(setup);
-				while (Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>().ChartOfAccounts == null && DateTime.UtcNow < deadline.AddSeconds(20))
-					Thread.Sleep(100);
-			}
-			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
 			// The editors' product list sorts by product type, which every product of a real base
 			// has; products other tests saved without one get goods (on the server too, so a later
 			// update of the cache brings the type back).

@@ -42,14 +42,6 @@ namespace Documents.Tests
 		[Fact]
 		public void ANewFeeCreatedInItsDialogIsListed()
 		{
-			// The server's setup with its chart of accounts (a new fee starts on its liabilities account).
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = System.Guid.NewGuid(), DocSettings = new DocumentSettings(), ChartOfAccounts = new ChartOfAccounts() });
-			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
-			{
-				CafeSetup.INSTANCE.ChartOfAccounts = new ChartOfAccounts();
-				client.Save(CafeSetup.INSTANCE);
-			}
 			var card = new DiscountCardType(System.Guid.NewGuid()) { Name = "Gold card" };
 			var service = new Product(System.Guid.NewGuid()) { Name = "Service charge", Num = "SC1", Type = ProductType.SERVICE };
 			var account = new Account(System.Guid.NewGuid(), new LocalizableValue("Tips owed"), AccountType.EMPLOYEES_LIABILITY);

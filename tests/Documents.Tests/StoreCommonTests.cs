@@ -34,18 +34,6 @@ namespace Documents.Tests
 		{
 			this.client = client;
 			SetUpTabs();
-			// The store's settings the lists and editors read (the stand-in ships none).
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
-			// The corporation the service editor's department chooser roots its tree in (the stand-in ships none).
-			if (!Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
-				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
-			var deadline = DateTime.UtcNow.AddSeconds(20);
-			while (Brarovo.Common.CompanySetup.NullableCorporation == null && DateTime.UtcNow < deadline)
-			{
-				Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
-				Application.DoEvents();
-			}
 			// The shipped user holds no permissions: the lists and editors are used as an administrator.
 			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
 			Permission.CurrentUser = () => administrator;

@@ -20,11 +20,11 @@ namespace Documents.Tests
 			this.client = client;
 		}
 
-		private AbstractInvoiceDocument Save(AbstractInvoiceDocument document, DocumentType type, string number, decimal sum)
+		private AbstractInvoiceDocument Save(AbstractInvoiceDocument document, DocumentType type, string number, decimal sum, DateTime? date = null)
 		{
 			document.DocumentType = type;
 			document.DocumentNumber = number;
-			document.DateIncoming = DateTime.Today;
+			document.DateIncoming = date ?? DateTime.Today;
 			document.Sum = sum;
 			client.SaveDocument(document);
 			return document;
@@ -46,6 +46,22 @@ namespace Documents.Tests
 			Assert.DoesNotContain("OUT-UNPAID-1", numbers);
 			var row = numbers.IndexOf("IN-UNPAID-1");
 			Assert.Equal(150m, view.GetRowCellValue(row, "SumToPay"));
+		}
+
+		[Fact]
+		public void UnpaidInvoicesOfThePeriodLeaveOutThoseDatedBeforeIt()
+		{
+			Save(new IncomingInvoice(Guid.NewGuid()), DocumentType.INCOMING_INVOICE, "IN-UNPAID-OLD", 40m, DateTime.Today.AddMonths(-3));
+			Save(new IncomingInvoice(Guid.NewGuid()), DocumentType.INCOMING_INVOICE, "IN-UNPAID-NEW", 60m);
+
+			// The list opens on the last month.
+			var tab = new UnpaidInvoicesTab("Unpaid invoices");
+			var control = tab.CreateControl();
+			Assert.True(tab.LoadData(control));
+
+			var numbers = ConnectedClient.ValuesOf(ConnectedClient.GridViewOf(control), "Number", listed => listed.Contains("IN-UNPAID-NEW"));
+			Assert.Contains("IN-UNPAID-NEW", numbers);
+			Assert.DoesNotContain("IN-UNPAID-OLD", numbers);
 		}
 
 		[Fact]
@@ -81,11 +97,6 @@ namespace Documents.Tests
 		{
 			if (Brarovo.Common.Licensing.LicenseServiceInstance.Instance == null)
 				Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
-			// The server's setup, as after login.
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
-			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
-				CafeSetup.INSTANCE.ChartOfAccounts = new Brarovo.Data.ChartOfAccounts();
 			var till = client.Save(new Account(Guid.NewGuid(), new LocalizableValue("Pay till"), AccountType.CASH));
 			Save(new IncomingInvoice(Guid.NewGuid()), DocumentType.INCOMING_INVOICE, "IN-UNPAID-3", 200m);
 			var tab = new UnpaidInvoicesTab("Unpaid invoices");

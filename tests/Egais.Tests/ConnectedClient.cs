@@ -46,8 +46,6 @@ namespace Egais.Tests
 			// The shipped user is the administrator, whom every permission is allowed.
 			var administrator = new User(Guid.NewGuid()) { Name = "Administrator", IsAdministrator = true };
 			Permission.CurrentUser = () => administrator;
-			// The company's one corporation, which the department choosers of the screens want.
-			Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
 		}
 
 		/// <summary>

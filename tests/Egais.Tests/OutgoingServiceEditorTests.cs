@@ -40,24 +40,8 @@ namespace Egais.Tests
 		[Fact]
 		public void NewOutgoingServiceIsSavedAndReadBack()
 		{
-			// The corporation's VAT rule and main currency, which the editor reads.
-			var corporation = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Single();
-			corporation.VatAccounting = corporation.VatAccounting ?? VatAccounting.VAT_INCLUDED_IN_PRICE;
-			corporation.Currency = corporation.Currency ?? new Currency { IsoName = "RUB", ShortNameForGui = "r." };
-			Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+			// As the program sets it at start: amounts in the corporation's main currency.
 			Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
-			// The store's settings the editor reads (the stand-in ships none).
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup
-				{
-					Id = Guid.NewGuid(),
-					DocSettings = new DocumentSettings(),
-					ChartOfAccounts = new ChartOfAccounts
-					{
-						RevenuesAccount = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Revenues" }),
-						SuppliersAccount = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Suppliers", CounteragentType = CounteragentType.SUPPLIER })
-					}
-				});
 			var service = client.Save(new Product(Guid.NewGuid()) { Name = "Catering", Num = "S10", Type = ProductType.SERVICE, VatPercent = 0m });
 			var revenue = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Catering revenue" });
 			var buyer = client.Save(new User(Guid.NewGuid()) { Name = "Wedding party", Client = true });

@@ -98,14 +98,6 @@ namespace Egais.Tests
 		[Fact]
 		public void ANewIncomingServiceIsSavedFromItsEditorAndReadsBack()
 		{
-			// The server's setup (the closed period is read from it).
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
-			if (CafeSetup.INSTANCE.ChartOfAccounts == null)
-			{
-				CafeSetup.INSTANCE.ChartOfAccounts = new ChartOfAccounts();
-				client.Save(CafeSetup.INSTANCE);
-			}
 			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Window cleaning", Num = "S02", Type = ProductType.SERVICE });
 			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Cleaners Ltd", Supplier = true });
 			var service = new IncomingService(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_SERVICE, DocumentNumber = "IS-3", DateIncoming = DateTime.Today, Supplier = supplier };

@@ -25,17 +25,10 @@ namespace Exchange.Tests
         {
             var result = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
             Assert.Equal(ConnectionResult.NoError, result);
-            // The period's bounds are business days, which start at the setup's day start time.
-#pragma warning disable 618 // the server's setup object, as the server sends it
-            var setup = new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } };
+            // The period's bounds are business days, which start at the setup's day start time: midnight here.
+            var setup = EntityManager.INSTANCE.GetSingleton<CafeSetup>();
+            setup.BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) };
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, setup).CallSync();
-#pragma warning restore 618
-            var watch = Stopwatch.StartNew();
-            while (EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null && watch.Elapsed < TimeSpan.FromSeconds(20))
-            {
-                Thread.Sleep(100);
-            }
-            Assert.NotNull(EntityManager.INSTANCE.GetSingleton<CafeSetup>());
         }
 
         public void Dispose()

@@ -147,7 +147,8 @@ namespace Exchange.Tests
 				menu.Items[3].PerformClick();
 			}
 
-			var saved = Assert.Single(OnServer());
+			// The dish's code (the server's discount card type gets one beside it).
+			var saved = Assert.Single(OnServer(), element => element.ElementType == "Menu");
 			Assert.Equal(soup.Id, saved.NativeElementId);
 			Assert.Equal("42", saved.ExternalElementId);
 		}
@@ -162,7 +163,8 @@ namespace Exchange.Tests
 				menu.Items[2].PerformClick();
 			}
 
-			var saved = Assert.Single(OnServer());
+			// The dish's code (the server's discount card type gets one beside it).
+			var saved = Assert.Single(OnServer(), element => element.ElementType == "Menu");
 			Assert.Equal(soup.Id, saved.NativeElementId);
 			Assert.False(string.IsNullOrEmpty(saved.ExternalElementId));
 		}
@@ -220,7 +222,8 @@ namespace Exchange.Tests
 				ClickWithFile(() => menu.Items[1].PerformClick());
 			}
 
-			var saved = Assert.Single(OnServer());
+			// The dish's code (the server's discount card type gets one beside it).
+			var saved = Assert.Single(OnServer(), element => element.ElementType == "Menu");
 			Assert.Equal(soup.Id, saved.NativeElementId);
 			Assert.Equal("15", saved.ExternalElementId);
 		}
@@ -273,7 +276,8 @@ namespace Exchange.Tests
 				Directory.Delete(folder, true);
 			}
 
-			var saved = Assert.Single(OnServer());
+			// The dish's code (the server's discount card type gets one beside it).
+			var saved = Assert.Single(OnServer(), element => element.ElementType == "Menu");
 			Assert.Equal(soup.Id, saved.NativeElementId);
 			Assert.Equal("10", saved.ExternalElementId);
 		}

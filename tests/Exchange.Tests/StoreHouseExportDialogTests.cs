@@ -32,17 +32,6 @@ namespace Exchange.Tests
 			var result = ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second;
 			Assert.Equal(ConnectionResult.NoError, result);
 			UpdateManager.INSTANCE.BeginListen();
-			// The server's setup object, as the server sends it.
-#pragma warning disable 618
-			var setup = new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } };
-			ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, setup).CallSync();
-#pragma warning restore 618
-			var deadline = DateTime.UtcNow.AddSeconds(20);
-			while (EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null)
-			{
-				Assert.True(DateTime.UtcNow < deadline, "no setup");
-				Thread.Sleep(100);
-			}
 		}
 
 		public void Dispose()

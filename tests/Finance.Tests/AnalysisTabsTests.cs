@@ -31,25 +31,6 @@ namespace Finance.Tests
             DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
             // The main form sets up the grids' layout saving at start.
             Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory = new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
-            // The server's database holds its corporation and the restaurant's department.
-            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
-            {
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new Corporation(System.Guid.NewGuid()), null, null).CallSync();
-                WaitFor(() => Brarovo.Common.CompanySetup.NullableCorporation != null);
-            }
-            if (!EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any())
-            {
-                var department = new Department(System.Guid.NewGuid()) { NameLocal = "Centre", Parent = Brarovo.Common.CompanySetup.Corporation };
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
-                WaitFor(() => EntityManager.INSTANCE.Get<Department>(department.Id) != null);
-            }
-        }
-
-        private static void WaitFor(System.Func<bool> condition)
-        {
-            var deadline = System.DateTime.UtcNow.AddSeconds(20);
-            while (!condition() && System.DateTime.UtcNow < deadline)
-                System.Windows.Forms.Application.DoEvents();
         }
 
         private static void Open<T>(ITabPage page, System.Action<T> check = null) where T : System.Windows.Forms.UserControl

@@ -14,13 +14,6 @@ namespace Finance.Tests
         public void NewYearlyAndMonthlyBudgetsOpenFromTheBudgetListAndTheYearlyOneSaves()
         {
             ScreenSetup.Ensure();
-            // The chart of accounts the server holds names the salary expense account.
-            var chart = CafeSetup.INSTANCE.ChartOfAccounts;
-            if (chart.SalaryExpense == null)
-            {
-                chart.SalaryExpense = new Account(System.Guid.NewGuid(), new LocalizableValue("Salary"), AccountType.EXPENSES);
-                ((Brarovo.Framework.Data.IRMSEntityManager)Brarovo.Framework.Data.EntityManager.INSTANCE).ApplyUpdate(new Brarovo.Framework.Data.PersistedEntity[] { chart.SalaryExpense });
-            }
             // The shipped user is given the right to edit budgets, as a budget manager has it.
             var user = ServerSession.CurrentSession.GetCurrentUser();
             var codes = user.PermissionCodes;

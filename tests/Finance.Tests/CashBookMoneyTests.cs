@@ -148,6 +148,9 @@ namespace Finance.Tests
         public void MoneyDatedBeforeTheOpenPeriodIsRefusedAndNeverReachesTheServer()
         {
             FinanceServer.Store(new AccountRecordList { Account = Till, StartBalance = 0, Records = new List<AccountRegisterRecord>() });
+            // The setup's period starts on 2026-01-01: the period is closed up to it.
+            CafeSetup.INSTANCE.PeriodStartDate = new DateTime(2026, 1, 1);
+            FinanceServer.Store(CafeSetup.INSTANCE);
             var tips = new PayInOutType(Guid.NewGuid(), new LocalizableValue("Late tips in"), Other, CounteragentType.NONE, TransactionType.PAYIN, 0m, false) { ChiefAccount = Till };
             ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { tips });
             var messages = new List<string>();

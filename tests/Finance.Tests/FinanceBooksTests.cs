@@ -34,8 +34,9 @@ namespace Finance.Tests
     public class FinanceBooksTests
     {
         private static readonly Account Cash = new Account(Guid.NewGuid(), new LocalizableValue("Main cash"), AccountType.CASH) { CustomTransactionsAllowed = false };
-        private static readonly Account Liabilities = new Account(Guid.NewGuid(), new LocalizableValue("Employees"), AccountType.EMPLOYEES_LIABILITY);
-        private static readonly Account Suppliers = new Account(Guid.NewGuid(), new LocalizableValue("Suppliers"), AccountType.OTHER_CURRENT_LIABILITY);
+        /// <summary>The employees' and suppliers' accounts of the server's chart of accounts.</summary>
+        private static Account Liabilities => CafeSetup.INSTANCE.ChartOfAccounts.EmployeeCurrentLiabilities;
+        private static Account Suppliers => CafeSetup.INSTANCE.ChartOfAccounts.SuppliersAccount;
 
         private static readonly User Administrator = new User(Guid.NewGuid()) { Name = "Administrator", IsAdministrator = true };
 
@@ -56,32 +57,9 @@ namespace Finance.Tests
             LicenseServiceInstance.Instance = LicenseServiceClient.CreateCustomCached(new NonCachedLicenseInformationAccessor());
             // The shipped user is the administrator, whom every permission is allowed.
             Permission.CurrentUser = () => Administrator;
-            if (EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Count == 0)
+            if (EntityManager.INSTANCE.Get<Account>(Cash.Id) == null)
             {
-                ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { new Corporation(Guid.NewGuid()) { Name = "Corporation" } });
-            }
-            if (!CafeSetup.IsCafeSetupLoaded)
-            {
-#pragma warning disable 618 // the server's setup object, as the server sends it
-                ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[]
-                {
-                    Cash, Liabilities, Suppliers,
-                    new CafeSetup
-                    {
-                        Id = Guid.NewGuid(),
-                        PeriodStartDate = new DateTime(2026, 1, 1),
-                        BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) },
-                        ChartOfAccounts = new Brarovo.Data.ChartOfAccounts { EmployeeCurrentLiabilities = Liabilities, SuppliersAccount = Suppliers }
-                    }
-                });
-#pragma warning restore 618
-            }
-            else if (CafeSetup.INSTANCE.ChartOfAccounts.SuppliersAccount == null)
-            {
-                // Another screen's test loaded a setup first: its chart gets these accounts.
-                ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { Cash, Liabilities, Suppliers });
-                CafeSetup.INSTANCE.ChartOfAccounts.EmployeeCurrentLiabilities = Liabilities;
-                CafeSetup.INSTANCE.ChartOfAccounts.SuppliersAccount = Suppliers;
+                ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { Cash });
             }
         }
 

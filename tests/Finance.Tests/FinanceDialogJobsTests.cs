@@ -203,10 +203,11 @@ namespace Finance.Tests
         {
             // As the program registers the finance screens' opener.
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterType<IFinanceCommon, FinanceCommon>();
-            var debts = new Account(Guid.NewGuid(), new LocalizableValue("Staff debts"), AccountType.EMPLOYEES_LIABILITY) { CounteragentType = CounteragentType.EMPLOYEE };
+            // The employees' liabilities account of the server's chart of accounts.
+            var debts = CafeSetup.INSTANCE.ChartOfAccounts.EmployeeCurrentLiabilities;
             var cook = new User(Guid.NewGuid()) { Name = "Boris", Employee = true };
             var late = new PenaltyOrBonusType(Guid.NewGuid()) { NameLocal = "Late arrival", PenaltyOrBonus = true };
-            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { debts, cook, late });
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { cook, late });
             FinanceServer.Store(new AccountRecordList { Account = debts, StartBalance = 0, Records = new List<AccountRegisterRecord>() });
 
             var cashBook = OpenEmployeesCashBook(debts, cook);
@@ -321,10 +322,10 @@ namespace Finance.Tests
         public void APenaltyEditedFromTheCashBookReplacesTheOldOne()
         {
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterType<IFinanceCommon, FinanceCommon>();
-            var debts = new Account(Guid.NewGuid(), new LocalizableValue("Waiters' debts"), AccountType.EMPLOYEES_LIABILITY) { CounteragentType = CounteragentType.EMPLOYEE };
+            var debts = CafeSetup.INSTANCE.ChartOfAccounts.EmployeeCurrentLiabilities;
             var waiter = new User(Guid.NewGuid()) { Name = "Gleb", Employee = true };
             var broken = new PenaltyOrBonusType(Guid.NewGuid()) { NameLocal = "Broken glass", PenaltyOrBonus = true };
-            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { debts, waiter, broken });
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { waiter, broken });
             var old = new AccountRegisterRecord(Guid.NewGuid(), DateTime.Today, "", TransactionType.PENALTY, debts, 50m) { CounterAgent = waiter, PenaltyOrBonusType = broken, ToFlag = true };
             FinanceServer.Store(new AccountRecordList { Account = debts, StartBalance = 0, Records = new List<AccountRegisterRecord> { old } });
             var cashBook = OpenEmployeesCashBook(debts, waiter);

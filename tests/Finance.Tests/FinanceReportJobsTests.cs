@@ -128,14 +128,6 @@ namespace Finance.Tests
         [Fact]
         public void ThePurchasesDeviationsReportListsEachReceiptOfTheServersOrders()
         {
-            // The corporation keeps VAT inside prices, as the report's price columns require.
-            if (Brarovo.Common.CompanySetup.Corporation.VatAccounting == null)
-            {
-                var corporation = Brarovo.Common.CompanySetup.Corporation;
-                corporation.VatAccounting = VatAccounting.VAT_INCLUDED_IN_PRICE;
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, null, null).CallSync();
-                ScreenSetup.WaitFor(() => Brarovo.Common.CompanySetup.Corporation.VatAccounting != null);
-            }
             var supplier = new User(Guid.NewGuid()) { Name = "Mill Ltd", Supplier = true };
             ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { supplier });
             FinanceServer.Store(new PurchasesDeviationsReportItem

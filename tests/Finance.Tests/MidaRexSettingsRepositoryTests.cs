@@ -18,32 +18,37 @@ namespace Finance.Tests
         {
             var manager = (IRMSEntityManager)EntityManager.INSTANCE;
             var repository = MidaRex1SettingsRepository.Instance;
-            Assert.False(repository.SingletonExists);
-            Assert.Null(repository.TryGetSingleton);
+            // The server's record, off as installed.
+            var installed = repository.Singleton;
             Assert.False(repository.IsEnabled);
 
             var old = new MidaRex1Settings(Guid.NewGuid()) { Deleted = true, Enabled = true };
-            var live = new MidaRex1Settings(Guid.NewGuid()) { Enabled = true, MainServerAddress = "http://localhost:7001" };
+            var live = new MidaRex1Settings(installed.Id) { Enabled = true, MainServerAddress = "http://localhost:7001" };
             manager.ApplyUpdate(new PersistedEntity[] { old, live });
+            try
+            {
+                Assert.Same(live, repository.Singleton);
+                Assert.True(repository.IsEnabled);
 
-            Assert.True(repository.SingletonExists);
-            Assert.Same(live, repository.Singleton);
-            Assert.True(repository.IsEnabled);
+                manager.ApplyUpdate(new PersistedEntity[] { new MidaRex1Settings(live.Id) { Enabled = false } });
+                Assert.False(repository.IsEnabled);
 
-            manager.ApplyUpdate(new PersistedEntity[] { new MidaRex1Settings(live.Id) { Enabled = false } });
-            Assert.False(repository.IsEnabled);
-
-            manager.ApplyUpdate(new PersistedEntity[] { new MidaRex1Settings(live.Id) { Deleted = true } });
-            Assert.False(repository.SingletonExists);
+                manager.ApplyUpdate(new PersistedEntity[] { new MidaRex1Settings(live.Id) { Deleted = true } });
+                Assert.False(repository.SingletonExists);
+                Assert.Null(repository.TryGetSingleton);
+            }
+            finally
+            {
+                manager.ApplyUpdate(new PersistedEntity[] { installed });
+            }
         }
     
         [Fact]
         public void TheSettingsTabShowsTheStoredSettings()
         {
             var manager = (IRMSEntityManager)EntityManager.INSTANCE;
-            var live = new MidaRex1Settings(Guid.NewGuid()) { Enabled = true, MainServerAddress = "http://localhost:7002" };
-            var defaultDiscount = new DiscountCardType(Guid.NewGuid()) { IsDefaultMidaRex1 = true };
-            manager.ApplyUpdate(new PersistedEntity[] { live, defaultDiscount });
+            var installed = MidaRex1SettingsRepository.Instance.Singleton;
+            manager.ApplyUpdate(new PersistedEntity[] { new MidaRex1Settings(installed.Id) { Enabled = true, MainServerAddress = "http://localhost:7002" } });
             try
             {
                 var tab = new MidaRex1SettingsTabPage("Loyalty cards", null);
@@ -59,7 +64,7 @@ namespace Finance.Tests
             }
             finally
             {
-                manager.ApplyUpdate(new PersistedEntity[] { new MidaRex1Settings(live.Id) { Deleted = true }, new DiscountCardType(defaultDiscount.Id) { Deleted = true } });
+                manager.ApplyUpdate(new PersistedEntity[] { installed });
             }
         }
 

@@ -23,16 +23,12 @@ namespace Finance.Tests
         [Fact]
         public void SaveOfConnectedSettingsReachesTheServer()
         {
-            // The server's default loyalty discount type.
-            var discount = new DiscountCardType(Guid.NewGuid()) { IsDefaultMidaRex1 = true };
-            FinanceServer.Store(discount);
-            FinanceServer.WaitFor<DiscountCardType>(discount.Id);
             var department = new Department(Guid.NewGuid()) { NameLocal = "Loyalty centre" };
             FinanceServer.Store(department);
-            var settings = new MidaRex1Settings(Guid.NewGuid()) { Enabled = true, MainServerAddress = "http://localhost:7003", UseDefaultMqCredentials = true };
+            // The server's settings record, connected: a department holds its password.
+            var settings = new MidaRex1Settings(MidaRex1SettingsRepository.Instance.Singleton.Id) { Enabled = true, MainServerAddress = "http://localhost:7003", UseDefaultMqCredentials = true };
             settings.DepartmentSpecific[FinanceServer.WaitFor<Department>(department.Id)] = new MidaRex1DepartmentSettings(MidaRex1PosServerLocation.MAIN_CASH_REGISTER, null, "secret");
-            ServiceClientFactory.BrarovoSetupService.UpdateMidaRex1Settings(new ByValue<MidaRex1Settings>(settings)).CallSync();
-            FinanceServer.WaitFor<MidaRex1Settings>(settings.Id);
+            Save(settings, s => s.Enabled);
 
             var tab = new MidaRex1SettingsTabPage("Loyalty cards", null);
             var control = tab.CreateControl();
@@ -60,22 +56,16 @@ namespace Finance.Tests
             }
             finally
             {
-                // Other screens find no live settings record again.
-                saved.Deleted = true;
-                ServiceClientFactory.BrarovoSetupService.UpdateMidaRex1Settings(new ByValue<MidaRex1Settings>(saved)).CallSync();
-                FinanceServer.Store(new DiscountCardType(discount.Id) { Deleted = true });
+                // Other screens find the record as installed again.
+                Save(new MidaRex1Settings(settings.Id), s => !s.Enabled);
             }
         }
 
         [Fact]
         public void ConnectingAskedTheLoyaltyServerAndKeepsNoPasswordWhenItCannotBeReached()
         {
-            var discount = new DiscountCardType(Guid.NewGuid()) { IsDefaultMidaRex1 = true };
-            FinanceServer.Store(discount);
-            FinanceServer.WaitFor<DiscountCardType>(discount.Id);
-            var settings = new MidaRex1Settings(Guid.NewGuid()) { Enabled = true, MainServerAddress = "http://localhost:7005", UseDefaultMqCredentials = true };
-            ServiceClientFactory.BrarovoSetupService.UpdateMidaRex1Settings(new ByValue<MidaRex1Settings>(settings)).CallSync();
-            FinanceServer.WaitFor<MidaRex1Settings>(settings.Id);
+            var settings = new MidaRex1Settings(MidaRex1SettingsRepository.Instance.Singleton.Id) { Enabled = true, MainServerAddress = "http://localhost:7005", UseDefaultMqCredentials = true };
+            Save(settings, s => s.Enabled);
             // As the main form does before any screen opens.
             Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
             var messages = new System.Collections.Generic.List<string>();
@@ -103,16 +93,18 @@ namespace Finance.Tests
             finally
             {
                 DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
-                var saved = EntityManager.INSTANCE.Get<MidaRex1Settings>(settings.Id);
-                saved.Deleted = true;
-                ServiceClientFactory.BrarovoSetupService.UpdateMidaRex1Settings(new ByValue<MidaRex1Settings>(saved)).CallSync();
-                FinanceServer.Store(new DiscountCardType(discount.Id) { Deleted = true });
-                // Other screens find no live settings and one default discount type again.
-                var deadline = DateTime.UtcNow.AddSeconds(20);
-                while ((!EntityManager.INSTANCE.Get<MidaRex1Settings>(settings.Id).Deleted
-                    || EntityManager.INSTANCE.Get<DiscountCardType>(discount.Id).IsDefaultMidaRex1) && DateTime.UtcNow < deadline)
-                    Thread.Sleep(50);
+                // Other screens find the record as installed again.
+                Save(new MidaRex1Settings(settings.Id), s => !s.Enabled);
             }
+        }
+
+        /// <summary>Saves the settings through the setup service and waits until the cache holds a record that passes the check.</summary>
+        private static void Save(MidaRex1Settings settings, Func<MidaRex1Settings, bool> saved)
+        {
+            ServiceClientFactory.BrarovoSetupService.UpdateMidaRex1Settings(new ByValue<MidaRex1Settings>(settings)).CallSync();
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (!saved(EntityManager.INSTANCE.Get<MidaRex1Settings>(settings.Id)) && DateTime.UtcNow < deadline)
+                Thread.Sleep(50);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)

@@ -14,8 +14,8 @@ namespace Finance.Tests
 {
     /// <summary>
     /// What the program has set up before a screen of the menu opens: completion models, layout
-    /// saving, the main form, an administrator logged in, and the server's corporation,
-    /// department and setup in the entity cache. Also waits for results with the message loop running.
+    /// saving, the main form, an administrator logged in (the entity cache holds the server's
+    /// corporation, department and setup). Also waits for results with the message loop running.
     /// </summary>
     internal static class ScreenSetup
     {
@@ -31,32 +31,6 @@ namespace Finance.Tests
             Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory = Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory ?? new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
             MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
             Permission.CurrentUser = () => Administrator;
-            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
-            {
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new Corporation(Guid.NewGuid()) { Name = "Corporation" }, null, null).CallSync();
-                WaitFor(() => Brarovo.Common.CompanySetup.NullableCorporation != null);
-            }
-            if (!EntityManager.INSTANCE.GetAllNotDeleted<Department>().Any())
-            {
-                var department = new Department(Guid.NewGuid()) { NameLocal = "Centre", Parent = Brarovo.Common.CompanySetup.Corporation };
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
-                WaitFor(() => EntityManager.INSTANCE.Get<Department>(department.Id) != null);
-            }
-            if (!CafeSetup.IsCafeSetupLoaded)
-            {
-#pragma warning disable 618 // the server's setup object, as the server sends it
-                ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[]
-                {
-                    new CafeSetup
-                    {
-                        Id = Guid.NewGuid(),
-                        PeriodStartDate = new DateTime(2026, 1, 1),
-                        BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) },
-                        ChartOfAccounts = new Brarovo.Data.ChartOfAccounts()
-                    }
-                });
-#pragma warning restore 618
-            }
         }
 
         public static void WaitFor(Func<bool> condition)

@@ -36,6 +36,8 @@ namespace Finance.Tests
             using (var form = new RemovalTypeForm())
             {
                 form.SetData(null);
+                // A new type offers the cost of goods sold account of the server's chart of accounts.
+                Assert.Equal("Cost of goods sold", ((Account)Field<BaseEdit>(form, "rcAccount").EditValue).NameLocal);
                 Field<TextEdit>(form, "textEditName").Text = "Spoiled on delivery";
                 Field<MemoEdit>(form, "memoComment").Text = "checked by the chef";
                 form.Show();
@@ -98,7 +100,7 @@ namespace Finance.Tests
             var system = new PaymentSystem(Guid.NewGuid()) { NameLocal = PaymentSystemNames.BraratroNet, ReplenishProduct = topUp };
             system.ActivationProducts.Add(card);
             var revenue = new Account(Guid.NewGuid()) { NameLocal = "Loyalty revenue" };
-            foreach (var entity in new PersistedEntity[] { card, topUp, system, revenue, new BraratroNetSettings(Guid.NewGuid()) })
+            foreach (var entity in new PersistedEntity[] { card, topUp, system, revenue })
             {
                 FinanceServer.Store(entity);
                 ScreenSetup.WaitFor(() => EntityManager.INSTANCE.Get<PersistedEntity>(entity.Id) != null);

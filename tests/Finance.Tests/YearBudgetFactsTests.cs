@@ -21,13 +21,6 @@ namespace Finance.Tests
         public void RefreshingWithFactsShowsTheAccountsSumsOfTheMonthThisYearAndLastYear()
         {
             ScreenSetup.Ensure();
-            // The chart of accounts names the salary expense account (the budget's hierarchy reads it).
-            var chart = CafeSetup.INSTANCE.ChartOfAccounts;
-            if (chart.SalaryExpense == null)
-            {
-                chart.SalaryExpense = new Account(Guid.NewGuid(), new LocalizableValue("Salary"), AccountType.EXPENSES);
-                ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { chart.SalaryExpense });
-            }
             var ownDepartment = CompanySetup.INSTANCE.Department;
             DepartmentEntity department = EntityManager.INSTANCE.GetAllNotDeleted<Department>().First();
             if (!MultiDepartments.Instance.ChainOrRmsDepartments.Contains(department))

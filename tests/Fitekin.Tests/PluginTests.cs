@@ -25,15 +25,10 @@ namespace Fitekin.Tests
 	{
 		private static void SaveSetup(ConnectedClient client)
 		{
-			var suppliersAccount = client.Save(new Account(Guid.NewGuid()) { Code = "5410", NameLocal = "5410 Suppliers" });
-#pragma warning disable 618 // the server's setup object, as the server sends it
-			client.Save(new CafeSetup
-			{
-				Id = Guid.NewGuid(),
-				PeriodStartDate = new DateTime(2026, 3, 1),
-				ChartOfAccounts = new ChartOfAccounts { SuppliersAccount = suppliersAccount }
-			});
-#pragma warning restore 618
+			// The server's setup starts the period on 2026-03-01.
+			var setup = CafeSetup.INSTANCE;
+			setup.PeriodStartDate = new DateTime(2026, 3, 1);
+			client.Save(setup);
 			Edition.CurrentEdition = BackVisualizationMode.BACK_OFFICE;
 			CompanySetup.INSTANCE.Department = new DepartmentEntity(Guid.NewGuid()) { DepartmentId = "D1", Conceptions = new List<Conception>() };
 		}

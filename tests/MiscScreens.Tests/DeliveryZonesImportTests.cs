@@ -55,7 +55,8 @@ namespace MiscScreens.Tests
 		[Fact]
 		public void ZonesImportedFromACsvFileBindTheStoredStreetsHouses()
 		{
-			var city = client.Save(new City(Guid.NewGuid(), "Riverside"));
+			// The server's city.
+			var city = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAll<City>().Single(c => c.Name == "Riverside");
 			var street = client.Save(new Street(Guid.NewGuid(), "Mill road", city));
 			var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".csv");
 			System.IO.File.WriteAllText(file, "zone,city,street_name,postal_code,start_number,end_number,street_filter_type\r\n"

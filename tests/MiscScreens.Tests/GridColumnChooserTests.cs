@@ -29,10 +29,6 @@ namespace MiscScreens.Tests
 		[Fact]
 		public void UncheckingAColumnInTheHeadersMenuHidesItAndSavesTheLayout()
 		{
-			if (!EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
-				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
 			var tab = new ReservesPageTab("Reserves");
 			var page = tab.CreateControl();
 			Assert.True(tab.LoadData(page));

@@ -161,12 +161,6 @@ namespace MiscScreens.Tests
 		[Fact]
 		public void ReservesPageShowsTheReservesAndDeliveriesOfThePeriod()
 		{
-			// The department chooser of the page needs the one corporation of the company.
-			if (!EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
-				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
-			// The period starts at the business day start of the setup.
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
 			var section = client.Save(new RestaurantSection(Guid.NewGuid()) { Name = "Main hall" });
 			var table = client.Save(new Table(Guid.NewGuid(), new LocalizableValue("T5"), 5, 4) { Section = section });
 			Keep(new ReserveDto { Reserve = Banquet(table), PrepaySum = 100m });

@@ -62,10 +62,6 @@ namespace MiscScreens.Tests
 		[Fact]
 		public void TheWriteOffOfASelectedBanquetListsTheIngredientsWithTheRemainderAfterIt()
 		{
-			if (!EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
-				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
 			var store = client.Save(new Store(Guid.NewGuid()) { Code = "K1", CEParent = Brarovo.Common.CompanySetup.Corporation });
 			var rice = client.Save(new Product(Guid.NewGuid()) { Name = "Rice", NameLocal = "Rice", Type = ProductType.GOODS });
 			KeepBanquet(client.Save(new Product(Guid.NewGuid()) { Name = "Risotto", NameLocal = "Risotto", Type = ProductType.DISH }), store);
@@ -95,10 +91,6 @@ namespace MiscScreens.Tests
 		{
 			Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterType<Brarovo.UI.Common.IDocStoreCommon, Brarovo.UI.StoreCommon>();
 			Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
-			if (!EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
-				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
 		}
 
 		[Fact]
@@ -153,10 +145,6 @@ namespace MiscScreens.Tests
 		[Fact]
 		public void TheDishesOfASelectedBanquetOpenInTheDishesReport()
 		{
-			if (!EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
-				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
 			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Pilaf", NameLocal = "Pilaf", Type = ProductType.DISH });
 			var banquet = new Reserve
 			{
@@ -187,10 +175,6 @@ namespace MiscScreens.Tests
 		[Fact]
 		public void TheReservesReportOfASelectedBanquetIsWrittenAsAWorkbookWithItsDishes()
 		{
-			if (!EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Any())
-				client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
 			var portion = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "portion" });
 			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Plov", NameLocal = "Plov", Type = ProductType.DISH, MainUnit = portion });
 			Keep(new ReserveDto

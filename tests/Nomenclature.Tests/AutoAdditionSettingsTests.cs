@@ -144,7 +144,8 @@ namespace Nomenclature.Tests
         {
             var kitchen = Save(new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Кухня" });
             var bread = Save(new Product(Guid.NewGuid()) { NameLocal = "Хлеб", Type = ProductType.DISH, PlaceType = kitchen });
-            var settings = Save(new AutoAdditionSettings(Guid.NewGuid())).Id;
+            // The server's settings record.
+            var settings = AutoAdditionSettings.Instance.Id;
             var tab = new AutoAdditionSettingsTabPage();
             var control = tab.CreateControl();
             Assert.True(tab.LoadData(control));
@@ -187,7 +188,6 @@ namespace Nomenclature.Tests
             var kitchen = Save(new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Кухня" });
             var water = Save(new Product(Guid.NewGuid()) { NameLocal = "Вода", Type = ProductType.DISH });
             var bread = Save(new Product(Guid.NewGuid()) { NameLocal = "Хлеб", Type = ProductType.DISH, PlaceType = kitchen });
-            Save(new AutoAdditionSettings(Guid.NewGuid()));
             var tab = new AutoAdditionSettingsTabPage();
             var control = tab.CreateControl();
             Assert.True(tab.LoadData(control));

@@ -180,10 +180,12 @@ namespace Nomenclature.Tests
         {
             var bread = Save(new Product(Guid.NewGuid()) { NameLocal = "Хлеб", Type = ProductType.GOODS },
                 p => { ServiceClientFactory.ProductsService.UpdateProduct(new ByValue<Product>(p), false, false).CallSync(); return null; });
-            var settings = new AutoAdditionSettings(Guid.NewGuid());
+            // The server's settings record gets a rule.
+            var settings = new AutoAdditionSettings(AutoAdditionSettings.Instance.Id);
             var rule = new AutoAdditionSettingsItem { Product = bread, Quantity = 2m, AutoAdditionType = AutoAdditionType.PER_PERSON };
             settings.Items.Add(rule);
-            Save(settings, s => ServiceClientFactory.BrarovoSetupService.CreateAutoAdditionSettings(new ByValue<AutoAdditionSettings>(s), rule));
+            ServiceClientFactory.BrarovoSetupService.CreateAutoAdditionSettings(new ByValue<AutoAdditionSettings>(settings), rule).CallSync();
+            Arrives<AutoAdditionSettings>(s => s.Items.Any(i => i.Product != null && i.Product.Id == bread.Id));
 
             var rows = Rows<AutoAdditionSettingsListRecord>(Open(new AutoAdditionSettingsTabPage()));
 

@@ -90,21 +90,16 @@ namespace Nomenclature.Tests
             return EntityManager.INSTANCE.Get<T>(entity.Id);
         }
 
+        /// <summary>The server's department goes under the legal entity.</summary>
+        private static void UnderLegalEntity(JurPerson company)
+        {
+            var department = EntityManager.INSTANCE.GetAllNotDeleted<Department>().Single();
+            department.Parent = company;
+            Save(department);
+        }
+
         private static NomenclatureControl Open()
         {
-            // The server's corporation and restaurant settings, which the tree and the card read.
-            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
-            {
-                var corporation = new Corporation(Guid.NewGuid());
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, null, null).CallSync();
-                Until(() => Brarovo.Common.CompanySetup.NullableCorporation != null, "the corporation did not arrive");
-            }
-            if (!CafeSetup.IsCafeSetupLoaded)
-            {
-#pragma warning disable 618
-                Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) } });
-#pragma warning restore 618
-            }
             var tab = new NomenclatureTab("Номенклатура");
             TabManager.INSTANCE.AddOrSelectPage(tab);
             return (NomenclatureControl)TabManager.INSTANCE.GetControlById(tab.GetTabPageId());
@@ -167,9 +162,6 @@ namespace Nomenclature.Tests
         {
             var salt = Save(new Product(Guid.NewGuid()) { NameLocal = "Соль", Type = ProductType.GOODS });
             var control = Open();
-            // The tree of a restaurant with its department (the department mode's visibility checks).
-            Save(new Department(Guid.NewGuid()) { NameLocal = "Центр", Parent = Brarovo.Common.CompanySetup.NullableCorporation });
-            Brarovo.Common.CompanySetup.UpdateCorporatiotionIfNeeded();
             DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.OK;
 
             Pick(control, "Соль");
@@ -576,7 +568,7 @@ namespace Nomenclature.Tests
             var control = Open();
             // The restaurant's department under its legal entity, whose officials sign the card.
             var company = Save(new JurPerson(Guid.NewGuid()) { NameLocal = "ООО Борщ", Parent = Brarovo.Common.CompanySetup.NullableCorporation });
-            Save(new Department(Guid.NewGuid()) { NameLocal = "Центр", Parent = company });
+            UnderLegalEntity(company);
             Brarovo.Common.CompanySetup.UpdateCorporatiotionIfNeeded();
 
             // The tree learns which dishes have charts from the server's nomenclature update.
@@ -615,7 +607,7 @@ namespace Nomenclature.Tests
             var control = Open();
             // The restaurant's department under its legal entity, whose officials sign the card.
             var company = Save(new JurPerson(Guid.NewGuid()) { NameLocal = "Fish Ltd", Parent = Brarovo.Common.CompanySetup.NullableCorporation, AccountantName = "Ann", TechnologistName = "Tom", WorksManagerName = "Walt", LeaderName = "Lee" });
-            Save(new Department(Guid.NewGuid()) { NameLocal = "Quay", Parent = company });
+            UnderLegalEntity(company);
             Brarovo.Common.CompanySetup.UpdateCorporatiotionIfNeeded();
             Until(() => ((NomenclatureListItem)control.GetItemById(soup.Id)).HasAssemblyChart, "the dish's chart is not known to the tree");
             Pick(control, "Fish soup");

@@ -90,22 +90,9 @@ namespace Nomenclature.Tests
             return Arrived(product);
         }
 
-        /// <summary>The server's database holds its restaurant settings, which the tree's caches read.</summary>
-        private static void SaveCafeSetup()
-        {
-            if (CafeSetup.IsCafeSetupLoaded)
-                return;
-#pragma warning disable 618
-            var cafeSetup = new CafeSetup { Id = Guid.NewGuid() };
-#pragma warning restore 618
-            ServiceClientFactory.BrarovoSetupService.UpdateCafeSetup(new ByValue<CafeSetup>(cafeSetup)).CallSync();
-            Arrived(cafeSetup);
-        }
-
         /// <summary>Opens the tab as the navigation panel does and returns its control.</summary>
         private static UserControl Open(BaseTabPage tab)
         {
-            SaveCafeSetup();
             TabManager.INSTANCE.AddOrSelectPage(tab);
             var control = TabManager.INSTANCE.GetControlById(tab.GetTabPageId());
             Assert.NotNull(control);
@@ -284,10 +271,6 @@ namespace Nomenclature.Tests
         [Fact]
         public void IngredientEntryTabOpensForADish()
         {
-            // The server's database holds its corporation, which the department chooser shows.
-            var corporation = new Corporation(Guid.NewGuid());
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, null, null).CallSync();
-            Arrived(corporation);
             var dish = SaveProduct("Плов", ProductType.DISH);
 
             var control = Open(new IngridientEntryTabForm("Вхождение", dish, DateTime.Today));

@@ -47,16 +47,6 @@ namespace Nomenclature.Tests
             UpdateManager.INSTANCE.BeginListen();
             // The licence the program asks after login (the stand-in refuses every module).
             Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
-            // The server's database holds its corporation (a new product takes its default tax
-            // category).
-            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new Corporation(Guid.NewGuid()), null, null).CallSync();
-            var deadline = DateTime.UtcNow.AddSeconds(20);
-            while (Brarovo.Common.CompanySetup.NullableCorporation == null && DateTime.UtcNow < deadline)
-                Application.DoEvents();
-            // The server's restaurant settings (the card's department filters read them).
-            if (!CafeSetup.IsCafeSetupLoaded)
-                Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) } });
         }
 
         public void Dispose()

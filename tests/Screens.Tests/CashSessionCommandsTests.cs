@@ -313,10 +313,6 @@ namespace Screens.Tests
         [Fact]
         public void PrintingTheVatInvoiceOfAnOrderForTheCustomerChosenIssuesTheInvoice()
         {
-            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
-                client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
-            if (!CafeSetup.IsCafeSetupLoaded)
-                client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
             var orderId = Guid.NewGuid();
             KeepSession("94", orderId);
             Keep(new OrderVatInvoiceData { OrderId = orderId, OrderNum = 82, SessionNumber = 94, Sum = 100m, SumWithVat = 120m, Date = DateTime.Today, OrderCustomerIds = new List<Guid>() });
@@ -365,9 +361,6 @@ namespace Screens.Tests
         public void AcceptingATransactionOnItsWizardPageSavesItInTheServersSessionDocument(string pageField, string group, int number)
         {
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
-            // The server's setup (the closed period is read from it).
-            if (Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null)
-                client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
             var session = new CafeSessionProperties { Id = Guid.NewGuid(), Number = number };
             var close = new CloseSessionEvent { Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 8, SessionNumber = number.ToString(), Session = session };
             Keep(new ClosedSessionDocument { Session = session, Items = new List<ClosedSessionDocumentItem>() });
@@ -391,8 +384,6 @@ namespace Screens.Tests
         public void AConceptionChosenForSelectedCashlessRowsIsSavedWithThem()
         {
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
-            if (Brarovo.Framework.Data.EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null)
-                client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
             var bar = client.Save(new Conception(Guid.NewGuid()) { NameLocal = "Bar" });
             var expenses = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Expenses", Code = "7.01" });
             var session = new CafeSessionProperties { Id = Guid.NewGuid(), Number = 97 };
@@ -440,8 +431,6 @@ namespace Screens.Tests
         [Fact]
         public void PrintingADuplicateFromTheVatInvoicesReportShowsTheInvoice()
         {
-            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
-                client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
             Keep(new VatInvoiceReportData
             {
                 Items = new List<VatInvoiceReportItem>
@@ -475,8 +464,6 @@ namespace Screens.Tests
         [Fact]
         public void PrintingFromTheVatInvoicesReportPrintsTheTickedInvoicesRatherThanTheFocusedOne()
         {
-            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
-                client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
             Keep(new VatInvoiceReportData
             {
                 Items = new[] { "VI-81", "VI-82", "VI-83" }.Select(number => new VatInvoiceReportItem

@@ -80,9 +80,6 @@ namespace Screens.Tests
         [Fact]
         public void TheVatInvoicesReportListsTheInvoicesOfTheServersReport()
         {
-            // The server's database holds its corporation (the department chooser reads it).
-            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
-                client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
             Keep(new VatInvoiceReportData
             {
                 Items = new List<VatInvoiceReportItem>
@@ -157,9 +154,6 @@ namespace Screens.Tests
         {
             // The program registers the completion models before any screen opens.
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
-            // The server's setup (the closed period is read from it).
-            if (EntityManager.INSTANCE.GetSingleton<CafeSetup>() == null)
-                client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
             var session = new CafeSessionProperties { Id = Guid.NewGuid(), Number = 19 };
             var close = new CloseSessionEvent { Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 5, SessionNumber = "19", Session = session };
             Keep(new ClosedSessionDocument { Session = session, Items = new List<ClosedSessionDocumentItem>() });

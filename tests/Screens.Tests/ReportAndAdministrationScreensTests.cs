@@ -157,7 +157,6 @@ namespace Screens.Tests
 			var sugar = client.Save(new Product(Guid.NewGuid()) { Name = "Cane sugar", Type = ProductType.GOODS });
 			var store = client.Save(new Store(Guid.NewGuid()) { Code = "MS" });
 			Keep(new StoreBalance { Store = store, Amounts = new Dictionary<Product, decimal> { { sugar, 7m } } });
-			if (!CafeSetup.IsCafeSetupLoaded) client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(0) } });
 			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
 			Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
 			Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());

@@ -88,8 +88,7 @@ namespace Screens.Tests
 			var terminal = client.Save(new Terminal(Guid.NewGuid()));
 			// The department chooser of the page needs the one corporation of the company, with the
 			// departments other tests made under it as in any database.
-			var corporation = EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().FirstOrDefault()
-				?? client.Save(new Corporation(Guid.NewGuid()) { Name = "Corporation" });
+			var corporation = EntityManager.INSTANCE.GetAllNotDeleted<Corporation>().Single();
 			foreach (var department in EntityManager.INSTANCE.GetAllNotDeleted<DepartmentEntity>().Where(d => d.CEParent == null))
 				department.CEParent = corporation;
 

@@ -28,6 +28,28 @@ namespace Server.Tests
 		}
 
 		[Fact]
+		public void APostWithNoBodyIsAnsweredAndTheNextPollStillIs()
+		{
+			using (var server = new ServerStandIn())
+			{
+				// A hand-made POST with no body and no length: a call with no arguments.
+				string answer;
+				using (var connection = new System.Net.Sockets.TcpClient("127.0.0.1", server.Port))
+				{
+					var request = System.Text.Encoding.ASCII.GetBytes("POST /brarovo/serverInfo HTTP/1.1\r\nHost: localhost\r\n\r\n");
+					connection.GetStream().Write(request, 0, request.Length);
+					answer = new System.IO.StreamReader(connection.GetStream()).ReadToEnd();
+				}
+				Assert.StartsWith("HTTP/1.1 200", answer);
+				Assert.Contains("STARTED_SUCCESSFULLY", answer);
+
+				var info = new ServerInfo("new server", "localhost", "/brarovo", server.Port, "unknown");
+				Assert.True(ServerInfoHelper.UpdateServerInfo(info));
+				Assert.True(info.IsPresent);
+			}
+		}
+
+		[Fact]
 		public void ServerThatDoesNotAnswerIsNotPresent()
 		{
 			int port;

@@ -26,63 +26,17 @@ namespace Start.Tests
             var mainControl = new MainControl();
             typeof(MainForm).GetField("mainControl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(MainFormInstance.MainForm, mainControl);
             if (!ServerSession.IsConnected)
+            {
                 Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
+                // As the login does once connected; the entity cache holds what the server's database holds.
+                UpdateManager.INSTANCE.BeginListen();
+            }
             if (administrator)
             {
                 // The shipped admin holds no permissions on the stand-in: the test makes the session's user an administrator.
                 var user = ServerSession.CurrentSession.GetCurrentUser();
                 user.IsAdministrator = true;
                 Permission.CurrentUser = () => user;
-            }
-            // The server's database holds its corporation (with its settings and main currency),
-            // the restaurant's settings and its department.
-            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
-            {
-                var corporation = new Corporation(System.Guid.NewGuid())
-                {
-                    PersonalDataProcessingSettings = new PersonalDataProcessingSettings(),
-                    AddressShowTypeSettings = new AddressShowTypeSettings(),
-                    StoreAccountingSettings = new StoreAccountingSettings(),
-                    Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." },
-                    VatAccounting = VatAccounting.VAT_INCLUDED_IN_PRICE
-                };
-                var department = new Department(System.Guid.NewGuid())
-                {
-                    NameLocal = "Centre", Parent = corporation,
-                    BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) },
-                    OperationalDaySettings = new OperationalDaySettings { DayCloseTime = new DayTime(5 * 60) }
-                };
-                var city = new City(System.Guid.NewGuid(), "Riverside");
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, city).CallSync();
-                // The predefined income cash flow category.
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new CashFlowCategory(CashFlowCategory.IdCashFlowCategoryGain) { NameLocal = "Income", Type = CashFlowType.OPERATING }).CallSync();
-                // The settings singletons the first replication leaves.
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new DeliveryConfirmationSettings(System.Guid.NewGuid()),
-                    new DeliverySmsSendingSettings(System.Guid.NewGuid()) { EventSettings = new System.Collections.Generic.Dictionary<DeliverySmsSendingEventType, DeliverySmsSendingSetting>() },
-                    new AutoAdditionSettings(System.Guid.NewGuid()) { Items = new System.Collections.Generic.List<AutoAdditionSettingsItem>() }).CallSync();
-                // The notification settings, the loyalty cards' settings and their default discount the server's database holds.
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new NotificationConfiguration(System.Guid.NewGuid()),
-                    new DiscountCardType(System.Guid.NewGuid()) { NameLocal = "Loyalty", IsDefaultMidaRex1 = true }, new MidaRex1Settings(System.Guid.NewGuid())).CallSync();
-                // The loyalty network's common settings (of no payment type), which the non-cash payment types' editor reads.
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new BraratroNetSettings(System.Guid.NewGuid())).CallSync();
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new LogisticsSettings(System.Guid.NewGuid())
-                    { LogisticsSettingsItems = new System.Collections.Generic.List<LogisticsSettingsItem>(), UsersExcludedFromDistribution = new System.Collections.Generic.List<User>() }).CallSync();
-                var deliverySettings = (DeliverySettings)System.Activator.CreateInstance(typeof(DeliverySettings), System.Guid.NewGuid());
-                deliverySettings.DefaultCity = city.Id;
-#pragma warning disable 618 // the server's setup object, as the server sends it
-                var setup = new CafeSetup { Id = System.Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) },
-                    DeliverySettings = deliverySettings,
-                    PbxSettings = new PbxSettings(), TapiSettings = new TapiSettings(), TerminalsSettings = new TerminalsSettings(), ReservesSettings = new ReservesSettings(),
-                    ChequePrintSettings = new ChequePrintSettings { MainTemplates = new System.Collections.Generic.Dictionary<ChequeType, ChequeTemplate>() } };
-#pragma warning restore 618
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, department).CallSync();
-                UpdateManager.INSTANCE.BeginListen();
-                var deadline = System.DateTime.UtcNow.AddSeconds(20);
-                while ((Brarovo.Common.CompanySetup.NullableCorporation == null || !CafeSetup.IsCafeSetupLoaded
-                        || Brarovo.Framework.Data.EntityManager.INSTANCE.Get<Department>(department.Id) == null
-                        || Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CashFlowCategory>(CashFlowCategory.IdCashFlowCategoryGain) == null
-                        || !DeliveryConfirmationSettings.CheckInitialized() || AutoAdditionSettings.Instance == null) && System.DateTime.UtcNow < deadline)
-                    System.Windows.Forms.Application.DoEvents();
             }
             // What ShowLogin does past the licence seat before the menu is shown.
             UserConfig.SetInstance(ServerSession.CurrentSession.GetCurrentUser().LoginName);
@@ -122,6 +76,42 @@ namespace Start.Tests
                 .Invoke(mainControl.NavigationPanel, new[] { startPageItem, startPageItem.Tag });
 
             Assert.IsType<StartPageControl>(TabManager.INSTANCE.GetCurrentControl());
+        }
+
+        [Fact]
+        public void TheStartPageShowsTheNewsOfTheServersFeed()
+        {
+            // As the program registers it: the one news manager of the start page.
+            var manager = typeof(MainForm).Assembly.GetType("Brarovo.UI.StartPage.NewsManager", true);
+            typeof(Brarovo.Framework.Common.DependencyInjection.DiContainer).GetMethod("RegisterType").MakeGenericMethod(manager, manager)
+                .Invoke(Brarovo.Framework.Common.DependencyInjection.DiHelper.Container, null);
+            var address = Config.BraratroNewsRssUrl;
+            // The feed is the server's, at the port the stand-in took here.
+            Config.BraratroNewsRssUrl = "http://127.0.0.1:" + Config.ServerPort + "/brarovo/news";
+            try
+            {
+                var mainControl = LoggedInMainControl();
+                var startPageItem = mainControl.NavigationPanel.MenuItemsByBarItems
+                    .First(pair => (pair.Value as MenuItem)?.Tag is StartPageTab).Key;
+                typeof(NavigationPanel).GetMethod("ProcessLinkItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(mainControl.NavigationPanel, new[] { startPageItem, startPageItem.Tag });
+                var page = Assert.IsType<StartPageControl>(TabManager.INSTANCE.GetCurrentControl());
+                var block = (StartPageRichTextBlock)typeof(StartPageControl).GetField("startPageRichTextBlockGlobalNews", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                // What the shown page does for its news block, whose window takes the news on its thread.
+                var handle = block.RichEdit.Handle;
+                page.GetWidget("News").Init();
+
+                var news = block.RichEdit.Document;
+                var deadline = System.DateTime.UtcNow.AddSeconds(20);
+                while (!news.Text.Contains("Month-end closing") && System.DateTime.UtcNow < deadline)
+                    System.Windows.Forms.Application.DoEvents();
+                Assert.Contains("Welcome to the back office", news.Text);
+                Assert.Contains("Month-end closing", news.Text);
+            }
+            finally
+            {
+                Config.BraratroNewsRssUrl = address;
+            }
         }
     }
 }

@@ -292,7 +292,7 @@ namespace UiCommon.Tests
 
                 var deadline = DateTime.UtcNow.AddSeconds(20);
                 // The fill runs in the background and clears its re-entry mark on the UI thread when it ends.
-                while (!Equals(pivot.GetFieldValue(department, 0), "Riverside") || (bool)member("preventFillPivotData"))
+                while (!Enumerable.Range(0, 2).Any(row => Equals(pivot.GetFieldValue(department, row), "Riverside")) || (bool)member("preventFillPivotData"))
                 {
                     Assert.True(DateTime.UtcNow < deadline, "the report showed no row of the stored department");
                     Application.DoEvents();

@@ -50,16 +50,11 @@ namespace UiCommon.Tests
         [Fact]
         public void TheLinkIsMadeAfterTheUserPicksTheDepartmentInTheDialog()
         {
-            // The chain's corporation with two departments under it.
-            var corporation = new Corporation(Guid.NewGuid()) { NameLocal = "Chain" };
-            var centre = new Department(Guid.NewGuid()) { NameLocal = "Centre", CEParent = corporation };
-            var harbour = new Department(Guid.NewGuid()) { NameLocal = "Harbour", CEParent = corporation };
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, corporation).CallSync();
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, centre).CallSync();
+            // The server's corporation, with a second department under it beside its own.
+            var harbour = new Department(Guid.NewGuid()) { NameLocal = "Harbour", CEParent = Brarovo.Common.CompanySetup.Corporation };
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, harbour).CallSync();
             var deadline = DateTime.UtcNow.AddSeconds(20);
-            while ((!EntityManager.INSTANCE.Contains<Corporation>(corporation.Id) || !EntityManager.INSTANCE.Contains<Department>(centre.Id) || !EntityManager.INSTANCE.Contains<Department>(harbour.Id)
-                    || EntityManager.INSTANCE.GetSingleton<UocReplicationState>() == null) && DateTime.UtcNow < deadline)
+            while ((!EntityManager.INSTANCE.Contains<Department>(harbour.Id) || EntityManager.INSTANCE.GetSingleton<UocReplicationState>() == null) && DateTime.UtcNow < deadline)
             {
                 Application.DoEvents();
                 Thread.Sleep(100);
