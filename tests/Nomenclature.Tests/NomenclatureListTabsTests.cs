@@ -192,7 +192,7 @@ namespace Nomenclature.Tests
             DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
             try
             {
-                view.FocusedRowHandle = Array.FindIndex(Rows<Conception>(control), c => c.Id == grill.Id);
+                view.FocusedRowHandle = view.GetRowHandle(Array.FindIndex(Rows<Conception>(control), c => c.Id == grill.Id));
                 Press(control, "buttonActions");
                 ((ToolStripMenuItem)typeof(Conceptions).GetField("toolStripMenuItemDelete", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control)).PerformClick();
             }
@@ -204,6 +204,16 @@ namespace Nomenclature.Tests
             Arrives<Conception>(c => c.Id == grill.Id && c.Deleted);
             Application.DoEvents();
             Assert.Contains(Rows<Conception>(control), c => c.Id == sushi.Id && !c.Deleted);
+
+            // The list, loaded again when the saved conception comes back, no longer shows it; "show
+            // deleted" brings it back, with the Deleted column.
+            Func<Conception[]> shown = () => Enumerable.Range(0, view.RowCount).Select(h => (Conception)view.GetRow(h)).ToArray();
+            for (var deadline = DateTime.Now.AddSeconds(20); shown().Any(c => c.Id == grill.Id) && DateTime.Now < deadline; Thread.Sleep(100))
+                Application.DoEvents();
+            Assert.DoesNotContain(shown(), c => c.Id == grill.Id);
+            ((CheckBox)control.Controls.Find("checkShowDeleted", true).Single()).Checked = true;
+            Assert.Contains(shown(), c => c.Id == grill.Id && c.Deleted);
+            Assert.True(view.GridControl.Controls.OfType<DataGridView>().Single().Columns.Contains("Deleted"));
         }
 
         [Fact]

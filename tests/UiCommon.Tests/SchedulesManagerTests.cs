@@ -85,7 +85,10 @@ namespace UiCommon.Tests
                 var caption = delete.Text;
                 delete.PerformClick();
                 WaitFor(() => EntityManager.INSTANCE.Get<DiscountPeriod>(period.Id).Deleted, "the period was not deleted");
-                // The button now restores the period.
+                // The list hides it; with deleted schedules shown, the button restores it.
+                Assert.DoesNotContain(Enumerable.Range(0, view.RowCount), i => ((DiscountPeriod)view.GetRow(i)).Id == period.Id);
+                Field<DevExpress.XtraEditors.CheckEdit>(manager, "chkShowDeleted").Checked = true;
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((DiscountPeriod)view.GetRow(i)).Id == period.Id);
                 Assert.NotEqual(caption, delete.Text);
             }
         }

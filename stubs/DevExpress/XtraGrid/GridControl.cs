@@ -276,8 +276,8 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
-        /// Shows the main view's visible columns and its rows in their sorted order (a row handle is the
-        /// row's place in the table), each cell with its display text or check box, and the selection.
+        /// Shows the main view's visible columns and the rows that meet its filter in their sorted order (a row
+        /// handle is the row's place in the table), each cell with its display text or check box, and the selection.
         /// </summary>
         public void ShowRows()
         {
@@ -337,6 +337,8 @@ namespace DevExpress.XtraGrid
                 ShowSelection();
             }
             finally { showing = false; }
+            // A focused row no longer shown (filtered out or removed) gives the focus to the last row shown.
+            if (view.FocusedRowHandle >= view.RowCount) view.FocusedRowHandle = view.RowCount > 0 ? view.RowCount - 1 : InvalidRowHandle;
         }
 
         internal void ShowFocusedRow()

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): reads the criteria texts the client writes.
 namespace DevExpress.Data.Filtering
 {
-    /// <summary>Reads criteria text: OR, AND and NOT of comparisons between fields ([Name] or Name), 'text', numbers, true, false and null.</summary>
+    /// <summary>Reads criteria text: OR, AND and NOT of comparisons between fields ([Name] or Name), 'text', numbers, true, false and null, and Contains(a, b).</summary>
     internal sealed class CriteriaParser
     {
         private readonly string text;
@@ -12,6 +12,7 @@ namespace DevExpress.Data.Filtering
         /// <summary>The criteria, or null when the text is empty or not one this reader knows.</summary>
         internal static CriteriaOperator TryParse(string text)
         {
+            if (string.IsNullOrWhiteSpace(text)) return null;
             var parser = new CriteriaParser(text);
             try
             {
@@ -94,8 +95,14 @@ namespace DevExpress.Data.Filtering
             if (string.Equals(token, "null", System.StringComparison.OrdinalIgnoreCase)) return new OperandValue(null);
             if (decimal.TryParse(token, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var number)) return new OperandValue(number);
             Skip();
-            if (position < text.Length && text[position] == '(') throw new System.FormatException();
-            return new OperandProperty(token);
+            if (position >= text.Length || text[position] != '(') return new OperandProperty(token);
+            if (!string.Equals(token, "Contains", System.StringComparison.OrdinalIgnoreCase)) throw new System.FormatException();
+            position++;
+            var whole = Or();
+            Expect(',');
+            var part = Or();
+            Expect(')');
+            return new FunctionOperator(FunctionOperatorType.Contains, whole, part);
         }
 
         private bool Word(string word)

@@ -26,11 +26,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public event System.EventHandler DoubleClick;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public int GroupCount { get; set; }
-        /// <summary>The filter criteria text of the view; kept as set (the stand-in shows every row).</summary>
-        public string ActiveFilterString { get; set; } = string.Empty;
+        private string activeFilterString = string.Empty;
+        /// <summary>The filter criteria text of the view: only the rows that meet it are shown.</summary>
+        public string ActiveFilterString { get => activeFilterString; set { activeFilterString = value ?? string.Empty; Resort(false); } }
         private global::DevExpress.XtraGrid.Views.Base.ViewFilter activeFilter;
-        /// <summary>The view's filter by columns; kept (the stand-in shows every row).</summary>
-        public global::DevExpress.XtraGrid.Views.Base.ViewFilter ActiveFilter => activeFilter ?? (activeFilter = new global::DevExpress.XtraGrid.Views.Base.ViewFilter());
+        /// <summary>The view's filter by columns: only the rows that meet it are shown.</summary>
+        public global::DevExpress.XtraGrid.Views.Base.ViewFilter ActiveFilter => activeFilter ?? (activeFilter = new global::DevExpress.XtraGrid.Views.Base.ViewFilter(() => Resort(false)));
         private global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection sortInfoValue;
         public global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection SortInfo { get => sortInfoValue ?? (sortInfoValue = new global::DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection()); set => sortInfoValue = value; }
         public void LayoutChanged() { }
@@ -82,7 +83,8 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public int RowCount => Rows.Count;
+        /// <summary>The rows shown: those that meet the filter.</summary>
+        public int RowCount => Order()?.Length ?? Rows.Count;
 
         private int[] order;
         private int[] handles;
@@ -96,24 +98,27 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void InvalidateOrder() { order = null; handles = null; }
 
         /// <summary>
-        /// The data source index of each row handle: the rows sorted by the columns with a sort order (by
-        /// their sort index; a custom-sorted column asks CustomColumnSort, a look-up column compares its
-        /// display text), equal rows in data source order; null when no column is sorted.
+        /// The data source index of each row handle: the rows that meet every condition of the filter (one
+        /// the stand-in cannot evaluate, such as a custom function, hides none), sorted by the columns with
+        /// a sort order (by their sort index; a custom-sorted column asks CustomColumnSort, a look-up column
+        /// compares its display text), equal rows in data source order; null when nothing is filtered or sorted.
         /// </summary>
         private int[] Order()
         {
             if (ordering) return order;
+            var rows = Rows;
+            var count = rows.Count;
+            if (order != null && handles.Length == count) return order;
             var keys = SortedColumns.OrderBy(c => c.SortIndex).ToList();
-            if (keys.Count == 0) return order = handles = null;
-            var count = RowCount;
-            if (order != null && order.Length == count) return order;
+            var conditions = ActiveFilter.Conditions().Concat(new[] { global::DevExpress.Data.Filtering.CriteriaOperator.Parse(ActiveFilterString) }).Where(c => !ReferenceEquals(c, null)).ToList();
+            if (keys.Count == 0 && conditions.Count == 0) return order = handles = null;
             ordering = true;
             try
             {
-                var rows = Rows;
                 // Ordered as a stable sort that takes a comparison it is given as it comes (a custom sort
                 // need not be consistent).
-                var sorted = Enumerable.Range(0, count).OrderBy(i => i, System.Collections.Generic.Comparer<int>.Create((a, b) =>
+                var sorted = Enumerable.Range(0, count).Where(i => conditions.All(c => !Equals(c.Evaluate(name => Columns.ColumnByFieldName(name) is global::DevExpress.XtraGrid.Columns.GridColumn field ? CellValue(i, field) : ReadField(rows[i], name)), false)))
+                    .OrderBy(i => i, System.Collections.Generic.Comparer<int>.Create((a, b) =>
                 {
                     foreach (var column in keys)
                     {
@@ -122,8 +127,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     }
                     return a.CompareTo(b);
                 })).ToList();
-                handles = new int[count];
-                for (var handle = 0; handle < count; handle++) handles[sorted[handle]] = handle;
+                handles = Enumerable.Repeat(DevExpress.XtraGrid.GridControl.InvalidRowHandle, count).ToArray();
+                for (var handle = 0; handle < sorted.Count; handle++) handles[sorted[handle]] = handle;
                 return order = sorted.ToArray();
             }
             finally { ordering = false; }
@@ -183,14 +188,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal void EndSortChange() { if (sortLock > 0 && --sortLock == 0) Resort(); }
 
-        private void Resort()
+        /// <summary>The rows are sorted (or filtered) again: the focused row stays on its record, or on the row that takes its place when it is hidden.</summary>
+        private void Resort(bool sorting = true)
         {
-            var focused = IsValidRowHandle(FocusedRowHandle) ? DataIndex(FocusedRowHandle) : -1;
-            RaiseStartSorting();
+            var previous = FocusedRowHandle;
+            var focused = IsValidRowHandle(previous) ? DataIndex(previous) : -1;
+            if (sorting) RaiseStartSorting();
             InvalidateOrder();
             GridControl?.ShowRows();
-            if (focused >= 0) FocusedRowHandle = GetRowHandle(focused);
-            RaiseEndSorting();
+            if (focused >= 0) FocusedRowHandle = IsValidRowHandle(GetRowHandle(focused)) ? GetRowHandle(focused) : RowCount > 0 ? System.Math.Min(previous, RowCount - 1) : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+            if (sorting) RaiseEndSorting();
         }
 
         internal virtual void RaiseStartSorting() { }
@@ -204,7 +211,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return sorted == null || rowHandle >= sorted.Length ? rowHandle : sorted[rowHandle];
         }
 
-        public int DataRowCount => Rows.Count;
+        public int DataRowCount => RowCount;
         /// <summary>Whether the focused row is the last row.</summary>
         public bool IsLastRow => RowCount > 0 && FocusedRowHandle == RowCount - 1;
 
@@ -374,7 +381,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int[] GetSelectedRows()
         {
-            if (selectedRows.Count > 0) return selectedRows.Where(i => i < RowCount).Select(GetRowHandle).Where(IsValidRowHandle).OrderBy(x => x).ToArray();
+            if (selectedRows.Count > 0) return selectedRows.Select(GetRowHandle).Where(IsValidRowHandle).OrderBy(x => x).ToArray();
             return IsValidRowHandle(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0];
         }
 
@@ -467,10 +474,10 @@ namespace DevExpress.XtraGrid.Views.Base
             Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(column => column.SortOrder != DevExpress.Data.ColumnSortOrder.None).ToList();
 
         /// <summary>The cell value of the row at the data source index.</summary>
-        public object GetListSourceRowCellValue(int listSourceRowIndex, global::DevExpress.XtraGrid.Columns.GridColumn column) => GetRowCellValue(GetRowHandle(listSourceRowIndex), column);
+        public object GetListSourceRowCellValue(int listSourceRowIndex, global::DevExpress.XtraGrid.Columns.GridColumn column) => CellValue(listSourceRowIndex, column);
         /// <summary>A column of the view changed (shown or hidden).</summary>
         public event System.EventHandler ColumnChanged;
-        internal void RaiseColumnChanged() { ColumnChanged?.Invoke(this, System.EventArgs.Empty); }
+        internal void RaiseColumnChanged() { if (updateCount == 0) GridControl?.ShowRows(); ColumnChanged?.Invoke(this, System.EventArgs.Empty); }
         public void MoveLast() { if (RowCount > 0) FocusedRowHandle = RowCount - 1; }
     }
 }
