@@ -1,6 +1,8 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using Brarovo.Common;
+using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.DependencyInjection;
 using Brarovo.Framework.Common.Office.Config;
 using Brarovo.UI.Common;
@@ -31,6 +33,22 @@ namespace Brarovo.UI
             // Config's static constructor loads backclient.config.xml.
             CommonConfig.Instance = Config.Instance;
 
+            Register();
+
+            EditionManager.SetEdition(EditionManager.DetermineEditionOffline());
+
+            // MainForm shows the login in its constructor; a cancelled login has closed it already.
+            var mainForm = new MainForm();
+            if (!mainForm.IsDisposed)
+                Application.Run(mainForm);
+        }
+
+        /// <summary>
+        /// The services the code looks up, and the handler of the UI thread's errors: a command
+        /// that throws shows its error over the main form, and the program goes on.
+        /// </summary>
+        internal static void Register()
+        {
             var container = DiHelper.Container;
             container.RegisterType<IEditionFactory, RmsEditionFactory>();
             container.RegisterType<IBrarovoCompletionModels, BackOfficeCompletionModels>();
@@ -44,12 +62,13 @@ namespace Brarovo.UI
             container.RegisterType<IAllergenGroupsRepository, AllergenGroupsRepository>();
             container.RegisterType<IOuterEconomicActivityNomenclatureRepository, OuterEconomicActivityNomenclatureRepository>();
 
-            EditionManager.SetEdition(EditionManager.DetermineEditionOffline());
+            Application.ThreadException -= OnThreadException;
+            Application.ThreadException += OnThreadException;
+        }
 
-            // MainForm shows the login in its constructor; a cancelled login has closed it already.
-            var mainForm = new MainForm();
-            if (!mainForm.IsDisposed)
-                Application.Run(mainForm);
+        private static void OnThreadException(object sender, ThreadExceptionEventArgs args)
+        {
+            GuiExceptionHandler.ShowExceptionForm(args.Exception, MainFormInstance.MainForm, null);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace Start.Tests
         /// <summary>The edition Program registers; the other tests log in with it.</summary>
         internal static void UseProgramEdition()
         {
-            DiHelper.Container.RegisterType<IEditionFactory, RmsEditionFactory>();
+            RegisterAsProgram();
             EditionManager.SetEdition(EditionManager.DetermineEditionOffline());
         }
 

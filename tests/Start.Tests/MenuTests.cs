@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using Brarovo.BackApi.Core;
@@ -8,7 +11,11 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI;
 using Brarovo.UI.Editions;
 using Brarovo.UI.StartPage;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraNavBar;
 using Xunit;
+using MenuItem = Brarovo.BackApi.Core.MenuItem;
 
 namespace Start.Tests
 {
@@ -122,6 +129,61 @@ namespace Start.Tests
                 .Invoke(mainControl.NavigationPanel, new[] { startPageItem, startPageItem.Tag });
 
             Assert.IsType<StartPageControl>(TabManager.INSTANCE.GetCurrentControl());
+        }
+
+        [Fact]
+        public void ACommandRefusedToTheUserShowsTheNoPermissionMessageAndTheProgramGoesOn()
+        {
+            var mainControl = LoggedInMainControl(administrator: true);
+            MainFormInstance.MainForm.Controls.Add(mainControl);
+            var items = mainControl.NavigationPanel.MenuItemsByBarItems;
+            var disassembles = items.First(pair => (pair.Value as MenuItem)?.Tag is DisassembleDocumentTab).Key;
+            var startPage = items.First(pair => (pair.Value as MenuItem)?.Tag is StartPageTab).Key;
+            var messages = new List<string>();
+            XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+            // The menu still shows the item when the user's rights are withdrawn: the screen refuses itself.
+            var user = ServerSession.CurrentSession.GetCurrentUser();
+            user.IsAdministrator = false;
+            try
+            {
+                Click(mainControl.NavigationPanel.BarControl, disassembles);
+                Click(mainControl.NavigationPanel.BarControl, startPage);
+            }
+            finally
+            {
+                user.IsAdministrator = true;
+                XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+                MainFormInstance.MainForm.Controls.Remove(mainControl);
+            }
+
+            var permission = Permission.CAN_ACCESS_DISASSEMBLES_VIEW;
+            var text = (string)typeof(MainForm).Assembly.GetType("Brarovo.GuiCommon.Properties.Resources", true)
+                .GetProperty("UserHasNoPermissionErrorMessage", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Assert.Equal(new[] { string.Format(text, permission.Code, permission.LocalName) }, messages);
+            Assert.False(MainFormInstance.MainForm.IsDisposed);
+            Assert.IsType<StartPageControl>(TabManager.INSTANCE.GetCurrentControl());
+        }
+
+        /// <summary>
+        /// Clicks the item's link with the left button: the press and release go through Mono's
+        /// message loop as the mouse's do.
+        /// </summary>
+        private static void Click(NavBarControl bar, NavBarItem item)
+        {
+            // The user opens the item's group first.
+            bar.Groups.First(group => group.ItemLinks.Any(link => link.Item == item)).Expanded = true;
+            var y = Enumerable.Range(0, bar.AutoScrollMinSize.Height).First(row => bar.CalcHitInfo(new Point(20, row)).Link?.Item == item);
+            var post = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI", true).GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(method => method.Name == "PostMessage" && method.GetParameters().Length == 4);
+            var message = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg", true);
+            var point = (IntPtr)((y << 16) | 20);
+            post.Invoke(null, new object[] { bar.Handle, Enum.ToObject(message, 0x201), (IntPtr)1, point });
+            post.Invoke(null, new object[] { bar.Handle, Enum.ToObject(message, 0x202), IntPtr.Zero, point });
+            for (var i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
     }
 }

@@ -51,15 +51,10 @@ namespace Start.Tests
                 Config.ServersList.Insert(0, new ServerInfo("stand-in", Config.ServerAddr, Config.ServerSubUrl, Port, "http"));
 
                 StartupParams.Init(new string[0]);
-                DiHelper.Container.RegisterType<IEditionFactory, RmsEditionFactory>();
-                DiHelper.Container.RegisterType<IBrarovoCompletionModels, BackOfficeCompletionModels>();
-                DiHelper.Container.RegisterType<IMenuCommon, MenuCommon>();
-                DiHelper.Container.RegisterType<IFinanceCommon, FinanceCommon>();
-                DiHelper.Container.RegisterType<ISessionsCommon, SessionsCommon>();
-                DiHelper.Container.RegisterType<ITransactionJournal, TransactionJournalInvoker>();
-                DiHelper.Container.RegisterType<IOpenNomenclatureElement, NomenclatureCommons>();
-                DiHelper.Container.RegisterType<IAllergenGroupsRepository, AllergenGroupsRepository>();
-                DiHelper.Container.RegisterType<IOuterEconomicActivityNomenclatureRepository, OuterEconomicActivityNomenclatureRepository>();
+                RegisterAsProgram();
+                // The main form's constructor hands the error report form to the error handler.
+                GuiUtil.ShowErrorForm = (GuiUtil.ShowErrorFormDelegate)Delegate.CreateDelegate(typeof(GuiUtil.ShowErrorFormDelegate),
+                    typeof(MainForm).Assembly.GetType("Brarovo.UI.ErrorForm", true).GetMethod("ShowErrorForm"));
                 LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
                 CurrencyHelper.SetCurrencyProviderResolver(() => CompanySetup.Corporation);
                 // The program's folder holds the plug-ins folder, where the plug-ins' builds put them;
@@ -82,6 +77,15 @@ namespace Start.Tests
                 WatchDogCheckResultsManager.Init();
                 started = true;
             }
+        }
+
+        /// <summary>
+        /// Program's registrations, made by Program itself: the services and the UI thread's error handler.
+        /// </summary>
+        internal static void RegisterAsProgram()
+        {
+            typeof(MainForm).Assembly.GetType("Brarovo.UI.Program", true)
+                .GetMethod("Register", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, null);
         }
 
         /// <summary>
