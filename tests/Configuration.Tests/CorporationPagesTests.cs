@@ -137,12 +137,13 @@ namespace Configuration.Tests
         }
 
         [Fact]
-        public void NumerationDialogOfADepartmentOffersNoTemplateWhileTheLicenceRefusesTheDocumentTypes()
+        public void NumerationDialogOfADepartmentOffersTheTemplatesOfTheDocumentTypesTheLicenceAllows()
         {
-            // A template of the corporation for incoming invoices, kept on the server.
+            // Templates of the corporation for incoming and outgoing invoices, kept on the server.
             var settings = new DocumentNumberingSettings(Guid.NewGuid(), Brarovo.Common.CompanySetup.Corporation, DocumentType.INCOMING_INVOICE) { Template = "IN-#" };
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, settings).CallSync();
-            WaitFor(() => EntityManager.INSTANCE.Get<DocumentNumberingSettings>(settings.Id) != null);
+            var outgoing = new DocumentNumberingSettings(Guid.NewGuid(), Brarovo.Common.CompanySetup.Corporation, DocumentType.OUTGOING_INVOICE) { Template = "OUT-#" };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, settings, outgoing).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<DocumentNumberingSettings>(settings.Id) != null && EntityManager.INSTANCE.Get<DocumentNumberingSettings>(outgoing.Id) != null);
             var control = OpenTab();
             var page = Focus(control, e => e.Id == department.Id);
             object rows = null;
@@ -152,17 +153,21 @@ namespace Configuration.Tests
             for (var type = rows.GetType(); press == null; type = type.BaseType)
                 press = type.GetMethod("documentNumerationSettings_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
 
-            // The numeration row's button opens the dialog; it lists what it offers and is closed with OK.
-            int? offered = null;
+            // The numeration row's button opens the dialog; it lists what it offers and is closed with Cancel.
+            string[] offered = null;
             EventHandler answer = (sender, args) =>
             {
                 var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DocumentNumerationSettingsEditForm" && f.Visible);
                 if (dialog == null || offered != null)
                     return;
-                offered = ((DevExpress.XtraGrid.Views.Base.ColumnView)FindPage<DevExpress.XtraGrid.GridControl>(dialog).MainView).RowCount;
-                dialog.BeginInvoke((Action)(() => Field<DevExpress.XtraEditors.SimpleButton>(dialog, "buttonOk").PerformClick()));
+                var view = (DevExpress.XtraGrid.Views.Base.ColumnView)FindPage<DevExpress.XtraGrid.GridControl>(dialog).MainView;
+                offered = Enumerable.Range(0, view.RowCount).Select(row => ((Brarovo.Configuration.DocumentNumeration.DocumentNumerationRecord)view.GetRow(row)).Template).ToArray();
+                dialog.BeginInvoke((Action)(() => Field<DevExpress.XtraEditors.SimpleButton>(dialog, "buttonCancel").PerformClick()));
             };
             Application.Idle += answer;
+            // The licence allows incoming invoices and refuses outgoing ones.
+            var allowed = DocumentType.INCOMING_INVOICE.IsAllowedByLicense;
+            DocumentType.INCOMING_INVOICE.IsAllowedByLicense = true;
             try
             {
                 press.Invoke(rows, new object[] { null, null });
@@ -170,9 +175,10 @@ namespace Configuration.Tests
             finally
             {
                 Application.Idle -= answer;
+                DocumentType.INCOMING_INVOICE.IsAllowedByLicense = allowed;
             }
 
-            Assert.Equal(0, offered);
+            Assert.Equal(new[] { "IN-#" }, offered);
             Assert.False((bool)page.Model.CorporationObjects.GetType().GetProperty("IsChanged").GetValue(page.Model.CorporationObjects));
         }
 

@@ -194,9 +194,10 @@ namespace Brarovo.Data
             set { isOpenedAutoDocument = value; }
         }
 
+        /// <summary>The program runs one edition, and every document type is used in it.</summary>
         public bool IsUsedInCurrentEdition()
         {
-            return default(bool);
+            return true;
         }
 
         public TransactionType ManualPaymentTransactionsType
