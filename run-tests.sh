@@ -6,14 +6,17 @@
 set -eo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-mkdir -p "$HOME/Desktop"  # Mono's file dialogs fall back to the desktop folder when their last folder is gone
 dotnet build Brarovo.sln -v q -nologo -clp:NoSummary
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# The test programs get a home of their own: the client's settings they write stay out of the user's.
+test_home=$(mktemp -d)
+trap 'rm -rf "$test_home"' EXIT
+mkdir -p "$test_home/Desktop"  # Mono's file dialogs fall back to the desktop folder when their last folder is gone
 rm -rf TestResults && mkdir -p TestResults
 # Runs one test program into TestResults/NAME.xml. Mono's crash report after a native crash (libgdiplus
 # sometimes frees a font twice) can hang; the run is then stopped at once instead of after 10 minutes.
 run_tests() {
-  xvfb-run -a timeout -k 10 600 mono "$runner" "$2" -noshadow -parallel none -xml "TestResults/$1.xml" > "TestResults/$1.log" 2>&1 &
+  HOME="$test_home" xvfb-run -a timeout -k 10 600 mono "$runner" "$2" -noshadow -parallel none -xml "TestResults/$1.xml" > "TestResults/$1.log" 2>&1 &
   local pid=$! rc=0
   while kill -0 $pid 2>/dev/null; do
     grep -q "Native Crash Reporting" "TestResults/$1.log" && pkill -KILL -f -- "-xml TestResults/$1.xml" || true
