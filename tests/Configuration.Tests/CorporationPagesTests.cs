@@ -148,8 +148,9 @@ namespace Configuration.Tests
             for (var type = rows.GetType(); press == null; type = type.BaseType)
                 press = type.GetMethod("documentNumerationSettings_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
 
-            // The numeration row's button opens the dialog; it lists what it offers and is closed with Cancel.
+            // The numeration row's button opens the dialog; it lists what it offers and is closed with OK.
             string[] offered = null;
+            Form shown = null;
             EventHandler answer = (sender, args) =>
             {
                 var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DocumentNumerationSettingsEditForm" && f.Visible);
@@ -157,7 +158,12 @@ namespace Configuration.Tests
                     return;
                 var view = (DevExpress.XtraGrid.Views.Base.ColumnView)FindPage<DevExpress.XtraGrid.GridControl>(dialog).MainView;
                 offered = Enumerable.Range(0, view.RowCount).Select(row => ((Brarovo.Configuration.DocumentNumeration.DocumentNumerationRecord)view.GetRow(row)).Template).ToArray();
-                dialog.BeginInvoke((Action)(() => Field<DevExpress.XtraEditors.SimpleButton>(dialog, "buttonCancel").PerformClick()));
+                shown = dialog;
+                dialog.BeginInvoke((Action)(() =>
+                {
+                    try { Field<DevExpress.XtraEditors.SimpleButton>(dialog, "buttonOk").PerformClick(); }
+                    catch (Exception) { Field<DevExpress.XtraEditors.SimpleButton>(dialog, "buttonCancel").PerformClick(); }
+                }));
             };
             Application.Idle += answer;
             // The licence allows incoming invoices and refuses outgoing ones.
@@ -174,6 +180,7 @@ namespace Configuration.Tests
             }
 
             Assert.Equal(new[] { "IN-#" }, offered);
+            Assert.Equal(DialogResult.OK, shown.DialogResult);
             Assert.False((bool)page.Model.CorporationObjects.GetType().GetProperty("IsChanged").GetValue(page.Model.CorporationObjects));
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -16,9 +17,11 @@ namespace Brarovo.Data
 
         private readonly string name;
 
+        // A template names an element by its name in braces.
         private DocumentNumberTemplateElement(string name)
         {
             this.name = name;
+            symbol = "{" + name + "}";
         }
 
         public override string ToString()
@@ -26,9 +29,14 @@ namespace Brarovo.Data
             return name;
         }
 
-        public static string GetToolTip(object arg0)
+        /// <summary>
+        /// What a template holds: a VAT invoice's the elements' symbols, another document's '#' for each digit of its number.
+        /// </summary>
+        public static string GetToolTip(object vatInvoice)
         {
-            return default(string);
+            return Equals(vatInvoice, true)
+                ? string.Join(Environment.NewLine, new[] { CASH_NUMBER, INVOICE_NUMBER, ORDER_NUMBER, SESSION_NUMBER }.Select(element => element.Symbol + " " + element))
+                : "#";
         }
 
 
