@@ -68,6 +68,8 @@ namespace Configuration.Tests
         {
             var tab = new ExternalCashRegisterTab("External cash registers");
             var control = (ExternalCashRegistersForm)tab.CreateControl();
+            // The size of the main window's tab page.
+            control.Size = new System.Drawing.Size(988, 891);
             Assert.True(tab.LoadData(control));
             return control;
         }
