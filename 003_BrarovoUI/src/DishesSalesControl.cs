@@ -198,6 +198,7 @@ namespace Brarovo.UI
             resources.ApplyResources(this.gridDishesSales, "gridDishesSales");
             this.gridDishesSales.ColumnsRemovingAvailable = false;
             this.gridDishesSales.DataSource = this.bindingSource;
+            this.gridDishesSales.DataMember = "ListRecords";
             this.gridDishesSales.MainView = this.gridViewDishesSales;
             this.gridDishesSales.MenuItemsFactory = defaultMenuItemsFactory;
             this.gridDishesSales.Name = "gridDishesSales";

@@ -1069,9 +1069,11 @@ namespace BrarovoServer
 				var service = wanted == "INCOMING_SERVICE" || wanted == "OUTGOING_SERVICE";
 				// An outgoing invoice's list record is the one its list's selling actions take.
 				var outgoing = wanted == "OUTGOING_INVOICE";
+				// A sales document's list record is the one its list's filter by generated sales reads.
+				var sales = wanted == "SALES_DOCUMENT";
 				var record = new JObject
 				{
-					["$type"] = payroll ? "PayrollDocumentListRecord" : service ? "BaseServiceListRecord" : outgoing ? "OutgoingDocumentListRecord" : "AccountingDocumentListRecord",
+					["$type"] = payroll ? "PayrollDocumentListRecord" : service ? "BaseServiceListRecord" : outgoing ? "OutgoingDocumentListRecord" : sales ? "SalesDocumentListRecord" : "AccountingDocumentListRecord",
 					["documentID"] = item.Id.ToString(),
 					["type"] = type.DeepClone(),
 					["number"] = document["documentNumber"]?.DeepClone(),
@@ -1083,7 +1085,7 @@ namespace BrarovoServer
 					["sumToShow"] = document["sum"] != null && document["sum"].Type != JTokenType.Null ? document["sum"].DeepClone() : 0m
 				};
 				// A store document's list record also carries its amount, which group posting checks.
-				if (!payroll && !service && !outgoing)
+				if (!payroll && !service && !outgoing && !sales)
 				{
 					record["amount"] = record["sumToShow"].DeepClone();
 				}

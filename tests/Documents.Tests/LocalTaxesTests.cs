@@ -28,13 +28,30 @@ namespace Documents.Tests
 		[Fact]
 		public void LocalTaxesScreenListsTheStoredTax()
 		{
-			client.Save(new LocalTax(Guid.NewGuid()) { NameLocal = "Resort fee" });
+			// A tax has its account (the editor requires one); the list shows its name.
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Tax account" });
+			client.Save(new LocalTax(Guid.NewGuid()) { NameLocal = "Resort fee", Account = account });
 
 			var control = new LocalTaxTabPage("Local taxes").CreateControl();
 
 			var view = ConnectedClient.GridViewOf(control);
 			var names = ConnectedClient.ValuesOf(view, "Name", listed => listed.Contains("Resort fee"));
 			Assert.Contains("Resort fee", names);
+		}
+
+		[Fact]
+		public void ADeletedTaxIsListedOnlyWhileDeletedOnesAreShown()
+		{
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Tax account" });
+			client.Save(new LocalTax(Guid.NewGuid()) { NameLocal = "Old levy", Account = account, Deleted = true });
+			client.Save(new LocalTax(Guid.NewGuid()) { NameLocal = "Tourist tax", Account = account });
+
+			var control = new LocalTaxTabPage("Local taxes").CreateControl();
+
+			var view = ConnectedClient.GridViewOf(control);
+			Assert.DoesNotContain("Old levy", ConnectedClient.ValuesOf(view, "Name", listed => listed.Contains("Tourist tax")));
+			Field<DevExpress.XtraEditors.CheckEdit>(control, "checkEditShowDeleted").Checked = true;
+			Assert.Contains("Old levy", ConnectedClient.ValuesOf(view, "Name", listed => listed.Contains("Old levy")));
 		}
 
 		[Fact]

@@ -100,10 +100,12 @@ namespace Egais.Tests
 		{
 			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Window cleaning", Num = "S02", Type = ProductType.SERVICE });
 			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Cleaners Ltd", Supplier = true });
+			// The editor requires each line's account.
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Cleaning costs" });
 			var service = new IncomingService(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_SERVICE, DocumentNumber = "IS-3", DateIncoming = DateTime.Today, Supplier = supplier };
 			service.Items = new System.Collections.Generic.List<AbstractInvoiceItem>
 			{
-				new IncomingServiceItem(Guid.NewGuid(), 1, product, 1, null, service, null, "S02", 300m, 300m, null, 300m, null)
+				new IncomingServiceItem(Guid.NewGuid(), 1, product, 1, null, service, null, "S02", 300m, 300m, null, 300m, account)
 			};
 			var editor = new IncomingServiceForm { Dock = DockStyle.Fill };
 			using (var window = new Form())

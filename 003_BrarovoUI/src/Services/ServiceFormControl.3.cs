@@ -446,7 +446,7 @@ namespace Brarovo.UI.Services
 		/// </summary>
 		public virtual IEnumerable<ProductType> DefaultProductTypes
 		{
-			get { return new System.Collections.ObjectModel.Collection<ProductType>(filteredTypes); }
+			get { return new System.Collections.ObjectModel.Collection<ProductType>(filteredTypes.ToList()); }
 		}
 
 		/// <summary>
@@ -454,7 +454,7 @@ namespace Brarovo.UI.Services
 		/// </summary>
 		public virtual IEnumerable<ProductType> AvailableProductTypes
 		{
-			get { return new System.Collections.ObjectModel.Collection<ProductType>(filteredTypes); }
+			get { return new System.Collections.ObjectModel.Collection<ProductType>(filteredTypes.ToList()); }
 		}
 
         #endregion

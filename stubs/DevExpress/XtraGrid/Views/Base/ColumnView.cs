@@ -99,9 +99,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>
         /// The data source index of each row handle: the rows that meet every condition of the filter (one
-        /// the stand-in cannot evaluate, such as a custom function, hides none), sorted by the columns with
-        /// a sort order (by their sort index; a custom-sorted column asks CustomColumnSort, a look-up column
-        /// compares its display text), equal rows in data source order; null when nothing is filtered or sorted.
+        /// the stand-in cannot evaluate, such as a custom function, hides none) as RowShown decides, sorted
+        /// by the columns with a sort order (by their sort index; a custom-sorted column asks CustomColumnSort,
+        /// a look-up column compares its display text), equal rows in data source order; null when nothing
+        /// is filtered or sorted.
         /// </summary>
         private int[] Order()
         {
@@ -111,13 +112,15 @@ namespace DevExpress.XtraGrid.Views.Base
             if (order != null && handles.Length == count) return order;
             var keys = SortedColumns.OrderBy(c => c.SortIndex).ToList();
             var conditions = ActiveFilter.Conditions().Concat(new[] { global::DevExpress.Data.Filtering.CriteriaOperator.Parse(ActiveFilterString) }).Where(c => !ReferenceEquals(c, null)).ToList();
-            if (keys.Count == 0 && conditions.Count == 0) return order = handles = null;
+            if (keys.Count == 0 && conditions.Count == 0 && !HasRowFilter) return order = handles = null;
+            // While the rows are filtered, a row handle is the data source index.
+            order = handles = null;
             ordering = true;
             try
             {
                 // Ordered as a stable sort that takes a comparison it is given as it comes (a custom sort
                 // need not be consistent).
-                var sorted = Enumerable.Range(0, count).Where(i => conditions.All(c => !Equals(c.Evaluate(name => Columns.ColumnByFieldName(name) is global::DevExpress.XtraGrid.Columns.GridColumn field ? CellValue(i, field) : ReadField(rows[i], name)), false)))
+                var sorted = Enumerable.Range(0, count).Where(i => RowShown(i, conditions.All(c => !Equals(c.Evaluate(name => Columns.ColumnByFieldName(name) is global::DevExpress.XtraGrid.Columns.GridColumn field ? CellValue(i, field) : ReadField(rows[i], name)), false))))
                     .OrderBy(i => i, System.Collections.Generic.Comparer<int>.Create((a, b) =>
                 {
                     foreach (var column in keys)
@@ -199,6 +202,10 @@ namespace DevExpress.XtraGrid.Views.Base
             if (focused >= 0) FocusedRowHandle = IsValidRowHandle(GetRowHandle(focused)) ? GetRowHandle(focused) : RowCount > 0 ? System.Math.Min(previous, RowCount - 1) : DevExpress.XtraGrid.GridControl.InvalidRowHandle;
             if (sorting) RaiseEndSorting();
         }
+
+        /// <summary>Whether the row at the data source index is shown, given whether it meets the filter (a grid view asks CustomRowFilter).</summary>
+        internal virtual bool RowShown(int dataIndex, bool meetsFilter) => meetsFilter;
+        internal virtual bool HasRowFilter => false;
 
         internal virtual void RaiseStartSorting() { }
         internal virtual void RaiseEndSorting() { }

@@ -314,6 +314,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail OptionsDetail { get => optionsDetailValue ?? (optionsDetailValue = new global::DevExpress.XtraGrid.Views.Grid.GridViewOptionsDetail()); set => optionsDetailValue = value; }
         public bool ActiveFilterEnabled { get; set; }
         public event global::DevExpress.XtraGrid.Views.Base.RowFilterEventHandler CustomRowFilter;
+        internal override bool HasRowFilter => CustomRowFilter != null;
+        /// <summary>CustomRowFilter gets the row by its data source index, Visible as the filter decides; when Handled, its Visible decides.</summary>
+        internal override bool RowShown(int dataIndex, bool meetsFilter)
+        {
+            var e = new global::DevExpress.XtraGrid.Views.Base.RowFilterEventArgs { ListSourceRow = dataIndex, Visible = meetsFilter };
+            CustomRowFilter?.Invoke(this, e);
+            return e.Handled ? e.Visible : meetsFilter;
+        }
         public event global::DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler CellValueChanging;
         public event global::DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler CustomRowCellEdit;
         public event global::DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler RowCellStyle;
@@ -336,9 +344,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ApplyFocusedCellCustomColor() { }
         public void ExpandAllGroups() { }
         private int dataUpdates;
-        /// <summary>Between BeginDataUpdate and EndDataUpdate the data source is being refilled (often from a background task).</summary>
+        /// <summary>Between BeginDataUpdate and EndDataUpdate the data source is being refilled (often from a background task); the last EndDataUpdate shows (and filters) the rows again.</summary>
         public bool IsDataUpdating => dataUpdates > 0;
-        public void EndDataUpdate() { if (dataUpdates > 0) dataUpdates--; }
+        public void EndDataUpdate() { if (dataUpdates > 0 && --dataUpdates == 0) GridControl?.ShowRows(); }
         public void BeginDataUpdate() { dataUpdates++; }
         /// <summary>
         /// Opens the editor of the focused cell when the view and the column let it be edited and no
@@ -480,7 +488,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The value in the open editor.</summary>
         public object EditingValue { get => ActiveEditor?.EditValue; set { if (ActiveEditor != null) ActiveEditor.EditValue = value; } }
         public event global::DevExpress.XtraGrid.Views.Base.DragObjectDropEventHandler DragObjectDrop;
-        public event System.EventHandler ColumnChanged;
         public event global::DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventHandler CustomDrawGroupRow;
 
         /// <summary>Whether the cell was selected with SelectCell.</summary>
