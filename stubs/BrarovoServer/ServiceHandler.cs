@@ -26,6 +26,15 @@ namespace BrarovoServer
 			"export", "print", "count", "can", "ping", "read", "request", "list", "try"
 		};
 
+		/// <summary>The arguments that list the deleted entities and those that list the restored ones, by method.</summary>
+		private static readonly Dictionary<string, int[][]> DeletedAndRestoredArgs = new Dictionary<string, int[][]>
+		{
+			["updateLocalTaxes"] = new[] { new[] { 1 }, new[] { 2 } },
+			["updateTaxCategoryList"] = new[] { new[] { 1 }, new[] { 2 } },
+			["refreshGroupProperties"] = new[] { new[] { 1, 4 }, new[] { 7 } },
+			["updateProductsAndGroups"] = new[] { new[] { 1, 4, 7 }, new int[0] }
+		};
+
 		private readonly Store store;
 
 		/// <summary>What has been paid on each document (by id) through the payment dialogs.</summary>
@@ -594,6 +603,16 @@ namespace BrarovoServer
 					CollectSaved(arg, saved);
 				}
 				saved.ForEach(store.Put);
+			}
+			// Calls that send what they delete and what they restore as lists of their own: those are marked so.
+			if (DeletedAndRestoredArgs.TryGetValue(method, out var lists) && args.Count > lists.SelectMany(l => l).Max())
+			{
+				for (var i = 0; i < 2; i++)
+				{
+					var listed = new List<Guid>();
+					lists[i].ToList().ForEach(index => CollectIds(args[index], listed));
+					listed.ForEach(id => store.MarkDeleted(id, i == 0));
+				}
 			}
 			// duplicateDocument(type, id) answers a new, unposted copy of the stored document (not stored until saved).
 			if (method == "duplicateDocument")

@@ -55,6 +55,24 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void TheDeleteButtonMarksTheFocusedTaxDeletedOnTheServer()
+		{
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Tax account" });
+			var tax = client.Save(new LocalTax(Guid.NewGuid()) { NameLocal = "Bed tax", Account = account });
+			var control = new LocalTaxTabPage("Local taxes").CreateControl();
+			var view = ConnectedClient.GridViewOf(control);
+			ConnectedClient.ValuesOf(view, "Name", listed => listed.Contains("Bed tax"));
+			view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(row => ((LocalTaxGridRecord)view.GetRow(row)).LocalTax.Id == tax.Id);
+
+			Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonDelete").PerformClick();
+
+			var deadline = DateTime.UtcNow.AddSeconds(20);
+			while (!EntityManager.INSTANCE.Get<LocalTax>(tax.Id).Deleted && DateTime.UtcNow < deadline)
+				Application.DoEvents();
+			Assert.True(EntityManager.INSTANCE.Get<LocalTax>(tax.Id).Deleted);
+		}
+
+		[Fact]
 		public void NewTaxSavedFromTheEditorReachesTheServer()
 		{
 			MainFormInstance.MainForm = MainFormInstance.MainForm ?? new Form();
