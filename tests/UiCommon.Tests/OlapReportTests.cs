@@ -188,6 +188,34 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void TheReportSettingBoxShowsTheSettingsNameAndTheFieldListTheFieldsCaptions()
+        {
+            var window = new Form();
+            try
+            {
+                var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                TabManager.SetInstance(tabs);
+                TabManager.INSTANCE.AddOrSelectPage(new OLAPReportTab("Sales", OlapReports.SALES));
+                var control = (OlapReportControl)TabManager.INSTANCE.GetControlById("OLAPReportTab" + OlapReports.SALES);
+                Func<string, object> member = name => typeof(OlapReportControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var combo = (DevExpress.XtraEditors.ComboBoxEdit)member("comboReportSetting");
+                var list = (OlapFieldListBox)member("listBoxFields");
+
+                Assert.Equal(((OlapReportSetting)combo.SelectedItem).NameLocal, combo.Text);
+                Assert.NotEmpty(list.Items);
+                foreach (PivotGridField field in list.Items)
+                    Assert.Equal(field.Caption, list.GetItemText(field));
+            }
+            finally
+            {
+                window.Dispose();
+            }
+        }
+
+        [Fact]
         public void CtrlShiftF3ShowsTheReportsParametersWithItsRowFieldInTheCodeDialog()
         {
             var window = new Form();

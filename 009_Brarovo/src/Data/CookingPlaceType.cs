@@ -64,5 +64,10 @@ namespace Brarovo.Data
             get { return nameLocal; }
             set { nameLocal = value; }
         }
+
+        public override string ToString()
+        {
+            return NameLocal;
+        }
     }
 }

@@ -132,5 +132,10 @@ namespace Brarovo.Data
             get { return system; }
             set { system = value; }
         }
+
+        public override string ToString()
+        {
+            return NameLocal;
+        }
     }
 }

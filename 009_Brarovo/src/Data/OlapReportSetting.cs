@@ -137,5 +137,10 @@ namespace Brarovo.Data
             get { return reportType; }
             set { reportType = value; }
         }
+
+        public override string ToString()
+        {
+            return NameLocal;
+        }
     }
 }

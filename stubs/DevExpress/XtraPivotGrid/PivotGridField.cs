@@ -62,6 +62,8 @@ namespace DevExpress.XtraPivotGrid
                 ? formattable.ToString(ValueFormat.FormatString, null) : value.ToString();
         }
             public global::DevExpress.Utils.DefaultBoolean UseNativeFormat { get; set; }
+        /// <summary>The field as lists show it: its caption, else its field name (as the grid's header).</summary>
+        public override string ToString() => string.IsNullOrEmpty(Caption) ? FieldName : Caption;
         /// <summary>Expands every value of the field (the stand-in shows every row expanded).</summary>
         public void ExpandAll() { }
     }

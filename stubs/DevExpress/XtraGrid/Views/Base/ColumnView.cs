@@ -277,7 +277,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
 
-        public string GetRowCellDisplayText(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => System.Convert.ToString(GetRowCellValue(rowHandle, column));
+        /// <summary>The text the grid shows in the cell (a look-up column's display member).</summary>
+        public string GetRowCellDisplayText(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column) => IsValidRowHandle(rowHandle) ? ShownText(rowHandle, column) : string.Empty;
 
         /// <summary>The text the grid shows in a cell: a look-up column's display text, else the value in the column's display format; a grid view lets CustomColumnDisplayText change it.</summary>
         internal string ShownText(int rowHandle, global::DevExpress.XtraGrid.Columns.GridColumn column)
@@ -288,7 +289,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual string CustomDisplayText(global::DevExpress.XtraGrid.Columns.GridColumn column, int dataIndex, object value, string text) => text;
 
-        private static string DisplayText(global::DevExpress.XtraGrid.Columns.GridColumn column, object value)
+        internal static string DisplayText(global::DevExpress.XtraGrid.Columns.GridColumn column, object value)
         {
             var shown = (column?.ColumnEdit as global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase)?.GetDisplayText(value);
             if (!string.IsNullOrEmpty(shown)) return shown;

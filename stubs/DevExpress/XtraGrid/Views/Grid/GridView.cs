@@ -457,7 +457,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private global::DevExpress.XtraEditors.TextEdit findTextEditorValue;
         public global::DevExpress.XtraEditors.TextEdit FindTextEditor => findTextEditorValue ?? (findTextEditorValue = new global::DevExpress.XtraEditors.TextEdit());
         /// <summary>The text the column shows for the value.</summary>
-        public string GetDisplayTextByColumnValue(global::DevExpress.XtraGrid.Columns.GridColumn column, object value) { return value == null ? string.Empty : System.Convert.ToString(value); }
+        public string GetDisplayTextByColumnValue(global::DevExpress.XtraGrid.Columns.GridColumn column, object value) => value == null ? string.Empty : DisplayText(column, value);
         /// <summary>The text of the find panel.</summary>
         public string FindFilterText { get; set; }
         /// <summary>Sets the find panel text that filters the rows.</summary>
