@@ -495,6 +495,87 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void ADepartmentTickedOnTheVersionTabIsKeptWhenTheCardIsOpenedAgain()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            // The chain's head office with two departments.
+            var edition = Brarovo.Framework.Common.Office.Edition.CurrentEdition;
+            Brarovo.Framework.Common.Office.Edition.CurrentEdition = Brarovo.Framework.Common.Office.BackVisualizationMode.SuperNettop;
+            var departments = new[] { "North", "South" }.Select(name => new Department(Guid.NewGuid()) { NameLocal = name, Parent = Brarovo.Common.CompanySetup.NullableCorporation }).ToList();
+            foreach (var department in departments)
+                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
+            var south = departments[1];
+            var kg = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
+            Save(kg);
+            var category = new AccountingCategory(Guid.NewGuid()) { Name = "Drinks" };
+            var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Bar" };
+            Save(category);
+            Save(place);
+            var kvass = new Product(Guid.NewGuid()) { Name = "Kvass", NameLocal = "Kvass", Num = "00071", Type = ProductType.DISH, MainUnit = kg, MayHaveAssemblyCharts = true, AccountingCategory = category, PlaceType = place, UseDefaultCookingTime = true };
+            var bread = new Product(Guid.NewGuid()) { Name = "Rye bread", NameLocal = "Rye bread", Num = "00072", Type = ProductType.GOODS, MainUnit = kg };
+            Save(kvass);
+            Save(bread);
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (departments.Any(d => EntityManager.INSTANCE.Get<Department>(d.Id) == null) && DateTime.UtcNow < deadline)
+                Application.DoEvents();
+            // Its chart uses versions: the bread is written off in no department yet.
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, kvass, ProductWriteoffStrategy.INGREDIENTS, default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null)
+            {
+                AssembledAmount = 1m,
+                DirectWriteoffStoreSpecification = new StoreSpecification(false),
+                Items = new System.Collections.Generic.List<AssemblyChartItem> { new AssemblyChartItem { Product = bread, AmountIn = 0.2m, AmountMiddle = 0.2m, AmountOut = 0.2m, StoreSpecification = new StoreSpecification(false) } }
+            };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            Func<ProductEditorAssemblyCharts, TabVersion> versionTab = recipes =>
+            {
+                if (!recipes.HasBeenInitialized)
+                    recipes.InitializeTab();
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(recipes, "xtraTabControl");
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(recipes, "tabPageVersion");
+                return Field<TabVersion>(recipes, "tabVersion");
+            };
+            Func<TabVersion, bool> southTicked = tab =>
+            {
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(tab, "gridViewVersions");
+                return (bool)view.GetRowCellValue(0, view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => Equals(c.Tag, south)));
+            };
+            try
+            {
+                bool tickedBefore = true;
+                WithCard(() => { new ProductEditFactory(ProductType.DISH).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(kvass.Id)); return 0; }, form =>
+                {
+                    var recipes = form.ProductEditor.AssemblyChartsTab;
+                    var tab = versionTab(recipes);
+                    // The user starts editing the chart, clicks the south department's check of the bread and saves the card.
+                    recipes.gridViewCharts.FocusedRowHandle = 0;
+                    ((DevExpress.XtraBars.BarCheckItem)typeof(ProductEditorAssemblyCharts).GetField("barCheckItemEdit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(recipes)).Checked = true;
+                    typeof(ProductEditorAssemblyCharts).GetMethod("barCheckItemEdit_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(recipes, new object[] { null, null });
+                    tickedBefore = southTicked(tab);
+                    var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(tab, "gridViewVersions");
+                    view.FocusedRowHandle = 0;
+                    view.FocusedColumn = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => Equals(c.Tag, south));
+                    var table = Field<DevExpress.XtraGrid.GridControl>(tab, "gridVersions").Controls.OfType<DataGridView>().Single();
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new KeyEventArgs(Keys.Space) });
+                    form.ProductEditor.OnBrarovoOk();
+                });
+                Assert.False(tickedBefore);
+
+                bool tickedAfter = false;
+                WithCard(() => { new ProductEditFactory(ProductType.DISH).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(kvass.Id)); return 0; }, form =>
+                {
+                    tickedAfter = southTicked(versionTab(form.ProductEditor.AssemblyChartsTab));
+                    form.ProductEditor.OnBrarovoCancel();
+                });
+                Assert.True(tickedAfter);
+            }
+            finally
+            {
+                Brarovo.Framework.Common.Office.Edition.CurrentEdition = edition;
+            }
+        }
+
+        [Fact]
         public void ABarcodeAddedOnTheUnitsTabIsSavedWithTheProduct()
         {
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();

@@ -28,6 +28,19 @@ namespace DevExpress.XtraEditors
             IsModified = false;
         }
 
+        /// <summary>
+        /// Takes the check state a user gave a cell as the editor's value: ValueChecked or ValueUnchecked when
+        /// both are set, else true or false; a QueryValueByCheckState handler may give its own value.
+        /// </summary>
+        internal void TakeCheckState(System.Windows.Forms.CheckState state)
+        {
+            var check = Properties;
+            var e = new global::DevExpress.XtraEditors.Controls.QueryValueByCheckStateEventArgs { CheckState = state,
+                Value = check.ValueChecked != null && check.ValueUnchecked != null ? (state == System.Windows.Forms.CheckState.Checked ? check.ValueChecked : check.ValueUnchecked) : (object)(state == System.Windows.Forms.CheckState.Checked) };
+            check.RaiseQueryValueByCheckState(this, e);
+            EditValue = e.Value;
+        }
+
         protected override System.Windows.Forms.Control CreateInner()
         {
             var box = new System.Windows.Forms.CheckBox();

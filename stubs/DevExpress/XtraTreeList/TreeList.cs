@@ -519,9 +519,7 @@ namespace DevExpress.XtraTreeList
         {
             ShowEditor();
             if (!(ActiveEditor is global::DevExpress.XtraEditors.CheckEdit editor)) return;
-            var check = editor.Properties;
-            var on = (bool)ShownValue(editingNode, editingColumn, false);
-            editor.EditValue = check.ValueChecked != null && check.ValueUnchecked != null ? (on ? check.ValueUnchecked : check.ValueChecked) : (object)!on;
+            editor.TakeCheckState((bool)ShownValue(editingNode, editingColumn, false) ? System.Windows.Forms.CheckState.Unchecked : System.Windows.Forms.CheckState.Checked);
             CloseEditor();
         }
 

@@ -340,9 +340,7 @@ namespace DevExpress.XtraVerticalGrid
         {
             ShowEditor();
             if (!(ActiveEditor is global::DevExpress.XtraEditors.CheckEdit editor)) return;
-            var item = editor.Properties;
-            var on = (bool)Shown(editingRow, editingRecord, true);
-            editor.EditValue = item.ValueChecked != null && item.ValueUnchecked != null ? (on ? item.ValueUnchecked : item.ValueChecked) : (object)!on;
+            editor.TakeCheckState((bool)Shown(editingRow, editingRecord, true) ? System.Windows.Forms.CheckState.Unchecked : System.Windows.Forms.CheckState.Checked);
             CloseEditor();
         }
 

@@ -10,6 +10,7 @@ namespace DevExpress.XtraEditors.Repository
         public object DisplayValueUnchecked { get; set; }
         public bool AutoWidth { get; set; }
         public event global::DevExpress.XtraEditors.Controls.QueryValueByCheckStateEventHandler QueryValueByCheckState;
+        internal void RaiseQueryValueByCheckState(object editor, global::DevExpress.XtraEditors.Controls.QueryValueByCheckStateEventArgs e) => QueryValueByCheckState?.Invoke(editor, e);
         public int RadioGroupIndex { get; set; }
         public object CreatePainter() { return default; }
         public object CreateViewInfo() { return default; }

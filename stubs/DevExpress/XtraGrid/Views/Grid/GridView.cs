@@ -213,9 +213,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             ShowEditor();
             if (!(ActiveEditor is global::DevExpress.XtraEditors.CheckEdit editor)) return;
-            var check = editor.Properties;
-            var on = IsChecked(editingRow, editingColumn);
-            editor.EditValue = check.ValueChecked != null && check.ValueUnchecked != null ? (on ? check.ValueUnchecked : check.ValueChecked) : (object)!on;
+            editor.TakeCheckState(IsChecked(editingRow, editingColumn) ? System.Windows.Forms.CheckState.Unchecked : System.Windows.Forms.CheckState.Checked);
             CloseEditor();
         }
 
