@@ -93,6 +93,33 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void ANewWriteOffShowsItsLinesGridOnEveryProductTypeTab()
+		{
+			LayoutSaveHelperBuilder.Factory = new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
+			var tab = new WriteOffDocumentTab("Write-offs");
+			using (var window = new Form())
+			{
+				// The main window's tabs, shown, with the write-off list on them.
+				var tabs = new DevExpress.XtraTab.XtraTabControl { Dock = DockStyle.Fill };
+				window.Controls.Add(tabs);
+				window.Show();
+				TabManager.SetInstance(tabs);
+				TabManager.INSTANCE.AddOrSelectPage(tab);
+				((AbstractDocumentManager)TabManager.INSTANCE.GetControlById(TabManager.INSTANCE.GetCurrentTabId())).buttonNew.PerformClick();
+				var editor = Assert.IsType<WriteOffForm>(TabManager.INSTANCE.GetControlById(TabManager.INSTANCE.GetCurrentTabId()));
+				var productTypes = (DevExpress.XtraTab.XtraTabControl)typeof(IncomingDocumentsEditor).GetField("productTypeFilterableTabControl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor);
+				// The lines grid stands on the tab shown, the one of every type first, then on each tab the user picks.
+				foreach (var page in productTypes.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().ToList())
+				{
+					productTypes.SelectedTabPage = page;
+					Assert.Same(page, editor.GridControl.Parent);
+					Assert.True(editor.GridControl.Visible);
+				}
+			}
+			TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+		}
+
+		[Fact]
 		public void WriteOffEditorSavesTheChangedWriteOff()
 		{
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });

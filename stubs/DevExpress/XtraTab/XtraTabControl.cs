@@ -39,13 +39,12 @@ namespace DevExpress.XtraTab
         }
 
         /// <summary>
-        /// Once the control is created (as Windows Forms shows its pages), shows the selected page
-        /// alone: under Mono the control keeps showing the page it showed when a page is inserted
-        /// before it.
+        /// Shows the selected page alone, also before the control is created (Mono hides every page
+        /// added until then, so the controls on the selected one read as hidden): under Mono the
+        /// control keeps showing the page it showed when a page is inserted before it.
         /// </summary>
         private void ShowSelectedPage()
         {
-            if (!IsHandleCreated) return;
             var selected = SelectedTab;
             foreach (System.Windows.Forms.Control page in base.TabPages)
                 page.Visible = page == selected;
