@@ -211,6 +211,32 @@ namespace Configuration.Tests
             Assert.True(other.IsChanged);
         }
 
+        [Fact]
+        public void ACauseAddedWithTheCancelCauseDialogHasTheNameTypedInIt()
+        {
+            var settings = new DeliverySettingsModel();
+            var controller = new DeliverySettingsController(DeliverySettingsRepository.Instance, Brarovo.UI.BRDCustomers.Cities.CitiesRepository.Instance, CancelCauseRepository.Instance);
+            // The dialog opens with no name; the user types one and saves.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<Brarovo.UI.DeliveryCancelCauseEditForm>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    Descendants<DevExpress.XtraEditors.TextEdit>(dialog).Single().Text = "Customer left";
+                    Descendants<DevExpress.XtraEditors.SimpleButton>(dialog).Single(b => b.Name == "buttonSave").PerformClick();
+                    if (dialog.Visible)
+                        dialog.Close();
+                };
+                timer.Start();
+                controller.EditCancelCause(settings, new CancelCauseModel(settings));
+            }
+
+            Assert.Equal("Customer left", Assert.Single(settings.CancelCauses).Name);
+        }
+
         /// <summary>The completion models as the program registers them (its subclass adds nothing here).</summary>
         private sealed class CompletionModels : BrarovoCompletionModels
         {

@@ -59,6 +59,7 @@ namespace DevExpress.XtraEditors
 
         public BaseEdit()
         {
+            DataBindings.CollectionChanged += (s, e) => { if (e.Element is System.Windows.Forms.Binding binding) { binding.Parse -= ParseEmpty; binding.Parse += ParseEmpty; } };
             Inner = CreateInner();
             if (Inner != null)
             {
@@ -83,6 +84,12 @@ namespace DevExpress.XtraEditors
                 Inner.LostFocus += (s, e) => OnLostFocus(e);
             }
         }
+
+        /// <summary>
+        /// An editor with no value gives its binding no value: Mono's binding writes the empty value back as
+        /// DBNull, which a property cannot take; as null a reference or nullable property takes it.
+        /// </summary>
+        private static void ParseEmpty(object sender, System.Windows.Forms.ConvertEventArgs e) { if (e.Value is System.DBNull) e.Value = null; }
 
         private System.Windows.Forms.MouseEventArgs ToEditor(System.Windows.Forms.MouseEventArgs e) => new System.Windows.Forms.MouseEventArgs(e.Button, e.Clicks, e.X + Inner.Left, e.Y + Inner.Top, e.Delta);
 
