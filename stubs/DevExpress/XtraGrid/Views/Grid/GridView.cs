@@ -213,9 +213,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             ShowEditor();
             if (!(ActiveEditor is global::DevExpress.XtraEditors.CheckEdit editor)) return;
-            var check = editor.Properties;
-            var on = IsChecked(editingRow, editingColumn);
-            editor.EditValue = check.ValueChecked != null && check.ValueUnchecked != null ? (on ? check.ValueUnchecked : check.ValueChecked) : (object)!on;
+            editor.TakeCheckState(IsChecked(editingRow, editingColumn) ? System.Windows.Forms.CheckState.Unchecked : System.Windows.Forms.CheckState.Checked);
             CloseEditor();
         }
 
@@ -465,7 +463,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private global::DevExpress.XtraEditors.TextEdit findTextEditorValue;
         public global::DevExpress.XtraEditors.TextEdit FindTextEditor => findTextEditorValue ?? (findTextEditorValue = new global::DevExpress.XtraEditors.TextEdit());
         /// <summary>The text the column shows for the value.</summary>
-        public string GetDisplayTextByColumnValue(global::DevExpress.XtraGrid.Columns.GridColumn column, object value) { return value == null ? string.Empty : System.Convert.ToString(value); }
+        public string GetDisplayTextByColumnValue(global::DevExpress.XtraGrid.Columns.GridColumn column, object value) => value == null ? string.Empty : DisplayText(column, value);
         /// <summary>The text of the find panel.</summary>
         public string FindFilterText { get; set; }
         /// <summary>Sets the find panel text that filters the rows.</summary>
