@@ -246,8 +246,10 @@ namespace Finance.Tests
             {
                 var sheet = reader.ReadToEnd();
                 var cells = System.Text.RegularExpressions.Regex.Matches(sheet, "<t>(.*?)</t>").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToList();
-                // Its row: product, (size, unit), supplier and last price, (markup), amount received.
-                Assert.Equal(new[] { "Pepper what-if", "", "", "Spices", "30.0", "", "3.0" }, cells.Skip(cells.IndexOf("Pepper what-if")).Take(7));
+                // Its row as the grid shows it: product, (size, unit), supplier and last price, (markup), amount received.
+                var row = cells.Skip(cells.IndexOf("Pepper what-if")).Take(7).ToList();
+                Assert.Equal(new[] { "Pepper what-if", "", "", "Spices", "" }, row.Take(4).Concat(row.Skip(5).Take(1)));
+                Assert.Equal(new[] { 30m, 3m }, new[] { row[4], row[6] }.Select(cell => decimal.Parse(cell, System.Globalization.CultureInfo.InvariantCulture)));
             }
             file.Delete();
         }

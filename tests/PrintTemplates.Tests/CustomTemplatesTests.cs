@@ -137,6 +137,12 @@ namespace PrintTemplates.Tests
                 XtraMessageBoxForm.Answer = args => DialogResult.Yes;
                 Field<DevExpress.XtraBars.BarButtonItem>(manager, "barButtonDeleteCustom").PerformClick();
                 Assert.True(OnServer("Receipt, short").Deleted);
+                // A removed template is listed only while removed ones are shown.
+                Assert.DoesNotContain(Enumerable.Range(0, view.RowCount), i => ((TemplateRecord)view.GetRow(i)).Title == "Receipt, short");
+                var showRemoved = Field<DevExpress.XtraBars.BarCheckItem>(manager, "barCheckShowRemoved");
+                showRemoved.Checked = true;
+                showRemoved.PerformClick();
+                Focus(view, "Receipt, short");
                 Assert.True(((TemplateRecord)view.GetFocusedRow()).Deleted);
 
                 Field<DevExpress.XtraBars.BarButtonItem>(manager, "barButtonRestoreCustom").PerformClick();
