@@ -26,6 +26,15 @@ namespace BrarovoServer
 			"export", "print", "count", "can", "ping", "read", "request", "list", "try"
 		};
 
+		/// <summary>The arguments that list the deleted entities and those that list the restored ones, by method.</summary>
+		private static readonly Dictionary<string, int[][]> DeletedAndRestoredArgs = new Dictionary<string, int[][]>
+		{
+			["updateLocalTaxes"] = new[] { new[] { 1 }, new[] { 2 } },
+			["updateTaxCategoryList"] = new[] { new[] { 1 }, new[] { 2 } },
+			["refreshGroupProperties"] = new[] { new[] { 1, 4 }, new[] { 7 } },
+			["updateProductsAndGroups"] = new[] { new[] { 1, 4, 7 }, new int[0] }
+		};
+
 		private readonly Store store;
 
 		/// <summary>What has been paid on each document (by id) through the payment dialogs.</summary>
@@ -595,6 +604,16 @@ namespace BrarovoServer
 				}
 				saved.ForEach(store.Put);
 			}
+			// Calls that send what they delete and what they restore as lists of their own: those are marked so.
+			if (DeletedAndRestoredArgs.TryGetValue(method, out var lists) && args.Count > lists.SelectMany(l => l).Max())
+			{
+				for (var i = 0; i < 2; i++)
+				{
+					var listed = new List<Guid>();
+					lists[i].ToList().ForEach(index => CollectIds(args[index], listed));
+					listed.ForEach(id => store.MarkDeleted(id, i == 0));
+				}
+			}
 			// duplicateDocument(type, id) answers a new, unposted copy of the stored document (not stored until saved).
 			if (method == "duplicateDocument")
 			{
@@ -943,8 +962,8 @@ namespace BrarovoServer
 		/// </summary>
 		private JToken UnpaidDocuments(JArray args)
 		{
-			var from = args.Count > 0 && args[0].Type == JTokenType.Date ? (DateTime?)args[0] : null;
-			var to = args.Count > 1 && args[1].Type == JTokenType.Date ? (DateTime?)args[1] : null;
+			var from = args.Count > 0 ? DateOf(args[0]) : null;
+			var to = args.Count > 1 ? DateOf(args[1]) : null;
 			var incoming = args.Count < 5 || args[4].Type != JTokenType.Boolean || (bool)args[4];
 			var kinds = incoming ? IncomingDocumentTypes : OutgoingDocumentTypes;
 			var result = new JArray();
@@ -962,7 +981,7 @@ namespace BrarovoServer
 				{
 					continue;
 				}
-				var date = document["dateIncoming"] != null && document["dateIncoming"].Type == JTokenType.Date ? (DateTime?)document["dateIncoming"] : null;
+				var date = DateOf(document["dateIncoming"]);
 				if (date.HasValue && (from.HasValue && date.Value < from.Value.Date || to.HasValue && date.Value.Date > to.Value))
 				{
 					continue;
@@ -1069,9 +1088,11 @@ namespace BrarovoServer
 				var service = wanted == "INCOMING_SERVICE" || wanted == "OUTGOING_SERVICE";
 				// An outgoing invoice's list record is the one its list's selling actions take.
 				var outgoing = wanted == "OUTGOING_INVOICE";
+				// A sales document's list record is the one its list's filter by generated sales reads.
+				var sales = wanted == "SALES_DOCUMENT";
 				var record = new JObject
 				{
-					["$type"] = payroll ? "PayrollDocumentListRecord" : service ? "BaseServiceListRecord" : outgoing ? "OutgoingDocumentListRecord" : "AccountingDocumentListRecord",
+					["$type"] = payroll ? "PayrollDocumentListRecord" : service ? "BaseServiceListRecord" : outgoing ? "OutgoingDocumentListRecord" : sales ? "SalesDocumentListRecord" : "AccountingDocumentListRecord",
 					["documentID"] = item.Id.ToString(),
 					["type"] = type.DeepClone(),
 					["number"] = document["documentNumber"]?.DeepClone(),
@@ -1083,7 +1104,7 @@ namespace BrarovoServer
 					["sumToShow"] = document["sum"] != null && document["sum"].Type != JTokenType.Null ? document["sum"].DeepClone() : 0m
 				};
 				// A store document's list record also carries its amount, which group posting checks.
-				if (!payroll && !service && !outgoing)
+				if (!payroll && !service && !outgoing && !sales)
 				{
 					record["amount"] = record["sumToShow"].DeepClone();
 				}

@@ -19,14 +19,7 @@ namespace Configuration.Tests
     public class CorporationPagesTests : IDisposable
     {
         private readonly Server.Tests.ServerStandIn server = new Server.Tests.ServerStandIn();
-        private readonly Department department = new Department(Guid.NewGuid())
-        {
-            Name = new LocalizableValue("Centre"),
-            AccountingMethod = AccountingMethod.SLIDING_AVERAGE,
-            BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(360) },
-            OperationalDaySettings = new OperationalDaySettings { DayCloseTime = new DayTime(1380) },
-            TimeCorrectionMap = new Dictionary<Role, DateInterval>()
-        };
+        private readonly Department department;
         private readonly Form host = new Form();
 
         public CorporationPagesTests()
@@ -36,30 +29,32 @@ namespace Configuration.Tests
             UpdateManager.INSTANCE.BeginListen();
             Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
-            var corporation = new Corporation(Guid.NewGuid())
-            {
-                PersonalDataProcessingSettings = new PersonalDataProcessingSettings { CustomerDataTransferType = CustomerDataTransferType.SEND },
-                AddressShowTypeSettings = new AddressShowTypeSettings(),
-                StoreAccountingSettings = new StoreAccountingSettings(),
-                Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." }
-            };
+            // The server's corporation, setup and department get the settings these pages show and save.
+            var corporation = Brarovo.Common.CompanySetup.Corporation;
+            corporation.PersonalDataProcessingSettings = new PersonalDataProcessingSettings { CustomerDataTransferType = CustomerDataTransferType.SEND };
             // The cash account the setup returns prepayments to, and the invoices' default accounts.
             var cash = new Account(Guid.NewGuid(), new LocalizableValue("Cash"), AccountType.CASH);
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, cash).CallSync();
-#pragma warning disable 618 // the server's setup object, as the server sends it
-            var setup = new CafeSetup { PrepayReturnAccount = cash, DefaultInvoiceRevenueAccount = cash, DefaultInvoiceAccountTo = cash,
-                CleanEventsSettings = new CleanEventsSettings(), ChequePrintSettings = new ChequePrintSettings(), ReportOfQualitySettings = new ReportOfQualitySettings(), OrdermanSettings = new OrdermanSettings(), Id = Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings(), PbxSettings = new PbxSettings { VoipApplication = VoipApplication.VALUES[0], TransportProtocol = TransportProtocol.VALUES[0], NatTraversalMethod = NatTraversalMethod.VALUES[0], KeepAliveMode = KeepAliveMode.VALUES[0], ServerPort = 5060, ExpirationTime = 3600, KeepAliveInterval = 30 },
-                TapiSettings = new TapiSettings(), ReservesSettings = new ReservesSettings(), TerminalsSettings = new TerminalsSettings(),
-                PrefixBarcodeWeightGoods = 20, PrefixBarcodePieceGoods = 21, PrefixBarcodeServiceCheques = 22 };
-#pragma warning restore 618
+            var setup = EntityManager.INSTANCE.GetSingleton<CafeSetup>();
+            setup.PrepayReturnAccount = setup.DefaultInvoiceRevenueAccount = setup.DefaultInvoiceAccountTo = cash;
+            setup.CleanEventsSettings = new CleanEventsSettings();
+            setup.ReportOfQualitySettings = new ReportOfQualitySettings();
+            setup.OrdermanSettings = new OrdermanSettings();
+            setup.PbxSettings = new PbxSettings { VoipApplication = VoipApplication.VALUES[0], TransportProtocol = TransportProtocol.VALUES[0], NatTraversalMethod = NatTraversalMethod.VALUES[0], KeepAliveMode = KeepAliveMode.VALUES[0], ServerPort = 5060, ExpirationTime = 3600, KeepAliveInterval = 30 };
+            setup.PrefixBarcodeWeightGoods = 20;
+            setup.PrefixBarcodePieceGoods = 21;
+            setup.PrefixBarcodeServiceCheques = 22;
+            department = EntityManager.INSTANCE.GetAllNotDeleted<Department>().Single();
+            department.Name = new LocalizableValue("Centre");
+            department.AccountingMethod = AccountingMethod.SLIDING_AVERAGE;
+            department.OperationalDaySettings = new OperationalDaySettings { DayCloseTime = new DayTime(1380) };
+            department.TimeCorrectionMap = new Dictionary<Role, DateInterval>();
             // The department belongs to a legal entity of the corporation.
             var jurPerson = new JurPerson(Guid.NewGuid()) { NameLocal = "Centre Ltd", CEParent = corporation };
             department.CEParent = jurPerson;
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, jurPerson).CallSync();
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new NotificationConfiguration(Guid.NewGuid())).CallSync();
-            WaitFor(() => Brarovo.Common.CompanySetup.NullableCorporation != null && EntityManager.INSTANCE.GetSingleton<CafeSetup>() != null
-                && EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>() != null && EntityManager.INSTANCE.Get<Department>(department.Id) != null);
+            WaitFor(() => EntityManager.INSTANCE.Get<JurPerson>(jurPerson.Id) != null && !ReferenceEquals(EntityManager.INSTANCE.Get<Department>(department.Id), department));
             // Taken after login from the loaded entities, as the program does.
             Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
             Brarovo.Common.UserConfig.SetInstance("admin");
@@ -137,12 +132,13 @@ namespace Configuration.Tests
         }
 
         [Fact]
-        public void NumerationDialogOfADepartmentOffersNoTemplateWhileTheLicenceRefusesTheDocumentTypes()
+        public void NumerationDialogOfADepartmentOffersTheTemplatesOfTheDocumentTypesTheLicenceAllows()
         {
-            // A template of the corporation for incoming invoices, kept on the server.
+            // Templates of the corporation for incoming and outgoing invoices, kept on the server.
             var settings = new DocumentNumberingSettings(Guid.NewGuid(), Brarovo.Common.CompanySetup.Corporation, DocumentType.INCOMING_INVOICE) { Template = "IN-#" };
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, settings).CallSync();
-            WaitFor(() => EntityManager.INSTANCE.Get<DocumentNumberingSettings>(settings.Id) != null);
+            var outgoing = new DocumentNumberingSettings(Guid.NewGuid(), Brarovo.Common.CompanySetup.Corporation, DocumentType.OUTGOING_INVOICE) { Template = "OUT-#" };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, settings, outgoing).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<DocumentNumberingSettings>(settings.Id) != null && EntityManager.INSTANCE.Get<DocumentNumberingSettings>(outgoing.Id) != null);
             var control = OpenTab();
             var page = Focus(control, e => e.Id == department.Id);
             object rows = null;
@@ -153,16 +149,26 @@ namespace Configuration.Tests
                 press = type.GetMethod("documentNumerationSettings_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
 
             // The numeration row's button opens the dialog; it lists what it offers and is closed with OK.
-            int? offered = null;
+            string[] offered = null;
+            Form shown = null;
             EventHandler answer = (sender, args) =>
             {
                 var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DocumentNumerationSettingsEditForm" && f.Visible);
                 if (dialog == null || offered != null)
                     return;
-                offered = ((DevExpress.XtraGrid.Views.Base.ColumnView)FindPage<DevExpress.XtraGrid.GridControl>(dialog).MainView).RowCount;
-                dialog.BeginInvoke((Action)(() => Field<DevExpress.XtraEditors.SimpleButton>(dialog, "buttonOk").PerformClick()));
+                var view = (DevExpress.XtraGrid.Views.Base.ColumnView)FindPage<DevExpress.XtraGrid.GridControl>(dialog).MainView;
+                offered = Enumerable.Range(0, view.RowCount).Select(row => ((Brarovo.Configuration.DocumentNumeration.DocumentNumerationRecord)view.GetRow(row)).Template).ToArray();
+                shown = dialog;
+                dialog.BeginInvoke((Action)(() =>
+                {
+                    try { Field<DevExpress.XtraEditors.SimpleButton>(dialog, "buttonOk").PerformClick(); }
+                    catch (Exception) { Field<DevExpress.XtraEditors.SimpleButton>(dialog, "buttonCancel").PerformClick(); }
+                }));
             };
             Application.Idle += answer;
+            // The licence allows incoming invoices and refuses outgoing ones.
+            var allowed = DocumentType.INCOMING_INVOICE.IsAllowedByLicense;
+            DocumentType.INCOMING_INVOICE.IsAllowedByLicense = true;
             try
             {
                 press.Invoke(rows, new object[] { null, null });
@@ -170,9 +176,11 @@ namespace Configuration.Tests
             finally
             {
                 Application.Idle -= answer;
+                DocumentType.INCOMING_INVOICE.IsAllowedByLicense = allowed;
             }
 
-            Assert.Equal(0, offered);
+            Assert.Equal(new[] { "IN-#" }, offered);
+            Assert.Equal(DialogResult.OK, shown.DialogResult);
             Assert.False((bool)page.Model.CorporationObjects.GetType().GetProperty("IsChanged").GetValue(page.Model.CorporationObjects));
         }
 
@@ -453,9 +461,6 @@ namespace Configuration.Tests
         /// <summary>The restaurant tab as the menu opens it; its first node, the department, shows the restaurant page.</summary>
         private Control OpenRestaurantTab()
         {
-            // The restaurant page takes the gain category every server holds.
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new CashFlowCategory(CashFlowCategory.IdCashFlowCategoryGain)).CallSync();
-            WaitFor(() => EntityManager.INSTANCE.Get<CashFlowCategory>(CashFlowCategory.IdCashFlowCategoryGain) != null);
             Brarovo.UI.Common.Helpers.LayoutSaveHelperBuilder.Factory = new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
             var control = new RmsConfigurationTab("Restaurant").CreateControl();
             control.Dock = DockStyle.Fill;

@@ -25,8 +25,6 @@ namespace Documents.Tests
 		{
 			this.client = client;
 			StoreCommonTests.SetUpTabs();
-			if (!CafeSetup.IsCafeSetupLoaded)
-				client.Save(new CafeSetup { Id = Guid.NewGuid(), DocSettings = new DocumentSettings() });
 			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
 			Permission.CurrentUser = () => administrator;
 			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
@@ -93,6 +91,33 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void ANewWriteOffShowsItsLinesGridOnEveryProductTypeTab()
+		{
+			LayoutSaveHelperBuilder.Factory = new Brarovo.UI.Common.Managers.RMSLayoutSaveHelperFactory();
+			var tab = new WriteOffDocumentTab("Write-offs");
+			using (var window = new Form())
+			{
+				// The main window's tabs, shown, with the write-off list on them.
+				var tabs = new DevExpress.XtraTab.XtraTabControl { Dock = DockStyle.Fill };
+				window.Controls.Add(tabs);
+				window.Show();
+				TabManager.SetInstance(tabs);
+				TabManager.INSTANCE.AddOrSelectPage(tab);
+				((AbstractDocumentManager)TabManager.INSTANCE.GetControlById(TabManager.INSTANCE.GetCurrentTabId())).buttonNew.PerformClick();
+				var editor = Assert.IsType<WriteOffForm>(TabManager.INSTANCE.GetControlById(TabManager.INSTANCE.GetCurrentTabId()));
+				var productTypes = (DevExpress.XtraTab.XtraTabControl)typeof(IncomingDocumentsEditor).GetField("productTypeFilterableTabControl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor);
+				// The lines grid stands on the tab shown, the one of every type first, then on each tab the user picks.
+				foreach (var page in productTypes.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().ToList())
+				{
+					productTypes.SelectedTabPage = page;
+					Assert.Same(page, editor.GridControl.Parent);
+					Assert.True(editor.GridControl.Visible);
+				}
+			}
+			TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+		}
+
+		[Fact]
 		public void WriteOffEditorSavesTheChangedWriteOff()
 		{
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
@@ -100,6 +125,36 @@ namespace Documents.Tests
 			var saved = EditAndApply(new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "WO-ED", DocumentStatus.NEW, store, account), DocumentType.WRITEOFF_DOCUMENT);
 			AssertSavedWithItsLine(saved);
 			Assert.Equal(store.Id, saved.DocStore.Id);
+		}
+
+		[Fact]
+		public void WriteOffEditorShowsItsDateAsADate()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
+			var document = new WriteoffDocument(Guid.NewGuid(), new DateTime(2026, 3, 14), "WO-DATE", DocumentStatus.NEW, store, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT };
+			client.SaveDocument(document);
+			StoreCommonInstance.INSTANCE.OpenDocument(DocumentType.WRITEOFF_DOCUMENT, document.Id);
+			var editor = (IncomingDocumentsEditor)TabManager.INSTANCE.GetControlById(document.Id.ToString());
+			// The editor shown in a window, as its tab shows it.
+			var holder = editor.Parent;
+			using (var window = new Form())
+			{
+				window.Controls.Add(editor);
+				window.Show();
+				try
+				{
+					// The date editor shows the date in the format of its mask (from the editor's resources).
+					var shown = editor.Controls.Find("dateEditDate", true).Single().Controls.OfType<DateTimePicker>().Single().Text;
+					Assert.True(DateTime.TryParse(shown, out var date), shown);
+					Assert.Equal(document.DateIncoming, date);
+				}
+				finally
+				{
+					holder.Controls.Add(editor);
+					TabManager.INSTANCE.DeleteTab(document.Id.ToString());
+				}
+			}
 		}
 
 		[Fact]

@@ -176,14 +176,57 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void ConceptionsTabDeletesAConceptionNoDepartmentUses()
+        {
+            // A department saved with no list of conceptions comes back holding an empty one.
+            Save(new Department(Guid.NewGuid()) { NameLocal = "Centre", Conceptions = null },
+                d => ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, d));
+            var grill = Save(new Conception(Guid.NewGuid()) { Name = "Гриль", NameLocal = "Гриль", Code = "G" },
+                c => ServiceClientFactory.BrarovoSetupService.UpdateConception(new ByValue<Conception>(c)));
+            var sushi = Save(new Conception(Guid.NewGuid()) { Name = "Суши", NameLocal = "Суши", Code = "S" },
+                c => ServiceClientFactory.BrarovoSetupService.UpdateConception(new ByValue<Conception>(c)));
+            var control = Open(new Conceptions.ConceptionsTab("Conceptions"));
+            var view = (DevExpress.XtraGrid.Views.Base.ColumnView)All(control).OfType<BrarovoGrid>().First().MainView;
+
+            // Actions → Delete, Yes in the question box.
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+            try
+            {
+                view.FocusedRowHandle = view.GetRowHandle(Array.FindIndex(Rows<Conception>(control), c => c.Id == grill.Id));
+                Press(control, "buttonActions");
+                ((ToolStripMenuItem)typeof(Conceptions).GetField("toolStripMenuItemDelete", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control)).PerformClick();
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+            }
+
+            Arrives<Conception>(c => c.Id == grill.Id && c.Deleted);
+            Application.DoEvents();
+            Assert.Contains(Rows<Conception>(control), c => c.Id == sushi.Id && !c.Deleted);
+
+            // The list, loaded again when the saved conception comes back, no longer shows it; "show
+            // deleted" brings it back, with the Deleted column.
+            Func<Conception[]> shown = () => Enumerable.Range(0, view.RowCount).Select(h => (Conception)view.GetRow(h)).ToArray();
+            for (var deadline = DateTime.Now.AddSeconds(20); shown().Any(c => c.Id == grill.Id) && DateTime.Now < deadline; Thread.Sleep(100))
+                Application.DoEvents();
+            Assert.DoesNotContain(shown(), c => c.Id == grill.Id);
+            ((CheckBox)control.Controls.Find("checkShowDeleted", true).Single()).Checked = true;
+            Assert.Contains(shown(), c => c.Id == grill.Id && c.Deleted);
+            Assert.True(view.GridControl.Controls.OfType<DataGridView>().Single().Columns.Contains("Deleted"));
+        }
+
+        [Fact]
         public void AutoAdditionTabShowsTheServersRules()
         {
             var bread = Save(new Product(Guid.NewGuid()) { NameLocal = "Хлеб", Type = ProductType.GOODS },
                 p => { ServiceClientFactory.ProductsService.UpdateProduct(new ByValue<Product>(p), false, false).CallSync(); return null; });
-            var settings = new AutoAdditionSettings(Guid.NewGuid());
+            // The server's settings record gets a rule.
+            var settings = new AutoAdditionSettings(AutoAdditionSettings.Instance.Id);
             var rule = new AutoAdditionSettingsItem { Product = bread, Quantity = 2m, AutoAdditionType = AutoAdditionType.PER_PERSON };
             settings.Items.Add(rule);
-            Save(settings, s => ServiceClientFactory.BrarovoSetupService.CreateAutoAdditionSettings(new ByValue<AutoAdditionSettings>(s), rule));
+            ServiceClientFactory.BrarovoSetupService.CreateAutoAdditionSettings(new ByValue<AutoAdditionSettings>(settings), rule).CallSync();
+            Arrives<AutoAdditionSettings>(s => s.Items.Any(i => i.Product != null && i.Product.Id == bread.Id));
 
             var rows = Rows<AutoAdditionSettingsListRecord>(Open(new AutoAdditionSettingsTabPage()));
 

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using Brarovo.BackApi.Core;
@@ -8,7 +11,11 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI;
 using Brarovo.UI.Editions;
 using Brarovo.UI.StartPage;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraNavBar;
 using Xunit;
+using MenuItem = Brarovo.BackApi.Core.MenuItem;
 
 namespace Start.Tests
 {
@@ -26,63 +33,17 @@ namespace Start.Tests
             var mainControl = new MainControl();
             typeof(MainForm).GetField("mainControl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(MainFormInstance.MainForm, mainControl);
             if (!ServerSession.IsConnected)
+            {
                 Assert.Equal(ConnectionResult.NoError, Connect("admin", "admin"));
+                // As the login does once connected; the entity cache holds what the server's database holds.
+                UpdateManager.INSTANCE.BeginListen();
+            }
             if (administrator)
             {
                 // The shipped admin holds no permissions on the stand-in: the test makes the session's user an administrator.
                 var user = ServerSession.CurrentSession.GetCurrentUser();
                 user.IsAdministrator = true;
                 Permission.CurrentUser = () => user;
-            }
-            // The server's database holds its corporation (with its settings and main currency),
-            // the restaurant's settings and its department.
-            if (Brarovo.Common.CompanySetup.NullableCorporation == null)
-            {
-                var corporation = new Corporation(System.Guid.NewGuid())
-                {
-                    PersonalDataProcessingSettings = new PersonalDataProcessingSettings(),
-                    AddressShowTypeSettings = new AddressShowTypeSettings(),
-                    StoreAccountingSettings = new StoreAccountingSettings(),
-                    Currency = new Currency { IsoName = "RUB", ShortNameForGui = "r." },
-                    VatAccounting = VatAccounting.VAT_INCLUDED_IN_PRICE
-                };
-                var department = new Department(System.Guid.NewGuid())
-                {
-                    NameLocal = "Centre", Parent = corporation,
-                    BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) },
-                    OperationalDaySettings = new OperationalDaySettings { DayCloseTime = new DayTime(5 * 60) }
-                };
-                var city = new City(System.Guid.NewGuid(), "Riverside");
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, city).CallSync();
-                // The predefined income cash flow category.
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new CashFlowCategory(CashFlowCategory.IdCashFlowCategoryGain) { NameLocal = "Income", Type = CashFlowType.OPERATING }).CallSync();
-                // The settings singletons the first replication leaves.
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new DeliveryConfirmationSettings(System.Guid.NewGuid()),
-                    new DeliverySmsSendingSettings(System.Guid.NewGuid()) { EventSettings = new System.Collections.Generic.Dictionary<DeliverySmsSendingEventType, DeliverySmsSendingSetting>() },
-                    new AutoAdditionSettings(System.Guid.NewGuid()) { Items = new System.Collections.Generic.List<AutoAdditionSettingsItem>() }).CallSync();
-                // The notification settings, the loyalty cards' settings and their default discount the server's database holds.
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(new NotificationConfiguration(System.Guid.NewGuid()),
-                    new DiscountCardType(System.Guid.NewGuid()) { NameLocal = "Loyalty", IsDefaultMidaRex1 = true }, new MidaRex1Settings(System.Guid.NewGuid())).CallSync();
-                // The loyalty network's common settings (of no payment type), which the non-cash payment types' editor reads.
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new BraratroNetSettings(System.Guid.NewGuid())).CallSync();
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, new LogisticsSettings(System.Guid.NewGuid())
-                    { LogisticsSettingsItems = new System.Collections.Generic.List<LogisticsSettingsItem>(), UsersExcludedFromDistribution = new System.Collections.Generic.List<User>() }).CallSync();
-                var deliverySettings = (DeliverySettings)System.Activator.CreateInstance(typeof(DeliverySettings), System.Guid.NewGuid());
-                deliverySettings.DefaultCity = city.Id;
-#pragma warning disable 618 // the server's setup object, as the server sends it
-                var setup = new CafeSetup { Id = System.Guid.NewGuid(), WaiterDebtSettings = new WaiterDebtSettings(), DocSettings = new DocumentSettings(), BusinessDateSettings = new BusinessDateSettings { DayStartTime = new DayTime(6 * 60) },
-                    DeliverySettings = deliverySettings,
-                    PbxSettings = new PbxSettings(), TapiSettings = new TapiSettings(), TerminalsSettings = new TerminalsSettings(), ReservesSettings = new ReservesSettings(),
-                    ChequePrintSettings = new ChequePrintSettings { MainTemplates = new System.Collections.Generic.Dictionary<ChequeType, ChequeTemplate>() } };
-#pragma warning restore 618
-                ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, department).CallSync();
-                UpdateManager.INSTANCE.BeginListen();
-                var deadline = System.DateTime.UtcNow.AddSeconds(20);
-                while ((Brarovo.Common.CompanySetup.NullableCorporation == null || !CafeSetup.IsCafeSetupLoaded
-                        || Brarovo.Framework.Data.EntityManager.INSTANCE.Get<Department>(department.Id) == null
-                        || Brarovo.Framework.Data.EntityManager.INSTANCE.Get<CashFlowCategory>(CashFlowCategory.IdCashFlowCategoryGain) == null
-                        || !DeliveryConfirmationSettings.CheckInitialized() || AutoAdditionSettings.Instance == null) && System.DateTime.UtcNow < deadline)
-                    System.Windows.Forms.Application.DoEvents();
             }
             // What ShowLogin does past the licence seat before the menu is shown.
             UserConfig.SetInstance(ServerSession.CurrentSession.GetCurrentUser().LoginName);
@@ -122,6 +83,93 @@ namespace Start.Tests
                 .Invoke(mainControl.NavigationPanel, new[] { startPageItem, startPageItem.Tag });
 
             Assert.IsType<StartPageControl>(TabManager.INSTANCE.GetCurrentControl());
+        }
+
+        [Fact]
+        public void TheStartPageShowsTheNewsOfTheServersFeed()
+        {
+            var address = Config.BraratroNewsRssUrl;
+            // The feed is the server's, at the port the stand-in took here.
+            Config.BraratroNewsRssUrl = "http://127.0.0.1:" + Config.ServerPort + "/brarovo/news";
+            try
+            {
+                var mainControl = LoggedInMainControl();
+                var startPageItem = mainControl.NavigationPanel.MenuItemsByBarItems
+                    .First(pair => (pair.Value as MenuItem)?.Tag is StartPageTab).Key;
+                typeof(NavigationPanel).GetMethod("ProcessLinkItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(mainControl.NavigationPanel, new[] { startPageItem, startPageItem.Tag });
+                var page = Assert.IsType<StartPageControl>(TabManager.INSTANCE.GetCurrentControl());
+                var block = (StartPageRichTextBlock)typeof(StartPageControl).GetField("startPageRichTextBlockGlobalNews", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                // What the shown page does for its news block, whose window takes the news on its thread.
+                var handle = block.RichEdit.Handle;
+                page.GetWidget("News").Init();
+
+                var news = block.RichEdit.Document;
+                var deadline = System.DateTime.UtcNow.AddSeconds(20);
+                while (!news.Text.Contains("Month-end closing") && System.DateTime.UtcNow < deadline)
+                    System.Windows.Forms.Application.DoEvents();
+                Assert.Contains("Welcome to the back office", news.Text);
+                Assert.Contains("Month-end closing", news.Text);
+            }
+            finally
+            {
+                Config.BraratroNewsRssUrl = address;
+            }
+        }
+
+        [Fact]
+        public void ACommandRefusedToTheUserShowsTheNoPermissionMessageAndTheProgramGoesOn()
+        {
+            var mainControl = LoggedInMainControl(administrator: true);
+            MainFormInstance.MainForm.Controls.Add(mainControl);
+            var items = mainControl.NavigationPanel.MenuItemsByBarItems;
+            var disassembles = items.First(pair => (pair.Value as MenuItem)?.Tag is DisassembleDocumentTab).Key;
+            var startPage = items.First(pair => (pair.Value as MenuItem)?.Tag is StartPageTab).Key;
+            var messages = new List<string>();
+            XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+            // The menu still shows the item when the user's rights are withdrawn: the screen refuses itself.
+            var user = ServerSession.CurrentSession.GetCurrentUser();
+            user.IsAdministrator = false;
+            try
+            {
+                Click(mainControl.NavigationPanel.BarControl, disassembles);
+                Click(mainControl.NavigationPanel.BarControl, startPage);
+            }
+            finally
+            {
+                user.IsAdministrator = true;
+                XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+                MainFormInstance.MainForm.Controls.Remove(mainControl);
+            }
+
+            var permission = Permission.CAN_ACCESS_DISASSEMBLES_VIEW;
+            var text = (string)typeof(MainForm).Assembly.GetType("Brarovo.GuiCommon.Properties.Resources", true)
+                .GetProperty("UserHasNoPermissionErrorMessage", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Assert.Equal(new[] { string.Format(text, permission.Code, permission.LocalName) }, messages);
+            Assert.False(MainFormInstance.MainForm.IsDisposed);
+            Assert.IsType<StartPageControl>(TabManager.INSTANCE.GetCurrentControl());
+        }
+
+        /// <summary>
+        /// Clicks the item's link with the left button: the press and release go through Mono's
+        /// message loop as the mouse's do.
+        /// </summary>
+        private static void Click(NavBarControl bar, NavBarItem item)
+        {
+            // The user opens the item's group first.
+            bar.Groups.First(group => group.ItemLinks.Any(link => link.Item == item)).Expanded = true;
+            var y = Enumerable.Range(0, bar.AutoScrollMinSize.Height).First(row => bar.CalcHitInfo(new Point(20, row)).Link?.Item == item);
+            var post = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI", true).GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(method => method.Name == "PostMessage" && method.GetParameters().Length == 4);
+            var message = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg", true);
+            var point = (IntPtr)((y << 16) | 20);
+            post.Invoke(null, new object[] { bar.Handle, Enum.ToObject(message, 0x201), (IntPtr)1, point });
+            post.Invoke(null, new object[] { bar.Handle, Enum.ToObject(message, 0x202), IntPtr.Zero, point });
+            for (var i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
     }
 }

@@ -188,6 +188,34 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void TheReportSettingBoxShowsTheSettingsNameAndTheFieldListTheFieldsCaptions()
+        {
+            var window = new Form();
+            try
+            {
+                var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.TabManagerFactory = new RMSTabManagerFactory();
+                TabManager.SetInstance(tabs);
+                TabManager.INSTANCE.AddOrSelectPage(new OLAPReportTab("Sales", OlapReports.SALES));
+                var control = (OlapReportControl)TabManager.INSTANCE.GetControlById("OLAPReportTab" + OlapReports.SALES);
+                Func<string, object> member = name => typeof(OlapReportControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var combo = (DevExpress.XtraEditors.ComboBoxEdit)member("comboReportSetting");
+                var list = (OlapFieldListBox)member("listBoxFields");
+
+                Assert.Equal(((OlapReportSetting)combo.SelectedItem).NameLocal, combo.Text);
+                Assert.NotEmpty(list.Items);
+                foreach (PivotGridField field in list.Items)
+                    Assert.Equal(field.Caption, list.GetItemText(field));
+            }
+            finally
+            {
+                window.Dispose();
+            }
+        }
+
+        [Fact]
         public void CtrlShiftF3ShowsTheReportsParametersWithItsRowFieldInTheCodeDialog()
         {
             var window = new Form();
@@ -292,7 +320,7 @@ namespace UiCommon.Tests
 
                 var deadline = DateTime.UtcNow.AddSeconds(20);
                 // The fill runs in the background and clears its re-entry mark on the UI thread when it ends.
-                while (!Equals(pivot.GetFieldValue(department, 0), "Riverside") || (bool)member("preventFillPivotData"))
+                while (!Enumerable.Range(0, 2).Any(row => Equals(pivot.GetFieldValue(department, row), "Riverside")) || (bool)member("preventFillPivotData"))
                 {
                     Assert.True(DateTime.UtcNow < deadline, "the report showed no row of the stored department");
                     Application.DoEvents();
