@@ -46,5 +46,10 @@ namespace Brarovo.Data
             get { return code; }
             set { code = value; }
         }
+
+        public override string ToString()
+        {
+            return NameLocal;
+        }
     }
 }
