@@ -15,7 +15,9 @@ itself (a property the code sets gets no entry). One rule for every file:
   that kind spanning columns gets its width from the other shared ones (one the code spans over
   another control's cell keeps to the columns before it); rows are as high as what
   they hold needs at the width its cells get, a row holding a large control takes the room left
-  (so does an empty row between others in a table the class's code adds controls to);
+  (so does an empty row between others in a table the class's code adds controls to); a row the code
+  of the class or of a class built on it puts a control in holds it too, and such a table docked at
+  the top, itself or in a container it fills, sizes to its content (AutoSize);
   each child fills its cell (without margins where the code makes the table too low for them);
 - elsewhere controls docked by the code (or by their kind: strips, bar dock controls, an auto-hide
   container) keep their edge and the others stack from the top in the order they were made (the
@@ -498,6 +500,7 @@ class Layout:
         self.cmemo = {}
         self.hmemo = {}
         self.stretch_rows = {}   # table -> whether each row holds a large control
+        self.rows_memo = {}      # table -> the rows the code puts its controls in
         self.scrolls = False     # the class scrolls: its controls stand at the top and left
 
     def size(self):
@@ -866,12 +869,36 @@ class Layout:
         for j in range(nrows):
             if adds > len(kids) and rowh[j] == 0 and held and held[0] < j < held[-1] and not any(cells[c.field][1] <= j < cells[c.field][1] + c.spans[1] for c in kids):
                 rowh[j], rowstretch[j] = MIN_H, True
+        # a row the code of the class, or of a class built on it, puts one of the controls in is as
+        # high as that control needs there (the rows it adds to those the designer names)
+        moved = self.code_rows(n)
+        if moved:
+            nrows = max([nrows] + [r + 1 for _, r in moved])
+            rowh += [0] * (nrows - len(rowh)); rowstretch += [False] * (nrows - len(rowstretch))
+            for c, r in moved:
+                for j in range(r, min(r + c.spans[1], nrows)): rowh[j] = max(rowh[j], (self.pref(c)[1] + 2 * M) // c.spans[1])
         colw = [max(c, 20) for c in colw]
         w = sum(colw)
         h = sum(rowh)
         # rows are sized to their content; a row holding a large control takes the room left
         self.stretch_rows[n.field] = rowstretch
         return (w, max(h, 20), any(rowstretch)), ncols, nrows, cells, rowh, colw
+
+    def code_rows(self, n):
+        """(control, row) for each control of the designer that the code of the class, or of a class
+        built on it, puts in a row of table n outside InitializeComponent (Controls.Add with a cell,
+        SetRow)."""
+        if n.field not in self.rows_memo:
+            classes = [t for t in self.w.class_src if self.d.cls in self.w.chain(t)]
+            src = ' '.join(self.w.class_src[t] for t in classes)
+            for key, methods in self.w.methods.items():   # the designer's cells are read already
+                if key.split('.')[-1] in classes:
+                    for body in methods.values(): src = src.replace(body, '')
+            f = r'(?<![\w.])(?:this\.)?%s\.' % re.escape(n.field)
+            found = re.findall(f + r'Controls\.Add\(\s*(?:this\.)?(\w+)\s*,\s*\d+\s*,\s*(\d+)\s*\)', src)
+            found += re.findall(f + r'SetRow\(\s*(?:this\.)?(\w+)\s*,\s*(\d+)\s*\)', src)
+            self.rows_memo[n.field] = [(self.d.nodes[c], int(r)) for c, r in found if c in self.d.nodes and self.d.nodes[c].kind]
+        return self.rows_memo[n.field]
 
     def reach(self, n, c, cells, ncols, nrows):
         """How many columns a child really takes: its span, up to the first column of it where
@@ -932,6 +959,8 @@ class Layout:
             cs, rs = max(1, min(c.spans[0], ncols - col)), max(1, min(c.spans[1], nrows - row))
             h = self.height_at(c, int(sum(widths[col:col + cs])) - 2 * M) + 2 * M
             for j in range(row, row + rs): rows[j] = max(rows[j], h // rs)
+        for c, r in self.code_rows(n):
+            for j in range(r, min(r + c.spans[1], nrows)): rows[j] = max(rows[j], (self.pref(c)[1] + 2 * M) // c.spans[1])
         return rows
 
     def height_at(self, n, w):
@@ -1104,6 +1133,11 @@ class Writer:
             how, rect = place[c.field]
             if how in ('Top', 'Bottom', 'Left', 'Right', 'Fill'):
                 self.bounds(c, rect, dock=None if c.kind in ('strip', 'status') else how)
+                t = c.children[0] if c.kind == 'container' and len(c.children) == 1 else c
+                if how == 'Top' and t.kind == 'table' and not L.table(t)[0][2] and L.code_rows(t):
+                    # a table of rows sized to their content that the code puts controls in, docked
+                    # at the top itself or in a container it fills, grows with what the code shows
+                    for g in {c, t}: self.put(g, 'AutoSize', T_BOOL, 'True')
             else:
                 self.bounds(c, rect, anchor=how)
             self.put(c, 'TabIndex', T_INT, str(order)); order += 1
