@@ -198,13 +198,18 @@ namespace Configuration.Tests
         }
 
         [Fact]
-        public void ACauseAddedWithTheCancelCauseDialogHasTheNameTypedInIt()
+        public void DeliverySettingsTabListsACauseAddedWithItsDialogAndHidesItWhenDeleted()
         {
             var settings = new DeliverySettingsModel();
-            var controller = new DeliverySettingsController(DeliverySettingsRepository.Instance, Brarovo.UI.BRDCustomers.Cities.CitiesRepository.Instance, CancelCauseRepository.Instance);
-            // The dialog opens with no name; the user types one and saves.
+            settings.SubscribeToChildEvents();
+            using (var window = new Form())
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
+                var control = (DeliverySettingsControl)new DeliverySettingsTabPage().CreateControl();
+                window.Controls.Add(control);
+                window.Show();
+                control.LoadData(new DeliverySettingsController(DeliverySettingsRepository.Instance, Brarovo.UI.BRDCustomers.Cities.CitiesRepository.Instance, CancelCauseRepository.Instance), settings);
+                // The dialog opens with no name; the user types one and saves.
                 timer.Tick += (sender, e) =>
                 {
                     var dialog = Application.OpenForms.OfType<Brarovo.UI.DeliveryCancelCauseEditForm>().FirstOrDefault(f => f.Visible);
@@ -217,11 +222,18 @@ namespace Configuration.Tests
                         dialog.Close();
                 };
                 timer.Start();
-                controller.EditCancelCause(settings, new CancelCauseModel(settings));
-            }
+                Button(control, "btnAddNewCancelCause").PerformClick();
+                Assert.Equal("Customer left", Property(Assert.Single(Rows(control, "gridDeliveryCancelCauses")), "Name"));
 
-            Assert.Equal("Customer left", Assert.Single(settings.CancelCauses).Name);
+                // Deleted, the cause is listed only while deleted causes are shown.
+                Button(control, "btnDeleteCancelCause").PerformClick();
+                Assert.Empty(Rows(control, "gridDeliveryCancelCauses"));
+                Descendants<DevExpress.XtraEditors.CheckEdit>(control).Single(c => c.Name == "chkShowDeletedCancelCauses").Checked = true;
+                Assert.Equal(true, Property(Assert.Single(Rows(control, "gridDeliveryCancelCauses")), "Deleted"));
+            }
         }
+
+        private static Button Button(Control control, string name) => Descendants<Button>(control).Single(b => b.Name == name);
 
         /// <summary>The completion models as the program registers them (its subclass adds nothing here).</summary>
         private sealed class CompletionModels : BrarovoCompletionModels

@@ -55,6 +55,11 @@ namespace Configuration.Tests
             return null;
         }
 
+        private static T Descendant<T>(Control control, string name) where T : Control
+        {
+            return (T)control.Controls.Find(name, true).Single();
+        }
+
         /// <summary>The server's setup gets the cheques' header, footer and report header.</summary>
         private static void StoreSetup()
         {
@@ -63,8 +68,6 @@ namespace Configuration.Tests
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, setup).CallSync();
         }
 
-        // The tab's grid itself is not bound here: under Mono a BindingSource chained to another
-        // by DataMember hands the parent object as its current row.
         [Fact]
         public void TabListsTheStoredTemplatesAndSavesANewOne()
         {
@@ -75,7 +78,22 @@ namespace Configuration.Tests
             WaitFor(() => EntityManager.INSTANCE.GetAll<ChequeTemplate>().Any(t => t.Id == stored.Id));
 
             var tab = new ChequeTemplatesTab();
-            Assert.IsType<ChequeTemplatesGridControl>(tab.CreateControl());
+            using (var window = new Form())
+            {
+                var control = tab.CreateControl();
+                window.Controls.Add(control);
+                window.Show();
+                Assert.True(tab.LoadData(control));
+                var view = (ColumnView)Grid(control).MainView;
+                Assert.Equal("Bill for the hall", ((ChequeTemplateRecord)view.GetRow(Assert.Single(Enumerable.Range(0, view.RowCount)))).TemplateName);
+                // The delete action follows the focused template: deleted, it stays listed while deleted ones are shown, to be restored.
+                var delete = Descendant<DevExpress.XtraEditors.SimpleButton>(control, "buttonDelete");
+                Assert.Equal("Delete", delete.Text);
+                Descendant<DevExpress.XtraEditors.CheckEdit>(control, "checkEditShowDeleted").Checked = true;
+                delete.PerformClick();
+                Assert.True(((ChequeTemplateRecord)view.GetFocusedRow()).IsDeleted);
+                Assert.Equal("Restore", delete.Text);
+            }
             var controller = new ChequeTemplatesController();
             controller.InitializeData();
             var row = Assert.Single(controller.ChequeTemplatesData.Records);

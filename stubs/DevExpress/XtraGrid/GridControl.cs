@@ -264,7 +264,9 @@ namespace DevExpress.XtraGrid
             set
             {
                 (mainView as global::DevExpress.XtraGrid.Views.Grid.GridView)?.HideEditor();
+                if (dataSource is System.Windows.Forms.BindingSource previous) { previous.ListChanged -= BindingListChanged; previous.PositionChanged -= BindingPositionChanged; }
                 dataSource = value;
+                if (value is System.Windows.Forms.BindingSource binding) { binding.ListChanged += BindingListChanged; binding.PositionChanged += BindingPositionChanged; }
                 if (mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view)
                 {
                     view.InvalidateOrder();
@@ -273,6 +275,21 @@ namespace DevExpress.XtraGrid
                 ShowRows();
                 mainView?.RaiseDataSourceChanged();
             }
+        }
+
+        /// <summary>Over a binding source the grid shows its list's changes as they come (an open editor's row waits for its close).</summary>
+        private void BindingListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            if (!showing && string.IsNullOrEmpty(DataMember) && !(mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view && view.HasActiveEditor)) ShowRows();
+        }
+
+        /// <summary>Over a binding source the focused row follows its position.</summary>
+        private void BindingPositionChanged(object sender, System.EventArgs e)
+        {
+            if (!(mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view) || !string.IsNullOrEmpty(DataMember) || ((System.Windows.Forms.BindingSource)sender).Position < 0) return;
+            view.InvalidateOrder();
+            var handle = view.GetRowHandle(((System.Windows.Forms.BindingSource)sender).Position);
+            if (view.IsValidRowHandle(handle)) view.FocusedRowHandle = handle;
         }
 
         /// <summary>

@@ -54,6 +54,9 @@ namespace Brarovo.Configuration.ChequeTemplates
                 throw new ArgumentNullException("chequeTemplatesData");
            
             this.chequeTemplatesData = chequeTemplatesData;
+            // Mono's BindingSource drops the data member the designer gives before the data source and
+            // would list the data itself: the records are bound themselves, first.
+            this.bindingSourceRecords.DataSource = chequeTemplatesData.Records;
             this.bindingSourceData.DataSource = chequeTemplatesData;
             // Binding a new source raises ListChanged, which marks the control dirty. The flag is
             // reset afterwards so freshly loaded data counts as unchanged.

@@ -204,6 +204,11 @@ namespace Brarovo.Configuration.DeliverySettings
             controller = deliverySettingsController;
             model = deliverySettingsModel;
 
+            // Mono's BindingSource drops the data member the designer gives before the data source and
+            // would list the model itself: the model's lists are bound themselves, first.
+            citiesBindingSource.DataSource = model.Cities;
+            regionsBindingSource.DataSource = model.DeliveryRegions;
+            cancelCausesBindingSource.DataSource = model.CancelCauses;
             bindingSource.DataSource = model;
 
             // The initial state is set before the ListChanged and CurrentChanged handlers are

@@ -75,6 +75,10 @@ namespace Brarovo.Configuration.DeliverySettings.TerminalsWorkloadReport
 
             controller = terminalsWorkloadReportController;
             model = terminalsWorkloadModel;
+            // Mono's BindingSource drops the data member the designer gives before the data source and
+            // would list the model itself: the model's lists are bound themselves, first.
+            activeTerminalsSource.DataSource = model.ActiveTerminals;
+            cooksBindingSource.DataSource = model.Cooks;
             bindingSource.DataSource = model;
 
             repositoryUserItemCompletion.DataModel = GetUserCompletionModel();

@@ -239,6 +239,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (HasActiveEditor) return;
                 var previous = focusedRowHandle;
                 focusedRowHandle = value;
+                // Over a binding source the focused row is its current item, as the library keeps its position there.
+                if (GridControl?.DataSource is System.Windows.Forms.BindingSource binding && string.IsNullOrEmpty(GridControl.DataMember) && IsValidRowHandle(value)) binding.Position = DataIndex(value);
                 FocusedRowChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(previous, value));
                 GridControl?.ShowFocusedRow();
             }
