@@ -18,7 +18,8 @@ itself (a property the code sets gets no entry). One rule for every file:
   (so does an empty row between others in a table the class's code adds controls to); a row the code
   of the class or of a class built on it puts a control in holds it too, and such a table docked at
   the top, itself or in a container it fills, sizes to its content (AutoSize);
-  each child fills its cell (without margins where the code makes the table too low for them);
+  each child fills its cell (without margins where the code makes the table too low for them, and
+  its captions on one line where it is too low even so);
 - elsewhere controls docked by the code (or by their kind: strips, bar dock controls, an auto-hide
   container) keep their edge and the others stack from the top in the order they were made (the
   reverse of the designer's, which adds the last made first), a label next to the editor made after
@@ -949,15 +950,15 @@ class Layout:
         if c.kind == 'container' and self.w.own_size(c.type) is not None or c.kind in ('label', 'check', 'button', 'radio'): return True
         return c.kind == 'table' and bool(c.children) and all(self.rigid(k) for k in c.children)
 
-    def table_rows(self, n, widths):
+    def table_rows(self, n, widths, one_line=False):
         """The rows' heights when the columns have these widths: each row as high as what it holds
-        is at the width its cells give it."""
+        is at the width its cells give it (with one_line, captions on one line)."""
         _, ncols, nrows, cells, rowh, _ = self.table(n)
         rows = [0] * nrows
         for c in n.children:
             col, row = cells[c.field]
             cs, rs = max(1, min(c.spans[0], ncols - col)), max(1, min(c.spans[1], nrows - row))
-            h = self.height_at(c, int(sum(widths[col:col + cs])) - 2 * M) + 2 * M
+            h = (self.pref(c)[1] if one_line and c.kind == 'label' else self.height_at(c, int(sum(widths[col:col + cs])) - 2 * M)) + 2 * M
             for j in range(row, row + rs): rows[j] = max(rows[j], h // rs)
         for c, r in self.code_rows(n):
             for j in range(r, min(r + c.spans[1], nrows)): rows[j] = max(rows[j], (self.pref(c)[1] + 2 * M) // c.spans[1])
@@ -1188,6 +1189,8 @@ class Writer:
             rowh = [max(int(r + left), 0) if st else r for r, st in zip(rowh, stretch)]
         # a table the code makes too low for its rows' margins holds its controls without them
         tight = sum(rowh) > H + 1 and not any(stretch)
+        if tight and sum(rowh) - 2 * M * nrows > H + 1:
+            rowh = L.table_rows(n, widths, True)   # too low even so: its captions keep one line
         heights = [r - 2 * M for r in rowh] if tight else rowh
         m = 0 if tight else M
         ys = [sum(heights[:j]) for j in range(nrows)]

@@ -42,7 +42,7 @@ namespace Brarovo.UI.NomenclatureManagement
             layout.Controls.Add(textName, 1, 0);
             layout.Controls.Add(new Label { Text = Resources.NomenclatureColumnListCode, AutoSize = true }, 0, 1);
             layout.Controls.Add(textCode, 1, 1);
-            var buttons = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill };
+            var buttons = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
             buttons.Controls.Add(buttonCancel);
             buttons.Controls.Add(buttonOK);
             layout.Controls.Add(buttons, 0, 2);

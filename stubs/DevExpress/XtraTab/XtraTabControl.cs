@@ -50,9 +50,19 @@ namespace DevExpress.XtraTab
                 page.Visible = page == selected;
         }
 
+        /// <summary>
+        /// A page added takes the page area at once (a hidden control its docked place first): Mono
+        /// leaves it at a page's default size until the control is created, and anchored controls
+        /// laid out in so small a page lose their distances.
+        /// </summary>
         protected override void OnControlAdded(System.Windows.Forms.ControlEventArgs e)
         {
             base.OnControlAdded(e);
+            if (e.Control is System.Windows.Forms.TabPage)
+            {
+                TakeDockedPlace();
+                e.Control.Bounds = DisplayRectangle;
+            }
             ShowSelectedPage();
         }
 
@@ -63,21 +73,24 @@ namespace DevExpress.XtraTab
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {
-            if (value && !Visible && Parent != null && Dock == System.Windows.Forms.DockStyle.Fill)
-            {
-                var area = Parent.DisplayRectangle;
-                for (var i = Parent.Controls.Count - 1; i > Parent.Controls.GetChildIndex(this); i--)
-                {
-                    var c = Parent.Controls[i];
-                    if (!c.Visible) continue;
-                    if (c.Dock == System.Windows.Forms.DockStyle.Top) { area.Y += c.Height; area.Height -= c.Height; }
-                    if (c.Dock == System.Windows.Forms.DockStyle.Bottom) area.Height -= c.Height;
-                    if (c.Dock == System.Windows.Forms.DockStyle.Left) { area.X += c.Width; area.Width -= c.Width; }
-                    if (c.Dock == System.Windows.Forms.DockStyle.Right) area.Width -= c.Width;
-                }
-                Bounds = area;
-            }
+            if (value) TakeDockedPlace();
             base.SetVisibleCore(value);
+        }
+
+        private void TakeDockedPlace()
+        {
+            if (Visible || Parent == null || Dock != System.Windows.Forms.DockStyle.Fill) return;
+            var area = Parent.DisplayRectangle;
+            for (var i = Parent.Controls.Count - 1; i > Parent.Controls.GetChildIndex(this); i--)
+            {
+                var c = Parent.Controls[i];
+                if (!c.Visible) continue;
+                if (c.Dock == System.Windows.Forms.DockStyle.Top) { area.Y += c.Height; area.Height -= c.Height; }
+                if (c.Dock == System.Windows.Forms.DockStyle.Bottom) area.Height -= c.Height;
+                if (c.Dock == System.Windows.Forms.DockStyle.Left) { area.X += c.Width; area.Width -= c.Width; }
+                if (c.Dock == System.Windows.Forms.DockStyle.Right) area.Width -= c.Width;
+            }
+            Bounds = area;
         }
 
         protected override void OnHandleCreated(System.EventArgs e)
@@ -103,7 +116,20 @@ namespace DevExpress.XtraTab
             shownPage = SelectedTabPage;
             SelectedPageChanged?.Invoke(this, new global::DevExpress.XtraTab.TabPageChangedEventArgs(previous, shownPage));
         }
-        public global::DevExpress.Utils.DefaultBoolean ShowTabHeader { get; set; }
+        private global::DevExpress.Utils.DefaultBoolean showTabHeader;
+        /// <summary>Set to False, the strip of tabs is hidden and the page takes the whole control.</summary>
+        public global::DevExpress.Utils.DefaultBoolean ShowTabHeader
+        {
+            get => showTabHeader;
+            set
+            {
+                showTabHeader = value;
+                foreach (System.Windows.Forms.Control page in base.TabPages) page.Bounds = DisplayRectangle;
+            }
+        }
+
+        public override global::System.Drawing.Rectangle DisplayRectangle =>
+            showTabHeader == global::DevExpress.Utils.DefaultBoolean.False ? ClientRectangle : base.DisplayRectangle;
         public int FirstVisiblePageIndex { get; set; }
         /// <summary>Finds the page whose header contains <paramref name="location"/>, or reports the page area or nothing.</summary>
         public global::DevExpress.XtraTab.ViewInfo.XtraTabHitInfo CalcHitInfo(global::System.Drawing.Point location)
