@@ -12,7 +12,8 @@ itself (a property the code sets gets no entry). One rule for every file:
   their width (controls of their own design, captions, buttons, check boxes, radio groups, tables of them) has the
   widest of them while the others still get what they hold (else captions, buttons and check boxes
   share the shortfall), the others share the rest in proportion to what they hold, and a control of
-  that kind spanning columns gets its width from the other shared ones (one the code spans over
+  that kind spanning columns gets its width from the other shared ones (its own columns widening even
+  where they keep their controls' widths; one the code spans over
   another control's cell keeps to the columns before it); rows are as high as what
   they hold needs at the width its cells get, a row holding a large control takes the room left
   (so does an empty row between others in a table the class's code adds controls to); a row the code
@@ -933,7 +934,7 @@ class Layout:
             col = cells[c.field][0]
             span = range(col, col + self.reach(n, c, cells, ncols, self.table(n)[2]))
             need = self.pref(c)[0] + 2 * M - sum(widths[i] for i in span)
-            inside = [i for i in span if not fixed[i]]
+            inside = [i for i in span if not fixed[i]] or list(span)   # its own columns keep their widths: it widens them
             spare = dict((i, widths[i] - own[i]) for i in range(ncols) if i not in span and not fixed[i] and widths[i] > own[i])
             if len(span) > 1 and self.rigid(c) and need > 0 and inside and spare:
                 give = min(need, sum(spare.values()))
