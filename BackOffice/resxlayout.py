@@ -24,7 +24,8 @@ itself (a property the code sets gets no entry). One rule for every file:
   editors, buttons and check boxes, a few hundred pixels for grids, trees, tab controls, memo and rich
   edits, charts and lists, a container as high as what it holds (an empty one, which holds what the
   code adds later, as large as a grid; a tab control whose pages hold nothing and get nothing from
-  the code is a strip of tabs);
+  the code is a strip of tabs; a page the code hands with a control to a method of its own that
+  puts it there is as large as that control);
 - the first-added large control takes the room left (it fills the parent when nothing else stacks
   there, and so does a container alone in its parent or a control alone in a class); other large
   controls, and containers holding them, take a few rows (MIN_H); when the first-added large control
@@ -599,7 +600,22 @@ class Layout:
         if n.kind != 'page' or n.children: return False
         src = ' '.join(self.w.class_src.get(t, '') for t in self.w.chain(self.d.cls))
         f = re.escape(n.field)
-        return not re.search(r'(?<![\w.])(?:this\.)?%s\.Controls\.Add|\bParent\s*=\s*(?:this\.)?%s\b' % (f, f), src)
+        if re.search(r'(?<![\w.])(?:this\.)?%s\.Controls\.Add|\bParent\s*=\s*(?:this\.)?%s\b' % (f, f), src): return False
+        return self.handed(n) is None
+
+    def handed(self, n):
+        """The control class the class's code hands with the container n to a method of its own
+        that puts a control on that parameter ('' where it names none), or None."""
+        src = ' '.join(self.w.class_src.get(t, '') for t in self.w.chain(self.d.cls))
+        for m in re.finditer(r'\b(\w+)\s*\(([^()]*)\)\s*\{', src):
+            body = method_body(src, m.end() - 1)
+            for p in re.findall(r'(\w+)\s*(?:,|$)', m.group(2)):
+                if not re.search(r'(?<![\w.])%s\.Controls\.Add|\bParent\s*=\s*%s\b' % (p, p), body): continue
+                call = re.search(r'\b%s\s*\(([^;]*(?<![\w.])(?:this\.)?%s\b)' % (m.group(1), re.escape(n.field)), src)
+                if call:
+                    made = re.search(r'\bnew\s+([\w.]+)\s*\(', call.group(1))
+                    return made.group(1).split('.')[-1] if made else ''
+        return None
 
     def split_panels(self, n):
         p1 = self.d.nodes.get(n.field + '.Panel1') or Node(n.field + '.Panel1')
@@ -735,7 +751,8 @@ class Layout:
                 w, h = max(w, p[0] + cw), max(h, p[1] + ch)
         if not n.children:
             # an empty container holds what the code puts in it later: a large control's size
-            w, h = (100, 0) if self.strip_page(n) else BIG
+            # (the size of its own design where the code hands it with the container)
+            w, h = (100, 0) if self.strip_page(n) else (self.w.own_size(self.handed(n) or '') or BIG)[:2]
         w = max(w, 100)
         stretchy = stretches is not None or (not n.children and n.kind in ('container', 'group', 'splitpanel', 'page') and not self.strip_page(n))
         if size is None: return (w, h, stretchy), None
