@@ -126,6 +126,25 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void StoreSelectionOpensItsListFromItsDropDownButton()
+        {
+            Load(new Store(Guid.NewGuid()) { NameLocal = "Bar" });
+            var control = new StoreSelectionControl();
+            control.InitData(false);
+            using (var window = new System.Windows.Forms.Form())
+            {
+                window.Controls.Add(control);
+                window.Show();
+                var edit = (DevExpress.XtraEditors.PopupBaseEdit)control.SubscribedControl;
+                // A mouse click on the button beside the text (it takes no focus, so PerformClick would not reach it)
+                var button = edit.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Visible);
+                typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+                Assert.True(edit.IsPopupOpen);
+                edit.ClosePopup();
+            }
+        }
+
+        [Fact]
         public void DepartmentScheduleReadsBackTheWeekDaysOfEachInterval()
         {
             var nineToSix = new LocalTimeInterval(TimeSpan.FromHours(9), TimeSpan.FromHours(18));

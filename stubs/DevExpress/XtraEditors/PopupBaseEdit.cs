@@ -162,6 +162,13 @@ namespace DevExpress.XtraEditors
             CloseWhenFocusLeaves();
         }
 
+        /// <summary>An editor made in code with no buttons shows the drop-down button it has by default.</summary>
+        protected override void OnCreateControl()
+        {
+            if (Properties.Buttons.Count == 0) Properties.Buttons.Add(new global::DevExpress.XtraEditors.Controls.EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines.Combo));
+            base.OnCreateControl();
+        }
+
         protected override void OnClickButton(global::DevExpress.XtraEditors.Drawing.EditorButtonObjectInfoArgs e)
         {
             base.OnClickButton(e);

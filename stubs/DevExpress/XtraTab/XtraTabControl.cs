@@ -58,8 +58,8 @@ namespace DevExpress.XtraTab
 
         /// <summary>
         /// Shown again, a docked control first takes the place its parent docks it at (a hidden one
-        /// keeps the size it had): under Mono a panel whose window is created takes its children's
-        /// anchor distances anew, so pages created at a stale size would keep it.
+        /// keeps the size it had), and its pages their place in it: under Mono a panel whose window is
+        /// created takes its children's anchor distances anew, so pages created at a stale size would keep it.
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {
@@ -76,6 +76,7 @@ namespace DevExpress.XtraTab
                     if (c.Dock == System.Windows.Forms.DockStyle.Right) area.Width -= c.Width;
                 }
                 Bounds = area;
+                foreach (System.Windows.Forms.Control page in base.TabPages) page.Bounds = DisplayRectangle;
             }
             base.SetVisibleCore(value);
         }
