@@ -14,7 +14,8 @@ itself (a property the code sets gets no entry). One rule for every file:
   share the shortfall), the others share the rest in proportion to what they hold, and a control of
   that kind spanning columns gets its width from the other shared ones (one the code spans over
   another control's cell keeps to the columns before it); rows are as high as what
-  they hold needs at the width its cells get, a row holding a large control takes the room left
+  they hold needs at the width its cells get, a row holding a large control (or a control of its
+  own design showing one) takes the room left
   (so does an empty row between others in a table the class's code adds controls to);
   each child fills its cell (without margins where the code makes the table too low for them);
 - elsewhere controls docked by the code (or by their kind: strips, bar dock controls, an auto-hide
@@ -452,6 +453,12 @@ class World:
                 self.busy.discard(t)
         return None
 
+    def own_holds_big(self, c):
+        """A control of its own design (no children of its own here) that shows a large control (not in a popup)."""
+        d = self.designers.get(self.chain(c.type)[0]) if c.type and not c.children and c.kind == 'container' else None
+        def shown(k): return k is None or k.kind != 'popup' and shown(k.parent)
+        return d is not None and self.own_size(c.type) is not None and any(k.kind == 'big' and shown(k.parent) for k in d.nodes.values())
+
     def own_size(self, typename):
         """A control class with its own designer: the size its designer gives it."""
         for t in self.chain(typename):
@@ -857,7 +864,7 @@ class Layout:
             rspan = max(1, min(c.spans[1], nrows - row))
             for j in range(row, row + rspan):
                 rowh[j] = max(rowh[j], (ch + 2 * M) // rspan)
-                if cs: rowstretch[j] = True
+                if cs or self.w.own_holds_big(c): rowstretch[j] = True
         # an empty row between rows holding controls, in a table the class's code adds controls to,
         # holds what the code puts there: a host
         held = [j for j in range(nrows) if rowh[j] > 0]

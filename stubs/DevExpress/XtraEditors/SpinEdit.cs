@@ -24,6 +24,10 @@ namespace DevExpress.XtraEditors
         {
             var box = new System.Windows.Forms.NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 2 };
             box.ValueChanged += (s, e) => TakeValue(box.Value);
+            // Mono docks the up-down's text box (Fill) before its spin buttons (Right), which then lie over the text:
+            // the text box goes first in the order, so the buttons take their edge and the text the rest.
+            foreach (System.Windows.Forms.Control part in box.Controls)
+                if (part is System.Windows.Forms.TextBox) { box.Controls.SetChildIndex(part, 0); break; }
             return box;
         }
 
