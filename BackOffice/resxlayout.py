@@ -20,8 +20,8 @@ itself (a property the code sets gets no entry). One rule for every file:
   each child fills its cell (without margins where the code makes the table too low for them);
 - elsewhere controls docked by the code (or by their kind: strips, bar dock controls, an auto-hide
   container) keep their edge and the others stack from the top in the order they were made (the
-  reverse of the designer's, which adds the last made first), a label next to the editor made after
-  it, buttons made one after another in a row as far as the width allows; a line's height for labels,
+  reverse of the designer's, which adds the last made first), a label next to the one editor whose
+  name ends as its own does, else to the editor made after it, buttons made one after another in a row as far as the width allows; a line's height for labels,
   editors, buttons and check boxes, a few hundred pixels for grids, trees, tab controls, memo and rich
   edits, charts and lists, a container as high as what it holds (an empty one, which holds what the
   code adds later, as large as a grid; a tab control whose pages hold nothing and get nothing from
@@ -31,7 +31,8 @@ itself (a property the code sets gets no entry). One rule for every file:
   controls, and containers holding them, take a few rows (MIN_H); when the first-added large control
   was also added first of all and the others stand on lines of their own, they are docked at the
   top (as Windows Forms docks them) and it fills the rest, so that what the code hides leaves its
-  room; a container too low for its lines but wide enough stands them in columns, and with no
+  room; a container too low for its lines but wide enough stands them in columns (captions'
+  editors as narrow as a date editor where that makes one column more), and with no
   large control a table on a line of its own gives what is missing; a control of its own design
   that does not stretch keeps its width on its line;
 - heights are taken at the width a control gets (a flow of controls wraps, so do rows of buttons and
@@ -660,13 +661,21 @@ class Layout:
         width allows, every other child stands on a line of its own."""
         out, i = [], 0
         editor = lambda c: c.kind in ('line', 'radio') and not self.pref(c)[2]
+        # a label whose name, past its prefix, ends one editor's name is that editor's caption wherever it was made
+        tail = lambda c: re.sub(r'^(lbl|label(Control)?)(?=[A-Z])', '', c.field)
+        mates = lambda l: [e for e in stacked if editor(e) and re.fullmatch(r'[a-z][A-Za-z]*' + re.escape(tail(l)), e.field)]
+        named = dict((l.field, mates(l)[0]) for l in stacked if l.kind == 'label' and tail(l) != l.field and len(mates(l)) == 1)
+        stacked = [c for c in stacked if c not in named.values()]
         while i < len(stacked):
             c = stacked[i]
+            if c.field in named:
+                out.append(('pair', c, named[c.field])); i += 1
+                continue
             nxt = stacked[i + 1] if i + 1 < len(stacked) else None
             after = stacked[i + 2] if i + 2 < len(stacked) else None
             if nxt is not None and c.kind == 'label' and editor(nxt):
                 out.append(('pair', c, nxt)); i += 2
-            elif nxt is not None and editor(c) and nxt.kind == 'label' and not (after is not None and editor(after)):
+            elif nxt is not None and editor(c) and nxt.kind == 'label' and nxt.field not in named and not (after is not None and editor(after)):
                 out.append(('pair', nxt, c)); i += 2
             elif c.kind == 'button':
                 row, rw = [c], self.pref(c)[0]
@@ -772,10 +781,13 @@ class Layout:
         if filler is None and len(lines) > 1 and sum(line_h(l) + M for l in lines) + M > y1 - y0:
             # too low for its lines and wide enough: the lines stand in columns, as few as hold them
             colw = max(line_w(l) for l in lines) + 2 * M
-            for k in range(2, max((x1 - x0) // colw, 1) + 1):
+            # a caption's editor that takes its line's width may stand as narrow as a date editor, for one column more
+            least = max(line_w(l) - (max(self.pref(l[2])[0] - DATE_W, 0) if l[0] == 'pair' and self.wide(l[2]) else 0) for l in lines) + 2 * M
+            for k in range(2, max((x1 - x0) // least, 1) + 1):
+                colw = min(colw, (x1 - x0) // k)
                 per = -(-len(lines) // k)
                 cols = [lines[i:i + per] for i in range(0, len(lines), per)]
-                if max(sum(line_h(l) + M for l in col) for col in cols) + M <= y1 - y0 or k == (x1 - x0) // colw:
+                if max(sum(line_h(l) + M for l in col) for col in cols) + M <= y1 - y0 or k == (x1 - x0) // least:
                     for j, col in enumerate(cols):
                         y = y0 + M
                         for l in col:
