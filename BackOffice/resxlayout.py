@@ -37,7 +37,9 @@ itself (a property the code sets gets no entry). One rule for every file:
   was also added first of all and the others stand on lines of their own, they are docked at the
   top (as Windows Forms docks them) and it fills the rest, so that what the code hides leaves its
   room; a container too low for its lines but wide enough stands them in columns (captions'
-  editors as narrow as a date editor where that makes one column more), and with no
+  editors as narrow as a date editor where that makes one column more; where its large control
+  would get less than its few rows, the rows of buttons and check boxes above and below it stand
+  side by side as far as the width allows), and with no
   large control a table on a line of its own gives what is missing; a control of its own design
   that does not stretch keeps its width on its line;
 - heights are taken at the width a control gets (a flow of controls wraps, so do rows of buttons and
@@ -822,6 +824,16 @@ class Layout:
                                 x += lw + M if l[0] == 'pair' and c is l[1] else width + M
                             y += line_h(l) + M
                     return (w, h, stretchy), place
+        if filler is not None and not scroll and sum(line_h(l) + M for l in lines if filler not in l) + 2 * M + self.compact(filler) > y1 - y0:
+            # too low for its lines and its large control's few rows: the rows above and below it
+            # stand side by side as far as the width allows
+            merged = []
+            for l in lines:
+                p = merged[-1] if merged else None
+                if p is not None and l[0] == p[0] == 'row' and not any(c is filler or self.wide(c) for c in l[1:] + p[1:]) and line_w(p) + M + line_w(l) + 2 * M <= x1 - x0:
+                    merged[-1] = p + l[1:]
+                else: merged.append(l)
+            lines = merged
         # margins go where the room is too small for them (a child of a size the code fixes)
         my = M if sum(line_h(l) + M for l in lines) + M <= y1 - y0 or filler is not None else 0
         total = sum(line_h(l) + my for l in lines) + my
