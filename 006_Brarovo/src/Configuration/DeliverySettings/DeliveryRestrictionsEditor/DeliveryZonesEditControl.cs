@@ -34,6 +34,9 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
       InitializeComponent();
       this.model = model;
 
+      // Mono's BindingSource drops the data member the designer gives before the data source and
+      // would list the model itself: the model's bindings list is bound itself, first.
+      zoneBindingsBindingSource.DataSource = model.ZoneBindings;
       zonesBindingSource.DataSource = model;
 
       // Cities and streets are reloaded before the lookup lists are built, so the editors offer
