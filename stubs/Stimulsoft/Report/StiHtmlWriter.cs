@@ -20,6 +20,11 @@ namespace Stimulsoft.Report
                 var breakBefore = settings.AddPageBreaks && !firstPage && !page.PrintOnPreviousPage;
                 html.Append(breakBefore ? "<div style=\"page-break-before: always\">" : "<div>");
                 html.Append("<h1>").Append(Encode(page.Title)).Append("</h1>\n");
+                foreach (var text in page.Texts)
+                {
+                    html.Append("<p>").Append(Encode(text)).Append("</p>\n");
+                }
+
                 foreach (var variable in page.Variables)
                 {
                     html.Append("<p>").Append(Encode(variable.Key)).Append(": ").Append(Encode(variable.Value)).Append("</p>\n");

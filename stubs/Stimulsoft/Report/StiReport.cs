@@ -1,9 +1,9 @@
 // Stand-in for the Stimulsoft report library (not served by NuGet): a report. It keeps the template
-// it is given (ReportSource, bytes, a file or a packed string) and the data registered with RegData
-// and RegBusinessObject. Render lays the data out as plain tables (one page per report or
-// sub-report); Show opens them in a simple viewer window, Print sends them as text to a printer
-// when the machine has one (else it tells the user so), and ExportDocument writes them as HTML or
-// as an xlsx workbook. It lays out no template bands.
+// it is given (ReportSource, bytes, a file or a packed string, packed or plain) and the data
+// registered with RegData and RegBusinessObject. Render lays the data out as the template's data
+// bands (StiTemplateReader) say, as plain tables (one page per report or sub-report); Show opens
+// them in a simple viewer window, Print sends them as text to a printer when the machine has one
+// (else it tells the user so), and ExportDocument writes them as HTML or as an xlsx workbook.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -60,15 +60,22 @@ namespace Stimulsoft.Report
 
         public StiReportDataSourcesCollection ReportDataSources { get; } = new StiReportDataSourcesCollection();
 
-        /// <summary>The template text (an .mrt document). Setting it replaces the template's pages.</summary>
+        /// <summary>
+        /// The template text (an .mrt document; a packed one is unpacked). Setting it replaces the
+        /// template's pages and, for a template, tells ReportLoaded's handlers that a report was loaded.
+        /// </summary>
         public string ReportSource
         {
             get { return reportSource; }
             set
             {
-                reportSource = value;
-                StiTemplateReader.Read(value, Pages);
+                reportSource = Unpacked(value);
+                StiTemplateReader.Read(reportSource, Pages);
                 IsRendered = false;
+                if (!string.IsNullOrEmpty(value))
+                {
+                    StiOptions.Engine.GlobalEvents.InvokeReportLoaded(this);
+                }
             }
         }
 
@@ -295,10 +302,9 @@ namespace Stimulsoft.Report
             }
 
             ReportSource = reportText;
-            StiOptions.Engine.GlobalEvents.InvokeReportLoaded(this);
         }
 
-        /// <summary>Loads a template saved with SavePackedReportToString (gzip, then Base64).</summary>
+        /// <summary>Loads a template saved with SavePackedReportToString (gzip, then Base64), or a plain XML one.</summary>
         public void LoadPackedReportFromString(string packedReport)
         {
             if (packedReport == null)
@@ -306,11 +312,37 @@ namespace Stimulsoft.Report
                 throw new ArgumentNullException(nameof(packedReport));
             }
 
+            LoadFromString(packedReport.TrimStart().StartsWith("<", StringComparison.Ordinal) ? packedReport : Unpack(packedReport));
+        }
+
+        private static string Unpack(string packedReport)
+        {
             using (var packed = new GZipStream(new MemoryStream(Convert.FromBase64String(packedReport)), CompressionMode.Decompress))
-            using (var unpacked = new MemoryStream())
+            using (var reader = new StreamReader(packed, Encoding.UTF8, true))
             {
-                packed.CopyTo(unpacked);
-                Load(unpacked.ToArray());
+                return reader.ReadToEnd();
+            }
+        }
+
+        /// <summary>A packed template as its text; any other text as it is.</summary>
+        private static string Unpacked(string template)
+        {
+            if (string.IsNullOrWhiteSpace(template) || template.TrimStart().StartsWith("<", StringComparison.Ordinal))
+            {
+                return template;
+            }
+
+            try
+            {
+                return Unpack(template);
+            }
+            catch (FormatException)
+            {
+                return template;
+            }
+            catch (InvalidDataException)
+            {
+                return template;
             }
         }
 

@@ -1,6 +1,13 @@
 // Stand-in for the Stimulsoft report library (not served by NuGet): reads the pages and named
-// components (bands, texts) of an .mrt template, with page orientation and component sizes. Text
-// that is not an XML template leaves the single blank page a new report has.
+// components (bands, texts) of an .mrt template, with page orientation and component sizes, a
+// text's <Text> and a data band's <DataSourceName>. Text that is not an XML template leaves the
+// single blank page a new report has. The stand-in's template is the plain XML:
+//   <StiSerializer><Pages><Page1 type="Page"><Components>
+//     <Title type="Text"><Text>Write-off act</Text></Title>
+//     <Items type="DataBand"><DataSourceName>Items</DataSourceName><Components>
+//       <textAmount type="Text"><Text>{Items.Amount}</Text></textAmount>
+//     </Components></Items>
+//   </Components></Page1></Pages></StiSerializer>
 using System;
 using System.Globalization;
 using System.Linq;
@@ -67,7 +74,11 @@ namespace Stimulsoft.Report
                 StiComponent component;
                 if (type == "Text")
                 {
-                    component = new StiText();
+                    component = new StiText { Expression = (string)element.Element("Text") };
+                }
+                else if (type == "DataBand")
+                {
+                    component = new StiDataBand { DataSourceName = (string)element.Element("DataSourceName") };
                 }
                 else if (type.EndsWith("Band", StringComparison.Ordinal))
                 {

@@ -12,6 +12,11 @@ namespace Stimulsoft.Report
             foreach (var page in report.RenderedPages)
             {
                 yield return page.Title;
+                foreach (var text in page.Texts)
+                {
+                    yield return text;
+                }
+
                 foreach (var variable in page.Variables)
                 {
                     yield return variable.Key + ": " + variable.Value;

@@ -28,6 +28,7 @@ namespace Stimulsoft.Report
 
                 var rows = sheets[sheets.Count - 1];
                 rows.Add(new[] { page.Title });
+                rows.AddRange(page.Texts.Select(text => new[] { text }));
                 rows.AddRange(page.Variables.Select(variable => new[] { variable.Key, variable.Value }));
                 foreach (var table in page.Tables)
                 {

@@ -1,4 +1,5 @@
-// Stand-in for the Stimulsoft report library (not served by NuGet): a text component with its font and format.
+// Stand-in for the Stimulsoft report library (not served by NuGet): a text component with its font and format, and
+// the text the template gives it, where {Source.Field} and {Variable} stand for data and variables.
 using System.Drawing;
 using Stimulsoft.Report.Components.TextFormats;
 
@@ -9,5 +10,7 @@ namespace Stimulsoft.Report.Components
         public Font Font { get; set; } = new Font(FontFamily.GenericSansSerif, 8f);
 
         public StiFormatService TextFormat { get; set; }
+
+        internal string Expression { get; set; }
     }
 }
