@@ -278,6 +278,30 @@ namespace PrintTemplates.Tests
         }
 
         [Fact]
+        public void ABuiltInTemplateIsSavedToAFileAndLoadedBackAsTheServersVersion()
+        {
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".mrt");
+            var form = typeof(Brarovo.UI.PrintTemplates.Documents.InternalTransfer.InternalTransferTemplateContainer);
+            WithManager((manager, view) =>
+            {
+                Field<DevExpress.XtraTab.XtraTabControl>(manager, "tabControl").SelectedTabPageIndex = 0;
+                var standard = Field<GridView>(manager, "gridView");
+                standard.FocusedRowHandle = Enumerable.Range(0, standard.RowCount).Single(i => (standard.GetRow(i) as TemplateRecord)?.TemplateType == form);
+                using (AnswerFileDialog(path))
+                    Field<DevExpress.XtraBars.BarButtonItem>(manager, "barButtonSaveToFile").PerformClick();
+                // The file holds the built-in template: the table of the rows the form registers.
+                var saved = System.IO.File.ReadAllText(path);
+                Assert.Contains("<DataSourceName>InternalTransferTemplateItem</DataSourceName>", saved);
+
+                using (AnswerFileDialog(path))
+                    Field<DevExpress.XtraBars.BarButtonItem>(manager, "barButtonLoadFromFile").PerformClick();
+                Assert.Equal(saved, Unpacked(TemplateHelper.TryGetPrintTemplateDataFromServer(form)));
+                Assert.False(((TemplateRecord)standard.GetFocusedRow()).IsDefault);
+            });
+            System.IO.File.Delete(path);
+        }
+
+        [Fact]
         public void AFileImportedIntoACustomTemplateOrAStandardOneIsStoredOnTheServer()
         {
             var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".mrt");

@@ -19,8 +19,7 @@ namespace PrintTemplates.Tests
     [Collection("Server stand-in")]
     public class DocumentPrintTests
     {
-        [Fact]
-        public void WriteOffDocumentPrintsThroughTheDocumentManagersFactoryAndOtherDocumentsAreRefused()
+        private static WriteoffDocument FlourWrittenOff()
         {
             var unit = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
             var flour = new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit };
@@ -31,15 +30,52 @@ namespace PrintTemplates.Tests
                 new IncomingDocumentItem(Guid.NewGuid(), 1, flour, null, 1m, 2.5m, unit, null, null) { Sum = 30m },
                 new IncomingDocumentItem(Guid.NewGuid(), 2, null, null, 1m, 1m, null, null, null)
             };
+            return document;
+        }
 
-            var container = new WriteOffReportFactory(WriteOffReportFactoryType.TORG16).CreateReportPrinter(document);
-            var html = TestContainer.ToHtml(container);
+        /// <summary>The document printed as the type says; the forms look for a version of their template kept on the server first.</summary>
+        private static string Printed(WriteOffReportFactoryType type, Type form)
+        {
+            using (var server = new ServerStandIn())
+            {
+                Assert.Equal(ConnectionResult.NoError, ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+                try
+                {
+                    var container = new WriteOffReportFactory(type).CreateReportPrinter(FlourWrittenOff());
+                    Assert.IsType(form, container);
+                    return TestContainer.ToHtml(container);
+                }
+                finally
+                {
+                    ServerSession.Disconnect();
+                }
+            }
+        }
 
-            Assert.IsType<Torg16TemplateContainer>(container);
+        [Fact]
+        public void WriteOffDocumentPrintsThroughTheDocumentManagersFactoryAndOtherDocumentsAreRefused()
+        {
+            var html = Printed(WriteOffReportFactoryType.TORG16, typeof(Torg16TemplateContainer));
+
             Assert.Contains("<td>Flour</td>", html);
             Assert.Contains("Spoilage", html);
             Assert.Throws<NotSupportedException>(() => new WriteOffReportFactory(WriteOffReportFactoryType.WRITEOFF)
                 .CreateReportPrinter(new InternalTransfer(Guid.NewGuid(), DateTime.Today, "1")));
+        }
+
+        [Fact]
+        public void TheWriteOffActsBuiltInTemplatePrintsTheDocumentsHeaderAndRows()
+        {
+            var html = Printed(WriteOffReportFactoryType.WRITEOFF, typeof(WriteOffTemplateContainer));
+
+            // The template's title, then a table of the header's fields and one of the rows' fields.
+            Assert.Contains("<p>Write-off act</p>", html);
+            Assert.Contains("<caption>WriteOffTemplateProperties</caption>", html);
+            Assert.Contains("<th>DocumentNumber</th>", html);
+            Assert.Contains("<td>17</td>", html);
+            Assert.Contains("<caption>WriteOffTemplateItem</caption>", html);
+            Assert.Contains("<th>Name</th>", html);
+            Assert.Contains("<td>Flour</td>", html);
         }
 
         [Fact]

@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using System.Threading;
+using Brarovo.Data;
 using Brarovo.UI.PrintTemplates;
 using Brarovo.UI.PrintTemplates.src;
 using Brarovo.UI.PrintTemplates.Documents.EgaisInvoiceWayBill;
 using Brarovo.UI.PrintTemplates.StiSubreports;
+using Server.Tests;
 using Xunit;
 
 namespace PrintTemplates.Tests
@@ -13,6 +16,7 @@ namespace PrintTemplates.Tests
     /// The EGAIS waybill (TTN) as the outgoing EGAIS invoice's print builds it: one waybill per row
     /// with an alcohol code, all printed together.
     /// </summary>
+    [Collection("Server stand-in")]
     public class EgaisWayBillPrintTests
     {
         private static EgaisInvoiceWayBillTemplateContainer WayBill(string product, string amount)
@@ -28,10 +32,21 @@ namespace PrintTemplates.Tests
         [Fact]
         public void EachAlcoholRowPrintsItsOwnWayBillWithTheParties()
         {
-            var report = new AccumulatorPrintTemplateContainer(new List<IPrintTemplateContainer> { WayBill("Merlot 0.75", "0.075 dal / 1"), WayBill("Vodka 0.5", "0.1 dal / 2") },
-                false, new StiSubreportSettings(false, false));
-
-            var html = TestContainer.ToHtml(report);
+            string html;
+            // The form looks for a version of its template kept on the server first.
+            using (var server = new ServerStandIn())
+            {
+                Assert.Equal(ConnectionResult.NoError, ServerSession.Connect("BACK", new[] { "http" }, server.Url, "admin", "admin", null, CancellationToken.None).Second);
+                try
+                {
+                    html = TestContainer.ToHtml(new AccumulatorPrintTemplateContainer(new List<IPrintTemplateContainer> { WayBill("Merlot 0.75", "0.075 dal / 1"), WayBill("Vodka 0.5", "0.1 dal / 2") },
+                        false, new StiSubreportSettings(false, false)));
+                }
+                finally
+                {
+                    ServerSession.Disconnect();
+                }
+            }
 
             Assert.Contains("Merlot 0.75", html);
             Assert.Contains("Vodka 0.5", html);

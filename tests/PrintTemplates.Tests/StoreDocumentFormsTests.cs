@@ -275,7 +275,7 @@ namespace PrintTemplates.Tests
                 {
                     var html = TestContainer.ToHtml(new Brarovo.UI.ConsolidatedOutgoingInvoiceReportFactory().CreateReportPrinter(report));
                     // The three rows of lime become one line: bar 2 + 3, grill 4, in all 9.
-                    Assert.Single(System.Text.RegularExpressions.Regex.Matches(html, "ModelProduct</td>").Cast<object>());
+                    Assert.Single(System.Text.RegularExpressions.Regex.Matches(html, "<td>Lime</td>").Cast<object>());
                     Assert.Contains("<td>9</td><td>0</td>", html);
                 }
                 finally
