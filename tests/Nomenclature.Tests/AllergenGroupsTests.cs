@@ -65,6 +65,10 @@ namespace Nomenclature.Tests
             Assert.True(tab.LoadData(control));
 
             Assert.Contains(control.Model.Items, g => g.Id == milk.Id && g.NameLocal == "Молоко");
+            // The list names the group in its name column.
+            Func<string, object> field = name => typeof(AllergenGroupsControl).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control);
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)field("gridViewAllergenGroups");
+            Assert.Contains("Молоко", Enumerable.Range(0, view.RowCount).Select(row => view.GetRowCellDisplayText(row, (DevExpress.XtraGrid.Columns.GridColumn)field("columnName"))));
 
             // Add: the group's dialog is filled in and the group saved on the server.
             EventHandler fill = null;

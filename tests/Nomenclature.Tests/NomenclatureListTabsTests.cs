@@ -217,6 +217,19 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void SupplierProductsTabNamesEachProduct()
+        {
+            Save(new Product(Guid.NewGuid()) { NameLocal = "Сельдь бочковая", Type = ProductType.OUTER },
+                p => { ServiceClientFactory.ProductsService.UpdateProduct(new ByValue<Product>(p), false, false).CallSync(); return null; });
+
+            var control = Open(new Brarovo.UI.NomenclatureManagement.OuterProductsManager.OuterProductsTab("Supplier products"));
+
+            Func<string, object> field = name => control.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control);
+            var view = (BrarovoGridView)field("gridView");
+            Assert.Contains("Сельдь бочковая", Enumerable.Range(0, view.RowCount).Select(row => view.GetRowCellDisplayText(row, (BrarovoGridColumn)field("columnName"))));
+        }
+
+        [Fact]
         public void AutoAdditionTabShowsTheServersRules()
         {
             var bread = Save(new Product(Guid.NewGuid()) { NameLocal = "Хлеб", Type = ProductType.GOODS },

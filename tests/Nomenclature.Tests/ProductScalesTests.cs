@@ -116,6 +116,20 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void TheScalesScreenNamesEachScaleAndSize()
+        {
+            var saved = Save("Кружки", "Малая");
+            using (var control = new ProductScalesControl())
+            {
+                Func<string, object> field = name => typeof(ProductScalesControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+                var tree = (DevExpress.XtraTreeList.TreeList)field("treeListProductScales");
+                var column = field("columnName");
+                Assert.Equal("Кружки", tree.FindNodeByFieldValue("Id", saved.Scale.Id).GetValue(column));
+                Assert.Equal("Малая", tree.FindNodeByFieldValue("Id", saved.Sizes.Single().Id).GetValue(column));
+            }
+        }
+
+        [Fact]
         public void EditorRefusesABlankOrTakenNameAndAScaleWithoutSizes()
         {
             Save("Объёмы", "0,3");

@@ -38,5 +38,7 @@ namespace Brarovo.Data
             get { return nameLocal; }
             set { nameLocal = value; }
         }
+
+        public string Name => nameLocal;
     }
 }

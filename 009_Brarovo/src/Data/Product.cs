@@ -138,8 +138,6 @@ namespace Brarovo.Data
 
         private string egaisAlcCode;
 
-        private string displayName;
-
         private HashSet<Guid> disabledProductSizes = new HashSet<Guid>();
 
         private List<ProductDisabledField> disabledFields = new List<ProductDisabledField>();
@@ -532,11 +530,7 @@ namespace Brarovo.Data
             set { disabledProductSizes = value; }
         }
 
-        public string DisplayName
-        {
-            get { return displayName; }
-            set { displayName = value; }
-        }
+        public string DisplayName => NameLocal;
 
         public string EgaisAlcCode
         {

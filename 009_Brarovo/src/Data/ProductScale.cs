@@ -69,6 +69,8 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
+        public string Name => nameLocal;
+
         /// <summary>A scale is a root of the scales tree: no parent unless one is set.</summary>
         public Guid? ParentId
         {

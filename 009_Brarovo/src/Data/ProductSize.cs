@@ -52,6 +52,8 @@ namespace Brarovo.Data
             set { nameLocal = value; }
         }
 
+        public string Name => nameLocal;
+
         /// <summary>In the scales tree a size hangs under its scale.</summary>
         public Guid? ParentId
         {
