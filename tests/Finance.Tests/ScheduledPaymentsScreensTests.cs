@@ -96,6 +96,27 @@ namespace Finance.Tests
             Assert.Equal(-123m, onDueDay);
         }
         [Fact]
+        public void TheRequestsTabShowsEachRequestsNumberDatesAndDepartments()
+        {
+            var centre = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First();
+            var request = new AbstractScheduledPaymentRequest
+            {
+                Id = Guid.NewGuid(), DocumentNumber = "PR-7", Name = "Rent", Sum = 900m, PaymentType = ScheduledPaymentType.SCHEDULED_OUTGOING_PAYMENT,
+                Start = DateTime.Today, End = DateTime.Today.AddMonths(2), Departments = new HashSet<DepartmentEntity> { centre }
+            };
+            ServiceClientFactory.ScheduledPaymentService.SaveScheduledPaymentRequest(request).CallSync();
+
+            var manager = (PaymentsManagerControl)new TypedTabPage<PaymentsManagerControl>("Payments").CreateControl();
+            var requests = ((Control)ScreenSetup.Field<DevExpress.XtraTab.XtraTabPage>(manager, "tabPaymentRequests")).Controls.Cast<Control>().Single();
+            var view = ScreenSetup.Field<GridView>(requests, "gridViewPaymentRequests");
+            var row = Enumerable.Range(0, view.RowCount).Single(i => ((AbstractScheduledPaymentRequest)view.GetRow(i)).Id == request.Id);
+            Func<string, string> cell = column => view.GetRowCellDisplayText(row, ScreenSetup.Field<DevExpress.XtraGrid.Columns.GridColumn>(requests, column));
+            Assert.Equal("PR-7", cell("columnNumber"));
+            Assert.Equal(DateTime.Today.ToShortDateString() + " - " + DateTime.Today.AddMonths(2).ToShortDateString(), cell("columnDate"));
+            Assert.Equal(centre.NameLocal, cell("columnDepartments"));
+        }
+
+        [Fact]
         public void TheRequestsTabListsTheStoredRequestsAndDeletesOne()
         {
             var request = new AbstractScheduledPaymentRequest

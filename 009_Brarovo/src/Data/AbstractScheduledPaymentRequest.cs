@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.Data
@@ -83,6 +85,14 @@ namespace Brarovo.Data
             get { return documentNumber; }
             set { documentNumber = value; }
         }
+
+        public string Number => documentNumber;
+
+        /// <summary>The date of a one-off request, or its first and last date.</summary>
+        public string DateText => start == end ? start.ToShortDateString() : start.ToShortDateString() + " - " + end.ToShortDateString();
+
+        /// <summary>No departments stand for all of them.</summary>
+        public string DepartmentsText => ((IEnumerable<DepartmentEntity>)departments ?? EntityManager.INSTANCE.GetAllNotDeleted<DepartmentEntity>()).Select(department => department.NameLocal).JoinWithComma();
 
         public DateTime End
         {
