@@ -99,8 +99,7 @@ namespace Finance.Tests
         [Fact]
         public void MoneyReceivedThroughTheCashBooksActionsMenuShowsInTheBookAtOnce()
         {
-            // A till whose book the server lets the user edit.
-            var bar = new Account(Guid.NewGuid(), new LocalizableValue("Bar till"), AccountType.CASH) { IsEditableCashBook = true };
+            var bar = new Account(Guid.NewGuid(), new LocalizableValue("Bar till"), AccountType.CASH);
             var deposit = new PayInOutType(Guid.NewGuid(), new LocalizableValue("Deposit in"), Other, CounteragentType.NONE, TransactionType.PAYIN, 0m, false) { ChiefAccount = bar };
             ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { bar, deposit });
             FinanceServer.Store(new AccountRecordList { Account = bar, StartBalance = 0, Records = new List<AccountRegisterRecord>() });
@@ -137,6 +136,40 @@ namespace Finance.Tests
                 Assert.True(shown);
                 var records = ScreenSetup.Field<List<AccountRegisterRecord>>(cashBook, "records");
                 Assert.Equal(70m, records.Single(r => r.Comment == "deposit from the menu").Sum);
+            }
+            finally
+            {
+                TabManager.INSTANCE.DeleteTab(id);
+            }
+        }
+
+        [Fact]
+        public void MoneyPaidInAndOutInTheBankAccountsBookIsSavedOnTheServer()
+        {
+            // The bank account of the fresh server's chart of accounts.
+            var bank = CafeSetup.INSTANCE.ChartOfAccounts.BankAssets;
+            FinanceServer.Store(new AccountRecordList { Account = bank, StartBalance = 0, Records = new List<AccountRegisterRecord>() });
+            var refund = new PayInOutType(Guid.NewGuid(), new LocalizableValue("Refund in"), Other, CounteragentType.NONE, TransactionType.PAYIN, 0m, false) { Comment = "refund" };
+            var fee = new PayInOutType(Guid.NewGuid(), new LocalizableValue("Fee out"), Other, CounteragentType.NONE, TransactionType.PAYOUT, 0m, false) { Comment = "fee" };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { refund, fee });
+            TabManager.INSTANCE.AddOrSelectPage(new CashBookTab("Cash book", bank, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1)));
+            var id = CashBookTab.CalcId(bank, (User)null);
+            var cashBook = (CashBook)TabManager.INSTANCE.GetControlById(id);
+            try
+            {
+                // The user picks each type in the book's pay-in and pay-out menus and types its sum, then saves.
+                var grid = ScreenSetup.Field<DevExpress.XtraGrid.Views.Grid.GridView>(cashBook, "gvCashBook");
+                foreach (var entry in new[] { Tuple.Create(refund, 30m), Tuple.Create(fee, 12m) })
+                {
+                    typeof(CashBook).GetMethod("AddPayInOutRecord", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cashBook, new object[] { entry.Item1 });
+                    grid.EditingValue = entry.Item2;
+                    grid.CloseEditor();
+                }
+                ScreenSetup.Field<SimpleButton>(cashBook, "sbSave").PerformClick();
+
+                var records = ScreenSetup.Field<List<AccountRegisterRecord>>(cashBook, "records");
+                Assert.Equal(30m, records.Single(r => r.Comment == "refund").Sum);
+                Assert.Equal(-12m, records.Single(r => r.Comment == "fee").Sum);
             }
             finally
             {

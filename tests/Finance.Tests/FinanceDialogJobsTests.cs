@@ -92,7 +92,7 @@ namespace Finance.Tests
         [Fact]
         public void GroupEditingCashBookRecordsSavesTheirNewConceptionOnTheServer()
         {
-            var safe = new Account(Guid.NewGuid(), new LocalizableValue("Group safe"), AccountType.CASH) { IsEditableCashBook = true, CustomTransactionsAllowed = true };
+            var safe = new Account(Guid.NewGuid(), new LocalizableValue("Group safe"), AccountType.CASH) { CustomTransactionsAllowed = true };
             var income = new Account(Guid.NewGuid(), new LocalizableValue("Other income"), AccountType.OTHER_CURRENT_LIABILITY);
             var bar = new Conception(Guid.NewGuid(), new LocalizableValue("Bar"), "Bar");
             ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { safe, income, bar });
@@ -133,7 +133,7 @@ namespace Finance.Tests
         public void TheBulkEditorOfLoadedStatementRowsSetsTheChosenAccount()
         {
             var bank = new Account(Guid.NewGuid(), new LocalizableValue("Bank"), AccountType.CASH);
-            var reserve = new Account(Guid.NewGuid(), new LocalizableValue("Reserve bank"), AccountType.CASH) { IsEditableCashBook = true };
+            var reserve = new Account(Guid.NewGuid(), new LocalizableValue("Reserve bank"), AccountType.CASH);
             var ownPerson = new JurPerson(Guid.NewGuid()) { Inn = "7701000031", BankStatementAccountOut = bank };
             var supplier = new User(Guid.NewGuid()) { Name = "Salmon farm", Supplier = true, TaxpayerIdNumber = "7702000032" };
             ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { bank, reserve, ownPerson, supplier });

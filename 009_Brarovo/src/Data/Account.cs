@@ -27,8 +27,6 @@ namespace Brarovo.Data
 
         private string name;
 
-        private bool isEditableCashBook;
-
         private string idString;
 
         private string description;
@@ -105,11 +103,11 @@ namespace Brarovo.Data
             return Type == AccountType.CASH;
         }
 
-        public bool IsEditableCashBook
-        {
-            get { return isEditableCashBook; }
-            set { isEditableCashBook = value; }
-        }
+        /// <summary>
+        /// Users keep the books of every account but those of goods (the stores' books), which
+        /// only the store documents move.
+        /// </summary>
+        public bool IsEditableCashBook => type != AccountType.INVENTORY_ASSETS;
 
         public LocalizableValue Name
         {
