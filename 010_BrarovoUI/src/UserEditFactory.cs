@@ -43,6 +43,9 @@ namespace Brarovo.UI
             {
                 user.UserType = userType.Value;
                 user.Type = userType.Value.ToString();
+                user.Supplier = userType == UserType.SUPPLIER;
+                user.Employee = userType == UserType.EMPLOYEE;
+                user.Client = userType == UserType.GUEST || userType == UserType.CUSTOMER;
             }
             return Save(user);
         }

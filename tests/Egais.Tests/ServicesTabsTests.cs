@@ -1,13 +1,20 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Brarovo.Data;
+using Brarovo.Framework.Common.DependencyInjection;
 using Brarovo.Framework.UI.Common;
+using Brarovo.UI;
+using Brarovo.UI.Common;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Managers;
 using Brarovo.UI.Services;
+using DevExpress.XtraEditors.Controls;
+using Unity;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Egais.Tests
 {
@@ -99,22 +106,49 @@ namespace Egais.Tests
 		public void ANewIncomingServiceIsSavedFromItsEditorAndReadsBack()
 		{
 			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Window cleaning", Num = "S02", Type = ProductType.SERVICE });
-			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Cleaners Ltd", Supplier = true });
 			// The editor requires each line's account.
 			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Cleaning costs" });
-			var service = new IncomingService(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_SERVICE, DocumentNumber = "IS-3", DateIncoming = DateTime.Today, Supplier = supplier };
+			var service = new IncomingService(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_SERVICE, DocumentNumber = "IS-3", DateIncoming = DateTime.Today };
 			service.Items = new System.Collections.Generic.List<AbstractInvoiceItem>
 			{
 				new IncomingServiceItem(Guid.NewGuid(), 1, product, 1, null, service, null, "S02", 300m, 300m, null, 300m, account)
 			};
+			// The editor with the program's completion models, whose supplier box adds a supplier with "+".
+			var models = BrarovoCompletionModels.INSTANCE;
+			DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new BackOfficeCompletionModels());
 			var editor = new IncomingServiceForm { Dock = DockStyle.Fill };
+			User supplier;
 			using (var window = new Form())
+			try
 			{
 				window.Controls.Add(editor);
 				window.Show();
 				editor.SetData(service);
+				// The user enters the empty supplier box, presses "+" and names the supplier.
+				var box = (BrarovoCompletion)editor.Controls.Find("completionSupplier", true).Single();
+				typeof(Control).GetMethod("OnEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+				using (var timer = new Timer { Interval = 200 })
+				{
+					timer.Tick += (sender, args) =>
+					{
+						var dialog = Application.OpenForms.OfType<InputBoxDialog>().FirstOrDefault();
+						if (dialog == null)
+							return;
+						timer.Stop();
+						dialog.TextEdit.EditValue = "Cleaners Ltd";
+						typeof(InputBoxDialog).GetMethod("buttonOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+					};
+					timer.Start();
+					box.PerformClick(box.Properties.Buttons.Cast<EditorButton>().Single(b => b.Kind == ButtonPredefines.Plus));
+				}
+				supplier = Assert.IsType<User>(box.EditValue);
+				Assert.Equal("Cleaners Ltd", supplier.Name);
 
 				editor.OnBrarovoApply();
+			}
+			finally
+			{
+				DiHelper.Container.RegisterInstance(models);
 			}
 
 			var saved = Assert.IsType<IncomingService>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { service.Id }).CallSync().Single());
