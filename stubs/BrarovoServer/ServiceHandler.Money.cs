@@ -64,6 +64,19 @@ namespace BrarovoServer
 							|| (!from.HasValue || DateOf(r["date"]).Value >= from.Value.Date) && (!to.HasValue || DateOf(r["date"]).Value.Date <= to.Value.Date))
 							.Select(r => r.DeepClone()))
 					};
+				// getTransactionsById(ids): the transactions of the ledger's records asked for, out of the
+				// record's register into its account for a negative sum, the other way otherwise; without
+				// such records, as stored.
+				case "getTransactionsById" when args.Count == 1:
+					var wanted = new List<Guid>();
+					CollectIds(args[0], wanted);
+					var transactions = ((JArray)list["records"]).OfType<JObject>().Where(r => wanted.Contains(Store.IdOf(r))).Select(r =>
+					{
+						var own = Side(r.Property("registerAccount") != null ? r["registerAccount"] : list["account"], r["secondCounterAgent"]);
+						var other = Side(r["account"], r["counterAgent"]);
+						return Transaction(r, Number(r["sum"]) < 0 ? own : other, Number(r["sum"]) < 0 ? other : own);
+					}).ToList();
+					return transactions.Count > 0 ? new JArray(transactions) : null;
 				// getAccountBalanceFor...(date, account, [department], [counteragent]): the balance before the date.
 				case "getAccountBalanceForDepartmentAndCounteragent" when args.Count == 4:
 					return Balance(list, args[1], args[3], new JArray(args[2].DeepClone()), DateOf(args[0]));

@@ -170,10 +170,18 @@ namespace Finance.Tests
                 var records = ScreenSetup.Field<List<AccountRegisterRecord>>(cashBook, "records");
                 Assert.Equal(30m, records.Single(r => r.Comment == "refund").Sum);
                 Assert.Equal(-12m, records.Single(r => r.Comment == "fee").Sum);
+
+                // The fee selected is exported as a bank statement: the export screen lists it.
+                grid.ClearSelection();
+                grid.SelectRow(Enumerable.Range(0, grid.RowCount).Single(row => (grid.GetRow(row) as AccountRegisterRecord)?.Comment == "fee"));
+                ScreenSetup.Field<SimpleButton>(cashBook, "buttonExportBankStatements").PerformClick();
+                var export = (Brarovo.UI.BankStatements.ExportBankStatementsForm)TabManager.INSTANCE.GetControlById(Brarovo.UI.BankStatements.ExportBankStatementsTab.Id);
+                Assert.Equal(new Guid?[] { records.Single(r => r.Comment == "fee").Id }, export.TransactionIds.ToArray());
             }
             finally
             {
                 TabManager.INSTANCE.DeleteTab(id);
+                TabManager.INSTANCE.DeleteTab(Brarovo.UI.BankStatements.ExportBankStatementsTab.Id);
             }
         }
 
