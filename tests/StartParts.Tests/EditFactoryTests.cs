@@ -117,6 +117,8 @@ namespace StartParts.Tests
                     Thread.Sleep(100);
                 }
                 Assert.Equal(UserType.EMPLOYEE, EntityManager.INSTANCE.GetAll<User>(u => u.Name == name).Single().UserType);
+                // The employee stands in the box that offers employees.
+                Assert.Equal(name, Assert.IsType<User>(box.EditValue).Name);
             }
             finally
             {
