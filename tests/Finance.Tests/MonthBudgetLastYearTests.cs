@@ -37,7 +37,7 @@ namespace Finance.Tests
             // The month's plan the server holds: revenue and orders count of the 5th.
             var budgetId = Guid.NewGuid();
             Func<BudgetPlanNodeType, BudgetPlanDocumentItemListRecord> item = type => new BudgetPlanDocumentItemListRecord(Guid.NewGuid(), budgetId,
-                new BudgetPlanItemAccount { ItemType = type, SyntheticId = Guid.NewGuid() }, department, null, 1m, null, null, 5, BudgetPlanItemValueType.ABSOLUTE);
+                new BudgetPlanItemAccount { ItemType = type, SyntheticId = Guid.NewGuid() }, department, null, 1m, null, null, 5, BudgetPlanItemValueType.MANUAL_VALUE);
             FinanceServer.Store(new BudgetPlanDocumentListRecord(budgetId, BudgetType.MON, "1", DocumentStatus.NEW, month, month, null, null, "Month", month)
             {
                 Items = new List<BudgetPlanDocumentItemListRecord> { item(BudgetPlanNodeType.REVENUE), item(BudgetPlanNodeType.ORDERS_COUNT), item(BudgetPlanNodeType.AVERAGE_BILL) }

@@ -44,7 +44,7 @@ namespace Finance.Tests
 
             // The year's plan the server holds: the account's and the group's plan for March.
             var budgetId = Guid.NewGuid();
-            Func<BudgetPlanItemAccount, BudgetPlanDocumentItemListRecord> item = account => new BudgetPlanDocumentItemListRecord(Guid.NewGuid(), budgetId, account, department, null, 1m, null, null, 3, BudgetPlanItemValueType.ABSOLUTE);
+            Func<BudgetPlanItemAccount, BudgetPlanDocumentItemListRecord> item = account => new BudgetPlanDocumentItemListRecord(Guid.NewGuid(), budgetId, account, department, null, 1m, null, null, 3, BudgetPlanItemValueType.MANUAL_VALUE);
             FinanceServer.Store(new BudgetPlanDocumentListRecord(budgetId, BudgetType.PNL, "1", DocumentStatus.NEW, year, year, null, null, "Year", year)
             {
                 Items = new List<BudgetPlanDocumentItemListRecord> { item(leaf.BudgetAccount), item(pnl) }

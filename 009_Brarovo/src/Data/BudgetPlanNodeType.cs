@@ -9,11 +9,7 @@ namespace Brarovo.Data
     {
         ACCOUNT,
         AVERAGE_BILL,
-        AverageCheque,
-        COLLECTION,
-        ChequesNum,
         GROUP,
-        Income,
         ORDERS_COUNT,
         REVENUE,
         SyntheticGroup

@@ -56,13 +56,13 @@ namespace Brarovo.UI.BudgetFlow.MonthBudget {
 
 			foreach (BudgetRecord record in dependentRecords) {
 				switch (record.BudgetItemType) {
-					case BudgetPlanNodeType.AverageCheque:
+					case BudgetPlanNodeType.AVERAGE_BILL:
 						averageChequeRecord = record;
 						break;
-					case BudgetPlanNodeType.ChequesNum:
+					case BudgetPlanNodeType.ORDERS_COUNT:
 						chequesNumRecord = record;
 						break;
-					case BudgetPlanNodeType.Income:
+					case BudgetPlanNodeType.REVENUE:
 						incomeRecord = record;
 						break;
 					default:
@@ -96,13 +96,13 @@ namespace Brarovo.UI.BudgetFlow.MonthBudget {
 			var emptyRecord = dependentRecords.FirstOrDefault(record => record.PlanValue.IsZero());
 			if (emptyRecord != null) {
 				switch (emptyRecord.BudgetItemType) {
-					case BudgetPlanNodeType.AverageCheque:
+					case BudgetPlanNodeType.AVERAGE_BILL:
 						CalcAverageCheque();
 						break;
-					case BudgetPlanNodeType.ChequesNum:
+					case BudgetPlanNodeType.ORDERS_COUNT:
 						CalcChequesNum();
 						break;
-					case BudgetPlanNodeType.Income:
+					case BudgetPlanNodeType.REVENUE:
 						CalcIncome();
 						break;
 					default:
@@ -112,13 +112,13 @@ namespace Brarovo.UI.BudgetFlow.MonthBudget {
 				// When all three are set, changing the cheque count or average updates income;
 				// changing income updates the cheque count, keeping the average cheque fixed.
 				switch (changedRecordType) {
-					case BudgetPlanNodeType.AverageCheque:
+					case BudgetPlanNodeType.AVERAGE_BILL:
 						CalcIncome();
 						break;
-					case BudgetPlanNodeType.ChequesNum:
+					case BudgetPlanNodeType.ORDERS_COUNT:
 						CalcIncome();
 						break;
-					case BudgetPlanNodeType.Income:
+					case BudgetPlanNodeType.REVENUE:
 						CalcChequesNum();
 						break;
 					default:

@@ -6,16 +6,8 @@ namespace Brarovo.Common.BudgetFlow
     /// </summary>
     public enum BudgetPlanItemValueType
     {
-        ABSOLUTE,
-        CALCULATED,
         Forecast,
         MANUAL_VALUE,
-        PERCENT,
-        Plan,
-        PlanManual,
-        PlanPercent,
-        UI_PERCENT_TYPE,
-        VALUE,
         АVERAGE_VALUE,
         МANUAL_PERCENT
     }

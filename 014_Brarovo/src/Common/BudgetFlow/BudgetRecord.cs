@@ -89,9 +89,9 @@ namespace Brarovo.Common.BudgetFlow
 			DateDepartmentConception = new DateDepartmentConceptionStructure(this.BudgetDateFrom.Date, department,
 				conception);
 
-			// The incoming plan number is a sum only for VALUE items; for any other type it is
+			// The incoming plan number is a sum only for MANUAL_VALUE items; for any other type it is
 			// kept as a percent and the sum stays null.
-			if (ValueType == BudgetPlanItemValueType.VALUE)
+			if (ValueType == BudgetPlanItemValueType.MANUAL_VALUE)
 			{
 				NullablePlanValue = plan;
 			}

@@ -50,7 +50,7 @@ namespace Brarovo.Common.BudgetFlow
 					targetRecords = UpdatePercentTypeRecords(deps, targetRecords, hierarchy);
 					totals = hierarchy.GetTotals(deps, accounts,
 						targetRecords.Where(r => r.BudgetItemType == BudgetPlanNodeType.ACCOUNT).ToList(),
-						targetRecords.Where(r => r.BudgetItemType == BudgetPlanNodeType.COLLECTION).ToList(),
+						targetRecords.Where(r => r.BudgetItemType == BudgetPlanNodeType.SyntheticGroup).ToList(),
 						r => r.PlanValue, r => r.PlanValue);
 				}
 			}
@@ -66,7 +66,7 @@ namespace Brarovo.Common.BudgetFlow
 		{
 			var incomeTotals = hierarchy.GetTotals(deps, new List<string> { PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.SystemName },
 				records.Where(r => r.BudgetItemType == BudgetPlanNodeType.ACCOUNT).ToList(),
-				records.Where(r => r.BudgetItemType == BudgetPlanNodeType.COLLECTION).ToList(), r => r.PlanValue,
+				records.Where(r => r.BudgetItemType == BudgetPlanNodeType.SyntheticGroup).ToList(), r => r.PlanValue,
 				r => r.PlanValue);
 			foreach (var depId in incomeTotals.Keys)
 			{
@@ -78,7 +78,7 @@ namespace Brarovo.Common.BudgetFlow
 				}
 				// Example: 15 percent of an income of 20000 gives 3000, rounded the way the server
 				// rounds sums.
-				records.Where(r => r.Department.Id == depId && r.ValueType == BudgetPlanItemValueType.UI_PERCENT_TYPE).ForEach(r1 =>
+				records.Where(r => r.Department.Id == depId && r.ValueType == BudgetPlanItemValueType.МANUAL_PERCENT).ForEach(r1 =>
                     r1.PlanValue = (r1.PlanPercentValue * incomeTotals[depId][PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.SystemName] / 100).RoundSumAsServer());
 			}
 			return records;

@@ -498,11 +498,11 @@ namespace Brarovo.Finances.BudgetFlow
 				{
 					if (this.UpdateRowCell != null && drillDownDataSource.RowCount == 1 && e.RowValueType == PivotGridValueType.Value)
 					{
-						this.UpdateRowCell(updateRows[0], planIsEdited ? BudgetPlanItemValueType.Plan : BudgetPlanItemValueType.PlanPercent);
+						this.UpdateRowCell(updateRows[0], planIsEdited ? BudgetPlanItemValueType.MANUAL_VALUE : BudgetPlanItemValueType.МANUAL_PERCENT);
 					}
 					else if (this.UpdateTotalRowCell != null && e.RowValueType == PivotGridValueType.CustomTotal)
 					{
-						this.UpdateTotalRowCell(GetAccountFieldIndex(e.RowField), updateRows, planIsEdited ? BudgetPlanItemValueType.Plan : BudgetPlanItemValueType.PlanPercent, Convert.ToDouble(e.Editor.EditValue));
+						this.UpdateTotalRowCell(GetAccountFieldIndex(e.RowField), updateRows, planIsEdited ? BudgetPlanItemValueType.MANUAL_VALUE : BudgetPlanItemValueType.МANUAL_PERCENT, Convert.ToDouble(e.Editor.EditValue));
 					}
 
 					this.SetChanged(true);
@@ -582,7 +582,7 @@ namespace Brarovo.Finances.BudgetFlow
 				{
 					var indexList = GetIndexList(e.CreateDrillDownDataSource());
 
-					if (columnType == EBudgetColumnType.PercentPlan && e.ColumnValueType == PivotGridValueType.Value && this.GetBudgetPlanItemValueType != null && this.GetBudgetPlanItemValueType(indexList) == BudgetPlanItemValueType.PlanPercent)
+					if (columnType == EBudgetColumnType.PercentPlan && e.ColumnValueType == PivotGridValueType.Value && this.GetBudgetPlanItemValueType != null && this.GetBudgetPlanItemValueType(indexList) == BudgetPlanItemValueType.МANUAL_PERCENT)
 					{
 						e.Appearance.ForeColor = Color.DarkRed;
 					}

@@ -605,7 +605,7 @@ namespace Brarovo.Finances.BudgetFlow
                             // marks that row as a manual plan entry.
                             ds[0][e.DataField] = Convert.ToDouble(e.Editor.EditValue);
                             this.SetChanged(true);
-                            this.UpdateRowCell(ds[0].ListSourceRowIndex, BudgetPlanItemValueType.PlanManual);
+                            this.UpdateRowCell(ds[0].ListSourceRowIndex, BudgetPlanItemValueType.MANUAL_VALUE);
                             // Обновляем значения в столбце итого
                             Control contr = this.pivotGridBudget;
                             // BestFit is deferred with BeginInvoke so it runs after the editor has

@@ -38,7 +38,7 @@ namespace Brarovo.Finances.BudgetFlow
 		/// </summary>
 		public void UpdatePlanValue(BudgetRecord record, double total)
 		{
-			if(record.ValueType == BudgetPlanItemValueType.ABSOLUTE)
+			if(record.ValueType == BudgetPlanItemValueType.MANUAL_VALUE)
 			{
 				record.PlanPercentValue = CalculatePercentValue(record.PlanValue, total);
 			}
@@ -67,7 +67,7 @@ namespace Brarovo.Finances.BudgetFlow
 			double realProfitabilityValue;
 			// A plan whose profit-and-loss group is not calculated takes that group's own plan
 			// value as the base for every share.
-			if(profitAndLostGroup.ValueType != BudgetPlanItemValueType.CALCULATED)
+			if(profitAndLostGroup.ValueType != BudgetPlanItemValueType.АVERAGE_VALUE)
 			{
 				realProfitabilityValue = profitAndLostGroup.PlanValue;
 			}
@@ -80,8 +80,8 @@ namespace Brarovo.Finances.BudgetFlow
 				// are summed in the percent pass.
 				var accountsPlanValues = groups.Where(g => g.IsInProfitAndLost)
 												.ToDictionary(p => p.BudgetPlanItem.SyntheticId.GetValueOrFakeDefault(),
-													p => p.ValueType == BudgetPlanItemValueType.ABSOLUTE ? p.PlanValue : 0);
-				var groupPercentValues = records.Where(r => r.IsInProfitAndLost && r.ValueType == BudgetPlanItemValueType.ABSOLUTE)
+													p => p.ValueType == BudgetPlanItemValueType.MANUAL_VALUE ? p.PlanValue : 0);
+				var groupPercentValues = records.Where(r => r.IsInProfitAndLost && r.ValueType == BudgetPlanItemValueType.MANUAL_VALUE)
 												.ToDictionary(p => p.Account.Id, p => p.PlanValue);
 				var profitabilityValue = hierarchy.CalculateTotal(
 					PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.SystemName,
@@ -91,8 +91,8 @@ namespace Brarovo.Finances.BudgetFlow
 
 				accountsPlanValues = groups.Where(g => g.IsInProfitAndLost)
 													.ToDictionary(p => p.BudgetPlanItem.SyntheticId.GetValueOrFakeDefault(),
-														p => p.ValueType == BudgetPlanItemValueType.PERCENT ? p.PlanPercentValue : 0);
-				groupPercentValues = records.Where(r => r.IsInProfitAndLost && r.ValueType == BudgetPlanItemValueType.PERCENT)
+														p => p.ValueType == BudgetPlanItemValueType.МANUAL_PERCENT ? p.PlanPercentValue : 0);
+				groupPercentValues = records.Where(r => r.IsInProfitAndLost && r.ValueType == BudgetPlanItemValueType.МANUAL_PERCENT)
 											.ToDictionary(p => p.Account.Id, p => p.PlanPercentValue);
 				var profitabilityPercentValue = hierarchy.CalculateTotal(
 					PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.SystemName,
@@ -116,7 +116,7 @@ namespace Brarovo.Finances.BudgetFlow
 			// Records and groups are updated against the same base so their shares stay
 			// consistent.
 			UpdatePlanValues(records.Where(r => r.IsInProfitAndLost).ToList(), realProfitabilityValue);
-			UpdatePlanValues(groups.Where(g => g.ValueType != BudgetPlanItemValueType.CALCULATED && g.IsInProfitAndLost).ToList(), realProfitabilityValue);
+			UpdatePlanValues(groups.Where(g => g.ValueType != BudgetPlanItemValueType.АVERAGE_VALUE && g.IsInProfitAndLost).ToList(), realProfitabilityValue);
 		}
 
 		/// <summary>
@@ -127,7 +127,7 @@ namespace Brarovo.Finances.BudgetFlow
 			IEnumerable<BudgetRecord> groups, BudgetRecord profitAndLostGroup)
 		{
 			UpdatePlanValues(records.Where(r => !r.IsInProfitAndLost).ToList(), profitAndLostGroup.PlanValue);
-			UpdatePlanValues(groups.Where(g => g.ValueType != BudgetPlanItemValueType.CALCULATED && !g.IsInProfitAndLost).ToList(), profitAndLostGroup.PlanValue);
+			UpdatePlanValues(groups.Where(g => g.ValueType != BudgetPlanItemValueType.АVERAGE_VALUE && !g.IsInProfitAndLost).ToList(), profitAndLostGroup.PlanValue);
 		}
 	}
 }
