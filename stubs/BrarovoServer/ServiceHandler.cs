@@ -64,7 +64,7 @@ namespace BrarovoServer
 			{
 				return property;
 			}
-			var own = AnswerPictures(method, args) ?? AnswerMoney(method, args) ?? AnswerRecords(method, args);
+			var own = AnswerPictures(method, args) ?? AnswerMoney(method, args) ?? AnswerRecords(method, args) ?? AnswerBudgets(method, args);
 			if (own != null)
 			{
 				return own;
@@ -1877,7 +1877,7 @@ namespace BrarovoServer
 		/// <summary>The budget item types in the client's order (an item's type travels as its number).</summary>
 		private static readonly string[] BudgetNodeTypes =
 		{
-			"ACCOUNT", "AVERAGE_BILL", "AverageCheque", "COLLECTION", "ChequesNum", "GROUP", "Income", "ORDERS_COUNT", "REVENUE", "SyntheticGroup"
+			"ACCOUNT", "AVERAGE_BILL", "GROUP", "ORDERS_COUNT", "REVENUE", "SyntheticGroup"
 		};
 
 		/// <summary>A field of a value, under its own name or as an auto-property's field.</summary>

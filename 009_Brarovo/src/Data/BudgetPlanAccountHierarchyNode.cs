@@ -58,5 +58,20 @@ namespace Brarovo.Data
             get { return type; }
             set { type = value; }
         }
+
+        /// <summary>
+        /// A node is its place in the tree, the account's or the group's: the hierarchy's map of
+        /// children is keyed by nodes, and the copies read from the server must find their entries.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            var other = obj as BudgetPlanAccountHierarchyNode;
+            return other != null && other.accountId == accountId && other.groupId == groupId;
+        }
+
+        public override int GetHashCode()
+        {
+            return accountId.GetHashCode() ^ groupId.GetHashCode();
+        }
     }
 }

@@ -13,6 +13,8 @@ namespace Brarovo.Data
 
         private Account account;
 
+        private bool useInBudget;
+
         public BudgetPlanItemAccount()
         {
         }
@@ -35,16 +37,17 @@ namespace Brarovo.Data
             set { syntheticId = value; }
         }
 
-        /// <summary>The id of the account (empty without one).</summary>
+        /// <summary>The id of the account, or of the synthetic group without one.</summary>
         public Guid Id
         {
-            get { return Account != null ? Account.Id : Guid.Empty; }
+            get { return Account != null ? Account.Id : SyntheticId ?? Guid.Empty; }
         }
 
-        /// <summary>Whether the account takes part in budgets.</summary>
+        /// <summary>Whether the item takes part in budgets, as the server's budget hierarchy says.</summary>
         public bool UseInBudget
         {
-            get { return Account != null && Account.UseInBudget; }
+            get { return useInBudget; }
+            set { useInBudget = value; }
         }
     }
 }
