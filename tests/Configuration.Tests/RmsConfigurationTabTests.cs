@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using System.Threading;
 using Brarovo.Common;
 using Brarovo.Common.Licensing;
@@ -53,6 +55,31 @@ namespace Configuration.Tests
                 var tabs = page.Controls.OfType<DevExpress.XtraTab.XtraTabControl>().Single();
                 Assert.Contains(tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>(), p => p.Text == "Currencies");
                 Assert.True(tabs.TabPages.Count >= 10);
+            }
+        }
+
+        [Fact]
+        public void BudgetAccountsTabShowsTheServersProfitAndLossAccountsWithoutAnError()
+        {
+            var messages = new List<string>();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+            try
+            {
+                using (var tab = new BudgetAccountsTreeControl())
+                {
+                    tab.UpdateUiByModel(null, null);
+                    var tree = (TreeList)typeof(BudgetAccountsTreeControl).GetField("treeListAccounts", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tab);
+                    Func<DevExpress.XtraTreeList.Nodes.TreeListNode, TreeBudgetNode> node = n => (TreeBudgetNode)tree.GetDataRecordByNode(n);
+                    Assert.Empty(messages);
+                    // The fresh chart's income accounts stand under the income group, used in budgets.
+                    var income = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => node(n).Name == "Income");
+                    var revenue = income.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => node(n).Name == "Revenue");
+                    Assert.Equal(CheckState.Checked, node(revenue).UseInBudgetState);
+                }
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
             }
         }
     }

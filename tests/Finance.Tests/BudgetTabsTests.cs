@@ -1,46 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
+using System.Windows.Forms;
+using Brarovo.Common.BudgetFlow;
 using Brarovo.Data;
 using Brarovo.Finances.BudgetFlow;
 using Brarovo.Framework.UI.Common;
+using DevExpress.XtraEditors;
+using DevExpress.XtraPivotGrid;
 using Xunit;
 
 namespace Finance.Tests
 {
-    /// <summary>The budget list opens a new yearly and a new monthly budget in their tabs; the yearly one saves on the server.</summary>
+    /// <summary>
+    /// The budget list creates a yearly and a monthly budget over what a fresh server holds; the
+    /// user plans a value, saves, and the list opens the budget again with it.
+    /// </summary>
     [Collection(FinanceServerCollection.Name)]
     public class BudgetTabsTests
     {
         [Fact]
-        public void NewYearlyAndMonthlyBudgetsOpenFromTheBudgetListAndTheYearlyOneSaves()
+        public void ANewYearlyBudgetPlansTheServersAccountsAndOpensAgainWithItsPlanValue()
+        {
+            var opened = CreatePlanSaveAndReopen<BudgetView>("barButtonItemBudgetYear_ItemClick",
+                r => r.Account != null && r.Account.NameLocal == "Revenue" && r.BudgetDateFrom.Month == 1);
+            Assert.Equal(1500d, opened.PlanValue);
+            Assert.True(opened.IsInProfitAndLost);
+        }
+
+        [Fact]
+        public void ANewMonthlyBudgetPlansEachDaysRevenueAndOpensAgainWithItsPlanValue()
+        {
+            var opened = CreatePlanSaveAndReopen<MonthBudgetView>("barButtonItemMonth_ItemClick",
+                r => r.BudgetItemType == BudgetPlanNodeType.REVENUE && r.BudgetDateFrom.Day == 1);
+            Assert.Equal(1500d, opened.PlanValue);
+        }
+
+        [Fact]
+        public void TheBudgetListsYearPickersShowTheirYears()
         {
             ScreenSetup.Ensure();
-            // The shipped user is given the right to edit budgets, as a budget manager has it.
+            using (var list = (BudgetListView)new BudgetListTab("Budgets").CreateControl())
+            {
+                // Each picker shows its value in its own format.
+                var period = ScreenSetup.Field<YearPeriodControl>(list, "yearPeriodControl");
+                Func<string, string> shown = name => { var picker = ScreenSetup.Field<DateTimePicker>(period, name); return picker.Value.ToString(picker.CustomFormat); };
+                Assert.Equal((DateTime.Now.Year - 2).ToString(), shown("dateTimePickerYearFrom"));
+                Assert.Equal((DateTime.Now.Year + 1).ToString(), shown("dateTimePickerYearTo"));
+            }
+        }
+
+        /// <summary>
+        /// Creates the budget with the list's menu item, enters 1500 as the chosen row's plan, saves,
+        /// and answers the row of the budget the list opens again. Fails on any message shown.
+        /// </summary>
+        private static BudgetRecord CreatePlanSaveAndReopen<TView>(string create, Func<BudgetRecord, bool> row) where TView : UserControl
+        {
+            ScreenSetup.Ensure();
+            // The shipped user is given the rights of a budget manager.
             var user = ServerSession.CurrentSession.GetCurrentUser();
             var codes = user.PermissionCodes;
-            user.PermissionCodes = new System.Collections.Generic.HashSet<string> { Permission.CAN_VIEW_BUDGET.Code, Permission.CAN_EDIT_BUDGET.Code };
+            user.PermissionCodes = new HashSet<string> { Permission.CAN_VIEW_BUDGET.Code, Permission.CAN_EDIT_BUDGET.Code };
+            var messages = new List<string>();
+            XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+            var tabs = TabManager.INSTANCE;
             try
             {
+                foreach (var id in tabs.GetTabsIdByControlType<TView>().ToList())
+                    tabs.DeleteTab(id);
                 var page = new BudgetListTab("Budgets");
                 var list = (BudgetListView)page.CreateControl();
                 Assert.True(page.LoadData(list));
+                typeof(BudgetListView).GetMethod(create, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
+                var view = (TView)tabs.GetControlById(tabs.GetTabsIdByControlType<TView>().Single());
 
-                typeof(BudgetListView).GetMethod("barButtonItemBudgetYear_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
-                typeof(BudgetListView).GetMethod("barButtonItemMonth_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
+                // The user types the plan into the row's plan cell and saves.
+                var pivot = ScreenSetup.Field<PivotGridControl>(view, "pivotGridBudget");
+                var index = ((BindingList<BudgetRecord>)pivot.DataSource).IndexOf(((BindingList<BudgetRecord>)pivot.DataSource).First(row));
+                var edit = new EditValueChangedEventArgs { DataField = ScreenSetup.Field<PivotGridField>(view, "fieldPlanValue"), DrillDownDataSource = new PivotDrillDownDataSource(new[] { pivot.CreateDrillDownDataSource()[index] }) };
+                edit.Editor.EditValue = "1500";
+                view.GetType().GetMethod("pivotGridBudget_EditValueChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { pivot, edit });
+                view.GetType().GetMethod("OnBrarovoApply").Invoke(view, null);
 
-                var tabs = TabManager.INSTANCE;
-                var yearly = Assert.Single(tabs.GetTabsIdByControlType<BudgetView>());
-                Assert.Single(tabs.GetTabsIdByControlType<MonthBudgetView>());
-
-                // Apply saves the new yearly budget with the comment given on the server.
-                var view = (BudgetView)tabs.GetControlById(yearly);
-                view.SetComment("Plan for the year");
-                view.OnBrarovoApply();
-                var saved = new Brarovo.Data.RemoteMethodCaller("financeTest", "getBudgetPlanDocumentListRecord").CreateCall<BudgetPlanDocumentListRecord>().CallSync();
-                Assert.Equal("Plan for the year", saved.Comment);
+                // The list shows the saved budget and opens it again.
+                Assert.True(page.LoadData(list));
+                var listed = ScreenSetup.Field<DevExpress.XtraGrid.GridControl>(list, "brarovoGridBudget").DataSource as IEnumerable<BudgetListRecord>;
+                var saved = listed.Last();
+                foreach (var id in tabs.GetTabsIdByControlType<TView>().ToList())
+                    tabs.DeleteTab(id);
+                typeof(BudgetListView).GetMethod("OpenBudget", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(list, new object[] { typeof(TView) == typeof(BudgetView) ? (BaseTabPage)new BudgetTab(saved.Id, string.Empty, false) : new MonthBudgetTab(saved.Id, string.Empty, false) });
+                var reopened = (TView)tabs.GetControlById(tabs.GetTabsIdByControlType<TView>().Single());
+                Assert.Empty(messages);
+                return ((BindingList<BudgetRecord>)ScreenSetup.Field<PivotGridControl>(reopened, "pivotGridBudget").DataSource).First(row);
             }
             finally
             {
                 user.PermissionCodes = codes;
+                XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+                foreach (var id in tabs.GetTabsIdByControlType<TView>().ToList())
+                    tabs.DeleteTab(id);
             }
         }
     }

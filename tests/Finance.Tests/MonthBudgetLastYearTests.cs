@@ -49,13 +49,11 @@ namespace Finance.Tests
             var tabs = TabManager.INSTANCE;
             try
             {
-                // A new monthly budget opened earlier is closed, so the list opens it afresh.
-                foreach (var id in tabs.GetTabsIdByControlType<MonthBudgetView>().ToList())
-                    tabs.DeleteTab(id);
+                // The budget list opens the stored monthly budget in its tab.
                 var page = new BudgetListTab("Budgets");
                 var list = (BudgetListView)page.CreateControl();
                 Assert.True(page.LoadData(list));
-                typeof(BudgetListView).GetMethod("barButtonItemMonth_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
+                typeof(BudgetListView).GetMethod("OpenBudget", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { new MonthBudgetTab(budgetId, string.Empty, false) });
                 var view = (MonthBudgetView)tabs.GetControlById(tabs.GetTabsIdByControlType<MonthBudgetView>().Last());
 
                 // The user shows last year's facts for the department and refreshes.

@@ -26,8 +26,10 @@ namespace Finance.Tests
             if (!MultiDepartments.Instance.ChainOrRmsDepartments.Contains(department))
                 CompanySetup.INSTANCE.Department = department;
             var year = new DateTime(DateTime.Today.Year, 1, 1);
+            // The user adds an expense account to the chart of accounts: the server's budget hierarchy holds it.
             var rent = new Account(Guid.NewGuid(), new LocalizableValue("Rent"), AccountType.EXPENSES);
-            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { rent });
+            ServiceClientFactory.AccountingService.UpdateAccount(new ByValue<Account>(rent), 0m, year, false).CallSync();
+            FinanceServer.WaitFor<Account>(rent.Id);
 
             // The account's records: two in March, one in April, and one in March last year.
             Func<DateTime, decimal, AccountRegisterRecord> record = (date, sum) => new AccountRegisterRecord(Guid.NewGuid(), date, "1", TransactionType.PAYOUT, rent, sum) { Department = department };
@@ -36,31 +38,19 @@ namespace Finance.Tests
                 record(year.AddMonths(2).AddDays(3), 300m), record(year.AddMonths(2).AddDays(20), 50m), record(year.AddMonths(3), 999m), record(year.AddYears(-1).AddMonths(2).AddDays(9), 120m)
             } });
 
-            // The budget hierarchy the server holds: the profit and loss group over the account.
-            var pnl = new BudgetPlanItemAccount { ItemType = BudgetPlanNodeType.SyntheticGroup, SyntheticId = PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.Id };
-            var root = new BudgetPlanAccountHierarchyNode { BudgetAccount = pnl, GroupId = PredefinedGuids.PROFIT_AND_LOSS_BUDGET_NODE.Id };
-            var leaf = new BudgetPlanAccountHierarchyNode { BudgetAccount = new BudgetPlanItemAccount { ItemType = BudgetPlanNodeType.ACCOUNT, Account = rent }, AccountId = rent.Id };
-            FinanceServer.Store(new BudgetPlanAccountHierarchy { RootNode = root, Result = new Dictionary<BudgetPlanAccountHierarchyNode, List<BudgetPlanAccountHierarchyNode>> { { root, new List<BudgetPlanAccountHierarchyNode> { leaf } } } });
-
-            // The year's plan the server holds: the account's and the group's plan for March.
-            var budgetId = Guid.NewGuid();
-            Func<BudgetPlanItemAccount, BudgetPlanDocumentItemListRecord> item = account => new BudgetPlanDocumentItemListRecord(Guid.NewGuid(), budgetId, account, department, null, 1m, null, null, 3, BudgetPlanItemValueType.MANUAL_VALUE);
-            FinanceServer.Store(new BudgetPlanDocumentListRecord(budgetId, BudgetType.PNL, "1", DocumentStatus.NEW, year, year, null, null, "Year", year)
-            {
-                Items = new List<BudgetPlanDocumentItemListRecord> { item(leaf.BudgetAccount), item(pnl) }
-            });
-
             var user = ServerSession.CurrentSession.GetCurrentUser();
             var codes = user.PermissionCodes;
             user.PermissionCodes = new HashSet<string> { Permission.CAN_VIEW_BUDGET.Code, Permission.CAN_EDIT_BUDGET.Code };
             var tabs = TabManager.INSTANCE;
             try
             {
-                // The budget list opens the stored yearly budget in its tab.
+                // The budget list creates a yearly budget over the server's hierarchy.
+                foreach (var id in tabs.GetTabsIdByControlType<BudgetView>().ToList())
+                    tabs.DeleteTab(id);
                 var page = new BudgetListTab("Budgets");
                 var list = (BudgetListView)page.CreateControl();
                 Assert.True(page.LoadData(list));
-                typeof(BudgetListView).GetMethod("OpenBudget", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { new BudgetTab(budgetId, string.Empty, false) });
+                typeof(BudgetListView).GetMethod("barButtonItemBudgetYear_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
                 var view = (BudgetView)tabs.GetControlById(tabs.GetTabsIdByControlType<BudgetView>().Last());
 
                 // The user shows last year's facts for the department and refreshes.
@@ -70,7 +60,7 @@ namespace Finance.Tests
                 view.OnBrarovoRefresh();
 
                 records = (BindingList<BudgetRecord>)ScreenSetup.Field<DevExpress.XtraPivotGrid.PivotGridControl>(view, "pivotGridBudget").DataSource;
-                var march = records.Single(r => r.Account != null && r.Account.Id == rent.Id);
+                var march = records.Single(r => r.Account != null && r.Account.Id == rent.Id && r.BudgetDateFrom.Month == 3 && r.Department.Equals(department));
                 Assert.Equal(350d, march.NullableFactValue);
                 Assert.Equal(120d, march.NullableFactValueLastYear);
             }

@@ -13,7 +13,7 @@ namespace DevExpress.XtraPivotGrid
             var all = owner.CreateDrillDownDataSource();
             var rows = new System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotDrillDownDataRow>();
             if (rowIndex >= 0 && rowIndex < all.RowCount) rows.Add(all[rowIndex]);
-            return new global::DevExpress.XtraPivotGrid.PivotCellEventArgs { DrillDownDataSource = new global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource(rows) };
+            return new global::DevExpress.XtraPivotGrid.PivotCellEventArgs { DrillDownDataSource = new global::DevExpress.XtraPivotGrid.PivotDrillDownDataSource(rows), DataField = owner.ShownDataField(columnIndex), RowField = owner.InnermostRowField() };
         }
     }
 }

@@ -33,15 +33,50 @@ namespace DevExpress.XtraPivotGrid
         private readonly System.Windows.Forms.DataGridView table = new System.Windows.Forms.DataGridView
         {
             Dock = System.Windows.Forms.DockStyle.Fill,
-            ReadOnly = true,
             AllowUserToAddRows = false,
             RowHeadersVisible = false,
         };
         private object dataSource;
 
+        /// <summary>
+        /// A cell of a data field that allows editing takes a value, when <see cref="ShowingEditor"/>
+        /// lets it; the value is then handed on through <see cref="EditValueChanged"/> (with the cell's
+        /// row, which writes to the data source row) and the data is shown again.
+        /// </summary>
         public PivotGridControl()
         {
             Controls.Add(table);
+            table.CellBeginEdit += (sender, e) =>
+            {
+                var field = ShownDataField(e.ColumnIndex);
+                var showing = new global::DevExpress.XtraPivotGrid.CancelPivotCellEditEventArgs { RowField = InnermostRowField(), Cancel = field == null || !field.Options.AllowEdit };
+                if (!showing.Cancel) ShowingEditor?.Invoke(this, showing);
+                e.Cancel = showing.Cancel;
+            };
+            table.CellEndEdit += (sender, e) =>
+            {
+                var changed = new global::DevExpress.XtraPivotGrid.EditValueChangedEventArgs { DataField = ShownDataField(e.ColumnIndex), RowField = InnermostRowField(), DrillDownDataSource = Cells.GetCellInfo(e.ColumnIndex, e.RowIndex).CreateDrillDownDataSource() };
+                changed.Editor.OldEditValue = shownRows[e.RowIndex][e.ColumnIndex];
+                changed.Editor.EditValue = table.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                BeginInvoke((System.Action)(() =>
+                {
+                    EditValueChanged?.Invoke(this, changed);
+                    RefreshData();
+                }));
+            };
+        }
+
+        /// <summary>The data-area field shown in a column of the table; null for a row or column field.</summary>
+        internal global::DevExpress.XtraPivotGrid.PivotGridField ShownDataField(int column)
+        {
+            return column >= 0 && column < shownFields.Count && shownFields[column].Area == global::DevExpress.XtraPivotGrid.PivotArea.DataArea ? shownFields[column] : null;
+        }
+
+        /// <summary>The innermost row field: each shown row is a value of it.</summary>
+        internal global::DevExpress.XtraPivotGrid.PivotGridField InnermostRowField()
+        {
+            var fields = GetFieldsByArea(global::DevExpress.XtraPivotGrid.PivotArea.RowArea);
+            return fields.Count == 0 ? null : fields[fields.Count - 1];
         }
 
         public object DataSource
@@ -62,10 +97,18 @@ namespace DevExpress.XtraPivotGrid
             var rows = dataSource is System.ComponentModel.IListSource source ? source.GetList() : dataSource as System.Collections.IEnumerable;
             if (rows == null) return;
             var fields = Fields.FindAll(f => !string.IsNullOrEmpty(f.FieldName));
-            foreach (var field in fields) table.Columns.Add(field.FieldName, string.IsNullOrEmpty(field.Caption) ? field.FieldName : field.Caption);
+            foreach (var field in fields)
+            {
+                var column = table.Columns[table.Columns.Add(field.FieldName, string.IsNullOrEmpty(field.Caption) ? field.FieldName : field.Caption)];
+                // A hidden field keeps its values in the rows but shows no column; the cells take the field's format.
+                column.Visible = field.Visible;
+                column.DefaultCellStyle.Format = (field.Area == global::DevExpress.XtraPivotGrid.PivotArea.DataArea ? field.CellFormat : field.ValueFormat).FormatString;
+            }
             shownRows.Clear();
+            shownItems.Clear();
             foreach (var row in rows)
             {
+                shownItems.Add(row);
                 var properties = System.ComponentModel.TypeDescriptor.GetProperties(row);
                 var listIndex = shownRows.Count;
                 var values = fields.ConvertAll(f => f.UnboundType != global::DevExpress.Data.UnboundColumnType.Bound ? UnboundValue(f, listIndex) : properties.Find(f.FieldName, false)?.GetValue(row));
@@ -77,6 +120,7 @@ namespace DevExpress.XtraPivotGrid
         }
 
         private readonly System.Collections.Generic.List<System.Collections.Generic.List<object>> shownRows = new System.Collections.Generic.List<System.Collections.Generic.List<object>>();
+        private readonly System.Collections.Generic.List<object> shownItems = new System.Collections.Generic.List<object>();
         private System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField> shownFields = new System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField>();
 
         /// <summary>Asks <see cref="CustomUnboundFieldData"/> for the value of an unbound field in a row.</summary>
@@ -222,7 +266,7 @@ namespace DevExpress.XtraPivotGrid
             var rows = new System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotDrillDownDataRow>();
             for (var i = 0; i < shownRows.Count; i++)
             {
-                var row = new global::DevExpress.XtraPivotGrid.PivotDrillDownDataRow { ListSourceRowIndex = i };
+                var row = new global::DevExpress.XtraPivotGrid.PivotDrillDownDataRow { ListSourceRowIndex = i, Source = shownItems[i] };
                 for (var j = 0; j < shownFields.Count; j++)
                     row.Values[shownFields[j].FieldName] = shownRows[i][j];
                 rows.Add(row);
