@@ -46,6 +46,15 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridControl()
         {
             Controls.Add(table);
+            // A composite format ("{0:n2}%") is applied to the value as a whole.
+            table.CellFormatting += (sender, e) =>
+            {
+                if (table.Columns[e.ColumnIndex].Tag is string format && e.Value != null)
+                {
+                    e.Value = string.Format(format, e.Value);
+                    e.FormattingApplied = true;
+                }
+            };
             table.CellBeginEdit += (sender, e) =>
             {
                 var field = ShownDataField(e.ColumnIndex);
@@ -102,7 +111,8 @@ namespace DevExpress.XtraPivotGrid
                 var column = table.Columns[table.Columns.Add(field.FieldName, string.IsNullOrEmpty(field.Caption) ? field.FieldName : field.Caption)];
                 // A hidden field keeps its values in the rows but shows no column; the cells take the field's format.
                 column.Visible = field.Visible;
-                column.DefaultCellStyle.Format = (field.Area == global::DevExpress.XtraPivotGrid.PivotArea.DataArea ? field.CellFormat : field.ValueFormat).FormatString;
+                var format = (field.Area == global::DevExpress.XtraPivotGrid.PivotArea.DataArea ? field.CellFormat : field.ValueFormat).FormatString;
+                if (format != null && format.Contains("{")) column.Tag = format; else column.DefaultCellStyle.Format = format;
             }
             shownRows.Clear();
             shownItems.Clear();
