@@ -281,7 +281,14 @@ namespace BrarovoServer
 			{
 				return binaryStorage.Answer(method, args, headers["X-Result-Types"]);
 			}
-			return new JObject { ["result"] = services.Answer(method, args, headers["X-Result-Kind"], headers["X-Result-Types"], headers["X-Result-Entity"] == "true") };
+			var before = store.Revision;
+			var answer = new JObject { ["result"] = services.Answer(method, args, headers["X-Result-Kind"], headers["X-Result-Types"], headers["X-Result-Entity"] == "true") };
+			// A call that changed what is stored tells the revision it left, so that the client takes the changes in before it goes on.
+			if (store.Revision != before)
+			{
+				answer["revision"] = store.Revision;
+			}
+			return answer;
 		}
 
 		private JObject Connect(string login, string password)

@@ -191,7 +191,6 @@ namespace Configuration.Tests
         {
             var dinner = new OrderType(Guid.NewGuid(), new LocalizableValue("Dinner"), OrderServiceType.COMMON);
             ServiceClientFactory.AccountingService.AddOrderType(new ByValue<OrderType>(dinner)).CallSync();
-            WaitFor(() => EntityManager.INSTANCE.Get<OrderType>(dinner.Id) != null);
 
             var control = new OrderTypeManagerTab("Order types").CreateControl();
 
@@ -199,7 +198,7 @@ namespace Configuration.Tests
             var names = Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "Name")).ToList();
             Assert.Contains("Dinner", names);
 
-            // New: the type's dialog is filled in and saved on the server, whose update comes back into the cache.
+            // New: the type's dialog is filled in and saved on the server; the list shows it as soon as the dialog closes.
             EventHandler fill = null;
             fill = (sender, e) =>
             {
@@ -221,7 +220,8 @@ namespace Configuration.Tests
             {
                 Application.Idle -= fill;
             }
-            WaitFor(() => EntityManager.INSTANCE.GetAllNotDeleted<OrderType>().Any(t => t.NameLocal == "Banquet" && t.OrderServiceType == OrderServiceType.COMMON));
+            Assert.Contains(Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "Name")), name => name == "Banquet");
+            Assert.Contains(EntityManager.INSTANCE.GetAllNotDeleted<OrderType>(), t => t.NameLocal == "Banquet" && t.OrderServiceType == OrderServiceType.COMMON);
         }
             [Fact]
         public void SmsSendingTabListsEveryEventAndSavesASwitchedOnTemplateToTheServer()

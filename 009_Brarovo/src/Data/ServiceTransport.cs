@@ -81,6 +81,12 @@ namespace Brarovo.Data
 				headers["X-WatchDog"] = "true";
 			}
 			var answer = PostInSession(service + "/" + method, body, headers, timeout);
+			// A call that changed data returns once the entity cache holds the changes.
+			var revision = (long?)answer["revision"];
+			if (revision != null)
+			{
+				UpdateManager.INSTANCE.CatchUp(revision.Value);
+			}
 			return ReadResult<T>(answer["result"]);
 		}
 

@@ -99,11 +99,7 @@ namespace Brarovo.Data
 			{
 				// The cache is filled first (it takes the revision it was filled at).
 				var manager = EntityManager.INSTANCE as IRMSEntityManager;
-				long from;
-				lock (sync)
-				{
-					from = revision;
-				}
+				var from = Revision;
 				long to;
 				List<PersistedEntity> changed;
 				try
@@ -116,23 +112,7 @@ namespace Brarovo.Data
 					return;
 				}
 				SetConnectionError(false, null);
-				lock (sync)
-				{
-					if (revision != from || to <= from)
-					{
-						return;
-					}
-					revision = to;
-				}
-				Action apply = () =>
-				{
-					if (manager != null && changed.Count > 0)
-					{
-						manager.ApplyUpdate(changed);
-					}
-					UpdateFinished?.Invoke();
-				};
-				RunOnSynchronizer(apply);
+				Apply(manager, from, to, changed)?.WaitForEnd();
 			}
 			catch (Exception e)
 			{
@@ -142,6 +122,85 @@ namespace Brarovo.Data
 			{
 				Interlocked.Exchange(ref running, 0);
 			}
+		}
+
+		/// <summary>
+		/// Takes the server's changes up to serverRevision (those of a call that made them) into the cache
+		/// before that call returns, unless the poll has taken them already.
+		/// </summary>
+		internal void CatchUp(long serverRevision)
+		{
+			var manager = EntityManager.INSTANCE as IRMSEntityManager;
+			long from;
+			while ((from = Revision) < serverRevision)
+			{
+				long to;
+				List<PersistedEntity> changed;
+				try
+				{
+					changed = ServerEntitiesProvider.Fetch("entities/updates", new JObject { ["revision"] = from }, out to);
+				}
+				catch (Exception e) when (e is BrarovoServiceException || e is TimeoutException)
+				{
+					Log.Warn("Changes not taken in: " + e.Message);
+					return;
+				}
+				if (to < serverRevision)
+				{
+					return;
+				}
+				Apply(manager, from, to, changed);
+			}
+		}
+
+		private long Revision
+		{
+			get
+			{
+				lock (sync)
+				{
+					return revision;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Puts the changes since from in the cache unless others since from were put first. The
+		/// listeners and UpdateFinished are told on the synchronizer's thread in the order the changes
+		/// came (here without one); returns what to wait for when they were handed to it.
+		/// </summary>
+		private IEndSynchronizer Apply(IRMSEntityManager manager, long from, long to, List<PersistedEntity> changed)
+		{
+			Action tell;
+			lock (sync)
+			{
+				if (revision != from || to <= from)
+				{
+					return null;
+				}
+				revision = to;
+				var raise = manager != null && changed.Count > 0 ? manager.PutUpdate(changed) : null;
+				tell = () =>
+				{
+					raise?.Invoke();
+					UpdateFinished?.Invoke();
+				};
+				var target = Synchronizer;
+				try
+				{
+					if (target != null)
+					{
+						return target.BeginInvoke(tell, null);
+					}
+				}
+				catch (InvalidOperationException e)
+				{
+					// The window has no handle (yet or any more).
+					Log.Debug("Synchronizer not usable: " + e.Message);
+				}
+			}
+			tell();
+			return null;
 		}
 
 		private void SetConnectionError(bool error, Exception exception)

@@ -16,5 +16,8 @@ namespace Brarovo.Framework.Data
         /// INSERT for a new id, DELETE for one now marked deleted, UPDATE otherwise.
         /// </summary>
         void ApplyUpdate(IEnumerable<PersistedEntity> entities);
+
+        /// <summary>Puts the batch into the cache as ApplyUpdate does and returns what tells the listeners.</summary>
+        Action PutUpdate(IEnumerable<PersistedEntity> entities);
     }
 }

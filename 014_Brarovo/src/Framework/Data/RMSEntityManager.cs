@@ -139,6 +139,11 @@ namespace Brarovo.Framework.Data
 
         public void ApplyUpdate(IEnumerable<PersistedEntity> updated)
         {
+            PutUpdate(updated)();
+        }
+
+        public Action PutUpdate(IEnumerable<PersistedEntity> updated)
+        {
             var events = new List<KeyValuePair<PersistedEntity, EntityEventType>>();
             lock (sync)
             {
@@ -154,10 +159,13 @@ namespace Brarovo.Framework.Data
                 }
                 entitiesUpdateRevision++;
             }
-            foreach (var e in events)
+            return () =>
             {
-                Notify(e.Key, e.Value);
-            }
+                foreach (var e in events)
+                {
+                    Notify(e.Key, e.Value);
+                }
+            };
         }
 
         /// <summary>
