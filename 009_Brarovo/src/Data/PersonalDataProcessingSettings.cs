@@ -13,6 +13,7 @@ namespace Brarovo.Data
 
         public bool NewCustomersConsentToAllByDefault { get; set; }
 
-        public CustomerDataTransferType CustomerDataTransferType { get; set; }
+        /// <summary>SEND until set: the settings screen sends the customers' data while no consent is asked.</summary>
+        public CustomerDataTransferType CustomerDataTransferType { get; set; } = CustomerDataTransferType.SEND;
     }
 }
