@@ -1,5 +1,10 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brarovo.UI;
+using Brarovo.Framework.UI.Common;
+using DevExpress.XtraEditors;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 using Brarovo.UI.src.Payroll;
@@ -35,6 +40,32 @@ namespace Finance.Tests
             var payroll = PayrollDocManager.GetBriefPayrollList().Single();
             Assert.Equal("P-3", payroll.Number);
             Assert.Equal(new DateTime(2026, 3, 1), payroll.DateInterval.From);
+        }
+
+        [Fact]
+        public void NewOpensANewPayrollThatIsSavedAndListed()
+        {
+            ScreenSetup.Ensure();
+            var tab = new PayrollDocManagerTabPage();
+            TabManager.INSTANCE.AddOrSelectPage(tab);
+            var manager = (PayrollDocManager)TabManager.INSTANCE.GetControlById(tab.GetTabPageId());
+
+            manager.GetType().GetMethod("NewButtonClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { EventArgs.Empty });
+            var editor = Assert.IsType<PayrollDocEditor>(TabManager.INSTANCE.GetControlById(TabManager.INSTANCE.GetCurrentTabId()));
+            editor.Controls.Find("txtDocNumber", true).Single().Text = "P-NEW";
+            // The new period ends in the future, which the user confirms.
+            XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+            try
+            {
+                editor.OnBrarovoOk();
+            }
+            finally
+            {
+                XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+            }
+
+            Assert.Contains(PayrollDocManager.GetBriefPayrollList(), p => p.Number == "P-NEW");
+            TabManager.INSTANCE.DeleteTab(tab.GetTabPageId());
         }
     }
 }

@@ -16,6 +16,7 @@ namespace Brarovo.Data
         public Payroll()
             : base(Guid.NewGuid())
         {
+            DocumentType = DocumentType.PAYROLL;
         }
 
         public DepartmentEntity Department

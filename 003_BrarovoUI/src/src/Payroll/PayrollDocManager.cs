@@ -23,6 +23,12 @@ namespace Brarovo.UI.src.Payroll
             UniqueLayoutName = typeof(PayrollDocManager).Name;
         }
 
+        protected override void NewButtonClicked(EventArgs e)
+        {
+            // A null document opens the editor on a new payroll (PayrollDocEditor.CreateNewPayrollDocument).
+            PayrollDocEditor.OpenPayrollDocument(null);
+        }
+
         /// <summary>
         /// Every payroll document of the server, read once and kept until
         /// <see cref="UpdateDocumentList"/>.
