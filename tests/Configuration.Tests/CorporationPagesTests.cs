@@ -396,6 +396,26 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void AGroupsCookingPlaceTypeKeepsItsHallWhenTheGroupIsSaved()
+        {
+            var group = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Main"), Department = department, ServiceMode = GroupServiceMode.TABLE_SERVICE };
+            var hall = new RestaurantSection(Guid.NewGuid(), "Hall", group, null, null, null, 0);
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, group).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, hall).CallSync();
+
+            var control = OpenRestaurantTab();
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(control, "treeSchema");
+            Func<GroupPropertyPageModel> groupModel = () => tree.GetNodeList().Select(n => tree.GetDataRecordByNode(n)).OfType<GroupPropertyPageModel>().Single(m => m.Entity.Id == group.Id);
+            tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) == groupModel());
+            var map = groupModel().CookingPlaceMapModel;
+            map.AddNew();
+            map.CookingPlaceTypes.Single().Section = map.GetSectionsComboData().Single(s => s.Section?.Id == hall.Id);
+            Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+
+            Assert.Equal(hall.Id, groupModel().CookingPlaceMapModel.CookingPlaceTypes.Single().Section.Section?.Id);
+        }
+
+        [Fact]
         public void AGroupLocationAddedInTheLocationsDialogIsSavedWithItsNameAndCode()
         {
             // The dialog the group page's "+" of the location box opens; the user fills in the new row and presses OK.

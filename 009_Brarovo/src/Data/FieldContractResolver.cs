@@ -17,6 +17,16 @@ namespace Brarovo.Data
 	{
 		private static readonly Assembly OwnAssembly = typeof(FieldContractResolver).Assembly;
 
+		/// <summary>The entities being written on this thread, outermost first.</summary>
+		[ThreadStatic]
+		private static List<object> writing;
+
+		/// <summary>Forgets the entities of a write that did not end.</summary>
+		public static void BeginWrite()
+		{
+			writing = new List<object>();
+		}
+
 		protected override JsonObjectContract CreateObjectContract(Type objectType)
 		{
 			var contract = base.CreateObjectContract(objectType);
@@ -25,6 +35,11 @@ namespace Brarovo.Data
 				// A class with no constructor without arguments is made empty and then filled field by field.
 				contract.DefaultCreator = () => FormatterServices.GetUninitializedObject(objectType);
 				contract.DefaultCreatorNonPublic = false;
+			}
+			if (typeof(Framework.Data.Entity).IsAssignableFrom(objectType))
+			{
+				contract.OnSerializingCallbacks.Add((value, context) => (writing = writing ?? new List<object>()).Add(value));
+				contract.OnSerializedCallbacks.Add((value, context) => writing.RemoveAt(writing.Count - 1));
 			}
 			return contract;
 		}
@@ -68,6 +83,13 @@ namespace Brarovo.Data
 					// A missing list is neither written nor read: the value keeps the empty list it starts with.
 					property.NullValueHandling = NullValueHandling.Ignore;
 				}
+				if (typeof(Framework.Data.Entity).IsAssignableFrom(property.PropertyType))
+				{
+					// An entity met again inside itself (a hall's group within the group's cooking places)
+					// is written as a bare one with its id, where the loop would leave the field out.
+					property.ReferenceLoopHandling = ReferenceLoopHandling.Serialize;
+					property.ValueProvider = new BareInLoop(property.ValueProvider);
+				}
 				if (!taken.Add(property.PropertyName))
 				{
 					// A base class has a field of the same name: this one is told apart by its class.
@@ -82,6 +104,33 @@ namespace Brarovo.Data
 		protected override string ResolvePropertyName(string propertyName)
 		{
 			return propertyName;
+		}
+
+		private sealed class BareInLoop : IValueProvider
+		{
+			private readonly IValueProvider field;
+
+			public BareInLoop(IValueProvider field)
+			{
+				this.field = field;
+			}
+
+			public object GetValue(object target)
+			{
+				var value = field.GetValue(target) as Framework.Data.Entity;
+				if (value == null || writing == null || !writing.Contains(value))
+				{
+					return value;
+				}
+				var bare = (Framework.Data.Entity)FormatterServices.GetUninitializedObject(value.GetType());
+				bare.Id = value.Id;
+				return bare;
+			}
+
+			public void SetValue(object target, object value)
+			{
+				field.SetValue(target, value);
+			}
 		}
 	}
 }

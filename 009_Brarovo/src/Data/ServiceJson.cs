@@ -69,6 +69,7 @@ namespace Brarovo.Data
 
 		public static string Serialize(object value)
 		{
+			FieldContractResolver.BeginWrite();
 			return JsonConvert.SerializeObject(value, Settings);
 		}
 
