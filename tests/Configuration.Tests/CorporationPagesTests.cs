@@ -31,7 +31,6 @@ namespace Configuration.Tests
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
             // The server's corporation, setup and department get the settings these pages show and save.
             var corporation = Brarovo.Common.CompanySetup.Corporation;
-            corporation.PersonalDataProcessingSettings = new PersonalDataProcessingSettings { CustomerDataTransferType = CustomerDataTransferType.SEND };
             // The cash account the setup returns prepayments to, and the invoices' default accounts.
             var cash = new Account(Guid.NewGuid(), new LocalizableValue("Cash"), AccountType.CASH);
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, cash).CallSync();
@@ -393,6 +392,14 @@ namespace Configuration.Tests
             Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
 
             WaitFor(() => EntityManager.INSTANCE.Get<Group>(group.Id).TableServiceSettings?.ClientCardBindingMode == true);
+        }
+
+        [Fact]
+        public void RefreshOfTheRestaurantTabShowsTheFreshServersCustomerSettings()
+        {
+            var control = OpenRestaurantTab();
+            Field<Brarovo.Framework.UI.Common.ActiveButton>(control, "buttonRefresh").PerformClick();
+            Assert.Same(CustomerDataTransferType.SEND, FindPage<Brarovo.Configuration.Restaurant.CustomerSettingsCtrl>(control).CustomerSettingsModel.CustomerDataTransferType);
         }
 
         [Fact]
