@@ -37,7 +37,7 @@ namespace Finance.Tests
             Assert.True(tab.LoadData(manager));
 
             PayrollDocManager.UpdateDocumentList();
-            var payroll = PayrollDocManager.GetBriefPayrollList().Single();
+            var payroll = PayrollDocManager.GetBriefPayrollList().Single(p => p.Number == "P-3");
             Assert.Equal("P-3", payroll.Number);
             Assert.Equal(new DateTime(2026, 3, 1), payroll.DateInterval.From);
         }
@@ -53,6 +53,8 @@ namespace Finance.Tests
             manager.GetType().GetMethod("NewButtonClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { EventArgs.Empty });
             var editor = Assert.IsType<PayrollDocEditor>(TabManager.INSTANCE.GetControlById(TabManager.INSTANCE.GetCurrentTabId()));
             editor.Controls.Find("txtDocNumber", true).Single().Text = "P-NEW";
+            // The user picks the department (the server of the other tests may hold more than one).
+            ((Brarovo.UI.Common.BrarovoCorporativeObjectsChooser)editor.Controls.Find("dropDownDepartment", true).Single()).CheckDepartment(EntityManager.INSTANCE.GetAllNotDeleted<Department>().First());
             // The new period ends in the future, which the user confirms.
             XtraMessageBoxForm.Answer = args => DialogResult.Yes;
             try

@@ -196,10 +196,12 @@ namespace Brarovo.UI.Common
                 // EndDataUpdate on the UI thread, so the grid does not redraw against a partly
                 // filled list. The finally block makes sure EndDataUpdate runs even if the refill
                 // throws.
-                this.InvokeAction(() => gridViewControl.BeginDataUpdate());
-
-                Records.Clear();
-                Records.AddRange(records);
+                this.InvokeAction(() =>
+                {
+                    gridViewControl.BeginDataUpdate();
+                    Records.Clear();
+                    Records.AddRange(records);
+                });
             }
             finally
             {
