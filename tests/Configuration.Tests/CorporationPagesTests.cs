@@ -31,7 +31,6 @@ namespace Configuration.Tests
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
             // The server's corporation, setup and department get the settings these pages show and save.
             var corporation = Brarovo.Common.CompanySetup.Corporation;
-            corporation.PersonalDataProcessingSettings = new PersonalDataProcessingSettings { CustomerDataTransferType = CustomerDataTransferType.SEND };
             // The cash account the setup returns prepayments to, and the invoices' default accounts.
             var cash = new Account(Guid.NewGuid(), new LocalizableValue("Cash"), AccountType.CASH);
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, cash).CallSync();
@@ -393,6 +392,34 @@ namespace Configuration.Tests
             Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
 
             WaitFor(() => EntityManager.INSTANCE.Get<Group>(group.Id).TableServiceSettings?.ClientCardBindingMode == true);
+        }
+
+        [Fact]
+        public void RefreshOfTheRestaurantTabShowsTheFreshServersCustomerSettings()
+        {
+            var control = OpenRestaurantTab();
+            Field<Brarovo.Framework.UI.Common.ActiveButton>(control, "buttonRefresh").PerformClick();
+            Assert.Same(CustomerDataTransferType.SEND, FindPage<Brarovo.Configuration.Restaurant.CustomerSettingsCtrl>(control).CustomerSettingsModel.CustomerDataTransferType);
+        }
+
+        [Fact]
+        public void AGroupsCookingPlaceTypeKeepsItsHallWhenTheGroupIsSaved()
+        {
+            var group = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Main"), Department = department, ServiceMode = GroupServiceMode.TABLE_SERVICE };
+            var hall = new RestaurantSection(Guid.NewGuid(), "Hall", group, null, null, null, 0);
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, group).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, hall).CallSync();
+
+            var control = OpenRestaurantTab();
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(control, "treeSchema");
+            Func<GroupPropertyPageModel> groupModel = () => tree.GetNodeList().Select(n => tree.GetDataRecordByNode(n)).OfType<GroupPropertyPageModel>().Single(m => m.Entity.Id == group.Id);
+            tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) == groupModel());
+            var map = groupModel().CookingPlaceMapModel;
+            map.AddNew();
+            map.CookingPlaceTypes.Single().Section = map.GetSectionsComboData().Single(s => s.Section?.Id == hall.Id);
+            Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+
+            Assert.Equal(hall.Id, groupModel().CookingPlaceMapModel.CookingPlaceTypes.Single().Section.Section?.Id);
         }
 
         [Fact]
