@@ -38,6 +38,12 @@ namespace Brarovo.UI
 		private MenuChangesDocumentEditor(Guid documentId, Dictionary<Product, decimal> productsFromInvoice)
 		{
 			InitializeComponent();
+			// The items' product, article and barcode cells offer the products not in the document yet.
+			var products = BrarovoCompletionModels.INSTANCE.CreateMenuChangeProduct();
+			products.AddHardFilter(string.Empty, CompletionModelProductPredicate);
+			repositoryItemComboBoxProduct.DataModel = products;
+			repositoryItemCompletionCode.DataModel = BrarovoCompletionModels.INSTANCE.CreateProductCode();
+			repositoryItemCompletionBarcode.DataModel = BrarovoCompletionModels.INSTANCE.CreateProductBarcode();
 			FillCategoryTabs();
 			FillSchedules();
 			controller = productsFromInvoice == null

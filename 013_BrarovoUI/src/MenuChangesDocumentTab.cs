@@ -20,7 +20,7 @@ namespace Brarovo.UI
         public override UserControl CreateControl()
         {
             // The layout and tab settings are kept under the tab id.
-            return new AbstractDocumentManager(DocumentType.MENU_CHANGE) { UniqueLayoutName = Id };
+            return new MenuChangesDocumentManager { UniqueLayoutName = Id };
         }
 
         public override string GetTabPageId()

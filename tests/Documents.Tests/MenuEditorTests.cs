@@ -1,7 +1,10 @@
 using System;
 using System.Linq;
 using Brarovo.Data;
+using Brarovo.Framework.Common.DependencyInjection;
 using Brarovo.UI;
+using Brarovo.UI.Common;
+using Unity;
 using Xunit;
 
 namespace Documents.Tests
@@ -26,6 +29,58 @@ namespace Documents.Tests
 			var editor = new MenuChangesDocumentEditor(id);
 			Assert.Equal("MC-77", editor.GetDocumentNumber());
 			Assert.Single(editor.Records);
+		}
+
+		[Fact]
+		public void APriceDocumentMadeFromNewInTheListIsSavedAndReopensWithItsPrices()
+		{
+			StoreCommonTests.SetUpTabs();
+			// As the program registers it at start.
+			DiHelper.Container.RegisterType<IMenuCommon, MenuCommon>();
+			var juice = client.Save(new Product(Guid.NewGuid()) { Name = "Juice", Num = "G-21", Type = ProductType.GOODS });
+			var lemonade = client.Save(new Product(Guid.NewGuid()) { Name = "Lemonade", Num = "G-22", Type = ProductType.GOODS });
+			using (var window = new System.Windows.Forms.Form())
+			{
+				var manager = DocumentManagerCommandsTests.OpenList(new MenuChangesDocumentTab(), window);
+				// The licence refuses the document type (every licence answer refuses), so New stays
+				// off; behind that gate it runs as its click does.
+				typeof(AbstractDocumentManager).GetMethod("NewButtonClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(manager, new object[] { EventArgs.Empty });
+				var editor = Assert.IsType<MenuChangesDocumentEditor>(Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetCurrentControl());
+
+				// The user picks each product in the blank row's product cell and types its price.
+				var fields = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+				var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MenuChangesDocumentEditor).GetField("viewItems", fields).GetValue(editor);
+				var productColumn = (DevExpress.XtraGrid.Columns.GridColumn)typeof(MenuChangesDocumentEditor).GetField("gridColumnProduct", fields).GetValue(editor);
+				var priceColumn = (DevExpress.XtraGrid.Columns.GridColumn)typeof(MenuChangesDocumentEditor).GetField("gridColumnPrice", fields).GetValue(editor);
+				foreach (var priced in new[] { Tuple.Create(juice, "150"), Tuple.Create(lemonade, "80") })
+				{
+					foreach (var cell in new[] { Tuple.Create(productColumn, (object)priced.Item1), Tuple.Create(priceColumn, (object)priced.Item2) })
+					{
+						view.FocusedRowHandle = view.GetRowHandle(editor.Records.FindIndex(r => r.IsEmptyRecord || Equals(r.Product, priced.Item1)));
+						view.FocusedColumn = cell.Item1;
+						view.ShowEditor();
+						view.ActiveEditor.EditValue = cell.Item2;
+						view.CloseEditor();
+					}
+				}
+				editor.SetDocumentNumber("MC-NEW");
+				// The goods have no cooking place: the editor asks for one before saving; OK goes on.
+				System.EventHandler answer = (sender, e) =>
+				{
+					foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.MenuManagement.SelectCookingPlace>().Where(f => f.Visible).ToList())
+						dialog.AcceptButton.PerformClick();
+				};
+				System.Windows.Forms.Application.Idle += answer;
+				Assert.True(editor.SaveDocument(true));
+				System.Windows.Forms.Application.Idle -= answer;
+
+				// Listed, and opened from the list in its editor again with its prices.
+				var listed = ServiceClientFactory.DocumentService.GetIncomingDocumentsRecords(DateTime.MinValue, DateTime.MaxValue, DocumentType.MENU_CHANGE).CallSync()
+					.Single(r => r.Number == "MC-NEW");
+				StoreCommonInstance.INSTANCE.OpenDocument(DocumentType.MENU_CHANGE, listed.DocumentID.Value);
+				var reopened = Assert.IsType<MenuChangesDocumentEditor>(Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetCurrentControl());
+				Assert.Equal(new[] { "Juice 150", "Lemonade 80" }, reopened.Records.Where(r => !r.IsEmptyRecord).Select(r => r.Product.Name + " " + r.Price.Value.ToString("0")));
+			}
 		}
 
 		[Fact]

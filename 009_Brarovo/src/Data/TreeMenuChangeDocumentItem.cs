@@ -5,7 +5,7 @@ using Brarovo.Framework.Data;
 namespace Brarovo.Data
 {
     [DataClass("TreeMenuChangeDocumentItem")]
-    public class TreeMenuChangeDocumentItem
+    public class TreeMenuChangeDocumentItem : IComparable<TreeMenuChangeDocumentItem>
     {
         private CachedSwitchable<TaxCategory> taxCategory;
 
@@ -50,6 +50,12 @@ namespace Brarovo.Data
             this.departments = departments ?? new HashSet<DepartmentEntity>();
             pricesForCategories = new Dictionary<ClientPriceCategory, decimal>();
             includeForCategories = new Dictionary<ClientPriceCategory, bool>();
+        }
+
+        /// <summary>Items stand in the order of their positions (the grid rows they were saved from).</summary>
+        public int CompareTo(TreeMenuChangeDocumentItem other)
+        {
+            return other == null ? 1 : num.CompareTo(other.num);
         }
 
         public Guid ContainerId
