@@ -3,8 +3,6 @@ namespace DevExpress.XtraGrid.Columns
 {
     public class GridColumn
     {
-        public bool In(object columnProductNum, object columnProduct, object columnAlcoholClass) { return default; }
-        public bool In(object columnProducer, object columnImporter) { return default; }
         public global::DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
         public object ColumnHandle { get; set; }
         public global::DevExpress.XtraGrid.Views.Base.ColumnView View { get; set; }
@@ -50,8 +48,6 @@ namespace DevExpress.XtraGrid.Columns
         public global::DevExpress.XtraGrid.Columns.GridColumnOptionsColumn OptionsColumn { get => optionsColumnValue ?? (optionsColumnValue = new global::DevExpress.XtraGrid.Columns.GridColumnOptionsColumn()); set => optionsColumnValue = value; }
         public string Caption { get; set; }
         public global::DevExpress.XtraEditors.Repository.RepositoryItem RealColumnEdit { get; set; }
-        public bool In(object columnSumSale) { return default; }
-        public bool In(object columnProduct, object columnProductCode, object columnProductSize, object columnPackageType, object columnPackageAmount) { return default; }
         public global::DevExpress.XtraGrid.ColumnFilterMode FilterMode { get; set; }
         public global::DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
         public global::DevExpress.XtraGrid.ColumnGroupInterval GroupInterval { get; set; }

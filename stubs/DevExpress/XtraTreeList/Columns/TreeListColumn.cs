@@ -27,7 +27,6 @@ namespace DevExpress.XtraTreeList.Columns
         public int SortIndex { get; set; }
         public int MinWidth { get; set; }
         public object AbsoluteIndex { get; set; }
-        public bool In(global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnSelected, global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnShouldMerge) { return default; }
         public string SummaryFooterStrFormat { get; set; }
         public bool NotIn(global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnShouldMerge, global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnSelected, global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnPaymentDate, global::DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnOrderOfPayment) { return default; }
         public global::DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
