@@ -92,6 +92,64 @@ namespace UiCommon.Tests
                 Assert.NotEqual(caption, delete.Text);
             }
         }
+        /// <summary>A left click at the point of the control, through Mono's message loop as the mouse's.</summary>
+        private static void Click(Control control, System.Drawing.Point point)
+        {
+            var post = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI", true).GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(method => method.Name == "PostMessage" && method.GetParameters().Length == 4);
+            var message = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg", true);
+            var where = (IntPtr)((point.Y << 16) | point.X);
+            post.Invoke(null, new object[] { control.Handle, Enum.ToObject(message, 0x201), (IntPtr)1, where });
+            post.Invoke(null, new object[] { control.Handle, Enum.ToObject(message, 0x202), IntPtr.Zero, where });
+            for (var i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void TheListShowsTheSchedulesNameAndADayTickedIsSavedFromTheRefreshPrompt()
+        {
+            var period = new DiscountPeriod(Guid.NewGuid(), new LocalizableValue("Happy hours"));
+            period.Periods.Add(new PeriodScheduleItem(TimeSpan.FromHours(15), TimeSpan.FromHours(17), new System.Collections.Generic.HashSet<WeekDays> { WeekDays.MONDAY }));
+            Assert.True(ServiceClientFactory.DiscountService.CreateOrUpdateDiscountPeriod(new ByValue<DiscountPeriod>(period)).CallSync().Success);
+            WaitFor(() => EntityManager.INSTANCE.Contains<DiscountPeriod>(period.Id), "the period did not reach the cache");
+
+            var tab = new SchedulesManagerTab();
+            var manager = (SchedulesManager)tab.CreateControl();
+            using (var window = new Form { ClientSize = new System.Drawing.Size(988, 600) })
+            {
+                manager.Dock = DockStyle.Fill;
+                window.Controls.Add(manager);
+                window.Show();
+                Assert.True(tab.LoadData(manager));
+                var list = Field<DevExpress.XtraGrid.GridControl>(manager, "gridDiscountPeriod").Controls.OfType<DataGridView>().Single();
+                Assert.Contains(list.Rows.Cast<DataGridViewRow>().SelectMany(row => row.Cells.Cast<DataGridViewCell>()), cell => Equals(cell.Value, "Happy hours"));
+                var view = Field<GridView>(manager, "gridDiscountPeriodView");
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((DiscountPeriod)view.GetRow(i)).Id == period.Id);
+
+                // The user ticks Wednesday: Save is offered at once; then Refresh, and Yes to saving.
+                var periods = manager.Controls.Find("periodsScheduleCtrl", true).Single().Controls.OfType<DataGridView>().Single();
+                var wednesday = periods.GetCellDisplayRectangle(periods.Columns["Wednesday"].Index, 0, false);
+                Click(periods, new System.Drawing.Point(wednesday.X + wednesday.Width / 2, wednesday.Y + wednesday.Height / 2));
+                Assert.True(Field<Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl>(manager, "buttonsPanelControl").ButtonSave.Enabled);
+                // The prompt stands over the main window.
+                MainFormInstance.MainForm = window;
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+                try
+                {
+                    var refresh = Field<DevExpress.XtraEditors.SimpleButton>(manager, "buttonRefresh");
+                    Click(refresh, new System.Drawing.Point(refresh.Width / 2, refresh.Height / 2));
+                }
+                finally
+                {
+                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+                }
+                WaitFor(() => EntityManager.INSTANCE.Get<DiscountPeriod>(period.Id).Periods.Single().DaysOfWeek.Contains(WeekDays.WEDNESDAY), "the day ticked was not saved");
+            }
+        }
+
         [Fact]
         public void AScheduleNamedAndGivenAPeriodInTheAddDialogIsSavedOnTheServerAndListed()
         {

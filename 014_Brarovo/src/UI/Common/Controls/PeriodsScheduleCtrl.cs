@@ -35,6 +35,11 @@ namespace Brarovo.UI.Common.Controls
             }
 
             grid.CellValueChanged += (sender, e) => RaiseChanged();
+            // As the library's grids do, a day ticked is posted at once.
+            grid.CellContentClick += (sender, e) =>
+            {
+                if (grid.CurrentCell is DataGridViewCheckBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            };
             grid.RowsRemoved += (sender, e) => RaiseChanged();
             Controls.Add(grid);
         }
@@ -153,6 +158,8 @@ namespace Brarovo.UI.Common.Controls
 
         private IEnumerable<DataGridViewRow> DataRows()
         {
+            // The cell being edited posts its value before the periods are read.
+            grid.EndEdit();
             return grid.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow);
         }
 
