@@ -958,7 +958,7 @@ namespace Brarovo.UI.NomenclatureManagement
             if (e.Button != MouseButtons.Left)
                 return;
             var hitInfo = treeListPointofSale.CalcHitInfo(new System.Drawing.Point(e.X, e.Y));
-            if (hitInfo.HitInfoType == HitInfoType.StateImage)
+            if (hitInfo.HitInfoType == HitInfoType.SelectImage)
             {
                 SetCheckedNode(hitInfo.Node);
             }

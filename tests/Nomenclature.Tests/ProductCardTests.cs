@@ -311,6 +311,67 @@ namespace Nomenclature.Tests
             Assert.True(struck["Pears"]);
         }
 
+        /// <summary>The pixels of the area as the control draws itself.</summary>
+        private static System.Collections.Generic.List<System.Drawing.Color> Drawn(Control control, System.Drawing.Rectangle area)
+        {
+            using (var shot = new System.Drawing.Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, control.Width, control.Height));
+                return Enumerable.Range(area.Left, area.Width).SelectMany(x => Enumerable.Range(area.Top, area.Height).Select(y => shot.GetPixel(x, y))).ToList();
+            }
+        }
+
+        [Fact]
+        public void TheInMenuMarkOfThePointsOfSaleShowsAndAClickOnItTogglesIt()
+        {
+            ProductEditorMain.PointOfSaleRecord all = null;
+            CheckState before = CheckState.Indeterminate, after = CheckState.Indeterminate;
+            var marks = new System.Collections.Generic.List<System.Collections.Generic.List<System.Drawing.Color>>();
+            WithCard(
+                () => new ProductEditFactory().MakeNewEntity("Kvass"),
+                form =>
+                {
+                    var tree = (DevExpress.XtraTreeList.TreeList)typeof(ProductEditorMain).GetField("treeListPointofSale", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form.ProductEditor.MainTab);
+                    var table = tree.Controls.OfType<DataGridView>().Single();
+                    Application.DoEvents();
+                    // The first row is all points of sale; its mark stands first in its cell.
+                    all = (ProductEditorMain.PointOfSaleRecord)tree.GetDataRecordByNode(tree.Nodes[0]);
+                    var cell = table.GetCellDisplayRectangle(0, 0, false);
+                    var mark = new System.Drawing.Rectangle(cell.X + 2, cell.Y + cell.Height / 2 - 6, 12, 12);
+                    before = all.InMenu;
+                    marks.Add(Drawn(table, mark));
+                    var post = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI", true).GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                        .First(method => method.Name == "PostMessage" && method.GetParameters().Length == 4);
+                    var message = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg", true);
+                    var where = (IntPtr)(((mark.Y + 6) << 16) | (mark.X + 6));
+                    post.Invoke(null, new object[] { table.Handle, Enum.ToObject(message, 0x201), (IntPtr)1, where });
+                    post.Invoke(null, new object[] { table.Handle, Enum.ToObject(message, 0x202), IntPtr.Zero, where });
+                    for (var i = 0; i < 20; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    after = all.InMenu;
+                    marks.Add(Drawn(table, mark));
+                    // Closed unsaved: the card asks whether to go on without saving; yes.
+                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+                    try
+                    {
+                        form.ProductEditor.OnBrarovoCancel();
+                    }
+                    finally
+                    {
+                        DevExpress.XtraEditors.XtraMessageBoxForm.Answer = Nomenclature.Tests.UnansweredMessageBoxes.Answer;
+                    }
+                });
+
+            Assert.Equal(CheckState.Unchecked, before);
+            Assert.Equal(CheckState.Checked, after);
+            // The mark is drawn (a box, not the cell's own colour) and shows the new state.
+            Assert.True(marks[0].Distinct().Count() > 1);
+            Assert.NotEqual(marks[0], marks[1]);
+        }
+
         [Fact]
         public void NewProductCardSavesTheProductOnTheServer()
         {

@@ -126,7 +126,7 @@ namespace DevExpress.XtraTreeList
             SelectionChanged?.Invoke(this, global::System.EventArgs.Empty);
         }
         public void FilterNodes() { }
-        public string ImageIndexFieldName { get; set; }
+        public string ImageIndexFieldName { get; set; } = "ImageIndex";
         public event global::DevExpress.XtraTreeList.FilterNodeEventHandler FilterNode;
         public event global::DevExpress.XtraTreeList.NodeEventHandler AfterCollapse;
         public event global::DevExpress.XtraTreeList.NodeEventHandler AfterExpand;
@@ -748,6 +748,8 @@ namespace DevExpress.XtraTreeList
                     for (var i = 0; i < columns.Count; i++) table.Rows[row].Cells[i].Value = ShownValue(nodes[row], columns[i], i == 0);
                     table.Rows[row].Cells[0].Style.Padding = new System.Windows.Forms.Padding(Indent(nodes[row]), 0, 0, 0);
                 }
+                // The nodes' check boxes and images are drawn anew, even where their texts stay.
+                table.Invalidate();
             }
             finally { showing = false; }
             ShowFocus();
@@ -785,7 +787,7 @@ namespace DevExpress.XtraTreeList
             finally { showing = wasShowing; }
         }
 
-        /// <summary>Draws a node's first cell: its value after the indent, with the check box and the expand button (a box with + or -).</summary>
+        /// <summary>Draws a node's first cell: its value after the indent, with the check box, the select image and the expand button (a box with + or -).</summary>
         private void PaintTreeCell(object sender, System.Windows.Forms.DataGridViewCellPaintingEventArgs e)
         {
             if (e.ColumnIndex != 0 || e.RowIndex < 0 || e.RowIndex >= shownNodes.Count) return;
@@ -799,7 +801,15 @@ namespace DevExpress.XtraTreeList
                 System.Windows.Forms.ControlPaint.DrawCheckBox(e.Graphics, left + 1, middle - 7, 13, 13, state | System.Windows.Forms.ButtonState.Flat);
                 left += 16;
             }
-            if (SelectImageList != null) left += 16;
+            if (SelectImageList != null)
+            {
+                // The select image: the list's image at the index the node's ImageIndexFieldName value gives.
+                var value = node[ImageIndexFieldName ?? string.Empty];
+                var index = value is int || value is System.Enum ? System.Convert.ToInt32(value) : -1;
+                var image = SelectImageList is System.Windows.Forms.ImageList list ? (index >= 0 && index < list.Images.Count ? list.Images[index] : null) : (SelectImageList as global::DevExpress.Utils.ImageCollection)?.Images[index];
+                if (image != null) e.Graphics.DrawImage(image, left, middle - image.Height / 2, image.Width, image.Height);
+                left += 16;
+            }
             if (StateImageList != null) left += 16;
             if (node.HasChildren)
             {
