@@ -239,9 +239,10 @@ namespace BrarovoServer
 					return WebLogin((string)body["login"], (string)body["password"]);
 			}
 			var token = headers["X-Session"];
+			string login;
 			lock (sessions)
 			{
-				if (token == null || !sessions.ContainsKey(token))
+				if (token == null || !sessions.TryGetValue(token, out login))
 				{
 					return new JObject { ["error"] = "No session", ["connection"] = "ConnectionFail" };
 				}
@@ -281,7 +282,10 @@ namespace BrarovoServer
 			{
 				return binaryStorage.Answer(method, args, headers["X-Result-Types"]);
 			}
-			return new JObject { ["result"] = services.Answer(method, args, headers["X-Result-Kind"], headers["X-Result-Types"], headers["X-Result-Entity"] == "true") };
+			// The session's user, with whom what it stores is stamped.
+			var user = users.All.Where(u => string.Equals((string)u.Attribute("login"), login, StringComparison.OrdinalIgnoreCase))
+				.SelectMany(u => store.WithIds(new[] { Guid.Parse((string)u.Attribute("id")) })).Select(i => i.Value).FirstOrDefault();
+			return new JObject { ["result"] = services.Answer(method, args, headers["X-Result-Kind"], headers["X-Result-Types"], headers["X-Result-Entity"] == "true", user) };
 		}
 
 		private JObject Connect(string login, string password)

@@ -57,7 +57,46 @@ namespace BrarovoServer
 			{ "saved-image-max-size-mb", "5" },
 		};
 
-		public JToken Answer(string method, JArray args, string kind, string resultTypes, bool entity)
+		/// <summary>The fields in which entities keep when and by whom they were made, and last changed.</summary>
+		private static readonly string[][] StampFields =
+		{
+			new[] { "created", "dateCreated", "nullableDateCreated", "userCreated", "createdInfo" },
+			new[] { "modified", "dateModified", "nullableDateModified", "userModified", "modifiedInfo" }
+		};
+
+		/// <summary>
+		/// Stamps an entity about to be stored with the time and the session's user: its fields of
+		/// the last change always, those of its making when the store does not hold it yet (else
+		/// they stay as stored). A date field gets the time, a user field the user, a change record
+		/// (ChangeInfo, or ModificationStamp of an EGAIS product) both; a flag stays as it is.
+		/// </summary>
+		private void Stamp(JObject value, JObject user)
+		{
+			var before = store.WithIds(new[] { Store.IdOf(value) }).FirstOrDefault(i => i.Type == Store.TypeOf(value));
+			var now = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
+			for (var made = 0; made < 2; made++)
+			{
+				foreach (var name in StampFields[made].Where(n => value.Property(n) != null))
+				{
+					var old = value[name];
+					if (made == 0 && before != null)
+						value[name] = before.Value[name]?.DeepClone() ?? old;
+					else if (name.StartsWith("user"))
+						value[name] = user?.DeepClone();
+					else if (old.Type == JTokenType.String || old.Type == JTokenType.Null && (name.StartsWith("date") || name.StartsWith("nullable")))
+						value[name] = now;
+					else if (old.Type == JTokenType.Object || old.Type == JTokenType.Null)
+						value[name] = new JObject
+						{
+							["$type"] = (string)(old as JObject)?["$type"] ?? (Store.TypeOf(value) == "EgaisProductEntity" ? "ModificationStamp" : "ChangeInfo"),
+							["date"] = now,
+							["user"] = user?.DeepClone()
+						};
+				}
+			}
+		}
+
+		public JToken Answer(string method, JArray args, string kind, string resultTypes, bool entity, JObject user = null)
 		{
 			string property;
 			if (method == "getServerProperty" && args.Count > 0 && ServerProperties.TryGetValue((string)args[0] ?? string.Empty, out property))
@@ -565,6 +604,7 @@ namespace BrarovoServer
 					CollectSaved(part.Value, parts);
 				}
 				var values = parts.SelectMany(v => Store.TypeOf(v) == "StoreInfo" ? v.Properties().Select(p => p.Value).OfType<JObject>() : new[] { v }).ToList();
+				values.ForEach(value => Stamp(value, user));
 				values.ForEach(store.Put);
 				store.Put((JObject)args[0]);
 				return JValue.CreateNull();
@@ -602,6 +642,17 @@ namespace BrarovoServer
 				{
 					CollectSaved(arg, saved);
 				}
+				// createProduct / updateProduct(product, generateNum, generateCode): the product gets the
+				// next free nomenclature code (num) and fast code (code) of the stored products where asked.
+				if ((method == "createProduct" || method == "updateProduct") && args.Count == 3)
+				{
+					foreach (var product in saved.Where(v => Store.TypeOf(v) == "Product"))
+					{
+						foreach (var field in new[] { "num", "code" }.Where((f, i) => args[i + 1].Type == JTokenType.Boolean && (bool)args[i + 1]))
+							product[field] = NextNumber(store.OfTypes(new[] { "Product" }).Select(p => (string)p.Value[field]));
+					}
+				}
+				saved.ForEach(value => Stamp(value, user));
 				saved.ForEach(store.Put);
 			}
 			// Calls that send what they delete and what they restore as lists of their own: those are marked so.
@@ -1101,12 +1152,15 @@ namespace BrarovoServer
 					["dateModified"] = date,
 					["processed"] = document["processed"]?.DeepClone() ?? false,
 					["deleted"] = deleted,
-					["sumToShow"] = document["sum"] != null && document["sum"].Type != JTokenType.Null ? document["sum"].DeepClone() : 0m
+					// A document with no sum of its own (an invoice) shows the sum of its lines.
+					["sumToShow"] = document["sum"] != null && document["sum"].Type != JTokenType.Null ? document["sum"].DeepClone()
+						: (JToken)(document["items"] as JArray ?? new JArray()).OfType<JObject>().Sum(line => Number(line["sum"]))
 				};
-				// A store document's list record also carries its amount, which group posting checks.
+				// A store document's list record also carries its amount, which group posting checks, and its supplier.
 				if (!payroll && !service && !outgoing && !sales)
 				{
 					record["amount"] = record["sumToShow"].DeepClone();
+					record["counteragent"] = document["supplier"]?.DeepClone();
 				}
 				// A payroll's list record also carries its department and the period it pays for.
 				if (payroll)
