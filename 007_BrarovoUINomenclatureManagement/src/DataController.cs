@@ -414,7 +414,7 @@ namespace Brarovo.UI.NomenclatureManagement
                                 string.Empty,
                                 Data.Product,
                                 1m,
-                                ProductWriteoffStrategy.PRODUCT_PRODUCTS,
+                                ProductWriteoffStrategy.INGREDIENTS,
                                 true,
                                 string.Empty,
                                 string.Empty,

@@ -836,8 +836,8 @@ namespace Brarovo.UI.NomenclatureManagement
             || this.mainTab.checkGenerateNomenclatureCode.Checked)
         {
           result = dataController.UpdateProduct(
-            this.mainTab.checkGenerateFastCode.Checked,
-            this.mainTab.checkGenerateNomenclatureCode.Checked);
+            this.mainTab.checkGenerateNomenclatureCode.Checked,
+            this.mainTab.checkGenerateFastCode.Checked);
 
           if (result)
           {

@@ -43,6 +43,10 @@ namespace Brarovo.UI
             {
                 user.UserType = userType.Value;
                 user.Type = userType.Value.ToString();
+                // The kind's own flag, by which the completion lists choose their users.
+                user.Supplier = userType == UserType.SUPPLIER;
+                user.Employee = userType == UserType.EMPLOYEE;
+                user.Client = userType == UserType.GUEST || userType == UserType.CUSTOMER;
             }
             return Save(user);
         }

@@ -32,7 +32,7 @@ namespace Brarovo.Data
         public static CorporatedEntity CorporatedParent(this PersistedEntity entity, Func<CorporatedEntity, bool> predicate)
         {
             var corporated = entity as CorporatedEntity;
-            for (var parent = corporated != null ? corporated.Parent : (entity as ICorporatedEntityProps)?.CEParent as CorporatedEntity; parent != null; parent = parent.Parent)
+            for (var parent = Current(corporated != null ? corporated.Parent : (entity as ICorporatedEntityProps)?.CEParent as CorporatedEntity); parent != null; parent = Current(parent.Parent))
             {
                 if (predicate(parent))
                 {
@@ -40,6 +40,15 @@ namespace Brarovo.Data
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// The unit as the entity cache holds it now (the copy kept inside another entity may be
+        /// older, e.g. a legal entity saved since); the unit itself when the cache has none.
+        /// </summary>
+        private static CorporatedEntity Current(CorporatedEntity unit)
+        {
+            return unit == null ? null : EntityManager.INSTANCE.GetAll<CorporatedEntity>(e => e.Id == unit.Id).FirstOrDefault() ?? unit;
         }
     }
 }

@@ -121,7 +121,9 @@ namespace Brarovo.Common
                     UpdateCompanySetup();
                 }
 
-                return department;
+                // The kept department as the entity cache holds it now, so that a saved change is seen.
+                var kept = department;
+                return kept == null ? null : EntityManager.INSTANCE.GetAll<DepartmentEntity>(d => d.Id == kept.Id).FirstOrDefault() ?? kept;
             }
             set { department = value; }
         }

@@ -29,7 +29,8 @@ namespace Brarovo.UI.Common
             {
                 return DialogResult.Cancel;
             }
-            var saved = store ?? new Store(Guid.NewGuid());
+            // A new store hangs on the server's department, as the department's stores do.
+            var saved = store ?? new Store(Guid.NewGuid()) { DepartmentEntity = Brarovo.Common.CompanySetup.INSTANCE.Department };
             saved.Name = new LocalizableValue(newName.Trim());
             saved.NameLocal = null;
             var call = ServiceClientFactory.CorporationService.SaveCorporatedEntities(
