@@ -120,10 +120,10 @@ namespace Configuration.Tests
         [Fact]
         public void AppearanceTabShowsOneRowPerDeliveryStatusWithItsColours()
         {
-            var stored = new Brarovo.Data.DeliveryAppearanceSettings(Guid.NewGuid()) { EnableSettings = true };
-            ServiceClientFactory.BrarovoSetupService.UpdateDeliveryAppearanceSettings(new ByValue<Brarovo.Data.DeliveryAppearanceSettings>(stored)).CallSync();
+            // The server's settings, from its installation, switched on with a colour.
             WaitFor(() => EntityManager.INSTANCE.GetSingleton<Brarovo.Data.DeliveryAppearanceSettings>() != null);
             var settings = EntityManager.INSTANCE.GetSingleton<Brarovo.Data.DeliveryAppearanceSettings>();
+            settings.EnableSettings = true;
             settings.AppearanceSettings[DeliveryAppearanceStatus.ON_WAY] = new DeliveryAppearanceSetting { BackColorStatus = new RGBColor(0, 128, 0) };
 
             var page = new DeliveryAppearanceSettingsTabPage();

@@ -29,32 +29,13 @@ namespace Configuration.Tests
             UpdateManager.INSTANCE.BeginListen();
             Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
-            // The server's corporation, setup and department get the settings these pages show and save.
+            // The server's corporation and department (under its legal entity, from the installation) get the settings these pages show and save.
             var corporation = Brarovo.Common.CompanySetup.Corporation;
             corporation.PersonalDataProcessingSettings = new PersonalDataProcessingSettings { CustomerDataTransferType = CustomerDataTransferType.SEND };
-            // The cash account the setup returns prepayments to, and the invoices' default accounts.
-            var cash = new Account(Guid.NewGuid(), new LocalizableValue("Cash"), AccountType.CASH);
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, cash).CallSync();
-            var setup = EntityManager.INSTANCE.GetSingleton<CafeSetup>();
-            setup.PrepayReturnAccount = setup.DefaultInvoiceRevenueAccount = setup.DefaultInvoiceAccountTo = cash;
-            setup.CleanEventsSettings = new CleanEventsSettings();
-            setup.ReportOfQualitySettings = new ReportOfQualitySettings();
-            setup.OrdermanSettings = new OrdermanSettings();
-            setup.PbxSettings = new PbxSettings { VoipApplication = VoipApplication.VALUES[0], TransportProtocol = TransportProtocol.VALUES[0], NatTraversalMethod = NatTraversalMethod.VALUES[0], KeepAliveMode = KeepAliveMode.VALUES[0], ServerPort = 5060, ExpirationTime = 3600, KeepAliveInterval = 30 };
-            setup.PrefixBarcodeWeightGoods = 20;
-            setup.PrefixBarcodePieceGoods = 21;
-            setup.PrefixBarcodeServiceCheques = 22;
             department = EntityManager.INSTANCE.GetAllNotDeleted<Department>().Single();
             department.Name = new LocalizableValue("Centre");
-            department.AccountingMethod = AccountingMethod.SLIDING_AVERAGE;
-            department.OperationalDaySettings = new OperationalDaySettings { DayCloseTime = new DayTime(1380) };
-            department.TimeCorrectionMap = new Dictionary<Role, DateInterval>();
-            // The department belongs to a legal entity of the corporation.
-            var jurPerson = new JurPerson(Guid.NewGuid()) { NameLocal = "Centre Ltd", CEParent = corporation };
-            department.CEParent = jurPerson;
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, setup, jurPerson).CallSync();
-            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
-            WaitFor(() => EntityManager.INSTANCE.Get<JurPerson>(jurPerson.Id) != null && !ReferenceEquals(EntityManager.INSTANCE.Get<Department>(department.Id), department));
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(corporation, null, department).CallSync();
+            WaitFor(() => !ReferenceEquals(EntityManager.INSTANCE.Get<Department>(department.Id), department));
             // Taken after login from the loaded entities, as the program does.
             Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
             Brarovo.Common.UserConfig.SetInstance("admin");

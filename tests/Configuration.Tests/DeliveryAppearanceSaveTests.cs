@@ -52,8 +52,7 @@ namespace Configuration.Tests
         [Fact]
         public void SaveAndCloseStoresTheEditedColours()
         {
-            var stored = new Brarovo.Data.DeliveryAppearanceSettings(Guid.NewGuid()) { EnableSettings = false };
-            ServiceClientFactory.BrarovoSetupService.UpdateDeliveryAppearanceSettings(new ByValue<Brarovo.Data.DeliveryAppearanceSettings>(stored)).CallSync();
+            // The server's settings, from its installation (switched off).
             WaitFor(() => EntityManager.INSTANCE.GetSingleton<Brarovo.Data.DeliveryAppearanceSettings>() != null);
 
             // Opened as the menu opens it: the tab manager builds the control and loads its data.

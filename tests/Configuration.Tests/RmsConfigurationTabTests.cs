@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Brarovo.Common;
 using Brarovo.Common.Licensing;
 using Brarovo.Configuration;
@@ -40,8 +44,63 @@ namespace Configuration.Tests
 
         public void Dispose()
         {
+            UpdateManager.INSTANCE.StopListen();
             ServerSession.Disconnect();
             server.Dispose();
+        }
+
+        [Fact]
+        public void GeneralSettingsOfAFreshServerAreSavedOnceTheCompanyNameIsFilled()
+        {
+            UpdateManager.INSTANCE.BeginListen();
+            CompanySetup.INSTANCE.UpdateCompanySetup();
+            UserConfig.SetInstance("admin");
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            var messages = new List<string>();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return args.Buttons.Contains(DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK; };
+            using (var host = new Form())
+            {
+                var control = new RmsConfigurationTab("Restaurant").CreateControl();
+                control.Dock = DockStyle.Fill;
+                host.Controls.Add(control);
+                host.Show();
+                var general = Find<GeneralSettingsTab>(control);
+                Field<DevExpress.XtraEditors.TextEdit>(general, "textCompanyName").Text = "Centre restaurant";
+                Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+
+                // Saved as they stand: the department's name on the server, the settings' own values kept.
+                WaitFor(() => EntityManager.INSTANCE.GetAllNotDeleted<Department>().Single().Name == "Centre restaurant");
+                Assert.Empty(messages.Where(m => m != "BudgetAccountsTreeControlLoadHierarchyFailed"));
+                Assert.Equal(21, EntityManager.INSTANCE.GetSingleton<CafeSetup>().PrefixBarcodeWeightGoods);
+
+                // Opened again, the page shows the saved name.
+                host.Controls.Clear();
+                var again = new RmsConfigurationTab("Restaurant").CreateControl();
+                host.Controls.Add(again);
+                Assert.Equal("Centre restaurant", Field<DevExpress.XtraEditors.TextEdit>(Find<GeneralSettingsTab>(again), "textCompanyName").Text);
+            }
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(20))
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.True(condition());
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static T Find<T>(Control control) where T : Control
+        {
+            return control.Controls.OfType<T>().FirstOrDefault() ?? control.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(found => found != null);
         }
 
         [Fact]

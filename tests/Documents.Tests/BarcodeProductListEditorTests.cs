@@ -36,7 +36,7 @@ namespace Documents.Tests
 		public void ScannedBarcodeFillsTheProductItsUnitAndACountOfOne()
 		{
 			var barcode = "46" + DateTime.Now.Ticks % 100000000000L;
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs", NameLocal = "pcs" });
+			var unit = MeasureUnit.DefaultPieceUnit;
 			var product = client.Save(new Product(Guid.NewGuid())
 			{
 				Name = "Juice",

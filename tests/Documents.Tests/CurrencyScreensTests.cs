@@ -61,6 +61,26 @@ namespace Documents.Tests
 			Assert.Contains(91.5m, rates.OfType<decimal>());
 		}
 		[Fact]
+		public void AStoredRateOfANewCurrencyCanBeEditedInTheRatesScreen()
+		{
+			SetMainCurrency();
+			var yen = client.Save(new CurrencyEntity(Guid.NewGuid()) { IsoName = "JPY", ShortNameForGui = "y." });
+			var rate = new CurrencyRate(Guid.NewGuid()) { Currency = yen, DateFrom = DateTime.Today, Rate = 0.61m };
+			ServiceClientFactory.CurrencyRateService.ApplyChanges(new List<CurrencyRate> { rate }, new List<CurrencyRate>(), new List<CurrencyRate>()).CallSync();
+			var tab = new CurrencyRateManagerTab("Currency rates");
+			var control = tab.CreateControl();
+			Assert.True(tab.LoadData(control));
+
+			// The user focuses the rate's cell: its editor opens, the rate lying in the server's accounting period.
+			var view = (DevExpress.XtraGrid.Views.Grid.GridView)ConnectedClient.GridViewOf(control);
+			view.FocusedRowHandle = ConnectedClient.ValuesOf(view, "Rate", listed => listed.Contains(0.61m)).IndexOf(0.61m);
+			view.FocusedColumn = view.Columns.ColumnByFieldName("Rate");
+			view.ShowEditor();
+			Assert.NotNull(view.ActiveEditor);
+			view.CloseEditor();
+		}
+
+		[Fact]
 		public void EditingACurrencyInItsDialogSavesItOnTheServer()
 		{
 			SetMainCurrency();

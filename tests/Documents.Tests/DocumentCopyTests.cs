@@ -42,7 +42,7 @@ namespace Documents.Tests
 		public void CopyingAWriteOffFromItsListOpensACopyThatSavesAsANewDocument()
 		{
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, Type = ProductType.GOODS });
 			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
 			var original = new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "CP-1", DocumentStatus.NEW, store, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT };
@@ -104,7 +104,7 @@ namespace Documents.Tests
 			new ReturnedInvoiceTests(client).SetUpCorporation();
 			var kitchen = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			var shop = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Shop" });
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var bread = client.Save(new Product(Guid.NewGuid()) { Name = "Bread", Num = "0003", MainUnit = unit, Type = ProductType.GOODS });
 			var production = new ProductionDocument(Guid.NewGuid(), DateTime.Today, "PR-CPA", DocumentStatus.NEW, kitchen, null) { DocumentType = DocumentType.PRODUCTION_DOCUMENT, StoreTo = shop };
 			production.DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, bread, null, 1m, 3m, unit, null, null) };
@@ -136,7 +136,7 @@ namespace Documents.Tests
 		{
 			new ReturnedInvoiceTests(client).SetUpCorporation();
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var salt = client.Save(new Product(Guid.NewGuid()) { Name = "Salt", Num = "0004", MainUnit = unit, Type = ProductType.GOODS });
 			var invoice = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "II-CPA", DateIncoming = DateTime.Today, DefaultStore = store, Items = new List<AbstractInvoiceItem>() };
 			invoice.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = salt, AmountUnit = unit, Store = store, Amount = 4m, Price = 10m, Sum = 40m });

@@ -194,7 +194,7 @@ namespace Documents.Tests
 		/// </summary>
 		private string ReportPreviewFromList(BaseTabPage tab, AbstractDocument document, string report)
 		{
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, Type = ProductType.GOODS });
 			document.DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, flour, null, 1m, 2m, unit, null, null) };
 			document.DateIncoming = DateTime.Today;

@@ -43,7 +43,7 @@ namespace Documents.Tests
 
 		private Product Goods(string name)
 		{
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			return client.Save(new Product(Guid.NewGuid()) { Name = name, NameLocal = name, Num = "0001", MainUnit = unit, Type = ProductType.GOODS });
 		}
 

@@ -35,17 +35,11 @@ namespace Documents.Tests
 		{
 			// As the program sets it at start: amounts in the corporation's main currency.
 			Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
-			// The departments' distribution of additional expenses, which the editor reads.
-			foreach (var department in Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().Where(d => d.DefaultDistributionAlgorithm == null).ToList())
-			{
-				department.DefaultDistributionAlgorithm = DistributionAlgorithmType.DISTRIBUTION_NOT_SPECIFIED;
-				client.Save(department);
-			}
 		}
 
 		private IncomingInvoice StoredInvoice(string number)
 		{
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
 			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
 			var invoice = new IncomingInvoice(Guid.NewGuid())
@@ -215,7 +209,7 @@ namespace Documents.Tests
 		public void TheCountATerminalLeftIsLoadedIntoTheInvoiceFromItsMenuAndTheFileArchived()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
 			var num = "T-" + Guid.NewGuid().ToString("N").Substring(0, 6);
 			var sugar = client.Save(new Product(Guid.NewGuid()) { Name = "Sugar", Num = num, Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
@@ -264,7 +258,7 @@ namespace Documents.Tests
 		public void FilesTheTerminalLeftForTwoInvoicesOfTheListAreLoadedIntoThemFromTheListMenu()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
 			var num = "T-" + Guid.NewGuid().ToString("N").Substring(0, 6);
 			var sugar = client.Save(new Product(Guid.NewGuid()) { Name = "Sugar", Num = num, Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
@@ -322,7 +316,7 @@ namespace Documents.Tests
 		public void OfTwoFilesTheTerminalLeftForTheInvoiceTheOneTheUserPicksIsLoaded()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
 			var num = "T-" + Guid.NewGuid().ToString("N").Substring(0, 6);
 			var sugar = client.Save(new Product(Guid.NewGuid()) { Name = "Sugar", Num = num, Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
@@ -390,7 +384,7 @@ namespace Documents.Tests
 		public void UnloadingTheInvoiceToTheTerminalFromItsMenuLeavesTheBarcodesOfTheStoredProductsForIt()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
 			var num = "T-" + Guid.NewGuid().ToString("N").Substring(0, 6);
 			var salt = client.Save(new Product(Guid.NewGuid())
@@ -466,7 +460,7 @@ namespace Documents.Tests
 		public void TheOutgoingInvoiceEditorSavesTheChangedLine()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
 			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Bread", Num = "0002", Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
 			var invoice = new OutgoingInvoice(Guid.NewGuid())
@@ -523,7 +517,7 @@ namespace Documents.Tests
 		public void ANewOutgoingInvoiceAndANewSalesDocumentAreSavedWithTwoLinesAndListedWithTheirSums()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
 			var products = new[] { "Barley", "Millet" }.Select((name, i) => client.Save(new Product(Guid.NewGuid()) { Name = name, Num = "001" + i, Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m })).ToList();
 			var buyer = client.Save(new User(Guid.NewGuid()) { Name = "Canteen", Client = true });
@@ -613,7 +607,7 @@ namespace Documents.Tests
 		public void CalculatePricesMarksUpTheLastIncomingCostOfEachLine()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
 			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Rye", Num = "0003", Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
 			var incoming = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "IN-7", DateIncoming = DateTime.Today, DefaultStore = store, Items = new List<AbstractInvoiceItem>() };
@@ -667,7 +661,7 @@ namespace Documents.Tests
 		public void ShowIngredientsListsTheChartIngredientsOfTheSoldDishes()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Wheat flour", Num = "0004", Type = ProductType.GOODS, MainUnit = unit });
 			var pancake = client.Save(new Product(Guid.NewGuid()) { Name = "Pancake", Num = "0005", Type = ProductType.DISH, MainUnit = unit });
@@ -718,7 +712,7 @@ namespace Documents.Tests
 		public void SellByMarkupStoresTheMarkedUpPricesOnTheChosenOutgoingInvoice()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
 			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Oats", Num = "0006", Type = ProductType.GOODS, MainUnit = unit, VatPercent = 20m });
 			var incoming = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "IN-8", DateIncoming = DateTime.Today, DefaultStore = store, Items = new List<AbstractInvoiceItem>() };
@@ -752,7 +746,7 @@ namespace Documents.Tests
 		public void OutgoingInvoicesChosenInTheListAreUnloadedToTheTerminalWithTheirLines()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
 			var num = "T-" + Guid.NewGuid().ToString("N").Substring(0, 6);
 			var pepper = client.Save(new Product(Guid.NewGuid())
@@ -833,7 +827,7 @@ namespace Documents.Tests
 		{
 			SetUpCorporation();
 			var suffix = Guid.NewGuid().ToString("N").Substring(0, 6);
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var mill = client.Save(new User(Guid.NewGuid()) { Name = "Mill " + suffix, Supplier = true });
 			var cook = client.Save(new User(Guid.NewGuid()) { Name = "Cook " + suffix, Employee = true });
 			var pantry = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Pantry " + suffix, DepartmentEntity = Brarovo.Common.CompanySetup.INSTANCE.Department });
@@ -903,7 +897,7 @@ namespace Documents.Tests
 		{
 			SetUpCorporation();
 			var suffix = Guid.NewGuid().ToString("N").Substring(0, 6);
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
+			var unit = MeasureUnit.DefaultPieceUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bar " + suffix });
 			var lemonade = client.Save(new Product(Guid.NewGuid()) { Name = "Lemonade " + suffix, Num = "L-" + suffix, Type = ProductType.DISH, MainUnit = unit, VatPercent = 20m });
 			var staff = client.Save(new ClientPriceCategory(Guid.NewGuid()) { NameLocal = "Staff " + suffix });

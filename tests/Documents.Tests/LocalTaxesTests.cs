@@ -115,6 +115,8 @@ namespace Documents.Tests
 			while (!EntityManager.INSTANCE.GetAll<LocalTax>().Any(t => t.NameLocal == "City tax") && DateTime.UtcNow < deadline)
 				Application.DoEvents();
 			Assert.Contains(EntityManager.INSTANCE.GetAll<LocalTax>(), t => t.NameLocal == "City tax" && Equals(t.Account, account) && t.OrderTypes.Contains(orderType));
+			// The server stamped it with the day it was made, which the list shows.
+			Assert.Equal(DateTime.Today, EntityManager.INSTANCE.GetAll<LocalTax>().Single(t => t.NameLocal == "City tax").Created.Date);
 		}
 
 		private static T Field<T>(object owner, string name)

@@ -56,7 +56,7 @@ namespace Documents.Tests
 		[Fact]
 		public void TheQualityCertificateAsksItsNumberAndListsTheShippedProducts()
 		{
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var cake = new Product(Guid.NewGuid()) { Name = "Honey cake", NameLocal = "Honey cake", Num = "0007", MainUnit = unit, Type = ProductType.DISH, ExpirationDate = 72 };
 			var store = new Store(Guid.NewGuid()) { Name = new LocalizableValue("Pastry shop") };
 			var record = new IncomingDocumentRecord(cake) { ContainerAmount = 6m };

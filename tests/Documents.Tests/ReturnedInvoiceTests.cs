@@ -79,7 +79,7 @@ namespace Documents.Tests
 		public void NewReturnToSupplierIsSavedFromItsEditorAndReadsBack()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
 			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
 			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Mill", Supplier = true });
@@ -98,7 +98,7 @@ namespace Documents.Tests
 			line.AmountInContainer = 2m;
 			line.Price = 60m;
 
-			view.OnBrarovoApply();
+			Apply(view, model.InvoiceDate);
 
 			var saved = ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single();
 			var returned = Assert.IsType<ReturnedInvoice>(saved);
@@ -131,7 +131,7 @@ namespace Documents.Tests
 		public void NewReturnFromACustomerIsSavedFromItsEditorWithTheCounterpartyAccount()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
+			var unit = MeasureUnit.DefaultPieceUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bar" });
 			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Juice", Num = "0002", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
 			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Wholesale buyer", Supplier = true });
@@ -155,7 +155,7 @@ namespace Documents.Tests
 			line.AmountInContainer = 3m;
 			line.Price = 50m;
 
-			view.OnBrarovoApply();
+			Apply(view, model.InvoiceDate);
 
 			var saved = Assert.IsType<IncomingReturnedInvoice>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single());
 			Assert.Equal("IRET-1", saved.DocumentNumber);
@@ -184,7 +184,7 @@ namespace Documents.Tests
 		public void AReturnedLineOfASizedProductIsSavedWithTheFactorOfItsSize()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
+			var unit = MeasureUnit.DefaultPieceUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Pizza bar" });
 			var large = client.Save(new ProductSize(Guid.NewGuid()));
 			var pizza = new Product(Guid.NewGuid()) { Name = "Pizza", Num = "0008", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS, DefaultSize = large };
@@ -207,7 +207,7 @@ namespace Documents.Tests
 			line.Price = 30m;
 			Assert.Equal(1.5m, line.AmountFactor);
 
-			view.OnBrarovoApply();
+			Apply(view, model.InvoiceDate);
 
 			var item = (IncomingReturnedInvoiceItem)Assert.IsType<IncomingReturnedInvoice>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single()).Items.Single();
 			Assert.Equal(large.Id, item.ProductSize.Id);
@@ -219,7 +219,7 @@ namespace Documents.Tests
 		private ReturnedInvoiceView OpenStoredReturn(string number, out Product product, out User supplier)
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "l" });
+			var unit = MeasureUnit.DefaultLitreUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			product = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", Num = "0003", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
 			supplier = client.Save(new User(Guid.NewGuid()) { Name = "Dairy", Supplier = true });
@@ -272,7 +272,7 @@ namespace Documents.Tests
 		public void ReturnIsFilledFromTheSuppliersInvoicePickedInItsTree()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Cold store" });
 			var fish = client.Save(new Product(Guid.NewGuid()) { Name = "Fish", Num = "0004", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
 			var ice = client.Save(new Product(Guid.NewGuid()) { Name = "Ice", Num = "0005", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
@@ -316,7 +316,7 @@ namespace Documents.Tests
 		public void ReturnDatedBeforeItsInvoiceIsRefusedAndSavedOnceDatedAfter()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Dry store" });
 			var rice = client.Save(new Product(Guid.NewGuid()) { Name = "Rice", Num = "0006", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
 			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Grain trader", Supplier = true });
@@ -356,7 +356,7 @@ namespace Documents.Tests
 		public void ReturnFromACustomerIsFilledFromHisOutgoingInvoiceWithItsAccounts()
 		{
 			SetUpCorporation();
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
+			var unit = MeasureUnit.DefaultPieceUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Shop" });
 			var cake = client.Save(new Product(Guid.NewGuid()) { Name = "Cake", Num = "0007", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
 			var buyer = client.Save(new User(Guid.NewGuid()) { Name = "Cafe next door", Supplier = true });
@@ -390,11 +390,21 @@ namespace Documents.Tests
 			Assert.Equal(sales, model.RevenueAccount);
 			Assert.Equal(store, model.DefaultStore);
 
-			view.OnBrarovoApply();
+			Apply(view, model.InvoiceDate);
 			var saved = Assert.IsType<IncomingReturnedInvoice>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single());
 			Assert.Equal(sale.Id, saved.OutgoingInvoiceId);
 			Assert.Equal(sales.Id, saved.RevenueAccount.Id);
 			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
+		/// <summary>
+		/// Saves the editor with the document's date in its date field, as the user sees it there
+		/// (the stand-in's bindings do not carry a later change of the model to a field).
+		/// </summary>
+		private static void Apply(AbstractInvoiceView view, DateTime date)
+		{
+			((DevExpress.XtraEditors.BaseEdit)typeof(AbstractInvoiceView).GetField("dateEditIncomingDateTime", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).EditValue = date;
+			view.OnBrarovoApply();
 		}
 
 		private static Guid SavedId(AbstractInvoiceController controller)

@@ -42,7 +42,7 @@ namespace Documents.Tests
 		/// </summary>
 		private AbstractDocument EditAndApply(AbstractDocument document, DocumentType type, Action<IncomingDocumentsEditor> fill = null)
 		{
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, Type = ProductType.GOODS });
 			document.DocumentType = type;
 			document.DateIncoming = DateTime.Today;
@@ -162,7 +162,7 @@ namespace Documents.Tests
 		{
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+			var unit = MeasureUnit.DefaultKgUnit;
 			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit, Type = ProductType.GOODS });
 			var document = new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "WO-ZERO", DocumentStatus.NEW, store, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT };
 			document.DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, flour, null, 1m, 0m, unit, null, null) };
@@ -213,7 +213,7 @@ namespace Documents.Tests
 		{
 			var from = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Cellar" });
 			var to = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Grill" });
-			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
+			var unit = MeasureUnit.DefaultPieceUnit;
 			var dough = client.Save(new Product(Guid.NewGuid()) { Name = "Dough", Num = "0002", MainUnit = unit, Type = ProductType.GOODS });
 			var transformed = EditAndApply(new TransformationDocument(Guid.NewGuid(), DateTime.Today, "TR-ED", DocumentStatus.NEW, from, to, dough, null, 1m, unit), DocumentType.TRANSFORMATION_DOCUMENT);
 			AssertSavedWithItsLine(transformed);

@@ -142,6 +142,46 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void GetDataForTheServersOwnDepartmentReadsTheStatementFile()
+        {
+            // The server's department as after login, under the legal entity of its installation,
+            // whose taxpayer number the user has entered as the general settings save it.
+            Edition.CurrentEdition = BackVisualizationMode.BACK_OFFICE;
+            CompanySetup.INSTANCE.Department = null;
+            var company = (JurPerson)CompanySetup.INSTANCE.Department.GetJurPerson().CreateCopy();
+            company.Inn = "7701000021";
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, company, null).CallSync();
+            ScreenSetup.WaitFor(() => EntityManager.INSTANCE.Get<JurPerson>(company.Id).Inn == "7701000021");
+            var path = Path.Combine(Path.GetTempPath(), "statement-" + Guid.NewGuid() + ".txt");
+            File.WriteAllLines(path, new[]
+            {
+                "1CClientBankExchange", "ВерсияФормата=1.02", "Кодировка=Windows", "Отправитель=Банк",
+                "СекцияДокумент=Платежное поручение", "Номер=17", "Дата=04.03.2026", "Сумма=300.00",
+                "ПлательщикИНН=7701000021", "ПолучательИНН=7702000022", "ДатаСписано=04.03.2026", "КонецДокумента",
+                "КонецФайла"
+            }, Encoding.GetEncoding("windows-1251"));
+            try
+            {
+                TabManager.INSTANCE.AddOrSelectPage(new LoadBankStatementsTab("Bank statements"));
+                var form = (LoadBankStatementsForm)TabManager.INSTANCE.GetControlById("LoadBankStatementsTab");
+                Field<Control>(form, "buttonEditFilePath").Text = path;
+                using (var window = new Form())
+                {
+                    window.Controls.Add(form);
+                    window.Show();
+                    form.buttonGetData.PerformClick();
+                }
+
+                Assert.Equal(300m, Field<IList<LoadBankStatementRecord>>(form, "records").Single().PaymentSum);
+                TabManager.INSTANCE.DeleteTab("LoadBankStatementsTab");
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void LoadingTheStatementsMarkedRowsSendsTheirPaymentsToTheServer()
         {
             var bank = new Account(Guid.NewGuid(), new LocalizableValue("Bank"), AccountType.CASH);

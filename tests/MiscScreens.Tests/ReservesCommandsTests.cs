@@ -175,7 +175,7 @@ namespace MiscScreens.Tests
 		[Fact]
 		public void TheReservesReportOfASelectedBanquetIsWrittenAsAWorkbookWithItsDishes()
 		{
-			var portion = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "portion" });
+			var portion = MeasureUnit.DefaultPortionUnit;
 			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Plov", NameLocal = "Plov", Type = ProductType.DISH, MainUnit = portion });
 			Keep(new ReserveDto
 			{

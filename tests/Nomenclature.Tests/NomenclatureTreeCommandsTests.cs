@@ -589,8 +589,8 @@ namespace Nomenclature.Tests
         [Fact]
         public void TheCalculationCardForAPeriodCostsTheChartAtTheReceivedPrices()
         {
-            var portion = Save(new MeasureUnit(Guid.NewGuid()) { Name = "portion" });
-            var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+            var portion = MeasureUnit.DefaultPortionUnit;
+            var kg = MeasureUnit.DefaultKgUnit;
             var soup = SaveDish("Fish soup");
             soup.MainUnit = portion;
             soup.SalePrice = 15m;
@@ -630,7 +630,7 @@ namespace Nomenclature.Tests
         [Fact]
         public void DirectPrintOfTheSelectedDishsChartAsksForThePrinterAndPrintsItsIngredients()
         {
-            var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+            var kg = MeasureUnit.DefaultKgUnit;
             var soup = SaveDish("Soup");
             soup.MainUnit = kg;
             soup.MayHaveAssemblyCharts = true;

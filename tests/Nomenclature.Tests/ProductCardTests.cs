@@ -150,12 +150,11 @@ namespace Nomenclature.Tests
         {
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
             Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
-            var kg = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
+            var kg = MeasureUnit.DefaultKgUnit;
             var portions = new ProductScale(Guid.NewGuid(), new LocalizableValue("Portions"), null);
             var small = new ProductSize(Guid.NewGuid(), new LocalizableValue("Small"), portions, 1, new LocalizableValue("S"));
             var large = new ProductSize(Guid.NewGuid(), new LocalizableValue("Large"), portions, 2, new LocalizableValue("L"));
             var sauces = new ModifierSchema(Guid.NewGuid(), new LocalizableValue("Sauces"), false);
-            Save(kg);
             Save(portions);
             Save(small);
             Save(large);
@@ -269,8 +268,7 @@ namespace Nomenclature.Tests
         {
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
             Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
-            var kg = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
-            Save(kg);
+            var kg = MeasureUnit.DefaultKgUnit;
             var compote = new Product(Guid.NewGuid()) { Name = "Compote", NameLocal = "Compote", Num = "00061", Type = ProductType.DISH, MainUnit = kg };
             var apples = new Product(Guid.NewGuid()) { Name = "Apples", NameLocal = "Apples", Num = "00062", Type = ProductType.GOODS, MainUnit = kg };
             var pears = new Product(Guid.NewGuid()) { Name = "Pears", NameLocal = "Pears", Num = "00063", Type = ProductType.GOODS, MainUnit = kg, Deleted = true };
@@ -341,6 +339,84 @@ namespace Nomenclature.Tests
             var saved = EntityManager.INSTANCE.Get<Product>(product.Id);
             Assert.Equal("Borscht", saved.NameLocal);
             Assert.Equal(category.Id, saved.AccountingCategory.Id);
+        }
+
+        [Fact]
+        public void ANewGoodsCardSavesInTheServersMainUnitWithTheNomenclatureCodeItAskedForAndSavesAgain()
+        {
+            var category = new AccountingCategory(Guid.NewGuid()) { Name = "Drinks" };
+            var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Bar" };
+            Save(category);
+            Save(place);
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var product = WithCard(() => new ProductEditFactory().MakeNewEntity("Kvass"), form =>
+            {
+                var main = form.ProductEditor.MainTab;
+                Combo(main, "comboBoxBuhCategory").EditValue = EntityManager.INSTANCE.Get<AccountingCategory>(category.Id);
+                Combo(main, "comboBoxCookingPlace").EditValue = EntityManager.INSTANCE.Get<CookingPlaceType>(place.Id);
+                main.checkUseDefaultCookingTime.Checked = true;
+                // The fast code typed, the nomenclature code left to the server to make.
+                main.checkGenerateFastCode.Checked = false;
+                main.textEditFastCode.Text = "77";
+                form.ProductEditor.OnBrarovoOk();
+                if (form.Visible)
+                    form.ProductEditor.OnBrarovoCancel();
+            });
+
+            Assert.NotNull(product);
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (string.IsNullOrEmpty(EntityManager.INSTANCE.Get<Product>(product.Id)?.Num) && DateTime.UtcNow < deadline)
+                Application.DoEvents();
+            var saved = EntityManager.INSTANCE.Get<Product>(product.Id);
+            Assert.Equal(MeasureUnit.DefaultKgUnit, saved.MainUnit);
+            Assert.False(string.IsNullOrEmpty(saved.Num));
+            Assert.Equal("77", saved.Code);
+            // The server stamped it with the user who made it.
+            Assert.Equal(ServerSession.CurrentSession.GetCurrentUser().Id, saved.UserCreated.Id);
+            // Opened and saved again as it stands: the card takes its codes and closes.
+            var closed = false;
+            WithCard(() => { new ProductEditFactory(ProductType.GOODS).ShowEntityEditor(saved); return 0; }, form =>
+            {
+                form.ProductEditor.OnBrarovoOk();
+                closed = !form.Visible;
+            });
+            Assert.True(closed);
+        }
+
+        [Fact]
+        public void ANewDishWithARecipeLineIsSavedWithItsChart()
+        {
+            var category = new AccountingCategory(Guid.NewGuid()) { Name = "Food" };
+            var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Kitchen" };
+            var eggs = new Product(Guid.NewGuid()) { Name = "Eggs", NameLocal = "Eggs", Num = "00071", Type = ProductType.GOODS, MainUnit = MeasureUnit.DefaultPieceUnit };
+            Save(category);
+            Save(place);
+            Save(eggs);
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var dish = WithCard(() => new ProductEditFactory(ProductType.DISH).MakeNewEntity("Omelette"), form =>
+            {
+                var main = form.ProductEditor.MainTab;
+                Combo(main, "comboBoxBuhCategory").EditValue = EntityManager.INSTANCE.Get<AccountingCategory>(category.Id);
+                Combo(main, "comboBoxCookingPlace").EditValue = EntityManager.INSTANCE.Get<CookingPlaceType>(place.Id);
+                main.checkUseDefaultCookingTime.Checked = true;
+                // The recipe tab gets a line of two eggs.
+                var recipes = form.ProductEditor.AssemblyChartsTab;
+                if (!recipes.HasBeenInitialized)
+                    recipes.InitializeTab();
+                var data = (ProductEditorData)typeof(ProductEditorTab).GetProperty("Data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(recipes);
+                data.CurrentAssemblyChartItems.Add(new AssemblyChartItem { Product = EntityManager.INSTANCE.Get<Product>(eggs.Id), AmountIn = 2m, AmountMiddle = 2m, AmountOut = 2m });
+                typeof(ProductEditorTab).GetMethod("Changed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(recipes, null);
+                form.ProductEditor.OnBrarovoOk();
+                if (form.Visible)
+                    form.ProductEditor.OnBrarovoCancel();
+            });
+
+            Assert.NotNull(dish);
+            Assert.Equal(MeasureUnit.DefaultPortionUnit, dish.MainUnit);
+            var chart = ServiceClientFactory.ProductsAssemblyChartService.GetAllAssemblyChartsForProduct(dish).CallSync();
+            Assert.Equal(eggs.Id, chart.Single().Key.Items.Single().Product.Id);
         }
 
         [Fact]
@@ -418,8 +494,7 @@ namespace Nomenclature.Tests
         {
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
             Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
-            var kg = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
-            Save(kg);
+            var kg = MeasureUnit.DefaultKgUnit;
             var kvass = new Product(Guid.NewGuid()) { Name = "Kvass", NameLocal = "Kvass", Num = "00031", Type = ProductType.DISH, MainUnit = kg, MayHaveAssemblyCharts = true };
             Save(kvass);
             var malt = new Product(Guid.NewGuid()) { Name = "Malt", NameLocal = "Malt", Num = "00032", Type = ProductType.GOODS, MainUnit = kg };
@@ -466,8 +541,7 @@ namespace Nomenclature.Tests
         {
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
             Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
-            var kg = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
-            Save(kg);
+            var kg = MeasureUnit.DefaultKgUnit;
             var mors = new Product(Guid.NewGuid()) { Name = "Mors", NameLocal = "Mors", Num = "00041", Type = ProductType.DISH, MainUnit = kg, MayHaveAssemblyCharts = true };
             Save(mors);
             var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, mors, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
@@ -516,8 +590,7 @@ namespace Nomenclature.Tests
             foreach (var department in departments)
                 ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, department).CallSync();
             var south = departments[1];
-            var kg = new MeasureUnit(Guid.NewGuid()) { Name = "kg" };
-            Save(kg);
+            var kg = MeasureUnit.DefaultKgUnit;
             var category = new AccountingCategory(Guid.NewGuid()) { Name = "Drinks" };
             var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Bar" };
             Save(category);
@@ -594,9 +667,6 @@ namespace Nomenclature.Tests
             var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Bar" };
             Save(category);
             Save(place);
-            // The server's main unit, which the units tab offers.
-            if (MeasureUnit.GetMainMeasureUnit() == null)
-                Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg", MainUnit = true });
             var product = WithCard(() => new ProductEditFactory().MakeNewEntity("Kvass"), form =>
             {
                 // A changed card asks before it closes: on a failure it is hidden, which ends its dialog.
@@ -628,9 +698,6 @@ namespace Nomenclature.Tests
             var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Bar" };
             Save(category);
             Save(place);
-            if (MeasureUnit.GetMainMeasureUnit() == null)
-                Save(new MeasureUnit(Guid.NewGuid()) { Name = "kg", MainUnit = true });
-            Assert.Equal(0, CafeSetup.INSTANCE.PrefixBarcodePieceGoods);
             var product = WithCard(() => new ProductEditFactory().MakeNewEntity("Mors"), form =>
             {
                 try
@@ -655,8 +722,8 @@ namespace Nomenclature.Tests
             var deadline = DateTime.UtcNow.AddSeconds(20);
             while (EntityManager.INSTANCE.Get<Product>(product.Id) == null && DateTime.UtcNow < deadline)
                 Application.DoEvents();
-            // "2", the piece goods prefix 0, the article 00042, one piece 00001 and the check digit.
-            Assert.Equal(new[] { "2000042000011" }, EntityManager.INSTANCE.Get<Product>(product.Id).Barcodes.Keys);
+            // "2", the last digit of the server's piece goods prefix 22, the article 00042, one piece 00001 and the check digit.
+            Assert.Equal(new[] { "2200042000015" }, EntityManager.INSTANCE.Get<Product>(product.Id).Barcodes.Keys);
         }
 
         private static void AddBarcodeAndSave(ProductEditorForm form, AccountingCategory category, CookingPlaceType place, Action<ProductEditorBarcode> beforeSave = null)

@@ -57,7 +57,7 @@ namespace PrintTemplates.Tests
                     UpdateManager.INSTANCE.BeginListen();
                     TabManager.TabManagerFactory = new RMSTabManagerFactory();
                     TabManager.SetInstance(new XtraTabControl());
-                    var unit = Saved(new MeasureUnit(Guid.NewGuid()) { Name = "kg" });
+                    var unit = MeasureUnit.DefaultKgUnit;
                     var store = Saved(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
                     var account = Saved(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
                     var flour = Saved(new Product(Guid.NewGuid()) { Name = "Flour", Num = "0001", MainUnit = unit });
