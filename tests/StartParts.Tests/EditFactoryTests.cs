@@ -91,6 +91,17 @@ namespace StartParts.Tests
         }
 
         [Fact]
+        public void ASupplierNamedFromTheSupplierBoxIsOfferedByTheSupplierBox()
+        {
+            var supplier = AnswerNameDialog("Bakery", () => new UserEditFactory(UserType.SUPPLIER).MakeNewEntity("Bak"));
+
+            WaitForCache<User>(supplier.Id);
+            // The invoice editor's supplier box lists the users its filters pass.
+            var model = new BackOfficeCompletionModels().CreateSupplier(false);
+            Assert.True(model.Contains(EntityManager.INSTANCE.Get<User>(supplier.Id)));
+        }
+
+        [Fact]
         public void AnEmployeeAddedWithThePlusButtonOfTheEmployeeBoxIsSavedOnTheServer()
         {
             var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
@@ -195,6 +206,28 @@ namespace StartParts.Tests
             }
             var lunch = EntityManager.INSTANCE.GetAll<DiscountPeriod>(p => p.Name == "Lunch").Single();
             Assert.Equal(TimeSpan.FromHours(12), lunch.Periods.Single().Begin);
+        }
+
+        [Fact]
+        public void AStoreAddedOnTheHallPageHangsOnTheServersDepartment()
+        {
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            Brarovo.Common.CompanySetup.INSTANCE.UpdateCompanySetup();
+            var name = "Cellar " + Guid.NewGuid().ToString("N").Substring(0, 4);
+
+            Assert.Equal(DialogResult.OK, AnswerNameDialog(name, () => new UpdateOrCreateStore(null).ShowDialog(null)));
+
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (!EntityManager.INSTANCE.GetAll<Store>(s => s.NameLocal == name).Any())
+            {
+                Assert.True(DateTime.UtcNow < deadline, "the new store did not come back from the server");
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            var store = EntityManager.INSTANCE.GetAll<Store>(s => s.NameLocal == name).Single();
+            // The fresh server's own department, under which the invoice editors look for stores.
+            Assert.NotNull(store.DepartmentEntity);
+            Assert.Equal(Brarovo.Common.CompanySetup.INSTANCE.DepartmentId, store.DepartmentEntity.Id);
         }
 
         [Fact]
