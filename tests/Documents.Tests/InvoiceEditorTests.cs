@@ -72,6 +72,21 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void AStoredInvoiceIsListedWithTheSumOfItsLinesAndItsSupplier()
+		{
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Bakery", Supplier = true });
+			var invoice = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "INV-SUM", DateIncoming = DateTime.Today, Supplier = supplier, Items = new List<AbstractInvoiceItem>() };
+			invoice.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Amount = 2m, Price = 60m, Sum = 120m });
+			invoice.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "2", Amount = 1m, Price = 30m, Sum = 30m });
+			client.SaveDocument(invoice);
+
+			var record = (AccountingDocumentListRecord)ServiceClientFactory.DocumentService.GetIncomingDocumentsRecords(DateTime.Today, DateTime.Today, DocumentType.INCOMING_INVOICE).CallSync()
+				.Single(r => r.Number == "INV-SUM");
+			Assert.Equal(150m, record.SumToShow);
+			Assert.Equal(supplier.Id, record.Counteragent.Id);
+		}
+
+		[Fact]
 		public void SalesDocumentsTabListsTheStoredSalesDocuments()
 		{
 			SetUpCorporation();
