@@ -239,9 +239,10 @@ namespace BrarovoServer
 					return WebLogin((string)body["login"], (string)body["password"]);
 			}
 			var token = headers["X-Session"];
+			string login;
 			lock (sessions)
 			{
-				if (token == null || !sessions.ContainsKey(token))
+				if (token == null || !sessions.TryGetValue(token, out login))
 				{
 					return new JObject { ["error"] = "No session", ["connection"] = "ConnectionFail" };
 				}
@@ -281,8 +282,11 @@ namespace BrarovoServer
 			{
 				return binaryStorage.Answer(method, args, headers["X-Result-Types"]);
 			}
+			// The session's user, with whom what it stores is stamped.
+			var user = users.All.Where(u => string.Equals((string)u.Attribute("login"), login, StringComparison.OrdinalIgnoreCase))
+				.SelectMany(u => store.WithIds(new[] { Guid.Parse((string)u.Attribute("id")) })).Select(i => i.Value).FirstOrDefault();
 			var before = store.Revision;
-			var answer = new JObject { ["result"] = services.Answer(method, args, headers["X-Result-Kind"], headers["X-Result-Types"], headers["X-Result-Entity"] == "true") };
+			var answer = new JObject { ["result"] = services.Answer(method, args, headers["X-Result-Kind"], headers["X-Result-Types"], headers["X-Result-Entity"] == "true", user) };
 			// A call that changed what is stored tells the revision it left, so that the client takes the changes in before it goes on.
 			if (store.Revision != before)
 			{
