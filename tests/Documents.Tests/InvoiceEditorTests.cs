@@ -149,6 +149,40 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void AProcessedInvoiceSavedTwiceFromItsEditorStaysProcessed()
+		{
+			SetUpCorporation();
+			var stored = StoredInvoice("INV-5");
+			stored.Status = DocumentStatus.PROCESSED;
+			stored.Supplier = client.Save(new User(Guid.NewGuid()) { Name = "Mill", Supplier = true });
+			client.SaveDocument(stored);
+			var editor = new IncomingInvoiceForm();
+			var window = new Form();
+			editor.Dock = DockStyle.Fill;
+			window.Controls.Add(editor);
+			window.Show();
+			((DevExpress.XtraEditors.BaseEdit)typeof(InvoiceFormControl).GetField("dateEditIncomingDateTime", BindingFlags.Instance | BindingFlags.NonPublic)
+				.GetValue(editor)).EditValue = DateTime.Today;
+			editor.SetData((IncomingInvoice)ServiceClientFactory.DocumentService.GetDocument(DocumentType.INCOMING_INVOICE, stored.Id).CallSync());
+
+			// The first save names the processed box's caption anew; the second keeps its tick
+			// (and reprocesses, as the user confirms).
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+			try
+			{
+				Assert.True(editor.Save(false));
+				Assert.True(editor.Save(false));
+			}
+			finally
+			{
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+				window.Dispose();
+			}
+
+			Assert.Equal(DocumentStatus.PROCESSED, ServiceClientFactory.DocumentService.GetDocument(DocumentType.INCOMING_INVOICE, stored.Id).CallSync().Status);
+		}
+
+		[Fact]
 		public void ANewInvoiceOpensWithTheNextFreeNumberAndATakenNumberIsRefused()
 		{
 			SetUpCorporation();

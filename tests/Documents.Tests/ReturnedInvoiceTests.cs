@@ -181,6 +181,56 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void ANewReturnFromACustomerShowsItsOneStoreBoxTickedAndUntickedSavesWithoutADefaultStore()
+		{
+			SetUpCorporation();
+			var unit = client.Save(new MeasureUnit(Guid.NewGuid()) { Name = "pcs" });
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Hall" });
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Lemonade", Num = "0003", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Caterer", Supplier = true });
+			// The editor's tab is shown (among the tabs of the list it is opened from), so its boxes
+			// show the model they are bound to.
+			var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+			TabManager.SetInstance(tabs);
+			var window = new Form();
+			window.Controls.Add(tabs);
+			try
+			{
+				new IncomingReturnedInvoiceFactory().ShowNewInvoice();
+				tabs.Visible = true;
+				window.Show();
+				var view = Assert.IsType<IncomingReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
+				var controller = ControllerOf(view);
+				var model = (IncomingReturnedInvoiceModel)controller.GetInvoiceModel();
+				var box = (DevExpress.XtraEditors.CheckEdit)typeof(AbstractInvoiceView).GetField("checkDefaultStore", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+				Assert.True(box.Checked);
+				// The user unticks it and leaves it, which writes it to the model.
+				box.Checked = false;
+				box.DataBindings["EditValue"].WriteValue();
+				Assert.False(model.UseDefaultStore);
+				model.Counteragent = supplier;
+				model.InvoiceNumber = "IRET-3";
+				var line = controller.DataSource.Single();
+				line.InvoiceProduct = product;
+				line.RecordStore = store;
+				line.ProductContainer = Container.GetMeasureUnitContainer(unit);
+				line.AmountInContainer = 1m;
+				line.Price = 40m;
+
+				view.OnBrarovoApply();
+
+				var saved = Assert.IsType<IncomingReturnedInvoice>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single());
+				Assert.Null(saved.DefaultStore);
+				Assert.Equal(store.Id, saved.Items.Single().Store.Id);
+			}
+			finally
+			{
+				TabManager.INSTANCE.DeleteAllTabs();
+				window.Dispose();
+			}
+		}
+
+		[Fact]
 		public void AReturnedLineOfASizedProductIsSavedWithTheFactorOfItsSize()
 		{
 			SetUpCorporation();

@@ -60,10 +60,17 @@ namespace Brarovo.UI.Currencies
             }
         }
 
+        /// <summary>A caption and its editor; an editor without one (a check box) spans both columns.</summary>
         private static void AddRow(TableLayoutPanel layout, string caption, Control editor)
         {
-            layout.Controls.Add(new Label { Text = caption, AutoSize = true });
+            if (caption.Length > 0)
+                layout.Controls.Add(new Label { Text = caption, AutoSize = true });
             layout.Controls.Add(editor);
+            if (caption.Length == 0)
+            {
+                layout.SetColumnSpan(editor, 2);
+                editor.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            }
         }
 
         /// <summary>Shows the record's values.</summary>

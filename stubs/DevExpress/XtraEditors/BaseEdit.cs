@@ -59,7 +59,13 @@ namespace DevExpress.XtraEditors
 
         public BaseEdit()
         {
-            DataBindings.CollectionChanged += (s, e) => { if (e.Element is System.Windows.Forms.Binding binding) { binding.Parse -= ParseEmpty; binding.Parse += ParseEmpty; } };
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (!(e.Element is System.Windows.Forms.Binding binding)) return;
+                binding.Parse -= ParseEmpty;
+                binding.Parse += ParseEmpty;
+                if (binding.DataSource is System.Windows.Forms.BindingSource source) { source.ListChanged -= ShowChangedItem; source.ListChanged += ShowChangedItem; }
+            };
             Inner = CreateInner();
             if (Inner != null)
             {
@@ -90,6 +96,21 @@ namespace DevExpress.XtraEditors
         /// DBNull, which a property cannot take; as null a reference or nullable property takes it.
         /// </summary>
         private static void ParseEmpty(object sender, System.Windows.Forms.ConvertEventArgs e) { if (e.Value is System.DBNull) e.Value = null; }
+
+        /// <summary>The editor whose value its bindings are writing to their sources.</summary>
+        [System.ThreadStatic] private static BaseEdit writing;
+
+        /// <summary>
+        /// A bound object that reports a change of its properties is shown again by every control bound to it (but the
+        /// editor writing it), as .NET's currency manager does; Mono's does so only while an IEditableObject is edited.
+        /// </summary>
+        private static void ShowChangedItem(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            var source = (System.Windows.Forms.BindingSource)sender;
+            if (e.ListChangedType != System.ComponentModel.ListChangedType.ItemChanged || e.NewIndex != source.Position) return;
+            foreach (System.Windows.Forms.Binding binding in source.CurrencyManager.Bindings)
+                if (binding.Control != writing && binding.ControlUpdateMode == System.Windows.Forms.ControlUpdateMode.OnPropertyChanged) binding.ReadValue();
+        }
 
         private System.Windows.Forms.MouseEventArgs ToEditor(System.Windows.Forms.MouseEventArgs e) => new System.Windows.Forms.MouseEventArgs(e.Button, e.Clicks, e.X + Inner.Left, e.Y + Inner.Top, e.Delta);
 
@@ -155,6 +176,8 @@ namespace DevExpress.XtraEditors
             get => editValue;
             set
             {
+                // Mono's binding shows an empty source value as DBNull, .NET's as no value.
+                if (value is System.DBNull && DataBindings.Count > 0) value = null;
                 if (Equals(editValue, value)) return;
                 // No value and DBNull (how a binding shows an empty source value) are the same empty
                 // value: the editor takes it without reporting a change.
@@ -173,7 +196,19 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        protected virtual void OnEditValueChanged() => EditValueChanged?.Invoke(this, System.EventArgs.Empty);
+        protected virtual void OnEditValueChanged() => Write(() => EditValueChanged?.Invoke(this, System.EventArgs.Empty));
+
+        /// <summary>Validating writes the value to the sources of the bindings that update them on validation.</summary>
+        protected override void OnValidating(System.ComponentModel.CancelEventArgs e) => Write(() => base.OnValidating(e));
+
+        /// <summary>Runs what may write the editor's value to its bindings' sources.</summary>
+        private void Write(System.Action action)
+        {
+            var outer = writing;
+            writing = this;
+            try { action(); }
+            finally { writing = outer; }
+        }
 
         /// <summary>Shows the value in the inner control.</summary>
         protected virtual void ShowValue(object value)

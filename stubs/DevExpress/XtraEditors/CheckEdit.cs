@@ -16,6 +16,9 @@ namespace DevExpress.XtraEditors
             set => EditValue = value == System.Windows.Forms.CheckState.Indeterminate ? null : (object)(value == System.Windows.Forms.CheckState.Checked);
         }
 
+        /// <summary>The caption beside the box (Properties.Caption), not the value.</summary>
+        public override string Text { get => Properties.Caption ?? string.Empty; set => Properties.Caption = value; }
+
         public bool Checked
         {
             get => EditValue is bool b && b;
