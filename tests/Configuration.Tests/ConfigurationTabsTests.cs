@@ -176,6 +176,37 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void GeneralSettingsReadTheOperationalDayStartTypedIntoItsTimeEditor()
+        {
+            DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new CompletionModels());
+            // The user's own settings are taken after login, as the main window does.
+            Brarovo.Common.UserConfig.SetInstance("admin");
+            var page = new Brarovo.Configuration.AccountingSettingsTab("General settings");
+            var control = page.CreateControl();
+            using (var form = new Form())
+            {
+                control.Dock = DockStyle.Fill;
+                form.Controls.Add(control);
+                form.Show();
+                try
+                {
+                    Assert.True(page.LoadData(control));
+                }
+                finally
+                {
+                    Brarovo.Common.UserConfig.ClearInstance();
+                }
+                // Typed into the editor's time parts as a user types "07:30".
+                var picker = Descendants<DateTimePicker>(Descendants<TimeEdit>(control).Single(t => t.Name == "timeDayStart")).Single();
+                picker.Value = picker.Value.Date + new TimeSpan(7, 30, 0);
+
+                var department = Descendants<Brarovo.Configuration.AccountingSettings>(control).Single()
+                    .GetDepartmentSettings((DepartmentEntity)Brarovo.Common.CompanySetup.INSTANCE.Department.CreateCopy());
+                Assert.Equal(450, department.BusinessDateSettings.DayStartTime.Minutes);
+            }
+        }
+
+        [Fact]
         public void ExternalCashRegistersTabAsksTheServerForTheTokensOfItsRegisters()
         {
             var page = new ExternalCashRegisterTab("External cash registers");
