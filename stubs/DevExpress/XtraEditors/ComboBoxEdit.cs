@@ -49,7 +49,7 @@ namespace DevExpress.XtraEditors
         {
             // Narrower than its arrow and a few pixels of text, Mono's combo box loops scrolling its text box to the caret.
             var box = new System.Windows.Forms.ComboBox { MinimumSize = new System.Drawing.Size(40, 0) };
-            box.SelectedIndexChanged += (s, e) => { if (!showing && box.SelectedIndex >= 0) TakeValue(ItemValue(ItemList[box.SelectedIndex])); };
+            box.SelectedIndexChanged += (s, e) => { if (!showing && box.SelectedIndex >= 0 && box.SelectedIndex < ItemList.Count) TakeValue(ItemValue(ItemList[box.SelectedIndex])); };
             box.TextChanged += (s, e) =>
             {
                 if (showing || box.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDownList || box.SelectedIndex >= 0 && box.Text == (string)box.Items[box.SelectedIndex]) return;
@@ -65,11 +65,15 @@ namespace DevExpress.XtraEditors
         protected override void SetBoundsCore(int x, int y, int width, int height, System.Windows.Forms.BoundsSpecified specified)
             => base.SetBoundsCore(x, y, width, Inner is System.Windows.Forms.ComboBox box ? System.Math.Max(height, box.PreferredHeight) : height, specified);
 
+        /// <summary>The value is no item of a list whose text editor is hidden: it is listed after the items, so that it shows.</summary>
+        private bool ListsValue => Properties.TextEditStyle == DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor && EditValue != null && !(EditValue is System.DBNull) && IndexOfValue(EditValue) < 0;
+
         /// <summary>The combo box lists the items as they are now.</summary>
         private void ShowItems()
         {
             var texts = new System.Collections.Generic.List<object>();
             foreach (var item in ItemList) texts.Add(ItemText(item) ?? string.Empty);
+            if (ListsValue) texts.Add(System.Convert.ToString(EditValue));
             var same = texts.Count == Box.Items.Count;
             for (var i = 0; same && i < texts.Count; i++) same = Equals(texts[i], Box.Items[i]);
             if (same) return;
@@ -91,7 +95,7 @@ namespace DevExpress.XtraEditors
             try
             {
                 var index = IndexOfValue(value);
-                Box.SelectedIndex = index;
+                Box.SelectedIndex = ListsValue ? ItemList.Count : index;
                 if (index < 0 && Box.DropDownStyle != System.Windows.Forms.ComboBoxStyle.DropDownList) Box.Text = value == null ? string.Empty : System.Convert.ToString(value);
             }
             finally { showing = false; }
