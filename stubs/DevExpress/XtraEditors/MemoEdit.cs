@@ -17,6 +17,8 @@ namespace DevExpress.XtraEditors
             var box = (System.Windows.Forms.TextBox)base.CreateInner();
             box.Multiline = true;
             box.AcceptsReturn = true;
+            // Mono's text box takes its preferred height when its window is made: it fills the editor again.
+            box.SizeChanged += (s, e) => { if (box.Dock == System.Windows.Forms.DockStyle.Fill && box.Size != ClientSize) PerformLayout(); };
             return box;
         }
         protected internal override void OnPropertiesChanged()
