@@ -5,6 +5,12 @@ namespace DevExpress.XtraEditors
     public class PopupBaseEdit : DevExpress.XtraEditors.ButtonEdit
     {
         public bool IsPopupOpen { get; protected set; }
+
+        public PopupBaseEdit()
+        {
+            // While the drop-down is open, Enter and Escape are its keys, not the dialog's (its accept and cancel buttons).
+            if (Inner != null) Inner.PreviewKeyDown += (s, e) => { if (IsPopupOpen && !HasOwnPopup && (e.KeyCode == System.Windows.Forms.Keys.Escape || e.KeyCode == System.Windows.Forms.Keys.Return)) e.IsInputKey = true; };
+        }
         public event global::System.ComponentModel.CancelEventHandler QueryCloseUp;
         public event global::System.ComponentModel.CancelEventHandler QueryPopUp;
         /// <summary>Raised after the drop-down opened.</summary>

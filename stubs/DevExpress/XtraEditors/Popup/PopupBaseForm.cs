@@ -20,6 +20,9 @@ namespace DevExpress.XtraEditors.Popup
             Enabled = false;
             Show(owner);
             Enabled = true;
+            // A dialog whose modal loop starts after this (the drop-down opened as the dialog shows) disables every
+            // other window, this one too: it is enabled again once the loop runs.
+            BeginInvoke((System.Action)(() => { if (!Visible) return; Enabled = false; Enabled = true; }));
         }
     }
 }
