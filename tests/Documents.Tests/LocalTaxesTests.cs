@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
+using Brarovo.UI.Common.Controls;
 using Brarovo.UI.LocalTaxes.Editor;
 using Brarovo.Data;
 using Brarovo.UI.LocalTaxes;
@@ -91,6 +92,9 @@ namespace Documents.Tests
 					timer.Stop();
 					try
 					{
+						// The order types are listed by their names.
+						if (!Field<BrarovoCheckedComboBoxEdit>(editor, "brarovoCheckedComboBoxEditOrderTypes").Properties.Items.Select(i => i.ToString()).Contains("Dine in"))
+							throw new InvalidOperationException("The order types are not listed by name");
 						Field<Control>(editor, "textEditName").Text = "City tax";
 						Field<BrarovoCompletion>(editor, "brarovoCompletionAccount").EditValue = account;
 						Field<Button>(editor, "buttonSave").PerformClick();

@@ -44,14 +44,17 @@ namespace Brarovo.UI.Common.Controls
         }
 
         /// <summary>
-        /// Fills the items with the not-deleted entities of type T of the entity cache, by name,
-        /// all checked or all unchecked.
+        /// Fills the items with the not-deleted entities of type T of the entity cache, each described
+        /// by its local name, by name, all checked or all unchecked.
         /// </summary>
         public void Fill<T>(bool checkAll) where T : Brarovo.Framework.Data.PersistedEntity
         {
             Properties.Items.Clear();
-            foreach (var entity in Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<T>().OrderBy(e => e.ToString()))
-                Properties.Items.Add(new CheckedListBoxItem(entity, checkAll ? CheckState.Checked : CheckState.Unchecked));
+            var nameLocal = System.ComponentModel.TypeDescriptor.GetProperties(typeof(T))["NameLocal"];
+            foreach (var item in Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<T>()
+                .Select(entity => new CheckedListBoxItem(entity, nameLocal?.GetValue(entity) as string ?? entity.ToString(), checkAll ? CheckState.Checked : CheckState.Unchecked))
+                .OrderBy(item => item.Description))
+                Properties.Items.Add(item);
             RefreshEditValue();
         }
     }
