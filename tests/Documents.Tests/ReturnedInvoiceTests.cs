@@ -194,11 +194,11 @@ namespace Documents.Tests
 			TabManager.SetInstance(tabs);
 			var window = new Form();
 			window.Controls.Add(tabs);
+			window.Show();
+			tabs.Visible = true;
 			try
 			{
 				new IncomingReturnedInvoiceFactory().ShowNewInvoice();
-				tabs.Visible = true;
-				window.Show();
 				var view = Assert.IsType<IncomingReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
 				var controller = ControllerOf(view);
 				var model = (IncomingReturnedInvoiceModel)controller.GetInvoiceModel();
