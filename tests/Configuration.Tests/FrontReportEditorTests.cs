@@ -81,6 +81,29 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void ADefaultTemplatePickedFromTheMenuFillsTheEditorAndIsSaved()
+        {
+            var reloads = 0;
+            var editor = new FrontReportEditor(null, () => reloads++);
+            var items = Field<DevExpress.XtraBars.PopupMenu>(editor, "popupMenuInsertDefaultTemplate").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(link => link.Item).ToList();
+            Assert.Equal(FrontReportEditor.CreateReportSourceToReportRequirementsMap().Keys.OrderBy(source => source.ToString()), items.Select(item => (ReportSource)item.Tag));
+            items.Single(item => item.Tag == ReportSource.SESSION_HOURLY_REPORT).PerformClick();
+
+            Assert.Equal(ReportSource.CUSTOM_TEMPLATE_REPORT, Field<DevExpress.XtraEditors.ComboBoxEdit>(editor, "cbReportSource").SelectedItem);
+            Assert.Equal(ReportRequirements.REQUIRES_EVENTS, Field<DevExpress.XtraEditors.ComboBoxEdit>(editor, "cbReportRequirements").SelectedItem);
+            var template = Field<DevExpress.XtraEditors.MemoEdit>(editor, "memoEditTemplate").Text;
+            Assert.Contains("SESSION_HOURLY_REPORT", template);
+            Field<DevExpress.XtraEditors.ComboBoxEdit>(editor, "cbCategoryName").Text = "Sales";
+            Click(editor, "ButtonSave_Click");
+
+            Assert.Equal(1, reloads);
+            WaitFor(() => EntityManager.INSTANCE.Get<FrontReport>(editor.ReportId) != null);
+            var added = EntityManager.INSTANCE.Get<FrontReport>(editor.ReportId);
+            Assert.Equal(new[] { "SESSION_HOURLY_REPORT", template }, new[] { added.NameLocal, added.Template });
+            Assert.Equal(ReportRequirements.REQUIRES_EVENTS, added.ReportRequirements);
+        }
+
+        [Fact]
         public void AReportWithoutNameOrWithAnEmptyTemplateIsNotSaved()
         {
             var reloads = 0;
