@@ -2,8 +2,11 @@
 """Writes the layout that `resources.ApplyResources(control, "name")` reads into the .resx of every
 designer-built form and control: Location, Size, Dock, Anchor, AutoSize, TabIndex, a table layout's
 LayoutSettings (columns, rows, cells), ColumnCount/RowCount, a split container's splitter and the
-form's ClientSize ($this.Size for a control). Other entries of a .resx are kept as they are, but a mask
-or display format that holds its own name (a placeholder, no format) is emptied: the editor's default.
+form's ClientSize ($this.Size for a control), and each caption ApplyResources reads that the .resx lacks
+(a control's Text, a column's, band's, field's or bar item's Caption, a grid view column's HeaderText, a
+layout item's Text unless hidden) where neither the designer code nor a base class's .resx that applies
+it too gives one: it holds its own name, as the other strings do. Other entries of a .resx are kept as they are,
+but a mask or display format that holds its own name (a placeholder, no format) is emptied: the editor's default.
 
 It reads each InitializeComponent: the controls and their types, their parents (Controls.Add/AddRange,
 with the column and row a TableLayoutPanel gets; Panel1/Panel2; tab pages) and what the code sets
@@ -176,6 +179,13 @@ KINDS = {
     'ProgressBar': 'line', 'TrackBar': 'line', 'ScrollBar': 'line', 'BaseEdit': 'line', 'BaseControl': 'line',
     'Control': 'line',
 }
+# The caption ApplyResources gives a control, by the first of its classes named here (a check editor's
+# caption is its Properties.Caption, which the code reads itself); a form's is its title, $this.Text.
+CAPTIONS = {'Label': 'Text', 'LinkLabel': 'Text', 'Button': 'Text', 'CheckBox': 'Text', 'RadioButton': 'Text', 'GroupBox': 'Text',
+            'TabPage': 'Text', 'GroupControl': 'Text', 'DockPanel': 'Text', 'LayoutControlItem': 'Text', 'ToolStripMenuItem': 'Text',
+            'GridColumn': 'Caption', 'GridBand': 'Caption', 'TreeListColumn': 'Caption',
+            'PivotGridField': 'Caption', 'BarItem': 'Caption', 'NavBarGroup': 'Caption', 'NavBarItem': 'Caption',
+            'DataGridViewColumn': 'HeaderText', 'DataGridViewTextBoxColumn': 'HeaderText'}
 STRETCHY_KINDS = {'big', 'tabs', 'split', 'layout'}
 # Kinds that are laid out in designer code as containers of their own children.
 CONTAINER_KINDS = {'container', 'popup', 'group', 'page', 'tabs', 'table', 'flow', 'split', 'layout', 'autohide', 'dockpanel'}
@@ -248,10 +258,10 @@ class Designer:
         REF = r'((?:this\.)?\w+|this)'
         for st in statements(strip_comments(body)):
             # members of the class itself may be written without "this." or with "base."
-            st = re.sub(r'^base\.', 'this.', st)
+            st = re.sub(r'^base\.', 'this.', st).replace('global::', '')
             if re.match(r'(Controls\.|(ClientSize|Size|AutoSize|Dock|Padding|MinimumSize|MaximumSize|Location|AutoScroll|BorderStyle|Name)\s*=)', st):
                 st = 'this.' + st
-            m = re.match(REF + r'\s*=\s*new\s+([\w.]+)\s*\(', st)
+            m = re.match(r'(?:(?:var|[\w.]+)\s+)?' + REF + r'\s*=\s*new\s+([\w.]+)\s*\(', st)
             if m and m.group(1) not in OWN_PROPS:
                 n = self.node(m.group(1)); n.type = m.group(2).split('.')[-1]
                 continue
@@ -1048,6 +1058,7 @@ T_ANCHOR = 'System.Windows.Forms.AnchorStyles, System.Windows.Forms'
 T_BOOL = 'System.Boolean, mscorlib'
 T_INT = 'System.Int32, mscorlib'
 T_PADDING = 'System.Windows.Forms.Padding, System.Windows.Forms'
+T_STRING = 'string'
 T_TLS = 'binary'  # a TableLayoutSettings, binary-serialized: Mono takes only a deserialized one
 # The entries this script owns; whatever else a .resx holds stays.
 OWNED = ('Location', 'Size', 'ClientSize', 'Dock', 'Anchor', 'AutoSize', 'AutoScroll', 'TabIndex', 'LayoutSettings', 'Margin',
@@ -1268,6 +1279,20 @@ class Writer:
                 self.bounds(c, (x + m, y + m, max(w - 2 * m, 0), max(h - 2 * m, 0)), dock='Fill')
             self.put(c, 'TabIndex', T_INT, str(row * ncols + col))
 
+def captions(world, d):
+    """The captions ApplyResources reads that the .resx lacks, where neither the designer code nor the
+    .resx of a base class that applies them too gives one (what other code sets on some paths, such as a
+    regional caption, needs one on the others)."""
+    out = []
+    for n in d.nodes.values():
+        if n.key is None or n is d.root and not world.is_form(d.cls): continue
+        prop = 'Text' if n is d.root else next((CAPTIONS[t] for t in world.chain(n.type or '') if t in CAPTIONS), None)
+        name = '%s.%s' % (n.key, prop)
+        if prop is None or name in d.names or prop in n.code or n.code.get('TextVisible', '').strip() == 'false': continue
+        if n.field in d.base_keys and any(name in world.designers[t].names for t in world.chain(d.cls)[1:] if t in world.designers): continue
+        out.append(name)
+    return out
+
 def fmt(v):
     s = ('%.2f' % v).rstrip('0').rstrip('.')
     return s
@@ -1284,8 +1309,11 @@ def write_resx(path, entries):
         return '' if name in keys or owned(name, entries) else m.group(0)
     text = DATA.sub(drop, text)
     add = []
-    for name in sorted(entries):
+    for name in sorted(entries, key=lambda name: (entries[name][0] != T_STRING, name)):   # strings before the layout, which is written anew
         typ, value = entries[name]
+        if typ == T_STRING:
+            add.append('  <data name="%s" xml:space="preserve">\n    <value>%s</value>\n  </data>\n' % (html.escape(name), html.escape(value, quote=False)))
+            continue
         if typ == T_TLS:
             add.append('  <data name="%s" mimetype="application/x-microsoft.net.object.binary.base64">\n    <value>%s</value>\n  </data>\n' % (
                 html.escape(name), serialized_settings(value)))
@@ -1393,7 +1421,7 @@ def load():
         bodies = [world.body(b) for b in bases if b and 'InitializeComponent' in world.methods.get(b, {})]
         body = world.body(key)
         d = Designer(rel, cls, None, bodies + [body])
-        t = re.search(r'ComponentResourceManager\(\s*typeof\s*\(\s*([\w.]+)\s*\)\s*\)', body)
+        t = re.search(r'ComponentResourceManager\(\s*typeof\s*\(\s*(?:global::)?([\w.]+)\s*\)\s*\)', body)
         if t:
             name = t.group(1)
             for full in ([ns + '.' + name] if ns else []) + [name]:
@@ -1466,8 +1494,9 @@ def main(only):
         path = resx[d.full]
         if only and os.path.relpath(path, ROOT) not in only and path not in only: continue
         w = Writer(world, d)
+        entries = {name: (T_STRING, name) for name in captions(world, d)}
+        d.names.update(entries)
         w.run()
-        entries = {}
         OWNED_NAMES.clear()
         for n in d.nodes.values():
             if n.key is None: continue

@@ -9,7 +9,7 @@ namespace DevExpress.XtraLayout
     /// <summary>
     /// Lays out the items of its Root group: each LayoutControlItem's control stands at the item's
     /// Location and Size (less the item's Padding), after its caption (a label as wide as the
-    /// item's TextSize, or above the control with TextLocation Top) while TextVisible. Item places
+    /// item's TextSize, or above the control with TextLocation Top, at least a line high) while TextVisible. Item places
     /// count from their group's Padding, or, where the code sets none, from where the group's Size
     /// centres them; an item that overlaps a shown item above it stands below that one, as
     /// DevExpress keeps items apart. A table group places its items by column and row (a column as wide as its
@@ -147,7 +147,8 @@ namespace DevExpress.XtraLayout
                 caption.Visible = visible && withCaption;
                 if (withCaption && controlItem.TextLocation == global::DevExpress.Utils.Locations.Top)
                 {
-                    var height = item.TextSize.Height > 0 ? item.TextSize.Height : caption.PreferredHeight;
+                    // at least the caption's own height: Mono draws no line in a lower label
+                    var height = System.Math.Max(item.TextSize.Height, caption.PreferredHeight);
                     caption.Bounds = new Rectangle(at.X, at.Y, at.Width, height);
                     at = new Rectangle(at.X, at.Y + height + controlItem.TextToControlDistance, at.Width, at.Height - height - controlItem.TextToControlDistance);
                 }
