@@ -1054,8 +1054,8 @@ namespace BrarovoServer
 		/// <summary>
 		/// getIncomingDocumentsRecords(ByDepartments)(dateFrom, dateTo, docType, ...): a list record
 		/// for each stored document of that type dated in the period (deleted ones included, with
-		/// their mark, as the document lists show them); a payroll's or a service's record also carries
-		/// its department.
+		/// their mark, as the document lists show them), with its comment; a payroll's or a service's
+		/// record also carries its department, an invoice's or a service's its counteragent and stores.
 		/// </summary>
 		private JToken DocumentRecords(JArray args)
 		{
@@ -1114,11 +1114,20 @@ namespace BrarovoServer
 					record["department"] = document["department"]?.DeepClone();
 					record["dateInterval"] = new JObject { ["$type"] = "DateInterval", ["from"] = document["dateFrom"]?.DeepClone(), ["to"] = document["dateTo"]?.DeepClone() };
 				}
-				// A service's list record also carries its department and its counteragent (the supplier or buyer).
+				// A service's list record also carries its department.
 				if (service)
 				{
 					record["department"] = document["department"]?.DeepClone();
-					record["counteragent"] = document["supplier"]?.DeepClone();
+				}
+				// Every list record carries the document's comment; one with a counteragent (the supplier
+				// or buyer) and stores also carries them (the stores of its lines, else its own store).
+				record["comment"] = document["comment"]?.DeepClone();
+				if (!payroll && !sales)
+				{
+					record[outgoing ? "<Counteragent>k__BackingField" : "counteragent"] = document["supplier"]?.DeepClone();
+					var stores = (document["items"] as JArray ?? new JArray()).Select(line => line["store"] as JObject).Where(s => s != null).ToList();
+					stores = stores.Count > 0 ? stores : new[] { document["defaultStore"] as JObject ?? document["docStore"] as JObject }.Where(s => s != null).ToList();
+					record["storesList"] = new JArray(stores.GroupBy(Store.IdOf).Select(g => g.First().DeepClone()));
 				}
 				result.Add(record);
 			}

@@ -33,7 +33,7 @@ namespace Egais.Tests
 			LayoutSaveHelperBuilder.Factory = new RMSLayoutSaveHelperFactory();
 		}
 
-		private static System.Collections.Generic.List<object> NumbersListed(BaseTabPage tab)
+		private static System.Collections.Generic.List<object> NumbersListed(BaseTabPage tab, string column = "Number")
 		{
 			var control = tab.CreateControl();
 			var window = new Form();
@@ -48,7 +48,7 @@ namespace Egais.Tests
 				Application.DoEvents();
 				Thread.Sleep(100);
 			}
-			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")).ToList();
+			var numbers = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, column)).ToList();
 			window.Dispose();
 			return numbers;
 		}
@@ -71,6 +71,16 @@ namespace Egais.Tests
 
 			Assert.Contains("IS-1", numbers);
 			Assert.DoesNotContain("OS-OTHER", numbers);
+		}
+
+		[Fact]
+		public void IncomingServicesTabShowsTheSupplierOfEachService()
+		{
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Plumbers Ltd", Supplier = true });
+			var service = new IncomingService(Guid.NewGuid()) { Supplier = supplier };
+			SaveService(service, DocumentType.INCOMING_SERVICE, "IS-SUP");
+
+			Assert.Contains("Plumbers Ltd", NumbersListed(new IncomingServiceTab("Incoming services"), "Name"));
 		}
 
 		[Fact]

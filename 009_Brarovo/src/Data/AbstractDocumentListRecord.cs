@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Common.Interfaces;
 using Brarovo.Framework.Data;
 
@@ -34,10 +35,18 @@ namespace Brarovo.Data
 
         private DateTime? date;
 
+        private string comment;
+
         public AbstractDocumentListRecord()
         {
         }
 
+
+        public string Comment
+        {
+            get { return comment; }
+            set { comment = value; }
+        }
 
         public DateTime? Date
         {
@@ -115,6 +124,9 @@ namespace Brarovo.Data
             get { return storesList; }
             set { storesList = value; }
         }
+
+        /// <summary>The names of the document's stores, as the lists' stores column shows them.</summary>
+        public string StoreInfoField => string.Join(", ", (storesList ?? new List<Store>()).Select(store => store?.NameLocal));
 
         public decimal SumToShow
         {

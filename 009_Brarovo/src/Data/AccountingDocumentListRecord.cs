@@ -31,6 +31,9 @@ namespace Brarovo.Data
             set { counteragent = value; }
         }
 
+        /// <summary>The counteragent's name, as the lists' supplier column shows it.</summary>
+        public string Name => Counteragent?.NameLocal;
+
         public DateTime StoreFrom
         {
             get { return storeFrom; }

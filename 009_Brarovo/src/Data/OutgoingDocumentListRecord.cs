@@ -8,6 +8,9 @@ namespace Brarovo.Data
     {
         public User Counteragent { get; set; }
 
+        /// <summary>The buyer's name, as the list's counteragent column shows it.</summary>
+        public string Name => Counteragent?.NameLocal;
+
         public bool HasDifference { get; set; }
 
         public bool HasCostDifference { get; set; }
