@@ -1,6 +1,6 @@
 // Stand-in for the client's own server: the budget services (annualPnLBudget, monthlyPnLBudget):
 // the profit and loss budget hierarchy over the chart of accounts it holds, new yearly and monthly
-// plans over it, and the plans saved.
+// plans over it, the plans saved, deleted and restored, and copies of them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -51,8 +51,53 @@ namespace BrarovoServer
 					plan["id"] = budgetId == null || budgetId.Type == JTokenType.Null ? Guid.NewGuid().ToString() : budgetId;
 					store.Put(plan);
 					return JValue.CreateNull();
+				// setDeletedStatus(plan, deleted): the stored plan of that budget takes the deleted status,
+				// or back the one it had before.
+				case "setDeletedStatus" when args.Count == 2 && args[0] is JObject:
+					var stored = StoredBudgetPlan(Field((JObject)args[0], "budgetId"));
+					if (stored != null)
+					{
+						var id = Store.IdOf(stored);
+						if ((bool)args[1])
+							statusBeforeDeleted[id] = Field(stored, "documentStatus");
+						stored["<DocumentStatus>k__BackingField"] = (bool)args[1] ? Status("DELETED") : statusBeforeDeleted.ContainsKey(id) ? statusBeforeDeleted[id] : Status("OPENED");
+						store.Put(stored);
+					}
+					return JValue.CreateNull();
+				// copyOfBudgetPlan(budgetId, departments): a new plan, not stored until saved, with the
+				// stored one's comment, period, items and values.
+				case "copyOfBudgetPlan" when args.Count == 2:
+					var copy = StoredBudgetPlan(args[0]);
+					if (copy == null)
+						return JValue.CreateNull();
+					var copyId = Guid.NewGuid().ToString();
+					copy.Remove("id");
+					copy["<BudgetId>k__BackingField"] = copyId;
+					copy["<DocumentStatus>k__BackingField"] = Status("NEW");
+					copy["<DateCreated>k__BackingField"] = copy["<DateModified>k__BackingField"] = DateTime.Now;
+					foreach (var item in Field(copy, "items") as JArray ?? new JArray())
+					{
+						item["<Id>k__BackingField"] = Guid.NewGuid().ToString();
+						item["<BudgetId>k__BackingField"] = copyId;
+					}
+					return copy;
 			}
 			return null;
+		}
+
+		/// <summary>The status each deleted budget (by id) had before it was deleted.</summary>
+		private readonly Dictionary<Guid, JToken> statusBeforeDeleted = new Dictionary<Guid, JToken>();
+
+		/// <summary>A copy of the stored plan of this budget id, or null.</summary>
+		private JObject StoredBudgetPlan(JToken budgetId)
+		{
+			Guid id;
+			return Guid.TryParse((string)budgetId, out id) ? store.WithIds(new[] { id }).Select(i => (JObject)i.Value.DeepClone()).FirstOrDefault() : null;
+		}
+
+		private static JObject Status(string name)
+		{
+			return new JObject { ["$type"] = "DocumentStatus", ["name"] = name };
 		}
 
 		/// <summary>

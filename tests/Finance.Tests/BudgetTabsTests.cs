@@ -51,6 +51,72 @@ namespace Finance.Tests
             }
         }
 
+        [Fact]
+        public void ABudgetDeletedFromTheListIsMarkedDeletedAndRestoredAgain()
+        {
+            CreatePlanSaveAndReopen<BudgetView>("barButtonItemBudgetYear_ItemClick", r => r.Account != null && r.Account.NameLocal == "Revenue");
+            AsBudgetManager((page, list, listed) =>
+            {
+                var budget = listed().Last().Id;
+                var view = ScreenSetup.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridViewBudgets");
+                Action deleteOrRestore = () => typeof(BudgetListView).GetMethod("DeleteOrRestoreBudget", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(list, new object[] { view.GetRowHandle(listed().FindIndex(r => r.Id == budget)) });
+                var count = listed().Count;
+
+                deleteOrRestore();
+                Assert.True(listed().Single(r => r.Id == budget).Deleted);
+                deleteOrRestore();
+                Assert.False(listed().Single(r => r.Id == budget).Deleted);
+                Assert.Equal(count, listed().Count);
+            });
+        }
+
+        [Fact]
+        public void ACopiedBudgetIsSavedAsANewBudgetWithThePlansValues()
+        {
+            CreatePlanSaveAndReopen<BudgetView>("barButtonItemBudgetYear_ItemClick", r => r.Account != null && r.Account.NameLocal == "Revenue");
+            AsBudgetManager((page, list, listed) =>
+            {
+                var original = listed().Last().Id;
+                var count = listed().Count;
+                var tabs = TabManager.INSTANCE;
+                typeof(BudgetListView).GetMethod("OpenBudget", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { new BudgetTab(original, string.Empty, true) });
+                var copy = tabs.GetControlById(tabs.GetTabsIdByControlType<BudgetView>().Single());
+                var plan = ((BindingList<BudgetRecord>)ScreenSetup.Field<PivotGridControl>(copy, "pivotGridBudget").DataSource).First(r => r.Account != null && r.Account.NameLocal == "Revenue" && r.BudgetDateFrom.Month == 1);
+                Assert.Equal(1500d, plan.PlanValue);
+                copy.GetType().GetMethod("OnBrarovoApply").Invoke(copy, null);
+                foreach (var id in tabs.GetTabsIdByControlType<BudgetView>().ToList())
+                    tabs.DeleteTab(id);
+
+                Assert.True(page.LoadData(list));
+                Assert.Equal(count + 1, listed().Count);
+                Assert.Contains(listed(), r => r.Id == original);
+            });
+        }
+
+        /// <summary>Acts on the budget list, loaded, as a budget manager who answers Yes to what it asks.</summary>
+        private static void AsBudgetManager(Action<BudgetListTab, BudgetListView, Func<List<BudgetListRecord>>> act)
+        {
+            var user = ServerSession.CurrentSession.GetCurrentUser();
+            var codes = user.PermissionCodes;
+            user.PermissionCodes = new HashSet<string> { Permission.CAN_VIEW_BUDGET.Code, Permission.CAN_EDIT_BUDGET.Code };
+            XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+            try
+            {
+                var page = new BudgetListTab("Budgets");
+                using (var list = (BudgetListView)page.CreateControl())
+                {
+                    Assert.True(page.LoadData(list));
+                    act(page, list, () => ((IEnumerable<BudgetListRecord>)ScreenSetup.Field<DevExpress.XtraGrid.GridControl>(list, "brarovoGridBudget").DataSource).ToList());
+                }
+            }
+            finally
+            {
+                user.PermissionCodes = codes;
+                XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+            }
+        }
+
         /// <summary>
         /// Creates the budget with the list's menu item, enters 1500 as the chosen row's plan, saves,
         /// and answers the row of the budget the list opens again. Fails on any message shown.
