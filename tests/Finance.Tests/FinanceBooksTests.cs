@@ -33,7 +33,7 @@ namespace Finance.Tests
     [Collection(FinanceServerCollection.Name)]
     public class FinanceBooksTests
     {
-        private static readonly Account Cash = new Account(Guid.NewGuid(), new LocalizableValue("Main cash"), AccountType.CASH) { CustomTransactionsAllowed = false };
+        private static readonly Account Cash = new Account(Guid.NewGuid(), new LocalizableValue("Main cash"), AccountType.CASH);
         /// <summary>The employees' and suppliers' accounts of the server's chart of accounts.</summary>
         private static Account Liabilities => CafeSetup.INSTANCE.ChartOfAccounts.EmployeeCurrentLiabilities;
         private static Account Suppliers => CafeSetup.INSTANCE.ChartOfAccounts.SuppliersAccount;
@@ -91,10 +91,12 @@ namespace Finance.Tests
 
             var id = CashBookTab.CalcId(Cash, (User)null);
             var cashBook = (CashBook)TabManager.INSTANCE.GetControlById(id);
+            // The server's records, after them the new row a user types a transaction in.
             var records = Field<List<AccountRegisterRecord>>(cashBook, "records");
-            Assert.Equal(3, records.Count);
+            Assert.Equal(4, records.Count);
             Assert.Equal(100, records[0].Balance);
-            Assert.Equal(new[] { "K-1", "K-2" }, records.Skip(1).Select(r => r.Number));
+            Assert.Equal(new[] { "K-1", "K-2" }, records.Skip(1).Take(2).Select(r => r.Number));
+            Assert.True(records[3].Created && records[3].Editable);
             TabManager.INSTANCE.DeleteTab(id);
         }
 

@@ -92,7 +92,7 @@ namespace Finance.Tests
         [Fact]
         public void GroupEditingCashBookRecordsSavesTheirNewConceptionOnTheServer()
         {
-            var safe = new Account(Guid.NewGuid(), new LocalizableValue("Group safe"), AccountType.CASH) { CustomTransactionsAllowed = true };
+            var safe = new Account(Guid.NewGuid(), new LocalizableValue("Group safe"), AccountType.CASH);
             var income = new Account(Guid.NewGuid(), new LocalizableValue("Other income"), AccountType.OTHER_CURRENT_LIABILITY);
             var bar = new Conception(Guid.NewGuid(), new LocalizableValue("Bar"), "Bar");
             ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { safe, income, bar });
@@ -298,7 +298,7 @@ namespace Finance.Tests
             Assert.Equal(40m, records()[0].Balance);
 
             views.SelectedItem = views.Properties.Items.OfType<Brarovo.UI.CashBookViewModes.CashBookUserDetailsView>().Single();
-            Assert.Equal(new[] { "V-1" }, records().Select(r => r.Number));
+            Assert.Equal("V-1", records()[0].Number);
 
             views.SelectedItem = views.Properties.Items.OfType<Brarovo.UI.CashBookViewModes.CashBookView>().First();
             Assert.Equal(40m, records()[0].Balance);

@@ -31,8 +31,6 @@ namespace Brarovo.Data
 
         private string description;
 
-        private bool customTransactionsAllowed;
-
         private CounteragentType counteragentType;
 
         private string code;
@@ -71,11 +69,11 @@ namespace Brarovo.Data
             set { counteragentType = value; }
         }
 
-        public bool CustomTransactionsAllowed
-        {
-            get { return customTransactionsAllowed; }
-            set { customTransactionsAllowed = value; }
-        }
+        /// <summary>
+        /// Users enter their own (custom) transactions, in the cash book's new row and the pay-in and
+        /// pay-out dialogs, on every account whose book they keep (see <see cref="IsEditableCashBook"/>).
+        /// </summary>
+        public bool CustomTransactionsAllowed => IsEditableCashBook;
 
         /// <summary>A copy under the given id to edit apart from the original: its lists, sets and dictionaries are new ones.</summary>
         public object DeepClone(Guid id)
