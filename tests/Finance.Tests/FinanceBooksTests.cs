@@ -303,6 +303,8 @@ namespace Finance.Tests
                 var lines = File.ReadAllLines(file, Encoding.GetEncoding("windows-1251"));
                 Assert.Contains("Сумма=950.00", lines);
                 Assert.Contains("ПолучательИНН=7702000022", lines);
+                // A supplier without a company is named by its name.
+                Assert.Contains("Получатель1=Fishery", lines);
             }
             finally
             {

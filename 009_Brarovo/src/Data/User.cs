@@ -71,8 +71,6 @@ namespace Brarovo.Data
 
         private CookingPlaceType cookWorkPlace;
 
-        private string companyOrName;
-
         private string company;
 
         private bool client;
@@ -231,11 +229,8 @@ namespace Brarovo.Data
             set { company = value; }
         }
 
-        public string CompanyOrName
-        {
-            get { return companyOrName; }
-            set { companyOrName = value; }
-        }
+        /// <summary>The company a counteragent stands for, else (a person) the name.</summary>
+        public string CompanyOrName => string.IsNullOrEmpty(company) ? NameLocal : company;
 
         public CookingPlaceType CookWorkPlace
         {
