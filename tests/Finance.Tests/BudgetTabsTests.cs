@@ -65,6 +65,9 @@ namespace Finance.Tests
 
                 deleteOrRestore();
                 Assert.True(listed().Single(r => r.Id == budget).Deleted);
+                // The list shows all but deleted plans until "show all" is ticked.
+                Assert.Equal(count - 1, view.RowCount);
+                ScreenSetup.Field<CheckEdit>(list, "checkEditShowAll").Checked = true;
                 deleteOrRestore();
                 Assert.False(listed().Single(r => r.Id == budget).Deleted);
                 Assert.Equal(count, listed().Count);

@@ -51,6 +51,8 @@ namespace Brarovo.Finances.BudgetFlow
             yearPeriodControl.YearFrom = DateTime.Now.Year - yearFromOffset;
             yearPeriodControl.YearTo = DateTime.Now.Year + 1;
             buttonRefresh.NoChanged();
+            // The list opens as its "show all" box says: deleted plans hidden until it is ticked.
+            checkEditShowAll_CheckedChanged(checkEditShowAll, EventArgs.Empty);
         }
 
         public void SetData(IEnumerable<BudgetListRecord> records)
