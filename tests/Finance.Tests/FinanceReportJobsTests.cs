@@ -257,7 +257,7 @@ namespace Finance.Tests
             var period = ScreenSetup.Field<DateInterval>(cashBook, "dateInterval");
             Assert.Equal(new DateTime(2026, 2, 1), period.From.Value.Date);
             Assert.Equal(new DateTime(2026, 2, 28), period.To.Value.Date);
-            Assert.Equal("B-1", ScreenSetup.Field<List<AccountRegisterRecord>>(cashBook, "records").Last().Number);
+            Assert.Equal("B-1", ScreenSetup.Field<List<AccountRegisterRecord>>(cashBook, "records").Last(r => !r.Created).Number);
             Brarovo.Framework.UI.Common.TabManager.INSTANCE.DeleteTab(id);
         }
     }
