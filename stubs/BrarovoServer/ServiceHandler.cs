@@ -1055,7 +1055,8 @@ namespace BrarovoServer
 		/// getIncomingDocumentsRecords(ByDepartments)(dateFrom, dateTo, docType, ...): a list record
 		/// for each stored document of that type dated in the period (deleted ones included, with
 		/// their mark, as the document lists show them), with its comment; a payroll's or a service's
-		/// record also carries its department, an invoice's or a service's its counteragent and stores.
+		/// record also carries its department, an invoice's or a service's its counteragent, stores and
+		/// VAT (that of its lines).
 		/// </summary>
 		private JToken DocumentRecords(JArray args)
 		{
@@ -1120,7 +1121,8 @@ namespace BrarovoServer
 					record["department"] = document["department"]?.DeepClone();
 				}
 				// Every list record carries the document's comment; one with a counteragent (the supplier
-				// or buyer) and stores also carries them (the stores of its lines, else its own store).
+				// or buyer) and stores also carries them (the stores of its lines, else its own store) and
+				// the VAT of its lines.
 				record["comment"] = document["comment"]?.DeepClone();
 				if (!payroll && !sales)
 				{
@@ -1128,6 +1130,7 @@ namespace BrarovoServer
 					var stores = (document["items"] as JArray ?? new JArray()).Select(line => line["store"] as JObject).Where(s => s != null).ToList();
 					stores = stores.Count > 0 ? stores : new[] { document["defaultStore"] as JObject ?? document["docStore"] as JObject }.Where(s => s != null).ToList();
 					record["storesList"] = new JArray(stores.GroupBy(Store.IdOf).Select(g => g.First().DeepClone()));
+					record["ndsSum"] = (document["items"] as JArray ?? new JArray()).Where(line => line["sumWithoutNds"] != null && line["sumWithoutNds"].Type != JTokenType.Null).Sum(line => Number(line["sum"]) - Number(line["sumWithoutNds"]));
 				}
 				result.Add(record);
 			}

@@ -77,10 +77,14 @@ namespace Egais.Tests
 		public void IncomingServicesTabShowsTheSupplierOfEachService()
 		{
 			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Plumbers Ltd", Supplier = true });
-			var service = new IncomingService(Guid.NewGuid()) { Supplier = supplier };
+			var service = new IncomingService(Guid.NewGuid()) { Supplier = supplier, Sum = 120m };
+			service.Items = new System.Collections.Generic.List<AbstractInvoiceItem> { new IncomingServiceItem { Sum = 120m, SumWithoutNds = 100m } };
 			SaveService(service, DocumentType.INCOMING_SERVICE, "IS-SUP");
 
 			Assert.Contains("Plumbers Ltd", NumbersListed(new IncomingServiceTab("Incoming services"), "Name"));
+			// Its VAT, that of its lines, and its sum without it.
+			Assert.Contains(20m, NumbersListed(new IncomingServiceTab("Incoming services"), "NDSSum"));
+			Assert.Contains(100m, NumbersListed(new IncomingServiceTab("Incoming services"), "SumWithoutNdsToShow"));
 		}
 
 		[Fact]

@@ -37,6 +37,8 @@ namespace Brarovo.Data
 
         private string comment;
 
+        private decimal ndsSum;
+
         public AbstractDocumentListRecord()
         {
         }
@@ -106,6 +108,15 @@ namespace Brarovo.Data
             get { return editableDocumentType; }
             set { editableDocumentType = value; }
         }
+
+        /// <summary>The VAT of the document's lines.</summary>
+        public decimal NDSSum
+        {
+            get { return ndsSum; }
+            set { ndsSum = value; }
+        }
+
+        public decimal SumWithoutNdsToShow => sumToShow - ndsSum;
 
         public string Number
         {
