@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Common.Interfaces;
 using Brarovo.Framework.Data;
 
@@ -34,10 +35,20 @@ namespace Brarovo.Data
 
         private DateTime? date;
 
+        private string comment;
+
+        private decimal ndsSum;
+
         public AbstractDocumentListRecord()
         {
         }
 
+
+        public string Comment
+        {
+            get { return comment; }
+            set { comment = value; }
+        }
 
         public DateTime? Date
         {
@@ -98,6 +109,15 @@ namespace Brarovo.Data
             set { editableDocumentType = value; }
         }
 
+        /// <summary>The VAT of the document's lines.</summary>
+        public decimal NDSSum
+        {
+            get { return ndsSum; }
+            set { ndsSum = value; }
+        }
+
+        public decimal SumWithoutNdsToShow => sumToShow - ndsSum;
+
         public string Number
         {
             get { return number; }
@@ -115,6 +135,9 @@ namespace Brarovo.Data
             get { return storesList; }
             set { storesList = value; }
         }
+
+        /// <summary>The names of the document's stores, as the lists' stores column shows them.</summary>
+        public string StoreInfoField => string.Join(", ", (storesList ?? new List<Store>()).Select(store => store?.NameLocal));
 
         public decimal SumToShow
         {
