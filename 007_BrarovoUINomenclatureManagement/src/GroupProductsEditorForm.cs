@@ -378,10 +378,10 @@ namespace Brarovo.UI.NomenclatureManagement
 
         private void treeListPointofSale_MouseDown(object sender, MouseEventArgs e)
         {
-            // Only a left click on the state image toggles; the image index is bound to InMenu
+            // Only a left click on the select image toggles; the image index is bound to InMenu
             // through ImageIndexFieldName.
             if (e.Button == MouseButtons.Left)
-                if (treeListPointofSale.CalcHitInfo(new System.Drawing.Point(e.X, e.Y)).HitInfoType == HitInfoType.StateImage)
+                if (treeListPointofSale.CalcHitInfo(new System.Drawing.Point(e.X, e.Y)).HitInfoType == HitInfoType.SelectImage)
                     SetCheckedNode(treeListPointofSale.CalcHitInfo(new System.Drawing.Point(e.X, e.Y)).Node);
         }
 

@@ -44,6 +44,8 @@ namespace Brarovo.UI
 			repositoryItemComboBoxProduct.DataModel = products;
 			repositoryItemCompletionCode.DataModel = BrarovoCompletionModels.INSTANCE.CreateProductCode();
 			repositoryItemCompletionBarcode.DataModel = BrarovoCompletionModels.INSTANCE.CreateProductBarcode();
+			// The size cell offers the focused product's sizes not in the document yet.
+			repositoryItemProductSize.DataModel = BrarovoCompletionModels.INSTANCE.CreateProductSizesForMenuEditor(GetFocusedProduct, (product, size) => !GetAppliedSizesForProduct(product).Contains(size));
 			FillCategoryTabs();
 			FillSchedules();
 			controller = productsFromInvoice == null

@@ -126,6 +126,24 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void AMenuChangesRowShowsItsArticleAndItsDishOfDayMarkAndOffersItsSizes()
+		{
+			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Okroshka", Num = "D-31", Type = ProductType.DISH });
+			var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new System.Collections.Generic.List<Product> { dish });
+			var fields = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+			var rows = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MenuChangesDocumentEditor).GetField("viewItems", fields).GetValue(editor);
+			System.Func<string, DevExpress.XtraGrid.Columns.GridColumn> column = name => (DevExpress.XtraGrid.Columns.GridColumn)typeof(MenuChangesDocumentEditor).GetField(name, fields).GetValue(editor);
+			var record = editor.Records.Single(r => !r.IsEmptyRecord);
+			var row = editor.Records.IndexOf(record);
+			record.DepartmentPriceList.Single(d => d.IsDepartmentable).IsDishOfDay = true;
+
+			Assert.Equal("D-31", rows.GetRowCellDisplayText(row, column("gridColumnArt")));
+			Assert.Equal(true, rows.GetRowCellValue(row, column("gridColumnDishOfDay")));
+			Assert.NotNull(((Brarovo.UI.Common.RepositoryItemBrarovoCompletion)column("gridColumnProductSize").ColumnEdit).DataModel);
+		}
+
+		[Fact]
 		public void FillingThePriceColumnWithTheNomenclaturePricesPricesTheIncludedRows()
 		{
 			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());

@@ -223,5 +223,52 @@ namespace Documents.Tests
 			AssertSavedWithItsLine(disassembled);
 			Assert.Equal(to.Id, disassembled.DocAccount.Id);
 		}
+
+		/// <summary>A key pressed in the control as a user presses it (the window message, previewed by its parents).</summary>
+		internal static void Key(Control control, Keys key, char typed = '\0')
+		{
+			var message = Message.Create(control.Handle, typed == '\0' ? 0x100 : 0x102, (IntPtr)(typed == '\0' ? (int)key : typed), IntPtr.Zero);
+			typeof(Control).GetMethod("ProcessKeyMessage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { message });
+		}
+
+		[Fact]
+		public void AProductIsPickedWithTheKeysInTheWriteOffsBlankRow()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
+			var name = "Quince " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			var quince = client.Save(new Product(Guid.NewGuid()) { Name = name, Num = "Q-" + name.Substring(7), MainUnit = MeasureUnit.DefaultKgUnit, Type = ProductType.GOODS });
+			var document = new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "WO-KEYS", DocumentStatus.NEW, store, account) { DocumentType = DocumentType.WRITEOFF_DOCUMENT };
+			client.SaveDocument(document);
+			StoreCommonInstance.INSTANCE.OpenDocument(DocumentType.WRITEOFF_DOCUMENT, document.Id);
+			var editor = (IncomingDocumentsEditor)TabManager.INSTANCE.GetControlById(document.Id.ToString());
+			var holder = editor.Parent;
+			using (var window = new Form())
+			{
+				window.Controls.Add(editor);
+				window.Show();
+				try
+				{
+					// The product cell of the blank row: the name typed, Down to its row in the list, Enter takes it.
+					var view = (DevExpress.XtraGrid.Views.Grid.GridView)editor.MainView;
+					view.FocusedRowHandle = view.RowCount - 1;
+					view.FocusedColumn = view.Columns["Product"];
+					view.ShowEditor();
+					var text = view.ActiveEditor.Controls.OfType<TextBox>().Single();
+					foreach (var c in name)
+						Key(text, Keys.None, c);
+					Application.DoEvents();
+					Key(text, Keys.Down);
+					Key(text, Keys.Enter);
+					Application.DoEvents();
+					Assert.Equal(quince, editor.Records.First().Product);
+				}
+				finally
+				{
+					holder.Controls.Add(editor);
+					TabManager.INSTANCE.DeleteTab(document.Id.ToString());
+				}
+			}
+		}
 	}
 }

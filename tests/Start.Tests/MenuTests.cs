@@ -45,6 +45,8 @@ namespace Start.Tests
                 user.IsAdministrator = true;
                 Permission.CurrentUser = () => user;
             }
+            // What Main sets before the login: the client's settings as the common config.
+            Brarovo.Framework.Common.Office.Config.CommonConfig.Instance = Config.Instance;
             // What ShowLogin does past the licence seat before the menu is shown.
             UserConfig.SetInstance(ServerSession.CurrentSession.GetCurrentUser().LoginName);
             typeof(MainControl).GetMethod("ApplyEdition", BindingFlags.Instance | BindingFlags.NonPublic)

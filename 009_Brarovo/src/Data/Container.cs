@@ -138,5 +138,11 @@ namespace Brarovo.Data
             get { return useInFront; }
             set { useInFront = value; }
         }
+
+        /// <summary>A package is shown by its name (a package list shows its packages so).</summary>
+        public override string ToString()
+        {
+            return Name;
+        }
     }
 }

@@ -25,5 +25,16 @@ namespace Brarovo.Data
             get { return product; }
             set { product = value; }
         }
+
+        /// <summary>Items of the same product are the same item (the code list makes its own items of the products).</summary>
+        public override bool Equals(object obj)
+        {
+            return obj is ProductNumCompletionData other && Equals(other.product, product);
+        }
+
+        public override int GetHashCode()
+        {
+            return product == null ? 0 : product.GetHashCode();
+        }
     }
 }

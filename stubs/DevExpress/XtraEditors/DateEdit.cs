@@ -18,11 +18,22 @@ namespace DevExpress.XtraEditors
 
         protected override System.Windows.Forms.Control CreateInner()
         {
-            var picker = new System.Windows.Forms.DateTimePicker { Format = System.Windows.Forms.DateTimePickerFormat.Short };
+            var picker = new DatePicker { Format = System.Windows.Forms.DateTimePickerFormat.Short };
             picker.ValueChanged += (s, e) => { if (!showing) TakeValue(picker.Value); };
             picker.DropDown += (s, e) => { WatchCalendar(picker); OnOwnPopupOpened(); };
             picker.CloseUp += (s, e) => CalendarClosed();
             return picker;
+        }
+
+        /// <summary>The picker of the date: a separator typed moves on to the next part of the date, as a date mask takes a typed date.</summary>
+        private sealed class DatePicker : System.Windows.Forms.DateTimePicker
+        {
+            protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
+            {
+                if (char.IsLetterOrDigit(e.KeyChar) || char.IsControl(e.KeyChar)) { base.OnKeyPress(e); return; }
+                e.Handled = true;
+                OnKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Right));
+            }
         }
 
         private System.Windows.Forms.MonthCalendar calendar;

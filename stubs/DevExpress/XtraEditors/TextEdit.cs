@@ -4,10 +4,6 @@ namespace DevExpress.XtraEditors
     public class TextEdit : DevExpress.XtraEditors.BaseEdit
     {
         public event DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler ParseEditValue;
-        public bool In(global::DevExpress.XtraEditors.TextEdit textEditLoadPoint, global::DevExpress.XtraEditors.TextEdit textEditUnloadPoint, global::DevExpress.XtraEditors.TextEdit textEditRedirect) { return default; }
-        public bool In(global::DevExpress.XtraEditors.TextEdit textEditCompany, global::DevExpress.XtraEditors.TextEdit textEditCar, global::DevExpress.XtraEditors.TextEdit textEditTrailer, global::DevExpress.XtraEditors.TextEdit textEditCustomer, global::DevExpress.XtraEditors.TextEdit textEditDriver, global::DevExpress.XtraEditors.TextEdit textEditForwarder) { return default; }
-        public bool In(global::DevExpress.XtraEditors.TextEdit textEditType, global::DevExpress.XtraEditors.TextEdit textEditTransportRegNumber) { return default; }
-        public bool In(global::DevExpress.XtraEditors.ComboBoxEdit comboBoxChangeOwnership, global::DevExpress.XtraEditors.ComboBoxEdit comboBoxEditTransportType) { return default; }
         /// <summary>Closes the editor's popup; a plain text editor has none.</summary>
         public virtual void ClosePopup() { }
         public bool IsEditorActive { get; set; }

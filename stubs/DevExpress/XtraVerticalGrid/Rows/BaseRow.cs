@@ -7,7 +7,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         /// <summary>The row's properties (an editor row's are its editor row properties).</summary>
         public global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties Properties { get => propertiesValue ?? (propertiesValue = CreateProperties()); set => propertiesValue = value; }
         protected virtual global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties CreateProperties() => new global::DevExpress.XtraVerticalGrid.Rows.BaseRowProperties();
-        public bool In(global::DevExpress.XtraVerticalGrid.Rows.EditorRow incomingReplicationConfig, global::DevExpress.XtraVerticalGrid.Rows.EditorRow outcomingReplicationConfig) { return default; }
         public string Name { get; set; }
         public global::DevExpress.XtraVerticalGrid.Rows.VGridRows ChildRows { get; } = new global::DevExpress.XtraVerticalGrid.Rows.VGridRows();
         public object Tag { get; set; }

@@ -217,9 +217,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             CloseEditor();
         }
 
-        /// <summary>A key pressed in the open editor: the view's; then Enter posts and closes it, Escape closes it unposted, Tab and Up/Down post and move to the next cell or row.</summary>
+        /// <summary>A key pressed in the open editor (its own while its drop-down is open): the view's; then Enter posts and closes it, Escape closes it unposted, Tab and Up/Down post and move to the next cell or row.</summary>
         internal void EditorKeyDown(System.Windows.Forms.KeyEventArgs e)
         {
+            // An editor whose drop-down is open moves, accepts and closes in its list itself.
+            if (ActiveEditor is global::DevExpress.XtraEditors.PopupBaseEdit popup && popup.IsPopupOpen && e.KeyCode != System.Windows.Forms.Keys.Tab) return;
             RaiseKeyDown(e);
             if (e.Handled || ActiveEditor == null) return;
             switch (e.KeyCode)
