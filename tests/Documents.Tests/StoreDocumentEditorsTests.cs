@@ -128,6 +128,15 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void AWriteOffSavedInItsEditorIsListedAmongTheWriteOffs()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var account = client.Save(new Account(Guid.NewGuid()) { NameLocal = "Spoilage", Code = "5.01" });
+			var saved = EditAndApply(new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "WO-LIST", DocumentStatus.NEW, store, account), DocumentType.WRITEOFF_DOCUMENT);
+			Assert.Contains(ServiceClientFactory.DocumentService.GetIncomingDocumentsRecords(DateTime.Today, DateTime.Today, DocumentType.WRITEOFF_DOCUMENT).CallSync(), r => r.DocumentID == saved.Id);
+		}
+
+		[Fact]
 		public void WriteOffEditorShowsItsDateAsADate()
 		{
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });

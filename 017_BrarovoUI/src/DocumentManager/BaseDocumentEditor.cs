@@ -269,6 +269,8 @@ namespace Brarovo.UI.DocumentManager
                 return false;
             }
 
+            // A document is saved as one of its editor's type (the lists find it by that type).
+            document.DocumentType = document.DocumentType ?? EditorDocumentType;
             FillDocument(document);
             if (!OnBeforeSave(document))
             {
