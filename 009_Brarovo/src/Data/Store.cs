@@ -13,8 +13,6 @@ namespace Brarovo.Data
 
         private List<Role> responsibleRoles = new List<Role>();
 
-        private DepartmentEntity npeParent;
-
         private bool isUsedForInternalTransfers;
 
         private DepartmentEntity departmentEntity;
@@ -116,8 +114,8 @@ namespace Brarovo.Data
 
         public DepartmentEntity NpeParent
         {
-            get { return npeParent; }
-            set { npeParent = value; }
+            get { return departmentEntity; }
+            set { departmentEntity = value; }
         }
 
         public List<Role> ResponsibleRoles
