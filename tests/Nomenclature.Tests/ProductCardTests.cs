@@ -481,6 +481,25 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void TheStoreLevelsOfACardListAStoreUnderItsDepartment()
+        {
+            var department = EntityManager.INSTANCE.GetAllNotDeleted<Department>().First();
+            var store = new Store(Guid.NewGuid(), new LocalizableValue("Main store"), AccountType.INVENTORY_ASSETS, null, department);
+            Save(store);
+            System.Collections.IEnumerable records = null;
+            WithCard(() => new ProductEditFactory(ProductType.GOODS).MakeNewEntity("Salt"), form =>
+            {
+                var tab = form.ProductEditor.AdditionalInfoTab;
+                if (!tab.HasBeenInitialized)
+                    tab.InitializeTab();
+                var levels = tab.GetType().GetField("storeLevelsSettingsControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tab);
+                records = (System.Collections.IEnumerable)levels.GetType().GetField("storeLevelRecords", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(levels);
+            });
+            var storeRow = records.Cast<object>().Single(r => (Guid)r.GetType().GetProperty("ID").GetValue(r) == store.Id);
+            Assert.Equal(department.Id, (Guid)storeRow.GetType().GetProperty("ParentID").GetValue(storeRow));
+        }
+
+        [Fact]
         public void AGroupPickedInTheCardsGroupPopupIsTheSavedProductsGroup()
         {
             var category = new AccountingCategory(Guid.NewGuid()) { Name = "Food" };
