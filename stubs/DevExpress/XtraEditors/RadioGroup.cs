@@ -7,8 +7,8 @@ namespace DevExpress.XtraEditors
         public event global::System.EventHandler SelectedIndexChanged;
         public new global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup Properties => (global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup)base.Properties;
         protected override global::DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() => new global::DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup();
-        private int selectedIndex;
-        /// <summary>The chosen item; choosing another one takes its value as the edit value and raises SelectedIndexChanged.</summary>
+        private int selectedIndex = -1;
+        /// <summary>The chosen item, none (-1) at first; choosing another one takes its value as the edit value and raises SelectedIndexChanged.</summary>
         public int SelectedIndex
         {
             get => selectedIndex;
