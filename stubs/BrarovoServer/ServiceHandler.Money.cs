@@ -264,6 +264,7 @@ namespace BrarovoServer
 				["id"] = Guid.NewGuid().ToString(),
 				["registerAccount"] = register?.DeepClone(),
 				["date"] = date?.DeepClone(),
+				["dateSecondary"] = date?.DeepClone(),
 				["type"] = type?.DeepClone(),
 				["account"] = account?.DeepClone(),
 				["counterAgent"] = counteragent?.DeepClone(),
