@@ -154,6 +154,24 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void ARenamedProductShowsItsNewNameInTheTree()
+        {
+            var product = SaveProduct("Кола", ProductType.GOODS);
+            var tree = All(Open(new NomenclatureTab("Номенклатура"))).OfType<TreeList>().First();
+
+            product.NameLocal = "Пепси";
+            ServiceClientFactory.ProductsService.UpdateProduct(new ByValue<Product>(product), false, false).CallSync();
+
+            var deadline = DateTime.Now.AddSeconds(10);
+            while (!tree.GetNodeList().Any(n => Equals(n.GetValue("Name"), "Пепси")) && DateTime.Now < deadline)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.Equal(new object[] { "Пепси" }, tree.GetNodeList().Select(n => n.GetValue("Name")).ToArray());
+        }
+
+        [Fact]
         public void DeletedProductsStayHiddenAndTheSearchFocusesAMatchingNode()
         {
             SaveProduct("Картофель", ProductType.GOODS);

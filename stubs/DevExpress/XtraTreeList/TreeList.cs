@@ -31,7 +31,11 @@ namespace DevExpress.XtraTreeList
             var row = shownNodes.IndexOf(node);
             if (row >= 0 && (row < table.FirstDisplayedScrollingRowIndex || row >= table.FirstDisplayedScrollingRowIndex + table.DisplayedRowCount(false))) table.FirstDisplayedScrollingRowIndex = row;
         }
-        public void EndSort() { }
+        /// <summary>The nodes are laid out anew: a node built from a data source row shows the row's current values.</summary>
+        public void EndSort()
+        {
+            foreach (var node in GetNodeList()) if (node.Row != null) ReadRow(node);
+        }
         public void BeginSort() { }
         public event global::DevExpress.XtraTreeList.BeforeDragNodeEventHandler BeforeDragNode;
         public event global::DevExpress.XtraTreeList.CompareNodeValuesEventHandler CompareNodeValues;
@@ -574,7 +578,7 @@ namespace DevExpress.XtraTreeList
             foreach (var row in rows)
             {
                 var node = new global::DevExpress.XtraTreeList.Nodes.TreeListNode { Row = row };
-                foreach (System.ComponentModel.PropertyDescriptor property in System.ComponentModel.TypeDescriptor.GetProperties(row)) node[property.Name] = property.GetValue(row);
+                ReadRow(node);
                 var key = string.IsNullOrEmpty(KeyFieldName) ? null : node[KeyFieldName];
                 if (key != null && !byKey.ContainsKey(key)) byKey[key] = node;
                 all.Add(node);
@@ -586,6 +590,11 @@ namespace DevExpress.XtraTreeList
                 else Nodes.Add(node);
             }
             EndUnboundLoad();
+        }
+
+        private static void ReadRow(global::DevExpress.XtraTreeList.Nodes.TreeListNode node)
+        {
+            foreach (System.ComponentModel.PropertyDescriptor property in System.ComponentModel.TypeDescriptor.GetProperties(node.Row)) node[property.Name] = property.GetValue(node.Row);
         }
 
         public global::DevExpress.XtraTreeList.Nodes.TreeListNode AppendNode(object[] nodeData, global::DevExpress.XtraTreeList.Nodes.TreeListNode parentNode, global::System.Windows.Forms.CheckState checkState)
