@@ -774,6 +774,8 @@ namespace DevExpress.XtraTreeList
             showing = true;
             try
             {
+                // No shown node is focused: no row is current either, so a click on any row focuses its node.
+                if (row < 0) table.CurrentCell = null;
                 table.ShowCurrent(row, column);
                 ShowSelection();
             }
