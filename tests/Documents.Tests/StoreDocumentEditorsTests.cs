@@ -266,6 +266,7 @@ namespace Documents.Tests
 				finally
 				{
 					holder.Controls.Add(editor);
+					editor.IsChanged = false;
 					TabManager.INSTANCE.DeleteTab(document.Id.ToString());
 				}
 			}
