@@ -224,11 +224,12 @@ namespace Documents.Tests
 			Assert.Equal(to.Id, disassembled.DocAccount.Id);
 		}
 
-		/// <summary>A key pressed in the control as a user presses it (the window message, previewed by its parents).</summary>
+		/// <summary>A key pressed in the control as a user's key reaches it: the window message, previewed (input and dialog keys), then the control's window procedure.</summary>
 		internal static void Key(Control control, Keys key, char typed = '\0')
 		{
 			var message = Message.Create(control.Handle, typed == '\0' ? 0x100 : 0x102, (IntPtr)(typed == '\0' ? (int)key : typed), IntPtr.Zero);
-			typeof(Control).GetMethod("ProcessKeyMessage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { message });
+			if (control.PreProcessControlMessage(ref message) != PreProcessControlState.MessageProcessed)
+				typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { message });
 		}
 
 		[Fact]
@@ -249,7 +250,7 @@ namespace Documents.Tests
 				window.Show();
 				try
 				{
-					// The product cell of the blank row: the name typed, Down to its row in the list, Enter takes it.
+					// The product cell of the blank row: the name typed, Down to its row in the list, Enter takes it, Tab goes on.
 					var view = (DevExpress.XtraGrid.Views.Grid.GridView)editor.MainView;
 					view.FocusedRowHandle = view.RowCount - 1;
 					view.FocusedColumn = view.Columns["Product"];
@@ -260,6 +261,7 @@ namespace Documents.Tests
 					Application.DoEvents();
 					Key(text, Keys.Down);
 					Key(text, Keys.Enter);
+					Key(text, Keys.Tab);
 					Application.DoEvents();
 					Assert.Equal(quince, editor.Records.First().Product);
 				}

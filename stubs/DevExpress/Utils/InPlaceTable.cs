@@ -43,7 +43,11 @@ namespace DevExpress.Utils
         {
             var args = new System.Windows.Forms.HandledMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
             BeforeMouseDown?.Invoke(this, args);
-            if (!args.Handled) base.OnMouseDown(e);
+            if (args.Handled) return;
+            // The cell pressed is in view: the table stays where it is (Mono's scrolls to the current cell it moves from), so the click lands on the cell pressed.
+            var offset = HorizontalScrollingOffset;
+            base.OnMouseDown(e);
+            if (HorizontalScrollingOffset != offset) HorizontalScrollingOffset = offset;
         }
 
         protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
