@@ -223,6 +223,9 @@ namespace Brarovo.UI
 			// the grid and the department tree share one split panel that moves to the selected category tab
 			splitMenu.Name = "splitMenu";
 			splitMenu.Dock = DockStyle.Fill;
+			// the department price tree keeps its width at the right, the item grid takes the rest
+			splitMenu.FixedPanel = SplitFixedPanel.Panel2;
+			splitMenu.SplitterPosition = 250;
 			splitMenu.Panel1.Controls.Add(gridItems);
 			departmentPriceTree.Name = "departmentPriceTree";
 			departmentPriceTree.Dock = DockStyle.Fill;

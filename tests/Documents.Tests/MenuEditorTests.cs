@@ -32,6 +32,21 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void TheItemGridTakesTheEditorsWidthBesideTheDepartmentPriceTree()
+		{
+			var id = Guid.NewGuid();
+			client.SaveDocument(new TreeMenuChangeDocument(id, DateTime.Today, "MC-78", DocumentStatus.NEW, DateTime.MaxValue) { Items = new System.Collections.Generic.List<TreeMenuChangeDocumentItem>() });
+			using (var window = new System.Windows.Forms.Form { Width = 1000, Height = 600 })
+			{
+				var editor = new MenuChangesDocumentEditor(id) { Dock = System.Windows.Forms.DockStyle.Fill };
+				window.Controls.Add(editor);
+				window.Show();
+				var grid = (System.Windows.Forms.Control)typeof(MenuChangesDocumentEditor).GetField("gridItems", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
+				Assert.True(grid.Width > window.ClientSize.Width / 2, "grid width " + grid.Width);
+			}
+		}
+
+		[Fact]
 		public void APriceDocumentMadeFromNewInTheListIsSavedAndReopensWithItsPrices()
 		{
 			StoreCommonTests.SetUpTabs();
