@@ -103,6 +103,21 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void TheFirstGroupOfAnEmptyListIsFocusedSoItCanBeEdited()
+        {
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            var tab = new AllergenGroupsTab("Allergens");
+            var control = (AllergenGroupsControl)tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+            var edit = (Button)control.Controls.Find("buttonEdit", true).Single();
+            Assert.False(edit.Enabled);
+
+            Save("Орехи", false);
+            tab.LoadData(control);
+            Assert.True(edit.Enabled);
+        }
+
+        [Fact]
         public void DeletedGroupsShowOnlyWhenAsked()
         {
             var nuts = Save("Орехи", true);

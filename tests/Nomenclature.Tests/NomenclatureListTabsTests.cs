@@ -230,6 +230,46 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void SupplierProductsTabOpensAProductWithItsNameAndSavesItsNewCode()
+        {
+            var herring = new Product(Guid.NewGuid()) { NameLocal = "Сельдь бочковая", Num = "17", Type = ProductType.OUTER };
+            Save(herring, p => { ServiceClientFactory.ProductsService.UpdateProduct(new ByValue<Product>(p), false, false).CallSync(); return null; });
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+            var wasUser = Permission.CurrentUser;
+            Permission.CurrentUser = () => administrator;
+            var control = Open(new Brarovo.UI.NomenclatureManagement.OuterProductsManager.OuterProductsTab("Supplier products"));
+
+            string shown = null;
+            EventHandler edit = null;
+            edit = (sender, e) =>
+            {
+                var editor = Application.OpenForms.OfType<OuterProductEditor>().FirstOrDefault(f => f.Visible);
+                if (editor == null)
+                    return;
+                Application.Idle -= edit;
+                shown = editor.Controls.Find("textEditProductName", true).Single().Text;
+                editor.Controls.Find("textEditCode", true).Single().Text = "18";
+                ((Button)editor.Controls.Find("buttonOk", true).Single()).PerformClick();
+                if (editor.Visible)
+                    editor.Close();
+            };
+            Application.Idle += edit;
+            try
+            {
+                ((Button)control.Controls.Find("buttonEdit", true).Single()).PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= edit;
+                Permission.CurrentUser = wasUser;
+            }
+            Assert.Equal("Сельдь бочковая", shown);
+            Arrives<Product>(p => p.Id == herring.Id && p.Num == "18");
+            Assert.Single(EntityManager.INSTANCE.GetAll<Product>(p => p.Type == ProductType.OUTER));
+        }
+
+        [Fact]
         public void AutoAdditionTabShowsTheServersRules()
         {
             var bread = Save(new Product(Guid.NewGuid()) { NameLocal = "Хлеб", Type = ProductType.GOODS },

@@ -155,7 +155,7 @@ namespace Brarovo.UI.NomenclatureManagement.OuterProductsManager
                 return;
             }
 
-            using (var form = new OuterProductEditor(row.Product))
+            using (var form = new OuterProductEditor(row.Product, null))
             {
                 if (form.ShowDialog(MainFormInstance.MainForm) != DialogResult.OK)
                 {

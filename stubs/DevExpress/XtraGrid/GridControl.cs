@@ -356,6 +356,8 @@ namespace DevExpress.XtraGrid
             finally { showing = false; }
             // A focused row no longer shown (filtered out or removed) gives the focus to the last row shown.
             if (view.FocusedRowHandle >= view.RowCount) view.FocusedRowHandle = view.RowCount > 0 ? view.RowCount - 1 : InvalidRowHandle;
+            // Rows come to a view that had none: the first is focused, as the table shows it current.
+            else if (view.FocusedRowHandle == InvalidRowHandle && view.RowCount > 0) view.FocusedRowHandle = 0;
         }
 
         internal void ShowFocusedRow()
