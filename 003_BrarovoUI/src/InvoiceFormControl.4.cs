@@ -455,6 +455,9 @@ namespace Brarovo.UI
 				completionStore.DataModel = CreateRecordStoreModel();
 				completionDefaultStore.Properties.DataModel = CreateDefaultStoreModel();
 
+				// The open invoice list hears of the save and reloads when the invoice is in its period.
+				(Brarovo.Framework.UI.Common.TabManager.INSTANCE.GetControlById(DocumentManagerTabId) as IncomingInvoiceGrid)?.RefreshInvoiceGrid(savedDocument);
+
 				if (!closeAfter)
 				{
 					// When the form stays open it is reset to the saved document and marked

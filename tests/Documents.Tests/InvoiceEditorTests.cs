@@ -158,6 +158,43 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void AnInvoiceSavedInItsEditorIsListedAtOnceInTheOpenInvoiceList()
+		{
+			SetUpCorporation();
+			StoreCommonTests.SetUpTabs();
+			StoredInvoice("INV-BEFORE");
+			using (var window = new Form())
+			{
+				// The main window's tabs, shown, with the invoice list on them (auto refresh on, as it opens).
+				var tabs = new DevExpress.XtraTab.XtraTabControl { Dock = DockStyle.Fill };
+				window.Controls.Add(tabs);
+				window.Show();
+				TabManager.SetInstance(tabs);
+				TabManager.INSTANCE.AddOrSelectPage(new IncomingInvoiceTab("Invoices"));
+				var view = ConnectedClient.GridViewOf(TabManager.INSTANCE.GetControlById(IncomingInvoiceTab.Id));
+				Assert.Contains("INV-BEFORE", ConnectedClient.ValuesOf(view, "Number", listed => listed.Contains("INV-BEFORE")));
+
+				// An invoice of today, stored after the list loaded, is saved with OK in its editor.
+				var stored = StoredInvoice("INV-AFTER");
+				var editor = new IncomingInvoiceForm();
+				var editorWindow = new Form();
+				editor.Dock = DockStyle.Fill;
+				editorWindow.Controls.Add(editor);
+				editorWindow.Show();
+				((DevExpress.XtraEditors.BaseEdit)typeof(InvoiceFormControl).GetField("dateEditIncomingDateTime", BindingFlags.Instance | BindingFlags.NonPublic)
+					.GetValue(editor)).EditValue = DateTime.Today;
+				editor.SetData(ServiceClientFactory.DocumentService.GetDocument(DocumentType.INCOMING_INVOICE, stored.Id).CallSync());
+				var records = (BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+				WaitForBalances(records.Single(r => r.Product != null));
+				Assert.True(editor.Save(true));
+				editorWindow.Dispose();
+
+				Assert.Contains("INV-AFTER", ConnectedClient.ValuesOf(view, "Number", listed => listed.Contains("INV-AFTER")));
+			}
+			TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+		}
+
+		[Fact]
 		public void AProcessedInvoiceSavedTwiceFromItsEditorStaysProcessed()
 		{
 			SetUpCorporation();
