@@ -137,6 +137,23 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void AWriteOffLineShowsTheCodeOfItsProduct()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var unit = MeasureUnit.DefaultKgUnit;
+			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "F-0042", MainUnit = unit, Type = ProductType.GOODS });
+			var document = new WriteoffDocument(Guid.NewGuid(), DateTime.Today, "WO-CODE", DocumentStatus.NEW, store, null) { DocumentType = DocumentType.WRITEOFF_DOCUMENT };
+			document.DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, flour, null, 1m, 2m, unit, null, null) };
+			client.SaveDocument(document);
+			StoreCommonInstance.INSTANCE.OpenDocument(DocumentType.WRITEOFF_DOCUMENT, document.Id);
+			var editor = (IncomingDocumentsEditor)TabManager.INSTANCE.GetControlById(document.Id.ToString());
+			var view = (DevExpress.XtraGrid.Views.Grid.GridView)editor.MainView;
+			var code = view.GetRowCellDisplayText(0, view.Columns["ProductNum"]);
+			TabManager.INSTANCE.DeleteTab(document.Id.ToString());
+			Assert.Equal("F-0042", code);
+		}
+
+		[Fact]
 		public void WriteOffEditorShowsItsDateAsADate()
 		{
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });

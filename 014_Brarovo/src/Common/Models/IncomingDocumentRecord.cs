@@ -187,6 +187,15 @@ namespace Brarovo.Common.Models
             set { product = value; }
         }
 
+        private ProductNumCompletionData productNum;
+
+        /// <summary>The product's code item, as the code column shows and picks it: choosing a code picks its product.</summary>
+        public ProductNumCompletionData ProductNum
+        {
+            get { return productNum = product == null ? null : ProductNumCompletionData.SameOrNew(productNum, product); }
+            set { product = value?.Product; }
+        }
+
         public ProductSize ProductSize
         {
             get { return productSize; }
