@@ -287,6 +287,9 @@ namespace Documents.Tests
 			var records = (BindingList<InvoiceRecord>)typeof(InvoiceFormControl)
 				.GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
 			Assert.Equal("Flour", records.Single(r => r.Product != null).Product.Name);
+			// The code column shows the line's product code.
+			var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(InvoiceFormControl).GetField("gridViewAdvBanded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+			Assert.Equal("0001", view.GetRowCellDisplayText(records.IndexOf(records.Single(r => r.Product != null)), view.Columns["ProductNum"]));
 			WaitForBalances(records.Single(r => r.Product != null));
 			TabManager.INSTANCE.DeleteTab(stored.Id.ToString());
 		}

@@ -487,6 +487,15 @@ namespace Brarovo.Data
             }
         }
 
+        private ProductNumCompletionData productNum;
+
+        /// <summary>The product's code item, as the code column shows and picks it: choosing a code picks its product.</summary>
+        public ProductNumCompletionData ProductNum
+        {
+            get { return productNum = product == null ? null : ProductNumCompletionData.SameOrNew(productNum, product); }
+            set { Product = value?.Product; }
+        }
+
         /// <summary>The line's product, size and store: the key of its cost price.</summary>
         public ProductSizeStoreKey ProductKey
         {
