@@ -481,6 +481,47 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void AGrossTypedInKgInTheRecipeGridIsSavedWithTheLine()
+        {
+            var category = new AccountingCategory(Guid.NewGuid()) { Name = "Food" };
+            var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Kitchen" };
+            var flour = new Product(Guid.NewGuid()) { Name = "Flour", NameLocal = "Flour", Num = "00072", Type = ProductType.GOODS, MainUnit = MeasureUnit.DefaultKgUnit };
+            Save(category);
+            Save(place);
+            Save(flour);
+            string unit = null;
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var dish = WithCard(() => new ProductEditFactory(ProductType.DISH).MakeNewEntity("Pancakes"), form =>
+            {
+                var main = form.ProductEditor.MainTab;
+                Combo(main, "comboBoxBuhCategory").EditValue = EntityManager.INSTANCE.Get<AccountingCategory>(category.Id);
+                Combo(main, "comboBoxCookingPlace").EditValue = EntityManager.INSTANCE.Get<CookingPlaceType>(place.Id);
+                main.checkUseDefaultCookingTime.Checked = true;
+                var recipes = form.ProductEditor.AssemblyChartsTab;
+                if (!recipes.HasBeenInitialized)
+                    recipes.InitializeTab();
+                // The blank row takes the flour and a gross of 0.25 kg in the gross column.
+                var view = recipes.gridViewDetails;
+                var row = view.RowCount - 1;
+                view.FocusedRowHandle = row;
+                view.SetRowCellValue(row, "Product", EntityManager.INSTANCE.Get<Product>(flour.Id));
+                view.FocusedColumn = recipes.gridColumnAmmountIn;
+                view.SetRowCellValue(row, "AmountInMU", 0.25m);
+                unit = Convert.ToString(view.GetRowCellValue(row, "MeasureUnit"));
+                form.ProductEditor.OnBrarovoOk();
+                if (form.Visible)
+                    form.ProductEditor.OnBrarovoCancel();
+            });
+
+            var line = ServiceClientFactory.ProductsAssemblyChartService.GetAllAssemblyChartsForProduct(dish).CallSync().Single().Key.Items.Single();
+            Assert.Equal("kg", unit);
+            Assert.Equal(flour.Id, line.Product.Id);
+            Assert.Equal(0.25m, line.AmountIn);
+            Assert.Equal(0.25m, line.AmountOut);
+        }
+
+        [Fact]
         public void TheStoreLevelsOfACardListAStoreUnderItsDepartment()
         {
             var department = EntityManager.INSTANCE.GetAllNotDeleted<Department>().First();

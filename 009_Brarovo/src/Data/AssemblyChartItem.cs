@@ -19,8 +19,6 @@ namespace Brarovo.Data
 
         private Container packageTypeAC;
 
-        private decimal? packageCountAC;
-
                 private int level;
 
         private Guid id;
@@ -45,19 +43,11 @@ namespace Brarovo.Data
 
         private AssemblyChart assemblyChart;
 
-        private decimal amountOutMU;
-
         private decimal? amountOut3;
 
         private decimal? amountOut2;
 
         private decimal? amountOut1;
-
-        private decimal amountMiddleMU;
-
-        private decimal amountInMU;
-
-        private decimal amountInAC;
 
         private decimal? amountIn3;
 
@@ -95,22 +85,40 @@ namespace Brarovo.Data
             set { amountIn3 = value; }
         }
 
+        /// <summary>The gross amount in the product's own (main) unit, shown beside its MeasureUnit; the same as AmountIn.</summary>
         public decimal AmountInAC
         {
-            get { return amountInAC; }
-            set { amountInAC = value; }
+            get { return amountIn; }
         }
 
+        /// <summary>The gross amount in the system main unit (kg): AmountIn times the product's UnitWeightMultiplier.</summary>
         public decimal AmountInMU
         {
-            get { return amountInMU; }
-            set { amountInMU = value; }
+            get { return ToMU(amountIn); }
+            set { amountIn = FromMU(value, amountIn); }
         }
 
         public decimal AmountMiddleMU
         {
-            get { return amountMiddleMU; }
-            set { amountMiddleMU = value; }
+            get { return ToMU(AmountMiddle); }
+            set { AmountMiddle = FromMU(value, AmountMiddle); }
+        }
+
+        /// <summary>The product's unit of the amounts without MU.</summary>
+        public MeasureUnit MeasureUnit
+        {
+            get { return Product == null ? null : Product.MainUnit; }
+        }
+
+        private decimal ToMU(decimal amount)
+        {
+            return Product == null ? decimal.Zero : amount * Product.UnitWeightMultiplier;
+        }
+
+        /// <summary>An amount in kg back in the product's unit; a product of no known weight keeps the old amount.</summary>
+        private decimal FromMU(decimal amountMU, decimal old)
+        {
+            return Product == null || Product.UnitWeightMultiplier == decimal.Zero ? old : amountMU / Product.UnitWeightMultiplier;
         }
 
         public decimal? AmountOut1
@@ -133,8 +141,8 @@ namespace Brarovo.Data
 
         public decimal AmountOutMU
         {
-            get { return amountOutMU; }
-            set { amountOutMU = value; }
+            get { return ToMU(AmountOut); }
+            set { AmountOut = FromMU(value, AmountOut); }
         }
 
         public AssemblyChart AssemblyChart
@@ -231,10 +239,15 @@ namespace Brarovo.Data
             set { Product = value; }
         }
 
+        /// <summary>The gross amount counted in the row's package (PackageTypeAC), which holds Count units of the product.</summary>
         public decimal? PackageCountAC
         {
-            get { return packageCountAC; }
-            set { packageCountAC = value; }
+            get { return packageTypeAC == null ? (decimal?)null : packageTypeAC.GetContainerCountByWeigth(amountIn); }
+            set
+            {
+                if (value.HasValue && packageTypeAC != null)
+                    amountIn = value.Value * packageTypeAC.Count;
+            }
         }
 
         public Container PackageTypeAC

@@ -24,8 +24,6 @@ namespace Brarovo.Data
 
         private bool useBalanceForInventory;
 
-        private decimal unitWeightMultiplier;
-
         private decimal unitWeight;
 
         private decimal unitCapacity;
@@ -957,10 +955,10 @@ namespace Brarovo.Data
             set { unitWeight = value; }
         }
 
+        /// <summary>The weight in the system main unit (kg) of one unit of the product: one when the product is counted in it, its unit weight otherwise.</summary>
         public decimal UnitWeightMultiplier
         {
-            get { return unitWeightMultiplier; }
-            set { unitWeightMultiplier = value; }
+            get { return MainUnit != null && MainUnit.MainUnit ? decimal.One : unitWeight; }
         }
 
         public bool UseBalanceForInventory
