@@ -706,7 +706,7 @@ namespace Nomenclature.Tests
         /// </summary>
         private Product RunIngredientEntryCommand<TDialog>(string command, Action<Func<string, object>> answer) where TDialog : Form
         {
-            var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "кг" });
+            var kg = MeasureUnit.DefaultKgUnit;
             var beet = Save(new Product(Guid.NewGuid()) { Name = "Свёкла", Num = "00004", Type = ProductType.GOODS, MainUnit = kg });
             var borscht = SaveDish("Борщ");
             var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, borscht, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
@@ -772,7 +772,7 @@ namespace Nomenclature.Tests
         [Fact]
         public void TheIngredientEntryReportReplacesTheProductInTheCheckedDishesCharts()
         {
-            var carrot = Save(new Product(Guid.NewGuid()) { Name = "Морковь", Num = "00005", Type = ProductType.GOODS });
+            var carrot = Save(new Product(Guid.NewGuid()) { Name = "Морковь", Num = "00005", Type = ProductType.GOODS, MainUnit = MeasureUnit.DefaultKgUnit });
             // The beet is replaced by carrot at twice the amount.
             var borscht = RunIngredientEntryCommand<IngredientEntryChangeDialog>("btChange_Click", field =>
             {
