@@ -38,6 +38,29 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void ANewMonthlyBudgetShowsItsDepartmentByNameAndItsPlansInTheCurrencysFormat()
+        {
+            ScreenSetup.Ensure();
+            // Sums take the format of the corporation's main currency, as the program sets it at its start.
+            Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
+            AsBudgetManager((page, list, listed) =>
+            {
+                var tabs = TabManager.INSTANCE;
+                typeof(BudgetListView).GetMethod("barButtonItemMonth_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { null, null });
+                var view = tabs.GetControlById(tabs.GetTabsIdByControlType<MonthBudgetView>().Single());
+                var pivot = ScreenSetup.Field<PivotGridControl>(view, "pivotGridBudget");
+                var records = (BindingList<BudgetRecord>)pivot.DataSource;
+                var revenue = records.IndexOf(records.First(r => r.BudgetItemType == BudgetPlanNodeType.REVENUE));
+                var table = pivot.Controls.OfType<DataGridView>().Single();
+                Func<string, object> shown = field => table.Rows[revenue].Cells[ScreenSetup.Field<PivotGridField>(view, field).FieldName].FormattedValue;
+                Assert.Equal(records[revenue].Department.ToString(), shown("fieldDepartmentName"));
+                Assert.Equal(records[revenue].PlanValue.ToString(Brarovo.Framework.Common.Currency.CurrencyHelper.GetFormat()), shown("fieldPlanValue"));
+                foreach (var id in tabs.GetTabsIdByControlType<MonthBudgetView>().ToList())
+                    tabs.DeleteTab(id);
+            });
+        }
+
+        [Fact]
         public void TheBudgetListsYearPickersShowTheirYears()
         {
             ScreenSetup.Ensure();

@@ -46,14 +46,24 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridControl()
         {
             Controls.Add(table);
-            // A composite format ("{0:n2}%") is applied to the value as a whole.
+            // A cell shows its value in its field's format as the field has it now (a composite one,
+            // "{0:n2}%", applies to the value as a whole); a row or column field's value shows the
+            // text FieldValueDisplayText makes of it.
             table.CellFormatting += (sender, e) =>
             {
-                if (table.Columns[e.ColumnIndex].Tag is string format && e.Value != null)
+                var field = e.ColumnIndex < shownFields.Count ? shownFields[e.ColumnIndex] : null;
+                if (field == null || e.Value == null) return;
+                var data = field.Area == global::DevExpress.XtraPivotGrid.PivotArea.DataArea;
+                var format = (data ? field.CellFormat : field.ValueFormat).FormatString;
+                var text = format != null && format.Contains("{") ? string.Format(format, e.Value) : e.Value is System.IFormattable value ? value.ToString(format, null) : e.Value.ToString();
+                if (!data && FieldValueDisplayText != null)
                 {
-                    e.Value = string.Format(format, e.Value);
-                    e.FormattingApplied = true;
+                    var shown = new global::DevExpress.XtraPivotGrid.PivotFieldDisplayTextEventArgs { Field = field, Value = e.Value, DisplayText = text };
+                    FieldValueDisplayText(this, shown);
+                    text = shown.DisplayText;
                 }
+                e.Value = text;
+                e.FormattingApplied = true;
             };
             table.CellBeginEdit += (sender, e) =>
             {
@@ -109,11 +119,10 @@ namespace DevExpress.XtraPivotGrid
             foreach (var field in fields)
             {
                 var column = table.Columns[table.Columns.Add(field.FieldName, string.IsNullOrEmpty(field.Caption) ? field.FieldName : field.Caption)];
-                // A hidden field keeps its values in the rows but shows no column; the cells take the field's format.
+                // A hidden field keeps its values in the rows but shows no column.
                 column.Visible = field.Visible;
-                var format = (field.Area == global::DevExpress.XtraPivotGrid.PivotArea.DataArea ? field.CellFormat : field.ValueFormat).FormatString;
-                if (format != null && format.Contains("{")) column.Tag = format; else column.DefaultCellStyle.Format = format;
             }
+            shownFields = fields;
             shownRows.Clear();
             shownItems.Clear();
             foreach (var row in rows)
@@ -126,7 +135,6 @@ namespace DevExpress.XtraPivotGrid
                 // A pivot with no fields shows no table rows (a table without columns takes none).
                 if (table.Columns.Count > 0) table.Rows.Add(values.ToArray());
             }
-            shownFields = fields;
         }
 
         private readonly System.Collections.Generic.List<System.Collections.Generic.List<object>> shownRows = new System.Collections.Generic.List<System.Collections.Generic.List<object>>();
