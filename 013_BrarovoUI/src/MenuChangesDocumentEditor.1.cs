@@ -54,6 +54,9 @@ namespace Brarovo.UI
 			gridItems.DataSource = records;
 			SetupColumns();
 			controller.LoadData();
+			// A stored document's rows take their previous prices for its date, as a date typed does.
+			if (records.Count > 0)
+				OnAppliedFromDateChanged();
 			AddEmptyRow();
 			UpdateCommandsEnablements();
 			CardProcessor.INSTANCE.AddCardRolledHandler(OnCardRolled, string.Empty);

@@ -147,10 +147,12 @@ namespace Brarovo.UI
 			gridColumnBarcode = new GridColumn { Name = "gridColumnBarcode", Caption = "gridColumnBarcode", FieldName = "Barcode" };
 			gridColumnProduct = new GridColumn { Name = "gridColumnProduct", Caption = "gridColumnProduct", FieldName = "Product" };
 			gridColumnProductSize = new GridColumn { Name = "gridColumnProductSize", Caption = "gridColumnProductSize", FieldName = "Size" };
-			gridColumnPriceBefore = new GridColumn { Name = "gridColumnPriceBefore", Caption = "gridColumnPriceBefore", FieldName = "PriceBefore" };
-			gridColumnPrice = new GridColumn { Name = "gridColumnPrice", Caption = "gridColumnPrice", FieldName = "Price" };
+			gridColumnPriceBefore = new GridColumn { Name = "gridColumnPriceBefore", Caption = "gridColumnPriceBefore", FieldName = "PriceBeforeStr" };
+			gridColumnPrice = new GridColumn { Name = "gridColumnPrice", Caption = "gridColumnPrice", FieldName = "PriceStr" };
 			gridColumnCategoryPrice = new GridColumn { Name = "gridColumnCategoryPrice", Caption = "gridColumnCategoryPrice", FieldName = "CategoryPriceStr" };
 			gridColumnPriceChange = new GridColumn { Name = "gridColumnPriceChange", Caption = "gridColumnPriceChange", FieldName = "PriceChangeSum" };
+			gridColumnPriceChange.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+			gridColumnPriceChange.DisplayFormat.FormatString = Brarovo.Framework.Common.Currency.CurrencyHelper.GetFormat();
 			gridColumnPlanMarkupPercent = new GridColumn { Name = "gridColumnPlanMarkupPercent", Caption = "gridColumnPlanMarkupPercent", FieldName = "PlanMarkupPercent" };
 			gridColumnTheoryMarkupPercent = new GridColumn { Name = "gridColumnTheoryMarkupPercent", Caption = "gridColumnTheoryMarkupPercent", FieldName = "TheoryMarkupPercentStr" };
 			gridColumnCostPerUnit = new GridColumn { Name = "gridColumnCostPerUnit", Caption = "gridColumnCostPerUnit", FieldName = "CostPerUnitStr" };

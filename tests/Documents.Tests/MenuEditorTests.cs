@@ -140,6 +140,54 @@ namespace Documents.Tests
 			Assert.Equal(120m, item.NewPrice);
 		}
 
+		private static string TypePrice(MenuChangesDocumentEditor editor, Product product, string price)
+		{
+			var fields = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+			var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MenuChangesDocumentEditor).GetField("viewItems", fields).GetValue(editor);
+			var column = (DevExpress.XtraGrid.Columns.GridColumn)typeof(MenuChangesDocumentEditor).GetField("gridColumnPrice", fields).GetValue(editor);
+			view.FocusedRowHandle = view.GetRowHandle(editor.Records.FindIndex(r => Equals(r.Product, product)));
+			view.FocusedColumn = column;
+			view.ShowEditor();
+			view.ActiveEditor.EditValue = price;
+			view.CloseEditor();
+			return view.GetRowCellDisplayText(view.FocusedRowHandle, column);
+		}
+
+		[Fact]
+		public void ATypedPriceShowsAsMoneyAndPutsTheProductOnSale()
+		{
+			var juice = client.Save(new Product(Guid.NewGuid()) { Name = "Mors", Num = "G-41", Type = ProductType.GOODS });
+			var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new System.Collections.Generic.List<Product> { juice });
+			Assert.Equal(string.Format(Brarovo.Framework.Common.Currency.CurrencyHelper.GetFormatLayout(), 150m), TypePrice(editor, juice, "150"));
+			Assert.True(editor.Records.Single(r => !r.IsEmptyRecord).Included);
+		}
+
+		[Fact]
+		public void AReopenedPriceDocumentShowsThePreviousPriceAndTheChange()
+		{
+			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Kvass", Num = "G-42", Type = ProductType.GOODS, DefaultSalePrice = 120m });
+			var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new System.Collections.Generic.List<Product> { dish });
+			TypePrice(editor, dish, "150");
+			editor.SetDocumentNumber("MC-42");
+			System.EventHandler answer = (sender, e) =>
+			{
+				foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.MenuManagement.SelectCookingPlace>().Where(f => f.Visible).ToList())
+					dialog.AcceptButton.PerformClick();
+			};
+			System.Windows.Forms.Application.Idle += answer;
+			Assert.True(editor.SaveDocument(true));
+			System.Windows.Forms.Application.Idle -= answer;
+			var listed = ServiceClientFactory.DocumentService.GetIncomingDocumentsRecords(DateTime.MinValue, DateTime.MaxValue, DocumentType.MENU_CHANGE).CallSync()
+				.Single(r => r.Number == "MC-42");
+
+			var reopened = new MenuChangesDocumentEditor(listed.DocumentID.Value);
+			var fields = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+			var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MenuChangesDocumentEditor).GetField("viewItems", fields).GetValue(reopened);
+			System.Func<string, string> cell = name => view.GetRowCellDisplayText(0, (DevExpress.XtraGrid.Columns.GridColumn)typeof(MenuChangesDocumentEditor).GetField(name, fields).GetValue(reopened));
+			Assert.Equal(string.Format(Brarovo.Framework.Common.Currency.CurrencyHelper.GetFormatLayout(), 120m), cell("gridColumnPriceBefore"));
+			Assert.Equal(string.Format(Brarovo.Framework.Common.Currency.CurrencyHelper.GetFormatLayout(), 30m), cell("gridColumnPriceChange"));
+		}
+
 		[Fact]
 		public void AMenuChangesRowShowsItsArticleAndItsDishOfDayMarkAndOffersItsSizes()
 		{
