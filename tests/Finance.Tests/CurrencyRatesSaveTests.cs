@@ -35,5 +35,30 @@ namespace Finance.Tests
             Assert.False(saved.IsNewRecord);
             Assert.Contains(ServiceClientFactory.CurrencyRateService.GetRates(null, null, null).CallSync(), r => r.Rate == 0.61m);
         }
+
+        [Fact]
+        public void ARateTypedWithAFractionInTheRateCellIsKept()
+        {
+            ScreenSetup.Ensure();
+            Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
+            var euro = new CurrencyEntity(Guid.NewGuid()) { IsoName = "EUR", ShortNameForGui = "e." };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { euro });
+            var tab = new CurrencyRateManagerTab("Currency rates");
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+            var grid = ScreenSetup.Field<DevExpress.XtraGrid.GridControl>(control, "gridCurrencyRates");
+            ((BindingList<CurrencyRateRecord>)grid.DataSource).Add(new CurrencyRateRecord { Currency = euro, DateFrom = DateTime.Today });
+
+            // The user types 95.5 in the new row's rate cell and saves.
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+            view.FocusedRowHandle = view.RowCount - 1;
+            view.FocusedColumn = view.Columns.ColumnByFieldName("Rate");
+            view.ShowEditor();
+            view.ActiveEditor.Controls.OfType<System.Windows.Forms.TextBox>().Single().Text = "95.5";
+            view.CloseEditor();
+            control.GetType().GetMethod("btnSave_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
+
+            Assert.Contains(ServiceClientFactory.CurrencyRateService.GetRates(null, null, null).CallSync(), r => r.Currency != null && r.Currency.Id == euro.Id && r.Rate == 95.5m);
+        }
     }
 }

@@ -17,8 +17,8 @@ namespace Brarovo.Framework.UI.Common
         {
             get
             {
-                        // Decimal places are fixed at zero for this type.
-                        return 0;
+                // Four decimal places, the most a decimal editor's format shows (a currency rate's "n4").
+                return 4;
             }
         }
     }
