@@ -20,6 +20,7 @@ namespace Brarovo.UI
         public UserCardDialog()
         {
             UserCardView = new UserCardView { Dock = DockStyle.Fill };
+            ClientSize = new System.Drawing.Size(440, 340);
             var buttons = new Panel { Dock = DockStyle.Bottom, Height = 30 };
             buttons.Controls.Add(buttonOk);
             buttons.Controls.Add(buttonCancel);

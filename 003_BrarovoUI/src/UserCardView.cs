@@ -6,8 +6,8 @@ using Brarovo.Data;
 namespace Brarovo.UI
 {
     /// <summary>
-    /// The card of a user (employee, guest, supplier): name, company, tax numbers, address and
-    /// phone. The fields are read from the user by SetData and written back by ApplyChanges.
+    /// The card of a user (employee, guest, supplier): name, company, tax numbers, address,
+    /// phone and bank details. The fields are read from the user by SetData and written back by ApplyChanges.
     /// </summary>
     public class UserCardView : XtraUserControl
     {
@@ -17,16 +17,28 @@ namespace Brarovo.UI
         private readonly TextEdit textReasonCode = new TextEdit();
         private readonly TextEdit textAddress = new TextEdit();
         private readonly TextEdit textPhone = new TextEdit();
+        private readonly TextEdit textSettlementAccount = new TextEdit();
+        private readonly TextEdit textBank = new TextEdit();
+        private readonly TextEdit textBankCity = new TextEdit();
+        private readonly TextEdit textBik = new TextEdit();
+        private readonly TextEdit textCorrespondentAccount = new TextEdit();
 
         public UserCardView()
         {
             var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
+            table.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             AddRow(table, "Name", textName);
             AddRow(table, "Company", textCompany);
             AddRow(table, "TaxpayerIdNumber", textTaxpayerId);
             AddRow(table, "AccountingReasonCode", textReasonCode);
             AddRow(table, "Address", textAddress);
             AddRow(table, "Phone", textPhone);
+            AddRow(table, "SettlementAccount", textSettlementAccount);
+            AddRow(table, "Bank", textBank);
+            AddRow(table, "BankCity", textBankCity);
+            AddRow(table, "Bik", textBik);
+            AddRow(table, "CorrespondentAccount", textCorrespondentAccount);
             Controls.Add(table);
         }
 
@@ -49,6 +61,11 @@ namespace Brarovo.UI
             textReasonCode.Text = user.AccountingReasonCode;
             textAddress.Text = user.LegalAddress;
             textPhone.Text = user.Phone;
+            textSettlementAccount.Text = user.SettlementAccount;
+            textBank.Text = user.Bank;
+            textBankCity.Text = user.BankCity;
+            textBik.Text = user.Bik;
+            textCorrespondentAccount.Text = user.CorrespondentAccount;
         }
 
         /// <summary>
@@ -81,6 +98,11 @@ namespace Brarovo.UI
             User.AccountingReasonCode = textReasonCode.Text;
             User.LegalAddress = textAddress.Text;
             User.Phone = textPhone.Text;
+            User.SettlementAccount = textSettlementAccount.Text;
+            User.Bank = textBank.Text;
+            User.BankCity = textBankCity.Text;
+            User.Bik = textBik.Text;
+            User.CorrespondentAccount = textCorrespondentAccount.Text;
         }
 
         private static void AddRow(TableLayoutPanel table, string caption, Control editor)

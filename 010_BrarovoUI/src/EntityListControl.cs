@@ -37,6 +37,8 @@ namespace Brarovo.UI
             grid.Dock = DockStyle.Fill;
             grid.MainView = view;
             grid.DataSource = records;
+            // The list only shows its records: a click focuses a row and a double click opens it.
+            view.OptionsBehavior.Editable = false;
             view.DoubleClick += (sender, e) => OpenFocused();
             Controls.Add(grid);
         }

@@ -51,18 +51,15 @@ namespace Brarovo.UI
         }
 
         /// <summary>
-        /// Renames the user; a cancelled dialog leaves it unchanged.
+        /// Opens the user's card (name, tax numbers, bank details); OK saves it, Cancel leaves it unchanged.
         /// </summary>
         public void ShowEntityEditor(User entity)
         {
-            var newName = InputBoxDialog.Show(GuiResources.NameCaption, entity.NameLocal, defaultValue: entity.NameLocal) as string;
-            if (newName.IsNullOrWhiteSpace() || newName.Trim() == entity.NameLocal)
+            using (var dialog = new UserCardDialog())
             {
-                return;
+                dialog.UserCardView.SetData(userType ?? UserType.NONE, entity);
+                dialog.ShowDialog(MainFormInstance.MainForm);
             }
-            entity.Name = newName.Trim();
-            entity.NameLocal = null;
-            Save(entity);
         }
 
         private static User Save(User user)

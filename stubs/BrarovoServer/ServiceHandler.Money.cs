@@ -282,6 +282,8 @@ namespace BrarovoServer
 			{
 				["$type"] = "AccountingTransaction",
 				["id"] = record["id"].DeepClone(),
+				["num"] = record["number"]?.DeepClone(),
+				["cashOrderNumber"] = record["cashOrderNumber"]?.DeepClone(),
 				["date"] = record["date"]?.DeepClone(),
 				["sum"] = Math.Abs(Number(record["sum"])),
 				["type"] = record["type"]?.DeepClone(),

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 using Brarovo.UI;
+using Brarovo.Framework.UI.Common;
+using Brarovo.UI.BankStatements;
 using Brarovo.UI.Common;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -45,6 +48,38 @@ namespace Finance.Tests
             var saved = FinanceServer.WaitFor<User>(user.Id);
             Assert.Equal("Anna Cook", saved.Name);
             Assert.Equal("555-01", saved.Phone);
+        }
+
+        [Fact]
+        public void ASupplierPaidFromTheCashBookGetsItsBankDetailsForTheExportFromItsCard()
+        {
+            var supplier = new User(Guid.NewGuid()) { Name = "Bakery", Supplier = true };
+            using (var dialog = new UserCardDialog())
+            {
+                dialog.UserCardView.SetData(UserType.PARTNER, supplier);
+                ScreenSetup.Field<TextEdit>(dialog.UserCardView, "textTaxpayerId").Text = "7702000022";
+                ScreenSetup.Field<TextEdit>(dialog.UserCardView, "textSettlementAccount").Text = "40702810000000000002";
+                ScreenSetup.Field<TextEdit>(dialog.UserCardView, "textBank").Text = "Sea bank";
+                ScreenSetup.Field<TextEdit>(dialog.UserCardView, "textBik").Text = "044525001";
+                ScreenSetup.Field<TextEdit>(dialog.UserCardView, "textCorrespondentAccount").Text = "30101810400000000226";
+                Ok(dialog);
+            }
+            // The bank book's payment to the supplier, numbered as the user typed it, is opened for export.
+            var payment = new AccountRegisterRecord(Guid.NewGuid(), DateTime.Today, "17", TransactionType.CUSTOM, CafeSetup.INSTANCE.ChartOfAccounts.SuppliersAccount, -40m) { CounterAgent = FinanceServer.WaitFor<User>(supplier.Id) };
+            FinanceServer.Store(new AccountRecordList { Account = CafeSetup.INSTANCE.ChartOfAccounts.BankAssets, StartBalance = 0, Records = new List<AccountRegisterRecord> { payment } });
+            ExportBankStatementsHelper.OpenByAccountRegisterRecords(null, new[] { payment });
+            try
+            {
+                var form = (ExportBankStatementsForm)TabManager.INSTANCE.GetControlById(ExportBankStatementsTab.Id);
+                var record = ScreenSetup.Field<System.Collections.IEnumerable>(form, "records").Cast<ExportBankStatementsRecord>().Single();
+                Assert.Equal("17", record.Num);
+                Assert.Equal("Sea bank", record.Recipient.Bank);
+                Assert.True(record.CheckRecipient().NotFailed);
+            }
+            finally
+            {
+                TabManager.INSTANCE.DeleteTab(ExportBankStatementsTab.Id);
+            }
         }
 
         [Fact]

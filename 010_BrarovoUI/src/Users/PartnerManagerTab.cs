@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Brarovo.Data;
+using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 
 namespace Brarovo.UI.Users
@@ -21,6 +22,16 @@ namespace Brarovo.UI.Users
         protected override IEnumerable<User> LoadRecords()
         {
             return EntityManager.INSTANCE.GetAllNotDeleted<User>(user => userType == UserType.CUSTOMER ? user.Client : user.Supplier);
+        }
+
+        /// <summary>A counteragent opens in its card, where its tax numbers and bank details are kept.</summary>
+        protected override void Open(User record)
+        {
+            using (var dialog = new UserCardDialog())
+            {
+                dialog.UserCardView.SetData(userType, record);
+                dialog.ShowDialog(MainFormInstance.MainForm);
+            }
         }
 
         protected override string[] Fields
