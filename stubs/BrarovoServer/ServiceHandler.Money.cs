@@ -205,6 +205,24 @@ namespace BrarovoServer
 		}
 
 		/// <summary>
+		/// Each bank statement payment loaded (BankStatementTransaction) is a record of its account's
+		/// register against its correspondent account and counteragent, of the type of imported
+		/// statements, positive for an incoming payment, negative for an outgoing one.
+		/// </summary>
+		private void BookBankStatements(JToken transactions)
+		{
+			Book((transactions as JArray ?? new JArray()).OfType<JObject>().Select(t =>
+			{
+				var sum = Number(Field(t, "sum"));
+				var record = RegisterRecord(Field(t, "account"), Field(t, "corrAccount"), Field(t, "counteragent"), Field(t, "date"),
+					TransactionTypeOf("IMPORTED_BANK_STATEMENT"), Field(t, "department"), (bool?)Field(t, "incoming") == true ? sum : -sum, Field(t, "comment"));
+				record["cashFlowCategory"] = Field(t, "cashFlowCategory")?.DeepClone();
+				record["conception"] = Field(t, "conception")?.DeepClone();
+				return record;
+			}).ToList());
+		}
+
+		/// <summary>
 		/// Money paid to the user in the interval (args[0]) as register records of the type (the
 		/// report's rows are of every department, and so are these sums).
 		/// </summary>

@@ -365,6 +365,11 @@ namespace BrarovoServer
 			{
 				return BudgetPlanWithFacts((JObject)args[0], args[2].Type == JTokenType.Boolean && (bool)args[2], true);
 			}
+			// importBankStatements(transactions): booked (see BookBankStatements), and kept as sent below.
+			if (method == "importBankStatements" && args.Count == 1)
+			{
+				BookBankStatements(args[0]);
+			}
 			if (method == "addPayInOrOutByDepartments" && args.Count == 12)
 			{
 				AddPayInOrOut(args);

@@ -233,6 +233,56 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void PaymentsLoadedFromAStatementAreListedInTheBankAccountsCashBook()
+        {
+            var bank = new Account(Guid.NewGuid(), new LocalizableValue("Statement bank"), AccountType.CASH);
+            var ownPerson = new JurPerson(Guid.NewGuid()) { Inn = "7701000061", BankStatementAccountIn = bank, BankStatementAccountOut = bank };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { bank, ownPerson });
+            FinanceServer.Store(new AccountRecordList { Account = bank, StartBalance = 0, Records = new List<AccountRegisterRecord>() });
+            Edition.CurrentEdition = BackVisualizationMode.BACK_OFFICE;
+            CompanySetup.INSTANCE.Department = new DepartmentEntity(Guid.NewGuid()) { Name = "Restaurant", Parent = ownPerson };
+            var path = Path.Combine(Path.GetTempPath(), "statement-" + Guid.NewGuid() + ".txt");
+            File.WriteAllLines(path, new[]
+            {
+                "1CClientBankExchange", "ВерсияФормата=1.02", "Кодировка=Windows", "Отправитель=Банк",
+                "СекцияДокумент=Платежное поручение", "Номер=21", "Дата=10.03.2026", "Сумма=500.00",
+                "ПлательщикИНН=7702000062", "ПолучательИНН=7701000061", "ДатаПоступило=10.03.2026", "КонецДокумента",
+                "СекцияДокумент=Платежное поручение", "Номер=22", "Дата=11.03.2026", "Сумма=120.50",
+                "ПлательщикИНН=7701000061", "ПолучательИНН=7702000063", "ДатаСписано=11.03.2026", "КонецДокумента",
+                "КонецФайла"
+            }, Encoding.GetEncoding("windows-1251"));
+            try
+            {
+                TabManager.INSTANCE.AddOrSelectPage(new LoadBankStatementsTab("Bank statements"));
+                var form = (LoadBankStatementsForm)TabManager.INSTANCE.GetControlById("LoadBankStatementsTab");
+                Field<Control>(form, "buttonEditFilePath").Text = path;
+                using (var window = new Form())
+                {
+                    window.Controls.Add(form);
+                    window.Show();
+                    form.buttonGetData.PerformClick();
+                    // The user picks each payment's correspondent account and ticks both rows for loading.
+                    var rows = Field<IList<LoadBankStatementRecord>>(form, "records").ToList();
+                    rows.ForEach(row => { row.CorrAccount = Suppliers; row.ReadyToLoad = true; });
+                    form.buttonLoad.PerformClick();
+                }
+                TabManager.INSTANCE.DeleteTab("LoadBankStatementsTab");
+
+                // The bank account's cash book lists both payments by their dates, the incoming one as money in.
+                TabManager.INSTANCE.AddOrSelectPage(new CashBookTab("Cash book", bank, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31)));
+                var id = CashBookTab.CalcId(bank, (User)null);
+                var records = Field<List<AccountRegisterRecord>>((CashBook)TabManager.INSTANCE.GetControlById(id), "records").Where(r => r.Type == TransactionType.IMPORTED_BANK_STATEMENT).ToList();
+                TabManager.INSTANCE.DeleteTab(id);
+                Assert.Equal(new[] { 500m, -120.50m }, records.Select(r => r.Sum.Value));
+                Assert.Equal(new[] { new DateTime(2026, 3, 10), new DateTime(2026, 3, 11) }, records.Select(r => r.Date.Value.Date));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void AStatementsPaymentIsOfferedTheUnpaidInvoiceOfItsSupplier()
         {
             var bank = new Account(Guid.NewGuid(), new LocalizableValue("Bank"), AccountType.CASH);
