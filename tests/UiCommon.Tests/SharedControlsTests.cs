@@ -75,6 +75,34 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void PeriodControlTakesAWholeDateTypedOverItsSelectedEndDate()
+        {
+            var control = new PeriodControl();
+            control.SetPeriod(DatePeriod.CUSTOM);
+            control.DateFrom = new DateTime(2026, 12, 1);
+            control.DateTo = new DateTime(2026, 12, 16);
+            using (var window = new System.Windows.Forms.Form())
+            {
+                window.Controls.Add(control);
+                window.Show();
+                var edit = (DevExpress.XtraEditors.DateEdit)typeof(PeriodControl).GetField("endDateEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var picker = edit.Controls.OfType<System.Windows.Forms.DateTimePicker>().Single();
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                Action<System.Windows.Forms.Keys> key = keys => typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", flags).Invoke(picker, new object[] { new System.Windows.Forms.KeyEventArgs(keys) });
+                // The user is in the day of the date (the first Right selects the month), selects the whole field and types a date.
+                key(System.Windows.Forms.Keys.Right);
+                key(System.Windows.Forms.Keys.Right);
+                key(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.A);
+                foreach (var typed in "12/31/2026")
+                    typeof(System.Windows.Forms.Control).GetMethod("OnKeyPress", flags).Invoke(picker, new object[] { new System.Windows.Forms.KeyPressEventArgs(typed) });
+                key(System.Windows.Forms.Keys.Right);
+            }
+
+            Assert.Equal(new DateTime(2026, 12, 1), control.DateFrom);
+            Assert.Equal(new DateTime(2026, 12, 31), control.DateTo);
+        }
+
+        [Fact]
         public void ProductModelWithoutDishesFindsAStoredGoodButNotADish()
         {
             var milk = new Product(Guid.NewGuid()) { NameLocal = "Milk", Type = ProductType.GOODS };

@@ -34,6 +34,18 @@ namespace DevExpress.XtraEditors
                 e.Handled = true;
                 OnKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Right));
             }
+
+            /// <summary>Ctrl+A selects the whole date, as in a text editor: a date typed next fills it from its first part (Mono's picker wraps from its first part to its last).</summary>
+            protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
+            {
+                if (e.KeyData != (System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.A)) { base.OnKeyDown(e); return; }
+                e.Handled = true;
+                var selected = typeof(System.Windows.Forms.DateTimePicker).GetMethod("GetSelectedPartIndex", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                if (selected == null) return;
+                for (int part = (int)selected.Invoke(this, null), previous = int.MaxValue; part < previous; previous = part, part = (int)selected.Invoke(this, null))
+                    base.OnKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Left));
+                base.OnKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Right));
+            }
         }
 
         private System.Windows.Forms.MonthCalendar calendar;
