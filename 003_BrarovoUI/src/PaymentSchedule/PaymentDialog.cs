@@ -115,9 +115,9 @@ namespace Brarovo.UI.PaymentSchedule
             model.DueDate = dateEditDate.DateTime;
             model.WriteoffAccount = completionWriteoffAccount.EditValue as Account;
             model.ExpenseAccount = completionExpenseAccount.EditValue as Account;
-            // This parse relies on ValidateSum having passed first. buttonOk_Click calls UiToModel
+            // This cast relies on ValidateSum having passed first. buttonOk_Click calls UiToModel
             // only after ValidateControls returns true.
-            model.Sum = decimal.Parse(textEditSum.Text);
+            model.Sum = (decimal)textEditSum.EditValue;
             model.Counteragent = completionCounteragent.EditValue as User;
             model.Department = comboDepartment.FirstCheckedDepartmentEntity;
             model.CashFlowCategory = completionCashFlowCategory.EditValue as CashFlowCategory;

@@ -99,10 +99,9 @@ namespace Brarovo.UI.PaymentSchedule
         /// <returns>true - если сумма прошла валидацию, иначе false.</returns>
         public static bool ValidateSum(IWin32Window owner, TextEdit textEditSum)
         {
-            decimal sum;
-            // TryParse uses the current culture, so the decimal separator follows the user's
-            // locale. Zero, negative and unparsable text all fail, e.g. "0" and "-5".
-            return ValidateControl(owner, !decimal.TryParse(textEditSum.Text, out sum) || sum <= 0, Resources.PaymentDialogIncorrectSumError,
+            // The editor's value is read, not its text: the text groups digits with a space
+            // ("1 200.0000"), which the current culture may not parse. Zero, negative and empty all fail.
+            return ValidateControl(owner, !(textEditSum.EditValue is decimal sum) || sum <= 0, Resources.PaymentDialogIncorrectSumError,
                 () =>
                 {
                     textEditSum.Focus();

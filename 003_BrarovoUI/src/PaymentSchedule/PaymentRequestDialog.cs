@@ -246,7 +246,7 @@ namespace Brarovo.UI.PaymentSchedule
                 : dateEditFrom.DateTime;
             model.WriteoffAccount = completionWriteoffAccount.EditValue as Account;
             model.ExpenseAccount = completionExpenseAccount.EditValue as Account;
-            model.Sum = decimal.Parse(textEditSum.Text);
+            model.Sum = (decimal)textEditSum.EditValue;
             model.Counteragent = completionCounteragent.EditValue as User;
             model.CashFlowCategory = completionCashFlowCategory.EditValue as CashFlowCategory;
             model.Conception = Conception;
