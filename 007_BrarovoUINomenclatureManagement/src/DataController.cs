@@ -223,6 +223,13 @@ namespace Brarovo.UI.NomenclatureManagement
             {
                 ApplyProductParent(productData.Parent);
             }
+
+            // A type given at creation (a service from the services list) gets its settings as a
+            // type chosen in the card does: "cooked with the main dish", whose box it hides.
+            if (data.BaseProduct == null)
+            {
+                productData_TypeChanged(this, EventArgs.Empty);
+            }
         }
         
         private void ApplyProductParent(ProductGroup productGroup)

@@ -278,6 +278,35 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void CreateInTheServicesListSavesANewServiceWithoutACookingPlace()
+        {
+            var category = Save(new AccountingCategory(Guid.NewGuid()) { Name = "Услуги" });
+            var messages = new List<string>();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.OK; };
+            var tab = new NomenclatureTab("Услуги", ProductType.SERVICE);
+            TabManager.INSTANCE.AddOrSelectPage(tab);
+            var control = TabManager.INSTANCE.GetControlById(tab.GetTabPageId());
+
+            ((Button)control.Controls.Find("buttonCreate", true).Single()).PerformClick();
+            var card = Card();
+            try
+            {
+                // The card's box "cooked with the main dish" is hidden for a service; no cooking place is chosen.
+                card.ProductEditor.MainTab.textEditName.Text = "Уборка";
+                ((DevExpress.XtraEditors.BaseEdit)typeof(ProductEditorMain).GetField("comboBoxBuhCategory", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(card.ProductEditor.MainTab)).EditValue = category;
+                card.ProductEditor.OnBrarovoOk();
+            }
+            finally
+            {
+                if (card.Visible)
+                    card.ProductEditor.OnBrarovoCancel();
+            }
+
+            Assert.Empty(messages);
+            Until(() => EntityManager.INSTANCE.GetAll<Product>(p => p.NameLocal == "Уборка" && p.Type == ProductType.SERVICE).Any(), "the new service did not reach the server");
+        }
+
+        [Fact]
         public void CopyOpensACardOfACopyThatSavesAsANewProduct()
         {
             var borscht = SaveDish("Борщ");
