@@ -37,7 +37,7 @@ namespace Finance.Tests
                     window.Show();
                     var requests = ((Control)ScreenSetup.Field<DevExpress.XtraTab.XtraTabPage>(manager, "tabPaymentRequests")).Controls.Cast<Control>().Single();
 
-                    // The user types the number, the name and the sum, picks the type and confirms.
+                    // The user types the number, the name and the sum, picks the type, ticks the departments and confirms.
                     using (var timer = new Timer { Interval = 100 })
                     {
                         timer.Tick += (sender, args) =>
@@ -52,6 +52,8 @@ namespace Finance.Tests
                             sum.SelectAll();
                             sum.SelectedText = "1200";
                             ScreenSetup.Field<BaseEdit>(dialog, "comboBoxType").EditValue = ScheduledPaymentType.SCHEDULED_OUTGOING_PAYMENT;
+                            dialog.GetType().GetProperty("Departments", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog,
+                                new HashSet<DepartmentEntity>(Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>()));
                             dialog.GetType().GetMethod("buttonOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
                             if (dialog.DialogResult != DialogResult.OK)
                                 dialog.DialogResult = DialogResult.Cancel;
