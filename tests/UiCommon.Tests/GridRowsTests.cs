@@ -118,5 +118,25 @@ namespace UiCommon.Tests
             Assert.Equal(0.5m, target[1].Amount);
             Assert.Equal(2, source.Count);
         }
+
+        [Fact]
+        public void AnEditorOpensOverItsRowWhenTheTopRowIsSetPastTheRowsShown()
+        {
+            var lines = new BindingList<Line> { new Line { Name = "opening" }, new Line { Name = "new" } };
+            using (var window = new Form { Width = 400, Height = 300 })
+            {
+                var view = new GridView();
+                view.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Name", Visible = true, VisibleIndex = 0 });
+                window.Controls.Add(new GridControl { Dock = DockStyle.Fill, MainView = view, DataSource = lines });
+                window.Show();
+                // Both rows fit, so the first stays at the top (20 px header, 20 px rows).
+                view.TopRowIndex = view.RowCount - 1;
+                view.FocusedRowHandle = 1;
+                view.ShowEditor();
+
+                Assert.Equal(40, view.ActiveEditor.Top);
+                Assert.Equal(1, view.CalcHitInfo(new System.Drawing.Point(5, 45)).RowHandle);
+            }
+        }
     }
 }

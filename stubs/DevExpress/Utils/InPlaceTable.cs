@@ -133,12 +133,27 @@ namespace DevExpress.Utils
         /// <summary>The top of the rows: below the header when it is shown.</summary>
         public int RowsTop => ColumnHeadersVisible ? ColumnHeadersHeight : 0;
 
+        /// <summary>
+        /// The row shown at the top of the rows: Mono's FirstDisplayedScrollingRowIndex only keeps the value set (a grid's
+        /// top row past the last page, while all rows show from the first), but its row rectangles are empty above that row.
+        /// </summary>
+        private int FirstShownRow()
+        {
+            int low = 0, high = Rows.Count - 1;
+            while (low < high)
+            {
+                var middle = (low + high) / 2;
+                if (GetRowDisplayRectangle(middle, false).Height > 0) high = middle; else low = middle + 1;
+            }
+            return low;
+        }
+
         /// <summary>The shown row under a point of the table (-1 for none), from the row heights and the vertical scroll position.</summary>
         public int RowAt(int y)
         {
             if (y < RowsTop) return -1;
             var top = RowsTop;
-            for (var row = System.Math.Max(0, FirstDisplayedScrollingRowIndex); row < Rows.Count; row++)
+            for (var row = FirstShownRow(); row < Rows.Count; row++)
             {
                 if (!Rows[row].Visible) continue;
                 if (y < top + Rows[row].Height) return row;
@@ -164,7 +179,7 @@ namespace DevExpress.Utils
         {
             if (row < 0 || row >= Rows.Count || columnIndex < 0 || columnIndex >= Columns.Count) return System.Drawing.Rectangle.Empty;
             var top = RowsTop;
-            var first = System.Math.Max(0, FirstDisplayedScrollingRowIndex);
+            var first = FirstShownRow();
             if (row < first) return System.Drawing.Rectangle.Empty;
             for (var i = first; i < row; i++) if (Rows[i].Visible) top += Rows[i].Height;
             var left = (RowHeadersVisible ? RowHeadersWidth : 0) - HorizontalScrollingOffset;
