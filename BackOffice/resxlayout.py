@@ -22,7 +22,9 @@ itself (a property the code sets gets no entry). One rule for every file:
   own design showing one) takes the room left
   (so does an empty row between others in a table the class's code adds controls to); a row the code
   of the class or of a class built on it puts a control in holds it too, and such a table docked at
-  the top, itself or in a container it fills, sizes to its content (AutoSize);
+  the top, itself or in a container it fills, sizes to its content (AutoSize); a table whose height
+  the code gives the form (Height = table.Height) sizes to the rows it shows, all sized to their
+  content, and the form to it (AutoSize, GrowAndShrink);
   each child fills its cell (without margins where the code makes the table too low for them, and
   its captions on one line where it is too low even so);
 - elsewhere controls docked by the code (or by their kind: strips, bar dock controls, an auto-hide
@@ -525,6 +527,10 @@ class Layout:
         self.stretch_rows = {}   # table -> whether each row holds a large control
         self.rows_memo = {}      # table -> the rows the code puts its controls in
         self.scrolls = False     # the class scrolls: its controls stand at the top and left
+        # a table whose height the code gives the form (Height = table.Height): the form is fitted to it
+        src = ' '.join(world.class_src.get(t, '') for t in world.chain(d.cls))
+        self.fitted = set(re.findall(r'(?<![\w.])(?:this\.)?Height\s*=\s*(?:this\.)?(\w+)\.Height\s*;', src)) & {
+            c.field for c in d.root.children if c.kind == 'table' and world.is_form(d.cls)}
 
     def size(self):
         return self.pref(self.d.root)
@@ -940,7 +946,9 @@ class Layout:
         colw = [max(c, 20) for c in colw]
         w = sum(colw)
         h = sum(rowh)
-        # rows are sized to their content; a row holding a large control takes the room left
+        # rows are sized to their content; a row holding a large control takes the room left, but in a
+        # table the form is fitted to, where a hidden control's row takes no room
+        if n.field in self.fitted: rowstretch = [False] * nrows
         self.stretch_rows[n.field] = rowstretch
         return (w, max(h, 20), any(rowstretch)), ncols, nrows, cells, rowh, colw
 
@@ -1058,10 +1066,11 @@ T_ANCHOR = 'System.Windows.Forms.AnchorStyles, System.Windows.Forms'
 T_BOOL = 'System.Boolean, mscorlib'
 T_INT = 'System.Int32, mscorlib'
 T_PADDING = 'System.Windows.Forms.Padding, System.Windows.Forms'
+T_AUTOSIZE = 'System.Windows.Forms.AutoSizeMode, System.Windows.Forms'
 T_STRING = 'string'
 T_TLS = 'binary'  # a TableLayoutSettings, binary-serialized: Mono takes only a deserialized one
 # The entries this script owns; whatever else a .resx holds stays.
-OWNED = ('Location', 'Size', 'ClientSize', 'Dock', 'Anchor', 'AutoSize', 'AutoScroll', 'TabIndex', 'LayoutSettings', 'Margin',
+OWNED = ('Location', 'Size', 'ClientSize', 'Dock', 'Anchor', 'AutoSize', 'AutoSizeMode', 'AutoScroll', 'TabIndex', 'LayoutSettings', 'Margin',
          'ColumnCount', 'RowCount', 'SplitterDistance', 'SplitterPosition')
 
 class Writer:
@@ -1192,7 +1201,13 @@ class Writer:
         placed = sorted([c for c in n.children if c.field in place], key=lambda c: (place[c.field][1][1], place[c.field][1][0]))
         for c in placed:
             how, rect = place[c.field]
-            if how in ('Top', 'Bottom', 'Left', 'Right', 'Fill'):
+            if c.field in L.fitted:
+                # a table whose height the code gives the form sizes to the rows it shows, the form to it
+                self.bounds(c, rect)
+                for g in (c, n):
+                    self.put(g, 'AutoSize', T_BOOL, 'True')
+                    self.put(g, 'AutoSizeMode', T_AUTOSIZE, 'GrowAndShrink')
+            elif how in ('Top', 'Bottom', 'Left', 'Right', 'Fill'):
                 self.bounds(c, rect, dock=None if c.kind in ('strip', 'status') else how)
                 t = c.children[0] if c.kind == 'container' and len(c.children) == 1 else c
                 if how == 'Top' and t.kind == 'table' and not L.table(t)[0][2] and L.code_rows(t):

@@ -117,6 +117,35 @@ namespace Start.Tests
         }
 
         [Fact]
+        public void LoginFormKeepsItsSizeAcrossItsStates()
+        {
+            // Each login attempt shows the progress and then the credentials again; the form fits
+            // the rows it shows, so it comes back to its size with its buttons inside it.
+            var fields = BindingFlags.Instance | BindingFlags.NonPublic;
+            using (var loginForm = new LoginForm())
+            {
+                loginForm.CurrentState = LoginForm.LoginFromState.Short;
+                loginForm.Show();
+                Application.DoEvents();
+                var size = loginForm.ClientSize;
+                for (var i = 0; i < 3; i++)
+                {
+                    loginForm.CurrentState = LoginForm.LoginFromState.Loading;
+                    Application.DoEvents();
+                    loginForm.CurrentState = LoginForm.LoginFromState.Short;
+                    Application.DoEvents();
+                }
+                Assert.Equal(size, loginForm.ClientSize);
+                var buttons = (Control)typeof(LoginForm).GetField("panelControlButtons", fields).GetValue(loginForm);
+                Assert.True(loginForm.ClientRectangle.Contains(loginForm.RectangleToClient(buttons.RectangleToScreen(buttons.ClientRectangle))));
+                // The hidden server chooser's row takes no room: the buttons follow the credentials.
+                var credentials = (Control)typeof(LoginForm).GetField("panelControlAuthData", fields).GetValue(loginForm);
+                Assert.True(buttons.Top - credentials.Bottom < buttons.Height, credentials.Bottom + " " + buttons.Top);
+                loginForm.Close();
+            }
+        }
+
+        [Fact]
         public void WrongPasswordIsRefusedAsAnInvalidLogin()
         {
             if (ServerSession.IsConnected)

@@ -84,7 +84,10 @@ namespace Start.Tests
             typeof(NavigationPanel).GetMethod("ProcessLinkItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(mainControl.NavigationPanel, new[] { startPageItem, startPageItem.Tag });
 
-            Assert.IsType<StartPageControl>(TabManager.INSTANCE.GetCurrentControl());
+            var page = Assert.IsType<StartPageControl>(TabManager.INSTANCE.GetCurrentControl());
+            // The news block's title comes from the page's resources, not the block's own default.
+            var block = (StartPageRichTextBlock)typeof(StartPageControl).GetField("startPageRichTextBlockGlobalNews", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            Assert.Equal("startPageRichTextBlockGlobalNews.Title", block.Title);
         }
 
         [Fact]
