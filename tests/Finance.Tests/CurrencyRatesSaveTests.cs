@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Brarovo.Data;
@@ -59,6 +60,35 @@ namespace Finance.Tests
             control.GetType().GetMethod("btnSave_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
 
             Assert.Contains(ServiceClientFactory.CurrencyRateService.GetRates(null, null, null).CallSync(), r => r.Currency != null && r.Currency.Id == euro.Id && r.Rate == 95.5m);
+        }
+
+        [Fact]
+        public void ASavedRateIsShownWhenTheRatesScreenOpensAgain()
+        {
+            ScreenSetup.Ensure();
+            Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
+            var dollar = new CurrencyEntity(Guid.NewGuid()) { IsoName = "USD", ShortNameForGui = "$" };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { dollar });
+            var rate = new CurrencyRate(Guid.NewGuid()) { Currency = dollar, DateFrom = DateTime.Today, Rate = 90.5m };
+            ServiceClientFactory.CurrencyRateService.ApplyChanges(new List<CurrencyRate> { rate }, new List<CurrencyRate>(), new List<CurrencyRate>()).CallSync();
+
+            // The screen opened again shows the rows it loads in its table.
+            var tab = new CurrencyRateManagerTab("Currency rates");
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+            var table = ScreenSetup.Field<DevExpress.XtraGrid.GridControl>(control, "gridCurrencyRates").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+            Assert.Contains(table.Rows.Cast<System.Windows.Forms.DataGridViewRow>(), row => ((string)row.Cells["Rate"].Value).StartsWith("90"));
+        }
+
+        [Fact]
+        public void ThePeriodChosenInTheRatesScreenIsShownWhenItOpensAgain()
+        {
+            ScreenSetup.Ensure();
+            Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
+            var tab = new CurrencyRateManagerTab("Currency rates");
+            ScreenSetup.Field<Brarovo.UI.Common.PeriodControl>(tab.CreateControl(), "periodControl").SetPeriod(DatePeriod.CURRENT_YEAR);
+
+            Assert.Same(DatePeriod.CURRENT_YEAR, ScreenSetup.Field<Brarovo.UI.Common.PeriodControl>(tab.CreateControl(), "periodControl").DatePeriod);
         }
     }
 }

@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Brarovo.Framework.Data;
+using Newtonsoft.Json;
 
 namespace Brarovo.Data
 {
-    [DataClass("DatePeriod")]
+    [DataClass("DatePeriod"), JsonObject(MemberSerialization.OptIn), JsonConverter(typeof(NamedInstanceConverter))]
     public class DatePeriod
     {
         private DateInterval interval;
@@ -29,6 +30,7 @@ namespace Brarovo.Data
         /// <summary>The periods a user picks from, in the order shown.</summary>
         public static readonly DatePeriod[] VALUES = { TODAY, YESTERDAY, CURRENT_WEEK, LAST_WEEK, CURRENT_MONTH, LAST_MONTH, CURRENT_YEAR, LAST_YEAR, CUSTOM, OPEN_PERIOD };
 
+        [JsonProperty]
         private readonly string name;
 
         private DatePeriod(string name)

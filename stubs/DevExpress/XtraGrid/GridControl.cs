@@ -264,9 +264,11 @@ namespace DevExpress.XtraGrid
             set
             {
                 (mainView as global::DevExpress.XtraGrid.Views.Grid.GridView)?.HideEditor();
-                if (dataSource is System.Windows.Forms.BindingSource previous) { previous.ListChanged -= BindingListChanged; previous.PositionChanged -= BindingPositionChanged; }
+                if (dataSource is System.ComponentModel.IBindingList previous) previous.ListChanged -= BindingListChanged;
+                if (dataSource is System.Windows.Forms.BindingSource previousSource) previousSource.PositionChanged -= BindingPositionChanged;
                 dataSource = value;
-                if (value is System.Windows.Forms.BindingSource binding) { binding.ListChanged += BindingListChanged; binding.PositionChanged += BindingPositionChanged; }
+                if (value is System.ComponentModel.IBindingList binding) binding.ListChanged += BindingListChanged;
+                if (value is System.Windows.Forms.BindingSource bindingSource) bindingSource.PositionChanged += BindingPositionChanged;
                 if (mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view)
                 {
                     view.InvalidateOrder();
@@ -277,7 +279,7 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        /// <summary>Over a binding source the grid shows its list's changes as they come (an open editor's row waits for its close).</summary>
+        /// <summary>Over a binding list or source the grid shows its list's changes as they come (an open editor's row waits for its close).</summary>
         private void BindingListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
             if (!showing && string.IsNullOrEmpty(DataMember) && !(mainView is global::DevExpress.XtraGrid.Views.Base.ColumnView view && view.HasActiveEditor)) ShowRows();
