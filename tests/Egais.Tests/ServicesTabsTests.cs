@@ -117,6 +117,44 @@ namespace Egais.Tests
 			Assert.Contains(product, products);
 		}
 		[Fact]
+		public void TheSupplierBoxShowsItsDropDownAndPlusButtons()
+		{
+			// The program's completion models, whose supplier box offers "+".
+			var models = BrarovoCompletionModels.INSTANCE;
+			DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new BackOfficeCompletionModels());
+			var editor = new IncomingServiceForm { Dock = DockStyle.Fill };
+			using (var window = new Form())
+			try
+			{
+				window.Controls.Add(editor);
+				window.Show();
+				editor.SetData(new IncomingService(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_SERVICE, DateIncoming = DateTime.Today });
+				var box = (BrarovoCompletion)editor.Controls.Find("completionSupplier", true).Single();
+				var buttons = box.Controls.OfType<Button>().Where(b => b.Visible).ToList();
+				Func<ButtonPredefines, string> shown = kind => Picture(buttons.Single(b => b.Tag == box.Properties.Buttons.First(e => e.Kind == kind)));
+				var face = Picture(new Button { Size = buttons[0].Size });
+				// The user tells the drop-down from the "+" by sight, on buttons as low as the box.
+				Assert.NotEqual(face, shown(ButtonPredefines.Combo));
+				Assert.NotEqual(face, shown(ButtonPredefines.Plus));
+				Assert.NotEqual(shown(ButtonPredefines.Combo), shown(ButtonPredefines.Plus));
+			}
+			finally
+			{
+				DiHelper.Container.RegisterInstance(models);
+			}
+		}
+
+		private static string Picture(Control control)
+		{
+			using (var bitmap = new System.Drawing.Bitmap(control.Width, control.Height))
+			using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+			{
+				typeof(Control).GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new PaintEventArgs(graphics, new System.Drawing.Rectangle(System.Drawing.Point.Empty, control.Size)) });
+				return string.Join(",", Enumerable.Range(0, bitmap.Width * bitmap.Height).Select(i => bitmap.GetPixel(i % bitmap.Width, i / bitmap.Width).ToArgb()));
+			}
+		}
+
+		[Fact]
 		public void ANewIncomingServiceIsSavedFromItsEditorAndReadsBack()
 		{
 			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Window cleaning", Num = "S02", Type = ProductType.SERVICE });

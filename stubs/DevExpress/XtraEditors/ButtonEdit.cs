@@ -45,7 +45,7 @@ namespace DevExpress.XtraEditors
                 var button = buttons[i];
                 var shown = buttonControls[i];
                 shown.Tag = button;
-                shown.Text = ButtonText(button);
+                shown.Invalidate();
                 shown.Enabled = button.Enabled;
                 shown.Dock = button.IsLeft ? System.Windows.Forms.DockStyle.Left : System.Windows.Forms.DockStyle.Right;
                 shown.Visible = button.Visible && ShowsButton(button);
@@ -73,28 +73,49 @@ namespace DevExpress.XtraEditors
             base.OnLayout(levent);
         }
 
-        private static string ButtonText(DevExpress.XtraEditors.Controls.EditorButton button)
-        {
-            switch (button.Kind)
-            {
-                case DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis: return "...";
-                case DevExpress.XtraEditors.Controls.ButtonPredefines.Combo: return "▼";
-                case DevExpress.XtraEditors.Controls.ButtonPredefines.Up: return "▲";
-                case DevExpress.XtraEditors.Controls.ButtonPredefines.Plus: return "+";
-                case DevExpress.XtraEditors.Controls.ButtonPredefines.OK: return "OK";
-                case DevExpress.XtraEditors.Controls.ButtonPredefines.Close:
-                case DevExpress.XtraEditors.Controls.ButtonPredefines.Delete: return "×";
-                default: return string.IsNullOrEmpty(button.Caption) ? "..." : button.Caption;
-            }
-        }
-
-        /// <summary>An editor button: clicking it leaves the focus in the editor.</summary>
+        /// <summary>An editor button: clicking it leaves the focus in the editor; it shows its button's kind.</summary>
         private sealed class ButtonControl : System.Windows.Forms.Button
         {
             public ButtonControl()
             {
                 SetStyle(System.Windows.Forms.ControlStyles.Selectable, false);
                 TabStop = false;
+            }
+
+            /// <summary>Draws the kind's glyph plainly in the button's middle (a button too low for a line of text still shows it); a Glyph button its image, else its caption.</summary>
+            protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+            {
+                base.OnPaint(e);
+                if (!(Tag is DevExpress.XtraEditors.Controls.EditorButton button)) return;
+                var g = e.Graphics;
+                var color = Enabled ? ForeColor : System.Drawing.SystemColors.GrayText;
+                int x = ClientSize.Width / 2, y = ClientSize.Height / 2, u = System.Math.Max(2, System.Math.Min(ClientSize.Width, ClientSize.Height) / 5);
+                using (var pen = new System.Drawing.Pen(color, 2))
+                using (var brush = new System.Drawing.SolidBrush(color))
+                {
+                    System.Drawing.Point P(int dx, int dy) => new System.Drawing.Point(x + dx, y + dy);
+                    switch (button.Kind)
+                    {
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Combo:
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Down: g.FillPolygon(brush, new[] { P(-u, -u / 2), P(u + 1, -u / 2), P(0, u / 2 + 1) }); break;
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Up: g.FillPolygon(brush, new[] { P(-u, u / 2), P(u + 1, u / 2), P(0, -u / 2 - 1) }); break;
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Left: g.FillPolygon(brush, new[] { P(u / 2, -u), P(u / 2, u + 1), P(-u / 2 - 1, 0) }); break;
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Right: g.FillPolygon(brush, new[] { P(-u / 2, -u), P(-u / 2, u + 1), P(u / 2 + 1, 0) }); break;
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Plus: g.DrawLine(pen, P(-u, 0), P(u, 0)); g.DrawLine(pen, P(0, -u), P(0, u)); break;
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Minus: g.DrawLine(pen, P(-u, 0), P(u, 0)); break;
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis: for (var i = -1; i <= 1; i++) g.FillRectangle(brush, x + i * (u + 1) - 1, y + u / 2, 2, 2); break;
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Close:
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Delete:
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Clear: g.DrawLine(pen, P(-u, -u), P(u, u)); g.DrawLine(pen, P(-u, u), P(u, -u)); break;
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.OK: g.DrawLines(pen, new[] { P(-u, 0), P(-u / 3, u * 2 / 3), P(u, -u) }); break;
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Search: g.DrawEllipse(pen, x - u, y - u, u * 3 / 2, u * 3 / 2); g.DrawLine(pen, P(u / 2, u / 2), P(u, u)); break;
+                        default:
+                            if (button.Image != null) g.DrawImage(button.Image, x - button.Image.Width / 2, y - button.Image.Height / 2, button.Image.Width, button.Image.Height);
+                            else using (var format = new System.Drawing.StringFormat { Alignment = System.Drawing.StringAlignment.Center, LineAlignment = System.Drawing.StringAlignment.Center, FormatFlags = System.Drawing.StringFormatFlags.NoWrap })
+                                g.DrawString(button.Caption, Font, brush, ClientRectangle, format);
+                            break;
+                    }
+                }
             }
         }
     }

@@ -11,5 +11,13 @@ namespace DevExpress.XtraEditors.Controls
         Plus,
         OK,
         Delete,
+        /// <summary>Shows the button's image, or its caption.</summary>
+        Glyph,
+        Minus,
+        Down,
+        Left,
+        Right,
+        Search,
+        Clear,
     }
 }
