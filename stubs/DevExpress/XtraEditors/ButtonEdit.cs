@@ -82,7 +82,7 @@ namespace DevExpress.XtraEditors
                 TabStop = false;
             }
 
-            /// <summary>Draws the kind's glyph plainly in the button's middle (a button too low for a line of text still shows it); a Glyph button its image, else its caption.</summary>
+            /// <summary>Draws the kind's glyph plainly in the button's middle (a button too low for a line of text still shows it); another kind its image, else its caption.</summary>
             protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
             {
                 base.OnPaint(e);
@@ -96,19 +96,13 @@ namespace DevExpress.XtraEditors
                     System.Drawing.Point P(int dx, int dy) => new System.Drawing.Point(x + dx, y + dy);
                     switch (button.Kind)
                     {
-                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Combo:
-                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Down: g.FillPolygon(brush, new[] { P(-u, -u / 2), P(u + 1, -u / 2), P(0, u / 2 + 1) }); break;
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Combo: g.FillPolygon(brush, new[] { P(-u, -u / 2), P(u + 1, -u / 2), P(0, u / 2 + 1) }); break;
                         case DevExpress.XtraEditors.Controls.ButtonPredefines.Up: g.FillPolygon(brush, new[] { P(-u, u / 2), P(u + 1, u / 2), P(0, -u / 2 - 1) }); break;
-                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Left: g.FillPolygon(brush, new[] { P(u / 2, -u), P(u / 2, u + 1), P(-u / 2 - 1, 0) }); break;
-                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Right: g.FillPolygon(brush, new[] { P(-u / 2, -u), P(-u / 2, u + 1), P(u / 2 + 1, 0) }); break;
                         case DevExpress.XtraEditors.Controls.ButtonPredefines.Plus: g.DrawLine(pen, P(-u, 0), P(u, 0)); g.DrawLine(pen, P(0, -u), P(0, u)); break;
-                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Minus: g.DrawLine(pen, P(-u, 0), P(u, 0)); break;
                         case DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis: for (var i = -1; i <= 1; i++) g.FillRectangle(brush, x + i * (u + 1) - 1, y + u / 2, 2, 2); break;
                         case DevExpress.XtraEditors.Controls.ButtonPredefines.Close:
-                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Delete:
-                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Clear: g.DrawLine(pen, P(-u, -u), P(u, u)); g.DrawLine(pen, P(-u, u), P(u, -u)); break;
+                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Delete: g.DrawLine(pen, P(-u, -u), P(u, u)); g.DrawLine(pen, P(-u, u), P(u, -u)); break;
                         case DevExpress.XtraEditors.Controls.ButtonPredefines.OK: g.DrawLines(pen, new[] { P(-u, 0), P(-u / 3, u * 2 / 3), P(u, -u) }); break;
-                        case DevExpress.XtraEditors.Controls.ButtonPredefines.Search: g.DrawEllipse(pen, x - u, y - u, u * 3 / 2, u * 3 / 2); g.DrawLine(pen, P(u / 2, u / 2), P(u, u)); break;
                         default:
                             if (button.Image != null) g.DrawImage(button.Image, x - button.Image.Width / 2, y - button.Image.Height / 2, button.Image.Width, button.Image.Height);
                             else using (var format = new System.Drawing.StringFormat { Alignment = System.Drawing.StringAlignment.Center, LineAlignment = System.Drawing.StringAlignment.Center, FormatFlags = System.Drawing.StringFormatFlags.NoWrap })

@@ -11,13 +11,5 @@ namespace DevExpress.XtraEditors.Controls
         Plus,
         OK,
         Delete,
-        /// <summary>Shows the button's image, or its caption.</summary>
-        Glyph,
-        Minus,
-        Down,
-        Left,
-        Right,
-        Search,
-        Clear,
     }
 }
