@@ -58,8 +58,9 @@ itself (a property the code sets gets no entry). One rule for every file:
   drop-down only, takes no place; a control class of the parts with no designer is as large as what
   its code adds;
 - labels size to their text; a form's client size holds its content; the tab order follows the places.
-The controls a base class lays out keep the base's layout; sizes a control class's constructor sets,
-and minimum and maximum sizes, count as set by the code.
+The controls a base class lays out keep the base's layout (so do those the class lays out again that
+stack beside them, and then a class whose controls all keep it keeps the base's size); sizes a control
+class's constructor sets, and minimum and maximum sizes, count as set by the code.
 Run again whenever a designer file changes:  python3 BackOffice/resxlayout.py [file.resx ...]"""
 import os, re, sys, glob, html
 
@@ -1070,15 +1071,30 @@ class Writer:
         # a control a base class lays out keeps the base's layout (the code of the base sets it)
         base = world.base_outputs(d.cls) if d.base_keys else {}
         self.base = base
+        self.L = Layout(world, d)
+        keep = {f for f in d.base_keys if d.nodes[f].key is None}
+        # so does a control this class lays out again that stacks beside controls keeping the base's
+        # places (a place of its own would make no room for them)
+        placed = lambda c: c.field in keep and 'Location' in base.get(c.field, {}) and 'Dock' not in base.get(c.field, {})
+        kept, grown = set(keep), True
+        while grown:
+            grown = False
+            for f in d.base_keys - keep:
+                n = d.nodes[f]
+                p = n.parent
+                if (p is not None and p.kind not in ('table', 'tabs', 'split', 'flow', 'layout') and not self.L.dock_of(n)
+                        and 'Dock' not in base.get(f, {}) and any(placed(c) for c in p.children)):
+                    keep.add(f); grown = True
+        # a class whose controls all keep their places so keeps the base's size
+        if keep != kept and all(c.field in keep for c in d.root.children): keep.add(d.root.field)
         for f in d.base_keys:
             n = d.nodes[f]
             for prop, (typ, value) in base.get(f, {}).items():
-                if n.key is not None: continue
+                if f not in keep: continue
                 if typ == T_POINT: n.code[prop] = 'new Point(%s)' % value
                 elif typ == T_SIZE: n.code[prop] = 'new Size(%s)' % value
                 elif typ == T_DOCK: n.code[prop] = 'DockStyle.' + value
                 else: n.code[prop] = value
-        self.L = Layout(world, d)
 
     def put(self, n, prop, typ, value):
         if n.key is None or prop in n.code: return

@@ -154,6 +154,32 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void PriceDocumentOfProductsWithACookingPlaceIsSavedWithoutAskingForOne()
+		{
+			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+			var hot = client.Save(new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Hot shop" });
+			var soup = client.Save(new Product(Guid.NewGuid()) { Name = "Shchi", Num = "D-51", Type = ProductType.DISH, PlaceType = hot });
+			var tea = client.Save(new Product(Guid.NewGuid()) { Name = "Tea", Num = "G-52", Type = ProductType.GOODS, PlaceType = hot });
+			var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new System.Collections.Generic.List<Product> { soup, tea });
+			TypePrice(editor, soup, "90");
+			TypePrice(editor, tea, "30");
+			editor.SetDocumentNumber("MC-51");
+			var asked = false;
+			System.EventHandler answer = (sender, e) =>
+			{
+				foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<Brarovo.UI.MenuManagement.SelectCookingPlace>().Where(f => f.Visible).ToList())
+				{
+					asked = true;
+					dialog.AcceptButton.PerformClick();
+				}
+			};
+			System.Windows.Forms.Application.Idle += answer;
+			Assert.True(editor.SaveDocument(true));
+			System.Windows.Forms.Application.Idle -= answer;
+			Assert.False(asked);
+		}
+
+		[Fact]
 		public void ATypedPriceShowsAsMoneyAndPutsTheProductOnSale()
 		{
 			var juice = client.Save(new Product(Guid.NewGuid()) { Name = "Mors", Num = "G-41", Type = ProductType.GOODS });

@@ -657,6 +657,27 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void TheCalculationCardForAPeriodOpensForTheFreshLegalEntityThatNamesNoSigners()
+        {
+            using (var dialog = new CalculationCardForPeriodPropertiesDialog(new List<Product>()))
+            {
+                dialog.Show();
+                var leader = (DevExpress.XtraEditors.ComboBoxEdit)typeof(CalculationCardPrintPropertiesDialogBase).GetField("comboBoxLeader", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                Assert.Equal(string.Empty, leader.Text);
+            }
+        }
+
+        [Fact]
+        public void TheCalculationCardForADayShowsEachOfItsControlsApart()
+        {
+            using (var dialog = new Brarovo.UI.NomenclatureManagement.CalculationCardForPeriod.CalculationCardForDayPropertiesDialog(new List<ProductSizeKey>()))
+            {
+                var controls = dialog.Controls.Cast<Control>().ToList();
+                Assert.Empty(controls.SelectMany(a => controls.Where(b => a != b && a.Bounds.IntersectsWith(b.Bounds)), (a, b) => a.Name + " over " + b.Name));
+            }
+        }
+
+        [Fact]
         public void DirectPrintOfTheSelectedDishsChartAsksForThePrinterAndPrintsItsIngredients()
         {
             var kg = MeasureUnit.DefaultKgUnit;

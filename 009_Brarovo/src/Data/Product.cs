@@ -120,8 +120,6 @@ namespace Brarovo.Data
 
         private decimal hotLossPercent;
 
-        private bool hasCookingPlace;
-
         private string groupsHierarchyWithRootGroupPath;
 
         private string fullNameEnglish;
@@ -629,8 +627,7 @@ namespace Brarovo.Data
 
         public bool HasCookingPlace
         {
-            get { return hasCookingPlace; }
-            set { hasCookingPlace = value; }
+            get { return placeType != null; }
         }
 
         public decimal HotLossPercent

@@ -12,6 +12,8 @@ namespace DevExpress.XtraEditors.Controls
         public int IndexOf(object item) { return List.IndexOf(item); }
         public void EndUpdate() { }
         public void BeginUpdate() { }
+        /// <summary>An item may be null, listed as an empty line (CollectionBase refuses null).</summary>
+        protected override void OnValidate(object value) { }
 
         public new System.Collections.Generic.IEnumerator<object> GetEnumerator()
         {
