@@ -587,8 +587,6 @@ namespace Nomenclature.Tests
             var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "кг" });
             var borscht = SaveDish("Борщ");
             borscht.MainUnit = kg;
-            // A dish the server holds as one that may have charts.
-            borscht.MayHaveAssemblyCharts = true;
             Save(borscht);
             var beet = Save(new Product(Guid.NewGuid()) { Name = "Свёкла", Num = "00002", Type = ProductType.GOODS, MainUnit = kg });
             var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, borscht, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
@@ -623,7 +621,6 @@ namespace Nomenclature.Tests
             var soup = SaveDish("Fish soup");
             soup.MainUnit = portion;
             soup.SalePrice = 15m;
-            soup.MayHaveAssemblyCharts = true;
             Save(soup);
             var perch = Save(new Product(Guid.NewGuid()) { Name = "Perch", Num = "00003", Type = ProductType.GOODS, MainUnit = kg });
             var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, soup, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
@@ -657,12 +654,32 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void TheCalculationCardForAPeriodOpensForTheFreshLegalEntityThatNamesNoSigners()
+        {
+            using (var dialog = new CalculationCardForPeriodPropertiesDialog(new List<Product>()))
+            {
+                dialog.Show();
+                var leader = (DevExpress.XtraEditors.ComboBoxEdit)typeof(CalculationCardPrintPropertiesDialogBase).GetField("comboBoxLeader", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                Assert.Equal(string.Empty, leader.Text);
+            }
+        }
+
+        [Fact]
+        public void TheCalculationCardForADayShowsEachOfItsControlsApart()
+        {
+            using (var dialog = new Brarovo.UI.NomenclatureManagement.CalculationCardForPeriod.CalculationCardForDayPropertiesDialog(new List<ProductSizeKey>()))
+            {
+                var controls = dialog.Controls.Cast<Control>().ToList();
+                Assert.Empty(controls.SelectMany(a => controls.Where(b => a != b && a.Bounds.IntersectsWith(b.Bounds)), (a, b) => a.Name + " over " + b.Name));
+            }
+        }
+
+        [Fact]
         public void DirectPrintOfTheSelectedDishsChartAsksForThePrinterAndPrintsItsIngredients()
         {
             var kg = MeasureUnit.DefaultKgUnit;
             var soup = SaveDish("Soup");
             soup.MainUnit = kg;
-            soup.MayHaveAssemblyCharts = true;
             Save(soup);
             var beet = Save(new Product(Guid.NewGuid()) { Name = "Beet", Num = "00002", Type = ProductType.GOODS, MainUnit = kg });
             var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, soup, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };

@@ -616,7 +616,7 @@ namespace Nomenclature.Tests
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
             Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
             var kg = MeasureUnit.DefaultKgUnit;
-            var kvass = new Product(Guid.NewGuid()) { Name = "Kvass", NameLocal = "Kvass", Num = "00031", Type = ProductType.DISH, MainUnit = kg, MayHaveAssemblyCharts = true };
+            var kvass = new Product(Guid.NewGuid()) { Name = "Kvass", NameLocal = "Kvass", Num = "00031", Type = ProductType.DISH, MainUnit = kg };
             Save(kvass);
             var malt = new Product(Guid.NewGuid()) { Name = "Malt", NameLocal = "Malt", Num = "00032", Type = ProductType.GOODS, MainUnit = kg };
             Save(malt);
@@ -663,7 +663,7 @@ namespace Nomenclature.Tests
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
             Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
             var kg = MeasureUnit.DefaultKgUnit;
-            var mors = new Product(Guid.NewGuid()) { Name = "Mors", NameLocal = "Mors", Num = "00041", Type = ProductType.DISH, MainUnit = kg, MayHaveAssemblyCharts = true };
+            var mors = new Product(Guid.NewGuid()) { Name = "Mors", NameLocal = "Mors", Num = "00041", Type = ProductType.DISH, MainUnit = kg };
             Save(mors);
             var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, mors, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
             Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
@@ -716,7 +716,7 @@ namespace Nomenclature.Tests
             var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Bar" };
             Save(category);
             Save(place);
-            var kvass = new Product(Guid.NewGuid()) { Name = "Kvass", NameLocal = "Kvass", Num = "00071", Type = ProductType.DISH, MainUnit = kg, MayHaveAssemblyCharts = true, AccountingCategory = category, PlaceType = place, UseDefaultCookingTime = true };
+            var kvass = new Product(Guid.NewGuid()) { Name = "Kvass", NameLocal = "Kvass", Num = "00071", Type = ProductType.DISH, MainUnit = kg, AccountingCategory = category, PlaceType = place, UseDefaultCookingTime = true };
             var bread = new Product(Guid.NewGuid()) { Name = "Rye bread", NameLocal = "Rye bread", Num = "00072", Type = ProductType.GOODS, MainUnit = kg };
             Save(kvass);
             Save(bread);

@@ -86,8 +86,6 @@ namespace Brarovo.Data
 
         private bool mayHaveDefaultCourse;
 
-        private bool mayHaveAssemblyCharts;
-
         private Dictionary<Store, StoreLevelValue> maximumStoreBalanceLevels = new Dictionary<Store, StoreLevelValue>();
 
         private Dictionary<DepartmentEntity, ProductMarkupSettings> markupSettings = new Dictionary<DepartmentEntity, ProductMarkupSettings>();
@@ -119,8 +117,6 @@ namespace Brarovo.Data
         private List<ProductImage> images = new List<ProductImage>();
 
         private decimal hotLossPercent;
-
-        private bool hasCookingPlace;
 
         private string groupsHierarchyWithRootGroupPath;
 
@@ -629,8 +625,7 @@ namespace Brarovo.Data
 
         public bool HasCookingPlace
         {
-            get { return hasCookingPlace; }
-            set { hasCookingPlace = value; }
+            get { return placeType != null; }
         }
 
         public decimal HotLossPercent
@@ -750,8 +745,7 @@ namespace Brarovo.Data
 
         public bool MayHaveAssemblyCharts
         {
-            get { return mayHaveAssemblyCharts; }
-            set { mayHaveAssemblyCharts = value; }
+            get { return type != null && type.MayHaveAssemblyCharts; }
         }
 
         public bool MayHaveDefaultCourse
