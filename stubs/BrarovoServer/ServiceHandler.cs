@@ -1147,9 +1147,11 @@ namespace BrarovoServer
 				var outgoing = wanted == "OUTGOING_INVOICE";
 				// A sales document's list record is the one its list's filter by generated sales reads.
 				var sales = wanted == "SALES_DOCUMENT";
+				// An incoming return's list record is the one its list's row menu takes.
+				var incomingReturned = wanted == "INCOMING_RETURNED_INVOICE";
 				var record = new JObject
 				{
-					["$type"] = payroll ? "PayrollDocumentListRecord" : service ? "BaseServiceListRecord" : outgoing ? "OutgoingDocumentListRecord" : sales ? "SalesDocumentListRecord" : "AccountingDocumentListRecord",
+					["$type"] = payroll ? "PayrollDocumentListRecord" : service ? "BaseServiceListRecord" : outgoing ? "OutgoingDocumentListRecord" : sales ? "SalesDocumentListRecord" : incomingReturned ? "IncomingReturnedInvoiceListRecord" : "AccountingDocumentListRecord",
 					["documentID"] = item.Id.ToString(),
 					["type"] = type.DeepClone(),
 					["number"] = document["documentNumber"]?.DeepClone(),

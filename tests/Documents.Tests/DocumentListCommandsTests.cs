@@ -113,6 +113,29 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void TheRowMenuOfTheIncomingReturnsListOffersToRecalculateTheIncomePrices()
+		{
+			client.SaveDocument(new IncomingReturnedInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_RETURNED_INVOICE, DocumentNumber = "IRET-MENU", DateIncoming = DateTime.Today });
+			var tab = new Brarovo.UI.Invoices.IncomingReturnedInvoiceTabPage("Incoming returns");
+			var manager = (AbstractDocumentManager)tab.CreateControl();
+			using (var window = new Form())
+			{
+				manager.Dock = DockStyle.Fill;
+				window.Controls.Add(manager);
+				window.Show();
+				Assert.True(tab.LoadData(manager));
+				var view = (GridView)ConnectedClient.GridViewOf(manager);
+				var row = RowOf(view, "IRET-MENU", i => true);
+				Assert.True(row >= 0);
+
+				var menu = new GridViewMenu(view);
+				typeof(AbstractDocumentManager).GetMethod("GenerateRowContexMenu", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(manager, new object[] { view.GetDataSourceRowIndex(row), menu });
+				Assert.True(menu.Items.Cast<DXMenuItem>().Single(i => i.Caption == "IncomingReturnedInvoiceRecalculateIncomePricesButtonText").Enabled);
+			}
+		}
+
+		[Fact]
 		public void ARefreshedListKeepsTheFocusOnTheSameDocument()
 		{
 			var first = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "KEEP-1", DateIncoming = DateTime.Today, Sum = 10m };

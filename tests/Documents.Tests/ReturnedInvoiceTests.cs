@@ -231,6 +231,70 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void AStorePickedWithTheMouseInItsBoxIsSavedWithTheReturnFromACustomer()
+		{
+			SetUpCorporation();
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Terrace " + Guid.NewGuid() });
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Tea room", Supplier = true });
+			WithANewReturnFromACustomerShown(view =>
+			{
+				var controller = ControllerOf(view);
+				((IncomingReturnedInvoiceModel)controller.GetInvoiceModel()).Counteragent = supplier;
+				ViewField<Control>(view, "dateEditIncomingDateTime").Focus();
+
+				// The user clicks the box's arrow, then the store in its list, then OK.
+				Click(ViewField<Control>(view, "completionDefaultStore").Controls.OfType<Button>().First(b => b.Text == "▼"), 2);
+				var list = Application.OpenForms.OfType<DevExpress.XtraEditors.Popup.PopupBaseForm>().Single(f => f.Visible).Controls.OfType<ListView>().Single();
+				Click(list, list.Items.Cast<ListViewItem>().Single(i => i.Text == store.NameLocal).Bounds.Top + 2);
+				var ok = ViewField<Brarovo.UI.Common.BrarovoRefreshOkCancelApplyPanel>(view, "panelRefreshOkCancelApplyPanel").ButtonOK;
+				ok.Focus();
+				ok.PerformClick();
+
+				var saved = Assert.IsType<IncomingReturnedInvoice>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single());
+				Assert.Equal(store.Id, saved.DefaultStore.Id);
+			});
+		}
+
+		/// <summary>A new return from a customer in its tab, shown in a window, as the session's user may make it (the shipped user holds no permissions).</summary>
+		private static void WithANewReturnFromACustomerShown(Action<IncomingReturnedInvoiceView> act)
+		{
+			var tabs = new XtraTabControl { Dock = DockStyle.Fill };
+			TabManager.SetInstance(tabs);
+			var window = new Form();
+			window.Controls.Add(tabs);
+			window.Show();
+			tabs.Visible = true;
+			var user = ServerSession.CurrentSession.GetCurrentUser();
+			var wasAdministrator = user.IsAdministrator;
+			user.IsAdministrator = true;
+			try
+			{
+				new IncomingReturnedInvoiceFactory().ShowNewInvoice();
+				act(Assert.IsType<IncomingReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl()));
+			}
+			finally
+			{
+				user.IsAdministrator = wasAdministrator;
+				TabManager.INSTANCE.DeleteAllTabs();
+				window.Dispose();
+			}
+		}
+
+		private static T ViewField<T>(AbstractInvoiceView view, string name)
+		{
+			return (T)typeof(AbstractInvoiceView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+		}
+
+		/// <summary>A left click at the height <paramref name="y"/> of the control, as the mouse gives it.</summary>
+		private static void Click(Control control, int y)
+		{
+			var e = new MouseEventArgs(MouseButtons.Left, 1, 2, y, 0);
+			foreach (var name in new[] { "OnMouseDown", "OnClick", "OnMouseClick" })
+				typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { name == "OnClick" ? EventArgs.Empty : e });
+			Application.DoEvents();
+		}
+
+		[Fact]
 		public void AReturnedLineOfASizedProductIsSavedWithTheFactorOfItsSize()
 		{
 			SetUpCorporation();

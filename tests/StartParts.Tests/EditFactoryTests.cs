@@ -138,6 +138,40 @@ namespace StartParts.Tests
         }
 
         [Fact]
+        public void TheNameDialogOfThePlusButtonOfAnEmptyStoreBoxStartsEmpty()
+        {
+            using (var window = new Form())
+            {
+                // The store box as an invoice editor shows it: no store chosen, its null text drawn in its place.
+                var box = new BrarovoCompletion();
+                box.Properties.DataModel = new BackOfficeCompletionModels().CreateAnyStore();
+                box.Properties.NullText = "completionDefaultStore.Properties.NullText";
+                box.Properties.ShowAddButton = true;
+                window.Controls.Add(box);
+                window.Show();
+                typeof(Control).GetMethod("OnEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+                var plus = box.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Plus);
+                string offered = null;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    timer.Tick += (sender, args) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<InputBoxDialog>().FirstOrDefault();
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        offered = dialog.TextEdit.Text;
+                        dialog.DialogResult = DialogResult.Cancel;
+                    };
+                    timer.Start();
+                    box.PerformClick(plus);
+                }
+
+                Assert.Equal(string.Empty, offered);
+            }
+        }
+
+        [Fact]
         public void NewPenaltyTypeIsAPenaltyAndNewBonusTypeIsNot()
         {
             var penalty = AnswerNameDialog("Late", () => new PenaltyTypeFormFactory().MakeNewEntity(""));

@@ -38,6 +38,8 @@ namespace DevExpress.XtraEditors
                 if (i == buttonControls.Count)
                 {
                     var control = new ButtonControl();
+                    // A press on a button puts the focus in the editor, as a press anywhere on the editor does.
+                    control.MouseDown += (s, e) => { if (!ContainsFocus) Focus(); };
                     control.Click += (s, e) => PerformClick((DevExpress.XtraEditors.Controls.EditorButton)((System.Windows.Forms.Control)s).Tag);
                     buttonControls.Add(control);
                     Controls.Add(control);
@@ -88,7 +90,7 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        /// <summary>An editor button: clicking it leaves the focus in the editor.</summary>
+        /// <summary>An editor button: it takes no focus of its own, the editor has it.</summary>
         private sealed class ButtonControl : System.Windows.Forms.Button
         {
             public ButtonControl()

@@ -10,14 +10,16 @@ namespace DevExpress.XtraEditors
         private bool showing;
         /// <summary>The text was typed since the value was last shown.</summary>
         private bool typed;
+        /// <summary>The null text stands in the place of no value: it is only drawn, the text is empty.</summary>
+        private bool nullTextShown;
 
         /// <summary>The drop-down list of rows.</summary>
         internal DevExpress.XtraEditors.Popup.PopupLookUpEditForm List => list ?? (list = new DevExpress.XtraEditors.Popup.PopupLookUpEditForm(this));
 
-        /// <summary>The shown text. Setting it shows it and picks the row shown with it (none for an empty or unknown text).</summary>
+        /// <summary>The typed or shown text, empty while the null text is shown (it is only drawn). Setting it shows it and picks the row shown with it (none for an empty or unknown text).</summary>
         public override string Text
         {
-            get => Inner?.Text ?? string.Empty;
+            get => nullTextShown ? string.Empty : Inner?.Text ?? string.Empty;
             set
             {
                 var text = value ?? string.Empty;
@@ -27,16 +29,17 @@ namespace DevExpress.XtraEditors
                     var index = FindRow(text);
                     EditValue = index < 0 ? null : Item.GetRowValue(index, Item.GetRows()[index]);
                 }
-                ShowText(text);
+                ShowText(text, EditValue == null && text == Item.NullText);
             }
         }
 
-        private void ShowText(string text)
+        private void ShowText(string text, bool nullText)
         {
             showing = true;
             try { if (Inner.Text != text) Inner.Text = text; }
             finally { showing = false; }
             typed = false;
+            nullTextShown = nullText;
             // A value shown while the user is in the editor is selected, so what is typed next replaces it.
             if (Inner.Focused) SelectAll();
         }
@@ -52,7 +55,8 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue(object value)
         {
-            ShowText(value == null || value is System.DBNull ? Item.NullText ?? string.Empty : Item.GetDisplayText(value));
+            var none = value == null || value is System.DBNull;
+            ShowText(none ? Item.NullText ?? string.Empty : Item.GetDisplayText(value), none);
         }
 
         protected override System.Windows.Forms.Control CreateInner()
@@ -78,6 +82,7 @@ namespace DevExpress.XtraEditors
         private void OnEditTextChanged()
         {
             typed = true;
+            nullTextShown = false;
             if (Item is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUp)
             {
                 lookUp.DataAdapter.FilterPrefix = Text ?? string.Empty;
@@ -162,7 +167,7 @@ namespace DevExpress.XtraEditors
         {
             base.OnGotFocus(e);
             // The null text shown for no value is replaced by what the user types.
-            if (EditValue == null && !string.IsNullOrEmpty(Item.NullText) && Text == Item.NullText) SelectAll();
+            if (nullTextShown) SelectAll();
         }
 
         /// <summary>Typed text left behind picks the row shown with it, or gives way to the value's text.</summary>
