@@ -243,7 +243,7 @@ namespace Documents.Tests
 				ViewField<Control>(view, "dateEditIncomingDateTime").Focus();
 
 				// The user clicks the box's arrow, then the store in its list, then OK.
-				Click(ViewField<Control>(view, "completionDefaultStore").Controls.OfType<Button>().First(b => b.Text == "▼"), 2);
+				Click(ViewField<Control>(view, "completionDefaultStore").Controls.OfType<Button>().First(b => ((DevExpress.XtraEditors.Controls.EditorButton)b.Tag).Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Combo), 2);
 				var list = Application.OpenForms.OfType<DevExpress.XtraEditors.Popup.PopupBaseForm>().Single(f => f.Visible).Controls.OfType<ListView>().Single();
 				Click(list, list.Items.Cast<ListViewItem>().Single(i => i.Text == store.NameLocal).Bounds.Top + 2);
 				var ok = ViewField<Brarovo.UI.Common.BrarovoRefreshOkCancelApplyPanel>(view, "panelRefreshOkCancelApplyPanel").ButtonOK;
