@@ -35,7 +35,9 @@ itself (a property the code sets gets no entry). One rule for every file:
   edits, charts and lists, a container as high as what it holds (an empty one, which holds what the
   code adds later, as large as a grid; a tab control whose pages hold nothing and get nothing from
   the code is a strip of tabs; a page the code hands with a control to a method of its own that
-  puts it there is as large as that control);
+  puts it there is as large as that control, and a tab control to which such a method adds a page
+  for each control of its own design the code hands it as the largest of them, within a screen's
+  tab page);
 - the first-added large control takes the room left (it fills the parent when nothing else stacks
   there, and so does a container alone in its parent or a control alone in a class); other large
   controls, and containers holding them, take a few rows (MIN_H); when the first-added large control
@@ -604,6 +606,10 @@ class Layout:
             for p in n.children:
                 pw, ph, ps = self.pref(p)
                 w, h, s = max(w, pw), max(h, ph), s or ps
+            for t in self.code_pages(n):
+                # a page the code makes for a control of its own design, within a screen's tab page
+                own = self.w.own_size(t)
+                if own: w, h = max(w, min(own[0], HOST_W)), max(h, min(own[1], HOST_H))
             return (w + 8, h + TAB_HEAD + 4, True)
         if k == 'split':
             p1, p2 = self.split_panels(n)
@@ -648,6 +654,23 @@ class Layout:
                     made = re.search(r'\bnew\s+([\w.]+)\s*\(', call.group(1))
                     return made.group(1).split('.')[-1] if made else ''
         return None
+
+    def code_pages(self, n):
+        """The control classes the class's code hands to a method of its own that adds a page to the
+        tab control n and puts the control handed to it there."""
+        src = ' '.join(self.w.class_src.get(t, '') for t in self.w.chain(self.d.cls))
+        out = []
+        for m in re.finditer(r'\b(\w+)\s*\(([^()]*)\)\s*\{', src):
+            body = method_body(src, m.end() - 1)
+            if not re.search(r'(?<![\w.])(?:this\.)?%s\.TabPages\.(?:Add|Insert)\s*\(' % re.escape(n.field), body): continue
+            params = re.findall(r'(\w+)\s*(?:,|$)', m.group(2))
+            for i, p in enumerate(params):
+                if not re.search(r'(?<![\w.])%s\.Parent\s*=|\.Controls\.Add\(\s*%s\s*\)' % (p, p), body): continue
+                for call in re.finditer(r'(?<![\w.])%s\s*\(' % m.group(1), src):
+                    args = arguments(src, call.end() - 1)
+                    a = re.sub(r'^this\.', '', args[i].strip()) if len(args) == len(params) else ''
+                    out += [self.w.fields[t][a] for t in self.w.chain(self.d.cls) if a in self.w.fields.get(t, {})][:1]
+        return out
 
     def split_panels(self, n):
         p1 = self.d.nodes.get(n.field + '.Panel1') or Node(n.field + '.Panel1')

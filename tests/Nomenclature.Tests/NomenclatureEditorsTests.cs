@@ -9,6 +9,7 @@ using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 using Brarovo.UI.Common;
+using Brarovo.UI.Common.Controls.Tree;
 using Brarovo.UI.NomenclatureManagement;
 using Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsEditor;
 using Server.Tests;
@@ -186,6 +187,44 @@ namespace Nomenclature.Tests
             Assert.NotEqual(DialogResult.OK, RunTagEditor(new ProductTagsEditorDialog(null), "Двойные", "Тег", "Тег"));
 
             Assert.Empty(EntityManager.INSTANCE.GetAll<ProductTagGroup>(g => g.NameLocal == "Без тегов" || g.NameLocal == "Двойные"));
+        }
+
+        [Fact]
+        public void ANewTagGroupIsSelectedByAClickOnItsRow()
+        {
+            var screen = new Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsTab("Tags").CreateControl();
+            using (var window = new Form { Size = new System.Drawing.Size(800, 500) })
+            {
+                screen.Dock = DockStyle.Fill;
+                window.Controls.Add(screen);
+                window.Show();
+                // The screen's New: the group is named, given a tag and saved with OK.
+                EventHandler fill = null;
+                fill = (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<ProductTagsEditorDialog>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    Application.Idle -= fill;
+                    Find(dialog, "textEditGroupName").Text = "Цвет";
+                    ((BindingList<ProductTagsEditorRecord>)((Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid)Find(dialog, "brarovoGrid")).DataSource).Add(new ProductTagsEditorRecord { Name = "Красный" });
+                    ((Button)Find(dialog, "buttonOk")).PerformClick();
+                };
+                Application.Idle += fill;
+                ((Button)screen.Controls.Find("buttonAdd", true).Single()).PerformClick();
+                Application.DoEvents();
+                var tree = (DevExpress.XtraTreeList.TreeList)screen.Controls.Find("treeList", true).Single();
+                var node = tree.GetNodeList().Single(n => tree.GetRecordGood<Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsManager.ProductTagsManagerRecord>(n).Tag == null);
+
+                // A left click on the group's row (below the header row), pressed and released.
+                var table = tree.Controls.OfType<DataGridView>().Single();
+                var click = new MouseEventArgs(MouseButtons.Left, 1, 40, 20 + tree.GetVisibleIndexByNode(node) * 20 + 5, 0);
+                foreach (var raise in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(raise, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(table, new object[] { click });
+
+                Assert.Same(node, tree.FocusedNode);
+                Assert.Equal("Цвет", tree.GetSelectedRecords<Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsManager.ProductTagsManagerRecord>().Single().TagGroup.NameLocal);
+            }
         }
 
         private static DialogResult RunSourceNatureEditor(Brarovo.Data.SourceNature nature, string name, string two, string three, string code)

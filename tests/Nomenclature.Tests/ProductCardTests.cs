@@ -140,6 +140,25 @@ namespace Nomenclature.Tests
             Assert.True(page.Contains(field), field + " lies outside the page " + page);
         }
 
+        [Fact]
+        public void NewProductCardShowsTheLastFieldOfItsMainPageWithinThePage()
+        {
+            System.Drawing.Rectangle field = System.Drawing.Rectangle.Empty, page = System.Drawing.Rectangle.Empty;
+            WithCard(
+                () => new ProductEditFactory().MakeNewEntity("Beetroot"),
+                form =>
+                {
+                    Application.DoEvents();
+                    var main = form.ProductEditor.MainTab;
+                    var openPrice = (Control)typeof(ProductEditorMain).GetField("checkCanSetOpenPrice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                    field = main.Parent.RectangleToClient(openPrice.Parent.RectangleToScreen(openPrice.Bounds));
+                    page = main.Parent.ClientRectangle;
+                    form.ProductEditor.OnBrarovoCancel();
+                });
+
+            Assert.True(page.Contains(field), field + " lies outside the page " + page);
+        }
+
         private static DevExpress.XtraEditors.ComboBoxEdit Combo(ProductEditorMain main, string name)
         {
             return (DevExpress.XtraEditors.ComboBoxEdit)typeof(ProductEditorMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);

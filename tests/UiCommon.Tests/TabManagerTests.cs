@@ -34,6 +34,28 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void TheTabsKeepTheirHeightAfterAnEditorWithAnEmptyCaptionCloses()
+        {
+            var tabs = NewTabs();
+            using (var window = new Form())
+            {
+                tabs.Dock = DockStyle.Fill;
+                window.Controls.Add(tabs);
+                window.Show();
+                TabManager.INSTANCE.AddOrSelectPage(new UserControl(), "Payroll", "payroll", control => true);
+                tabs.Visible = true;
+                var height = tabs.GetTabRect(0).Height;
+                // A saved editor takes its document's caption (here empty) and closes, as its OK does.
+                TabManager.INSTANCE.AddOrSelectPage(new UserControl(), "New payroll", "editor", control => true);
+                TabManager.INSTANCE.SetCurrentTabCaption("");
+                TabManager.INSTANCE.DeleteCurrentTabWithNoCheck();
+
+                Assert.InRange(height, 16, 30);
+                Assert.Equal(height, tabs.GetTabRect(0).Height);
+            }
+        }
+
+        [Fact]
         public void APageWhoseCloseHandlerRefusesStaysOpen()
         {
             var tabs = NewTabs();

@@ -3,6 +3,20 @@ namespace DevExpress.XtraTab
 {
     public class XtraTabControl : System.Windows.Forms.TabControl, System.ComponentModel.ISupportInitialize
     {
+        public XtraTabControl() { KeepHeaderHeight(); }
+
+        protected override void OnFontChanged(System.EventArgs e)
+        {
+            base.OnFontChanged(e);
+            KeepHeaderHeight();
+        }
+
+        /// <summary>
+        /// The strip of tabs is a line of the font high, whatever the captions: Mono measures the first
+        /// page's caption, so an empty one left a strip a few pixels high, also after that page closed.
+        /// </summary>
+        private void KeepHeaderHeight() => ItemSize = new System.Drawing.Size(0, System.Windows.Forms.TextRenderer.MeasureText("a", Font).Height + Padding.Y * 2);
+
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public object Images { get; set; }

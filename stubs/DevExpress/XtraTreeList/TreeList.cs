@@ -549,6 +549,8 @@ namespace DevExpress.XtraTreeList
                 if (!before.CanFocus) return;
                 var old = focusedNode;
                 focusedNode = value;
+                // Without multi-select the selection is the focused node.
+                if (!OptionsSelection.MultiSelect) SelectNode(value);
                 FocusedNodeChanged?.Invoke(this, new global::DevExpress.XtraTreeList.FocusedNodeChangedEventArgs(old, value));
                 AfterFocusNode?.Invoke(this, new global::DevExpress.XtraTreeList.NodeEventArgs { Node = value });
                 ShowFocus();
@@ -791,7 +793,7 @@ namespace DevExpress.XtraTreeList
             {
                 for (var row = 0; row < table.Rows.Count; row++)
                 {
-                    var selected = Selection.Contains(shownNodes[row]) || Selection.Count == 0 && shownNodes[row] == FocusedNode;
+                    var selected = Selection.Contains(shownNodes[row]);
                     if (table.Rows[row].Selected != selected) table.Rows[row].Selected = selected;
                 }
             }
