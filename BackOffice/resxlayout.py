@@ -57,7 +57,9 @@ itself (a property the code sets gets no entry). One rule for every file:
 - a layout control's children stand at their layout items' places; a popup container, shown in its
   drop-down only, takes no place; a control class of the parts with no designer is as large as what
   its code adds;
-- labels size to their text; a form's client size holds its content; the tab order follows the places.
+- labels size to their text, check editors to their Properties.Caption; a radio group holds a line for each
+  item (also those its class's code adds as a written-out list); a form's client size holds its content; the
+  tab order follows the places.
 The controls a base class lays out keep the base's layout; sizes a control class's constructor sets,
 and minimum and maximum sizes, count as set by the code.
 Run again whenever a designer file changes:  python3 BackOffice/resxlayout.py [file.resx ...]"""
@@ -220,6 +222,7 @@ class Node:
         self.code = {}           # properties the code sets: name -> text of the value
         self.spans = [1, 1]      # column span, row span set by the code
         self.items = 0           # radio group items
+        self.caption = None      # the caption a check editor reads from its Properties.Caption
         self.kind = None
         self.out = {}            # entries written: property -> (type, value)
 
@@ -312,6 +315,10 @@ class Designer:
             m = re.match(REF + r'\.Properties\.Items\.AddRange\(\s*new\s+[\w.]+\s*\[\s*\]\s*\{(.*)\}\s*\)$', st)
             if m:
                 self.node(m.group(1)).items += len(re.findall(r'\bnew\b', m.group(2)))
+                continue
+            m = re.match(REF + r'\.Properties\.Caption\s*=\s*\w+\.GetString\(\s*"([^"]+)"\s*\)$', st)
+            if m:
+                self.node(m.group(1)).caption = m.group(2)
                 continue
             m = re.match(REF + r'\.Properties\.Items\.Add\(', st)
             if m:
@@ -548,7 +555,7 @@ class Layout:
         return r
 
     def text(self, n):
-        return (n.key or n.field) + '.Text'
+        return n.caption or (n.key or n.field) + '.Text'
 
     def pref_core(self, n):
         k = n.kind
@@ -578,7 +585,7 @@ class Layout:
             return (text_width(self.text(n)), LINE_H['label'], False)
         if k == 'button': return (max(75, text_width(self.text(n)) + 12), LINE_H['button'], False)
         if k == 'check': return (text_width(self.text(n)) + 20, LINE_H['check'], False)
-        if k == 'radio': return (200, max(1, n.items) * 22 + 4, False)
+        if k == 'radio': return (200, max(1, n.items or self.code_items(n)) * 22 + 4, False)
         if k in ('strip', 'status'): return (200, LINE_H[k], False)
         if k == 'box': return (100, 100, False)
         if k == 'splitter': return (4, 4, False)
@@ -619,6 +626,12 @@ class Layout:
             return (w, 100, False)
         # containers: docked children at their edges, the others stacked
         return self.stack(n, None)[0]
+
+    def code_items(self, n):
+        """The items the class's code gives a radio group outside its designer code, as a written-out list."""
+        src = ' '.join(self.w.class_src.get(t, '') for t in self.w.chain(self.d.cls))
+        m = re.search(r'(?<![\w.])(?:this\.)?%s\.Properties\.Items\.AddRange\(\s*new\s+[\w.]+\s*\[\s*\]\s*\{([^}]*)\}' % re.escape(n.field), src)
+        return len(re.findall(r'\bnew\b', m.group(1))) if m else 0
 
     def strip_page(self, n):
         """A tab page that holds nothing and that the class's code fills with nothing."""

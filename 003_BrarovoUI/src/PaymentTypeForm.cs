@@ -61,13 +61,22 @@ namespace Brarovo.UI
             panelHost.Dock = DockStyle.Fill;
             buttonOk.Name = "buttonOk";
             buttonOk.Text = "buttonOk.Text";
+            buttonOk.AutoSize = true;
             buttonCancel.Name = "buttonCancel";
             buttonCancel.Text = "buttonCancel.Text";
+            buttonCancel.AutoSize = true;
             buttonCancel.DialogResult = DialogResult.Cancel;
             CancelButton = buttonCancel;
 
-            var top = new FlowLayoutPanel { Dock = DockStyle.Top, FlowDirection = FlowDirection.TopDown, AutoSize = true, WrapContents = false };
-            top.Controls.AddRange(new Control[] { comboGroup, textEditName, textEditCheckName, checkEditCombine, textEditComment, listDepartments });
+            var top = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
+            top.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            top.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            AddField(top, "labelGroup.Text", comboGroup);
+            AddField(top, "labelName.Text", textEditName);
+            AddField(top, "labelCheckName.Text", textEditCheckName);
+            AddField(top, null, checkEditCombine);
+            AddField(top, "labelComment.Text", textEditComment);
+            AddField(top, "labelDepartments.Text", listDepartments);
             var bottom = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
             bottom.Controls.AddRange(new Control[] { buttonCancel, buttonOk });
             Controls.Add(panelHost);
@@ -90,6 +99,17 @@ namespace Brarovo.UI
 
             foreach (var department in EntityManager.INSTANCE.GetAllNotDeleted<Department>().OrderBy(d => d.NameLocal))
                 listDepartments.Items.Add(department);
+        }
+
+        /// <summary>A row of the fields' table: the caption, then the field as wide as the form; a field with no caption (a check box) spans the row.</summary>
+        private static void AddField(TableLayoutPanel table, string caption, Control field)
+        {
+            if (caption != null)
+                table.Controls.Add(new LabelControl { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left });
+            field.Dock = DockStyle.Fill;
+            table.Controls.Add(field);
+            if (caption == null)
+                table.SetColumnSpan(field, 2);
         }
 
         public CheckEdit CheckEditCombine

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using Brarovo.Common;
 using Brarovo.Configuration.DeliverySettings;
 using Brarovo.Data;
@@ -50,6 +51,24 @@ namespace Configuration.Tests
             row.FontColor = Color.Red;
 
             Assert.True(model.IsChanged);
+        }
+
+        [Fact]
+        public void TheTabsButtonsShowTheirWholeCaptions()
+        {
+            using (var window = new System.Windows.Forms.Form())
+            {
+                var tab = new Brarovo.Configuration.DeliverySettings.DeliveryAppearanceSettings.DeliveryAppearanceSettingsTabPage();
+                var control = tab.CreateControl();
+                window.Controls.Add(control);
+                window.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var buttons = control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => c.Controls.OfType<DevExpress.XtraEditors.SimpleButton>()).ToList();
+                Assert.Equal(4, buttons.Count);
+                // A button's caption stands 4 pixels inside its edges.
+                foreach (var button in buttons)
+                    Assert.True(button.Width >= System.Windows.Forms.TextRenderer.MeasureText(button.Text, button.Font).Width + 8, button.Text + " " + button.Width);
+            }
         }
     }
 }

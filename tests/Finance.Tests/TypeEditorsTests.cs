@@ -71,6 +71,23 @@ namespace Finance.Tests
         }
     
         [Fact]
+        public void ThePaymentTypeEditorsFieldsStandBesideTheirCaptions()
+        {
+            using (var form = new PaymentTypeForm())
+            {
+                form.SetData((PaymentType)null);
+                form.Show();
+                Application.DoEvents();
+                foreach (var name in new[] { "comboGroup", "textEditName", "textEditCheckName", "textEditComment", "listDepartments" })
+                {
+                    var field = Field<Control>(form, name);
+                    var caption = field.Parent.Controls.OfType<LabelControl>().Single(l => l.Bottom > field.Top && l.Top < field.Bottom);
+                    Assert.True(caption.Right <= field.Left && caption.Text.Length > 0, name);
+                }
+            }
+        }
+
+        [Fact]
         public void AConfigurableTypeThatMakesIncomingInvoicesOpensWithItsSupplierAndStore()
         {
             var supplier = new User(Guid.NewGuid()) { Name = "Farm", Supplier = true };

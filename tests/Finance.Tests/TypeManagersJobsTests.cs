@@ -57,5 +57,23 @@ namespace Finance.Tests
             Assert.Equal(till.Id, saved.Account.Id);
             Assert.Equal(TransactionType.PAYIN, saved.Type);
         }
+
+        [Fact]
+        public void ThePayInOutTypeEditorsOptionsShowTheirWholeCaptions()
+        {
+            using (var form = new PayInOutTypeForm())
+            {
+                form.SetData(null);
+                form.Show();
+                Application.DoEvents();
+                var options = ScreenSetup.Field<RadioGroup>(form, "radioTransactionType").Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<RadioButton>()).ToList();
+                Assert.Equal(3, options.Count);
+                // The box and its caption on one line.
+                foreach (var option in options)
+                    Assert.True(option.Width >= TextRenderer.MeasureText(option.Text, option.Font).Width + 16, option.Text + " " + option.Size);
+                var check = ScreenSetup.Field<CheckEdit>(form, "checkDelete");
+                Assert.True(check.Width >= TextRenderer.MeasureText(check.Text, check.Font).Width + 16, check.Text + " " + check.Size);
+            }
+        }
     }
 }

@@ -60,6 +60,26 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void TheOlapTagsPanelsAllButtonShowsItsCaption()
+        {
+            using (var window = new System.Windows.Forms.Form())
+            {
+                var panel = new Brarovo.UI.Common.OLAP.OlapTagsPanel { Width = 400 };
+                window.Controls.Add(panel);
+                window.Show();
+                panel.Init(new[] { "Bar" });
+                var all = panel.Controls[0];
+                using (var shot = new System.Drawing.Bitmap(all.Width, all.Height))
+                {
+                    all.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, all.Width, all.Height));
+                    // The caption's dark pixels, inside the button's border.
+                    var dark = Enumerable.Range(3, all.Width - 6).SelectMany(x => Enumerable.Range(3, all.Height - 6).Select(y => shot.GetPixel(x, y))).Count(c => c.GetBrightness() < 0.4);
+                    Assert.True(dark > 20, all.Text + " " + all.Size + " " + dark);
+                }
+            }
+        }
+
+        [Fact]
         public void PeriodControlGivesTheChosenPeriodAsAnEndExclusiveFilter()
         {
             var control = new PeriodControl();

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraEditors
 {
-    /// <summary>A radio button per item (in Properties.Columns columns, or one row); the one chosen gives the value.</summary>
+    /// <summary>A radio button per item (in Properties.Columns columns, or in as many rows as its height holds); the one chosen gives the value.</summary>
     public class RadioGroup : DevExpress.XtraEditors.BaseEdit
     {
         public event global::System.EventHandler SelectedIndexChanged;
@@ -77,10 +77,12 @@ namespace DevExpress.XtraEditors
             base.OnPropertiesChanged();
         }
 
+        /// <summary>Without a set number of columns the items take as many rows as the height holds lines: a row when the group is a line high, one under the other when it holds them all.</summary>
         private void PlaceButtons()
         {
             if (buttons.Count == 0) return;
-            var columns = Properties.Columns > 0 ? System.Math.Min(Properties.Columns, buttons.Count) : buttons.Count;
+            var lines = System.Math.Max(1, System.Math.Min(buttons.Count, Inner.ClientSize.Height / (Font.Height + 6)));
+            var columns = Properties.Columns > 0 ? System.Math.Min(Properties.Columns, buttons.Count) : (buttons.Count + lines - 1) / lines;
             var rows = (buttons.Count + columns - 1) / columns;
             var cell = new System.Drawing.Size(Inner.ClientSize.Width / columns, System.Math.Max(Inner.ClientSize.Height / rows, 1));
             for (var i = 0; i < buttons.Count; i++)

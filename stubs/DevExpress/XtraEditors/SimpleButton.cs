@@ -30,5 +30,14 @@ namespace DevExpress.XtraEditors
         public global::DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
         public bool AllowFocus { get => GetStyle(System.Windows.Forms.ControlStyles.Selectable); set => SetStyle(System.Windows.Forms.ControlStyles.Selectable, value); }
+
+        /// <summary>Draws the caption, centred on one line, in a button as low as the caption and a few pixels, where Mono's button leaves it out (its text stands 4 pixels inside each edge).</summary>
+        protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (string.IsNullOrEmpty(Text) || System.Windows.Forms.TextRenderer.MeasureText(Text, Font).Height <= ClientSize.Height - 8 - Padding.Vertical) return;
+            System.Windows.Forms.TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : global::System.Drawing.SystemColors.GrayText,
+                System.Windows.Forms.TextFormatFlags.HorizontalCenter | System.Windows.Forms.TextFormatFlags.VerticalCenter | System.Windows.Forms.TextFormatFlags.SingleLine);
+        }
     }
 }

@@ -24,9 +24,9 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryAppearanceSettings
         private readonly CheckEdit checkEnableSettings = new CheckEdit { Text = "Enable appearance settings", Dock = DockStyle.Top };
         private readonly GridControl grid = new GridControl { Dock = DockStyle.Fill };
         private readonly GridView gridView = new GridView();
-        private readonly SimpleButton buttonFontColor = new SimpleButton { Text = "Font colour..." };
-        private readonly SimpleButton buttonBackColor = new SimpleButton { Text = "Back colour..." };
-        private readonly SimpleButton buttonSaveAndClose = new SimpleButton { Text = "Save and close" };
+        private readonly SimpleButton buttonFontColor = new SimpleButton { Text = "Font colour...", AutoSize = true };
+        private readonly SimpleButton buttonBackColor = new SimpleButton { Text = "Back colour...", AutoSize = true };
+        private readonly SimpleButton buttonSaveAndClose = new SimpleButton { Text = "Save and close", AutoSize = true };
         private readonly SimpleButton buttonCancel = new SimpleButton { Text = "Cancel" };
         private bool loading;
 
