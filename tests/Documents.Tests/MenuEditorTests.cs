@@ -189,6 +189,41 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void APriceTypedInThePriceCellClickedInTheGridScrolledSidewaysIsTheRowsPrice()
+		{
+			var nectar = client.Save(new Product(Guid.NewGuid()) { Name = "Nectar", Num = "G-43", Type = ProductType.GOODS, DefaultSalePrice = 40m });
+			using (var window = new System.Windows.Forms.Form { Width = 700, Height = 400 })
+			{
+				var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new System.Collections.Generic.List<Product> { nectar });
+				editor.Dock = System.Windows.Forms.DockStyle.Fill;
+				window.Controls.Add(editor);
+				window.Show();
+				System.Windows.Forms.Application.DoEvents();
+				var fields = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+				var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MenuChangesDocumentEditor).GetField("viewItems", fields).GetValue(editor);
+				var price = (DevExpress.XtraGrid.Columns.GridColumn)typeof(MenuChangesDocumentEditor).GetField("gridColumnPrice", fields).GetValue(editor);
+				var table = ((System.Windows.Forms.Control)typeof(MenuChangesDocumentEditor).GetField("gridItems", fields).GetValue(editor)).Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+				// The user drags the scroll bar (its scroll event) until the price column is the first one shown, its last pixels at the left edge.
+				var columns = table.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().ToList();
+				var priceColumn = columns.Single(c => c.HeaderText == price.Caption);
+				var bar = table.Controls.OfType<System.Windows.Forms.HScrollBar>().Single();
+				var offset = columns.TakeWhile(c => c != priceColumn).Sum(c => c.Width) + priceColumn.Width - 3;
+				typeof(System.Windows.Forms.ScrollBar).GetMethod("OnScroll", fields).Invoke(bar, new object[] { new System.Windows.Forms.ScrollEventArgs(System.Windows.Forms.ScrollEventType.ThumbTrack, offset) });
+				// A click on the left of the product row's price cell opens it; the price is typed.
+				var record = editor.Records.Single(r => !r.IsEmptyRecord);
+				view.FocusedRowHandle = view.GetRowHandle(editor.Records.IndexOf(record));
+				var click = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 5, table.ColumnHeadersHeight + view.FocusedRowHandle * table.RowTemplate.Height + 5, 0);
+				foreach (var raise in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+					typeof(System.Windows.Forms.Control).GetMethod(raise, fields).Invoke(table, new object[] { click });
+				view.ActiveEditor.EditValue = "80";
+				view.CloseEditor();
+
+				Assert.Equal(80m, record.Price);
+				Assert.Equal(string.Format(Brarovo.Framework.Common.Currency.CurrencyHelper.GetFormatLayout(), 80m), view.GetRowCellDisplayText(view.FocusedRowHandle, price));
+			}
+		}
+
+		[Fact]
 		public void AReopenedPriceDocumentShowsThePreviousPriceAndTheChange()
 		{
 			var dish = client.Save(new Product(Guid.NewGuid()) { Name = "Kvass", Num = "G-42", Type = ProductType.GOODS, DefaultSalePrice = 120m });

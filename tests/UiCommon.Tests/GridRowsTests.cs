@@ -138,5 +138,39 @@ namespace UiCommon.Tests
                 Assert.Equal(1, view.CalcHitInfo(new System.Drawing.Point(5, 45)).RowHandle);
             }
         }
+
+        [Fact]
+        public void AClickOnACellOfAGridScrolledSidewaysEditsTheColumnClicked()
+        {
+            var lines = new BindingList<Line> { new Line { Name = "flour" }, new Line { Name = "salt" } };
+            using (var window = new Form { Width = 400, Height = 300 })
+            {
+                var view = new GridView();
+                view.OptionsView.ColumnAutoWidth = false;
+                foreach (var field in new[] { "Name", "Comment", "Amount", "Comment", "Name", "Comment" })
+                    view.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = field, Visible = true, VisibleIndex = view.Columns.Count, Width = 100 });
+                window.Controls.Add(new GridControl { Dock = DockStyle.Fill, MainView = view, DataSource = lines });
+                window.Show();
+                Application.DoEvents();
+                // The user drags the scroll bar 150 px along (its scroll event): the table shows the second column (100 px each) from its left edge.
+                var table = window.Controls[0].Controls.OfType<DataGridView>().Single();
+                var bar = table.Controls.OfType<HScrollBar>().Single();
+                typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbTrack, 150) });
+                // A click on the third column of the second row focuses that cell, a second click opens it.
+                System.Action click = () =>
+                {
+                    foreach (var raise in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        typeof(Control).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 150, 45, 0) });
+                };
+                click();
+                Assert.Equal("Amount", view.FocusedColumn.FieldName);
+                click();
+
+                Assert.Equal(100, view.ActiveEditor.Left);
+                view.ActiveEditor.EditValue = 7m;
+                view.CloseEditor();
+                Assert.Equal(7m, lines[1].Amount);
+            }
+        }
     }
 }

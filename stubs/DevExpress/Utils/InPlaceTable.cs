@@ -44,11 +44,14 @@ namespace DevExpress.Utils
             var args = new System.Windows.Forms.HandledMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
             BeforeMouseDown?.Invoke(this, args);
             if (args.Handled) return;
-            // The cell pressed is in view: the table stays where it is (Mono's scrolls to the current cell it moves from), so the click lands on the cell pressed.
-            var offset = HorizontalScrollingOffset;
-            base.OnMouseDown(e);
-            if (HorizontalScrollingOffset != offset) HorizontalScrollingOffset = offset;
+            // The cell pressed is in view: the table stays where it is while the press moves the current cell (the owner
+            // moves it to the row's focused column before it takes the column pressed), so the click lands on the cell pressed.
+            pressing = true;
+            try { base.OnMouseDown(e); }
+            finally { pressing = false; }
         }
+
+        private bool pressing;
 
         protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
         {
@@ -119,7 +122,9 @@ namespace DevExpress.Utils
             if (row < 0 || row >= Rows.Count || column < 0 || column >= Columns.Count) return;
             if (CurrentCell != null && CurrentCell.RowIndex == row && CurrentCell.ColumnIndex == column) return;
             if (ClientSize.Height - RowsTop - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0) < Rows[row].Height) return;
-            CurrentCell = Rows[row].Cells[column];
+            // Mono's CurrentCell scrolls to the cell; while a press moves it the table does not scroll.
+            if (pressing) SetCurrentCellAddressCore(column, row, true, false, false);
+            else CurrentCell = Rows[row].Cells[column];
         }
 
         /// <summary>Makes the table hold that many rows (the current cell leaves the rows taken away first: Mono keeps it otherwise).</summary>
@@ -162,19 +167,21 @@ namespace DevExpress.Utils
             return -1;
         }
 
-        /// <summary>The column under a point of the table (-1 for none), from the column widths and the horizontal scroll position.</summary>
+        /// <summary>
+        /// The column under a point of the table (-1 for none), from where the table shows its columns: Mono draws them from the
+        /// column its horizontal scroll position falls in, at the left edge, and its column rectangles are empty left of that column.
+        /// </summary>
         public int ColumnAt(int x)
         {
-            var left = (RowHeadersVisible ? RowHeadersWidth : 0) - HorizontalScrollingOffset;
             foreach (var column in ShownColumns())
             {
-                if (x >= left && x < left + column.Width) return column.Index;
-                left += column.Width;
+                var shown = GetColumnDisplayRectangle(column.Index, false);
+                if (shown.Width > 0 && x >= shown.Left && x < shown.Right) return column.Index;
             }
             return -1;
         }
 
-        /// <summary>Where a cell lies in the table (an empty rectangle when the row is not shown).</summary>
+        /// <summary>Where a cell lies in the table (an empty rectangle when the row or the column is not shown).</summary>
         public System.Drawing.Rectangle CellBounds(int row, int columnIndex)
         {
             if (row < 0 || row >= Rows.Count || columnIndex < 0 || columnIndex >= Columns.Count) return System.Drawing.Rectangle.Empty;
@@ -182,13 +189,8 @@ namespace DevExpress.Utils
             var first = FirstShownRow();
             if (row < first) return System.Drawing.Rectangle.Empty;
             for (var i = first; i < row; i++) if (Rows[i].Visible) top += Rows[i].Height;
-            var left = (RowHeadersVisible ? RowHeadersWidth : 0) - HorizontalScrollingOffset;
-            foreach (var column in ShownColumns())
-            {
-                if (column.Index == columnIndex) return new System.Drawing.Rectangle(left, top, column.Width, Rows[row].Height);
-                left += column.Width;
-            }
-            return System.Drawing.Rectangle.Empty;
+            var shown = GetColumnDisplayRectangle(columnIndex, false);
+            return shown.Width > 0 ? new System.Drawing.Rectangle(shown.X, top, shown.Width, Rows[row].Height) : System.Drawing.Rectangle.Empty;
         }
 
         private System.Collections.Generic.List<System.Windows.Forms.DataGridViewColumn> ShownColumns()
