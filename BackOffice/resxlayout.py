@@ -738,7 +738,7 @@ class Layout:
         out, i = [], 0
         editor = lambda c: c.kind in ('line', 'radio') and not self.pref(c)[2]
         # a label whose name, past its prefix, ends one editor's name is that editor's caption wherever it was made
-        tail = lambda c: re.sub(r'^(lbl|label(Control)?)(?=[A-Z])', '', c.field)
+        tail = lambda c: re.sub(r'^(lbl?|label(Control)?)(?=[A-Z])', '', c.field)
         mates = lambda l: [e for e in stacked if editor(e) and re.fullmatch(r'[a-z][A-Za-z]*' + re.escape(tail(l)), e.field)]
         named = dict((l.field, mates(l)[0]) for l in stacked if l.kind == 'label' and tail(l) != l.field and len(mates(l)) == 1)
         stacked = [c for c in stacked if c not in named.values()]

@@ -918,7 +918,7 @@ namespace BrarovoServer
 		/// <summary>
 		/// selectSalaryReportByDepartments(interval, departments, showAll), when no salary report is
 		/// stored: the salary columns and a
-		/// row per stored, not deleted user (id, name, code), with the advances and payments paid to
+		/// row per stored, not deleted employee (id, name, code), with the advances and payments paid to
 		/// the user in the interval (the ADVANCE and PAYOUT register records of the user, as paid
 		/// sums); the stand-in keeps no attendance or rates, so the other sums are 0.
 		/// </summary>
@@ -942,7 +942,8 @@ namespace BrarovoServer
 			var ids = columns.ToDictionary(c => c.Key, c => (string)c.Value["id"]);
 			var rows = new JArray();
 			foreach (var user in store.OfTypes(new[] { "User" }).Select(i => i.Value)
-				.Where(v => v["deleted"] == null || v["deleted"].Type != JTokenType.Boolean || !(bool)v["deleted"]))
+				.Where(v => (v["deleted"] == null || v["deleted"].Type != JTokenType.Boolean || !(bool)v["deleted"])
+					&& v["employee"] != null && v["employee"].Type == JTokenType.Boolean && (bool)v["employee"]))
 			{
 				var values = new JObject
 				{

@@ -364,6 +364,30 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void LanguageDialogListsTheLanguagesWhenTheCultureIsNoneOfThem()
+        {
+            var wasCulture = Localizer.Culture;
+            Localizer.Culture = System.Globalization.CultureInfo.InvariantCulture;
+            try
+            {
+                using (var form = new CultureConfigForm())
+                {
+                    form.Show();
+                    var languages = Descendants<ComboBoxEdit>(form).Single();
+                    var box = Descendants<ComboBox>(languages).Single();
+                    form.ActiveControl = box;
+                    Assert.Equal(new[] { "Русский", "English", "Italiano" }, box.Items.Cast<string>());
+                    box.SelectedIndex = 2;
+                    Assert.True(Descendants<SimpleButton>(form).Single(b => b.Name == "buttonApply").Enabled);
+                }
+            }
+            finally
+            {
+                Localizer.Culture = wasCulture;
+            }
+        }
+
+        [Fact]
         public void NotificationTabShowsTheStoredSettingsAndSavesEdits()
         {
             var stored = new NotificationConfiguration(EntityManager.INSTANCE.GetSingleton<NotificationConfiguration>().Id)

@@ -248,6 +248,17 @@ namespace Documents.Tests
 				editor => editor.Records.Single(r => r.Product != null).MainProductAmountPercent = 100m);
 			AssertSavedWithItsLine(disassembled);
 			Assert.Equal(to.Id, disassembled.DocAccount.Id);
+			// Opened again, the disassembly shows the line's share as it was saved.
+			StoreCommonInstance.INSTANCE.OpenDocument(DocumentType.DISASSEMBLE_DOCUMENT, disassembled.Id);
+			var reopened = (IncomingDocumentsEditor)TabManager.INSTANCE.GetControlById(disassembled.Id.ToString());
+			try
+			{
+				Assert.Equal(100m, reopened.Records.Single(r => r.Product != null).MainProductAmountPercent);
+			}
+			finally
+			{
+				TabManager.INSTANCE.DeleteTab(disassembled.Id.ToString());
+			}
 		}
 
 		/// <summary>A key pressed in the control as a user's key reaches it: the window message, previewed (input and dialog keys), then the control's window procedure.</summary>

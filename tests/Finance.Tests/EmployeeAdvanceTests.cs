@@ -54,5 +54,19 @@ namespace Finance.Tests
             var row = Enumerable.Range(0, shown.MainView.DataRowCount).Single(i => Equals(shown.MainView.GetRowCellValue(i, field(report.EmployeeNameColumn)), "Vera"));
             Assert.Equal(700m, shown.MainView.GetRowCellValue(row, field(report.AdvanceColumn)));
         }
+
+        [Fact]
+        public void TheSalaryReportListsEmployeesOnly()
+        {
+            FinanceServer.Store(new User(Guid.NewGuid()) { Name = "Mill", Supplier = true });
+            FinanceServer.Store(new User(Guid.NewGuid()) { Name = "Olga", Employee = true });
+
+            var shown = ScreenSetup.Field<Brarovo.UI.Common.ReportControl>(new SalaryReportTab("Salary").CreateControl(), "reportSalary");
+            var report = (SalaryReport)shown.Report;
+            var name = report.Columns.FindIndex(c => c.Id == report.EmployeeNameColumn.Id).ToString();
+            var names = Enumerable.Range(0, shown.MainView.DataRowCount).Select(i => shown.MainView.GetRowCellValue(i, name)).ToList();
+            Assert.Contains("Olga", names);
+            Assert.DoesNotContain("Mill", names);
+        }
     }
 }

@@ -52,6 +52,20 @@ namespace Finance.Tests
         }
     
         [Fact]
+        public void TheRemovalTypeEditorsNameStandsBesideItsCaption()
+        {
+            using (var form = new RemovalTypeForm())
+            {
+                form.SetData(null);
+                form.Show();
+                Application.DoEvents();
+                var name = Field<Control>(form, "textEditName");
+                var caption = Field<Control>(form, "lbName");
+                Assert.True(caption.Bottom > name.Top && caption.Top < name.Bottom && caption.Right <= name.Left);
+            }
+        }
+
+        [Fact]
         public void ThePaymentTypeEditorSavesANewCashTypeOnTheServer()
         {
             using (var form = new PaymentTypeForm())

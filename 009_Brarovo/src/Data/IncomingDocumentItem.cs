@@ -28,6 +28,8 @@ namespace Brarovo.Data
 
         private decimal sum;
 
+        private decimal mainProductAmountPercent;
+
         public IncomingDocumentItem()
         {
         }
@@ -106,6 +108,13 @@ namespace Brarovo.Data
         {
             get { return sum; }
             set { sum = value; }
+        }
+
+        /// <summary>The row's share of a disassembled product, in percent.</summary>
+        public decimal MainProductAmountPercent
+        {
+            get { return mainProductAmountPercent; }
+            set { mainProductAmountPercent = value; }
         }
 
         /// <summary>Id of the item's container (same value as ContainerId).</summary>

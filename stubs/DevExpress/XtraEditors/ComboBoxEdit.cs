@@ -57,6 +57,8 @@ namespace DevExpress.XtraEditors
                 TakeValue(index >= 0 ? ItemValue(ItemList[index]) : box.Text);
             };
             box.DropDown += (s, e) => { ShowItems(); OnOwnPopupOpened(); };
+            // Mono's combo box opens no list while it has no items: the items added since the value was shown are listed when it gets the focus.
+            box.Enter += (s, e) => ShowValue(EditValue);
             box.DropDownClosed += (s, e) => { if (IsPopupOpen) ClosePopup(); };
             return box;
         }

@@ -73,6 +73,7 @@ namespace Brarovo.Common.Models
             unit = item.Unit ?? (product != null ? product.MainUnit : null);
             producer = item.Producer;
             costWhole = item.Sum;
+            mainProductAmountPercent = item.MainProductAmountPercent;
             costForOne = item.Amount != 0 ? item.Sum / item.Amount : 0;
             // A row without a package is counted in the product's own unit (the unit's container).
             if (product != null)
@@ -121,7 +122,7 @@ namespace Brarovo.Common.Models
 
         /// <summary>
         /// The row to save: the record's item id (a new id for a new row), number, product, size,
-        /// unit, package, amount and cost.
+        /// unit, package, amount, cost and share.
         /// </summary>
         public IncomingDocumentItem CreateDocumentItem()
         {
@@ -136,6 +137,7 @@ namespace Brarovo.Common.Models
                 container != null ? container.Id : (Guid?)null,
                 producer);
             created.Sum = costWhole;
+            created.MainProductAmountPercent = mainProductAmountPercent;
             return created;
         }
 
