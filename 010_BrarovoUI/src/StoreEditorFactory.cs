@@ -25,7 +25,8 @@ namespace Brarovo.UI
             {
                 return null;
             }
-            var store = new Store(Guid.NewGuid()) { Name = new LocalizableValue(newName.Trim()) };
+            // A new store hangs on the server's department, as the department's stores do.
+            var store = new Store(Guid.NewGuid()) { Name = new LocalizableValue(newName.Trim()), DepartmentEntity = Brarovo.Common.CompanySetup.INSTANCE.Department };
             return Save(store) ? store : null;
         }
 

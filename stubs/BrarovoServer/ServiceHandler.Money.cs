@@ -84,6 +84,10 @@ namespace BrarovoServer
 					return Balance(list, args[1], null, new JArray(args[2].DeepClone()), DateOf(args[0]));
 				case "getAccountBalanceForCounteragent" when args.Count == 3:
 					return Balance(list, args[1], args[2], null, DateOf(args[0]));
+				// getAccountsBalanceForDepartments(date, departments): each stored account with its balance
+				// in the departments (as a whole when none are given) before the date.
+				case "getAccountsBalanceForDepartments" when args.Count == 2:
+					return new JArray(store.OfTypes(new[] { "Account" }).Select(i => new JObject { ["key"] = i.Value.DeepClone(), ["value"] = Balance(list, i.Value, null, args[1], DateOf(args[0])) }));
 				// getCashAccountsBalanceByDepartments(date, departments): for each department, each cash
 				// account of the ledger with its balance in the department before the date.
 				case "getCashAccountsBalanceByDepartments" when args.Count == 2:
@@ -252,12 +256,14 @@ namespace BrarovoServer
 
 		/// <summary>
 		/// The account's balance before the moment (of the counteragent, in the departments): its
-		/// records' sums, after the list's opening balance when it is the list's account and neither
-		/// is asked.
+		/// records' sums, after, when neither is asked, the list's opening balance when it is the
+		/// list's account and the stored account's own opening balance when dated before the moment.
 		/// </summary>
-		private static decimal Balance(JObject list, JToken account, JToken counteragent, JToken departments, DateTime? before)
+		private decimal Balance(JObject list, JToken account, JToken counteragent, JToken departments, DateTime? before)
 		{
-			var opening = counteragent is JObject || departments is JArray || !SameId(list["account"], account) ? 0m : Number(list["startBalance"]);
+			var stored = Stored(account) as JObject;
+			var opening = counteragent is JObject || departments is JArray ? 0m : (SameId(list["account"], account) ? Number(list["startBalance"]) : 0m)
+				+ (stored != null && DateOf(stored["startBalanceDate"]) < (before ?? DateTime.MinValue) ? Number(stored["startBalanceSum"]) : 0m);
 			return opening + RegisterRecords(list, account, counteragent, departments)
 				.Where(r => DateOf(r["date"]) < (before ?? DateTime.MinValue)).Sum(r => Number(r["sum"]));
 		}

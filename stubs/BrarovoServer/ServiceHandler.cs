@@ -192,6 +192,14 @@ namespace BrarovoServer
 			{
 				return ChequeReport();
 			}
+			// buildReports(dateFrom, dateTo, baseDateFrom, baseDateTo, ...) of the sales analysis, when no
+			// such report is stored: the report of the period and that of the base period; the stand-in
+			// keeps no closed orders, so neither has rows.
+			if (method == "buildReports" && args.Count == 9 && store.OfTypes(new[] { "SalesAnalysisReport" }).Count == 0)
+			{
+				return new JArray(new JObject { ["$type"] = "SalesAnalysisReport", ["records"] = new JArray() },
+					new JObject { ["$type"] = "SalesAnalysisReport", ["records"] = new JArray() });
+			}
 			// addStoreReportManagerSetup(name, layout, user, isShared, reportType) and
 			// removeStoreReportManagerSetup(name, reportType): the saved report layouts are kept in the
 			// one StoreReportManagerSetupList, by report kind and name.
@@ -1011,8 +1019,9 @@ namespace BrarovoServer
 
 		/// <summary>
 		/// getAllUnpaidDocuments(dateFrom, dateTo, supplier, departments, incoming): the stored
-		/// incoming (or outgoing) invoices and services dated in the period, not deleted and not paid
-		/// in full, each with its sum less what the payment dialogs paid on it; what buyers owe (outgoing)
+		/// incoming (or outgoing) invoices and services dated in the period, not deleted, each with its
+		/// sum less what the payment dialogs paid on it (nothing for one paid in full) and the date of the last
+		/// payment booked on it; what buyers owe (outgoing)
 		/// comes negative, as the client turns it round. The dictionary travels as a list of
 		/// key/value pairs.
 		/// </summary>
@@ -1048,15 +1057,17 @@ namespace BrarovoServer
 				decimal paid;
 				lock (paidSums)
 					paidSums.TryGetValue(item.Id, out paid);
-				if (paid != 0m && paid >= sum)
-				{
-					continue;
-				}
 				sum -= paid;
+				// The department the document is for, which the server gives it: a service's own, else its store's.
+				var key = (JObject)document.DeepClone();
+				key["docDepartmentTo"] = document["department"] is JObject ? document["department"].DeepClone() : (Stored(document["defaultStore"]) as JObject)?["departmentEntity"]?.DeepClone();
+				// The date of the last payment booked on it.
+				var lastPayment = ((JArray)StoredRecordList(JValue.CreateNull())["records"]).OfType<JObject>()
+					.Where(r => (string)r["documentId"] == item.Id.ToString()).Select(r => DateOf(r["date"])).Max();
 				result.Add(new JObject
 				{
-					["key"] = document,
-					["value"] = new JObject { ["$type"] = "DocumentPaymentInfo", ["sumToPay"] = incoming ? sum : -sum, ["lastTransactionDate"] = null }
+					["key"] = key,
+					["value"] = new JObject { ["$type"] = "DocumentPaymentInfo", ["sumToPay"] = incoming ? sum : -sum, ["lastTransactionDate"] = lastPayment?.ToString("yyyy-MM-ddTHH:mm:ss") }
 				});
 			}
 			return result;

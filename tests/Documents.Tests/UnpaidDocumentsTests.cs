@@ -93,7 +93,7 @@ namespace Documents.Tests
 		}
 
 		[Fact]
-		public void PayingAnUnpaidInvoiceFromItsListTakesItOffTheList()
+		public void PayingAnUnpaidInvoiceFromItsListKeepsItPaid()
 		{
 			if (Brarovo.Common.Licensing.LicenseServiceInstance.Instance == null)
 				Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
@@ -132,6 +132,13 @@ namespace Documents.Tests
 			Assert.True(again.LoadData(reloaded));
 			var view = ConnectedClient.GridViewOf(reloaded);
 			Assert.DoesNotContain("IN-UNPAID-3", Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Number")));
+
+			// With the paid documents shown, it is listed paid in full.
+			((DevExpress.XtraEditors.CheckEdit)FieldOf(reloaded.GetType(), "checkPaidDocuments").GetValue(reloaded)).Checked = true;
+			var row = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetRowCellValue(i, "Number") == "IN-UNPAID-3");
+			Assert.Equal(200m, view.GetRowCellValue(row, "PaidSum"));
+			Assert.Equal(true, view.GetRowCellValue(row, "IsPaid"));
+			Assert.Equal(DateTime.Today, view.GetRowCellValue(row, "PaymentDate"));
 		}
 	}
 }

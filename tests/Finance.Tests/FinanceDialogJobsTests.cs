@@ -73,12 +73,13 @@ namespace Finance.Tests
         }
 
         [Fact]
-        public void ANewAccountAddedFromTheChartOfAccountsIsCreatedOnTheServer()
+        public void ANewAccountAddedFromTheChartOfAccountsIsCreatedOnTheServerWithItsOpeningBalance()
         {
             var chart = (Brarovo.UI.ChartOfAccounts)new ChartOfAccountsTab("Chart of accounts").CreateControl();
             Answering("AccountForm", form =>
             {
                 ScreenSetup.Field<Control>(form, "teName").Text = "Night safe";
+                ScreenSetup.Field<Control>(form, "teBalance").Text = "100";
                 ScreenSetup.Field<SimpleButton>(form, "sbSave").PerformClick();
             }, () => Invoke(chart, "sbAddAccount_Click", null, EventArgs.Empty));
             // Closed before the server's update reaches it: the balance refresh the update starts
@@ -87,6 +88,13 @@ namespace Finance.Tests
 
             ScreenSetup.WaitFor(() => EntityManager.INSTANCE.GetAllNotDeleted<Account>().Any(a => a.NameLocal == "Night safe"));
             Assert.Equal(AccountType.CASH, EntityManager.INSTANCE.GetAllNotDeleted<Account>().Single(a => a.NameLocal == "Night safe").Type);
+
+            // The chart opened afterwards shows the opening balance once its balances are refreshed.
+            TabManager.INSTANCE.AddOrSelectPage(new ChartOfAccountsTab("Chart of accounts"));
+            chart = (Brarovo.UI.ChartOfAccounts)TabManager.INSTANCE.GetControlById(ChartOfAccountsTab.Id);
+            var node = chart.TreeOfAccounts.GetNodeList().Single(n => (string)n["Name"] == "Night safe");
+            ScreenSetup.WaitFor(() => Equals(node["Balance"], 100m));
+            TabManager.INSTANCE.DeleteTab(ChartOfAccountsTab.Id);
         }
 
         [Fact]

@@ -95,6 +95,36 @@ namespace Finance.Tests
             var onDueDay = rows.Select(r => (decimal?)r.GetType().GetMethod("PaymentForDate").Invoke(r, new object[] { due, false })).Where(v => v.HasValue).Sum(v => v.Value);
             Assert.Equal(-123m, onDueDay);
         }
+
+        [Fact]
+        public void TheAccountsTabListsAPaymentBesideAnUnpaidInvoiceDueInThePeriod()
+        {
+            // The server's own department, as the program has it after login.
+            var department = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First();
+            Brarovo.Common.CompanySetup.INSTANCE.Department = department;
+            var store = new Store(Guid.NewGuid()) { NameLocal = "Schedule store", DepartmentEntity = department };
+            FinanceServer.Store(store);
+            FinanceServer.Store(new IncomingInvoice(Guid.NewGuid())
+            {
+                DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "SCH-1", DateIncoming = DateTime.Today, DueDate = DateTime.Today, Sum = 100m,
+                DefaultStore = store, Items = new List<AbstractInvoiceItem>()
+            });
+            var payment = Save(ScheduledPaymentType.SCHEDULED_OUTGOING_PAYMENT, "PR-1", 300m, DateTime.Today);
+
+            var manager = (PaymentScheduleManagerControl)new TypedTabPage<PaymentScheduleManagerControl>("Schedule").CreateControl();
+            var accounts = ScreenSetup.Field<AccountScheduleControl>(manager, "accountScheduleControl");
+            // The user filters by no conception (the payment has none).
+            foreach (var item in ScreenSetup.Field<DevExpress.XtraEditors.CheckedComboBoxEdit>(accounts, "checkedComboBoxConceptions").Properties.Items)
+                item.CheckState = CheckState.Unchecked;
+            accounts.GetType().GetMethod("buttonRefresh_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(accounts, new object[] { null, EventArgs.Empty });
+
+            // Without an account of its own the payment stands under the undefined account.
+            var model = ScreenSetup.Field<AccountScheduleModel>(accounts, "model");
+            var row = model.DataSource.Single(r => r.Type == AccountScheduleRecordType.Document && r.Document.Entity.Id == payment.Id);
+            var side = model.DataSource.Single(r => r.Id == row.ParentId);
+            Assert.Equal(Guid.Empty, model.DataSource.Single(r => r.Id == side.ParentId).Entity.Id);
+        }
+
         [Fact]
         public void TheRequestsTabShowsEachRequestsNumberDatesAndDepartments()
         {

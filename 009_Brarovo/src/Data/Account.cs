@@ -27,8 +27,6 @@ namespace Brarovo.Data
 
         private string name;
 
-        private string idString;
-
         private string description;
 
         private CounteragentType counteragentType;
@@ -89,10 +87,10 @@ namespace Brarovo.Data
             set { description = value; }
         }
 
+        /// <summary>The account's id in the text form ids travel in.</summary>
         public string IdString
         {
-            get { return idString; }
-            set { idString = value; }
+            get { return Brarovo.Framework.Common.GuidGenerator.FormatGuid(Id); }
         }
 
         /// <summary>Money accounts (of the cash type) are the ones whose movements make the cash flow.</summary>

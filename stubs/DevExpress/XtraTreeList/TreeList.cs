@@ -39,7 +39,12 @@ namespace DevExpress.XtraTreeList
         public void BeginSort() { }
         public event global::DevExpress.XtraTreeList.BeforeDragNodeEventHandler BeforeDragNode;
         public event global::DevExpress.XtraTreeList.CompareNodeValuesEventHandler CompareNodeValues;
-        public void LayoutChanged() { }
+        /// <summary>The tree is drawn again: the nodes of the bound rows show the rows' values as they are now.</summary>
+        public void LayoutChanged()
+        {
+            foreach (var node in GetNodeList().FindAll(n => n.Row != null)) ReadRow(node);
+            ShowNodes();
+        }
         private global::DevExpress.XtraTreeList.TreeListNodesIterator nodesIteratorValue;
         public global::DevExpress.XtraTreeList.TreeListNodesIterator NodesIterator { get => nodesIteratorValue ?? (nodesIteratorValue = new global::DevExpress.XtraTreeList.TreeListNodesIterator(this)); set => nodesIteratorValue = value; }
         /// <summary>
