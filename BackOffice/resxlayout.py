@@ -57,7 +57,9 @@ itself (a property the code sets gets no entry). One rule for every file:
   their anchor distances from the panels as they are then); a border takes its pixels from the
   client area; captions in a flow of captions and editors are as wide as the widest;
 - a control that even at its most compact is higher than a tab page (HOST_H) and whose controls
-  cannot be docked scrolls, its controls standing at the top and left at their heights;
+  cannot be docked scrolls, its controls standing at the top and left at their heights; a container
+  the code lets scroll by touch (AllowTouchScroll) scrolls where it is lower than its controls take
+  at their most compact;
 - a layout control's children stand at their layout items' places; a popup container, shown in its
   drop-down only, takes no place; a control class of the parts with no designer is as large as what
   its code adds;
@@ -1107,7 +1109,7 @@ T_AUTOSIZE = 'System.Windows.Forms.AutoSizeMode, System.Windows.Forms'
 T_STRING = 'string'
 T_TLS = 'binary'  # a TableLayoutSettings, binary-serialized: Mono takes only a deserialized one
 # The entries this script owns; whatever else a .resx holds stays.
-OWNED = ('Location', 'Size', 'ClientSize', 'Dock', 'Anchor', 'AutoSize', 'AutoSizeMode', 'AutoScroll', 'TabIndex', 'LayoutSettings', 'Margin',
+OWNED = ('Location', 'Size', 'ClientSize', 'Dock', 'Anchor', 'AutoSize', 'AutoSizeMode', 'AutoScroll', 'AutoScrollMinSize', 'TabIndex', 'LayoutSettings', 'Margin',
          'ColumnCount', 'RowCount', 'SplitterDistance', 'SplitterPosition')
 
 class Writer:
@@ -1240,6 +1242,10 @@ class Writer:
             return
         if k == 'layout' and self.arrange_layout(n, size): return
         if not n.children: return
+        if n.code.get('AllowTouchScroll', '').strip() == 'true':
+            # a container the code lets scroll keeps the room its controls take at their most compact
+            self.put(n, 'AutoScroll', T_BOOL, 'True')
+            self.put(n, 'AutoScrollMinSize', T_SIZE, '0, %d' % L.compact(n))
         _, place = L.stack(n, size)
         order = 0
         for c in n.children:

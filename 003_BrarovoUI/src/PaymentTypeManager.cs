@@ -211,6 +211,13 @@ namespace Brarovo.UI
 			}
 		}
 
+		private void buttonDelete_Click(object sender, EventArgs e)
+		{
+			int rowIndex = gridViewPaymentType.GetDataSourceRowIndex(gridViewPaymentType.FocusedRowHandle);
+			if (rowIndex >= 0 && rowIndex < records.Count)
+				DeleteRecord(records[rowIndex]);
+		}
+
 		private void DeleteRecord(Record record)
 		{
 			// Toggles the deletion state: an active type is deleted and a deleted one is restored.

@@ -628,8 +628,8 @@ namespace BrarovoServer
 			var saved = new List<JObject>();
 			// Whether a delete or restore found what it was to mark (its answer where a yes/no is asked).
 			var marked = false;
-			// deleteOrRestore...(entity, delete): marks the entity deleted or not as its flag says.
-			if (Starts(method, "deleteOrRestore") && args.Count == 2 && args[1].Type == JTokenType.Boolean)
+			// delete...(entity, delete) and deleteOrRestore...(entity, delete): marks the entity deleted or not as its flag says.
+			if (Starts(method, "delete") && args.Count == 2 && args[1].Type == JTokenType.Boolean)
 			{
 				ids.ForEach(id => marked |= store.MarkDeleted(id, (bool)args[1]));
 			}

@@ -116,6 +116,31 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void PbxTabLowerThanItsControlsKeepsTheLineButtonsBelowTheLineFilter()
+        {
+            using (var window = new Form { ClientSize = new System.Drawing.Size(990, 640) })
+            {
+                var tab = new PbxSettingsTab { Dock = DockStyle.Fill };
+                window.Controls.Add(tab);
+                window.Show();
+                Application.DoEvents();
+                Assert.True(Field<Control>(tab, "simpleButtonAddLine").Top >= Field<Control>(tab, "textEditRegex").Bottom);
+            }
+        }
+
+        [Fact]
+        public void NotificationTabShowsACaptionForEachField()
+        {
+            using (var tab = new NotificationConfigurationControl())
+            {
+                var fields = tab.Controls.OfType<TableLayoutPanel>().Single().Controls.Cast<Control>().ToList();
+                Assert.All(fields.OfType<DevExpress.XtraEditors.CheckEdit>(), check => Assert.NotEmpty(check.Properties.Caption));
+                Assert.Equal(fields.Count(f => !(f is DevExpress.XtraEditors.CheckEdit) && !(f is DevExpress.XtraEditors.LabelControl)),
+                    fields.OfType<DevExpress.XtraEditors.LabelControl>().Count(label => label.Text.Length > 0));
+            }
+        }
+
+        [Fact]
         public void BudgetAccountsTabShowsTheServersProfitAndLossAccountsWithoutAnError()
         {
             var messages = new List<string>();

@@ -40,7 +40,7 @@ namespace Documents.Tests
 			Assert.True(row.HasInvalidRecords);
 		}
 		[Fact]
-		public void ANewFeeCreatedInItsDialogIsListed()
+		public void ANewFeeCreatedInItsDialogIsListedAndReopensWithItsName()
 		{
 			var card = new DiscountCardType(System.Guid.NewGuid()) { Name = "Gold card" };
 			var service = new Product(System.Guid.NewGuid()) { Name = "Service charge", Num = "SC1", Type = ProductType.SERVICE };
@@ -76,7 +76,14 @@ namespace Documents.Tests
 
 			// The list is reloaded from the server after the dialog closes.
 			var rows = (System.Collections.IEnumerable)control.GetType().GetField("records", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
-			Assert.Contains("Service 12%", rows.Cast<object>().Select(r => r.GetType().GetProperty("Name").GetValue(r)));
+			var listed = rows.Cast<ServiceFeeGridRecord>().Single(r => r.Name == "Service 12%");
+
+			// Reopened, the fee shows its name.
+			using (var dialog = (ServiceFeeDialog)System.Activator.CreateInstance(typeof(ServiceFeeDialog), true))
+			{
+				typeof(ServiceFeeDialog).GetMethod("SetData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, new object[] { listed.ServiceFee });
+				Assert.Equal("Service 12%", ((DevExpress.XtraEditors.BaseEdit)typeof(ServiceFeeDialog).GetField("textEditName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).Text);
+			}
 		}
 	}
 }

@@ -160,7 +160,7 @@ namespace Finance.Tests
         }
 
         [Fact]
-        public void DeleteInTheRemovalTypesTabMarksTheTypeDeletedOnTheServer()
+        public void DeleteInTheRemovalTypesTabMarksTheTypeDeletedOnTheServerAndRestoresADeletedOne()
         {
             var type = new RemovalType(Guid.NewGuid(), new LocalizableValue("Dropped on the floor"), null, false);
             ServiceClientFactory.AccountingService.AddRemovalType(new ByValue<RemovalType>(type), null).CallSync();
@@ -169,9 +169,17 @@ namespace Finance.Tests
             var manager = (RemovalTypeManager)new RemovalTypeManagerTab("Removal types").CreateControl();
             var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(manager, "gridViewRemovalType");
             view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).Single(i => (string)view.GetRowCellValue(i, "Name") == "Dropped on the floor");
-            typeof(RemovalTypeManager).GetMethod("gridRemovalType_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { null, new KeyEventArgs(Keys.Delete) });
+            Action pressDelete = () => typeof(RemovalTypeManager).GetMethod("gridRemovalType_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { null, new KeyEventArgs(Keys.Delete) });
+            pressDelete();
 
             Assert.True(WaitForNamed<RemovalType>(t => t.Id == type.Id && t.Deleted).Deleted);
+
+            // Listed with the deleted types, Delete restores it.
+            Field<CheckEdit>(manager, "checkDeleted").Checked = true;
+            manager.LoadData();
+            view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).Single(i => (string)view.GetRowCellValue(i, "Name") == "Dropped on the floor");
+            pressDelete();
+            Assert.False(WaitForNamed<RemovalType>(t => t.Id == type.Id && !t.Deleted).Deleted);
         }
     }
 }

@@ -38,6 +38,27 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void ThePaymentTypesDeleteButtonDeletesTheFocusedType()
+        {
+            var type = new PaymentType(Guid.NewGuid()) { Name = "Gift card", PaymentGroup = PaymentGroup.CARD, PrintCheque = true };
+            ServiceClientFactory.AccountingService.CreateOrUpdatePaymentTypes(new List<PaymentType> { type }).CallSync();
+            FinanceServer.WaitFor<PaymentType>(type.Id);
+
+            using (var window = new Form())
+            {
+                var manager = (PaymentTypeManager)new PaymentTypeManagerTab("Payment types").CreateControl();
+                window.Controls.Add(manager);
+                window.Show();
+                manager.LoadData();
+                var view = ScreenSetup.Field<DevExpress.XtraGrid.Views.Grid.GridView>(manager, "gridViewPaymentType");
+                view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).Single(i => (string)view.GetRowCellValue(i, "Name") == "Gift card");
+                ScreenSetup.Field<SimpleButton>(manager, "buttonDelete").PerformClick();
+
+                ScreenSetup.WaitFor(() => EntityManager.INSTANCE.Get<PaymentType>(type.Id).Deleted);
+            }
+        }
+
+        [Fact]
         public void ThePayInOutTypeEditorSavesANewTypeOnTheServer()
         {
             var till = new Account(Guid.NewGuid(), new LocalizableValue("Bar till"), AccountType.CASH);

@@ -224,6 +224,22 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void DepartmentScheduleOffersRoundTheClockOnlyWithTheSameHoursEveryDay()
+        {
+            var control = new DepartmentScheduleControl();
+            control.SetDepartmentEntity(new Department(Guid.NewGuid()));
+            Func<string, DevExpress.XtraEditors.CheckEdit> check = name => (DevExpress.XtraEditors.CheckEdit)typeof(DepartmentScheduleControl)
+                .GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+            var sameEveryDay = check("checkEditSameEveryDay");
+            var roundTheClock = check("checkEditRoundTheClock");
+
+            Assert.False(roundTheClock.Enabled);
+            sameEveryDay.Checked = true;
+            roundTheClock.Checked = true;
+            Assert.Equal(CustomScheduleType.ROUND_THE_CLOCK, control.GetScheduleInternal().CustomScheduleType);
+        }
+
+        [Fact]
         public void StorePanelRemovesTheSelectedResponsibleUserFromTheStore()
         {
             var anna = new User(Guid.NewGuid()) { NameLocal = "Anna" };

@@ -44,16 +44,30 @@ namespace Brarovo.Configuration
 
         public NotificationConfigurationControl()
         {
-            var layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, AutoScroll = true };
-            foreach (Control control in new Control[]
+            // Each field beside its caption (the name the view gives it); a check box holds its own and spans the row.
+            var layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+            layout.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            var fields = new object[]
             {
-                checkEmailEnabled, textSmtpHost, spinSmtpPort, checkAuth, textSmtpUser, textSmtpPassword, checkUseSsl,
-                textTo, textCc, textSubject, checkHttpEnabled, textHttpAddress, textDaysWithoutSalesLimit,
-                gridMaximumNotifications, gridMinimumPeriod
-            })
+                "EmailNotificationEnabled", checkEmailEnabled, "SmtpHostAddress", textSmtpHost, "SmtpPort", spinSmtpPort,
+                "UseAuthentification", checkAuth, "SmtpUserName", textSmtpUser, "SmtpPassword", textSmtpPassword, "UseSSL", checkUseSsl,
+                "EmailNotificationReceivers", textTo, "EmailNotificationCopiedReceivers", textCc, "EmailSubject", textSubject,
+                "HttpNotificationEnabled", checkHttpEnabled, "HttpNotificationAddress", textHttpAddress, "DaysWithoutSalesLimit", textDaysWithoutSalesLimit,
+                "MaximumNotificationsPerDay", gridMaximumNotifications, "MinimumPeriod", gridMinimumPeriod
+            };
+            for (var i = 0; i < fields.Length; i += 2)
             {
+                var control = (Control)fields[i + 1];
                 control.Dock = DockStyle.Top;
+                var check = control as CheckEdit;
+                if (check != null)
+                    check.Properties.Caption = (string)fields[i];
+                else
+                    layout.Controls.Add(new LabelControl { Text = (string)fields[i], AutoSize = true });
                 layout.Controls.Add(control);
+                if (check != null)
+                    layout.SetColumnSpan(control, 2);
             }
             Controls.Add(layout);
             textSmtpPassword.Properties.PasswordChar = '*';

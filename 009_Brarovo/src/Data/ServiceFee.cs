@@ -13,8 +13,6 @@ namespace Brarovo.Data
 
         private Dictionary<DiscountType, Product> serviceByDiscountType = new Dictionary<DiscountType, Product>();
 
-        private string nameLocal;
-
         private string name;
 
         private DateTime modified;
@@ -78,11 +76,11 @@ namespace Brarovo.Data
             set { name = value; }
         }
 
-        /// <summary>The name shown to the user; the name when no local name is set.</summary>
+        /// <summary>The name shown to the user (one text, the name).</summary>
         public string NameLocal
         {
-            get { return nameLocal ?? name; }
-            set { nameLocal = value; }
+            get { return name; }
+            set { name = value; }
         }
 
         public Dictionary<DiscountType, Product> ServiceByDiscountType

@@ -118,6 +118,8 @@ namespace Brarovo.UI.Common.DepartmentSchedule {
                 checkEditSameEveryDay.Checked = (scheduleInfo.CustomScheduleType == CustomScheduleType.SAME_EVERY_DAY)
                                                 || (scheduleInfo.CustomScheduleType == CustomScheduleType.ROUND_THE_CLOCK);
                 checkEditRoundTheClock.Checked = (scheduleInfo.CustomScheduleType == CustomScheduleType.ROUND_THE_CLOCK);
+                // A box whose state does not change raises no event: the editors are enabled as the boxes say here too.
+                checkEditSameEveryDay_CheckedChanged(checkEditSameEveryDay, EventArgs.Empty);
                 // The TimeSpan becomes a time on day one (09:30 → 0001-01-01 09:30). Only
                 // TimeOfDay is read back.
                 timeEditBeginTime.Time = new DateTime(scheduleInfo.LocalTimeInterval.Begin.Ticks);
