@@ -27,8 +27,10 @@ namespace Brarovo.Data
         {
         }
 
+        /// <summary>A new fee with the given name.</summary>
         public ServiceFee(object arg0, object arg1)
         {
+            name = arg1?.ToString();
         }
 
         public Account Account
