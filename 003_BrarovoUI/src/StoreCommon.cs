@@ -125,7 +125,7 @@ namespace Brarovo.UI
                 throw new NotSupportedException("No editor for " + document.DocumentType);
             editor.SetData(document);
             editor.Dock = DockStyle.Fill;
-            TabManager.INSTANCE.AddOrSelectPage(editor, document.DocumentNumber, tabId, closeTabHandler ?? ControlExtensions.CheckForClose, null, helpIndex);
+            TabManager.INSTANCE.AddOrSelectPage(editor, document.DocumentFullCaption, tabId, closeTabHandler ?? ControlExtensions.CheckForClose, null, helpIndex);
         }
 
         public void OpenInvoice(AbstractInvoiceDocument invoice) { OpenDocument(invoice); }

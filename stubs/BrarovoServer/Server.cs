@@ -182,12 +182,17 @@ namespace BrarovoServer
 			}
 		}
 
-		/// <summary>A line of the request's head (up to CR LF), read byte by byte so that the body stays in the stream.</summary>
+		/// <summary>
+		/// A line of the request's head (up to CR LF), read byte by byte so that the body stays in the
+		/// stream. A control byte (as a TLS hello opens with) is no HTTP and throws.
+		/// </summary>
 		private static string ReadLine(Stream stream)
 		{
 			var line = new StringBuilder();
 			for (var b = stream.ReadByte(); b >= 0 && b != '\n'; b = stream.ReadByte())
 			{
+				if (b < ' ' && b != '\r' && b != '\t')
+					throw new InvalidDataException("No HTTP request");
 				line.Append((char)b);
 			}
 			return line.ToString().TrimEnd('\r');

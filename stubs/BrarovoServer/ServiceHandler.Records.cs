@@ -154,7 +154,7 @@ namespace BrarovoServer
 					: type == "OUTGOING_INVOICE" || type == "RETURNED_INVOICE" || type == "WRITEOFF_DOCUMENT" || type == "INTERNAL_TRANSFER" ? -1m : 0m;
 				if (sign == 0m)
 					continue;
-				var lines = (document["items"] as JArray ?? document["<Items>k__BackingField"] as JArray ?? new JArray()).OfType<JObject>().Where(line => line["product"] is JObject);
+				var lines = Lines(document).Where(line => line["product"] is JObject);
 				foreach (var line in lines)
 				{
 					var lineStore = (type == "INTERNAL_TRANSFER" ? null : line["store"] as JObject) ?? document["defaultStore"] as JObject ?? document["docStore"] as JObject;
@@ -165,6 +165,16 @@ namespace BrarovoServer
 				}
 			}
 			return moves;
+		}
+
+		/// <summary>
+		/// A document's lines: its items, else those of a store document (a write-off, a transfer),
+		/// which keeps them as its document items.
+		/// </summary>
+		private static IEnumerable<JObject> Lines(JObject document)
+		{
+			return new[] { document["items"], document["<Items>k__BackingField"], document["docItems"] }.OfType<JArray>()
+				.FirstOrDefault(lines => lines.Count > 0)?.OfType<JObject>() ?? Enumerable.Empty<JObject>();
 		}
 
 		/// <summary>The stored, not deleted documents of the type.</summary>

@@ -96,6 +96,16 @@ namespace BrarovoServer
 			}
 		}
 
+		/// <summary>
+		/// Gives a document about to be stored its full caption, as its tab and title show it once it
+		/// is opened again: its type, number and date ("INCOMING_INVOICE №1 12/17/2026").
+		/// </summary>
+		private static void Caption(JObject value)
+		{
+			if (value.Property("documentFullCaption") != null && value["documentType"] is JObject)
+				value["documentFullCaption"] = NameOf(value["documentType"]) + " №" + (string)value["documentNumber"] + " " + DateOf(value["dateIncoming"])?.ToString("d", System.Globalization.CultureInfo.InvariantCulture);
+		}
+
 		public JToken Answer(string method, JArray args, string kind, string resultTypes, bool entity, JObject user = null)
 		{
 			string property;
@@ -658,6 +668,7 @@ namespace BrarovoServer
 					}
 				}
 				saved.ForEach(value => Stamp(value, user));
+				saved.ForEach(Caption);
 				saved.ForEach(store.Put);
 			}
 			// Calls that send what they delete and what they restore as lists of their own: those are marked so.
@@ -783,6 +794,15 @@ namespace BrarovoServer
 						return new JArray(store.OfTypes(new[] { "User" }).Select(i => i.Value)
 							.Where(u => u["employee"] != null && u["employee"].Type == JTokenType.Boolean && (bool)u["employee"] && !(u["deleted"] != null && u["deleted"].Type == JTokenType.Boolean && (bool)u["deleted"]))
 							.Select(u => new JObject { ["key"] = u.DeepClone(), ["value"] = new JObject { ["$type"] = "PaymentStrategy", ["employee"] = u.DeepClone() } }));
+					// getCostPricesByDateForProducts(date, store, products, flag): each product asked (all when
+					// none are) at its cost price on the date, as getCostPricesByDepartments reckons it.
+					if (method == "getCostPricesByDateForProducts" && args.Count == 4)
+					{
+						var products = new List<Guid>();
+						CollectIds(args[2], products);
+						return new JArray(CostPrices(new JArray(args[0], args[0])).Where(p => !(args[2] is JArray) || products.Contains(Store.IdOf((JObject)p["key"])))
+							.Select(p => new JObject { ["key"] = p["key"], ["value"] = p["value"]["costPriceOnDateOne"] }));
+					}
 					return method == "getAllUnpaidDocuments" ? UnpaidDocuments(args) : method == "getSaleEvents" ? SaleEvents(args)
 						: method == "getCostPricesByDocument" ? DocumentCostPrices(args) : (JToken)new JObject();
 				case "bool":
@@ -1158,11 +1178,11 @@ namespace BrarovoServer
 					["date"] = date,
 					["dateCreated"] = date,
 					["dateModified"] = date,
-					["processed"] = document["processed"]?.DeepClone() ?? false,
+					["processed"] = (bool?)document["processed"] == true || document["status"] != null && NameOf(document["status"]) == "PROCESSED",
 					["deleted"] = deleted,
 					// A document with no sum of its own (an invoice) shows the sum of its lines.
 					["sumToShow"] = document["sum"] != null && document["sum"].Type != JTokenType.Null ? document["sum"].DeepClone()
-						: (JToken)(document["items"] as JArray ?? new JArray()).OfType<JObject>().Sum(line => Number(line["sum"]))
+						: (JToken)Lines(document).Sum(line => Number(line["sum"]))
 				};
 				// A store document's list record also carries its amount, which group posting checks, and its supplier.
 				if (!payroll && !service && !outgoing && !sales)

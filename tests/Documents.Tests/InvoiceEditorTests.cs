@@ -275,6 +275,28 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void TheStoreBalanceOfTodayTakesTodaysInvoiceAndWriteOffIn()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Pantry" });
+			var milk = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", Type = ProductType.GOODS });
+			client.SaveDocument(new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "M-10", DateIncoming = DateTime.Now, Status = DocumentStatus.PROCESSED, DefaultStore = store,
+				Items = new List<AbstractInvoiceItem> { new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = milk, Amount = 10m, Sum = 500m } }
+			});
+			// As the write-off editor saves it: its lines as the document's items.
+			var writeoff = new WriteoffDocument(Guid.NewGuid(), DateTime.Now, "WO-M", DocumentStatus.PROCESSED, store, null) { DocumentType = DocumentType.WRITEOFF_DOCUMENT };
+			writeoff.DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, milk, null, 1m, 2m, MeasureUnit.DefaultKgUnit, null, null) };
+			client.SaveDocument(writeoff);
+
+			var tab = new Brarovo.UI.Reports.StoreBalance.StoreBalanceManagerTab("Store balances");
+			var control = (EntityListControl<Brarovo.UI.Reports.StoreBalance.StoreBalanceRecord>)tab.CreateControl();
+			Assert.True(tab.LoadData(control));
+
+			Assert.Equal(8m, control.Records.Single(r => r.Store.Id == store.Id).Amount);
+		}
+
+		[Fact]
 		public void StoreCommonOpensTheStoredIncomingInvoiceInItsEditorTab()
 		{
 			SetUpCorporation();
@@ -291,6 +313,8 @@ namespace Documents.Tests
 			var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(InvoiceFormControl).GetField("gridViewAdvBanded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
 			Assert.Equal("0001", view.GetRowCellDisplayText(records.IndexOf(records.Single(r => r.Product != null)), view.Columns["ProductNum"]));
 			WaitForBalances(records.Single(r => r.Product != null));
+			// The tab is captioned as the server captions the stored invoice: its type, number and date.
+			Assert.Equal("INCOMING_INVOICE №INV-3 " + DateTime.Today.ToString("d", System.Globalization.CultureInfo.InvariantCulture), TabManager.INSTANCE.GetTabCaption(stored.Id.ToString()));
 			TabManager.INSTANCE.DeleteTab(stored.Id.ToString());
 		}
 

@@ -137,6 +137,30 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void AProcessedWriteOffIsListedProcessedWithTheCostOfItsLinesAndItsStore()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
+			var unit = MeasureUnit.DefaultKgUnit;
+			var milk = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", Num = "M-01", MainUnit = unit, Type = ProductType.GOODS });
+			client.SaveDocument(new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "IN-MILK", DateIncoming = DateTime.Today, Status = DocumentStatus.PROCESSED, DefaultStore = store,
+				Items = new System.Collections.Generic.List<AbstractInvoiceItem> { new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = milk, Amount = 10m, Sum = 500m } }
+			});
+			// The line costs what the server reckons for the day, as the write-off editor takes it.
+			var cost = ServiceClientFactory.StoreService.GetCostPricesByDateForProducts(DateTime.Now, store, new[] { milk }, false).CallSync().Single().Value.Value.Value;
+			var writeoff = new WriteoffDocument(Guid.NewGuid(), DateTime.Now, "WO-PROC", DocumentStatus.PROCESSED, store, null) { DocumentType = DocumentType.WRITEOFF_DOCUMENT };
+			writeoff.DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, milk, null, 1m, 2m, unit, null, null) { Sum = 2m * cost } };
+			client.SaveDocument(writeoff);
+
+			var record = (AccountingDocumentListRecord)ServiceClientFactory.DocumentService.GetIncomingDocumentsRecords(DateTime.Today, DateTime.Today, DocumentType.WRITEOFF_DOCUMENT).CallSync()
+				.Single(r => r.DocumentID == writeoff.Id);
+			Assert.True(record.Processed);
+			Assert.Equal(100m, record.SumToShow);
+			Assert.Equal("Kitchen", record.StoreFromAsString);
+		}
+
+		[Fact]
 		public void AWriteOffLineShowsTheCodeOfItsProduct()
 		{
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });

@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using Brarovo.Common;
 using Brarovo.Common.Licensing;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
@@ -62,6 +63,16 @@ namespace Server.Tests
 		{
 			Assert.Equal(ConnectionResult.LoginFail, Connect("not the password"));
 			Assert.False(ServerSession.IsConnected);
+		}
+
+		[Fact]
+		public void WrongPasswordIsAnsweredAtOnceWhenHttpsIsTriedFirst()
+		{
+			var watch = System.Diagnostics.Stopwatch.StartNew();
+			var result = ServerSession.Connect("BACK", ServerInfo.GetProtocolsToTry(null), server.Url, ShippedLogin, "not the password", null, CancellationToken.None);
+
+			Assert.Equal(ConnectionResult.LoginFail, result.Second);
+			Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "took " + watch.Elapsed);
 		}
 
 		[Fact]

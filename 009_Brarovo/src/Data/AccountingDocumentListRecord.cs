@@ -34,6 +34,9 @@ namespace Brarovo.Data
         /// <summary>The counteragent's name, as the lists' supplier column shows it.</summary>
         public string Name => Counteragent?.NameLocal;
 
+        /// <summary>The stores the document takes goods from, as the lists' store column shows them.</summary>
+        public string StoreFromAsString => StoreInfoField;
+
         public DateTime StoreFrom
         {
             get { return storeFrom; }

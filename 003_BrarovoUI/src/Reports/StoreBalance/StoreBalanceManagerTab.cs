@@ -39,7 +39,8 @@ namespace Brarovo.UI.Reports.StoreBalance
 
         protected override IEnumerable<StoreBalanceRecord> LoadRecords()
         {
-            var date = ListControl.DateFrom;
+            // The balance on the chosen day takes that day's documents in: the balance at the next day's start.
+            var date = ListControl.DateFrom.Date.AddDays(1);
             var records = new List<StoreBalanceRecord>();
             foreach (var store in stores.Count > 0 ? stores : EntityManager.INSTANCE.GetAllNotDeleted<Store>())
             {
