@@ -57,7 +57,7 @@ namespace Brarovo.UI.NomenclatureManagement
         }
 
         /// <summary>
-        /// Only New and Change are handled; other event types leave the list as it is.
+        /// Only New, Change and Delete (a group marked deleted) are handled; other event types leave the list as it is.
         /// </summary>
         public void EntityUpdated(AllergenGroup allergenGroup, EntityEventType e)
         {
@@ -68,6 +68,7 @@ namespace Brarovo.UI.NomenclatureManagement
                     RaiseChanged(AllergenGroupsControlModelChangeType.Items);
                     break;
                 case EntityEventType.UPDATE:
+                case EntityEventType.DELETE:
 
                     // Matching is by Id, because the incoming instance may differ from the one
                     // held in the list.

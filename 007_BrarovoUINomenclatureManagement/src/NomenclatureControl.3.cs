@@ -267,7 +267,7 @@ namespace Brarovo.UI.NomenclatureManagement
 
         /// <summary>
         /// Dragging is allowed only with edit rights, without Ctrl or Shift held (those keys extend
-        /// the selection), and only when the drag started on a row or its indicator.
+        /// the selection), and only when the drag started on a row (or one of its cells) or its indicator.
         /// </summary>
         private void treeList_BeforeDragNode(object sender, BeforeDragNodeEventArgs e)
         {
@@ -279,7 +279,7 @@ namespace Brarovo.UI.NomenclatureManagement
             {
                 e.CanDrag = false;
             }
-            if (lastHitInfo.HitInfoType != HitInfoType.Row && lastHitInfo.HitInfoType != HitInfoType.RowIndicator)
+            if (lastHitInfo.HitInfoType != HitInfoType.Row && lastHitInfo.HitInfoType != HitInfoType.Cell && lastHitInfo.HitInfoType != HitInfoType.RowIndicator)
             {
                 e.CanDrag = false;
             }

@@ -590,6 +590,12 @@ namespace BrarovoServer
 					}))
 				};
 			}
+			// setDeletedAllergen(group, deleted): the allergen group is marked deleted or not as its flag says.
+			if (method == "setDeletedAllergen" && args.Count == 2 && args[0] is JObject && args[1].Type == JTokenType.Boolean)
+			{
+				store.MarkDeleted(Store.IdOf((JObject)args[0]), (bool)args[1]);
+				return JValue.CreateNull();
+			}
 			// deleteAutoAdditionSettings(settings, item): the rule is marked deleted inside the
 			// settings the client sends (the settings themselves stay), so they are stored as sent.
 			if (method == "deleteAutoAdditionSettings")

@@ -118,6 +118,46 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void DeleteTakesTheGroupOffTheListAndRestoreBringsItBack()
+        {
+            var nuts = Save("Орехи", false);
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            var tab = new AllergenGroupsTab("Allergens");
+            var control = (AllergenGroupsControl)tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+            var button = (Button)control.Controls.Find("buttonDeleteOrRestore", true).Single();
+            // Until the group in the list is marked so (or, deleted and hidden, has left it).
+            Action<bool> waitDeleted = deleted =>
+            {
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                while (control.Model.Items.Any(g => g.Id == nuts.Id && g.Deleted != deleted) || control.Model.Items.Any(g => g.Id == nuts.Id) == (deleted && !control.Model.ShowDeleted))
+                {
+                    Assert.True(DateTime.UtcNow < deadline, "the list did not show the group marked");
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+            };
+
+            // Delete, confirmed: the group is marked deleted and leaves the list.
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.OK;
+            try
+            {
+                button.PerformClick();
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+            }
+            waitDeleted(true);
+
+            // Shown among the deleted ones and restored.
+            ((DevExpress.XtraEditors.CheckEdit)control.Controls.Find("checkEditShowDeleted", true).Single()).Checked = true;
+            button.PerformClick();
+            waitDeleted(false);
+            Assert.False(EntityManager.INSTANCE.Get<AllergenGroup>(nuts.Id).Deleted);
+        }
+
+        [Fact]
         public void DeletedGroupsShowOnlyWhenAsked()
         {
             var nuts = Save("Орехи", true);

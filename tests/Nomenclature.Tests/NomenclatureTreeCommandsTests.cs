@@ -237,6 +237,38 @@ namespace Nomenclature.Tests
             Application.DoEvents();
             Assert.Null(EntityManager.INSTANCE.Get<Product>(twin.Id).Parent);
         }
+
+        [Fact]
+        public void AProductDraggedOntoAGroupMovesIntoIt()
+        {
+            var drinks = Save(new ProductGroup(Guid.NewGuid()) { NameLocal = "Напитки" });
+            var juice = Save(new Product(Guid.NewGuid()) { NameLocal = "Сок", Type = ProductType.GOODS });
+            var control = Open();
+            var tree = Tree(control);
+            var table = (DataGridView)typeof(TreeList).GetField("table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree);
+            // The middle of the row that shows the named record, where a press takes its name.
+            Func<string, System.Drawing.Point> row = name =>
+            {
+                Func<int, System.Drawing.Point> middle = r =>
+                {
+                    var cell = table.GetCellDisplayRectangle(0, r, false);
+                    return new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+                };
+                Func<int, bool> shows = r => ((NomenclatureListItem)tree.GetDataRecordByNode(tree.CalcHitInfo(middle(r) + (System.Drawing.Size)table.Location).Node))?.Name == name;
+                Until(() => Enumerable.Range(0, table.RowCount).Any(shows), name + " is not shown");
+                return middle(Enumerable.Range(0, table.RowCount).First(shows));
+            };
+            var from = row("Сок");
+            var to = row("Напитки");
+            Action<string, System.Drawing.Point> mouse = (what, at) => typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+
+            // Pressed on the product, moved onto the group and let go there; the move is confirmed.
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+            mouse("OnMouseDown", from);
+            mouse("OnMouseMove", to);
+            mouse("OnMouseUp", to);
+            Until(() => EntityManager.INSTANCE.Get<Product>(juice.Id).Parent?.Id == drinks.Id, "the dragged product was not moved on the server");
+        }
     
         /// <summary>Waits for the product card the command opened and returns it.</summary>
         private static ProductEditorForm Card()

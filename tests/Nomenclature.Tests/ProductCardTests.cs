@@ -799,7 +799,7 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
-        public void ABarcodeAddedOnTheUnitsTabIsSavedWithTheProduct()
+        public void ABarcodeAddedOnTheUnitsTabIsSavedWithTheProductAndListedWhenTheCardOpensAgain()
         {
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
             Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
@@ -827,6 +827,16 @@ namespace Nomenclature.Tests
                 Application.DoEvents();
             var saved = EntityManager.INSTANCE.Get<Product>(product.Id);
             Assert.Equal(new[] { "4600000000017" }, saved.Barcodes.Keys);
+            System.Collections.Generic.Dictionary<string, BarcodeContainer> listed = null;
+            WithCard(() => { new ProductEditFactory(ProductType.GOODS).ShowEntityEditor(saved); return 0; }, form =>
+            {
+                var units = form.ProductEditor.MeasureUnitsTab;
+                if (!units.HasBeenInitialized)
+                    units.InitializeTab();
+                listed = units.ProductEditorBarcode.GetData();
+                form.ProductEditor.OnBrarovoCancel();
+            });
+            Assert.Equal(new[] { "4600000000017" }, listed?.Keys);
         }
 
         [Fact]
@@ -960,6 +970,58 @@ namespace Nomenclature.Tests
             Assert.Equal(product.Id, item.NativeProduct.Id);
             Assert.Equal(flour.Id, item.SupplierProduct.Id);
             Assert.Equal(45m, item.CostPrice);
+        }
+
+        [Fact]
+        public void AnAllergenTickedOnTheCardIsKeptAndAllergensAndTagsAreListedByName()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var category = new AccountingCategory(Guid.NewGuid()) { Name = "Food", Code = "F1" };
+            var peanut = new AllergenGroup(Guid.NewGuid(), new LocalizableValue("Peanut")) { Code = "Nuts" };
+            var taste = new ProductTagGroup(Guid.NewGuid(), new LocalizableValue("Taste"));
+            var strong = new ProductTag(Guid.NewGuid(), new LocalizableValue("Strong"), taste);
+            var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Bar" };
+            var coffee = new Product(Guid.NewGuid()) { Name = "Coffee beans", NameLocal = "Coffee beans", Num = "00072", Type = ProductType.GOODS, MainUnit = MeasureUnit.DefaultKgUnit, AccountingCategory = category, PlaceType = place, UseDefaultCookingTime = true };
+            Save(category);
+            Save(place);
+            Save(peanut);
+            Save(taste);
+            Save(strong);
+            Save(coffee);
+            System.Func<ProductEditorForm, AllergenGroupsEdit> allergens = form =>
+            {
+                var info = form.ProductEditor.AdditionalInfoTab;
+                if (!info.HasBeenInitialized)
+                    info.InitializeTab();
+                return Field<AllergenGroupsEdit>(info, "allergenGroupsEdit");
+            };
+            string allergenListed = null, tagListed = null;
+            WithCard(() => { new ProductEditFactory(ProductType.GOODS).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(coffee.Id)); return 0; }, form =>
+            {
+                var item = allergens(form).Properties.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Single();
+                allergenListed = item.ToString();
+                var tags = Field<DevExpress.XtraLayout.LayoutControlGroup>(Field<ProductTagsSelectionControl>(form.ProductEditor.AdditionalInfoTab, "productTagsSelectionControl"), "layoutControlGroupGenerated");
+                tagListed = Convert.ToString(tags.Items.OfType<DevExpress.XtraLayout.LayoutControlItem>().Select(i => i.Control).OfType<DevExpress.XtraEditors.ComboBoxEdit>().Single().Properties.Items[0]);
+                item.CheckState = CheckState.Checked;
+                allergens(form).RefreshEditValue();
+                form.ProductEditor.OnBrarovoOk();
+                if (form.Visible)
+                    form.Hide();
+            });
+            var deadline = DateTime.UtcNow.AddSeconds(20);
+            while (EntityManager.INSTANCE.Get<Product>(coffee.Id).AllergenGroups?.Count != 1 && DateTime.UtcNow < deadline)
+                Application.DoEvents();
+            string[] kept = null;
+            WithCard(() => { new ProductEditFactory(ProductType.GOODS).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(coffee.Id)); return 0; }, form =>
+            {
+                kept = allergens(form).AllergenGroups.Select(group => group.NameLocal).ToArray();
+                form.ProductEditor.OnBrarovoCancel();
+            });
+
+            Assert.Equal("Peanut", allergenListed);
+            Assert.Equal("Strong", tagListed);
+            Assert.Equal(new[] { "Peanut" }, kept);
         }
 
         private static T Field<T>(object owner, string name)

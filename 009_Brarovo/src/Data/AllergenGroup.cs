@@ -40,5 +40,10 @@ namespace Brarovo.Data
         }
 
         public string Name => nameLocal;
+
+        public override string ToString()
+        {
+            return NameLocal;
+        }
     }
 }

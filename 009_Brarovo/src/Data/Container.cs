@@ -37,10 +37,10 @@ namespace Brarovo.Data
             return EmptyContainer;
         }
 
-        /// <summary>The package that is the measure unit itself: one unit, named after the unit.</summary>
+        /// <summary>The package that is the measure unit itself: one unit, named after the unit, empty (no packaging).</summary>
         public static Container GetMeasureUnitContainer(MeasureUnit unit)
         {
-            return new Container(unit == null ? null : unit.NameLocal) { Count = 1 };
+            return new Container(unit == null ? null : unit.NameLocal) { Count = 1, IsEmptyContainer = true };
         }
 
         /// <summary>The package's name; with no package (or the empty one) the name of the product's main unit.</summary>

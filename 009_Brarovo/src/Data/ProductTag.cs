@@ -39,5 +39,10 @@ namespace Brarovo.Data
             get { return productTagGroup; }
             set { productTagGroup = value; }
         }
+
+        public override string ToString()
+        {
+            return NameLocal;
+        }
     }
 }

@@ -11,7 +11,8 @@ namespace DevExpress.XtraLayout
         internal bool HiddenByLayout { get; set; }
         private global::DevExpress.XtraLayout.LayoutControlItemDataBindings dataBindingsValue;
         public global::DevExpress.XtraLayout.LayoutControlItemDataBindings DataBindings { get => dataBindingsValue ?? (dataBindingsValue = new global::DevExpress.XtraLayout.LayoutControlItemDataBindings()); set => dataBindingsValue = value; }
-        public bool Visible { get; set; }
+        /// <summary>Whether the item is shown: its Visibility is not Never and its layout control has not hidden it.</summary>
+        public bool Visible => Visibility != global::DevExpress.XtraLayout.Utils.LayoutVisibility.Never && !HiddenByLayout;
         public string CustomizationFormText { get; set; }
         public global::System.Drawing.ContentAlignment ControlAlignment { get; set; }
         private global::DevExpress.XtraLayout.LayoutControlItemOptionsTableLayoutItem optionsTableLayoutItemValue;

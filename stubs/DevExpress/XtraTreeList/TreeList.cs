@@ -230,6 +230,7 @@ namespace DevExpress.XtraTreeList
             table.MouseUp += (s, e) =>
             {
                 OnMouseUp(ToTree(e));
+                EndDrag(ToTree(e));
                 if (e.Button == System.Windows.Forms.MouseButtons.Right) PopupMenuShowing?.Invoke(this, new global::DevExpress.XtraTreeList.PopupMenuShowingEventArgs { Point = ToTree(e).Location });
             };
             table.MouseClick += TableMouseClick;
@@ -243,7 +244,11 @@ namespace DevExpress.XtraTreeList
                     && (hit.HitInfoType == global::DevExpress.XtraTreeList.HitInfoType.Cell || hit.HitInfoType == global::DevExpress.XtraTreeList.HitInfoType.Row) && ActiveEditor == null)
                     hit.Node.Expanded = !hit.Node.Expanded;
             };
-            table.MouseMove += (s, e) => OnMouseMove(ToTree(e));
+            table.MouseMove += (s, e) =>
+            {
+                OnMouseMove(ToTree(e));
+                Drag(ToTree(e));
+            };
             table.MouseWheel += (s, e) => OnMouseWheel(ToTree(e));
             table.Scroll += (s, e) => CloseEditor();
             table.BeforeKeyDown += (s, e) => RowsKeyDown(e);
@@ -281,6 +286,8 @@ namespace DevExpress.XtraTreeList
             var point = ToTree(e);
             OnMouseDown(point);
             var hit = CalcHitInfo(point.Location);
+            dragNode = e.Button == System.Windows.Forms.MouseButtons.Left && OptionsDragAndDrop.DragNodesMode != global::DevExpress.XtraTreeList.DragNodesMode.None ? hit.Node : null;
+            dragFrom = point.Location;
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 // A right click focuses the node only when the options say so; the table does no more with it.
@@ -298,6 +305,48 @@ namespace DevExpress.XtraTreeList
                 ToggleCheck(hit.Node);
                 e.Handled = true;
             }
+        }
+
+        /// <summary>The node pressed where the tree lets its nodes be dragged, the point pressed, and whether the node is being dragged.</summary>
+        private global::DevExpress.XtraTreeList.Nodes.TreeListNode dragNode;
+        private System.Drawing.Point dragFrom;
+        private bool dragging;
+
+        /// <summary>
+        /// A pressed node moved past the drag distance is dragged where BeforeDragNode lets it: the tree hears DragOver
+        /// (with the node as the data, the point on the screen) as the pointer moves.
+        /// </summary>
+        private void Drag(System.Windows.Forms.MouseEventArgs e)
+        {
+            if (dragNode == null || e.Button != System.Windows.Forms.MouseButtons.Left) return;
+            if (!dragging)
+            {
+                var size = System.Windows.Forms.SystemInformation.DragSize;
+                if (System.Math.Abs(e.X - dragFrom.X) <= size.Width / 2 && System.Math.Abs(e.Y - dragFrom.Y) <= size.Height / 2) return;
+                var before = new global::DevExpress.XtraTreeList.BeforeDragNodeEventArgs { Node = dragNode, CanDrag = true };
+                BeforeDragNode?.Invoke(this, before);
+                if (!before.CanDrag) { dragNode = null; return; }
+                dragging = true;
+            }
+            OnDragOver(DragArgs(dragNode, e.Location));
+        }
+
+        /// <summary>A drag let go over the tree, where DragOver allowed an effect, is dropped there: the tree hears DragDrop.</summary>
+        private void EndDrag(System.Windows.Forms.MouseEventArgs e)
+        {
+            var node = dragging ? dragNode : null;
+            dragNode = null;
+            dragging = false;
+            if (node == null || !ClientRectangle.Contains(e.Location)) return;
+            var args = DragArgs(node, e.Location);
+            OnDragOver(args);
+            if (args.Effect != System.Windows.Forms.DragDropEffects.None) OnDragDrop(args);
+        }
+
+        private System.Windows.Forms.DragEventArgs DragArgs(global::DevExpress.XtraTreeList.Nodes.TreeListNode node, System.Drawing.Point point)
+        {
+            var screen = PointToScreen(point);
+            return new System.Windows.Forms.DragEventArgs(new System.Windows.Forms.DataObject(node), 1, screen.X, screen.Y, System.Windows.Forms.DragDropEffects.Move, System.Windows.Forms.DragDropEffects.None);
         }
 
         private void TableMouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
