@@ -19,9 +19,10 @@ namespace Brarovo.UI.NomenclatureManagement
         {
         }
 
+        /// <summary>Without a type (a list that names no default) new products are goods.</summary>
         public ProductEditFactory(ProductType productType)
         {
-            this.productType = productType;
+            this.productType = productType ?? ProductType.GOODS;
         }
 
         /// <summary>

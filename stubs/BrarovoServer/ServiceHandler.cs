@@ -657,6 +657,12 @@ namespace BrarovoServer
 							product[field] = NextNumber(store.OfTypes(new[] { "Product" }).Select(p => (string)p.Value[field]));
 					}
 				}
+				// updateUser(user): a new user (counteragent) without a code gets the next free code of the stored users.
+				if (method == "updateUser")
+				{
+					foreach (var counteragent in saved.Where(v => Store.TypeOf(v) == "User" && string.IsNullOrEmpty((string)v["code"]) && store.WithIds(new[] { Store.IdOf(v) }).Count == 0))
+						counteragent["code"] = NextNumber(store.OfTypes(new[] { "User" }).Select(u => (string)u.Value["code"]));
+				}
 				saved.ForEach(value => Stamp(value, user));
 				saved.ForEach(store.Put);
 			}

@@ -83,6 +83,12 @@ namespace Fitekin.Tests
 			{
 				SaveSetup(client);
 				client.Save(new User(Guid.NewGuid()) { NameLocal = "Window Service", Code = "S002", UserType = UserType.SUPPLIER });
+				// A supplier made with a supplier box's "+" is sent by its name alone; the server gives it a code.
+				var bakery = new User(Guid.NewGuid()) { Name = "Bakery", UserType = UserType.SUPPLIER };
+				ServiceClientFactory.UsersService.UpdateUser(new ByValue<User>(bakery)).CallSync();
+				var arrival = DateTime.UtcNow.AddSeconds(20);
+				while (EntityManager.INSTANCE.GetAll<User>(u => u.Id == bakery.Id).Count == 0 && DateTime.UtcNow < arrival)
+					Application.DoEvents();
 
 				using (var control = new FitekinUserControl())
 				{

@@ -113,5 +113,52 @@ namespace MiscScreens.Tests
 			Assert.Equal(new object[] { 1, 15, HousesRangeType.ODD, false },
 				new object[] { binding.Houses.StartingNumber, binding.Houses.MaxNumber, binding.Houses.Type, binding.Houses.IsUnlimited });
 		}
+
+		[Fact]
+		public void AZoneNamedInTheZonesEditorIsSavedWithTheManualZonesAndShownAgain()
+		{
+			var restrictions = new DeliveryRestrictionsTabPage();
+			var restrictionsControl = restrictions.CreateControl();
+			var form = new Form();
+			form.Controls.Add(restrictionsControl);
+			form.Show();
+			Assert.True(restrictions.LoadData(restrictionsControl));
+			// The user ticks the manual zones, opens their editor, adds a zone and types its name in its cell.
+			Descendants<CheckBox>(Field<Control>(restrictionsControl, "checkDeliveryZonesManual")).Single().Checked = true;
+			var named = false;
+			EventHandler answer = (sender, args) =>
+			{
+				var editor = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DeliveryZonesEditControl" && f.Visible);
+				if (editor == null || named)
+					return;
+				named = true;
+				Field<DevExpress.XtraEditors.SimpleButton>(editor, "btnAddZone").PerformClick();
+				var zones = Field<DevExpress.XtraGrid.Views.Grid.GridView>(editor, "viewDeliveryZones");
+				zones.FocusedRowHandle = zones.RowCount - 1;
+				zones.ShowEditor();
+				zones.EditingValue = "Zone A";
+				zones.CloseEditor();
+				editor.BeginInvoke((Action)(() => Field<DevExpress.XtraEditors.SimpleButton>(editor, "btnSave").PerformClick()));
+			};
+			Application.Idle += answer;
+			try
+			{
+				Field<Button>(restrictionsControl, "buttonEditDeliveryZones").PerformClick();
+			}
+			finally
+			{
+				Application.Idle -= answer;
+			}
+			Assert.True(Field<DevExpress.XtraEditors.CheckEdit>(restrictionsControl, "checkDeliveryZonesManual").Checked);
+			Field<Button>(restrictionsControl, "buttonSave").PerformClick();
+			form.Close();
+
+			var reopened = new DeliveryRestrictionsTabPage();
+			var reopenedControl = reopened.CreateControl();
+			Assert.True(reopened.LoadData(reopenedControl));
+			var model = Field<object>(reopenedControl, "model");
+			Assert.True((bool)model.GetType().GetProperty("ZonesManual").GetValue(model));
+			Assert.Contains((IEnumerable<DeliveryZoneModel>)model.GetType().GetProperty("DeliveryZones").GetValue(model), z => z.Name == "Zone A");
+		}
 	}
 }

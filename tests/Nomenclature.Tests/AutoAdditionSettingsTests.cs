@@ -183,6 +183,28 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void EditorShowsWhyAProductWithoutCookingPlaceIsNotSaved()
+        {
+            var milk = Save(new Product(Guid.NewGuid()) { NameLocal = "Milk", Type = ProductType.GOODS });
+            var tab = new AutoAdditionSettingsTabPage();
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+
+            string shown = null;
+            WithEditor(control, "buttonAdd", form =>
+            {
+                Editor(form, "brarovoCompletionProduct").EditValue = milk;
+                Editor(form, "spinEditQuantity").EditValue = 1m;
+                Editor(form, "comboBoxEditAdditionType").EditValue = AutoAdditionType.PER_PERSON;
+                var errors = (DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider)form.GetType()
+                    .GetField("errorProvider", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                shown = errors.GetError(Editor(form, "brarovoCompletionProduct"));
+            });
+
+            Assert.Equal("AutoAdditionProductHasNoCookingPlaceType", shown);
+        }
+
+        [Fact]
         public void EditorRefusesADishWithoutCookingPlaceOrANonPositiveQuantity()
         {
             var kitchen = Save(new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Кухня" });

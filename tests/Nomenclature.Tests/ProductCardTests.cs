@@ -8,6 +8,7 @@ using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Common.DependencyInjection;
 using Brarovo.Framework.Data;
+using Brarovo.UI;
 using Brarovo.UI.Common;
 using Brarovo.UI.NomenclatureManagement;
 using Server.Tests;
@@ -118,6 +119,22 @@ namespace Nomenclature.Tests
             Assert.Equal("Beetroot", shownName);
             Assert.Null(product);
             Assert.Equal(before, EntityManager.INSTANCE.GetAll<Product>().Count());
+        }
+
+        [Fact]
+        public void TheTransformationsResultProductListOpensTheCardForNewGoods()
+        {
+            DiHelper.Container.RegisterInstance<IBrarovoCompletionModels>(new BackOfficeCompletionModels());
+            // The transformation's result product list names no type for new products.
+            var model = new ProductCompletionModelEngine(new GoodPreparedDishModiferSortOrder()).BaseModel();
+            ProductType type = null;
+            WithCard(() => model.EditorFactory.MakeNewEntity("Curd"), form =>
+            {
+                type = form.ProductEditor.Product.Type;
+                form.ProductEditor.OnBrarovoCancel();
+            });
+
+            Assert.Equal(ProductType.GOODS, type);
         }
 
         [Fact]

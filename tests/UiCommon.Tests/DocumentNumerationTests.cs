@@ -71,6 +71,30 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void AFreshServerHoldsACorporationTemplateTheCheckAcceptsForEachDocumentType()
+        {
+            var types = typeof(DocumentType).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                .Where(f => f.FieldType == typeof(DocumentType)).Select(f => (DocumentType)f.GetValue(null)).ToList();
+            UpdateManager.INSTANCE.BeginListen();
+            var deadline = DateTime.Now.AddSeconds(20);
+            while (EntityManager.INSTANCE.GetAllNotDeleted<DocumentNumberingSettings>().Count(s => s.CorporatedEntity is Corporation) < types.Count && DateTime.Now < deadline)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            var repository = new DocumentNumerationRepository();
+            repository.Initialize();
+
+            foreach (var type in types)
+            {
+                var record = repository.GetAll().Single(r => r.DocumentType == type && r.CorporatedEntity is Corporation);
+                var error = new DevExpress.XtraEditors.DXErrorProvider.ErrorInfo();
+                record.GetPropertyError("Template", error);
+                Assert.False(error.HasError(), type + ": " + error.ErrorText);
+            }
+        }
+
+        [Fact]
         public void ACounterSetForADepartmentIsSavedAndReadBackForIt()
         {
             var department = new CorporatedEntity(Guid.NewGuid());

@@ -63,6 +63,10 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
+            // A box of a radio group (RadioGroupIndex), once checked, unchecks the others of its group in its container.
+            if (Checked && Properties.RadioGroupIndex >= 0 && Parent != null)
+                foreach (var other in System.Linq.Enumerable.OfType<CheckEdit>(Parent.Controls))
+                    if (other != this && other.Properties.RadioGroupIndex == Properties.RadioGroupIndex) other.Checked = false;
             CheckedChanged?.Invoke(this, System.EventArgs.Empty);
             CheckStateChanged?.Invoke(this, System.EventArgs.Empty);
         }

@@ -28,6 +28,41 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             errors.Clear();
             hasErrors = false;
         }
+        private object dataSource;
+        /// <summary>
+        /// The binding source whose current item (an IDXDataErrorInfo) tells, as its list changes, the error of
+        /// each control of the container bound to it: its bound property's error.
+        /// </summary>
+        public new object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                if (dataSource is System.Windows.Forms.BindingSource previous) previous.ListChanged -= ShowDataErrors;
+                dataSource = value;
+                if (value is System.Windows.Forms.BindingSource source) source.ListChanged += ShowDataErrors;
+            }
+        }
+        private void ShowDataErrors(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            var source = (System.Windows.Forms.BindingSource)sender;
+            var item = (source.Position >= 0 && source.Position < source.Count ? source[source.Position] : null) as IDXDataErrorInfo;
+            void Show(System.Windows.Forms.Control parent)
+            {
+                foreach (System.Windows.Forms.Control control in parent.Controls)
+                {
+                    foreach (System.Windows.Forms.Binding binding in control.DataBindings)
+                        if (binding.DataSource == sender)
+                        {
+                            var info = new ErrorInfo();
+                            item?.GetPropertyError(binding.BindingMemberInfo.BindingField, info);
+                            SetError(control, info.HasError() ? info.ErrorText : string.Empty);
+                        }
+                    Show(control);
+                }
+            }
+            if (ContainerControl != null) Show(ContainerControl);
+        }
         public DXErrorProvider() { }
         public DXErrorProvider(global::System.ComponentModel.IContainer components) { }
         public void SetErrorType(global::DevExpress.XtraEditors.RadioGroup rgMenuSection, global::DevExpress.XtraEditors.DXErrorProvider.ErrorType information) { }

@@ -11,7 +11,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoWidth { get; set; }
         public event global::DevExpress.XtraEditors.Controls.QueryValueByCheckStateEventHandler QueryValueByCheckState;
         internal void RaiseQueryValueByCheckState(object editor, global::DevExpress.XtraEditors.Controls.QueryValueByCheckStateEventArgs e) => QueryValueByCheckState?.Invoke(editor, e);
-        public int RadioGroupIndex { get; set; }
+        public int RadioGroupIndex { get; set; } = -1;
         public object CreatePainter() { return default; }
         public object CreateViewInfo() { return default; }
         public global::DevExpress.XtraEditors.Controls.CheckStyles CheckStyle { get; set; }

@@ -1195,7 +1195,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
             // 
             // buttonEditDeliveryZones
             // 
-            this.buttonEditDeliveryZones.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "ZonesManual", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.buttonEditDeliveryZones.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "ZonesManual", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             resources.ApplyResources(this.buttonEditDeliveryZones, "buttonEditDeliveryZones");
             this.buttonEditDeliveryZones.Name = "buttonEditDeliveryZones";
             this.buttonEditDeliveryZones.Click += new System.EventHandler(this.buttonEditDeliveryZones_Click);

@@ -35,9 +35,10 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
       this.model = model;
 
       // Mono's BindingSource drops the data member the designer gives before the data source and
-      // would list the model itself: the model's bindings list is bound itself, first.
+      // would list the model itself: the model's bindings list is bound itself, first, and the
+      // zones grid lists the model's zones.
       zoneBindingsBindingSource.DataSource = model.ZoneBindings;
-      zonesBindingSource.DataSource = model;
+      zonesBindingSource.DataSource = model.Zones;
 
       // Cities and streets are reloaded before the lookup lists are built, so the editors offer
       // current data; deleted entries are left out.
