@@ -114,11 +114,16 @@ namespace Configuration.Tests
         [Fact]
         public void NumerationDialogOfADepartmentOffersTheTemplatesOfTheDocumentTypesTheLicenceAllows()
         {
-            // Templates of the corporation for incoming and outgoing invoices, kept on the server.
-            var settings = new DocumentNumberingSettings(Guid.NewGuid(), Brarovo.Common.CompanySetup.Corporation, DocumentType.INCOMING_INVOICE) { Template = "IN-#" };
-            var outgoing = new DocumentNumberingSettings(Guid.NewGuid(), Brarovo.Common.CompanySetup.Corporation, DocumentType.OUTGOING_INVOICE) { Template = "OUT-#" };
+            // The corporation's templates of a fresh server for incoming and outgoing invoices, changed and kept on the server.
+            Guid Stored(DocumentType type)
+            {
+                WaitFor(() => EntityManager.INSTANCE.GetAllNotDeleted<DocumentNumberingSettings>(s => s.DocumentType == type && s.CorporatedEntity is Corporation).Any());
+                return EntityManager.INSTANCE.GetAllNotDeleted<DocumentNumberingSettings>(s => s.DocumentType == type && s.CorporatedEntity is Corporation).Single().Id;
+            }
+            var settings = new DocumentNumberingSettings(Stored(DocumentType.INCOMING_INVOICE), Brarovo.Common.CompanySetup.Corporation, DocumentType.INCOMING_INVOICE) { Template = "IN-#" };
+            var outgoing = new DocumentNumberingSettings(Stored(DocumentType.OUTGOING_INVOICE), Brarovo.Common.CompanySetup.Corporation, DocumentType.OUTGOING_INVOICE) { Template = "OUT-#" };
             ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, settings, outgoing).CallSync();
-            WaitFor(() => EntityManager.INSTANCE.Get<DocumentNumberingSettings>(settings.Id) != null && EntityManager.INSTANCE.Get<DocumentNumberingSettings>(outgoing.Id) != null);
+            WaitFor(() => EntityManager.INSTANCE.Get<DocumentNumberingSettings>(settings.Id).Template == "IN-#" && EntityManager.INSTANCE.Get<DocumentNumberingSettings>(outgoing.Id).Template == "OUT-#");
             var control = OpenTab();
             var page = Focus(control, e => e.Id == department.Id);
             object rows = null;
