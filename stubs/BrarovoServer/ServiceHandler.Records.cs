@@ -144,7 +144,7 @@ namespace BrarovoServer
 		private List<Tuple<JObject, JObject, decimal>> StoreMoves(DateTime? moment)
 		{
 			var moves = new List<Tuple<JObject, JObject, decimal>>();
-			foreach (var document in store.All().Select(i => i.Value))
+			foreach (var document in Documents().Select(i => i.Value))
 			{
 				var type = document["documentType"] == null ? null : NameOf(document["documentType"]);
 				var processed = (bool?)document["processed"] == true || document["status"] != null && NameOf(document["status"]) == "PROCESSED";
@@ -177,10 +177,16 @@ namespace BrarovoServer
 				.FirstOrDefault(lines => lines.Count > 0)?.OfType<JObject>() ?? Enumerable.Empty<JObject>();
 		}
 
+		/// <summary>The stored items but the numbering settings, which name a document type and are no document.</summary>
+		private List<Store.Item> Documents()
+		{
+			return store.All().Where(i => i.Type != "DocumentNumberingSettings").ToList();
+		}
+
 		/// <summary>The stored, not deleted documents of the type.</summary>
 		private IEnumerable<JObject> DocumentsOfType(string type)
 		{
-			return store.All().Select(i => i.Value).Where(v => v["documentType"] != null && v["documentType"].Type != JTokenType.Null
+			return Documents().Select(i => i.Value).Where(v => v["documentType"] != null && v["documentType"].Type != JTokenType.Null
 				&& NameOf(v["documentType"]) == type && (bool?)v["deleted"] != true);
 		}
 

@@ -1065,7 +1065,7 @@ namespace BrarovoServer
 			var incoming = args.Count < 5 || args[4].Type != JTokenType.Boolean || (bool)args[4];
 			var kinds = incoming ? IncomingDocumentTypes : OutgoingDocumentTypes;
 			var result = new JArray();
-			foreach (var item in store.All())
+			foreach (var item in Documents())
 			{
 				var document = item.Value;
 				if (document["deleted"] != null && document["deleted"].Type == JTokenType.Boolean && (bool)document["deleted"])
@@ -1164,7 +1164,7 @@ namespace BrarovoServer
 			var to = args.Count > 1 ? DateOf(args[1]) : null;
 			var wanted = args.Count > 2 ? TypeName(args[2]) : null;
 			var result = new JArray();
-			foreach (var item in store.All())
+			foreach (var item in Documents())
 			{
 				var document = item.Value;
 				var type = document["documentType"];
@@ -1254,7 +1254,7 @@ namespace BrarovoServer
 			var wanted = args.Count > 2 ? TypeName(args[2]) : null;
 			var statuses = args.Count > 3 && args[3] is JArray ? ((JArray)args[3]).Select(TypeName).ToList() : null;
 			var result = new JArray();
-			foreach (var item in store.All())
+			foreach (var item in Documents())
 			{
 				var document = item.Value;
 				var type = document["documentType"];
@@ -1292,7 +1292,7 @@ namespace BrarovoServer
 			var from = args.Count > 0 ? DateOf(args[0]) : null;
 			var to = args.Count > 1 ? DateOf(args[1]) : null;
 			var received = new List<Tuple<DateTime?, Guid, JObject, decimal, decimal>>();
-			foreach (var item in store.All())
+			foreach (var item in Documents())
 			{
 				var document = item.Value;
 				if (document["documentType"] == null || TypeName(document["documentType"]) != "INCOMING_INVOICE")
@@ -1356,7 +1356,7 @@ namespace BrarovoServer
 			var stores = idsOf(3);
 			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
 			var result = new JArray();
-			foreach (var item in store.All())
+			foreach (var item in Documents())
 			{
 				var document = item.Value;
 				if (document["documentType"] == null || TypeName(document["documentType"]) != "INCOMING_INVOICE")
@@ -1583,7 +1583,7 @@ namespace BrarovoServer
 				return result;
 			var date = DateOf(document["dateIncoming"]);
 			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
-			var received = store.All().Select(i => i.Value)
+			var received = Documents().Select(i => i.Value)
 				.Where(v => v["documentType"] != null && TypeName(v["documentType"]) == "INCOMING_INVOICE"
 					&& !(v["deleted"] != null && v["deleted"].Type == JTokenType.Boolean && (bool)v["deleted"])
 					&& (!date.HasValue || !DateOf(v["dateIncoming"]).HasValue || DateOf(v["dateIncoming"]).Value <= date.Value))
@@ -1790,7 +1790,7 @@ namespace BrarovoServer
 			var from = DateOf(args[0]);
 			var to = DateOf(args[1]);
 			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
-			var lines = store.All().Select(i => i.Value)
+			var lines = Documents().Select(i => i.Value)
 				.Where(v => v["documentType"] != null && TypeName(v["documentType"]) == "INCOMING_INVOICE" && (bool?)v["deleted"] != true)
 				.Where(v => !DateOf(v["dateIncoming"]).HasValue || (!from.HasValue || DateOf(v["dateIncoming"]).Value >= from.Value) && (!to.HasValue || DateOf(v["dateIncoming"]).Value <= to.Value))
 				.OrderBy(v => DateOf(v["dateIncoming"]) ?? DateTime.MinValue)
@@ -1867,7 +1867,7 @@ namespace BrarovoServer
 			var from = DateOf(args[2]);
 			var to = DateOf(args[3]);
 			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
-			var lines = store.All().Select(i => i.Value)
+			var lines = Documents().Select(i => i.Value)
 				.Where(v => v["documentType"] != null && TypeName(v["documentType"]) == "INCOMING_INVOICE" && (bool?)v["deleted"] != true)
 				.Where(v => !to.HasValue || !DateOf(v["dateIncoming"]).HasValue || DateOf(v["dateIncoming"]).Value.Date <= to.Value.Date)
 				.SelectMany(v => (v["items"] as JArray ?? new JArray()).OfType<JObject>().Where(line => line["product"] is JObject)).ToList();
@@ -2027,7 +2027,7 @@ namespace BrarovoServer
 			CollectIds(args[5], products);
 			var current = new JArray();
 			var next = new JArray();
-			foreach (var document in store.All().Select(i => i.Value))
+			foreach (var document in Documents().Select(i => i.Value))
 			{
 				if (document["documentType"] == null || document["documentType"].Type == JTokenType.Null || TypeName(document["documentType"]) != "MENU_CHANGE"
 					|| document["status"] == null || document["status"].Type == JTokenType.Null || TypeName(document["status"]) != "PROCESSED"
