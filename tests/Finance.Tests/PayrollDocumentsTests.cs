@@ -43,6 +43,28 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void TheListShowsASavedPayrollsNumberTypeAndPeriod()
+        {
+            var from = new DateTime(2026, 5, 1);
+            var payroll = new Payroll
+            {
+                DocumentNumber = "P-LIST", DocumentType = DocumentType.PAYROLL, DateIncoming = new DateTime(2026, 5, 31), DateFrom = from, DateTo = new DateTime(2026, 5, 31)
+            };
+            ServiceClientFactory.DocumentService.SaveOrUpdateDocument(payroll, null).CallSync();
+            PayrollDocManager.UpdateDocumentList();
+
+            // The list holds the server's record of the payroll, as a load of the list puts it there.
+            var manager = (PayrollDocManager)new PayrollDocManagerTabPage().CreateControl();
+            ScreenSetup.Field<System.Collections.Generic.List<AbstractDocumentListRecord>>(manager, "Records").Add(PayrollDocManager.GetBriefPayrollList().Single(p => p.Number == "P-LIST"));
+            var view = ScreenSetup.Field<DevExpress.XtraGrid.Views.Grid.GridView>(manager, "gridViewControl");
+            view.RefreshData();
+
+            Assert.Equal("P-LIST", view.GetRowCellValue(0, "Number"));
+            Assert.Equal(DocumentType.PAYROLL, view.GetRowCellValue(0, "Type"));
+            Assert.Equal(from, view.GetRowCellValue(0, ScreenSetup.Field<DevExpress.XtraGrid.Columns.GridColumn>(manager, "columnPayrollPeriod")));
+        }
+
+        [Fact]
         public void NewOpensANewPayrollThatIsSavedAndListed()
         {
             ScreenSetup.Ensure();

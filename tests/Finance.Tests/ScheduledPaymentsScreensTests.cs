@@ -126,6 +126,37 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void AnUnpaidSupplierInvoiceWithoutConceptionShowsOnBothScheduleTabs()
+        {
+            var department = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First();
+            Brarovo.Common.CompanySetup.INSTANCE.Department = department;
+            var store = new Store(Guid.NewGuid()) { NameLocal = "Invoice store", DepartmentEntity = department };
+            FinanceServer.Store(store);
+            var grill = new Conception(Guid.NewGuid()) { Name = "Grill", Code = "GR" };
+            ServiceClientFactory.BrarovoSetupService.UpdateConception(new Brarovo.Framework.Data.ByValue<Conception>(grill)).CallSync();
+            FinanceServer.WaitFor<Conception>(grill.Id);
+            var due = DateTime.Today.AddDays(1);
+            var invoice = new IncomingInvoice(Guid.NewGuid())
+            {
+                DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "SCH-2", DateIncoming = DateTime.Today, DueDate = due, Sum = 250m,
+                DefaultStore = store, Items = new List<AbstractInvoiceItem>()
+            };
+            FinanceServer.Store(invoice);
+
+            // Every conception stays ticked, as the tab opens.
+            var manager = (PaymentScheduleManagerControl)new TypedTabPage<PaymentScheduleManagerControl>("Schedule").CreateControl();
+            var accounts = ScreenSetup.Field<AccountScheduleControl>(manager, "accountScheduleControl");
+            accounts.GetType().GetMethod("buttonRefresh_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(accounts, new object[] { null, EventArgs.Empty });
+            Assert.Contains(ScreenSetup.Field<AccountScheduleModel>(accounts, "model").DataSource, r => r.Type == AccountScheduleRecordType.Document && r.Document.Entity.Id == invoice.Id);
+
+            var schedule = ScreenSetup.Field<PaymentScheduleControl>(manager, "paymentScheduleControl");
+            schedule.GetType().GetMethod("buttonRefresh_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(schedule, new object[] { null, EventArgs.Empty });
+            var model = ScreenSetup.Field<object>(schedule, "model");
+            var rows = ((IEnumerable)model.GetType().GetField("dataSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(model)).Cast<PaymentScheduleRecord>();
+            Assert.Equal(-250m, rows.Where(r => r.PaymentType == PaymentScheduleRecordType.IncomingDocument).Sum(r => r.PaymentForDate(due, false) ?? 0m));
+        }
+
+        [Fact]
         public void TheRequestsTabShowsEachRequestsNumberDatesAndDepartments()
         {
             var centre = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First();

@@ -69,9 +69,9 @@ namespace Brarovo.UI.PaymentSchedule
             // document can show only the amount still due.
             Sum = sum;
             Date = document.DueDate.Value;
-            // Outgoing invoices and services are money coming in, so they count as incoming. Every
-            // other document type is treated as a payment.
-            PaymentType = document.DocumentType.In(DocumentType.OUTGOING_INVOICE, DocumentType.OUTGOING_SERVICE) ? PaymentScheduleRecordType.Incoming : PaymentScheduleRecordType.Payment;
+            // Outgoing invoices and services are documents the counteragent pays us. Every other
+            // document type is one we pay.
+            PaymentType = document.DocumentType.In(DocumentType.OUTGOING_INVOICE, DocumentType.OUTGOING_SERVICE) ? PaymentScheduleRecordType.OutgoingDocument : PaymentScheduleRecordType.IncomingDocument;
             Entity = document;
         }
 

@@ -9,7 +9,7 @@ namespace Brarovo.Data
     {
         private List<ProductGroup> productGroups = new List<ProductGroup>();
 
-        private static readonly Conception noConception = new Conception(Guid.Empty) { Name = "No conception", NameLocal = "No conception", IsNoConception = true };
+        private static readonly Conception noConception = new Conception(PredefinedGuids.NO_CONCEPTION.Id) { Name = "No conception", NameLocal = "No conception", IsNoConception = true };
 
         private string nameLocal;
 

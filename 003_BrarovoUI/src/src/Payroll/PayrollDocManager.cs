@@ -4,6 +4,7 @@ using System.Linq;
 using Brarovo.Data;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.Common;
+using DevExpress.XtraGrid.Views.Base;
 
 namespace Brarovo.UI.src.Payroll
 {
@@ -27,6 +28,17 @@ namespace Brarovo.UI.src.Payroll
         {
             // A null document opens the editor on a new payroll (PayrollDocEditor.CreateNewPayrollDocument).
             PayrollDocEditor.OpenPayrollDocument(null);
+        }
+
+        protected override void OnCustomUnboundColumnDataInDocumentGrid(object sender, CustomColumnDataEventArgs e)
+        {
+            base.OnCustomUnboundColumnDataInDocumentGrid(sender, e);
+            // The period column shows the first day of the period the payroll pays for.
+            var record = e.Row as PayrollDocumentListRecord;
+            if (e.IsGetData && e.Column == columnPayrollPeriod && record != null && record.DateInterval != null)
+            {
+                e.Value = record.DateInterval.From;
+            }
         }
 
         /// <summary>
