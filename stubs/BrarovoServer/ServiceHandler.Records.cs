@@ -11,7 +11,7 @@ namespace BrarovoServer
 	public partial class ServiceHandler
 	{
 		/// <summary>The answer of one of these calls, or null when the method is none of them.</summary>
-		private JToken AnswerRecords(string method, JArray args)
+		private JToken AnswerRecords(string method, JArray args, JObject user)
 		{
 			switch (method)
 			{
@@ -62,7 +62,8 @@ namespace BrarovoServer
 				// getDepartmentUnCode(codes): a department code none of the codes given has.
 				case "getDepartmentUnCode" when args.Count == 1:
 					return NextNumber((args[0] as JArray ?? new JArray()).Select(code => code.Type == JTokenType.String ? (string)code : null));
-				// createSchema(name, sectionId): a new, empty table schema of the hall, stored; its id.
+				// createSchema(name, sectionId): a new, empty table schema of the hall, stored as made now by
+				// the session's user; its id.
 				case "createSchema" when args.Count == 2:
 					var schema = new JObject
 					{
@@ -72,10 +73,18 @@ namespace BrarovoServer
 						["name"] = args[0].DeepClone(),
 						["nameLocal"] = args[0].DeepClone(),
 						["section"] = Stored(new JObject { ["id"] = args[1].DeepClone() }),
-						["objects"] = new JArray()
+						["objects"] = new JArray(),
+						["modificationDate"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"),
+						["modifier"] = user?.DeepClone()
 					};
 					store.Put(schema);
 					return schema["id"];
+				// setSectionSchema(sectionId, schemaId): the stored schema becomes the hall's main one.
+				case "setSectionSchema" when args.Count == 2:
+					var hall = Stored(new JObject { ["id"] = args[0].DeepClone() }) as JObject;
+					hall["sectionSchema"] = Stored(new JObject { ["id"] = args[1].DeepClone() });
+					store.Put(hall);
+					return JValue.CreateNull();
 				// createSchemaCopy(schemaId, name): a stored copy of the schema under a new id, named as
 				// given (the original's name when none is); its id (none when there is no such schema).
 				case "createSchemaCopy" when args.Count == 2:

@@ -113,7 +113,7 @@ namespace BrarovoServer
 			{
 				return property;
 			}
-			var own = AnswerPictures(method, args) ?? AnswerMoney(method, args) ?? AnswerRecords(method, args) ?? AnswerBudgets(method, args);
+			var own = AnswerPictures(method, args) ?? AnswerMoney(method, args) ?? AnswerRecords(method, args, user) ?? AnswerBudgets(method, args);
 			if (own != null)
 			{
 				return own;
@@ -700,6 +700,24 @@ namespace BrarovoServer
 					lists[i].ToList().ForEach(index => CollectIds(args[index], listed));
 					listed.ForEach(id => store.MarkDeleted(id, i == 0));
 				}
+			}
+			// refreshSectionProperties(section, cookingPlaceTypes, deleted, changed, added, restored tables, ...) and
+			// refreshGroupProperties(group, ..., deleted, changed, added, restored points of sale): the hall keeps its
+			// tables, the group its points of sale, as they were changed and added.
+			var owned = method == "refreshSectionProperties" ? Tuple.Create("RestaurantSection", "tables", 3) : method == "refreshGroupProperties" ? Tuple.Create("Group", "pointsOfSale", 5) : null;
+			var owner = owned == null || args.Count != 8 ? null : saved.FirstOrDefault(v => Store.TypeOf(v) == owned.Item1);
+			if (owner != null)
+			{
+				var kept = owner[owned.Item2] as JArray ?? new JArray();
+				var sent = new List<JObject>();
+				CollectSaved(new JArray(args[owned.Item3], args[owned.Item3 + 1]), sent);
+				foreach (var item in sent)
+				{
+					var old = kept.OfType<JObject>().FirstOrDefault(t => Store.IdOf(t) == Store.IdOf(item));
+					if (old != null) old.Replace(item.DeepClone()); else kept.Add(item.DeepClone());
+				}
+				owner[owned.Item2] = kept;
+				store.Put(owner);
 			}
 			// duplicateDocument(type, id) answers a new, unposted copy of the stored document (not stored until saved).
 			if (method == "duplicateDocument")

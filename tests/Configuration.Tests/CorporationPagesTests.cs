@@ -381,6 +381,46 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void TablesAddedToAHallAreKeptWhenTheHallIsSaved()
+        {
+            var group = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Main"), Department = department, ServiceMode = GroupServiceMode.TABLE_SERVICE };
+            var hall = new RestaurantSection(Guid.NewGuid(), "Hall", group, null, null, null, 0);
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, group).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, hall).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id) != null && EntityManager.INSTANCE.Get<Group>(group.Id) != null);
+
+            var control = OpenRestaurantTab();
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(control, "treeSchema");
+            tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is IPropertyPageModel model && model.Entity.Id == hall.Id);
+            var page = FindPage<RestorauntSectionPropertyPage>(control);
+            Field<DevExpress.XtraTab.XtraTabControl>(page, "xtraTabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(page, "tablesTabPage");
+            var addOne = (DevExpress.XtraEditors.SimpleButton)FindPage<TableServiceTablesEditor>(page).Controls.Find("buttonAdd1", true).Single();
+            for (var i = 0; i < 3; i++)
+                addOne.PerformClick();
+            Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id).NotDeletedTables.Select(t => t.Num).OrderBy(n => n).SequenceEqual(new[] { 1, 2, 3 }));
+        }
+
+        [Fact]
+        public void APointOfSaleAddedToAGroupIsKeptWhenTheGroupIsSaved()
+        {
+            var group = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Main"), Department = department, ServiceMode = GroupServiceMode.TABLE_SERVICE };
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, group).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<Group>(group.Id) != null);
+
+            var control = OpenRestaurantTab();
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(control, "treeSchema");
+            tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is IPropertyPageModel model && model.Entity.Id == group.Id);
+            var page = FindPage<GroupPropertyPage>(control);
+            Field<DevExpress.XtraEditors.SimpleButton>(page, "buttonAddPointOfSale").PerformClick();
+            ((GroupPropertyPageModel)tree.GetDataRecordByNode(tree.FocusedNode)).PointsOfSale.Single().Name = "POS1";
+            Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+
+            WaitFor(() => EntityManager.INSTANCE.Get<Group>(group.Id).PointsOfSale.Select(p => p.NameLocal).SequenceEqual(new[] { "POS1" }));
+        }
+
+        [Fact]
         public void RefreshOfTheRestaurantTabShowsTheFreshServersCustomerSettings()
         {
             var control = OpenRestaurantTab();

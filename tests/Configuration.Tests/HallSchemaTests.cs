@@ -62,5 +62,34 @@ namespace Configuration.Tests
                 Assert.Equal(hall.Id, schema.Section.Id);
             }
         }
+
+        [Fact]
+        public void ASchemaMadeMainInTheSchemaListIsTheHallsSchema()
+        {
+            var hall = new RestaurantSection(Guid.NewGuid()) { NameLocal = "Terrace" };
+            hall.Tables.Add(new Table(Guid.NewGuid(), new LocalizableValue("T1"), 1, 0));
+            var update = new RemoteMethodCaller("configurationTest", "updateRestaurantSection");
+            update.AddArg("section", typeof(RestaurantSection));
+            update.CreateCall<object>(hall).CallSync();
+            var schemaId = ServiceClientFactory.TablesEditorService.CreateSchema("Hall plan", hall.Id).CallSync().Value;
+
+            using (var form = new Form())
+            {
+                var list = new SchemesListGrid();
+                form.Controls.Add(list);
+                form.Show();
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "viewSchemes");
+                list.LoadData();
+                // The row shows the schema as made, by whom too; the user makes it the hall's main one.
+                Assert.Equal("Hall plan", view.GetRowCellDisplayText(0, view.Columns["Name"]));
+                Assert.Equal("Administrator", view.GetRowCellDisplayText(0, view.Columns["Modifier"]));
+                Field<DevExpress.XtraEditors.SimpleButton>(list, "buttonMakeMain").PerformClick();
+
+                var watch = Stopwatch.StartNew();
+                while (EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id).SectionSchema?.Id != schemaId && watch.Elapsed < TimeSpan.FromSeconds(20))
+                    Thread.Sleep(100);
+                Assert.Equal(schemaId, EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id).SectionSchema?.Id);
+            }
+        }
     }
 }

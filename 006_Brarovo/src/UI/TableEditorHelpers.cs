@@ -15,8 +15,17 @@ namespace Brarovo.UI
 {
     public static class TableEditorHelpers
     {
-        [DllImport("user32.dll")]
-        public static extern bool LockWindowUpdate(IntPtr hWndLock);
+        [DllImport("user32.dll", EntryPoint = "LockWindowUpdate")]
+        private static extern bool LockWindowUpdateNative(IntPtr hWndLock);
+
+        /// <summary>
+        /// LockWindowUpdate of Windows; Mono's Windows Forms has no such entry point, there drawing
+        /// is not held back.
+        /// </summary>
+        public static bool LockWindowUpdate(IntPtr hWndLock)
+        {
+            return Type.GetType("Mono.Runtime") == null && LockWindowUpdateNative(hWndLock);
+        }
 
         /// <summary>
         /// Serializes obj as XML and percent-escapes the whole text with Uri.EscapeDataString, so

@@ -10,7 +10,7 @@ namespace DevExpress.XtraEditors
         public class ItemCollection : global::System.Windows.Forms.CheckedListBox.ObjectCollection, System.Collections.IEnumerable
         {
             /// <summary>Lists the items as CheckedListBoxItems, each in the state the list shows.</summary>
-            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { for (var i = 0; i < Count; i++) yield return this[i]; }
+            public new System.Collections.IEnumerator GetEnumerator() { for (var i = 0; i < Count; i++) yield return this[i]; }
             private readonly global::System.Windows.Forms.CheckedListBox owner;
             public ItemCollection(global::System.Windows.Forms.CheckedListBox owner) : base(owner) { this.owner = owner; }
             /// <summary>Adds an item in the check state it carries.</summary>
@@ -61,7 +61,7 @@ namespace DevExpress.XtraEditors
         public bool IsAllSelectedItemsChecked() { return default; }
         public int CheckedItemsCount { get; set; }
         public int ItemCount { get; set; }
-        public global::DevExpress.XtraEditors.Controls.CheckedListBoxItem GetItem(int indexItemBelowMouse) { return default; }
+        public global::DevExpress.XtraEditors.Controls.CheckedListBoxItem GetItem(int indexItemBelowMouse) { return indexItemBelowMouse >= 0 && indexItemBelowMouse < Items.Count ? Items[indexItemBelowMouse] : null; }
         /// <summary>The selected item's value (an item added as a CheckedListBoxItem gives its Value).</summary>
         public new object SelectedValue { get => SelectedItem is global::DevExpress.XtraEditors.Controls.CheckedListBoxItem item ? item.Value : base.SelectedValue; set => base.SelectedValue = value; }
         public bool HotTrackItems { get; set; }
