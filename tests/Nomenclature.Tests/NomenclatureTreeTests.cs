@@ -188,6 +188,9 @@ namespace Nomenclature.Tests
 
             Assert.Equal("Морковь", ((NomenclatureListItem)tree.GetDataRecordByNode(tree.FocusedNode)).Name);
             Assert.True(control.stripSearchControl.HasSearchResult);
+            // The found node shows as the selected ones do.
+            var table = (DataGridView)typeof(TreeList).GetField("table", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tree);
+            Assert.Equal(table.DefaultCellStyle.SelectionBackColor, table.Rows[tree.GetVisibleIndexByNode(tree.FocusedNode)].InheritedStyle.BackColor);
         }
 
         [Fact]

@@ -150,6 +150,13 @@ namespace DevExpress.XtraEditors
             finally { updatingInner = false; }
         }
 
+        /// <summary>A back colour set on the editor is the colour of the control that shows the value too.</summary>
+        public override System.Drawing.Color BackColor
+        {
+            get => base.BackColor;
+            set { base.BackColor = value; if (Inner != null) Inner.BackColor = value; }
+        }
+
         /// <summary>The created control shows its Properties (set before the editor owned them, or given to it whole).</summary>
         protected override void OnCreateControl()
         {

@@ -849,6 +849,10 @@ namespace DevExpress.XtraTreeList
                 {
                     var selected = Selection.Contains(shownNodes[row]);
                     if (table.Rows[row].Selected != selected) table.Rows[row].Selected = selected;
+                    // The focused node shows as the selected ones do, also where it is not among them.
+                    var focused = shownNodes[row] == FocusedNode;
+                    table.Rows[row].DefaultCellStyle.BackColor = focused ? table.DefaultCellStyle.SelectionBackColor : System.Drawing.Color.Empty;
+                    table.Rows[row].DefaultCellStyle.ForeColor = focused ? table.DefaultCellStyle.SelectionForeColor : System.Drawing.Color.Empty;
                 }
             }
             finally { showing = wasShowing; }
