@@ -739,10 +739,13 @@ class Layout:
         width allows, every other child stands on a line of its own."""
         out, i = [], 0
         editor = lambda c: c.kind in ('line', 'radio') and not self.pref(c)[2]
-        # a label whose name, past its prefix, ends one editor's name is that editor's caption wherever it was made
+        # a label whose name, past its prefix, ends one editor's name (else ends it but for a last word, where no
+        # other label's name ends it) is that editor's caption wherever it was made
         tail = lambda c: re.sub(r'^(lbl?|label(Control)?)(?=[A-Z])', '', c.field)
-        mates = lambda l: [e for e in stacked if editor(e) and re.fullmatch(r'[a-z][A-Za-z]*' + re.escape(tail(l)), e.field)]
-        named = dict((l.field, mates(l)[0]) for l in stacked if l.kind == 'label' and tail(l) != l.field and len(mates(l)) == 1)
+        labels = [c for c in stacked if c.kind == 'label' and tail(c) != c.field]
+        ending = lambda l, last: [e for e in stacked if editor(e) and re.fullmatch(r'[a-z][A-Za-z]*' + re.escape(tail(l)) + last, e.field)]
+        mates = lambda l: ending(l, '') or [e for e in ending(l, '[A-Z][a-z]*') if not any(e in ending(o, '') for o in labels)]
+        named = dict((l.field, mates(l)[0]) for l in labels if len(mates(l)) == 1)
         stacked = [c for c in stacked if c not in named.values()]
         while i < len(stacked):
             c = stacked[i]
@@ -1279,6 +1282,7 @@ class Writer:
     def arrange_layout(self, n, size):
         """A layout control: each control at its layout item's place."""
         done = False
+        placed = {}
         items = self.d.layout_items
         def origin(field, depth=0):
             """Where a layout item's group places it: the groups' places added up."""
@@ -1298,6 +1302,7 @@ class Writer:
             if not p or not s: continue
             o = origin(field)
             p = (p[0] + o[0], p[1] + o[1])
+            placed[c.field] = (p[1], p[0])
             tw = 0
             if item.get('TextVisible', 'true').strip() != 'false' and c.kind not in ('button', 'check', 'label', 'big', 'tabs'):
                 ts = parse_size(item.get('TextSize'))
@@ -1305,7 +1310,8 @@ class Writer:
             self.bounds(c, (p[0] + tw + 2, p[1] + 2, max(s[0] - tw - 4, 0), max(s[1] - 4, 0)))
             done = True
         if done:
-            for i, c in enumerate(n.children): self.put(c, 'TabIndex', T_INT, str(i))
+            # the tab order follows the places: line by line, left to right (the others after them)
+            for i, c in enumerate(sorted(n.children, key=lambda c: placed.get(c.field, (float('inf'), 0)))): self.put(c, 'TabIndex', T_INT, str(i))
         return done
 
     def arrange_table(self, n, size):

@@ -373,6 +373,10 @@ namespace Configuration.Tests
             var control = OpenRestaurantTab();
             var tree = Field<DevExpress.XtraTreeList.TreeList>(control, "treeSchema");
             tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is IPropertyPageModel model && model.Entity.Id == group.Id);
+            // The account box of the prepared products tab stands on its caption's line, after it.
+            var caption = Field<Control>(FindPage<GroupPropertyPage>(control), "labelAccount");
+            var account = Field<Control>(FindPage<GroupPropertyPage>(control), "brarovoCompletionAccountTo");
+            Assert.True(account.Left > caption.Right && account.Top < caption.Bottom && caption.Top < account.Bottom);
             var panel = FindPage<TableServiceSetupPanel>(FindPage<GroupPropertyPage>(control));
             Field<DevExpress.XtraEditors.CheckEdit>(panel, "checkBindOrdersToClientCards").Checked = true;
             Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();

@@ -168,8 +168,13 @@ namespace Nomenclature.Tests
             // New: the conception's dialog saves it on the server.
             WithDialog<ConceptionControl>(() => Press(control, "buttonCreate"), dialog =>
             {
-                dialog.Controls.Find("textName", true).Single().Text = "Суши";
-                dialog.Controls.Find("textCode", true).Single().Text = "S";
+                var code = dialog.Controls.Find("textCode", true).Single();
+                var name = dialog.Controls.Find("textName", true).Single();
+                // The code stands above the name, apart from it, and Tab goes from the code to the name.
+                Assert.True(code.Bottom < name.Top);
+                Assert.Equal(code.TabIndex + 1, name.TabIndex);
+                name.Text = "Суши";
+                code.Text = "S";
                 Press(dialog, "buttonOK");
             });
             Arrives<Conception>(c => c.NameLocal == "Суши" && c.Code == "S");

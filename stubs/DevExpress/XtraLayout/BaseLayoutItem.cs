@@ -12,8 +12,8 @@ namespace DevExpress.XtraLayout
         public System.Drawing.Point Location { get; set; }
         public System.Drawing.Size MinSize { get; set; }
         private DevExpress.XtraLayout.Utils.Padding? padding;
-        /// <summary>Room kept around the item's content; PaddingSet tells whether the code set it.</summary>
-        public DevExpress.XtraLayout.Utils.Padding Padding { get => padding ?? default(DevExpress.XtraLayout.Utils.Padding); set => padding = value; }
+        /// <summary>Room kept around the item's content, 2 pixels a side unless set; PaddingSet tells whether the code set it.</summary>
+        public DevExpress.XtraLayout.Utils.Padding Padding { get => padding ?? new DevExpress.XtraLayout.Utils.Padding(2, 2, 2, 2); set => padding = value; }
         internal bool PaddingSet => padding.HasValue;
         public System.Drawing.Size MaxSize { get; set; }
         public System.Drawing.Size TextSize { get; set; }

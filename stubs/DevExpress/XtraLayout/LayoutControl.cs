@@ -133,8 +133,7 @@ namespace DevExpress.XtraLayout
             var control = controlItem.Control;
             if (control.Parent != this) Controls.Add(control);
             at.Offset(AutoScrollPosition);
-            if (item.PaddingSet)
-                at = new Rectangle(at.X + item.Padding.Left, at.Y + item.Padding.Top, at.Width - item.Padding.Left - item.Padding.Right, at.Height - item.Padding.Top - item.Padding.Bottom);
+            at = new Rectangle(at.X + item.Padding.Left, at.Y + item.Padding.Top, at.Width - item.Padding.Left - item.Padding.Right, at.Height - item.Padding.Top - item.Padding.Bottom);
             var withCaption = item.TextVisible && !string.IsNullOrEmpty(controlItem.Text);
             if (withCaption && !captions.ContainsKey(controlItem))
             {
