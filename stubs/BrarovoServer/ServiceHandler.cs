@@ -592,7 +592,7 @@ namespace BrarovoServer
 			}
 			// getBackOfficeNomenclatureUpdateCached/Forced(revision, department): a full update whose
 			// write-off strategies are those of the stored charts (a product's latest chart; none
-			// stored: no section); the other sections stay empty (null: unchanged).
+			// stored: none); the other sections stay empty (null: unchanged).
 			if (method == "getBackOfficeNomenclatureUpdateCached" || method == "getBackOfficeNomenclatureUpdateForced")
 			{
 				var charts = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
@@ -601,7 +601,7 @@ namespace BrarovoServer
 				{
 					["$type"] = "BackOfficeNomenclatureUpdate",
 					["fullUpdate"] = true,
-					["currentWriteoffStrategyForProducts"] = charts.Count == 0 ? null : new JArray(charts.Select(g => new JObject
+					["currentWriteoffStrategyForProducts"] = new JArray(charts.Select(g => new JObject
 					{
 						["key"] = store.WithIds(new[] { g.Key }).Select(p => (JToken)p.Value.DeepClone()).FirstOrDefault() ?? g.First().Value["product"].DeepClone(),
 						["value"] = g.Last().Value["writeoffStrategy"]?.DeepClone()

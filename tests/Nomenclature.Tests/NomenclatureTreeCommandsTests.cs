@@ -646,6 +646,31 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void TheChartReportOfADishGivenItsRecipeWhileTheListIsOpenShowsTheIngredient()
+        {
+            var kg = MeasureUnit.DefaultKgUnit;
+            var cup = SaveDish("Tea cup");
+            cup.MainUnit = kg;
+            Save(cup);
+            var tea = Save(new Product(Guid.NewGuid()) { Name = "Tea", Num = "00002", Type = ProductType.GOODS, MainUnit = kg });
+            var control = Open();
+            // The recipe is saved once the list is shown.
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, cup, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+            chart.Items = new List<AssemblyChartItem> { new AssemblyChartItem { Product = tea, AmountIn = 0.010m } };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+
+            Until(() => ((NomenclatureListItem)control.GetItemById(cup.Id)).HasAssemblyChart, "the dish is taken for one without a chart");
+            Pick(control, "Tea cup");
+            Click(control, "toolStripGroupACReport");
+            Form preview = null;
+            Until(() => (preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "StiPreviewForm")) != null, "the report did not open");
+            var text = preview.Controls.OfType<TextBox>().Single().Text;
+            preview.Dispose();
+            // The ingredient's row: its amount in kilograms, the unit and the product.
+            Assert.Contains("\t0.01\tkg\tTea\t", text);
+        }
+
+        [Fact]
         public void TheCalculationCardForAPeriodCostsTheChartAtTheReceivedPrices()
         {
             var portion = MeasureUnit.DefaultPortionUnit;
