@@ -193,7 +193,8 @@ namespace Brarovo.UI.NomenclatureManagement
                 }
             }
 
-            if (FocusedRecord == null)
+            // Like the button, Add needs a supplier price: the dialog builds the new entry on it.
+            if (FocusedRecord == null || !FocusedRecord.HasSupplierPrice)
             {
                 return;
             }

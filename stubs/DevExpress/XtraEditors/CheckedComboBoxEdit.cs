@@ -7,6 +7,7 @@ namespace DevExpress.XtraEditors
         public event global::DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawListBoxItem;
         private System.Windows.Forms.CheckedListBox list;
         private bool filling;
+        private bool settingValue;
 
         /// <summary>Sets the value and checks the items it names.</summary>
         public void SetEditValue(object value)
@@ -16,8 +17,19 @@ namespace DevExpress.XtraEditors
             var values = new System.Collections.Generic.List<string>();
             if (value is string text) foreach (var part in text.Split(Separator)) values.Add(part.Trim());
             else if (value is System.Collections.IEnumerable items) foreach (var item in items) values.Add(System.Convert.ToString(item));
-            foreach (var item in Properties.Items)
-                item.CheckState = values.Contains(System.Convert.ToString(item.Value)) ? global::System.Windows.Forms.CheckState.Checked : global::System.Windows.Forms.CheckState.Unchecked;
+            settingValue = true;
+            try
+            {
+                foreach (var item in Properties.Items)
+                    item.CheckState = values.Contains(System.Convert.ToString(item.Value)) ? global::System.Windows.Forms.CheckState.Checked : global::System.Windows.Forms.CheckState.Unchecked;
+            }
+            finally { settingValue = false; }
+        }
+
+        /// <summary>An item checked or unchecked in code (not in the open drop-down, whose value is taken on closing) changes the value, and so the text.</summary>
+        internal void OnItemCheckStateChanged()
+        {
+            if (!settingValue && !IsPopupOpen && Properties.SynchronizeEditValueWithCheckedItems) RefreshEditValue();
         }
 
         /// <summary>Takes the checked items' values as the value.</summary>

@@ -23,8 +23,11 @@ namespace DevExpress.XtraEditors.Controls
                 if (checkState == value) return;
                 checkState = value;
                 Owner?.ShowItemCheckState(this);
+                CheckStateChanged?.Invoke();
             }
         }
+        /// <summary>Tells the combo box whose items hold this item that its check changed.</summary>
+        internal System.Action CheckStateChanged { get; set; }
         internal void SetCheckStateSilently(global::System.Windows.Forms.CheckState value) { checkState = value; }
         public CheckedListBoxItem() { }
         public CheckedListBoxItem(object value, bool isChecked)

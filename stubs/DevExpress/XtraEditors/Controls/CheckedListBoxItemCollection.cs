@@ -7,8 +7,11 @@ namespace DevExpress.XtraEditors.Controls
         private readonly DevExpress.XtraEditors.CheckedListBoxControl owner;
         public CheckedListBoxItemCollection() { }
         internal CheckedListBoxItemCollection(DevExpress.XtraEditors.CheckedListBoxControl owner) { this.owner = owner; }
-        public new void Add(DevExpress.XtraEditors.Controls.CheckedListBoxItem item) { base.Add(item); owner?.Items.Add(item); }
-        public new void Insert(int index, DevExpress.XtraEditors.Controls.CheckedListBoxItem item) { base.Insert(index, item); owner?.Items.Insert(index, item); }
+        /// <summary>Told when a check of an item added here changes (the combo box holding these items).</summary>
+        private readonly System.Action itemCheckStateChanged;
+        internal CheckedListBoxItemCollection(System.Action itemCheckStateChanged) { this.itemCheckStateChanged = itemCheckStateChanged; }
+        public new void Add(DevExpress.XtraEditors.Controls.CheckedListBoxItem item) { base.Add(item); owner?.Items.Add(item); if (itemCheckStateChanged != null) item.CheckStateChanged = itemCheckStateChanged; }
+        public new void Insert(int index, DevExpress.XtraEditors.Controls.CheckedListBoxItem item) { base.Insert(index, item); owner?.Items.Insert(index, item); if (itemCheckStateChanged != null) item.CheckStateChanged = itemCheckStateChanged; }
         public new void RemoveAt(int index) { base.RemoveAt(index); owner?.Items.RemoveAt(index); }
         public new void Clear() { base.Clear(); owner?.Items.Clear(); }
         /// <summary>The values of the checked items, in list order.</summary>

@@ -13,7 +13,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool SelectAllItemVisible { get; set; }
         public string DisplayMember { get; set; }
         private global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection itemsValue;
-        public global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection()); set => itemsValue = value; }
+        public global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection Items { get => itemsValue ?? (itemsValue = new global::DevExpress.XtraEditors.Controls.CheckedListBoxItemCollection(() => (OwnerEdit as global::DevExpress.XtraEditors.CheckedComboBoxEdit)?.OnItemCheckStateChanged())); set => itemsValue = value; }
         public object DataSource { get; set; }
         public char SeparatorChar { get; set; }
         public int DropDownRows { get; set; }
