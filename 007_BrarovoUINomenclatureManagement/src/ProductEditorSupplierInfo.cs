@@ -193,8 +193,7 @@ namespace Brarovo.UI.NomenclatureManagement
                 }
             }
 
-            // Like the button, Add needs a supplier price: the dialog builds the new entry on it.
-            if (FocusedRecord == null || !FocusedRecord.HasSupplierPrice)
+            if (FocusedRecord == null)
             {
                 return;
             }

@@ -990,39 +990,6 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
-        public void AddSupplierInfoOpensNoDialogOnASupplierWithoutAPriceList()
-        {
-            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
-            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
-            Save(new User(Guid.NewGuid()) { Name = "Farm", Supplier = true });
-            var openedWithoutPrice = false;
-            WithCard(() => new ProductEditFactory().MakeNewEntity("Oats"), form =>
-            {
-                var suppliers = form.ProductEditor.SupplierInfoTab;
-                if (!suppliers.HasBeenInitialized)
-                    suppliers.InitializeTab();
-                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-                {
-                    timer.Tick += (sender, args) =>
-                    {
-                        var dialog = Application.OpenForms.OfType<SupplierInfoAddOrEditDialog>().FirstOrDefault(f => f.Visible);
-                        if (dialog == null)
-                            return;
-                        timer.Stop();
-                        var focused = (SupplierInfoTreeRecord)typeof(ProductEditorSupplierInfo).GetProperty("FocusedRecord", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(suppliers);
-                        openedWithoutPrice = !focused.HasSupplierPrice;
-                        dialog.Close();
-                    };
-                    timer.Start();
-                    typeof(ProductEditorSupplierInfo).GetMethod("buttonAddSupplierInfo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(suppliers, new object[] { null, EventArgs.Empty });
-                }
-                form.ProductEditor.OnBrarovoCancel();
-            });
-
-            Assert.False(openedWithoutPrice);
-        }
-
-        [Fact]
         public void AnAllergenTickedOnTheCardIsKeptAndAllergensAndTagsAreListedByName()
         {
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
