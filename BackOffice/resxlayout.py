@@ -30,7 +30,8 @@ itself (a property the code sets gets no entry). One rule for every file:
 - elsewhere controls docked by the code (or by their kind: strips, bar dock controls, an auto-hide
   container) keep their edge and the others stack from the top in the order they were made (the
   reverse of the designer's, which adds the last made first), a label next to the one editor whose
-  name ends as its own does, else to the editor made after it, buttons made one after another in a row as far as the width allows; a line's height for labels,
+  name ends as its own does, else to the editor made after it (a lone label made apart from the lone
+  field stands above it, its prompt), buttons made one after another in a row as far as the width allows; a line's height for labels,
   editors, buttons and check boxes, a few hundred pixels for grids, trees, tab controls, memo and rich
   edits, charts and lists, a container as high as what it holds (an empty one, which holds what the
   code adds later, as large as a grid; a tab control whose pages hold nothing and get nothing from
@@ -747,6 +748,12 @@ class Layout:
         mates = lambda l: ending(l, '') or [e for e in ending(l, '[A-Z][a-z]*') if not any(e in ending(o, '') for o in labels)]
         named = dict((l.field, mates(l)[0]) for l in labels if len(mates(l)) == 1)
         stacked = [c for c in stacked if c not in named.values()]
+        # a lone label made apart from the lone editor, neither named for another, is its prompt: on the line above it
+        labels, editors = [c for c in stacked if c.kind == 'label'], [c for c in stacked if editor(c) and c.kind == 'line']
+        prompt = labels[0] if len(labels) == len(editors) == 1 and not named and abs(stacked.index(labels[0]) - stacked.index(editors[0])) > 1 else None
+        if prompt is not None:
+            stacked.remove(prompt)
+            stacked.insert(stacked.index(editors[0]), prompt)
         while i < len(stacked):
             c = stacked[i]
             if c.field in named:
@@ -754,7 +761,7 @@ class Layout:
                 continue
             nxt = stacked[i + 1] if i + 1 < len(stacked) else None
             after = stacked[i + 2] if i + 2 < len(stacked) else None
-            if nxt is not None and c.kind == 'label' and editor(nxt):
+            if nxt is not None and c.kind == 'label' and editor(nxt) and c is not prompt:
                 out.append(('pair', c, nxt)); i += 2
             elif nxt is not None and editor(c) and nxt.kind == 'label' and nxt.field not in named and not (after is not None and editor(after)):
                 out.append(('pair', nxt, c)); i += 2

@@ -63,6 +63,37 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void ADateTypedOverTheDateCellOfARateIsThatDate()
+        {
+            ScreenSetup.Ensure();
+            Brarovo.Framework.Common.Currency.CurrencyHelper.SetCurrencyProviderResolver(() => Brarovo.Common.CompanySetup.Corporation);
+            var tab = new CurrencyRateManagerTab("Currency rates");
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+            var grid = ScreenSetup.Field<DevExpress.XtraGrid.GridControl>(control, "gridCurrencyRates");
+            var record = new CurrencyRateRecord { DateFrom = DateTime.Today };
+            ((BindingList<CurrencyRateRecord>)grid.DataSource).Add(record);
+            using (var window = new System.Windows.Forms.Form())
+            {
+                window.Controls.Add(control);
+                window.Show();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                view.FocusedRowHandle = view.RowCount - 1;
+                view.FocusedColumn = view.Columns.ColumnByFieldName("DateFrom");
+
+                // The user types a date on the focused cell: its first key opens the editor, the others go into it.
+                var press = typeof(System.Windows.Forms.Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                press.Invoke(grid.Controls.OfType<System.Windows.Forms.DataGridView>().Single(), new object[] { new System.Windows.Forms.KeyPressEventArgs('1') });
+                var picker = view.ActiveEditor.Controls.OfType<System.Windows.Forms.DateTimePicker>().Single();
+                foreach (var typed in "2/15/2026")
+                    press.Invoke(picker, new object[] { new System.Windows.Forms.KeyPressEventArgs(typed) });
+                view.CloseEditor();
+            }
+
+            Assert.Equal(new DateTime(2026, 12, 15), record.DateFrom);
+        }
+
+        [Fact]
         public void ASavedRateIsShownWhenTheRatesScreenOpensAgain()
         {
             ScreenSetup.Ensure();

@@ -227,6 +227,23 @@ namespace Nomenclature.Tests
             }
         }
 
+        [Fact]
+        public void ADeletedTagGroupIsListedOnlyWhileShowDeletedIsTicked()
+        {
+            Assert.Equal(DialogResult.OK, RunTagEditor(new ProductTagsEditorDialog(null), "Сезон", "Лето"));
+            var group = WaitFor<ProductTagGroup>(g => g.NameLocal == "Сезон");
+            ServiceClientFactory.ProductsService.DeleteProductTagGroups(new List<ProductTagGroup> { group }, true).CallSync();
+            WaitFor<ProductTagGroup>(g => g.Id == group.Id && g.Deleted);
+
+            var screen = new Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsTab("Tags").CreateControl();
+            var tree = (DevExpress.XtraTreeList.TreeList)screen.Controls.Find("treeList", true).Single();
+            var node = tree.GetNodeList().Single(n => tree.GetRecordGood<Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsManager.ProductTagsManagerRecord>(n).ID == group.Id);
+            Assert.False(node.Visible);
+
+            ((DevExpress.XtraEditors.CheckEdit)screen.Controls.Find("checkEditShowDeleted", true).Single()).Checked = true;
+            Assert.True(node.Visible);
+        }
+
         private static DialogResult RunSourceNatureEditor(Brarovo.Data.SourceNature nature, string name, string two, string three, string code)
         {
             var editor = new Brarovo.UI.NomenclatureManagement.SourceNature.SourceNatureEditor();

@@ -172,6 +172,52 @@ namespace StartParts.Tests
         }
 
         [Fact]
+        public void AnEmptyStoreBoxShowsNothingTypedWhenItGetsTheFocus()
+        {
+            using (var window = new Form())
+            {
+                var box = new BrarovoCompletion();
+                box.Properties.DataModel = new BackOfficeCompletionModels().CreateAnyStore();
+                box.Properties.NullText = "completionDefaultStore.Properties.NullText";
+                window.Controls.Add(box);
+                window.Show();
+                var text = box.Controls.OfType<TextBox>().Single();
+                text.Focus();
+                Application.DoEvents();
+
+                Assert.True(text.Focused);
+                Assert.Equal(string.Empty, text.Text);
+            }
+        }
+
+        [Fact]
+        public void TheNameDialogShowsItsPromptAboveTheNameAndOkBesideCancelBelowIt()
+        {
+            System.Drawing.Rectangle prompt = default, name = default, ok = default, cancel = default;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    var dialog = Application.OpenForms.OfType<InputBoxDialog>().FirstOrDefault();
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    prompt = dialog.Controls["labelPrompt"].Bounds;
+                    name = dialog.TextEdit.Bounds;
+                    ok = dialog.Controls["buttonOk"].Bounds;
+                    cancel = dialog.Controls["buttonCancel"].Bounds;
+                    dialog.DialogResult = DialogResult.Cancel;
+                };
+                timer.Start();
+                new StoreEditorFactory().MakeNewEntity("Main");
+            }
+
+            Assert.True(prompt.Bottom <= name.Top, prompt + " is not above " + name);
+            Assert.Equal(ok.Top, cancel.Top);
+            Assert.True(ok.Top >= name.Bottom, ok + " is not below " + name);
+        }
+
+        [Fact]
         public void NewPenaltyTypeIsAPenaltyAndNewBonusTypeIsNot()
         {
             var penalty = AnswerNameDialog("Late", () => new PenaltyTypeFormFactory().MakeNewEntity(""));

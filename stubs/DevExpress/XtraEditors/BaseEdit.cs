@@ -37,7 +37,7 @@ namespace DevExpress.XtraEditors
         public bool EnterMoveNextControl { get; set; }
 
         /// <summary>Handles a key press as if typed into the editor.</summary>
-        public void SendKey(object message, System.Windows.Forms.KeyPressEventArgs e) { OnKeyPress(e); }
+        public virtual void SendKey(object message, System.Windows.Forms.KeyPressEventArgs e) { OnKeyPress(e); }
         /// <summary>Handles a key as if pressed in the editor; a Tab nothing handles moves the focus on.</summary>
         public void SendKey(System.Windows.Forms.KeyEventArgs e)
         {

@@ -35,6 +35,17 @@ namespace DevExpress.XtraEditors
                 OnKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Right));
             }
 
+            /// <summary>A key typed into the date as the user types it.</summary>
+            internal void Type(System.Windows.Forms.KeyPressEventArgs e) => OnKeyPress(e);
+
+            /// <summary>Focused with no part of the date selected (Mono's picker then takes no digits), the picker selects its first part: a date typed fills it from there.</summary>
+            protected override void OnGotFocus(System.EventArgs e)
+            {
+                base.OnGotFocus(e);
+                var selected = typeof(System.Windows.Forms.DateTimePicker).GetMethod("GetSelectedPartIndex", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                if (selected != null && (int)selected.Invoke(this, null) < 0) base.OnKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Right));
+            }
+
             /// <summary>Ctrl+A selects the whole date, as in a text editor: a date typed next fills it from its first part (Mono's picker wraps from its first part to its last).</summary>
             protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
             {
@@ -47,6 +58,9 @@ namespace DevExpress.XtraEditors
                 base.OnKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Right));
             }
         }
+
+        /// <summary>A key sent to the editor is typed into its date.</summary>
+        public override void SendKey(object message, System.Windows.Forms.KeyPressEventArgs e) => ((DatePicker)Picker).Type(e);
 
         private System.Windows.Forms.MonthCalendar calendar;
 

@@ -55,8 +55,10 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue(object value)
         {
+            // The null text is only drawn while the editor is empty and not focused.
             var none = value == null || value is System.DBNull;
-            ShowText(none ? Item.NullText ?? string.Empty : Item.GetDisplayText(value), none);
+            var nullText = none && !Inner.Focused;
+            ShowText(nullText ? Item.NullText ?? string.Empty : none ? string.Empty : Item.GetDisplayText(value), nullText);
         }
 
         protected override System.Windows.Forms.Control CreateInner()
@@ -166,15 +168,17 @@ namespace DevExpress.XtraEditors
         protected override void OnGotFocus(System.EventArgs e)
         {
             base.OnGotFocus(e);
-            // The null text shown for no value is replaced by what the user types.
-            if (nullTextShown) SelectAll();
+            // The null text gives way to an empty text while the user is in the editor.
+            if (nullTextShown) ShowText(string.Empty, false);
         }
 
         /// <summary>Typed text left behind picks the row shown with it, or gives way to the value's text.</summary>
         protected override void OnLostFocus(System.EventArgs e)
         {
             base.OnLostFocus(e);
-            if (!typed || IsPopupOpen || ContainsFocus) return;
+            if (IsPopupOpen || ContainsFocus) return;
+            // An editor left empty shows its null text again.
+            if (!typed) { if (Text.Length == 0) UpdateDisplayText(); return; }
             var text = Text;
             if (text.Length == 0) EditValue = null;
             else

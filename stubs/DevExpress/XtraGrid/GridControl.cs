@@ -184,6 +184,8 @@ namespace DevExpress.XtraGrid
                 box.Text = e.KeyChar.ToString();
                 box.SelectionStart = box.TextLength;
             }
+            // An editor with no text box (a date editor) takes the character as typed into it.
+            if (!grid.ActiveEditor.Controls.OfType<System.Windows.Forms.TextBoxBase>().Any()) grid.ActiveEditor.SendKey(null, e);
             e.Handled = true;
         }
 

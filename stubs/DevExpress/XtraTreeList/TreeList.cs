@@ -134,7 +134,19 @@ namespace DevExpress.XtraTreeList
             ShowSelection();
             SelectionChanged?.Invoke(this, global::System.EventArgs.Empty);
         }
-        public void FilterNodes() { }
+        /// <summary>
+        /// Filters the nodes: each is shown as far as the tree's own filter goes (the stand-in keeps no filter
+        /// criteria, so every node passes it), then FilterNode may hide or show it; only the nodes left visible are shown.
+        /// </summary>
+        public void FilterNodes()
+        {
+            foreach (var node in GetNodeList())
+            {
+                node.Visible = true;
+                FilterNode?.Invoke(this, new global::DevExpress.XtraTreeList.FilterNodeEventArgs { Node = node });
+            }
+            ShowNodes();
+        }
         public string ImageIndexFieldName { get; set; } = "ImageIndex";
         public event global::DevExpress.XtraTreeList.FilterNodeEventHandler FilterNode;
         public event global::DevExpress.XtraTreeList.NodeEventHandler AfterCollapse;
@@ -185,8 +197,8 @@ namespace DevExpress.XtraTreeList
         public event global::DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler CustomDrawNodeCell;
         private global::DevExpress.XtraEditors.Repository.RepositoryItemCollection repositoryItemsValue;
         public global::DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get => repositoryItemsValue ?? (repositoryItemsValue = new global::DevExpress.XtraEditors.Repository.RepositoryItemCollection()); set => repositoryItemsValue = value; }
-        public string ParentFieldName { get; set; }
-        public string KeyFieldName { get; set; }
+        public string ParentFieldName { get; set; } = "ParentID";
+        public string KeyFieldName { get; set; } = "ID";
         public void EndUpdate() { }
         public void BeginUpdate() { }
         public bool IsCellSelected(object node, global::DevExpress.XtraTreeList.Columns.TreeListColumn columnStatus) { return default; }
