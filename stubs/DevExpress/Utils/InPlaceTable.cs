@@ -53,6 +53,18 @@ namespace DevExpress.Utils
 
         private bool pressing;
 
+        /// <summary>Mono's table makes its first cell current as it binds (on getting its window or its binding context): the current cell goes back where it was.</summary>
+        protected override void OnHandleCreated(System.EventArgs e) => KeepCurrent(() => base.OnHandleCreated(e));
+
+        protected override void OnBindingContextChanged(System.EventArgs e) => KeepCurrent(() => base.OnBindingContextChanged(e));
+
+        private void KeepCurrent(System.Action bind)
+        {
+            var current = CurrentCell;
+            bind();
+            if (current != null) ShowCurrent(current.RowIndex, current.ColumnIndex);
+        }
+
         protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
         {
             BeforeKeyDown?.Invoke(this, e);
