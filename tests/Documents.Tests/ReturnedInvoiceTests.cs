@@ -255,6 +255,37 @@ namespace Documents.Tests
 			});
 		}
 
+		[Fact]
+		public void AnAmountTypedInTheGridOfANewReturnFromACustomerIsSavedAndShownAgain()
+		{
+			SetUpCorporation();
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Cellar" });
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Cider", Num = "0009", MainUnit = MeasureUnit.DefaultPieceUnit, VatPercent = 20m, Type = ProductType.GOODS });
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Inn", Supplier = true });
+			WithANewReturnFromACustomerShown(view =>
+			{
+				var controller = ControllerOf(view);
+				var model = (IncomingReturnedInvoiceModel)controller.GetInvoiceModel();
+				model.Counteragent = supplier;
+				model.DefaultStore = store;
+				controller.DataSource.Single().InvoiceProduct = product;
+				// The user types 1 in the line's amount cell and leaves it.
+				var grid = ViewField<DevExpress.XtraGrid.Views.Grid.GridView>(view, "gridViewInvoice");
+				grid.FocusedRowHandle = 0;
+				grid.FocusedColumn = grid.Columns["AmountInContainer"];
+				grid.ShowEditor();
+				StoreDocumentEditorsTests.Key(grid.ActiveEditor.Controls.OfType<TextBox>().Single(), Keys.None, '1');
+				grid.CloseEditor();
+				view.OnBrarovoApply();
+
+				var saved = Assert.IsType<IncomingReturnedInvoice>(ServiceClientFactory.DocumentService.GetDocumentsByIds(new[] { SavedId(controller) }).CallSync().Single());
+				Assert.Equal(1m, saved.Items.Single().Amount);
+				new IncomingReturnedInvoiceFactory().ShowInvoice(saved, false);
+				var reopened = ControllerOf(Assert.IsType<IncomingReturnedInvoiceView>(TabManager.INSTANCE.GetControlById(saved.Id.ToString())));
+				Assert.Equal(1m, reopened.DataSource.Single(r => !r.IsEmptyRecord).AmountInContainer);
+			});
+		}
+
 		/// <summary>A new return from a customer in its tab, shown in a window, as the session's user may make it (the shipped user holds no permissions).</summary>
 		private static void WithANewReturnFromACustomerShown(Action<IncomingReturnedInvoiceView> act)
 		{

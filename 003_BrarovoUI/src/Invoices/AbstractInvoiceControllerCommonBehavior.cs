@@ -1,6 +1,7 @@
 #region using
 
 using System;
+using System.Linq;
 
 using Brarovo.Common.Models;
 using Brarovo.Data;
@@ -84,6 +85,9 @@ namespace Brarovo.UI.Invoices
                 {
                     record.RecordStore = FindNearestUpStore(record);
                 }
+                // A line without a container gets the first one offered (the product's measure
+                // unit), so the amount typed in containers reaches the measure-unit amount.
+                record.ProductContainer = record.ProductContainer ?? GetProductContainers(record.InvoiceProduct).First();
                 ProductContainerChanged(record);
             }
         }
