@@ -320,6 +320,8 @@ namespace Nomenclature.Tests
             {
                 // The chain's head office focuses the dish; the panel, once shown, loads its prices.
                 var tree = All(control).OfType<TreeList>().First();
+                // The loaded tree has focused its first node; the dish is focused from another one.
+                tree.FocusedNode = null;
                 tree.FocusedNode = NodesByName(control)["Солянка"];
                 Func<object, string, object> field = (owner, name) => owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
                 var focused = (Product)field(control, "lastFocusedProduct");

@@ -990,6 +990,24 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void TheSupplierInfoTabOffersAddOnlyOnTheFocusedSuppliersPriceList()
+        {
+            Save(new User(Guid.NewGuid()) { Name = "Farm", Supplier = true });
+            WithCard(() => new ProductEditFactory().MakeNewEntity("Oats"), form =>
+            {
+                var suppliers = form.ProductEditor.SupplierInfoTab;
+                if (!suppliers.HasBeenInitialized)
+                    suppliers.InitializeTab();
+                // The loaded tree focuses its first supplier, and Add follows that supplier's price list.
+                var focused = (SupplierInfoTreeRecord)typeof(ProductEditorSupplierInfo).GetProperty("FocusedRecord", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(suppliers);
+                var add = Field<DevExpress.XtraEditors.SimpleButton>(suppliers, "buttonAddSupplierInfo").Enabled;
+                form.ProductEditor.OnBrarovoCancel();
+                Assert.NotNull(focused);
+                Assert.Equal(focused.HasSupplierPrice, add);
+            });
+        }
+
+        [Fact]
         public void AnAllergenTickedOnTheCardIsKeptAndAllergensAndTagsAreListedByName()
         {
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();

@@ -658,6 +658,8 @@ namespace DevExpress.XtraTreeList
                 else Nodes.Add(node);
             }
             EndUnboundLoad();
+            // Nodes come to a tree with none focused: the first is focused, as the tree shows it current.
+            if (FocusedNode == null && Nodes.Count > 0) FocusedNode = Nodes[0];
         }
 
         private static void ReadRow(global::DevExpress.XtraTreeList.Nodes.TreeListNode node)
