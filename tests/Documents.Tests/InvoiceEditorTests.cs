@@ -11,6 +11,8 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.UI;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.Common.Managers;
+using Brarovo.Framework.Common.DependencyInjection;
+using Unity;
 using Xunit;
 
 namespace Documents.Tests
@@ -1042,6 +1044,69 @@ namespace Documents.Tests
 				TabManager.INSTANCE.DeleteTab(invoice.Id.ToString());
 			}
 			Assert.Equal(80m, record.Price);
+		}
+
+		/// <summary>A new incoming invoice editor in a shown window, its first line's product cell in edit.</summary>
+		private static IncomingInvoiceForm EditFirstProductCell(out Form window, out Brarovo.UI.Common.BrarovoCompletion cell)
+		{
+			// What Main sets before the login; an administrator may add products.
+			Brarovo.Framework.Common.Office.Config.CommonConfig.Instance = Brarovo.Common.Config.Instance;
+			// The program's completion models (their product list makes products).
+			var administrator = new User(Guid.NewGuid()) { IsAdministrator = true };
+			Permission.CurrentUser = () => administrator;
+			var models = DiHelper.Container.Resolve<Brarovo.UI.Common.IBrarovoCompletionModels>();
+			DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new BackOfficeCompletionModels());
+			var editor = new IncomingInvoiceForm { Dock = DockStyle.Fill };
+			window = new Form();
+			window.Disposed += (s, e) => { Permission.CurrentUser = null; DiHelper.Container.RegisterInstance(models); };
+			window.Controls.Add(editor);
+			window.Show();
+			editor.SetData(new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "INV-L", DateIncoming = DateTime.Today, Items = new List<AbstractInvoiceItem>() });
+			var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(InvoiceFormControl).GetField("gridViewAdvBanded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+			view.FocusedRowHandle = 0;
+			view.FocusedColumn = (DevExpress.XtraGrid.Columns.GridColumn)typeof(InvoiceFormControl).GetField("columnProduct", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+			view.ShowEditor();
+			cell = (Brarovo.UI.Common.BrarovoCompletion)view.ActiveEditor;
+			return editor;
+		}
+
+		private static InvoiceRecord FirstLine(IncomingInvoiceForm editor) => ((BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor))[0];
+
+		[Fact]
+		public void AProductPickedInTheLinesProductCellIsPostedToTheLineAtOnce()
+		{
+			SetUpCorporation();
+			var salt = client.Save(new Product(Guid.NewGuid()) { Name = "Salt " + Guid.NewGuid().ToString("N").Substring(0, 4), Num = "S-1", Type = ProductType.GOODS, MainUnit = MeasureUnit.DefaultKgUnit });
+			var editor = EditFirstProductCell(out var window, out var cell);
+			try
+			{
+				cell.EditValue = salt;
+				Assert.Equal(salt.Id, FirstLine(editor).Product?.Id);
+			}
+			finally { window.Dispose(); }
+		}
+
+		[Fact]
+		public void AProductMadeWithThePlusOfTheProductCellIsShownInTheCellAndKeptByEnter()
+		{
+			SetUpCorporation();
+			var name = "Salt " + Guid.NewGuid().ToString("N").Substring(0, 4);
+			var editor = EditFirstProductCell(out var window, out var cell);
+			try
+			{
+				// The user types the start of the name and presses "+"; the product card makes the product.
+				foreach (var key in name.Substring(0, 3)) cell.SendKey(null, new KeyPressEventArgs(key));
+				cell.Properties.CustomCreateEntity += args => args.Value = client.Save(new Product(Guid.NewGuid()) { Name = name, Num = "S-2", Type = ProductType.GOODS, MainUnit = MeasureUnit.DefaultKgUnit });
+				cell.PerformClick(cell.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Plus));
+				Application.DoEvents();
+				Assert.Equal(name, cell.Text);
+				cell.SendKey(new KeyEventArgs(Keys.Enter));
+				Application.DoEvents();
+				Assert.Equal(name, FirstLine(editor).Product?.Name);
+				var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(InvoiceFormControl).GetField("gridViewAdvBanded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+				Assert.Equal("S-2", view.GetRowCellDisplayText(0, (DevExpress.XtraGrid.Columns.GridColumn)typeof(InvoiceFormControl).GetField("columnCode", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)));
+			}
+			finally { window.Dispose(); }
 		}
 
 		[Fact]

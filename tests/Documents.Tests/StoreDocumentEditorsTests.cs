@@ -311,7 +311,7 @@ namespace Documents.Tests
 				window.Show();
 				try
 				{
-					// The product cell of the blank row: the name typed, Down to its row in the list, Enter takes it, Tab goes on.
+					// The product cell of the blank row: the name typed, Down to its row in the list, Enter takes it and the editor goes on to the next column.
 					var view = (DevExpress.XtraGrid.Views.Grid.GridView)editor.MainView;
 					view.FocusedRowHandle = view.RowCount - 1;
 					view.FocusedColumn = view.Columns["Product"];
@@ -322,7 +322,6 @@ namespace Documents.Tests
 					Application.DoEvents();
 					Key(text, Keys.Down);
 					Key(text, Keys.Enter);
-					Key(text, Keys.Tab);
 					Application.DoEvents();
 					Assert.Equal(quince, editor.Records.First().Product);
 				}

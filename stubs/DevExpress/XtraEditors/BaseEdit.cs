@@ -203,7 +203,8 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        protected virtual void OnEditValueChanged() => Write(() => EditValueChanged?.Invoke(this, System.EventArgs.Empty));
+        /// <summary>Raises EditValueChanged of the editor and of its Properties (not while a grid fills an in-place editor it has not yet taken as its owner).</summary>
+        protected virtual void OnEditValueChanged() => Write(() => { EditValueChanged?.Invoke(this, System.EventArgs.Empty); if (Properties.OwnerEdit == this) Properties.RaiseEditValueChanged(this, System.EventArgs.Empty); });
 
         /// <summary>Validating writes the value to the sources of the bindings that update them on validation.</summary>
         protected override void OnValidating(System.ComponentModel.CancelEventArgs e) => Write(() => base.OnValidating(e));

@@ -59,6 +59,8 @@ namespace DevExpress.XtraEditors
             var none = value == null || value is System.DBNull;
             var nullText = none && !Inner.Focused;
             ShowText(nullText ? Item.NullText ?? string.Empty : none ? string.Empty : Item.GetDisplayText(value), nullText);
+            // A value given while the list is open is the row the list shows selected.
+            if (IsPopupOpen) { List.ShowRows(); List.SelectedIndex = VisibleRows().IndexOf(Item.IndexOfValue(value)); }
         }
 
         protected override System.Windows.Forms.Control CreateInner()

@@ -40,6 +40,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseEnter(object editor, System.EventArgs e) => Enter?.Invoke(editor, e);
         internal void RaiseMouseUp(object editor, System.Windows.Forms.MouseEventArgs e) => MouseUp?.Invoke(editor, e);
         internal void RaiseClick(object editor, System.EventArgs e) => Click?.Invoke(editor, e);
+        internal void RaiseEditValueChanged(object editor, System.EventArgs e) => EditValueChanged?.Invoke(editor, e);
         private int updateCount;
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (updateCount > 0) updateCount--; }
