@@ -30,7 +30,7 @@ itself (a property the code sets gets no entry). One rule for every file:
 - elsewhere controls docked by the code (or by their kind: strips, bar dock controls, an auto-hide
   container) keep their edge and the others stack from the top in the order they were made (the
   reverse of the designer's, which adds the last made first), a label next to the one editor whose
-  name ends as its own does, else to the editor made after it (a lone label made apart from the lone
+  name ends as its own does (or but for the first of three or more words), else to the editor made after it (a lone label made apart from the lone
   field stands above it, its prompt), buttons made one after another in a row as far as the width allows; a line's height for labels,
   editors, buttons and check boxes, a few hundred pixels for grids, trees, tab controls, memo and rich
   edits, charts and lists, a container as high as what it holds (an empty one, which holds what the
@@ -740,12 +740,12 @@ class Layout:
         width allows, every other child stands on a line of its own."""
         out, i = [], 0
         editor = lambda c: c.kind in ('line', 'radio') and not self.pref(c)[2]
-        # a label whose name, past its prefix, ends one editor's name (else ends it but for a last word, where no
-        # other label's name ends it) is that editor's caption wherever it was made
+        # a label whose name, past its prefix, ends one editor's name (else ends it but for a last word, else but
+        # for a first of three or more words, where no other label's name ends it) is that editor's caption wherever it was made
         tail = lambda c: re.sub(r'^(lbl?|label(Control)?)(?=[A-Z])', '', c.field)
         labels = [c for c in stacked if c.kind == 'label' and tail(c) != c.field]
-        ending = lambda l, last: [e for e in stacked if editor(e) and re.fullmatch(r'[a-z][A-Za-z]*' + re.escape(tail(l)) + last, e.field)]
-        mates = lambda l: ending(l, '') or [e for e in ending(l, '[A-Z][a-z]*') if not any(e in ending(o, '') for o in labels)]
+        ending = lambda l, last, first='': [e for e in stacked if editor(e) and re.fullmatch(r'[a-z][A-Za-z]*' + re.escape(re.sub(first, '', tail(l))) + last, e.field)]
+        mates = lambda l: ending(l, '') or [e for e in ending(l, '[A-Z][a-z]*') or ending(l, '', r'^[A-Z][a-z]*(?=[A-Z][a-z]*[A-Z])') if not any(e in ending(o, '') for o in labels)]
         named = dict((l.field, mates(l)[0]) for l in labels if len(mates(l)) == 1)
         stacked = [c for c in stacked if c not in named.values()]
         # a lone label made apart from the lone editor, neither named for another, is its prompt: on the line above it

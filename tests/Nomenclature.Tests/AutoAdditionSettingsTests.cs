@@ -183,6 +183,23 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void EditorShowsTheTypeBesideItsCaption()
+        {
+            var tab = new AutoAdditionSettingsTabPage();
+            var control = tab.CreateControl();
+            Assert.True(tab.LoadData(control));
+
+            System.Drawing.Rectangle caption = default, type = default;
+            WithEditor(control, "buttonAdd", form =>
+            {
+                caption = form.Controls.Find("labelAutoAdditionType", true).Single().Bounds;
+                type = Editor(form, "comboBoxEditAdditionType").Bounds;
+            });
+
+            Assert.True(type.Left > caption.Right && type.Top < caption.Bottom && caption.Top < type.Bottom, caption + " " + type);
+        }
+
+        [Fact]
         public void EditorShowsWhyAProductWithoutCookingPlaceIsNotSaved()
         {
             var milk = Save(new Product(Guid.NewGuid()) { NameLocal = "Milk", Type = ProductType.GOODS });
