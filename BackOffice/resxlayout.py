@@ -31,7 +31,8 @@ itself (a property the code sets gets no entry). One rule for every file:
   container) keep their edge and the others stack from the top in the order they were made (the
   reverse of the designer's, which adds the last made first), a label next to the one editor whose
   name ends as its own does (or but for the first of three or more words), else to the editor made after it (a lone label made apart from the lone
-  field stands above it, its prompt), buttons made one after another in a row as far as the width allows; a line's height for labels,
+  field stands above it, its prompt; in a class with an error provider the captions' editors leave
+  its icon's room at their right), buttons made one after another in a row as far as the width allows; a line's height for labels,
   editors, buttons and check boxes, a few hundred pixels for grids, trees, tab controls, memo and rich
   edits, charts and lists, a container as high as what it holds (an empty one, which holds what the
   code adds later, as large as a grid; a tab control whose pages hold nothing and get nothing from
@@ -821,7 +822,9 @@ class Layout:
         lines = self.lines(stacked, avail)
         pairs = [l for l in lines if l[0] == 'pair']
         lw = max([self.pref(l[1])[0] for l in pairs] or [0])   # the labels' column
-        def line_w(l): return lw + M + self.pref(l[2])[0] if l[0] == 'pair' else sum(self.pref(c)[0] + M for c in l[1:]) - M
+        # in a class with an error provider, the captions' editors leave its icon's room at their right
+        err = 16 if n is self.d.root and any(x.type in ('DXErrorProvider', 'ErrorProvider') for x in self.d.nodes.values()) else 0
+        def line_w(l): return lw + M + self.pref(l[2])[0] + err if l[0] == 'pair' else sum(self.pref(c)[0] + M for c in l[1:]) - M
         def line_h(l):
             if avail is None or len(l) > 2 and l[0] == 'row': return max(hgt(c) for c in l[1:])
             if l[0] == 'pair': return max(hgt(l[1]), hgt(l[2], avail - 2 * M - lw - M))
@@ -920,7 +923,7 @@ class Layout:
             for c in l[1:]:
                 cw = self.pref(c)[0]
                 wide = self.wide(c)
-                if c is l[-1] and wide: width = x1 - mx - x
+                if c is l[-1] and wide: width = x1 - mx - x - (err if l[0] == 'pair' else 0)
                 elif c.kind == 'container': width = max(min(cw, x1 - mx - x), 0)
                 else: width = cw
                 ch = lh if c is squeezed else hgt(c, width)

@@ -183,20 +183,23 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
-        public void EditorShowsTheTypeBesideItsCaption()
+        public void EditorShowsTheTypeBesideItsCaptionAndRoomForErrorIcons()
         {
             var tab = new AutoAdditionSettingsTabPage();
             var control = tab.CreateControl();
             Assert.True(tab.LoadData(control));
 
             System.Drawing.Rectangle caption = default, type = default;
+            var iconRoom = 0;
             WithEditor(control, "buttonAdd", form =>
             {
                 caption = form.Controls.Find("labelAutoAdditionType", true).Single().Bounds;
                 type = Editor(form, "comboBoxEditAdditionType").Bounds;
+                iconRoom = form.ClientSize.Width - Editor(form, "brarovoCompletionProduct").Right;
             });
 
             Assert.True(type.Left > caption.Right && type.Top < caption.Bottom && caption.Top < type.Bottom, caption + " " + type);
+            Assert.True(iconRoom >= 16, "room for the error icon: " + iconRoom);
         }
 
         [Fact]
