@@ -82,6 +82,45 @@ namespace Configuration.Tests
             }
         }
 
+        [Fact]
+        public void KdsTabShowsTheKitchenDefaultsAndSavesWhatTheUserChanges()
+        {
+            UpdateManager.INSTANCE.BeginListen();
+            CompanySetup.INSTANCE.UpdateCompanySetup();
+            UserConfig.SetInstance("admin");
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => args.Buttons.Contains(DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+            using (var host = new Form())
+            {
+                var control = new RmsConfigurationTab("Restaurant").CreateControl();
+                host.Controls.Add(control);
+                host.Show();
+                var kds = Find<KdsSettingsTab>(control);
+                Assert.True(Field<DevExpress.XtraEditors.CheckEdit>(kds, "checkAutoServeCompletedDishes").Checked);
+                Assert.Equal(0, Field<DevExpress.XtraEditors.ComboBoxEdit>(kds, "cbKitchenModifiersOrder").SelectedIndex);
+                Assert.Equal(40m, Field<DevExpress.XtraEditors.SpinEdit>(kds, "spinCourse3PrintToCookingDelay").Value);
+                Assert.Equal(90m, Field<DevExpress.XtraEditors.SpinEdit>(kds, "spinDishesOverdueInterval").Value);
+
+                Field<DevExpress.XtraEditors.CheckEdit>(kds, "checkAutoServeCompletedDishes").Checked = false;
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(kds, "cbKitchenModifiersOrder").SelectedIndex = 1;
+                Field<DevExpress.XtraEditors.SpinEdit>(kds, "spinDishesOverdueInterval").Value = 120;
+                Field<DevExpress.XtraEditors.TextEdit>(Find<GeneralSettingsTab>(control), "textCompanyName").Text = "Centre";
+                Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+
+                WaitFor(() => EntityManager.INSTANCE.GetSingleton<CafeSetup>().DishesOverdueIntervalSeconds == 120);
+                var saved = EntityManager.INSTANCE.GetSingleton<CafeSetup>();
+                Assert.False(saved.AutoServeCompletedDishes);
+                Assert.True(saved.OrderKitchenModifiersByFastCode);
+
+                host.Controls.Clear();
+                var again = Find<KdsSettingsTab>(new RmsConfigurationTab("Restaurant").CreateControl());
+                Assert.False(Field<DevExpress.XtraEditors.CheckEdit>(again, "checkAutoServeCompletedDishes").Checked);
+                Assert.Equal(1, Field<DevExpress.XtraEditors.ComboBoxEdit>(again, "cbKitchenModifiersOrder").SelectedIndex);
+                Assert.Equal(120m, Field<DevExpress.XtraEditors.SpinEdit>(again, "spinDishesOverdueInterval").Value);
+            }
+        }
+
         private static void WaitFor(Func<bool> condition)
         {
             var watch = Stopwatch.StartNew();
