@@ -34,6 +34,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue(object value)
         {
             var box = (System.Windows.Forms.NumericUpDown)Inner;
+            box.DecimalPlaces = Properties.IsFloatValue ? 2 : 0;
             box.Value = value == null || value is string s && s.Length == 0 ? 0m : global::System.Convert.ToDecimal(value);
         }
     }

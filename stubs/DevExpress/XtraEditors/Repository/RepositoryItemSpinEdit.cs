@@ -9,7 +9,7 @@ namespace DevExpress.XtraEditors.Repository
         public decimal Increment { get; set; }
         public event global::System.Windows.Forms.MouseEventHandler MouseUp;
         public decimal MaxValue { get; set; }
-        public bool IsFloatValue { get; set; }
+        public bool IsFloatValue { get; set; } = true;
         public void EndInit() { }
         public void BeginInit() { }
     }
