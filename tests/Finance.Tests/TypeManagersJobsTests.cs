@@ -80,6 +80,29 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void APayInOutTypeOnACashAccountIsSavedAndListedWithNoCounteragent()
+        {
+            var till = new Account(Guid.NewGuid(), new LocalizableValue("Kiosk till"), AccountType.CASH);
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { till });
+            using (var form = new PayInOutTypeForm())
+            {
+                form.SetData(null);
+                ScreenSetup.Field<TextEdit>(form, "textEditName").Text = "Kiosk float";
+                ScreenSetup.Field<BaseEdit>(form, "completionAccount").EditValue = till;
+                form.Show();
+                ScreenSetup.Field<SimpleButton>(form, "buttonSave").PerformClick();
+            }
+
+            ScreenSetup.WaitFor(() => EntityManager.INSTANCE.GetAll<PayInOutType>().Any(t => t.NameLocal == "Kiosk float"));
+            var saved = EntityManager.INSTANCE.GetAll<PayInOutType>().Single(t => t.NameLocal == "Kiosk float");
+            Assert.Same(CounteragentType.NONE, saved.CounteragentType);
+            var manager = (PayInOutTypeManager)new PayInOutTypeManagerTab("Pay in/out types").CreateControl();
+            var view = (DevExpress.XtraGrid.Views.Base.ColumnView)ScreenSetup.Field<Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid>(manager, "gridPayInOutType").MainView;
+            var row = Enumerable.Range(0, view.DataRowCount).Single(i => (string)view.GetRowCellValue(i, "Name") == "Kiosk float");
+            Assert.Equal("NONE", view.GetRowCellValue(row, "CounteragentType"));
+        }
+
+        [Fact]
         public void ThePayInOutTypeEditorsOptionsShowTheirWholeCaptions()
         {
             using (var form = new PayInOutTypeForm())

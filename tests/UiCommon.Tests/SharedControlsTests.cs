@@ -224,6 +224,29 @@ namespace UiCommon.Tests
         }
 
         [Fact]
+        public void DepartmentScheduleKeepsATimeTypedIntoItsCellAndShowsItAsATime()
+        {
+            var control = new DepartmentScheduleControl();
+            control.SetDepartmentEntity(new Department(Guid.NewGuid()));
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(DepartmentScheduleControl)
+                .GetField("gridView", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+            using (var form = new System.Windows.Forms.Form())
+            {
+                form.Controls.Add(control);
+                form.Show();
+                view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                view.FocusedColumn = view.Columns.ColumnByFieldName("Begin");
+                view.ShowEditor();
+                foreach (var key in "10:30")
+                    view.ActiveEditor.SendKey(null, new System.Windows.Forms.KeyPressEventArgs(key));
+                view.CloseEditor();
+
+                Assert.Equal(new TimeSpan(10, 30, 0), ((DateTime)view.GetRowCellValue(0, view.FocusedColumn)).TimeOfDay);
+                Assert.Equal(new DateTime(1, 1, 1, 10, 30, 0).ToLongTimeString(), view.GetRowCellDisplayText(0, view.FocusedColumn));
+            }
+        }
+
+        [Fact]
         public void DepartmentScheduleOffersRoundTheClockOnlyWithTheSameHoursEveryDay()
         {
             var control = new DepartmentScheduleControl();

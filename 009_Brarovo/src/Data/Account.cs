@@ -61,9 +61,10 @@ namespace Brarovo.Data
             set { code = value; }
         }
 
+        /// <summary>The kind of counterparty the account settles with; NONE for an account that settles with none (one that names none).</summary>
         public CounteragentType CounteragentType
         {
-            get { return counteragentType; }
+            get { return counteragentType ?? CounteragentType.NONE; }
             set { counteragentType = value; }
         }
 

@@ -25,12 +25,12 @@ namespace DevExpress.XtraEditors
             return picker;
         }
 
-        /// <summary>The picker of the date: a separator typed moves on to the next part of the date, as a date mask takes a typed date.</summary>
-        private sealed class DatePicker : System.Windows.Forms.DateTimePicker
+        /// <summary>The picker of the date (or of a time editor's time): a separator typed moves on to the next part, as a date or time mask takes a typed value.</summary>
+        internal sealed class DatePicker : System.Windows.Forms.DateTimePicker
         {
             protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
             {
-                if (char.IsLetterOrDigit(e.KeyChar) || char.IsControl(e.KeyChar)) { base.OnKeyPress(e); return; }
+                if (char.IsLetterOrDigit(e.KeyChar) || char.IsControl(e.KeyChar)) { SelectFirstPartIfNone(); base.OnKeyPress(e); return; }
                 e.Handled = true;
                 OnKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Right));
             }
@@ -42,6 +42,12 @@ namespace DevExpress.XtraEditors
             protected override void OnGotFocus(System.EventArgs e)
             {
                 base.OnGotFocus(e);
+                SelectFirstPartIfNone();
+            }
+
+            /// <summary>With no part selected (a click beside the parts leaves none) the first part is selected, so a key typed goes into it.</summary>
+            private void SelectFirstPartIfNone()
+            {
                 var selected = typeof(System.Windows.Forms.DateTimePicker).GetMethod("GetSelectedPartIndex", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 if (selected != null && (int)selected.Invoke(this, null) < 0) base.OnKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Right));
             }

@@ -19,10 +19,13 @@ namespace DevExpress.XtraEditors
 
         protected override System.Windows.Forms.Control CreateInner()
         {
-            var picker = new System.Windows.Forms.DateTimePicker { Format = System.Windows.Forms.DateTimePickerFormat.Custom, ShowUpDown = true };
+            var picker = new DevExpress.XtraEditors.DateEdit.DatePicker { Format = System.Windows.Forms.DateTimePickerFormat.Custom, ShowUpDown = true };
             picker.ValueChanged += (s, e) => { if (!showing) TakeValue((EditValue is global::System.DateTime time ? time.Date : picker.Value.Date) + picker.Value.TimeOfDay); };
             return picker;
         }
+
+        /// <summary>A key sent to the editor is typed into its time.</summary>
+        public override void SendKey(object message, System.Windows.Forms.KeyPressEventArgs e) => ((DevExpress.XtraEditors.DateEdit.DatePicker)Picker).Type(e);
 
         protected override void ShowValue(object value)
         {

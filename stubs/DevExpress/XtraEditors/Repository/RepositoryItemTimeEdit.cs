@@ -3,6 +3,8 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemTimeEdit : DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit, System.ComponentModel.ISupportInitialize
     {
+        /// <summary>A grid cell shows the time alone, in the long time format, as the editor does.</summary>
+        public RepositoryItemTimeEdit() { DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime; DisplayFormat.FormatString = "T"; }
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
     }
