@@ -249,6 +249,15 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void AnInternalTransferBetweenStoresOfTheOneDepartmentIsSaved()
+		{
+			var department = Brarovo.Common.CompanySetup.INSTANCE.Department;
+			var from = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Cellar", DepartmentEntity = department });
+			var to = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Terrace", DepartmentEntity = department });
+			AssertSavedWithItsLine(EditAndApply(new InternalTransfer(Guid.NewGuid(), DateTime.Today, "IT-DEP", DocumentStatus.NEW, from, to), DocumentType.INTERNAL_TRANSFER));
+		}
+
+		[Fact]
 		public void ProductionEditorSavesTheChangedProduction()
 		{
 			var from = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bakery" });

@@ -91,9 +91,10 @@ namespace Brarovo.Data
             return departmentEntity == null ? null : departmentEntity.GetJurPerson();
         }
 
+        /// <summary>The store's department as the entity cache holds it: stores of one department give the same instance.</summary>
         public DepartmentEntity GetDepartmentEntity()
         {
-            return departmentEntity;
+            return departmentEntity == null ? null : EntityManager.INSTANCE.Get<DepartmentEntity>(departmentEntity.Id) ?? departmentEntity;
         }
 
         /// <summary>
