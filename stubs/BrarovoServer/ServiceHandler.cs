@@ -1222,8 +1222,10 @@ namespace BrarovoServer
 					["dateModified"] = date,
 					["processed"] = (bool?)document["processed"] == true || document["status"] != null && NameOf(document["status"]) == "PROCESSED",
 					["deleted"] = deleted,
-					// A document with no sum of its own (an invoice) shows the sum of its lines.
+					// A document with no sum of its own (an invoice) shows the sum of its lines; a write-off
+					// (its lines may carry no sums) what its goods cost on its date, as its editor totals it.
 					["sumToShow"] = document["sum"] != null && document["sum"].Type != JTokenType.Null ? document["sum"].DeepClone()
+						: wanted == "WRITEOFF_DOCUMENT" ? WriteoffCost(document)
 						: (JToken)Lines(document).Sum(line => Number(line["sum"]))
 				};
 				// A store document's list record also carries its amount, which group posting checks, and its supplier.
@@ -1258,6 +1260,18 @@ namespace BrarovoServer
 				result.Add(record);
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// What a write-off's goods cost: each line's amount at its product's cost price on the
+		/// document's date, as getCostPricesByDateForProducts gives it to the editor.
+		/// </summary>
+		private JToken WriteoffCost(JObject document)
+		{
+			var costs = CostPrices(new JArray(document["dateIncoming"], document["dateIncoming"]))
+				.ToDictionary(p => Store.IdOf((JObject)p["key"]), p => Number(p["value"]["costPriceOnDateOne"]["value"]));
+			return Lines(document).Where(line => line["product"] is JObject)
+				.Sum(line => Number(line["amount"]) * (costs.TryGetValue(Store.IdOf((JObject)line["product"]), out var cost) ? cost : 0m));
 		}
 
 		/// <summary>

@@ -1110,6 +1110,30 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void AProductMadeWithThePlusAfterTheCodeCellWasOpenedShowsItsCodeInTheCodeCell()
+		{
+			SetUpCorporation();
+			var editor = EditFirstProductCell(out var window, out var cell);
+			try
+			{
+				var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(InvoiceFormControl).GetField("gridViewAdvBanded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+				var code = (DevExpress.XtraGrid.Columns.GridColumn)typeof(InvoiceFormControl).GetField("columnCode", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+				var product = view.FocusedColumn;
+				// The user clicks the line's code cell first, then its product cell, whose "+" makes the product.
+				view.FocusedColumn = code;
+				view.ShowEditor();
+				view.FocusedColumn = product;
+				view.ShowEditor();
+				cell = (Brarovo.UI.Common.BrarovoCompletion)view.ActiveEditor;
+				cell.Properties.CustomCreateEntity += args => args.Value = client.Save(new Product(Guid.NewGuid()) { Name = "Salt " + Guid.NewGuid().ToString("N").Substring(0, 4), Num = "S-3", Type = ProductType.GOODS, MainUnit = MeasureUnit.DefaultKgUnit });
+				cell.PerformClick(cell.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Plus));
+				Application.DoEvents();
+				Assert.Equal("S-3", view.GetRowCellDisplayText(0, code));
+			}
+			finally { window.Dispose(); }
+		}
+
+		[Fact]
 		public void LineKeepsItsVatInsideTheSumAndFollowsTheEditedField()
 		{
 			var line = new InvoiceRecord { Nds = 20m, PackageAmount = 2m, Price = 60m };

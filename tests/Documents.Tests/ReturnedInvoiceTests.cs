@@ -113,6 +113,36 @@ namespace Documents.Tests
 			Assert.Contains("RET-1", ListedNumbers(new ReturnedInvoiceTabPage("Returns"), "RET-1"));
 		}
 
+		[Fact]
+		public void TwoNewReturnsToSupplierAreBothListed()
+		{
+			SetUpCorporation();
+			var unit = MeasureUnit.DefaultKgUnit;
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var product = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", Num = "0003", MainUnit = unit, VatPercent = 20m, Type = ProductType.GOODS });
+			var supplier = client.Save(new User(Guid.NewGuid()) { Name = "Farm Ltd", Supplier = true });
+			foreach (var number in new[] { "RET-A", "RET-B" })
+			{
+				new ReturnedInvoiceFactory().ShowNewInvoice();
+				var view = Assert.IsType<ReturnedInvoiceView>(TabManager.INSTANCE.GetCurrentControl());
+				var controller = ControllerOf(view);
+				var model = (ReturnedInvoiceModel)controller.GetInvoiceModel();
+				model.Counteragent = supplier;
+				model.InvoiceNumber = number;
+				var line = controller.DataSource.Single();
+				line.InvoiceProduct = product;
+				line.RecordStore = store;
+				line.ProductContainer = Container.GetMeasureUnitContainer(unit);
+				line.AmountInContainer = 1m;
+				line.Price = 60m;
+				Apply(view, model.InvoiceDate);
+				TabManager.INSTANCE.DeleteAllTabs();
+			}
+			var listed = ListedNumbers(new ReturnedInvoiceTabPage("Returns"), "RET-B");
+			Assert.Contains("RET-A", listed);
+			Assert.Contains("RET-B", listed);
+		}
+
 		/// <summary>The document numbers the list tab shows (once it lists the number), opened in a window as the tab manager opens it.</summary>
 		private static System.Collections.Generic.List<object> ListedNumbers(BaseTabPage tab, string number)
 		{

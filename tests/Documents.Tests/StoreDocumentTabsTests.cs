@@ -63,6 +63,30 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void WriteOffListShowsWhatItsGoodsCost()
+		{
+			var unit = MeasureUnit.DefaultKgUnit;
+			var milk = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", MainUnit = unit, Type = ProductType.GOODS });
+			var invoice = new IncomingInvoice(Guid.NewGuid()) { DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "II-WO", DateIncoming = DateTime.Today.AddDays(-1), Items = new System.Collections.Generic.List<AbstractInvoiceItem>() };
+			invoice.Items.Add(new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = milk, AmountUnit = unit, Amount = 10m, Price = 60m, Sum = 600m });
+			client.SaveDocument(invoice);
+			// Saved as its editor saves it without a refresh: the lines carry no sums.
+			client.SaveDocument(new WriteoffDocument(Guid.NewGuid()) { DocumentType = DocumentType.WRITEOFF_DOCUMENT, DocumentNumber = "WO-SUM", DateIncoming = DateTime.Today, DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, milk, null, 1m, 2m, unit, null, null) } });
+			var tab = new WriteOffDocumentTab("Write-offs");
+			var control = tab.CreateControl();
+			using (var window = new Form())
+			{
+				control.Dock = DockStyle.Fill;
+				window.Controls.Add(control);
+				window.Show();
+				Assert.True(tab.LoadData(control));
+				var view = ConnectedClient.GridViewOf(control);
+				var numbers = ConnectedClient.ValuesOf(view, "Number", listed => listed.Contains("WO-SUM"));
+				Assert.Equal(120m, view.GetRowCellValue(numbers.IndexOf("WO-SUM"), "SumToShow"));
+			}
+		}
+
+		[Fact]
 		public void WriteOffListShowsItsColumnsAtTheirCaptionsWidthAndScrollsSideways()
 		{
 			var tab = new WriteOffDocumentTab("Write-offs");

@@ -14,6 +14,7 @@ namespace Brarovo.Data
         private Account accountTo;
 
         public ReturnedInvoice()
+            : base(Guid.NewGuid())
         {
             DocumentType = DocumentType.RETURNED_INVOICE;
         }

@@ -70,7 +70,10 @@ namespace DevExpress.Utils
             editor.Leave += EditorLeft;
         }
 
-        /// <summary>Takes the editor away; true when it had the focus (the owner then takes it back).</summary>
+        /// <summary>
+        /// Takes the editor away; true when it had the focus (the owner then takes it back). The editor
+        /// goes with the owner, as it shares the cell's repository item (and that item's data).
+        /// </summary>
         public bool Close()
         {
             var editor = Editor;
@@ -80,7 +83,7 @@ namespace DevExpress.Utils
             var focused = editor.ContainsFocus;
             if (item.OwnerEdit == editor) item.OwnerEdit = itemOwner;
             owner.Controls.Remove(editor);
-            editor.Dispose();
+            owner.Disposed += (sender, e) => editor.Dispose();
             return focused;
         }
 
