@@ -145,30 +145,38 @@ namespace BrarovoServer
 
 		/// <summary>
 		/// What the stored, processed, not deleted store documents dated before the moment moved, line
-		/// by line as (store, product, amount): incoming invoices and customers' returns bring the
-		/// amount into the line's store (else the document's), outgoing invoices, returns to suppliers
-		/// and write-offs take it out, internal transfers take it out of the document's store into its
-		/// store to.
+		/// by line as (store, product, amount), in the order of their dates: incoming invoices,
+		/// customers' returns and productions bring the amount into the line's store (else the
+		/// document's), outgoing invoices, returns to suppliers, write-offs and sales documents take it
+		/// out, internal transfers take it out of the document's store into its store to. A
+		/// transformation takes its lines out of its store and brings its product into its store to; a
+		/// disassembly takes its product out of its store and brings its lines into its store to. An
+		/// inventory moves what its store held of each line's product to the counted amount.
 		/// </summary>
 		private List<Tuple<JObject, JObject, decimal>> StoreMoves(DateTime? moment)
 		{
 			var moves = new List<Tuple<JObject, JObject, decimal>>();
-			foreach (var document in Documents().Select(i => i.Value))
+			foreach (var document in Documents().Select(i => i.Value).OrderBy(d => DateOf(d["dateIncoming"])))
 			{
 				var type = document["documentType"] == null ? null : NameOf(document["documentType"]);
 				var processed = (bool?)document["processed"] == true || document["status"] != null && NameOf(document["status"]) == "PROCESSED";
 				if (type == null || !processed || (bool?)document["deleted"] == true || !(DateOf(document["dateIncoming"]) < (moment ?? DateTime.MaxValue)))
 					continue;
-				var sign = type == "INCOMING_INVOICE" || type == "INCOMING_RETURNED_INVOICE" ? 1m
-					: type == "OUTGOING_INVOICE" || type == "RETURNED_INVOICE" || type == "WRITEOFF_DOCUMENT" || type == "INTERNAL_TRANSFER" ? -1m : 0m;
+				var sign = type == "INCOMING_INVOICE" || type == "INCOMING_RETURNED_INVOICE" || type == "PRODUCTION_DOCUMENT" || type == "DISASSEMBLE_DOCUMENT" || type == "INCOMING_INVENTORY" ? 1m
+					: type == "OUTGOING_INVOICE" || type == "RETURNED_INVOICE" || type == "WRITEOFF_DOCUMENT" || type == "INTERNAL_TRANSFER" || type == "SALES_DOCUMENT" || type == "TRANSFORMATION_DOCUMENT" ? -1m : 0m;
 				if (sign == 0m)
 					continue;
+				var productStore = document[type == "TRANSFORMATION_DOCUMENT" ? "docStoreTo" : "docStore"] as JObject;
+				if ((type == "TRANSFORMATION_DOCUMENT" || type == "DISASSEMBLE_DOCUMENT") && productStore != null && document["product"] is JObject)
+					moves.Add(Tuple.Create(productStore, (JObject)document["product"], -sign * Number(document["amount"])));
 				var lines = Lines(document).Where(line => line["product"] is JObject);
 				foreach (var line in lines)
 				{
-					var lineStore = (type == "INTERNAL_TRANSFER" ? null : line["store"] as JObject) ?? document["defaultStore"] as JObject ?? document["docStore"] as JObject;
+					var lineStore = (type == "INTERNAL_TRANSFER" ? null : line["store"] as JObject) ?? (type == "DISASSEMBLE_DOCUMENT" ? document["docStoreTo"] as JObject : null)
+						?? document["defaultStore"] as JObject ?? document["docStore"] as JObject;
 					if (lineStore != null)
-						moves.Add(Tuple.Create(lineStore, (JObject)line["product"], sign * Number(line["amount"])));
+						moves.Add(Tuple.Create(lineStore, (JObject)line["product"], sign * Number(line["amount"]) - (type == "INCOMING_INVENTORY"
+							? moves.Where(move => Store.IdOf(move.Item1) == Store.IdOf(lineStore) && Store.IdOf(move.Item2) == Store.IdOf((JObject)line["product"])).Sum(move => move.Item3) : 0m)));
 					if (type == "INTERNAL_TRANSFER" && document["docStoreTo"] is JObject)
 						moves.Add(Tuple.Create((JObject)document["docStoreTo"], (JObject)line["product"], Number(line["amount"])));
 				}

@@ -285,6 +285,44 @@ namespace Documents.Tests
 			}
 		}
 
+		[Fact]
+		public void StoreBalancesFollowTheInventoryProductionTransformationDisassemblyAndSales()
+		{
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var unit = MeasureUnit.DefaultKgUnit;
+			var milk = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", Num = "B-01", MainUnit = unit, Type = ProductType.GOODS });
+			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "B-02", MainUnit = unit, Type = ProductType.GOODS });
+			var minute = DateTime.Now.AddMinutes(-10);
+			Func<Product, decimal, IncomingDocumentItem[]> line = (product, amount) => new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, product, null, 1m, amount, unit, null, null) };
+			Action<AbstractDocument, DocumentType> save = (document, type) =>
+			{
+				document.DocumentType = type;
+				document.DateIncoming = minute = minute.AddMinutes(1);
+				document.Status = DocumentStatus.PROCESSED;
+				client.SaveDocument(document);
+			};
+			save(new IncomingInvoice(Guid.NewGuid())
+			{
+				DefaultStore = store, Items = new System.Collections.Generic.List<AbstractInvoiceItem>
+				{
+					new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = milk, Amount = 10m, Sum = 600m },
+					new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "2", Product = flour, Amount = 20m, Sum = 600m }
+				}
+			}, DocumentType.INCOMING_INVOICE);
+			save(new IncomingInventory(Guid.NewGuid()) { DocStore = store, DocItems = line(milk, 8m) }, DocumentType.INCOMING_INVENTORY);
+			save(new ProductionDocument(Guid.NewGuid(), minute, "PR-BAL", DocumentStatus.PROCESSED, store, null) { DocItems = line(flour, 2m) }, DocumentType.PRODUCTION_DOCUMENT);
+			save(new TransformationDocument(Guid.NewGuid(), minute, "TR-BAL", DocumentStatus.PROCESSED, store, store, milk, null, 1m, unit) { DocItems = line(flour, 1m) }, DocumentType.TRANSFORMATION_DOCUMENT);
+			save(new DisassembleDocument(Guid.NewGuid(), minute, "DS-BAL", DocumentStatus.PROCESSED, store, store, milk, null, 2m, unit) { DocItems = line(flour, 0.8m) }, DocumentType.DISASSEMBLE_DOCUMENT);
+			save(new SalesDocument(Guid.NewGuid())
+			{
+				DefaultStore = store, Items = new System.Collections.Generic.List<AbstractInvoiceItem> { new SalesDocumentItem { Id = Guid.NewGuid(), Num = "1", Product = milk, Amount = 1m, Sum = 100m } }
+			}, DocumentType.SALES_DOCUMENT);
+
+			var amounts = ServiceClientFactory.StoreService.GetStoreBalance(DateTime.Now, store).CallSync().Amounts;
+			Assert.Equal(6m, amounts.Single(p => p.Key.Id == milk.Id).Value);
+			Assert.Equal(21.8m, amounts.Single(p => p.Key.Id == flour.Id).Value);
+		}
+
 		/// <summary>A key pressed in the control as a user's key reaches it: the window message, previewed (input and dialog keys), then the control's window procedure.</summary>
 		internal static void Key(Control control, Keys key, char typed = '\0')
 		{
