@@ -79,11 +79,14 @@ namespace BrarovoServer
 					};
 					store.Put(schema);
 					return schema["id"];
-				// setSectionSchema(sectionId, schemaId): the stored schema becomes the hall's main one.
+				// setSectionSchema(sectionId, schemaId): the stored schema becomes the hall's main one; the
+				// hall's schemas carry the hall as it now is.
 				case "setSectionSchema" when args.Count == 2:
 					var hall = Stored(new JObject { ["id"] = args[0].DeepClone() }) as JObject;
 					hall["sectionSchema"] = Stored(new JObject { ["id"] = args[1].DeepClone() });
 					store.Put(hall);
+					foreach (var plan in store.OfTypes(new[] { "RestaurantSectionSchema" }).Where(i => i.Value["section"] is JObject && Store.IdOf((JObject)i.Value["section"]) == Store.IdOf(hall)))
+						store.SetField(plan.Id, plan.Type, "section", hall);
 					return JValue.CreateNull();
 				// createSchemaCopy(schemaId, name): a stored copy of the schema under a new id, named as
 				// given (the original's name when none is); its id (none when there is no such schema).

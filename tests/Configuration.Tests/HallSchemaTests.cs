@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -89,6 +90,39 @@ namespace Configuration.Tests
                 while (EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id).SectionSchema?.Id != schemaId && watch.Elapsed < TimeSpan.FromSeconds(20))
                     Thread.Sleep(100);
                 Assert.Equal(schemaId, EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id).SectionSchema?.Id);
+            }
+        }
+
+        [Fact]
+        public void TheSchemaMadeMainLastIsTheOneTickedAsMainInTheSchemaList()
+        {
+            var hall = new RestaurantSection(Guid.NewGuid()) { NameLocal = "Main hall" };
+            var update = new RemoteMethodCaller("configurationTest", "updateRestaurantSection");
+            update.AddArg("section", typeof(RestaurantSection));
+            update.CreateCall<object>(hall).CallSync();
+            ServiceClientFactory.TablesEditorService.CreateSchema("Day plan", hall.Id).CallSync();
+            ServiceClientFactory.TablesEditorService.CreateSchema("Night plan", hall.Id).CallSync();
+
+            using (var form = new Form())
+            {
+                var list = new SchemesListGrid();
+                form.Controls.Add(list);
+                form.Show();
+                list.LoadData();
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "viewSchemes");
+                Func<string, bool> main = name => Enumerable.Range(0, view.RowCount).Any(row => view.GetRowCellDisplayText(row, view.Columns["Name"]) == name && (bool)view.GetRowCellValue(row, view.Columns["Main"]));
+                // The user makes one plan main, then the other.
+                foreach (var name in new[] { "Day plan", "Night plan" })
+                {
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(row => view.GetRowCellDisplayText(row, view.Columns["Name"]) == name);
+                    Field<DevExpress.XtraEditors.SimpleButton>(list, "buttonMakeMain").PerformClick();
+                    var watch = Stopwatch.StartNew();
+                    while (!main(name) && watch.Elapsed < TimeSpan.FromSeconds(20))
+                        Application.DoEvents();
+                }
+
+                Assert.True(main("Night plan"));
+                Assert.False(main("Day plan"));
             }
         }
     }

@@ -1,7 +1,9 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
+using Brarovo.UI;
 using Brarovo.UI.SalesAnalysis;
 using Server.Tests;
 using Xunit;
@@ -37,6 +39,24 @@ namespace Finance.Tests
             var model = new SalesAnalysisControlModel(null, AnalysisMode.Abc, preset, true, SalesAnalysisFactors.Dishes);
 
             Assert.Empty(model.DataSource);
+        }
+
+        [Fact]
+        public void TheStoreTickedInTheDishAnalysisIsTickedAgainWhenTheScreenReopens()
+        {
+            var store = new Store(Guid.NewGuid()) { NameLocal = "Main store" };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { store });
+            var field = typeof(SalesAnalysisControl).GetField("storeSelection", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            // The user ticks the store and closes the screen, which keeps its preset.
+            using (var screen = new SalesAnalysisControl(SalesAnalysisControlMode.DishAnalysis))
+            {
+                ((StoreSelectionControl)field.GetValue(screen)).SelectedItems = new[] { store };
+                screen.CheckForClose();
+            }
+
+            using (var screen = new SalesAnalysisControl(SalesAnalysisControlMode.DishAnalysis))
+                Assert.Equal(new[] { store }, ((StoreSelectionControl)field.GetValue(screen)).SelectedItems);
         }
     }
 }

@@ -456,12 +456,13 @@ namespace Brarovo.UI
         /// <param name="e">args</param>
         private void viewSchemes_ShowGridMenu(object sender, GridMenuEventArgs e)
         {
-            // The context menu is filled only when the click hits a row. It offers edit, copy and
-            // delete; make main is available only through its button.
+            // The context menu is filled only when the click hits a row. It offers edit, copy,
+            // make main and delete.
             if (e.HitInfo.InRow)
             {
                 e.Menu.Items.Add(itemEdit);
                 e.Menu.Items.Add(itemCopy);
+                e.Menu.Items.Add(itemMakeMain);
                 e.Menu.Items.Add(itemDelete);
             }
         }

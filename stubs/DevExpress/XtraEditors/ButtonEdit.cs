@@ -60,7 +60,8 @@ namespace DevExpress.XtraEditors
                 extra.Dispose();
             }
             base.OnPropertiesChanged();
-            if (Inner is System.Windows.Forms.TextBox box && Properties.TextEditStyle != DevExpress.XtraEditors.Controls.TextEditStyles.Standard) box.ReadOnly = true;
+            // The text box of a text not typed keeps the colour it has, as the editor's field does: only typing is refused.
+            if (Inner is System.Windows.Forms.TextBox box && Properties.TextEditStyle != DevExpress.XtraEditors.Controls.TextEditStyles.Standard) { box.BackColor = box.BackColor; box.ReadOnly = true; }
         }
 
         /// <summary>The buttons share out the editor's width, 22 pixels each at most, leaving the text at least 16 (an editor laid out too narrow gets narrower buttons).</summary>

@@ -64,7 +64,7 @@ namespace Brarovo.UI.Common.Helpers
             try
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
-                File.WriteAllText(FilePath, JsonConvert.SerializeObject(settings));
+                File.WriteAllText(FilePath, Brarovo.Data.ServiceJson.Serialize(settings));
             }
             catch (Exception ex)
             {
@@ -81,7 +81,7 @@ namespace Brarovo.UI.Common.Helpers
                 .OrderByDescending(c => c.GetParameters().Length)
                 .FirstOrDefault();
             if (constructor == null)
-                return json.ToObject<T>();
+                return json.ToObject<T>(JsonSerializer.Create(Brarovo.Data.ServiceJson.Settings));
             var arguments = constructor.GetParameters()
                 .Select(p => json.Properties().First(j => string.Equals(j.Name, p.Name, StringComparison.OrdinalIgnoreCase)).Value.ToObject(p.ParameterType))
                 .ToArray();
