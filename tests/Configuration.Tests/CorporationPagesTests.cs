@@ -362,6 +362,39 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void TheStoreMadeByThePlusOfTheSectionPageIsChosenInItsBox()
+        {
+            var group = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Hall"), Department = department, ServiceMode = GroupServiceMode.TABLE_SERVICE };
+            var hall = new RestaurantSection(Guid.NewGuid(), "Main hall", group, null, null, null, 0);
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, group).CallSync();
+            ServiceClientFactory.CorporationService.UpdateRMSCorporatedHierarchy(null, null, hall).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<RestaurantSection>(hall.Id) != null && EntityManager.INSTANCE.Get<Group>(group.Id) != null);
+
+            var control = OpenRestaurantTab();
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(control, "treeSchema");
+            tree.FocusedNode = tree.GetNodeList().Single(n => tree.GetDataRecordByNode(n) is IPropertyPageModel model && model.Entity.Id == hall.Id);
+            var combo = Field<DevExpress.XtraEditors.ComboBoxEdit>(FindPage<RestorauntSectionPropertyPage>(control), "comboStore");
+
+            // No store chosen: the user presses "+" and names the new store.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<InputBoxDialog>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    dialog.TextEdit.EditValue = "Bar";
+                    typeof(InputBoxDialog).GetMethod("buttonOk_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                };
+                timer.Start();
+                combo.PerformClick(combo.Properties.Buttons[1]);
+            }
+
+            Assert.Equal("Bar", combo.SelectedItem.ToString());
+        }
+
+        [Fact]
         public void GroupPageOfTheRestaurantTabSavesTheTableServiceSettingsOnTheServer()
         {
             var group = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Main"), Department = department, ServiceMode = GroupServiceMode.TABLE_SERVICE };

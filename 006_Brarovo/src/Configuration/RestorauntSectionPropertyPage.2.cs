@@ -204,9 +204,10 @@ namespace Brarovo.Configuration
                 var store = storeItem != null ? storeItem.Store : null;
                 // The list is only refreshed when the dialog is confirmed; cancelling leaves the
                 // selection as it was.
-                if (new UpdateOrCreateStore(store).ShowDialog(this) == DialogResult.OK)
+                var dialog = new UpdateOrCreateStore(store);
+                if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    UpdateComboStore(store);
+                    UpdateComboStore(dialog.Store);
                 }
             }
         }

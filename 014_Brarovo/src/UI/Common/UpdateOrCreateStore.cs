@@ -21,6 +21,9 @@ namespace Brarovo.UI.Common
             this.store = store;
         }
 
+        /// <summary>The store renamed or made once a name is given (null before).</summary>
+        public Store Store { get; private set; }
+
         public DialogResult ShowDialog(IWin32Window owner)
         {
             var oldName = store != null ? store.NameLocal : string.Empty;
@@ -30,7 +33,7 @@ namespace Brarovo.UI.Common
                 return DialogResult.Cancel;
             }
             // A new store hangs on the server's department, as the department's stores do.
-            var saved = store ?? new Store(Guid.NewGuid()) { DepartmentEntity = Brarovo.Common.CompanySetup.INSTANCE.Department };
+            var saved = Store = store ?? new Store(Guid.NewGuid()) { DepartmentEntity = Brarovo.Common.CompanySetup.INSTANCE.Department };
             saved.Name = new LocalizableValue(newName.Trim());
             saved.NameLocal = null;
             var call = ServiceClientFactory.CorporationService.SaveCorporatedEntities(
