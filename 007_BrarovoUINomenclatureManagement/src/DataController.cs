@@ -673,6 +673,8 @@ namespace Brarovo.UI.NomenclatureManagement
                     record.ModifiedByUser = false;
                 }
             }        
+            // The saved charts renew the nomenclature cache (the list's write-off strategies) and their cost prices.
+            ProductEditorCostPrices.INSTANCE.UpdateCurrentCostPrices(assemblyChartRecords.Select(c => c.Id));
 
             return true;
         }

@@ -310,6 +310,59 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void TheChartOfADishSavedFromItsCardPrintsFromItsRowAtOnce()
+        {
+            var category = Save(new AccountingCategory(Guid.NewGuid()) { Name = "Food" });
+            var tomato = Save(new Product(Guid.NewGuid()) { Name = "Tomato red", Num = "00002", Type = ProductType.GOODS, MainUnit = MeasureUnit.DefaultKgUnit });
+            var control = Open();
+            ((Button)control.Controls.Find("buttonCreate", true).Single()).PerformClick();
+            var card = Card();
+            try
+            {
+                var main = card.ProductEditor.MainTab;
+                main.textEditName.Text = "Green salad";
+                main.checkUseDefaultCookingTime.Checked = true;
+                Action<string, object> set = (name, value) => ((DevExpress.XtraEditors.BaseEdit)typeof(ProductEditorMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).EditValue = value;
+                set("comboBoxType", ProductType.DISH);
+                set("comboBoxBuhCategory", category);
+                set("comboBoxCookingPlace", Save(new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Kitchen" }));
+                var recipes = card.ProductEditor.AssemblyChartsTab;
+                if (!recipes.HasBeenInitialized)
+                    recipes.InitializeTab();
+                var data = (ProductEditorData)typeof(ProductEditorTab).GetProperty("Data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(recipes);
+                data.CurrentAssemblyChartItems.Add(new AssemblyChartItem { Product = tomato, AmountIn = 0.2m, AmountMiddle = 0.2m, AmountOut = 0.2m });
+                typeof(ProductEditorTab).GetMethod("Changed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(recipes, null);
+                card.ProductEditor.OnBrarovoOk();
+            }
+            finally
+            {
+                if (card.Visible)
+                    card.ProductEditor.OnBrarovoCancel();
+            }
+            Until(() => Tree(control).GetNodeList().Any(n => ((NomenclatureListItem)Tree(control).GetDataRecordByNode(n)).Name == "Green salad"), "the dish is not listed");
+            Pick(control, "Green salad");
+
+            // The dialogs the print opens (the printer's) are cancelled once shown; messages are noted.
+            var shown = new List<string>();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { shown.Add(args.Text); return DialogResult.OK; };
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        shown.Add(form.GetType().Name);
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                Click(control, "toolStripPrintGroupAC");
+                Until(() => shown.Count > 0, "the print showed nothing");
+            }
+            Assert.DoesNotContain(shown, text => text.Contains("NomenclatureControlAllSelectedHasNoAssemblyCharts"));
+        }
+
+        [Fact]
         public void CreateInTheServicesListSavesANewServiceWithoutACookingPlace()
         {
             var category = Save(new AccountingCategory(Guid.NewGuid()) { Name = "Услуги" });
