@@ -475,9 +475,14 @@ namespace Brarovo.UI
 			}
 		}
 
+		protected override void CloseEditor()
+		{
+			CloseInovice();
+		}
+
 		protected virtual void CloseInovice()
 		{
-
+			base.CloseEditor();
 		}
 
 		protected virtual void SetFieldContainer(InvoiceRecord record, bool isProductChanged)

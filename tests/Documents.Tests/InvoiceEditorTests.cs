@@ -669,8 +669,35 @@ namespace Documents.Tests
 			}
 		}
 
+		[Fact]
+		public void ASalesDocumentSavedWithOkIsListedAtOnceInTheOpenSalesList()
+		{
+			SetUpCorporation();
+			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var products = new[] { "Rye", "Oats" }.Select((name, i) => client.Save(new Product(Guid.NewGuid()) { Name = name, Num = "002" + i, Type = ProductType.GOODS, MainUnit = MeasureUnit.DefaultKgUnit, VatPercent = 20m })).ToList();
+			var accountTo = client.Save(new Account(Guid.NewGuid(), new LocalizableValue("Cost of sales"), AccountType.COST_OF_GOODS_SOLD));
+			var revenue = client.Save(new Account(Guid.NewGuid(), new LocalizableValue("Sales revenue"), AccountType.INCOME));
+			StoreCommonTests.SetUpTabs();
+			using (var window = new Form())
+			{
+				// The main window's tabs, shown, with the sales list on them (auto refresh on, as it opens).
+				var tabs = new DevExpress.XtraTab.XtraTabControl { Dock = DockStyle.Fill };
+				window.Controls.Add(tabs);
+				window.Show();
+				TabManager.SetInstance(tabs);
+				TabManager.INSTANCE.AddOrSelectPage(new SalesDocumentTabPage("Sales documents"));
+				var sales = (SalesDocumentGrid)TabManager.INSTANCE.GetControlById(SalesDocumentTabPage.Id);
+				sales.buttonNew.PerformClick();
+
+				// OK saves and closes the editor; the open list shows the document without Refresh.
+				SaveNewDocument("SD-OK", null, accountTo, revenue, store, products, true);
+				Assert.Contains("SD-OK", ConnectedClient.ValuesOf(ConnectedClient.GridViewOf(sales), "Number", listed => listed.Contains("SD-OK")));
+			}
+			TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+		}
+
 		/// <summary>Fills the new document's editor (the current tab) with the header and a line of 2 x 30 and one of 3 x 40, and saves it.</summary>
-		private static AbstractDocument SaveNewDocument(string number, User buyer, Account accountTo, Account revenue, Store store, IList<Product> products)
+		private static AbstractDocument SaveNewDocument(string number, User buyer, Account accountTo, Account revenue, Store store, IList<Product> products, bool ok = false)
 		{
 			var editor = (InvoiceFormControl)TabManager.INSTANCE.GetCurrentControl();
 			var flags = BindingFlags.Instance | BindingFlags.NonPublic;
@@ -697,8 +724,9 @@ namespace Documents.Tests
 				typeof(InvoiceFormControl).GetMethod("AddEmptyRow", flags).Invoke(editor, null);
 			}
 			AbstractDocument saved;
-			Assert.True(editor.Save(out saved, false));
-			TabManager.INSTANCE.DeleteTab(editor);
+			Assert.True(editor.Save(out saved, ok));
+			if (!ok)
+				TabManager.INSTANCE.DeleteTab(editor);
 			return saved;
 		}
 

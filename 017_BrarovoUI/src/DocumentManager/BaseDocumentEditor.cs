@@ -372,7 +372,7 @@ namespace Brarovo.UI.DocumentManager
         }
 
         /// <summary>Closes the editor's tab and goes back to its document manager tab.</summary>
-        protected void CloseEditor()
+        protected virtual void CloseEditor()
         {
             try
             {
