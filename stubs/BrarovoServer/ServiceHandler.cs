@@ -257,6 +257,10 @@ namespace BrarovoServer
 			{
 				return PriceListUpdate(args);
 			}
+			if ((method == "getPriceListItemsByDepartment" && args.Count == 2 || method == "getPriceListItems" && args.Count == 4) && store.OfTypes(new[] { "PriceListItem" }).Count == 0)
+			{
+				return PriceListItems(args);
+			}
 			if (method == "calculatePricesForCategory" && args.Count == 2)
 			{
 				return CategoryPrices(args);
@@ -2102,6 +2106,30 @@ namespace BrarovoServer
 				}
 			}
 			return new JObject { ["$type"] = "PriceListUpdateDto", ["currentPrices"] = current, ["nextPrices"] = next };
+		}
+
+		/// <summary>
+		/// getPriceListItemsByDepartment(date, department): the prices of getPriceListUpdate in force
+		/// in the department at the date, by product and size (the one begun last); getPriceListItems(from,
+		/// to, departments, flag): those in force in the departments at some time from the first date
+		/// to the second, a list by department, product, size and category, in the order they begin.
+		/// </summary>
+		private JArray PriceListItems(JArray args)
+		{
+			var byPeriod = args.Count == 4;
+			var departments = new List<Guid>();
+			CollectIds(args[byPeriod ? 2 : 1], departments);
+			var update = PriceListUpdate(new JArray(null, null, args[0], null, null, null, null));
+			var result = new JArray();
+			foreach (var group in ((JArray)update["currentPrices"]).Concat(byPeriod ? (JArray)update["nextPrices"] : new JArray())
+				.Where(e => departments.Contains(Store.IdOf((JObject)e["key"]["department"])) && (!byPeriod || DateOf(e["value"]["dateFrom"]) <= DateOf(args[1])))
+				.OrderBy(e => DateOf(e["value"]["dateFrom"])).GroupBy(e => e["key"].ToString()))
+			{
+				var key = group.First()["key"];
+				var items = new JArray(group.Select(e => new JObject(((JObject)e["value"]).Properties().Where(p => p.Name != "dateTo")) { ["$type"] = "PriceListItem", ["product"] = key["product"], ["department"] = key["department"] }));
+				result.Add(new JObject { ["key"] = byPeriod ? key : new JObject { ["$type"] = "ProductSizeKey", ["product"] = key["product"], ["productSize"] = key["productSize"] }, ["value"] = byPeriod ? items : items.Last });
+			}
+			return result;
 		}
 
 		/// <summary>

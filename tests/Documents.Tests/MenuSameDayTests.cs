@@ -62,5 +62,22 @@ namespace Documents.Tests
 			Assert.Equal(new[] { "Okroshka" }, told);
 			Assert.Equal(day, toldDay);
 		}
+
+		[Fact]
+		public void TheMenuReportListsAPostedPriceAndALaterOneAsItsNextPrice()
+		{
+			var department = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First();
+			var latte = client.Save(new Product(Guid.NewGuid()) { Name = "Latte", Num = "D-83", Type = ProductType.DISH });
+			var today = Posted("MC-83", DateTime.Today, latte, department);
+			today.Items[0].NewPrice = 150m;
+			client.SaveDocument(today);
+			client.SaveDocument(Posted("MC-84", DateTime.Today.AddDays(5), latte, department));
+
+			var report = new MenuReportControl { Department = department, ReportDate = DateTime.Today };
+			Assert.True(report.BuildReport());
+			var row = Assert.Single(report.Records, r => Equals(r.Product, latte));
+			Assert.Equal(new[] { 150m, 100m }, new[] { row.Price, row.NextPrice });
+			Assert.Equal(DateTime.Today.AddDays(5), row.NextPriceDate);
+		}
 	}
 }
