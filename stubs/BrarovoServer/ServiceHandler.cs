@@ -2052,9 +2052,9 @@ namespace BrarovoServer
 		/// getPriceListUpdate(number, arg1, date, flag, departments, products, priceListIds): for each
 		/// line of a stored, processed, not deleted menu change document (a price list) whose product is
 		/// among those asked (all when none are), one entry per department of the line, keyed by
-		/// department and product, with the line's price and inclusion (and those of its price
-		/// categories, by category id) from the document's date to its end date: current when the
-		/// date asked falls in it, next when it begins later.
+		/// department and product, with the line's price, inclusion and tax category (and the prices
+		/// and inclusions of its price categories, by category id) from the document's date to its end
+		/// date: current when the date asked falls in it, next when it begins later.
 		/// </summary>
 		private JObject PriceListUpdate(JArray args)
 		{
@@ -2097,6 +2097,7 @@ namespace BrarovoServer
 								["included"] = line["including"]?.DeepClone() ?? false,
 								["pricesForCategories"] = ByCategoryId(line["pricesForCategories"]),
 								["includedForCategories"] = ByCategoryId(line["includeForCategories"]),
+								["taxCategory"] = new JObject { ["$type"] = "TaxCategory", ["enabled"] = (line["taxCategory"] as JObject)?["enabled"] ?? false, ["value"] = (line["taxCategory"] as JObject)?["value"] },
 								["dateFrom"] = from.ToString("o"),
 								["dateTo"] = to.ToString("o")
 							}

@@ -79,5 +79,17 @@ namespace Documents.Tests
 			Assert.Equal(new[] { 150m, 100m }, new[] { row.Price, row.NextPrice });
 			Assert.Equal(DateTime.Today.AddDays(5), row.NextPriceDate);
 		}
+
+		[Fact]
+		public void ANewPriceDocumentTakesADishAPostedOneAlreadyPrices()
+		{
+			Brarovo.Common.Licensing.LicenseServiceInstance.Instance = Brarovo.Licensing.Client.LicenseServiceClient.CreateCustomCached(new Brarovo.Licensing.Client.NonCachedLicenseInformationAccessor());
+			var department = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First();
+			var mocha = client.Save(new Product(Guid.NewGuid()) { Name = "Mocha", Num = "D-85", Type = ProductType.DISH });
+			client.SaveDocument(Posted("MC-85", DateTime.Today, mocha, department));
+
+			var editor = MenuChangesDocumentEditor.CreateNewFromProducts(new List<Product> { mocha });
+			Assert.Equal(100m, editor.Records.Single(r => !r.IsEmptyRecord).DepartmentPriceList.Single(d => d.IsDepartmentable).PriceBefore);
+		}
 	}
 }
