@@ -257,6 +257,10 @@ namespace BrarovoServer
 			{
 				return PriceListUpdate(args);
 			}
+			if ((method == "getPriceListItemsByDepartment" && args.Count == 2 || method == "getPriceListItems" && args.Count == 4) && store.OfTypes(new[] { "PriceListItem" }).Count == 0)
+			{
+				return PriceListItems(args);
+			}
 			if (method == "calculatePricesForCategory" && args.Count == 2)
 			{
 				return CategoryPrices(args);
@@ -2048,9 +2052,9 @@ namespace BrarovoServer
 		/// getPriceListUpdate(number, arg1, date, flag, departments, products, priceListIds): for each
 		/// line of a stored, processed, not deleted menu change document (a price list) whose product is
 		/// among those asked (all when none are), one entry per department of the line, keyed by
-		/// department and product, with the line's price and inclusion (and those of its price
-		/// categories, by category id) from the document's date to its end date: current when the
-		/// date asked falls in it, next when it begins later.
+		/// department and product, with the line's price, inclusion and tax category (and the prices
+		/// and inclusions of its price categories, by category id) from the document's date to its end
+		/// date: current when the date asked falls in it, next when it begins later.
 		/// </summary>
 		private JObject PriceListUpdate(JArray args)
 		{
@@ -2093,6 +2097,7 @@ namespace BrarovoServer
 								["included"] = line["including"]?.DeepClone() ?? false,
 								["pricesForCategories"] = ByCategoryId(line["pricesForCategories"]),
 								["includedForCategories"] = ByCategoryId(line["includeForCategories"]),
+								["taxCategory"] = new JObject { ["$type"] = "TaxCategory", ["enabled"] = (line["taxCategory"] as JObject)?["enabled"] ?? false, ["value"] = (line["taxCategory"] as JObject)?["value"] },
 								["dateFrom"] = from.ToString("o"),
 								["dateTo"] = to.ToString("o")
 							}
@@ -2102,6 +2107,30 @@ namespace BrarovoServer
 				}
 			}
 			return new JObject { ["$type"] = "PriceListUpdateDto", ["currentPrices"] = current, ["nextPrices"] = next };
+		}
+
+		/// <summary>
+		/// getPriceListItemsByDepartment(date, department): the prices of getPriceListUpdate in force
+		/// in the department at the date, by product and size (the one begun last); getPriceListItems(from,
+		/// to, departments, flag): those in force in the departments at some time from the first date
+		/// to the second, a list by department, product, size and category, in the order they begin.
+		/// </summary>
+		private JArray PriceListItems(JArray args)
+		{
+			var byPeriod = args.Count == 4;
+			var departments = new List<Guid>();
+			CollectIds(args[byPeriod ? 2 : 1], departments);
+			var update = PriceListUpdate(new JArray(null, null, args[0], null, null, null, null));
+			var result = new JArray();
+			foreach (var group in ((JArray)update["currentPrices"]).Concat(byPeriod ? (JArray)update["nextPrices"] : new JArray())
+				.Where(e => departments.Contains(Store.IdOf((JObject)e["key"]["department"])) && (!byPeriod || DateOf(e["value"]["dateFrom"]) <= DateOf(args[1])))
+				.OrderBy(e => DateOf(e["value"]["dateFrom"])).GroupBy(e => e["key"].ToString()))
+			{
+				var key = group.First()["key"];
+				var items = new JArray(group.Select(e => new JObject(((JObject)e["value"]).Properties().Where(p => p.Name != "dateTo")) { ["$type"] = "PriceListItem", ["product"] = key["product"], ["department"] = key["department"] }));
+				result.Add(new JObject { ["key"] = byPeriod ? key : new JObject { ["$type"] = "ProductSizeKey", ["product"] = key["product"], ["productSize"] = key["productSize"] }, ["value"] = byPeriod ? items : items.Last });
+			}
+			return result;
 		}
 
 		/// <summary>
