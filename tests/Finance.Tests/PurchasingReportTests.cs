@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brarovo.Data;
 using Brarovo.UI.PurchasingReport;
 using DevExpress.XtraPivotGrid;
@@ -77,6 +78,34 @@ namespace Finance.Tests
             Assert.Null(fields.GetSummary(conflicting, StartField.FieldName));
             Assert.Null(fields.GetSummary(conflicting, DeviationField.FieldName));
             Assert.Null(fields.GetSummary(zeroStart, PercentField.FieldName));
+        }
+
+        [Fact]
+        public void ShareColumnsShowEachLinesPartOfItsSupplierAndOfAll()
+        {
+            var mill = new User(Guid.NewGuid());
+            var lines = new List<PurchasingReportRecord> { Line(1, 0m), Line(2, 0m), Line(3, 0m) };
+            lines[0].Sum = 600m; lines[1].Sum = 200m; lines[2].Sum = 200m;
+            lines[0].Supplier = lines[1].Supplier = mill; lines[2].Supplier = new User(Guid.NewGuid());
+            var supplier = new PivotGridField { FieldName = "Supplier", AreaIndex = 4 };
+            var date = new PivotGridField { FieldName = "Date", AreaIndex = 3 };
+            var ofGroup = new PivotGridField { FieldName = "Sum", SummaryDisplayType = DevExpress.Data.PivotGrid.PivotSummaryDisplayType.PercentOfColumn };
+            var ofTotal = new PivotGridField { FieldName = "Sum", SummaryDisplayType = DevExpress.Data.PivotGrid.PivotSummaryDisplayType.PercentOfColumnGrandTotal };
+            ofGroup.CellFormat.FormatString = "p2";
+            using (var pivot = new PivotGridControl())
+            {
+                pivot.Fields.AddRange(new[] { date, supplier, ofGroup, ofTotal });
+                // As the report lays out a report type: its group fields go to the rows outermost first.
+                supplier.Area = PivotArea.RowArea;
+                date.Area = PivotArea.RowArea;
+                ofGroup.Area = ofTotal.Area = PivotArea.DataArea;
+                pivot.DataSource = lines;
+
+                var rows = pivot.Controls.OfType<System.Windows.Forms.DataGridView>().Single().Rows;
+                Assert.Equal(new object[] { 0.75m, 0.25m, 1m }, rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells[2].Value));
+                Assert.Equal(new object[] { 0.6m, 0.2m, 0.2m }, rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells[3].Value));
+                Assert.Equal(0.75m.ToString("p2"), rows[0].Cells[2].FormattedValue);
+            }
         }
     }
 }

@@ -23,7 +23,7 @@ namespace DevExpress.XtraPivotGrid
         public global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization OptionsCustomization { get => optionsCustomizationValue ?? (optionsCustomizationValue = new global::DevExpress.XtraPivotGrid.PivotGridControlOptionsCustomization()); set => optionsCustomizationValue = value; }
         public void SaveLayoutToStream(global::System.IO.MemoryStream stream) { }
         public void RestoreLayoutFromStream(global::System.IO.MemoryStream stream) { }
-        public System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField> Fields { get; set; } = new System.Collections.Generic.List<global::DevExpress.XtraPivotGrid.PivotGridField>();
+        public global::DevExpress.XtraPivotGrid.PivotGridFieldCollection Fields { get; set; } = new global::DevExpress.XtraPivotGrid.PivotGridFieldCollection();
         public event DevExpress.XtraPivotGrid.PivotGridCustomSummaryEventHandler CustomSummary;
         protected virtual void OnEndInit() { }
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
@@ -134,6 +134,23 @@ namespace DevExpress.XtraPivotGrid
                 shownRows.Add(values);
                 // A pivot with no fields shows no table rows (a table without columns takes none).
                 if (table.Columns.Count > 0) table.Rows.Add(values.ToArray());
+            }
+            // A share field's cell shows its row's part of its column's sum over the rows of the enclosing
+            // row group (the same values of the row fields above the innermost one), or over all rows.
+            var outer = GetFieldsByArea(global::DevExpress.XtraPivotGrid.PivotArea.RowArea).FindAll(fields.Contains);
+            if (outer.Count > 0) outer.RemoveAt(outer.Count - 1);
+            for (var c = 0; c < fields.Count; c++)
+            {
+                var type = fields[c].SummaryDisplayType;
+                if (type == global::DevExpress.Data.PivotGrid.PivotSummaryDisplayType.Default) continue;
+                System.Func<System.Collections.Generic.List<object>, object[]> group = row => type == global::DevExpress.Data.PivotGrid.PivotSummaryDisplayType.PercentOfColumn ? outer.ConvertAll(f => row[fields.IndexOf(f)]).ToArray() : new object[0];
+                var totals = new System.Collections.Hashtable(System.Collections.StructuralComparisons.StructuralEqualityComparer);
+                foreach (var row in shownRows) totals[group(row)] = System.Convert.ToDecimal(totals[group(row)]) + System.Convert.ToDecimal(row[c]);
+                for (var r = 0; r < shownRows.Count; r++)
+                {
+                    var total = (decimal)totals[group(shownRows[r])];
+                    table.Rows[r].Cells[c].Value = total == 0 ? null : (object)(System.Convert.ToDecimal(shownRows[r][c]) / total);
+                }
             }
         }
 

@@ -23,7 +23,10 @@ namespace DevExpress.XtraPivotGrid
         private global::DevExpress.Utils.FormatInfo cellFormatValue;
         public global::DevExpress.Utils.FormatInfo CellFormat { get => cellFormatValue ?? (cellFormatValue = new global::DevExpress.Utils.FormatInfo()); set => cellFormatValue = value; }
         public global::DevExpress.XtraPivotGrid.PivotGridAllowedAreas AllowedAreas { get; set; }
-        public global::DevExpress.XtraPivotGrid.PivotArea Area { get; set; }
+        internal global::DevExpress.XtraPivotGrid.PivotGridFieldCollection Owner;
+        private global::DevExpress.XtraPivotGrid.PivotArea area;
+        /// <summary>A field of a grid moved to another area goes after the fields already there.</summary>
+        public global::DevExpress.XtraPivotGrid.PivotArea Area { get => area; set { if (value != area && Owner != null) AreaIndex = Owner.FindAll(f => f.area == value).Count; area = value; } }
         private global::DevExpress.Utils.AppearanceObject appearanceValue;
         public global::DevExpress.Utils.AppearanceObject Appearance { get => appearanceValue ?? (appearanceValue = new global::DevExpress.Utils.AppearanceObject()); set => appearanceValue = value; }
         public global::DevExpress.XtraPivotGrid.PivotGroupInterval GroupInterval { get; set; }

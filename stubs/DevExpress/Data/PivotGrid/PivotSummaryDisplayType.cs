@@ -3,6 +3,7 @@ namespace DevExpress.Data.PivotGrid
 {
     public enum PivotSummaryDisplayType
     {
+        Default,
         PercentOfColumnGrandTotal,
         PercentOfColumn,
     }
