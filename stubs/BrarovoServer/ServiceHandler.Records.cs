@@ -38,7 +38,7 @@ namespace BrarovoServer
 						["balances"] = new JArray(storeIds.Distinct().Select(id => new JObject
 						{
 							["key"] = Stored(new JObject { ["id"] = id.ToString() }),
-							["value"] = StoreBalance(new JObject { ["id"] = id.ToString() }, DateOf(args[0]), args[2] is JArray ? productIds : null)
+							["value"] = StoreBalance(new JObject { ["id"] = id.ToString() }, DateOf(args[0]), productIds.Count > 0 ? productIds : null)
 						}))
 					};
 				// getNewDocumentNumber(type or document): the next free number of the type.

@@ -332,6 +332,41 @@ namespace Documents.Tests
 			Assert.Equal(21.8m, amounts.Single(p => p.Key.Id == flour.Id).Value);
 		}
 
+		/// <summary>
+		/// A new transfer asks the balances with no products and keeps them: the product picked then
+		/// shows what both stores hold of it (an earlier transfer counted), as Refresh does.
+		/// </summary>
+		[Fact]
+		public void ANewTransferShowsWhatItsStoresHoldOfTheProductPicked()
+		{
+			var main = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var bar = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bar store" });
+			var unit = MeasureUnit.DefaultKgUnit;
+			var milk = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", Num = "T-01", MainUnit = unit, Type = ProductType.GOODS });
+			client.SaveDocument(new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DateIncoming = DateTime.Now.AddMinutes(-2), Status = DocumentStatus.PROCESSED, DefaultStore = main,
+				Items = new System.Collections.Generic.List<AbstractInvoiceItem> { new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = milk, Amount = 10m, Sum = 600m } }
+			});
+			client.SaveDocument(new InternalTransfer(Guid.NewGuid(), DateTime.Now.AddMinutes(-1), "IT-BAL", DocumentStatus.PROCESSED, main, bar)
+			{
+				DocumentType = DocumentType.INTERNAL_TRANSFER, DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, milk, null, 1m, 3m, unit, null, null) }
+			});
+			using (var editor = new InternalTransferForm())
+			{
+				editor.SetData(null);
+				editor.StoreFrom = main;
+				editor.StoreTo = bar;
+				var line = editor.Records.First();
+				line.Product = milk;
+				typeof(IncomingDocumentsEditor).GetMethod("completionProduct_EditValueChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(editor, new object[] { null, EventArgs.Empty });
+				Assert.Equal(new[] { 7m, 3m }, new[] { line.RestInStoreFromBefore, line.RestInStoreToBefore });
+				editor.OnBrarovoRefresh();
+				Assert.Equal(new[] { 7m, 3m }, new[] { line.RestInStoreFromBefore, line.RestInStoreToBefore });
+				editor.IsChanged = false;
+			}
+		}
+
 		/// <summary>A key pressed in the control as a user's key reaches it: the window message, previewed (input and dialog keys), then the control's window procedure.</summary>
 		internal static void Key(Control control, Keys key, char typed = '\0')
 		{
