@@ -148,13 +148,15 @@ namespace BrarovoServer
 
 		/// <summary>
 		/// What the stored, processed, not deleted store documents dated before the moment moved, line
-		/// by line as (store, product, amount), in the order of their dates: incoming invoices,
-		/// customers' returns and productions bring the amount into the line's store (else the
-		/// document's), outgoing invoices, returns to suppliers, write-offs and sales documents take it
-		/// out, internal transfers take it out of the document's store into its store to. A
-		/// transformation takes its lines out of its store and brings its product into its store to; a
-		/// disassembly takes its product out of its store and brings its lines into its store to. An
-		/// inventory moves what its store held of each line's product to the counted amount.
+		/// by line as (store, product, amount), in the order of their dates: incoming invoices and
+		/// customers' returns bring the amount into the line's store (else the document's), outgoing
+		/// invoices, returns to suppliers, write-offs and sales documents take it out, internal
+		/// transfers take it out of the document's store into its store to. A transformation takes its
+		/// lines out of its store and brings its product into its store to; a disassembly takes its
+		/// product out of its store and brings its lines into its store to; a production takes the
+		/// goods its lines take (see GoodsList) out of its store and brings its lines into its store to
+		/// (else its store). An inventory moves what its store held of each line's product to the
+		/// counted amount.
 		/// </summary>
 		private List<Tuple<JObject, JObject, decimal>> StoreMoves(DateTime? moment)
 		{
@@ -172,10 +174,13 @@ namespace BrarovoServer
 				var productStore = document[type == "TRANSFORMATION_DOCUMENT" ? "docStoreTo" : "docStore"] as JObject;
 				if ((type == "TRANSFORMATION_DOCUMENT" || type == "DISASSEMBLE_DOCUMENT") && productStore != null && document["product"] is JObject)
 					moves.Add(Tuple.Create(productStore, (JObject)document["product"], -sign * Number(document["amount"])));
+				if (type == "PRODUCTION_DOCUMENT" && document["docStore"] is JObject)
+					moves.AddRange(GoodsList(document["dateIncoming"], new JArray(Lines(document).Select(line => new JObject { ["key"] = line["product"], ["value"] = line["amount"] })), null)
+						.Select(good => Tuple.Create((JObject)document["docStore"], (JObject)good["product"], -Number(good["amount"]))));
 				var lines = Lines(document).Where(line => line["product"] is JObject);
 				foreach (var line in lines)
 				{
-					var lineStore = (type == "INTERNAL_TRANSFER" ? null : line["store"] as JObject) ?? (type == "DISASSEMBLE_DOCUMENT" ? document["docStoreTo"] as JObject : null)
+					var lineStore = (type == "INTERNAL_TRANSFER" ? null : line["store"] as JObject) ?? (type == "DISASSEMBLE_DOCUMENT" || type == "PRODUCTION_DOCUMENT" ? document["docStoreTo"] as JObject : null)
 						?? document["defaultStore"] as JObject ?? document["docStore"] as JObject;
 					if (lineStore != null)
 						moves.Add(Tuple.Create(lineStore, (JObject)line["product"], sign * Number(line["amount"]) - (type == "INCOMING_INVENTORY"

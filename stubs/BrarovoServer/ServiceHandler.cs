@@ -303,37 +303,12 @@ namespace BrarovoServer
 				return new JObject { ["$type"] = "PreparedRegisterDocument", ["dateIncoming"] = args[0].DeepClone(), ["department"] = args[1].DeepClone(), ["items"] = lines };
 			}
 			// getGoodsListConsideringWriteoffStrategy(date, productsAndAmounts, store): the goods written
-			// off for each product sold: the ingredients of its latest stored assembly chart per one
-			// assembled, times the amount sold (a product without a chart is written off itself);
-			// a stored goods list is answered as it is.
-			if (method == "getGoodsListConsideringWriteoffStrategy" && args.Count == 3 && store.OfTypes(new[] { "GoodRecord" }).Count == 0)
+			// off for each product sold; getGoodsList(dt, orderMap, store): the goods a production's
+			// products take, with what the store holds of each and its cost (see GoodsList); a stored
+			// goods list is answered as it is.
+			if ((method == "getGoodsListConsideringWriteoffStrategy" || method == "getGoodsList") && args.Count == 3 && store.OfTypes(new[] { "GoodRecord" }).Count == 0)
 			{
-				Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
-				var charts = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
-					.GroupBy(c => Store.IdOf((JObject)c.Value["product"])).ToDictionary(g => g.Key, g => g.Last().Value);
-				var goods = new List<Tuple<JToken, decimal>>();
-				foreach (var pair in (args[1] as JArray ?? new JArray()).OfType<JObject>().Where(p => p["key"] is JObject))
-				{
-					var sold = Store.IdOf((JObject)pair["key"]);
-					if (!charts.ContainsKey(sold))
-					{
-						goods.Add(Tuple.Create(pair["key"], number(pair["value"])));
-						continue;
-					}
-					var assembled = number(charts[sold]["assembledAmount"]) == 0m ? 1m : number(charts[sold]["assembledAmount"]);
-					foreach (var item in (charts[sold]["items"] as JArray ?? new JArray()).OfType<JObject>().Where(i => i["product"] is JObject))
-						goods.Add(Tuple.Create(item["product"], number(item["amountIn"]) / assembled * number(pair["value"])));
-				}
-				return new JArray(goods.GroupBy(g => Store.IdOf((JObject)g.Item1)).Select((g, index) => new JObject
-				{
-					["$type"] = "GoodRecord",
-					["number"] = index + 1,
-					["product"] = store.WithIds(new[] { g.Key }).Select(i => (JToken)i.Value.DeepClone()).FirstOrDefault() ?? g.First().Item1.DeepClone(),
-					["amount"] = g.Sum(x => x.Item2),
-					["costForOne"] = 0m,
-					["costWhole"] = 0m,
-					["containerAmount"] = 0m
-				}));
+				return GoodsList(args[0], args[1], method == "getGoodsList" ? args[2] : null);
 			}
 			if (method == "getAvailableColumns" && args.Count == 1)
 			{
@@ -1260,6 +1235,46 @@ namespace BrarovoServer
 				result.Add(record);
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// The goods the products take at their amounts (key/value pairs): the ingredients of the latest
+		/// stored assembly chart of each, per one assembled, times its amount (a product without a chart
+		/// takes itself); with a store, each with what the store holds of it before the date and its
+		/// cost price on the date (as getCostPricesByDepartments gives it).
+		/// </summary>
+		private JArray GoodsList(JToken date, JToken productsAndAmounts, JToken storeValue)
+		{
+			Func<JToken, decimal> number = t => t != null && t.Type != JTokenType.Null ? (decimal)t : 0m;
+			var charts = store.OfTypes(new[] { "AssemblyChart" }).Where(c => (bool?)c.Value["deleted"] != true && c.Value["product"] is JObject)
+				.GroupBy(c => Store.IdOf((JObject)c.Value["product"])).ToDictionary(g => g.Key, g => g.Last().Value);
+			var goods = new List<Tuple<JToken, decimal>>();
+			foreach (var pair in (productsAndAmounts as JArray ?? new JArray()).OfType<JObject>().Where(p => p["key"] is JObject))
+			{
+				var sold = Store.IdOf((JObject)pair["key"]);
+				if (!charts.ContainsKey(sold))
+				{
+					goods.Add(Tuple.Create(pair["key"], number(pair["value"])));
+					continue;
+				}
+				var assembled = number(charts[sold]["assembledAmount"]) == 0m ? 1m : number(charts[sold]["assembledAmount"]);
+				foreach (var item in (charts[sold]["items"] as JArray ?? new JArray()).OfType<JObject>().Where(i => i["product"] is JObject))
+					goods.Add(Tuple.Create(item["product"], number(item["amountIn"]) / assembled * number(pair["value"])));
+			}
+			var held = storeValue == null ? null : StoreBalance(storeValue, DateOf(date), null)["amounts"].ToDictionary(p => Store.IdOf((JObject)p["key"]), p => number(p["value"]));
+			var costs = (storeValue == null ? new JArray() : CostPrices(new JArray(date, date))).ToDictionary(p => Store.IdOf((JObject)p["key"]), p => number(p["value"]["costPriceOnDateOne"]["value"]));
+			Func<Guid, decimal> costOf = id => costs.TryGetValue(id, out var cost) ? cost : 0m;
+			return new JArray(goods.GroupBy(g => Store.IdOf((JObject)g.Item1)).Select((g, index) => new JObject
+			{
+				["$type"] = "GoodRecord",
+				["number"] = index + 1,
+				["product"] = store.WithIds(new[] { g.Key }).Select(i => (JToken)i.Value.DeepClone()).FirstOrDefault() ?? g.First().Item1.DeepClone(),
+				["amount"] = g.Sum(x => x.Item2),
+				["remainder"] = held == null ? null : (decimal?)(held.TryGetValue(g.Key, out var amount) ? amount : 0m),
+				["costForOne"] = costOf(g.Key),
+				["costWhole"] = Math.Round(g.Sum(x => x.Item2) * costOf(g.Key), 2),
+				["containerAmount"] = 0m
+			}));
 		}
 
 		/// <summary>

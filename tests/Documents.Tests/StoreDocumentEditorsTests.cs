@@ -329,7 +329,56 @@ namespace Documents.Tests
 
 			var amounts = ServiceClientFactory.StoreService.GetStoreBalance(DateTime.Now, store).CallSync().Amounts;
 			Assert.Equal(6m, amounts.Single(p => p.Key.Id == milk.Id).Value);
-			Assert.Equal(21.8m, amounts.Single(p => p.Key.Id == flour.Id).Value);
+			// Flour has no chart: its production takes what it makes (20 + 2 - 2 - 1 + 0.8).
+			Assert.Equal(19.8m, amounts.Single(p => p.Key.Id == flour.Id).Value);
+		}
+
+		/// <summary>
+		/// Milk 20 x 60 and Flour 10 x 30 brought into a store ten minutes ago, and a processed
+		/// production there five minutes ago of Dough 2, whose chart takes Flour 0.5 and Milk 0.5 a kg.
+		/// </summary>
+		private ProductionDocument DoughProduction(out Store store)
+		{
+			store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Main store" });
+			var unit = MeasureUnit.DefaultKgUnit;
+			var milk = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", Num = "D-01", MainUnit = unit, Type = ProductType.GOODS });
+			var flour = client.Save(new Product(Guid.NewGuid()) { Name = "Flour", Num = "D-02", MainUnit = unit, Type = ProductType.GOODS });
+			var dough = client.Save(new Product(Guid.NewGuid()) { Name = "Dough", Num = "D-03", MainUnit = unit, Type = ProductType.PREPARED });
+			var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, dough, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 1m };
+			chart.Items = new System.Collections.Generic.List<AssemblyChartItem> { new AssemblyChartItem { Product = flour, AmountIn = 0.5m }, new AssemblyChartItem { Product = milk, AmountIn = 0.5m } };
+			ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync();
+			client.SaveDocument(new IncomingInvoice(Guid.NewGuid())
+			{
+				DocumentType = DocumentType.INCOMING_INVOICE, DateIncoming = DateTime.Now.AddMinutes(-10), Status = DocumentStatus.PROCESSED, DefaultStore = store,
+				Items = new System.Collections.Generic.List<AbstractInvoiceItem>
+				{
+					new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = milk, Amount = 20m, Sum = 1200m },
+					new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "2", Product = flour, Amount = 10m, Sum = 300m }
+				}
+			});
+			var production = new ProductionDocument(Guid.NewGuid(), DateTime.Now.AddMinutes(-5), "PR-DOUGH", DocumentStatus.PROCESSED, store, store) { DocStoreTo = store, DocumentType = DocumentType.PRODUCTION_DOCUMENT };
+			production.DocItems = new[] { new IncomingDocumentItem(Guid.NewGuid(), 1, dough, null, 1m, 2m, unit, null, null) };
+			client.SaveDocument(production);
+			return production;
+		}
+
+		[Fact]
+		public void AProductionListsTheGoodsItsDishesTakeWithWhatTheStoreHoldsAndTheirCost()
+		{
+			var production = DoughProduction(out var store);
+			StoreCommonInstance.INSTANCE.OpenDocument(DocumentType.PRODUCTION_DOCUMENT, production.Id);
+			var editor = TabManager.INSTANCE.GetControlById(production.Id.ToString());
+			var goods = (System.Collections.Generic.List<GoodRecord>)typeof(ProductionDocumentForm).GetField("goodRecords", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor);
+			TabManager.INSTANCE.DeleteTab(production.Id.ToString());
+			Assert.Equal(new[] { "Flour 1 10 30 30", "Milk 1 20 60 60" }, goods.Select(g => string.Format("{0} {1:0.##} {2:0.##} {3:0.##} {4:0.##}", g.Product.Name, g.Amount, g.Remainder, g.CostForOne, g.CostWhole)).OrderBy(g => g));
+		}
+
+		[Fact]
+		public void AProcessedProductionTakesTheGoodsOfItsChartsOutOfItsStore()
+		{
+			DoughProduction(out var store);
+			var amounts = ServiceClientFactory.StoreService.GetStoreBalance(DateTime.Now, store).CallSync().Amounts;
+			Assert.Equal(new[] { "Dough 2", "Flour 9", "Milk 19" }, amounts.Select(p => string.Format("{0} {1:0.##}", p.Key.Name, p.Value)).OrderBy(p => p));
 		}
 
 		/// <summary>A key pressed in the control as a user's key reaches it: the window message, previewed (input and dialog keys), then the control's window procedure.</summary>
