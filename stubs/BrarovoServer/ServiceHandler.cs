@@ -1240,8 +1240,8 @@ namespace BrarovoServer
 		/// <summary>
 		/// The goods the products take at their amounts (key/value pairs): the ingredients of the latest
 		/// stored assembly chart of each, per one assembled, times its amount (a product without a chart
-		/// takes itself); with a store, each with what the store holds of it before the date and its
-		/// cost price on the date (as getCostPricesByDepartments gives it).
+		/// takes itself), in its main unit; with a store, each with what the store holds of it before
+		/// the date and its cost price on the date (as getCostPricesByDepartments gives it).
 		/// </summary>
 		private JArray GoodsList(JToken date, JToken productsAndAmounts, JToken storeValue)
 		{
@@ -1273,7 +1273,8 @@ namespace BrarovoServer
 				["remainder"] = held == null ? null : (decimal?)(held.TryGetValue(g.Key, out var amount) ? amount : 0m),
 				["costForOne"] = costOf(g.Key),
 				["costWhole"] = Math.Round(g.Sum(x => x.Item2) * costOf(g.Key), 2),
-				["containerAmount"] = 0m
+				["containerAmount"] = 0m,
+				["<Unit>k__BackingField"] = store.WithIds(new[] { g.Key }).Select(i => i.Value["mainUnit"]?.DeepClone()).FirstOrDefault()
 			}));
 		}
 

@@ -370,7 +370,7 @@ namespace Documents.Tests
 			var editor = TabManager.INSTANCE.GetControlById(production.Id.ToString());
 			var goods = (System.Collections.Generic.List<GoodRecord>)typeof(ProductionDocumentForm).GetField("goodRecords", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor);
 			TabManager.INSTANCE.DeleteTab(production.Id.ToString());
-			Assert.Equal(new[] { "Flour 1 10 30 30", "Milk 1 20 60 60" }, goods.Select(g => string.Format("{0} {1:0.##} {2:0.##} {3:0.##} {4:0.##}", g.Product.Name, g.Amount, g.Remainder, g.CostForOne, g.CostWhole)).OrderBy(g => g));
+			Assert.Equal(new[] { "Flour 1 kg 10 30 30", "Milk 1 kg 20 60 60" }, goods.Select(g => string.Format("{0} {1:0.##} {2} {3:0.##} {4:0.##} {5:0.##}", g.Product.Name, g.Amount, g.Unit?.Code, g.Remainder, g.CostForOne, g.CostWhole)).OrderBy(g => g));
 		}
 
 		[Fact]
