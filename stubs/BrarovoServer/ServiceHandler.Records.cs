@@ -1,6 +1,6 @@
 // Stand-in for the client's own server: answers worked out of the stored documents and entities
-// (store balances, document numbers, department codes), and the table schemas, agents and
-// terminals it creates.
+// (store balances, document numbers, department codes, the transfers of the goods a store lacks),
+// and the table schemas, agents and terminals it creates.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,6 +59,10 @@ namespace BrarovoServer
 						["errorMessage"] = taken ? "The number " + number + " is taken by another document of this type" : null,
 						["otherSuggestedNumber"] = taken ? NextDocumentNumber(type) : null
 					};
+				// createInternalTransfersForStores(goodRecords, department, store): the transfers that bring
+				// the store the goods it lacks (key/value pairs, source store and transfer).
+				case "createInternalTransfersForStores" when args.Count == 3:
+					return InternalTransfersForStores(args[0], args[1], args[2]);
 				// getDepartmentUnCode(codes): a department code none of the codes given has.
 				case "getDepartmentUnCode" when args.Count == 1:
 					return NextNumber((args[0] as JArray ?? new JArray()).Select(code => code.Type == JTokenType.String ? (string)code : null));
@@ -144,6 +148,54 @@ namespace BrarovoServer
 				["date"] = moment?.ToString("yyyy-MM-ddTHH:mm:ss"),
 				["amounts"] = new JArray(amounts.Select(p => new JObject { ["key"] = Stored(p.product), ["value"] = p.amount }))
 			};
+		}
+
+		/// <summary>
+		/// For each good of the list of which the store holds less than its amount, what is missing is
+		/// taken from the other stores of the department that hold it, each up to what it holds: a new
+		/// internal transfer (not stored until saved) dated now from each such store into the store,
+		/// numbered on from the stored transfers.
+		/// </summary>
+		private JArray InternalTransfersForStores(JToken goods, JToken department, JToken storeTo)
+		{
+			var moves = StoreMoves(DateTime.Now);
+			Func<Guid, Guid, decimal> held = (storeId, productId) => moves.Where(move => Store.IdOf(move.Item1) == storeId && Store.IdOf(move.Item2) == productId).Sum(move => move.Item3);
+			var storeToId = storeTo is JObject ? Store.IdOf((JObject)storeTo) : Guid.Empty;
+			var departmentId = department is JObject ? Store.IdOf((JObject)department) : Guid.Empty;
+			var sources = store.OfTypes(new[] { "Store" }).Select(i => i.Value).Where(s => (bool?)s["deleted"] != true && Store.IdOf(s) != storeToId
+				&& (s["departmentEntity"] is JObject ? Store.IdOf((JObject)s["departmentEntity"]) : Guid.Empty) == departmentId).ToList();
+			var lines = sources.ToDictionary(Store.IdOf, s => new JArray());
+			foreach (var good in (goods as JArray ?? new JArray()).OfType<JObject>().Where(g => g["product"] is JObject))
+			{
+				var productId = Store.IdOf((JObject)good["product"]);
+				var missing = Number(good["amount"]) - held(storeToId, productId);
+				foreach (var source in sources)
+				{
+					var amount = Math.Min(missing, held(Store.IdOf(source), productId));
+					if (amount <= 0m)
+						continue;
+					missing -= amount;
+					var sourceLines = lines[Store.IdOf(source)];
+					sourceLines.Add(new JObject { ["$type"] = "IncomingDocumentItem", ["id"] = Guid.NewGuid().ToString(), ["number"] = sourceLines.Count + 1, ["product"] = Stored(good["product"]), ["amountFactor"] = 1m, ["amount"] = amount });
+				}
+			}
+			var number = long.Parse(NextDocumentNumber("INTERNAL_TRANSFER"));
+			return new JArray(sources.Where(s => lines[Store.IdOf(s)].Count > 0).Select((s, index) => new JObject
+			{
+				["key"] = s.DeepClone(),
+				["value"] = new JObject
+				{
+					["$type"] = "InternalTransfer",
+					["id"] = Guid.NewGuid().ToString(),
+					["documentType"] = new JObject { ["$type"] = "DocumentType", ["name"] = "INTERNAL_TRANSFER" },
+					["documentNumber"] = (number + index).ToString(),
+					["dateIncoming"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"),
+					["status"] = new JObject { ["$type"] = "DocumentStatus", ["name"] = "NEW" },
+					["docStore"] = s.DeepClone(),
+					["docStoreTo"] = Stored(storeTo),
+					["docItems"] = lines[Store.IdOf(s)]
+				}
+			}));
 		}
 
 		/// <summary>

@@ -258,6 +258,41 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void ShippingTransfersWhatTheProductionsStoreLacksFromTheDepartmentsOtherStores()
+		{
+			var department = Brarovo.Common.CompanySetup.INSTANCE.Department;
+			var milk = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", MainUnit = MeasureUnit.DefaultKgUnit, Type = ProductType.GOODS });
+			Func<string, decimal, Store> holding = (name, amount) =>
+			{
+				var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = name, DepartmentEntity = department });
+				client.SaveDocument(new IncomingInvoice(Guid.NewGuid())
+				{
+					DocumentType = DocumentType.INCOMING_INVOICE, DocumentNumber = "SH-" + name, DateIncoming = DateTime.Today, Status = DocumentStatus.PROCESSED, DefaultStore = store,
+					Items = new System.Collections.Generic.List<AbstractInvoiceItem> { new IncomingInvoiceItem { Id = Guid.NewGuid(), Num = "1", Product = milk, Amount = amount, Sum = amount * 10m } }
+				});
+				return store;
+			};
+			var kitchen = holding("Kitchen", 1m);
+			holding("Cellar", 2m);
+			holding("Pantry", 3m);
+			var goods = new System.Collections.Generic.List<GoodRecord> { new GoodRecord { Product = milk, Amount = 5m } };
+
+			var transfers = ServiceClientFactory.StoreService.CreateInternalTransfersForStores(goods, department, kitchen).CallSync();
+			Assert.Equal(4m, transfers.Values.Sum(t => t.DocItems.Single(i => i.Product.Id == milk.Id).Amount));
+			// Opened and saved as the production editor opens them: to be processed.
+			foreach (var transfer in transfers.Values)
+			{
+				var form = new InternalTransferForm();
+				form.SetData(transfer);
+				form.CheckEditProcessed.Checked = true;
+				TabManager.INSTANCE.AddOrSelectPage(form, "Transfer", transfer.Id.ToString(), Brarovo.UI.Common.ControlExtentions.ControlExtensions.CheckForClose);
+				form.OnBrarovoApply();
+				TabManager.INSTANCE.DeleteTab(transfer.Id.ToString());
+			}
+			Assert.Empty(ServiceClientFactory.StoreService.CreateInternalTransfersForStores(goods, department, kitchen).CallSync());
+		}
+
+		[Fact]
 		public void ProductionEditorSavesTheChangedProduction()
 		{
 			var from = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Bakery" });
