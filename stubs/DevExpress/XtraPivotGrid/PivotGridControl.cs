@@ -54,8 +54,7 @@ namespace DevExpress.XtraPivotGrid
                 var field = e.ColumnIndex < shownFields.Count ? shownFields[e.ColumnIndex] : null;
                 if (field == null || e.Value == null) return;
                 var data = field.Area == global::DevExpress.XtraPivotGrid.PivotArea.DataArea;
-                var format = (data ? field.CellFormat : field.ValueFormat).FormatString;
-                var text = format != null && format.Contains("{") ? string.Format(format, e.Value) : e.Value is System.IFormattable value ? value.ToString(format, null) : e.Value.ToString();
+                var text = (data ? field.CellFormat : field.ValueFormat).GetDisplayText(e.Value);
                 if (!data && FieldValueDisplayText != null)
                 {
                     var shown = new global::DevExpress.XtraPivotGrid.PivotFieldDisplayTextEventArgs { Field = field, Value = e.Value, DisplayText = text };

@@ -60,9 +60,7 @@ namespace DevExpress.XtraPivotGrid
             /// <summary>The value as the field shows it: its value format when set, else the plain text.</summary>
         public string GetDisplayText(object value)
         {
-            if (value == null) return string.Empty;
-            return ValueFormat != null && !string.IsNullOrEmpty(ValueFormat.FormatString) && value is System.IFormattable formattable
-                ? formattable.ToString(ValueFormat.FormatString, null) : value.ToString();
+            return ValueFormat.GetDisplayText(value);
         }
             public global::DevExpress.Utils.DefaultBoolean UseNativeFormat { get; set; }
         /// <summary>The field as lists show it: its caption, else its field name (as the grid's header).</summary>
