@@ -8,7 +8,7 @@ namespace Brarovo.UI
 	/// <summary>
 	/// The list of the menu change documents: its New button opens a new document in its editor.
 	/// </summary>
-	public class MenuChangesDocumentManager : AbstractDocumentManager
+	public class MenuChangesDocumentManager : DocumentManagerWithAllowedZeroAmountsForProcessing
 	{
 		public MenuChangesDocumentManager()
 			: base(DocumentType.MENU_CHANGE)

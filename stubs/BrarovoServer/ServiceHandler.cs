@@ -323,7 +323,8 @@ namespace BrarovoServer
 				return OlapRows(args);
 			}
 			// processDocuments / undoProcessDocuments(ids): the stored documents with those ids (the keys of
-			// the id -> document type object) get their posted mark set (or cleared); each answers a valid result.
+			// the id -> document type object) get their posted mark set (or cleared), and a status they carry
+			// PROCESSED (or NEW); each answers a valid result.
 			// deleteIncomingDocuments / unDeleteIncomingDocuments(ids) set (or clear) their deleted mark the same way.
 			var deleting = method == "deleteIncomingDocuments" || method == "unDeleteIncomingDocuments";
 			if (method == "processDocuments" || method == "undoProcessDocuments" || deleting)
@@ -337,6 +338,8 @@ namespace BrarovoServer
 						store.MarkDeleted(item.Id, method == "deleteIncomingDocuments");
 					else
 						store.SetField(item.Id, item.Type, "processed", method == "processDocuments");
+					if (!deleting && item.Value["status"] != null)
+						store.SetField(item.Id, item.Type, "status", new JObject { ["$type"] = "DocumentStatus", ["name"] = method == "processDocuments" ? "PROCESSED" : "NEW" });
 					answers[item.Id.ToString()] = new JObject { ["$type"] = "DocumentValidationResult", ["valid"] = true };
 				}
 				return answers;

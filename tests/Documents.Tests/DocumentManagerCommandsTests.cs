@@ -219,6 +219,39 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void ProcessingAPriceListFromItsListPutsItsPricesOnTheMenu()
+		{
+			var department = Brarovo.Common.CompanySetup.INSTANCE.Department;
+			var latte = client.Save(new Product(Guid.NewGuid()) { Name = "Latte", Num = "PL-1", Type = ProductType.GOODS });
+			var document = new TreeMenuChangeDocument(Guid.NewGuid(), DateTime.Today, "PL-PROC", DocumentStatus.NEW, DateTime.MaxValue) { DocumentType = DocumentType.MENU_CHANGE };
+			document.Items = new List<TreeMenuChangeDocumentItem> { new TreeMenuChangeDocumentItem(Guid.NewGuid(), document, 1, latte, null, true, 150m, null, new HashSet<DepartmentEntity> { department }) };
+			client.SaveDocument(document);
+			var manager = OpenList(new MenuChangesDocumentTab(), window);
+			var view = (GridView)ConnectedClient.GridViewOf(manager);
+			var row = RowOf(view, "PL-PROC", i => true);
+			Assert.True(row >= 0);
+			view.ClearSelection();
+			view.FocusedRowHandle = row;
+			view.SelectRow(row);
+
+			// A document the list refuses stays in the processing results, which the user closes.
+			using (var timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, args) =>
+				{
+					foreach (var results in Application.OpenForms.OfType<Brarovo.UI.DocumentManager.GroupProcessing.DocumentListProcessingDialog>().Where(f => f.Visible).ToList())
+						results.Close();
+				};
+				timer.Start();
+				RowMenu(manager, view).Items.Cast<DXMenuItem>().Single(i => i.Caption == Caption("AbstractDocumentManagerProcessCaption")).GenerateClickEvent();
+			}
+
+			Assert.Equal(DocumentStatus.PROCESSED, ServiceClientFactory.DocumentService.GetDocument(DocumentType.MENU_CHANGE, document.Id).CallSync().Status);
+			var menu = ServiceClientFactory.ProductsService.GetPriceListItemsByDepartment(DateTime.Now, department).CallSync();
+			Assert.Equal(150m, menu.Single(p => Equals(p.Key.Product, latte)).Value.Price);
+		}
+
+		[Fact]
 		public void ExportingAWriteOffListToExcelWritesItsRowsToAWorkbook()
 		{
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
