@@ -123,9 +123,9 @@ namespace AI_Phone
             if (!Tools.debugBuild)
             {
                 // After RemoveAt(0) the remaining rows shift down by one, so the second
-                // RemoveAt(1) works on the shortened collection.
+                // RemoveAt(0) works on the shortened collection.
                 TabUserGrid.RowDefinitions.RemoveAt(0);
-                TabUserGrid.RowDefinitions.RemoveAt(1);
+                TabUserGrid.RowDefinitions.RemoveAt(0);
             }
 
             Grid.SetRow(TransferTypeTitle, Tools.debugBuild ? 2 : 0);
