@@ -46,6 +46,14 @@ namespace AIPhone.Tests
         }
 
         [Fact]
+        public void AClosingBracketBeforeTheOpeningOneLeavesTheSingleNumber()
+        {
+            int number = -1;
+            Assert.True(Tools.GetForwardNumber("Gern :] Durchwahl 31 [bitte warten", ref number));
+            Assert.Equal(31, number);
+        }
+
+        [Fact]
         public void AMessageReplyGivesAddressMessageAndSpokenText()
         {
             string answer = "Ich leite das weiter. [frau.schulz@example.org] {Bitte um Rückruf morgen}";

@@ -78,8 +78,9 @@ namespace AI_Phone
                     encryptionPassword = DecryptToString(encrypted, "AI-Phone");
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                UserInterface.Log(ex.Message);
             }
 
             // Update statistics
@@ -225,7 +226,7 @@ namespace AI_Phone
                 {
                     int startIndex = text.IndexOf("[") + 1;
                     int endIndex = text.IndexOf("]", startIndex);
-                    string numberString = text.Substring(startIndex, endIndex - startIndex);
+                    string numberString = endIndex >= 0 ? text.Substring(startIndex, endIndex - startIndex) : "";
 
                     int value = 0;
                     bool success = int.TryParse(numberString, out value);
