@@ -75,7 +75,14 @@ namespace AI_Phone
                     {
                         UserInterface.Log("Resetting settings file, because of application update");
 
+                        SimpleJSON.JSONNode oldConfig = config;
                         config = defaultConfig;
+
+                        foreach (string key in new string[] { "SIP-Benutzername", "SIP-Registername", "SIP-Passwort", "SIP-Server", "SIP-Number", "OpenAI-ApiKey" })
+                        {
+                            if (oldConfig[key] != null)
+                                config[key] = oldConfig[key].Value;
+                        }
 
                         SaveConfig();
                     }
@@ -143,10 +150,10 @@ namespace AI_Phone
         /// </summary>
         public async Task UpdateUserData()
         {
-            try
+            // Task do not finish
+            while (true)
             {
-                // Task do not finish
-                while (true)
+                try
                 {
                     // Wait for next update check
                     if (!testEnabled)
@@ -242,10 +249,10 @@ namespace AI_Phone
                         }
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                UserInterface.Log(ex.Message);
+                catch (Exception ex)
+                {
+                    UserInterface.Log(ex.Message);
+                }
             }
         }
 
@@ -273,11 +280,11 @@ namespace AI_Phone
 
             for (int i = 0; i < updateKeys.Length; i++)
             {
-                if (config[updateKeys[i]] != null && newConfig[updateKeys[i]] != null)
+                if (config["mailing"][updateKeys[i]] != null && newConfig["mailing"][updateKeys[i]] != null)
                 {
-                    if(config[updateKeys[i]].Value != newConfig[updateKeys[i]].Value)
+                    if(config["mailing"][updateKeys[i]].Value != newConfig["mailing"][updateKeys[i]].Value)
                     {
-                        config[updateKeys[i]] = newConfig[updateKeys[i]].Value;
+                        config["mailing"][updateKeys[i]] = newConfig["mailing"][updateKeys[i]].Value;
                     }
                 }
             }
