@@ -318,6 +318,7 @@ public class Program
         if (recorder != null)
         {
             recorder.Stop();
+            connector.Disconnect(phoneCallAudioReceiver, recorder);
             recorder.Dispose();
         }
 
@@ -495,7 +496,15 @@ public class Program
                 {
                     // Not awaited, so this frame handler returns at once; OnRecordingEnd sets
                     // isRecording false, which blocks further capture until it finishes.
-                    OnRecordingEnd();
+                    OnRecordingEnd().ContinueWith(t =>
+                    {
+                        UserInterface.Log(t.Exception.ToString());
+                        if (IsCallActive())
+                        {
+                            isRecording = true;
+                            recorder?.Start();
+                        }
+                    }, TaskContinuationOptions.OnlyOnFaulted);
                 }
                 isSpeakingMicInput = false;
             }
@@ -924,6 +933,7 @@ public class Program
                 await Task.Delay(100);
             }
             mp3Player.Stop();
+            connector.Disconnect(mp3Player, mediaSender);
             mp3Player.Dispose();
             await Task.Delay(100);
         }
@@ -1039,7 +1049,7 @@ public class Program
             isReceivingData != wasReceivingData)
         {
             wasReceivingData = isReceivingData;
-            if (callState == CallState.InCall)
+            if (call.CallState == CallState.InCall)
             {
                 validateReceivingAudioDataTimer = 0;
                 isReceivingAudioData = true;
