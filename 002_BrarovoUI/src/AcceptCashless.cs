@@ -175,7 +175,7 @@ namespace Brarovo.UI
                     // && binds tighter than ||: Enter moves on from the counterparty cell only
                     // when the account takes no counterparty, and from the account cell only while
                     // its editor is open.
-                    if (field == "columnCashAgent" &&
+                    if (field == "columnCashAgent" && helper != null &&
                         helper.PayAccount.CounteragentType == CounteragentType.NONE ||
                         field == "columnCashAccount" && this.gridViewCashless.ActiveEditor != null)
                     {
