@@ -204,12 +204,12 @@ namespace Brarovo.UI
             
             // Moves one visible column to the right; past the last column it wraps to
             // FirstEditableColumnIndex on the next row, so a keyboard user cycles only through the
-            // editable cells. The bound check compares a visible index against the total column
-            // count, and the result is used as an index into Columns.
+            // editable cells. The bound check and the lookup both use the visible columns;
+            // FirstEditableColumnIndex counts in the column collection.
             int focusedColumnIndex = gridView.FocusedColumn.VisibleIndex + 1;
-            if (focusedColumnIndex >= gridView.Columns.Count)
+            if (focusedColumnIndex >= gridView.VisibleColumns.Count)
             {
-                focusedColumnIndex = FirstEditableColumnIndex;
+                focusedColumnIndex = gridView.Columns[FirstEditableColumnIndex].VisibleIndex;
 
                 //  Переходим на следующую строку
                 int nextRowHandle = gridView.FocusedRowHandle + 1;
@@ -230,7 +230,7 @@ namespace Brarovo.UI
 
                 gridView.FocusedRowHandle = nextRowHandle;
             }
-            gridView.FocusedColumn = gridView.Columns[focusedColumnIndex];
+            gridView.FocusedColumn = gridView.VisibleColumns[focusedColumnIndex];
 
             if (openEditor)
             {
@@ -299,6 +299,13 @@ namespace Brarovo.UI
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                if (cellImageOk != null)
+                    cellImageOk.Dispose();
+                if (cellImageWarning != null)
+                    cellImageWarning.Dispose();
             }
             base.Dispose(disposing);
         }
