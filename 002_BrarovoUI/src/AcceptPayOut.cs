@@ -176,7 +176,7 @@ namespace Brarovo.UI
                     PayInOutHelper row = (PayInOutHelper)gridViewPayOut.GetRow(gridViewPayOut.FocusedRowHandle);
                     // For an account whose counterparty type is NONE, the counterparty cell cannot
                     // take a value, so Enter jumps past it instead of opening the editor.
-                    if (focusedColumnName == "columnWoAgent" &&
+                    if (focusedColumnName == "columnWoAgent" && row != null &&
                         row.PayAccount.CounteragentType == Brarovo.Data.CounteragentType.NONE)
                     {
                         FocusNextElement(gridViewPayOut, true);
@@ -484,10 +484,9 @@ namespace Brarovo.UI
                 helper.UnloadToDocument(closedSessionDocument);
             }
 
-            // All three fields are cleared before the branch so a switch in direction leaves
-            // nothing from the other side. CounteragentSurplus is not cleared, so with a zero or
-            // negative difference it keeps its earlier value. With a zero difference nothing new
-            // is written.
+            // All four fields are cleared before the branch so a switch in direction leaves
+            // nothing from the other side. With a zero difference nothing new is written.
+            closedSessionDocument.CounteragentSurplus = null;
             closedSessionDocument.CounteragentShortage = null;
             closedSessionDocument.AccountShortage = null;
             closedSessionDocument.AccountSurplus = null;

@@ -381,6 +381,21 @@ namespace Screens.Tests
             Assert.Contains(document.Items, item => item.TransactionId == payOut.Id && item.Status == ClosedSessionStatus.ACCEPTED);
         }
         [Fact]
+        public void SavingThePayOutPageWithoutADifferenceClearsAnEarlierSurplusCounterparty()
+        {
+            Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
+            var session = new CafeSessionProperties { Id = Guid.NewGuid(), Number = 98 };
+            var close = new CloseSessionEvent { Id = Guid.NewGuid(), Date = DateTime.Today, CashRegNumber = 8, SessionNumber = "98", Session = session };
+            Keep(new ClosedSessionDocument { Session = session, Items = new List<ClosedSessionDocumentItem>() });
+            var wizard = new AcceptWizard(null, new SessionItem(close), "wizard-surplus", (id, status) => { });
+            wizard.LoadData();
+            var page = (AcceptPayOut)typeof(AcceptWizard).GetField("acceptPayOut", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
+
+            var document = new ClosedSessionDocument { Session = session, CounteragentSurplus = new User(Guid.NewGuid()) };
+            page.SaveData(document);
+            Assert.Null(document.CounteragentSurplus);
+        }
+        [Fact]
         public void AConceptionChosenForSelectedCashlessRowsIsSavedWithThem()
         {
             Brarovo.Framework.Common.DependencyInjection.DiHelper.Container.RegisterInstance<Brarovo.UI.Common.IBrarovoCompletionModels>(new CompletionModels());
