@@ -54,7 +54,7 @@ namespace Brarovo.UI.CashBalanceReport
                     return "UniqOrderId";
 
                 case "Name":
-                    return "DishCategory";
+                    return "DishName";
 
                 default:
                     throw new BrarovoException(string.Format("unexpected field {0}", fieldName));
