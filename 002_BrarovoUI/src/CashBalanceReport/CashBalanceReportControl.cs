@@ -61,6 +61,16 @@ namespace Brarovo.UI.CashBalanceReport
         public static CashBalanceReportControl CreateInDateMode(DateTime dateFrom, DateTime dateTo)
         {
             var instance = new CashBalanceReportControl();
+            try
+            {
+                instance.periodControl.DateFrom = dateFrom;
+                instance.periodControl.DateTo = dateTo;
+                instance.UpdateData();
+            }
+            finally
+            {
+                instance.hasLoaded = true;
+            }
             return instance;
         }
 
@@ -112,6 +122,7 @@ namespace Brarovo.UI.CashBalanceReport
         {
             gvCashBalance.BeginDataUpdate();
             records.Clear();
+            summary.Clear();
 
             foreach (var cashBalance in CashBalanceReportsCollection.Collection.Where(cashBalance =>cashBalance.ShowReport))
             {
