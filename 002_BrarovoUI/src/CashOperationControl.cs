@@ -1147,8 +1147,8 @@ namespace Brarovo.UI
       // Раскрашивает в зеленый/синий цвет сессии, закрытые/открытые без ошибок
       SessionItem sessionItem = (SessionItem)gridSessionsView.GetRow(e.RowHandle);
 
-      // An alpha of 0 makes this colour fully transparent.
-      var closedWithoutErrors = Color.FromArgb(0, 0, 128, 0);
+      // An alpha of 255 makes this colour fully opaque.
+      var closedWithoutErrors = Color.FromArgb(255, 0, 128, 0);
       var closedWithErrors = Color.FromArgb(255, 255, 50, 50);
       var notClosed = Color.Blue;
 
@@ -1466,9 +1466,12 @@ namespace Brarovo.UI
               foreach (var registerNumber in setCheckedCashes[groupId])
               {
                 var cashItem = new CashRegisterItem(group, registerNumber);
-                // CreateGraphics is called once per item and the Graphics object is never
-                // disposed. The measured size is not used anywhere.
-                var size = listCashRegister.CreateGraphics().MeasureString(cashItem.ToString(), listCashRegister.Font);
+                // CreateGraphics is called once per item and the Graphics object is disposed
+                // after use. The measured size is not used anywhere.
+                using (var graphics = listCashRegister.CreateGraphics())
+                {
+                  var size = graphics.MeasureString(cashItem.ToString(), listCashRegister.Font);
+                }
                 var checkedListItem = oldItems.FirstOrDefault(i => ((CashRegisterItem)i.Value).Equals(cashItem));
 
                 listCashRegister.Items.Add(new CheckedListBoxItem(cashItem, checkedListItem != null ? checkedListItem.CheckState : CheckState.Checked));

@@ -145,6 +145,34 @@ namespace Screens.Tests
             }
         }
     
+        [Fact]
+        public void ASessionClosedWithoutErrorsIsDrawnInOpaqueGreen()
+        {
+            var mode = VisualConfiguration.INSTANCE.BackVisualizationMode;
+            VisualConfiguration.INSTANCE.BackVisualizationMode = BackVisualizationMode.BACK_OFFICE;
+            LicenseServiceInstance.Instance = LicenseServiceClient.CreateCustomCached(new NonCachedLicenseInformationAccessor());
+            try
+            {
+                var group = client.Save(new Group(Guid.NewGuid()) { Name = "Garden", NameLocal = "Garden" });
+                Keep(new CloseSessionEvent
+                {
+                    Id = Guid.NewGuid(), Date = DateTime.Today, CloseDate = DateTime.Today, CashRegNumber = 5, SessionNumber = "19",
+                    SessionStatus = ClosedSessionStatus.CLOSED_WITHOUT_ERRORS, Session = new CafeSessionProperties { Id = Guid.NewGuid(), Group = group }
+                });
+                var tab = new CashOperationControl.CashOperationControlTab("Cash sessions");
+                var control = (CashOperationControl)tab.CreateControl();
+                Assert.True(tab.LoadData(control));
+                var view = (GridView)Find<GridControl>(control).MainView;
+                var e = new RowCellStyleEventArgs { RowHandle = Enumerable.Range(0, view.DataRowCount).Single(i => ((SessionItem)view.GetRow(i)).SessionNumber == "19") };
+                typeof(CashOperationControl).GetMethod("gridSessionsView_RowCellStyle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { view, e });
+                Assert.Equal(System.Drawing.Color.FromArgb(255, 0, 128, 0), e.Appearance.ForeColor);
+            }
+            finally
+            {
+                VisualConfiguration.INSTANCE.BackVisualizationMode = mode;
+            }
+        }
+
         private sealed class CompletionModels : Brarovo.UI.Common.BrarovoCompletionModels
         {
         }
