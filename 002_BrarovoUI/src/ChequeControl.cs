@@ -176,8 +176,12 @@ namespace Brarovo.UI
         public ChequeControl(string header) : this()
         {
             excelExportControl.Header = header;
-            InitContextMenu();
-            InitColumnsVisibility();
+            // Outside the designer the parameterless constructor has already set these up.
+            if (DesignMode)
+            {
+                InitContextMenu();
+                InitColumnsVisibility();
+            }
         }
 
         private void InitMerge()
@@ -255,7 +259,8 @@ namespace Brarovo.UI
         }
         protected virtual bool RefreshData([NotNull] IEnumerable<Guid> sessionIDs)
         {
-            // The ids are appended to the field that LoadAllDishes passes on to the dish controls.
+            // The ids replace the field that LoadAllDishes passes on to the dish controls.
+            sessionIds.Clear();
             sessionIds.AddRange(sessionIDs);
 
             var async = ServiceClientFactory.EventsService.GetOrderPaymentAndTransactionsAndPayInOutEvents(sessionIds);
@@ -892,9 +897,11 @@ namespace Brarovo.UI
             var async = ServiceClientFactory.SessionsService.IsClosedEvent(cheque.Session.Id.GetValueOrFakeDefault());
 
             var helper = new AsyncCallHelper<bool>(this);
-            // The call's success flag is not checked, and its Value is used as the closed state
-            // either way.
-            helper.Call(async);
+            // If the call fails, the receipt is not opened.
+            if (!helper.Call(async))
+            {
+                return;
+            }
 
             var isClosed = helper.Value;
 
