@@ -358,10 +358,11 @@ namespace Brarovo.UI
                 if (orderTransactions != null)
                 {
                     StringBuilder sb = new StringBuilder();
+                    var addedNames = new HashSet<string>();
                     foreach (OrderPaymentTransaction tr in orderTransactions)
                     {
                         string pt = tr.PaymentType != null ? tr.PaymentType.NameLocal : "?";
-                        if (!sb.ToString().Contains(pt))
+                        if (addedNames.Add(pt))
                         {
                             if (sb.Length > 0)
                                 sb.Append(", ");
