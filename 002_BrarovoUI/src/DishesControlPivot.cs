@@ -117,6 +117,7 @@ namespace Brarovo.UI
                 e.DataField == pivotGridFieldDepartment ||
                 e.DataField == pivotGridFieldCashRegisterName ||
                 e.DataField == pivotGridFieldJurName ||
+                e.DataField == pivotGridFieldWriteoffUser ||
                 e.DataField == pivotGridFieldCreditUser)
             {
                 // These fields hold strings; they are shown as the number of distinct values
@@ -133,6 +134,11 @@ namespace Brarovo.UI
                 // These fields hold ints and need the int variant, because unboxing a boxed int to
                 // string would throw.
                 GetDistinctCountSummary<int>(e);
+            }
+
+            else if (e.DataField == pivotGridFieldOpenDate)
+            {
+                GetDistinctCountSummary<object>(e);
             }
 
             else if (e.DataField == pivotGridFieldNumGuestsInt)
