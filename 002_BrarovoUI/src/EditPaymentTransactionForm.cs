@@ -88,7 +88,7 @@ namespace Brarovo.UI
             // Convert.ToString turns a null edit value into an empty string, so a changed comment
             // is never stored as null.
             var newComment = Convert.ToString(this.memoComment.EditValue);
-            if (!string.Equals(newComment, paymentTransaction.Comment))
+            if (!string.Equals(newComment, Convert.ToString(paymentTransaction.Comment)))
             {
                 paymentTransaction.Comment = newComment;
                 isChanged = true;
