@@ -38,7 +38,7 @@ namespace Brarovo.UI
         {
             this.chequePayments = new List<ChequePaymentTransactionRecord>(chequePayments);
             modifiedPayments = new List<ChequePaymentTransactionRecord>();
-            gridOrderTransactions.DataSource = chequePayments;
+            gridOrderTransactions.DataSource = this.chequePayments;
 
 	        // Without the cash book permission the tab opens read-only, and MakeReadOnly can only
 	        // turn editing off, never back on.
@@ -94,9 +94,10 @@ namespace Brarovo.UI
                     if (form.ShowDialog(this) == DialogResult.OK && form.IsChanged)
                     {
                         // The dialog edits the transaction object in place, so only the record is
-                        // kept here. Editing the same payment again adds it again, and the save
-                        // then sends its transaction once for each entry.
-                        modifiedPayments.Add(payment);
+                        // kept here. Editing the same payment again keeps a single entry, so the
+                        // save sends its transaction once.
+                        if (!modifiedPayments.Contains(payment))
+                            modifiedPayments.Add(payment);
                         UpdateControlState();
                         gridViewPayments.RefreshData();
                     }
