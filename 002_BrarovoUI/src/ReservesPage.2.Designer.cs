@@ -83,6 +83,7 @@ namespace Brarovo.UI
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReservesPage));
             this.periodControl = new Common.PeriodControl();
             this.grid = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid();
@@ -117,7 +118,7 @@ namespace Brarovo.UI
             this.gcBanquetItemsSum = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.gcActivityType = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.gcPayedSum = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
-            this.barManagerActions = new DevExpress.XtraBars.BarManager();
+            this.barManagerActions = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -128,7 +129,7 @@ namespace Brarovo.UI
             this.ShowOlapPopupMenuItem = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonReservesReport = new DevExpress.XtraBars.BarButtonItem();
             this.buttonActions = new DevExpress.XtraEditors.SimpleButton();
-            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu(this.components);
             this.labelSearch = new DevExpress.XtraEditors.LabelControl();
             this.searchTextEdit = new Brarovo.Framework.UI.Common.SearchTextEdit();
             this.sbRefresh = new Brarovo.Framework.UI.Common.ActiveButton();
