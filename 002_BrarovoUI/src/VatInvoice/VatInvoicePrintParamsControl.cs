@@ -177,10 +177,10 @@ namespace Brarovo.UI.VatInvoice
                     if (coll.IsEmpty())
                         return;
                 }
-                // Keys are order ids, so two records of the same order in the selection would make
-                // ToDictionary throw. A null value marks an order that has no invoice customer
+                // Keys are order ids, so records of the same order in the selection are merged
+                // into one entry. A null value marks an order that has no invoice customer
                 // yet.
-                Dictionary<Guid, Customer> ordersWithCustomers = coll.ToDictionary<OrderRecord, Guid, Customer>((Func<OrderRecord, Guid>) (rec => rec.OrderId), (Func<OrderRecord, Customer>) (rec => rec.VatInvoiceCustomer));
+                Dictionary<Guid, Customer> ordersWithCustomers = coll.GroupBy<OrderRecord, Guid>((Func<OrderRecord, Guid>) (rec => rec.OrderId)).ToDictionary<IGrouping<Guid, OrderRecord>, Guid, Customer>((Func<IGrouping<Guid, OrderRecord>, Guid>) (g => g.Key), (Func<IGrouping<Guid, OrderRecord>, Customer>) (g => g.Select<OrderRecord, Customer>((Func<OrderRecord, Customer>) (rec => rec.VatInvoiceCustomer)).FirstOrDefault<Customer>((Func<Customer, bool>) (c => c != null))));
                 KeyValuePair<Guid, Customer>[] array1 = ordersWithCustomers.Where<KeyValuePair<Guid, Customer>>((Func<KeyValuePair<Guid, Customer>, bool>) (pair => pair.Value == null)).ToArray<KeyValuePair<Guid, Customer>>();
                 if (array1.Any<KeyValuePair<Guid, Customer>>())
                 {
