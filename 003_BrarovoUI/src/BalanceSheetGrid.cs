@@ -189,10 +189,11 @@ namespace Brarovo.UI
 				var res = call.Value;
 				report = res;
 				reportControl.BuildReport(res);
-				// These handlers are attached after every successful load and never removed, so
-				// each refresh adds another subscription; the button is only bolded, so repeats
-				// are harmless but accumulate.
+				// These handlers are attached after every successful load; any earlier
+				// subscription is removed first so each handler stays attached once.
+				periodControl.PeriodChanged -= periodControl_PeriodChanged;
 				periodControl.PeriodChanged += periodControl_PeriodChanged;
+				cbDetail.SelectedIndexChanged -= cbDetail_SelectedIndexChanged;
 				cbDetail.SelectedIndexChanged += cbDetail_SelectedIndexChanged;
 
 				return true;
