@@ -314,8 +314,11 @@ namespace Brarovo.UI.BankStatements
                 affectedRecordsFilter = record => Equals(record.Recipient, changedEntity);
             }
 
-            foreach (var record in records.Where(affectedRecordsFilter))
+            foreach (var record in records.Where(affectedRecordsFilter).ToArray())
             {
+                // A group that an earlier merge in this loop replaced or dropped is skipped.
+                if (!records.Contains(record))
+                    continue;
                 var oldStatus = record.Status;
                 // The old status is kept first so that only the Invalid-to-ReadyToExport change
                 // auto-selects a row. Rows that were already valid keep whatever selection the
@@ -1534,8 +1537,9 @@ namespace Brarovo.UI.BankStatements
 
         private void InitializeComponent()
         {
+            components = new System.ComponentModel.Container();
             var resources = new ComponentResourceManager(typeof(ExportBankStatementsForm));
-            barManager = new BarManager();
+            barManager = new BarManager(components);
             barButtonItemDelete = new BarButtonItem();
             barButtonItemShowTransactions = new BarButtonItem();
             barButtonItemShowDocuments = new BarButtonItem();
@@ -1544,7 +1548,7 @@ namespace Brarovo.UI.BankStatements
             barButtonItemGeneratePurposeWithComment = new BarButtonItem();
             barButtonItemMerge = new BarButtonItem();
             barButtonItemNotMerge = new BarButtonItem();
-            toolTipController = new ToolTipController();
+            toolTipController = new ToolTipController(components);
             treeList = new TreeList();
             treeListColumnSelected = new TreeListColumn();
             repositoryItemCheckEditSelect = new RepositoryItemCheckEdit();
@@ -1575,12 +1579,12 @@ namespace Brarovo.UI.BankStatements
             labelFilePath = new LabelControl();
             buttonEditFilePath = new ButtonEdit();
             buttonLoadFromCashBook = new DropDownButton();
-            popupMenuCashBookButton = new PopupMenu();
+            popupMenuCashBookButton = new PopupMenu(components);
             buttonRefresh = new ActiveButton();
             buttonOpenFolder = new SimpleButton();
             buttonSettings = new SimpleButton();
             folderBrowserDialog = new FolderBrowserDialog();
-            popupMenuGrid = new PopupMenu();
+            popupMenuGrid = new PopupMenu(components);
             tableLayoutPanelContent = new TableLayoutPanel();
             ((ISupportInitialize)barManager).BeginInit();
             ((ISupportInitialize)treeList).BeginInit();
