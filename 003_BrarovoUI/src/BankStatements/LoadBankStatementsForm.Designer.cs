@@ -32,6 +32,7 @@ namespace Brarovo.UI.BankStatements
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Brarovo.UI.BankStatements.LoadBankStatementsForm));
             Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory defaultMenuItemsFactory1 = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
@@ -43,7 +44,7 @@ namespace Brarovo.UI.BankStatements
             this.labelFilePath = new System.Windows.Forms.Label();
             this.buttonGetData = new DevExpress.XtraEditors.SimpleButton();
             this.checkEditUseDirectionDate = new DevExpress.XtraEditors.CheckEdit();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barButtonEditCommonParams = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonLoadFromClosedPeriod = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonDistribute = new DevExpress.XtraBars.BarButtonItem();
@@ -56,7 +57,7 @@ namespace Brarovo.UI.BankStatements
             this.columnReadyToLoad = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnStatus = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.cmbStatus = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-            this.imageCollection = new DevExpress.Utils.ImageCollection();
+            this.imageCollection = new DevExpress.Utils.ImageCollection(this.components);
             this.columnPaymentDirection = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnPymentNumber = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnPaymentDate = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
@@ -79,9 +80,9 @@ namespace Brarovo.UI.BankStatements
             this.cmbConceptions = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.columnCashFlowCategory = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.completionCashFlowCategories = new UI.Common.RepositoryItemBrarovoCompletion();
-            this.toolTipController = new DevExpress.Utils.ToolTipController();
+            this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
-            this.popupMenu = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.tlpHeader.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.buttonEditFilePath.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEditUseDirectionDate.Properties)).BeginInit();
