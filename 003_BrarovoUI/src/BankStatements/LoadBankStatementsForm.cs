@@ -740,6 +740,16 @@ namespace Brarovo.UI.BankStatements
                     outgoingUnpaidUserDocuments.Add(user, new Dictionary<AbstractInvoiceDocument, DocumentPaymentInfo>());
                 }
             }
+            else
+            {
+                // A counterparty asked for and missing from the result has nothing unpaid left, so
+                // its earlier entries go.
+                foreach (var user in counteragents.Where(user => user != null))
+                {
+                    incomingUnpaidUserDocuments.Remove(user);
+                    outgoingUnpaidUserDocuments.Remove(user);
+                }
+            }
 
             foreach (var resultDocument in resultHelper.Value)
             {
@@ -754,12 +764,10 @@ namespace Brarovo.UI.BankStatements
                     else if (IsOutgoingDocument(docWithSum.Key))
                         outgoingDocuments.Add(docWithSum.Key, docWithSum.Value);
                 }
-                // An entry is overwritten only when the result has documents of that side.
-                // Otherwise the earlier cached entry for the counterparty stays.
-                if (incomingDocuments.Any())
-                    incomingUnpaidUserDocuments[resultDocument.Key] = incomingDocuments;
-                if (outgoingDocuments.Any())
-                    outgoingUnpaidUserDocuments[resultDocument.Key] = outgoingDocuments;
+                // Both entries for a counterparty in the result are overwritten, even when a side
+                // has no documents left.
+                incomingUnpaidUserDocuments[resultDocument.Key] = incomingDocuments;
+                outgoingUnpaidUserDocuments[resultDocument.Key] = outgoingDocuments;
             }
         }
 
@@ -1040,6 +1048,12 @@ namespace Brarovo.UI.BankStatements
                 completionInternalCounterparts.Enabled = memoComment.Enabled = cmbDocumentNumbers.Enabled =
                     completionCashFlowCategories.Enabled = completionCorrAccounts.Enabled =
                     completionAccounts.Enabled = cmbConceptions.Enabled = cmbDepartment.Enabled = false;
+            }
+            else
+            {
+                completionInternalCounterparts.Enabled = memoComment.Enabled = cmbDocumentNumbers.Enabled =
+                    completionCashFlowCategories.Enabled = completionCorrAccounts.Enabled =
+                    completionAccounts.Enabled = cmbConceptions.Enabled = true;
             }
         }
 
