@@ -38,6 +38,8 @@ namespace Brarovo.Finances.BudgetFlow
         /// </summary>
         private const int yearFromOffset = 2;
         private readonly BudgetPermissions budgetPermissions;
+        private Font strikeoutFont;
+        private Font strikeoutFontBase;
 
         public BudgetListView(BudgetPermissions budgetPermissions)
         {
@@ -117,7 +119,7 @@ namespace Brarovo.Finances.BudgetFlow
                 e.Appearance.ForeColor = Color.Blue;
 
             if (record.Deleted)
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
+                e.Appearance.Font = GetStrikeoutFont(e.Appearance.Font);
         }
 
         private void gridViewBudgets_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
@@ -314,6 +316,18 @@ namespace Brarovo.Finances.BudgetFlow
             return budgetPermissions.FullPermission && !CompanySetup.IsReplicationConfigured;
         }
 
+        private Font GetStrikeoutFont(Font baseFont)
+        {
+            if (strikeoutFont == null || !strikeoutFontBase.Equals(baseFont))
+            {
+                if (strikeoutFont != null)
+                    strikeoutFont.Dispose();
+                strikeoutFontBase = baseFont;
+                strikeoutFont = new Font(baseFont, FontStyle.Strikeout);
+            }
+            return strikeoutFont;
+        }
+
         private void UpdateCaptionBtnDeleteOrRestore()
         {
             // The caption is changed only when a valid data row has focus; otherwise the button
@@ -393,6 +407,11 @@ namespace Brarovo.Finances.BudgetFlow
         {
             if (disposing && components != null)
                 components.Dispose();
+            if (disposing && strikeoutFont != null)
+            {
+                strikeoutFont.Dispose();
+                strikeoutFont = null;
+            }
             base.Dispose(disposing);
         }
 
