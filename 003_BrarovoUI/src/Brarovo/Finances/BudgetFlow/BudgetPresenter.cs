@@ -193,7 +193,7 @@ namespace Brarovo.Finances.BudgetFlow {
             BudgetPlanItemValueType valueType) {
             var record = model.Records[rowIndex];
             if (record != null) {
-                ValidateEditingCell(record, valueType);
+                ValidateEditingCell(record, valueType, record.PlanPercentValue);
                 record.ValueType = valueType;
                 UpdateRecordsAfterEditing(record);
             }
@@ -208,7 +208,7 @@ namespace Brarovo.Finances.BudgetFlow {
             if (groupId != Guid.Empty) {
                 var record = model.HierarchyGroups[indexList.Select(i => model.Records[i]).Select(r => r.DateDepartmentConception).First().Id][groupId];
 
-                ValidateEditingCell(record, valueType);
+                ValidateEditingCell(record, valueType, value);
                 if (valueType == BudgetPlanItemValueType.MANUAL_VALUE) {
                     record.PlanValue = value;
                     record.NullablePlanPercentValue = null;
@@ -221,8 +221,8 @@ namespace Brarovo.Finances.BudgetFlow {
             }
         }
 
-        private void ValidateEditingCell(BudgetRecord record, BudgetPlanItemValueType valueType) {
-            if (record.IsInProfitAndLost && record.PlanPercentValue >= 100 && valueType == BudgetPlanItemValueType.МANUAL_PERCENT) {
+        private void ValidateEditingCell(BudgetRecord record, BudgetPlanItemValueType valueType, double percent) {
+            if (record.IsInProfitAndLost && percent >= 100 && valueType == BudgetPlanItemValueType.МANUAL_PERCENT) {
                 throw new BrarovoException(Resources.BudgetPresenterCouldntSetMoreThan100Percent);
             }
         }
@@ -335,12 +335,14 @@ namespace Brarovo.Finances.BudgetFlow {
             foreach (var record in records) {
                 record.ValueType = BudgetPlanItemValueType.MANUAL_VALUE;
                 record.PlanValue = record.FactValueLastYear + valuesCalculator.CalculateAbsoluteValue(percent, record.FactValueLastYear);
+                record.IsModified = true;
             }
 
             foreach (var group in model.Groups) {
                 group.NullablePlanValue = null;
                 group.NullablePlanPercentValue = null;
                 group.ValueType = BudgetPlanItemValueType.АVERAGE_VALUE;
+                group.IsModified = true;
             }
 
             CalculatePlanValues(records);
