@@ -286,7 +286,7 @@ namespace Brarovo.Finances.BudgetFlow
 				{
 					// Last year's column goes just before the difference block when that block is
 					// shown, otherwise after the last visible data column.
-					this.fieldFactValueLastYear.AreaIndex = this.fieldDifferenceValue.Visible ? this.fieldDifferenceValue.AreaIndex - 1 : this.GetLastVisibleDataAreaIndex() + 1;
+					this.fieldFactValueLastYear.AreaIndex = this.fieldDifferenceValue.Visible ? this.fieldDifferenceValue.AreaIndex : this.GetLastVisibleDataAreaIndex() + 1;
 				}
 			};
 
@@ -979,10 +979,13 @@ namespace Brarovo.Finances.BudgetFlow
 		{
 			if (this.SaveBudget != null)
 			{
-				// The flag is cleared before saving. If the save fails it stays cleared until the
-				// next edit.
+				// The flag is cleared before saving. If the save fails it is set again.
 				this.SetChanged(false);
 				var saved = this.SaveBudget();
+				if (!saved)
+				{
+					this.SetChanged(true);
+				}
 				// The non-short-circuit & has the same effect here as &&.
 				if (saved & close)
 				{
@@ -1193,6 +1196,7 @@ namespace Brarovo.Finances.BudgetFlow
 		/// </summary>
 		private void InitializeComponent()
 		{
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BudgetView));
             DevExpress.XtraPivotGrid.PivotGridCustomTotal pivotGridCustomTotal1 = new DevExpress.XtraPivotGrid.PivotGridCustomTotal();
             DevExpress.XtraPivotGrid.PivotGridCustomTotal pivotGridCustomTotal2 = new DevExpress.XtraPivotGrid.PivotGridCustomTotal();
@@ -1244,8 +1248,8 @@ namespace Brarovo.Finances.BudgetFlow
             this.checkEditShowFactLastYear = new DevExpress.XtraEditors.CheckEdit();
             this.checkEditColumnTotalsLocation = new DevExpress.XtraEditors.CheckEdit();
             this.btnCalculatePlanFromLastYear = new DevExpress.XtraEditors.SimpleButton();
-            this.popupMenu = new DevExpress.XtraBars.PopupMenu();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.popupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -1619,7 +1623,7 @@ namespace Brarovo.Finances.BudgetFlow
             this.fieldCategory2.AreaIndex = 1;
             resources.ApplyResources(this.fieldCategory2, "fieldCategory2");
             pivotGridCustomTotal5.Format.FormatString = "n2";
-            pivotGridCustomTotal5.Format.FormatType = DevExpress.Utils.FormatType.Custom;
+            pivotGridCustomTotal5.Format.FormatType = DevExpress.Utils.FormatType.Numeric;
             pivotGridCustomTotal5.SummaryType = DevExpress.Data.PivotGrid.PivotSummaryType.Custom;
             this.fieldCategory2.CustomTotals.AddRange(new DevExpress.XtraPivotGrid.PivotGridCustomTotal[] {
             pivotGridCustomTotal5});
