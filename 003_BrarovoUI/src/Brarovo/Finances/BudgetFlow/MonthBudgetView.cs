@@ -177,8 +177,8 @@ namespace Brarovo.Finances.BudgetFlow
                     this.pivotGridBudget.Fields.Add(pivotField);
 
                     // The zero-row filter is created only when exactly one budget item field is
-                    // added. The "hide zero plan and fact rows" handler uses zeroFieldFilter
-                    // directly, so with any other count it stays unset.
+                    // added. The "hide zero plan and fact rows" handler skips zeroFieldFilter
+                    // while it is unset, so with any other count it stays unset.
                     if (fields.Count == 1) {
                         this.zeroFieldFilter = new MonthZeroFieldValueCellFilter(pivotField)
                         {
@@ -423,8 +423,8 @@ namespace Brarovo.Finances.BudgetFlow
         public void OnBrarovoOk()
         {
             this.Save();
-            // The tab is closed without the unsaved-data prompt.
-            TabManager.INSTANCE.DeleteCurrentTabWithNoCheck();
+            // The tab close goes through the unsaved-data check, which prompts only if changes remain.
+            TabManager.INSTANCE.DeleteCurrentTab();
         }
 
         /// <summary>
@@ -522,7 +522,7 @@ namespace Brarovo.Finances.BudgetFlow
                 // Last-year facts go just before the difference column when it is shown; otherwise
                 // they go after the last visible data column.
                 this.fieldFactValueLastYear.AreaIndex = this.fieldDifferenceValue.Visible
-                    ? this.fieldDifferenceValue.AreaIndex - 1
+                    ? this.fieldDifferenceValue.AreaIndex
                     : this.GetLastVisibleDataAreaIndex() + 1;
                 this.pivotGridBudget.BestFit(PivotArea.ColumnArea);
             }
@@ -684,12 +684,11 @@ namespace Brarovo.Finances.BudgetFlow
                 GuiUtil.ShowYesNoMessageBox(this, Resources.MonthBudgetViewRecalculateFromYearBudget) == DialogResult.Yes) {
                 
                 PivotGridFieldFilterValues filterValues = this.fieldDepartmentName.FilterValues;
-                // The ids are read from the filter's value list, which means "included" only under
-                // the Included filter type. Any other type is rejected rather than read with the
-                // inverse meaning.
-                if (filterValues.FilterType != PivotFilterType.Included) {
-                    throw new BrarovoException(
-                        $"Unexpected field {this.fieldDepartmentName.Name} filter type: {filterValues.FilterType}");
+                // The ids are read from the filter's value list, which holds the departments left
+                // out of the calculation under the Excluded filter type (none without a filter),
+                // so an included-type filter is first inverted to the equivalent excluded list.
+                if (filterValues.FilterType == PivotFilterType.Included) {
+                    filterValues.InvertFilterType();
                 }
 
                 var departmentFilterValues = filterValues.Values;
@@ -735,6 +734,10 @@ namespace Brarovo.Finances.BudgetFlow
         private void checkEditHideZeroPlanAndFactRows_CheckedChanged(object sender, EventArgs e)
         {
             // Rows with zero plan and zero fact are hidden or shown again.
+            if (this.zeroFieldFilter == null) {
+                return;
+            }
+
             this.zeroFieldFilter.Enable = this.checkEditHideZeroPlanAndFactRows.Checked;
             this.pivotGridBudget.RefreshData();
         }
@@ -797,7 +800,7 @@ namespace Brarovo.Finances.BudgetFlow
                         seriesArgumentValues.Add(dataSourceRow.Series.ToString(), 0);
                     }
 
-                    seriesArgumentValue = seriesArgumentValue + (decimal)dataSourceRow.Value;
+                    seriesArgumentValue = seriesArgumentValue + Convert.ToDecimal(dataSourceRow.Value);
                     seriesArgumentValues[dataSourceRow.Series.ToString()] = seriesArgumentValue;
                     // Each running total is rounded to money precision. The unrounded sum is kept
                     // for the next step.
