@@ -85,8 +85,8 @@ namespace Brarovo.UI
             if (RegionalFeatureIdExtensions.IsFeatureAllowed(RegionalFeatureId.CAN_FISCALIZE_AS_DISCOUNT))
             {
                 checkFiscalizeAsDiscount.Visible = rcReplaceDiscount.Visible = labelDiscount.Visible = true;
-                // Overwritten again below, so the final enabled state depends on receipt printing,
-                // not on this line.
+                // Set again below from the same checkbox, so the final enabled state follows
+                // fiscalizing as a discount.
                 rcReplaceDiscount.Enabled = checkFiscalizeAsDiscount.Checked;
 
                 rcReplaceDiscount.Properties.DataModel = DiscountManagmentEngine.GetManualCardDiscount(false);
@@ -99,7 +99,7 @@ namespace Brarovo.UI
             // Hidden unless the license module is present; the stored value is still kept and
             // saved.
             checkEditFiscalizeZeroBill.Visible = LicenseServiceInstance.Instance.IsModulePresent(21051401);
-            rcReplaceDiscount.Enabled = !chkFiscalType.Checked;
+            rcReplaceDiscount.Enabled = checkFiscalizeAsDiscount.Checked;
 
             // The processing system is fixed once the type exists.
             cbPaymentSystemList.Enabled = !typeExists;
