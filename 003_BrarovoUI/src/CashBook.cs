@@ -86,6 +86,8 @@ namespace Brarovo.UI
 
         private readonly List<AccountRegisterRecord> records = new List<AccountRegisterRecord>();
 
+        private readonly List<RepositoryItemBrarovoCompletion> columnEditors = new List<RepositoryItemBrarovoCompletion>();
+
         public string Caption { get; set; }
 
         public ICompletionDataModel DepartmentCompletion
@@ -191,10 +193,9 @@ namespace Brarovo.UI
                 focusedRowIndexFromTop = gvCashBook.FocusedRowHandle - gvCashBook.TopRowIndex;
             }
             var preferredRowIndex = gvCashBook.GetDataSourceRowIndex(preferredRowHandle);
-            // Index 0 is excluded, and out-of-range indexes fall back to Guid.Empty, which makes
-            // RestoreFocusPosition go to the last row. For example, a focused row at data index 0
-            // is never remembered by id.
-            if (preferredRowIndex > 0 && preferredRowIndex < records.Count)
+            // Out-of-range indexes fall back to Guid.Empty, which makes RestoreFocusPosition go to
+            // the last row.
+            if (preferredRowIndex >= 0 && preferredRowIndex < records.Count)
             {
                 var preferredRecord = records[preferredRowIndex];
                 focusedRowId = preferredRecord.Id.GetValueOrFakeDefault();
@@ -955,9 +956,8 @@ namespace Brarovo.UI
             }
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in gvCashBook.Columns)
             {
-                // view.Columns is indexed by VisibleIndex here. A hidden column has VisibleIndex
-                // -1, which falls outside the list.
-                if (view.Columns[col.VisibleIndex].Editable)
+                // view.Columns is indexed by AbsoluteIndex here. Hidden columns are skipped.
+                if (col.Visible && view.Columns[col.AbsoluteIndex].Editable)
                 {
                     gvCashBook.FocusedColumn = col;
                     break;
@@ -1015,6 +1015,14 @@ namespace Brarovo.UI
                 currentDepartmentFilter = null;
                 //Очищаем колонки
                 gvCashBook.Columns.Clear();
+                foreach (var oldEditor in columnEditors)
+                {
+                    oldEditor.EditValueChanged -= editor_EditValueChanged;
+                    oldEditor.Enter -= editor_Enter;
+                    oldEditor.KeyDown -= editor_KeyDown;
+                    gcCashBook.RepositoryItems.Remove(oldEditor);
+                }
+                columnEditors.Clear();
                 if (view is CashBookDefaultView)
                 {
                     ((CashBookDefaultView)view).UpdateCashFlowCategoryColumnVisibility(account);
@@ -1073,6 +1081,7 @@ namespace Brarovo.UI
                             repositoryEditor.EditValueChanged += editor_EditValueChanged;
                             repositoryEditor.Enter += editor_Enter;
                             gcCashBook.RepositoryItems.Add(repositoryEditor);
+                            columnEditors.Add(repositoryEditor);
                             column.ColumnEdit = repositoryEditor;
                             repositoryEditor.ShowAddButton = false;
                             repositoryEditor.ShowEditButton = false;
