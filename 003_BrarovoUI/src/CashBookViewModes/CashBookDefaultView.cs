@@ -98,7 +98,7 @@ namespace Brarovo.UI.CashBookViewModes
 			// book.
 			menuItemDelete = new CashBookContextMenuItem(Resources.CashBookDefaultViewDelete,
                 (record, invoker) => DeleteRecords(record.AsSequence(), invoker),
-				record => record.Editable && record.Account.IsEditableCashBook
+				record => record.Editable && record.Account != null && record.Account.IsEditableCashBook
 			);
 			ContextMenuItems.Add(menuItemDelete);
             ContextMenuItems.Add(CreateShowDocumentMenuItem());
