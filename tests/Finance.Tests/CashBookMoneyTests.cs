@@ -261,5 +261,17 @@ namespace Finance.Tests
             Assert.True(recomputed);
             Assert.Single(messages);
         }
+
+        [Fact]
+        public void ACashOrderNumberTypedInTheExtendedViewIsTheRecordsCashOrderNumber()
+        {
+            var view = new Brarovo.UI.CashBookViewModes.CashBookExtendedView(null);
+            var record = new AccountRegisterRecord(Guid.NewGuid(), DateTime.Today, "7", TransactionType.CUSTOM, Till, 10m);
+
+            view.SetData(record, ScreenSetup.Field<Brarovo.UI.CashBookViewModes.CashBookViewColumn>(view, "cashOrderNumber"), "12");
+
+            Assert.Equal("12", record.CashOrderNumber);
+            Assert.Equal("7", record.Number);
+        }
     }
 }

@@ -241,7 +241,7 @@ namespace Brarovo.UI.CashBookViewModes
             }
             else if (column == cashOrderNumber)
             {
-                record.Number = (String)value;
+                record.CashOrderNumber = (String)value;
             }
             else if (column == type)
             {
