@@ -91,7 +91,10 @@ namespace Brarovo.UI.CashFlow {
 			Clear();
 			this.AddRange(CashFlowType.VALUES.Select(type => new CashFlowCategoriesGridRecord(type)));
 			this.AddRange(EntityManager.INSTANCE.GetAll<CashFlowCategory>().Select(category => new CashFlowCategoriesGridRecord(category)));
-			EntityManager.INSTANCE.AddListener<CashFlowCategory>(OnCategoryChanged);
+			if(!listening) {
+				EntityManager.INSTANCE.AddListener<CashFlowCategory>(OnCategoryChanged);
+				listening = true;
+			}
 			refreshCallback();
 		}
 
@@ -112,8 +115,10 @@ namespace Brarovo.UI.CashFlow {
 
 		public void Dispose() {
 			EntityManager.INSTANCE.RemoveListener<CashFlowCategory>(OnCategoryChanged);
+			listening = false;
 		}
 
 		private readonly Action refreshCallback;
+		private bool listening;
 	}
 }
