@@ -39,5 +39,24 @@ namespace Finance.Tests
                 .Select(r => (decimal)r.GetType().GetField("sum").GetValue(r)).ToList();
             Assert.Equal(new[] { 500m, -200m, 100m, 400m }, sums);
         }
+
+        [Fact]
+        public void AFieldFilterClearedBeforeSavingIsNotRestored()
+        {
+            var settings = Activator.CreateInstance(typeof(CashFlowReport).Assembly.GetType("Brarovo.UI.CashFlow.CashFlowReportSettings"));
+            Action<string, DevExpress.XtraPivotGrid.PivotGridField> call = (method, field) => settings.GetType().GetMethod(method).Invoke(settings, new object[] { new[] { field } });
+            var account = new DevExpress.XtraPivotGrid.PivotGridField { FieldName = "Account.Name" };
+            account.FilterValues.HasFilter = true;
+            account.FilterValues.ValuesIncluded = new object[] { "Bar till" };
+            call("SaveFieldFilters", account);
+
+            // The user clears the filter; the settings are saved and read into the report again.
+            account.FilterValues.HasFilter = false;
+            call("SaveFieldFilters", account);
+            var loaded = new DevExpress.XtraPivotGrid.PivotGridField { FieldName = "Account.Name" };
+            call("LoadFieldFilters", loaded);
+
+            Assert.Empty(loaded.FilterValues.ValuesIncluded);
+        }
     }
 }

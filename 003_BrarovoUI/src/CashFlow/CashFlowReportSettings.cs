@@ -53,10 +53,13 @@ namespace Brarovo.UI.CashFlow
         private void SaveFieldFilterValues(PivotGridField field)
         {
             var filterValues = field.FilterValues;
-            // Fields without a filter are skipped, so an entry saved earlier stays and is restored
+            // Fields without a filter have any entry saved earlier removed, so the filter is cleared
             // on the next load.
             if (!filterValues.HasFilter)
+            {
+                filters.Remove(field.FieldName);
                 return;
+            }
             var values = new List<string>();
             if (filterValues.ShowBlanks)
                 values.Add(null);
