@@ -94,8 +94,8 @@ namespace Brarovo.UI
                     }
                 }
 
-                // The matches are put in order by their index among the root nodes.
-                searchedRowHandlers.Sort((n1, n2) => treeOfAccounts.Nodes.IndexOf(n1).CompareTo(treeOfAccounts.Nodes.IndexOf(n2)));
+                // The matches are put in order by their visible position in the tree.
+                searchedRowHandlers.Sort((n1, n2) => treeOfAccounts.GetVisibleIndexByNode(n1).CompareTo(treeOfAccounts.GetVisibleIndexByNode(n2)));
             }            
             
             SelectRecord(true);
@@ -278,10 +278,10 @@ namespace Brarovo.UI
             }
             else
             {
-                // When the focused node is not among the matches, focus goes to the last match
-                // when moving forward and to the first when moving back.
+                // When the focused node is not among the matches, focus goes to the first match
+                // when moving forward and to the last when moving back.
                 if (searchedRowHandlers.Count > 0)
-					treeOfAccounts.FocusedNode = searchedRowHandlers[next ? searchedRowHandlers.Count - 1 : 0];
+					treeOfAccounts.FocusedNode = searchedRowHandlers[next ? 0 : searchedRowHandlers.Count - 1];
             }
         }
 
@@ -744,6 +744,8 @@ namespace Brarovo.UI
         {
             var sourceNode = e.Data.GetData(typeof(TreeListNode)) as TreeListNode;
             var hit = treeOfAccounts.CalcHitInfo(treeOfAccounts.PointToClient(new Point(e.X, e.Y)));
+            if (hit.Node == null)
+                return;
             var targetNode = treeOfAccounts.GetDataRecordByNode(hit.Node);
             var toRecord = targetNode as ChartOfAccountsTreeRecord;
             var toAccount = toRecord.Account;
