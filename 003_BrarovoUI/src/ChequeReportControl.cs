@@ -330,10 +330,10 @@ namespace Brarovo.UI
 			var diagram = this.chartControl.Diagram as XYDiagram;
 			if( diagram != null )
 			{
-				// The detalization column is cast straight to DateTime, so any non-date row makes
-				// this throw; this runs from the finally block of UpdateChart, outside its catch.
-				var values = this.report.GetValues( this.report.ColumnDetalization )
-					.Cast<DateTime>().ToList();
+				// Only the date rows of the detalization column are taken, and none without a
+				// report; this runs from the finally block of UpdateChart, outside its catch.
+				var values = this.report == null ? new List<DateTime>() : this.report.GetValues( this.report.ColumnDetalization )
+					.OfType<DateTime>().ToList();
 
 				if( values.Any() )
 				{

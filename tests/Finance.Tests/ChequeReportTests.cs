@@ -76,6 +76,17 @@ namespace Finance.Tests
             Assert.Equal(new[] { 1000d, 1500d }, points.Select(p => p.Values[0]));
         }
 
+        [Fact]
+        public void ADailyChartMadeCumulativeBeforeAnyReportStaysEmpty()
+        {
+            var control = (ChequeReportControl)new ChequeReportTab("Average cheque").CreateControl();
+            Field<ComboBoxEdit>(control, "comboDetalization").SelectedIndex = 1;
+
+            Field<Brarovo.UI.Common.ChartControlPanelSettings>(control, "chartControlPanelSettings").IsCumulative = true;
+
+            Assert.Empty(Field<DevExpress.XtraCharts.ChartControl>(control, "chartControl").Series.SelectMany(s => s.Points));
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
