@@ -27,5 +27,17 @@ namespace Finance.Tests
             Assert.Equal("n0", vat.DisplayFormat.FormatString);
             Assert.Equal("n0", customFormat);
         }
+
+        [Fact]
+        public void AColumnWhoseMaskFunctionIsNullKeepsItsTextEditorsMask()
+        {
+            var sum = new GridColumn { ColumnEdit = new Brarovo.Framework.UI.Common.RepositoryItemBrarovoTextEdit() };
+            var switcher = new ColumnsFormatSwitcher(sum);
+            switcher.ColumnInfos[0].ColumnEditMaskFormatStringFunc = null;
+
+            switcher.SwitchTo("n0");
+
+            Assert.Equal("n0", sum.DisplayFormat.FormatString);
+        }
     }
 }

@@ -52,10 +52,14 @@ namespace Brarovo.UI.ColumnsFormat
                 var view = column.View as BandedGridView;
                 if (view != null)
                 {
-                    // Every group summary item in a banded view takes this column's group format,
-                    // so the last column processed wins.
+                    // Group summary items of this column's field in a banded view take this
+                    // column's group format.
                     foreach (GridGroupSummaryItem groupSummaryItem in view.GroupSummary)
                     {
+                        if (groupSummaryItem.FieldName != column.FieldName)
+                        {
+                            continue;
+                        }
                         ApplyFormatFunc(columnInfo.GroupSummaryFormatStringFunc, f => groupSummaryItem.DisplayFormat = f(generalFormat));
                     }
                 }
@@ -66,17 +70,17 @@ namespace Brarovo.UI.ColumnsFormat
                     ApplyFormatFunc(columnInfo.ColumnEditEditFormatStringFunc, f => column.ColumnEdit.EditFormat.FormatString = f(generalFormat));
 
                     // The Brarovo text editor is switched to decimal input and its parser rebuilt
-                    // with a numeric mask; ColumnEditMaskFormatStringFunc must not be null here.
+                    // with a numeric mask; a null ColumnEditMaskFormatStringFunc leaves the parser as it is.
                     var repStringEdit = column.ColumnEdit as RepositoryItemBrarovoTextEdit;
                     if (repStringEdit != null)
                     {
                         repStringEdit.DataType = DataType.Decimal;
-                        repStringEdit.RefreshParser(new DevExpress.XtraEditors.Mask.MaskProperties
+                        ApplyFormatFunc(columnInfo.ColumnEditMaskFormatStringFunc, f => repStringEdit.RefreshParser(new DevExpress.XtraEditors.Mask.MaskProperties
                         {
-                            EditMask = columnInfo.ColumnEditMaskFormatStringFunc(generalFormat),
+                            EditMask = f(generalFormat),
                             UseMaskAsDisplayFormat = true,
                             MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric
-                        });
+                        }));
                     }
                     else
                     {
