@@ -118,6 +118,7 @@ namespace Brarovo.UI.ColumnsFormat
 
         private void SelectItem(DXMenuCheckItem checkItem)
         {
+            var previousFormat = SelectedFormat;
             checkItem.Checked = true;
 
             // Others are unchecked by hand, so the menu behaves like radio buttons.
@@ -133,9 +134,9 @@ namespace Brarovo.UI.ColumnsFormat
             {
                 if (Switcher != null)
                     Switcher.SwitchTo(format);
-                // SelectedFormat is read after the check changed, so it already equals the new
-                // format and PreviousFormat is not the earlier choice.
-                OnFormatSelected(SelectedFormat, format);
+                // SelectedFormat is read before the check changes, so PreviousFormat is the
+                // earlier choice.
+                OnFormatSelected(previousFormat, format);
             }
         }
 
