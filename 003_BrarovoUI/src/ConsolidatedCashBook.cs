@@ -255,7 +255,7 @@ namespace Brarovo.UI
                 var account = record.AccountDetails.Keys.FirstOrDefault();
                 if (account != null)
                 {
-                    FinanceCommonInstance.INSTANCE.OpenCashBook(account, record.Date.Date, record.Date.AddDays(1).AddMilliseconds(-1), ((TransactionInfo)record.InnerAccountRegisterRecord).Id.GetValueOrFakeDefault(), null);
+                    FinanceCommonInstance.INSTANCE.OpenCashBook(account, record.Date.Date, record.Date.Date.AddDays(1).AddMilliseconds(-1), ((TransactionInfo)record.InnerAccountRegisterRecord).Id.GetValueOrFakeDefault(), null);
                 }
             }
         }
