@@ -30,6 +30,7 @@ namespace Brarovo.UI
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CostPriceReportControl));
             Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory defaultMenuItemsFactory1 = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
             Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap subscribedControlWrap1 = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap();
@@ -44,7 +45,7 @@ namespace Brarovo.UI
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.labelDepartment = new DevExpress.XtraEditors.LabelControl();
             this.dropDownDepartment = new Brarovo.UI.Common.BrarovoCorporativeObjectsChooser();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -76,7 +77,7 @@ namespace Brarovo.UI
             this.gridColumnProductGroup = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridColumn();
             this.gridColumnTradeEnterprise = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridColumn();
             this.buttonRefresh = new Brarovo.Framework.UI.Common.ActiveButton();
-            this.popupMenu = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.checkEditOnlyChangeGreaterThen.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEditShowGreaterThen.Properties)).BeginInit();
             this.tableLayoutPanel.SuspendLayout();
