@@ -94,9 +94,9 @@ namespace Brarovo.UI
             // fewer when a product is drawn twice.
             for (int i = 0; i < 20; i++)
             {
-                // An empty product list makes Random.Next get -1 and throw. A single product
+                // An empty product list makes the indexer throw. A single product
                 // always gives index 0.
-                Product product = products[rand.Next(products.Count - 1)];
+                Product product = products[rand.Next(products.Count)];
 
                 // Duplicate products are skipped so that ids in the list stay unique.
                 if (list.Count(rec => rec.product.Equals(product)) > 0)
