@@ -150,8 +150,8 @@ namespace Brarovo.UI
             }
             // The ledger window spans a month ending a day after the anchor date, e.g. anchor 15
             // Mar gives 15 Feb to 16 Mar, so the latest movement always falls inside it.
+            var toDate = fromDate.AddDays(1);
             fromDate = fromDate.AddMonths(-1);
-            var toDate = fromDate.AddMonths(1).AddDays(1);
             if (rowSummary.IsTotal)
             {
                 FinanceCommonInstance.INSTANCE.OpenCashBook(account, fromDate, toDate, brarovoCorporativeObjectsChooser.GetDepartmentsToRequest());
