@@ -69,11 +69,11 @@ namespace Brarovo.UI.Currencies.Rates
         {
             get
             {
-                // With an edit mask the text must match it exactly in the current UI culture;
+                // With an edit mask the text must match it exactly in the current culture;
                 // otherwise it is parsed freely.
                 return
                     !string.IsNullOrEmpty(EditMask)
-                        ? DateTime.ParseExact(CurrentText, EditMask, CultureInfo.CurrentUICulture)
+                        ? DateTime.ParseExact(CurrentText, EditMask, CultureInfo.CurrentCulture)
                         : DateTime.Parse(CurrentText);
 
             }
