@@ -43,8 +43,9 @@ namespace Brarovo.UI.DocumentManager {
             // as a one-entry dictionary.
             var outInvoiceDictionary = new Dictionary<AbstractInvoiceDocument, decimal>() { { documentInvoice, amount} };
 
-            var form = createForm(outInvoiceDictionary);
-            form.ShowDialog(MainFormInstance.MainForm);
+            using (var form = createForm(outInvoiceDictionary)) {
+                form.ShowDialog(MainFormInstance.MainForm);
+            }
         }
     }
 
