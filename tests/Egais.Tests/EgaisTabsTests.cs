@@ -184,5 +184,14 @@ namespace Egais.Tests
 			Assert.Contains("0000000000012345", Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "EgaisAlcCode")));
 			control.Dispose();
 		}
+
+		[Fact]
+		public void ABalancesRowWithoutProductInfoShowsNoAlcoholClass()
+		{
+			var record = new EgaisBalancesReportRecord(null, 6m, null, null, null, null, null, false, true, null, string.Empty, null, null);
+
+			Assert.Equal(string.Empty, record.AlcoholClassCode);
+			Assert.Equal(string.Empty, record.AlcoholClassName);
+		}
 	}
 }

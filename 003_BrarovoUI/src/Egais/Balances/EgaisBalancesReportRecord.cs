@@ -42,16 +42,15 @@ namespace Brarovo.UI.Egais.Balances
 		public Product Product { get; private set; }
 
 		/// <summary>
-		/// Unlike the members below, this does not check EgaisProductInfo for null, so a record
-		/// built without product info throws here.
+		/// Empty when the record was built without product info.
 		/// </summary>
-		public string AlcoholClassCode => EgaisProductInfo.ProductVCode;
+		public string AlcoholClassCode => (EgaisProductInfo != null) ? EgaisProductInfo.ProductVCode : String.Empty;
 
 		/// <summary>
 		/// Loads every AlcoholClass on each read; SingleOrDefault throws if two classes share the
-		/// code, and a missing class yields null.
+		/// code, and a missing class yields null; empty without product info.
 		/// </summary>
-		public string AlcoholClassName => EntityManager.INSTANCE.GetAll<AlcoholClass>().SingleOrDefault(alcClass => alcClass.Code == EgaisProductInfo.ProductVCode)?.NameLocal;
+		public string AlcoholClassName => (EgaisProductInfo != null) ? EntityManager.INSTANCE.GetAll<AlcoholClass>().SingleOrDefault(alcClass => alcClass.Code == EgaisProductInfo.ProductVCode)?.NameLocal : String.Empty;
 
 		public MeasureUnit MeasureUnit => Product != null ? Product.MainUnit : null;
 
