@@ -1075,7 +1075,7 @@ namespace Brarovo.UI.Egais.Controls
             itemShowImporter.Enabled = importer != null;
 
             itemCreateProducer.Visible = itemCreateImporter.Visible = CreateCounteragent != null;
-            itemCreateImporter.Visible = row is IEgaisRecordWithTransactionBRegId;
+            itemCreateImporter.Visible = CreateCounteragent != null && row is IEgaisRecordWithTransactionBRegId;
             // Create items are enabled only for an organization that is present and has no
             // counteragent yet.
             itemCreateProducer.Enabled = row.Producer != null && row.Producer.Сounteragent == null;
