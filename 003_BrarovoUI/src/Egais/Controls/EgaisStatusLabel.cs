@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using Brarovo.Common;
 using Brarovo.Data;
 
@@ -10,6 +11,10 @@ namespace Brarovo.UI.Egais.Controls
     public partial class EgaisStatusLabel : DevExpress.XtraEditors.XtraUserControl
     {
         private EgaisAbstractDocument document;
+
+        private Control subscribedParent;
+
+        private bool loaded;
 
         public EgaisStatusLabel()
         {
@@ -50,9 +55,11 @@ namespace Brarovo.UI.Egais.Controls
         {
             base.OnLoad(e);
             // Parent is dereferenced without a check, so the control must already be parented when
-            // it loads. The handler subscribed here stays attached to this parent; after a
-            // reparent it still fires and copies the new parent's colour.
+            // it loads. The handler subscribed here moves to the new parent when the control is
+            // reparented and is detached when the control leaves its parent.
             BackColor = Parent.BackColor;
+            loaded = true;
+            subscribedParent = Parent;
             Parent.BackColorChanged += ParentOnBackColorChanged;
         }
 
@@ -62,6 +69,19 @@ namespace Brarovo.UI.Egais.Controls
         /// </summary>
         private void EgaisStatusLabel_ParentChanged(object sender, EventArgs e)
         {
+            if (loaded && subscribedParent != Parent)
+            {
+                if (subscribedParent != null)
+                {
+                    subscribedParent.BackColorChanged -= ParentOnBackColorChanged;
+                }
+                subscribedParent = Parent;
+                if (Parent != null)
+                {
+                    Parent.BackColorChanged += ParentOnBackColorChanged;
+                }
+            }
+
             if (Parent == null)
             {
                 return;
@@ -72,6 +92,11 @@ namespace Brarovo.UI.Egais.Controls
 
         private void ParentOnBackColorChanged(object sender, EventArgs eventArgs)
         {
+            if (Parent == null)
+            {
+                return;
+            }
+
             BackColor = Parent.BackColor;
         }
 
