@@ -18,7 +18,7 @@ namespace Brarovo.UI.Egais
         /// Holds the transport object being shown. It is set only when a non-null info is passed,
         /// and SaveData writes the edited values straight into whatever instance is stored here.
         /// </summary>
-        private static EgaisTransportInfo transportInfo;
+        private EgaisTransportInfo transportInfo;
 
         #region Components
 
@@ -155,7 +155,7 @@ namespace Brarovo.UI.Egais
 
                 if (info != null)
                 {
-                    transportInfo = info;
+                    form.transportInfo = info;
                     form.textEditType.EditValue = info.Type;
                     form.textEditCompany.EditValue = info.Company;
                     // Versions V1 to V3 use the single Car field. Later versions use transport
@@ -193,7 +193,7 @@ namespace Brarovo.UI.Egais
                     form.comboBoxChangeOwnership.Properties.Items.AddRange(EgaisTransportOwnership.VALUES);
                     // Here transportInfo is the same object as info, set just above. If no code
                     // matches, the combo is left empty.
-                    form.comboBoxChangeOwnership.EditValue = EgaisTransportOwnership.VALUES.FirstOrDefault(v => v.EgaisCode.Equals(transportInfo.ChangeOwnership));
+                    form.comboBoxChangeOwnership.EditValue = EgaisTransportOwnership.VALUES.FirstOrDefault(v => v.EgaisCode.Equals(form.transportInfo.ChangeOwnership));
                     form.textEditTrailer.EditValue = info.Trailer;
                     form.textEditCustomer.EditValue = info.Customer;
                     form.textEditDriver.EditValue = info.Driver;
@@ -216,6 +216,10 @@ namespace Brarovo.UI.Egais
         /// </summary>
         private void SaveData()
         {
+            if (transportInfo == null)
+            {
+                return;
+            }
             transportInfo.Type = textEditType.Text.Trim();
             transportInfo.Company = textEditCompany.Text.Trim();
             transportInfo.Trailer = textEditTrailer.Text.Trim();
@@ -360,6 +364,7 @@ namespace Brarovo.UI.Egais
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EgaisAdditionalInformationDialog));
             this.xtraTabControl = new DevExpress.XtraTab.XtraTabControl();
             this.xtraTabPageOrganizationInfo = new DevExpress.XtraTab.XtraTabPage();
@@ -386,7 +391,7 @@ namespace Brarovo.UI.Egais
             this.tableLayoutPanelTransportInfo = new System.Windows.Forms.TableLayoutPanel();
             this.labelTransport = new DevExpress.XtraEditors.LabelControl();
             this.textEditTransportRegNumber = new DevExpress.XtraEditors.TextEdit();
-            this.toolTipController = new DevExpress.Utils.ToolTipController();
+            this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
             this.labelTransportRegNumber = new DevExpress.XtraEditors.LabelControl();
             this.labelType = new DevExpress.XtraEditors.LabelControl();
             this.labelCompany = new DevExpress.XtraEditors.LabelControl();
