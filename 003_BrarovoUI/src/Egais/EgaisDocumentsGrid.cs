@@ -227,10 +227,9 @@ namespace Brarovo.UI.Egais
             }
             var recordAdd = new EgaisDocumentsGridRecord(document);
             records.Add(recordAdd);
-            // States are recomputed only when the new record is an incoming invoice. A
-            // mark-confirm document that arrives alone does not update its invoice's state until
-            // the next full load or the next incoming invoice.
-            if (recordAdd.IsEgaisIncomingInvoice) SetMarkConfirmState();
+            // States are recomputed when the new record is an incoming invoice or a
+            // mark-confirm document, so an invoice's state follows its latest confirm.
+            if (recordAdd.IsEgaisIncomingInvoice || recordAdd.Document is EgaisMarkConfirm) SetMarkConfirmState();
             gridView.RefreshData();
         }
 
