@@ -44,6 +44,12 @@ namespace Egais.Tests
         }
 
         [Fact]
+        public void AWriteoffWithoutAReasonShowsAnEmptyReasonType()
+        {
+            Assert.Null(new EgaisDocumentsGridRecord(new EgaisShopWriteoff()).ReasonType);
+        }
+
+        [Fact]
         public void ASaleRowTakesItsStatusFromTheSoldBottleAndMayBeSentAgainAfterAnError()
         {
             var saleEvent = new EgaisSaleEvent { Id = Guid.NewGuid(), Status = EgaisSaleEventStatus.PROCESSED, Number = "12", Date = new DateTime(2026, 12, 1) };

@@ -364,13 +364,13 @@ namespace Brarovo.UI.Egais
 				var shopWriteoffDoc = Document as EgaisShopWriteoff;
 				if (shopWriteoffDoc != null)
 				{
-					return shopWriteoffDoc.NullableEgaisWriteoffType.EgaisId;
+					return shopWriteoffDoc.NullableEgaisWriteoffType?.EgaisId;
 				}
 
 				var shopIncomingDoc = Document as EgaisShopIncoming;
 				if (shopIncomingDoc != null)
 				{
-					return shopIncomingDoc.EgaisIncomingType.EgaisId;
+					return shopIncomingDoc.EgaisIncomingType?.EgaisId;
 				}
 				return null;
 			}
