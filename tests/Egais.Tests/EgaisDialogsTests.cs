@@ -1,6 +1,8 @@
 using System;
+using System.Reflection;
 using Brarovo.Data;
 using Brarovo.UI.Egais;
+using DevExpress.XtraEditors;
 using Xunit;
 
 namespace Egais.Tests
@@ -35,6 +37,22 @@ namespace Egais.Tests
                 Assert.False(dialog.IsNotSuitable(same));
                 Assert.False(dialog.IsNotSuitable(null));
             }
+        }
+
+        [Fact]
+        public void TheProducerChosenInTheDialogIsSavedWithTheOrganisation()
+        {
+            var organisation = new EgaisOrganizationInfo();
+            var producer = new User(Guid.NewGuid()) { TaxpayerIdNumber = "7700000000" };
+
+            using (var dialog = new EgaisOrganizationEditDialog(organisation, null))
+            {
+                var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                ((BaseEdit)typeof(EgaisOrganizationEditDialog).GetField("comboBoxNativeCounteragent", flags).GetValue(dialog)).EditValue = producer;
+                typeof(EgaisOrganizationEditDialog).GetMethod("buttonSave_Click", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            }
+
+            Assert.Same(producer, organisation.Сounteragent);
         }
     }
 }

@@ -275,6 +275,7 @@ namespace Brarovo.UI.Egais
     /// </summary>
     private void FillOrganizationInfo()
     {
+      this.info.Сounteragent = this.comboBoxNativeCounteragent.EditValue as User;
       this.info.ShortName = this.textEditShortName.Text;
       this.info.FullName = this.textEditFullName.Text;
       this.info.ClientRegId = this.textEditEgaisClientRegId.Text;
