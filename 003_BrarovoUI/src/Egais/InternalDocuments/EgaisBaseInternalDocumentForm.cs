@@ -46,17 +46,19 @@ namespace Brarovo.UI.Egais.InternalDocuments
                 // empty number takes the suggested one without asking.
                 switch (DocumentNumbers.ShowValidationMessageBox(this, result, true))
                 {
-                    // Yes retries with the suggested number, but the recursive call already ran
-                    // the after-save steps and closing, so this path returns false whatever the
-                    // retry did.
+                    // Yes retries with the suggested number; the recursive call already runs
+                    // the after-save steps and closing, so this path returns the retry's result.
                     case DialogResult.Yes:
                         DocumentNumber = result.OtherSuggestedNumber;
-                        SaveDocument(closeAfter);
-                        return false;
+                        return SaveDocument(closeAfter);
                     case DialogResult.No:
-                        // No saves again with warnings off and then continues to the normal
-                        // after-save steps.
-                        Save(false);
+                        // No saves again with warnings off and, if that save is valid,
+                        // continues to the normal after-save steps.
+                        var forcedResult = Save(false);
+                        if (forcedResult == null || !forcedResult.Valid)
+                        {
+                            return false;
+                        }
                         break;
                     default:
                         return false;
