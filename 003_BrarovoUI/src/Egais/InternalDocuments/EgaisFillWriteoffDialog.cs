@@ -146,10 +146,9 @@ namespace Brarovo.UI.Egais.InternalDocuments
                 else
                 {
                     // Stores and their departments are both checked in the chooser; Distinct keeps
-                    // one store per department, so its department is added once even when several
-                    // stores share it.
-                    var departments = value.Distinct(store => store.GetDepartment());
-                    this.brarovoCorporativeObjectsChooser.CheckItems(value.Concat(departments));
+                    // each department once even when several stores share it.
+                    var departments = value.Select(store => store.GetDepartment()).Distinct();
+                    this.brarovoCorporativeObjectsChooser.CheckItems(value.Cast<Brarovo.Framework.Data.PersistedEntity>().Concat(departments));
                 }
             }
         }
