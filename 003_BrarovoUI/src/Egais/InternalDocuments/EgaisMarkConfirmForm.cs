@@ -148,6 +148,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
                 foreach (var confirmItem in MarkConfirmDocument.Items.Cast<EgaisMarkConfirmItem>())
                     records.Add(new EgaisMarkConfirmRecord(confirmItem));
                 SetRecordsAsList();
+                gridControlAsList.RefreshDataSource();
 
                 buttonsPanelControl.ButtonRefresh.Enabled = true;
                 // The form is view-only, so saving stays disabled after every load.
