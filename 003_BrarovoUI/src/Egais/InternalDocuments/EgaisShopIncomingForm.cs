@@ -313,7 +313,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
             }
 
             // Соответствие возвращаемой позиции с позициями из документа списания
-            if (writeoffItems.Any(writeoffItem => writeoffItem.EgaisAlcCode == item.EgaisAlcCode))
+            if (!writeoffItems.Any(writeoffItem => writeoffItem.EgaisAlcCode == item.EgaisAlcCode))
             {
                 return new ValidationResult(
                     ValidationResultType.Error,
