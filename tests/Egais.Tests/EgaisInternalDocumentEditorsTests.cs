@@ -88,5 +88,23 @@ namespace Egais.Tests
 			Assert.Equal(FsRarId, stored.SourceRarId);
 			Assert.Equal("FB-000000000000001", ((EgaisShopTransferItem)stored.Items.Single()).BRegId);
 		}
+
+		[Fact]
+		public void ATransferDateChangedInItsEditorIsSaved()
+		{
+			var transfer = new EgaisShopTransfer(Guid.NewGuid(), CompanySetup.INSTANCE.Department.Id, "TR-3", EgaisInternalDocumentStatus.NO_ACK) { DateIncoming = DateTime.Today, Direction = EgaisShopTransferDirection.TO_SHOP, DocumentRegId = FsRarId };
+			transfer.Items.Add(new EgaisShopTransferItem { IsCorrect = true, BRegId = "FB-000000000000002" });
+			var store = new RemoteMethodCaller("egaisTest", "storeEgaisShopTransfer");
+			store.AddArg("value", typeof(EgaisShopTransfer));
+			store.CreateCall<object>(transfer).CallSync();
+			EgaisDocumentHelper.OpenDocument(EgaisDocumentHelper.GetDocumentFromServer(EgaisDocumentTypes.EGAIS_SHOP_TRANSFER, transfer.Id));
+			var form = (EgaisShopTransferForm)TabManager.INSTANCE.GetControlById(transfer.Id.ToString());
+			Set(form, "DocumentDate", DateTime.Today.AddDays(-2));
+
+			Click(form, "buttonsPanelControl_ClickSave");
+
+			var stored = ServiceClientFactory.EgaisDocumentsService.GetEgaisDocument(EgaisDocumentTypes.EGAIS_SHOP_TRANSFER, transfer.Id).CallSync();
+			Assert.Equal(DateTime.Today.AddDays(-2), stored.DateIncoming);
+		}
 	}
 }

@@ -224,6 +224,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
             // The number is trimmed only on save. An all-space number passes the empty check in
             // control_EditValueChanged and is saved as empty.
             ShopTransfer.DocumentNumber = DocumentNumber.Trim();
+            ShopTransfer.DateIncoming = DocumentDate.Value;
             ShopTransfer.SourceRarId = FsRarId;
             ShopTransfer.DepartmentId = egaisFsRarIdComboBox.DepartmentId;
         }
