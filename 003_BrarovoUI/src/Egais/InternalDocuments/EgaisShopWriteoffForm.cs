@@ -688,6 +688,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
 
 		private void InitializeComponent()
 		{
+			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EgaisShopWriteoffForm));
 			this.splitContainerControl = new DevExpress.XtraEditors.SplitContainerControl();
 			this.documentGrid = new Brarovo.UI.Egais.Controls.EgaisInternalDocumentGridControl();
@@ -696,7 +697,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
 			this.columnDate = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.columnDocNumber = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.columnDocType = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.barManager = new DevExpress.XtraBars.BarManager();
+			this.barManager = new DevExpress.XtraBars.BarManager(this.components);
 			this.barButtonItemSend = new DevExpress.XtraBars.BarButtonItem();
 			this.barButtonItemFill = new DevExpress.XtraBars.BarButtonItem();
 			this.barButtonItemCreateLinkedShopIncoming = new DevExpress.XtraBars.BarButtonItem();
@@ -717,11 +718,11 @@ namespace Brarovo.UI.Egais.InternalDocuments
 			this.labelComment = new DevExpress.XtraEditors.LabelControl();
 			this.comboBoxDocumentReasonType = new DevExpress.XtraEditors.ComboBoxEdit();
 			this.buttonAction = new DevExpress.XtraEditors.DropDownButton();
-			this.popupMenuAction = new DevExpress.XtraBars.PopupMenu();
+			this.popupMenuAction = new DevExpress.XtraBars.PopupMenu(this.components);
 			this.egaisStatusLabel = new Brarovo.UI.Egais.Controls.EgaisStatusLabel();
 			this.dateEditDate = new Brarovo.UI.Common.BrarovoDateEdit();
 			this.pictureEditDocumentReasonType = new DevExpress.XtraEditors.PictureEdit();
-			this.toolTipController = new DevExpress.Utils.ToolTipController();
+			this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
 			this.labelDocumentRegId = new DevExpress.XtraEditors.LabelControl();
 			this.textEditDocumentRegId = new DevExpress.XtraEditors.TextEdit();
 			this.buttonsPanelControl = new Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl();
