@@ -282,14 +282,18 @@ namespace Brarovo.UI.Egais.Invoices
 				var dialogResult = GuiUtil.ShowYesNoMessageBox(this, Properties.Resources.EgaisIncomingInvoiceFormRefreshSupplierProducts);
 				if (dialogResult == System.Windows.Forms.DialogResult.Yes)
 				{
-					// Supplier products are cleared before the server call, so if that call fails
-					// the records stay unmatched but the document is still marked as changed.
+					// Supplier products are cleared before the server call and are put back if that
+					// call fails; the call helper shows the failure.
+					var previousSupplierProducts = records.Select(record => record.SupplierProduct).ToList();
 					records.ForEach(record => record.SupplierProduct = null);
 					var updateSupplierPriceListCall = ServiceClientFactory.EgaisInvoicesService.FillSupplierProducts(
 						(EgaisAbstractInvoice)openedDocument, date.Value);
 					var asyncCallHelper = new AsyncCallHelper<EgaisAbstractInvoice>();
 					if (asyncCallHelper.Call(updateSupplierPriceListCall))
 						SetData(asyncCallHelper.Value, false);
+					else
+						for (var i = 0; i < records.Count; i++)
+							records[i].SupplierProduct = previousSupplierProducts[i];
 				}
 			}
 
