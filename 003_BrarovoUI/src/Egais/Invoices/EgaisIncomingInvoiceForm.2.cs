@@ -414,10 +414,13 @@ namespace Brarovo.UI.Egais.Invoices
                     return;
                 }
 
-                // If saving fails, confirmation continues without asking. If the save succeeds but
+                // If saving fails, confirmation stops. If the save succeeds but
                 // the mark-confirmation document is not yet completed, the user must agree to go
                 // on.
-                if ( SaveDocument( false ) && EgaisMarkConfirmDocument.MarkStatus != EgaisMarkConfirmStatus.COMPLETED )
+                if ( !SaveDocument( false ) )
+                    return;
+
+                if ( EgaisMarkConfirmDocument.MarkStatus != EgaisMarkConfirmStatus.COMPLETED )
                 {
                     if ( GuiUtil.ShowYesCancelMessageBox( this, Resources.EgaisMarkConfirmDocumentHasNotConfirmedStatusMessage ) != DialogResult.Yes )
                         return;
