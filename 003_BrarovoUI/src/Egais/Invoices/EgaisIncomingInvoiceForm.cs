@@ -450,7 +450,8 @@ namespace Brarovo.UI.Egais.Invoices {
             var saveInvoiceResult =
                 SaveInvoiceToServer(Invoice, permittedEditPriceList, false, out failureReason);
             // True with a reason means the call reached the server but the invoice was not saved.
-            // A false result skips this branch and the code continues below.
+            // A false result means the call failed, so the save is aborted.
+            if (!saveInvoiceResult) return false;
             if (saveInvoiceResult && !failureReason.IsNullOrEmpty()) {
                 var result = SaveEgaisInvoiceResultDialog.ShowMessageDialog(this, failureReason);
                 // Ignore retries without changing supplier products. Yes also updates them, but
@@ -459,8 +460,9 @@ namespace Brarovo.UI.Egais.Invoices {
                     result.In(DialogResult.Ignore, DialogResult.Yes)) {
                     // The retry passes true for allowSupplierProductsUpdate so the server accepts
                     // the conflicting supplier products.
-                    SaveInvoiceToServer(
+                    saveInvoiceResult = SaveInvoiceToServer(
                         Invoice, result == DialogResult.Yes & permittedEditPriceList, true, out failureReason);
+                    if (!saveInvoiceResult || !failureReason.IsNullOrEmpty()) return false;
                 } else {
                     return false;
                 }
