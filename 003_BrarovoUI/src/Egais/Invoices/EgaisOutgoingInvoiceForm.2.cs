@@ -78,8 +78,7 @@ namespace Brarovo.UI.Egais.Invoices
 		/// <summary>
 		/// Saves the form and returns true only when the server stored the invoice. A rejected
 		/// number either retries with the server's suggestion or asks the user; the retry after the
-		/// dialog result Yes still returns false, so callers must not treat false as a certain
-		/// failure.
+		/// dialog result Yes returns the retry's result.
 		/// </summary>
 		protected override bool SaveDocument(bool closeAfter = false)
 		{
@@ -129,8 +128,7 @@ namespace Brarovo.UI.Egais.Invoices
 				{
 					case DialogResult.Yes:
 						Invoice.WbNumber = DocumentNumber = saveResult.OtherSuggestedNumber;
-						SaveDocument(closeAfter);
-						return false;
+						return SaveDocument(closeAfter);
 
 					case DialogResult.No:
 						saveResult = SaveInvoiceToServer(Invoice, false);
@@ -149,7 +147,7 @@ namespace Brarovo.UI.Egais.Invoices
 			// фиксируем в бд изменения в исходных документах 
 			RiseUpdateDocument();
 
-			if (!saveResult.InvoiceSaved)
+			if (saveResult == null || !saveResult.InvoiceSaved)
 			{
 				return false;
 			}
