@@ -294,6 +294,9 @@ namespace Brarovo.UI.Egais.Invoices {
 				itemForm = gridView.GetFocusedRow<EgaisInvoiceFormRecord>();
 			}
 			gridView.PostEditor();
+			if (itemForm == null) {
+				return;
+			}
 
 			// A container is picked only when the row has a product and no container yet, so a
 			// chosen container is never overwritten.
@@ -337,7 +340,7 @@ namespace Brarovo.UI.Egais.Invoices {
 		private void UpdatePriceLists() {
 			egaisStoreTransactions.Clear();
 			egaisShopTransactions.Clear();
-			if ((dateEditShippingDateTime == null) || egaisFsRarIdComboBoxShipper.FsRarId.IsNullOrWhiteSpace()) {
+			if ((WbDate == null) || egaisFsRarIdComboBoxShipper.FsRarId.IsNullOrWhiteSpace()) {
 				return;
 			}
 
