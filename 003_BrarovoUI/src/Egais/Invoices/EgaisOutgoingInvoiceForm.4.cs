@@ -44,8 +44,8 @@ namespace Brarovo.UI.Egais.Invoices
 				return;
 
 			var records = new List<Torg12TemplateItem>();
-			// Only rows with an alc code are printed; rows where it is null are skipped.
-			var preparedRecords = this.records.Where(rec => rec.EgaisAlcCode != null).ToList();
+			// Only rows with an alc code are printed; rows where it is null or blank are skipped.
+			var preparedRecords = this.records.Where(rec => !rec.EgaisAlcCode.IsNullOrWhiteSpace()).ToList();
 			if (preparedRecords.IsEmpty())
 			{
 				// An empty document still prints one blank numbered row, so the form layout does
@@ -67,7 +67,7 @@ namespace Brarovo.UI.Egais.Invoices
 					decimal sumWithoutTax = 100 * resultSum / (100 + item.VatPercent);
 					// The alc code is split into 5-character lines for the printed column; a code
 					// shorter than 15 characters throws here, while the preceding filter only
-					// excludes null.
+					// excludes null or blank codes.
 					string egaisAlcCodePrepared = item.EgaisAlcCode.Substring(0, 5) + "\n" +
 												  item.EgaisAlcCode.Substring(5, 5) + "\n" +
 												  item.EgaisAlcCode.Substring(10, 5) + "\n" +
