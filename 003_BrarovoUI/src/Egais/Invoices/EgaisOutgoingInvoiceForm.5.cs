@@ -52,7 +52,7 @@ namespace Brarovo.UI.Egais.Invoices
                                            IsSupplierProductRequired(row) &&
                                            Invoice.IsEditable;
 
-            var isWarningContainer = e.Column == columnContainer && IsContainerRequired(row);
+            var isWarningContainer = e.Column == columnContainer && IsContainerRequired(row) && Invoice.IsEditable;
 
             var isWarningContainerCapacity = e.Column.In(columnContainer, columnCapacity) &&
                                              IsWrongContainerCapacity(row) &&
@@ -347,14 +347,14 @@ namespace Brarovo.UI.Egais.Invoices
                     {
                         e.Info = GetTooltipInfoData(info, Resources.EgaisOutgoingInvoiceFormPrevBRegIdIsRequired, ToolTipIconType.Error);
                     }
+                    else if (IsOutgoingBregIdNull(row) && Invoice.IsEditable)
+                    {
+                        e.Info = GetTooltipInfoData(info, Resources.EgaisInvoiceFormBIsNullToolTip, ToolTipIconType.Warning);
+                    }
                     else if (BRegDoesNotExist(row))
                     {
                         e.Info = GetTooltipInfoData(info, Resources.EgaisBDoesNotExistToolTip, ToolTipIconType.Warning);
                     }
-                }
-                else if (column == columnPrevBRegId && IsOutgoingBregIdNull(row) && Invoice.IsEditable)
-                {
-                    e.Info = GetTooltipInfoData(info, Resources.EgaisInvoiceFormBIsNullToolTip, ToolTipIconType.Warning);
                 }
                 else if (column == columnMarks)
                 {
