@@ -74,14 +74,18 @@ namespace Brarovo.UI.Egais.Invoices
         {
             SetColorForRecipientControl();
 
-            // When the recipient is cleared, the info button keeps its previous enabled state and
-            // RecipientInfo keeps its old value.
+            // When the recipient is cleared, the info button is disabled and RecipientInfo is reset.
             if (Recipient != null)
             {
                 // Recipient details prefer the second format of organization info and fall back to
                 // the first when the second is null.
                 Invoice.RecipientInfo = Recipient.OrgInfoV2 ?? Recipient.OrgInfoV1;
                 barButtonEgaisRecipientInfo.Enabled = true;
+            }
+            else
+            {
+                Invoice.RecipientInfo = null;
+                barButtonEgaisRecipientInfo.Enabled = false;
             }
             UpdateChangedState(true);
         }
