@@ -228,13 +228,17 @@ namespace Brarovo.UI.Egais.Marks
                     return true;
                 }
 
-                // A line passes as soon as any one confirmed mark matches case-insensitively; the
-                // other marks are not compared one by one.
+                // A line passes only when every confirmed mark matches a confirmation mark and every
+                // confirmation mark matches a confirmed mark, case-insensitively.
                 if (
-                    !confiremedMarks.Any(
+                    !confiremedMarks.All(
                         im =>
                             correspondingConfirmItem.Marks.Any(
-                                ci => string.Equals(im.Mark, ci.Mark, StringComparison.CurrentCultureIgnoreCase))))
+                                ci => string.Equals(im.Mark, ci.Mark, StringComparison.CurrentCultureIgnoreCase)))
+                    || !correspondingConfirmItem.Marks.All(
+                        ci =>
+                            confiremedMarks.Any(
+                                im => string.Equals(im.Mark, ci.Mark, StringComparison.CurrentCultureIgnoreCase))))
                 {
                     return true;
                 }
