@@ -60,6 +60,7 @@ namespace Brarovo.UI.Egais.OrganizationReference
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EgaisOrganizationsReferenceGrid));
             Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory defaultMenuItemsFactory = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
@@ -79,21 +80,21 @@ namespace Brarovo.UI.Egais.OrganizationReference
             this.columnStatus = new Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnDeleted = new Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.repositoryItemImageComboBox = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-            this.imageCollection = new DevExpress.Utils.ImageCollection();
+            this.imageCollection = new DevExpress.Utils.ImageCollection(this.components);
             this.brarovoCorporativeObjectsChooser = new Brarovo.UI.Common.BrarovoCorporativeObjectsChooser();
             this.labelControlDepartment = new DevExpress.XtraEditors.LabelControl();
             this.periodControl = new Brarovo.UI.Common.PeriodControl();
             this.excelExportControl = new Brarovo.UI.Common.ExcelExportControl();
             this.buttonRefresh = new Brarovo.Framework.UI.Common.ActiveButton();
             this.buttonRequestOrganization = new Brarovo.Framework.UI.Common.ActiveButton();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barButtonItemOpen = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemSend = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemDelete = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemRestore = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemShowChanges = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemOrganizationCard = new DevExpress.XtraBars.BarButtonItem();
-            this.popupMenuGrid = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuGrid = new DevExpress.XtraBars.PopupMenu(this.components);
             this.tableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.checkEditShowDeleted.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEditShowQueries.Properties)).BeginInit();
