@@ -149,7 +149,7 @@ namespace Brarovo.UI.EGAIS.ProductReference
 
         private void SetDeletedRecordsVisible(RowFilterEventArgs e)
         {
-            var record = gridView.GetRow<EgaisProductReferenceGridRecord>(e.ListSourceRow);
+            var record = records[e.ListSourceRow];
             // Deleted rows are hidden only while ShowDeleted is off. Setting Handled makes this
             // decision override the grid's own filtering for the row.
             if (record == null || ShowDeleted || !record.Deleted)
