@@ -243,6 +243,7 @@ namespace Brarovo.UI.Egais.Queries
                     return;
                 }
 
+                tableLayoutPanelReply.Visible = true;
                 textEditProductName.Text = reply.ProductInfo.FullName;
                 textEditProductCode.Text = reply.ProductInfo.AlcCode;
                 // A reply may have no original client. In that case the client field is left
