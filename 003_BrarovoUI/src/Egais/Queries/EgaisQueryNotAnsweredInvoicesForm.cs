@@ -355,7 +355,8 @@ namespace Brarovo.UI.Egais.Queries
             this.columnSenderRarId = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnWbDate = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.repositoryItemBrarovoDateEditWbDate = new Brarovo.UI.Common.RepositoryItemBrarovoDateEdit();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.components = new System.ComponentModel.Container();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -373,7 +374,7 @@ namespace Brarovo.UI.Egais.Queries
             this.labelDocNumber = new DevExpress.XtraEditors.LabelControl();
             this.egaisStatusLabel = new Brarovo.UI.Egais.Controls.EgaisStatusLabel();
             this.buttonResendInvoices = new DevExpress.XtraEditors.SimpleButton();
-            this.popupMenuGrid = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuGrid = new DevExpress.XtraBars.PopupMenu(this.components);
             this.tableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).BeginInit();
