@@ -185,6 +185,7 @@ namespace Brarovo.UI.EGAIS.RequestMarkBalances
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(EgaisRequestMarkBalancesForm));
             var menuItemsFactory = new DefaultMenuItemsFactory();
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
@@ -201,12 +202,12 @@ namespace Brarovo.UI.EGAIS.RequestMarkBalances
             this.columnBRegId = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnMarkCount = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnDeviation = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barButtonItemRequest = new DevExpress.XtraBars.BarButtonItem();
             this.labelControlDepartment = new DevExpress.XtraEditors.LabelControl();
             this.buttonRequest = new DevExpress.XtraEditors.SimpleButton();
             this.buttonRefresh = new DevExpress.XtraEditors.SimpleButton();
-            this.popupMenuGrid = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuGrid = new DevExpress.XtraBars.PopupMenu(this.components);
             this.tableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).BeginInit();
