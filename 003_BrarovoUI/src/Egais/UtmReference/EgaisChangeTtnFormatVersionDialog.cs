@@ -106,13 +106,13 @@ namespace Brarovo.UI.Egais.UtmReference
             var ttnVersion = comboBoxRequestedVersion.EditValue as ValueWithDescription<EgaisApiVersion>;
             if (rarId.IsNullOrWhiteSpace())
             {
-                SetStatusLabel(Properties.Resources.EgaisChangeTtnFormatEmptyRarId, true);
+                SetStatusLabel(Properties.Resources.EgaisChangeTtnFormatEmptyRarId, false);
                 return false;
             }
             // The second rarId check is never true here, because the block above already returned.
             if (rarId.IsNullOrWhiteSpace() || ttnVersion == null)
             {
-                SetStatusLabel(Properties.Resources.EgaisChangeTtnFormatEmptyVersion, true);
+                SetStatusLabel(Properties.Resources.EgaisChangeTtnFormatEmptyVersion, false);
                 return false;
             }
 
