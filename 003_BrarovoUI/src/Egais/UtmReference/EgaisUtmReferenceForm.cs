@@ -199,13 +199,14 @@ namespace Brarovo.UI.Egais.UtmReference
 			this.columnFullName = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.columnAccountingReasonCode = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.columnVersion = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.barManager = new DevExpress.XtraBars.BarManager();
+			this.components = new System.ComponentModel.Container();
+			this.barManager = new DevExpress.XtraBars.BarManager(this.components);
 			this.buttonCheckTtnFormat = new DevExpress.XtraBars.BarButtonItem();
 			this.buttonChangeTtnFormat = new DevExpress.XtraBars.BarButtonItem();
 			this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
 			this.buttonRefresh = new Brarovo.Framework.UI.Common.ActiveButton();
 			this.excelExportControl = new Brarovo.UI.Common.ExcelExportControl();
-			this.popupMenu = new DevExpress.XtraBars.PopupMenu();
+			this.popupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.gridView)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
