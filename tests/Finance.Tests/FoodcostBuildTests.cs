@@ -437,5 +437,23 @@ namespace Finance.Tests
                 Brarovo.Framework.UI.Common.TabManager.INSTANCE.DeleteTab(page.GetTabPageId());
             }
         }
+
+        [Fact]
+        public void AGoodsRowWithNoLastPriceAndNoAmountLeavesTheDishCostAsItWas()
+        {
+            var beef = new Product(Guid.NewGuid()) { Name = "Beef unsold", NameLocal = "Beef unsold" };
+            var steak = new Product(Guid.NewGuid()) { Name = "Steak unsold", NameLocal = "Steak unsold" };
+            var dish = new FoodcostWhatIfDishGridRecord(new FoodcostWhatIfDishRecord
+            {
+                Dish = new ProductSizeKey(steak), Amount = 1m, Cost = 100m, Sum = 300m,
+                Ingredients = new Dictionary<Product, decimal> { { beef, 0.25m } }
+            }, true);
+            var goods = new FoodcostWhatIfGridRecord(new FoodcostWhatIfRecord { Product = beef, Amount = 0m, Cost = 0m }, true);
+
+            dish.RecalculateManualPrice(goods, true);
+            dish.RecalculateManualPrice(goods, false);
+
+            Assert.Equal(100m, dish.ManualPrice.CurrentCost);
+        }
     }
 }

@@ -55,8 +55,8 @@ namespace Brarovo.UI.Foodcost {
             decimal? newPrice;
             if (recover) {
                 // Without a last price the unit price is cost divided by amount; a null on either
-                // side makes it null, and a zero amount throws.
-                var currentPrice = ingredient.LastPriceValue ?? (ingredient.Cost / ingredient.Amount);
+                // side makes it null, as does a zero amount.
+                var currentPrice = ingredient.LastPriceValue ?? (ingredient.Amount == 0 ? (decimal?)null : ingredient.Cost / ingredient.Amount);
                 newPrice = ingredient.ManualPrice.Value ?? currentPrice;
                 if (ingredient.ManualPrice.Value != null) {
                     oldPrice = ingredient.ManualPrice.Value;
@@ -67,20 +67,19 @@ namespace Brarovo.UI.Foodcost {
                     }
                 }
             } else {
-                oldPrice = ingredient.LastPriceValue ?? (ingredient.Cost / ingredient.Amount);
+                oldPrice = ingredient.LastPriceValue ?? (ingredient.Amount == 0 ? (decimal?)null : ingredient.Cost / ingredient.Amount);
                 newPrice = ingredient.ManualPrice.Value;
             }
 
             // Stored before the early return so the next recovery starts from this price even when
             // nothing was applied now.
             ingredientsPrices[ingredient.Product] = newPrice;
-            if ((oldPrice == null) || ((recover) && (newPrice == null))) {
+            if ((oldPrice == null) || (newPrice == null)) {
                 return;
             }
 
             var count = ingredients[ingredient.Product];
             var manualPriceCost = ManualPrice.CurrentCost + (count * (newPrice - oldPrice));
-            // A null delta leaves the sum null and it is treated as zero cost.
             ManualPrice.RecalculateAccordingTo(manualPriceCost ?? 0);
             RaiseManualPriceChanged();
         }
