@@ -339,13 +339,14 @@ namespace Brarovo.UI.Foodcost
 		}
 		
 		/// <summary>
-		/// Records are keyed by product, so the selection should hold each product once; a row
-		/// without a manual price is sent as 0. An open price list tab is reused and brought
+		/// Records are keyed by product; when several rows share a product, the first row's price is
+		/// sent. A row without a manual price is sent as 0. An open price list tab is reused and brought
 		/// forward; otherwise a new one is opened.
 		/// </summary>
 		private static void AddToIndependentPriceList( IEnumerable<FoodcostWhatIfGridRecord> records )
 		{
-			var productPriceList = records.ToDictionary( record => record.Product, record => record.ManualPrice.Value.GetValueOrDefault() );
+			var productPriceList = records.GroupBy( record => record.Product )
+				.ToDictionary( group => group.Key, group => group.First().ManualPrice.Value.GetValueOrDefault() );
 
 			const string controlId = nameof( IndependentPriceListControl );
 			if( TabManager.INSTANCE.ContainsTab( controlId ) ) {
