@@ -38,6 +38,7 @@ namespace Brarovo.UI.Foodcost
         public FoodcostWhatIfGridRecord(FoodcostWhatIfGridRecord record)
         {
             product = record.Product;
+            productSize = record.ProductSize;
             ManualPrice = record.ManualPrice;
         }
 
