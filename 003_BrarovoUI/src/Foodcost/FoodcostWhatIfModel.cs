@@ -303,7 +303,13 @@ namespace Brarovo.UI.Foodcost
                         // DeltaProfit.
                         if (!isIngredientsModelVisible)
                         {
+                            ingredientsModel.ManualPriceChanged -= SubModel_ManualPriceChanged;
+                            ingredientsModel.RecordsDeleted -= SubModel_RecordsDeleted;
+                            ingredientsModel.Changed -= IngredientsModel_Changed;
                             ingredientsModel = new FoodcostWhatIfIngredientsModel();
+                            ingredientsModel.ManualPriceChanged += SubModel_ManualPriceChanged;
+                            ingredientsModel.RecordsDeleted += SubModel_RecordsDeleted;
+                            ingredientsModel.Changed += IngredientsModel_Changed;
                         }
 
                         RecalculateDeltaProfit();
@@ -327,7 +333,11 @@ namespace Brarovo.UI.Foodcost
 
                         if (!isDishesModelVisible)
                         {
+                            dishesModel.ManualPriceChanged -= SubModel_ManualPriceChanged;
+                            dishesModel.RecordsDeleted -= SubModel_RecordsDeleted;
                             dishesModel = new FoodcostWhatIfDishesModel();
+                            dishesModel.ManualPriceChanged += SubModel_ManualPriceChanged;
+                            dishesModel.RecordsDeleted += SubModel_RecordsDeleted;
                         }
 
                         RecalculateDeltaProfit();
