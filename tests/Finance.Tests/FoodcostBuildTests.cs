@@ -455,5 +455,25 @@ namespace Finance.Tests
 
             Assert.Equal(100m, dish.ManualPrice.CurrentCost);
         }
+
+        [Fact]
+        public void AGoodsPriceEnteredAsTheVatSettingsKeepPricesOutsideVatIsTakenAsItIs()
+        {
+            ScreenSetup.Ensure();
+            var corporation = Brarovo.Common.CompanySetup.Corporation;
+            var vatAccounting = corporation.VatAccounting;
+            corporation.VatAccounting = VatAccounting.VAT_NOT_INCLUDED_IN_PRICE;
+            try
+            {
+                // 2 kg bought for 1000, now at 550 a kg: 100 more.
+                var price = new FoodcostWhatIfPrice(1000m, 1000m, 2m, 20m, null, true, false);
+                price.Value = 550m;
+                Assert.Equal(100m, price.Delta);
+            }
+            finally
+            {
+                corporation.VatAccounting = vatAccounting;
+            }
+        }
     }
 }

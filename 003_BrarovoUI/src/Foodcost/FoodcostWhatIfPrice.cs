@@ -172,8 +172,8 @@ namespace Brarovo.UI.Foodcost
 			if (VatAccounting.Equals(VatAccounting.VAT_NOT_INCLUDED_IN_PRICE))
 			{
 				valueAccordingToVat = accordingToVatSettings
-					? value/vatToAdd
-					: value;
+					? value
+					: value/vatToAdd;
 			}
 		}
 
