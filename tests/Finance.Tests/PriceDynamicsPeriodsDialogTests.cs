@@ -61,5 +61,17 @@ namespace Finance.Tests
                 TabManager.INSTANCE.DeleteTab(page.GetTabPageId());
             }
         }
+
+        [Fact]
+        public void ACustomDateClearedInThePeriodsReachesTheModelAsNoDate()
+        {
+            using (var periods = new PriceDynamicsDatePeriodsControl())
+            {
+                periods.Model = new PriceDynamicsDatePeriodsModel();
+                var from = (DevExpress.XtraEditors.DateEdit)Get(periods, "dateEditCustomResearchFrom");
+                from.EditValue = null;
+                Assert.Equal(DateTime.MinValue, periods.Model.CustomResearchFrom);
+            }
+        }
     }
 }

@@ -327,11 +327,12 @@ namespace Brarovo.UI.Foodcost
 
         /// <summary>
         /// Shared by all four date editors. Dates without a kind are marked Local, so the model
-        /// always gets values with a known kind. The cast expects NewValue to be a DateTime.
+        /// always gets values with a known kind. A NewValue that is not a DateTime is left as is.
         /// </summary>
         private void dateEditCustomDate_EditValueChanging( object sender, ChangingEventArgs e )
         {
             if (modelSuppressor.Suppress) return;
+            if (!(e.NewValue is DateTime)) return;
             var time = (DateTime)e.NewValue;
             if (time.Kind == DateTimeKind.Unspecified)
                 e.NewValue = DateTime.SpecifyKind(time, DateTimeKind.Local);
