@@ -52,9 +52,10 @@ namespace Brarovo.UI.Foodcost
 		    this.completionProduct = new Brarovo.UI.Common.RepositoryItemBrarovoCompletion();
 		    this.columnProductSize = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
 		    this.completionProductSize = new Brarovo.UI.Common.RepositoryItemBrarovoCompletion();
-		    this.popupMenu = new DevExpress.XtraBars.PopupMenu();
+		    this.components = new System.ComponentModel.Container();
+		    this.popupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
 		    this.barButtonDelete = new DevExpress.XtraBars.BarButtonItem();
-		    this.barManager = new DevExpress.XtraBars.BarManager();
+		    this.barManager = new DevExpress.XtraBars.BarManager(this.components);
 		    this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
 		    this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
 		    this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
