@@ -242,9 +242,9 @@ namespace Brarovo.UI.Foodcost
 			}
 
 			AddEmptyRecord();
-			// Cleared after AddEmptyRecord, which never raises Changed, so the flag records only
-			// user edits made after loading.
-			changed = false;
+			// Set after AddEmptyRecord, which never raises Changed, so the flag records a list
+			// regenerated from changed filters as well as user edits made after loading.
+			changed = wizardModel.Get<bool>(isGoodsMode ? FoodcostWizardModel.WhatIfGoodsFiltersChanged : FoodcostWizardModel.WhatIfDishesFiltersChanged);
 		}
 
 		public override bool NextButtonEnabled()
