@@ -35,10 +35,10 @@ namespace Brarovo.UI
             //в свойства отчета передаем свойства накладной
             var records = new BindingList<InvoiceRecord>();
             //Конвертируем все IncomingInvoiceItem в InvoiceRecord
-            foreach (var item in invoice.Items.OfType<IncomingInvoiceItem>())
+            foreach (var item in invoice.Items.OfType<IncomingInvoiceItem>().Where(item => item.Product != null))
             {
-                // Records here are built from every incoming item, including rows without a
-                // product, so the store list and total sum cover them too.
+                // Records here are built from every incoming item that has a product, so the
+                // store list and total sum cover the same rows as the printed lines.
                 records.Add(new InvoiceRecord(item, invoice.Supplier,records));
             }
             var supplierInfo = invoice.Supplier != null ? invoice.Supplier.NameLocal : string.Empty;
