@@ -89,6 +89,8 @@ namespace Brarovo.UI
             // The record comes from recordList, so IndexOf finds it; a record not in the list
             // gives -1 and the indexer throws.
             int index = recordList.IndexOf(curRecord);
+            if (!csvRecord.CsvContainer.IsEmptyContainer)
+                recordList[index].PackageAmount = csvRecord.CsvCurrentAmount;
             recordList[index].ActualAmount = csvRecord.CsvContainer.IsEmptyContainer
                                                  ? csvRecord.CsvCurrentAmount
                                                  : recordList[index].InCount;
