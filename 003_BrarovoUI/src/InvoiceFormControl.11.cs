@@ -456,6 +456,7 @@ namespace Brarovo.UI
                         return;
                     }
                 }
+                invoiceToolTip.HideHint();
             }
             else
             {
@@ -551,9 +552,9 @@ namespace Brarovo.UI
 
             #region ďîčńęîâűé ńňîëáĺö
             // The number in the trailing entry row is hidden by painting it in the background
-            // colour. This compares the row handle with the list count, so it holds only while
-            // handles follow list order.
-            if (column.FieldName == "Num" && recordList.Count - 1 == e.RowHandle)
+            // colour. This compares the data source index with the list count, so it holds
+            // whatever rows are filtered or sorted.
+            if (column.FieldName == "Num" && recordList.Count - 1 == dataSourceRowIndex)
             {
                 e.Appearance.ForeColor = e.Appearance.BackColor;                
             }
