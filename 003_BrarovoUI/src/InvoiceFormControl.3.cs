@@ -226,15 +226,20 @@ namespace Brarovo.UI
                                               {
                                                   // The grid's clipboard handler is swapped only for
                                                   // this one paste, then put back so later pastes use
-                                                  // the default handler. An exception thrown by the
-                                                  // paste skips the restore.
+                                                  // the default handler, even when the paste throws.
                                                   var curClipboard = gridInvoice.Clipboard;
                                                   if (curClipboard != null)
                                                   {
                                                       var savedClipboardExporter = curClipboard.ClipboardHandler;
                                                       curClipboard.ClipboardHandler = CreateGridClipboardExport(descriptor);
-                                                      curClipboard.PasteFromClipBoard();
-                                                      curClipboard.ClipboardHandler = savedClipboardExporter;
+                                                      try
+                                                      {
+                                                          curClipboard.PasteFromClipBoard();
+                                                      }
+                                                      finally
+                                                      {
+                                                          curClipboard.ClipboardHandler = savedClipboardExporter;
+                                                      }
                                                   }
                                               };
                             items.Add(item);
@@ -315,7 +320,11 @@ namespace Brarovo.UI
             prModel.EditorFactory = null;
             codeModel.EditorFactory = null;
 
+            if (brarovoCompletionSupplierProduct.DataModel != null)
+                brarovoCompletionSupplierProduct.DataModel.Dispose();
             brarovoCompletionSupplierProduct.DataModel = prModel;
+            if (brarovoCompletionSupplierProductCode.DataModel != null)
+                brarovoCompletionSupplierProductCode.DataModel.Dispose();
             brarovoCompletionSupplierProductCode.DataModel = codeModel;
         }
 
