@@ -365,8 +365,7 @@ namespace Brarovo.UI {
 
         /// <summary>
         /// Walks down the nesting chain under the point, adding one child per level. The point is
-        /// used unchanged at every level, so it is treated as in the coordinates of each child as
-        /// well.
+        /// converted into the client coordinates of each child before the next level is searched.
         /// </summary>
         private void FillDescendantsAtPoint(ICollection<Control> descendantControls,
                                             Control control, Point point) {
@@ -377,7 +376,7 @@ namespace Brarovo.UI {
 
             descendantControls.Add(childAtPoint);
 
-            FillDescendantsAtPoint(descendantControls, childAtPoint, point);
+            FillDescendantsAtPoint(descendantControls, childAtPoint, childAtPoint.PointToClient(control.PointToScreen(point)));
         }
 
         private IBuyersBalances GetBuyerBalance() {
@@ -465,11 +464,10 @@ namespace Brarovo.UI {
                                loadResult.NotSupportedItems.Select(i => i.ItemAsDocumentList.Join(" ")).Union(
                                    cantAddRecordList.Select(r => r.ItemAsDocumentList.Join(" "))).ToList());
                     }
+                }
 
                 var message = string.Format(GuiCommon.Properties.Resources.LoadFromCsvSuccessResultMsg, loadResult.Records.Count);
                 GuiUtil.ShowInfoMessage(this, message, GuiCommon.Properties.Resources.LoadFromCsvCaption);
-
-                }
             }
             else {
                 GuiUtil.ShowInfoMessage(this, GuiCommon.Properties.Resources.LoadFromCsvWrongResultMsg, GuiCommon.Properties.Resources.LoadFromCsvCaption);

@@ -351,7 +351,7 @@ namespace Documents.Tests
 			{
 				((DevExpress.XtraBars.BarButtonItem)typeof(InvoiceFormControl).GetField("barButtonItemLoadCsv", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).PerformClick();
 
-				Assert.Empty(messages);
+				Assert.Equal(new[] { "LoadFromCsvSuccessResultMsg" }, messages);
 				var records = (BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
 				var line = records.Single(r => r.Product != null);
 				Assert.Equal(sugar.Id, line.Product.Id);
@@ -408,7 +408,7 @@ namespace Documents.Tests
 				var operations = (DevExpress.XtraBars.PopupMenu)typeof(Brarovo.UI.Common.AbstractDocumentManager).GetField("popupMenuOperations", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
 				operations.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(link => link.Item).Single(item => item.Caption == "LoadFromTerminalMenuTitle").PerformClick();
 
-				Assert.Empty(messages);
+				Assert.Equal(new[] { "LoadFromCsvSuccessResultMsg", "LoadFromCsvSuccessResultMsg" }, messages);
 				var counted = invoices.Select(invoice => ((BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic)
 					.GetValue(TabManager.INSTANCE.GetControlById(invoice.Id.ToString()))).Single(r => r.Product != null)).ToList();
 				Assert.Equal(new[] { sugar.Id, sugar.Id }, counted.Select(line => line.Product.Id));
@@ -477,7 +477,7 @@ namespace Documents.Tests
 					((DevExpress.XtraBars.BarButtonItem)typeof(InvoiceFormControl).GetField("barButtonItemLoadCsv", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor)).PerformClick();
 				}
 
-				Assert.Empty(messages);
+				Assert.Equal(new[] { "LoadFromCsvSuccessResultMsg" }, messages);
 				Assert.Equal(new object[] { "INV-C-  12-14-2026 10-00-00.csv", "INV-C-  12-15-2026 10-00-00.csv" }, listed.OrderBy(name => name));
 				var records = (BindingList<InvoiceRecord>)typeof(InvoiceFormControl).GetField("recordList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
 				var line = records.Single(r => r.Product != null);
