@@ -391,14 +391,14 @@ namespace Documents.Tests
 		}
 
 		/// <summary>A return of 4 l of milk to the dairy, stored on the server and read back, opened in its editor.</summary>
-		private ReturnedInvoiceView OpenStoredReturn(string number, out Product product, out User supplier)
+		private ReturnedInvoiceView OpenStoredReturn(string number, out Product product, out User supplier, DocumentStatus status = null)
 		{
 			SetUpCorporation();
 			var unit = MeasureUnit.DefaultLitreUnit;
 			var store = client.Save(new Store(Guid.NewGuid()) { NameLocal = "Kitchen" });
 			product = client.Save(new Product(Guid.NewGuid()) { Name = "Milk", Num = "0003", MainUnit = unit, VatPercent = 10m, Type = ProductType.GOODS });
 			supplier = client.Save(new User(Guid.NewGuid()) { Name = "Dairy", Supplier = true });
-			var invoice = new ReturnedInvoice(Guid.NewGuid(), DateTime.Today, number, DocumentStatus.NEW, supplier, null, null,
+			var invoice = new ReturnedInvoice(Guid.NewGuid(), DateTime.Today, number, status ?? DocumentStatus.NEW, supplier, null, null,
 				CafeSetup.INSTANCE.ChartOfAccounts.OtherIncome, null, null);
 			invoice.Items.Add(new ReturnedInvoiceItem(Guid.NewGuid(), 1, product, 4m, unit, invoice, store, string.Empty, 11m, 10m, null, 44m));
 			client.SaveDocument(invoice);
@@ -421,6 +421,31 @@ namespace Documents.Tests
 			Assert.Equal(product.Id, line.InvoiceProduct.Id);
 			Assert.Equal(4m, line.AmountInMeasureUnit);
 			Assert.Equal(44m, line.RecordSum);
+			TabManager.INSTANCE.DeleteAllTabs();
+		}
+
+		[Fact]
+		public void UnprocessingAStoredReturnAsksFirstAndACancelKeepsItProcessed()
+		{
+			Product product;
+			User supplier;
+			var view = OpenStoredReturn("RET-9", out product, out supplier, DocumentStatus.PROCESSED);
+			var controller = ControllerOf(view);
+			controller.GetInvoiceModel().WithProcess = false;
+			var messages = new System.Collections.Generic.List<string>();
+			DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { messages.Add(args.Text); return DialogResult.Cancel; };
+			try
+			{
+				view.OnBrarovoApply();
+			}
+			finally
+			{
+				DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+			}
+
+			Assert.Contains("AbstractInvoiceControllerSaveProcessDoc", messages);
+			var stored = ServiceClientFactory.DocumentService.GetDocument(DocumentType.RETURNED_INVOICE, SavedId(controller)).CallSync();
+			Assert.Equal(DocumentStatus.PROCESSED, stored.Status);
 			TabManager.INSTANCE.DeleteAllTabs();
 		}
 

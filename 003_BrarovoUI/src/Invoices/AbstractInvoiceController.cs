@@ -411,9 +411,6 @@ namespace Brarovo.UI.Invoices
             try
             {
                 UpdateInvoiceDocumentOnSave(invoiceDocument);
-                // Status follows the WithProcess checkbox, so saving also processes or unprocesses
-                // the document.
-                invoiceDocument.Status = invoiceModel.WithProcess ? DocumentStatus.PROCESSED : DocumentStatus.NEW;
                 // Items are rebuilt from scratch from the grid rows; empty grid rows and items the
                 // creator reports as empty or null are left out.
                 invoiceDocument.Items.Clear();
@@ -433,6 +430,10 @@ namespace Brarovo.UI.Invoices
                     SubstituteInvoiceDocument(beforeSaveInvoiceDocument);
                     return false;
                 }
+
+                // Status follows the WithProcess checkbox, so saving also processes or unprocesses
+                // the document.
+                invoiceDocument.Status = invoiceModel.WithProcess ? DocumentStatus.PROCESSED : DocumentStatus.NEW;
 
                 var asyncHelper = new AsyncCallHelper<DocumentValidationResult>(MainFormInstance.MainForm);
                 // Save fails both when the call itself fails and when the server answers with an
@@ -510,10 +511,9 @@ namespace Brarovo.UI.Invoices
         {
             // Remembered values seed the next new document in SetInvoiceDataToModel.
             Config.LastInvoiceDate = invoiceModel.InvoiceDate;
-            if (invoiceModel.UseDefaultStore)
+            if (invoiceModel.UseDefaultStore && invoiceModel.DefaultStore != null)
             {
-                // Assumes DefaultStore is set whenever UseDefaultStore is true; a null store here
-                // would throw.
+                // Only a selected default store is remembered.
                 Config.LastInvoiceStoreId = invoiceModel.DefaultStore.Id;
             }
             Config.Save();
@@ -549,14 +549,12 @@ namespace Brarovo.UI.Invoices
                 {
                     if (DocumentNumbers.ApplyDocumentNumberIfEmpty(this, invoiceValidResult.OtherSuggestedNumber))
                     {
-                        // Must be set before the recursive SaveDocument, because
-                        // BeforeSaveDocument reads it at the start of that call.
+                        // The nested validation below resets this flag on every path.
                         ignoreNextReprocessMessage = true;
-                        // Re-entrant save: a suggested number was applied, so the whole
-                        // SaveDocument runs again from the start with the new number. The flag
-                        // suppresses the reprocess confirmation in that nested call so the user is
-                        // not asked twice. The outer call then returns the nested result directly.
-                        return SaveDocument();
+                        // A suggested number was applied, so it is copied to the document and
+                        // validated again; the caller then sends the document to the server once.
+                        invoice.DocumentNumber = invoiceModel.InvoiceNumber;
+                        return ControllerInvoiceValidation(invoice);
                     }
 
                     DialogResult validationResult = DocumentNumbers.ShowValidationMessageBox(
@@ -567,7 +565,8 @@ namespace Brarovo.UI.Invoices
                     {
                         invoiceModel.InvoiceNumber = invoiceValidResult.OtherSuggestedNumber;
                         ignoreNextReprocessMessage = true;
-                        return SaveDocument();
+                        invoice.DocumentNumber = invoiceModel.InvoiceNumber;
+                        return ControllerInvoiceValidation(invoice);
                     }
                     // Any answer other than Yes or Cancel keeps the current number and continues
                     // with the remaining checks.
@@ -603,8 +602,8 @@ namespace Brarovo.UI.Invoices
                     }
                 }
             }
-            // invoice.Status was already set from WithProcess in SaveDocument, so this dialog is
-            // reached only when the status is PROCESSED while WithProcess is false.
+            // invoice.Status is set from WithProcess in SaveDocument only after this validation, so
+            // this dialog is reached when the status is PROCESSED while WithProcess is false.
             if (invoice.Status == DocumentStatus.PROCESSED && (!invoiceModel.WithProcess))
             {
                 DialogResult message = GuiUtil.ShowConfirmationDialog(MainFormInstance.MainForm, Resources.AbstractInvoiceControllerSaveProcessDoc, Resources.WarningMessageCaption, Resources.AbstractInvoiceControllerSaveCaption);
