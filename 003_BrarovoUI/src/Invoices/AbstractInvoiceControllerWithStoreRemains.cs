@@ -94,8 +94,8 @@ namespace Brarovo.UI.Invoices
         }
 
         /// <summary>
-        /// Does nothing until the balance is loaded; a line without product or store has its after
-        /// value zeroed, while its before value is left as it was.
+        /// Does nothing until the balance is loaded; a line without product or store has its before
+        /// value zeroed.
         /// </summary>
         protected virtual void CalculateStoreProductRemainsBefore(AbstractInvoiceRecord record)
         {
@@ -107,7 +107,7 @@ namespace Brarovo.UI.Invoices
                 }
                 else
                 {
-                    record.RemainsAfter = 0;
+                    record.RemainsBefore = 0;
                 }
             }
         }
