@@ -43,15 +43,15 @@ namespace Brarovo.UI.src.Invoices.Validation.GridCellValidation
 		    {
 		        return ValidationResult.SuccessfulValidation;
             }
+		    if (record.SupplierPriceItems.Any() && record.SupplierProduct == null)
+		    {
+                return ValidationResult.SuccessfulValidation; // в тех случаях, когда мы сопоставляем с товаром прайса не ищем тары.
+		    }
+
             // The supplier list is matched by supplier product, the independent list by native
             // product.
             var hasSupplierPrice = record.SupplierPriceItems.Any(si => si.SupplierProduct.Equals(record.SupplierProduct));
             var hasNativePrice = record.IndependentPriceItems.Any(item => item.NativeProduct.Equals(record.Product));
-
-		    if (hasSupplierPrice && record.SupplierProduct == null)
-		    {
-                return ValidationResult.SuccessfulValidation; // в тех случаях, когда мы сопоставляем с товаром прайса не ищем тары.
-		    }
 
 		    if (!hasSupplierPrice && !hasNativePrice)
 		    {
