@@ -549,9 +549,9 @@ namespace Brarovo.UI.Invoices.Views
                 return false;
             }
 
-            // With no visible rows only the header controls have been checked, and the document is
-            // allowed to save.
-            if (gridViewInvoice.RowCount <= 0)
+            // With no rows in the data source only the header controls have been checked, and the
+            // document is allowed to save.
+            if (controller.DataSource.Count <= 0)
             {
                 return true;
             }
