@@ -16,6 +16,7 @@ namespace Brarovo.UI
         /// </summary>
         public IssueMoneyForm()
         {
+            InitializeComponent();
             // The outgoing transaction model pairs this form with OUTGOING_CASH_ORDER; a mismatch
             // would list the wrong transaction types.
             this.rcType.Properties.DataModel = BrarovoCompletionModels.INSTANCE.GetOutTransaction();
