@@ -177,6 +177,7 @@ namespace Brarovo.UI
       payrollsList.AddRange(PayrollDocManager.GetBriefPayrollList().Where(
                               rec => !rec.Deleted && rec.Department.Equals(department)));
       cbxPayrolls.Refresh();
+      cbxPayrolls.Enabled = payroll == null;
       SelectDefaultPayroll();
     }
 
@@ -297,7 +298,7 @@ namespace Brarovo.UI
       }
 
       // Проверка ввода и заполнения дат
-      if (ClosePeriodUtil.IsInClosePeriod((DateTime)datePayDate.EditValue, department))
+      if (!(datePayDate.EditValue is DateTime) || ClosePeriodUtil.IsInClosePeriod((DateTime)datePayDate.EditValue, department))
       {
         GuiUtil.ShowErrorMessage(this, string.Format(GuiCommon.Properties.Resources.NotCorrectPeriodDateErrorText, ClosePeriodUtil.GetClosePeriodEndDate(department)));
         return false;

@@ -114,5 +114,20 @@ namespace Finance.Tests
             Assert.False(Run<PayAdvanceForm>(dialog => { }, out stayedOpen));
             Assert.True(stayedOpen);
         }
+
+        [Fact]
+        public void MoneyIssuedWithItsPayDateClearedIsRefused()
+        {
+            // Payrolls other tests stored without a department (the payroll editor always gives one) are left out.
+            Brarovo.UI.src.Payroll.PayrollDocManager.GetBriefPayrollList().RemoveAll(payroll => payroll.Department == null);
+            bool stayedOpen;
+            Assert.False(Run<IssueMoneyMultiUser>(dialog =>
+            {
+                ScreenSetup.Field<Brarovo.UI.Common.BrarovoCorporativeObjectsChooser>(dialog, "dropDownDepartment")
+                    .CheckDepartment(Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First());
+                ScreenSetup.Field<DevExpress.XtraEditors.BaseEdit>(dialog, "datePayDate").EditValue = null;
+            }, out stayedOpen));
+            Assert.True(stayedOpen);
+        }
     }
 }
