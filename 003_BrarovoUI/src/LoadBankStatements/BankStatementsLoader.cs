@@ -81,14 +81,14 @@ namespace Brarovo.UI.LoadBankStatements
                     Log.InfoFormat("Expected version: {0}.{1}; Current version: {2}; Line: {3}", ProtocolMajorVersion, ProtocolMinorVersion, version, (currentLineNumber));
                 }
                 currentLineNumber++;
-                // A missing third line or one without '=' gives null here, and the Equals call
-                // below then throws a NullReferenceException rather than the format exception.
+                // A missing third line or one without '=' gives null here, which matches neither
+                // encoding below and so leads to the format exception.
                 var encodingString = GetPropertyValueFromLine(streamReader.ReadLine());
-                if (encodingString.Equals("Windows", StringComparison.InvariantCultureIgnoreCase))
+                if ("Windows".Equals(encodingString, StringComparison.InvariantCultureIgnoreCase))
                 {
                     fileEncoding = Encoding.GetEncoding("windows-1251");
                 }
-                else if (encodingString.Equals("DOS", StringComparison.InvariantCultureIgnoreCase))
+                else if ("DOS".Equals(encodingString, StringComparison.InvariantCultureIgnoreCase))
                 {
                     fileEncoding = Encoding.GetEncoding("cp866");
                 }
@@ -242,14 +242,20 @@ namespace Brarovo.UI.LoadBankStatements
 
         private bool CheckVersion(string version)
         {
-            // Convert.ToInt32 throws on non-numeric parts such as "1.x". Any parts after the first
+            // Non-numeric parts such as "1.x" fail the check. Any parts after the first
             // two are ignored, so "1.1.5" passes the check.
+            if (version == null)
+            {
+                return false;
+            }
             var versions = version.Split('.');
             if (versions.Length > 1)
             {
-                var majorVersionInFile = Convert.ToInt32(versions[0]);
-                var minorVersionInFile = Convert.ToInt32(versions[1]);
-                return majorVersionInFile == ProtocolMajorVersion && minorVersionInFile == ProtocolMinorVersion;
+                int majorVersionInFile;
+                int minorVersionInFile;
+                return int.TryParse(versions[0], out majorVersionInFile)
+                    && int.TryParse(versions[1], out minorVersionInFile)
+                    && majorVersionInFile == ProtocolMajorVersion && minorVersionInFile == ProtocolMinorVersion;
             }
             return false;
         }
