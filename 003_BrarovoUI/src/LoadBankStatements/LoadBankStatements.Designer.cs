@@ -24,6 +24,7 @@ namespace Brarovo.UI.LoadBankStatements {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LoadBankStatements));
             Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory defaultMenuItemsFactory1 = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
@@ -41,7 +42,7 @@ namespace Brarovo.UI.LoadBankStatements {
             this.columnReadyToLoad = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnStatus = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.cmbStatus = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-            this.imageCollection = new DevExpress.Utils.ImageCollection();
+            this.imageCollection = new DevExpress.Utils.ImageCollection(this.components);
             this.columnPaymentDirection = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnPymentNumber = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnPaymentDate = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
@@ -64,13 +65,13 @@ namespace Brarovo.UI.LoadBankStatements {
             this.cmbConceptions = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.columnCashFlowCategory = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.completionCashFlowCategories = new Brarovo.UI.Common.RepositoryItemBrarovoCompletion();
-            this.toolTipController = new DevExpress.Utils.ToolTipController();
+            this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barButtonEditCommonParams = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonLoadFromClosedPeriod = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonDistribute = new DevExpress.XtraBars.BarButtonItem();
-            this.popupMenu = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.tlpHeader.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.buttonEditFilePath.Properties)).BeginInit();
             this.tlpFooter.SuspendLayout();
