@@ -439,13 +439,14 @@ namespace Brarovo.UI.LoadBankStatements
 			var operationStatus = record.Status;
 			// Rows in Ready or Error can still be edited. Invalid and Loaded rows get every editor
 			// disabled.
-			if (operationStatus == BankStatementOperation.OperationStatus.Ready || operationStatus == BankStatementOperation.OperationStatus.Error) return;
+			var isEditable = operationStatus == BankStatementOperation.OperationStatus.Ready || operationStatus == BankStatementOperation.OperationStatus.Error;
 
 			// These are the shared repository items of the columns, so this state holds until the
 			// next focus change re-evaluates it.
-			cmbDepartment.Enabled = cmbConceptions.Enabled = completionAccounts.Enabled
+			cmbDepartment.Enabled &= isEditable;
+			cmbConceptions.Enabled = completionAccounts.Enabled
 				= completionCorrAccounts.Enabled = completionCashFlowCategories.Enabled = cmbBraratroDocumentNumbers.Enabled
-				= completionBraratroCounterparts.Enabled = memoComment.Enabled = false;
+				= completionBraratroCounterparts.Enabled = memoComment.Enabled = isEditable;
 		}
 		
 		private void Department_Updated(Department sender, EntityEventType e)
@@ -1111,8 +1112,8 @@ namespace Brarovo.UI.LoadBankStatements
 			var openDate = ClosePeriodUtil.GetOpenPeriodDateForCurrentUser(departments);
 			dateFrom = dateFrom ?? openDate??DateTime.Now;
 			var updateAll = false;
-			// A full reload gives every counterparty an empty entry first, so the indexers below
-			// find a key for each counterparty returned.
+			// Every counterparty asked gets an empty entry first, so one the reply leaves out has
+			// no documents left to offer.
 			if (counteragents == null){
 				updateAll = true;
 				counteragents = EntityManager.INSTANCE.GetAllNotDeleted<User>().Where(LoadBankStatementsHelper.IsSuitableCounterpartType).ToList();
@@ -1127,11 +1128,11 @@ namespace Brarovo.UI.LoadBankStatements
 				{
 					this.incomingUnpaidUserDocuments.Clear();
 					this.outgoingUnpaidUserDocuments.Clear();
-					foreach (var counteragent in counteragents)
-					{
-						this.incomingUnpaidUserDocuments.Add(counteragent, new AbstractInvoiceDocumentDict());
-						this.outgoingUnpaidUserDocuments.Add(counteragent, new AbstractInvoiceDocumentDict());
-					}
+				}
+				foreach (var counteragent in counteragents)
+				{
+					this.incomingUnpaidUserDocuments[counteragent] = new AbstractInvoiceDocumentDict();
+					this.outgoingUnpaidUserDocuments[counteragent] = new AbstractInvoiceDocumentDict();
 				}
 				
 				foreach (var resultByCounteragent in asyncHelper.Value)
@@ -1151,18 +1152,9 @@ namespace Brarovo.UI.LoadBankStatements
 						}
 					}
 
-					// A direction with no documents in the reply keeps its earlier cached entries.
-					if (incomingDocuments.Any())
-					{
-						this.incomingUnpaidUserDocuments[resultByCounteragent.Key].Clear();
-						this.incomingUnpaidUserDocuments[resultByCounteragent.Key].AddRange(incomingDocuments);
-					}
-
-					if (outgoingDocuments.Any())
-					{
-						this.outgoingUnpaidUserDocuments[resultByCounteragent.Key].Clear();
-						this.outgoingUnpaidUserDocuments[resultByCounteragent.Key].AddRange(outgoingDocuments);
-					}
+					// Each direction is replaced by the reply, so documents no longer returned are dropped.
+					this.incomingUnpaidUserDocuments[resultByCounteragent.Key] = incomingDocuments;
+					this.outgoingUnpaidUserDocuments[resultByCounteragent.Key] = outgoingDocuments;
 				}
 			}
 		}
