@@ -470,9 +470,15 @@ namespace Brarovo.UI.LocalTaxes.Editor
                 else if (e.IsSetData)
                 {
                     bool isActive;
-                    // The value may arrive as a bool or as a CheckState. Anything that does not
-                    // parse as a bool, such as Indeterminate, is ignored.
-                    if (!bool.TryParse(e.Value.ToString(), out isActive))
+                    // The value may arrive as a bool or as a CheckState. Indeterminate, and
+                    // anything else that does not parse as a bool, is ignored.
+                    if (e.Value is CheckState)
+                    {
+                        if ((CheckState)e.Value == CheckState.Indeterminate)
+                            return;
+                        isActive = (CheckState)e.Value == CheckState.Checked;
+                    }
+                    else if (e.Value == null || !bool.TryParse(e.Value.ToString(), out isActive))
                         return;
 
                     if (record.Department == null)
