@@ -37,6 +37,7 @@ namespace Brarovo.UI.LocalTaxes
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LocalTaxGrid));
+            this.components = new System.ComponentModel.Container();
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.buttonRefresh = new Brarovo.Framework.UI.Common.ActiveButton();
             this.excelExportControl = new Brarovo.UI.Common.ExcelExportControl();
@@ -47,19 +48,19 @@ namespace Brarovo.UI.LocalTaxes
             this.columnDeleted = new DevExpress.XtraGrid.Columns.GridColumn();
             this.columnDateModified = new DevExpress.XtraGrid.Columns.GridColumn();
             this.columnDateCreated = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.imageCollection = new DevExpress.Utils.ImageCollection();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.imageCollection = new DevExpress.Utils.ImageCollection(this.components);
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barButtonItemOpen = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemCreate = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemDelete = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemRestore = new DevExpress.XtraBars.BarButtonItem();
             this.repositoryItemImageComboBox = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-            this.toolTipController = new DevExpress.Utils.ToolTipController();
+            this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
             this.buttonOpen = new DevExpress.XtraEditors.SimpleButton();
             this.checkEditShowDeleted = new DevExpress.XtraEditors.CheckEdit();
             this.buttonCreate = new DevExpress.XtraEditors.SimpleButton();
             this.buttonDelete = new DevExpress.XtraEditors.SimpleButton();
-            this.popupMenu = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.tableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).BeginInit();
