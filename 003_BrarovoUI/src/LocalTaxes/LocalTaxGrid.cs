@@ -317,7 +317,7 @@ namespace Brarovo.UI.LocalTaxes
         {
             // The row is fetched by list source index because the filter runs before visible row
             // handles are assigned.
-            var record = gridView.GetRow<LocalTaxGridRecord>(e.ListSourceRow);
+            var record = records[e.ListSourceRow];
             if (record == null)
             {
                 return;
