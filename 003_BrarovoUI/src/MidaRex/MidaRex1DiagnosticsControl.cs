@@ -61,10 +61,10 @@ namespace Brarovo.UI.MidaRex
             {
                 // The user cannot cancel this task from the UI.
                 context.DisableUiCancellation();
-                // ContinueWith runs even when the task fails, so DisplayResults may then read a
-                // null or stale model.
+                // ContinueWith runs even when the task fails, so results are only shown when the
+                // task succeeded and a model is available.
                 model = controller.PerformRefreshStatus();
-            }).ContinueWith(_ => DisplayResults(), System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
+            }).ContinueWith(t => { if (!t.IsFaulted && model != null) DisplayResults(); }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
         }
     }
 }
