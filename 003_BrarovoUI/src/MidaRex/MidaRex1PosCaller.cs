@@ -38,12 +38,13 @@ namespace Brarovo.UI.MidaRex
         {
             // A blank address gives null, which callers treat the same as an unreachable POS.
             if (string.IsNullOrWhiteSpace(posAddress)) return null;
-            var client = GetChannelFactory<IQuarimexPosConfigurationService>(posAddress).CreateChannel();
+            var factory = GetChannelFactory<IQuarimexPosConfigurationService>(posAddress);
+            var client = factory.CreateChannel();
             var channel = (IChannel)client;
-            channel.Open();
             var success = false;
             try
             {
+                channel.Open();
                 var result = client.Ping();
                 // Close is attempted only on a channel that is not faulted; every other path
                 // leaves success false and the finally block aborts.
@@ -63,6 +64,7 @@ namespace Brarovo.UI.MidaRex
             finally
             {
                 if (!success) channel.Abort();
+                factory.Abort();
             }
         }
 
@@ -72,12 +74,13 @@ namespace Brarovo.UI.MidaRex
         public static bool ForceSync(string posAddress)
         {
             if (string.IsNullOrWhiteSpace(posAddress)) return false;
-            var client = GetChannelFactory<IQuarimexPosConfigurationService>(posAddress).CreateChannel();
+            var factory = GetChannelFactory<IQuarimexPosConfigurationService>(posAddress);
+            var client = factory.CreateChannel();
             var channel = (IChannel)client;
-            channel.Open();
             var success = false;
             try
             {
+                channel.Open();
                 client.ForceSynchronize();
                 if (channel.State != CommunicationState.Faulted)
                 {
@@ -92,6 +95,7 @@ namespace Brarovo.UI.MidaRex
             finally
             {
                 if (!success) channel.Abort();
+                factory.Abort();
             }
             // True only when the call finished and the channel closed cleanly.
             return success;
