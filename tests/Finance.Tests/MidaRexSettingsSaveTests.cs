@@ -98,6 +98,17 @@ namespace Finance.Tests
             }
         }
 
+        [Fact]
+        public void BlankPortsAreSavedAsNoPort()
+        {
+            var model = new MidaRex1SettingsModel { UseDefaultMqCredentials = false, MqPort = "", PosServerLocationCallCenter = MidaRex1PosServerLocation.MANUAL, PosServerAddressCallCenter = "http://pos.example:9000", PosServerPortCallCenter = "" };
+
+            var settings = model.UpdateEntity(new MidaRex1Settings(Guid.NewGuid()));
+
+            Assert.Null(settings.MqPort);
+            Assert.Equal("http://pos.example:9000/", settings.PosServerAddressCallCenter);
+        }
+
         /// <summary>Saves the settings through the setup service and waits until the cache holds a record that passes the check.</summary>
         private static void Save(MidaRex1Settings settings, Func<MidaRex1Settings, bool> saved)
         {

@@ -33,9 +33,9 @@ namespace Brarovo.UI.MidaRex
                 settings.MqHost = record.MqHost;
                 settings.MqLogin = record.MqLogin;
                 settings.MqPassword = record.MqPassword;
-                // int.Parse throws on an empty or non-numeric port, so custom credentials need a
-                // valid port before saving.
-                settings.MqPort = int.Parse(record.MqPort);
+                // An empty port is stored as no port; int.Parse throws on a non-numeric port, so
+                // custom credentials need a valid port before saving.
+                settings.MqPort = string.IsNullOrEmpty(record.MqPort) ? (int?)null : int.Parse(record.MqPort);
                 settings.MqProtocol = record.MqProtocol;
             }
             settings.PosServerLocationCallCenter = record.PosServerLocationCallCenter;
@@ -112,7 +112,11 @@ namespace Brarovo.UI.MidaRex
             }
             try
             {
-                var uriBuilder = new UriBuilder(new Uri(posServerAddress)) { Port = int.Parse(posServerPort) };
+                var uriBuilder = new UriBuilder(new Uri(posServerAddress));
+                if (!string.IsNullOrEmpty(posServerPort))
+                {
+                    uriBuilder.Port = int.Parse(posServerPort);
+                }
                 return uriBuilder.ToString();
             }
             catch (UriFormatException ex)
