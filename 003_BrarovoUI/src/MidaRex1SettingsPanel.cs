@@ -195,8 +195,14 @@ namespace Brarovo.UI
                 var address = new Uri(settings.MainServerAddress);
                 response = BraratroBizCaller.HandleMidaRexRequest(service => service.GetMarketingCampaigns(request), address);
             }
+            catch (UriFormatException)
+            {
+                GuiUtil.ShowErrorMessage(MainFormInstance.MainForm, Properties.Resources.BadServerAddress);
+                return;
+            }
             catch (Exception)
             {
+                // HandleMidaRexRequest has already shown the failed request.
                 return;
             }
 
