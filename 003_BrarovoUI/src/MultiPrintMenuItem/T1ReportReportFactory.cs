@@ -12,11 +12,11 @@ namespace Brarovo.UI.MultiPrintMenuItem
     public sealed class T1ReportReportFactory : AbstractDocumentPrinterFactory
     {
         /// <summary>
-        /// Documents that are not invoices return null, so no printer is created for them.
+        /// Documents that are not outgoing invoices return null, so no printer is created for them.
         /// </summary>
         protected override IPrintTemplateContainer CreateReportPrinter(AbstractDocument document)
         {
-            var invoice = document as AbstractInvoiceDocument;
+            var invoice = document as OutgoingInvoice;
             if (invoice != null) {
                 return CreateT1TemplateContainer(invoice);
             }
@@ -52,8 +52,7 @@ namespace Brarovo.UI.MultiPrintMenuItem
                                 r.InPrice))
                     .ToList();
 
-            // The cast throws InvalidCastException for invoices that are not OutgoingInvoice, even
-            // though the type check above accepts any invoice.
+            // The type check above lets only OutgoingInvoice reach here, so the cast holds.
             var deliveryAddress = ((OutgoingInvoice)invoice).GetDeliveryAddress();
             var properties = new T1TemplateProperties(
                 PrintTemplateHeaderSettingsHelper.Create(stores), 
