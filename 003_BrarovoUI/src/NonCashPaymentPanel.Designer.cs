@@ -119,6 +119,7 @@ namespace Brarovo.UI
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NonCashPaymentPanel));
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject2 = new DevExpress.Utils.SerializableAppearanceObject();
@@ -142,7 +143,7 @@ namespace Brarovo.UI
             this.rcAdvanceAccount = new Brarovo.UI.Common.BrarovoCompletion();
             this.lblEpitomeCategoryMapping = new DevExpress.XtraEditors.LabelControl();
             this.gridAccountingCategory = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid();
-            this.contextMenuActions = new System.Windows.Forms.ContextMenuStrip();
+            this.contextMenuActions = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripDeleteItem = new System.Windows.Forms.ToolStripMenuItem();
             this.gridViewAccountingCategory = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colAccountingCategory = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -199,7 +200,7 @@ namespace Brarovo.UI
             this.lblNDS = new DevExpress.XtraEditors.LabelControl();
             this.lblDeliveryNumberTempate = new DevExpress.XtraEditors.LabelControl();
             this.txtDeliveryNumberTempate = new DevExpress.XtraEditors.TextEdit();
-            this.toolTipDeliveryNumber = new DevExpress.Utils.ToolTipController();
+            this.toolTipDeliveryNumber = new DevExpress.Utils.ToolTipController(this.components);
             this.lblDeliveryNumberLocation = new DevExpress.XtraEditors.LabelControl();
             this.cmbDeliveryNumberLocation = new DevExpress.XtraEditors.ComboBoxEdit();
             ((System.ComponentModel.ISupportInitialize)(this.ceExternalSystem.Properties)).BeginInit();
