@@ -999,7 +999,7 @@ namespace Brarovo.UI
                 {
                     // With no VAT selected, the rate stays 0.
                     decimal ndsValue = default;
-                    if (cmbNDS.EditValue != null)
+                    if (authType.HaveActivationProduct && cmbNDS.EditValue != null)
                     {
                         // The rate must parse and lie between 0 and 100 inclusive; for example, 20
                         // passes and 120 is rejected.
@@ -1011,7 +1011,8 @@ namespace Brarovo.UI
                     }
                     // Rate and account are written to the shared PaymentSystem entity, not to the
                     // payment type.
-                    authType.PaymentSystem.NdsPercent = ndsValue;
+                    if (authType.HaveActivationProduct)
+                        authType.PaymentSystem.NdsPercent = ndsValue;
 
                     if (authType.HaveAdvanceAccount && this.rcAdvanceAccount.EditValue == null)
                     {
@@ -1279,9 +1280,10 @@ namespace Brarovo.UI
 
         private void SetParentForm(PaymentTypeForm parent)
         {
+            if (parentForm != null)
+                parentForm.CombinableChanged -= parentForm_CombinableChanged;
             parentForm = parent;
-            // Subscribes on every SetData call; each call on the same parent adds one more
-            // subscription.
+            // Subscribes on every SetData call; any earlier subscription is removed first.
             parentForm.CombinableChanged += parentForm_CombinableChanged;
         }
 
@@ -1483,6 +1485,7 @@ namespace Brarovo.UI
         {
             // Stored values are cut to int for the grid; for example, 3.7 is shown as 3.
             var records = dict.Select(d => new AccountMappingRecord(EntityManager.INSTANCE.Get<AccountingCategory>(d.Key), (int)d.Value));
+            listAccountMapping.Clear();
             listAccountMapping.AddRange(records);
 
             gridAccountingCategory.RefreshDataSource();
