@@ -318,10 +318,10 @@ namespace Brarovo.UI
 				if (revenuePercent)
 				{
 					// With N meta entries and percentages on, data columns fill indexes 2 to 2N+1,
-					// so the two trailing columns are 2N+1 and 2N+2. For N=3 that is 7 and 8, each
+					// so the two trailing columns are 2N+2 and 2N+3. For N=3 that is 8 and 9, each
 					// given its own band.
-					BandedGridColumn bandedGridColumn1 = reportControl.MainView.Columns[columnsMetaInformation.Count * 2 + 2];
-					BandedGridColumn bandedGridColumn2 = reportControl.MainView.Columns[columnsMetaInformation.Count * 2 + 1];
+					BandedGridColumn bandedGridColumn1 = reportControl.MainView.Columns[columnsMetaInformation.Count * 2 + 3];
+					BandedGridColumn bandedGridColumn2 = reportControl.MainView.Columns[columnsMetaInformation.Count * 2 + 2];
 					GridBand gridBand3 = reportControl.MainView.Bands[2].Children.AddBand(bandedGridColumn2.Caption);
 					GridBand gridBand4 = reportControl.MainView.Bands[2].Children.AddBand(bandedGridColumn1.Caption);
 					gridBand3.Columns.Add(bandedGridColumn2);
@@ -378,7 +378,7 @@ namespace Brarovo.UI
 							// Headers are struck out for deleted conceptions only from the
 							// conception level inward.
 							x.Dictionary[y].AppearanceHeader.StrikeOutIf(
-								(y.Conception != null && y.Conception.Deleted) && i - 1 >= conceptionIndex && i != -1);
+								(y.Conception != null && y.Conception.Deleted) && i - 1 >= conceptionIndex && conceptionIndex != -1);
 							return new {x.Dictionary, Structure = y};
 						}
 						).Dictionary;
