@@ -123,6 +123,7 @@ namespace Brarovo.UI
 			}
 
 			payrollsList.Clear();
+			cbxPayrolls.Enabled = true;
 			var payrolls = PayrollDocManager.GetBriefPayrollList();
 			// Only payrolls of the chosen department that are not deleted are listed. The list
 			// object is refilled in place because the lookup keeps a reference to it as its data
@@ -228,9 +229,8 @@ namespace Brarovo.UI
 			}
 
 			// The closed-period check needs a department, so it runs only after the department
-			// check; the date is cast without a null check and relies on the editor holding a
-			// value.
-			if(ClosePeriodUtil.IsInClosePeriod((DateTime)dateAdvancePayDate.EditValue, department))
+			// check; a cleared date is refused like one in the closed period.
+			if(!(dateAdvancePayDate.EditValue is DateTime) || ClosePeriodUtil.IsInClosePeriod((DateTime)dateAdvancePayDate.EditValue, department))
 			{
 				GuiUtil.ShowErrorMessage(this, string.Format(GuiCommon.Properties.Resources.NotCorrectPeriodDateErrorText, ClosePeriodUtil.GetClosePeriodEndDate(department)));
 				return false;
