@@ -90,7 +90,7 @@ namespace Brarovo.UI
 					new DevExpress.XtraEditors.Controls.RadioGroupItem(
 						1, Resources.PayInOutTypeFormSurgeryWithdrawal),
 					new DevExpress.XtraEditors.Controls.RadioGroupItem(
-                        null, Resources.PayInOutTypeFormSurgeryRevenueWithdrawal),
+                        2, Resources.PayInOutTypeFormSurgeryRevenueWithdrawal),
 				});
 
 		    // These labels hold format placeholders that are filled in at runtime.
