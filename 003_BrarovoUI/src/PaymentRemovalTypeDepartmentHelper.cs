@@ -148,7 +148,7 @@ namespace Brarovo.UI
 
             // Departments hidden by the working filter must not be lost on save: links outside the
             // filter are kept, and links inside it follow the user's choice.
-            if (currentDepartments != null)
+            if (currentDepartments != null && !(VisualConfiguration.INSTANCE.IsChain && outDepartments == null))
             {
                 var filterDepartments = MultiDepartments.Instance.WorkingDepartments.ToList();
                 if (outDepartments == null)
