@@ -207,7 +207,7 @@ namespace Brarovo.UI.PaymentSchedule
 
         private void HideAccountsWithoutDocuments()
         {
-            if (!checkEditHideAccounts.Checked)
+            if (model == null)
             {
                 return;
             }
@@ -232,8 +232,8 @@ namespace Brarovo.UI.PaymentSchedule
                         // documents.
                         if (hasNonScheduledItems && (!record.Balance.HasValue || record.Balance == 0))
                         {
-                            // The method returned early when the box is unchecked, so this always
-                            // hides the account row and its direct children.
+                            // This hides the account row and its direct children when the box is
+                            // checked, and shows them again when it is unchecked.
                             node.Visible = !checkEditHideAccounts.Checked;
                             node.Nodes.ForEach(n => n.Visible = !checkEditHideAccounts.Checked);
                         }
@@ -675,17 +675,17 @@ namespace Brarovo.UI.PaymentSchedule
             {
                 // Weekend and today fills are both drawn. When a day is both, today's fill is
                 // drawn second and wins.
-                e.Graphics.FillRectangle(new SolidBrush(Color.LemonChiffon), e.Bounds);
+                e.Graphics.FillRectangle(Brushes.LemonChiffon, e.Bounds);
                 e.Graphics.DrawString(e.Caption, e.Appearance.Font,
-                    new SolidBrush(Color.Black), e.CaptionRect, e.Appearance.GetStringFormat());
+                    Brushes.Black, e.CaptionRect, e.Appearance.GetStringFormat());
                 e.Handled = true;
             }
 
             if (column.IsToday)
             {
-                e.Graphics.FillRectangle(new SolidBrush(Color.DarkCyan), e.Bounds);
+                e.Graphics.FillRectangle(Brushes.DarkCyan, e.Bounds);
                 e.Graphics.DrawString(e.Caption, e.Appearance.Font,
-                    new SolidBrush(Color.Black), e.CaptionRect, e.Appearance.GetStringFormat());
+                    Brushes.Black, e.CaptionRect, e.Appearance.GetStringFormat());
                 e.Handled = true;
             }
         }
@@ -907,7 +907,7 @@ namespace Brarovo.UI.PaymentSchedule
             FinanceCommonInstance.INSTANCE.OpenCashBook(
                 (Account)record.Entity,
                 PaymentScheduleHelper.GetLoadFromDate(model.DateFrom, model.DateTo, true),
-                model.DateFrom.AddDays(1).AddMinutes(-1));
+                model.DateTo.AddDays(1).AddMinutes(-1));
         }
 
         private void barButtonItemExpandCollapse_ItemClick(object sender, ItemClickEventArgs e)
