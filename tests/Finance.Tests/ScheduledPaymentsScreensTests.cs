@@ -126,6 +126,27 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void APaymentFromAnAccountToItselfStandsOnceWithItsOffset()
+        {
+            var safe = new Account(Guid.NewGuid(), new LocalizableValue("Office safe"), AccountType.CASH);
+            FinanceServer.Store(safe);
+            FinanceServer.WaitFor<Account>(safe.Id);
+            var payment = new AbstractScheduledPayment(Guid.NewGuid()) { PaymentType = ScheduledPaymentType.SCHEDULED_OUTGOING_PAYMENT, Name = "PR-SAFE", Sum = 40m, DueDate = DateTime.Today,
+                Department = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First(), ExpenseAccount = safe, WriteoffAccount = safe };
+            ServiceClientFactory.ScheduledPaymentService.SaveScheduledPayment(payment).CallSync();
+
+            var manager = (PaymentScheduleManagerControl)new TypedTabPage<PaymentScheduleManagerControl>("Schedule").CreateControl();
+            var accounts = ScreenSetup.Field<AccountScheduleControl>(manager, "accountScheduleControl");
+            foreach (var item in ScreenSetup.Field<DevExpress.XtraEditors.CheckedComboBoxEdit>(accounts, "checkedComboBoxConceptions").Properties.Items)
+                item.CheckState = CheckState.Unchecked;
+            ScreenSetup.Field<DevExpress.XtraEditors.CheckedComboBoxEdit>(accounts, "checkedComboBoxAccounts").CheckAll();
+            accounts.GetType().GetMethod("buttonRefresh_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(accounts, new object[] { null, EventArgs.Empty });
+
+            var model = ScreenSetup.Field<AccountScheduleModel>(accounts, "model");
+            Assert.Equal(2, model.DataSource.Count(r => r.Type == AccountScheduleRecordType.Document && r.Document.Entity.Id == payment.Id));
+        }
+
+        [Fact]
         public void AnUnpaidSupplierInvoiceWithoutConceptionShowsOnBothScheduleTabs()
         {
             var department = Brarovo.Framework.Data.EntityManager.INSTANCE.GetAllNotDeleted<Department>().First();

@@ -383,10 +383,10 @@ namespace Brarovo.UI.PaymentSchedule
             if (paymentsData.First().Entity is AbstractScheduledPayment)
             {
                 // A payment whose expense and write-off accounts are both this account falls into
-                // two groups. This lets CreateDocumentInverseIfNeed give the offsetting row.
+                // one group. CreateDocumentInverseIfNeed gives the offsetting row.
                 groupsForResult.AddRange(paymentsDataForGrouping.Where(payment => Equals(((AbstractScheduledPayment)payment.Entity).ExpenseAccount, currentAccount))
                                                                 .GroupBy(payment => new PaymentAggregationKey(payment, paymentScheduleFields)));
-                groupsForResult.AddRange(paymentsDataForGrouping.Where(payment => Equals(((AbstractScheduledPayment)payment.Entity).WriteoffAccount, currentAccount))
+                groupsForResult.AddRange(paymentsDataForGrouping.Where(payment => Equals(((AbstractScheduledPayment)payment.Entity).WriteoffAccount, currentAccount) && !Equals(((AbstractScheduledPayment)payment.Entity).ExpenseAccount, currentAccount))
                                                                 .GroupBy(payment => new PaymentAggregationKey(payment, paymentScheduleFields)));
                 groupsForResult.AddRange(paymentsDataForGrouping.Where(payment => ((AbstractScheduledPayment)payment.Entity).ExpenseAccount == null && ((AbstractScheduledPayment)payment.Entity).WriteoffAccount == null)
                                                                 .GroupBy(payment => new PaymentAggregationKey(payment, paymentScheduleFields)));
