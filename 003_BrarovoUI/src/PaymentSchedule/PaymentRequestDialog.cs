@@ -432,10 +432,10 @@ namespace Brarovo.UI.PaymentSchedule
             var departmentsFromModel = GetAllDepartmentsIfNull(this.model.Departments);
 
             // If some chain departments are unchecked, they are removed from the model's
-            // departments; if every chain department is checked, the checked set is added to the
-            // model's departments.
+            // departments and the checked set is added; if every chain department is checked, the
+            // checked set is added to the model's departments.
             return !departmentsToExclude.IsEmpty() 
-                ? departmentsFromModel.Except(departmentsToExclude) 
+                ? departmentsFromModel.Except(departmentsToExclude).Union(this.Departments) 
                 : departmentsFromModel.Union(this.Departments);
         }
 
