@@ -222,9 +222,11 @@ namespace Brarovo.UI.PaymentSchedule
 
 			try
 			{
-				// All group summaries are dropped and then recreated for each date column added
-				// below.
+				// All group summaries are dropped; the total and missed ones are recreated here and
+				// one is created for each date column added below.
 				gridViewSchedule.GroupSummary.Clear();
+				CreateGroupSummary(columnTotal);
+				CreateGroupSummary(columnMissed);
 				RemoveDateColumns();
 
 				var currentDate = model.DateFrom;
