@@ -337,7 +337,10 @@ namespace Brarovo.UI.PaymentSchedule
 
         private void ScheduledPaymentsControl_ParentChanged(object sender, EventArgs e)
         {
-            excelExportControl.Header = Parent.Text;
+            if (Parent != null)
+            {
+                excelExportControl.Header = Parent.Text;
+            }
         }
 
         private void gridViewPayments_RowCellStyle(object sender, RowCellStyleEventArgs e)
