@@ -204,7 +204,8 @@ namespace Brarovo.UI
 						if (rowIndex >= 0 && rowIndex < records.Count)
 						{
 							Record record = records[rowIndex];
-							DeleteRecord(record);
+							if (!IsPaymentTypeReadOnly(record.PaymentType) && !IsUseInDelivery(record.PaymentType))
+								DeleteRecord(record);
 						}
 					}
 					break;
@@ -214,7 +215,7 @@ namespace Brarovo.UI
 		private void buttonDelete_Click(object sender, EventArgs e)
 		{
 			int rowIndex = gridViewPaymentType.GetDataSourceRowIndex(gridViewPaymentType.FocusedRowHandle);
-			if (rowIndex >= 0 && rowIndex < records.Count)
+			if (rowIndex >= 0 && rowIndex < records.Count && !IsPaymentTypeReadOnly(records[rowIndex].PaymentType) && !IsUseInDelivery(records[rowIndex].PaymentType))
 				DeleteRecord(records[rowIndex]);
 		}
 
