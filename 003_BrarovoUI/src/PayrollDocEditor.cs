@@ -45,7 +45,9 @@ namespace Brarovo.UI {
 		public static void OpenPayrollDocument(Guid payrollId) {
 			var call = ServiceClientFactory.DocumentService.GetDocument(DocumentType.PAYROLL, payrollId);
 			var helper = new AsyncCallHelper<AbstractDocument>();
-			helper.Call(call);
+			if (!helper.Call(call)) {
+				return;
+			}
 			OpenPayrollDocument((Payroll) helper.Value);
 		}
 
@@ -446,7 +448,7 @@ namespace Brarovo.UI {
 			using (FetchEmployeesDialog fetchEmployeesDialog = new FetchEmployeesDialog()) {
 				var department = dropDownDepartment.FirstCheckedDepartmentEntity;
 				var helper = new AsyncCallHelper<Dictionary<User, PaymentStrategy>>();
-				var call = ServiceClientFactory.EmployeesService.GetPaymentStrategiesForDepartment(document.DateTo,
+				var call = ServiceClientFactory.EmployeesService.GetPaymentStrategiesForDepartment(payrollPeriod.DateTo,
 					department);
 				Dictionary<User, PaymentStrategy> collection = new Dictionary<User, PaymentStrategy>();
 				if (helper.Call(call) && helper.Value != null) {
