@@ -32,6 +32,20 @@ namespace Documents.Tests
 		}
 
 		[Fact]
+		public void TheMarkupDialogOpensACurrencyMarkupAsACurrencyMarkup()
+		{
+			var model = new Brarovo.UI.Pricing.PricingOptionsDialogModel(true, Brarovo.UI.Pricing.PricingOptionsDialogModel.PriceKindOption.CostPrice, Brarovo.UI.Pricing.PricingOptionsDialogModel.MarkupKindOption.Fixed, 15m,
+				VatValueSource.Card, null, new RoundRule(RoundMode.UP, 1m), 5m);
+			using (var dialog = new Brarovo.UI.Pricing.PricingOptionsDialog(Brarovo.UI.Pricing.PricingOptionsDialog.VisualMode.MenuChangeDocument, model))
+			{
+				dialog.Show();
+				((DevExpress.XtraEditors.SimpleButton)dialog.GetType().GetField("buttonOK", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+
+				Assert.Equal(Brarovo.UI.Pricing.PricingOptionsDialogModel.MarkupKindOption.Fixed, dialog.Result.MarkupKind);
+			}
+		}
+
+		[Fact]
 		public void TheItemGridTakesTheEditorsWidthBesideTheDepartmentPriceTree()
 		{
 			var id = Guid.NewGuid();

@@ -164,6 +164,11 @@ namespace Brarovo.UI.Pricing
                 cmbMarkup.EditValue = model.MarkupKind == PricingOptionsDialogModel.MarkupKindOption.PercentFromProduct
                     ? UiProperties.PricingOptionsDialogUseMarkUpFromCard
                     : model.CustomMarkup.ToString();
+                if (model.MarkupKind == PricingOptionsDialogModel.MarkupKindOption.Fixed)
+                {
+                    cmbMarkupPercentOrCurrency.EditValue = currencyString;
+                }
+                UpdateMarkupPercentOrCurrencyCombo();
                 // A custom source with no rate shows 0.
                 cmbNds.EditValue = GetCustomNdsValue(model.NdsSource, model.CustomNds ?? 0);
                 textEditPrecision.EditValue = model.RoundRule.Precision;
