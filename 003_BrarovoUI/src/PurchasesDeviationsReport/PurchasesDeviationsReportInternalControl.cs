@@ -782,7 +782,8 @@ namespace Brarovo.UI.PurchasesDeviationsReport
 			this.gridBandDeviation = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
 			this.columnDeviationAmount = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridColumn();
 			this.columnDeviationPercent = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridColumn();
-			this.barManager = new DevExpress.XtraBars.BarManager();
+			this.components = new System.ComponentModel.Container();
+			this.barManager = new DevExpress.XtraBars.BarManager(this.components);
 			this.barButtonItemOpenOrder = new DevExpress.XtraBars.BarButtonItem();
 			this.barButtonItemOpenOutgoingInvoice = new DevExpress.XtraBars.BarButtonItem();
 			this.barButtonItemOpenIncomingInvoice = new DevExpress.XtraBars.BarButtonItem();
@@ -792,7 +793,7 @@ namespace Brarovo.UI.PurchasesDeviationsReport
 			this.bandIncoming = new DevExpress.XtraTreeList.Columns.TreeListBand();
 			this.bandDeviation = new DevExpress.XtraTreeList.Columns.TreeListBand();
 			this.tableLayoutMain = new System.Windows.Forms.TableLayoutPanel();
-			this.popupMenuGrid = new DevExpress.XtraBars.PopupMenu();
+			this.popupMenuGrid = new DevExpress.XtraBars.PopupMenu(this.components);
 			this.tableLayoutFooter = new System.Windows.Forms.TableLayoutPanel();
 			this.colorEditLessThan = new DevExpress.XtraEditors.ColorEdit();
 			this.colorEditMoreThan = new DevExpress.XtraEditors.ColorEdit();
