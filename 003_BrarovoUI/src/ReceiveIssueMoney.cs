@@ -215,6 +215,10 @@ namespace Brarovo.UI
 		private void rcType_EditValueChanged(object sender, EventArgs e)
 		{
 			var type = rcType.EditValue as PayInOutType;
+			if (type == null)
+			{
+				return;
+			}
 
 			// The cash account is overwritten from the type only while it is editable, so a
 			// preset, locked account is kept.
@@ -364,6 +368,8 @@ namespace Brarovo.UI
 
         private void rcAccount_EditValueChanged(object sender, EventArgs e)
         {
+            UpdateCashFlowCategoryAvailability();
+
             // Same rule as for the cash account: the payroll is reset only when the required state
             // changes.
             if (PayrollIsRequired != rcPayrolls.Enabled)
@@ -466,7 +472,7 @@ namespace Brarovo.UI
             {
                 // Any one department whose period is closed for the chosen date rejects the whole
                 // operation.
-                if (ClosePeriodUtil.IsInClosePeriod((DateTime)brarovoDateEdit.EditValue, department))
+                if (!(brarovoDateEdit.EditValue is DateTime) || ClosePeriodUtil.IsInClosePeriod((DateTime)brarovoDateEdit.EditValue, department))
                 {
                     GuiUtil.ShowErrorMessage(this, string.Format(GuiCommon.Properties.Resources.NotCorrectPeriodDateErrorText, ClosePeriodUtil.GetClosePeriodEndDate(department)));
                     return false;

@@ -78,6 +78,23 @@ namespace Finance.Tests
         }
 
         [Fact]
+        public void ClearingTheTransactionTypeLeavesTheDialogOpen()
+        {
+            var tips = new PayInOutType(Guid.NewGuid(), new LocalizableValue("Tips kept"), Other, CounteragentType.NONE, TransactionType.PAYIN, 0m, false) { ChiefAccount = Till };
+            ((IRMSEntityManager)EntityManager.INSTANCE).ApplyUpdate(new PersistedEntity[] { tips });
+
+            using (var form = new RecieveMoneyForm())
+            {
+                form.SheffAccount = Till;
+                form.Show();
+                Field<BaseEdit>(form, "rcType").EditValue = tips;
+                Field<BaseEdit>(form, "rcType").EditValue = null;
+
+                Assert.Same(Other, Field<BaseEdit>(form, "rcAccount").EditValue);
+            }
+        }
+
+        [Fact]
         public void MoneyReceivedAndIssuedFromTheCashBookIsReadBackWithItsSign()
         {
             FinanceServer.Store(new AccountRecordList { Account = Till, StartBalance = 0, Records = new List<AccountRegisterRecord>() });
