@@ -24,6 +24,7 @@ namespace Brarovo.UI
         /// </summary>
         public RecieveMoneyForm()
         {
+            InitializeComponent();
             // The incoming transaction model pairs this form with INCOMING_CASH_ORDER.
             this.rcType.Properties.DataModel = BrarovoCompletionModels.INSTANCE.GetInTransaction();
             this.Text = Resources.RecieveMoneyFormRecievingMoney;
