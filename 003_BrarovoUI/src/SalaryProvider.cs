@@ -40,8 +40,8 @@ namespace Brarovo.UI
                               
             var employeesForGetPayment = employeesFromGrid.Union(allEmployees).ToList();
                                                                             
-            // Returns null when no strategies come back, and the queries below then throw on null.
-            var strategies = GetSalaryStrategies(DateTime.Now, employeesForGetPayment);           
+            // Returns null when no strategies come back, which is treated as an empty set.
+            var strategies = GetSalaryStrategies(DateTime.Now, employeesForGetPayment) ?? new List<PaymentStrategy>();
 
             employeesInCurrentSalaryDepartment = null;
 
