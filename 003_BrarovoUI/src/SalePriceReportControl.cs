@@ -24,6 +24,7 @@ namespace Brarovo.UI {
 	public partial class SalePriceReportControl : XtraUserControl
 	{
 		private readonly List<SalePriceReportRecord> dataSource = new List<SalePriceReportRecord>();
+		private System.Drawing.Font strikeoutFont;
 
 		/// <summary>
 		/// Создает объект класса SalePriceReportControl
@@ -51,6 +52,7 @@ namespace Brarovo.UI {
 				dropDownDepartment.Visible = false;
 			}
 			gvMain.CustomDrawCell += gvMain_CustomDrawCell;
+			Disposed += (s, args) => strikeoutFont?.Dispose();
 		}
 
 		/// <summary>
@@ -64,7 +66,12 @@ namespace Brarovo.UI {
 			}
 
 			if (Equals(e.Column, gridColumnProduct)) {
-				e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Strikeout);
+				var baseFont = e.Appearance.Font;
+				if (strikeoutFont == null || strikeoutFont.Name != baseFont.Name || strikeoutFont.Size != baseFont.Size || strikeoutFont.Unit != baseFont.Unit) {
+					strikeoutFont?.Dispose();
+					strikeoutFont = new System.Drawing.Font(baseFont, System.Drawing.FontStyle.Strikeout);
+				}
+				e.Appearance.Font = strikeoutFont;
 			} else if (Equals(e.Column, gridColumnSalePrice)) {
 				e.DisplayText = string.Empty;
 			}
