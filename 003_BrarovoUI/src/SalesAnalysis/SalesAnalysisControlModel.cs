@@ -751,10 +751,10 @@ namespace Brarovo.UI.SalesAnalysis
 			else if (DatePeriod == DatePeriod.YESTERDAY)
 			{
 				// For YESTERDAY the base period is the day before it, and BaseDateTo is the
-				// following midnight, not an end-of-day time.
+				// midnight of that same day, not an end-of-day time.
 				var dateCheck = DatePeriod.YESTERDAY.Interval.DateFrom;
 				BaseDateFrom = dateCheck.AddDays(-1);
-				BaseDateTo = BaseDateFrom.AddDays(1);
+				BaseDateTo = BaseDateFrom;
 			}
 			else if (DatePeriod == DatePeriod.LAST_WEEK)
 			{
@@ -868,12 +868,13 @@ namespace Brarovo.UI.SalesAnalysis
 			// carries group letters that recommendation filtering can use.
 			DefineGroups(AbcGroupBounds, XyzGroupBounds);
 
+			// HasRecommendations reads unfilteredDataSource, so it is read before that list is
+			// replaced, to check the earlier records.
+			var hadRecommendations = HasRecommendations;
 			unfilteredDataSource.Set(DataSource);
 
 			// Recommendations are refilled only if earlier records already had them.
-			// HasRecommendations reads unfilteredDataSource, which was just replaced, so this
-			// checks the new records.
-			if (HasRecommendations)
+			if (hadRecommendations)
 			{
 				RaiseDataSourceChanged(() =>
 				{
