@@ -267,7 +267,7 @@ namespace Brarovo.UI.SalesAnalysis
         /// <summary>
         /// The base class's ABC measures come first, followed by the dish-specific ones.
         /// </summary>
-        protected override AnalysisFactor[] AbcFactors => base.AbcFactors.Concat(abcFactors);
+        protected override AnalysisFactor[] AbcFactors => base.AbcFactors.Concat(abcFactors).ToArray();
 
         public override IEnumerable<AnalysisFactorType> CoreFactors => сoreFactors;
 
