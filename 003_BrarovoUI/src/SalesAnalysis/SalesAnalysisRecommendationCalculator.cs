@@ -233,12 +233,13 @@ namespace Brarovo.UI.SalesAnalysis
                 .ToDictionary(analysisRecord => analysisRecord, analysisRecord => GetDishIngredients(analysisRecord.Product,
                     foodcostData.Records));
 
-            // For each product, keeps the supplier and price with the lowest price. OrderBy places
-            // null prices first, so a null price wins over any real one.
+            // For each product, keeps the supplier and price with the lowest price. Null prices
+            // are placed last, so a null price is chosen only when no real price exists.
             ingredientsMinPrices = foodcostData.MinPrices
                 .GroupBy(minPrice => minPrice.Product)
                 .ToDictionary(group => group.Key, group => group.ToList()
-                    .OrderBy(item => item.Price)
+                    .OrderBy(item => item.Price == null)
+                    .ThenBy(item => item.Price)
                     .Select(item => new Tuple<User, decimal?>(item.Supplier, item.Price))
                     .FirstOrDefault());
         }
@@ -511,7 +512,7 @@ namespace Brarovo.UI.SalesAnalysis
 
             foreach (var record in highRecords.Keys)
             {
-                if (recordCounter++ > countOfHighPercentile)
+                if (recordCounter++ >= countOfHighPercentile)
                 {
                     continue;
                 }
@@ -964,11 +965,12 @@ namespace Brarovo.UI.SalesAnalysis
                     continue;
                 }
 
-                // Adds the record once for each recommendation key met before the first key that
-                // is in the filter. Records with a matching key may still be listed.
-                toRemove.AddRange(analysisRecord.Recommendations.Keys
-                    .TakeWhile(salesAnalysisRecommendation => !RecommendationFilter.Contains(salesAnalysisRecommendation))
-                    .Select(salesAnalysisRecommendation => analysisRecord));
+                // Adds the record when none of its recommendation keys is in the filter.
+                if (!analysisRecord.Recommendations.Keys
+                    .Any(salesAnalysisRecommendation => RecommendationFilter.Contains(salesAnalysisRecommendation)))
+                {
+                    toRemove.Add(analysisRecord);
+                }
             }
 
             all.RemoveAll(toRemove);
