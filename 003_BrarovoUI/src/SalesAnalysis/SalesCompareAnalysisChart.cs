@@ -40,10 +40,12 @@ namespace Brarovo.UI.SalesAnalysis
         /// InitUi fills and selects items, instead of rebuilding the chart mid-setup.
         /// </summary>
         private readonly EventSuppressor supressor = new EventSuppressor();
+        private Font boldHeaderFont;
 
         public SalesCompareAnalysisChart()
         {
             InitializeComponent();
+            Disposed += (s, e) => boldHeaderFont?.Dispose();
             // At design time the resources and helpers used by InitUi are skipped, so the designer
             // only sees the laid-out controls.
             if (VsHelper.IsDesigntime)
@@ -325,7 +327,7 @@ namespace Brarovo.UI.SalesAnalysis
                 // The header shows the record's ToString stored on the point in CreateSeriesPoint.
                 headerLabelElement.Text = crosshairElement.SeriesPoint.ToolTipHint;
                 headerLabelElement.TextColor = Color.Green;
-                headerLabelElement.Font = new Font(Font, FontStyle.Bold);
+                headerLabelElement.Font = boldHeaderFont ?? (boldHeaderFont = new Font(Font, FontStyle.Bold));
             }
         }
 
