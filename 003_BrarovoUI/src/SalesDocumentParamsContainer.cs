@@ -54,6 +54,7 @@ namespace Brarovo.UI
 			try
 			{
 				documents.Clear();
+				editedControls.Clear();
 				documents.AddRange(selectedDocuments.OfType<SalesDocument>());
 
 				// First() throws on an empty list, so at least one sales document must be
