@@ -291,7 +291,7 @@ namespace Brarovo.UI.ServiceFeeReference
         /// </summary>
         private void gridView_CustomRowFilter(object sender, DevExpress.XtraGrid.Views.Base.RowFilterEventArgs e)
         {
-            var record = gridView.GetRow<ServiceFeeGridRecord>(e.ListSourceRow);
+            var record = records[e.ListSourceRow];
             if (record == null)
                 return;
             if(record.Deleted && !checkEditShowDeleted.Checked)
