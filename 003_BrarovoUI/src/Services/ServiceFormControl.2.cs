@@ -543,9 +543,8 @@ namespace Brarovo.UI.Services
 
 			#region Дополнительная информация
 			checkDefaultAccount.Checked = ServiceDocument.RevenueAccount != null;
-			completionDefaultAccount.EditValue = ServiceDocument.DefaultStore;
 			dueDateDataUpdatingNotByUser = false;
-			completionDefaultAccount.EditValue = ServiceDocument.DefaultStore;
+			completionDefaultAccount.EditValue = ServiceDocument.RevenueAccount;
 			completionConception.EditValue = ServiceDocument.Conception;
 			memoExEditComment.EditValue = ServiceDocument.Comment;
 			#endregion
