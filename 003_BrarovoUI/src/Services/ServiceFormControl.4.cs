@@ -445,6 +445,8 @@ namespace Brarovo.UI.Services
             var combo = (ComboBoxEdit)gridViewServiceAdvBanded.ActiveEditor;
             combo.Properties.Items.Clear();
             Product product = invoiceRecord.Product;
+            if (product == null)
+                return;
             combo.Properties.Items.Add(product.MainUnit);
             foreach (MeasureUnit unit in product.AdditionalUnits.Keys)
             {
