@@ -651,7 +651,7 @@ namespace Brarovo.UI.Services
 					Resources.IncomingInvoiceSupplier);
 				// For outgoing documents the message speaks of the buyer, and it depends on
 				// whether the buyer type is an employee or a client.
-				if (Equals(EditorDocumentType, DocumentType.OUTGOING_SERVICE))
+				if (Equals(EditorDocumentType, DocumentType.OUTGOING_SERVICE) && BuyerType != null)
 				{
 					if (BuyerType.IsEmployee)
 					{
