@@ -386,7 +386,7 @@ namespace Brarovo.UI.UnpaidDocuments
             var summaryItem = e.Item as GridColumnSummaryItem;
             // Only the To Pay total is customised. Group summaries and other columns keep the
             // standard calculation.
-            if (!e.IsTotalSummary || e.IsGroupSummary || !gvMain.IsValidDataRow(e.RowHandle) || summaryItem == null || summaryItem.FieldName != clmnToPay.FieldName)
+            if (!e.IsTotalSummary || e.IsGroupSummary || (e.SummaryProcess != CustomSummaryProcess.Start && !gvMain.IsValidDataRow(e.RowHandle)) || summaryItem == null || summaryItem.FieldName != clmnToPay.FieldName)
             {
                 return;
             }
