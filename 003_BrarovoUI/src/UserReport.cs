@@ -440,9 +440,9 @@ namespace Brarovo.UI
         private void userActionControl_PostEarning()
         {
             var dictionaryToPostEarning = new Dictionary<User, decimal?> { { currentUser, GetReportBalance() } };
-            // Unlike the other pay actions, posting an earning does not refresh the report, so the
-            // grid shows the old totals until Refresh is pressed.
-            SalaryProvider.ShowPayConfirmationDialog<PostEarningForm>(dictionaryToPostEarning, format: menuScaleItemWrapper.SelectedFormat);
+            // Like the other pay actions, posting an earning refreshes the report once confirmed.
+            if (SalaryProvider.ShowPayConfirmationDialog<PostEarningForm>(dictionaryToPostEarning, format: menuScaleItemWrapper.SelectedFormat))
+                RefreshData();
 
         }
 
@@ -589,12 +589,15 @@ namespace Brarovo.UI
                         }
 
                         // Загрузка в текущую вкладку
+                        var oldUser = currentUser;
                         var oldTabId = UserReportTab.CalcId(currentUser);
                         currentUser = userDialog.SelectedUser;
-                        // The LoadReport result is ignored here. If the service call fails, the
-                        // tab is still re-keyed to the new user while the grid keeps the previous
-                        // user's report.
-                        LoadReport();
+                        // If the service call fails, the previous user, tab and report are kept.
+                        if (!LoadReport())
+                        {
+                            currentUser = oldUser;
+                            return;
+                        }
                         var newTabId = UserReportTab.CalcId(currentUser);
                         TabManager.INSTANCE.ChangeId(oldTabId, newTabId);
                         TabManager.INSTANCE.SetTabCaption(newTabId, UserReportTab.CalcTabName(currentUser));
@@ -730,6 +733,12 @@ namespace Brarovo.UI
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && link != null)
+            {
+                var linkPrintingSystem = link.PrintingSystem;
+                link.Dispose();
+                if (linkPrintingSystem != null) linkPrintingSystem.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraPrinting
 {
-    public class PrintableComponentLink
+    public class PrintableComponentLink : System.IDisposable
     {
         public void ShowPreview() { }
         public void CreateDocument() { }
@@ -10,7 +10,9 @@ namespace DevExpress.XtraPrinting
         public event DevExpress.XtraPrinting.CreateAreaEventHandler CreateReportHeaderArea;
         public object Component { get; set; }
         public PrintableComponentLink() { }
-        public PrintableComponentLink(global::DevExpress.XtraPrinting.PrintingSystem printingSystem) { }
+        public PrintableComponentLink(global::DevExpress.XtraPrinting.PrintingSystem printingSystem) { PrintingSystem = printingSystem; }
+        public global::DevExpress.XtraPrinting.PrintingSystem PrintingSystem { get; set; }
+        public void Dispose() { }
 
         /// <summary>
         /// The printed rows of the component: for a grid, the captions of its visible columns and

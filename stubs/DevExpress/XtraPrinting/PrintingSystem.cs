@@ -1,8 +1,9 @@
 // Stand-in for the DevExpress WinForms library (not served by NuGet): only what the client calls.
 namespace DevExpress.XtraPrinting
 {
-    public class PrintingSystem : System.ComponentModel.ISupportInitialize
+    public class PrintingSystem : System.ComponentModel.ISupportInitialize, System.IDisposable
     {
+        public void Dispose() { }
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public void PrintDlg() { }
