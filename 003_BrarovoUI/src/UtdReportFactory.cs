@@ -22,7 +22,7 @@ namespace Brarovo.UI
 
             // The first item that has a store wins, and the document's default store is used only
             // when no item has one.
-            var store = invoice.Items.Where(item => item.Store != null).Select(item => item.Store).FirstOrDefault() ?? invoice.DefaultStore;
+            var store = invoice.Items.Where(item => item != null && item.Store != null).Select(item => item.Store).FirstOrDefault() ?? invoice.DefaultStore;
 
             CompanySetup.INSTANCE.Store = store;
            
