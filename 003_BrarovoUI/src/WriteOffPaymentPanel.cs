@@ -90,8 +90,9 @@ namespace Brarovo.UI
             else
                 comboBoxEditDocTypes.SelectedItem = DocumentType.WRITEOFF_DOCUMENT.GetLocalName();
 
-            // Items are added without clearing first, so calling SetData again on the same panel
-            // repeats the cooking places in the list.
+            // Items are cleared first, so calling SetData again on the same panel
+            // does not repeat the cooking places in the list.
+            comboBoxEditCookingPlaces.Properties.Items.Clear();
             comboBoxEditCookingPlaces.Properties.Items.AddRange(EntityManager.INSTANCE.GetAllNotDeleted<CookingPlaceType>());
             comboBoxEditCookingPlaces.SelectedItem = writeoff?.CookingPlaceType;
         }
