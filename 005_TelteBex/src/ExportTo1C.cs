@@ -84,8 +84,9 @@ namespace TelteBex
                 case ColumnType.Real:
                     return OleDbType.Double;
                 case ColumnType.Int:
-                case ColumnType.Money:
                     return OleDbType.Integer;
+                case ColumnType.Money:
+                    return OleDbType.Double;
                 default:
                     throw new NotImplementedException();
             }
