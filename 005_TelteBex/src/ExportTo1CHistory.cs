@@ -358,7 +358,7 @@ namespace TelteBex
 			        var result = (ExportTo1CConfig)serializer.Deserialize(sr);
 
 			        if (result.items == null)
-			            return result;
+			            result.items = new List<ExportTo1CConfig.ItemInfo>();
 
 			        // Defaults go in first so that a type missing from the saved items keeps
 			        // export on and its local name as file name; the saved items below then
