@@ -608,6 +608,8 @@ namespace TelteBex
             if (!Directory.Exists(Config.Instance.oneCExportPath) && !TryCreateExportDirectory(Config.Instance.oneCExportPath))
                 return;
 
+            UpdateDocumentPreview();
+
             // Takes the combo text as the encoding for both the writer and the saved config.
             ExportTo1CHistory.ExportTo1CConfig.Encoding = brarovoComboBoxEncoding.Text;
             var csv1CDataSaver = new TelteBex.Core.Csv1CDataSaver(Config.Instance.oneCExportPath, ExportTo1CHistory.ExportTo1CConfig.ExportFileNameMask, ExportTo1CHistory.ExportTo1CConfig.Encoding);
@@ -806,6 +808,8 @@ namespace TelteBex
                     {
                         xtraTabControlDocs.TabPages.RemoveAt(i);
                     }
+                    exportPages.Clear();
+                    exportGrids.Clear();
                     var docs = DocumentLoader.Load(folderBrowserDialog1.SelectedPath);
                     // Groups the loaded documents by type, so each type gets one preview page.
                     var outgoingInvoicesDictionary = new Dictionary<ExternalDocumentType, List<ExternalDocument>>();
