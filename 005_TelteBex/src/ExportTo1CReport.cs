@@ -65,8 +65,10 @@ namespace TelteBex
         {
             // The dialog receives the report currently shown. If no report has been built yet,
             // this may be empty.
-            var dialog = new ExportTo1CDialog { Report = reportControl.Report };
-            dialog.ShowDialog(MainFormInstance.MainForm);
+            using (var dialog = new ExportTo1CDialog { Report = reportControl.Report })
+            {
+                dialog.ShowDialog(MainFormInstance.MainForm);
+            }
         }
 
         private void OnClickExport(object sender, EventArgs e)
