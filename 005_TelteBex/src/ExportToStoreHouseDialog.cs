@@ -60,8 +60,8 @@ namespace TelteBex
       CancelButton = buttonCancel;
 
       periodControl.SetPeriod(DatePeriod.CUSTOM);
-      // Despite the name, this holds today's date at midnight.
-      var yesterday = DateTime.Now.Date;
+      // Yesterday's date at midnight, so the period ends on the last complete day.
+      var yesterday = DateTime.Now.Date.AddDays(-1);
       periodControl.DateTo = yesterday;
 
       checkMenu.Checked = Settings.StoreHouseExportMenu;
@@ -72,9 +72,9 @@ namespace TelteBex
       //Настройки экспорта по датам
       if (Settings.StoreHouseExportLastUploadingDate.HasValue)
       {
-        // Start the period on the day after the last upload, but never after today's date, so From
+        // Start the period on the day after the last upload, but never after yesterday's date, so From
         // does not pass To. For example, a last upload on the 10th gives the 11th; a last upload
-        // of today is clamped to today.
+        // of yesterday or later is clamped to yesterday.
         var afterUploadingDay = Settings.StoreHouseExportLastUploadingDate.Value.AddDays(1);
         if (afterUploadingDay > yesterday)
         {

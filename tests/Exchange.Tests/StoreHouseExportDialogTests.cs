@@ -210,6 +210,13 @@ namespace Exchange.Tests
 		}
 
 		[Fact]
+		public void TheDialogsPeriodEndsOnTheLastCompleteDay()
+		{
+			using (var dialog = new ExportToStoreHouseDialog())
+				Assert.Equal(DateTime.Now.Date.AddDays(-1), Field<Brarovo.UI.Common.PeriodControl>(dialog, "periodControl").DateTo.Date);
+		}
+
+		[Fact]
 		public void SalesExportFromTheDialogWritesTheDaysChequesIntoTheFolder()
 		{
 			var day = DateTime.Now.Date.AddDays(-1);
