@@ -361,13 +361,15 @@ namespace TelteBex
                 catch (DbException ex)
                 {
                     // Only a lock error found by the text in its message gets a special message.
-                    // Any other database error leaves the result empty, and the completion handler
-                    // then shows nothing.
+                    // Any other database error is reported as a read error.
                     if (ex.Message.ToLower().Contains(Resources.ImportFromPDSLockExceptionSearchString))
                     {
                         e.Result = Resources.ImportFromPDSLockExceptionMessage;
                         return;
                     }
+
+                    e.Result = Resources.ImportFromPDSDataExceptionMessage;
+                    return;
                 }
                 catch
                 {
@@ -386,6 +388,11 @@ namespace TelteBex
         /// <param name="e"></param>
         private void CompletedRefreshExternalStrategies(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                return;
+            }
+
             // Any string result is a message for the user: a missing file name, a locked file or a
             // read error.
             if (e.Result is string error)
@@ -538,10 +545,10 @@ namespace TelteBex
             var strategiesNotFound = new Dictionary<string, string>();
             using (OleDbConnection connection = new OleDbConnection(string.Format(Resources.ImportFromPDSConnectionTemplate, Path.GetDirectoryName(fileName))))
             {
-                connection.Open();
                 var command = new OleDbCommand(string.Format(Resources.ImportFromPDSSelectAllTemplate, Path.GetFileNameWithoutExtension(fileName)), connection);
                 try
                 {
+                    connection.Open();
                     var reader = command.ExecuteReader();
                     while (reader.Read())
                     {
@@ -693,6 +700,9 @@ namespace TelteBex
                         e.Result = Resources.ImportFromPDSLockExceptionMessage;
                         return;
                     }
+
+                    e.Result = Resources.ImportFromPDSDataExceptionMessage;
+                    return;
                 }
                 catch
                 {
@@ -721,6 +731,17 @@ namespace TelteBex
         /// <param name="e"></param>
         private void CompletedImportCards(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled)
+            {
+                return;
+            }
+
+            if (e.Error != null)
+            {
+                GuiUtil.ShowMessageBox(this, Resources.ImportFromPDSDataExceptionMessage, Resources.ImportFromPDSInfoCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
             GuiUtil.ShowMessageBox(this, e.Result as string, Resources.ImportFromPDSInfoCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
