@@ -23,6 +23,7 @@ namespace TelteBex
                 if (!MasterServerConnection.CheckMasterServerConnection(out RemoteServerStatus _, true))
                 {
                     GuiUtil.ShowMessageBox(MainFormInstance.MainForm, Properties.Resources.ManualDataTransferDepartmentIsNotConnectedToChainError, GuiCommon.Properties.Resources.ErrorMessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
                 var asyncCallHelper = new AsyncCallHelper<BackRegistrationResult>
                 {
