@@ -216,6 +216,20 @@ namespace Exchange.Tests
 		}
 
 		[Fact]
+		public void DeleteInAnEmptyPaymentTypesMappingDialogDoesNothing()
+		{
+			Table("Money", new[] { "Sifr", "Name", "Parent" });
+			Table("Money_", new[] { "Sifr", "Name", "Parent" });
+			var dialogType = Client.GetType("TelteBex.Mapping.PaymentTypesMapping");
+			using (var dialog = (Form)Activator.CreateInstance(dialogType, folder, null))
+			{
+				Assert.True((bool)dialogType.GetMethod("Initialize").Invoke(dialog, null));
+				Call(dialog, "ButtonDeleteClick");
+				Assert.Empty((IList)Field(dialog, "mappingList"));
+			}
+		}
+
+		[Fact]
 		public void TheSettingsDialogSavesTheImportSettings()
 		{
 			var before = MappingSettings.Instance.LoadReserveSales;

@@ -295,8 +295,9 @@ namespace TelteBex.Mapping
                 if (ceUsePaymentGroup.Checked)
                 {
                     // Completion models are cached per payment group so the list shown matches the
-                    // row's external group; records with no group share the entry keyed by null.
-                    if (!completionDataModels.TryGetValue(record.GetPaymentGroup(), out model))
+                    // row's external group; records with no group use the all-types model.
+                    if (record.GetPaymentGroup() != null &&
+                        !completionDataModels.TryGetValue(record.GetPaymentGroup(), out model))
                     {
                         model = BrarovoCompletionModels.INSTANCE.CreatePaymentTypes(record.GetPaymentGroup(), true);
                         completionDataModels.Add(record.GetPaymentGroup(), model);
@@ -413,11 +414,8 @@ namespace TelteBex.Mapping
                     {
                         if (!record.PaymentType.Departments.Contains(dep))
                             record.PaymentType.Departments.Add(dep);
-
-                        // This is inside the loop, so the same type is queued once per department
-                        // in the list; CreateOrUpdatePaymentTypes may receive it several times.
-                        updateTypes.Add(new ByValue<PaymentType>(record.PaymentType));
                     }
+                    updateTypes.Add(new ByValue<PaymentType>(record.PaymentType));
                 }
 
                 return;
@@ -581,7 +579,7 @@ namespace TelteBex.Mapping
                         };
 
                         createOrUpdateElement.Add(new ByValue<MappingElement>(element));
-                        if (departmentIndos != null)
+                        if (departmentIndos != null && departmentIndos != allDeps)
                         {
                             if (record.PaymentType.Departments == null)
                             {
@@ -658,7 +656,10 @@ namespace TelteBex.Mapping
         private void ButtonDeleteClick(object sender, EventArgs e)
         {
             // Acts on the focused row only; the mapping element is deleted on the next save.
-            var record = mappingList[gridMappingsView.GetDataSourceRowIndex(gridMappingsView.FocusedRowHandle)];
+            var index = gridMappingsView.GetDataSourceRowIndex(gridMappingsView.FocusedRowHandle);
+            if (index < 0)
+                return;
+            var record = mappingList[index];
             record.PaymentType = null;
 
             gridMappings.RefreshDataSource();
