@@ -147,7 +147,7 @@ namespace Brarovo.UI
             {
                 var item = (PayInOutHelper)gridViewPayIn.GetRow(gridViewPayIn.FocusedRowHandle);
                 if (focusedColumn == "columnAddAgent" 
-                    && item.PayAccount.CounteragentType == CounteragentType.NONE)
+                    && item != null && item.PayAccount.CounteragentType == CounteragentType.NONE)
                 {
                     FocusNextElement(gridViewPayIn, true);
                     e.Handled = true;
