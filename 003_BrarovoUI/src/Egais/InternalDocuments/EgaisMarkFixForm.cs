@@ -206,6 +206,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
         {
             // The stored number is trimmed; the editor text itself keeps any spaces.
             AbstractMarkDocument.DocumentNumber = DocumentNumber.Trim();
+            AbstractMarkDocument.DateIncoming = DocumentDate;
             AbstractMarkDocument.SourceRarId = FsRarId;
             AbstractMarkDocument.DepartmentId = egaisFsRarIdComboBox.DepartmentId;
         }
