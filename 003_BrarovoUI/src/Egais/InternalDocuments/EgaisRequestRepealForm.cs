@@ -255,6 +255,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
             // Number and repealed registration id are trimmed so surrounding spaces entered by the
             // user are not stored.
             RequestRepealDocument.DocumentNumber = DocumentNumber.Trim();
+            RequestRepealDocument.DateIncoming = DocumentDate;
             RequestRepealDocument.SourceRarId = FsRarId;
             RequestRepealDocument.DepartmentId = egaisFsRarIdComboBox.DepartmentId;
             RequestRepealDocument.RepealedRegId = RepealedRegId.Trim();
