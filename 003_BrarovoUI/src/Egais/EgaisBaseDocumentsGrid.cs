@@ -201,7 +201,7 @@ namespace Brarovo.UI.EGAIS
         /// </summary>
         protected void SetQueriesRecordsVisible(object sender, RowFilterEventArgs e)
         {
-            var record = GridView.GetRow<EgaisBaseGridRecord>(e.ListSourceRow);
+            var record = (GridView.DataSource as System.Collections.IList)?[e.ListSourceRow] as EgaisBaseGridRecord;
             if (record == null)
                 return;
             if (!ShouldHideQuerieRecord(record))
@@ -230,7 +230,7 @@ namespace Brarovo.UI.EGAIS
 
         protected void SetDeletedRecordsVisible(object sender, RowFilterEventArgs e)
         {
-            var record = GridView.GetRow<EgaisBaseGridRecord>(e.ListSourceRow);
+            var record = (GridView.DataSource as System.Collections.IList)?[e.ListSourceRow] as EgaisBaseGridRecord;
             if (record == null)
                 return;
             if (!ShoulHideDeletedRecord(record))
