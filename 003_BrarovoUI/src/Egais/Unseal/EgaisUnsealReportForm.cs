@@ -115,7 +115,7 @@ namespace Brarovo.UI.Egais.Unseal
 
         private void SetDeletedRecordsVisible(RowFilterEventArgs e)
         {
-            EgaisUnsealReportFormRecord record = gridView.GetRow<EgaisUnsealReportFormRecord>(e.ListSourceRow);
+            EgaisUnsealReportFormRecord record = records[e.ListSourceRow];
             // Deleted rows are hidden only while the check box is off; with it on, every row
             // passes through to the grid's own filters untouched.
             if (record != null && !ShowDeleted && record.Deleted)
