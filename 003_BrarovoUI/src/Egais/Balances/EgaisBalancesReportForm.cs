@@ -828,6 +828,7 @@ namespace Brarovo.UI.Egais.Balances
 
 		private void InitializeComponent()
 		{
+			this.components = new System.ComponentModel.Container();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(EgaisBalancesReportForm));
 			DevExpress.XtraGrid.GridLevelNode gridLevelNode = new DevExpress.XtraGrid.GridLevelNode();
 			DefaultMenuItemsFactory defaultMenuItemsFactory = new DefaultMenuItemsFactory();
@@ -882,7 +883,7 @@ namespace Brarovo.UI.Egais.Balances
 			this.columnMark = new BrarovoBandedGridColumn();
 			this.bandMarkVolumeRemained = new GridBand();
 			this.columnMarkVolumeRemained = new BrarovoBandedGridColumn();
-			this.toolTipController = new ToolTipController();
+			this.toolTipController = new ToolTipController(this.components);
 			this.labelControl1 = new LabelControl();
 			this.dateEditFrom = new DateEdit();
 			this.tableLayoutPanel.SuspendLayout();
