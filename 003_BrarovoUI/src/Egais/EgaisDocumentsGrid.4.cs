@@ -37,6 +37,7 @@ namespace Brarovo.UI.Egais
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EgaisDocumentsGrid));
             Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory defaultMenuItemsFactory1 = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
@@ -46,7 +47,7 @@ namespace Brarovo.UI.Egais
             this.gridView = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridView();
             this.columnDocumentType = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.repositoryItemImageComboBoxInvoiceType = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-            this.imageCollection = new DevExpress.Utils.ImageCollection();
+            this.imageCollection = new DevExpress.Utils.ImageCollection(this.components);
             this.columnStatus = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnConfirmStatus = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.repositoryItemButtonEditStatusAck = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
@@ -75,7 +76,7 @@ namespace Brarovo.UI.Egais
             this.columnMarks = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnDifference = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.repositoryItemImageComboBoxDifference = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barButtonItemOpen = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemConfirmIncomingInvoice = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemRejectIncomingInvoice = new DevExpress.XtraBars.BarButtonItem();
@@ -115,7 +116,7 @@ namespace Brarovo.UI.Egais
             this.barButtonItemRejectRequestRepeal = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemAllowEditInvoice = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemRequestMarkBalances = new DevExpress.XtraBars.BarButtonItem();
-            this.toolTipController = new DevExpress.Utils.ToolTipController();
+            this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
             this.periodControl = new Brarovo.UI.Common.PeriodControl();
             this.checkEditExtended = new DevExpress.XtraEditors.CheckEdit();
             this.checkEditShowQueries = new DevExpress.XtraEditors.CheckEdit();
@@ -123,9 +124,9 @@ namespace Brarovo.UI.Egais
             this.brarovoCorporativeObjectsChooser = new Brarovo.UI.Common.BrarovoCorporativeObjectsChooser();
             this.buttonGetData = new DevExpress.XtraEditors.SimpleButton();
             this.dropDownButtonActions = new DevExpress.XtraEditors.DropDownButton();
-            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu(this.components);
             this.checkEditShowDeleted = new DevExpress.XtraEditors.CheckEdit();
-            this.popupMenuGrid = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuGrid = new DevExpress.XtraBars.PopupMenu(this.components);
             this.tableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).BeginInit();
