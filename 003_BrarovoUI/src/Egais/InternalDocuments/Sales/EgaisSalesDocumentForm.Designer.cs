@@ -57,8 +57,9 @@ namespace Brarovo.UI.EGAIS.InternalDocuments.Sales {
 		/// the contents of this method with the code editor.
 		/// </summary>
 		private void InitializeComponent() {
+			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EgaisSalesDocumentForm));
-			this.toolTipController = new DevExpress.Utils.ToolTipController();
+			this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
 			this.documentGrid = new Brarovo.UI.Egais.Controls.EgaisInternalDocumentGridControl();
 			this.tableLayoutPanelHeader = new System.Windows.Forms.TableLayoutPanel();
 			this.excelExportControl = new Brarovo.UI.Common.ExcelExportControl();
