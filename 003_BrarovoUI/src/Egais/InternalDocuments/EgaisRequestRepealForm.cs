@@ -469,6 +469,7 @@ namespace Brarovo.UI.Egais.InternalDocuments
 
         private void InitializeComponent()
         {
+            components = new System.ComponentModel.Container();
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(EgaisRequestRepealForm));
             tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             labelRepealedDocumentType = new DevExpress.XtraEditors.LabelControl();
@@ -487,10 +488,10 @@ namespace Brarovo.UI.Egais.InternalDocuments
             textEditRepealedRegId = new DevExpress.XtraEditors.TextEdit();
             comboBoxDocumentType = new Brarovo.UI.Common.Controls.ComboBox.BrarovoComboBox();
             dropDownButtonActions = new DevExpress.XtraEditors.DropDownButton();
-            popupMenuActions = new DevExpress.XtraBars.PopupMenu();
+            popupMenuActions = new DevExpress.XtraBars.PopupMenu(components);
             barButtonItemConfirm = new DevExpress.XtraBars.BarButtonItem();
             barButtonItemReject = new DevExpress.XtraBars.BarButtonItem();
-            barManager = new DevExpress.XtraBars.BarManager();
+            barManager = new DevExpress.XtraBars.BarManager(components);
             barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
