@@ -17,6 +17,7 @@ namespace Brarovo.UI.EGAIS.SalesReport
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EgaisSalesReportForm));
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
@@ -46,14 +47,14 @@ namespace Brarovo.UI.EGAIS.SalesReport
             this.columnPrice = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.columnError = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.columnDeleted = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barButtonItemDelete = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemUndelete = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemUserCard = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemOpenDocument = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemRenew = new DevExpress.XtraBars.BarButtonItem();
             this.buttonRefresh = new Brarovo.Framework.UI.Common.ActiveButton();
-            this.popupMenuGrid = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuGrid = new DevExpress.XtraBars.PopupMenu(this.components);
             this.tableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.checkEditShowDeleted.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.treeList)).BeginInit();
