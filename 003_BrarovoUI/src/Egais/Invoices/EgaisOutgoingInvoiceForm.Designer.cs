@@ -4,6 +4,7 @@ namespace Brarovo.UI.Egais.Invoices
     {
         private void InitializeComponent()
         {
+            components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EgaisOutgoingInvoiceForm));
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject2 = new DevExpress.Utils.SerializableAppearanceObject();
@@ -19,7 +20,7 @@ namespace Brarovo.UI.Egais.Invoices
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject10 = new DevExpress.Utils.SerializableAppearanceObject();
             tableLayoutPanelHeader = new System.Windows.Forms.TableLayoutPanel();
             memoRecipientComment = new Brarovo.UI.Common.Controls.DropDownMemo.DropDownMemo();
-            toolTipController = new DevExpress.Utils.ToolTipController();
+            toolTipController = new DevExpress.Utils.ToolTipController(components);
             egaisFsRarIdComboBoxShipper = new Brarovo.UI.Common.Controls.EGAIS.EgaisFsRarIdComboBox();
             labelRecipientComment = new DevExpress.XtraEditors.LabelControl();
             textEditIncomingDocumentNumber = new Framework.UI.Common.BrarovoTextEdit();
@@ -45,7 +46,7 @@ namespace Brarovo.UI.Egais.Invoices
             labelBuyerComment = new DevExpress.XtraEditors.LabelControl();
             egaisStatusLabel = new Brarovo.UI.Egais.Controls.EgaisStatusLabel();
             dropDownButtonActions = new DevExpress.XtraEditors.DropDownButton();
-            popupMenuActions = new DevExpress.XtraBars.PopupMenu();
+            popupMenuActions = new DevExpress.XtraBars.PopupMenu(components);
             barButtonItemSend = new DevExpress.XtraBars.BarButtonItem();
             barButtonItemConfirm = new DevExpress.XtraBars.BarButtonItem();
             barButtonItemReject = new DevExpress.XtraBars.BarButtonItem();
@@ -54,7 +55,7 @@ namespace Brarovo.UI.Egais.Invoices
             barButtonItemPrintInvoiceBill = new DevExpress.XtraBars.BarButtonItem();
             barButtonItemPrintTTNForm = new DevExpress.XtraBars.BarButtonItem();
             barButtonItemPrintT1 = new DevExpress.XtraBars.BarButtonItem();
-            barManager = new DevExpress.XtraBars.BarManager();
+            barManager = new DevExpress.XtraBars.BarManager(components);
             barButtonEgaisTransportInfo = new DevExpress.XtraBars.BarButtonItem();
             barButtonEgaisShipperInfo = new DevExpress.XtraBars.BarButtonItem();
             barButtonEgaisRecipientInfo = new DevExpress.XtraBars.BarButtonItem();
@@ -67,7 +68,7 @@ namespace Brarovo.UI.Egais.Invoices
             barButtonItemProducerInfo = new DevExpress.XtraBars.BarButtonItem();
             barButtonItemImporterInfo = new DevExpress.XtraBars.BarButtonItem();
             dropDownButtonAdditionalInfo = new DevExpress.XtraEditors.DropDownButton();
-            popupMenuAdditionalInfo = new DevExpress.XtraBars.PopupMenu();
+            popupMenuAdditionalInfo = new DevExpress.XtraBars.PopupMenu(components);
             excelExportControl1 = new Brarovo.UI.Common.ExcelExportControl();
             labelSum = new DevExpress.XtraEditors.LabelControl();
             buttonsPanelControl = new Brarovo.UI.Common.Controls.Buttons.ButtonsPanelControl();
@@ -109,7 +110,7 @@ namespace Brarovo.UI.Egais.Invoices
             buttonEditMarks = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
             columnImporter = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridColumn();
             columnProductInfo = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridColumn();
-            popupGridMenu = new DevExpress.XtraBars.PopupMenu();
+            popupGridMenu = new DevExpress.XtraBars.PopupMenu(components);
             tableLayoutPanelFooter = new System.Windows.Forms.TableLayoutPanel();
             tableLayoutPanelSuper = new System.Windows.Forms.TableLayoutPanel();
             gridBandNum = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
