@@ -48,6 +48,7 @@ namespace Brarovo.UI.EGAIS.Queries {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EgaisQueryMarkBalanceForm));
             Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory defaultMenuItemsFactory1 = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
@@ -73,7 +74,7 @@ namespace Brarovo.UI.EGAIS.Queries {
             this.columnAccountingReasonCode = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnTaxpayerNumber = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.columnRarId = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
-            this.popupGridMenu = new DevExpress.XtraBars.PopupMenu();
+            this.popupGridMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.tableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).BeginInit();
