@@ -12,6 +12,7 @@ namespace Brarovo.UI.Common.Egais
         }
 
         private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject2 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject3 = new DevExpress.Utils.SerializableAppearanceObject();
@@ -31,7 +32,7 @@ namespace Brarovo.UI.Common.Egais
             this.columnAllowedForTerminals = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemCheckedComboBoxEditAllowedTerminals = new DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit();
             this.repositoryItemButtonCheckDisabled = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
-            this.toolTipController = new DevExpress.Utils.ToolTipController();
+            this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.spinEditPendingToSendInterval = new DevExpress.XtraEditors.SpinEdit();
             this.lablePendingToSendInterval = new DevExpress.XtraEditors.LabelControl();
