@@ -239,7 +239,7 @@ namespace Brarovo.Configuration.Restaurant.ProductCookingPlaceOverride
             // Rows with a deleted product show only while the "show deleted" box is checked; all
             // other rows always show. Setting Handled makes this rule override the grid's own
             // filter for every row that has a record.
-            var row = gridView.GetRow<ProductCookingPlaceOverrideRecord>(e.ListSourceRow);
+            var row = (gridView.DataSource as System.Collections.IList)?[e.ListSourceRow] as ProductCookingPlaceOverrideRecord;
             if (row != null)
             {
                 if (row.Product != null && row.Product.Deleted)
