@@ -310,7 +310,7 @@ namespace Brarovo.Configuration
 
         private void gridTablesView_CustomRowFilter(object sender, RowFilterEventArgs e)
         {
-            TableItem row = gridTablesView.GetRow<TableItem>(e.ListSourceRow);
+            TableItem row = (gridTablesView.DataSource as System.Collections.IList)?[e.ListSourceRow] as TableItem;
             // Deleted rows are hidden only while checkDeleted is off; all other rows use the
             // default filter.
             if (row == null || checkDeleted.Checked || !row.Deleted)
