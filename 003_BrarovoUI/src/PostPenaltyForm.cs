@@ -135,10 +135,9 @@ namespace Brarovo.UI
 				return false;
 			}
 
-			// The cast assumes the date editor holds a value, and SetupDialog always sets it to
-			// today. The department check must come first because the closed period is looked up
-			// per department.
-			if (ClosePeriodUtil.IsInClosePeriod((DateTime)postDateEditor.EditValue, activeDepartment))
+			// A cleared date is refused like one in the closed period. The department check must
+			// come first because the closed period is looked up per department.
+			if (!(postDateEditor.EditValue is DateTime) || ClosePeriodUtil.IsInClosePeriod((DateTime)postDateEditor.EditValue, activeDepartment))
 			{
 				GuiUtil.ShowErrorMessage(this, string.Format(GuiCommonResources.NotCorrectPeriodDateErrorText, ClosePeriodUtil.GetClosePeriodEndDate(activeDepartment)));
 				return false;
