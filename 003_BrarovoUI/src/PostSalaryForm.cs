@@ -87,7 +87,7 @@ namespace Brarovo.UI
 				return false;
 			}
 
-			if (ClosePeriodUtil.IsInClosePeriod((DateTime)postDateEditor.EditValue, activeDepartment))
+			if (!(postDateEditor.EditValue is DateTime) || ClosePeriodUtil.IsInClosePeriod((DateTime)postDateEditor.EditValue, activeDepartment))
 			{
 				GuiUtil.ShowErrorMessage(this, string.Format(GuiCommonResources.NotCorrectPeriodDateErrorText, ClosePeriodUtil.GetClosePeriodEndDate(activeDepartment)));
 				return false;
