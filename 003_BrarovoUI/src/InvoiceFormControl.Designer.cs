@@ -4,6 +4,7 @@ namespace Brarovo.UI
     {
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceFormControl));
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject3 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject4 = new DevExpress.Utils.SerializableAppearanceObject();
@@ -39,7 +40,7 @@ namespace Brarovo.UI
             this.textEditIncomingNumber = new DevExpress.XtraEditors.TextEdit();
             this.labelIncomingNumber = new DevExpress.XtraEditors.LabelControl();
             this.memoExEditComment = new Brarovo.UI.Common.Controls.DropDownMemo.DropDownMemo();
-            this.barManagerActions = new DevExpress.XtraBars.BarManager();
+            this.barManagerActions = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -228,9 +229,9 @@ namespace Brarovo.UI
             this.checkEditProcessed = new DevExpress.XtraEditors.CheckEdit();
             this.labelEstimatedCostPrices = new DevExpress.XtraEditors.LabelControl();
             this.panelRefreshOkCancelApplyPanel = new Brarovo.UI.Common.BrarovoRefreshOkCancelApplyPanel();
-            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu(this.components);
             this.gridBand14 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.invoiceToolTip = new DevExpress.Utils.ToolTipController();
+            this.invoiceToolTip = new DevExpress.Utils.ToolTipController(this.components);
             this.productTypeFilterableTabControl = new Brarovo.UI.Common.src.Controls.ProductTypeFilterControl.ProductTypeFilterableTabControl();
             this.xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
             this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
