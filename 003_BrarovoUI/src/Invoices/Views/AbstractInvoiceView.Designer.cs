@@ -24,6 +24,7 @@ namespace Brarovo.UI.Invoices.Views
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AbstractInvoiceView));
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject2 = new DevExpress.Utils.SerializableAppearanceObject();
@@ -198,14 +199,14 @@ namespace Brarovo.UI.Invoices.Views
             this.comboPriceM = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.comboSupName = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.supplierProductLookUpEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.invoiceToolTip = new DevExpress.Utils.ToolTipController();
+            this.invoiceToolTip = new DevExpress.Utils.ToolTipController(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
-            this.barManagerActions = new DevExpress.XtraBars.BarManager();
+            this.barManagerActions = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
             this.barButtonClearInvoice = new DevExpress.XtraBars.BarButtonItem();
-            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu(this.components);
             this.completionAccountTo = new Brarovo.UI.Common.BrarovoCompletion();
             this.labelAccountTo = new DevExpress.XtraEditors.LabelControl();
             this.errorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
