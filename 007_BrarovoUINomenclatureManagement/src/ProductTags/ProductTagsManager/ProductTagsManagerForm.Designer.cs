@@ -34,6 +34,7 @@ namespace Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsManager {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProductTagsManagerForm));
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.treeList = new DevExpress.XtraTreeList.TreeList();
@@ -41,7 +42,7 @@ namespace Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsManager {
             this.columnProducts = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.columnMultipleTags = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.columnDeleted = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -55,7 +56,7 @@ namespace Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsManager {
             this.buttonDelete = new DevExpress.XtraEditors.SimpleButton();
             this.checkEditShowDeleted = new DevExpress.XtraEditors.CheckEdit();
             this.buttonRefresh = new DevExpress.XtraEditors.SimpleButton();
-            this.popupMenu = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.repositoryItemCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.tableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.treeList)).BeginInit();
