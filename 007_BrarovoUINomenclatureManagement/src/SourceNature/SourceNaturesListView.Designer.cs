@@ -22,6 +22,7 @@ namespace Brarovo.UI.NomenclatureManagement.SourceNature {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SourceNaturesListView));
             Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory defaultMenuItemsFactory1 = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
             this.gridSourceNatures = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid();
@@ -33,11 +34,11 @@ namespace Brarovo.UI.NomenclatureManagement.SourceNature {
             this.gridColumnDeleted = new DevExpress.XtraGrid.Columns.GridColumn();
             DevExpress.XtraEditors.SimpleButton buttonAdd = new DevExpress.XtraEditors.SimpleButton();
             this.checkEditShowDeleted = new DevExpress.XtraEditors.CheckEdit();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barButtonItemEdit = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemRestore = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemDelete = new DevExpress.XtraBars.BarButtonItem();
-            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu(this.components);
             this.buttonActions = new DevExpress.XtraEditors.DropDownButton();
             ((System.ComponentModel.ISupportInitialize)(this.gridSourceNatures)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.viewSourceNatures)).BeginInit();
