@@ -13,6 +13,7 @@ namespace Brarovo.UI.Services
 	{
 		private void InitializeComponent()
 		{
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ServiceFormControl));
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject2 = new DevExpress.Utils.SerializableAppearanceObject();
@@ -57,7 +58,7 @@ namespace Brarovo.UI.Services
             this.completionConception = new Brarovo.UI.Common.BrarovoCompletion();
             this.labelConception = new System.Windows.Forms.Label();
             this.dropDownDepartment = new Brarovo.UI.Common.BrarovoCorporativeObjectsChooser();
-            this.barManagerActions = new DevExpress.XtraBars.BarManager();
+            this.barManagerActions = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -106,8 +107,8 @@ namespace Brarovo.UI.Services
             this.labelSum = new DevExpress.XtraEditors.LabelControl();
             this.checkEditProcessed = new DevExpress.XtraEditors.CheckEdit();
             this.panelRefreshOkCancelApplyPanel = new Brarovo.UI.Common.BrarovoRefreshOkCancelApplyPanel();
-            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu();
-            this.invoiceToolTip = new DevExpress.Utils.ToolTipController();
+            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.invoiceToolTip = new DevExpress.Utils.ToolTipController(this.components);
             this.productTypeFilterableTabControl = new Brarovo.UI.Common.src.Controls.ProductTypeFilterControl.ProductTypeFilterableTabControl();
             this.xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
             this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
