@@ -441,6 +441,7 @@ namespace Brarovo.UI.StartPage
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FastAccessPageControl));
             this.tileControl = new DevExpress.XtraEditors.TileControl();
             this.tileGroupMostUsed = new DevExpress.XtraEditors.TileGroup();
@@ -450,7 +451,7 @@ namespace Brarovo.UI.StartPage
             this.panelControlTile = new DevExpress.XtraEditors.PanelControl();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItemTilePanel = new DevExpress.XtraLayout.LayoutControlItem();
-            this.popupMenu = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.barButtonItemOpen = new DevExpress.XtraBars.BarButtonItem();
             this.barEditItemBackColor = new DevExpress.XtraBars.BarEditItem();
             this.repositoryItemColorPickEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit();
@@ -458,7 +459,7 @@ namespace Brarovo.UI.StartPage
             this.repositoryItemColorEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemColorEdit();
             this.barButtonItemRestoreColors = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemDelete = new DevExpress.XtraBars.BarButtonItem();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barButtonItemTileItemProperties = new DevExpress.XtraBars.BarButtonItem();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl)).BeginInit();
             this.layoutControl.SuspendLayout();
