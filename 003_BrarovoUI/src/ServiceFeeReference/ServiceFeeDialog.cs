@@ -470,6 +470,7 @@ namespace Brarovo.UI.ServiceFeeReference
 
 		private void InitializeComponent()
 		{
+			components = new System.ComponentModel.Container();
 			var resources = new ComponentResourceManager(typeof(ServiceFeeDialog));
 			var defaultMenuItemsFactory1 = new DefaultMenuItemsFactory();
 			var serializableAppearanceObject1 = new SerializableAppearanceObject();
@@ -482,7 +483,7 @@ namespace Brarovo.UI.ServiceFeeReference
 			repositoryItemBrarovoCompletionDiscount = new RepositoryItemBrarovoCompletion();
 			columnService = new BrarovoGridColumn();
 			repositoryItemBrarovoCompletionService = new RepositoryItemBrarovoCompletion();
-			toolTipController = new ToolTipController();
+			toolTipController = new ToolTipController(components);
 			labelName = new LabelControl();
 			labelAccount = new LabelControl();
 			textEditName = new TextEdit();
