@@ -621,6 +621,7 @@ namespace Brarovo.UI {
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(SalaryReportGrid));
             Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap subscribedControlWrap1 = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap();
             Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap subscribedControlWrap2 = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap();
@@ -633,14 +634,14 @@ namespace Brarovo.UI {
             this.labelDepartment = new DevExpress.XtraEditors.LabelControl();
             this.chkShowAllUsers = new System.Windows.Forms.CheckBox();
             this.reportSalary = new Brarovo.UI.Common.ReportControl();
-            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu(this.components);
             this.barButtonIssueMoney = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemRecomputeSalary = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemPayAdvance = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemPaySalary = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemPostEarning = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemRetain = new DevExpress.XtraBars.BarButtonItem();
-            this.barSalaryReportActions = new DevExpress.XtraBars.BarManager();
+            this.barSalaryReportActions = new DevExpress.XtraBars.BarManager(this.components);
             this.bar1 = new DevExpress.XtraBars.Bar();
             this.bar3 = new DevExpress.XtraBars.Bar();
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
