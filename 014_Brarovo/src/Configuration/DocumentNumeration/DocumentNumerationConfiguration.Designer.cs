@@ -40,15 +40,16 @@ namespace Brarovo.Configuration.DocumentNumeration
 		/// </summary>
 		private void InitializeComponent()
 		{
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DocumentNumerationConfiguration));
             DefaultMenuItemsFactory defaultMenuItemsFactory = new DefaultMenuItemsFactory();
             this.bindingSource = new System.Windows.Forms.BindingSource();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.toolTipController = new DevExpress.Utils.ToolTipController();
+            this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
             this.panelHeader = new DevExpress.XtraEditors.PanelControl();
             this.buttonUseParents = new DevExpress.XtraEditors.SimpleButton();
             this.panelData = new DevExpress.XtraEditors.PanelControl();
