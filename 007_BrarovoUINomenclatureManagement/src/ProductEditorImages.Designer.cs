@@ -28,6 +28,7 @@ namespace Brarovo.UI.NomenclatureManagement
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProductEditorImages));
             Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory defaultMenuItemsFactory1 = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
             this.brarovoGridImages = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid();
@@ -44,11 +45,11 @@ namespace Brarovo.UI.NomenclatureManagement
             this.printingSystem = new DevExpress.XtraPrinting.PrintingSystem();
             this.imagePropertiesControl = new Brarovo.UI.NomenclatureManagement.ImagePropertiesControl();
             this.periodImage = new Brarovo.UI.Common.PeriodControl();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barButtonItemCreate = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemEdit = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemDelete = new DevExpress.XtraBars.BarButtonItem();
-            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu(this.components);
             this.buttonActions = new DevExpress.XtraEditors.DropDownButton();
             ((System.ComponentModel.ISupportInitialize)(this.brarovoGridImages)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewImages)).BeginInit();
