@@ -1,6 +1,7 @@
 namespace Brarovo.Configuration {
     public sealed partial class RestorauntSectionPropertyPage {
         private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RestorauntSectionPropertyPage));
             DevExpress.XtraEditors.GroupControl restorauntPrintingDevicesGroup;
             DevExpress.XtraEditors.GroupControl servicePrintGroup;
@@ -102,7 +103,7 @@ namespace Brarovo.Configuration {
             this.layoutControlItem33 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem34 = new DevExpress.XtraLayout.LayoutControlItem();
             this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
-            this.toolTipController = new DevExpress.Utils.ToolTipController();
+            this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
             this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
             this.checkEditShowOrdersForAllTerminals = new DevExpress.XtraEditors.CheckEdit();
             this.listBoxTerminals = new DevExpress.XtraEditors.CheckedListBoxControl();
