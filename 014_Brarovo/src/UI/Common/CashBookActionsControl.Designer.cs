@@ -26,9 +26,10 @@ namespace Brarovo.UI.Common
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CashBookActionsControl));
             this.sbActions = new DevExpress.XtraEditors.SimpleButton();
-            this.cahsBookActionsBarManager = new DevExpress.XtraBars.BarManager();
+            this.cahsBookActionsBarManager = new DevExpress.XtraBars.BarManager(this.components);
             this.changeAccount = new DevExpress.XtraBars.BarButtonItem();
             this.exportToExcel = new DevExpress.XtraBars.BarButtonItem();
             this.setPenalty = new DevExpress.XtraBars.BarButtonItem();
@@ -37,7 +38,7 @@ namespace Brarovo.UI.Common
             this.buttonRecieveMoney = new DevExpress.XtraBars.BarButtonItem();
             this.recompute = new DevExpress.XtraBars.BarButtonItem();
             this.printWarrant = new DevExpress.XtraBars.BarButtonItem();
-            this.cashBookActionsPopup = new DevExpress.XtraBars.PopupMenu();
+            this.cashBookActionsPopup = new DevExpress.XtraBars.PopupMenu(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.cahsBookActionsBarManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cashBookActionsPopup)).BeginInit();
             this.SuspendLayout();
