@@ -28,6 +28,7 @@ namespace Brarovo.UI.NomenclatureManagement
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(IngredientEntryControl));
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject2 = new DevExpress.Utils.SerializableAppearanceObject();
             Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap subscribedControlWrap1 = new Brarovo.Framework.UI.Common.ActiveButton.SubscribedControlWrap();
@@ -38,7 +39,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.gcCode = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.gcName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemImageComboBox = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-            this.imCollection = new DevExpress.Utils.ImageCollection();
+            this.imCollection = new DevExpress.Utils.ImageCollection(this.components);
             this.gcMeasureUnit = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.gcGrossInMU = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridColumn();
             this.gcGross = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -59,14 +60,14 @@ namespace Brarovo.UI.NomenclatureManagement
             this.imEdit = new DevExpress.XtraEditors.Repository.RepositoryItemImageEdit();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.buttonView = new DevExpress.XtraEditors.DropDownButton();
-            this.popupMenuView = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuView = new DevExpress.XtraBars.PopupMenu(this.components);
             this.barCheckItemTreeMode = new DevExpress.XtraBars.BarCheckItem();
             this.barCheckItemGreedMode = new DevExpress.XtraBars.BarCheckItem();
-            this.barManager = new DevExpress.XtraBars.BarManager();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barButtonItemPrint = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemPrintDevAct = new DevExpress.XtraBars.BarButtonItem();
             this.buttonPrint = new DevExpress.XtraEditors.DropDownButton();
-            this.popupMenuPrint = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuPrint = new DevExpress.XtraBars.PopupMenu(this.components);
             this.dropDownDepartment = new Brarovo.UI.Common.BrarovoCorporativeObjectsChooser();
             this.labelDepartment = new DevExpress.XtraEditors.LabelControl();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
