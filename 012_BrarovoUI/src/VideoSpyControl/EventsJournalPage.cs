@@ -691,6 +691,7 @@ namespace Brarovo.UI.VideoSpyControl
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(EventsJournalPage));
             var serializableAppearanceObject10 = new DevExpress.Utils.SerializableAppearanceObject();
             this.videoAllSplitter = new DevExpress.XtraEditors.SplitContainerControl();
@@ -726,13 +727,13 @@ namespace Brarovo.UI.VideoSpyControl
             this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
             this.panelFilters = new System.Windows.Forms.Panel();
             this.videoPlayerPanel = new Brarovo.UI.VideoUtils.Player.VideoPlayerPanel();
-            this.popupActions = new DevExpress.XtraBars.PopupMenu();
+            this.popupActions = new DevExpress.XtraBars.PopupMenu(this.components);
             this.barButtonAdd = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonApply = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonEdit = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonSave = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonDelete = new DevExpress.XtraBars.BarButtonItem();
-            this.barManagerActions = new DevExpress.XtraBars.BarManager();
+            this.barManagerActions = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
