@@ -1008,6 +1008,7 @@ namespace Brarovo.Configuration.FrontReports
 
         private void InitializeComponent()
         {
+            components = new System.ComponentModel.Container();
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(FrontReportEditor));
             splitContainerControl1 = new DevExpress.XtraEditors.SplitContainerControl();
             groupReportParameters = new DevExpress.XtraEditors.GroupControl();
@@ -1032,8 +1033,8 @@ namespace Brarovo.Configuration.FrontReports
             tableLayoutPanel2 = new TableLayoutPanel();
             buttonExportReportToFile = new DevExpress.XtraEditors.SimpleButton();
             dropDownButtonInsertDefaultTemplate = new DevExpress.XtraEditors.DropDownButton();
-            popupMenuInsertDefaultTemplate = new PopupMenu();
-            barManagerInsertDefaultTemplate = new BarManager();
+            popupMenuInsertDefaultTemplate = new PopupMenu(components);
+            barManagerInsertDefaultTemplate = new BarManager(components);
             barDockControlTop = new BarDockControl();
             barDockControlBottom = new BarDockControl();
             barDockControlLeft = new BarDockControl();
