@@ -21,6 +21,7 @@ namespace Brarovo.UI.Common
         {
             if (disposing)
             {
+                components?.Dispose();
                 UnsubscribeGridControlEvents();
                 UnsubscribeGridViewControlEvents();
 
@@ -40,11 +41,12 @@ namespace Brarovo.UI.Common
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AbstractDocumentManager));
             Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory factory = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
             this.periodControl = new Brarovo.UI.Common.PeriodControl();
             this.comboboxInvoiceType = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-            this.imgCollect = new DevExpress.Utils.ImageCollection();
+            this.imgCollect = new DevExpress.Utils.ImageCollection(this.components);
             this.repositoryItemDateEdit = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
             this.gridIncomingDocControl = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid();
             this.gridViewControl = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGridView();
@@ -133,7 +135,7 @@ namespace Brarovo.UI.Common
             this.tableLayoutPanelTop2 = new System.Windows.Forms.TableLayoutPanel();
             this.checkEditShowGeneratedSales = new CheckEdit();
             this.checkEditAutoRefresh = new CheckEdit();
-            this.barManagerActions = new BarManager();
+            this.barManagerActions = new BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -142,8 +144,8 @@ namespace Brarovo.UI.Common
             this.barButtonItemRefresh = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemExcel = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemShowChanges = new DevExpress.XtraBars.BarButtonItem();
-            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu();
-            this.toolTipDocumentController = new DevExpress.Utils.ToolTipController();
+            this.popupMenuActions = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.toolTipDocumentController = new DevExpress.Utils.ToolTipController(this.components);
             this.splitContainer = new DevExpress.XtraEditors.SplitContainerControl();
             this.tableLayoutLegend = new System.Windows.Forms.TableLayoutPanel();
             this.labelLegendProcessed = new LabelControl();
@@ -151,7 +153,7 @@ namespace Brarovo.UI.Common
             this.labelLegendDeleted = new LabelControl();
             this.labelLegendOutOfTime = new LabelControl();
             this.labelLegendError = new LabelControl();
-            this.popupMenuOperations = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuOperations = new DevExpress.XtraBars.PopupMenu(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.comboboxInvoiceType)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imgCollect)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEdit)).BeginInit();
