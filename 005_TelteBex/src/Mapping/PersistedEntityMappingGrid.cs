@@ -185,6 +185,7 @@ namespace TelteBex.Mapping
         {
             List<MappingElement> toDelete = new List<MappingElement>();
             List<ByValue<MappingElement>> toUpdate = new List<ByValue<MappingElement>>();
+            var created = new List<KeyValuePair<MappingRecord, MappingElement>>();
 
             // Save rules for each row. With no entity, an existing element is deleted. With an
             // entity but no element, a new element is created, but only if an external code is
@@ -209,6 +210,7 @@ namespace TelteBex.Mapping
                             Conception = conception,
                         };
                         toUpdate.Add(new ByValue<MappingElement>(newMapping));
+                        created.Add(new KeyValuePair<MappingRecord, MappingElement>(record, newMapping));
                     }
                     continue;
                 }
@@ -229,7 +231,11 @@ namespace TelteBex.Mapping
             }
 
             if (UpdateMappingElements(this, toDelete, toUpdate))
+            {
+                foreach (var pair in created)
+                    pair.Key.SetMappingElement(pair.Value);
                 gridMappings.RefreshDataSource();
+            }
         }
 
         /// <summary>
@@ -375,7 +381,7 @@ namespace TelteBex.Mapping
             public override string ToString()
             {
                 return string.Format("{0}:{1} -> {2}:{3}", ExternalId, ExternalName,
-                    persistedEntity, persistedEntity.GetType());
+                    persistedEntity, persistedEntity != null ? persistedEntity.GetType() : null);
             }
         }
 
