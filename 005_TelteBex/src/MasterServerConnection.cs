@@ -183,9 +183,9 @@ namespace TelteBex
                         GuiUtil.ShowWarningMessage(this,
                             string.Format(Properties.Resources.MasterServerConnectionUnregisterServerDisconnectErrorMask, Environment.NewLine, result.Message),
                             false);
-                        break;
+                        return;
                 }
-                // Reached after any answered disconnect call, whatever status came back, but not
+                // Reached after any answered disconnect call except a refused one, but not
                 // when the user declines or the call fails.
                 IsRegistered = false;
             }
