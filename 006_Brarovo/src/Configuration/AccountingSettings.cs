@@ -488,11 +488,11 @@ namespace Brarovo.Configuration
             closePeriodSettingsCtrl.SchedulerPeriodPlannedDate = null;
             closePeriodSettingsCtrl.SchedulerPeriodClosingDate = null;
             closePeriodSettingsCtrl.SchedulerPeriod = null;
-            // Drops any period left from a previous load, so a reload with no scheduled tasks
-            // leaves no stale period.
+            // Drops any task left from a previous load, so a reload with no scheduled tasks
+            // leaves no stale task.
             if (departmentPeriodCloseTask != null)
             {
-                departmentPeriodCloseTask.NullablePeriod = null;
+                departmentPeriodCloseTask = null;
             }
             // When several tasks come back, the last one wins, both for the controls and for the
             // task that is later saved or removed.
@@ -1986,10 +1986,11 @@ namespace Brarovo.Configuration
 
         private void checkIsCheckSumDebt_CheckedChanged(object sender, EventArgs e)
         {
-            // The threshold label and spin editors follow the sum-check box.
+            // The threshold label and spin editors follow the sum-check box while courier debt is
+            // allowed.
             labelWarningThresholdOfDebtSumForCourier.Enabled = spinWarningThresholdOfDebtSumForCourier.Enabled = 
             labelBlockingThresholdOfDebtSumForCourier.Enabled = spinBlockingThresholdOfDebtSumForCourier.Enabled =
-            checkNeedCheckSumDebtForCourier.Checked;
+            checkNeedCheckSumDebtForCourier.Checked && checkIsCourierDebtAllowed.Checked;
             if (!checkNeedCheckSumDebtForCourier.Checked)
             {
                 // Turning the sum check off resets both thresholds to 0, so stale limits are not
