@@ -57,6 +57,7 @@ namespace Brarovo.Configuration {
         private BrarovoTextEdit txtCountry;
         private BrarovoTextEdit txtZipCode;
         private DXErrorProvider infoProvider;
+        private Font refreshButtonFont;
 
 		public AddressEditDialog() {
 			InitializeComponent();
@@ -131,8 +132,13 @@ namespace Brarovo.Configuration {
 			// The first editor button is the refresh button. Bold marks the one-line address as
 			// out of date with the parts, and regular marks it as current.
 			var refreshButton = buttonEditPlainAddress.Properties.Buttons[0];
-			refreshButton.Appearance.Font = new Font(refreshButton.Appearance.Font, fontStyle);
+			var previousFont = refreshButtonFont;
+			refreshButtonFont = new Font(refreshButton.Appearance.Font, fontStyle);
+			refreshButton.Appearance.Font = refreshButtonFont;
 			refreshButton.Appearance.Options.UseFont = true;
+			if (previousFont != null) {
+				previousFont.Dispose();
+			}
 		}
 
         private void buttonsPanelControl_ClickSaveAndClose(object sender, EventArgs e) {
