@@ -24,6 +24,8 @@ namespace Brarovo.Configuration
     {
         private static readonly ILog Log = LogManager.GetLogger(typeof (BudgetAccountsTreeControl));
 
+        private Font _disabledNodeFont;
+
         public BudgetAccountsTreeControl()
         {
             InitializeComponent();
@@ -31,6 +33,15 @@ namespace Brarovo.Configuration
             repositoryItemCheckEdit.ValueChecked = CheckState.Checked;
             repositoryItemCheckEdit.ValueGrayed = CheckState.Indeterminate;
             repositoryItemCheckEdit.ValueUnchecked = CheckState.Unchecked;
+
+            Disposed += (sender, args) =>
+            {
+                if (_disabledNodeFont != null)
+                {
+                    _disabledNodeFont.Dispose();
+                    _disabledNodeFont = null;
+                }
+            };
         }
 
         public bool ReadOnly { get; set; }
@@ -254,7 +265,11 @@ namespace Brarovo.Configuration
                 e.Appearance.ForeColor = Color.DarkGray;
                     
                 if (IsDisabledNode(e.Node))
-                    e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, e.Appearance.Font.Size, FontStyle.Italic);
+                {
+                    if (_disabledNodeFont == null)
+                        _disabledNodeFont = new Font(e.Appearance.Font.FontFamily, e.Appearance.Font.Size, FontStyle.Italic);
+                    e.Appearance.Font = _disabledNodeFont;
+                }
 
                 var checkEditViewInfo = e.EditViewInfo as CheckEditViewInfo;
                 if (checkEditViewInfo == null)
