@@ -169,8 +169,8 @@ namespace Brarovo.Configuration
             if (ignoreGuiChanges)
                 return;
 
-            // Writes the whole sheet back, not only the out-of-process flag.
-            settings.Load(visitor);
+            // Writes the whole sheet back, not only the out-of-process flag, when the name is valid.
+            ValidateName();
         }
 
     }
