@@ -191,7 +191,7 @@ namespace Brarovo.Configuration.ChequeTemplates.ChequeTemplateEditForm
 			if (type.IsRazorChequeType())
 			{
 				var razorPreviewData = ChequeTemplatesPreviewData.GetRazorPreviewData(comboBoxPreviewDataName.Text);
-				preview = ChequeTemplatesPreview.GetRazorTemplatePreview(templateText, razorPreviewData, type.GetRazorModelType(), Record.EngineVersion);
+				preview = ChequeTemplatesPreview.GetRazorTemplatePreview(templateText, razorPreviewData, type.GetRazorModelType(), 0);
 			}
 			else
 			{
