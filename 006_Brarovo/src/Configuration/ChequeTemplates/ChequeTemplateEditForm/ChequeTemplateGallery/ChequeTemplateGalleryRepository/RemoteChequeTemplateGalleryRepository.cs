@@ -120,6 +120,7 @@ namespace Brarovo.Configuration.ChequeTemplates.ChequeTemplateEditForm.ChequeTem
 			}
 			catch (WebException e) when (e.Response is HttpWebResponse httpResponse && httpResponse.StatusCode == HttpStatusCode.NotFound)
 			{
+				e.Response.Close();
 				Log.Info($"Cheque template gallery not found at {uri}");
 				// A missing gallery is logged at Info and shows no message to the user.
 				return GetEmptyListObject();
@@ -130,10 +131,19 @@ namespace Brarovo.Configuration.ChequeTemplates.ChequeTemplateEditForm.ChequeTem
 				return GetEmptyListObject();
 			}
 
-			loadedList = JsonConvert.DeserializeObject<ChequeTemplateGalleryList>(rawList);
-			// A body of "null" or an empty body deserializes to null.
-			if (loadedList == null)
+			try
 			{
+				loadedList = JsonConvert.DeserializeObject<ChequeTemplateGalleryList>(rawList);
+			}
+			catch (Exception e)
+			{
+				Log.Warn("Failed to parse cheque template gallery", e);
+				loadedList = null;
+			}
+			// A body of "null" or an empty body deserializes to null.
+			if (loadedList?.Templates == null)
+			{
+				loadedList = null;
 				GuiUtil.ShowErrorMessage(Framework.Common.MainFormInstance.MainForm, Resources.RemoteChequeTemplateGallery_FailedToLoadTemplateList);
 				return GetEmptyListObject();
 			}
