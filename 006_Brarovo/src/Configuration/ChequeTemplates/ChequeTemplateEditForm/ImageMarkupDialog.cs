@@ -22,7 +22,6 @@ namespace Brarovo.Configuration.ChequeTemplates.ChequeTemplateEditForm
         /// that raise this warning.
         /// </summary>
         private const int LargeImageBase64LengthWarningChars = 100 * 1024;
-        private const int LargeImageWidthWarningDots = 600;
         /// <summary>
         /// These three values are passed straight to GetImageInfo and decide
         /// IsMonochromeByThresholds, which drives the non-monochrome warning.
@@ -171,7 +170,7 @@ namespace Brarovo.Configuration.ChequeTemplates.ChequeTemplateEditForm
             AppendWarningIf(text, base64Length >= LargeImageBase64LengthWarningChars, Brarovo.Configuration.Properties.Resources.ImageMarkupDialogWarningLargeBase64);
             AppendWarningIf(
                 text,
-                maxPrintableWidthInDots.HasValue && imageInfo.Width > LargeImageWidthWarningDots && imageInfo.Width > maxPrintableWidthInDots.Value,
+                maxPrintableWidthInDots.HasValue && imageInfo.Width > maxPrintableWidthInDots.Value,
                 string.Format(Brarovo.Configuration.Properties.Resources.ImageMarkupDialogWarningPrinterWidthExceededFormat, imageInfo.Width));
             AppendWarningIf(text, !imageInfo.IsMonochromeByThresholds, Brarovo.Configuration.Properties.Resources.ImageMarkupDialogWarningNonMonochrome);
 
