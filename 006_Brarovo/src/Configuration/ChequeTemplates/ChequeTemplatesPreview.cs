@@ -132,8 +132,8 @@ namespace Brarovo.Configuration.ChequeTemplates
       {
         var tape = new Tape(FontPack.CreateFullFontPack(42, 30, 21), CharWidthProviderFactory.Monospace, true);
         tape.Print(markup.Markup.Root, TagSets.Full);
-        // Incoming Success is not checked here, so the returned flag reflects only printing, and a
-        // failed-markup message document still returns true.
+        // The returned flag carries the incoming Success, so a failed-markup message document
+        // returns false.
         printedMarkup = tape.Format();
       }
       catch (Exception e)
@@ -145,7 +145,7 @@ namespace Brarovo.Configuration.ChequeTemplates
 
       try
       {
-        return (true, encoder.ToHtml(printedMarkup));
+        return (markup.Success, encoder.ToHtml(printedMarkup));
       }
       catch (Exception e)
       {
