@@ -346,7 +346,10 @@ namespace Brarovo.Configuration
 
         // Parsed with the current culture. The listed rates have no separators, so they parse the
         // same in any culture.
-        baudRate = Int32.Parse(comboBaud.EditValue.ToString());
+        int parsedBaud;
+        if (comboBaud.EditValue == null || !Int32.TryParse(comboBaud.EditValue.ToString(), out parsedBaud))
+            return;
+        baudRate = parsedBaud;
         // Writes the field straight back to the settings, because baud has no range check of its
         // own.
         settings.Load(visitor);
@@ -356,6 +359,9 @@ namespace Brarovo.Configuration
     private void comboCommandSet_EditValueChanged(object sender, EventArgs e)
     {
         if (ignoreGuiChanges)
+            return;
+
+        if (comboCommandSet.EditValue == null)
             return;
 
         commandSet = comboCommandSet.EditValue.ToString();
