@@ -22,12 +22,15 @@ namespace Brarovo.Configuration.DeliveryLogisticsSettings
 
         private LogisticsSettingsModel model;
 
+        private System.Drawing.Font strikeoutFont;
+
         private const int MaxOrderUnloadingTimeInMinute = 30;
         private const int MaximumTimeDelayInMinute = 30;
 
         public LogisticsSettingsControl()
         {
             InitializeComponent();
+            Disposed += (s, a) => strikeoutFont?.Dispose();
         }
 
         /// <summary>
@@ -172,7 +175,11 @@ namespace Brarovo.Configuration.DeliveryLogisticsSettings
                 if (errorInfo.ErrorType == ErrorType.Critical)
                 {
                     e.DisplayText = row.TerminalModel.TerminalGroupName;
-                    e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Strikeout);
+                    if (strikeoutFont == null)
+                    {
+                        strikeoutFont = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Strikeout);
+                    }
+                    e.Appearance.Font = strikeoutFont;
                 }
             }
         }
