@@ -82,6 +82,7 @@ namespace Brarovo.Configuration.DeliveryLogisticsSettings
 				MaxCourierWeight = Convert.ToDecimal( logisticsSetting.MaxCourierWeight ),
 				MaximumTimeDelay = DateTime.Now.Date + TimeSpan.FromMinutes( logisticsSetting.MaximumTimeDelayInMinute ),
 				OrderUnloadingTime = DateTime.Now.Date + TimeSpan.FromMinutes( logisticsSetting.OrderUnloadingTimeInMinute ),
+				ExceedingStrategy = logisticsSetting.ExceedingStrategy,
 				PrintCourierRouteList = logisticsSetting.PrintCourierRouteList,
 				ForbidAutoServicePrintIfNoFreeCouriers = logisticsSetting.ForbidAutoServicePrintIfNoFreeCouriers
 			};
