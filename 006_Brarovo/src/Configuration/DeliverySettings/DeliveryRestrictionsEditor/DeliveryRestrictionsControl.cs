@@ -386,6 +386,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
             // The trimmed text is written back to the editor, so the bound DeliveryMapUrl also
             // gets the trimmed value.
             textEditMap.Text = textEditMap.Text.TrimSafe();
+            errorProvider.SetError(textEditMap, string.Empty);
             string link = textEditMap.Text;
             // An empty link is accepted and clears the map.
             if (string.IsNullOrEmpty(link))
