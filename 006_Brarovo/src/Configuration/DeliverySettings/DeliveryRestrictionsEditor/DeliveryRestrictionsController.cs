@@ -407,7 +407,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
         {
             var itemModel = new DeliveryRestrictionItemModel(model.ActiveDeliveryZones.Any(), model.DeliveryTerminals.Any(dt => dt.Registered))
             {
-                Duration = ConvertToDateTime(DeliveryRestrictions.Instance.DefaultDeliveryDurationInMinutes),
+                Duration = model.DefaultDeliveryDuration,
                 Priority = 1,
                 Monday = true,
                 Tuesday = true,
