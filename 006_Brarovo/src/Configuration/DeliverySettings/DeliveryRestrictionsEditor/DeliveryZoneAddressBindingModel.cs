@@ -77,8 +77,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
 
         protected bool Equals(DeliveryZoneAddressBindingModel other)
         {
-            // Index is compared case-insensitively, but GetHashCode uses the case-sensitive string
-            // hash, so two equal models whose Index differs only in case can hash differently.
+            // Index is compared case-insensitively, and GetHashCode hashes it the same way.
             return Equals(Street, other.Street) && string.Equals(Index, other.Index, StringComparison.CurrentCultureIgnoreCase) && Houses.Equals(other.Houses);
         }
 
@@ -97,7 +96,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
                 var hashCode = (Street != null ? Street.GetHashCode() : 0);
                 // Throws if Index is null, which the binding constructor copies from ab.Index as
                 // is.
-                hashCode = (hashCode * 397) ^ Index.GetHashCode();
+                hashCode = (hashCode * 397) ^ StringComparer.CurrentCultureIgnoreCase.GetHashCode(Index);
                 hashCode = (hashCode * 397) ^ Houses.GetHashCode();
                 return hashCode;
             }
