@@ -87,7 +87,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
 		}
 
 		/// <summary>
-		/// Only a DeliveryZone is accepted for comparison; passing another DeliveryZoneModel throws
+		/// A DeliveryZone or another DeliveryZoneModel is accepted for comparison; any other type throws
 		/// ArgumentException.
 		/// </summary>
 		public int CompareTo(object obj)
@@ -101,6 +101,12 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
 			if (other != null)
 			{
 				return Name.CompareTo(other.Name);
+			}
+
+			DeliveryZoneModel otherModel = obj as DeliveryZoneModel;
+			if (otherModel != null)
+			{
+				return Name.CompareTo(otherModel.Name);
 			}
 
 			throw new ArgumentException("Object is not a zone");
