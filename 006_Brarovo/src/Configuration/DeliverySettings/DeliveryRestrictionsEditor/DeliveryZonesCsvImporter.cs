@@ -55,7 +55,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
 
       // Duplicate city names are collapsed to the first one found, and the lookup ignores case.
       var citiesDict = CitiesRepository.Instance.NotDeletedCities
-        .GroupBy(c => c.Name)
+        .GroupBy(c => c.Name, StringComparer.OrdinalIgnoreCase)
         .Select(g => g.First())
         .ToDictionary(c => c.Name, StringComparer.OrdinalIgnoreCase);
 
