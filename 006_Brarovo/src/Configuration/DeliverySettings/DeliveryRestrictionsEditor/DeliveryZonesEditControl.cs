@@ -50,6 +50,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
         .WhereNotDeleted().OrderBy(s => s.Name).ToList();
 
       brarovoGrid1.MenuItemsFactory = itemsFactory;
+      Disposed += (s, a) => { foreach (var font in strikeoutFonts.Values) font.Dispose(); };
 
       colStreet.Caption = useUaeAddressingSystem ? Resources.UaeStreet : Resources.Street;
       colStreetName.Caption = useUaeAddressingSystem ? Resources.UaeStreet : Resources.Street;
@@ -73,6 +74,8 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
     private void DeleteCurrentZone()
     {
       var currentZone = viewDeliveryZones.GetFocusedRow<DeliveryZoneModel>();
+      if (currentZone == null || currentZone == DeliveryZonesListEditModel.AllZones)
+        return;
       // A zone that is referenced by a delivery restriction can be neither deleted nor restored
       // from here.
       if (model.ZonesUsedInRestrictions.Contains(currentZone))
@@ -112,6 +115,21 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
       }
     }
 
+    private readonly Dictionary<Font, Font> strikeoutFonts = new Dictionary<Font, Font>();
+
+    private Font GetStrikeoutFont(Font baseFont)
+    {
+      if (baseFont.Strikeout)
+        return baseFont;
+      Font font;
+      if (!strikeoutFonts.TryGetValue(baseFont, out font))
+      {
+        font = new Font(baseFont, FontStyle.Strikeout);
+        strikeoutFonts.Add(baseFont, font);
+      }
+      return font;
+    }
+
     private void viewDeliveryZones_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
     {
       var grid = viewDeliveryZones;
@@ -119,7 +137,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
       DeliveryZoneModel bindingModel = grid.GetRow<DeliveryZoneModel>(e.RowHandle);
       if (bindingModel != null && bindingModel.IsDeleted)
       {
-        e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
+        e.Appearance.Font = GetStrikeoutFont(e.Appearance.Font);
       }
     }
 
@@ -242,10 +260,12 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
         if (form.ShowDialog() != DialogResult.OK)
           return;
 
+        List<DeliveryZoneModel> previousZones = null;
         if (form.RecreateZones)
         {
           // Clearing zones before import means the imported set replaces the existing one instead
           // of being merged into it.
+          previousZones = model.Zones.ToList();
           model.Zones.Clear();
         }
 
@@ -275,9 +295,17 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
             model.ZoneBindings.Set(model.Zones.SelectMany(m => m.AddressBindings));
             UpdateView();
           }
-          else if (!string.IsNullOrWhiteSpace(importer.Error))
+          else
           {
-            GuiUtil.ShowErrorMessage(this, importer.Error);
+            if (previousZones != null)
+            {
+              model.Zones.Set(previousZones);
+              UpdateView();
+            }
+            if (!string.IsNullOrWhiteSpace(importer.Error))
+            {
+              GuiUtil.ShowErrorMessage(this, importer.Error);
+            }
           }
           // The importer is disposed here, after Success, Zones and Error have been read, and not
           // in the background task.
@@ -328,7 +356,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
       DeliveryZoneAddressBindingModel bindingModel = viewDeliveryBindings.GetRow<DeliveryZoneAddressBindingModel>(e.RowHandle);
       if (bindingModel != null && bindingModel.Zone.IsDeleted)
       {
-        e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
+        e.Appearance.Font = GetStrikeoutFont(e.Appearance.Font);
       }
       else
         
@@ -339,7 +367,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
           {
             if (row.Street != null && row.Street.Deleted)
             {
-              e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
+              e.Appearance.Font = GetStrikeoutFont(e.Appearance.Font);
               e.DisplayText = row.Street.Name;
             }
           }
