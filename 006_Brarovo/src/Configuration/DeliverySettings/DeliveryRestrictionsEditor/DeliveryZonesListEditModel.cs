@@ -45,9 +45,11 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
             // afterwards leaves the sentinel gone.
             Zones.Remove(AllZones);
             // Bindings without a street are dropped; a zone whose bindings are all removed is not
-            // in any group, so its AddressBindings keep their old contents.
+            // in any group, so its AddressBindings are cleared.
             foreach(var zone in ZoneBindings.Where(b => b.Street != null).GroupBy(b => b.Zone))
                 zone.Key.AddressBindings.Set(zone);
+            foreach(var zone in Zones.Where(z => !ZoneBindings.Any(b => b.Street != null && Equals(b.Zone, z))))
+                zone.AddressBindings.Set(Enumerable.Empty<DeliveryZoneAddressBindingModel>());
             return Zones;
         }
 
