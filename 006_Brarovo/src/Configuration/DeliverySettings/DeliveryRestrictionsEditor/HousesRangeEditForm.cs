@@ -35,10 +35,13 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
 				// on the model.
 				DialogResult = DialogResult.None;
 			}
-			// Specific numbers override the bound type; otherwise Type keeps the lookup value.
+			// Specific numbers override the bound type; otherwise Type keeps the lookup value,
+			// falling back to all houses when no lookup type was picked.
 			Model.IsUnlimited = checkEditUnlimitedRange.Checked;
 			if (checkEditSpecificNumbers.Checked)
 				Model.Type = HousesRangeType.SPECIFIC_NUMBERS;
+			else if (Model.Type == HousesRangeType.SPECIFIC_NUMBERS)
+				Model.Type = HousesRangeType.ALL;
 		}
 		
 		/// <summary>
