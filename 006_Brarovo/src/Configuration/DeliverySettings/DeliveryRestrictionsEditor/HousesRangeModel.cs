@@ -74,7 +74,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
         {
             unchecked
             {
-                var hashCode = (SpecificNumbers != null ? SpecificNumbers.GetHashCode() : 0);
+                var hashCode = (SpecificNumbers != null ? System.StringComparer.CurrentCultureIgnoreCase.GetHashCode(SpecificNumbers) : 0);
                 hashCode = (hashCode * 397) ^ StartingNumber;
                 hashCode = (hashCode * 397) ^ MaxNumber;
                 hashCode = (hashCode * 397) ^ (Type != null ? Type.GetHashCode() : 0);
