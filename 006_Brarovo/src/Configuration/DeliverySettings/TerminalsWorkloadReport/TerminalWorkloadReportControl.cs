@@ -54,9 +54,11 @@ namespace Brarovo.Configuration.DeliverySettings.TerminalsWorkloadReport
                     components.Dispose();
                 }
 
-                // The timer is not in components, so its handler is detached here to stop ticks
-                // after disposal.
+                // The timer is not in components, so its handler is detached and the timer is
+                // stopped and disposed here to stop ticks after disposal.
                 updateTimer.Tick -= UpdateTimerOnTick;
+                updateTimer.Stop();
+                updateTimer.Dispose();
             }
             base.Dispose(disposing);
         }
