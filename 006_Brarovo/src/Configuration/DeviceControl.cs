@@ -297,7 +297,7 @@ namespace Brarovo.Configuration
                     // Once an agent stops reporting an id, the removal is considered done and the
                     // id leaves removingDevices. Likewise, an id leaves addingDevices once the
                     // agent reports it.
-                    removingDevices.RemoveWhere(deviceId => !mapDeviceInfo[agentId].ContainsKey(deviceId));
+                    removingDevices.RemoveWhere(deviceId => mapDeviceInfo.Values.All(agentDevices => !agentDevices.ContainsKey(deviceId)));
                     addingDevices.RemoveWhere(deviceId => mapDeviceInfo[agentId].ContainsKey(deviceId));
 
                     // This pass adds rows for devices the agent reports but that got no row above.
@@ -2376,7 +2376,7 @@ namespace Brarovo.Configuration
             {
                 if (epitomeDriverSettings != null)
                 {
-                    var request = (HttpWebRequest)WebRequest.Create($"{epitomeDriverSettings.ServerApiUrl}/api/Account?username={epitomeDriverSettings.Login}&password={epitomeDriverSettings.Password}");
+                    var request = (HttpWebRequest)WebRequest.Create($"{epitomeDriverSettings.ServerApiUrl}/api/Account?username={Uri.EscapeDataString(epitomeDriverSettings.Login ?? string.Empty)}&password={Uri.EscapeDataString(epitomeDriverSettings.Password ?? string.Empty)}");
                     request.Method = "GET";
                     request.ContentType = "application/json";
                     request.PreAuthenticate = true;
