@@ -286,14 +286,14 @@ namespace Brarovo.Configuration
 		}
 
 		/// <summary>
-		/// When device or its driver is null, devInfo must not be null, since its Settings is read
-		/// with no check.
+		/// When device or its driver is null, the model comes from devInfo's settings; a null
+		/// devInfo yields the unknown model string.
 		/// </summary>
 		public static string GetDeviceModelString(AgentDevice device, AgentDeviceInfo devInfo)
 		{
 			if (device == null || device.Driver == null)
 			{
-				if (devInfo.Settings == null || devInfo.Settings.JavaDriver == null)
+				if (devInfo == null || devInfo.Settings == null || devInfo.Settings.JavaDriver == null)
 					return Properties.Resources.DeviceHelperGetDeviceModelStringUnknownFem;
 				if (driverStringMap.ContainsKey(devInfo.Settings.JavaDriver))
 					return driverStringMap[devInfo.Settings.JavaDriver];
