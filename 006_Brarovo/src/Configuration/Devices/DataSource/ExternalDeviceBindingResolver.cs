@@ -28,8 +28,8 @@ namespace Brarovo.Configuration.Devices.DataSource
             // The payment type is taken from the mapping, not from the argument. An empty mapped
             // id is shown as the default value text.
             return new ExternalPaymentTypeDataSourceItem(mapping.PaymentType,
-                mapping.RegisterId == "" ? Properties.Resources.DefaultValue : register.RegisterId,
-                register.RegisterName);
+                register.RegisterId,
+                mapping.RegisterId == "" ? Properties.Resources.DefaultValue : register.RegisterName);
         }
 
         /// <summary>
