@@ -249,7 +249,11 @@ namespace Brarovo.Configuration.Evotor
             {
                 // Copies only the focused cell's display text, for example the pairing code,
                 // instead of the grid's default row copy.
-                Clipboard.SetText(gridViewCashRegisters.GetFocusedDisplayText());
+                var text = gridViewCashRegisters.GetFocusedDisplayText();
+                if (!string.IsNullOrEmpty(text))
+                    Clipboard.SetText(text);
+                else
+                    Clipboard.Clear();
                 e.Handled = true;
             }
         }
