@@ -991,7 +991,12 @@ namespace Brarovo.Configuration
                 }
                 else
                 {
-                    cashRegisterSettings.Font0Width = cashRegisterDefaultFont0Width;
+                    cashRegisterSettings.Font0Width = new ExternalDeviceNumberSetting("Font0Width", Brarovo.Configuration.Properties.Resources.Font0Width, ExternalDeviceNumberSettingKind.INTEGER, (int)cashRegisterDefaultFont0Width.MinValue.Value, (int)cashRegisterDefaultFont0Width.MaxValue.Value)
+                    {
+                        Value = cr.CharCount,
+                        MaxValue = cashRegisterDefaultFont0Width.MaxValue,
+                        MinValue = cashRegisterDefaultFont0Width.MinValue
+                    };
                 }
 
                 if (cashRegisterSettings.OfdProtocolVersion != null)
