@@ -543,7 +543,7 @@ namespace Brarovo.Configuration
                 sheet.DrawerOptions = s.DrawerOptions;
                 sheet.labelDrawer.Visible = true;
                 sheet.comboDrawer.Visible = true;
-                sheet.comboDrawer.EditValue = sheet.drawerOptionsMap.ContainsKey(sheet.DrawerOptions) ? sheet.drawerOptionsMap[sheet.DrawerOptions] : sheet.drawerOptionsMap[0];
+                sheet.comboDrawer.EditValue = sheet.drawerOptionsMap.ContainsKey(sheet.DrawerOptions) ? sheet.drawerOptionsMap[sheet.DrawerOptions] : sheet.drawerOptionsMap[20066818];
                 sheet.checkNDS.Visible = true;
                 ReadPreviousSettings();
             }
