@@ -929,6 +929,7 @@ namespace Brarovo.Configuration {
                        && cashValid
                        && cashDrawerChoosingControl.IsValid
                        && ofdValid
+                       && printerNameValid
                        && (!editPassword.Visible || passValid)
                        && (!editCodepage.Visible || codepageValid) 
                        && (!spinCharCount.Visible || charCountValid)
