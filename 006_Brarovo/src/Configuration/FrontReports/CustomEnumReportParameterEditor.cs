@@ -107,7 +107,7 @@ namespace Brarovo.Configuration.FrontReports
             var defaultValueRecord = cbDefaultValue.SelectedItem;
             parameter.Values = records.Select(record =>
             {
-                var value = new CustomEnumReportParameterValue(record.Name, record.Label);
+                var value = new CustomEnumReportParameterValue(record.Name.Trim(), record.Label);
                 // The default is matched by reference, so two records with the same name are still
                 // told apart.
                 value.IsDefault = ReferenceEquals(record, defaultValueRecord);
@@ -128,8 +128,8 @@ namespace Brarovo.Configuration.FrontReports
             var names = new HashSet<string>();
             foreach (var record in records)
             {
-                // Names are checked trimmed, so " a" and "a" count as duplicates, yet Fill stores
-                // them untrimmed.
+                // Names are checked trimmed, so " a" and "a" count as duplicates, and Fill stores
+                // them trimmed.
                 var name = record.Name.Trim();
                 if (name.IsNullOrEmpty())
                 {
@@ -199,10 +199,12 @@ namespace Brarovo.Configuration.FrontReports
             records.RemoveAt(selectedIndex);
             gridValues.RefreshDataSource();
 
+            var wasDefault = ReferenceEquals(cbDefaultValue.SelectedItem, selectedRecord);
             cbDefaultValue.Properties.Items.Remove(selectedRecord);
-            // The new default is the row the grid focuses after removal; the default may move even
-            // when a different row was deleted.
-            cbDefaultValue.SelectedItem = records[gridViewValues.GetDataSourceRowIndex(gridViewValues.FocusedRowHandle)];
+            // When the default row is deleted, the new default is the row the grid focuses after
+            // removal; otherwise the default stays.
+            if (wasDefault)
+                cbDefaultValue.SelectedItem = records[gridViewValues.GetDataSourceRowIndex(gridViewValues.FocusedRowHandle)];
 
             PropertyChanged();
             UpdateButtonsEnabling();
