@@ -126,6 +126,7 @@ namespace Brarovo.Configuration
                 var legalAddressValidationResult = ItalySettingHelper.ValidateItalianLegalAddress(textLegalAddress.Text.Trim());
                 if (legalAddressValidationResult == CountrySettingsValidationResult.InvalidEmpty)
                 {
+                    activateTab();
                     GuiUtil.ShowErrorMessage(this, Resources.LegalAddressIsEmpty);
                     return false;
                 }
@@ -133,11 +134,13 @@ namespace Brarovo.Configuration
                 var taxIdValidationResult = ItalySettingHelper.ValidateItalianInnText(textTaxId.Text.Trim());
                 if (taxIdValidationResult == CountrySettingsValidationResult.InvalidEmpty)
                 {
+                    activateTab();
                     GuiUtil.ShowErrorMessage(this, Resources.InnIsEmpty);
                     return false;
                 }
                 else if (taxIdValidationResult == CountrySettingsValidationResult.InvalidBadFormat)
                 {
+                    activateTab();
                     GuiUtil.ShowErrorMessage(this, Resources.InnHasErrorFormat);
                     return false;
                 }
@@ -146,6 +149,7 @@ namespace Brarovo.Configuration
                 var accountingReasonCodeValidationResult = ItalySettingHelper.ValidateItalyAccountingReasonCode(textAccountingReasonCode.Text.Trim());
                 if (accountingReasonCodeValidationResult == CountrySettingsValidationResult.InvalidBadFormat)
                 {
+                    activateTab();
                     GuiUtil.ShowErrorMessage(this, Resources.FiscalCodeHasErrorFormat);
                     return false;
                 }
@@ -157,6 +161,7 @@ namespace Brarovo.Configuration
                 var nafApeCode = textAccountingReasonCode.Text;
                 if (FranceSettingsHelper.ValidateFranceNafApeCode(nafApeCode) == CountrySettingsValidationResult.InvalidBadFormat)
                 {
+                    activateTab();
                     GuiUtil.ShowErrorMessage(this, string.Format(Resources.GeneralSettingsTab_NAF_APE_CodeFormatError, nafApeCode));
                     return false;
                 }
@@ -164,6 +169,7 @@ namespace Brarovo.Configuration
                 var siretCode = textRegistrationNumber.Text;
                 if (FranceSettingsHelper.ValidateFranceSiretCode(siretCode) == CountrySettingsValidationResult.InvalidBadFormat)
                 {
+                    activateTab();
                     GuiUtil.ShowErrorMessage(this, string.Format(Resources.GeneralSettingsTab_SIRET_CodeFormatError, siretCode));
                     return false;
                 }
