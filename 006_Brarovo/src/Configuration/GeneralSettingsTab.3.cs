@@ -172,9 +172,9 @@ namespace Brarovo.Configuration
             }
             if (isBackgroundChanged)
             {
-                // The old background is deleted before the new one is saved. If the save returns
-                // no id, Background ends up null.
-                if (department.Background != null) { ImageServiceHelper.DeleteImage(this, department.Background.ImageId); }
+                // The old background is deleted only after the new one is saved. If the save
+                // returns no id, the old background is kept.
+                var oldBackground = department.Background;
                 Guid? imageId = null;
                 if (backBackgroundChooser.Image != null)
                 {
@@ -188,6 +188,8 @@ namespace Brarovo.Configuration
                         $"{nameof(Department)}[{department.Id}].{nameof(Department.Background)}"
                     );
                 }
+                if (backBackgroundChooser.Image != null && !imageId.HasValue) { return false; }
+                if (oldBackground != null) { ImageServiceHelper.DeleteImage(this, oldBackground.ImageId); }
                 department.Background = imageId.HasValue ? new SavedImageInfo(imageId.Value) : null;
                 // False only when an image was chosen but the server gave back no id. Clearing the
                 // background always counts as success.
