@@ -51,7 +51,7 @@ namespace Brarovo.Configuration
             tableLayoutPanel.Controls.Add(this.labelCashNumber, 0, 2);
             tableLayoutPanel.Controls.Add(this.tableLayoutPanel2, 1, 5);
             tableLayoutPanel.Controls.Add(this.labelControl1, 0, 8);
-            tableLayoutPanel.Controls.Add(this.editCodePage, 0, 8);
+            tableLayoutPanel.Controls.Add(this.editCodePage, 1, 8);
             tableLayoutPanel.Controls.Add(this.buttonRefreshPrinters, 1, 1);
             tableLayoutPanel.Controls.Add(this.labelPrinterName, 0, 0);
             tableLayoutPanel.Controls.Add(this.comboBoxNames, 1, 0);
