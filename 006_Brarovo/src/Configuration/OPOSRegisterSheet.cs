@@ -215,9 +215,9 @@ namespace Brarovo.Configuration
                 else if (!cashDrawerChoosingControl.IsValid)
                     validInfo = cashDrawerChoosingControl.InvalidInfo;
 
-                // Must match the message chain above. An invalid cash number alone does not make
-                // the sheet invalid here; it only sets the message.
-                return printerNameValid && cashDrawerChoosingControl.IsValid && (numNumbers == 0 ||
+                // Must match the message chain above. An invalid cash number also makes the sheet
+                // invalid here.
+                return printerNameValid && cashValid && cashDrawerChoosingControl.IsValid && (numNumbers == 0 ||
                     (usedNumbersMap.ContainsKey(dev) && usedNumbersMap[dev] == cashNumber && numNumbers <= 1));
             }
         }
@@ -295,6 +295,8 @@ namespace Brarovo.Configuration
 
         private void spinCharCount_EditValueChanged(object sender, EventArgs e)
         {
+            if (ignoreGuiChanges)
+                return;
             charCount = (int) spinCharCount.Value;
             settings.Load(visitor);
             Validate();
