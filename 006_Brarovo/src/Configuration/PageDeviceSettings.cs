@@ -76,7 +76,9 @@ namespace Brarovo.Configuration
       // state are refreshed below.
       if (byNextButton)
       {
+        while (panelCustom.Controls.Count > 0) panelCustom.Controls[0].Dispose();
         panelCustom.Controls.Clear();
+        checkAutorun.Visible = true;
         // Branch order matters. The null driver is checked first, and any device with Settings
         // goes through CreateConfigPage. The driver-specific branches after that are reached only
         // when Settings is null.
