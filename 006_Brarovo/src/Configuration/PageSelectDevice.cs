@@ -300,7 +300,7 @@ namespace Brarovo.Configuration
       {
         if (radioDeviceTypes.SelectedIndex != -1)
         {
-          DeviceTypeBase deviceTypeBase = DeviceHierarchy.DeviceTypes[radioDeviceTypes.SelectedIndex];
+          DeviceTypeBase deviceTypeBase = DeviceHierarchy.DeviceTypes[(int)radioDeviceTypes.Properties.Items[radioDeviceTypes.SelectedIndex].Value];
           // With no usable agent only the cash-register list stays enabled, because that is the
           // only type offering the virtual register.
           listBoxDevices.Enabled = !checkEditNullDriver.Checked && deviceTypeBase is CashRegisterDeviceType;
