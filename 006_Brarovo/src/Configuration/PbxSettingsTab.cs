@@ -242,7 +242,7 @@ namespace Brarovo.Configuration
 					}
 					// Names are grouped ignoring case, so "Line1" and "line1" count as one and the
 					// list is rejected.
-					var uniqueNamesCount = observableLines.GroupBy(l => l.LineName,
+					var uniqueNamesCount = observableLines.GroupBy(l => l.LineName.Trim(),
 					                                               StringComparer.InvariantCultureIgnoreCase).ToList().Count;
 					if (uniqueNamesCount != observableLines.Count) {
 						activateTab();
@@ -266,7 +266,7 @@ namespace Brarovo.Configuration
 			// Адрес и порт SIP-сервера
 			cafeSetup.PbxSettings.ServerAddress = textEditPbxServerAddress.Text.Trim();
 			// ServerPort is checked for emptiness in ValidateUi; ExpirationTime below has no such
-			// check, so an empty expiration field makes int.Parse throw.
+			// check, so an empty expiration field keeps the stored value.
 			cafeSetup.PbxSettings.ServerPort = int.Parse(textEditPbxServerPort.Text.Trim());
 			// Протокол
 			cafeSetup.PbxSettings.TransportProtocol = TransportProtocol.VALUES[comboTransportProtocol.SelectedIndex];
@@ -283,7 +283,10 @@ namespace Brarovo.Configuration
 			cafeSetup.PbxSettings.NatTraversalServerAddress = textEditPbxNatTraversalServerAddress.Text.Trim();
 
 			// Срок годности и интервал
-			cafeSetup.PbxSettings.ExpirationTime = int.Parse(textEditPbxExpirationTime.Text.Trim());
+			int expirationTime;
+			if (int.TryParse(textEditPbxExpirationTime.Text.Trim(), out expirationTime)) {
+				cafeSetup.PbxSettings.ExpirationTime = expirationTime;
+			}
 
 			// Методы обхода "потеривания" NAT
 			cafeSetup.PbxSettings.KeepAliveMode = KeepAliveMode.VALUES[radioGroupKeepAliveModes.SelectedIndex];
@@ -302,11 +305,11 @@ namespace Brarovo.Configuration
 			// checked on load comes back as REGEX after saving.
 			cafeSetup.TapiSettings.FilterType = checkEditHardcode.Checked ? TapiLinesFilterType.HARDCODE : TapiLinesFilterType.REGEX;
 			cafeSetup.TapiSettings.LinesFilterRegex = textEditRegex.Text;
-			// ToDictionary throws on duplicate keys; ValidateUi rejects names that differ only by
-			// case, but it runs this check only in hardcode mode, so duplicate names left in regex
-			// mode, or names that become equal only after Trim, can still throw here.
-			cafeSetup.TapiSettings.ObservableLines = observableLines.ToDictionary(l => l.LineName.Trim(),
-			                                                                       l => l.DisplayValue.Trim());
+			// ValidateUi rejects names that differ only by case or surrounding spaces, but it runs
+			// this check only in hardcode mode, so lines with equal trimmed names keep the first one.
+			cafeSetup.TapiSettings.ObservableLines = observableLines.GroupBy(l => l.LineName.Trim())
+			                                                        .ToDictionary(g => g.Key,
+			                                                                      g => g.First().DisplayValue.Trim());
 			cafeSetup.TapiSettings.PhoneFormat = textEditPhoneFormat.Text.Trim();
 		}
 
