@@ -600,8 +600,8 @@ namespace Brarovo.Configuration
             this.spinLocationID.Properties.Mask.EditMask = resources.GetString("spinLocationID.Properties.Mask.EditMask");
             this.spinLocationID.Properties.MaxLength = 10;
             this.spinLocationID.Properties.MaxValue = new decimal(new int[] {
+            2147483647,
             0,
-            1,
             0,
             0});
             this.spinLocationID.EditValueChanged += new System.EventHandler(this.OnLocationIDValueCanged);
@@ -617,8 +617,8 @@ namespace Brarovo.Configuration
             this.spinMerchantID.Properties.Mask.EditMask = resources.GetString("spinMerchantID.Properties.Mask.EditMask");
             this.spinMerchantID.Properties.MaxLength = 10;
             this.spinMerchantID.Properties.MaxValue = new decimal(new int[] {
+            2147483647,
             0,
-            1,
             0,
             0});
             this.spinMerchantID.EditValueChanged += new System.EventHandler(this.OnMerchantIDValueCanged);
@@ -782,8 +782,8 @@ namespace Brarovo.Configuration
             this.spinProgramID.Properties.Mask.EditMask = resources.GetString("spinProgramID.Properties.Mask.EditMask");
             this.spinProgramID.Properties.MaxLength = 10;
             this.spinProgramID.Properties.MaxValue = new decimal(new int[] {
+            2147483647,
             0,
-            1,
             0,
             0});
             this.spinProgramID.EditValueChanged += new System.EventHandler(this.OnProgramIDValueCanged);
