@@ -149,6 +149,7 @@ namespace Brarovo.Configuration {
             this.conception = pointOfSale.Conception;
             this.receiptPrinter = pointOfSale.ReceiptPrinter;
             this.isDefault = pointOfSale.IsDefault;
+            this.changed = false;
 
             UpdateAgent();
         }
