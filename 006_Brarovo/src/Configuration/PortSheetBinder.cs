@@ -87,7 +87,7 @@ namespace Brarovo.Configuration
                 sheet.comboBaud.EditValue = viewModel.BaudRate;
                 sheet.comboFlowControl.EditValue = viewModel.FlowControl;
                 sheet.spinTcpPortNumber.Value = viewModel.TcpPortNumber;
-                sheet.editTcpAddress.Text = viewModel.tcpAddr;
+                sheet.editTcpAddress.Text = viewModel.TcpAddr;
                 sheet.comboPrinterName.EditValue = viewModel.PrinterName;
                 sheet.comboProductId.EditValue = viewModel.ProductId;
 
