@@ -387,8 +387,8 @@ namespace Brarovo.Configuration
                 {
                     // Only the two graphic text modes allow a font style on ESC/POS. Outside that
                     // driver the flag keeps its earlier value.
-                    IsFontStyleSupported = printTextCommand.Esc == PrintTextCommandDataSourceItem.Graphic_Gs_v_0.Value ||
-                        printTextCommand.Esc == PrintTextCommandDataSourceItem.Graphic_Gs_28_L.Value;
+                    IsFontStyleSupported = printTextCommand?.Esc == PrintTextCommandDataSourceItem.Graphic_Gs_v_0.Value ||
+                        printTextCommand?.Esc == PrintTextCommandDataSourceItem.Graphic_Gs_28_L.Value;
                 }
             }
         }
