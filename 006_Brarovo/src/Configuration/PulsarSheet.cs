@@ -34,6 +34,7 @@ namespace Brarovo.Configuration {
         // "поднятые" настройки          
         // общие настройки        
         private string currencyCode;  
+        private Dictionary<string, string> currencilList;   // numeric currency code -> display name
         private int operationTimeout;           
         private string serverAddress;
         private int serverPort;
@@ -97,7 +98,7 @@ namespace Brarovo.Configuration {
                 spinPulsarPort.Value = this.serverPort;
                 
                 // Let's fill international currency list manually
-                var currencilList = new Dictionary<string, string> {
+                currencilList = new Dictionary<string, string> {
                     {"643", Properties.Resources.PulsarSheetRUR}
                 };
                 
@@ -444,9 +445,10 @@ namespace Brarovo.Configuration {
 
         private void OnCurrencyValueCanged(object sender, EventArgs e) {
             if (!ignoreGUIChanges) {                
-                // EditValue holds the display text from the list, not a numeric code, so this
-                // writes that text into currencyCode.
-                currencyCode = comboCurrency.EditValue.ToString();
+                // EditValue holds the display text from the list, not a numeric code, so the
+                // numeric code is looked up from that text.
+                var currencyName = comboCurrency.EditValue.ToString();
+                currencyCode = currencilList.FirstOrDefault(p => p.Value == currencyName).Key ?? currencyCode;
                 settings.Load(visitor);
                 Validate();
             }
