@@ -110,7 +110,7 @@ namespace Brarovo.Configuration.Restaurant {
 		private void CheckEditRequestPersonalDataConsent_CheckedChanged(object sender, EventArgs e) {
 			CustomerSettingsModel.RequestPersonalDataConsent = checkEditRequestPersonalDataConsent.Checked;
 			spinEditConsentPeriod.Enabled = checkEditRequestPersonalDataConsent.Checked;
-			comboCustomerTransferType.Enabled = checkEditRequestPersonalDataConsent.Checked;
+			comboCustomerTransferType.Enabled = CompanySetup.IsChainOrStandaloneRms && checkEditRequestPersonalDataConsent.Checked;
 			// Turning consent requests off forces the SEND transfer type, which in turn updates
 			// the model through the combo handler.
 			if (!CustomerSettingsModel.RequestPersonalDataConsent) {
