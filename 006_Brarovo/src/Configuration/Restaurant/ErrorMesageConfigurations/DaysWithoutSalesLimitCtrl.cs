@@ -42,6 +42,7 @@ namespace Brarovo.Configuration.Restaurant.ErrorMesageConfigurations
 				daysWithoutSalesLimit = value;
 				spinEditDaysWithoutSalesLimit.EditValue = daysWithoutSalesLimit;
 				checkEditDaysWithoutSalesLimit.Checked = daysWithoutSalesLimit.HasValue;
+				spinEditDaysWithoutSalesLimit.Enabled = checkEditDaysWithoutSalesLimit.Checked;
 				loading = false;
 			}
 		}
