@@ -37,6 +37,7 @@ namespace Brarovo.Configuration
 				IsRoundingCostChanged = IsMoneyPrecisionChanged = false;
 				// This is true when the incoming model differs from the current one, so the
 				// controls are refreshed and the event raised only on a real change.
+				UpdateSettings();
 				var isEqual = !Equals(settingsModel, value);
 				settingsModel = value;
 				if (isEqual)
