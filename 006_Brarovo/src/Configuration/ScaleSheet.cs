@@ -530,7 +530,7 @@ namespace Brarovo.Configuration
 		{
 			// A model that lacks network support is rejected only when the network link is chosen;
 			// selecting a model with no driver combo shown always passes.
-			driverSupported = !comboBoxDrivers.Visible || ((ScaleItem)comboBoxDrivers.SelectedItem).SupportsTcp || portType != PortTcp;
+			driverSupported = !comboBoxDrivers.Visible || !(comboBoxDrivers.SelectedItem is ScaleItem) || ((ScaleItem)comboBoxDrivers.SelectedItem).SupportsTcp || portType != PortTcp;
 		}
 
 		void ValidateTimeStable()
