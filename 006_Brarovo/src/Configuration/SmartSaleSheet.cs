@@ -347,7 +347,7 @@ namespace Brarovo.Configuration
 			{
 				// The terminal ID is written to the driver on every edit; emptiness is checked
 				// later in Valid.
-				TerminalId = textEditTerminalID.EditValue.ToString();
+				TerminalId = Convert.ToString(textEditTerminalID.EditValue);
 				Validate();
 			}
 		}
