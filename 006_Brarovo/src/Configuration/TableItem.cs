@@ -117,7 +117,7 @@ namespace Brarovo.Configuration
             {
                 placesNum = value;
                 // Caps the requested count at MAX_PLACES_ON_TABLE. New numbers continue from the
-                // current maximum, so they can go past 30.
+                // current maximum up to 30, then fill the free numbers below it.
                 if (placesNum > MAX_PLACES_ON_TABLE)
                 {
                     placesNum = MAX_PLACES_ON_TABLE;
@@ -133,9 +133,13 @@ namespace Brarovo.Configuration
                 var difference = placesNum - Places.Count;
                 if (difference > 0)
                 {
-                    for (int index = maxPlaceNumber + 1; index <= maxPlaceNumber + difference; index++)
+                    for (int index = maxPlaceNumber + 1; Places.Count < placesNum && index <= MAX_PLACES_ON_TABLE; index++)
                     {
                         Places.Add(index);
+                    }
+                    for (int index = MIN_PLACE_NUMBER; Places.Count < placesNum && index <= MAX_PLACES_ON_TABLE; index++)
+                    {
+                        if (!Places.Contains(index)) Places.Add(index);
                     }
                 }
                 else if (difference < 0)
@@ -164,10 +168,11 @@ namespace Brarovo.Configuration
             {
                 if (match.Success && match.Groups.Count == 4)
                 {
-                    var startIndex = int.Parse(match.Groups[2].Value);
+                    int startIndex, endIndex;
+                    if (!int.TryParse(match.Groups[2].Value, out startIndex) || !int.TryParse(match.Groups[3].Value, out endIndex)) continue;
                     // A start of 0 is raised to 1. An end below the start adds nothing.
                     if (startIndex < MIN_PLACE_NUMBER) startIndex = MIN_PLACE_NUMBER;
-                    var endIndex = int.Parse(match.Groups[3].Value);
+
                     for (var i = startIndex; i <= endIndex && i <= MAX_PLACES_ON_TABLE; i++)
                     {
                         if (!result.Contains(i) && result.Count <= MAX_PLACES_ON_TABLE)
@@ -182,7 +187,8 @@ namespace Brarovo.Configuration
             {
                 if (match.Success && match.Groups.Count == 2)
                 {
-                    var index = int.Parse(match.Groups[1].Value);
+                    int index;
+                    if (!int.TryParse(match.Groups[1].Value, out index)) continue;
                     if (!result.Contains(index) && result.Count <= MAX_PLACES_ON_TABLE && index <= MAX_PLACES_ON_TABLE && index >= MIN_PLACE_NUMBER)
                     {
                         result.Add(index);
