@@ -55,9 +55,11 @@ namespace Brarovo.Configuration
 
     public void ApplyModelToUi(Group group)
     {
-      var tableServiceSettings = group.TableServiceSettings;
-      // Without table-service settings, the check boxes and spin keep whatever they showed before;
-      // only the search mode is still loaded.
+      // Without table-service settings, the check boxes show the values of new settings and the
+      // spin its smallest allowed number (new settings hold 0, below the 4 to 20 it allows);
+      // the search mode is loaded as well.
+      var tableServiceSettings = group.TableServiceSettings
+        ?? new TableServiceSettings { MaxCourseNumber = decimal.ToInt32(spinMaxCourseNumber.Properties.MinValue) };
       if(tableServiceSettings != null)
       {
         checkBindOrdersToClientCards.Checked = tableServiceSettings.ClientCardBindingMode;
