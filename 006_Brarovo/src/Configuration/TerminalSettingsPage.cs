@@ -200,7 +200,13 @@ namespace Brarovo.Configuration
 
 			ConnectionCodeServiceFailReason failReason;
 
-			// Throws if the terminal has no agent id or its launcher id is not a valid Guid
+			if( !terminal.AgentId.HasValue )
+			{
+				GuiUtil.ShowErrorMessage( this, string.Format( Resources.ConnectionCodeServiceUnexpectedError, "braratroFront" ) );
+				return;
+			}
+
+			// Throws if the terminal's launcher id is not a valid Guid
 			// string.
 			connectionCode = ConnectionCodeService.GetCode( ServerSession.CurrentSession.ServerUrl, terminal.AgentId.Value, new Guid(terminal.LauncherId), out failReason );
 
