@@ -30,9 +30,23 @@ namespace Brarovo.Configuration
 
     private IList<VatMapItem> map;
 
+    private Font boldFont;
+    private Font strikeoutFont;
+
     public VatSettingsCtrl()
     {
       this.InitializeComponent();
+      this.Disposed += (sender, args) =>
+                       {
+                         if (this.boldFont != null)
+                         {
+                           this.boldFont.Dispose();
+                         }
+                         if (this.strikeoutFont != null)
+                         {
+                           this.strikeoutFont.Dispose();
+                         }
+                       };
     }
 
     public event EventHandler Changed;
@@ -128,8 +142,8 @@ namespace Brarovo.Configuration
       else
       {
         e.Appearance.Font = cellValue.Deleted
-                              ? new Font(e.Appearance.Font, FontStyle.Italic | FontStyle.Strikeout)
-                              : new Font(e.Appearance.Font, FontStyle.Bold);
+                              ? (this.strikeoutFont ?? (this.strikeoutFont = new Font(e.Appearance.Font, FontStyle.Italic | FontStyle.Strikeout)))
+                              : (this.boldFont ?? (this.boldFont = new Font(e.Appearance.Font, FontStyle.Bold)));
       }
     }
 
