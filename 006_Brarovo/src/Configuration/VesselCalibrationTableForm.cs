@@ -59,12 +59,11 @@ namespace Brarovo.Configuration
     {
       // A row is dropped only if all three values are zero, so a row at level 0 with a nonzero
       // volume is kept.
-      Items = Items
-        .Where(i => i.Level != 0 || i.Volume != 0 || i.Slope != 0)
-        .ToList();
+      Items.RemoveAll(i => i.Level == 0 && i.Volume == 0 && i.Slope == 0);
       
       // Sorting first makes the duplicate lists below come out in level order.
       Items.Sort((i1, i2) => i1.Level.CompareTo(i2.Level));
+      gridViewCalibration.RefreshData();
 
       var duplicatedLevelItems = Items.GroupBy(item => item.Level)
         .Where(group => group.AtLeast(2))
