@@ -232,6 +232,8 @@ namespace Brarovo.Configuration
           // now disabled. Revalidating then marks the empty printer as valid.
           var driver = (ChequePrinterStub)device.Driver;
           driver.PrinterDevice = null;
+          checkFullCheque.Checked = false;
+          checkNDS.Checked = false;
           device.FullCheque = false;
           device.PrintNds = false;
           ValidatePrinterDevice();
@@ -253,8 +255,8 @@ namespace Brarovo.Configuration
 
     private void checkEmulateFiscalCheques_CheckedChanged(object sender, EventArgs e)
     {
-      //Если валидация отпадет нет смысла заходить дальше чтобы не перезаписывать в драйвер
-      if (Valid) UpdatePrinterCompletion();
+      // As with the reports box, the editor state and driver flags follow the tick at once.
+      UpdatePrinterCompletion();
     }
 
     private void chkEmulateFiscalReports_CheckedChanged(object sender, EventArgs e)
