@@ -288,7 +288,8 @@ namespace Brarovo.Configuration
                     // marks a role deleted removes its row.
                     if (roleSessionProps == null) 
                     {
-                        roleSessionProperties.Add(new RoleWorkingSession(role));
+                        if (!role.Deleted)
+                            roleSessionProperties.Add(new RoleWorkingSession(role));
                     }
                     else if (role.Deleted)
                     {
