@@ -380,8 +380,9 @@ namespace Brarovo.Configuration.src.Devices.SettingsSheets
             checkUseWA.Enabled = labelDBE.Enabled = labelDBName.Enabled = textEditDBName.Enabled = labelSever.Enabled = textEditServer.Enabled = enabled;
 
             // In API mode the login and password fields are enabled together with the API address;
-            // in database mode this line disables them, whatever checkUseWA holds.
-            labelApi.Enabled = labelServerApiUrl.Enabled = textEditServerApiUrl.Enabled = textEditLogin.Enabled =  textEditPassword.Enabled = labelLogin.Enabled = labelPassword.Enabled = !enabled;
+            // in database mode they follow checkUseWA.
+            labelApi.Enabled = labelServerApiUrl.Enabled = textEditServerApiUrl.Enabled = !enabled;
+            textEditLogin.Enabled =  textEditPassword.Enabled = labelLogin.Enabled = labelPassword.Enabled = !enabled || !checkUseWA.Checked;
         }
 
         /// <summary>
