@@ -131,7 +131,9 @@ namespace Brarovo.Plugin.Delivery.DeliveryTerminals {
       if (brdCode != null && !brdCode.IsNullOrWhiteSpace()) {
         // The token has to be stored before the code is shown, so that the terminal can connect
         // with it.
-        CreateOrUpdateTerminalToken(terminal, brdCode);
+        if (!CreateOrUpdateTerminalToken(terminal, brdCode)) {
+          return false;
+        }
         ServiceClientFactory.EventsService.FireGetConnectionCode(terminal).CallSync();
         using (var connectionCodeForm = new ConnectionCodeForm(brdCode)) {
           connectionCodeForm.StartPosition = FormStartPosition.CenterScreen;
@@ -161,7 +163,7 @@ namespace Brarovo.Plugin.Delivery.DeliveryTerminals {
       }
     }
 
-    private static void CreateOrUpdateTerminalToken(Terminal terminal, string connectionCode) {
+    private static bool CreateOrUpdateTerminalToken(Terminal terminal, string connectionCode) {
       if (terminal == null) {
         throw new ArgumentNullException("terminal");
       }
@@ -169,7 +171,7 @@ namespace Brarovo.Plugin.Delivery.DeliveryTerminals {
         throw new ArgumentNullException("connectionCode");
       }
       var methodCall = ServiceClientFactory.AgentService.CreateOrUpdateTerminalToken(terminal, connectionCode);
-      new AsyncCallHelper().Call(methodCall);
+      return new AsyncCallHelper().Call(methodCall);
     }
 
     private static string GetErrorMessage(ConnectionCodeServiceFailReason error) {
