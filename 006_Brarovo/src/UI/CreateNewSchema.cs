@@ -78,7 +78,7 @@ namespace Brarovo.UI
 				DialogResult = DialogResult.OK;
 
 				var callSetSectionName =
-					ServiceClientFactory.TablesEditorService.SetSectionName(schemaID, textEditName.Text);
+					ServiceClientFactory.TablesEditorService.SetSectionName(schemaID, textEditName.Text.Trim());
 
 				var syncCallSetSectionName = new AsyncCallHelper(this);
 				syncCallSetSectionName.Call(callSetSectionName);
