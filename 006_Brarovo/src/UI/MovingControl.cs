@@ -18,7 +18,7 @@ namespace Brarovo.UI
 			InitializeComponent();
 		}
 
-		public MovingControl(RestaurantSectionObject _object)
+		public MovingControl(RestaurantSectionObject _object) : this()
 		{
 			Object = _object;
 		}
