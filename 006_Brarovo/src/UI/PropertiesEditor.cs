@@ -251,9 +251,10 @@ namespace Brarovo.UI
 					textEdit.EditValue = openImageDialog.FileName;
 					return;
 				case EditorMode.FONT:
-					// In FONT mode, EditValue must hold an XmlFont when the dialog opens.
+					// In FONT mode, the dialog starts from EditValue only when it holds an XmlFont.
 					// Cancelling the dialog leaves the value unchanged.
-					fontDialog.Font = ((XmlFont)EditValue).ToFont();
+					if (EditValue is XmlFont)
+						fontDialog.Font = ((XmlFont)EditValue).ToFont();
 					if (fontDialog.ShowDialog(this) == DialogResult.OK)
 						textEdit.EditValue = fontDialog.Font.ToXmlFont();
 
