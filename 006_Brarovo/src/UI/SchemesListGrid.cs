@@ -344,7 +344,7 @@ namespace Brarovo.UI
         {
             // Only a double click on a data cell opens the editor. Clicks on headers or empty
             // space are ignored.
-            if (viewSchemes.CalcHitInfo(Cursor.Position).InRowCell)
+            if (viewSchemes.CalcHitInfo(gridScemes.PointToClient(Cursor.Position)).InRowCell)
             {
                 ShowEntityEditor();
             }
