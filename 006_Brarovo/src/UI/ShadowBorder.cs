@@ -528,6 +528,9 @@ namespace Brarovo.UI
             SavedCurrentControl.Bounds = new Rectangle(new Point(x, y), SavedCurrentControl.Bounds.Size);
             if (index >= 0)
                 _newControlBounds[index] = SavedCurrentControl.Bounds;
+            if (SavedCurrentControl.State == ControlState.NONMODIFIED)
+                SavedCurrentControl.State = ControlState.MODIFIED;
+            TableEditor.sbSave.Enabled = true;
             RecalculatePaths();
             ChangeMarkers();
             Invalidate();
@@ -878,6 +881,8 @@ namespace Brarovo.UI
         /// </summary>
         private void CreateRotationPath()
         {
+            _myRotatingPath.Dispose();
+            _myRotatingMatrix.Dispose();
             _myRotatingPath = new GraphicsPath();
             _myRotatingMatrix = new Matrix();
 
@@ -1047,7 +1052,8 @@ namespace Brarovo.UI
                 }
                 else if (_graphicPahtsT[graphicPath].Object is RestaurantSectionItem)
                 {
-                    graphics.FillPath(new SolidBrush(_graphicPahtsT[graphicPath].Color), graphicPath);
+                    using (var itemBrush = new SolidBrush(_graphicPahtsT[graphicPath].Color))
+                        graphics.FillPath(itemBrush, graphicPath);
                 }
                 else if (_graphicPahtsT[graphicPath].Object is RestaurantSectionImage && _graphicPahtsT[graphicPath].Image != null)
                 {
@@ -1072,8 +1078,9 @@ namespace Brarovo.UI
                         graphics.TranslateTransform(_graphicPahtsT[graphicPath].Bounds.Left + (_graphicPahtsT[graphicPath].Bounds.Width / 2),
                             _graphicPahtsT[graphicPath].Bounds.Top + (_graphicPahtsT[graphicPath].Bounds.Height / 2));
                         graphics.RotateTransform((float) _graphicPahtsT[graphicPath].Angle);
-                        graphics.DrawString(tmpObj.Text, _graphicPahtsT[graphicPath].Font, new SolidBrush(_graphicPahtsT[graphicPath].Color),
-                            new PointF((-textLength.Width/2), (-textLength.Height/2)));
+                        using (var textBrush = new SolidBrush(_graphicPahtsT[graphicPath].Color))
+                            graphics.DrawString(tmpObj.Text, _graphicPahtsT[graphicPath].Font, textBrush,
+                                new PointF((-textLength.Width/2), (-textLength.Height/2)));
                     }
                     graphics.RotateTransform(-(float)_graphicPahtsT[graphicPath].Angle);
                     graphics.TranslateTransform(-(_graphicPahtsT[graphicPath].Bounds.Left + (_graphicPahtsT[graphicPath].Bounds.Width / 2)),
@@ -1115,6 +1122,8 @@ namespace Brarovo.UI
                     matrix.RotateAt((float)savedControlsList[i].Angle, new PointF(rect.Left + rect.Width / 2, rect.Top + rect.Height / 2), MatrixOrder.Append);
                     myPath.Transform(matrix);
                     graphics.DrawPath(BlackPen, myPath);
+                    matrix.Dispose();
+                    myPath.Dispose();
                 }
             }
 
@@ -1135,7 +1144,11 @@ namespace Brarovo.UI
 
             // draw a multiple selection frame
             if (frame != Rectangle.Empty)
-                graphics.DrawRectangle(new Pen(Color.Black), frame);
+                using (var framePen = new Pen(Color.Black))
+                    graphics.DrawRectangle(framePen, frame);
+
+            tmpBrush.Dispose();
+            tmpMarkBrush.Dispose();
         }
 
         /// <summary>
@@ -1177,6 +1190,8 @@ namespace Brarovo.UI
         /// </summary>
         public void RecalculatePaths()
         {
+            foreach (var oldPath in _sortedPaths)
+                oldPath.Dispose();
             _graphicPahts.Clear();
             _graphicPahtsT.Clear();
             _sortedPaths.Clear();
@@ -1260,6 +1275,7 @@ namespace Brarovo.UI
             var matrix = new Matrix();
             matrix.RotateAt((float)control.Angle, new PointF(control.Left + control.Width / 2, control.Top + control.Height / 2), MatrixOrder.Append);
             myGraphicsPath.Transform(matrix);
+            matrix.Dispose();
         }
 
         /// <summary>
@@ -1404,7 +1420,7 @@ namespace Brarovo.UI
                 if (newControl == null)
                     foreach (var movingControl in _movingControlsSorted)
                     {
-                        if (frame.IntersectsWith(movingControl.Bounds))
+                        if (frame.IntersectsWith(movingControl.Bounds) && movingControl.State != ControlState.DELETED)
                         {
                             savedControlsList.Add(movingControl);
                             _newControlBounds.Add(movingControl.Bounds);
@@ -1484,17 +1500,24 @@ namespace Brarovo.UI
                         //calculate the best text size info for the control
                         var flag = false;
                         float tmp;
+                        var originalFont = savedControlsList[i].Font;
                         // Font size grows in 0.25 steps from 1 until the text is wider than the
                         // bounds, then the loop stops.
                         for (tmp = 1; tmp < 100 && !flag; tmp += 0.25f)
                         {
-                            savedControlsList[i].Font = new Font(savedControlsList[i].Font.FontFamily, tmp, savedControlsList[i].Font.Style);
+                            var previousFont = savedControlsList[i].Font;
+                            savedControlsList[i].Font = new Font(previousFont.FontFamily, tmp, previousFont.Style);
+                            if (previousFont != originalFont && savedControlsList[i].Font != previousFont)
+                                previousFont.Dispose();
                             if (tmpObj != null && TextRenderer.MeasureText(tmpObj.Text, savedControlsList[i].Font).Width > savedControlsList[i].Bounds.Width)
                                 flag = true;
                         }
 
                         // set new control text font info
-                        savedControlsList[i].Font = new Font(savedControlsList[i].Font.FontFamily, tmp - 0.5f, savedControlsList[i].Font.Style);
+                        var lastFont = savedControlsList[i].Font;
+                        savedControlsList[i].Font = new Font(lastFont.FontFamily, tmp - 0.5f, lastFont.Style);
+                        if (lastFont != originalFont && savedControlsList[i].Font != lastFont)
+                            lastFont.Dispose();
                         // The mark's bounds are then shrunk to exactly fit the text at the new
                         // size.
                         savedControlsList[i].Bounds = new Rectangle(savedControlsList[i].Bounds.X, savedControlsList[i].Bounds.Y,
@@ -1538,12 +1561,14 @@ namespace Brarovo.UI
                             CurrentControl.Angle = 0;
                             //at first we need to find left-upper point for our control
                             var pathPoints = new List<Point>(4);
-                            // The rotated path points give the real corners on screen. Sorting by
-                            // X, then Y, puts the top-left corner first.
+                            // The rotated path points and the path's bounding corner are sorted by
+                            // X, then Y, which puts the top-left corner first.
                             foreach (var point in _graphicPahts[CurrentControl].PathPoints)
                             {
                                 pathPoints.Add(new Point((int)point.X, (int)point.Y));
                             }
+                            var pathBounds = _graphicPahts[CurrentControl].GetBounds();
+                            pathPoints.Add(new Point((int)pathBounds.X, (int)pathBounds.Y));
                             pathPoints.Sort((p1, p2) => p1.X != p2.X ? Comparer<int>.Default.Compare(p1.X, p2.X) : Comparer<int>.Default.Compare(p1.Y, p2.Y)); 
                             
                             //here we set a new control bounds and then we delete all info about rotation
@@ -1563,6 +1588,8 @@ namespace Brarovo.UI
                 RecalculatePaths();
                 Invalidate();
             }
+
+            _currentModification = ModificationType.None;
 
             // The Save button is enabled if any control is new, modified or deleted, not only the
             // one just released.
@@ -1635,10 +1662,11 @@ namespace Brarovo.UI
                     else
                         if (ctrlPressed)
                         {
-                            // With Ctrl, clicking a selected control removes it. Bounds are
-                            // matched by value, so the first equal rectangle is the one removed.
-                            _newControlBounds.Remove(CurrentControl.Bounds);
-                            savedControlsList.Remove(CurrentControl);
+                            // With Ctrl, clicking a selected control removes it together with
+                            // the pending bounds at the same index.
+                            var index = savedControlsList.IndexOf(CurrentControl);
+                            _newControlBounds.RemoveAt(index);
+                            savedControlsList.RemoveAt(index);
                         }
 
                     _currentCursorPositionInControl.Clear();
@@ -1831,7 +1859,17 @@ namespace Brarovo.UI
                 else if (CurrentControl.Object is RestaurantSectionMark)
                 {
                     (CurrentControl.Object as RestaurantSectionMark).Text = (string)newEditForm.EditValue;
-                    Invalidate(CurrentControl.Bounds);
+                    CurrentControl.Bounds = new Rectangle(CurrentControl.Bounds.X, CurrentControl.Bounds.Y,
+                        TextRenderer.MeasureText((CurrentControl.Object as RestaurantSectionMark).Text, CurrentControl.Font).Width,
+                        TextRenderer.MeasureText((CurrentControl.Object as RestaurantSectionMark).Text, CurrentControl.Font).Height);
+                    var markIndex = savedControlsList.IndexOf(CurrentControl);
+                    if (markIndex >= 0 && markIndex < _newControlBounds.Count)
+                        _newControlBounds[markIndex] = CurrentControl.Bounds;
+                    if (CurrentControl.State == ControlState.NONMODIFIED)
+                        CurrentControl.State = ControlState.MODIFIED;
+                    RecalculatePaths();
+                    ChangeMarkers();
+                    Invalidate();
                 }
                 TableEditor.sbSave.Enabled = true;
             }
