@@ -169,7 +169,8 @@ namespace Brarovo.UI
 
             if (sender.Equals(panelAddMark))
             {
-                e.Graphics.DrawString(Resources.TableEditorPanelPaintA, new Font(FontFamily.GenericSansSerif, 28), Brushes.Black, 1f, 0);
+                using (var markFont = new Font(FontFamily.GenericSansSerif, 28))
+                    e.Graphics.DrawString(Resources.TableEditorPanelPaintA, markFont, Brushes.Black, 1f, 0);
             }
             else if (sender.Equals(panelAddRectangleItem))
             {
@@ -454,7 +455,11 @@ namespace Brarovo.UI
             ShadowBorder.newControlBounds.Clear();
             ShadowBorder.AdditionalMarkers.Clear();
 
-            if (_currentSchema == null) return;
+            if (_currentSchema == null)
+            {
+                TableEditorHelpers.LockWindowUpdate(IntPtr.Zero);
+                return;
+            }
             labelSection.Text = string.Format(Resources.TableEditorHall, _currentSchema.Section.NameLocal);
 
             // If this plan is already the section's main plan, the box stays checked and cannot be
@@ -725,6 +730,7 @@ namespace Brarovo.UI
                     ShadowBorder.GenerateGraphics(g, false, false);
 
                 imageBytes = bitmap.ToBytes(ImageFormat.Png);
+                bitmap.Dispose();
 
                 IServiceMethodCall<object> callImage = ServiceClientFactory.TablesEditorService.
                     SetSectionImage(CurrentSchema.Id, Convert.ToBase64String(imageBytes));
@@ -814,6 +820,8 @@ namespace Brarovo.UI
                                                                               Math.Min(multiplierX, multiplierY)));
             printForm.printingSystem.End();
             printForm.ShowDialog(Framework.Common.MainFormInstance.MainForm);
+            printForm.Dispose();
+            bitmap.Dispose();
             ShadowBorder.Focus();
         }
 
