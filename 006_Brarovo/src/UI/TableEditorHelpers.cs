@@ -54,7 +54,7 @@ namespace Brarovo.UI
         /// </summary>
         public static T GetDeserializedData<T>(this string text)
         {
-            var serializer = new XmlSerializer(typeof(XmlFont));
+            var serializer = new XmlSerializer(typeof(T));
             using (var memoryStream = new MemoryStream())
             {
                 try
