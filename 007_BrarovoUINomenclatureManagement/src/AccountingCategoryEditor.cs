@@ -74,7 +74,10 @@ namespace Brarovo.UI.NomenclatureManagement
             {
                 if (records[i].Id == lastSelectedCategory.Id)
                 {
-                    gridViewAccGroup.SelectRow(gridViewAccGroup.GetRowHandle(i));
+                    var rowHandle = gridViewAccGroup.GetRowHandle(i);
+                    if (gridViewAccGroup.IsValidRowHandle(rowHandle))
+                        gridViewAccGroup.FocusedRowHandle = rowHandle;
+                    gridViewAccGroup.SelectRow(rowHandle);
                     break;
                 }
             }
