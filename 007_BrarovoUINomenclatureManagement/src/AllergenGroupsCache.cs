@@ -77,7 +77,7 @@ namespace Brarovo.UI.NomenclatureManagement
         public IDictionary<Product, HashSet<AllergenGroup>> GetAllergens(IEnumerable<Product> products)
         {
             var productsList = products.ToList();
-            var cachedProducts = productsList.Where(product => cache.ContainsKey(product)).ToList();
+            var cachedProducts = productsList.Where(product => cache.ContainsKey(product)).Distinct().ToList();
             var result = cachedProducts.ToDictionary(product => product, product => cache[product]);
             // Only uncached products go to the server, all in one call.
             var notCachedProducts = productsList.Except(cachedProducts).ToList();                
