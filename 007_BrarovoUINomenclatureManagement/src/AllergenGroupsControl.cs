@@ -54,6 +54,7 @@ namespace Brarovo.UI.NomenclatureManagement
             {
                 case AllergenGroupsControlModelChangeType.Items:
                     gridAllergenGroups.RefreshDataSource();
+                    UpdateButtons();
                     break;
 
                 case AllergenGroupsControlModelChangeType.ShowDeleted:
