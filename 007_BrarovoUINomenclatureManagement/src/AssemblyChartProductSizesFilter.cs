@@ -65,7 +65,7 @@ namespace Brarovo.UI.NomenclatureManagement
             {
                 // Subscribers of ProductSizeStrategyChanging may veto; a veto leaves the switch
                 // and the picker as they were.
-                if (!this.CanChangeProductSizeStrategy())
+                if (value != this.SpecificProductSizeStrategy && !this.CanChangeProductSizeStrategy())
                     return;
 
                 if (this.checkSpecificProductSizeStrategy.CheckEdit == null)
