@@ -71,9 +71,10 @@ namespace Brarovo.UI.NomenclatureManagement
                 // Items without a product still add to FullNetto but get no row.
                 if (item.Product != null) {
                     var prod = new ACReportProductItem(item, Ammount);
-                    // Per-portion amount divides by record.Amount unguarded, so a zero amount
-                    // throws here.
-                    prod.AmountPerPortion = prod.AmountInMU / record.Amount;
+                    // Per-portion amount divides by record.Amount and is only set when it is nonzero.
+                    if (record.Amount != 0m) {
+                        prod.AmountPerPortion = prod.AmountInMU / record.Amount;
+                    }
                     Products.Add(prod);
                 }
             }
