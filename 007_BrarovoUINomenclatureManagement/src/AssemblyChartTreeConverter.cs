@@ -20,16 +20,16 @@ namespace Brarovo.UI.NomenclatureManagement
         }
 
         /// <summary>
-        /// The lock keeps calls from interleaving on the shared list, but the same list instance is
-        /// returned and reused, so a later call clears rows a caller still holds. The amount
+        /// The lock keeps calls from interleaving on the shared list, and each call returns its own
+        /// copy of the rows, so a later call does not change rows a caller still holds. The amount
         /// argument is unused.
         /// </summary>
         public List<ACReportProductItem> ConvertToReportData(decimal amount, DepartmentEntity department) {
             lock (mutex) {
                 result.Clear();
                 AddElementsRecursively(source.Root.Chart.Product, Guid.Empty, null, 1, department);
+                return new List<ACReportProductItem>(result);
             }
-            return result;
         }
 
         private void AddElementsRecursively(Product product, Guid parentId, ACReportProductItem curReportItem,
