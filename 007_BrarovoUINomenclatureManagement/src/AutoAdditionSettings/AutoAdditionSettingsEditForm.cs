@@ -84,8 +84,8 @@ namespace Brarovo.UI.NomenclatureManagement.AutoAdditionSettings
             else
             {
                 labelInitiatorProducts.Text = record.AutoAdditionType == AutoAdditionType.PER_PRODUCT 
-                    ? Resources.AutoAdditionSettingProductsPerPerson 
-                    : Resources.AutoAdditionSettingProductsPerProduct;
+                    ? Resources.AutoAdditionSettingProductsPerProduct 
+                    : Resources.AutoAdditionSettingProductsPerPerson;
                 labelInitiatorProducts.Show();
                 ddtInitiatorProducts.Show();
             }
