@@ -23,6 +23,7 @@ namespace Brarovo.UI.NomenclatureManagement.AutoAdditionSettings
         /// newly created control.
         /// </summary>
         private readonly bool allowEdit = !CompanySetup.IsReplicationConfigured;
+        private Font strikeoutFont;
 
         public AutoAdditionSettingsGridControl(AutoAdditionSettingsController controller, AutoAdditionSettingsModel model)
         {
@@ -32,6 +33,7 @@ namespace Brarovo.UI.NomenclatureManagement.AutoAdditionSettings
             bindingSource.DataSource = model.ListRecords;
             brarovoGridAutoAdditionSettings.MenuItemsFactory = itemsFactory;
             GridView.CustomRowFilter += GridView_CustomRowFilter;
+            Disposed += (s, a) => { if (strikeoutFont != null) strikeoutFont.Dispose(); };
             UpdateViewByShowDeleted();
         }
 
@@ -41,7 +43,9 @@ namespace Brarovo.UI.NomenclatureManagement.AutoAdditionSettings
             // Deleted rules are struck through so they stay distinguishable when shown.
             if (record != null && record.Deleted)
             {
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
+                if (strikeoutFont == null)
+                    strikeoutFont = new Font(e.Appearance.Font, FontStyle.Strikeout);
+                e.Appearance.Font = strikeoutFont;
             }
         }
 
@@ -158,7 +162,8 @@ namespace Brarovo.UI.NomenclatureManagement.AutoAdditionSettings
 
         private void gridViewAutoAdditionSettings_DoubleClick(object sender, EventArgs e)
         {
-            EditFocusedRecord();
+            if (allowEdit)
+                EditFocusedRecord();
         }
 
         private void bindingSource_CurrentChanged(object sender, EventArgs e)
@@ -189,7 +194,7 @@ namespace Brarovo.UI.NomenclatureManagement.AutoAdditionSettings
         private void adjustAddEditDeleteButtons()
         {
             brarovoGridAutoAdditionSettings.ShowAddMenuItem = brarovoGridAutoAdditionSettings.ShowEditMenuItem = brarovoGridAutoAdditionSettings.ShowDeleteMenuItem = allowEdit;
-            buttonAdd.Enabled = buttonEdit.Enabled = allowEdit;
+            buttonAdd.Enabled = buttonEdit.Enabled = buttonDelete.Enabled = allowEdit;
         }
 
         private void dropDownActions_Click(object sender, EventArgs e)
