@@ -66,6 +66,11 @@ namespace Brarovo.UI
 		private readonly List<Record> records = new List<Record>();
 
 		/// <summary>
+		/// Жирный шрифт для групп
+		/// </summary>
+		private Font groupFont;
+
+		/// <summary>
 		/// Persistence закрытых/открытых групп
 		/// </summary>
 		private readonly TreeNodesPersister nodePersister;
@@ -96,6 +101,7 @@ namespace Brarovo.UI
 			treeList.BindingContext = new BindingContext();
 
 			SubscribeToCacheUpdate();
+			Disposed += (s, a) => { if(groupFont != null) groupFont.Dispose(); };
 		}
 
 		/// <summary>
@@ -270,13 +276,19 @@ namespace Brarovo.UI
 			if(record.IsProduct)
 			{
 				// Отображаем цветом элементы, которые не доступны
-				if(!ShowAll && !AvailableProducts.Contains(record.Entity))
+				if(ShowAll && !AvailableProducts.Contains(record.Entity))
 					e.Appearance.ForeColor = Color.Red;
 			}
 			else if(record.IsGroup)
 			{
 				// Группы показываем жирным
-				e.Appearance.Font = new Font(e.Appearance.Font.FontFamily, e.Appearance.Font.Size, FontStyle.Bold);
+				if(groupFont == null || !groupFont.FontFamily.Equals(e.Appearance.Font.FontFamily) || groupFont.Size != e.Appearance.Font.Size)
+				{
+					if(groupFont != null)
+						groupFont.Dispose();
+					groupFont = new Font(e.Appearance.Font.FontFamily, e.Appearance.Font.Size, FontStyle.Bold);
+				}
+				e.Appearance.Font = groupFont;
 			}
 		}
 
