@@ -13,13 +13,14 @@ namespace Brarovo.UI
 	{
 		private ProductItemCategory category;
 
-		public ProductItemCategoryEditor()
+		public ProductItemCategoryEditor() : this(null)
 		{
-			InitializeComponent();
 		}
 
-		public ProductItemCategoryEditor(ProductItemCategory category = null) : this()
+		public ProductItemCategoryEditor(ProductItemCategory category = null)
 		{
+			InitializeComponent();
+
 			// The designer has no data or services, so setup stops here.
 			if(VsHelper.IsDesigntime) return;
 
