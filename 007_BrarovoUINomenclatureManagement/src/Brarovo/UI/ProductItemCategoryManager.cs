@@ -193,7 +193,10 @@ namespace Brarovo.UI
                     case Keys.Delete:
                         // Delete toggles the flag: it deletes a live category and restores a
                         // deleted one.
-                        DeleteRestoreRecord(category, !category.Deleted);
+                        if (!category.System)
+                        {
+                            DeleteRestoreRecord(category, !category.Deleted);
+                        }
                         break;
                 }
             }
