@@ -108,7 +108,7 @@ namespace Brarovo.UI
             }
             // Parsing uses the current culture; the editor's 0 to 100 bounds are checked again
             // below because the value is re-parsed from text.
-            if (!decimal.TryParse(this.textEditPercent.EditValue.ToString(), out percent))
+            if (!decimal.TryParse(Convert.ToString(this.textEditPercent.EditValue), out percent))
             {
                 GuiUtil.ShowErrorMessage(this, Resources.TaxCategoryPercentNotNumberWarning);
                 this.textEditPercent.Focus();
