@@ -18,7 +18,10 @@ namespace Brarovo.UI.NomenclatureManagement
     {
         public static void PrintCalculationCardForPeriod(List<Product> products)
         {
-            new CalculationCardForPeriodPropertiesDialog(products).ShowDialog();
+            using (var dialog = new CalculationCardForPeriodPropertiesDialog(products))
+            {
+                dialog.ShowDialog();
+            }
         }
 
         /// <summary>
