@@ -36,7 +36,8 @@ namespace Brarovo.UI.NomenclatureManagement
             this.checkShowDeleted = new System.Windows.Forms.CheckBox();
             this.buttonCreate = new DevExpress.XtraEditors.SimpleButton();
             this.brarovoGridConceptions = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoGrid();
-            this.contextMenuActions = new System.Windows.Forms.ContextMenuStrip();
+            this.components = new System.ComponentModel.Container();
+            this.contextMenuActions = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItemCreate = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItemEdit = new System.Windows.Forms.ToolStripMenuItem();
