@@ -86,11 +86,11 @@ namespace Brarovo.UI.NomenclatureManagement {
 					// Mar 10; now = Apr 5 gives Mar 31.
 					var cutDate = (new[] {currentAcRecord.From, (new[] {now, currentAcRecord.To}).Min()}).Max();
 					foreach(var ac in query.Value.Keys) {
-						// A missing DateFrom or DateTo counts as DateTime.MinValue, so an open
-						// DateTo excludes the chart here. The first chart whose range holds the
+						// A missing DateFrom counts as DateTime.MinValue; a missing DateTo leaves
+						// the range open. The first chart whose range holds the
 						// cut date wins.
 						if(cutDate < ac.DateFrom.GetValueOrDefault()) continue;
-						if(cutDate > ac.DateTo.GetValueOrDefault()) continue;
+						if(ac.DateTo.HasValue && cutDate > ac.DateTo.Value) continue;
 						childAc = ac;
 						break;
 					}
