@@ -804,9 +804,9 @@ namespace Brarovo.UI.NomenclatureManagement
         {
             var tempDictionary = new Dictionary<LabelPosition, System.Guid>(this.labels.Labels);
 
-            // Every label of dayTo is removed first, so the copy replaces that day's menu instead
-            // of merging into it.
-            var removeLabels = tempDictionary.Keys.Where(pos => pos.Day == dayTo);
+            // Every label of dayTo is removed first, unless dayTo is dayFrom, so the copy replaces
+            // that day's menu instead of merging into it.
+            var removeLabels = tempDictionary.Keys.Where(pos => pos.Day == dayTo && dayTo != dayFrom);
 
             foreach (var label in removeLabels)
             {
