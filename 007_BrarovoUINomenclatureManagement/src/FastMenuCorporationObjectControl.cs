@@ -353,7 +353,7 @@ namespace Brarovo.UI.NomenclatureManagement {
 
             // Группы не касаемся
             if (section == null && department == null) {
-                return true;
+                return false;
             }
 
             // In CopyTo mode only the current object is grayed; labels do not matter there.
