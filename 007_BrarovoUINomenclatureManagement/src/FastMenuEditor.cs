@@ -599,17 +599,17 @@ namespace Brarovo.UI.NomenclatureManagement
         }
 
         /// <summary>
-        /// A right click opens the tree's context menu only when it lands on a node whose hit type
-        /// matches the "not configured" image indexes. Any other click restores focus to the
+        /// A right click opens the tree's context menu only when it lands on a department or
+        /// section node. Any other click restores focus to the
         /// previously selected node. Focus changes therefore go through FocusedNodeChanged and its
         /// unsaved-data check.
         /// </summary>
         private void TreeList_MouseClick(object sender, MouseEventArgs e)
         {
             var info = corporationTree.TreeList.CalcHitInfo(e.Location);
-            if (e.Button != MouseButtons.Right || info.Node == null 
-                || (info.HitInfoType != (HitInfoType) DepartmentNotConfigured 
-                && info.HitInfoType != (HitInfoType) SectionNotConfigured))
+            var record = info.Node == null ? null : corporationTree.TreeList.GetDataRecordByNode(info.Node) as CorporationControlRecord;
+            if (e.Button != MouseButtons.Right || record == null
+                || (record.Department == null && record.Section == null))
             {
                 FocusOnPrevSelected();
                 return;
