@@ -73,9 +73,9 @@ namespace Brarovo.UI.NomenclatureManagement
 
             foreach (var cookingExpense in EntityManager.INSTANCE.GetAllNotDeleted<ProductCookingExpenses>())
             {
-                // item.Product is used here even when it is null, so a product-less item reaches
-                // this line with no guard.
-                if (Equals(cookingExpense.ProductType, item.Product.ProductTypeForCooking) && Equals(cookingExpense.CookingType, cookingType))
+                // item.Product may be null here, so a product-less item matches no expense
+                // in this loop.
+                if (item.Product != null && Equals(cookingExpense.ProductType, item.Product.ProductTypeForCooking) && Equals(cookingExpense.CookingType, cookingType))
                 {
                     // Every matching expense is applied, and the last match wins.
                     isOutFound = true;
