@@ -192,9 +192,8 @@ namespace Brarovo.UI.NomenclatureManagement
             var newAllergenGroups = allergenGroupsEdit.AllergenGroups;
             foreach (var product in products)
             {
-                // Every product gets the same set instance from the editor, not a copy, so later
-                // changes to one product's set show on all of them.
-                product.AllergenGroups = newAllergenGroups;
+                // Every product gets its own copy of the editor's set.
+                product.AllergenGroups = new HashSet<AllergenGroup>(newAllergenGroups);
             }
         }
 
