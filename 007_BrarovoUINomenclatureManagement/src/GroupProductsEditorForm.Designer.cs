@@ -36,7 +36,8 @@ namespace Brarovo.UI.NomenclatureManagement
             this.buttonClose = new DevExpress.XtraEditors.SimpleButton();
             this.buttonSave = new DevExpress.XtraEditors.SimpleButton();
             this.treeListPointofSale = new DevExpress.XtraTreeList.TreeList();
-            this.imageChceckMarks = new System.Windows.Forms.ImageList();
+            this.components = new System.ComponentModel.Container();
+            this.imageChceckMarks = new System.Windows.Forms.ImageList(this.components);
             this.checkUseDefaultCookingTime = new DevExpress.XtraEditors.CheckEdit();
             this.txtCookingTimePeak = new DevExpress.XtraEditors.TextEdit();
             this.txtCookingTimeNormal = new DevExpress.XtraEditors.TextEdit();
