@@ -25,6 +25,7 @@ namespace Brarovo.UI.NomenclatureManagement
 			CostNorm = costNorm;
 			ProductInDishCost = productInDishCost;
 			this.imageIndex = imageIndex;
+			this.parentRecord = parentRecord;
 			SourceProduct = sourceProduct;
 			SourceProductCostNorm = sourceProductCostNorm;
 			ProductCode = sourceProduct.Code;
@@ -33,8 +34,8 @@ namespace Brarovo.UI.NomenclatureManagement
 			CookingPlaceType = sourceProduct.PlaceType;
 
 			// This reads chartItem before the null check below, so a null chart item throws here.
-			// When the assembled amount is zero it stays zero and the divisions below throw.
-			var assembledAmount = chartItem.AssemblyChart.AssembledAmount != decimal.Zero ? chartItem.AssemblyChart.AssembledAmount : decimal.Zero;
+			// When the assembled amount is zero, one is used instead.
+			var assembledAmount = chartItem.AssemblyChart.AssembledAmount != decimal.Zero ? chartItem.AssemblyChart.AssembledAmount : decimal.One;
 
 			if (chartItem != null)
 			{
@@ -104,12 +105,17 @@ namespace Brarovo.UI.NomenclatureManagement
 		/// </summary>
 		public void Merge(AssemblyChartItem item)
 		{
-			var assembledAmount = item.AssemblyChart.AssembledAmount != decimal.Zero ? item.AssemblyChart.AssembledAmount : decimal.Zero;
+			var assembledAmount = item.AssemblyChart.AssembledAmount != decimal.Zero ? item.AssemblyChart.AssembledAmount : decimal.One;
+			var previousAmountIn = AmountInMainUnit;
+			var inScale = parentRecord != null ? parentRecord.AmountInMeasureUnit : decimal.One;
+			var middleScale = parentRecord != null ? parentRecord.AmountMiddleMeasureUnit : decimal.One;
+			var outScale = parentRecord != null ? parentRecord.AmountOutMeasureUnit : decimal.One;
 
-			AmountInMainUnit += item.AmountInMU / assembledAmount;
-			AmountInMeasureUnit += item.AmountIn / assembledAmount;
-			AmountMiddleMainUnit += item.AmountMiddleMU / assembledAmount;
-			AmountOutMainUnit += item.AmountOutMU / assembledAmount;
+			AmountInMainUnit += item.AmountInMU / assembledAmount * inScale;
+			AmountMiddleMainUnit += item.AmountMiddleMU / assembledAmount * middleScale;
+			AmountMiddleMeasureUnit += item.AmountMiddle / assembledAmount * middleScale;
+			AmountOutMainUnit += item.AmountOutMU / assembledAmount * outScale;
+			AmountOutMeasureUnit += item.AmountOut / assembledAmount * outScale;
 
 			if (AmountInMainUnit != decimal.Zero)
 			{
@@ -129,13 +135,15 @@ namespace Brarovo.UI.NomenclatureManagement
 				HotLoss = decimal.Zero;
 			}
 
-			if (item.AmountIn != decimal.Zero)
+			if (previousAmountIn != decimal.Zero)
 			{
-				// This rescales the cost by the new gross total over this item's raw gross; it is
-				// skipped when that gross is zero.
-				ProductInDishCost = ProductInDishCost * AmountInMainUnit / item.AmountIn;
+				// This rescales the cost by the new gross total over the previous gross total; it is
+				// skipped when that total is zero.
+				ProductInDishCost = ProductInDishCost * AmountInMainUnit / previousAmountIn;
 			}
 		}
+
+		private readonly IngredientEntryRecord parentRecord;
 
 		public AssemblyChartItem AssemmlyChartItem { get; set; }
 		public Product SourceProduct { get; set; }
