@@ -98,9 +98,9 @@ namespace Brarovo.UI.NomenclatureManagement
             if (foodValuesAsyncCallHelper.Call(callMethod))
             {
                 var charts = foodValuesAsyncCallHelper.Value;
-                // A null DateFrom or DateTo becomes DateTime.MinValue, so a missing DateTo makes
-                // the chart never current; the first matching chart wins.
-                var actualChart = charts.Keys.FirstOrDefault(ac => ac.DateFrom.GetValueOrDefault() <= System.DateTime.Now && ac.DateTo.GetValueOrDefault() >= System.DateTime.Now);
+                // A null DateFrom becomes DateTime.MinValue and a null DateTo DateTime.MaxValue, so
+                // a missing DateTo leaves the chart open-ended; the first matching chart wins.
+                var actualChart = charts.Keys.FirstOrDefault(ac => ac.DateFrom.GetValueOrDefault() <= System.DateTime.Now && ac.DateTo.GetValueOrDefault(System.DateTime.MaxValue) >= System.DateTime.Now);
                 if (actualChart != null)
                 {
                     // Items are sorted in place on the chart before nutrition values are
