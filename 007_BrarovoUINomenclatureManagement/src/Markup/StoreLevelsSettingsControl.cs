@@ -229,7 +229,7 @@ namespace Brarovo.UI.NomenclatureManagement.Markup
 
         internal void FillLevels(ProductTreeEntity productData)
         {
-            // Refilling is not a user change, so the flag is reset here. It is also reset before
+            // Refilling is not a user change, so the flag is reset here. It is also reset after
             // the default setters, whose EditValueChanged raises Changed.
             IsChanged = false;
             var corporation =
@@ -259,6 +259,7 @@ namespace Brarovo.UI.NomenclatureManagement.Markup
             storeLevelsTree.MakeNodeVisible(storeLevelsTree.GetNodeByVisibleIndex(0));
             DefaultMinimumLevel = productData.DefaultMinimumStoreBalanceLevel;
             DefaultMaximumLevel = productData.DefaultMaximumStoreBalanceLevel;
+            IsChanged = false;
         }
 
         public bool CheckData()
@@ -403,25 +404,27 @@ namespace Brarovo.UI.NomenclatureManagement.Markup
             {
                 return;
             }
-            var markupForm = new StoreLevelsSetupGroupForm();
-            // The dialog is prefilled only when every selected store has the same value. If they
-            // all have null, that common null is prefilled too.
-            var minimalGroups = records.GroupBy(record => record.MinLevel).ToList();
-            if (minimalGroups.Count() == 1)
+            using (var markupForm = new StoreLevelsSetupGroupForm())
             {
-                markupForm.Minimum = minimalGroups.First().First().MinLevel;
+                // The dialog is prefilled only when every selected store has the same value. If they
+                // all have null, that common null is prefilled too.
+                var minimalGroups = records.GroupBy(record => record.MinLevel).ToList();
+                if (minimalGroups.Count() == 1)
+                {
+                    markupForm.Minimum = minimalGroups.First().First().MinLevel;
+                }
+                var maximalGroups = records.GroupBy(record => record.MaxLevel).ToList();
+                if (maximalGroups.Count() == 1)
+                {
+                    markupForm.Maximum = maximalGroups.First().First().MaxLevel;
+                }
+                if (markupForm.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                // The Use flags let the dialog change only one bound and keep the other untouched.
+                SetLevels(records, markupForm.Minimum, markupForm.Maximum, markupForm.UseMinimumSetting(), markupForm.UseMaximumSetting());
             }
-            var maximalGroups = records.GroupBy(record => record.MaxLevel).ToList();
-            if (maximalGroups.Count() == 1)
-            {
-                markupForm.Maximum = maximalGroups.First().First().MaxLevel;
-            }
-            if (markupForm.ShowDialog(this) != DialogResult.OK)
-            {
-                return;
-            }
-            // The Use flags let the dialog change only one bound and keep the other untouched.
-            SetLevels(records, markupForm.Minimum, markupForm.Maximum, markupForm.UseMinimumSetting(), markupForm.UseMaximumSetting());
         }
 
         private void textDefaultMinimum_ButtonPressed(object sender, ButtonPressedEventArgs e)
