@@ -57,7 +57,7 @@ namespace Brarovo.UI.NomenclatureManagement
 					{
 						// GetRowHandle turns the list index back into a view handle. A unit hidden
 						// by the filter is not selected.
-						gridViewMeasureUnits.SelectRow(gridViewMeasureUnits.GetRowHandle(i));
+						gridViewMeasureUnits.FocusedRowHandle = gridViewMeasureUnits.GetRowHandle(i);
 						break;
 					}
 		}
