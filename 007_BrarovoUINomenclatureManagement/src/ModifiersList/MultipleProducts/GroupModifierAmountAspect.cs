@@ -248,7 +248,11 @@ namespace Brarovo.UI.NomenclatureManagement.ModifiersList.MultipleProducts
             var newMinAmount = children.Sum(c => c.MinAmount);
 
             if (minAmount < newMinAmount)
+            {
                 minAmount = newMinAmount;
+                if (maxAmount < minAmount)
+                    maxAmount = minAmount;
+            }
         }
 
         internal void ChildMaxAmountChanged()
