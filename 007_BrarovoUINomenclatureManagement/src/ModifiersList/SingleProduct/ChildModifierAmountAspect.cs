@@ -162,6 +162,7 @@ namespace Brarovo.UI.NomenclatureManagement.ModifiersList.SingleProduct {
         } else {
           freeOfChargeAmount = value;
           maxAmount = CoerceRange(maxAmount, freeOfChargeAmount, 99);
+          parent.ChildMaxAmountChanged();
         }
 
         // The group's free amount is only ever raised here, so it stays at least the largest free
