@@ -270,11 +270,12 @@ namespace Brarovo.UI.NomenclatureManagement.ModifiersList.SingleProduct
             }
 
             // Min is raised to the sum of the child minimums so that the group can still be
-            // satisfied. Max is not touched here.
+            // satisfied. Max is raised with it when needed, so min never passes max.
             var childrenSummaryMinAmount = children.Sum(c => c.MinAmount);
             if (minAmount < childrenSummaryMinAmount)
             {
-                minAmount = childrenSummaryMinAmount;
+                minAmount = CoerceRange(childrenSummaryMinAmount, 0, 99);
+                maxAmount = CoerceRange(maxAmount, minAmount, 99);
             }
         }
 
