@@ -224,6 +224,7 @@ namespace Brarovo.UI.NomenclatureManagement
             }
             splitContainerControl.PanelVisibility = SplitPanelVisibility.Panel1;
             splitContainerControl.Panel2.Controls.Clear();
+            editForm.Dispose();
         }
 
         private void productEditor_OkClicked()
@@ -918,6 +919,7 @@ namespace Brarovo.UI.NomenclatureManagement
                             if (treeList.Selection.Count > 0)
                             {
                                 SetGridSelection(selectedIndexes, true);
+                                UpdateCategorysIncludedInMainMenu();
                                 return;
                             }
                         }
