@@ -326,7 +326,8 @@ namespace Brarovo.UI.NomenclatureManagement
 				if (layoutSaveHelper != null)
 					layoutSaveHelper.UnsubscribeTreeList();
 
-				windowProductManager.CloseWindow -= WindowProductManagerOnCloseWindow;
+				if (windowProductManager != null)
+					windowProductManager.CloseWindow -= WindowProductManagerOnCloseWindow;
 
 				BaseConfig.ConfigChanged -= Config_Changed;
 
