@@ -41,7 +41,7 @@ namespace Brarovo.UI.NomenclatureManagement
             }
             var callHelper = new AsyncCallHelper<Dictionary<Product, ICollection<AssemblyChart>>>();
             var methodCall = ServiceClientFactory.ProductsAssemblyChartService.GetAllAssemblyChartsForProducts(DateTime.Now, products);
-            if (!callHelper.Call(methodCall) && callHelper.HasReturnValue)
+            if (!callHelper.Call(methodCall) || !callHelper.HasReturnValue)
             {
                 return;
             }
