@@ -101,8 +101,8 @@ namespace Brarovo.UI.NomenclatureManagement
             string source,
             Guid ownerId)
         {
-            // Stays null when no new image is passed or the server returns no id, so the caller
-            // ends up with no front image.
+            // Stays null when no new image is passed, so the caller ends up with no front image.
+            // When the server returns no id, the old image info is kept.
             SavedImageInfo returnedSavedImageInfo = null;
 
             if (null != image)
@@ -110,15 +110,15 @@ namespace Brarovo.UI.NomenclatureManagement
                 var returnedImageId = ImageServiceHelper.SaveImageToServer(image, image.RawFormat, null, null, source);
                 returnedSavedImageInfo = returnedImageId.HasValue
                     ? new SavedImageInfo(returnedImageId.Value)
-                    : null;
+                    : imageInfo;
             }
 
             //если мы убрали картинку или меняем ссылку с одной на другую, сносим старую
-            if (null != imageInfo && IsSingleFrontImageId(imageInfo, ownerId))
+            if (null != imageInfo && !ReferenceEquals(returnedSavedImageInfo, imageInfo) && IsSingleFrontImageId(imageInfo, ownerId))
             {
                 // Deletion runs synchronously so it finishes before the window closes. It runs
-                // whenever the old id is referenced by exactly one entity, whether or not a new
-                // image was saved, which also covers the case where the user removed the picture.
+                // when the old id is referenced by exactly one entity and is being replaced by a
+                // saved new image or removed by the user.
                 var runner = ServiceClientFactory.ImageService.DeleteImage(imageInfo.ImageId);
                 runner.CallSync();
             }
@@ -192,13 +192,13 @@ namespace Brarovo.UI.NomenclatureManagement
             List<ProductTreeEntity> productsInGroup,
             UpOrDown upOrDown)
         {
-            // List.Sort is not stable, so sorting by name first does not make ties at the same
-            // position reliably keep name order.
-            productsInGroup.Sort(
-                (p1, p2) => Comparer<string>.Default.Compare(p1.NameLocal, p2.NameLocal));
-            productsInGroup.Sort(
-                (p1, p2) => Comparer<int>.Default.Compare(p1.Position.GetValueOrFakeDefault(),
-                    p2.Position.GetValueOrFakeDefault()));
+            // Sorted by position, with ties at the same position kept in name order.
+            var orderedProducts = productsInGroup
+                .OrderBy(p => p.Position.GetValueOrFakeDefault())
+                .ThenBy(p => p.NameLocal, Comparer<string>.Default)
+                .ToList();
+            productsInGroup.Clear();
+            productsInGroup.AddRange(orderedProducts);
 
             // Gaps and duplicates are collapsed into 1..N before the swap. For example, positions
             // 3, 3 and 7 become 1, 2 and 3.
