@@ -61,6 +61,7 @@ namespace Brarovo.UI.NomenclatureManagement {
             var selectedProduct = SelectedOuterEconomicActivityProduct;
             if (selectedProduct != null) {
                 model.DeleteOrRestoreOuterEconomicActivityProduct(selectedProduct, true);
+                UpdateButtons();
             }
         }
 
