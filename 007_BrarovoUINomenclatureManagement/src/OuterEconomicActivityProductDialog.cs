@@ -98,7 +98,7 @@ namespace Brarovo.UI.NomenclatureManagement
         /// </returns>
         private Boolean ValidateData()
         {
-            var outerEanCode = textEditCode.Text;
+            var outerEanCode = textEditCode.Text.Trim();
 
             //Проверка на непустоту
             if (String.IsNullOrWhiteSpace(outerEanCode))
