@@ -140,7 +140,7 @@ namespace Brarovo.UI.NomenclatureManagement
                 record.Id == Guid.Empty ? null : EntityManager.INSTANCE.Get<ProductCategory>(record.Id),
                 nameof(ProductCategory.NameLocal),
                 record.Name.Trim()) ||
-                   list.Any(rec => !Equals(record.Id, rec.Id) && Equals(rec.Name, record.Name));
+                   list.Any(rec => !ReferenceEquals(record, rec) && Equals(rec.Name, record.Name));
         }
 
         private void ProductCategoriesList_KeyDown(object sender, KeyEventArgs e)
