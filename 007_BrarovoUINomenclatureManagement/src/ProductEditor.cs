@@ -628,6 +628,7 @@ namespace Brarovo.UI.NomenclatureManagement
         RemoveTabWithCheckAndUnsubscribe(foodValueTab);
         RemoveTabWithCheckAndUnsubscribe(measureUnitsTab);
         AddTabWithCheckAndSubscribe(rateTab);
+        AddTabWithCheckAndSubscribe(photoTab);
       }
       else if (type == ProductType.RATE) {
         RemoveTabWithCheckAndUnsubscribe(foodValueTab);
@@ -638,6 +639,7 @@ namespace Brarovo.UI.NomenclatureManagement
       else {
         AddTabWithCheckAndSubscribe(foodValueTab);
         AddTabWithCheckAndSubscribe(measureUnitsTab);
+        AddTabWithCheckAndSubscribe(photoTab);
 
         RemoveTabWithCheckAndUnsubscribe(rateTab);
       }
