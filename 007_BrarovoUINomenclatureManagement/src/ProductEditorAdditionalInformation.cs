@@ -232,6 +232,7 @@ namespace Brarovo.UI.NomenclatureManagement
 
             // This handler is attached only after loading, so the initial producer selection does
             // not count as a change.
+            producersEditor.EditValueChanged -= ComponentChangedHandler;
             producersEditor.EditValueChanged += ComponentChangedHandler;
         }
 
@@ -536,7 +537,7 @@ namespace Brarovo.UI.NomenclatureManagement
             SetMarkupProperties();
             // When the parent changes, the markup and tax shown on the tab are refreshed from the
             // model.
-            comboBoxEditTax.EditValue = Data.ProductData.TaxCategory;
+            comboBoxEditTax.EditValue = Data.ProductData.TaxCategory ?? (object)Properties.Resources.EmptyTaxCategory;
         }
 
         private void productData_TypeChanged(object sender, EventArgs e)
@@ -698,7 +699,7 @@ namespace Brarovo.UI.NomenclatureManagement
             Guid containerId, long? expirationDate, ProductItemCategory category)
         {
             completionSourceNature.EditValue = sourceNature;
-            comboBoxItemCategory.EditValue = category;
+            comboBoxItemCategory.EditValue = category ?? ProductItemCategory.GetByProductType(Data.ProductData.Type);
             if (producers != null)
             {
                 producersEditor.SelectedItems = producers;
