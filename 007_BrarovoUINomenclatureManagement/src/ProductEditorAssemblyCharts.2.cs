@@ -399,7 +399,7 @@ namespace Brarovo.UI.NomenclatureManagement {
 				AssemblyChartRecord assemblyChartRecord = AssemblyCharts[i];
 				// Grid rows can be sorted, so the row handle is mapped to a data source index to
 				// find the chart being edited.
-				if (currentAssemblyRowHandle == gridViewCharts.GetDataSourceRowIndex(i)) {
+				if (gridViewCharts.GetDataSourceRowIndex(currentAssemblyRowHandle) == i) {
 					//текущая ячейка
 					if (Data.CurrentAssemblyChartItems.Count == 0 && (IsChanged || Data.IsNewProduct)) {
 						return false;
