@@ -38,11 +38,11 @@ namespace Brarovo.UI.NomenclatureManagement
         private void gridViewDetails_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) {
             // Group rows and other special rows have negative handles, or no data source index.
             // They are skipped before the list is indexed.
-            if (e.RowHandle < 0 || gridViewDetails.GetDataSourceRowIndex(e.RowHandle) < 0) {
+            if (e.RowHandle < 0 || gridViewDetails.GetDataSourceRowIndex(e.RowHandle) < 0 || gridViewDetails.GetDataSourceRowIndex(e.RowHandle) >= Data.CurrentAssemblyChartItems.Count) {
                 return;
             }
             AssemblyChartItem item = Data.CurrentAssemblyChartItems[gridViewDetails.GetDataSourceRowIndex(e.RowHandle)];
-            if (e.RowHandle < Data.CurrentAssemblyChartItems.Count) {
+            if (gridViewDetails.GetDataSourceRowIndex(e.RowHandle) < Data.CurrentAssemblyChartItems.Count) {
                 if (Equals(e.Column, gridColumnColdLossPercent) || Equals(e.Column, gridColumnHotLossPercent)) {
                     e.DisplayText = ((decimal)e.CellValue).ToString(GuiSettings.PercentFormatString) + "%";
                 }
@@ -174,7 +174,9 @@ namespace Brarovo.UI.NomenclatureManagement
                 return;
             }
             if (CanShowCC()) {
-                new CalculationCardForDayPropertiesDialog(ProductSizeKey).ShowDialog();
+                using (var dialog = new CalculationCardForDayPropertiesDialog(ProductSizeKey)) {
+                    dialog.ShowDialog();
+                }
             }
         }
 
@@ -349,7 +351,7 @@ namespace Brarovo.UI.NomenclatureManagement
         }
 
         private void gridViewDevAkt_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) {
-            if (e.RowHandle < 0 || gridViewDevAkt.GetDataSourceRowIndex(e.RowHandle) < 0) {
+            if (e.RowHandle < 0 || gridViewDevAkt.GetDataSourceRowIndex(e.RowHandle) < 0 || gridViewDevAkt.GetDataSourceRowIndex(e.RowHandle) >= Data.CurrentAssemblyChartItems.Count) {
                 return;
             }
             if (gridViewDevAkt.GetDataSourceRowIndex(e.RowHandle) >= 0 && Data.CurrentAssemblyChartItems.Count > gridViewDevAkt.GetDataSourceRowIndex(e.RowHandle)) {
@@ -380,13 +382,15 @@ namespace Brarovo.UI.NomenclatureManagement
             {
                 try
                 {
-                    var img = (Bitmap)Bitmap.FromFile(dialogLoadPicture.FileName);
-                    // The picture is scaled down so it fits within 368×282. Width and height are
-                    // limited separately, so the aspect ratio is not kept. Smaller images keep
-                    // their size.
-                    int width = Math.Min(368, img.Width);
-                    int height = Math.Min(282, img.Height);
-                    picAssembly.Image = new Bitmap(img, new Size(width, height));
+                    using (var img = (Bitmap)Bitmap.FromFile(dialogLoadPicture.FileName))
+                    {
+                        // The picture is scaled down so it fits within 368×282. Width and height are
+                        // limited separately, so the aspect ratio is not kept. Smaller images keep
+                        // their size.
+                        int width = Math.Min(368, img.Width);
+                        int height = Math.Min(282, img.Height);
+                        picAssembly.Image = new Bitmap(img, new Size(width, height));
+                    }
                     var assemblyInd = gridViewCharts.GetDataSourceRowIndex(currentAssemblyRowHandle);
                     AssemblyCharts[assemblyInd].IsNewPicture = true;
                     AssemblyCharts[assemblyInd].Picture = GetBase64String(picAssembly.Image);
@@ -537,8 +541,11 @@ namespace Brarovo.UI.NomenclatureManagement
 
         private void textEditOutputComment_EditValueChanged(object sender, EventArgs e)
         {
-            // This uses currentAssemblyRowHandle without checking that it is valid, unlike
+            // This returns early when currentAssemblyRowHandle is not valid, like
             // textEditNum_EditValueChanged.
+            if (currentAssemblyRowHandle < 0) {
+                return;
+            }
             AssemblyCharts[gridViewCharts.GetDataSourceRowIndex(currentAssemblyRowHandle)].OutputComment = textEditOutputComment.Text;
             Changed();
         }
