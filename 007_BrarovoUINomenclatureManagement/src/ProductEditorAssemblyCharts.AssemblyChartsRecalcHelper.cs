@@ -224,6 +224,11 @@ namespace Brarovo.UI.NomenclatureManagement
                     item.AmountOut2 = DecimalUtils.WeightRound(item.AmountIn2.GetValueOrFakeDefault() * GetRndRateForDevAkt(requiredAmountOut3, rnd));
                     // The third output is the remainder so the outputs average to AmountMiddleMU.
                     item.AmountOut3 = DecimalUtils.WeightRound(3m * item.AmountMiddleMU - item.AmountOut1.GetValueOrFakeDefault() - item.AmountOut2.GetValueOrFakeDefault());
+                    if (item.AmountIn3.GetValueOrFakeDefault() == 0)
+                    {
+                        tryCount = MaxElaborationTriesCount;
+                        break;
+                    }
                     factAmountOut3 = item.AmountOut3.GetValueOrFakeDefault() / item.AmountIn3.GetValueOrFakeDefault();
                     tryCount++;
                     if (tryCount >= MaxElaborationTriesCount)
