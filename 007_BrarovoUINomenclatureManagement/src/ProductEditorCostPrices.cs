@@ -25,6 +25,10 @@ namespace Brarovo.UI.NomenclatureManagement
         private readonly Queue <IServiceMethodCall <Dictionary<Product, ProductCostAndOutput>>> callsQueue =
             new Queue<IServiceMethodCall<Dictionary<Product, ProductCostAndOutput>>>();
         /// <summary>
+        /// Start actions matching callsQueue item for item; each starts its call with its own handlers.
+        /// </summary>
+        private readonly Queue<Action> callStarters = new Queue<Action>();
+        /// <summary>
         /// Per date: the chart ids already requested and the cost prices merged from their results.
         /// </summary>
         private readonly Dictionary<DateTime, AssemblyChartCostPrices> map =
@@ -126,13 +130,14 @@ namespace Brarovo.UI.NomenclatureManagement
                 lock (QueueMutex)
                 {
                     callsQueue.Dequeue();
+                    callStarters.Dequeue();
                     if (callsQueue.Count == 0)
                     {
                         isCallBeingExecuted = false;
                         return;
                     }
-                    var queuedIfsmc = callsQueue.Peek();
-                    queuedIfsmc.CallAsync(onResult, onError);
+                    var queuedStart = callStarters.Peek();
+                    queuedStart();
                 }
             };
             onResult = serviceResult =>
@@ -172,6 +177,7 @@ namespace Brarovo.UI.NomenclatureManagement
             lock (QueueMutex)
             {
                 callsQueue.Enqueue(ifsmc);
+                callStarters.Enqueue(() => ifsmc.CallAsync(onResult, onError));
                 if (!isCallBeingExecuted)
                 {
                     isCallBeingExecuted = true;
