@@ -591,12 +591,13 @@ namespace Brarovo.UI.NomenclatureManagement
         }
 
         /// <summary>
-        /// Manual energy edits use SmartUnitWeight only, not the size- or department-specific
-        /// weight that UpdateFullAmounts uses.
+        /// Manual energy edits use the same size- or department-specific weight that
+        /// UpdateFullAmounts uses, falling back to SmartUnitWeight.
         /// </summary>
         private void textEditEnergy_TextChanged(object sender, EventArgs e)
         {
-            var weightInfo = this.Data.ProductData.SmartUnitWeight;
+            var weightInfo = this.Data.ProductData.GetNutritionCalculationWeight(this.ProductSize, this.DepartmentRealOrNull) ??
+                             this.Data.ProductData.SmartUnitWeight;
             this.textEnergyFull.EditValue = (decimal)this.textEditEnergy.EditValue * (decimal)10 * weightInfo;
 
             if (!this.isNutritionValueLoading)
