@@ -139,7 +139,7 @@ namespace Brarovo.UI.NomenclatureManagement
                     if (savedGuid != null) image.Image = new SavedImageInfo(savedGuid.Value);
                 }
             }
-            Data.ProductData.Images = images;
+            Data.ProductData.Images = new List<ProductImage>(images);
         }
 
         public override string Caption
@@ -376,6 +376,8 @@ namespace Brarovo.UI.NomenclatureManagement
                 newControl.Enabled = imagePropertiesControl.Enabled;
                 newControl.Changed += imageControl_Changed;
                 Controls.Remove(imagePropertiesControl);
+                imagePropertiesControl.Changed -= imageControl_Changed;
+                imagePropertiesControl.Dispose();
                 imagePropertiesControl = newControl;
             }
         }
