@@ -290,8 +290,8 @@ namespace Brarovo.UI.NomenclatureManagement
 
             checkCookWithMainDish.Checked = productData.CookWithMainDish;
             checkUseDefaultCookingTime.Checked = productData.UseDefaultCookingTime;
-            txtCookingTimeNormal.Enabled = !checkUseDefaultCookingTime.Checked;
-            txtCookingTimePeak.Enabled = !checkUseDefaultCookingTime.Checked;
+            txtCookingTimeNormal.Enabled = !checkUseDefaultCookingTime.Checked && !CompanySetup.IsBraratroLite;
+            txtCookingTimePeak.Enabled = !checkUseDefaultCookingTime.Checked && !CompanySetup.IsBraratroLite;
             checkCanSetOpenPrice.Checked = Data.ProductData.CanSetOpenPrice;
 
             // This is the inverse of SaveData: milliseconds are added to DateTime.MinValue, so
@@ -1272,8 +1272,8 @@ namespace Brarovo.UI.NomenclatureManagement
         private void checkUseDefaultCookingTime_CheckedChanged(object sender, EventArgs e)
         {
             Data.ProductData.UseDefaultCookingTime = checkUseDefaultCookingTime.Checked;
-            txtCookingTimeNormal.Enabled = !checkUseDefaultCookingTime.Checked;
-            txtCookingTimePeak.Enabled = !checkUseDefaultCookingTime.Checked;
+            txtCookingTimeNormal.Enabled = !checkUseDefaultCookingTime.Checked && !CompanySetup.IsBraratroLite;
+            txtCookingTimePeak.Enabled = !checkUseDefaultCookingTime.Checked && !CompanySetup.IsBraratroLite;
             Changed();
         }
 
