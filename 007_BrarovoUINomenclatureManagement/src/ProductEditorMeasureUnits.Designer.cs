@@ -17,6 +17,7 @@ namespace Brarovo.UI.NomenclatureManagement
 
 		private void InitializeComponent()
 		{
+			this.components = new System.ComponentModel.Container();
 			DevExpress.XtraGrid.Columns.GridColumn weightContainer;
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProductEditorMeasureUnits));
 			DevExpress.XtraGrid.GridLevelNode gridLevelNode1 = new DevExpress.XtraGrid.GridLevelNode();
@@ -44,7 +45,7 @@ namespace Brarovo.UI.NomenclatureManagement
 			this.measureUnit = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.productEditorBarcode = new ProductEditorBarcode();
 			this.muOnlyVolume = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip();
+			this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.deleteOrRestoreToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.checkUseBalance = new DevExpress.XtraEditors.CheckEdit();
 			this.labelMainMeasureUnit = new DevExpress.XtraEditors.LabelControl();
@@ -52,7 +53,7 @@ namespace Brarovo.UI.NomenclatureManagement
 			this.labelDensity = new DevExpress.XtraEditors.LabelControl();
 			this.brarovoTextEditOneKGWeght = new Brarovo.Framework.UI.Common.BrarovoTextEdit();
 			this.buttonCalculate = new DevExpress.XtraEditors.SimpleButton();
-			this.errorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
+			this.errorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);
 			this.checkEditUseRange = new DevExpress.XtraEditors.CheckEdit();
 			this.checkEditBalanceForSell = new DevExpress.XtraEditors.CheckEdit();
 			this.checkEditShowDeleted = new DevExpress.XtraEditors.CheckEdit();
