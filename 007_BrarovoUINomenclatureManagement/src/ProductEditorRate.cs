@@ -397,7 +397,7 @@ namespace Brarovo.UI.NomenclatureManagement
 
         private void gvRates_DoubleClick(object sender, EventArgs e)
         {
-            var rate = gvRates.GetSelectedRecords<ServiceRecord>().First();
+            var rate = gvRates.GetSelectedRecords<ServiceRecord>().FirstOrDefault();
             if (rate != null)
             {
                 ApplyRate(rate);
