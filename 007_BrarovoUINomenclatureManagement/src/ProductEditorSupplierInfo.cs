@@ -21,6 +21,8 @@ namespace Brarovo.UI.NomenclatureManagement
         {
             InitializeComponent();
 
+            Disposed += (s, a) => italicNameFont?.Dispose();
+
             // At design time no server session exists, so the constructor stops after building the
             // controls.
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime)
@@ -49,6 +51,8 @@ namespace Brarovo.UI.NomenclatureManagement
         }
 
         private readonly List<SupplierInfoTreeRecord> supplierInfoTreeRecords = new List<SupplierInfoTreeRecord>();
+
+        private System.Drawing.Font italicNameFont;
         
         private List<SupplierInfoTreeRecord> SupplierInfoTreeRecords
         {
@@ -250,8 +254,9 @@ namespace Brarovo.UI.NomenclatureManagement
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                FocusedRecord = dlg.SupplierTreeRecord;
-                FocusedRecord.UpdateSupplierInfo();
+                var editedRecord = dlg.SupplierTreeRecord;
+                FocusedRecord = editedRecord;
+                editedRecord.UpdateSupplierInfo();
                 
                 treeListSupplierInfo.RefreshDataSource();
 
@@ -462,7 +467,13 @@ namespace Brarovo.UI.NomenclatureManagement
                 {
                     if (Object.Equals(e.Column, columnName))
                     {
-                        e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Italic);
+                        if (italicNameFont == null || italicNameFont.Name != e.Appearance.Font.Name || italicNameFont.Size != e.Appearance.Font.Size)
+                        {
+                            italicNameFont?.Dispose();
+                            italicNameFont = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Italic);
+                        }
+
+                        e.Appearance.Font = italicNameFont;
                     }
                 }
             }
