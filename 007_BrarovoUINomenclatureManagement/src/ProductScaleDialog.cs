@@ -270,9 +270,9 @@ namespace Brarovo.UI.NomenclatureManagement
 
         private void gridViewSizes_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
         {
-            // The commands are added only to menus of the column type; other grid menus are left
+            // The commands are added only to menus of the row type; other grid menus are left
             // as they are.
-            if (e.Menu?.MenuType != GridMenuType.Column)
+            if (e.Menu?.MenuType != GridMenuType.Row)
             {
                 return;
             }
