@@ -115,9 +115,8 @@ namespace Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsEditor
                 GuiUtil.ShowErrorMessage(this, Resources.ProductTagsEditorDialog_ProductTagGroupHasNoActiveTagsError);
                 return false;
             }
-            // Grouping runs on trimmed names of saved tags, but new tags keep their untrimmed
-            // name. For example, "Spicy" and "Spicy " count as one name only if both were already
-            // saved.
+            // Grouping runs on trimmed tag names. For example, "Spicy" and "Spicy " count as one
+            // name.
             var duplicatedNames = tags.GroupBy(t => t.NameLocal);
             foreach (var duplicatedNameGroup in duplicatedNames)
             {
@@ -164,7 +163,7 @@ namespace Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsEditor
 
                 // Rows with no tag get a new tag with a fresh Guid every time this method runs.
                 var tag = record.Tag == null ? 
-                    new ProductTag(Guid.NewGuid(), new LocalizableValue(record.Name), productTagGroup) :
+                    new ProductTag(Guid.NewGuid(), new LocalizableValue(record.Name?.Trim()), productTagGroup) :
                     record.Tag;
 
                 if (record.Tag != null)
