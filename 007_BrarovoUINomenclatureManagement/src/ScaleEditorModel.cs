@@ -166,8 +166,10 @@ namespace Brarovo.UI.NomenclatureManagement
                 foreach (var localSize in dirtySizes)
                 {
                     var sizeModels = allScaleModelItems.Where(sizeModel => localSize.Equals(sizeModel.Size)).OrderBy(sizeModel => sizeModel.AmountFrom);
-                    // ToDictionary throws on two items of one size with the same AmountFrom, and
-                    // Factor.Value throws when a factor is empty.
+                    // A size of another scale left with an empty factor is not written.
+                    if (sizeModels.Any(sizeModel => sizeModel.Factor == null))
+                        continue;
+                    // ToDictionary throws on two items of one size with the same AmountFrom.
                     var factors = sizeModels.ToDictionary(sizeModel => sizeModel.AmountFrom, sizeModel => sizeModel.Factor.Value);
                     product.ProductSizeFactors.Factors[localSize] = factors;
                 }
