@@ -36,7 +36,7 @@ namespace Brarovo.UI.NomenclatureManagement.SourceNature {
         /// </summary>
         private void UpdateSelectedRow() {
             if (list.Count > 0 && viewSourceNatures.SelectedRowsCount == 0)
-                viewSourceNatures.SelectRow(viewSourceNatures.GetDataSourceRowIndex(0));
+                viewSourceNatures.SelectRow(viewSourceNatures.GetVisibleRowHandle(0));
         }
 
         private void viewSourceNatures_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e) {
@@ -95,10 +95,10 @@ namespace Brarovo.UI.NomenclatureManagement.SourceNature {
         private void OnUpdateFinished() {
             if (!sourceNatureUpdated)
                 return;
-            UpdateDataSource(checkEditShowDeleted.Checked);
-            // Cleared after the reload, so events raised during it are not lost until the next
+            // Cleared before the reload, so events raised during it are not lost until the next
             // finish.
             sourceNatureUpdated = false;
+            UpdateDataSource(checkEditShowDeleted.Checked);
         }
 
         private void SourceNatureUpdated(Data.SourceNature entity, EntityEventType eventtype) {
