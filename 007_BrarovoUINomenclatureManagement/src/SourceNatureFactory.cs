@@ -15,12 +15,14 @@ namespace Brarovo.UI.NomenclatureManagement
         /// </summary>
         public Brarovo.Data.SourceNature MakeNewEntity(string name)
         {
-            var sourceNatureEditor = new SourceNatureEditor();
-            var guid = GuidGenerator.Next();
-            sourceNatureEditor.LoadData(new Brarovo.Data.SourceNature(guid));
-            if (sourceNatureEditor.ShowDialog() == DialogResult.OK)
-                return EntityManager.INSTANCE.Get<Brarovo.Data.SourceNature>(guid);
-            return null;
+            using (var sourceNatureEditor = new SourceNatureEditor())
+            {
+                var guid = GuidGenerator.Next();
+                sourceNatureEditor.LoadData(new Brarovo.Data.SourceNature(guid));
+                if (sourceNatureEditor.ShowDialog() == DialogResult.OK)
+                    return EntityManager.INSTANCE.Get<Brarovo.Data.SourceNature>(guid);
+                return null;
+            }
         }
 
         /// <summary>
@@ -28,9 +30,11 @@ namespace Brarovo.UI.NomenclatureManagement
         /// </summary>
         public void ShowEntityEditor(Brarovo.Data.SourceNature entity)
         {
-            var sourceNatureEditor = new SourceNatureEditor();
-            sourceNatureEditor.LoadData(entity);
-            sourceNatureEditor.ShowDialog();
+            using (var sourceNatureEditor = new SourceNatureEditor())
+            {
+                sourceNatureEditor.LoadData(entity);
+                sourceNatureEditor.ShowDialog();
+            }
         }
     }
 }
