@@ -59,7 +59,8 @@ namespace Brarovo.UI.NomenclatureManagement {
             this.columnStrategy = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridColumn();
             this.repositoryItemCheckEditStrategy = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.columnStrategyCaption = new Brarovo.UI.Common.Controls.BrarovoGrid.BrarovoBandedGridColumn();
-            this.contextMenuVersions = new System.Windows.Forms.ContextMenuStrip();
+            this.components = new System.ComponentModel.Container();
+            this.contextMenuVersions = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItemTransposeVersionsGrid = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemCopyTo = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
