@@ -102,7 +102,7 @@ namespace Brarovo.Deployment.Update
                         break;
                 }
 
-                if (isRangeRemoved)
+                if (isRangeRemoved || index < commonParts.Count)
                     commonParts.RemoveRange(index, commonParts.Count - index);
             }
 
