@@ -70,7 +70,7 @@ namespace Brarovo.Delivery.Services.Geocoding
                                 restrictions.DefaultTo.ToTimeSpan().ToString(@"hh\:mm")),
                             deliveryDurationInMinutes);
             }
-            return item == null || (CheckFrom(item.From, item.To, deliveryTime) && CheckTo(item.From, item.To, checkedDate))
+            return item == null || (CheckFrom(item.From, item.To, deliveryTime) && CheckTo(item.From, item.To, deliveryTime))
                 ? CheckConditionResult.CreateAllow()
                 : CheckConditionResult.Reject(
                     Resources.DeliveryTimeIsUnacceptableToRestrictionItem,
