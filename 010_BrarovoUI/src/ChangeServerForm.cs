@@ -52,6 +52,7 @@ namespace Brarovo.UI
             listBoxServers.SelectedIndexChanged += listBoxServers_SelectedIndexChanged;
             multicastListener.OnNewServer += multicastListener_OnNewServer;
             Shown += ChangeServerForm_Shown;
+            FormClosed += (s, e) => multicastListener.StopListener(false);
 
             // Assign values from general config into UI controls
             editAddr.Text = addr;
