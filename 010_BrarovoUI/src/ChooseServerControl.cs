@@ -119,7 +119,10 @@ namespace Brarovo.UI
                         // AddServerInfoToUpdateQueue means a record added at this moment cannot be
                         // lost: either it is seen by the Count check or its Set comes after this
                         // Reset.
-                        updateWaitHandle.Reset();
+                        if(!bWorker.CancellationPending)
+                        {
+                            updateWaitHandle.Reset();
+                        }
                     }
                 }
 
@@ -158,10 +161,13 @@ namespace Brarovo.UI
             // The focus handler is removed so that later focus changes no longer overwrite the
             // connection settings in Config.
             gridViewServers.FocusedDataRecordChanged -= gridViewServers_FocusedDataRecordChanged;
-            bWorker.CancelAsync();
-            // Wakes a worker that may be waiting on an empty queue so it can see the cancellation
-            // and end.
-            updateWaitHandle.Set();
+            lock(recordsUpdateSync)
+            {
+                bWorker.CancelAsync();
+                // Wakes a worker that may be waiting on an empty queue so it can see the cancellation
+                // and end.
+                updateWaitHandle.Set();
+            }
         }
 
         /// <summary>
