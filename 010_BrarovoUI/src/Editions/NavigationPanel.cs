@@ -538,7 +538,7 @@ namespace Brarovo.UI.Editions {
                         barButtonItemDeleteFromFavourites.Visibility = alreadyAdded ? BarItemVisibility.Always : BarItemVisibility.Never;
                         barButtonItemOpen.Visibility = BarItemVisibility.Always;
                     }
-                    popupMenuItemLink.ShowPopup( PointToScreen( e.Location ) );
+                    popupMenuItemLink.ShowPopup( barControl.PointToScreen( e.Location ) );
                 }
             }
         }
