@@ -30,19 +30,20 @@ namespace Brarovo.UI
 				text += Environment.NewLine + Environment.NewLine + error;
 			}
 
-			var form = new ErrorMessageSendForm();
-
-			form.SetInfo( bitmap, text, Program.StartupTime, skipLogging );
-			// Without a parent the dialog is centred on the screen instead of on the owner window.
-			if ( parent != null )
+			using( var form = new ErrorMessageSendForm() )
 			{
-				form.StartPosition = FormStartPosition.CenterParent;
-				form.ShowDialog(parent);
-			}
-			else
-			{
-				form.StartPosition = FormStartPosition.CenterScreen;
-				form.ShowDialog();
+				form.SetInfo( bitmap, text, Program.StartupTime, skipLogging );
+				// Without a parent the dialog is centred on the screen instead of on the owner window.
+				if ( parent != null )
+				{
+					form.StartPosition = FormStartPosition.CenterParent;
+					form.ShowDialog(parent);
+				}
+				else
+				{
+					form.StartPosition = FormStartPosition.CenterScreen;
+					form.ShowDialog();
+				}
 			}
 		}
 
