@@ -240,11 +240,12 @@ namespace Brarovo.UI.InputConfiguration
 
         private void checkedListBoxDevices_ItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
         {
-            if (CurrentDataTerminal != null)
+            IDataTerminalDriver checkedTerminal = checkedListBoxDevices.Items[e.Index].Value as IDataTerminalDriver;
+            if (checkedTerminal != null)
             {
-                // The state applies to CurrentDataTerminal, the selected item, not necessarily the
-                // item whose box was clicked.
-                CurrentDataTerminal.IsActive =  e.State == CheckState.Checked;
+                // The state applies to the item whose box was clicked, not necessarily the
+                // selected item.
+                checkedTerminal.IsActive =  e.State == CheckState.Checked;
             }
         }
 
