@@ -66,10 +66,11 @@ namespace Brarovo.UI.InputConfiguration.PosDevices
         }
 
         /// <summary>
-        /// The base OnLoad is not called, so Load event handlers do not run.
+        /// The base OnLoad is called first, so Load event handlers run.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             dxValidationProvider.SetValidationRule(txtName,
                 new NotEmptyControlValidationRule());
             dxValidationProvider.SetValidationRule(cbDevice,
@@ -127,7 +128,7 @@ namespace Brarovo.UI.InputConfiguration.PosDevices
                 // If the saved device id is no longer attached, nothing is selected; if it appears
                 // twice, SingleOrDefault throws.
                 cbDevice.EditValue = cbDevice.Properties.Items.SingleOrDefault(
-                    x => (x.Value as ApplicationReaderDevice)?.DeviceId == PosDeviceModel.ApplicationDevice.DeviceId);
+                    x => (x.Value as ApplicationReaderDevice)?.DeviceId == PosDeviceModel.ApplicationDevice.DeviceId)?.Value;
             }
         }
 
