@@ -389,8 +389,10 @@ namespace Brarovo.UI
             var updateContext = new DeploymentUpdateContext(new Uri(Config.ServerURL), Config.DeploymentUpdate);
             updateContext.Credential = null;
 
-            var progressForm = new UpdateProgressForm(){UpdateContext = updateContext};
-            progressForm.ShowDialog();
+            using (var progressForm = new UpdateProgressForm(){UpdateContext = updateContext})
+            {
+                progressForm.ShowDialog();
+            }
             Thread.Sleep(1000);
         }
 
@@ -421,7 +423,7 @@ namespace Brarovo.UI
         {
             // Cancelling the token stops the running Connect. The worker and token are then
             // replaced, because the old worker may still be busy and would block a new attempt.
-            // The old worker's completion handler still fires and resets the buttons again.
+            // The old worker's completion handler still fires but no longer touches the form.
             cancelTokenSource.Cancel();
             BackgroundWorkerInit();
             CurrentState = LoginFromState.Short;
@@ -430,6 +432,10 @@ namespace Brarovo.UI
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (!ReferenceEquals(sender, backgroundWorker))
+            {
+                return;
+            }
             // This runs through InvokeLater so the state change and button reset happen on the UI
             // thread. It follows every outcome: success, error, cancel or exception.
             GuiHelper.InvokeLater(() =>
