@@ -343,10 +343,13 @@ namespace Brarovo.UI
                         return;
                     }
 
-                    if (new MasterServerConnection().ShowDialog(MainFormInstance.MainForm) != DialogResult.Yes)
+                    using (var masterServerConnection = new MasterServerConnection())
                     {
-                        Logout();
-                        return;
+                        if (masterServerConnection.ShowDialog(MainFormInstance.MainForm) != DialogResult.Yes)
+                        {
+                            Logout();
+                            return;
+                        }
                     }
                 }
 
