@@ -259,9 +259,11 @@ namespace Brarovo.UI
 
                 licenseServiceAdapter.Dispose();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // МЫ НЕ ДОЛЖНЫ БЫТЬ ЗДЕСЬ!
+                log.Error("Error while closing the main form", ex);
+                GuiUtil.ShowErrorMessage(this, ex.Message);
             }
         }
 
@@ -414,11 +416,10 @@ namespace Brarovo.UI
                 if (allControls.Where(IsDropDown).Cast<PopupBaseEdit>().Any(popupEdit => popupEdit.IsPopupOpen))
                     return false;
 
-                // Bounds are in parent coordinates, and RectangleToScreen treats its argument as
-                // client coordinates, so the hit rectangle is offset by the control's own
-                // location. Controls are tested in depth-first order, and the first visible match
-                // wins.
-                foreach (var control in allControls.Where(control => IsGridOrTree(control) && control.RectangleToScreen(control.Bounds).Contains(MousePosition)))
+                // Bounds are in parent coordinates, so they are converted to screen coordinates
+                // through the parent. Controls are tested in depth-first order, and the first
+                // visible match wins.
+                foreach (var control in allControls.Where(control => IsGridOrTree(control) && control.Parent.RectangleToScreen(control.Bounds).Contains(MousePosition)))
                 {
                     // An open in-place grid editor would otherwise take the wheel itself, for
                     // example changing a spin or combo value, instead of the grid scrolling.
@@ -515,7 +516,7 @@ namespace Brarovo.UI
                 // gives exactly one arrow press. Arrow keys are extended keys, which is why the
                 // extended flag is set on both events.
                 keybd_event(key, 0, KEYEVENTF_EXTENDEDKEY, 0);
-                keybd_event(key, 0, KEYEVENTF_KEYUP, 0);
+                keybd_event(key, 0, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, 0);
             }
         }
 
