@@ -172,6 +172,12 @@ namespace Brarovo.UI
 
             initStateTask.ContinueWith(_ =>
             {
+                if (IsDisposed || Disposing)
+                {
+                    // Reading Exception marks the task's failure as observed.
+                    var observedException = _.Exception;
+                    return;
+                }
                 StopProgress();
                 memoEditStatus.Text = CommonBackOfficeResources.SetLicenseFormCouldNotConnectServer;
                 try
