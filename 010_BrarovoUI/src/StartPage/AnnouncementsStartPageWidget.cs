@@ -202,7 +202,7 @@ namespace Brarovo.UI.StartPage {
 
 								// Links line up at the right under the cards, and are centred
 								// under the empty-state message.
-								if(fullTabMode || tables.Count > 0)
+								if(tables.Count > 0)
 									itemLinksTable.TableAlignment = TableRowAlignment.Right;
 								else
 									itemLinksTable.TableAlignment = TableRowAlignment.Center;
