@@ -143,7 +143,7 @@ namespace Brarovo.UI.StartPage
                 // placeholders are removed again.
                 if (count <= 1)
                 {
-                    for (var i = 0; i < (2 - count); i++)
+                    for (var i = 0; i < (2 - tiles.Length); i++)
                     {
                         var emptyTile = new TileItem();
                         emptyTile.AppearanceItem.Normal.BackColor = Color.Transparent;
