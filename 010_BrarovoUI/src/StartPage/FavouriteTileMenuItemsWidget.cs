@@ -62,8 +62,9 @@ namespace Brarovo.UI.StartPage
             using (var g = Graphics.FromImage(bitmapFlag))
             {
                 g.SmoothingMode = SmoothingMode.AntiAlias;
-                // The brush is never disposed here.
-                g.FillPolygon(new SolidBrush(color), new[]
+                // The brush is disposed once the flag is filled.
+                using (var brush = new SolidBrush(color))
+                g.FillPolygon(brush, new[]
                                                      {
                                                          new Point(0, 0),
                                                          new Point(bitmapFlag.Width, 0),
