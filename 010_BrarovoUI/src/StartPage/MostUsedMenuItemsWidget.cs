@@ -84,11 +84,11 @@ namespace Brarovo.UI.StartPage
                     return 1;
                 }
 
-                // Returns 1 here as well as in the x branch above, so for a pair where only one
-                // item lacks statistics the result does not depend on argument order.
+                // Returns -1 here, mirroring the x branch above, so for a pair where only one
+                // item lacks statistics that item sorts last whatever the argument order.
                 if (yMenuStatItem == null)
                 {
-                    return 1;
+                    return -1;
                 }
 
                 // Descending click count; ties are broken by the latest click, then by group and
