@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Cache;
+using System.Xml;
 using System.Xml.Linq;
 using log4net;
 using Brarovo.Common;
@@ -83,7 +84,16 @@ namespace Brarovo.UI.StartPage
 				return;
 			}
 
-			ProcessNews(e.Result);
+			try
+			{
+				ProcessNews(e.Result);
+			}
+			catch (XmlException ex)
+			{
+				Log.Info("Failed to refresh news", ex);
+				OnNotLoaded?.Invoke(ex);
+				return;
+			}
 			FireOnRefreshedEvent();
 		}
 
@@ -197,6 +207,11 @@ namespace Brarovo.UI.StartPage
 						Log.Info("Failed to refresh news", ex);
 						return false;
 					}
+					catch (XmlException ex)
+					{
+						Log.Info("Failed to refresh news", ex);
+						return false;
+					}
 				}
 			}
 
@@ -221,8 +236,8 @@ namespace Brarovo.UI.StartPage
 		/// <remarks>Если результат <paramref name="result"/> содержит не xml, то процесс будет бросать XmlException</remarks>
 		private static IList<NewsRecord> ParseNews(string result)
 		{
-			// Items are found at any depth. Malformed XML throws XmlException, and the
-			// WebException handler does not catch it.
+			// Items are found at any depth. Malformed XML throws XmlException, which the
+			// callers handle.
 			var items = XDocument.Parse(result).Descendants(NewsScheme.Item);
 			// Higher priority comes first, then newer date. Items that fail conversion are
 			// dropped.
