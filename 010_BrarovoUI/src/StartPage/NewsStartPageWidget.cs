@@ -156,11 +156,9 @@ namespace Brarovo.UI.StartPage
                     // The shared client carries a 12-hour max-age cache policy, so repeat
                     // downloads of the same picture may come from the HTTP cache.
                     var dataBytes = WebClient.DownloadData(imgLink);
-                    // The stream is disposed right after Image.FromStream returns.
-                    using (var memoryStream = new MemoryStream(dataBytes))
-                    {
-                        return Image.FromStream(memoryStream);
-                    }
+                    // The stream is kept open for the whole life of the image.
+                    var memoryStream = new MemoryStream(dataBytes);
+                    return Image.FromStream(memoryStream);
                 }
                 catch (Exception e)
                 {
@@ -351,10 +349,8 @@ namespace Brarovo.UI.StartPage
         {
             if (String.IsNullOrEmpty(base64Image)) return null;
             var bytes = Convert.FromBase64String(base64Image);
-            using (var stream = new MemoryStream(bytes))
-            {
-                return Image.FromStream(stream);
-            }
+            var stream = new MemoryStream(bytes);
+            return Image.FromStream(stream);
         }
 
         private static IList<StartPageInfoItem> ToInfoItems(IEnumerable<BraratroNewsItem> braratroNewsItems)
@@ -649,15 +645,16 @@ namespace Brarovo.UI.StartPage
                 imgHeight = 150;
                 if (imgWidth < 150)
                 {
-                    imgHeight = 150 * image.Height / imgWidth; // New height
+                    imgHeight = imgHeight * 150 / imgWidth; // New height
                     imgWidth = 150;
                 }
             }
             // Only creates a new Bitmap when the size really changed, so an image that already
             // fits is drawn as is.
+            Bitmap resizedImage = null;
             if (image.Width != imgWidth || image.Height != imgHeight)
             {
-                image = new Bitmap(image, imgWidth, imgHeight); // Изменение размера
+                image = resizedImage = new Bitmap(image, imgWidth, imgHeight); // Изменение размера
             }
             // Images under 2 px on a side are returned without the round mask, since the ellipse
             // below is drawn 3 px smaller than the square and would have no size.
@@ -685,6 +682,8 @@ namespace Brarovo.UI.StartPage
                     graphics.FillEllipse(textureBrush, 1, 1, image.Width - 3, image.Height - 3);
                 }
             }
+            circledImage.Dispose();
+            resizedImage?.Dispose();
             return image;
         }
     }
