@@ -138,7 +138,7 @@ namespace Brarovo.UI.StartPage
                 // WM_NCHITTEST packs screen coordinates into LParam, X in the low 16 bits and Y in
                 // the high 16; the (short) cast keeps negative X on multi-monitor setups, e.g. low
                 // word 0xFFF6 gives -10 rather than 65526.
-                var cursorPos = PointToClient(new Point((short)(m.LParam.ToInt32() & 0xffff), m.LParam.ToInt32() >> 16));
+                var cursorPos = PointToClient(new Point((short)(m.LParam.ToInt64() & 0xffff), (short)((m.LParam.ToInt64() >> 16) & 0xffff)));
 
                 // Put "grab handles" in the corners
                 if (cursorPos.X >= (ClientSize.Width - Grab)) {
@@ -160,6 +160,9 @@ namespace Brarovo.UI.StartPage
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();
+            }
+            if (disposing) {
+                richEditControl.Dispose();
             }
             base.Dispose(disposing);
         }
