@@ -258,6 +258,9 @@ namespace Brarovo.UI.StartPage {
             if (disposing && components != null) {
                 components.Dispose();
             }
+            if (disposing && lblTitle != null && lblTitle.Parent == null) {
+                lblTitle.Dispose();
+            }
             base.Dispose(disposing);
         }
 
