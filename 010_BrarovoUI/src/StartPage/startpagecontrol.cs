@@ -121,6 +121,11 @@ namespace Brarovo.UI.StartPage
                 catch (ObjectDisposedException)
                 {
                 }
+                catch (AggregateException ex)
+                {
+                    if (!ex.Flatten().InnerExceptions.All(i => i is ObjectDisposedException))
+                        throw;
+                }
             });
         }
 
