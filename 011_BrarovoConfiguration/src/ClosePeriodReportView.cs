@@ -205,7 +205,7 @@ namespace Brarovo.Configuration
 
     public override bool Equals(object obj)
     {
-      return CompareTo(obj) == 0;
+      return obj is NotSpecifiedDateTime && CompareTo(obj) == 0;
     }
 
   }
