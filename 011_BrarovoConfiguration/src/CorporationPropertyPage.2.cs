@@ -522,6 +522,7 @@ namespace Brarovo.Configuration
                 storeAccountingSettingsControl.StoreAccountingSettingsModel = CorporationModel.StoreAccountingSettings;
                 coursesNamesSettingsControl.CoursesNamesSettingsModel = CorporationModel.CoursesNamesSettings;
                 dateFormatSettingsControl.DateFormatSettingsModel = CorporationModel.DateFormatSettings;
+                addressStyleCtrl.UpdateModel(CorporationModel.AddressShowTypeSettings);
             }
             finally
             {
