@@ -545,6 +545,7 @@ namespace TelteBex.Mapping
 
             var deleteElements = new List<MappingElement>();
             var createOrUpdateElement = new List<ByValue<MappingElement>>();
+            var created = new List<KeyValuePair<MappingRecord, MappingElement>>();
 
             // "Don't use" means leave departments alone, so it is turned into null and all
             // department handling below is skipped.
@@ -579,6 +580,7 @@ namespace TelteBex.Mapping
                         };
 
                         createOrUpdateElement.Add(new ByValue<MappingElement>(element));
+                        created.Add(new KeyValuePair<MappingRecord, MappingElement>(record, element));
                         if (departmentIndos != null && departmentIndos != allDeps)
                         {
                             if (record.PaymentType.Departments == null)
@@ -649,6 +651,8 @@ namespace TelteBex.Mapping
             // update mapings
             if (PersistedEntityMappingGrid.UpdateMappingElements(this, deleteElements, createOrUpdateElement))
             {
+                foreach (var pair in created)
+                    pair.Key.Element = pair.Value;
                 gridMappings.RefreshDataSource();
             }
         }
