@@ -68,7 +68,7 @@ namespace Brarovo.Common.BudgetFlow
 		{
 			// Equality goes through comparison, so any two impossible dates are equal, matching
 			// their shared hash of 0.
-			return CompareTo(obj) == 0;
+			return obj is BudgetDateTime && CompareTo(obj) == 0;
 		}
 	}
 
