@@ -113,6 +113,26 @@ namespace Exchange.Tests
 		}
 
 		[Fact]
+		public void SavingTheCategoryMappingDialogAgainKeepsOneMapping()
+		{
+			Table("Categ", new[] { "Sifr", "Name" }, new object[] { (short)3, "Кухня" });
+			var category = Save(new ProductCategory(Guid.NewGuid()) { Name = "Кухня", NameLocal = "Кухня" });
+			var entityType = Client.GetType("TelteBex.Mapping.MappingEntityType");
+			var createMapping = entityType.GetProperty("CreateMapping").GetValue(entityType.GetField("CategoryEntity").GetValue(null));
+
+			using (var dialog = (Form)Activator.CreateInstance(Client.GetType("TelteBex.Mapping.PersistedEntityMapping"), createMapping, folder, null))
+			{
+				var row = ((IList)Field(Field(dialog, "mappingGrid"), "mappingList")).Cast<object>().Single();
+				row.GetType().GetProperty("PersistedEntity").SetValue(row, category);
+				// The user saves, then saves again without reopening the dialog.
+				Call(dialog, "buttonSave_Click");
+				Call(dialog, "buttonSave_Click");
+			}
+
+			Assert.Single(TransferServiceClientFactory.ImportService.GetMappingElementsWithConception(MappingConst.R_KEEPER_TRANSFER_TYPE.Name, null, null).CallSync());
+		}
+
+		[Fact]
 		public void ThePaymentTypesMappingDialogCreatesThePaymentTypesOfTheRkFolder()
 		{
 			// Group 1 of the RK money table is cash.
