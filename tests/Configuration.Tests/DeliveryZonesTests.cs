@@ -36,5 +36,18 @@ namespace Configuration.Tests
             Assert.Equal(DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical, info.ErrorType);
             Assert.Equal("ZoneNameIsEmpty", info.ErrorText);
         }
+
+        [Fact]
+        public void AZoneWhoseAddressesAreAllRemovedIsSavedWithoutThem()
+        {
+            var zone = new DeliveryZoneModel("Centre");
+            zone.AddressBindings.Add(new DeliveryZoneAddressBindingModel(zone) { Street = new Street(Guid.NewGuid(), "Mill road", null) });
+            var editor = new DeliveryZonesListEditModel(new[] { zone }, new DeliveryZoneModel[0]);
+
+            // The user removes the zone's only address in the editor and saves.
+            editor.ZoneBindings.Clear();
+
+            Assert.Empty(Assert.Single(editor.GetResult()).ToDeliveryZone().Addresses);
+        }
     }
 }
