@@ -606,8 +606,8 @@ namespace Brarovo.Configuration
 			this.spinVerifyTimeout.Properties.Mask.EditMask = resources.GetString("spinVerifyTimeout.Properties.Mask.EditMask");
 			this.spinVerifyTimeout.Properties.MaxLength = 10;
 			this.spinVerifyTimeout.Properties.MaxValue = new decimal(new int[] {
+            2147483647,
             0,
-            1,
             0,
             0});
 			this.spinVerifyTimeout.EditValueChanged += new System.EventHandler(this.OnVerifyTimeuotChanged);
@@ -679,8 +679,8 @@ namespace Brarovo.Configuration
 			this.spinOperationTimeout.Properties.Mask.EditMask = resources.GetString("spinOperationTimeout.Properties.Mask.EditMask");
 			this.spinOperationTimeout.Properties.MaxLength = 10;
 			this.spinOperationTimeout.Properties.MaxValue = new decimal(new int[] {
+            2147483647,
             0,
-            1,
             0,
             0});
 			this.spinOperationTimeout.EditValueChanged += new System.EventHandler(this.OnOperationTimeuotChanged);
