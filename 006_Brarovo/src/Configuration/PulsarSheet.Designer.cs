@@ -316,8 +316,8 @@ namespace Brarovo.Configuration {
             this.spinControlTimeout.Properties.Mask.EditMask = resources.GetString("spinControlTimeout.Properties.Mask.EditMask");
             this.spinControlTimeout.Properties.MaxLength = 10;
             this.spinControlTimeout.Properties.MaxValue = new decimal(new int[] {
+            2147483647,
             0,
-            1,
             0,
             0});
             this.spinControlTimeout.EditValueChanged += new System.EventHandler(this.OnControlTimeoutValueCanged);
