@@ -121,6 +121,32 @@ namespace Configuration.Tests
             }
         }
 
+        [Fact]
+        public void PbxTabWithAClearedExpirationTimeSavesAndKeepsTheStoredTime()
+        {
+            UpdateManager.INSTANCE.BeginListen();
+            CompanySetup.INSTANCE.UpdateCompanySetup();
+            UserConfig.SetInstance("admin");
+            Brarovo.Framework.Common.MainFormInstance.MainForm = Brarovo.Framework.Common.MainFormInstance.MainForm ?? new Form();
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => args.Buttons.Contains(DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+            var expiration = EntityManager.INSTANCE.GetSingleton<CafeSetup>().PbxSettings.ExpirationTime;
+            using (var host = new Form())
+            {
+                var control = new RmsConfigurationTab("Restaurant").CreateControl();
+                host.Controls.Add(control);
+                host.Show();
+                var pbx = Find<PbxSettingsTab>(control);
+                Field<DevExpress.XtraEditors.TextEdit>(pbx, "textEditPbxServerAddress").Text = "10.0.0.5";
+                Field<DevExpress.XtraEditors.TextEdit>(pbx, "textEditPbxExpirationTime").Text = "";
+                Field<DevExpress.XtraEditors.TextEdit>(Find<GeneralSettingsTab>(control), "textCompanyName").Text = "Centre";
+                Field<DevExpress.XtraEditors.SimpleButton>(control, "buttonSaveProps").PerformClick();
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+
+                WaitFor(() => EntityManager.INSTANCE.GetSingleton<CafeSetup>().PbxSettings.ServerAddress == "10.0.0.5");
+                Assert.Equal(expiration, EntityManager.INSTANCE.GetSingleton<CafeSetup>().PbxSettings.ExpirationTime);
+            }
+        }
+
         private static void WaitFor(Func<bool> condition)
         {
             var watch = Stopwatch.StartNew();
