@@ -122,6 +122,35 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void VirtualRegisterSheetClearsTheFullChequeBoxWithItsFlagWhenEmulationIsTurnedOff()
+        {
+            var printer = (CashRegister)DeviceHierarchy.DeviceTypes.First(type => type.JavaDevice == "CashRegister")
+                .CreateDevice(Guid.NewGuid(), null, new ChequePrinterStub { Name = "ChequePrinterStub" }, "Printer register");
+            printer.Number = 7;
+            ServiceClientFactory.AgentService.SetupDevice(new ByValue<AgentDevice>(printer)).CallSync();
+            WaitFor(() => EntityManager.INSTANCE.Get<CashRegister>(printer.Id) != null);
+            var driver = new ChequePrinterStub { Name = "ChequePrinterStub", EmulateFiscalCheques = true, PrinterDevice = EntityManager.INSTANCE.Get<CashRegister>(printer.Id) };
+            var register = (CashRegister)DeviceHierarchy.DeviceTypes.First(type => type.JavaDevice == "CashRegister")
+                .CreateDevice(Guid.NewGuid(), null, driver, "Virtual register");
+            register.Number = 8;
+            register.FullCheque = true;
+            var shared = new DeviceSharedData { Device = register, Driver = register.Driver };
+            using (var wizard = new WizardControl())
+            {
+                var page = new PageDeviceSettings(shared);
+                wizard.AddPage(page);
+                page.OnActivate(true);
+                var sheet = page.panelCustom.Controls.OfType<VirtualCashRegister>().Single();
+                var fullCheque = Field<DevExpress.XtraEditors.CheckEdit>(sheet, "checkFullCheque");
+                Assert.True(fullCheque.Checked);
+                // The user turns cheque emulation off: the full-cheque option goes with it.
+                Field<DevExpress.XtraEditors.CheckEdit>(sheet, "checkEmulateFiscalCheques").Checked = false;
+                Assert.False(register.FullCheque);
+                Assert.False(fullCheque.Checked);
+            }
+        }
+
+        [Fact]
         public void AComputerAddedOnTheServicePageIsListedAsItsAgent()
         {
             var page = new PageSelectService(new DeviceSharedData(), null);
