@@ -86,6 +86,7 @@ namespace Brarovo.UI.NomenclatureManagement.SourceNature {
             // only through the update events.
             editor.LoadData(SourceNatureItem.ConvertBack(selectedSourceNature));
             editor.ShowDialog(this);
+            editor.Dispose();
         }
 
         private void barButtonItemDelete_ItemClick(object sender, ItemClickEventArgs e) {
@@ -134,6 +135,7 @@ namespace Brarovo.UI.NomenclatureManagement.SourceNature {
             var editor = new SourceNatureEditor();
             editor.LoadData(new Data.SourceNature(Framework.Common.GuidGenerator.Next()));
             editor.ShowDialog(this);
+            editor.Dispose();
             // Selects the first row if none is selected after the dialog closes.
             UpdateSelectedRow();
         }
