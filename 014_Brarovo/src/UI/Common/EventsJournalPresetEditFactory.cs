@@ -27,13 +27,15 @@ namespace Brarovo.UI.Common
 		/// </summary>
 		public EventsJournalPreset MakeNewEntity(string name)
 		{
-			PresetEditor presetEditor = new PresetEditor(page);
-			presetEditor.LoadData(name);
-			if (presetEditor.ShowDialog() == DialogResult.OK)
+			using (PresetEditor presetEditor = new PresetEditor(page))
 			{
-				return EntityManager.INSTANCE.Get<EventsJournalPreset>(presetEditor.Preset.Id);
+				presetEditor.LoadData(name);
+				if (presetEditor.ShowDialog() == DialogResult.OK)
+				{
+					return EntityManager.INSTANCE.Get<EventsJournalPreset>(presetEditor.Preset.Id);
+				}
+				return null;
 			}
-			return null;
 		}
 
 		/// <summary>
@@ -41,9 +43,11 @@ namespace Brarovo.UI.Common
 		/// </summary>
 		public void ShowEntityEditor(EventsJournalPreset entity)
 		{
-			PresetEditor presetEditor = new PresetEditor(page);
-			presetEditor.LoadData(entity);
-            presetEditor.ShowDialog();
+			using (PresetEditor presetEditor = new PresetEditor(page))
+			{
+				presetEditor.LoadData(entity);
+				presetEditor.ShowDialog();
+			}
 		} 
 		#endregion
 	}
