@@ -661,6 +661,7 @@ namespace Brarovo.UI.NomenclatureManagement
             else
             {
                 keysFilter.Working = true;
+                splitContainerControl.Panel2.Controls.Cast<Control>().ToList().ForEach(editor => editor.Dispose());
                 splitContainerControl.Panel2.Controls.Clear();
                 splitContainerControl.PanelVisibility = SplitPanelVisibility.Panel1;
                 // Closing the editor windows when the panel hides lets pending edits raise their
