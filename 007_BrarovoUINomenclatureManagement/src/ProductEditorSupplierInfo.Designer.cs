@@ -22,7 +22,8 @@ namespace Brarovo.UI.NomenclatureManagement
             this.columnPrice = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.repositoryItemBrarovoTextEditPrice = new Brarovo.Framework.UI.Common.RepositoryItemBrarovoTextEdit();
             this.columnContainer = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-            this.contextMenuActions = new System.Windows.Forms.ContextMenuStrip();
+            this.components = new System.ComponentModel.Container();
+            this.contextMenuActions = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.itemAdd = new System.Windows.Forms.ToolStripMenuItem();
             this.itemDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.itemEdit = new System.Windows.Forms.ToolStripMenuItem();
