@@ -1416,7 +1416,8 @@ namespace Brarovo.Configuration
             this.buttonAdd = new DevExpress.XtraEditors.SimpleButton();
             this.buttonDelete = new DevExpress.XtraEditors.SimpleButton();
             this.panelMid = new DevExpress.XtraEditors.PanelControl();
-            this.contextMenuActions = new System.Windows.Forms.ContextMenuStrip();
+            this.components = new System.ComponentModel.Container();
+            this.contextMenuActions = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItemJurPerson = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemOrgDevelopment = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemMercBusiness = new System.Windows.Forms.ToolStripMenuItem();
@@ -1430,14 +1431,14 @@ namespace Brarovo.Configuration
             this.toolStripMenuItemCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemPaste = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemUnregisterDepartment = new System.Windows.Forms.ToolStripMenuItem();
-            this.contextMenuView = new System.Windows.Forms.ContextMenuStrip();
+            this.contextMenuView = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuViewTree = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuViewGrid = new System.Windows.Forms.ToolStripMenuItem();
-            this.contextMenuAction = new System.Windows.Forms.ContextMenuStrip();
+            this.contextMenuAction = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuPaste = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuExcel = new System.Windows.Forms.ToolStripMenuItem();
-            this.contextMenuRename = new System.Windows.Forms.ContextMenuStrip();
+            this.contextMenuRename = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItemRename = new System.Windows.Forms.ToolStripMenuItem();
             this.tableLayoutPanelBottom = new System.Windows.Forms.TableLayoutPanel();
             this.checkEditShowDeleted = new DevExpress.XtraEditors.CheckEdit();
