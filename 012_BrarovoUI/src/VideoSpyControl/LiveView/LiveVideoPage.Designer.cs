@@ -27,7 +27,8 @@ namespace Brarovo.UI.VideoSpyControl.LiveView
             this.gridColumnConnection = new DevExpress.XtraGrid.Columns.GridColumn();
             this.buttonRefresh = new Brarovo.Framework.UI.Common.ActiveButton();
             this.buttonShowEvents = new DevExpress.XtraEditors.SimpleButton();
-            this.contextMenuAction = new System.Windows.Forms.ContextMenuStrip();
+            this.components = new System.ComponentModel.Container();
+            this.contextMenuAction = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.splitContainer1 = new DevExpress.XtraEditors.SplitContainerControl();
             this.livePanel = new LiveViewPanel();
             this.buttonSesstings = new DevExpress.XtraEditors.SimpleButton();
