@@ -118,8 +118,8 @@ namespace Brarovo.UI
 			updateButton = new SimpleButton();
 			buttonDocument = new SimpleButton();
 			buttonAction = new SimpleButton();
-			contextMenuDocuments = new ContextMenuStrip();
-			contextMenuAction = new ContextMenuStrip();
+			contextMenuDocuments = new ContextMenuStrip(components);
+			contextMenuAction = new ContextMenuStrip(components);
 			toolStripMenuOrder = new ToolStripMenuItem { Name = "toolStripMenuOrder", Text = "toolStripMenuOrder" };
 			toolStripMenuPrise = new ToolStripMenuItem { Name = "toolStripMenuPrise", Text = "toolStripMenuPrise" };
 			toolStripMenuConsolidatedPriceList = new ToolStripMenuItem { Name = "toolStripMenuConsolidatedPriceList", Text = "toolStripMenuConsolidatedPriceList" };
