@@ -1590,10 +1590,11 @@ namespace Brarovo.UI
 			brarovoCompletionStoreTo = new Brarovo.UI.Common.BrarovoCompletion();
 			documentStatusPanel = new Brarovo.UI.Common.DocumentStatusPanel();
 			memoExEditComment = new Brarovo.UI.Common.Controls.DropDownMemo.DropDownMemo();
-			contextMenuActions = new System.Windows.Forms.ContextMenuStrip();
+			components = new System.ComponentModel.Container();
+			contextMenuActions = new System.Windows.Forms.ContextMenuStrip(components);
 			toolStripMenuItemShowTransactions = new System.Windows.Forms.ToolStripMenuItem();
 			toolStripMenuExcel = new System.Windows.Forms.ToolStripMenuItem();
-			errorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
+			errorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(components);
 			tableLayoutActions = new System.Windows.Forms.TableLayoutPanel();
 			panelRefreshOkCancelApply = new Brarovo.UI.Common.BrarovoRefreshOkCancelApplyPanel();
 			((System.ComponentModel.ISupportInitialize)( splitContainerControl )).BeginInit();
