@@ -313,6 +313,33 @@ namespace Nomenclature.Tests
             });
             Arrives<OuterEconomicActivityNomenclatureCode>(c => c.OuterEanCode == "2009" && c.NameLocal == "Соки");
         }
+
+        [Fact]
+        public void AForeignTradeCodeTypedWithATrailingSpaceIsRefusedAsADuplicate()
+        {
+            Save(new OuterEconomicActivityNomenclatureCode(Guid.NewGuid()) { OuterEanCode = "2208", NameLocal = "Спирт" },
+                c => ServiceClientFactory.ProductsService.CreateOrUpdateOuterEconomicActivityNomenclatureCode(new ByValue<OuterEconomicActivityNomenclatureCode>(c)));
+            var control = (OuterEconomicActivityNomenclatureControl)Open(new OuterEconomicActivityNomenclatureTab("Codes"));
+            string message = null;
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { message = args.Text; return DialogResult.OK; };
+            try
+            {
+                // The existing code typed again with a space after it.
+                WithDialog<OuterEconomicActivityProductDialog>(() => Press(control, "buttonAdd"), dialog =>
+                {
+                    dialog.Controls.Find("textEditCode", true).Single().Text = "2208 ";
+                    dialog.Controls.Find("textEditName", true).Single().Text = "Спирт этиловый";
+                    Press(dialog, "buttonOk");
+                });
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = null;
+            }
+
+            Assert.NotNull(message);
+            Assert.Single(EntityManager.INSTANCE.GetAll<OuterEconomicActivityNomenclatureCode>(c => c.OuterEanCode == "2208"));
+        }
             [Fact]
         public void GroupEditingTwoForeignTradeCodesMarksBothOnTheServer()
         {
