@@ -190,6 +190,14 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void TagEditorRefusesNewTwinTagsThatDifferOnlyByASpace()
+        {
+            Assert.NotEqual(DialogResult.OK, RunTagEditor(new ProductTagsEditorDialog(null), "Пряность", "Острое", "Острое "));
+
+            Assert.Empty(EntityManager.INSTANCE.GetAll<ProductTagGroup>(g => g.NameLocal == "Пряность"));
+        }
+
+        [Fact]
         public void ANewTagGroupIsSelectedByAClickOnItsRow()
         {
             var screen = new Brarovo.UI.NomenclatureManagement.ProductTags.ProductTagsTab("Tags").CreateControl();
