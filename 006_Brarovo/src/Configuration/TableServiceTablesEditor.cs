@@ -153,6 +153,8 @@ namespace Brarovo.Configuration
 
             
 
+            int firstNewIndex = sectionModel.Tables.Count;
+
             // Numbers already in the list are skipped, including tables marked deleted, because
             // they stay in Tables.
             for (int i = dialog.From; i <= dialog.To; i++)
@@ -174,10 +176,8 @@ namespace Brarovo.Configuration
 
             gridTables.RefreshDataSource();
 
-            // With no numbers skipped, this lands on the first new row. For example, 20 rows plus
-            // From 21, To 30 gives 30 - 30 + 21 - 1 = 20, the 21st row. Each skipped number moves
-            // the focus one row earlier.
-            gridTablesView.FocusedRowHandle = gridTablesView.GetRowHandle(sectionModel.Tables.Count - dialog.To + dialog.From - 1);
+            // This lands on the first new row, whatever numbers were skipped.
+            gridTablesView.FocusedRowHandle = gridTablesView.GetRowHandle(firstNewIndex);
 
             gridTablesView.FocusedColumn = gridTablesView.Columns[0];
             gridTablesView.Focus();
