@@ -23,6 +23,7 @@ namespace Brarovo.UI.VatInvoice
         /// checked records through it.
         /// </summary>
         private readonly CheckedGridAssistant<VatInvoiceReportRecord> checkedGridAssistant;
+        private Font refreshButtonFont;
         
         public VatInvoicesReportControl()
         {
@@ -96,8 +97,12 @@ namespace Brarovo.UI.VatInvoice
 
         private void SetButtonRefreshFontStyle(FontStyle fontStyle)
         {
-            btnRefresh.Appearance.Font = new Font(btnRefresh.Appearance.Font, fontStyle);
+            var previousFont = refreshButtonFont;
+            refreshButtonFont = new Font(btnRefresh.Appearance.Font, fontStyle);
+            btnRefresh.Appearance.Font = refreshButtonFont;
             btnRefresh.Appearance.Options.UseFont = true;
+            if (previousFont != null)
+                previousFont.Dispose();
         }
 
         private void btnRefresh_Click(object sender, EventArgs e)
