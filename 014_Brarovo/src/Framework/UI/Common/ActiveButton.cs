@@ -68,6 +68,7 @@ namespace Brarovo.Framework.UI.Common
         private SubscribedControlWrap[] subscribedControls;
 
         private ActiveButtonType type;
+        private Font stateFont;
 
         public ActiveButton()
         {
@@ -171,7 +172,7 @@ namespace Brarovo.Framework.UI.Common
                 case ActiveButtonType.SensitiveButton:
                     // A new Font is created because Font objects cannot be changed in place; the
                     // Bold style replaces any other style the font had.
-                    Font = new Font(Font, FontStyle.Bold);
+                    SetStateFont(FontStyle.Bold);
                     IsChanged = true;
                     break;
                 case ActiveButtonType.ApplyButton:
@@ -180,6 +181,15 @@ namespace Brarovo.Framework.UI.Common
                 default:
                     break;
             }
+        }
+
+        private void SetStateFont(FontStyle fontStyle)
+        {
+            var previousFont = stateFont;
+            stateFont = new Font(Font, fontStyle);
+            Font = stateFont;
+            if (previousFont != null)
+                previousFont.Dispose();
         }
 
         /// <summary>
@@ -206,7 +216,7 @@ namespace Brarovo.Framework.UI.Common
             {
                 case ActiveButtonType.RefreshButton:
                 case ActiveButtonType.SensitiveButton:
-                    Font = new Font(Font, FontStyle.Regular);
+                    SetStateFont(FontStyle.Regular);
                     IsChanged = false;
                     break;
                 case ActiveButtonType.ApplyButton:
