@@ -15,6 +15,7 @@ namespace Brarovo.UI
 		private readonly Dictionary<int, Data.DateDetalization> detalizationMap = new Dictionary<int, Data.DateDetalization>();
 		private Data.BalanceReport report;
 		private ISet<Data.DepartmentEntity> curReportDepartments;
+		private Font refreshButtonFont;
 
 		#endregion
 
@@ -159,7 +160,7 @@ namespace Brarovo.UI
 		{
 			InitData();
 			// Clears the bold that marks pending changes once the data is reloaded.
-			sbRefresh.Appearance.Font = new Font(sbRefresh.Appearance.Font, FontStyle.Regular);
+			SetRefreshButtonFontStyle(FontStyle.Regular);
 		}
 
 		public bool InitData()
@@ -203,14 +204,23 @@ namespace Brarovo.UI
 
 		#endregion
 
+		private void SetRefreshButtonFontStyle(FontStyle fontStyle)
+		{
+			var previousFont = refreshButtonFont;
+			refreshButtonFont = new Font(sbRefresh.Appearance.Font, fontStyle);
+			sbRefresh.Appearance.Font = refreshButtonFont;
+			if (previousFont != null)
+				previousFont.Dispose();
+		}
+
 		private void periodControl_PeriodChanged()
 		{
-			sbRefresh.Appearance.Font = new Font(sbRefresh.Appearance.Font, FontStyle.Bold);
+			SetRefreshButtonFontStyle(FontStyle.Bold);
 		}
 
 		private void cbDetail_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			sbRefresh.Appearance.Font = new Font(sbRefresh.Appearance.Font, FontStyle.Bold);
+			SetRefreshButtonFontStyle(FontStyle.Bold);
 		}
 
 		private void excelExportControl_BeforeExport()
