@@ -53,6 +53,18 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void SeatsAddedToATableThatHasSeatThirtyStayWithinThirty()
+        {
+            var table = NewTable(4);
+            table.Places = new List<int> { 29, 30 };
+
+            table.PlacesNum = 4;
+
+            Assert.Equal(4, table.Places.Count);
+            Assert.All(table.Places, seat => Assert.InRange(seat, TableItem.MIN_PLACE_NUMBER, TableItem.MAX_PLACES_ON_TABLE));
+        }
+
+        [Fact]
         public void ANewRowTakesTheTablesNumberAndAnEmptyName()
         {
             var table = new TableItem(new Table(Guid.NewGuid(), null, 7, 0));
