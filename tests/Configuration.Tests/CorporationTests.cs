@@ -115,6 +115,26 @@ namespace Configuration.Tests
             }
         }
 
+        [Fact]
+        public void AGroupWithoutTableServiceSettingsDoesNotTakeThoseOfTheGroupShownBefore()
+        {
+            Brarovo.Common.UserConfig.SetInstance("admin");
+            var hall = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Hall group"), ServiceMode = GroupServiceMode.TABLE_SERVICE, TableServiceSettings = new TableServiceSettings { ClientCardBindingMode = true, MaxCourseNumber = 6 } };
+            var bar = new Group(Guid.NewGuid()) { Name = new LocalizableValue("Bar group"), ServiceMode = GroupServiceMode.TABLE_SERVICE };
+            using (var page = new Brarovo.Configuration.GroupPropertyPage())
+            {
+                // The same page shows one group, then the other, which is saved.
+                page.Model = new Brarovo.Configuration.GroupPropertyPageModel(hall, new NoObjects());
+                page.Model = new Brarovo.Configuration.GroupPropertyPageModel(bar, new NoObjects());
+                page.UpdateModelByUi();
+
+                Assert.False(bar.TableServiceSettings.ClientCardBindingMode);
+                Assert.NotEqual(6, bar.TableServiceSettings.MaxCourseNumber);
+                // The spin allows 4 to 20; a group without settings gets its smallest number.
+                Assert.Equal(4, bar.TableServiceSettings.MaxCourseNumber);
+            }
+        }
+
         private sealed class NoObjects : Brarovo.Configuration.ICorporationObjects
         {
             public IEnumerable<Brarovo.Configuration.IPropertyPageModel> Items => new Brarovo.Configuration.IPropertyPageModel[0];
