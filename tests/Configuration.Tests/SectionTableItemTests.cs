@@ -37,6 +37,16 @@ namespace Configuration.Tests
         }
 
         [Fact]
+        public void ANumberTooLongForASeatIsDroppedFromTheSeatText()
+        {
+            var table = NewTable(5);
+
+            table.PlacesText = "1-3,12345678901";
+
+            Assert.Equal(new List<int> { 1, 2, 3 }, table.Places);
+        }
+
+        [Fact]
         public void ChangingTheSeatCountKeepsTheSeatsAndAddsOrDropsTheHighest()
         {
             var table = NewTable(3);
