@@ -174,6 +174,8 @@ namespace Brarovo.Configuration
             parentWizard.Next();
         }
 
+        private Font boldFont;
+
         /// <summary>
         /// Shows the entry for the machine running this UI in bold.
         /// </summary>
@@ -183,7 +185,7 @@ namespace Brarovo.Configuration
             if (currItem != null
                 && String.Compare(currItem.Agent.NameLocal, Environment.MachineName, StringComparison.InvariantCultureIgnoreCase) == 0)
             {
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = boldFont ?? (boldFont = new Font(e.Appearance.Font, FontStyle.Bold));
                 e.Appearance.Options.UseFont = true;
             }
         }
