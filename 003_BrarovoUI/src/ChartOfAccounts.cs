@@ -691,11 +691,13 @@ namespace Brarovo.UI
             }
         }
 
+        private Font boldFont;
+
         private void treeOfAccounts_NodeCellStyle(object sender, GetCustomNodeCellStyleEventArgs e)
         {
             if (e.Node.Level == 0)
             {
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = boldFont ?? (boldFont = new Font(e.Appearance.Font, FontStyle.Bold));
             }
         }
 
