@@ -468,6 +468,8 @@ namespace Brarovo.UI.Common
             }
         }
     
+        private Font strikeoutFont;
+
         private void gridViewIncomingDocControl_SetRowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             AbstractDocumentListRecord record = ((GridView) sender).GetRow<AbstractDocumentListRecord>(e.RowHandle);
@@ -499,7 +501,7 @@ namespace Brarovo.UI.Common
             {
                 // A new Font is built from the current one with only the strikeout style, so the
                 // family and size are kept but any other style flags are dropped.
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
+                e.Appearance.Font = strikeoutFont ?? (strikeoutFont = new Font(e.Appearance.Font, FontStyle.Strikeout));
             }
         }
 
