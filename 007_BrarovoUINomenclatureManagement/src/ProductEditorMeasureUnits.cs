@@ -420,6 +420,8 @@ namespace Brarovo.UI.NomenclatureManagement
 			}
 		}
 
+		private Font strikeoutFont;
+
 		private void CustomDrawRowCell(PackagingRecord record, RowCellCustomDrawEventArgs eventArgs)
 		{
 			if (eventArgs.Column.Equals(num) && !IsValidRecordNum(record))
@@ -430,7 +432,7 @@ namespace Brarovo.UI.NomenclatureManagement
 			{
 				// Deleted records are drawn struck through instead of being removed, so they can
 				// still be restored and are still saved.
-				eventArgs.Appearance.Font = new Font(eventArgs.Appearance.Font, FontStyle.Strikeout);
+				eventArgs.Appearance.Font = strikeoutFont ?? (strikeoutFont = new Font(eventArgs.Appearance.Font, FontStyle.Strikeout));
 			}
 		}
 
