@@ -1023,6 +1023,10 @@ namespace Brarovo.UI.Common
       gridViewMain.EndUpdate();
     }
 
+    private Font boldUnderlineFont;
+    private Font boldFont;
+    private Font underlineFont;
+
     /// <summary>
     /// The first column is bold for top-level records, except in SalaryReport. TOTAL rows are
     /// underlined, and also bold at level 0.
@@ -1038,18 +1042,18 @@ namespace Brarovo.UI.Common
       {
         if (record.Level == 0)
         {
-          e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+          e.Appearance.Font = boldFont ?? (boldFont = new Font(e.Appearance.Font, FontStyle.Bold));
         }
         return;
       }
       if (record.Row.Type == ReportRowType.TOTAL && record.Level == 0)
       {
-        e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold | FontStyle.Underline);
+        e.Appearance.Font = boldUnderlineFont ?? (boldUnderlineFont = new Font(e.Appearance.Font, FontStyle.Bold | FontStyle.Underline));
         return;
       }
       if (record.Row.Type == ReportRowType.TOTAL)
       {
-        e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Underline);
+        e.Appearance.Font = underlineFont ?? (underlineFont = new Font(e.Appearance.Font, FontStyle.Underline));
       }
     }
 
