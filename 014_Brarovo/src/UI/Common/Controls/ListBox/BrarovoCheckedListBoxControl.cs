@@ -117,9 +117,11 @@ namespace Brarovo.UI.Common.Controls.ListBox
 
         #endregion
 
+        private Font boldFont;
+
         void BrarovoCheckedListBoxControl_DrawItem(object sender, ListBoxDrawItemEventArgs e) {
             if(e.Index == 0) {
-              e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+              e.Appearance.Font = boldFont ?? (boldFont = new Font(e.Appearance.Font, FontStyle.Bold));
             }
         }
 
