@@ -484,6 +484,9 @@ namespace Brarovo.UI
             ExcelExport.Export(new ExcelExportParams { DataSource = reportPersonal.GridControl, HeaderDetails = new[] { periodControl.ToString() } });
         }
 
+        private Font boldFont;
+        private Font italicFont;
+
         /// <summary>
         /// Изменяет внешний вид ячейки
         /// </summary>
@@ -504,7 +507,7 @@ namespace Brarovo.UI
 
             if (Equals(cellColumn, currReport.ColumnMoneyTotal))
             {
-                e.Font = new Font(e.Font, FontStyle.Bold);
+                e.Font = boldFont ?? (boldFont = new Font(e.Font, FontStyle.Bold));
             }
             if (cellColumn.Group == EmployeeReportColumnGroup.CASH_BOOK_USER_FACT)
             {
@@ -534,7 +537,7 @@ namespace Brarovo.UI
                 // label describes. The Font null check keeps the Font constructor from throwing.
                 if (!String.IsNullOrEmpty(scheduleItemsText) && scheduleItemsText.EndsWith(" ") && e.Font != null)
                 {
-                    e.Font = new Font(e.Font, FontStyle.Italic);
+                    e.Font = italicFont ?? (italicFont = new Font(e.Font, FontStyle.Italic));
                 }
             }
         }
