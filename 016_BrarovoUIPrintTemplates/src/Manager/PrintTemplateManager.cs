@@ -808,6 +808,9 @@ namespace Brarovo.UI.PrintTemplates.Manager
             UpdateButtonsState();
         }
 
+        private Font strikeoutFont;
+        private Font regularFont;
+
         private void gridViewCustom_RowStyle(object sender, RowStyleEventArgs e)
         {
             var record = gridViewCustom.GetRow(e.RowHandle) as TemplateRecord;
@@ -816,14 +819,14 @@ namespace Brarovo.UI.PrintTemplates.Manager
             {
                 if (record.Deleted)
                 {
-                    // A new Font is built for every styled row, based on the appearance's current
-                    // font.
-                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
+                    // The struck-out font is built once, from the appearance's font, and reused
+                    // for every deleted row.
+                    e.Appearance.Font = strikeoutFont ?? (strikeoutFont = new Font(e.Appearance.Font, FontStyle.Strikeout));
                     e.Appearance.ForeColor = Color.Gray;
                 }
                 else
                 {
-                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Regular);
+                    e.Appearance.Font = regularFont ?? (regularFont = new Font(e.Appearance.Font, FontStyle.Regular));
                     // Live templates that cannot be opened are greyed out without the strikeout
                     // that deleted ones get.
                     e.Appearance.ForeColor = record.IsSupported ? Color.Black : Color.Gray;
