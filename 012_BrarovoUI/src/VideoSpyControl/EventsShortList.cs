@@ -429,6 +429,9 @@ namespace Brarovo.UI.VideoSpyControl
             }
         }
 
+        private Font boldFont;
+        private Font strikeoutFont;
+
         private void ListBox1DrawItem(object sender, ListBoxDrawItemEventArgs e)
         {
             var eventInfo = e.Item as ShortEventInfo;
@@ -436,7 +439,7 @@ namespace Brarovo.UI.VideoSpyControl
             {
                 if (eventInfo != null && selectedEvents.Contains(eventInfo.EventHelper))
                 {
-                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                    e.Appearance.Font = boldFont ?? (boldFont = new Font(e.Appearance.Font, FontStyle.Bold));
                 }
             }
         }
@@ -451,12 +454,12 @@ namespace Brarovo.UI.VideoSpyControl
 
             if (info.Deleted)
             {
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
+                e.Appearance.Font = strikeoutFont ?? (strikeoutFont = new Font(e.Appearance.Font, FontStyle.Strikeout));
             }
 
             if (info.Bold)
             {
-                e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                e.Appearance.Font = boldFont ?? (boldFont = new Font(e.Appearance.Font, FontStyle.Bold));
             }
         }
     }
