@@ -263,7 +263,8 @@ namespace Brarovo.UI.Common
                 Alignment = StringAlignment.Center,
                 LineAlignment = StringAlignment.Center
             };
-            e.Cache.DrawString(e.Date.Day.ToString(), new Font(e.Style.Font, FontStyle.Strikeout), brush, e.Bounds, sf);
+            using (var strikeoutFont = new Font(e.Style.Font, FontStyle.Strikeout))
+                e.Cache.DrawString(e.Date.Day.ToString(), strikeoutFont, brush, e.Bounds, sf);
             e.Handled = true;   
         }
 
