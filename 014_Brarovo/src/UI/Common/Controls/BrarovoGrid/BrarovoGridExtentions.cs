@@ -19,6 +19,20 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     public static readonly Color ColorDeleted = Color.Gray;
     public static readonly Color ColorNotInPeriod = Color.Gray;
 
+    private static readonly System.Collections.Generic.Dictionary<Tuple<Font, FontStyle>, Font> styledFonts =
+      new System.Collections.Generic.Dictionary<Tuple<Font, FontStyle>, Font>();
+
+    /// <summary>
+    /// The font in the given style, made once per font and style so repaints create no new fonts.
+    /// </summary>
+    private static Font StyledFont (Font font, FontStyle style) {
+      var key = Tuple.Create(font, style);
+      Font styled;
+      if (!styledFonts.TryGetValue(key, out styled))
+        styledFonts[key] = styled = new Font(font, style);
+      return styled;
+    }
+
     /// <summary>
     /// The data record behind a row, or null for a group row or a record of another type.
     /// </summary>
@@ -71,7 +85,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
       var deletable = item as Brarovo.Framework.Data.IDeletable;
       var entity = item as PersistedEntity;
       if ((deletable != null && deletable.Deleted) || (entity != null && entity.Deleted))
-        appearance.Font = new Font(appearance.Font ?? System.Windows.Forms.Control.DefaultFont, (appearance.Font ?? System.Windows.Forms.Control.DefaultFont).Style | FontStyle.Strikeout);
+        appearance.Font = StyledFont(appearance.Font ?? System.Windows.Forms.Control.DefaultFont, (appearance.Font ?? System.Windows.Forms.Control.DefaultFont).Style | FontStyle.Strikeout);
     }
 
     /// <summary>
@@ -79,7 +93,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
     /// </summary>
     public static void ResetStrikeOutIf (this AppearanceObject appearance, bool reset) {
       if (reset && appearance.Font != null && appearance.Font.Strikeout)
-        appearance.Font = new Font(appearance.Font, appearance.Font.Style & ~FontStyle.Strikeout);
+        appearance.Font = StyledFont(appearance.Font, appearance.Font.Style & ~FontStyle.Strikeout);
     }
 
     /// <summary>
@@ -91,7 +105,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
 
     public static void StrikeOutIf (this RowCellStyleEventArgs e, bool strikeOut) {
       if (strikeOut)
-        e.Appearance.Font = new Font(e.Appearance.Font, e.Appearance.Font.Style | FontStyle.Strikeout);
+        e.Appearance.Font = StyledFont(e.Appearance.Font, e.Appearance.Font.Style | FontStyle.Strikeout);
     }
 
     /// <summary>
@@ -112,7 +126,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid {
 
     public static void StrikeOutIf (this RowCellCustomDrawEventArgs e, bool strikeOut) {
       if (strikeOut)
-        e.Appearance.Font = new Font(e.Appearance.Font ?? System.Windows.Forms.Control.DefaultFont, (e.Appearance.Font ?? System.Windows.Forms.Control.DefaultFont).Style | FontStyle.Strikeout);
+        e.Appearance.Font = StyledFont(e.Appearance.Font ?? System.Windows.Forms.Control.DefaultFont, (e.Appearance.Font ?? System.Windows.Forms.Control.DefaultFont).Style | FontStyle.Strikeout);
     }
 
     /// <summary>
