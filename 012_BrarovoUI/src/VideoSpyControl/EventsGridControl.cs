@@ -584,8 +584,8 @@ namespace Brarovo.UI.VideoSpyControl
         // The event currently playing is drawn in bold, whether or not it has focus.
         if (this.currentPlayDataIndex != null && e.RowHandle == this.gridColumnView.GetRowHandle(this.currentPlayDataIndex.Value))
         {
-          var font = new Font(e.Appearance.GetFont(), FontStyle.Bold);
-          e.Appearance.DrawString(e.Cache, e.DisplayText, r, font, e.Appearance.GetStringFormat());
+          using (var font = new Font(e.Appearance.GetFont(), FontStyle.Bold))
+            e.Appearance.DrawString(e.Cache, e.DisplayText, r, font, e.Appearance.GetStringFormat());
         }
         else
         {
@@ -599,8 +599,8 @@ namespace Brarovo.UI.VideoSpyControl
         r.X += 2;
         r.Y -= 1;
         r.Width -= 6;
-        var font = new Font(e.Appearance.GetFont(), FontStyle.Bold);
-        e.Appearance.DrawString(e.Cache, e.DisplayText, r, font, e.Appearance.GetStringFormat());
+        using (var font = new Font(e.Appearance.GetFont(), FontStyle.Bold))
+          e.Appearance.DrawString(e.Cache, e.DisplayText, r, font, e.Appearance.GetStringFormat());
         e.Handled = true;
       }
     }
