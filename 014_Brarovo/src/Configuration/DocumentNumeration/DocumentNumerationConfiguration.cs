@@ -220,6 +220,8 @@ namespace Brarovo.Configuration.DocumentNumeration
 			}
 		}
 
+		private System.Drawing.Font strikeoutFont;
+
 		/// <summary>
 		/// Отображает перечеркнутый шрифт у удаленных ячеек.
 		/// </summary>
@@ -229,7 +231,7 @@ namespace Brarovo.Configuration.DocumentNumeration
 
 			if (record != null && record.IsDeleted)
 			{                
-				e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Strikeout);
+				e.Appearance.Font = strikeoutFont ?? (strikeoutFont = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Strikeout));
 			}
 		}
 
