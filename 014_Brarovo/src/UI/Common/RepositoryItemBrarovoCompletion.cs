@@ -599,11 +599,14 @@ namespace Brarovo.UI.Common {
             }
 		}
 
+		private Font deletedFont;
+
 		protected override void RaiseCustomDrawCell (LookUpCustomDrawCellArgs e) {
 
 			if (IsEntityDeleted(e.RowInfo)) {
-				// The strikeout font is created for each drawn cell of a deleted entity.
-				Font deletedFont = new Font(e.Appearance.Font, FontStyle.Strikeout);
+				// The strikeout font is created once, for the first drawn cell of a deleted entity.
+				if (deletedFont == null)
+					deletedFont = new Font(e.Appearance.Font, FontStyle.Strikeout);
 				e.Appearance.Font = deletedFont;
 			}
 		}
