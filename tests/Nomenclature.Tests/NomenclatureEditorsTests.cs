@@ -337,5 +337,21 @@ namespace Nomenclature.Tests
             Assert.NotEqual(DialogResult.OK, RunTaxCategoryForm(null, "НДС 120", "120"));
             Assert.Single(EntityManager.INSTANCE.GetAll<TaxCategory>(c => c.NameLocal.StartsWith("НДС")));
         }
+
+        [Fact]
+        public void TaxCategoryFormWarnsThatAnEmptyPercentIsNoNumber()
+        {
+            string shown = null;
+            DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => { shown = args.Text; return DialogResult.OK; };
+            try
+            {
+                Assert.NotEqual(DialogResult.OK, RunTaxCategoryForm(null, "НДС 0", null));
+            }
+            finally
+            {
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = UnansweredMessageBoxes.Answer;
+            }
+            Assert.Equal("TaxCategoryPercentNotNumberWarning", shown);
+        }
     }
 }
