@@ -55,6 +55,17 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void AllergenLookupAnswersAListThatNamesACachedProductTwice()
+        {
+            var soup = new Product(Guid.NewGuid()) { NameLocal = "Суп", Type = ProductType.DISH };
+            var cache = new AllergenGroupsCache(null, DateTime.Today, new[] { soup }, true);
+
+            var allergens = cache.GetAllergens(new[] { soup, soup });
+
+            Assert.Empty(Assert.Single(allergens).Value);
+        }
+
+        [Fact]
         public void TabShowsTheServersAllergenGroupsAndAddsOne()
         {
             var milk = Save("Молоко", false);
