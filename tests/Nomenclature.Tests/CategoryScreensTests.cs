@@ -114,6 +114,25 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void AccountingCategoriesScreenKeepsTheFocusedCategoryWhenItsEditComesBack()
+        {
+            Save(new AccountingCategory(Guid.NewGuid()) { Name = "Кухня", Code = "K" });
+            Save(new AccountingCategory(Guid.NewGuid()) { Name = "Бар", Code = "B" });
+            var control = Open(new AccountingCategoryEditorTab("Категории учёта"));
+            var view = (DevExpress.XtraGrid.Views.Base.ColumnView)Grid(control).MainView;
+            view.FocusedRowHandle = view.RowCount - 1;
+            var focused = (AccountingCategory)view.GetFocusedRow();
+
+            // The edit is saved as the editor's OK saves it; the list reloads when it comes back.
+            var edited = (AccountingCategory)focused.CreateCopy();
+            edited.Name = focused.Name + " 2";
+            Save(edited);
+            Until(() => Rows(control).Cast<AccountingCategory>().Any(c => c.Name == edited.Name), "the edited category was not listed again");
+
+            Assert.Equal(focused.Id, ((AccountingCategory)view.GetFocusedRow()).Id);
+        }
+
+        [Fact]
         public void TaxCategoriesScreenShowsTheServersCategories()
         {
             Save(new TaxCategory(Guid.NewGuid()) { NameLocal = "НДС 10", VatPercent = 10m });
