@@ -118,7 +118,10 @@ namespace Brarovo.UI
                     {
                         if (gridViewOrderType.IsValidFocusedDataRow())
                         {
-                            DeleteRecord(gridViewOrderType.GetRow<Record>(gridViewOrderType.FocusedRowHandle));
+                            // As the menu allows: delivery and pickup types that are not the default, or a restore.
+                            var record = gridViewOrderType.GetRow<Record>(gridViewOrderType.FocusedRowHandle);
+                            if (record.Deleted || record.OrderType.OrderServiceType.In(OrderServiceType.DELIVERY_BY_COURIER, OrderServiceType.DELIVERY_PICKUP) && !record.IsDefault)
+                                DeleteRecord(record);
                         }
                         break;
                     }
