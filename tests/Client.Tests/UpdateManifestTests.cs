@@ -45,6 +45,19 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void AFileListedAfterADeeperOneKeepsItsName()
+        {
+            File.WriteAllText(Path.Combine(serverFolder, "manifest.ini"),
+                "[UpdateInfo]\nVersion=8.4.1\nFileName1=client/bin/lang/ru.dll\nFileName2=client/bin/BrarovoBackOffice.exe\n");
+            var context = new DeploymentUpdateContext(new Uri(serverFolder + Path.DirectorySeparatorChar), new DeploymentUpdateConfig());
+            var release = new ServerManifestReleaseInfoProvider(new Uri("manifest.ini", UriKind.Relative))
+                .GetReleasesAsync(context, new DownloadManager(downloadFolder), CancellationToken.None).Result.Single();
+
+            Assert.Equal(new[] { "BrarovoBackOffice.exe", Path.Combine("lang", "ru.dll") },
+                release.Content.Values.OrderBy(p => p, StringComparer.Ordinal).ToArray());
+        }
+
+        [Fact]
         public void AFileWhoseChecksumDiffersIsRejectedAndDeleted()
         {
             File.WriteAllText(Path.Combine(serverFolder, "manifest.ini"), "[UpdateInfo]\nVersion=1.0\nFileName1=a.txt|sha256=00FF\n");
