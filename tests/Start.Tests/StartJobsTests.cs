@@ -356,6 +356,39 @@ namespace Start.Tests
         }
 
         [Fact]
+        public void ANewsAddressAnsweringWithPlainTextIsAFailedRefresh()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            using (var listener = new System.Net.HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:" + port + "/news/");
+                listener.Start();
+                listener.BeginGetContext(result =>
+                {
+                    var context = listener.EndGetContext(result);
+                    var bytes = System.Text.Encoding.UTF8.GetBytes("The service is down for maintenance");
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    context.Response.Close();
+                }, null);
+                var address = Config.BraratroNewsRssUrl;
+                Config.BraratroNewsRssUrl = "http://127.0.0.1:" + port + "/news/";
+                try
+                {
+                    var manager = typeof(MainForm).Assembly.GetType("Brarovo.UI.StartPage.NewsManager", true);
+                    var news = Activator.CreateInstance(manager, true);
+                    Assert.False((bool)manager.GetMethod("RefreshSync").Invoke(news, null));
+                }
+                finally
+                {
+                    Config.BraratroNewsRssUrl = address;
+                }
+            }
+        }
+
+        [Fact]
         public void TheFastAccessSettingsGiveTheCheckedWidgetsOrNoneWhenAllAre()
         {
             var widgets = new IFastAccessPageWidget[] { new Widget("MostUsedMenuItems"), new Widget("FavouriteMenuItems") };
