@@ -1692,7 +1692,8 @@ namespace Brarovo.UI.Editions
 				return new MenuBraratroLiteExcludedPermItem(Properties.CommonBackOfficeResources.NavigationPanelMenuItemAdministrationChangeUiTheme, () =>
 				{
 					// The dialog is modal and owned by the main form.
-					new LookAndFeelChangeForm().ShowDialog(MainFormInstance.MainForm);
+					using (var form = new LookAndFeelChangeForm())
+						form.ShowDialog(MainFormInstance.MainForm);
 				});
 			}
 		}
