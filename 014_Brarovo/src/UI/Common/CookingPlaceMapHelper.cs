@@ -31,8 +31,8 @@ namespace Brarovo.UI.Common
 
 			if (products.Count > 0)
 			{
-				var f = new DeleteCookingPlaceMapErrorDialog(deletedCookingPlaceType, products);
-				f.ShowDialog(owner);
+				using (var f = new DeleteCookingPlaceMapErrorDialog(deletedCookingPlaceType, products))
+					f.ShowDialog(owner);
 				return false;
 			}
 			return true;
