@@ -16,6 +16,7 @@ namespace Brarovo.UI.NomenclatureManagement
             if (disposing && (components != null))
             {
                 components.Dispose();
+                printingSystem.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -146,7 +147,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.gridColumnDateStart.FieldName = "DateStart";
             this.gridColumnDateStart.Name = "gridColumnDateStart";
             this.gridColumnDateStart.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.True;
-            this.gridColumnDateStart.SortMode = DevExpress.XtraGrid.ColumnSortMode.DisplayText;
+            this.gridColumnDateStart.SortMode = DevExpress.XtraGrid.ColumnSortMode.Value;
             // 
             // gridColumnDateEnd
             // 
@@ -154,7 +155,7 @@ namespace Brarovo.UI.NomenclatureManagement
             this.gridColumnDateEnd.FieldName = "DateEnd";
             this.gridColumnDateEnd.Name = "gridColumnDateEnd";
             this.gridColumnDateEnd.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.True;
-            this.gridColumnDateEnd.SortMode = DevExpress.XtraGrid.ColumnSortMode.DisplayText;
+            this.gridColumnDateEnd.SortMode = DevExpress.XtraGrid.ColumnSortMode.Value;
             // 
             // gridView2
             // 
