@@ -396,12 +396,13 @@ namespace Brarovo.UI.NomenclatureManagement
 
     private void InitializeComponent()
     {
+      this.components = new System.ComponentModel.Container();
       var resources = new System.ComponentModel.ComponentResourceManager(typeof(ProductEditor));
       this.TabControl = new DevExpress.XtraTab.XtraTabControl();
       this.panelRefreshOkCancelApply = new Brarovo.UI.Common.BrarovoRefreshOkCancelApplyPanel();
       this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
       this.buttonPrint = new DevExpress.XtraEditors.SimpleButton();
-      this.popupMenuPrint = new System.Windows.Forms.ContextMenuStrip();
+      this.popupMenuPrint = new System.Windows.Forms.ContextMenuStrip(this.components);
       this.menuItemCustomTemplates = new System.Windows.Forms.ToolStripMenuItem();
       ((System.ComponentModel.ISupportInitialize)(this.TabControl)).BeginInit();
       this.tableLayoutPanel.SuspendLayout();
