@@ -694,6 +694,38 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void TheRecipeTabPrintsTheChartOfADishWithANoughtOutput()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var kg = MeasureUnit.DefaultKgUnit;
+            var compote = new Product(Guid.NewGuid()) { Name = "Compote", NameLocal = "Compote", Num = "00033", Type = ProductType.DISH, MainUnit = kg };
+            Save(compote);
+            var cherry = new Product(Guid.NewGuid()) { Name = "Cherry", NameLocal = "Cherry", Num = "00034", Type = ProductType.GOODS, MainUnit = kg };
+            Save(cherry);
+            // The chart's output is not filled in yet (0).
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, compote, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 0m };
+            chart.Items = new System.Collections.Generic.List<AssemblyChartItem> { new AssemblyChartItem { Product = cherry, AmountIn = 0.2m, AmountMiddle = 0.2m, AmountOut = 0.2m } };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            string printed = null;
+            WithCard(() => { new ProductEditFactory(ProductType.DISH).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(compote.Id)); return 0; }, form =>
+            {
+                var recipes = form.ProductEditor.AssemblyChartsTab;
+                if (!recipes.HasBeenInitialized)
+                    recipes.InitializeTab();
+                var known = Application.OpenForms.Cast<Form>().ToList();
+                typeof(ProductEditorAssemblyCharts).GetMethod("toolStripMenuItemAC_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(recipes, new object[] { null, EventArgs.Empty });
+                var preview = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "StiPreviewForm" && !known.Contains(f));
+                printed = preview.Controls.OfType<TextBox>().Single().Text;
+                preview.Dispose();
+                form.ProductEditor.OnBrarovoCancel();
+            });
+
+            Assert.Contains("Compote", printed);
+            Assert.Contains("Cherry", printed);
+        }
+
+        [Fact]
         public void TheRestaurantsProductCardOpensItsChartForEditing()
         {
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
