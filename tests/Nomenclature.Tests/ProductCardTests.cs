@@ -726,6 +726,49 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void AModifiersScaleChosenOnTheScaleTabIsAppliedThoughAnotherScaleHasARowWithoutAFactor()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var kg = MeasureUnit.DefaultKgUnit;
+            var cups = new ProductScale(Guid.NewGuid(), new LocalizableValue("Cups"), null);
+            var cup = new ProductSize(Guid.NewGuid(), new LocalizableValue("Cup"), cups, 1, new LocalizableValue("C"));
+            var jugs = new ProductScale(Guid.NewGuid(), new LocalizableValue("Jugs"), null);
+            var jug = new ProductSize(Guid.NewGuid(), new LocalizableValue("Jug"), jugs, 1, new LocalizableValue("J"));
+            Save(cups);
+            Save(cup);
+            Save(jugs);
+            Save(jug);
+            var syrup = new Product(Guid.NewGuid()) { Name = "Syrup", NameLocal = "Syrup", Num = "00035", Type = ProductType.MODIFIER, MainUnit = kg, ProductScale = cups };
+            Save(syrup);
+            Product applied = null;
+            WithCard(() => { new ProductEditFactory(ProductType.MODIFIER).ShowEntityEditor(EntityManager.INSTANCE.Get<Product>(syrup.Id)); return 0; }, form =>
+            {
+                try
+                {
+                    var scaleTab = form.ProductEditor.ScaleTab;
+                    if (!scaleTab.HasBeenInitialized)
+                        scaleTab.InitializeTab();
+                    var model = Field<ScaleEditorControl>(scaleTab, "scaleEditorControl").Model;
+                    // A row is added under the cups, its factor left empty, and the jugs are chosen instead.
+                    model.InsertAfter(model.Items.First());
+                    model.Scale = EntityManager.INSTANCE.Get<ProductScale>(jugs.Id);
+                    scaleTab.SaveData();
+                    var data = typeof(ProductEditorTab).GetProperty("Data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scaleTab);
+                    applied = (Product)data.GetType().GetProperty("Product").GetValue(data);
+                }
+                finally
+                {
+                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+                    form.ProductEditor.OnBrarovoCancel();
+                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = Nomenclature.Tests.UnansweredMessageBoxes.Answer;
+                }
+            });
+
+            Assert.Equal(jugs.Id, applied.ProductScale.Id);
+        }
+
+        [Fact]
         public void TheRestaurantsProductCardOpensItsChartForEditing()
         {
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
