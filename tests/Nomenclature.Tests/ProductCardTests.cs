@@ -300,6 +300,52 @@ namespace Nomenclature.Tests
         }
 
         [Fact]
+        public void AQualityCertificateOfANewCardIsKeptOverARefreshAndSaved()
+        {
+            Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
+            Brarovo.Framework.UI.Common.TabManager.SetInstance(new DevExpress.XtraTab.XtraTabControl());
+            var category = new AccountingCategory(Guid.NewGuid()) { Name = "Dairy goods" };
+            var place = new CookingPlaceType(Guid.NewGuid()) { NameLocal = "Cellar" };
+            var farm = new User(Guid.NewGuid()) { Name = "Farm", Supplier = true };
+            Save(category);
+            Save(place);
+            Save(farm);
+            var product = WithCard(() => new ProductEditFactory(ProductType.GOODS).MakeNewEntity("Butter"), form =>
+            {
+                // The user creates a certificate on the images tab of the new card, refreshes the card and
+                // saves it, answering yes to keeping the certificate without a scanned page.
+                DevExpress.XtraEditors.XtraMessageBoxForm.Answer = args => DialogResult.Yes;
+                try
+                {
+                    var main = form.ProductEditor.MainTab;
+                    Combo(main, "comboBoxBuhCategory").EditValue = EntityManager.INSTANCE.Get<AccountingCategory>(category.Id);
+                    Combo(main, "comboBoxCookingPlace").EditValue = EntityManager.INSTANCE.Get<CookingPlaceType>(place.Id);
+                    main.checkUseDefaultCookingTime.Checked = true;
+                    var images = Field<ProductEditorImages>(form.ProductEditor, "photoTab");
+                    if (!images.HasBeenInitialized)
+                        images.InitializeTab();
+                    typeof(ProductEditorImages).GetMethod("barButtonItemCreate_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(images, new object[] { null, null });
+                    Field<BrarovoCompletion>(Field<Control>(images, "imagePropertiesControl"), "rcSupplier").EditValue = EntityManager.INSTANCE.Get<User>(farm.Id);
+                    form.ProductEditor.OnBrarovoRefresh();
+                    form.ProductEditor.OnBrarovoOk();
+                    if (form.Visible)
+                        form.ProductEditor.OnBrarovoCancel();
+                }
+                finally
+                {
+                    DevExpress.XtraEditors.XtraMessageBoxForm.Answer = Nomenclature.Tests.UnansweredMessageBoxes.Answer;
+                }
+            });
+
+            Assert.NotNull(product);
+            var get = new RemoteMethodCaller("productCardTest", "getProducts");
+            get.AddArg("ids", typeof(System.Collections.Generic.List<Guid>));
+            var stored = get.CreateCall<System.Collections.Generic.List<Product>>(new System.Collections.Generic.List<Guid> { product.Id }).CallSync().Single();
+            var certificate = Assert.IsType<CertificateOfQuality>(Assert.Single(stored.Images));
+            Assert.Equal(farm.Id, ((User)certificate.Supplier).Id);
+        }
+
+        [Fact]
         public void TheRecipeGridStrikesOutTheDeletedIngredientOnly()
         {
             Brarovo.Framework.UI.Common.TabManager.TabManagerFactory = new Brarovo.UI.Common.Managers.RMSTabManagerFactory();
