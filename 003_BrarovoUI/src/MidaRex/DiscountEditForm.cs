@@ -76,6 +76,7 @@ namespace Brarovo.UI.MidaRex {
     }
 
     private void InitializeComponent() {
+      this.components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DiscountEditForm));
       this.textEdit1 = new DevExpress.XtraEditors.TextEdit();
       this.bindingSource = new System.Windows.Forms.BindingSource();
@@ -84,7 +85,7 @@ namespace Brarovo.UI.MidaRex {
       this.textEdit2 = new DevExpress.XtraEditors.TextEdit();
       this.cancelSimpleButton = new DevExpress.XtraEditors.SimpleButton();
       this.saveSimpleButton = new DevExpress.XtraEditors.SimpleButton();
-      this.dxErrorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
+      this.dxErrorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);
       this.checkEditApplyBeforeExcludedVat = new DevExpress.XtraEditors.CheckEdit();
       ((System.ComponentModel.ISupportInitialize)(this.textEdit1.Properties)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
