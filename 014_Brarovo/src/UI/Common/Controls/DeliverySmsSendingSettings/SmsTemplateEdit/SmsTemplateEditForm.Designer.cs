@@ -28,6 +28,7 @@ namespace Brarovo.UI.Common.Controls.DeliverySmsSendingSettings.SmsTemplateEdit
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SmsTemplateEditForm));
             this.labelControlTemplateName = new DevExpress.XtraEditors.LabelControl();
             this.labelTemplateText = new DevExpress.XtraEditors.LabelControl();
@@ -35,7 +36,7 @@ namespace Brarovo.UI.Common.Controls.DeliverySmsSendingSettings.SmsTemplateEdit
             this.smsEditTemplateModelBindingSource = new System.Windows.Forms.BindingSource();
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.btnOk = new DevExpress.XtraEditors.SimpleButton();
-            this.dxErrorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
+            this.dxErrorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);
             this.groupBoxPreview = new System.Windows.Forms.GroupBox();
             this.richTextBoxPreview = new System.Windows.Forms.RichTextBox();
             this.btnUpdate = new DevExpress.XtraEditors.SimpleButton();
