@@ -15,6 +15,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DeliveryRestrictionsControl));
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
             Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory defaultMenuItemsFactory1 = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
@@ -107,7 +108,7 @@ namespace Brarovo.Configuration.DeliverySettings.DeliveryRestrictionsEditor
             this.buttonSave = new DevExpress.XtraEditors.SimpleButton();
             this.buttonSaveAndClose = new DevExpress.XtraEditors.SimpleButton();
             this.buttonCancel = new DevExpress.XtraEditors.SimpleButton();
-            this.errorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
+            this.errorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.groupControlDeliveryZones = new DevExpress.XtraEditors.GroupControl();
             this.buttonEditDeliveryZones = new DevExpress.XtraEditors.SimpleButton();
