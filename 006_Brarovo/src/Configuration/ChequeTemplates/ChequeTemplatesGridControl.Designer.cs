@@ -29,6 +29,7 @@ namespace Brarovo.Configuration.ChequeTemplates
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ChequeTemplatesGridControl));
             DevExpress.XtraEditors.GroupControl groupControlBillSettings;
             DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
@@ -68,7 +69,7 @@ namespace Brarovo.Configuration.ChequeTemplates
             this.buttonEdit = new DevExpress.XtraEditors.SimpleButton();
             this.buttonDelete = new DevExpress.XtraEditors.SimpleButton();
             this.buttonCreate = new DevExpress.XtraEditors.SimpleButton();
-            this.errorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider();
+            this.errorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);
             groupControlBillSettings = new DevExpress.XtraEditors.GroupControl();
             layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
             layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
