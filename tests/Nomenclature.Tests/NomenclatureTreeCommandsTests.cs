@@ -855,6 +855,26 @@ namespace Nomenclature.Tests
             var rows = (List<IngredientEntryRecord>)typeof(IngredientEntryControl).GetField("dataSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
             Assert.Equal(plov.Id, Assert.Single(rows).SourceProduct.Id);
         }
+
+        [Fact]
+        public void TheIngredientEntryReportListsADishWhoseChartHasNoOutputYet()
+        {
+            var kg = Save(new MeasureUnit(Guid.NewGuid()) { Name = "кг" });
+            var millet = Save(new Product(Guid.NewGuid()) { Name = "Пшено", Num = "00004", Type = ProductType.GOODS, MainUnit = kg });
+            var porridge = SaveDish("Каша");
+            // The chart's output is not filled in yet (0).
+            var chart = new AssemblyChart(Guid.NewGuid(), DateTime.Today.AddDays(-1), null, porridge, default(ProductWriteoffStrategy), default(ProductSizeAssemblyStrategy), default(AssemblyChartVersionCompatibility), null) { AssembledAmount = 0m };
+            chart.Items = new List<AssemblyChartItem> { new AssemblyChartItem { Product = millet, AmountIn = 0.3m, PackageTypeAC = Container.GetEmptyContainer() } };
+            Assert.Equal(AssemblyChartSaveStatus.OK, ServiceClientFactory.ProductsAssemblyChartService.SaveAssemblyChart(chart, false).CallSync().Status);
+            Open();
+
+            var tab = new IngridientEntryTabForm("Вхождение", millet, DateTime.Today);
+            TabManager.INSTANCE.AddOrSelectPage(tab);
+            var control = TabManager.INSTANCE.GetControlById(tab.GetTabPageId());
+
+            var rows = (List<IngredientEntryRecord>)typeof(IngredientEntryControl).GetField("dataSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            Assert.Equal(porridge.Id, Assert.Single(rows).SourceProduct.Id);
+        }
             /// <summary>
         /// Borscht's chart takes 0.2 kg of beet from yesterday on; the ingredient entry report of
         /// the beet lists it, its row checked, and the command's dialog is answered by the given
